@@ -1,0 +1,12 @@
+namespace Solrivex.Common.Analytics.ClientEventsTracking.Events.App
+{
+	/// <summary>
+	/// A diagnostics marker that has no extra fields.
+	/// </summary>
+	public class SuspendEvent : BaseClientEvent
+	{
+		public SuspendEvent() : base("diagnostics", "suspend")
+		{
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using Solrivex.Shared.Utils;
+
+namespace Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby
+{
+    /// <summary>
+    /// Outcome of the reward popup, sent as the lowercase Description string.
+    /// </summary>
+    public enum FBRewardValue
+    {
+        [Description("displayed")] Displayed,
+        [Description("closed")] Closed,
+        [Description("collected")] Collected,
+        [Description("failed")] Failed,
+    }
+}

@@ -1,0 +1,7 @@
+namespace Solrivex.Common.Analytics.ClientEventsTracking
+{
+	public interface IClientEventFormatter
+	{
+		string FormatEvent(ClientEventModel eventModel);
+	}
+}

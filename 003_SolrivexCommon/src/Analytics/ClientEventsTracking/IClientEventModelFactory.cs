@@ -1,0 +1,9 @@
+using System.Threading.Tasks;
+
+namespace Solrivex.Common.Analytics.ClientEventsTracking
+{
+	public interface IClientEventModelFactory
+	{
+		Task<ClientEventModel> CreateEventModel();
+	}
+}

@@ -1,0 +1,13 @@
+using Solrivex.Shared.Utils;
+
+namespace Solrivex.Common.Analytics.ClientEventsTracking
+{
+	public enum InAppActionValue
+	{
+		[Description("displayed")] Displayed,
+		[Description("closed")] Closed,
+		[Description("clicked")] Clicked,
+		[Description("dont_show")] DontShow,
+		[Description("fail")] Fail
+	}
+}

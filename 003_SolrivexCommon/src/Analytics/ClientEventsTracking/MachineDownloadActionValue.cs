@@ -1,0 +1,11 @@
+using Solrivex.Shared.Utils;
+
+namespace Solrivex.Common.Analytics.ClientEventsTracking
+{
+	public enum MachineDownloadActionValue
+	{
+		[Description("started")] Started,
+		[Description("finished")] Finished,
+		[Description("fail")] Fail
+	}
+}

@@ -1,0 +1,7 @@
+namespace Solrivex.Common.Analytics
+{
+	public interface IGoogleAnalyticsSettings
+	{
+		string TrackingId { get; }
+	}
+}

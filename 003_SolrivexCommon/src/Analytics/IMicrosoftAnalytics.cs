@@ -1,0 +1,7 @@
+namespace Solrivex.Common.Analytics
+{
+	public interface IMicrosoftAnalytics : IAnalyticsService
+	{
+		void TrackInstallIfNeeded();
+	}
+}

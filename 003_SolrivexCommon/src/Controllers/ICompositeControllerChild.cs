@@ -1,0 +1,5 @@
+namespace Solrivex.Common.Controllers {
+    public interface ICompositeControllerChild {
+        ICompositeController Parent { get; set; }
+    }
+}

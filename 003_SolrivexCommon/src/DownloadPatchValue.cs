@@ -1,0 +1,10 @@
+using Solrivex.Shared.Utils;
+
+namespace Solrivex.Common
+{
+	public enum DownloadPatchValue
+	{
+		[Description("completed")] Completed,
+		[Description("failed")] Failed
+	}
+}

@@ -1,0 +1,12 @@
+namespace Solrivex.Common.Downloading
+{
+    /// <summary>
+    /// Order in which queued downloads start.
+    /// </summary>
+    public enum DownloadPriority
+    {
+        Low,
+        Medium,
+        High
+    }
+}

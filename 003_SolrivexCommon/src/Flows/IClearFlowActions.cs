@@ -1,0 +1,10 @@
+namespace Solrivex.Common.Flows
+{
+    /// <summary>
+    /// Lets an action clear the remaining actions.
+    /// </summary>
+    public interface IClearFlowActions
+    {
+        bool ShouldClearActions();
+    }
+}

@@ -1,0 +1,11 @@
+using System.Threading.Tasks;
+using Facebook.Common.Exceptions;
+
+namespace Solrivex.Common
+{
+	public interface IFacebookErrorPopup
+	{
+		Task ShowFbMessage(FacebookUserMessageException e);
+		Task ShowIOSLocked(FacebookIOSLockedInSettingsException e);
+	}
+}

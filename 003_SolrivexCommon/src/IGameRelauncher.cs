@@ -1,0 +1,7 @@
+namespace Solrivex.Common
+{
+	public interface IGameRelauncher
+	{
+		void Restart();
+	}
+}

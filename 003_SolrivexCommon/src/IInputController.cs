@@ -1,0 +1,8 @@
+namespace Solrivex.Common
+{
+	public interface IInputController
+	{
+		void DisableInput();
+		void EnableInput();
+	}
+}

@@ -1,0 +1,7 @@
+using System.Threading.Tasks;
+
+namespace Solrivex.Common {
+    public interface IRecoveryListener {
+        Task OnTransactionRecovered(IPaymentTransaction transaction);
+    }
+}

@@ -1,0 +1,11 @@
+namespace Solrivex.Common.Operations 
+{
+    /// <summary>
+    /// What the back key does within an operation.
+    /// </summary>
+    public enum BackKeyHandlingStrategy
+    {
+        CloseContext,
+        Ignore
+    }
+}

@@ -1,0 +1,10 @@
+namespace Solrivex.Common.Operations
+{
+    /// <summary>
+    /// Tells whether the work is done.
+    /// </summary>
+    public interface ICompletable
+    {
+        bool IsCompleted { get; }
+    }
+}

@@ -1,0 +1,13 @@
+using System.Threading.Tasks;
+using Solrivex.Common.Utils;
+
+namespace Solrivex.Common.Services
+{
+	/// <summary>
+	/// Captures the current screen asynchronously as a ScreenShot.
+	/// </summary>
+	public interface IScreenShotMaker
+	{
+		Task<ScreenShot> TakeScreenShot();
+	}
+}

@@ -1,0 +1,12 @@
+using System.Threading.Tasks;
+
+namespace Solrivex.Common.Services
+{
+	/// <summary>
+	/// Factory producing a single Task per call.
+	/// </summary>
+	public interface ITaskFactory
+	{
+		Task CreateTask();
+	}
+}

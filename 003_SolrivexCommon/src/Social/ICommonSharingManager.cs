@@ -1,0 +1,24 @@
+using System.Threading.Tasks;
+using Solrivex.Common.Data;
+using Solrivex.Common.Utils.TrackableValues;
+using Solrivex.Common.ViewModels.Adapters.Collect;
+using Solrivex.Shared.Logic;
+using Pulse;
+using static Solrivex.Common.Analytics.AnalyticsConstants;
+
+namespace Solrivex.Common.Social
+{
+	/// <summary>
+	/// Sharing entry points; CreateSimpleConfig builds a SharingConfig that DoShare consumes.
+	/// </summary>
+	public interface ICommonSharingManager
+	{
+		bool Enabled { get; }
+		bool DefaultCheckState { get; }
+		Task DoShare(SharingConfig config);
+		/// <summary>
+		/// sharingProps is a params array and may be left empty.
+		/// </summary>
+		SharingConfig CreateSimpleConfig(string giftToken, string objectName, string actionName, string defaultTitle, string defaultDescription, string sharingType, params SharingProps[] sharingProps);
+	}
+}

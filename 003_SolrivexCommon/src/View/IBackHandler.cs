@@ -1,0 +1,10 @@
+namespace Solrivex.Common.View
+{
+	/// <summary>
+	/// True means the back key was handled.
+	/// </summary>
+	public interface IBackHandler
+	{
+		bool HandleBackKey();
+	}
+}

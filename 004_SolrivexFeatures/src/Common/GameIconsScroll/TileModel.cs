@@ -1,0 +1,51 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Solrivex.Features.Common.GameIconsScroll
+{
+    public class TileModel
+    {
+        public TileModel()
+        {
+            Pages = new List<TilePage>();
+        }
+
+        public List<TilePage> Pages { get; set; }
+
+        /// <summary>
+        /// Models are equal when they hold the same pages in the same order; this is used to detect
+        /// layout changes.
+        /// </summary>
+        protected bool Equals(TileModel other)
+        {
+            if (other == null)return false;
+            if (Pages == null && other.Pages == null) return true;
+            if (Pages == null || other.Pages == null) return false;
+            if (Pages.Count != other.Pages.Count) return false;
+
+            for (var i = 0; i < Pages.Count; i++)
+            {
+                if (!Pages[i].Equals(other.Pages[i]))
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        public override bool Equals(object obj)
+        {
+            if (obj == null) return false;
+            if (ReferenceEquals(this, obj)) return true;
+            if (obj.GetType() != GetType()) return false;
+            return Equals((TileModel) obj);
+        }
+
+        public override int GetHashCode()
+        {
+            // Hashes list identity, while Equals compares contents, so equal models can hash
+            // differently.
+            return (Pages != null ? Pages.GetHashCode() : 0);
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Solrivex.Features.Common
+{
+    /// <summary>
+    /// Refreshes the bet values.
+    /// </summary>
+    public interface IBetsUpdater
+    {
+        void UpdateBets();
+    }
+}

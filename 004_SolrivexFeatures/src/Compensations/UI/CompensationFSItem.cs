@@ -1,0 +1,20 @@
+using Solrivex.BaseViews.Popups;
+using Solrivex.Common.Util;
+using Solrivex.Network.Api.Gift.Dto;
+
+namespace Solrivex.Features.Compensations.UI
+{
+    public class CompensationFSItem : FreeSpinsViewBase, ICompensationItem
+    {
+        public CompensationFSItem(Pulse.Scene.Node root) : base(root) {}
+
+        /// <summary>
+        /// Shows the gift amount as the free spins count; used for both FreeSpins and
+        /// ChooseFreeSpins gifts.
+        /// </summary>
+        public void Setup(CompensationGift gift)
+        {
+            FreeSpinsCount.Text = NumberFormatter.Format(gift.Value);    
+        }
+    }
+}

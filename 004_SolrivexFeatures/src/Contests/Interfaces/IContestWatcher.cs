@@ -1,0 +1,10 @@
+namespace Solrivex.Features.Contests.Interfaces
+{
+	/// <summary>
+	/// Resets the tracked contest state.
+	/// </summary>
+	public interface IContestWatcher
+	{
+		void ResetContestTracker();
+	}
+}

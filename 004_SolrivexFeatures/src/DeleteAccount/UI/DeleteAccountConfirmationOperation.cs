@@ -1,0 +1,42 @@
+using System.Threading.Tasks;
+using Solrivex.BaseViews.Overlay;
+using Solrivex.Common.Analytics;
+using Solrivex.Common.Analytics.ClientEventsTracking.ScreenTracking;
+using Solrivex.Common.Controllers;
+using Solrivex.Common.Core;
+using Solrivex.Common.GameLaunch;
+using Solrivex.Common.Logic;
+using Solrivex.Common.Operations;
+using Solrivex.Common.Screens;
+using Solrivex.Common.Services;
+using Solrivex.Common.Util;
+using Solrivex.Shared.Utils;
+using MetroLog;
+
+namespace Solrivex.Features.DeleteAccount.UI
+{
+    public class DeleteAccountConfirmationOperation : OkCancelPopupOperation<DeleteAccountConfirmationController, DeleteAccountConfirmationView>
+    {
+        /// <summary>
+        /// The spinner is managed here rather than by the base, and is hidden before the popup
+        /// opens.
+        /// </summary>
+        protected override bool ManualSpinner => true;
+        
+        public DeleteAccountConfirmationOperation(IOperationContext context, IControllerFactory controllerFactory) : base(context, controllerFactory) { }
+
+        protected override Task InternalExecute()
+        {
+            Context.ViewContext.HideSpinner();
+
+            return base.InternalExecute();
+        }
+
+        public override bool HandleBackKey()
+        {
+            // Back acts as the close button, and returning true marks the key as handled.
+            Controller.OnCloseButtonClicked();
+            return true;
+        }
+    }
+}

@@ -1,0 +1,73 @@
+using System;
+using System.Threading.Tasks;
+using Solrivex.Common.Analytics;
+using Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby;
+using Solrivex.Common.Controllers;
+using Solrivex.Common.Services;
+using Solrivex.Common.Util;
+using Solrivex.Network.Api.Bonus.Dto;
+
+namespace Solrivex.Features.FbReward
+{
+    /// <summary>
+    /// Runs the connect-reward popup: it counts up the bonus, shows loyalty points and tracks
+    /// continue and close.
+    /// </summary>
+    public class FbRewardController : OperationControllerBase<FbRewardPopupOperation, FbRewardView>
+    {
+        private readonly IBalanceUpdater _balanceUpdater;
+        private readonly IAnalyticsService _analytics;
+        private double _bonus;
+        private int _loyaltyPoints;
+
+        public FbRewardController(FbRewardView view, FbRewardPopupOperation operation, IBalanceUpdater balanceUpdater, IAnalyticsService analytics) : base(view, operation)
+        {
+            _balanceUpdater = balanceUpdater;
+            _analytics = analytics;
+        }
+
+        protected override void OnInitialize()
+        {
+            base.OnInitialize();
+            View.collectBtnClicked += OnClicked;
+        }
+
+        /// <summary>
+        /// async void, so any exception here escapes to the synchronization context rather than to
+        /// a caller. The 4000 ms wait keeps the popup open while the balance animation plays.
+        /// </summary>
+        private async void OnClicked()
+        {
+            _analytics.TrackEvent(new FBRewardEvent(FBRewardValue.Continue));
+            await Pulse.GameTimer.Wait(4000).ConfigureAwait(false);
+            Operation.Complete(VoidType.Value);
+        }
+
+        protected override void OnStart()
+        {
+            base.OnStart();
+            View.popup_show();
+            View.SetLoyaltyPoints(_loyaltyPoints);
+            // The count-up starts 650 ms later on a task continuation, not on the frame loop. It
+            // uses _bonus, which SetBonus never assigns, so it animates to 0.
+            Task.Delay(650).ContinueWith(t => View.StartBalanceAction(_bonus));
+        }
+
+        public void SetBonus(SocialBonusInfoDTO bonus, int loyaltyPoints)
+        {
+            _loyaltyPoints = loyaltyPoints;
+        }
+
+        /// <summary>
+        /// Resumes balance updates with true on any close path and tracks a Close event, even after
+        /// Continue was tracked.
+        /// </summary>
+        protected override void OnStop()
+        {
+            base.OnStop();
+            View.collectBtnClicked -= OnClicked;
+            _balanceUpdater.ResumeUpdate(true);
+            _analytics.TrackEvent(new FBRewardEvent(FBRewardValue.Close));
+        }
+    }
+}

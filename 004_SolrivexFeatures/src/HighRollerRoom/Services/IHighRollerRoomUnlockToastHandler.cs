@@ -1,0 +1,9 @@
+using System.Threading.Tasks;
+
+namespace Solrivex.Features.HighRollerRoom.Services
+{
+    public interface IHighRollerRoomUnlockToastHandler
+    {
+        Task HandleLevelUp(int level);
+    }
+}

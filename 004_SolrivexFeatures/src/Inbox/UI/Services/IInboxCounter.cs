@@ -1,0 +1,7 @@
+namespace Solrivex.Features.Inbox.UI.Services
+{
+    public interface IInboxCounter
+    {
+        int GetItemCount();
+    }
+}

@@ -1,0 +1,7 @@
+namespace Solrivex.Features.InboxReward
+{
+    public interface IInboxRewardUrlGetter
+    {
+        string GetInboxRewardUrl();
+    }
+}

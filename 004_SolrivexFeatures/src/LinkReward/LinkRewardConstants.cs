@@ -1,0 +1,10 @@
+namespace Solrivex.Features.LinkReward
+{
+    /// <summary>
+    /// Empty holder for link reward constants.
+    /// </summary>
+    public class LinkRewardConstants
+    {
+    }
+
+}

@@ -1,0 +1,8 @@
+namespace Solrivex.Features.LoadingScreen
+{
+	public interface ILoadingScreenManager
+	{
+		void UpdateLoadingScreens();
+		void ClearLoadingScreens();
+	}
+}

@@ -1,0 +1,15 @@
+using Solrivex.BaseViews.Popups;
+using Pulse.Scene;
+
+namespace Solrivex.Features.Login.UI
+{
+    /// <summary>
+    /// No members of its own; all content comes from the base view.
+    /// </summary>
+    public class MaintenanceView : PopupsPopupsMaintenanceNotificationPopupViewBase
+    {
+        public MaintenanceView(Node root) : base(root)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using Solrivex.Network.Api.Common.Dto;
+
+namespace Solrivex.Features.Shop.UI
+{
+    public interface IBundleItem
+    {
+        void Setup(ExtraPurchaseItemDTO item);
+    }
+}

@@ -1,0 +1,34 @@
+using System.Threading.Tasks;
+
+namespace Solrivex.Features.Toasts
+{
+    /// <summary>
+    /// Toast whose Result completes with true once it hides, letting callers await it.
+    /// </summary>
+    public class AwaitableToast : TemporaryToast
+    {
+        private readonly TaskCompletionSource<bool> _tcs;
+
+        public AwaitableToast()
+        {
+            _tcs = new TaskCompletionSource<bool>();
+        }
+
+        public Task<bool> Result => _tcs.Task;
+
+        protected override void ShowToast(ToastsView view)
+        {
+        }
+
+        protected override void HideToast(ToastsView view)
+        {
+            Complete(true);
+        }
+
+        public void Complete(bool result)
+        {
+            // SetResult throws if called twice, so Complete and hiding must not both run.
+            _tcs.SetResult(result);
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Solrivex.Common;
+using Solrivex.Common.Flows;
+using Solrivex.Common.Lobby;
+using Solrivex.Common.Services;
+using Solrivex.Features.Common.Services;
+
+namespace Solrivex.Lobby.Flow.Actions
+{
+    /// <summary>
+    /// Shared restore refresh using the BackToGame hint, followed by the restart check on the new
+    /// properties.
+    /// </summary>
+    public abstract class RefreshOnRestoreAction : RefreshAction
+    {
+        protected RefreshOnRestoreAction(IDataRefresher dataRefresher, IClientProperties clientProperties) : base(dataRefresher, clientProperties)
+        {
+        }
+
+        protected Task RestoreRefresh(IExecutionEnvironment environment, System.Threading.CancellationToken cancelToken)
+        {
+            var env = (LobbyExecutionEnvironment) environment;
+
+            return env.Lobby.ExecuteSafe(async () =>
+            {
+                await DataRefresher.RefreshByHint(environment.Context, RefreshHint.BackToGame, cancelToken)
+                                   .ConfigureAwait(false);
+
+                CheckNeedRestartByClientProperties();
+
+            }, toWrap => WrapRefresh(toWrap, env));
+        }
+        
+        /// <summary>
+        /// Defaults to all refresh targets for subclasses that narrow them.
+        /// </summary>
+        protected virtual List<string> Targets => RefreshTarget.All;
+    }
+}

@@ -1,0 +1,14 @@
+using Solrivex.Lobby.Common;
+using ReelEngine.Scene;
+
+namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
+{
+    /// <summary>
+    /// Tabs of the leaderboard screen.
+    /// </summary>
+    public enum LeaderBoardTab
+    {
+        Contests,
+        HighRollerRoom
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Linq;
+using ReelEngine.NetAPI;
+
+namespace Solrivex.Machines.Slots.Cheat.Calculators.CalculationServices
+{
+    /// <summary>
+    /// Adds the sum of TotalJackPotWin over all "InstantCoins" groups; missing values count as 0,
+    /// so no match adds nothing.
+    /// </summary>
+    public class InstantCoinsCalculationService : ICalculationService
+    {
+        public double ProcessResponse(double win, ISpinResponse currentResponse)
+        {
+            var specialSymbolGroups = currentResponse.ReelState?.SpecialSymbolGroups;
+            if (specialSymbolGroups == null) return win;
+
+            win += specialSymbolGroups
+                .Where(specialSymbolGroup => specialSymbolGroup.Type == "InstantCoins")
+                .Sum(specialSymbolGroup => specialSymbolGroup.TotalJackPotWin ?? 0);
+
+            return win;
+        }
+    }
+}

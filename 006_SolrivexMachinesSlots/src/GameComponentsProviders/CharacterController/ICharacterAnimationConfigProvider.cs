@@ -1,0 +1,10 @@
+namespace Solrivex.Machines.Slots.GameComponentsProviders.CharacterController
+{
+    /// <summary>
+    /// Supplies the character initialisation settings.
+    /// </summary>
+    interface ICharacterAnimationConfigProvider
+    {
+        CharacterInitializeProvider CharacterInitializeProvider { get; }
+    }
+}

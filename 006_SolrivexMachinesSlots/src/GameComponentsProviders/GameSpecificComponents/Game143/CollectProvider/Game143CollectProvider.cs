@@ -1,0 +1,45 @@
+using System;
+using System.Collections.Generic;
+using Solrivex.Features.Common.Machine;
+using Solrivex.Machines.Slots.ErrorHandling;
+using Solrivex.Machines.Slots.Machine;
+using Solrivex.Shared.Utils.Extensions;
+using Pulse;
+using Solrivex.Features.Common.Models;
+using Solrivex.Machines.Slots.GameConfigManager;
+using Solrivex.Machines.Slots.RecordedVariables;
+using Solrivex.Machines.Slots.ServerCommunication;
+using Math = System.Math;
+using Pulse.Actions;
+using Sound.Controller;
+using Solrivex.Machines.Slots.SlotResources;
+using Pulse.Scene;
+using Action = Pulse.Actions.Action;
+using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game140;
+
+namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game143.CollectProvider
+{
+    public class Game143CollectProvider : FlyActionHelper, IGame143CollectProvider
+    {
+        public Game143CollectProvider(ServiceContainer container) : base(container)
+        {
+            
+        }
+
+        /// <summary>
+        /// Builds the fly animation of the multiplier scene from the icon at pos to the HUD,
+        /// writing the multiplier into the "icon_txt" text node.
+        /// </summary>
+        public AbstractAction CollectMultiplierToHud(int pos, double multiplier)
+        {
+            var actionsList = new List<AbstractAction>();
+            var collectResult = CollectSceneOnIconToHud(pos, multiplier, true, true, "feature_multiplier.scene",
+                "icon_txt");
+           // Item1 is added before Item2, so the sequence plays them in that order.
+           actionsList.Add( collectResult.Item1);
+              actionsList.Add(collectResult.Item2);
+            return new SequenceAction(actionsList);
+        }
+      
+    }
+}

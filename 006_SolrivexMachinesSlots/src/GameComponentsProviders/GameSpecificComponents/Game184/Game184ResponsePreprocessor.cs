@@ -1,0 +1,40 @@
+using Pulse;
+using Solrivex.Common.Configuration;
+using Solrivex.Common.Currency;
+using Solrivex.Common.GoodLuck;
+using Solrivex.Common.Resources;
+using Solrivex.Common.View;
+using Solrivex.Machines.Slots.Common;
+using Solrivex.Machines.Slots.Common.IconSelector;
+using Solrivex.Machines.Slots.Common.Interfaces;
+using Solrivex.Machines.Slots.Common.PayTable;
+using Solrivex.Machines.Slots.Common.RouletteBonus.Botton;
+using Solrivex.Machines.Slots.Common.Views;
+using ReelEngine.Common;
+using ReelEngine.GameComponentsProviders;
+using ReelEngine.GameStateMachine;
+using ReelEngine.GameStateMachine.States;
+using ReelEngine.NetAPI;
+
+namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game184
+{
+    public class Game184ResponsePreprocessor
+    {
+        private readonly GameStateMachine<ISpinResponse> _gameStateMachine;
+
+        public Game184ResponsePreprocessor(ServiceContainer serviceContainer)
+        {
+            // The state machine provider must already be registered in the container, or
+            // construction fails.
+            _gameStateMachine = serviceContainer.GetService<IGameStateMachineProvider>().GameStateMachine;
+            // The handler runs every time the machine enters WaitAccelerationComplete, that is,
+            // once per spin response after the reels finish accelerating.
+            _gameStateMachine.WaitAccelerationComplete.Entered += PreprocessResponse;
+        }
+
+        private void PreprocessResponse()
+        {
+            
+        }
+    }
+}

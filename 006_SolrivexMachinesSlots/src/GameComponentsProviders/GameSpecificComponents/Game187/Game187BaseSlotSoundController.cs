@@ -1,0 +1,46 @@
+using Solrivex.Common.Services.Pool;
+using Solrivex.Machines.Slots.GameComponents;
+using Solrivex.Machines.Slots.GameComponentsProviders.VoiceComponents;
+using Pulse.Actions;
+using Pulse.Utils;
+using Pulse.Services;
+using ReelEngine;
+using ReelEngine.AnimatedSymbols;
+using ReelEngine.Actions;
+using ReelEngine.Actions.Infra;
+using ReelEngine.Actions.Interval;
+using ReelEngine.GameComponents;
+using ReelEngine.GameComponents.ScriptComponents;
+using System.Collections.Generic;
+using reelengine.pcl;
+using ReelEngine.NetAPI;
+
+namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game187
+{
+    public class Game187BaseSlotSoundController : ReelsEngineSlotSoundController
+    {
+        public Game187BaseSlotSoundController(Pulse.ServiceContainer container, List<SlotSoundConfigEntry> configEntries)
+            : base(container, configEntries)
+        {
+        }
+
+        public override void OnBonusExited(ISpinResponse currentResponse, ISpinResponse previousResponse)
+        {
+            if (currentResponse.FreeSpinsInfo != null && currentResponse.FreeSpinsInfo.Event != "finished" && _reelSoundModel.FreeSpinsBackgroundSoundNode != null)
+            {
+                StopBackgroundSound();
+                _currentBackgroundSound = _reelSoundModel.FreeSpinsBackgroundSoundNode;
+                PlayBackgroundSound();
+            }
+
+            if (_soundConfigurationProvider == null || _soundConfigurationProvider.StopBackgroundSoundOnBonus)
+            {
+                if (_reelSoundModel.BackgroundSpinSoundNode != null && !currentResponse.IsFreeSpins)
+                {
+                    _currentBackgroundSound = _reelSoundModel.BackgroundSoundNode;
+                }
+                PlayBackgroundSound();
+            }
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using Solrivex.Machines.Slots.Common.Footer.Controllers;
+using Solrivex.Machines.Slots.Common.Footer.Views;
+using Solrivex.Machines.Slots.Common.StaticData;
+using Pulse;
+using ReelEngine.GameStateMachine.Transitions.Infra;
+using ReelEngine.NetAPI;
+
+namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game59
+{
+    public class Game59TotalWinController : TotalWinController
+    {
+        /// <summary>
+        /// Total win is not saved between rounds and is hidden after collapsing; wheelStep is zero.
+        /// </summary>
+        public Game59TotalWinController(ITotalWinView buttonView, ServiceContainer container) : 
+            base(buttonView, container, wheelStep: 0, saveTotalWin: false, hideAfterCollapsing: true)
+        {
+        }
+        
+        protected override void InitStateMachineListener(ServiceContainer container)
+        {
+            // Uses the game-specific listener so the total win follows this game's states.
+            StateMachineListener = new Game59TotalWinMachineListener(container, this);
+        }
+    }    
+}

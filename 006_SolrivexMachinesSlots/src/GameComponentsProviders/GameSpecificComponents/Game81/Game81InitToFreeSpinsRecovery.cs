@@ -1,0 +1,37 @@
+using Pulse.Fsm;
+using ReelEngine.NetAPI;
+using ReelEngine.GameStateMachine;
+using ReelEngine.GameStateMachine.Events;
+using ReelEngine.GameStateMachine.Transitions.Infra;
+
+namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game81
+{
+    /// <summary>
+    /// Same check as the Init transition, but it matches the "freeGiftSpin" group, and it is used
+    /// both for entering recovery and for leaving recovery into free spins.
+    /// </summary>
+    public class Game81InitToFreeSpinsRecovery<TResponse> : RepostEventTransition<TResponse> where TResponse : ISpinResponse
+    {
+        public Game81InitToFreeSpinsRecovery(AbstractState sourceState, ExclusiveState rootState, ResponseHolder<TResponse> responseHolder)
+            : base(sourceState, rootState, responseHolder)
+        {
+        }
+
+        protected override bool ResponseEventTest(ResponseEvent<TResponse> re)
+        {
+            // A null FreeSpinsInfo always fails the test. CurrentFreeSpinsGroup must be non-null
+            // once FreeSpinsInfo is set.
+            if (re.Response.FreeSpinsInfo != null)
+                if (re.Response.FreeSpinsInfo.Event != "started" || re.Response.FreeSpinsInfo.Event != "added")
+                    
+                        if (re.Response.FreeSpinsInfo.CurrentFreeSpinsGroup.Name == "freeGiftSpin" && re.Response.FreeSpinsInfo.CurrentFreeSpinsGroup.Count > 0
+                        && !re.Response.IsBonus && !re.Response.IsScatter)
+                            return true;
+
+            return false;
+        }
+
+
+
+    }
+}

@@ -1,0 +1,42 @@
+using Solrivex.Machines.Slots.Common.Footer.Listeners;
+using MetroLog;
+using Pulse;
+using ReelEngine.DefaultGame;
+using ReelEngine.DefaultGame.GameComponents;
+using ReelEngine.DefaultGame.GameStateMachine;
+using ReelEngine.DefaultGame.GameStateMachine.LongCollect;
+using ReelEngine.GameComponents;
+using ReelEngine.GameComponentsProviders;
+using ReelEngine.GameStateMachine;
+using ReelEngine.GameStateMachine.States;
+using ReelEngine.GameStateMachine.Transitions.Infra;
+using ReelEngine.NetAPI;
+using Pulse.Actions.Interval;
+using reelengine.pcl;
+using ReelEngine.DefaultGame.GameComponentView;
+using Pulse.Events;
+using static ReelEngine.DefaultGame.GameComponentView.GameTooltip;
+using ReelEngine.DefaultGame.GameComponentView.GameTooltip;
+using ReelEngine.Resources;
+using ReelEngine.NetAPI.Bonus2PickGame;
+using Solrivex.Machines.Slots.GameComponentsProviders;
+using ReelEngine.GameConfig;
+using ReelEngine.GameStateMachine.Transitions;
+using reelengine.pcl.src.GameComponentsProviders;
+
+namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game84
+{
+    /// <summary>
+    /// Keeps the spin button enabled while short win lines are shown, so the player can spin again
+    /// without waiting for them to finish.
+    /// </summary>
+    class Game84SpinViewMachineListener : SpinViewMachineListener
+    {
+        public Game84SpinViewMachineListener(ServiceContainer container) : base(container) { }
+
+        public override void OnShortWinLinesEntered(ISpinResponse current, ISpinResponse previous)
+        {
+            ViewController.DisableSpinButton(false);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using Pulse;
+
+namespace Solrivex.Machines.Slots
+{
+    public interface ISlotContainerProvider
+    {
+        ServiceContainer SlotServiceContainer { get; }
+    }
+}

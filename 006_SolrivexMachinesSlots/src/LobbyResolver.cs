@@ -1,0 +1,20 @@
+using Solrivex.Machines;
+using ReelEngine.DefaultGame.GameComponents;
+
+/// <summary>
+/// Thin adapter exposing the lobby facade as ILobbyResolver.
+/// </summary>
+public class LobbyResolver : ILobbyResolver
+{
+    private readonly LobbyFacade _facade;
+
+    public LobbyResolver(LobbyFacade facade)
+    {
+        _facade = facade;
+    }
+
+    public T Resolve<T>()
+    {
+        return _facade.Resolve<T>();
+    }
+}

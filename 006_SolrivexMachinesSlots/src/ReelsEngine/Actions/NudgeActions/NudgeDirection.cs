@@ -1,0 +1,8 @@
+namespace Solrivex.Machines.Slots.ReelsEngine.Actions.NudgeActions
+{
+    public enum NudgeDirection
+    {
+        Down,
+        Up,
+    }
+}

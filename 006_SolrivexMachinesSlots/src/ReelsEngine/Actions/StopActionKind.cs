@@ -1,0 +1,9 @@
+namespace Solrivex.Machines.Slots.ReelsEngine.Actions
+{
+    public enum StopActionKind
+    {
+        RegularStopAction,
+        StopWithAnticipationAction,
+        WideIconsStopAction,
+    }
+}

@@ -1,0 +1,7 @@
+namespace Solrivex.Machines.Slots
+{
+    public enum SlotSoundType
+    {
+        Background
+    }
+}

@@ -1,0 +1,9 @@
+namespace Solrivex.Machines.Slots
+{
+    public enum SlotVisualizationComponent
+    {
+        Machine = 0,
+        Logo,
+        Hud,
+    }
+}

@@ -1,0 +1,11 @@
+using Solrivex.Features.FeatureSystem;
+
+namespace Solrivex.Machines.Common
+{
+    public interface IPanelTooltipsSupport : IFeatureNameHolder
+    {
+        void EnableTooltips();
+
+        void DisableTooltips();
+    }
+}

@@ -1,0 +1,11 @@
+namespace Solrivex.Network.Api.Challenge.Dto
+{
+    /// <summary>
+    /// Holds only the user update for a reward.
+    /// </summary>
+    public class Reward
+    {
+        [Newtonsoft.Json.JsonPropertyAttribute("updatedUser")]
+        public UpdatedUser UpdatedUser;
+    }
+}

@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+
+using Newtonsoft.Json;
+
+using Solrivex.Shared.Extensions;
+
+namespace Solrivex.Network.Api.GalacticAdventure.Dto {
+  /// <summary>
+  /// RewardValue is a double and may be null, so display code must handle a missing amount.
+  /// </summary>
+  public class GalacticAdventureRewardDTO {
+    [JsonProperty("rewardCurrency")]
+    public string RewardCurrency;
+
+    [JsonProperty("rewardOptions")]
+    public Dictionary<string, string> RewardOptions;
+
+    [JsonProperty("rewardValue")]
+    public double? RewardValue;
+  }
+}

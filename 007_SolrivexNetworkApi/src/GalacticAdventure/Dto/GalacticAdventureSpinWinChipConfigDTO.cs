@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using Newtonsoft.Json;
+using Solrivex.Shared.Extensions;
+
+
+namespace Solrivex.Network.Api.GalacticAdventure.Dto {
+  /// <summary>
+  /// Keys are bet amounts deserialized from JSON object keys, so they must parse as doubles or
+  /// deserialization fails.
+  /// </summary>
+  public class GalacticAdventureSpinWinChipConfigDTO {
+    [JsonProperty("highestChipPerBet")]
+    public Dictionary<double, string> HighestChipPerBet;
+  }
+}

@@ -1,0 +1,12 @@
+namespace Solrivex.Network.Api
+{
+    /// <summary>
+    /// Adds and removes filtered listeners.
+    /// </summary>
+    public interface IRequestWatcher
+    {
+        void RegisterListener(IRequestListener requestListener);
+
+        void UnregisterListener(IRequestListener requestListener);
+    }
+}

@@ -1,0 +1,18 @@
+using Solrivex.Shared;
+using Solrivex.Network.Util;
+using Newtonsoft.Json;
+
+namespace Solrivex.Network.Api.Slots.Dto
+{
+	/// <summary>
+	/// Last bet amount paired with its level.
+	/// </summary>
+	public class LastBetDTO
+	{
+		[JsonProperty("bet")]
+		public double? Bet;
+
+		[JsonProperty("level")]
+		public int? Level;
+	}
+}

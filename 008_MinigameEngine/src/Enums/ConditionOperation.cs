@@ -1,0 +1,17 @@
+namespace MinigameEngine.Enums
+{
+    public enum ConditionOperation
+    {
+        Equality,
+
+        Inequality,
+
+        Contains,
+
+        Belongs,
+
+        IsAny,
+
+        IsEmpty
+    }
+}

@@ -1,0 +1,7 @@
+namespace MinigameEngine.Enums
+{
+    public enum GestureType
+    {
+        Click
+    }
+}

@@ -1,0 +1,13 @@
+namespace MinigameEngine.Enums
+{
+    public enum NodeOperation
+    {
+        Relocate,
+
+        Remove,
+
+        RemoveAllChildren,
+
+        SyncVideoStart
+    }
+}

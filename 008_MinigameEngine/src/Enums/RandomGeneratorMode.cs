@@ -1,0 +1,9 @@
+namespace MinigameEngine.Enums
+{
+    public enum RandomGeneratorMode
+    {
+        Auto,
+
+        Manual
+    }
+}

@@ -1,0 +1,11 @@
+namespace MinigameEngine.Enums
+{
+    public enum RoundType
+    {
+        Scene,
+
+        Popup,
+        
+        Animation
+    }
+}

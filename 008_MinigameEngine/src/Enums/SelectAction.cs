@@ -1,0 +1,11 @@
+namespace MinigameEngine.Enums
+{
+    public enum SelectAction
+    {
+        None,
+        SendIndex,
+        SendValue,
+        FinishRound,
+        InterruptRound
+    }
+}

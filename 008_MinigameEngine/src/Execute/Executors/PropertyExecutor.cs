@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+using MinigameEngine.Configuration;
+using MinigameEngine.Resources;
+using MinigameEngine.Utils;
+
+namespace MinigameEngine.Execute.Executors
+{
+    /// <summary>
+    /// Sets one property to a fixed value on every matched element.
+    /// </summary>
+    public class PropertyExecutor : IterateExecutor
+    {
+        private string _format;
+        public PropertyExecutor(string elementId, string property, string value, string format)
+            : base(new Dictionary<string, string>
+            {
+                { ParamsList.ElementId, elementId },
+                { ParamsList.Property, property },
+                { ParamsList.Value, value }
+            })
+        {
+            _format = format;
+        }
+
+        public PropertyExecutor(Dictionary<string, object> json)
+            : this(
+                json.GetValue<string>(ParamsList.ElementId, null),
+                json.GetValue<string>(ParamsList.Property, null),
+                json.GetValue<string>(ParamsList.Value, null),
+                json.GetValue<string>(ParamsList.Format, null)) { }
+
+        public override Task IteratePlay(IMessageContext context, Dictionary<string, string> paramsList, ExecuteHelper helper, CancellationToken token)
+        {
+            MiniGameEngineTestLogger.AddTestLog("MGE: Property Executor iterate play");
+            var elements = helper.GetAllElements(paramsList[ParamsList.ElementId]);
+            foreach (var e in elements)
+            {
+                var value = paramsList[ParamsList.Value];
+                // The format is applied only when the value parses as a number. Text values are
+                // written unchanged.
+                if (!string.IsNullOrWhiteSpace(_format) && helper.TryParseDouble(value, out var doubleValue))
+                {
+                    value = helper.Format(doubleValue, _format);
+                }
+
+                e.SetValue(paramsList[ParamsList.Property], value);
+            }
+
+            return Task.FromResult((object)null);
+        }
+    }
+}

@@ -1,0 +1,127 @@
+using Pulse;
+using Pulse.Scene;
+using Pulse.Actions;
+using Pulse.Debug;
+using Pulse.Colliders;
+using MetroLog;
+
+using Pulse.Events;
+
+using Solrivex.Common;
+
+#pragma warning disable 1591
+
+namespace Solrivex.BaseViews
+{
+	public class Coinscoins4ViewBase : Node
+	{
+		private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("Coinscoins4ViewBase");
+
+		protected Node _root;
+		public Node SceneRoot => _root;
+
+
+		protected Node _main;
+		public Node Main => _main;
+
+
+		protected Node _end;
+		public Node End => _end;
+
+
+		protected Node _start;
+		public Node Start => _start;
+
+
+
+		/// <summary>
+		/// A null root throws before any check runs, because the base call reads root.Game. The
+		/// root is added as a child before verification, so it stays attached if a lookup throws.
+		/// </summary>
+		public Coinscoins4ViewBase(Node root) : base(root.Game, root.ContentManager)
+		{
+			Log.Trace("Constructor");
+
+			this.BoundingRect = root.BoundingRect;
+
+			AddChild(root);
+			InitializeComponent(root);
+		}
+
+		protected override void OnInitialize()
+		{
+			Log.Trace("OnInitialize");
+
+			base.OnInitialize();
+		}
+
+		protected override void OnDeinitialize()
+		{
+			Log.Trace("OnDeinitialize");
+
+			base.OnDeinitialize();
+		}
+
+		/// <summary>
+		/// "end" and "start" are searched only below "main", so they must sit inside it. Any
+		/// missing node stops construction with ViewVerificationException.
+		/// </summary>
+		private void InitializeComponent(Node root)
+		{
+			_root = root;
+			_main = _root.BfSearch<Node>("main");
+			if(_main == null )throw new Common.View.ViewVerificationException("Can not find field _main");
+			_end = _main.BfSearch<Node>("end");
+			if(_end == null )throw new Common.View.ViewVerificationException("Can not find field _end");
+			_start = _main.BfSearch<Node>("start");
+			if(_start == null )throw new Common.View.ViewVerificationException("Can not find field _start");
+		}
+
+		public void Root_anim()
+		{
+			Log.Info("Sending event Root anim");
+			ContextMarshaller.MarshalAsync(Game, () =>
+			_root.StateMachine.SendEvent(new ParamEvent<string>("anim")));
+		}
+		
+		/// <summary>
+		/// With marshal set to false, the event is sent on the calling thread and nothing is
+		/// logged.
+		/// </summary>
+		public void Root_anim_Sync(bool marshal = true)
+		{
+			if (marshal) {
+				Log.Info("Sending event Root anim");
+				ContextMarshaller.Marshal(Game, () =>
+                _root.StateMachine.SendEvent(new ParamEvent<string>("anim")));
+            }
+			else {
+				
+				_root.StateMachine.SendEvent(new ParamEvent<string>("anim"));
+				
+			}
+		}
+
+		public void Root_default()
+		{
+			Log.Info("Sending event Root default");
+			ContextMarshaller.MarshalAsync(Game, () =>
+			_root.StateMachine.SendEvent(new ParamEvent<string>("default")));
+		}
+		
+		public void Root_default_Sync(bool marshal = true)
+		{
+			if (marshal) {
+				Log.Info("Sending event Root default");
+				ContextMarshaller.Marshal(Game, () =>
+                _root.StateMachine.SendEvent(new ParamEvent<string>("default")));
+            }
+			else {
+				
+				_root.StateMachine.SendEvent(new ParamEvent<string>("default"));
+				
+			}
+		}
+
+	}
+}

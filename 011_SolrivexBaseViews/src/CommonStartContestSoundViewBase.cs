@@ -1,0 +1,100 @@
+using Pulse;
+using Pulse.Components;
+using Pulse.Events;
+using Pulse.Scene;
+using MetroLog;
+using System;
+using Solrivex.Common.View;
+using Solrivex.Common.Collections;
+using Solrivex.Common.Controllers;
+
+namespace Solrivex.BaseViews
+{
+	/// <summary>
+	/// Sound view with no named children; play and stop target the scene root itself, so
+	/// construction never throws on a missing element.
+	/// </summary>
+	public class CommonStartContestSoundViewBase : Node
+	{
+		protected Node _root;
+		
+		public Node SceneRoot
+		{
+			get { return _root; }
+		}
+	
+		
+		public CommonStartContestSoundViewBase(Node root) : base(root.Game, root.ContentManager)
+		{
+			Log.Trace("Constructor", (Exception)null);
+			
+			BoundingRect = root.BoundingRect;
+			AddChild(root);
+			
+			InitializeComponent(root);
+		}
+		
+		
+		protected override void OnInitialize()
+		{
+			Log.Trace("OnInitialize", (Exception)null);
+			base.OnInitialize();
+		}
+		
+		protected override void OnDeinitialize()
+		{
+			Log.Trace("OnDeinitialize", (Exception)null);
+			base.OnDeinitialize();
+		}
+		
+		private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("CommonStartContestSoundViewBase");
+		
+		
+		void InitializeComponent(Node root)
+		{
+			_root = root;
+		}
+		
+		/// <summary>
+		/// Queues "play" for the game thread and returns without waiting for the event to be
+		/// handled.
+		/// </summary>
+		public void Root_play()
+		{
+			Log.Info("Sending event Root play", (Exception)null);
+			ContextMarshaller.MarshalAsync(Game, () => _root.StateMachine.SendEvent(new ParamEvent<string>("play")));
+		}
+		
+		public void Root_play_Sync(bool marshal = true)
+		{
+			if(marshal)
+			{
+				Log.Info("Sending event Root play", (Exception)null);
+				ContextMarshaller.Marshal(Game, () => _root.StateMachine.SendEvent(new ParamEvent<string>("play")));
+			}
+			else
+				_root.StateMachine.SendEvent(new ParamEvent<string>("play"));
+		}
+		
+		public void Root_stop()
+		{
+			Log.Info("Sending event Root stop", (Exception)null);
+			ContextMarshaller.MarshalAsync(Game, () => _root.StateMachine.SendEvent(new ParamEvent<string>("stop")));
+		}
+		
+		/// <summary>
+		/// Passing false sends "stop" directly from the caller's thread and skips the log line, so
+		/// use it only when already on the game thread.
+		/// </summary>
+		public void Root_stop_Sync(bool marshal = true)
+		{
+			if(marshal)
+			{
+				Log.Info("Sending event Root stop", (Exception)null);
+				ContextMarshaller.Marshal(Game, () => _root.StateMachine.SendEvent(new ParamEvent<string>("stop")));
+			}
+			else
+				_root.StateMachine.SendEvent(new ParamEvent<string>("stop"));
+		}
+	}
+}

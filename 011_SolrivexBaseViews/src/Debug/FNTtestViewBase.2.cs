@@ -1,0 +1,42 @@
+using Pulse.Scene;
+using Solrivex.Common.View;
+using Pulse;
+using Pulse.Events;
+using Pulse.Extensions;
+using Pulse.Components;
+using Microsoft.Xna.Framework;
+using MetroLog;
+
+namespace Solrivex.BaseViews.Debug
+{
+    /// <summary>
+    /// Base for the FNTtest debug screen; it adds only lifecycle logging over Node and binds no
+    /// elements.
+    /// </summary>
+    public class FNTtestViewBase : Node
+    {
+        private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("FNTtestViewBase", null);
+
+        /// <summary>
+        /// Dispatches when an node was initialized
+        /// </summary>
+        protected override void OnInitialize()
+        {
+            // Logged before the base call, so the trace shows entry even if base initialization
+            // throws.
+            Log.Trace("OnInitialize");
+
+            base.OnInitialize();
+        }
+
+        /// <summary>
+        /// Dispatches when an node was deinitialized
+        /// </summary>
+        protected override void OnDeinitialize()
+        {
+            Log.Trace("OnDeinitialize");
+
+            base.OnDeinitialize();
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using Solrivex.Common;
+using MetroLog;
+using Pulse;
+using Pulse.Factory;
+using Pulse.Scene;
+
+namespace Solrivex.BaseViews.Debug
+{
+	/// <summary>
+	/// This is FNTtestView prototype view class.
+	/// DO NOT use or modify this class. This is base class for implementation.
+	/// </summary>
+	public partial class FNTtestViewBase : Node
+	{
+		#region private
+		private static readonly ILogger Log;
+		static FNTtestViewBase()
+		{
+			// The logger is named after the class so trace lines from this screen can be told
+			// apart.
+			Log = LogManagerFactory.DefaultLogManager.GetLogger("FNTtestViewBase");
+		}
+		#endregion // private
+
+		/// <summary>
+		/// Only traces the lifecycle step; the base class does the actual setup.
+		/// </summary>
+		protected override void OnInitialize()
+		{
+			Log.Trace("OnInitialize");
+			base.OnInitialize();
+
+		}
+
+		protected override void OnDeinitialize()
+		{
+			Log.Trace("OnDeinitialize");
+
+			base.OnDeinitialize();
+		}
+	}
+}

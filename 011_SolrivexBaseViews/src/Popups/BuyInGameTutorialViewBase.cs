@@ -1,0 +1,30 @@
+namespace Solrivex.BaseViews.Popups
+{
+    using MetroLog;
+
+    using Pulse;
+    using Pulse.Scene;
+
+    /// <summary>
+    /// Holds no children or handlers. It only traces initialize and deinitialize, then hands each
+    /// call to the Node base.
+    /// </summary>
+    public class BuyInGameTutorialViewBase : Node
+    {
+        private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("BuyInGameTutorialViewBase");
+
+        protected override void OnInitialize()
+        {
+            Log.Trace("OnInitialize");
+
+            base.OnInitialize();
+        }
+
+        protected override void OnDeinitialize()
+        {
+            Log.Trace("OnDeinitialize");
+
+            base.OnDeinitialize();
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using Pulse;
+using Pulse.Scene;
+using MetroLog;
+using Solrivex.Common.ViewModels.Popups;
+namespace Solrivex.BaseViews.Popups
+{
+	/// <summary>
+	/// Unlike its siblings, this class is not partial and has no buttons or events. It only logs
+	/// its lifecycle.
+	/// </summary>
+	public class CountryEditItemViewBase : Node
+	{					
+		
+		private static ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger ("CountryEditItemViewBase");
+		
+			
+		/// <summary>
+		/// Logs before the base initialisation runs.
+		/// </summary>
+		protected override void OnInitialize ()
+		{
+			Log.Trace ("OnInitialize");
+
+			
+			base.OnInitialize ();
+		}
+		
+		protected override void OnDeinitialize ()
+		{
+			Log.Trace ("OnDeinitialize");
+			
+			base.OnDeinitialize ();
+		}
+		
+			
+	}
+}

@@ -1,0 +1,117 @@
+using Pulse;
+using Pulse.Scene;
+using MetroLog;
+using Solrivex.Common.ViewModels.Popups;
+namespace Solrivex.BaseViews.Popups
+{
+	public partial class CountryEditViewBase : Node
+	{					
+		
+		/// <summary>
+		/// Logger named after the class and shared by every instance.
+		/// </summary>
+		private static ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger ("CountryEditViewBase");
+		
+			
+		protected override void OnInitialize ()
+		{
+			Log.Trace ("OnInitialize");
+
+			
+			base.OnInitialize ();
+		}
+		
+		protected override void OnDeinitialize ()
+		{
+			Log.Trace ("OnDeinitialize");
+			
+			base.OnDeinitialize ();
+		}
+		
+			
+		
+		protected virtual void OnCloseBtnClicked()
+		{
+			Log.Info ("CloseBtnClicked");
+			if (CloseBtnClicked != null)
+			{
+				CloseBtnClicked();
+			}
+		}
+		
+		/// <summary>
+		/// Down and up are raised as separate events, so stepping through the country list is left
+		/// entirely to subscribers.
+		/// </summary>
+		protected virtual void OnChangeCountryDownBtnClicked()
+		{
+			Log.Info ("ChangeCountryDownBtnClicked");
+			// Skips the raise when no handler is attached, which avoids a NullReferenceException.
+			if (ChangeCountryDownBtnClicked != null)
+			{
+				ChangeCountryDownBtnClicked();
+			}
+		}
+		
+		protected virtual void OnChangeCountryUpBtnClicked()
+		{
+			Log.Info ("ChangeCountryUpBtnClicked");
+			if (ChangeCountryUpBtnClicked != null)
+			{
+				ChangeCountryUpBtnClicked();
+			}
+		}
+		
+		protected virtual void OnCancelBtnClicked()
+		{
+			Log.Info ("CancelBtnClicked");
+			if (CancelBtnClicked != null)
+			{
+				CancelBtnClicked();
+			}
+		}
+		
+		protected virtual void OnConfirmBtnClicked()
+		{
+			Log.Info ("ConfirmBtnClicked");
+			if (ConfirmBtnClicked != null)
+			{
+				ConfirmBtnClicked();
+			}
+		}
+		
+		/// <summary>
+		/// Each of the five buttons is unhooked on its own null check, so one missing button does
+		/// not stop the others from being detached. Base disposal follows.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{		
+			Log.Trace ("Dispose");	
+			//BaseViews disconnect handlers
+			
+			if (_closeBtn != null)
+			{
+				_closeBtn.Clicked -= OnCloseBtnClicked;
+			}
+			if (_changeCountryDownBtn != null)
+			{
+				_changeCountryDownBtn.Clicked -= OnChangeCountryDownBtnClicked;
+			}
+			if (_changeCountryUpBtn != null)
+			{
+				_changeCountryUpBtn.Clicked -= OnChangeCountryUpBtnClicked;
+			}
+			if (_cancelBtn != null)
+			{
+				_cancelBtn.Clicked -= OnCancelBtnClicked;
+			}
+			if (_confirmBtn != null)
+			{
+				_confirmBtn.Clicked -= OnConfirmBtnClicked;
+			}
+
+			
+			base.Dispose (disposing);
+		}
+	}
+}

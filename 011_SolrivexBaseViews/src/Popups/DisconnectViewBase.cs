@@ -1,0 +1,88 @@
+using Pulse;
+using Pulse.Scene;
+using MetroLog;
+using Solrivex.Common.ViewModels.Popups;
+namespace Solrivex.BaseViews.Popups
+{
+	public partial class DisconnectViewBase : Node
+	{					
+		
+		/// <summary>
+		/// Logger named after the class and shared by every instance.
+		/// </summary>
+		private static ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger ("DisconnectViewBase");
+		
+			
+		protected override void OnInitialize ()
+		{
+			Log.Trace ("OnInitialize");
+
+			
+			base.OnInitialize ();
+		}
+		
+		protected override void OnDeinitialize ()
+		{
+			Log.Trace ("OnDeinitialize");
+			
+			base.OnDeinitialize ();
+		}
+		
+			
+		
+		protected virtual void OnCloseBtnClicked()
+		{
+			Log.Info ("CloseBtnClicked");
+			if (CloseBtnClicked != null)
+			{
+				CloseBtnClicked();
+			}
+		}
+		
+		protected virtual void OnCancelBtnClicked()
+		{
+			Log.Info ("CancelBtnClicked");
+			if (CancelBtnClicked != null)
+			{
+				CancelBtnClicked();
+			}
+		}
+		
+		/// <summary>
+		/// Logs the confirm click, then raises ConfirmBtnClicked only when there are listeners.
+		/// </summary>
+		protected virtual void OnConfirmBtnClicked()
+		{
+			Log.Info ("ConfirmBtnClicked");
+			if (ConfirmBtnClicked != null)
+			{
+				ConfirmBtnClicked();
+			}
+		}
+		
+		/// <summary>
+		/// Unhooks the close, cancel and confirm handlers, then disposes the base.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{		
+			Log.Trace ("Dispose");	
+			//BaseViews disconnect handlers
+			
+			if (_closeBtn != null)
+			{
+				_closeBtn.Clicked -= OnCloseBtnClicked;
+			}
+			if (_cancelBtn != null)
+			{
+				_cancelBtn.Clicked -= OnCancelBtnClicked;
+			}
+			if (_confirmBtn != null)
+			{
+				_confirmBtn.Clicked -= OnConfirmBtnClicked;
+			}
+
+			
+			base.Dispose (disposing);
+		}
+	}
+}

@@ -1,0 +1,102 @@
+using MetroLog;
+using Pulse.Graphics;
+using Pulse.Graphics.Drawables;
+using Pulse.Scene;
+using Pulse.Utils;
+
+namespace Solrivex.BaseViews.Popups
+{
+    public partial class InviteFriendsWebViewBase : Node
+    {
+        #region Static Fields
+
+        /// <summary>
+        /// Static and shared, so every instance writes to the same logger category.
+        /// </summary>
+        protected static readonly ILogger Log;
+
+        #endregion
+
+        #region Protected Methods
+
+        protected override void OnInitialize()
+        {
+            Log.Trace("OnInitialize");
+            base.OnInitialize();
+        }
+
+        protected override void OnDeinitialize()
+        {
+            Log.Trace("OnDeinitialize");
+            base.OnDeinitialize();
+        }
+
+        /// <summary>
+        /// Each click handler logs first and raises its event only when it has subscribers, so a
+        /// click with no listeners is still recorded.
+        /// </summary>
+        protected virtual void OnCloseBtnClicked()
+        {
+            Log.Info("CloseBtnClicked");
+            if (CloseBtnClicked != null) {
+                CloseBtnClicked();
+            }
+
+        }
+
+        protected virtual void OnSelectAllBtnClicked()
+        {
+            Log.Info("SelectAllBtnClicked");
+            if (SelectAllBtnClicked != null) {
+                SelectAllBtnClicked();
+            }
+
+        }
+
+        protected virtual void OnInviteBtnClicked()
+        {
+            Log.Info("InviteBtnClicked");
+            if (InviteBtnClicked != null) {
+                InviteBtnClicked();
+            }
+
+        }
+
+        /// <summary>
+        /// Removes all three button handlers, each guarded against a button that was never created,
+        /// before base disposal.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            Log.Trace("Dispose");
+            if (_closeBtn != null) {
+                _closeBtn.Clicked -= OnCloseBtnClicked;
+            }
+
+            if (_selectAllBtn != null) {
+                _selectAllBtn.Clicked -= OnSelectAllBtnClicked;
+            }
+
+            if (_inviteBtn != null) {
+                _inviteBtn.Clicked -= OnInviteBtnClicked;
+            }
+
+            base.Dispose(disposing);
+        }
+
+        #endregion
+
+        #region Static Constructors
+
+        /// <summary>
+        /// Assigns the shared logger once, before the first instance is built.
+        /// </summary>
+        static InviteFriendsWebViewBase()
+        {
+            Log = LogManagerFactory.DefaultLogManager.GetLogger("InviteFriendsWebViewBase");
+        }
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,87 @@
+using MetroLog;
+using Pulse.Graphics;
+using Pulse.Graphics.Drawables;
+using Pulse.Scene;
+using Pulse.Utils;
+
+namespace Solrivex.BaseViews.Popups
+{
+    public partial class NoMoreFriendsViewBase : Node
+    {
+        #region Static Fields
+
+        /// <summary>
+        /// Shared by all instances; named once in the static constructor.
+        /// </summary>
+        protected static readonly ILogger Log;
+
+        #endregion
+
+        #region Protected Methods
+
+        protected override void OnInitialize()
+        {
+            Log.Trace("OnInitialize");
+            base.OnInitialize();
+        }
+
+        protected override void OnDeinitialize()
+        {
+            Log.Trace("OnDeinitialize");
+            base.OnDeinitialize();
+        }
+
+        /// <summary>
+        /// Logs the click and raises OkBtnClicked only when it has subscribers.
+        /// </summary>
+        protected virtual void OnOkBtnClicked()
+        {
+            Log.Info("OkBtnClicked");
+            if (OkBtnClicked != null) {
+                OkBtnClicked();
+            }
+
+        }
+
+        protected virtual void OnCloseBtnClicked()
+        {
+            Log.Info("CloseBtnClicked");
+            if (CloseBtnClicked != null) {
+                CloseBtnClicked();
+            }
+
+        }
+
+        /// <summary>
+        /// Unhooks both button handlers, skipping any button that is null, then runs base disposal.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            Log.Trace("Dispose");
+            if (_okBtn != null) {
+                _okBtn.Clicked -= OnOkBtnClicked;
+            }
+
+            if (_closeBtn != null) {
+                _closeBtn.Clicked -= OnCloseBtnClicked;
+            }
+
+            base.Dispose(disposing);
+        }
+
+        #endregion
+
+        #region Static Constructors
+
+        /// <summary>
+        /// Runs once before first use, so Log is ready for every override.
+        /// </summary>
+        static NoMoreFriendsViewBase()
+        {
+            Log = LogManagerFactory.DefaultLogManager.GetLogger("NoMoreFriendsViewBase");
+        }
+
+        #endregion
+
+    }
+}

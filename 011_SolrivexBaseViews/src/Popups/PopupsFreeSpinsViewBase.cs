@@ -1,0 +1,65 @@
+using MetroLog;
+using Pulse;
+using Pulse.Components;
+using Pulse.Scene;
+using Solrivex.Common.View;
+
+
+namespace Solrivex.BaseViews.Popups
+{
+    /// <summary>
+    /// View over a popup showing one free spins count. Construction throws
+    /// ViewVerificationException when "FreeSpinsCount" is missing under the root.
+    /// </summary>
+    public class PopupsFreeSpinsViewBase : Node
+    {
+        private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("PopupsFreeSpinsViewBase");
+
+        protected Node _root;
+        protected BitmapTextNode _freeSpinsCount;
+        
+        /// <summary>
+        /// The root must be a GameComponent, or the cast throws. The root is sized into this view
+        /// and added as a child before lookup.
+        /// </summary>
+        public PopupsFreeSpinsViewBase(Node root) : base(((GameComponent)root).Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            
+            BoundingRect = root.BoundingRect;
+            
+            AddChild(root);
+
+            InitializeComponent(root);
+        }
+
+        #region Lifecycle
+
+        protected override void OnInitialize()
+        {
+            Log.Trace("OnInitialize");
+
+            base.OnInitialize();
+        }
+
+        protected override void OnDeinitialize()
+        {
+            Log.Trace("OnDeinitialize");
+
+            base.OnDeinitialize();
+        }
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+
+            _freeSpinsCount = _root.BfSearch<BitmapTextNode>("FreeSpinsCount");
+            if (_freeSpinsCount == null)
+            {
+                throw new ViewVerificationException(string.Format("Can not find field {0}", "_freeSpinsCount"));
+            }
+        }
+
+        #endregion
+    }
+}

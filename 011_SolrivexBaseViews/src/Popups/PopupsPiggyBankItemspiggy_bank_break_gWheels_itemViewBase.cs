@@ -1,0 +1,59 @@
+using MetroLog;
+using Pulse;
+using Pulse.Assets;
+using Pulse.Managers;
+using Pulse.Events;
+using Pulse.Components;
+using Pulse.Foundation.SceneManagers;
+using Pulse.Scene;
+using Pulse.Unsafe;
+using Solrivex.Common.View;
+using Solrivex.Common.View.Native;
+
+namespace Solrivex.BaseViews.Popups
+{
+	/// <summary>
+	/// View base for the gWheels piggy bank item; no named parts are resolved and SceneRoot is the
+	/// only exposed node.
+	/// </summary>
+	public class PopupsPiggyBankItemspiggy_bank_break_gWheels_itemViewBase : Node
+	{
+		protected Node                          _root;
+		
+
+		
+		public Node SceneRoot { get { return _root; } }
+		
+
+		private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("PopupsPiggyBankItemspiggy_bank_break_gWheels_itemViewBase");
+		
+		/// <summary>
+		/// Accepts any root because nothing is looked up; a null root fails when root.Game is read.
+		/// </summary>
+		public PopupsPiggyBankItemspiggy_bank_break_gWheels_itemViewBase(Node root)
+			: base(root.Game, root.ContentManager)
+		{
+			Log.Trace($"Constructor");
+			this.BoundingRect = root.BoundingRect;
+			AddChild(root);
+			InitializeComponent(root);
+		}
+
+		protected override void OnInitialize()
+		{
+			Log.Trace($"OnInitialize");
+			base.OnInitialize();
+		}
+
+		protected override void OnDeinitialize()
+		{
+			Log.Trace($"OnDeinitialize");
+			base.OnDeinitialize();
+		}
+
+		private void InitializeComponent(Node root)
+		{
+			this._root = root;
+		}
+	}
+}

@@ -1,0 +1,35 @@
+using Pulse.Scene;
+using Solrivex.Common;
+using MetroLog;
+
+namespace Solrivex.BaseViews.Popups
+{
+    /// <summary>
+    /// This view has no buttons or events, so there is no Dispose override and nothing to unhook.
+    /// </summary>
+    public class PopupsSliderComponentViewBase : Node
+    {
+        protected override void OnInitialize()
+        {
+            Log.Trace("OnInitialize");
+            base.OnInitialize();
+        }
+
+        protected override void OnDeinitialize()
+        {
+            Log.Trace("OnDeinitialize");
+            base.OnDeinitialize();
+        }
+
+
+        /// <summary>
+        /// Runs once, before first use, so Log is set before OnInitialize logs.
+        /// </summary>
+        static PopupsSliderComponentViewBase()
+        {
+            Log = LogManagerFactory.DefaultLogManager.GetLogger("PopupsSliderComponentViewBase");
+        }
+
+        private static readonly ILogger Log;
+    }
+}

@@ -1,0 +1,38 @@
+namespace Solrivex.BaseViews.Popups
+{
+    using System.Diagnostics.CodeAnalysis;
+    using MetroLog;
+    using Pulse.Atlasing;
+    using Pulse.Extensions;
+    using Pulse.Fonting;
+    using Pulse.Graphics;
+    using Pulse.Resources;
+    using Pulse.Scene;
+    
+    public partial class SliderBgViewBase : Node
+    {
+        /// <summary>
+        /// One shared logger per type, named after the class.
+        /// </summary>
+        static SliderBgViewBase()
+        {
+            Log = LogManagerFactory.DefaultLogManager.GetLogger("SliderBgViewBase");
+        }
+
+        protected override void OnInitialize()
+        {
+            // Logged before the base step, so the entry shows even if that step throws.
+            Log.Trace("OnInitialize");
+
+            base.OnInitialize();
+        }
+
+        protected override void OnDeinitialize()
+        {
+            // Logged ahead of the base teardown, so the entry appears even if it fails.
+            Log.Trace("OnDeinitialize");
+            
+            base.OnDeinitialize();
+        }
+    }
+}

@@ -1,0 +1,492 @@
+using Pulse.Scene;
+using Pulse.Tween;
+using Solrivex.Common;
+using Solrivex.Common.View;
+
+
+namespace Solrivex.BaseViews.Popups
+{
+    public partial class PopupsPaymentPagePaymentPageViewBase : Node
+    {
+        #region Fields
+
+        /// <summary>
+        /// Field names mirror the layout names they are found by; renaming a node in the scene
+        /// needs the matching search string changed too.
+        /// </summary>
+        private Node _tooltipPosition;
+        private Node _bundleTooltipStates;
+        private Node _cPtext;
+        private BitmapTextNode _purchaseText_2;
+        private BitmapTextNode _purchaseText_1;
+        private BitmapTextNode _purchaseText_0;
+        private ButtonNode _closeTooltipBtn;
+        private Node _boosterHolderTooltip_2;
+        private Node _boosterHolderTooltip_1;
+        private Node _boosterHolderTooltip_0;
+        private Node _tooltipTouch;
+        private Node _sceneHolderStates;
+        private Node _sceneHolder;
+        private Node _modes;
+        private ButtonNode _lCBtn;
+        private Node _lcTooltip;
+        private ButtonNode _pPBonusBtn;
+        private BitmapTextNode _pPBonusText;
+        private ButtonNode _noBtn;
+        private Node _subscriptionBtnStates;
+        private ButtonNode _coinsBtn;
+        private ButtonNode _boostersBtn;
+        private Node _topBTNstates2;
+        private BitmapTextNode _totalText5;
+        /// <summary>
+        /// The three info buttons are CheckBoxNode rather than ButtonNode, yet their Clicked events
+        /// are hooked the same way as the plain buttons.
+        /// </summary>
+        private CheckBoxNode _extraSpinsInfoBtn;
+        private Node _extraSpins_0;
+        private BitmapTextNode _countExtraSpins_0;
+        private BitmapTextNode _loyaltyPointsExtraSpins_2;
+        private BitmapTextNode _loyaltyPointsExtraSpins_1;
+        private BitmapTextNode _loyaltyPointsExtraSpins_0;
+        private Node _boosterCollectibles_2;
+        /// <summary>
+        /// Each boosterCollectibles group has the same inner layout, and its fields are prefixed
+        /// with the group name to tell the three copies apart.
+        /// </summary>
+        private Node _boosterCollectibles_2CollectiblesHolder_2;
+        private Node _boosterCollectibles_2wheelExtraSpinTextStates;
+        private BitmapTextNode _boosterCollectibles_2wheelExtraSpinTextStatesCountExtraSpinsSale;
+        private BitmapTextNode _boosterCollectibles_2wheelExtraSpinTextStatesCountExtraSpins;
+        private Node _boosterCollectibles_2round;
+        private Node _boosterCollectibles_2CollectiblesHolder_1;
+        private ButtonNode _boosterCollectibles_2BuyExtraSpins;
+        private BitmapTextNode _boosterCollectibles_2BuyExtraSpinsPriceText;
+        private Node _boosterCollectibles_1;
+        private Node _boosterCollectibles_1CollectiblesHolder_2;
+        private Node _boosterCollectibles_1wheelExtraSpinTextStates;
+        private BitmapTextNode _boosterCollectibles_1wheelExtraSpinTextStatesCountExtraSpinsSale;
+        private BitmapTextNode _boosterCollectibles_1wheelExtraSpinTextStatesCountExtraSpins;
+        private Node _boosterCollectibles_1round;
+        private Node _boosterCollectibles_1CollectiblesHolder_1;
+        private ButtonNode _boosterCollectibles_1BuyExtraSpins;
+        private BitmapTextNode _boosterCollectibles_1BuyExtraSpinsPriceText;
+        private Node _boosterCollectibles_0;
+        private Node _boosterCollectibles_0CollectiblesHolder_2;
+        private Node _boosterCollectibles_0wheelExtraSpinTextStates;
+        private BitmapTextNode _boosterCollectibles_0wheelExtraSpinTextStatesCountExtraSpinsSale;
+        private BitmapTextNode _boosterCollectibles_0wheelExtraSpinTextStatesCountExtraSpins;
+        private Node _boosterCollectibles_0round;
+        private Node _boosterCollectibles_0CollectiblesHolder_1;
+        private ButtonNode _boosterCollectibles_0BuyExtraSpins;
+        private BitmapTextNode _boosterCollectibles_0BuyExtraSpinsPriceText;
+        private BitmapTextNode _totalText4;
+        private CheckBoxNode _contestBoosterInfoBtn;
+        private BitmapTextNode _countContestBooster_2;
+        private BitmapTextNode _countContestBooster_1;
+        private Node _contestBoosters_0;
+        private BitmapTextNode _countContestBooster_0;
+        private Node _contestBoosterTextStates_2;
+        private BitmapTextNode _contestBoosterTextStates_2CountContestBoosterSale;
+        private BitmapTextNode _contestBoosterTextStates_2CountContestBooster;
+        private Node _contestBoosterTextStates_1;
+        private BitmapTextNode _contestBoosterTextStates_1CountContestBoosterSale;
+        private BitmapTextNode _contestBoosterTextStates_1CountContestBooster;
+        private Node _contestBoosterTextStates_0;
+        private BitmapTextNode _contestBoosterTextStates_0CountContestBoosterSale;
+        private BitmapTextNode _contestBoosterTextStates_0CountContestBooster;
+        private BitmapTextNode _loyaltyPointsContestBooster_2;
+        private BitmapTextNode _loyaltyPointsContestBooster_1;
+        private BitmapTextNode _loyaltyPointsContestBooster_0;
+        private ButtonNode _buyContestBooster2;
+        private BitmapTextNode _buyContestBooster2PriceText;
+        private ButtonNode _buyContestBooster1;
+        private BitmapTextNode _buyContestBooster1PriceText;
+        private ButtonNode _buyContestBooster0;
+        private BitmapTextNode _buyContestBooster0PriceText;
+        private BitmapTextNode _totalText3;
+        private CheckBoxNode _xPBlastInfoBtn;
+        private Node _xPTextStates_2;
+        private BitmapTextNode _xPTextStates_2CountXPBlastSale;
+        private BitmapTextNode _xPTextStates_2CountXPBlast;
+        private Node _xPTextStates_1;
+        private BitmapTextNode _xPTextStates_1CountXPBlastSale;
+        private BitmapTextNode _xPTextStates_1CountXPBlast;
+        private Node _xPTextStates_0;
+        private BitmapTextNode _xPTextStates_0CountXPBlastSale;
+        private BitmapTextNode _xPTextStates_0CountXPBlast;
+        private BitmapTextNode _timeXPBlast_0;
+        private BitmapTextNode _text2;
+        private Node _xPBlast_0;
+        private BitmapTextNode _countXPBlast_0;
+        private BitmapTextNode _countAndMultiplierXPBlast_0;
+        private BitmapTextNode _text1;
+        private BitmapTextNode _text0;
+        private BitmapTextNode _loyaltyPointsXPBlast_2;
+        private BitmapTextNode _multiplierXPBlast;
+        private BitmapTextNode _loyaltyPointsXPBlast_1;
+        private BitmapTextNode _loyaltyPointsXPBlast_0;
+        private ButtonNode _buyXPBlast2;
+        private BitmapTextNode _buyXPBlast2PriceText;
+        private ButtonNode _buyXPBlast1;
+        private BitmapTextNode _buyXPBlast1PriceText;
+        private ButtonNode _buyXPBlast0;
+        private BitmapTextNode _buyXPBlast0PriceText;
+        private BitmapTextNode _countAndMultiplierXPBlast_2;
+        private BitmapTextNode _countAndMultiplierXPBlast_1;
+        private BitmapTextNode _timeXPBlast_2;
+        private BitmapTextNode _timeXPBlast_1;
+        private BitmapTextNode _totalText1;
+        private BitmapTextNode _totalText2;
+        private BitmapTextNode _totalText0;
+        private Node _tierStates;
+        private BitmapTextNode _multiplierText;
+        private ButtonNode _closeBtn;
+        private BitmapTextNode _loyaltyPointsText5;
+        private BitmapTextNode _loyaltyPointsText4;
+        private BitmapTextNode _loyaltyPointsText3;
+        private BitmapTextNode _loyaltyPointsText2;
+        private BitmapTextNode _loyaltyPointsText1;
+        private BitmapTextNode _loyaltyPointsText0;
+        /// <summary>
+        /// Coin packs are indexed 0 to 5, and each has its own PriceText child found under its
+        /// button; the matching LoyaltyPointsText label sits under Modes, not under the button.
+        /// </summary>
+        private ButtonNode _buyCoinsBtn5;
+        private BitmapTextNode _buyCoinsBtn5PriceText;
+        private ButtonNode _buyCoinsBtn4;
+        private BitmapTextNode _buyCoinsBtn4PriceText;
+        private ButtonNode _buyCoinsBtn3;
+        private BitmapTextNode _buyCoinsBtn3PriceText;
+        private ButtonNode _buyCoinsBtn2;
+        private BitmapTextNode _buyCoinsBtn2PriceText;
+        private ButtonNode _buyCoinsBtn1;
+        private BitmapTextNode _buyCoinsBtn1PriceText;
+        private ButtonNode _buyCoinsBtn0;
+        private BitmapTextNode _buyCoinsBtn0PriceText;
+        /// <summary>
+        /// This holder is found but no handler or text is attached here; only its presence is
+        /// checked.
+        /// </summary>
+        private Node _treasureBoxPlacePopups3;
+
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// Each lookup is scoped to the node found just before it, so a child is found only under
+        /// its stated parent; moving a layout node to another branch makes its lookup fail even if
+        /// the name still exists elsewhere in the scene.
+        /// </summary>
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+            
+
+            _tooltipPosition = _root.BfSearch<Node>(@"tooltipPosition");
+            if (_tooltipPosition == null) throw new ViewVerificationException(@"Can not find field _tooltipPosition");
+            _bundleTooltipStates = _tooltipPosition.BfSearch<Node>(@"BundleTooltipStates");
+            if (_bundleTooltipStates == null) throw new ViewVerificationException(@"Can not find field _bundleTooltipStates");
+            _cPtext = _bundleTooltipStates.BfSearch<Node>(@"CPtext");
+            if (_cPtext == null) throw new ViewVerificationException(@"Can not find field _cPtext");
+            _purchaseText_2 = _cPtext.BfSearch<BitmapTextNode>(@"purchaseText_2");
+            if (_purchaseText_2 == null) throw new ViewVerificationException(@"Can not find field _purchaseText_2");
+            _purchaseText_1 = _cPtext.BfSearch<BitmapTextNode>(@"purchaseText_1");
+            if (_purchaseText_1 == null) throw new ViewVerificationException(@"Can not find field _purchaseText_1");
+            _purchaseText_0 = _cPtext.BfSearch<BitmapTextNode>(@"purchaseText_0");
+            if (_purchaseText_0 == null) throw new ViewVerificationException(@"Can not find field _purchaseText_0");
+            _closeTooltipBtn = _bundleTooltipStates.BfSearch<ButtonNode>(@"CloseTooltipBtn");
+            if (_closeTooltipBtn == null) throw new ViewVerificationException(@"Can not find field _closeTooltipBtn");
+            _boosterHolderTooltip_2 = _bundleTooltipStates.BfSearch<Node>(@"BoosterHolderTooltip_2");
+            if (_boosterHolderTooltip_2 == null) throw new ViewVerificationException(@"Can not find field _boosterHolderTooltip_2");
+            _boosterHolderTooltip_1 = _bundleTooltipStates.BfSearch<Node>(@"BoosterHolderTooltip_1");
+            if (_boosterHolderTooltip_1 == null) throw new ViewVerificationException(@"Can not find field _boosterHolderTooltip_1");
+            _boosterHolderTooltip_0 = _bundleTooltipStates.BfSearch<Node>(@"BoosterHolderTooltip_0");
+            if (_boosterHolderTooltip_0 == null) throw new ViewVerificationException(@"Can not find field _boosterHolderTooltip_0");
+            _tooltipTouch = _bundleTooltipStates.BfSearch<Node>(@"TooltipTouch");
+            if (_tooltipTouch == null) throw new ViewVerificationException(@"Can not find field _tooltipTouch");
+            _sceneHolderStates = _root.BfSearch<Node>(@"sceneHolderStates");
+            if (_sceneHolderStates == null) throw new ViewVerificationException(@"Can not find field _sceneHolderStates");
+            _sceneHolder = _sceneHolderStates.BfSearch<Node>(@"sceneHolder");
+            if (_sceneHolder == null) throw new ViewVerificationException(@"Can not find field _sceneHolder");
+            _modes = _root.BfSearch<Node>(@"Modes");
+            if (_modes == null) throw new ViewVerificationException(@"Can not find field _modes");
+            _lCBtn = _modes.BfSearch<ButtonNode>(@"LCBtn");
+            if (_lCBtn == null) throw new ViewVerificationException(@"Can not find field _lCBtn");
+            _lcTooltip = _lCBtn.BfSearch<Node>(@"lcTooltip");
+            if (_lcTooltip == null) throw new ViewVerificationException(@"Can not find field _lcTooltip");
+            _pPBonusBtn = _modes.BfSearch<ButtonNode>(@"PPBonusBtn");
+            if (_pPBonusBtn == null) throw new ViewVerificationException(@"Can not find field _pPBonusBtn");
+            _pPBonusText = _pPBonusBtn.BfSearch<BitmapTextNode>(@"PPBonusText");
+            if (_pPBonusText == null) throw new ViewVerificationException(@"Can not find field _pPBonusText");
+            _noBtn = _pPBonusBtn.BfSearch<ButtonNode>(@"NoBtn");
+            if (_noBtn == null) throw new ViewVerificationException(@"Can not find field _noBtn");
+            _subscriptionBtnStates = _modes.BfSearch<Node>(@"SubscriptionBtnStates");
+            if (_subscriptionBtnStates == null) throw new ViewVerificationException(@"Can not find field _subscriptionBtnStates");
+            _coinsBtn = _subscriptionBtnStates.BfSearch<ButtonNode>(@"CoinsBtn");
+            if (_coinsBtn == null) throw new ViewVerificationException(@"Can not find field _coinsBtn");
+            _boostersBtn = _subscriptionBtnStates.BfSearch<ButtonNode>(@"BoostersBtn");
+            if (_boostersBtn == null) throw new ViewVerificationException(@"Can not find field _boostersBtn");
+            _topBTNstates2 = _subscriptionBtnStates.BfSearch<Node>(@"TopBTNstates2");
+            if (_topBTNstates2 == null) throw new ViewVerificationException(@"Can not find field _topBTNstates2");
+            _totalText5 = _modes.BfSearch<BitmapTextNode>(@"TotalText5");
+            if (_totalText5 == null) throw new ViewVerificationException(@"Can not find field _totalText5");
+            _extraSpinsInfoBtn = _modes.BfSearch<CheckBoxNode>(@"ExtraSpinsInfoBtn");
+            if (_extraSpinsInfoBtn == null) throw new ViewVerificationException(@"Can not find field _extraSpinsInfoBtn");
+            _extraSpins_0 = _extraSpinsInfoBtn.BfSearch<Node>(@"ExtraSpins_0");
+            if (_extraSpins_0 == null) throw new ViewVerificationException(@"Can not find field _extraSpins_0");
+            _countExtraSpins_0 = _extraSpins_0.BfSearch<BitmapTextNode>(@"CountExtraSpins_0");
+            if (_countExtraSpins_0 == null) throw new ViewVerificationException(@"Can not find field _countExtraSpins_0");
+            _loyaltyPointsExtraSpins_2 = _extraSpinsInfoBtn.BfSearch<BitmapTextNode>(@"LoyaltyPointsExtraSpins_2");
+            if (_loyaltyPointsExtraSpins_2 == null) throw new ViewVerificationException(@"Can not find field _loyaltyPointsExtraSpins_2");
+            _loyaltyPointsExtraSpins_1 = _extraSpinsInfoBtn.BfSearch<BitmapTextNode>(@"LoyaltyPointsExtraSpins_1");
+            if (_loyaltyPointsExtraSpins_1 == null) throw new ViewVerificationException(@"Can not find field _loyaltyPointsExtraSpins_1");
+            _loyaltyPointsExtraSpins_0 = _extraSpinsInfoBtn.BfSearch<BitmapTextNode>(@"LoyaltyPointsExtraSpins_0");
+            if (_loyaltyPointsExtraSpins_0 == null) throw new ViewVerificationException(@"Can not find field _loyaltyPointsExtraSpins_0");
+            _boosterCollectibles_2 = _extraSpinsInfoBtn.BfSearch<Node>(@"boosterCollectibles_2");
+            if (_boosterCollectibles_2 == null) throw new ViewVerificationException(@"Can not find field _boosterCollectibles_2");
+            _boosterCollectibles_2CollectiblesHolder_2 = _boosterCollectibles_2.BfSearch<Node>(@"CollectiblesHolder_2");
+            if (_boosterCollectibles_2CollectiblesHolder_2 == null) throw new ViewVerificationException(@"Can not find field _boosterCollectibles_2CollectiblesHolder_2");
+            _boosterCollectibles_2wheelExtraSpinTextStates = _boosterCollectibles_2.BfSearch<Node>(@"wheelExtraSpinTextStates");
+            if (_boosterCollectibles_2wheelExtraSpinTextStates == null) throw new ViewVerificationException(@"Can not find field _boosterCollectibles_2wheelExtraSpinTextStates");
+            _boosterCollectibles_2wheelExtraSpinTextStatesCountExtraSpinsSale = _boosterCollectibles_2wheelExtraSpinTextStates.BfSearch<BitmapTextNode>(@"CountExtraSpinsSale");
+            if (_boosterCollectibles_2wheelExtraSpinTextStatesCountExtraSpinsSale == null) throw new ViewVerificationException(@"Can not find field _boosterCollectibles_2wheelExtraSpinTextStatesCountExtraSpinsSale");
+            _boosterCollectibles_2wheelExtraSpinTextStatesCountExtraSpins = _boosterCollectibles_2wheelExtraSpinTextStates.BfSearch<BitmapTextNode>(@"CountExtraSpins");
+            if (_boosterCollectibles_2wheelExtraSpinTextStatesCountExtraSpins == null) throw new ViewVerificationException(@"Can not find field _boosterCollectibles_2wheelExtraSpinTextStatesCountExtraSpins");
+            _boosterCollectibles_2round = _boosterCollectibles_2.BfSearch<Node>(@"round");
+            if (_boosterCollectibles_2round == null) throw new ViewVerificationException(@"Can not find field _boosterCollectibles_2round");
+            _boosterCollectibles_2CollectiblesHolder_1 = _boosterCollectibles_2.BfSearch<Node>(@"CollectiblesHolder_1");
+            if (_boosterCollectibles_2CollectiblesHolder_1 == null) throw new ViewVerificationException(@"Can not find field _boosterCollectibles_2CollectiblesHolder_1");
+            _boosterCollectibles_2BuyExtraSpins = _boosterCollectibles_2.BfSearch<ButtonNode>(@"BuyExtraSpins");
+            if (_boosterCollectibles_2BuyExtraSpins == null) throw new ViewVerificationException(@"Can not find field _boosterCollectibles_2BuyExtraSpins");
+            _boosterCollectibles_2BuyExtraSpinsPriceText = _boosterCollectibles_2BuyExtraSpins.BfSearch<BitmapTextNode>(@"PriceText");
+            if (_boosterCollectibles_2BuyExtraSpinsPriceText == null) throw new ViewVerificationException(@"Can not find field _boosterCollectibles_2BuyExtraSpinsPriceText");
+            _boosterCollectibles_1 = _extraSpinsInfoBtn.BfSearch<Node>(@"boosterCollectibles_1");
+            if (_boosterCollectibles_1 == null) throw new ViewVerificationException(@"Can not find field _boosterCollectibles_1");
+            _boosterCollectibles_1CollectiblesHolder_2 = _boosterCollectibles_1.BfSearch<Node>(@"CollectiblesHolder_2");
+            if (_boosterCollectibles_1CollectiblesHolder_2 == null) throw new ViewVerificationException(@"Can not find field _boosterCollectibles_1CollectiblesHolder_2");
+            _boosterCollectibles_1wheelExtraSpinTextStates = _boosterCollectibles_1.BfSearch<Node>(@"wheelExtraSpinTextStates");
+            if (_boosterCollectibles_1wheelExtraSpinTextStates == null) throw new ViewVerificationException(@"Can not find field _boosterCollectibles_1wheelExtraSpinTextStates");
+            _boosterCollectibles_1wheelExtraSpinTextStatesCountExtraSpinsSale = _boosterCollectibles_1wheelExtraSpinTextStates.BfSearch<BitmapTextNode>(@"CountExtraSpinsSale");
+            if (_boosterCollectibles_1wheelExtraSpinTextStatesCountExtraSpinsSale == null) throw new ViewVerificationException(@"Can not find field _boosterCollectibles_1wheelExtraSpinTextStatesCountExtraSpinsSale");
+            _boosterCollectibles_1wheelExtraSpinTextStatesCountExtraSpins = _boosterCollectibles_1wheelExtraSpinTextStates.BfSearch<BitmapTextNode>(@"CountExtraSpins");
+            if (_boosterCollectibles_1wheelExtraSpinTextStatesCountExtraSpins == null) throw new ViewVerificationException(@"Can not find field _boosterCollectibles_1wheelExtraSpinTextStatesCountExtraSpins");
+            _boosterCollectibles_1round = _boosterCollectibles_1.BfSearch<Node>(@"round");
+            if (_boosterCollectibles_1round == null) throw new ViewVerificationException(@"Can not find field _boosterCollectibles_1round");
+            _boosterCollectibles_1CollectiblesHolder_1 = _boosterCollectibles_1.BfSearch<Node>(@"CollectiblesHolder_1");
+            if (_boosterCollectibles_1CollectiblesHolder_1 == null) throw new ViewVerificationException(@"Can not find field _boosterCollectibles_1CollectiblesHolder_1");
+            _boosterCollectibles_1BuyExtraSpins = _boosterCollectibles_1.BfSearch<ButtonNode>(@"BuyExtraSpins");
+            if (_boosterCollectibles_1BuyExtraSpins == null) throw new ViewVerificationException(@"Can not find field _boosterCollectibles_1BuyExtraSpins");
+            _boosterCollectibles_1BuyExtraSpinsPriceText = _boosterCollectibles_1BuyExtraSpins.BfSearch<BitmapTextNode>(@"PriceText");
+            if (_boosterCollectibles_1BuyExtraSpinsPriceText == null) throw new ViewVerificationException(@"Can not find field _boosterCollectibles_1BuyExtraSpinsPriceText");
+            _boosterCollectibles_0 = _extraSpinsInfoBtn.BfSearch<Node>(@"boosterCollectibles_0");
+            if (_boosterCollectibles_0 == null) throw new ViewVerificationException(@"Can not find field _boosterCollectibles_0");
+            _boosterCollectibles_0CollectiblesHolder_2 = _boosterCollectibles_0.BfSearch<Node>(@"CollectiblesHolder_2");
+            if (_boosterCollectibles_0CollectiblesHolder_2 == null) throw new ViewVerificationException(@"Can not find field _boosterCollectibles_0CollectiblesHolder_2");
+            _boosterCollectibles_0wheelExtraSpinTextStates = _boosterCollectibles_0.BfSearch<Node>(@"wheelExtraSpinTextStates");
+            if (_boosterCollectibles_0wheelExtraSpinTextStates == null) throw new ViewVerificationException(@"Can not find field _boosterCollectibles_0wheelExtraSpinTextStates");
+            _boosterCollectibles_0wheelExtraSpinTextStatesCountExtraSpinsSale = _boosterCollectibles_0wheelExtraSpinTextStates.BfSearch<BitmapTextNode>(@"CountExtraSpinsSale");
+            if (_boosterCollectibles_0wheelExtraSpinTextStatesCountExtraSpinsSale == null) throw new ViewVerificationException(@"Can not find field _boosterCollectibles_0wheelExtraSpinTextStatesCountExtraSpinsSale");
+            _boosterCollectibles_0wheelExtraSpinTextStatesCountExtraSpins = _boosterCollectibles_0wheelExtraSpinTextStates.BfSearch<BitmapTextNode>(@"CountExtraSpins");
+            if (_boosterCollectibles_0wheelExtraSpinTextStatesCountExtraSpins == null) throw new ViewVerificationException(@"Can not find field _boosterCollectibles_0wheelExtraSpinTextStatesCountExtraSpins");
+            _boosterCollectibles_0round = _boosterCollectibles_0.BfSearch<Node>(@"round");
+            if (_boosterCollectibles_0round == null) throw new ViewVerificationException(@"Can not find field _boosterCollectibles_0round");
+            _boosterCollectibles_0CollectiblesHolder_1 = _boosterCollectibles_0.BfSearch<Node>(@"CollectiblesHolder_1");
+            if (_boosterCollectibles_0CollectiblesHolder_1 == null) throw new ViewVerificationException(@"Can not find field _boosterCollectibles_0CollectiblesHolder_1");
+            _boosterCollectibles_0BuyExtraSpins = _boosterCollectibles_0.BfSearch<ButtonNode>(@"BuyExtraSpins");
+            if (_boosterCollectibles_0BuyExtraSpins == null) throw new ViewVerificationException(@"Can not find field _boosterCollectibles_0BuyExtraSpins");
+            _boosterCollectibles_0BuyExtraSpinsPriceText = _boosterCollectibles_0BuyExtraSpins.BfSearch<BitmapTextNode>(@"PriceText");
+            if (_boosterCollectibles_0BuyExtraSpinsPriceText == null) throw new ViewVerificationException(@"Can not find field _boosterCollectibles_0BuyExtraSpinsPriceText");
+            _totalText4 = _modes.BfSearch<BitmapTextNode>(@"TotalText4");
+            if (_totalText4 == null) throw new ViewVerificationException(@"Can not find field _totalText4");
+            _contestBoosterInfoBtn = _modes.BfSearch<CheckBoxNode>(@"ContestBoosterInfoBtn");
+            if (_contestBoosterInfoBtn == null) throw new ViewVerificationException(@"Can not find field _contestBoosterInfoBtn");
+            _countContestBooster_2 = _contestBoosterInfoBtn.BfSearch<BitmapTextNode>(@"CountContestBooster_2");
+            if (_countContestBooster_2 == null) throw new ViewVerificationException(@"Can not find field _countContestBooster_2");
+            _countContestBooster_1 = _contestBoosterInfoBtn.BfSearch<BitmapTextNode>(@"CountContestBooster_1");
+            if (_countContestBooster_1 == null) throw new ViewVerificationException(@"Can not find field _countContestBooster_1");
+            _contestBoosters_0 = _contestBoosterInfoBtn.BfSearch<Node>(@"ContestBoosters_0");
+            if (_contestBoosters_0 == null) throw new ViewVerificationException(@"Can not find field _contestBoosters_0");
+            _countContestBooster_0 = _contestBoosters_0.BfSearch<BitmapTextNode>(@"CountContestBooster_0");
+            if (_countContestBooster_0 == null) throw new ViewVerificationException(@"Can not find field _countContestBooster_0");
+            _contestBoosterTextStates_2 = _contestBoosterInfoBtn.BfSearch<Node>(@"ContestBoosterTextStates_2");
+            if (_contestBoosterTextStates_2 == null) throw new ViewVerificationException(@"Can not find field _contestBoosterTextStates_2");
+            _contestBoosterTextStates_2CountContestBoosterSale = _contestBoosterTextStates_2.BfSearch<BitmapTextNode>(@"CountContestBoosterSale");
+            if (_contestBoosterTextStates_2CountContestBoosterSale == null) throw new ViewVerificationException(@"Can not find field _contestBoosterTextStates_2CountContestBoosterSale");
+            _contestBoosterTextStates_2CountContestBooster = _contestBoosterTextStates_2.BfSearch<BitmapTextNode>(@"CountContestBooster");
+            if (_contestBoosterTextStates_2CountContestBooster == null) throw new ViewVerificationException(@"Can not find field _contestBoosterTextStates_2CountContestBooster");
+            _contestBoosterTextStates_1 = _contestBoosterInfoBtn.BfSearch<Node>(@"ContestBoosterTextStates_1");
+            if (_contestBoosterTextStates_1 == null) throw new ViewVerificationException(@"Can not find field _contestBoosterTextStates_1");
+            _contestBoosterTextStates_1CountContestBoosterSale = _contestBoosterTextStates_1.BfSearch<BitmapTextNode>(@"CountContestBoosterSale");
+            if (_contestBoosterTextStates_1CountContestBoosterSale == null) throw new ViewVerificationException(@"Can not find field _contestBoosterTextStates_1CountContestBoosterSale");
+            _contestBoosterTextStates_1CountContestBooster = _contestBoosterTextStates_1.BfSearch<BitmapTextNode>(@"CountContestBooster");
+            if (_contestBoosterTextStates_1CountContestBooster == null) throw new ViewVerificationException(@"Can not find field _contestBoosterTextStates_1CountContestBooster");
+            _contestBoosterTextStates_0 = _contestBoosterInfoBtn.BfSearch<Node>(@"ContestBoosterTextStates_0");
+            if (_contestBoosterTextStates_0 == null) throw new ViewVerificationException(@"Can not find field _contestBoosterTextStates_0");
+            _contestBoosterTextStates_0CountContestBoosterSale = _contestBoosterTextStates_0.BfSearch<BitmapTextNode>(@"CountContestBoosterSale");
+            if (_contestBoosterTextStates_0CountContestBoosterSale == null) throw new ViewVerificationException(@"Can not find field _contestBoosterTextStates_0CountContestBoosterSale");
+            _contestBoosterTextStates_0CountContestBooster = _contestBoosterTextStates_0.BfSearch<BitmapTextNode>(@"CountContestBooster");
+            if (_contestBoosterTextStates_0CountContestBooster == null) throw new ViewVerificationException(@"Can not find field _contestBoosterTextStates_0CountContestBooster");
+            _loyaltyPointsContestBooster_2 = _contestBoosterInfoBtn.BfSearch<BitmapTextNode>(@"LoyaltyPointsContestBooster_2");
+            if (_loyaltyPointsContestBooster_2 == null) throw new ViewVerificationException(@"Can not find field _loyaltyPointsContestBooster_2");
+            _loyaltyPointsContestBooster_1 = _contestBoosterInfoBtn.BfSearch<BitmapTextNode>(@"LoyaltyPointsContestBooster_1");
+            if (_loyaltyPointsContestBooster_1 == null) throw new ViewVerificationException(@"Can not find field _loyaltyPointsContestBooster_1");
+            _loyaltyPointsContestBooster_0 = _contestBoosterInfoBtn.BfSearch<BitmapTextNode>(@"LoyaltyPointsContestBooster_0");
+            if (_loyaltyPointsContestBooster_0 == null) throw new ViewVerificationException(@"Can not find field _loyaltyPointsContestBooster_0");
+            _buyContestBooster2 = _contestBoosterInfoBtn.BfSearch<ButtonNode>(@"BuyContestBooster2");
+            if (_buyContestBooster2 == null) throw new ViewVerificationException(@"Can not find field _buyContestBooster2");
+            _buyContestBooster2PriceText = _buyContestBooster2.BfSearch<BitmapTextNode>(@"PriceText");
+            if (_buyContestBooster2PriceText == null) throw new ViewVerificationException(@"Can not find field _buyContestBooster2PriceText");
+            _buyContestBooster1 = _contestBoosterInfoBtn.BfSearch<ButtonNode>(@"BuyContestBooster1");
+            if (_buyContestBooster1 == null) throw new ViewVerificationException(@"Can not find field _buyContestBooster1");
+            _buyContestBooster1PriceText = _buyContestBooster1.BfSearch<BitmapTextNode>(@"PriceText");
+            if (_buyContestBooster1PriceText == null) throw new ViewVerificationException(@"Can not find field _buyContestBooster1PriceText");
+            _buyContestBooster0 = _contestBoosterInfoBtn.BfSearch<ButtonNode>(@"BuyContestBooster0");
+            if (_buyContestBooster0 == null) throw new ViewVerificationException(@"Can not find field _buyContestBooster0");
+            _buyContestBooster0PriceText = _buyContestBooster0.BfSearch<BitmapTextNode>(@"PriceText");
+            if (_buyContestBooster0PriceText == null) throw new ViewVerificationException(@"Can not find field _buyContestBooster0PriceText");
+            _totalText3 = _modes.BfSearch<BitmapTextNode>(@"TotalText3");
+            if (_totalText3 == null) throw new ViewVerificationException(@"Can not find field _totalText3");
+            _xPBlastInfoBtn = _modes.BfSearch<CheckBoxNode>(@"XPBlastInfoBtn");
+            if (_xPBlastInfoBtn == null) throw new ViewVerificationException(@"Can not find field _xPBlastInfoBtn");
+            _xPTextStates_2 = _xPBlastInfoBtn.BfSearch<Node>(@"XPTextStates_2");
+            if (_xPTextStates_2 == null) throw new ViewVerificationException(@"Can not find field _xPTextStates_2");
+            _xPTextStates_2CountXPBlastSale = _xPTextStates_2.BfSearch<BitmapTextNode>(@"CountXPBlastSale");
+            if (_xPTextStates_2CountXPBlastSale == null) throw new ViewVerificationException(@"Can not find field _xPTextStates_2CountXPBlastSale");
+            _xPTextStates_2CountXPBlast = _xPTextStates_2.BfSearch<BitmapTextNode>(@"CountXPBlast");
+            if (_xPTextStates_2CountXPBlast == null) throw new ViewVerificationException(@"Can not find field _xPTextStates_2CountXPBlast");
+            _xPTextStates_1 = _xPBlastInfoBtn.BfSearch<Node>(@"XPTextStates_1");
+            if (_xPTextStates_1 == null) throw new ViewVerificationException(@"Can not find field _xPTextStates_1");
+            _xPTextStates_1CountXPBlastSale = _xPTextStates_1.BfSearch<BitmapTextNode>(@"CountXPBlastSale");
+            if (_xPTextStates_1CountXPBlastSale == null) throw new ViewVerificationException(@"Can not find field _xPTextStates_1CountXPBlastSale");
+            _xPTextStates_1CountXPBlast = _xPTextStates_1.BfSearch<BitmapTextNode>(@"CountXPBlast");
+            if (_xPTextStates_1CountXPBlast == null) throw new ViewVerificationException(@"Can not find field _xPTextStates_1CountXPBlast");
+            _xPTextStates_0 = _xPBlastInfoBtn.BfSearch<Node>(@"XPTextStates_0");
+            if (_xPTextStates_0 == null) throw new ViewVerificationException(@"Can not find field _xPTextStates_0");
+            _xPTextStates_0CountXPBlastSale = _xPTextStates_0.BfSearch<BitmapTextNode>(@"CountXPBlastSale");
+            if (_xPTextStates_0CountXPBlastSale == null) throw new ViewVerificationException(@"Can not find field _xPTextStates_0CountXPBlastSale");
+            _xPTextStates_0CountXPBlast = _xPTextStates_0.BfSearch<BitmapTextNode>(@"CountXPBlast");
+            if (_xPTextStates_0CountXPBlast == null) throw new ViewVerificationException(@"Can not find field _xPTextStates_0CountXPBlast");
+            _timeXPBlast_0 = _xPBlastInfoBtn.BfSearch<BitmapTextNode>(@"TimeXPBlast_0");
+            if (_timeXPBlast_0 == null) throw new ViewVerificationException(@"Can not find field _timeXPBlast_0");
+            _text2 = _xPBlastInfoBtn.BfSearch<BitmapTextNode>(@"text2");
+            if (_text2 == null) throw new ViewVerificationException(@"Can not find field _text2");
+            _xPBlast_0 = _xPBlastInfoBtn.BfSearch<Node>(@"XPBlast_0");
+            if (_xPBlast_0 == null) throw new ViewVerificationException(@"Can not find field _xPBlast_0");
+            _countXPBlast_0 = _xPBlast_0.BfSearch<BitmapTextNode>(@"CountXPBlast_0");
+            if (_countXPBlast_0 == null) throw new ViewVerificationException(@"Can not find field _countXPBlast_0");
+            _countAndMultiplierXPBlast_0 = _xPBlast_0.BfSearch<BitmapTextNode>(@"CountAndMultiplierXPBlast_0");
+            if (_countAndMultiplierXPBlast_0 == null) throw new ViewVerificationException(@"Can not find field _countAndMultiplierXPBlast_0");
+            _text1 = _xPBlastInfoBtn.BfSearch<BitmapTextNode>(@"text1");
+            if (_text1 == null) throw new ViewVerificationException(@"Can not find field _text1");
+            _text0 = _xPBlastInfoBtn.BfSearch<BitmapTextNode>(@"text0");
+            if (_text0 == null) throw new ViewVerificationException(@"Can not find field _text0");
+            _loyaltyPointsXPBlast_2 = _xPBlastInfoBtn.BfSearch<BitmapTextNode>(@"LoyaltyPointsXPBlast_2");
+            if (_loyaltyPointsXPBlast_2 == null) throw new ViewVerificationException(@"Can not find field _loyaltyPointsXPBlast_2");
+            _multiplierXPBlast = _xPBlastInfoBtn.BfSearch<BitmapTextNode>(@"MultiplierXPBlast");
+            if (_multiplierXPBlast == null) throw new ViewVerificationException(@"Can not find field _multiplierXPBlast");
+            _loyaltyPointsXPBlast_1 = _xPBlastInfoBtn.BfSearch<BitmapTextNode>(@"LoyaltyPointsXPBlast_1");
+            if (_loyaltyPointsXPBlast_1 == null) throw new ViewVerificationException(@"Can not find field _loyaltyPointsXPBlast_1");
+            _loyaltyPointsXPBlast_0 = _xPBlastInfoBtn.BfSearch<BitmapTextNode>(@"LoyaltyPointsXPBlast_0");
+            if (_loyaltyPointsXPBlast_0 == null) throw new ViewVerificationException(@"Can not find field _loyaltyPointsXPBlast_0");
+            _buyXPBlast2 = _xPBlastInfoBtn.BfSearch<ButtonNode>(@"BuyXPBlast2");
+            if (_buyXPBlast2 == null) throw new ViewVerificationException(@"Can not find field _buyXPBlast2");
+            _buyXPBlast2PriceText = _buyXPBlast2.BfSearch<BitmapTextNode>(@"PriceText");
+            if (_buyXPBlast2PriceText == null) throw new ViewVerificationException(@"Can not find field _buyXPBlast2PriceText");
+            _buyXPBlast1 = _xPBlastInfoBtn.BfSearch<ButtonNode>(@"BuyXPBlast1");
+            if (_buyXPBlast1 == null) throw new ViewVerificationException(@"Can not find field _buyXPBlast1");
+            _buyXPBlast1PriceText = _buyXPBlast1.BfSearch<BitmapTextNode>(@"PriceText");
+            if (_buyXPBlast1PriceText == null) throw new ViewVerificationException(@"Can not find field _buyXPBlast1PriceText");
+            _buyXPBlast0 = _xPBlastInfoBtn.BfSearch<ButtonNode>(@"BuyXPBlast0");
+            if (_buyXPBlast0 == null) throw new ViewVerificationException(@"Can not find field _buyXPBlast0");
+            _buyXPBlast0PriceText = _buyXPBlast0.BfSearch<BitmapTextNode>(@"PriceText");
+            if (_buyXPBlast0PriceText == null) throw new ViewVerificationException(@"Can not find field _buyXPBlast0PriceText");
+            _countAndMultiplierXPBlast_2 = _xPBlastInfoBtn.BfSearch<BitmapTextNode>(@"CountAndMultiplierXPBlast_2");
+            if (_countAndMultiplierXPBlast_2 == null) throw new ViewVerificationException(@"Can not find field _countAndMultiplierXPBlast_2");
+            _countAndMultiplierXPBlast_1 = _xPBlastInfoBtn.BfSearch<BitmapTextNode>(@"CountAndMultiplierXPBlast_1");
+            if (_countAndMultiplierXPBlast_1 == null) throw new ViewVerificationException(@"Can not find field _countAndMultiplierXPBlast_1");
+            _timeXPBlast_2 = _xPBlastInfoBtn.BfSearch<BitmapTextNode>(@"TimeXPBlast_2");
+            if (_timeXPBlast_2 == null) throw new ViewVerificationException(@"Can not find field _timeXPBlast_2");
+            _timeXPBlast_1 = _xPBlastInfoBtn.BfSearch<BitmapTextNode>(@"TimeXPBlast_1");
+            if (_timeXPBlast_1 == null) throw new ViewVerificationException(@"Can not find field _timeXPBlast_1");
+            _totalText1 = _modes.BfSearch<BitmapTextNode>(@"TotalText1");
+            if (_totalText1 == null) throw new ViewVerificationException(@"Can not find field _totalText1");
+            _totalText2 = _modes.BfSearch<BitmapTextNode>(@"TotalText2");
+            if (_totalText2 == null) throw new ViewVerificationException(@"Can not find field _totalText2");
+            _totalText0 = _modes.BfSearch<BitmapTextNode>(@"TotalText0");
+            if (_totalText0 == null) throw new ViewVerificationException(@"Can not find field _totalText0");
+            _tierStates = _modes.BfSearch<Node>(@"tierStates");
+            if (_tierStates == null) throw new ViewVerificationException(@"Can not find field _tierStates");
+            _multiplierText = _tierStates.BfSearch<BitmapTextNode>(@"MultiplierText");
+            if (_multiplierText == null) throw new ViewVerificationException(@"Can not find field _multiplierText");
+            _closeBtn = _modes.BfSearch<ButtonNode>(@"CloseBtn");
+            if (_closeBtn == null) throw new ViewVerificationException(@"Can not find field _closeBtn");
+            _loyaltyPointsText5 = _modes.BfSearch<BitmapTextNode>(@"LoyaltyPointsText5");
+            if (_loyaltyPointsText5 == null) throw new ViewVerificationException(@"Can not find field _loyaltyPointsText5");
+            _loyaltyPointsText4 = _modes.BfSearch<BitmapTextNode>(@"LoyaltyPointsText4");
+            if (_loyaltyPointsText4 == null) throw new ViewVerificationException(@"Can not find field _loyaltyPointsText4");
+            _loyaltyPointsText3 = _modes.BfSearch<BitmapTextNode>(@"LoyaltyPointsText3");
+            if (_loyaltyPointsText3 == null) throw new ViewVerificationException(@"Can not find field _loyaltyPointsText3");
+            _loyaltyPointsText2 = _modes.BfSearch<BitmapTextNode>(@"LoyaltyPointsText2");
+            if (_loyaltyPointsText2 == null) throw new ViewVerificationException(@"Can not find field _loyaltyPointsText2");
+            _loyaltyPointsText1 = _modes.BfSearch<BitmapTextNode>(@"LoyaltyPointsText1");
+            if (_loyaltyPointsText1 == null) throw new ViewVerificationException(@"Can not find field _loyaltyPointsText1");
+            _loyaltyPointsText0 = _modes.BfSearch<BitmapTextNode>(@"LoyaltyPointsText0");
+            if (_loyaltyPointsText0 == null) throw new ViewVerificationException(@"Can not find field _loyaltyPointsText0");
+            _buyCoinsBtn5 = _modes.BfSearch<ButtonNode>(@"BuyCoinsBtn5");
+            if (_buyCoinsBtn5 == null) throw new ViewVerificationException(@"Can not find field _buyCoinsBtn5");
+            _buyCoinsBtn5PriceText = _buyCoinsBtn5.BfSearch<BitmapTextNode>(@"PriceText");
+            if (_buyCoinsBtn5PriceText == null) throw new ViewVerificationException(@"Can not find field _buyCoinsBtn5PriceText");
+            _buyCoinsBtn4 = _modes.BfSearch<ButtonNode>(@"BuyCoinsBtn4");
+            if (_buyCoinsBtn4 == null) throw new ViewVerificationException(@"Can not find field _buyCoinsBtn4");
+            _buyCoinsBtn4PriceText = _buyCoinsBtn4.BfSearch<BitmapTextNode>(@"PriceText");
+            if (_buyCoinsBtn4PriceText == null) throw new ViewVerificationException(@"Can not find field _buyCoinsBtn4PriceText");
+            _buyCoinsBtn3 = _modes.BfSearch<ButtonNode>(@"BuyCoinsBtn3");
+            if (_buyCoinsBtn3 == null) throw new ViewVerificationException(@"Can not find field _buyCoinsBtn3");
+            _buyCoinsBtn3PriceText = _buyCoinsBtn3.BfSearch<BitmapTextNode>(@"PriceText");
+            if (_buyCoinsBtn3PriceText == null) throw new ViewVerificationException(@"Can not find field _buyCoinsBtn3PriceText");
+            _buyCoinsBtn2 = _modes.BfSearch<ButtonNode>(@"BuyCoinsBtn2");
+            if (_buyCoinsBtn2 == null) throw new ViewVerificationException(@"Can not find field _buyCoinsBtn2");
+            _buyCoinsBtn2PriceText = _buyCoinsBtn2.BfSearch<BitmapTextNode>(@"PriceText");
+            if (_buyCoinsBtn2PriceText == null) throw new ViewVerificationException(@"Can not find field _buyCoinsBtn2PriceText");
+            _buyCoinsBtn1 = _modes.BfSearch<ButtonNode>(@"BuyCoinsBtn1");
+            if (_buyCoinsBtn1 == null) throw new ViewVerificationException(@"Can not find field _buyCoinsBtn1");
+            _buyCoinsBtn1PriceText = _buyCoinsBtn1.BfSearch<BitmapTextNode>(@"PriceText");
+            if (_buyCoinsBtn1PriceText == null) throw new ViewVerificationException(@"Can not find field _buyCoinsBtn1PriceText");
+            _buyCoinsBtn0 = _modes.BfSearch<ButtonNode>(@"BuyCoinsBtn0");
+            if (_buyCoinsBtn0 == null) throw new ViewVerificationException(@"Can not find field _buyCoinsBtn0");
+            _buyCoinsBtn0PriceText = _buyCoinsBtn0.BfSearch<BitmapTextNode>(@"PriceText");
+            if (_buyCoinsBtn0PriceText == null) throw new ViewVerificationException(@"Can not find field _buyCoinsBtn0PriceText");
+            _treasureBoxPlacePopups3 = _modes.BfSearch<Node>(@"TreasureBoxPlacePopups3");
+            if (_treasureBoxPlacePopups3 == null) throw new ViewVerificationException(@"Can not find field _treasureBoxPlacePopups3");
+
+            _closeTooltipBtn.Clicked += OnCloseTooltipBtnClicked;
+            _lCBtn.Clicked += OnLCBtnClicked;
+            _pPBonusBtn.Clicked += OnPPBonusBtnClicked;
+            _noBtn.Clicked += OnNoBtnClicked;
+            _coinsBtn.Clicked += OnCoinsBtnClicked;
+            _boostersBtn.Clicked += OnBoostersBtnClicked;
+            _extraSpinsInfoBtn.Clicked += OnExtraSpinsInfoBtnClicked;
+            _boosterCollectibles_2BuyExtraSpins.Clicked += OnboosterCollectibles_2BuyExtraSpinsClicked;
+            _boosterCollectibles_1BuyExtraSpins.Clicked += OnboosterCollectibles_1BuyExtraSpinsClicked;
+            _boosterCollectibles_0BuyExtraSpins.Clicked += OnboosterCollectibles_0BuyExtraSpinsClicked;
+            _contestBoosterInfoBtn.Clicked += OnContestBoosterInfoBtnClicked;
+            _buyContestBooster2.Clicked += OnBuyContestBooster2Clicked;
+            _buyContestBooster1.Clicked += OnBuyContestBooster1Clicked;
+            _buyContestBooster0.Clicked += OnBuyContestBooster0Clicked;
+            _xPBlastInfoBtn.Clicked += OnXPBlastInfoBtnClicked;
+            _buyXPBlast2.Clicked += OnBuyXPBlast2Clicked;
+            _buyXPBlast1.Clicked += OnBuyXPBlast1Clicked;
+            _buyXPBlast0.Clicked += OnBuyXPBlast0Clicked;
+            _closeBtn.Clicked += OnCloseBtnClicked;
+            _buyCoinsBtn5.Clicked += OnBuyCoinsBtn5Clicked;
+            _buyCoinsBtn4.Clicked += OnBuyCoinsBtn4Clicked;
+            _buyCoinsBtn3.Clicked += OnBuyCoinsBtn3Clicked;
+            _buyCoinsBtn2.Clicked += OnBuyCoinsBtn2Clicked;
+            _buyCoinsBtn1.Clicked += OnBuyCoinsBtn1Clicked;
+            _buyCoinsBtn0.Clicked += OnBuyCoinsBtn0Clicked;
+        }
+
+        #endregion
+    }
+}

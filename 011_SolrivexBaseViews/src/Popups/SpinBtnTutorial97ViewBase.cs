@@ -1,0 +1,38 @@
+namespace Solrivex.BaseViews.Popups
+{
+    using System.Diagnostics.CodeAnalysis;
+    using MetroLog;
+    using Pulse.Atlasing;
+    using Pulse.Extensions;
+    using Pulse.Fonting;
+    using Pulse.Graphics;
+    using Pulse.Resources;
+    using Pulse.Scene;
+    
+    public partial class SpinBtnTutorial97ViewBase : Node
+    {
+        /// <summary>
+        /// One shared logger per type, named after this class for log filtering.
+        /// </summary>
+        static SpinBtnTutorial97ViewBase()
+        {
+            Log = LogManagerFactory.DefaultLogManager.GetLogger("SpinBtnTutorial97ViewBase");
+        }
+
+        protected override void OnInitialize()
+        {
+            // Logged before the base step, so it appears even when that step throws.
+            Log.Trace("OnInitialize");
+
+            base.OnInitialize();
+        }
+
+        protected override void OnDeinitialize()
+        {
+            // Logged ahead of the base teardown, so it is recorded even if that fails.
+            Log.Trace("OnDeinitialize");
+            
+            base.OnDeinitialize();
+        }
+    }
+}

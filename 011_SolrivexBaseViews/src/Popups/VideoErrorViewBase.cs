@@ -1,0 +1,81 @@
+namespace Solrivex.BaseViews.Popups
+{
+    using System.Diagnostics.CodeAnalysis;
+    using MetroLog;
+    using Pulse.Atlasing;
+    using Pulse.Extensions;
+    using Pulse.Fonting;
+    using Pulse.Graphics;
+    using Pulse.Resources;
+    using Pulse.Scene;
+    
+    public partial class VideoErrorViewBase : Node
+    {
+        /// <summary>
+        /// One logger shared by all instances and named after the class.
+        /// </summary>
+        static VideoErrorViewBase()
+        {
+            Log = LogManagerFactory.DefaultLogManager.GetLogger("VideoErrorViewBase");
+        }
+
+        protected override void OnInitialize()
+        {
+            Log.Trace("OnInitialize");
+
+            base.OnInitialize();
+        }
+
+        protected override void OnDeinitialize()
+        {
+            Log.Trace("OnDeinitialize");
+
+            base.OnDeinitialize();
+        }
+
+        /// <summary>
+        /// Logs the click, then raises OkBtnClicked only if it has subscribers, because a null
+        /// event would throw.
+        /// </summary>
+        protected virtual void OnOkBtnClicked()
+        {
+            Log.Info("OkBtnClicked");
+            if (OkBtnClicked != null)
+            {
+                OkBtnClicked();
+            }
+        }
+
+        /// <summary>
+        /// Same as the OK button: log, then raise CloseBtnClicked when subscribed.
+        /// </summary>
+        protected virtual void OnCloseBtnClicked()
+        {
+            Log.Info("CloseBtnClicked");
+            if (CloseBtnClicked != null)
+            {
+                CloseBtnClicked();
+            }
+        }
+
+        /// <summary>
+        /// Detaches both handlers, skipping unassigned buttons, before the base disposes the node.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            Log.Trace("Dispose");
+
+            if (_okBtn != null)
+            {
+                _okBtn.Clicked -= OnOkBtnClicked;
+            }
+
+            if (_closeBtn != null)
+            {
+                _closeBtn.Clicked -= OnCloseBtnClicked;
+            }
+
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,66 @@
+namespace Solrivex.BaseViews.Popups
+{
+    using System.Diagnostics.CodeAnalysis;
+    using MetroLog;
+    using Pulse.Atlasing;
+    using Pulse.Extensions;
+    using Pulse.Fonting;
+    using Pulse.Graphics;
+    using Pulse.Resources;
+    using Pulse.Scene;
+    
+    public partial class XPBoostTimerViewBase : Node
+    {
+        /// <summary>
+        /// One shared logger per type, named after this class.
+        /// </summary>
+        static XPBoostTimerViewBase()
+        {
+            Log = LogManagerFactory.DefaultLogManager.GetLogger("XPBoostTimerViewBase");
+        }
+
+        [SuppressMessage("Microsoft.Design", "CA1031:DoNotCatchGeneralExceptionTypes")]
+        protected override void OnInitialize()
+        {
+            Log.Trace("OnInitialize");
+
+            base.OnInitialize();
+        }
+
+        protected override void OnDeinitialize()
+        {
+            Log.Trace("OnDeinitialize");
+
+            base.OnDeinitialize();
+        }
+
+        /// <summary>
+        /// Logs the click, then raises CloseBtnClicked only when it has subscribers, since a null
+        /// event would throw.
+        /// </summary>
+        protected virtual void OnCloseBtnClicked()
+        {
+            Log.Info("CloseBtnClicked");
+            if (CloseBtnClicked != null)
+            {
+                CloseBtnClicked();
+            }
+        }
+
+        /// <summary>
+        /// Detaches the close handler if the button exists, then lets the base dispose, so the
+        /// button cannot call into a disposed view.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            Log.Trace("Dispose");
+
+            if (_closeBtn != null)
+            {
+                _closeBtn.Clicked -= OnCloseBtnClicked;
+            }
+
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,38 @@
+namespace Solrivex.BaseViews.Popups
+{
+    using System.Diagnostics.CodeAnalysis;
+    using MetroLog;
+    using Pulse.Atlasing;
+    using Pulse.Extensions;
+    using Pulse.Fonting;
+    using Pulse.Graphics;
+    using Pulse.Resources;
+    using Pulse.Scene;
+    
+    public partial class spinTutorialViewBase : Node
+    {
+        /// <summary>
+        /// One shared logger per type, named after the class.
+        /// </summary>
+        static spinTutorialViewBase()
+        {
+            Log = LogManagerFactory.DefaultLogManager.GetLogger("spinTutorialViewBase");
+        }
+
+        protected override void OnInitialize()
+        {
+            // Logged before the base step, so it appears even if that step throws.
+            Log.Trace("OnInitialize");
+
+            base.OnInitialize();
+        }
+
+        protected override void OnDeinitialize()
+        {
+            // Logged ahead of the base teardown, so it is recorded even on failure.
+            Log.Trace("OnDeinitialize");
+            
+            base.OnDeinitialize();
+        }
+    }
+}

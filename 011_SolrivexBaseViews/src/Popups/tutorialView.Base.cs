@@ -1,0 +1,75 @@
+using Platform;
+using MetroLog;
+using Pulse;
+using Pulse.Resources.Image;
+using Pulse.Animations;
+using Pulse.Scene;
+using Pulse.Text;
+using Pulse.Utils;
+using System.Diagnostics;
+
+namespace Solrivex.BaseViews.Popups
+{
+	public partial class tutorialViewBase : Node
+	{
+		/// <summary>
+		/// Logs before calling the base, so this entry comes ahead of the base initialisation's
+		/// output.
+		/// </summary>
+		protected override void OnInitialize()
+		{
+			Log.Trace("OnInitialize");
+
+			base.OnInitialize();
+		} // OnInitialize
+
+		/// <summary>
+		/// Logs first, then defers to the base teardown.
+		/// </summary>
+		protected override void OnDeinitialize()
+		{
+			Log.Trace("OnDeinitialize");
+
+			base.OnDeinitialize();
+		} // OnDeinitialize
+
+		/// <summary>
+		/// Logs at Info and then raises the event; skipping the tutorial is left to the
+		/// subscribers.
+		/// </summary>
+		protected virtual void OntutorialSkipBtnClicked()
+		{
+			Log.Info("tutorialSkipBtnClicked");
+
+			// A null event means no subscribers, and the tap is only logged.
+			if (tutorialSkipBtnClicked != null)
+			{
+				tutorialSkipBtnClicked();
+			}
+		} // OntutorialSkipBtnClicked
+
+		/// <summary>
+		/// Detaches the handler, if the button was assigned, before the base disposal.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			Log.Trace("Dispose");
+
+			if (_tutorialSkipBtn != null)
+			{
+				_tutorialSkipBtn.Clicked -= OntutorialSkipBtnClicked;
+			}
+
+			base.Dispose(disposing);
+		} // Dispose
+
+		/// <summary>
+		/// Runs once per type before first use.
+		/// </summary>
+		static tutorialViewBase()
+		{
+			Log = LogManagerFactory.DefaultLogManager.GetLogger("tutorialViewBase");
+		} // tutorialViewBase
+
+	} // tutorialViewBase
+} // Solrivex.BaseViews.Popups

@@ -1,0 +1,75 @@
+namespace Solrivex.BaseViews
+{
+    using MetroLog;
+
+    using Pulse;
+    using Pulse.Scene;
+
+    public partial class _mobileViewBase : Node
+    {
+        private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("_mobileViewBase");
+
+        protected override void OnInitialize()
+        {
+            Log.Trace("OnInitialize");
+
+            base.OnInitialize();
+        }
+
+        protected override void OnDeinitialize()
+        {
+            Log.Trace("OnDeinitialize");
+
+            base.OnDeinitialize();
+        }
+
+        /// <summary>
+        /// Raises ShareChbClicked only when a listener is subscribed. Overrides must call this base
+        /// method, or subscribers are never told.
+        /// </summary>
+        protected virtual void OnShareChbClicked()
+        {
+            Log.Info("ShareChbClicked");
+
+            if (this.ShareChbClicked != null)
+            {
+                this.ShareChbClicked();
+            }
+        }
+
+        /// <summary>
+        /// Raises closeBtnClicked only when a listener is subscribed. Overrides must call this base
+        /// method to keep the event flowing.
+        /// </summary>
+        protected virtual void OncloseBtnClicked()
+        {
+            Log.Info("closeBtnClicked");
+
+            if (this.closeBtnClicked != null)
+            {
+                this.closeBtnClicked();
+            }
+        }
+
+        /// <summary>
+        /// Both handlers are detached before base disposal. Each null check covers a control that
+        /// was never assigned.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            Log.Trace("Dispose");
+
+            if (this._shareChb != null)
+            {
+                this._shareChb.Clicked -= this.OnShareChbClicked;
+            }
+
+            if (this._closeBtn != null)
+            {
+                this._closeBtn.Clicked -= this.OncloseBtnClicked;
+            }
+
+            base.Dispose(disposing);
+        }
+    }
+}

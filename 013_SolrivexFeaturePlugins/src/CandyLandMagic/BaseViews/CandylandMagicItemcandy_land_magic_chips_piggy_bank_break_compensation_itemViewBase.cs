@@ -1,0 +1,53 @@
+using Pulse;
+using MetroLog;
+using Pulse.Scene;
+using Solrivex.Common.View;
+
+namespace Solrivex.FeaturePlugins.CandylandMagic.BaseViews
+{
+    /// <summary>
+    /// Wraps a scene layout with no required named parts. SceneRoot exposes the layout that was
+    /// passed to the constructor.
+    /// </summary>
+    public class CandylandMagicItemcandy_land_magic_chips_piggy_bank_break_compensation_itemViewBase : Pulse.Scene.Node
+    {
+        private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("CandylandMagicItemcandy_land_magic_chips_piggy_bank_break_compensation_itemViewBase");
+
+        protected Node _root;
+
+        public Pulse.Scene.Node SceneRoot { get { return _root; } }
+
+        public CandylandMagicItemcandy_land_magic_chips_piggy_bank_break_compensation_itemViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+
+            // The wrapper's bounds match the layout because they are copied from it at
+            // construction.
+            this.BoundingRect = root.BoundingRect;
+            AddChild(root);
+
+            InitializeComponent(root);
+        }
+
+        protected override void OnInitialize()
+        {
+            Log.Trace("OnInitialize");
+
+            base.OnInitialize();
+        }
+
+        protected override void OnDeinitialize()
+        {
+            Log.Trace("OnDeinitialize");
+
+            base.OnDeinitialize();
+        }
+
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+        }
+
+    }
+}

@@ -1,0 +1,51 @@
+using Pulse;
+using MetroLog;
+using Pulse.Scene;
+using Solrivex.Common.View;
+
+namespace Solrivex.FeaturePlugins.CandylandMagic.BaseViews
+{
+    /// <summary>
+    /// Wraps a scene layout without checking for any named parts and adds only lifecycle logging.
+    /// </summary>
+    public class CandylandMagicItemcandy_land_magic_chips_piggy_bank_break_gWheels_itemViewBase : Pulse.Scene.Node
+    {
+        private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("CandylandMagicItemcandy_land_magic_chips_piggy_bank_break_gWheels_itemViewBase");
+
+        protected Node _root;
+
+        public Pulse.Scene.Node SceneRoot { get { return _root; } }
+
+        public CandylandMagicItemcandy_land_magic_chips_piggy_bank_break_gWheels_itemViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+
+            // Taking the root's bounds keeps layout and hit sizes equal to the wrapped scene.
+            this.BoundingRect = root.BoundingRect;
+            AddChild(root);
+
+            InitializeComponent(root);
+        }
+
+        protected override void OnInitialize()
+        {
+            Log.Trace("OnInitialize");
+
+            base.OnInitialize();
+        }
+
+        protected override void OnDeinitialize()
+        {
+            Log.Trace("OnDeinitialize");
+
+            base.OnDeinitialize();
+        }
+
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+        }
+
+    }
+}

@@ -1,0 +1,53 @@
+using Pulse;
+using MetroLog;
+using Pulse.Scene;
+using Solrivex.Common.View;
+
+namespace Solrivex.FeaturePlugins.CandylandMagic.BaseViews
+{
+    /// <summary>
+    /// Wraps a scene layout with no required named parts. It adds only lifecycle logging on top of
+    /// Node.
+    /// </summary>
+    public class CandylandMagicItemcandy_land_magic_chips_piggy_bank_break_hot_reelsViewBase : Pulse.Scene.Node
+    {
+        private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("CandylandMagicItemcandy_land_magic_chips_piggy_bank_break_hot_reelsViewBase");
+
+        protected Node _root;
+
+        public Pulse.Scene.Node SceneRoot { get { return _root; } }
+
+        public CandylandMagicItemcandy_land_magic_chips_piggy_bank_break_hot_reelsViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+
+            // The bounds are copied once here and are not updated if the root's bounds change
+            // later.
+            this.BoundingRect = root.BoundingRect;
+            AddChild(root);
+
+            InitializeComponent(root);
+        }
+
+        protected override void OnInitialize()
+        {
+            Log.Trace("OnInitialize");
+
+            base.OnInitialize();
+        }
+
+        protected override void OnDeinitialize()
+        {
+            Log.Trace("OnDeinitialize");
+
+            base.OnDeinitialize();
+        }
+
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+        }
+
+    }
+}

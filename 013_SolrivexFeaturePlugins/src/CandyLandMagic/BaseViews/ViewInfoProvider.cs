@@ -1,0 +1,8 @@
+using Solrivex.Common.View;
+
+namespace Solrivex.FeaturePlugins.CandylandMagic.BaseViews
+{
+    public partial class ViewInfoProvider : IViewInfoProvider
+    {
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using Solrivex.FeaturePlugins.Dice.BaseViews;
+using Pulse;
+using Pulse.Scene;
+
+namespace Solrivex.FeaturePlugins.Dice.UI.Rewards
+{
+    public class DiceRoundRewardView : DicePopupsroundCompletedPopupViewBase
+    {
+        /// <summary>
+        /// Raised once per frame after the base update, for the auto-close check.
+        /// </summary>
+        public event Action Updated;
+
+        public DiceRoundRewardView(Node root) : base(root)
+        {
+        }
+        
+        public override void Update(GameTime time, TransformModel transformModel, ModelCollection customModels)
+        {
+            base.Update(time, transformModel, customModels);
+
+            Updated?.Invoke();
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using MetroLog;
+namespace  Solrivex.FeaturePlugins.EndlessOffer.BaseViews
+{
+    /// <summary>
+    /// This is wrapper for EndlessOfferItemsexperience_booster_endlessOfferView from edt scene endlessOffer
+    /// </summary>
+    public class EndlessOfferItemsexperience_booster_endlessOfferViewBase: Pulse.Scene.Node
+    {
+        protected Pulse.Scene.Node _root;
+        public Pulse.Scene.Node SceneRoot {get{ return _root; } }
+        /// <summary>
+        /// Wraps a loaded scene node. The root is added as a child, so it is drawn and updated with
+        /// this wrapper, and the wrapper takes the root's bounds.
+        /// </summary>
+        public EndlessOfferItemsexperience_booster_endlessOfferViewBase(Pulse.Scene.Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            // The bounds are copied before AddChild, so the wrapper already has the root's size
+            // when the child is attached.
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);
+        }
+
+        protected override void OnInitialize()
+        {
+            Log.Trace("OnInitialize");
+            base.OnInitialize();
+        }
+        protected override void OnDeinitialize()
+        {
+            Log.Trace("OnDeinitialize");
+            base.OnDeinitialize();
+        }
+
+        private void InitializeComponent(Pulse.Scene.Node root)
+        {
+            _root = root; 
+        }
+
+        /// <summary>
+        /// The logger is named after the class, so log output can be filtered for this view.
+        /// </summary>
+        private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("EndlessOfferItemsexperience_booster_endlessOfferViewBase");
+    }
+}

@@ -1,0 +1,74 @@
+using Solrivex.Common.View;
+using MetroLog;
+using Pulse;
+using Pulse.Asset;
+using Pulse.Assets;
+using Pulse.Components;
+using Pulse.Effects;
+using Pulse.Effects.Particles.Modifiers;
+using Pulse.Events;
+using Pulse.Scene;
+using Pulse.Utils;
+using reelengine;
+using reelengine.animations;
+using reelengine.animations.director;
+using reelengine.audio;
+using reelengine.iterators;
+using reelengine.machine;
+using reelengine.machine.basic;
+using reelengine.physics;
+using reelengine.service;
+using reelengine.unit;
+
+namespace Solrivex.FeaturePlugins.FantasticRace.BaseViews
+{
+	/// <summary>
+	/// Wraps the success scene. It only attaches the root.
+	/// </summary>
+	public class FantasticRaceItemsfantastic_race_chips_piggy_bank_break_successViewBase : Node
+	{
+		#region Setup
+
+		private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("FantasticRaceItemsfantastic_race_chips_piggy_bank_break_successViewBase");
+
+		public Node SceneRoot { get { return _root; } }
+
+		protected Node _root;
+
+		public FantasticRaceItemsfantastic_race_chips_piggy_bank_break_successViewBase(Node root) : base(root.Game, root.ContentManager)
+		{
+			Log.Trace("Constructor");
+
+			BoundingRect = root.BoundingRect;
+			AddChild(root);
+
+			InitializeComponent(root);
+
+		}
+
+		protected override void OnInitialize()
+		{
+			Log.Trace("OnInitialize");
+
+			base.OnInitialize();
+		}
+
+		protected override void OnDeinitialize()
+		{
+			Log.Trace("OnDeinitialize");
+
+			base.OnDeinitialize();
+		}
+
+		#endregion
+		#region Implementation
+
+		private void InitializeComponent(Node root)
+		{
+			_root = root;
+
+		}
+
+		#endregion
+	}
+}

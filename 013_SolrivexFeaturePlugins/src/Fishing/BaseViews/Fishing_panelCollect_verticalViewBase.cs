@@ -1,0 +1,271 @@
+using Solrivex.Common.View;
+using MetroLog;
+using Pulse;
+using Pulse.Components;
+using Pulse.Events;
+using Pulse.Scene;
+
+namespace Solrivex.FeaturePlugins.Fishing.BaseViews
+{
+	/// <summary>
+	/// Vertical layout of the collect panel. It uses a different node set from
+	/// Fishing_panelCollectViewBase: it has no piggy nodes, and it adds snowflake, chipHolder and
+	/// blackout. The event methods follow the same background and Sync pattern.
+	/// </summary>
+	public class Fishing_panelCollect_verticalViewBase : Node
+	{
+		protected Node _root;
+		protected Node _modes;
+		protected Node _snowflakeHolder;
+		protected BitmapTextNode _amount;
+		protected Node _snowflake;
+		protected Node _chipHolder;
+		protected Node _hook_type;
+		protected Node _blackout;
+
+		public Node SceneRoot { get { return _root; } }
+		public Node Modes { get { return _modes; } }
+		public Node SnowflakeHolder { get { return _snowflakeHolder; } }
+		public BitmapTextNode Amount { get { return _amount; } }
+		public Node Snowflake { get { return _snowflake; } }
+		public Node ChipHolder { get { return _chipHolder; } }
+		public Node Hook_type { get { return _hook_type; } }
+		public Node Blackout { get { return _blackout; } }
+
+		private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("Fishing_panelCollect_verticalViewBase");
+
+		/// <summary>
+		/// root must not be null. The root becomes this node's only child and its BoundingRect is
+		/// copied before the child lookup.
+		/// </summary>
+		public Fishing_panelCollect_verticalViewBase(Node root) : base(root.Game, root.ContentManager)
+		{
+			Log.Trace("Constructor");
+			BoundingRect = root.BoundingRect;
+			AddChild(root);
+			InitializeComponent(root);
+		}
+
+		protected override void OnInitialize()
+		{
+			Log.Trace("OnInitialize");
+			base.OnInitialize();
+		}
+
+		protected override void OnDeinitialize()
+		{
+			Log.Trace("OnDeinitialize");
+			base.OnDeinitialize();
+		}
+
+		/// <summary>
+		/// chipHolder is searched under snowflake, not under Modes, so it must be nested inside the
+		/// snowflake node. The order here matters: snowflake has to be resolved before chipHolder.
+		/// </summary>
+		private void InitializeComponent(Node root)
+		{
+			_root = root;
+			_modes = _root.BfSearch<Node>("Modes");
+			if(_modes == null) throw new ViewVerificationException("Can not find field _modes");
+			_snowflakeHolder = _modes.BfSearch<Node>("snowflakeHolder");
+			if(_snowflakeHolder == null) throw new ViewVerificationException("Can not find field _snowflakeHolder");
+			_amount = _modes.BfSearch<BitmapTextNode>("amount");
+			if(_amount == null) throw new ViewVerificationException("Can not find field _amount");
+			_snowflake = _modes.BfSearch<Node>("snowflake");
+			if(_snowflake == null) throw new ViewVerificationException("Can not find field _snowflake");
+			_chipHolder = _snowflake.BfSearch<Node>("chipHolder");
+			if(_chipHolder == null) throw new ViewVerificationException("Can not find field _chipHolder");
+			_hook_type = _modes.BfSearch<Node>("hook_type");
+			if(_hook_type == null) throw new ViewVerificationException("Can not find field _hook_type");
+			_blackout = _modes.BfSearch<Node>("blackout");
+			if(_blackout == null) throw new ViewVerificationException("Can not find field _blackout");
+		}
+
+		/// <summary>
+		/// Queues the send on the game thread and returns at once, so the state may not have
+		/// changed yet when this returns.
+		/// </summary>
+		public void Modes_indicator()
+		{
+			Log.Info("Sending event Modes indicator");
+			ContextMarshaller.MarshalAsync(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("indicator")));
+		}
+
+		/// <summary>
+		/// marshal false sends directly without logging and is only correct when the caller is
+		/// already on the game thread.
+		/// </summary>
+		public void Modes_indicator_Sync(bool marshal = true)
+		{
+			if(marshal)
+			{
+				Log.Info("Sending event Modes indicator");
+				ContextMarshaller.Marshal(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("indicator")));
+			}
+			else
+			{
+				_modes.StateMachine.SendEvent(new ParamEvent<string>("indicator"));
+			}
+		}
+
+		public void Modes_anim()
+		{
+			Log.Info("Sending event Modes anim");
+			ContextMarshaller.MarshalAsync(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("anim")));
+		}
+
+		public void Modes_anim_Sync(bool marshal = true)
+		{
+			if(marshal)
+			{
+				Log.Info("Sending event Modes anim");
+				ContextMarshaller.Marshal(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("anim")));
+			}
+			else
+			{
+				_modes.StateMachine.SendEvent(new ParamEvent<string>("anim"));
+			}
+		}
+
+		public void Modes_empty()
+		{
+			Log.Info("Sending event Modes empty");
+			ContextMarshaller.MarshalAsync(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("empty")));
+		}
+
+		public void Modes_empty_Sync(bool marshal = true)
+		{
+			if(marshal)
+			{
+				Log.Info("Sending event Modes empty");
+				ContextMarshaller.Marshal(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("empty")));
+			}
+			else
+			{
+				_modes.StateMachine.SendEvent(new ParamEvent<string>("empty"));
+			}
+		}
+
+		public void hook_type_HOOK_4()
+		{
+			Log.Info("Sending event hook_type HOOK_4");
+			ContextMarshaller.MarshalAsync(Game, () => _hook_type.StateMachine.SendEvent(new ParamEvent<string>("HOOK_4")));
+		}
+
+		public void hook_type_HOOK_4_Sync(bool marshal = true)
+		{
+			if(marshal)
+			{
+				Log.Info("Sending event hook_type HOOK_4");
+				ContextMarshaller.Marshal(Game, () => _hook_type.StateMachine.SendEvent(new ParamEvent<string>("HOOK_4")));
+			}
+			else
+			{
+				_hook_type.StateMachine.SendEvent(new ParamEvent<string>("HOOK_4"));
+			}
+		}
+
+		public void hook_type_HOOK_2()
+		{
+			Log.Info("Sending event hook_type HOOK_2");
+			ContextMarshaller.MarshalAsync(Game, () => _hook_type.StateMachine.SendEvent(new ParamEvent<string>("HOOK_2")));
+		}
+
+		public void hook_type_HOOK_2_Sync(bool marshal = true)
+		{
+			if(marshal)
+			{
+				Log.Info("Sending event hook_type HOOK_2");
+				ContextMarshaller.Marshal(Game, () => _hook_type.StateMachine.SendEvent(new ParamEvent<string>("HOOK_2")));
+			}
+			else
+			{
+				_hook_type.StateMachine.SendEvent(new ParamEvent<string>("HOOK_2"));
+			}
+		}
+
+		public void hook_type_HOOK_3()
+		{
+			Log.Info("Sending event hook_type HOOK_3");
+			ContextMarshaller.MarshalAsync(Game, () => _hook_type.StateMachine.SendEvent(new ParamEvent<string>("HOOK_3")));
+		}
+
+		public void hook_type_HOOK_3_Sync(bool marshal = true)
+		{
+			if(marshal)
+			{
+				Log.Info("Sending event hook_type HOOK_3");
+				ContextMarshaller.Marshal(Game, () => _hook_type.StateMachine.SendEvent(new ParamEvent<string>("HOOK_3")));
+			}
+			else
+			{
+				_hook_type.StateMachine.SendEvent(new ParamEvent<string>("HOOK_3"));
+			}
+		}
+
+		public void hook_type_HOOK_1()
+		{
+			Log.Info("Sending event hook_type HOOK_1");
+			ContextMarshaller.MarshalAsync(Game, () => _hook_type.StateMachine.SendEvent(new ParamEvent<string>("HOOK_1")));
+		}
+
+		public void hook_type_HOOK_1_Sync(bool marshal = true)
+		{
+			if(marshal)
+			{
+				Log.Info("Sending event hook_type HOOK_1");
+				ContextMarshaller.Marshal(Game, () => _hook_type.StateMachine.SendEvent(new ParamEvent<string>("HOOK_1")));
+			}
+			else
+			{
+				_hook_type.StateMachine.SendEvent(new ParamEvent<string>("HOOK_1"));
+			}
+		}
+
+		/// <summary>
+		/// blackout_on and blackout_off are both sent to the same blackout state machine. In the
+		/// background form, rapid calls are handled in the order ContextMarshaller runs them.
+		/// </summary>
+		public void blackout_blackout_on()
+		{
+			Log.Info("Sending event blackout blackout_on");
+			ContextMarshaller.MarshalAsync(Game, () => _blackout.StateMachine.SendEvent(new ParamEvent<string>("blackout_on")));
+		}
+
+		/// <summary>
+		/// Waits for the game thread when marshal is true. This lets a caller be sure the blackout
+		/// event was sent before it continues.
+		/// </summary>
+		public void blackout_blackout_on_Sync(bool marshal = true)
+		{
+			if(marshal)
+			{
+				Log.Info("Sending event blackout blackout_on");
+				ContextMarshaller.Marshal(Game, () => _blackout.StateMachine.SendEvent(new ParamEvent<string>("blackout_on")));
+			}
+			else
+			{
+				_blackout.StateMachine.SendEvent(new ParamEvent<string>("blackout_on"));
+			}
+		}
+
+		public void blackout_blackout_off()
+		{
+			Log.Info("Sending event blackout blackout_off");
+			ContextMarshaller.MarshalAsync(Game, () => _blackout.StateMachine.SendEvent(new ParamEvent<string>("blackout_off")));
+		}
+
+		public void blackout_blackout_off_Sync(bool marshal = true)
+		{
+			if(marshal)
+			{
+				Log.Info("Sending event blackout blackout_off");
+				ContextMarshaller.Marshal(Game, () => _blackout.StateMachine.SendEvent(new ParamEvent<string>("blackout_off")));
+			}
+			else
+			{
+				_blackout.StateMachine.SendEvent(new ParamEvent<string>("blackout_off"));
+			}
+		}
+	}
+}

@@ -1,0 +1,77 @@
+#pragma warning disable 169, 414, 1591
+namespace Solrivex.FeaturePlugins.Halloween.BaseViews
+{
+    using Pulse;
+    using Pulse.Assets;
+    using Pulse.Debug;
+    using Pulse.Input;
+    using Pulse.Logging;
+    using Pulse.Particles;
+    using Pulse.Scene;
+    using Pulse.Tweening;
+    using Pulse.Ui.Components;
+    using Pulse.Utility;
+    using Pulse.Utility.Extensions;
+    using MetroLog;
+    using Pulse.Scene.Animation;
+    using Solrivex.Common.View;
+
+    /// <summary>
+    /// Base view for the piggy scene. It only adopts the root and its bounds, and it has no named
+    /// parts and no events.
+    /// </summary>
+    public class HalloweenHlItemshalloween_hl_chips_piggy_bank_break_piggyViewBase : Node
+    {
+        protected Node _root;
+
+        #region Properties
+        public Node SceneRoot
+        {
+            get
+            {
+                return _root;
+            }
+        }
+        #endregion
+
+        public HalloweenHlItemshalloween_hl_chips_piggy_bank_break_piggyViewBase (Node root) : base (root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            // The bounds come from the root so that layout sees the scene's own size.
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);         
+        }
+
+
+        protected override void OnInitialize ()
+        {
+            Log.Trace ("OnInitialize");
+
+            base.OnInitialize ();
+        }
+
+        protected override void OnDeinitialize ()
+        {
+            Log.Trace ("OnDeinitialize");
+
+            base.OnDeinitialize ();
+        }
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+        }
+
+
+#region FSM_methods
+
+        #endregion
+
+        /// <summary>
+        /// The logger name is the full class name.
+        /// </summary>
+        private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("HalloweenHlItemshalloween_hl_chips_piggy_bank_break_piggyViewBase");
+    }
+} // namespace Solrivex.FeaturePlugins.Halloween.BaseViews
+#pragma warning restore 169, 414, 1591

@@ -1,0 +1,156 @@
+using Solrivex.Common.View;
+using MetroLog;
+using Pulse;
+using Pulse.Events;
+using Pulse.Logging;
+using Pulse.Scene;
+
+namespace Solrivex.FeaturePlugins.Halloween.BaseViews
+{
+    /// <summary>
+    /// Same as the other chip views but with no amount text; only the chip graphic must be present,
+    /// or construction throws.
+    /// </summary>
+    public class HalloweenHlItemshalloween_hl_chips_endlessOfferViewBase : Node
+    {
+        private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("HalloweenHlItemshalloween_hl_chips_endlessOfferViewBase");
+
+        protected Node _root;
+
+        protected Node _chip_type;
+
+        
+        public Node SceneRoot
+        {
+            get { return _root; }
+        }
+
+		public Node Chip_type
+        {
+            get { return _chip_type; }
+        }
+
+        /// <summary>
+        /// The root is added as a child before the chip graphic is looked up, and bounds are copied
+        /// once from the root.
+        /// </summary>
+        public HalloweenHlItemshalloween_hl_chips_endlessOfferViewBase(Node root)
+            : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+
+            // Throws if no node named chip_type is found anywhere under the root.
+            InitializeComponent(root);
+        }
+
+        protected override void OnInitialize()
+        {
+            Log.Trace("OnInitialize");
+
+            base.OnInitialize();
+        }
+
+        protected override void OnDeinitialize()
+        {
+            Log.Trace("OnDeinitialize");
+
+            base.OnDeinitialize();
+        }
+
+        private void InitializeComponent(Node root)
+        {   
+            _root = root;
+            _chip_type = _root.BfSearch<Node>("chip_type");
+            if (_chip_type == null) throw new ViewVerificationException("Can not find field _chip_type");
+        }
+        /// <summary>
+        /// Queues the CHIP_3 event on the game thread without waiting for it to run.
+        /// </summary>
+        public void chip_type_CHIP_3() {
+            Log.Info("Sending event chip_type CHIP_3");
+            ContextMarshaller.MarshalAsync(Game, ()  => _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_3")));
+        }
+
+        /// <summary>
+        /// With marshal false the event is sent directly on the calling thread and not logged, so
+        /// use it only from the game thread.
+        /// </summary>
+        public void chip_type_CHIP_3_Sync(bool marshal = true) {
+            if(marshal) {
+                Log.Info("Sending event chip_type CHIP_3");
+                ContextMarshaller.Marshal(Game, ()  => _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_3")));
+            }
+            else {
+                _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_3"));
+            }
+        }
+        /// <summary>
+        /// Queued CHIP_2 event; the name must match a state in the chip graphic's state machine.
+        /// </summary>
+        public void chip_type_CHIP_2() {
+            Log.Info("Sending event chip_type CHIP_2");
+            ContextMarshaller.MarshalAsync(Game, ()  => _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_2")));
+        }
+
+        public void chip_type_CHIP_2_Sync(bool marshal = true) {
+            if(marshal) {
+                Log.Info("Sending event chip_type CHIP_2");
+                ContextMarshaller.Marshal(Game, ()  => _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_2")));
+            }
+            else {
+                _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_2"));
+            }
+        }
+        /// <summary>
+        /// Queued CHIP_5 event; the five levels differ only in the event string.
+        /// </summary>
+        public void chip_type_CHIP_5() {
+            Log.Info("Sending event chip_type CHIP_5");
+            ContextMarshaller.MarshalAsync(Game, ()  => _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_5")));
+        }
+
+        public void chip_type_CHIP_5_Sync(bool marshal = true) {
+            if(marshal) {
+                Log.Info("Sending event chip_type CHIP_5");
+                ContextMarshaller.Marshal(Game, ()  => _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_5")));
+            }
+            else {
+                _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_5"));
+            }
+        }
+        public void chip_type_CHIP_4() {
+            Log.Info("Sending event chip_type CHIP_4");
+            ContextMarshaller.MarshalAsync(Game, ()  => _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_4")));
+        }
+
+        public void chip_type_CHIP_4_Sync(bool marshal = true) {
+            if(marshal) {
+                Log.Info("Sending event chip_type CHIP_4");
+                ContextMarshaller.Marshal(Game, ()  => _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_4")));
+            }
+            else {
+                _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_4"));
+            }
+        }
+        /// <summary>
+        /// Queued CHIP_1 event; mixing queued and direct calls can apply them out of order.
+        /// </summary>
+        public void chip_type_CHIP_1() {
+            Log.Info("Sending event chip_type CHIP_1");
+            ContextMarshaller.MarshalAsync(Game, ()  => _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_1")));
+        }
+
+        public void chip_type_CHIP_1_Sync(bool marshal = true) {
+            if(marshal) {
+                Log.Info("Sending event chip_type CHIP_1");
+                ContextMarshaller.Marshal(Game, ()  => _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_1")));
+            }
+            else {
+                _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_1"));
+            }
+        }
+
+    }
+}

@@ -1,0 +1,13 @@
+using Solrivex.Features.Inapps.UI;
+using Solrivex.Shared.Logging;
+using Pulse.Scene;
+
+namespace Solrivex.FeaturePlugins.Halloween.Inbox
+{ 
+    public interface IHalloweenInboxView : IInBoxItemView
+    {
+
+        ButtonNode   OkBtn { get; }
+
+    }
+}

@@ -1,0 +1,23 @@
+namespace Solrivex.FeaturePlugins.Halloween.Piggy
+{
+    using BaseViews;
+    using Pulse.Scene;
+    using Pulse.Time;
+
+    public class HalloweenPiggyTutorialView : HalloweenHlPiggytutorialPopupViewBase
+    {
+        public HalloweenPiggyTutorialView(Node root) : base(root)
+        {
+        }
+
+        /// <summary>
+        /// Plays the end animation and always allows the close.
+        /// </summary>
+        public bool TryClose()
+        {
+            Modes_tutorial_1_end_Sync();
+
+            return true;
+        }
+    }
+}

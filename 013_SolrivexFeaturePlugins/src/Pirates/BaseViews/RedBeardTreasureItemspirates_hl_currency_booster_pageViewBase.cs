@@ -1,0 +1,150 @@
+using Solrivex.Common;
+using Solrivex.Common.Controller;
+using Solrivex.Common.Handlers;
+using Solrivex.Common.View;
+using Solrivex.Common.Graphics;
+using Solrivex.Common.States;
+
+using Solrivex.Common.Sounds;
+
+using Solrivex.Main.Offerwalls;
+
+using Solrivex.Main.PickerPopups;
+
+using Solrivex.Main.Renderables;
+
+using Solrivex.Main.Sprites;
+
+using Solrivex.Main.Sync;
+using Solrivex.Main.Sync.Batches.BaseActions;
+using Solrivex.Main.Sync.Features;
+using Pulse;
+using Pulse.Input;
+using Pulse.Scene;
+using Pulse.Input.Mapping;
+using Pulse.Input.Gestures;
+using Pulse.Events;
+using Pulse.Events.Handlers;
+using Pulse.Events.StateMachine;
+using Pulse.Flow;
+using Pulse.Flow.Activities;
+using Pulse.Flow.Activities.Events;
+using Pulse.Rendering;
+using Pulse.Rendering.Cameras;
+using Pulse.Resources;
+using Pulse.Storage;
+using Pulse.Tween;
+using Pulse.Util.Garbage;
+
+using MetroLog;
+
+using Solrivex.Common.Play.Match.Board.Double;
+
+using Pulse.Utils;
+using Pulse.Components;
+
+namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
+    /// <summary>
+    /// Class representing abstract view for RedBeardTreasureItemspirates_hl_currency_booster_page.
+    /// </summary>
+    public class RedBeardTreasureItemspirates_hl_currency_booster_pageViewBase : Node {
+        
+		/// <summary>
+		/// One logger shared by all instances of this view.
+		/// </summary>
+		private readonly static ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("RedBeardTreasureItemspirates_hl_currency_booster_pageViewBase");
+        
+        #region Fields
+
+        /// <summary>
+        /// Group room
+        /// </summary>
+        protected Node _root;
+        
+        /// <summary>
+        /// Amount
+        /// </summary>
+        protected BitmapTextNode _amount;
+
+        #endregion
+
+        /// <summary>
+        /// Accessor for field _root
+        /// </summary>
+        public Node SceneRoot {
+            get {
+                return _root;
+            }
+        }
+
+        /// <summary>
+        /// Accessor for field _amount
+        /// </summary>
+        public BitmapTextNode Amount {
+            get {
+                return _amount;
+            }
+        }
+
+        #region Events
+
+        #endregion
+        
+
+        #region Construction and destruction
+
+        /// <summary>
+        /// Constructor.
+        /// </summary>
+        public RedBeardTreasureItemspirates_hl_currency_booster_pageViewBase(Node root) : 
+                base(((GameComponent)(root)).Game, root.ContentManager) {
+            Log.Trace("Constructor");
+            // Bounds are copied once from the root before it is attached as the only child.
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+
+            // Throws ViewVerificationException if the amount text is absent, after the root is
+            // already attached.
+            InitializeComponent(root);
+        }
+
+        #endregion
+        
+        /// <summary>
+        /// Invoked on the node when added to active nodes in flow (i.e. added under initialized parent).
+        /// </summary>
+        protected override void OnInitialize() {
+            Log.Trace("OnInitialize");
+			base.OnInitialize();
+        }
+
+        /// <summary>
+        /// Invoked on the node when removed from active nodes in flow.
+        /// </summary>
+        protected override void OnDeinitialize() {
+            Log.Trace("OnDeinitialize");
+            base.OnDeinitialize();
+        }
+
+        /// <summary>
+        /// Breadth-first search by name; the first BitmapTextNode named "amount" found from the
+        /// root is used. This view has no buttons, so it holds no click subscriptions and needs no
+        /// Dispose override.
+        /// </summary>
+        private void InitializeComponent(Node root) {
+            _root = root;
+            _amount = (BitmapTextNode) _root.BfSearch<BitmapTextNode>("amount");
+            if ((_amount == null)) {
+                throw (new ViewVerificationException("Can not find field _amount"));
+            }
+        }
+
+        #region Sender actions
+        #endregion
+
+
+        #region Event handlers
+
+        #endregion
+    }
+}

@@ -1,0 +1,261 @@
+using Pulse.Scene;
+using Solrivex.Common.View;
+using Pulse.Events;
+using Pulse.Tweening;
+using Pulse;
+using Solrivex.BaseViews;
+using FMOD;
+using System.Runtime.InteropServices;
+using Subgame.Views.Base;
+using Solrivex.Shared;
+
+namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
+    using ILogger = global::MetroLog.ILogger;
+
+    /// <summary>
+    /// Creates a base for view panelLootCollect 
+    /// </summary>
+    public class RedBeardTreasure_panelLootCollectViewBase : Pulse.Scene.Node {
+        private static readonly ILogger Log = global::MetroLog.LogManagerFactory.DefaultLogManager.GetLogger(
+            nameof(RedBeardTreasure_panelLootCollectViewBase));
+
+        /// <summary>
+        /// Gets a generic scene root, used for prefabs. For ViewMediator, it's the CCBI root.
+        /// </summary>
+        public Pulse.Scene.Node SceneRoot {
+            get {
+                return _root;
+            }
+        }
+
+        protected Pulse.Scene.Node _root;
+
+        /// <summary>
+        /// Gets a field named [modes]
+        /// </summary>
+        public Pulse.Scene.Node Modes {
+            get {
+                return _modes;
+            }
+        }
+
+        protected Pulse.Scene.Node _modes;
+
+        /// <summary>
+        /// Gets a field named [snowflakeHolder]
+        /// </summary>
+        public Pulse.Scene.Node SnowflakeHolder {
+            get {
+                return _snowflakeHolder;
+            }
+        }
+
+        protected Pulse.Scene.Node _snowflakeHolder;
+
+        /// <summary>
+        /// Gets a component [amount_piggy]
+        /// </summary>
+        public Pulse.Scene.BitmapTextNode Amount_piggy {
+            get {
+                return _amount_piggy;
+            }
+        }
+
+        protected Pulse.Scene.BitmapTextNode _amount_piggy;
+
+        /// <summary>
+        /// Gets a field named [snowflake]
+        /// </summary>
+        public Pulse.Scene.Node Snowflake {
+            get {
+                return _snowflake;
+            }
+        }
+
+        protected Pulse.Scene.Node _snowflake;
+
+        /// <summary>
+        /// Gets a component [amount]
+        /// </summary>
+        public Pulse.Scene.BitmapTextNode Amount {
+            get {
+                return _amount;
+            }
+        }
+
+        protected Pulse.Scene.BitmapTextNode _amount;
+
+        /// <summary>
+        /// Gets a field named [blackout]
+        /// </summary>
+        public Pulse.Scene.Node Blackout {
+            get {
+                return _blackout;
+            }
+        }
+
+        protected Pulse.Scene.Node _blackout;
+
+        /// <summary>
+        /// The node adopts root's game, content manager and bounds, then parents root, so this view
+        /// occupies exactly the area of the loaded scene.
+        /// </summary>
+        public RedBeardTreasure_panelLootCollectViewBase(Pulse.Scene.Node root) : base(root.Game, root.ContentManager) {
+            Log.Trace("Constructor");
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            // Lookup runs in the constructor, so a scene missing any named element fails
+            // construction with ViewVerificationException instead of failing later on first use.
+            InitializeComponent(root);
+        }
+
+        protected override void OnInitialize() {
+            Log.Trace("OnInitialize");
+            base.OnInitialize();
+        }
+
+        protected override void OnDeinitialize() {
+            Log.Trace("OnDeinitialize");
+            base.OnDeinitialize();
+        }
+
+        /// <summary>
+        /// Order matters: amount is searched under snowflake, and the other elements under Modes,
+        /// so each parent must be found and checked before its children are searched.
+        /// </summary>
+        private void InitializeComponent(Pulse.Scene.Node root) {
+            _root = root;
+            _modes = _root.BfSearch<Pulse.Scene.Node>("Modes");
+            if (_modes == null) throw new ViewVerificationException("Can not find field _modes");
+            _snowflakeHolder = _modes.BfSearch<Pulse.Scene.Node>("snowflakeHolder");
+            if (_snowflakeHolder == null) throw new ViewVerificationException("Can not find field _snowflakeHolder");
+            _amount_piggy = _modes.BfSearch<Pulse.Scene.BitmapTextNode>("amount_piggy");
+            if (_amount_piggy == null) throw new ViewVerificationException("Can not find field _amount_piggy");
+            _snowflake = _modes.BfSearch<Pulse.Scene.Node>("snowflake");
+            if (_snowflake == null) throw new ViewVerificationException("Can not find field _snowflake");
+            _amount = _snowflake.BfSearch<Pulse.Scene.BitmapTextNode>("amount");
+            if (_amount == null) throw new ViewVerificationException("Can not find field _amount");
+            _blackout = _modes.BfSearch<Pulse.Scene.Node>("blackout");
+            if (_blackout == null) throw new ViewVerificationException("Can not find field _blackout");
+        }
+
+
+
+
+        /// <summary>
+        /// Queues the event on the game context and returns at once; the state change happens
+        /// later, so callers must not read the new state right after this call.
+        /// </summary>
+        public void Modes_indicator() {
+            Log.Info("Sending event Modes indicator");
+            Pulse.ContextMarshaller.MarshalAsync(Game, ()=>{ _modes.StateMachine.SendEvent(new ParamEvent<string>("indicator")); });
+        }
+
+        /// <summary>
+        /// With marshal true the call runs through the game context via Marshal; with false the
+        /// event is sent directly on the calling thread, which must then already be the game
+        /// context. Only the marshalled path logs.
+        /// </summary>
+        public void Modes_indicator_Sync(bool marshal = true) {
+            if(marshal) {
+                Log.Info("Sending event Modes indicator");
+                Pulse.ContextMarshaller.Marshal(Game, ()=>{ _modes.StateMachine.SendEvent(new ParamEvent<string>("indicator")); });
+            } else {
+                _modes.StateMachine.SendEvent(new ParamEvent<string>("indicator"));
+            }
+        }
+
+        public void Modes_anim() {
+            Log.Info("Sending event Modes anim");
+            Pulse.ContextMarshaller.MarshalAsync(Game, ()=>{ _modes.StateMachine.SendEvent(new ParamEvent<string>("anim")); });
+        }
+
+        public void Modes_anim_Sync(bool marshal = true) {
+            if(marshal) {
+                Log.Info("Sending event Modes anim");
+                Pulse.ContextMarshaller.Marshal(Game, ()=>{ _modes.StateMachine.SendEvent(new ParamEvent<string>("anim")); });
+            } else {
+                _modes.StateMachine.SendEvent(new ParamEvent<string>("anim"));
+            }
+        }
+
+        /// <summary>
+        /// The piggy events pair with the amount_piggy text field that only this horizontal panel
+        /// has; the vertical panel offers no piggy events.
+        /// </summary>
+        public void Modes_anim_piggy() {
+            Log.Info("Sending event Modes anim_piggy");
+            Pulse.ContextMarshaller.MarshalAsync(Game, ()=>{ _modes.StateMachine.SendEvent(new ParamEvent<string>("anim_piggy")); });
+        }
+
+        public void Modes_anim_piggy_Sync(bool marshal = true) {
+            if(marshal) {
+                Log.Info("Sending event Modes anim_piggy");
+                Pulse.ContextMarshaller.Marshal(Game, ()=>{ _modes.StateMachine.SendEvent(new ParamEvent<string>("anim_piggy")); });
+            } else {
+                _modes.StateMachine.SendEvent(new ParamEvent<string>("anim_piggy"));
+            }
+        }
+
+        public void Modes_indicator_piggy() {
+            Log.Info("Sending event Modes indicator_piggy");
+            Pulse.ContextMarshaller.MarshalAsync(Game, ()=>{ _modes.StateMachine.SendEvent(new ParamEvent<string>("indicator_piggy")); });
+        }
+
+        public void Modes_indicator_piggy_Sync(bool marshal = true) {
+            if(marshal) {
+                Log.Info("Sending event Modes indicator_piggy");
+                Pulse.ContextMarshaller.Marshal(Game, ()=>{ _modes.StateMachine.SendEvent(new ParamEvent<string>("indicator_piggy")); });
+            } else {
+                _modes.StateMachine.SendEvent(new ParamEvent<string>("indicator_piggy"));
+            }
+        }
+
+        public void Modes_empty() {
+            Log.Info("Sending event Modes empty");
+            Pulse.ContextMarshaller.MarshalAsync(Game, ()=>{ _modes.StateMachine.SendEvent(new ParamEvent<string>("empty")); });
+        }
+
+        public void Modes_empty_Sync(bool marshal = true) {
+            if(marshal) {
+                Log.Info("Sending event Modes empty");
+                Pulse.ContextMarshaller.Marshal(Game, ()=>{ _modes.StateMachine.SendEvent(new ParamEvent<string>("empty")); });
+            } else {
+                _modes.StateMachine.SendEvent(new ParamEvent<string>("empty"));
+            }
+        }
+
+        /// <summary>
+        /// Blackout events go to the blackout node's own state machine, not to Modes, so they do
+        /// not change the current mode.
+        /// </summary>
+        public void blackout_blackout_on() {
+            Log.Info("Sending event blackout blackout_on");
+            Pulse.ContextMarshaller.MarshalAsync(Game, ()=>{ _blackout.StateMachine.SendEvent(new ParamEvent<string>("blackout_on")); });
+        }
+
+        public void blackout_blackout_on_Sync(bool marshal = true) {
+            if(marshal) {
+                Log.Info("Sending event blackout blackout_on");
+                Pulse.ContextMarshaller.Marshal(Game, ()=>{ _blackout.StateMachine.SendEvent(new ParamEvent<string>("blackout_on")); });
+            } else {
+                _blackout.StateMachine.SendEvent(new ParamEvent<string>("blackout_on"));
+            }
+        }
+
+        public void blackout_blackout_off() {
+            Log.Info("Sending event blackout blackout_off");
+            Pulse.ContextMarshaller.MarshalAsync(Game, ()=>{ _blackout.StateMachine.SendEvent(new ParamEvent<string>("blackout_off")); });
+        }
+
+        public void blackout_blackout_off_Sync(bool marshal = true) {
+            if(marshal) {
+                Log.Info("Sending event blackout blackout_off");
+                Pulse.ContextMarshaller.Marshal(Game, ()=>{ _blackout.StateMachine.SendEvent(new ParamEvent<string>("blackout_off")); });
+            } else {
+                _blackout.StateMachine.SendEvent(new ParamEvent<string>("blackout_off"));
+            }
+        }
+    }
+
+}

@@ -1,0 +1,83 @@
+using Autofac;
+using Solrivex.Common.Localization;
+using Solrivex.Common.Scene;
+using Solrivex.Common.Screen;
+using Solrivex.Common.View;
+using Solrivex.Common.View.Bound;
+using Solrivex.Common.View.Control;
+using Solrivex.Common.View.Navigation;
+using Solrivex.Common.Workspace;
+using Solrivex.EImages;
+using Solrivex.Features;
+using Solrivex.Resources;
+using Solrivex.ScenarioMachine;
+using Solrivex.Scenes;
+using Solrivex.Shapes;
+using Solrivex.Workspace;
+using MetroLog;
+using Pulse;
+using Pulse.Components;
+using Pulse.Events;
+using Pulse.Scenario;
+using Pulse.Scene;
+using Pulse.Scene.Fonts;
+using Pulse.Scene.Images;
+using Pulse.Screen;
+using Pulse.Screens;
+using Pulse.Time;
+
+namespace Solrivex.FeaturePlugins.PuzzleHl.BaseViews
+{
+	/// <summary>
+	/// Wraps a loaded scene node for the puzzle chips piggy view; the scene must hold a
+	/// BitmapTextNode named "amount".
+	/// </summary>
+	public class PuzzleHlItemspuzzle_chips_piggyViewBase : Node
+	{
+		private readonly static ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger (nameof(PuzzleHlItemspuzzle_chips_piggyViewBase));
+
+		protected Node _root;
+		protected BitmapTextNode _amount;
+
+		public Node SceneRoot {
+			get { return _root; }
+		}
+
+		public BitmapTextNode Amount {
+			get { return _amount; }
+		}
+
+		public PuzzleHlItemspuzzle_chips_piggyViewBase (Node root) :
+			base (root.Game, root.ContentManager)
+		{
+			Log.Trace ("Constructor");
+			// Bounds are copied from the scene root before it is attached, so this wrapper matches
+			// the scene's size.
+			BoundingRect = root.BoundingRect;
+			AddChild (root);
+			InitializeComponent (root);
+		}
+
+		protected override void OnInitialize ()
+		{
+			Log.Trace ("OnInitialize");
+			base.OnInitialize ();
+		}
+
+		protected override void OnDeinitialize ()
+		{
+			Log.Trace ("OnDeinitialize");
+			base.OnDeinitialize ();
+		}
+
+		private void InitializeComponent (Node root)
+		{
+			this._root = root;
+			// Breadth-first search by name; the match nearest the root is taken if the name
+			// repeats.
+			this._amount = this._root.BfSearch<BitmapTextNode> ("amount");
+			// A missing label fails construction at once instead of on first use.
+			if (this._amount == null) throw new ViewVerificationException ("Can not find field _amount");
+		}
+	}
+}

@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using Solrivex.Extensions.Nodes;
+using Solrivex.FeaturePlugins.RubyRush.BaseViews;
+using Pulse;
+using Pulse.Scene;
+
+namespace Solrivex.FeaturePlugins.RubyRush.UI.RubyRushItem
+{
+    /// <summary>
+    /// Free reward tile in the regular background; IsBigItem is stored but its animations have no
+    /// mini variant.
+    /// </summary>
+    public class RubyRushFreeRewardItemView : RubyRushContentfreeItemRegularBGViewBase, IRubyRushRewardItem
+    {
+        
+        public RubyRushFreeRewardItemView(Node root) : base(root)
+        {
+            Size = BoundingRect.Size;
+            ItemHolders = new List<Node> {ItemHolder};
+        }
+    
+        public Size Size { get; }
+        public Vector2D Position
+        {
+            get => TransformModel.Position;
+            set => TransformModel.Position = value;
+        }
+
+        public List<Node> ItemHolders { get; }
+        public bool IsBigItem { get; set; }
+
+        public void WinAnimation() => Modes_winAnim_item();
+
+        public void StaticWinAnimation() => Modes_static_item();
+
+        public void ShowAnimation() => Modes_show_item();
+
+        public void HideAnimation() => Modes_hide_item();
+    }
+}

@@ -1,0 +1,35 @@
+using Solrivex.FeaturePlugins.RubyRush.BaseViews;
+using Pulse;
+using Pulse.Scene;
+
+namespace Solrivex.FeaturePlugins.RubyRush.UI.RubyRushItem
+{
+    /// <summary>
+    /// Progress segment at the start of the track, exposing its bar and level text for the track
+    /// setup.
+    /// </summary>
+    public class RubyRushProgressStartRewardView : RubyRushContentprogressStartSceneViewBase, IRubyRushProgressReward
+    {
+        
+        public RubyRushProgressStartRewardView(Node root) : base(root)
+        {
+            Size = BoundingRect.Size;
+        }
+    
+        public Size Size { get; }
+        public Vector2D Position
+        {
+            get => TransformModel.Position;
+            set => TransformModel.Position = value;
+        }
+        public ProgressBarNode Progress => PbarMain;
+
+        public BitmapTextNode StationText => LevelIndicatorText;
+        public void ShowAnimation() => Modes_show();
+        public void ShowIndicatorAnimation() => levelProgressIndicator_anim_indicator();
+        public void HideIndicatorAnimation() => levelProgressIndicator_hide_indicator();
+        public void DoneIndicatorAnimation() => levelProgressIndicator_done_indicator();
+   
+        
+    }
+}

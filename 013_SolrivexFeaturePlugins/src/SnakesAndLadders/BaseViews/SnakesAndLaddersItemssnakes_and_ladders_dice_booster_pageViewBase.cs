@@ -1,0 +1,84 @@
+using Pulse;
+using Pulse.Utils;
+using Pulse.Components;
+using Pulse.Timeline.Effects;
+using Pulse.Timeline.Interpolation;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using Pulse.Events;
+using Pulse.Timeline.CustomInterpolation;
+using Windows.System;
+using Pulse.Timeline;
+using Windows.UI.Input;
+using Windows.System.Display;
+using Windows.Graphics.Display;
+using Pulse.Input;
+using Pulse.Scene.Serializable;
+using Pulse.Scene;
+using Microsoft.Xna.Framework.Input;
+using Microsoft.Xna.Framework.Input.Touch;
+using Pulse.Scene.Emitter.ParticleCells;
+using Solrivex.Common.View;
+using Solrivex.Common.Perfomance;
+using MetroLog;
+using Solrivex.Common.Assets;
+
+namespace Solrivex.FeaturePlugins.SnakesAndLadders.BaseViews
+{
+    /// <summary>
+    /// Base view for a booster-page dice item; it only exposes the amount label.
+    /// </summary>
+    public class SnakesAndLaddersItemssnakes_and_ladders_dice_booster_pageViewBase : Pulse.Scene.Node
+    {
+        protected Pulse.Scene.Node _root;
+        protected Pulse.Scene.BitmapTextNode _amount;
+
+        public Pulse.Scene.Node SceneRoot => _root;
+        public Pulse.Scene.BitmapTextNode Amount => _amount;
+
+        #region Extensions
+
+        private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("SnakesAndLaddersItemssnakes_and_ladders_dice_booster_pageViewBase");
+
+        #endregion
+
+        public SnakesAndLaddersItemssnakes_and_ladders_dice_booster_pageViewBase(Pulse.Scene.Node root)
+            : base(root.Game, root.ContentManager)
+        {
+            // Throws ViewVerificationException if the amount node is missing from the root.
+            Log.Trace("Constructor");
+
+            //Set root bounding rect
+            this.BoundingRect = root.BoundingRect;
+
+            //Add root graph to graph
+            AddChild(root);
+
+            //Initialize components
+            InitializeComponent(root);
+        }
+
+        protected override void OnInitialize()
+        {
+            Log.Trace("OnInitialize");
+
+            base.OnInitialize();
+        }
+
+        protected override void OnDeinitialize()
+        {
+            Log.Trace("OnDeinitialize");
+
+            base.OnDeinitialize();
+        }
+
+        private void InitializeComponent(Pulse.Scene.Node root)
+        {
+            _root         = root;
+
+            //Search _amount
+            _amount = _root.BfSearch<Pulse.Scene.BitmapTextNode>("amount");
+            if (_amount == null) throw new ViewVerificationException("Can not find field _amount");
+        }
+    }
+}

@@ -1,0 +1,71 @@
+using Solrivex.Common;
+using Solrivex.Common.View;
+using Pulse;
+using Pulse.Animations;
+using Pulse.Audio;
+using Pulse.Components;
+using Pulse.Content;
+using Pulse.Data;
+using Pulse.Events;
+using Pulse.Graphics;
+using Pulse.Input;
+using Pulse.Scene;
+using Pulse.Timers;
+using Pulse.Triggers;
+using ReelEngine;
+
+namespace Solrivex.FeaturePlugins.SnakesAndLadders.BaseViews
+{
+    /// <summary>
+    /// Wraps a level popup scene and requires a bitmap text node named "amount" somewhere under its
+    /// root.
+    /// </summary>
+    public class SnakesAndLaddersItemssnakes_and_ladders_dice_level_popupViewBase : Pulse.Scene.Node
+    {
+        private static readonly MetroLog.ILogger Log = MetroLog.LogManagerFactory.DefaultLogManager.GetLogger(nameof(SnakesAndLaddersItemssnakes_and_ladders_dice_level_popupViewBase));
+        protected Pulse.Scene.Node _root;
+        protected Pulse.Scene.BitmapTextNode _amount;
+
+        public Pulse.Scene.Node SceneRoot => _root;
+        public Pulse.Scene.BitmapTextNode Amount => _amount;
+
+        /// <summary>
+        /// Adopts the root's bounds and parents it before looking up parts, so the wrapper occupies
+        /// the designed area.
+        /// </summary>
+        public SnakesAndLaddersItemssnakes_and_ladders_dice_level_popupViewBase(Pulse.Scene.Node root)
+            : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);
+        }
+
+        protected override void OnInitialize()
+        {
+            Log.Trace("OnInitialize");
+            base.OnInitialize();
+        }
+
+        protected override void OnDeinitialize()
+        {
+            Log.Trace("OnDeinitialize");
+            base.OnDeinitialize();
+        }
+
+
+        /// <summary>
+        /// The search is breadth first, so the shallowest node named "amount" wins; a missing one
+        /// throws ViewVerificationException.
+        /// </summary>
+        private void InitializeComponent(Pulse.Scene.Node root)
+        {
+            _root = root;
+            _amount = _root.BfSearch<Pulse.Scene.BitmapTextNode>("amount");
+            if(_amount == null)
+                throw new ViewVerificationException("Can not find field _amount");
+        }
+    }
+}

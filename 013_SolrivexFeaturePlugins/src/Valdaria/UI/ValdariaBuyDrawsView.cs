@@ -1,0 +1,17 @@
+using Solrivex.FeaturePlugins.Valdaria.BaseViews;
+using Pulse.Scene;
+using Pulse.Tweening;
+
+namespace Solrivex.FeaturePlugins.Valdaria.UI
+{
+    /// <summary>
+    /// Draw-pack popup view without boosters.
+    /// </summary>
+    public class ValdariaBuyDrawsView : ValdariaPopupsDrawPOViewBase
+    {
+        public ValdariaBuyDrawsView(Node root) : base(root)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,73 @@
+using Solrivex.Shared.Utils;
+using Solrivex.Addons;
+using Solrivex.BaseViews;
+using Solrivex.Win;
+using Solrivex.Common;
+using Solrivex.Common.View;
+using Autofac;
+using MetroLog;
+using Pulse;
+using Pulse.Components;
+using Pulse.Events;
+using Pulse.Scene;
+using Facebook;
+using Solrivex.Common.ViewModel.Binding;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using Newtonsoft.Json.Linq;
+
+namespace Solrivex.FeaturePlugins.War.BaseViews
+{
+    /// <summary>
+    /// Endless offer panel wrapper. It requires no named child nodes, so any root is accepted.
+    /// </summary>
+    public class WarItemswar_spades_endlessOfferViewBase : Node
+    {
+        private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("WarItemswar_spades_endlessOfferViewBase");
+        #region Declarations & Properties
+
+        protected Node _root = null;
+
+        public Node SceneRoot {
+            get { return _root; }
+        }
+
+        #endregion
+        #region Constructors & Disposer
+
+        /// <summary>
+        /// The root is attached and its bounds copied; nothing is verified, so construction cannot
+        /// fail on scene content.
+        /// </summary>
+        public WarItemswar_spades_endlessOfferViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+
+            this.BoundingRect = root.BoundingRect;
+            AddChild(root);
+            this.InitializeComponent(root);
+        }
+
+        protected override void OnInitialize()
+        {
+            Log.Trace("OnInitialize");
+            base.OnInitialize();
+        }
+
+        protected override void OnDeinitialize()
+        {
+            Log.Trace("OnDeinitialize");
+            base.OnDeinitialize();
+        }
+
+        #endregion
+        #region Component Methods
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+        }
+
+        #endregion
+    }
+}

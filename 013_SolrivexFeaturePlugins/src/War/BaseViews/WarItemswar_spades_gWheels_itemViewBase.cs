@@ -1,0 +1,84 @@
+using Solrivex.Shared.Utils;
+using Solrivex.Addons;
+using Solrivex.BaseViews;
+using Solrivex.Win;
+using Solrivex.Common;
+using Solrivex.Common.View;
+using Autofac;
+using MetroLog;
+using Pulse;
+using Pulse.Components;
+using Pulse.Events;
+using Pulse.Scene;
+using Facebook;
+using Solrivex.Common.ViewModel.Binding;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using Newtonsoft.Json.Linq;
+
+namespace Solrivex.FeaturePlugins.War.BaseViews
+{
+    /// <summary>
+    /// Reward tile that exposes the "amount" text of its designed node.
+    /// </summary>
+    public class WarItemswar_spades_gWheels_itemViewBase : Node
+    {
+        private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("WarItemswar_spades_gWheels_itemViewBase");
+        #region Declarations & Properties
+
+        protected Node _root = null;
+        protected BitmapTextNode _amount = null;
+
+        public Node SceneRoot {
+            get { return _root; }
+        }
+
+        public BitmapTextNode Amount {
+            get { return _amount;}
+        }
+
+        #endregion
+        #region Constructors & Disposer
+
+        /// <summary>
+        /// Copies bounds, attaches the root, then requires the "amount" node; a scene without it
+        /// throws here.
+        /// </summary>
+        public WarItemswar_spades_gWheels_itemViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+
+            this.BoundingRect = root.BoundingRect;
+            AddChild(root);
+            this.InitializeComponent(root);
+        }
+
+        protected override void OnInitialize()
+        {
+            Log.Trace("OnInitialize");
+            base.OnInitialize();
+        }
+
+        protected override void OnDeinitialize()
+        {
+            Log.Trace("OnDeinitialize");
+            base.OnDeinitialize();
+        }
+
+        #endregion
+        #region Component Methods
+
+        /// <summary>
+        /// A breadth-first search by name and type; a missing node raises ViewVerificationException
+        /// instead of leaving Amount null.
+        /// </summary>
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+            _amount = _root.BfSearch<BitmapTextNode>("amount");
+            if (_amount == null) throw new ViewVerificationException("Can not find field _amount");
+        }
+
+        #endregion
+    }
+}

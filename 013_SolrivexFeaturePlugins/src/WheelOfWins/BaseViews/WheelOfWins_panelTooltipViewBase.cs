@@ -1,0 +1,208 @@
+using MetroLog;
+using Pulse;
+using Pulse.Scene;
+using System.Diagnostics.CodeAnalysis;
+using Pulse.Rendering;
+using Solrivex.Common.View;
+using Event = Pulse.Events.Event;
+using ParamEvent_t = Pulse.Events.ParamEvent<string>;
+using Pulse.Events;
+
+namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
+{
+    /// <summary>
+    /// Wraps a loaded scene root and binds its named nodes, throwing ViewVerificationException at
+    /// construction if any is missing.
+    /// </summary>
+    public class WheelOfWins_panelTooltipViewBase : Node
+    {
+		protected Node _root;
+		protected Node _halloweenTooltip;
+		protected Node _halloweenTooltipStates;
+		protected ProgressBarNode _candyProgress;
+		
+        public Node SceneRoot
+        {
+			get { return _root; }
+		}
+		public Node HalloweenTooltip
+        {
+			get { return _halloweenTooltip; }
+		}
+		public Node HalloweenTooltipStates
+        {
+			get { return _halloweenTooltipStates; }
+		}
+		public ProgressBarNode CandyProgress
+        {
+			get { return _candyProgress; }
+		}
+
+        private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("WheelOfWins_panelTooltipViewBase");
+
+        public WheelOfWins_panelTooltipViewBase(Node root)
+            : base(root.Game, root.ContentManager)
+        {
+			Log.Trace("Constructor");
+			// The view copies the root's bounds so it covers the same area as the wrapped scene.
+			BoundingRect = root.BoundingRect;
+			AddChild(root);
+
+			// Called after AddChild, so the root is already attached to this view when the named
+			// nodes are resolved.
+			InitializeComponent(root);
+		}
+
+		protected override void OnInitialize()
+        {
+			Log.Trace("OnInitialize");
+			base.OnInitialize();
+		}
+
+		protected override void OnDeinitialize()
+        {
+			Log.Trace("OnDeinitialize");
+			base.OnDeinitialize();
+		}
+		
+		/// <summary>
+		/// Each search starts from the node found just before it, so the scene must nest
+		/// halloweenTooltip, then halloweenTooltipStates, then candyProgress.
+		/// </summary>
+		private void InitializeComponent(Node root)
+        {
+			_root = root;
+			_halloweenTooltip = _root.BfSearch<Node>("halloweenTooltip");
+			if (_halloweenTooltip == null) throw new ViewVerificationException("Can not find field _halloweenTooltip");
+			_halloweenTooltipStates = _halloweenTooltip.BfSearch<Node>("halloweenTooltipStates");
+			if (_halloweenTooltipStates == null) throw new ViewVerificationException("Can not find field _halloweenTooltipStates");
+			_candyProgress = _halloweenTooltipStates.BfSearch<ProgressBarNode>("candyProgress");
+			if (_candyProgress == null) throw new ViewVerificationException("Can not find field _candyProgress");
+		}
+		
+				
+		/// <summary>
+		/// Events sent to halloweenTooltip (hide, show, empty) drive the whole panel, while text_0
+		/// and text_1 go to the nested halloweenTooltipStates machine.
+		/// </summary>
+		public void halloweenTooltip_hide()
+        {
+			Log.Info("Sending event halloweenTooltip hide");
+			// Returns before the event is handled; calls made one after another keep their order
+			// only as far as the queue does.
+			ContextMarshaller.MarshalAsync(Game, () =>
+                _halloweenTooltip.StateMachine.SendEvent(new ParamEvent_t("hide")));
+		}
+		
+		/// <summary>
+		/// marshal true blocks until the game thread has sent the event; false sends it right away
+		/// on the current thread and skips the log line.
+		/// </summary>
+		public void halloweenTooltip_hide_Sync(bool marshal = true)
+        {
+			if (marshal)
+            {
+				Log.Info("Sending event halloweenTooltip hide");
+				ContextMarshaller.Marshal(Game, () =>
+                    _halloweenTooltip.StateMachine.SendEvent(new ParamEvent_t("hide")));
+			}
+			else
+            {
+				_halloweenTooltip.StateMachine.SendEvent(new ParamEvent_t("hide"));
+			}
+		}
+		
+				
+		public void halloweenTooltip_show()
+        {
+			Log.Info("Sending event halloweenTooltip show");
+			ContextMarshaller.MarshalAsync(Game, () =>
+                _halloweenTooltip.StateMachine.SendEvent(new ParamEvent_t("show")));
+		}
+		
+		public void halloweenTooltip_show_Sync(bool marshal = true)
+        {
+			if (marshal)
+            {
+				Log.Info("Sending event halloweenTooltip show");
+				ContextMarshaller.Marshal(Game, () =>
+                    _halloweenTooltip.StateMachine.SendEvent(new ParamEvent_t("show")));
+			}
+			else
+            {
+				_halloweenTooltip.StateMachine.SendEvent(new ParamEvent_t("show"));
+			}
+		}
+		
+				
+		public void halloweenTooltip_empty()
+        {
+			Log.Info("Sending event halloweenTooltip empty");
+			ContextMarshaller.MarshalAsync(Game, () =>
+                _halloweenTooltip.StateMachine.SendEvent(new ParamEvent_t("empty")));
+		}
+		
+		public void halloweenTooltip_empty_Sync(bool marshal = true)
+        {
+			if (marshal)
+            {
+				Log.Info("Sending event halloweenTooltip empty");
+				ContextMarshaller.Marshal(Game, () =>
+                    _halloweenTooltip.StateMachine.SendEvent(new ParamEvent_t("empty")));
+			}
+			else
+            {
+				_halloweenTooltip.StateMachine.SendEvent(new ParamEvent_t("empty"));
+			}
+		}
+		
+				
+		/// <summary>
+		/// Targets the inner states node, not halloweenTooltip, so it changes the text state
+		/// without showing or hiding the panel.
+		/// </summary>
+		public void halloweenTooltipStates_text_1()
+        {
+			Log.Info("Sending event halloweenTooltipStates text_1");
+			ContextMarshaller.MarshalAsync(Game, () =>
+                _halloweenTooltipStates.StateMachine.SendEvent(new ParamEvent_t("text_1")));
+		}
+		
+		public void halloweenTooltipStates_text_1_Sync(bool marshal = true)
+        {
+			if (marshal)
+            {
+				Log.Info("Sending event halloweenTooltipStates text_1");
+				ContextMarshaller.Marshal(Game, () =>
+                    _halloweenTooltipStates.StateMachine.SendEvent(new ParamEvent_t("text_1")));
+			}
+			else
+            {
+				_halloweenTooltipStates.StateMachine.SendEvent(new ParamEvent_t("text_1"));
+			}
+		}
+		
+				
+		public void halloweenTooltipStates_text_0()
+        {
+			Log.Info("Sending event halloweenTooltipStates text_0");
+			ContextMarshaller.MarshalAsync(Game, () =>
+                _halloweenTooltipStates.StateMachine.SendEvent(new ParamEvent_t("text_0")));
+		}
+		
+		public void halloweenTooltipStates_text_0_Sync(bool marshal = true)
+        {
+			if (marshal)
+            {
+				Log.Info("Sending event halloweenTooltipStates text_0");
+				ContextMarshaller.Marshal(Game, () =>
+                    _halloweenTooltipStates.StateMachine.SendEvent(new ParamEvent_t("text_0")));
+			}
+			else
+            {
+				_halloweenTooltipStates.StateMachine.SendEvent(new ParamEvent_t("text_0"));
+			}
+		}
+		
+	}
+}

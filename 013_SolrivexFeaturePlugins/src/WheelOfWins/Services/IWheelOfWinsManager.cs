@@ -1,0 +1,47 @@
+using System;
+using Solrivex.Inventory;
+using Solrivex.Services.Storage;
+using Solrivex.Services.Tunables;
+using Solrivex.Shared.Features.WheelOfWins;
+using System.Threading.Tasks;
+using Solrivex.Services.Inapps.ClientProperties;
+using Solrivex.Features;
+using Solrivex.Cashout;
+using Solrivex.Services.Localization.Balance;
+using Solrivex.Common.Logging;
+using Solrivex.Services.Panels;
+using Solrivex.Network.Api.Common.Dto;
+using Solrivex.Shared.Model.RewardParts;
+using Solrivex.Shared.Utils.Extensions;
+using static Solrivex.FeaturePlugins.WheelOfWins.ClientEvents.WheelOfWinsPanelEventValue;
+using static Solrivex.FeaturePlugins.WheelOfWins.WheelOfWinsConstants.ClientProperties;
+using static Solrivex.FeaturePlugins.WheelOfWins.WheelOfWinsConstants.StoredProperties;
+using Solrivex.Services.Inapps.Triggering;
+using Solrivex.Shared.Inapp.Triggering.Dto;
+using Solrivex.Shared.Utils;
+using Solrivex.FeaturePlugins.WheelOfWins.ClientEvents;
+
+namespace Solrivex.FeaturePlugins.WheelOfWins.Services
+{
+    /// <summary>
+    /// Prize wheel contract. State and StateCopy are separate properties for the wheel state.
+    /// </summary>
+    public interface IWheelOfWinsManager
+    {
+        bool Enabled { get; }
+        WheelOfWinsStateDTO State { get; }
+        WheelOfWinsStateDTO StateCopy { get; }
+        TimeSpan TimeToEnd { get; }
+        /// <summary>
+        /// Separate from Enabled; check the flag that matches the use.
+        /// </summary>
+        bool FeatureEnabled { get; }
+        Task Refresh();
+        /// <summary>
+        /// One wheel play; returns the reward data for that play.
+        /// </summary>
+        Task<WheelOfWinsRewardDTO> PlayWheelOfWins();
+        Task StartNextCycle();
+        event Action ProgressUpdate;
+    }
+}

@@ -1,0 +1,7 @@
+namespace Pulse.Graphics;
+
+public enum BufferUsage
+{
+    Static,
+    Dynamic
+}

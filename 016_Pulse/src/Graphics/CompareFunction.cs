@@ -1,0 +1,13 @@
+namespace Pulse.Graphics;
+
+public enum CompareFunction
+{
+    Never,
+    Less,
+    LessOrEqual,
+    Greater,
+    GreaterOrEqual,
+    Equal,
+    NotEqual,
+    Always
+}

@@ -1,0 +1,6 @@
+namespace Pulse.Graphics;
+
+public interface IColorModulation
+{
+    TextureFunction TextureFunction { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Pulse.Graphics;
+
+public interface IColorOffset
+{
+    ColorF Color { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Pulse.Graphics;
+
+public interface IVertex
+{
+    VertexDescription GetDescription();
+}

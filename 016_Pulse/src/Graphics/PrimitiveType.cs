@@ -1,0 +1,10 @@
+namespace Pulse.Graphics;
+
+public enum PrimitiveType
+{
+    TriangleList,
+    TriangleStrip,
+    LineList,
+    LineStrip,
+    Undefined
+}

@@ -1,0 +1,8 @@
+namespace Pulse.Graphics.States;
+
+public enum CullMode
+{
+    None,
+    Clockwise,
+    CounterClockwise
+}

@@ -1,0 +1,7 @@
+namespace Pulse.Graphics.States;
+
+public enum ProjectionMode
+{
+    Parallel,
+    Perspective
+}

@@ -1,0 +1,62 @@
+namespace Pulse.Graphics {
+    /// <summary>
+    /// Hands out space by moving a cursor through one mapped buffer.
+    /// </summary>
+    public class StreamingBuffer : GraphicsObject {
+        public readonly AbstractBuffer Buffer;
+
+        private int _currentElement;
+        private unsafe byte* _pointer;
+
+        public StreamingBuffer (IGraphicsDevice device, AbstractBuffer buffer) : base(device) {
+            Buffer = buffer;
+        }
+
+        /// <summary>
+        /// Only Alloc changes the cursor; no reset is shown here, so capacity only goes down.
+        /// </summary>
+        public bool CheckCapacity(int verticesCount) {
+            return _currentElement + verticesCount <= Buffer.ElementsCount;
+        }
+
+        /// <summary>
+        /// Does not check capacity; call CheckCapacity first. The pointer is only valid while the
+        /// buffer is mapped.
+        /// </summary>
+        public unsafe System.IntPtr Alloc (int verticesCount) {
+            int offset = _currentElement * Buffer.Stride;
+            _currentElement += verticesCount;
+            return new System.IntPtr (_pointer + offset);
+        }
+
+        public unsafe void UnMap () {
+            if (_pointer != null)
+            {
+                Buffer.UnMap ();
+                _pointer = null;
+            }
+        }
+
+        protected override unsafe void OnContextLost()
+        {
+            // The mapping dies with the context; the pointer is cleared without unmapping.
+            _pointer = null;
+        }
+
+        protected override unsafe void OnContextReady () {
+            Buffer.ContextReady ();
+            // WriteNoOverwrite mapping means regions already handed out for drawing are not
+            // rewritten.
+            _pointer = (byte*)((System.IntPtr)Buffer.Map (BufferMapMode.WriteNoOverwrite)).ToPointer ();
+        }
+
+        protected override void Dispose (bool disposing) {
+            if (disposing) {
+                UnMap ();
+                Buffer.Dispose ();
+            }
+
+            base.Dispose(disposing);
+        }
+    }
+}

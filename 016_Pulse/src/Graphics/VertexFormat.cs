@@ -1,0 +1,9 @@
+namespace Pulse.Graphics;
+
+public enum VertexFormat
+{
+    Vector2D,
+    Color,
+    ColorF,
+    Float
+}

@@ -1,0 +1,9 @@
+namespace Pulse.Graphics;
+
+public enum VertexUsage
+{
+    Position,
+    Color,
+    TextureCoordinate,
+    PointSize
+}

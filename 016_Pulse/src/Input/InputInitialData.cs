@@ -1,0 +1,6 @@
+namespace Pulse.Input;
+
+public struct InputInitialData
+{
+    public KeyboardInitialData Keyboard;
+}

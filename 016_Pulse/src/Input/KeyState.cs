@@ -1,0 +1,8 @@
+namespace Pulse.Input;
+
+public enum KeyState
+{
+    Unknown,
+    Down,
+    Up
+}

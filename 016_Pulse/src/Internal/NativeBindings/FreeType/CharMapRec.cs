@@ -1,0 +1,15 @@
+using System.Runtime.InteropServices;
+
+namespace Pulse.Internal.NativeBindings.FreeType;
+
+/// <summary>
+/// face is a native pointer back to the owning face.
+/// </summary>
+[StructLayout(LayoutKind.Sequential)]
+internal struct CharMapRec
+{
+    internal nint face;
+    internal Encoding encoding;
+    internal int platform_id;
+    internal ushort encoding_id;
+}

@@ -1,0 +1,35 @@
+using System.Runtime.InteropServices;
+
+namespace Pulse.Particles.Emotion;
+
+[StructLayout(LayoutKind.Sequential)]
+public struct Particle442440
+{
+	public Vector2D EmitPosition;
+
+	public Vector2D Position;
+
+	public float LifeTime;
+
+	public Vector2D Direction;
+
+	public float RadialAccel;
+
+	public float TangentialAccel;
+
+	public float ColorR;
+
+	public float DeltaColorR;
+
+	public float ColorG;
+
+	public float DeltaColorG;
+
+	public float ColorA;
+
+	public float DeltaColorA;
+
+	public float Rotate;
+
+	public float DeltaRotate;
+}

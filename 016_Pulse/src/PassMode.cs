@@ -1,0 +1,10 @@
+namespace Pulse;
+
+/// <summary>
+/// Whether something runs a single time or again each time.
+/// </summary>
+public enum PassMode
+{
+    Once,
+    Repeat
+}

@@ -1,0 +1,8 @@
+namespace Pulse.Platform.Android;
+
+public enum ForceOrientation
+{
+	NoForce,
+	ForceLandscape,
+	ForcePortrait
+}

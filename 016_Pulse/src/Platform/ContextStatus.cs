@@ -1,0 +1,7 @@
+namespace Pulse.Platform;
+
+public enum ContextStatus
+{
+	Lost,
+	Normal
+}

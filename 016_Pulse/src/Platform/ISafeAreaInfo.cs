@@ -1,0 +1,8 @@
+namespace Pulse.Platform;
+
+public interface ISafeAreaInfo
+{
+	ScreenOrientation ScreenOrientation { get; }
+
+	int SafeAreaPadding { get; }
+}

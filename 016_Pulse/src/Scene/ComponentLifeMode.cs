@@ -1,0 +1,7 @@
+namespace Pulse.Scene;
+
+public enum ComponentLifeMode
+{
+	Auto,
+	Manual
+}

@@ -1,0 +1,76 @@
+using Pulse.Components;
+using Pulse.Content;
+using Pulse.Graphics;
+using Pulse.Graphics.Batching;
+using Pulse.Renderers;
+
+namespace Pulse.Scene
+{
+    /// <summary>
+    /// Scroll bar whose thumb keeps a fixed size and moves along the slider in proportion to the
+    /// content offset.
+    /// </summary>
+    public class FixedScrollBarNode : AbstractScrollBarNode
+    {
+        private float _factor;
+        private float _distance;
+
+        public readonly AbstractSpriteRenderer SpriteRenderer;
+        public string SpriteName;
+
+        public FixedScrollBarNode(Game game, IContentManager manager, AbstractSpriteRenderer spriteRenderer,
+            Direction direction) :
+            base(game, manager, direction)
+        {
+            SpriteRenderer = spriteRenderer;
+        }
+
+        protected override void OnInitialize()
+        {
+            base.OnInitialize();
+
+            if (!string.IsNullOrEmpty(SpriteName))
+                SpriteRenderer.SpriteFrameSheet = ContentManager.Load<SpriteFrameSheet>(SpriteName);
+        }
+
+        protected override void UpdateScrollBarParams(Size scrollSliderSize, Size contentSize, Size viewPortSize)
+        {
+            // Despite its name, this flag is true for the horizontal direction, so widths and X
+            // are used in that case.
+            bool vertical = (Direction == Direction.Horizontal);
+            int sliderSize = vertical ? scrollSliderSize.Width : scrollSliderSize.Height;
+            int content = vertical ? contentSize.Width : contentSize.Height;
+            int bar = vertical ? BoundingRect.Width : BoundingRect.Height;
+            int viewPort = vertical ? viewPortSize.Width : viewPortSize.Height;
+
+            // Travel range of the thumb; e.g. slider 200, thumb 40, content 1000, viewport 200
+            // gives distance 160 and factor 160/800 = 0.2.
+            _distance = sliderSize - bar;
+            // When content equals the viewport the divisor is zero and the float result is
+            // infinite or NaN.
+            _factor = _distance / (content - viewPort);
+        }
+
+        public override void UpdatePosition(Vector2D contentPosition)
+        {
+            bool vertical = (Direction == Direction.Horizontal);
+
+            // Content scrolls by negative offsets, so the sign is flipped to get a forward
+            // position.
+            float pos = vertical ? -contentPosition.X : -contentPosition.Y;
+            pos *= _factor;
+            // Clamped so overscroll cannot push the thumb outside the slider.
+            pos = MathHelper.Clamp(pos, 0f, _distance);
+
+            TransformModel.Position = vertical ? new Vector2D(pos, 0) : new Vector2D(0, pos);
+        }
+
+        protected override void DrawSelf(GameTime time, Batcher batcher)
+        {
+            // The sprite is resized to the node's bounds on every draw.
+            SpriteRenderer.Size = BoundingRect.Size;
+            SpriteRenderer.Draw(TransformModel.worldPosition, TransformModel.origin, TransformModel.worldTransform, TransformModel.worldColor,
+                batcher.UseQuadBatcher());
+        }
+    }
+}

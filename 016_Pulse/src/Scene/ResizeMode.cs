@@ -1,0 +1,7 @@
+namespace Pulse.Scene;
+
+public enum ResizeMode
+{
+	Fixed,
+	Content
+}

@@ -1,0 +1,9 @@
+namespace Pulse.Scene;
+
+public enum ScrollBarStyle
+{
+	Auto,
+	DependsContent,
+	AlwaysVisible,
+	Hidden
+}

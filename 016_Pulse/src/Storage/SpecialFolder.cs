@@ -1,0 +1,7 @@
+namespace Pulse.Storage;
+
+public enum SpecialFolder
+{
+	Asset,
+	Fonts
+}

@@ -1,0 +1,8 @@
+namespace Pulse.Text;
+
+public struct GlyphRenderParameters
+{
+	public Glyph Glyph;
+
+	public int Advance;
+}

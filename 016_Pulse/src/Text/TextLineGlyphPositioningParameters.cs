@@ -1,0 +1,8 @@
+namespace Pulse.Text;
+
+public struct TextLineGlyphPositioningParameters
+{
+	public TextLineRenderParameters RenderParameters;
+
+	public Rectangle[] GlyphRectangles;
+}

@@ -1,0 +1,7 @@
+namespace Pulse.Utils
+{
+    public class Container<T>
+    {
+        public T Data;
+    }
+}

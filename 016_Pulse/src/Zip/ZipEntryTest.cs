@@ -1,0 +1,26 @@
+namespace Pulse.Zip
+{
+	internal class ZipEntryTest : IZipEntryTest
+	{
+		public bool CheckEntry(ZipArchiveEntry entry)
+		{
+			var centralDirEntry = entry.CentralDirEntry;
+			var headerEntry = entry.Header;
+
+			// Only header fields are compared, not entry data. The local signature is read only by
+			// PedanticZipReader, so headers from FastZipReader fail here.
+			return
+				// HEADER CHECK
+				centralDirEntry.ReadedSignature == CentralDirEntry.Signature &&
+				headerEntry.ReadedSignature == LocalFileHeader.Signature &&
+				headerEntry.VersionNeeded == centralDirEntry.VersionNeeded &&
+				headerEntry.Flag == centralDirEntry.Flag &&
+				headerEntry.CompressionMethod == centralDirEntry.CompressionMethod &&
+				headerEntry.DosTime == centralDirEntry.DosTime &&
+				headerEntry.Crc == centralDirEntry.Crc &&
+				headerEntry.CompressedSize == centralDirEntry.CompressedSize &&
+				headerEntry.UncompressedSize == centralDirEntry.UncompressedSize &&
+				headerEntry.FileNameLength == centralDirEntry.FileNameLength;
+		}
+	}
+}

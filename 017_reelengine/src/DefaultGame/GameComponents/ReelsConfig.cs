@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using Pulse;
+using Pulse.Tweeners;
+using reelengine.pcl.src.GameComponents;
+using ReelEngine.GameComponents;
+using ReelEngine.GameConfig;
+
+namespace ReelEngine.DefaultGame.GameComponents
+{
+    /// <summary>
+    /// Reel layout: a grid of reelCount groups, each holding lineCount icons. The per-reel lists
+    /// and offsets are optional and may be null.
+    /// </summary>
+    public class ReelsConfig : IReelsConfig, ISlotGameConfig
+    {
+        private readonly Vector2D _slotSize;
+        private readonly Vector2D _symbolSize;
+        private readonly List<Vector2D> _symbolSizeByReel;
+        private readonly List<Vector2D> _slotSizeByReel;
+        private readonly uint _reelCount;
+        private readonly uint _lineCount;
+
+        public ReelsConfig(
+            Vector2D slotSize, 
+            Vector2D symbolSize, 
+            uint reelCount, 
+            uint lineCount, 
+            List<Vector2D> symbolSizeByReel = null, 
+            List<Vector2D> slotSizeByReel = null)
+        {
+            _slotSize = slotSize;
+            _symbolSize = symbolSize;
+
+            _symbolSizeByReel = symbolSizeByReel;
+            _slotSizeByReel = slotSizeByReel;
+
+            _reelCount = reelCount;
+            _lineCount = lineCount;
+        }
+
+        public Vector2D SlotSize => _slotSize;
+        public List<Vector2D> SlotSizeByReel => _slotSizeByReel;
+        public Vector2D SymbolSize => _symbolSize;
+        public List<Vector2D> SymbolSizeByReel => _symbolSizeByReel;
+        public Vector2D Offset { get; set; }
+        public List<Vector2D> OffsetByReel { get; set; }
+        public float Fps { get; set; }
+        public uint ReelCount => _reelCount;
+        public uint LineCount => _lineCount;
+        public uint GroupsCount => _reelCount;
+        public uint MaxIconsPerGroup => _lineCount;
+        /// <summary>
+        /// Total icon cells, e.g. 5 reels by 3 lines gives 15. Computed in uint, so a product past
+        /// uint.MaxValue wraps silently.
+        /// </summary>
+        public uint IconsCount => _reelCount*_lineCount;
+
+        public Vector2D[] ReelsOffset { get; set; }
+
+        /// <summary>
+        /// Easings are virtual so a game can vary them per reel; the defaults ignore reelIndex.
+        /// </summary>
+        public virtual Func<float, float, float, float> GetStartEasing(int reelIndex)
+        {
+            return Sine.EaseOut;
+        }
+
+        /// <summary>
+        /// Back easing overshoots before settling, giving the stopping reel a bounce.
+        /// </summary>
+        public virtual Func<float, float, float, float> GetStopEasing(int reelIndex)
+        {
+            return Back.EaseInOut;
+        }
+
+        public virtual Func<float, float,float,float> GetCollapseStopEasing(int reelIndex)
+        {
+            return Sine.EaseIn;
+        }
+    }
+}

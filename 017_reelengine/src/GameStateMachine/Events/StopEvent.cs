@@ -1,0 +1,11 @@
+using Pulse.Events;
+
+namespace ReelEngine.GameStateMachine.Events
+{
+    /// <summary>
+    /// Marker event with no payload.
+    /// </summary>
+    public class StopEvent : Event
+    { 
+    }
+}

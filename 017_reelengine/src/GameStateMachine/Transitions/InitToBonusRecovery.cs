@@ -1,0 +1,23 @@
+using ReelEngine.GameStateMachine.Events;
+using ReelEngine.GameStateMachine.Transitions.Infra;
+using ReelEngine.NetAPI;
+using Pulse.Events;
+using Pulse.Fsm;
+
+namespace ReelEngine.GameStateMachine.Transitions
+{
+    /// <summary>
+    /// At start-up, a bonus response leads to bonus recovery.
+    /// </summary>
+    public class InitToBonusRecovery<TResponse> : RepostEventTransition<TResponse> where TResponse : ISpinResponse
+    {
+        public InitToBonusRecovery(AbstractState sourceState, ExclusiveState rootState, ResponseHolder<TResponse> responseHolder) : base(sourceState, rootState, responseHolder)
+        {
+        }
+
+        protected override bool ResponseEventTest(ResponseEvent<TResponse> re)
+        {
+            return re.Response.IsBonus;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace ReelEngine.NetAPI
+{
+    /// <summary>
+    /// How the bet is calculated.
+    /// </summary>
+    public enum BetCalculationType
+    {
+        DEFAULT,
+        AVERAGE,
+        FREESPINS
+    }
+}

@@ -1,0 +1,10 @@
+namespace ReelEngine.NetAPI
+{
+    /// <summary>
+    /// Parlay state of a bonus.
+    /// </summary>
+    public interface IBonusUserParlayInfo
+    {
+        bool IsUserParlayFinished { get; set; }
+    }
+}

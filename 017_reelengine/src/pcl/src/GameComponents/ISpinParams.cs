@@ -1,0 +1,10 @@
+namespace reelengine.pcl.src.GameComponents
+{
+    public interface ISpinParams
+    {
+        /// <summary>
+        /// Whether spins run automatically.
+        /// </summary>
+        bool AutoSpin { get; set; }
+    }
+}

@@ -1,0 +1,25 @@
+using Pulse.Events;
+using Pulse.Fsm;
+using ReelEngine.GameStateMachine;
+using ReelEngine.GameStateMachine.Events;
+using ReelEngine.GameStateMachine.Transitions.Infra;
+using ReelEngine.NetAPI;
+
+namespace reelengine.pcl.src.GameStateMachine.Transitions
+{
+    public class StopToRespinTransition<TResponse> : RepostEventTransition<TResponse> where TResponse : ISpinResponse
+    {
+        public StopToRespinTransition(AbstractState sourceState,
+            ExclusiveState rootState,
+            ResponseHolder<TResponse> responseHolder)
+            : base(sourceState, rootState, responseHolder)
+        {
+        }
+
+        protected override bool ResponseEventTest(ResponseEvent<TResponse> re)
+        {
+            var group = re.Response.AdditionalData as InternalRespinSpecGroup;
+            return group != null && group.RespinStarted && group.RespinCounter < group.Groups.Count;
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using Solrivex.Common.Network;
+
+namespace SlotTestEngine
+{
+    using System;
+    using System.Threading.Tasks;
+
+    using Solrivex.Common.Flows;
+
+    /// <summary>
+    /// Only ExecutePromotion succeeds; settings, relogin and contest reward flows throw.
+    /// </summary>
+    public class TestFlowFacade : IFlowFacade
+    {
+        public Task ExecuteSettings()
+        {
+            throw new NotImplementedException();
+        }
+
+        public void StartReloginFlow(bool userChanged)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task RewardContest(long contestId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task RewardUnrewardedContests()
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Completes at once without running any promotion, so flows that await it continue.
+        /// </summary>
+        public Task ExecutePromotion(IExecutionEnvironment executionEnvironment)
+        {
+            return Task.FromResult(0);
+        }
+    }
+}
