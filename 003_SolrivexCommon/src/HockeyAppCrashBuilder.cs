@@ -31,6 +31,7 @@ namespace Solrivex.Common {
             result.Attachment = GetAttachment();
             result.UserId = _userInfo.User != null ? _userInfo.User.UserId : string.Empty;
             result.Contact = string.Format("Ver: {0}", _appInfo.AppVersion);
+            result.CauseException = e;
 
             return result;
         }
@@ -53,6 +54,7 @@ namespace Solrivex.Common {
             public byte[] Attachment { get;set;}
             public string UserId { get;set;}
             public string Contact { get;set;}
+            public System.Exception CauseException { get;set;}
         }
     }
 }

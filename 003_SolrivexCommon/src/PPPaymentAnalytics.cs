@@ -28,10 +28,10 @@ namespace Solrivex.Common
             // Base events go first, so both kinds are sent for the same status.
             base.FinishPurchase(status, product, transaction, purchase);
             if (status == TransactionStatus.Failed)
-                TrackEvent(PurchaseValue.FinishFail, product, "Can't finish transaction", purchase?.PurchaseTransaction.TransactionId);
+                TrackEvent(PurchaseValue.Fail, product, "Can't finish transaction", purchase?.PurchaseTransaction.TransactionId);
             else if (status == TransactionStatus.Success)
             {
-                TrackEvent(PurchaseValue.Success, product, null, purchase?.PurchaseTransaction.TransactionId);
+                TrackEvent(PurchaseValue.Finished, product, null, purchase?.PurchaseTransaction.TransactionId);
                 FbLogger.LogPurchase(PaymentOption.Price,"USD","payment_page",_paymentPage.PaymentPage.Id.ToString());
             }
         }

@@ -131,9 +131,9 @@ namespace Solrivex.Common
             {
                 var res = await FinishPurchase(transaction).ConfigureAwait(false);
                 Log.Info("RecoverTransaction - {0}: {1}, {2}", res, transaction.TransactionId, transaction.ValidationInfo);
-                // Any status other than Failed is reported as Ok. The purchase transaction is null
+                // Any status other than Failed is reported as Success. The purchase transaction is null
                 // when finishing failed before reaching the server.
-                OnRecoveryFinished(res.Status == PaymentStatus.Failed ? TransactionStatus.Fail : TransactionStatus.Ok, res.Purchase?.PurchaseTransaction);
+                OnRecoveryFinished(res.Status == PaymentStatus.Failed ? TransactionStatus.Failed : TransactionStatus.Success, res.Purchase?.PurchaseTransaction);
             }
         }
 
@@ -171,7 +171,7 @@ namespace Solrivex.Common
             // The store is asked only when the login popup feature is on. The status is forced to
             // refresh rather than taken from a cached value.
             if (requireLogin)
-                requireLogin = !await _store.IsLoggedIn(forceUpdateStatus: true).ConfigureAwait(false);
+                requireLogin = !await _store.IsLoggedIn(forceCheck: true).ConfigureAwait(false);
 
             // The login prompt is shown, but the purchase still goes on afterwards.
             if (requireLogin)
@@ -185,13 +185,13 @@ namespace Solrivex.Common
             var product = await GetProduct(paymentOption.ProviderProductId, isSubscription).ConfigureAwait(false);
             // The event fires on both success and failure, and the product is passed in either
             // case.
-            OnProductReceived(product.HasValue ? TransactionStatus.Ok : TransactionStatus.Fail, product.Value);
+            OnProductReceived(product.HasValue ? TransactionStatus.Success : TransactionStatus.Failed, product.Value);
             if (!product.HasValue)
                 return PaymentStatus.Failed;
 
             // The server purchase record is opened only after the store product is known.
             var serverTransaction = await StartPurchase(CreateRequest(paymentOption, featureId, source)).ConfigureAwait(false);
-            OnServerTransactionReceived(serverTransaction.HasValue ? TransactionStatus.Ok : TransactionStatus.Fail, product.Value, serverTransaction.Value);
+            OnServerTransactionReceived(serverTransaction.HasValue ? TransactionStatus.Success : TransactionStatus.Failed, product.Value, serverTransaction.Value);
             if (!serverTransaction.HasValue)
                 return PaymentStatus.Failed;
 
@@ -214,7 +214,7 @@ namespace Solrivex.Common
                 isCanceled = true;
             }
 
-            OnNativeTransactionReceived(isCanceled ? TransactionStatus.Canceled : nativeTransaction.HasValue ? TransactionStatus.Ok : TransactionStatus.Fail, product.Value, serverTransaction.Value);
+            OnNativeTransactionReceived(isCanceled ? TransactionStatus.Canceled : nativeTransaction.HasValue ? TransactionStatus.Success : TransactionStatus.Failed, product.Value, serverTransaction.Value);
 
             // After a server record has been opened, both cancellation and native failure cancel
             // it on the server and show the same user-cancelled situation. Only the returned
@@ -228,7 +228,7 @@ namespace Solrivex.Common
 
             // The server transaction id links the native receipt to the record opened above.
             var res = await FinishPurchase(nativeTransaction.Value, product.Value, serverTransaction.Value.TransactionId).ConfigureAwait(false);
-            OnFinishPurchase(res.Status == PaymentStatus.Failed ? TransactionStatus.Fail : TransactionStatus.Ok, product.Value, nativeTransaction.Value, res.Purchase);
+            OnFinishPurchase(res.Status == PaymentStatus.Failed ? TransactionStatus.Failed : TransactionStatus.Success, product.Value, nativeTransaction.Value, res.Purchase);
             return res.Status;
         }
 

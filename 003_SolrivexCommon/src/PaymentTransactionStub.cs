@@ -17,6 +17,8 @@ namespace Solrivex.Common {
 
         public string Signature { get; private set; }
 
+        public bool IsPending { get { return false; } }
+
         public void Finish() {
 
         }
@@ -27,8 +29,10 @@ namespace Solrivex.Common {
             LocalCurrencyAmount = 1000;
             LocalCurrencyCode = "stubProduct";
             ProductId = Guid.NewGuid().ToString();
+            LocalCurrencyString = LocalCurrencyAmount + " " + LocalCurrencyCode;
         }
 
+        public string LocalCurrencyString { get; private set; }
         public double LocalCurrencyAmount { get; private set; }
         public string LocalCurrencyCode { get; private set; }
         public string ProductId { get; private set; }

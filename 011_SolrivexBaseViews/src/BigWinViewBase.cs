@@ -16,6 +16,21 @@ namespace Solrivex.BaseViews
     {
         private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("BigWinViewBase", null);
 
+        protected Node _root;
+
+        public BigWinViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);
+        }
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+        }
+
         /// <summary>
         /// Dispatches when an node was initialized
         /// </summary>

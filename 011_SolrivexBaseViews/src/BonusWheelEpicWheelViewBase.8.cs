@@ -4,7 +4,6 @@ using Pulse.Scene;
 using Pulse.Scene.Animations;
 using Pulse.Scene.Animations.Skeletal;
 using Pulse.Events;
-using Pulse.Game;
 using Pulse.Sound;
 using MetroLog;
 

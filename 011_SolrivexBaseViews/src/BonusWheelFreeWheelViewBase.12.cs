@@ -3,7 +3,6 @@ using System.Linq;
 using Pulse;
 using Pulse.Assets;
 using Pulse.Components;
-using Pulse.Components.Components;
 using Pulse.Events;
 using Pulse.FSM;
 using Pulse.Scene;

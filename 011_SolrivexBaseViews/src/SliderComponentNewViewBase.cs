@@ -13,6 +13,21 @@ namespace Solrivex.BaseViews
     {
         private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("SliderComponentNewViewBase");
 
+        protected Node _root;
+
+        public SliderComponentNewViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);
+        }
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+        }
+
         protected override void OnInitialize()
         {
             Log.Trace("OnInitialize");

@@ -13,6 +13,21 @@ namespace Solrivex.BaseViews
     {
         private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("SoundsViewBase");
 
+        protected Node _root;
+
+        public SoundsViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);
+        }
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+        }
+
         protected override void OnInitialize()
         {
             Log.Trace("OnInitialize");

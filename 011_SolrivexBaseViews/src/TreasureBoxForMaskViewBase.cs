@@ -7,7 +7,24 @@ namespace Solrivex.BaseViews
 
     public partial class TreasureBoxForMaskViewBase : Node
     {
+        protected ButtonNode _root;
+        public event System.Action RootClicked;
+
         private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("TreasureBoxForMaskViewBase");
+
+        public TreasureBoxForMaskViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);
+        }
+
+        private void InitializeComponent(Node root)
+        {
+            _root = (ButtonNode)root;
+            _root.Clicked += OnRootClicked;
+        }
 
         protected override void OnInitialize()
         {

@@ -106,13 +106,13 @@ namespace Solrivex.BaseViews
 
             _root = root;
             _closeBtn_0 = _root.BfSearch<ButtonNode>("CloseBtn_0");
-                 if (_closeBtn_0 == null) throw new Common.ViewVerificationException("Can not find field _closeBtn_0");
+                 if (_closeBtn_0 == null) throw new Common.View.ViewVerificationException("Can not find field _closeBtn_0");
 
             _shareBtn = _root.BfSearch<CheckBoxNode>("ShareBtn");
-                 if (_shareBtn == null) throw new Common.ViewVerificationException("Can not find field _shareBtn");
+                 if (_shareBtn == null) throw new Common.View.ViewVerificationException("Can not find field _shareBtn");
 
             _viewBenefitsBtn_0 = _root.BfSearch<ButtonNode>("ViewBenefitsBtn_0");
-                 if (_viewBenefitsBtn_0 == null) throw new Common.ViewVerificationException("Can not find field _viewBenefitsBtn_0");
+                 if (_viewBenefitsBtn_0 == null) throw new Common.View.ViewVerificationException("Can not find field _viewBenefitsBtn_0");
             #endregion // SearchViewIdentities
             _closeBtn_0.Clicked += OnCloseBtn_0Clicked;
 

@@ -7,7 +7,35 @@ namespace Solrivex.BaseViews
 
     public partial class _mobileViewBase : Node
     {
+        protected CheckBoxNode _shareChb;
+        protected ButtonNode _closeBtn;
+        public event System.Action ShareChbClicked;
+        public event System.Action closeBtnClicked;
+
         private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("_mobileViewBase");
+
+        protected Node _root;
+
+        public _mobileViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);
+        }
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+            _shareChb = _root.BfSearch<CheckBoxNode>("ShareChb");
+            if (_shareChb == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _shareChb");
+            _closeBtn = _root.BfSearch<ButtonNode>("closeBtn");
+            if (_closeBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
+            _shareChb.Clicked += OnShareChbClicked;
+            _closeBtn.Clicked += OncloseBtnClicked;
+        }
 
         protected override void OnInitialize()
         {

@@ -12,6 +12,23 @@ namespace Solrivex.BaseViews
 {
 	public partial class iconViewBase : Node
 	{
+		private static readonly ILogger Log;
+
+		protected Node _root;
+
+		public iconViewBase(Node root) : base(root.Game, root.ContentManager)
+		{
+			Log.Trace("Constructor");
+			BoundingRect = root.BoundingRect;
+			AddChild(root);
+			InitializeComponent(root);
+		}
+
+		private void InitializeComponent(Node root)
+		{
+			_root = root;
+		}
+
 		/// <summary>
 		/// Logs before calling the base, so this entry comes ahead of the base initialisation's
 		/// output.

@@ -12,6 +12,35 @@ namespace Solrivex.BaseViews
 {
 	public partial class popupViewBase : Node
 	{
+		private static readonly ILogger Log;
+		protected ButtonNode _closeBtn;
+		protected ButtonNode _button;
+		public event System.Action CloseBtnClicked;
+		public event System.Action ButtonClicked;
+
+		protected Node _root;
+
+		public popupViewBase(Node root) : base(root.Game, root.ContentManager)
+		{
+			Log.Trace("Constructor");
+			BoundingRect = root.BoundingRect;
+			AddChild(root);
+			InitializeComponent(root);
+		}
+
+		private void InitializeComponent(Node root)
+		{
+			_root = root;
+			_closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
+			if (_closeBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
+			_button = _root.BfSearch<ButtonNode>("Button");
+			if (_button == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _button");
+			_closeBtn.Clicked += OnCloseBtnClicked;
+			_button.Clicked += OnButtonClicked;
+		}
+
 		/// <summary>
 		/// Logs before calling the base, so this entry comes ahead of the base initialisation's
 		/// output.

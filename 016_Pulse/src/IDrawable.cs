@@ -1,3 +1,4 @@
+using System;
 using Pulse.Graphics.Batching;
 
 namespace Pulse;

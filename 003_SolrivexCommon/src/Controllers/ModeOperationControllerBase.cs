@@ -107,7 +107,7 @@ namespace Solrivex.Common.Controllers
                     var state = (TState)_states[typeof(TState)];
 
                     // Re-entering the current mode is a no-op.
-                    if (CurrentMode != null && CurrentMode == state)
+                    if (CurrentMode != null && CurrentMode == (IControllerMode)state)
                     {
                         return;
                     }

@@ -10,7 +10,7 @@ namespace Solrivex.Common.Downloading
     {
         private readonly IEnumerable<IDownloadWatcher> _watchers;
 
-        public CompositeDownloadWatcher(IEnumerable<IDownloadWatcher> watchers)
+        public CompositeDownloadWatcher(params IDownloadWatcher[] watchers)
         {
             _watchers = watchers;
         }

@@ -12,7 +12,7 @@ namespace Solrivex.Common.Downloading
     /// Keeps two views of each download: an in-memory set of running tasks with their cancellation
     /// sources, and a saved record with the last state, which survives restarts.
     /// </summary>
-    public class DownloadManager : IDownloadManager, IDisposable
+    public class DownloadManager : IDownloadManager, IDisposable, Services.IAsyncDisposable
     {
         private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("DownloadManager");
         private readonly FileDownloader _downloader;

@@ -21,7 +21,7 @@ namespace Solrivex.Common.Flows
         {
         }
 
-        public FlowActionDescription(string type, string subType) : this(type, subType, null, null)
+        public FlowActionDescription(string type, string subType) : this(type, subType, null)
         {
         }
 

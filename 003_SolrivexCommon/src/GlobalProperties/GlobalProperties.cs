@@ -35,7 +35,7 @@ namespace Solrivex.Common.GlobalProperties
             lock (_syncLock)
             {
                 if (_properties != null) return;
-                _properties = ( _globalPropertiesService.GetResponse().Properties ?? new List<Network.Api.Authorization.Dto.ClientPropertyDTO>() ).ToDictionary(item => item.Key, item => item.Value);
+                _properties = ( _globalPropertiesService.GetResponse().Properties ?? new List<Solrivex.Network.Api.Authorization.Dto.ClientPropertyDTO>() ).ToDictionary(item => item.Key, item => item.Value);
             }
         }
 

@@ -1,6 +1,8 @@
 using System;
 using Solrivex.Common.Analytics;
 using Solrivex.Common.Analytics.AppsFlyerEvents;
+using RetentionEvent = Solrivex.Common.Analytics.ClientEventsTracking.Events.Login.RetentionEvent;
+using OutOfCoinsEvent = Solrivex.Common.Analytics.AppsFlyerEvents.OutOfCoinsEvent;
 using Solrivex.Common.Analytics.ClientEventsTracking;
 using Solrivex.Common.Analytics.ClientEventsTracking.Events.Login;
 using Solrivex.Common.Analytics.ClientEventsTracking.Events.Spin;

@@ -80,11 +80,11 @@ namespace Solrivex.Common.Network
             }
             catch (TException e)
             {
-                errorSupportOperation.HandleException(e);
+                errorSupportOperation.CompleteWithError(e);
             }
             catch (AggregateException e) when (e.Flatten().InnerExceptions.Any(ex => ex is TException e1 && (exception = e1) != null))
             {
-                errorSupportOperation.HandleException(exception);
+                errorSupportOperation.CompleteWithError(exception);
             }
         }
 

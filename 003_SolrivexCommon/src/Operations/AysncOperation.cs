@@ -6,20 +6,6 @@ using MetroLog;
 using Pulse.Scene;
 
 namespace Solrivex.Common.Operations {
-    public interface IOperation {
-        Task Execute();
-        IOperationContext Context { get; }
-    }
-
-    public interface IOperationContext {
-        INavigator Navigator { get; }
-        IDialogController DialogController { get; }
-        ISpinnerController SpinnerController { get; }
-        CancellationToken CancelToken { get; }
-        IHandleBackKeyService BackKeyService { get; }
-        IViewContext ViewContext { get; }
-    }
-
     public abstract class OperationBase : IOperation {
         protected OperationBase(IOperationContext context) {
             Context = context;

@@ -58,11 +58,4 @@ namespace Solrivex.Common.Operations {
             return System.Threading.Tasks.Task.FromResult(true);
         }
     }
-
-    public interface IPopupEvents {
-        bool IsPopupShown { get; }
-        void OnPopupShown(IOperation operation);
-
-        void OnPopupHidden(IOperation operation);
-    }
 }

@@ -47,7 +47,7 @@ namespace Solrivex.Common.Operations {
             if (Controller != null) {
                 await Controller.Stop().ConfigureAwait(false);
                 // The view is hidden with caching on, so it can be shown again later.
-                await Context.ViewContext.Hide(Controller.View, cached:true).ConfigureAwait(false);
+                await Context.ViewContext.Hide(Controller.View, lazy:true).ConfigureAwait(false);
                 await Controller.AfterHide().ConfigureAwait(false);
             }
         }

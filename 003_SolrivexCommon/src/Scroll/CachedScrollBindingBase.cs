@@ -20,7 +20,7 @@ namespace Solrivex.Common.Scroll
             _childProvider = childProvider;
         }
 
-        protected override Type DataTypeToItemType(Type type, Index index)
+        protected override Type DataTypeToItemType(Type type, Pulse.MVC.Index index)
         {
             // Other data types return null, so this binding creates no item for them.
             if (type != null && type.IsAssignableTo<TModel>())
@@ -43,7 +43,7 @@ namespace Solrivex.Common.Scroll
         /// Items that are not IScrollItem&lt;TModel&gt; are silently skipped. The cast assumes data
         /// really is a TModel.
         /// </summary>
-        protected override void SetDataInternal(IScrollItem so, Index index, object data, int role)
+        protected override void SetDataInternal(IScrollItem so, Pulse.MVC.Index index, object data, int role)
         {
             if (so is IScrollItem<TModel> scrollItem)
             {

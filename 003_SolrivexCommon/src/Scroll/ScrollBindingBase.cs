@@ -24,7 +24,7 @@ namespace Solrivex.Common.Scroll
             _childProvider = childProvider;                                  
         }
 
-        protected override Type DataTypeToItemType(Type type, Index index)
+        protected override Type DataTypeToItemType(Type type, Pulse.MVC.Index index)
         {
             // Matches only the exact TModel type. Derived models get no item, unlike the cached
             // binding, which accepts assignable types.
@@ -66,7 +66,7 @@ namespace Solrivex.Common.Scroll
             return Task.Run(() => _childProvider.CreateChildView());
         }
 
-        protected override void SetDataInternal(IScrollItem so, Index index, object data, int role)
+        protected override void SetDataInternal(IScrollItem so, Pulse.MVC.Index index, object data, int role)
         {
            if (so is IScrollItem<TModel> scrollItem)
             {

@@ -74,7 +74,7 @@ namespace Solrivex.Common.Services
         /// Only the newest display flies the coin from startPosition; the others just resume
         /// without animation.
         /// </summary>
-        public void ResumeUpdateWithCoin(Vector2D startPosition, CoinType coinType = CoinType.Coin1)
+        public void ResumeUpdateWithCoin(Vector2D startPosition, CoinType coinType = CoinType.Spiral)
         {
             ExecUpdate(
                 (IBalanceUpdater updater) => { updater.ResumeUpdateWithCoin(startPosition, coinType); },

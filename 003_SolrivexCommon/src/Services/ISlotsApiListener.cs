@@ -23,7 +23,7 @@ namespace Solrivex.Common.Services
 
 		Task OnGetBuyOptions(GetBuyOptionsRequest request, BuyFeatureDTO result);
 
-		Task OnCreateBuyFeaturePayment(CreatePaymentOptionRequest request, Network.Api.Common.Dto.PaymentOptionDTO result);
+		Task OnCreateBuyFeaturePayment(CreatePaymentOptionRequest request, Solrivex.Network.Api.Common.Dto.PaymentOptionDTO result);
 
 		/// <summary>
 		/// Generic over the machine-specific payload type T carried by the spin result.

@@ -21,7 +21,7 @@ namespace Solrivex.Common.Services
 
 		Task<BuyFeatureDTO> GetBuyOptions(GetBuyOptionsRequest request);
 
-		Task<Network.Api.Common.Dto.PaymentOptionDTO> CreateBuyFeaturePayment(CreatePaymentOptionRequest request);
+		Task<Solrivex.Network.Api.Common.Dto.PaymentOptionDTO> CreateBuyFeaturePayment(CreatePaymentOptionRequest request);
 
 		Task<SpinResultResponse<T1>> Spin<T1>(SpinRequest request);
 
@@ -44,5 +44,12 @@ namespace Solrivex.Common.Services
 		/// Raised without arguments, so handlers get no win details from the event.
 		/// </summary>
 		event Action Won;
+	}
+
+	/// <summary>
+	/// The slot calls as the lobby hands them to machines, games and features.
+	/// </summary>
+	public interface ISlotsApiService : ISlotsApiService<object>
+	{
 	}
 }

@@ -8,7 +8,7 @@ namespace Solrivex.Common.Services
     /// </summary>
     public interface IStoredProperties
 	{
-		Task SaveProperty(string key, string value, BelongsTo belongsTo);
+		Task SaveProperty(string key, string value, BelongsTo belongsTo = BelongsTo.User);
 
 		Task RefreshProperties();
 

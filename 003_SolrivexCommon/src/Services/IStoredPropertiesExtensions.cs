@@ -23,7 +23,7 @@ namespace Solrivex.Common.Services
         public static async Task ResetValue(this IStoredProperties storedProperties, string key)
         {
             // Clears the flag by saving null, which HasValue treats as unset.
-            await storedProperties.SaveProperty<string>(key, null, BelongsTo.User);
+            await storedProperties.SaveProperty(key, null, BelongsTo.User);
         }
     }
 }

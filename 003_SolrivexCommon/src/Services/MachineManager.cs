@@ -118,7 +118,7 @@ namespace Solrivex.Common.Services
             // segment matches "game" plus digits are listed as bundled games. The regex is not
             // anchored, so a longer name containing such a match also counts.
             using (IFileStorage storage = _game.Platform.FileSystem.CreateAssetStorage(_coordinateSystemInfoProvider.CoordinateSystemHeight.ToString()))
-                _precompiledGames = storage.GetEntries().Where(entry => entry.Entrytype == StorageEntry.EntryType.Folder).Select(entry => entry.Path.Split('\\', '/').LastOrDefault()).Where(folder => folder != null && Regex.IsMatch(folder, @"game[\d]+")).ToList();
+                _precompiledGames = storage.GetEntries().Where(entry => entry.Entrytype == StorageEntry.EntryType.Directory).Select(entry => entry.Path.Split('\\', '/').LastOrDefault()).Where(folder => folder != null && Regex.IsMatch(folder, @"game[\d]+")).ToList();
         }
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace Solrivex.Common.Services
         /// </summary>
         public static IEnumerable<T> OrderByPriority<T>(this IEnumerable<T> collection)
         {
-            return collection.OrderByDescending(item => item is IPrioritized ? ((IPrioritized)item).Priority : -1);
+            return collection.OrderByDescending(item => item is IPrioritized ? (int)((IPrioritized)item).Priority : -1);
         }
     }
 }

@@ -12,7 +12,7 @@ namespace Solrivex.Common.Util
 {
     public static class Diff
     {
-        public static T ConvertString<T>(string val)
+        public static T ConvertString<T>(this string val)
         {
             if(typeof(T).GetTypeInfo().IsEnum)
                 return (T)Enum.Parse(typeof(T), val);

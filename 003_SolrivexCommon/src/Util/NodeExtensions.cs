@@ -388,6 +388,14 @@ namespace Solrivex.Common.Util
         }
 
         /// <summary>
+        /// Visits every Node of the subtree, for callers that pass an untyped lambda.
+        /// </summary>
+        public static void Traverse(this BaseNode root, Action<Node> routine)
+        {
+            root.Traverse<Node>(routine);
+        }
+
+        /// <summary>
         /// Depth first search over all child states, active or not; returns null when the id is not
         /// found.
         /// </summary>

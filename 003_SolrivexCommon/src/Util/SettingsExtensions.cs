@@ -70,7 +70,7 @@ namespace Solrivex.Common.Util
         /// <summary>
         /// The editor variant only falls back to def. It never deletes the unreadable key.
         /// </summary>
-        public static T GetSafe<T>(this ISectionEditor self, string key, T def)
+        public static T GetSafe<T>(this ISectionEditor self, string key, T def = default)
         {
             try
             {

@@ -43,7 +43,7 @@ namespace Solrivex.Common.Util
             get { return ToEpochTime(DateTime.UtcNow); }
         }
 
-        public static long ToEpochTime(DateTime utcTime)
+        public static long ToEpochTime(this DateTime utcTime)
         {
             // Milliseconds since 1970-01-01; the input is assumed to be UTC since its Kind is not
             // checked.

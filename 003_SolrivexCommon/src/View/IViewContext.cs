@@ -42,6 +42,6 @@ namespace Solrivex.Common.View
         /// <summary>
         /// Disposing the returned handle asynchronously ends the temporary hide.
         /// </summary>
-        Task<IAsyncDisposable> TemporaryHide(Node view);
+        Task<Services.IAsyncDisposable> TemporaryHide(Node view);
     }
 }

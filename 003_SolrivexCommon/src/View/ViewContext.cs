@@ -194,7 +194,7 @@ namespace Solrivex.Common.View
 	    /// which nodes were touchable so only those are re-enabled when the returned handle is
 	    /// disposed.
 	    /// </summary>
-	    public async Task<IAsyncDisposable> TemporaryHide(Node view)
+	    public async Task<Services.IAsyncDisposable> TemporaryHide(Node view)
 	    {
 	        var defaultAnimationFactory = AnimationFactory;
 	        AnimationFactory = new NonDisposableAnimationFactory();

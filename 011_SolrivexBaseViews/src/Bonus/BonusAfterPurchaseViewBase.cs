@@ -12,6 +12,13 @@ namespace Solrivex.BaseViews.Bonus
 	/// </summary>
 	public partial class BonusAfterPurchaseViewBase : Node
 	{
+		protected ButtonNode _item_2;
+		protected ButtonNode _item_1;
+		protected ButtonNode _item_0;
+		public event System.Action item_2Clicked;
+		public event System.Action item_1Clicked;
+		public event System.Action item_0Clicked;
+
 		#region private
 		private static readonly ILogger Log;
 		static BonusAfterPurchaseViewBase()
@@ -21,6 +28,33 @@ namespace Solrivex.BaseViews.Bonus
 			Log = LogManagerFactory.DefaultLogManager.GetLogger("BonusAfterPurchaseViewBase");
 		}
 		#endregion // private
+
+		protected Node _root;
+
+		public BonusAfterPurchaseViewBase(Node root) : base(root.Game, root.ContentManager)
+		{
+			Log.Trace("Constructor");
+			BoundingRect = root.BoundingRect;
+			AddChild(root);
+			InitializeComponent(root);
+		}
+
+		private void InitializeComponent(Node root)
+		{
+			_root = root;
+			_item_2 = _root.BfSearch<ButtonNode>("item_2");
+			if (_item_2 == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _item_2");
+			_item_1 = _root.BfSearch<ButtonNode>("item_1");
+			if (_item_1 == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _item_1");
+			_item_0 = _root.BfSearch<ButtonNode>("item_0");
+			if (_item_0 == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _item_0");
+			_item_2.Clicked += Onitem_2Clicked;
+			_item_1.Clicked += Onitem_1Clicked;
+			_item_0.Clicked += Onitem_0Clicked;
+		}
 
 		protected override void OnInitialize()
 		{

@@ -22,6 +22,21 @@ namespace Solrivex.BaseViews.Debug
 		}
 		#endregion // private
 
+		protected Node _root;
+
+		public FNTtestViewBase(Node root) : base(root.Game, root.ContentManager)
+		{
+			Log.Trace("Constructor");
+			BoundingRect = root.BoundingRect;
+			AddChild(root);
+			InitializeComponent(root);
+		}
+
+		private void InitializeComponent(Node root)
+		{
+			_root = root;
+		}
+
 		/// <summary>
 		/// Only traces the lifecycle step; the base class does the actual setup.
 		/// </summary>

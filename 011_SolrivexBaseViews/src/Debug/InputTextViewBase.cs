@@ -12,6 +12,11 @@ namespace Solrivex.BaseViews.Debug
 	/// </summary>
 	public partial class InputTextViewBase : Node
 	{
+		protected CheckBoxNode _selectChb;
+		protected CheckBoxNode _selectAllBtn;
+		public event System.Action SelectChbClicked;
+		public event System.Action SelectAllBtnClicked;
+
 		#region private
 		private static readonly ILogger Log;
 		static InputTextViewBase()
@@ -20,6 +25,29 @@ namespace Solrivex.BaseViews.Debug
 			Log = LogManagerFactory.DefaultLogManager.GetLogger("InputTextViewBase");
 		}
 		#endregion // private
+
+		protected Node _root;
+
+		public InputTextViewBase(Node root) : base(root.Game, root.ContentManager)
+		{
+			Log.Trace("Constructor");
+			BoundingRect = root.BoundingRect;
+			AddChild(root);
+			InitializeComponent(root);
+		}
+
+		private void InitializeComponent(Node root)
+		{
+			_root = root;
+			_selectChb = _root.BfSearch<CheckBoxNode>("SelectChb");
+			if (_selectChb == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _selectChb");
+			_selectAllBtn = _root.BfSearch<CheckBoxNode>("SelectAllBtn");
+			if (_selectAllBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _selectAllBtn");
+			_selectChb.Clicked += OnSelectChbClicked;
+			_selectAllBtn.Clicked += OnSelectAllBtnClicked;
+		}
 
 		protected override void OnInitialize()
 		{

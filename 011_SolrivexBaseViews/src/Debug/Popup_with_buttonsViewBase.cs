@@ -12,6 +12,39 @@ namespace Solrivex.BaseViews.Debug
 	/// </summary>
 	public partial class Popup_with_buttonsViewBase : Node
 	{
+		protected ButtonNode _btn_speed_7;
+		protected ButtonNode _btn_speed_6;
+		protected ButtonNode _btn_speed_5;
+		protected ButtonNode _btn_speed_4;
+		protected ButtonNode _btn_speed_3;
+		protected ButtonNode _btn_speed_2;
+		protected ButtonNode _btn_speed_1;
+		protected ButtonNode _btn_speed_0;
+		protected CheckBoxNode _checkBox_UI;
+		protected CheckBoxNode _checkBox_HTTP;
+		protected ButtonNode _closeBtn;
+		protected ButtonNode _btn_4;
+		protected ButtonNode _btn_3;
+		protected ButtonNode _btn_2;
+		protected ButtonNode _btn_1;
+		protected ButtonNode _btn_0;
+		public event System.Action Btn_speed_7Clicked;
+		public event System.Action Btn_speed_6Clicked;
+		public event System.Action Btn_speed_5Clicked;
+		public event System.Action Btn_speed_4Clicked;
+		public event System.Action Btn_speed_3Clicked;
+		public event System.Action Btn_speed_2Clicked;
+		public event System.Action Btn_speed_1Clicked;
+		public event System.Action Btn_speed_0Clicked;
+		public event System.Action CheckBox_UIClicked;
+		public event System.Action CheckBox_HTTPClicked;
+		public event System.Action CloseBtnClicked;
+		public event System.Action Btn_4Clicked;
+		public event System.Action Btn_3Clicked;
+		public event System.Action Btn_2Clicked;
+		public event System.Action Btn_1Clicked;
+		public event System.Action Btn_0Clicked;
+
 		#region private
 		private static readonly ILogger Log;
 		static Popup_with_buttonsViewBase()
@@ -20,6 +53,85 @@ namespace Solrivex.BaseViews.Debug
 			Log = LogManagerFactory.DefaultLogManager.GetLogger("Popup_with_buttonsViewBase");
 		}
 		#endregion // private
+
+		protected Node _root;
+
+		public Popup_with_buttonsViewBase(Node root) : base(root.Game, root.ContentManager)
+		{
+			Log.Trace("Constructor");
+			BoundingRect = root.BoundingRect;
+			AddChild(root);
+			InitializeComponent(root);
+		}
+
+		private void InitializeComponent(Node root)
+		{
+			_root = root;
+			_btn_speed_7 = _root.BfSearch<ButtonNode>("Btn_speed_7");
+			if (_btn_speed_7 == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _btn_speed_7");
+			_btn_speed_6 = _root.BfSearch<ButtonNode>("Btn_speed_6");
+			if (_btn_speed_6 == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _btn_speed_6");
+			_btn_speed_5 = _root.BfSearch<ButtonNode>("Btn_speed_5");
+			if (_btn_speed_5 == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _btn_speed_5");
+			_btn_speed_4 = _root.BfSearch<ButtonNode>("Btn_speed_4");
+			if (_btn_speed_4 == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _btn_speed_4");
+			_btn_speed_3 = _root.BfSearch<ButtonNode>("Btn_speed_3");
+			if (_btn_speed_3 == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _btn_speed_3");
+			_btn_speed_2 = _root.BfSearch<ButtonNode>("Btn_speed_2");
+			if (_btn_speed_2 == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _btn_speed_2");
+			_btn_speed_1 = _root.BfSearch<ButtonNode>("Btn_speed_1");
+			if (_btn_speed_1 == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _btn_speed_1");
+			_btn_speed_0 = _root.BfSearch<ButtonNode>("Btn_speed_0");
+			if (_btn_speed_0 == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _btn_speed_0");
+			_checkBox_UI = _root.BfSearch<CheckBoxNode>("CheckBox_UI");
+			if (_checkBox_UI == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _checkBox_UI");
+			_checkBox_HTTP = _root.BfSearch<CheckBoxNode>("CheckBox_HTTP");
+			if (_checkBox_HTTP == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _checkBox_HTTP");
+			_closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
+			if (_closeBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
+			_btn_4 = _root.BfSearch<ButtonNode>("Btn_4");
+			if (_btn_4 == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _btn_4");
+			_btn_3 = _root.BfSearch<ButtonNode>("Btn_3");
+			if (_btn_3 == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _btn_3");
+			_btn_2 = _root.BfSearch<ButtonNode>("Btn_2");
+			if (_btn_2 == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _btn_2");
+			_btn_1 = _root.BfSearch<ButtonNode>("Btn_1");
+			if (_btn_1 == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _btn_1");
+			_btn_0 = _root.BfSearch<ButtonNode>("Btn_0");
+			if (_btn_0 == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _btn_0");
+			_btn_speed_7.Clicked += OnBtn_speed_7Clicked;
+			_btn_speed_6.Clicked += OnBtn_speed_6Clicked;
+			_btn_speed_5.Clicked += OnBtn_speed_5Clicked;
+			_btn_speed_4.Clicked += OnBtn_speed_4Clicked;
+			_btn_speed_3.Clicked += OnBtn_speed_3Clicked;
+			_btn_speed_2.Clicked += OnBtn_speed_2Clicked;
+			_btn_speed_1.Clicked += OnBtn_speed_1Clicked;
+			_btn_speed_0.Clicked += OnBtn_speed_0Clicked;
+			_checkBox_UI.Clicked += OnCheckBox_UIClicked;
+			_checkBox_HTTP.Clicked += OnCheckBox_HTTPClicked;
+			_closeBtn.Clicked += OnCloseBtnClicked;
+			_btn_4.Clicked += OnBtn_4Clicked;
+			_btn_3.Clicked += OnBtn_3Clicked;
+			_btn_2.Clicked += OnBtn_2Clicked;
+			_btn_1.Clicked += OnBtn_1Clicked;
+			_btn_0.Clicked += OnBtn_0Clicked;
+		}
 
 		protected override void OnInitialize()
 		{

@@ -12,6 +12,11 @@ namespace Solrivex.BaseViews.Debug
 	/// </summary>
 	public partial class SendScreenToolViewBase : Node
 	{
+		protected ButtonNode _okBtn;
+		protected ButtonNode _closeBtn;
+		public event System.Action OkBtnClicked;
+		public event System.Action CloseBtnClicked;
+
 		#region private
 		private static readonly ILogger Log;
 		static SendScreenToolViewBase()
@@ -20,6 +25,29 @@ namespace Solrivex.BaseViews.Debug
 			Log = LogManagerFactory.DefaultLogManager.GetLogger("SendScreenToolViewBase");
 		}
 		#endregion // private
+
+		protected Node _root;
+
+		public SendScreenToolViewBase(Node root) : base(root.Game, root.ContentManager)
+		{
+			Log.Trace("Constructor");
+			BoundingRect = root.BoundingRect;
+			AddChild(root);
+			InitializeComponent(root);
+		}
+
+		private void InitializeComponent(Node root)
+		{
+			_root = root;
+			_okBtn = _root.BfSearch<ButtonNode>("OkBtn");
+			if (_okBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _okBtn");
+			_closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
+			if (_closeBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
+			_okBtn.Clicked += OnOkBtnClicked;
+			_closeBtn.Clicked += OnCloseBtnClicked;
+		}
 
 		protected override void OnInitialize()
 		{

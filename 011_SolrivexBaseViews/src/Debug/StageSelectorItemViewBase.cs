@@ -12,6 +12,9 @@ namespace Solrivex.BaseViews.Debug
 	/// </summary>
 	public partial class StageSelectorItemViewBase : Node
 	{
+		protected ButtonNode _selectBtn;
+		public event System.Action SelectBtnClicked;
+
 		#region private
 		private static readonly ILogger Log;
 		static StageSelectorItemViewBase()
@@ -21,6 +24,25 @@ namespace Solrivex.BaseViews.Debug
 			Log = LogManagerFactory.DefaultLogManager.GetLogger("StageSelectorItemViewBase");
 		}
 		#endregion // private
+
+		protected Node _root;
+
+		public StageSelectorItemViewBase(Node root) : base(root.Game, root.ContentManager)
+		{
+			Log.Trace("Constructor");
+			BoundingRect = root.BoundingRect;
+			AddChild(root);
+			InitializeComponent(root);
+		}
+
+		private void InitializeComponent(Node root)
+		{
+			_root = root;
+			_selectBtn = _root.BfSearch<ButtonNode>("SelectBtn");
+			if (_selectBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _selectBtn");
+			_selectBtn.Clicked += OnSelectBtnClicked;
+		}
 
 		protected override void OnInitialize()
 		{

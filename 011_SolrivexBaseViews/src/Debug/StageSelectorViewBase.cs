@@ -12,6 +12,11 @@ namespace Solrivex.BaseViews.Debug
 	/// </summary>
 	public partial class StageSelectorViewBase : Node
 	{
+		protected ButtonNode _contestsSliderDownBtn;
+		protected ButtonNode _contestsSliderlUpBtn;
+		public event System.Action ContestsSliderDownBtnClicked;
+		public event System.Action ContestsSliderlUpBtnClicked;
+
 		#region private
 		private static readonly ILogger Log;
 		static StageSelectorViewBase()
@@ -20,6 +25,29 @@ namespace Solrivex.BaseViews.Debug
 			Log = LogManagerFactory.DefaultLogManager.GetLogger("StageSelectorViewBase");
 		}
 		#endregion // private
+
+		protected Node _root;
+
+		public StageSelectorViewBase(Node root) : base(root.Game, root.ContentManager)
+		{
+			Log.Trace("Constructor");
+			BoundingRect = root.BoundingRect;
+			AddChild(root);
+			InitializeComponent(root);
+		}
+
+		private void InitializeComponent(Node root)
+		{
+			_root = root;
+			_contestsSliderDownBtn = _root.BfSearch<ButtonNode>("ContestsSliderDownBtn");
+			if (_contestsSliderDownBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _contestsSliderDownBtn");
+			_contestsSliderlUpBtn = _root.BfSearch<ButtonNode>("ContestsSliderlUpBtn");
+			if (_contestsSliderlUpBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _contestsSliderlUpBtn");
+			_contestsSliderDownBtn.Clicked += OnContestsSliderDownBtnClicked;
+			_contestsSliderlUpBtn.Clicked += OnContestsSliderlUpBtnClicked;
+		}
 
 		protected override void OnInitialize()
 		{

@@ -12,6 +12,19 @@ namespace Solrivex.BaseViews.Debug
 	/// </summary>
 	public partial class cheatPanelViewBase : Node
 	{
+		protected ButtonNode _rightBtn;
+		protected ButtonNode _leftBtn;
+		protected ButtonNode _applyBtn;
+		protected ButtonNode _saveBtn;
+		protected ButtonNode _closeBtn;
+		protected ButtonNode _loadBtn;
+		public event System.Action RightBtnClicked;
+		public event System.Action LeftBtnClicked;
+		public event System.Action ApplyBtnClicked;
+		public event System.Action SaveBtnClicked;
+		public event System.Action CloseBtnClicked;
+		public event System.Action LoadBtnClicked;
+
 		#region private
 		/// <summary>
 		/// One logger is shared by every instance of this view; its name is the class name, so log
@@ -23,6 +36,45 @@ namespace Solrivex.BaseViews.Debug
 			Log = LogManagerFactory.DefaultLogManager.GetLogger("cheatPanelViewBase");
 		}
 		#endregion // private
+
+		protected Node _root;
+
+		public cheatPanelViewBase(Node root) : base(root.Game, root.ContentManager)
+		{
+			Log.Trace("Constructor");
+			BoundingRect = root.BoundingRect;
+			AddChild(root);
+			InitializeComponent(root);
+		}
+
+		private void InitializeComponent(Node root)
+		{
+			_root = root;
+			_rightBtn = _root.BfSearch<ButtonNode>("RightBtn");
+			if (_rightBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _rightBtn");
+			_leftBtn = _root.BfSearch<ButtonNode>("LeftBtn");
+			if (_leftBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _leftBtn");
+			_applyBtn = _root.BfSearch<ButtonNode>("ApplyBtn");
+			if (_applyBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _applyBtn");
+			_saveBtn = _root.BfSearch<ButtonNode>("SaveBtn");
+			if (_saveBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _saveBtn");
+			_closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
+			if (_closeBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
+			_loadBtn = _root.BfSearch<ButtonNode>("LoadBtn");
+			if (_loadBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _loadBtn");
+			_rightBtn.Clicked += OnRightBtnClicked;
+			_leftBtn.Clicked += OnLeftBtnClicked;
+			_applyBtn.Clicked += OnApplyBtnClicked;
+			_saveBtn.Clicked += OnSaveBtnClicked;
+			_closeBtn.Clicked += OnCloseBtnClicked;
+			_loadBtn.Clicked += OnLoadBtnClicked;
+		}
 
 		protected override void OnInitialize()
 		{

@@ -7,7 +7,35 @@ namespace Solrivex.BaseViews.Popups
 
     public partial class AbsentPaymentAccountViewBase : Node
     {
+        protected ButtonNode _okBtn;
+        protected ButtonNode _closeBtn;
+        public event System.Action OkBtnClicked;
+        public event System.Action CloseBtnClicked;
+
         private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("AbsentPaymentAccountViewBase");
+
+        protected Node _root;
+
+        public AbsentPaymentAccountViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);
+        }
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+            _okBtn = _root.BfSearch<ButtonNode>("OkBtn");
+            if (_okBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _okBtn");
+            _closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
+            if (_closeBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
+            _okBtn.Clicked += OnOkBtnClicked;
+            _closeBtn.Clicked += OnCloseBtnClicked;
+        }
 
         protected override void OnInitialize()
         {

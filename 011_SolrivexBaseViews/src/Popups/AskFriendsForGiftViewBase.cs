@@ -7,7 +7,53 @@ namespace Solrivex.BaseViews.Popups
 
     public partial class AskFriendsForGiftViewBase : Node
     {
+        protected ButtonNode _closeBtn;
+        protected ButtonNode _inviteBtn;
+        protected ButtonNode _okBtn;
+        protected CheckBoxNode _selectAllBtn;
+        protected ButtonNode _sendRequestsBtn;
+        public event System.Action CloseBtnClicked;
+        public event System.Action InviteBtnClicked;
+        public event System.Action OkBtnClicked;
+        public event System.Action SelectAllBtnClicked;
+        public event System.Action SendRequestsBtnClicked;
+
         private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("AskFriendsForGiftViewBase");
+
+        protected Node _root;
+
+        public AskFriendsForGiftViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);
+        }
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+            _closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
+            if (_closeBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
+            _inviteBtn = _root.BfSearch<ButtonNode>("InviteBtn");
+            if (_inviteBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _inviteBtn");
+            _okBtn = _root.BfSearch<ButtonNode>("OkBtn");
+            if (_okBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _okBtn");
+            _selectAllBtn = _root.BfSearch<CheckBoxNode>("SelectAllBtn");
+            if (_selectAllBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _selectAllBtn");
+            _sendRequestsBtn = _root.BfSearch<ButtonNode>("SendRequestsBtn");
+            if (_sendRequestsBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _sendRequestsBtn");
+            _closeBtn.Clicked += OnCloseBtnClicked;
+            _inviteBtn.Clicked += OnInviteBtnClicked;
+            _okBtn.Clicked += OnOkBtnClicked;
+            _selectAllBtn.Clicked += OnSelectAllBtnClicked;
+            _sendRequestsBtn.Clicked += OnSendRequestsBtnClicked;
+        }
 
         protected override void OnInitialize()
         {

@@ -13,6 +13,21 @@ namespace Solrivex.BaseViews.Popups
     {
         private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("BetTutorial58ViewBase");
 
+        protected Node _root;
+
+        public BetTutorial58ViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);
+        }
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+        }
+
         protected override void OnInitialize()
         {
             Log.Trace("OnInitialize");

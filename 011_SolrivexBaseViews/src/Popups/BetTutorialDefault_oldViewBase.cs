@@ -13,6 +13,21 @@ namespace Solrivex.BaseViews.Popups
     {
         private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("BetTutorialDefault_oldViewBase");
 
+        protected Node _root;
+
+        public BetTutorialDefault_oldViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);
+        }
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+        }
+
         protected override void OnInitialize()
         {
             Log.Trace("OnInitialize");

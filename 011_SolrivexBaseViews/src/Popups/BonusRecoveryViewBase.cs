@@ -7,7 +7,35 @@ namespace Solrivex.BaseViews.Popups
 
     public partial class BonusRecoveryViewBase : Node
     {
+        protected ButtonNode _playBtn;
+        protected ButtonNode _closeBtn;
+        public event System.Action PlayBtnClicked;
+        public event System.Action CloseBtnClicked;
+
         private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("BonusRecoveryViewBase");
+
+        protected Node _root;
+
+        public BonusRecoveryViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);
+        }
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+            _playBtn = _root.BfSearch<ButtonNode>("PlayBtn");
+            if (_playBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _playBtn");
+            _closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
+            if (_closeBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
+            _playBtn.Clicked += OnPlayBtnClicked;
+            _closeBtn.Clicked += OnCloseBtnClicked;
+        }
 
         protected override void OnInitialize()
         {

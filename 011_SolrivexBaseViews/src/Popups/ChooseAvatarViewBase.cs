@@ -7,7 +7,53 @@ namespace Solrivex.BaseViews.Popups
 
     public partial class ChooseAvatarViewBase : Node
     {
+        protected ButtonNode _closeBtn;
+        protected ButtonNode _rightBtn;
+        protected ButtonNode _leftBtn;
+        protected ButtonNode _cancelBtn;
+        protected ButtonNode _confirmBtn;
+        public event System.Action CloseBtnClicked;
+        public event System.Action RightBtnClicked;
+        public event System.Action LeftBtnClicked;
+        public event System.Action CancelBtnClicked;
+        public event System.Action ConfirmBtnClicked;
+
         private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("ChooseAvatarViewBase");
+
+        protected Node _root;
+
+        public ChooseAvatarViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);
+        }
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+            _closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
+            if (_closeBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
+            _rightBtn = _root.BfSearch<ButtonNode>("RightBtn");
+            if (_rightBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _rightBtn");
+            _leftBtn = _root.BfSearch<ButtonNode>("LeftBtn");
+            if (_leftBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _leftBtn");
+            _cancelBtn = _root.BfSearch<ButtonNode>("CancelBtn");
+            if (_cancelBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _cancelBtn");
+            _confirmBtn = _root.BfSearch<ButtonNode>("ConfirmBtn");
+            if (_confirmBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _confirmBtn");
+            _closeBtn.Clicked += OnCloseBtnClicked;
+            _rightBtn.Clicked += OnRightBtnClicked;
+            _leftBtn.Clicked += OnLeftBtnClicked;
+            _cancelBtn.Clicked += OnCancelBtnClicked;
+            _confirmBtn.Clicked += OnConfirmBtnClicked;
+        }
 
         protected override void OnInitialize()
         {

@@ -6,12 +6,63 @@ namespace Solrivex.BaseViews.Popups
 {
 	public partial class ChooseGenderViewBase : Node
 	{					
+		protected ButtonNode _chooseFemaleBtn;
+		protected ButtonNode _chooseMaleBtn;
+		protected ButtonNode _chooseOtherBtn;
+		protected ButtonNode _closeBtn;
+		protected ButtonNode _cancelBtn;
+		protected ButtonNode _confirmBtn;
+		public event System.Action ChooseFemaleBtnClicked;
+		public event System.Action ChooseMaleBtnClicked;
+		public event System.Action ChooseOtherBtnClicked;
+		public event System.Action CloseBtnClicked;
+		public event System.Action CancelBtnClicked;
+		public event System.Action ConfirmBtnClicked;
 		
 		/// <summary>
 		/// One logger per view type, shared by all instances; the name matches the class so its
 		/// entries can be filtered by view.
 		/// </summary>
 		private static ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger ("ChooseGenderViewBase");
+
+		protected Node _root;
+
+		public ChooseGenderViewBase(Node root) : base(root.Game, root.ContentManager)
+		{
+			Log.Trace("Constructor");
+			BoundingRect = root.BoundingRect;
+			AddChild(root);
+			InitializeComponent(root);
+		}
+
+		private void InitializeComponent(Node root)
+		{
+			_root = root;
+			_chooseFemaleBtn = _root.BfSearch<ButtonNode>("ChooseFemaleBtn");
+			if (_chooseFemaleBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _chooseFemaleBtn");
+			_chooseMaleBtn = _root.BfSearch<ButtonNode>("ChooseMaleBtn");
+			if (_chooseMaleBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _chooseMaleBtn");
+			_chooseOtherBtn = _root.BfSearch<ButtonNode>("ChooseOtherBtn");
+			if (_chooseOtherBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _chooseOtherBtn");
+			_closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
+			if (_closeBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
+			_cancelBtn = _root.BfSearch<ButtonNode>("CancelBtn");
+			if (_cancelBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _cancelBtn");
+			_confirmBtn = _root.BfSearch<ButtonNode>("ConfirmBtn");
+			if (_confirmBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _confirmBtn");
+			_chooseFemaleBtn.Clicked += OnChooseFemaleBtnClicked;
+			_chooseMaleBtn.Clicked += OnChooseMaleBtnClicked;
+			_chooseOtherBtn.Clicked += OnChooseOtherBtnClicked;
+			_closeBtn.Clicked += OnCloseBtnClicked;
+			_cancelBtn.Clicked += OnCancelBtnClicked;
+			_confirmBtn.Clicked += OnConfirmBtnClicked;
+		}
 		
 			
 		/// <summary>

@@ -6,12 +6,45 @@ namespace Solrivex.BaseViews.Popups
 {
 	public partial class CloseEditViewBase : Node
 	{					
+		protected ButtonNode _closeBtn;
+		protected ButtonNode _cancelBtn;
+		protected ButtonNode _confirmBtn;
+		public event System.Action CloseBtnClicked;
+		public event System.Action CancelBtnClicked;
+		public event System.Action ConfirmBtnClicked;
 		
 		/// <summary>
 		/// The logger name matches the class, so this popup's entries can be told apart from those
 		/// of the other popups.
 		/// </summary>
 		private static ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger ("CloseEditViewBase");
+
+		protected Node _root;
+
+		public CloseEditViewBase(Node root) : base(root.Game, root.ContentManager)
+		{
+			Log.Trace("Constructor");
+			BoundingRect = root.BoundingRect;
+			AddChild(root);
+			InitializeComponent(root);
+		}
+
+		private void InitializeComponent(Node root)
+		{
+			_root = root;
+			_closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
+			if (_closeBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
+			_cancelBtn = _root.BfSearch<ButtonNode>("CancelBtn");
+			if (_cancelBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _cancelBtn");
+			_confirmBtn = _root.BfSearch<ButtonNode>("ConfirmBtn");
+			if (_confirmBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _confirmBtn");
+			_closeBtn.Clicked += OnCloseBtnClicked;
+			_cancelBtn.Clicked += OnCancelBtnClicked;
+			_confirmBtn.Clicked += OnConfirmBtnClicked;
+		}
 		
 			
 		protected override void OnInitialize ()

@@ -6,10 +6,32 @@ namespace Solrivex.BaseViews.Popups
 {
 	public partial class ComingSoonMovieViewBase : Node
 	{					
+		protected ButtonNode _closeBtn;
+		public event System.Action CloseBtnClicked;
+
 		/// <summary>
 		/// Shared static logger whose name matches the class.
 		/// </summary>
 		private static ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger ("ComingSoonMovieViewBase");
+
+		protected Node _root;
+
+		public ComingSoonMovieViewBase(Node root) : base(root.Game, root.ContentManager)
+		{
+			Log.Trace("Constructor");
+			BoundingRect = root.BoundingRect;
+			AddChild(root);
+			InitializeComponent(root);
+		}
+
+		private void InitializeComponent(Node root)
+		{
+			_root = root;
+			_closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
+			if (_closeBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
+			_closeBtn.Clicked += OnCloseBtnClicked;
+		}
 		
 			
 		protected override void OnInitialize ()

@@ -12,6 +12,21 @@ namespace Solrivex.BaseViews.Popups
 	{					
 		
 		private static ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger ("CountryEditItemViewBase");
+
+		protected Node _root;
+
+		public CountryEditItemViewBase(Node root) : base(root.Game, root.ContentManager)
+		{
+			Log.Trace("Constructor");
+			BoundingRect = root.BoundingRect;
+			AddChild(root);
+			InitializeComponent(root);
+		}
+
+		private void InitializeComponent(Node root)
+		{
+			_root = root;
+		}
 		
 			
 		/// <summary>

@@ -6,11 +6,44 @@ namespace Solrivex.BaseViews.Popups
 {
 	public partial class CustomPersonalOfferFreeViewBase : Node
 	{					
+		protected ButtonNode _scrollingRightBtn;
+		protected ButtonNode _scrollingLeftBtn;
+		protected ButtonNode _closeBtn;
+		public event System.Action ScrollingRightBtnClicked;
+		public event System.Action ScrollingLeftBtnClicked;
+		public event System.Action CloseBtnClicked;
 		
 		/// <summary>
 		/// Logger named after the class and shared by every instance.
 		/// </summary>
 		private static ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger ("CustomPersonalOfferFreeViewBase");
+
+		protected Node _root;
+
+		public CustomPersonalOfferFreeViewBase(Node root) : base(root.Game, root.ContentManager)
+		{
+			Log.Trace("Constructor");
+			BoundingRect = root.BoundingRect;
+			AddChild(root);
+			InitializeComponent(root);
+		}
+
+		private void InitializeComponent(Node root)
+		{
+			_root = root;
+			_scrollingRightBtn = _root.BfSearch<ButtonNode>("ScrollingRightBtn");
+			if (_scrollingRightBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _scrollingRightBtn");
+			_scrollingLeftBtn = _root.BfSearch<ButtonNode>("ScrollingLeftBtn");
+			if (_scrollingLeftBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _scrollingLeftBtn");
+			_closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
+			if (_closeBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
+			_scrollingRightBtn.Clicked += OnScrollingRightBtnClicked;
+			_scrollingLeftBtn.Clicked += OnScrollingLeftBtnClicked;
+			_closeBtn.Clicked += OnCloseBtnClicked;
+		}
 		
 			
 		protected override void OnInitialize ()

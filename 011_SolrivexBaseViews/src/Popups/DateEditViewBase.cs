@@ -6,11 +6,80 @@ namespace Solrivex.BaseViews.Popups
 {
 	public partial class DateEditViewBase : Node
 	{					
+		protected ButtonNode _closeBtn;
+		protected ButtonNode _changeMonthDownBtn;
+		protected ButtonNode _changeDayDownBtn;
+		protected ButtonNode _changeYearDownBtn;
+		protected ButtonNode _changeYearUpBtn;
+		protected ButtonNode _changeDayUpBtn;
+		protected ButtonNode _changeMonthUpBtn;
+		protected ButtonNode _cancelBtn;
+		protected ButtonNode _confirmBtn;
+		public event System.Action CloseBtnClicked;
+		public event System.Action ChangeMonthDownBtnClicked;
+		public event System.Action ChangeDayDownBtnClicked;
+		public event System.Action ChangeYearDownBtnClicked;
+		public event System.Action ChangeYearUpBtnClicked;
+		public event System.Action ChangeDayUpBtnClicked;
+		public event System.Action ChangeMonthUpBtnClicked;
+		public event System.Action CancelBtnClicked;
+		public event System.Action ConfirmBtnClicked;
 		
 		/// <summary>
 		/// Logger named after the class and shared by every instance.
 		/// </summary>
 		private static ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger ("DateEditViewBase");
+
+		protected Node _root;
+
+		public DateEditViewBase(Node root) : base(root.Game, root.ContentManager)
+		{
+			Log.Trace("Constructor");
+			BoundingRect = root.BoundingRect;
+			AddChild(root);
+			InitializeComponent(root);
+		}
+
+		private void InitializeComponent(Node root)
+		{
+			_root = root;
+			_closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
+			if (_closeBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
+			_changeMonthDownBtn = _root.BfSearch<ButtonNode>("ChangeMonthDownBtn");
+			if (_changeMonthDownBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _changeMonthDownBtn");
+			_changeDayDownBtn = _root.BfSearch<ButtonNode>("ChangeDayDownBtn");
+			if (_changeDayDownBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _changeDayDownBtn");
+			_changeYearDownBtn = _root.BfSearch<ButtonNode>("ChangeYearDownBtn");
+			if (_changeYearDownBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _changeYearDownBtn");
+			_changeYearUpBtn = _root.BfSearch<ButtonNode>("ChangeYearUpBtn");
+			if (_changeYearUpBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _changeYearUpBtn");
+			_changeDayUpBtn = _root.BfSearch<ButtonNode>("ChangeDayUpBtn");
+			if (_changeDayUpBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _changeDayUpBtn");
+			_changeMonthUpBtn = _root.BfSearch<ButtonNode>("ChangeMonthUpBtn");
+			if (_changeMonthUpBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _changeMonthUpBtn");
+			_cancelBtn = _root.BfSearch<ButtonNode>("CancelBtn");
+			if (_cancelBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _cancelBtn");
+			_confirmBtn = _root.BfSearch<ButtonNode>("ConfirmBtn");
+			if (_confirmBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _confirmBtn");
+			_closeBtn.Clicked += OnCloseBtnClicked;
+			_changeMonthDownBtn.Clicked += OnChangeMonthDownBtnClicked;
+			_changeDayDownBtn.Clicked += OnChangeDayDownBtnClicked;
+			_changeYearDownBtn.Clicked += OnChangeYearDownBtnClicked;
+			_changeYearUpBtn.Clicked += OnChangeYearUpBtnClicked;
+			_changeDayUpBtn.Clicked += OnChangeDayUpBtnClicked;
+			_changeMonthUpBtn.Clicked += OnChangeMonthUpBtnClicked;
+			_cancelBtn.Clicked += OnCancelBtnClicked;
+			_confirmBtn.Clicked += OnConfirmBtnClicked;
+		}
 		
 			
 		protected override void OnInitialize ()

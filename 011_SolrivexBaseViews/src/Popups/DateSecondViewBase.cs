@@ -6,11 +6,38 @@ namespace Solrivex.BaseViews.Popups
 {
 	public partial class DateSecondViewBase : Node
 	{					
+		protected ButtonNode _closeBtn;
+		protected ButtonNode _supportBtn;
+		public event System.Action CloseBtnClicked;
+		public event System.Action SupportBtnClicked;
 		
 		/// <summary>
 		/// Logger named after the class and shared by every instance.
 		/// </summary>
 		private static ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger ("DateSecondViewBase");
+
+		protected Node _root;
+
+		public DateSecondViewBase(Node root) : base(root.Game, root.ContentManager)
+		{
+			Log.Trace("Constructor");
+			BoundingRect = root.BoundingRect;
+			AddChild(root);
+			InitializeComponent(root);
+		}
+
+		private void InitializeComponent(Node root)
+		{
+			_root = root;
+			_closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
+			if (_closeBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
+			_supportBtn = _root.BfSearch<ButtonNode>("SupportBtn");
+			if (_supportBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _supportBtn");
+			_closeBtn.Clicked += OnCloseBtnClicked;
+			_supportBtn.Clicked += OnSupportBtnClicked;
+		}
 		
 			
 		protected override void OnInitialize ()

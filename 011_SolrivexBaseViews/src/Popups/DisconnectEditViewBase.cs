@@ -6,11 +6,44 @@ namespace Solrivex.BaseViews.Popups
 {
 	public partial class DisconnectEditViewBase : Node
 	{					
+		protected ButtonNode _closeBtn;
+		protected ButtonNode _cancelBtn;
+		protected ButtonNode _confirmBtn;
+		public event System.Action CloseBtnClicked;
+		public event System.Action CancelBtnClicked;
+		public event System.Action ConfirmBtnClicked;
 		
 		/// <summary>
 		/// Logger named after the class and shared by every instance.
 		/// </summary>
 		private static ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger ("DisconnectEditViewBase");
+
+		protected Node _root;
+
+		public DisconnectEditViewBase(Node root) : base(root.Game, root.ContentManager)
+		{
+			Log.Trace("Constructor");
+			BoundingRect = root.BoundingRect;
+			AddChild(root);
+			InitializeComponent(root);
+		}
+
+		private void InitializeComponent(Node root)
+		{
+			_root = root;
+			_closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
+			if (_closeBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
+			_cancelBtn = _root.BfSearch<ButtonNode>("CancelBtn");
+			if (_cancelBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _cancelBtn");
+			_confirmBtn = _root.BfSearch<ButtonNode>("ConfirmBtn");
+			if (_confirmBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _confirmBtn");
+			_closeBtn.Clicked += OnCloseBtnClicked;
+			_cancelBtn.Clicked += OnCancelBtnClicked;
+			_confirmBtn.Clicked += OnConfirmBtnClicked;
+		}
 		
 			
 		protected override void OnInitialize ()

@@ -6,11 +6,44 @@ namespace Solrivex.BaseViews.Popups
 {
 	public partial class DynamicQuestionViewBase : Node
 	{					
+		protected ButtonNode _button_1;
+		protected ButtonNode _button_0;
+		protected ButtonNode _closeBtn;
+		public event System.Action Button_1Clicked;
+		public event System.Action Button_0Clicked;
+		public event System.Action CloseBtnClicked;
 		
 		/// <summary>
 		/// Logger named after the class and shared by every instance.
 		/// </summary>
 		private static ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger ("DynamicQuestionViewBase");
+
+		protected Node _root;
+
+		public DynamicQuestionViewBase(Node root) : base(root.Game, root.ContentManager)
+		{
+			Log.Trace("Constructor");
+			BoundingRect = root.BoundingRect;
+			AddChild(root);
+			InitializeComponent(root);
+		}
+
+		private void InitializeComponent(Node root)
+		{
+			_root = root;
+			_button_1 = _root.BfSearch<ButtonNode>("Button_1");
+			if (_button_1 == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _button_1");
+			_button_0 = _root.BfSearch<ButtonNode>("Button_0");
+			if (_button_0 == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _button_0");
+			_closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
+			if (_closeBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
+			_button_1.Clicked += OnButton_1Clicked;
+			_button_0.Clicked += OnButton_0Clicked;
+			_closeBtn.Clicked += OnCloseBtnClicked;
+		}
 		
 			
 		protected override void OnInitialize ()

@@ -6,11 +6,122 @@ namespace Solrivex.BaseViews.Popups
 {
 	public partial class EditViewBase : Node
 	{					
+		protected ButtonNode _minimizeBtn;
+		protected ButtonNode _status_btn_6;
+		protected ButtonNode _status_btn_5;
+		protected ButtonNode _status_btn_4;
+		protected ButtonNode _status_btn_3;
+		protected ButtonNode _status_btn_2;
+		protected ButtonNode _status_btn_1;
+		protected ButtonNode _status_btn_0;
+		protected ButtonNode _editAvatarBtn;
+		protected ButtonNode _editCountryBtn;
+		protected ButtonNode _editGenderBtn;
+		protected ButtonNode _editBirthBtn;
+		protected ButtonNode _fBConnectBtn;
+		protected ButtonNode _confirmBtn;
+		protected ButtonNode _closeBtn;
+		protected ButtonNode _privacyPolicyBtn;
+		public event System.Action MinimizeBtnClicked;
+		public event System.Action status_btn_6Clicked;
+		public event System.Action status_btn_5Clicked;
+		public event System.Action status_btn_4Clicked;
+		public event System.Action status_btn_3Clicked;
+		public event System.Action status_btn_2Clicked;
+		public event System.Action status_btn_1Clicked;
+		public event System.Action status_btn_0Clicked;
+		public event System.Action EditAvatarBtnClicked;
+		public event System.Action EditCountryBtnClicked;
+		public event System.Action EditGenderBtnClicked;
+		public event System.Action EditBirthBtnClicked;
+		public event System.Action FBConnectBtnClicked;
+		public event System.Action ConfirmBtnClicked;
+		public event System.Action CloseBtnClicked;
+		public event System.Action PrivacyPolicyBtnClicked;
 		
 		/// <summary>
 		/// Logger named after the class and shared by every instance.
 		/// </summary>
 		private static ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger ("EditViewBase");
+
+		protected Node _root;
+
+		public EditViewBase(Node root) : base(root.Game, root.ContentManager)
+		{
+			Log.Trace("Constructor");
+			BoundingRect = root.BoundingRect;
+			AddChild(root);
+			InitializeComponent(root);
+		}
+
+		private void InitializeComponent(Node root)
+		{
+			_root = root;
+			_minimizeBtn = _root.BfSearch<ButtonNode>("MinimizeBtn");
+			if (_minimizeBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _minimizeBtn");
+			_status_btn_6 = _root.BfSearch<ButtonNode>("status_btn_6");
+			if (_status_btn_6 == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _status_btn_6");
+			_status_btn_5 = _root.BfSearch<ButtonNode>("status_btn_5");
+			if (_status_btn_5 == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _status_btn_5");
+			_status_btn_4 = _root.BfSearch<ButtonNode>("status_btn_4");
+			if (_status_btn_4 == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _status_btn_4");
+			_status_btn_3 = _root.BfSearch<ButtonNode>("status_btn_3");
+			if (_status_btn_3 == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _status_btn_3");
+			_status_btn_2 = _root.BfSearch<ButtonNode>("status_btn_2");
+			if (_status_btn_2 == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _status_btn_2");
+			_status_btn_1 = _root.BfSearch<ButtonNode>("status_btn_1");
+			if (_status_btn_1 == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _status_btn_1");
+			_status_btn_0 = _root.BfSearch<ButtonNode>("status_btn_0");
+			if (_status_btn_0 == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _status_btn_0");
+			_editAvatarBtn = _root.BfSearch<ButtonNode>("EditAvatarBtn");
+			if (_editAvatarBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _editAvatarBtn");
+			_editCountryBtn = _root.BfSearch<ButtonNode>("EditCountryBtn");
+			if (_editCountryBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _editCountryBtn");
+			_editGenderBtn = _root.BfSearch<ButtonNode>("EditGenderBtn");
+			if (_editGenderBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _editGenderBtn");
+			_editBirthBtn = _root.BfSearch<ButtonNode>("EditBirthBtn");
+			if (_editBirthBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _editBirthBtn");
+			_fBConnectBtn = _root.BfSearch<ButtonNode>("FBConnectBtn");
+			if (_fBConnectBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _fBConnectBtn");
+			_confirmBtn = _root.BfSearch<ButtonNode>("ConfirmBtn");
+			if (_confirmBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _confirmBtn");
+			_closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
+			if (_closeBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
+			_privacyPolicyBtn = _root.BfSearch<ButtonNode>("PrivacyPolicyBtn");
+			if (_privacyPolicyBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _privacyPolicyBtn");
+			_minimizeBtn.Clicked += OnMinimizeBtnClicked;
+			_status_btn_6.Clicked += Onstatus_btn_6Clicked;
+			_status_btn_5.Clicked += Onstatus_btn_5Clicked;
+			_status_btn_4.Clicked += Onstatus_btn_4Clicked;
+			_status_btn_3.Clicked += Onstatus_btn_3Clicked;
+			_status_btn_2.Clicked += Onstatus_btn_2Clicked;
+			_status_btn_1.Clicked += Onstatus_btn_1Clicked;
+			_status_btn_0.Clicked += Onstatus_btn_0Clicked;
+			_editAvatarBtn.Clicked += OnEditAvatarBtnClicked;
+			_editCountryBtn.Clicked += OnEditCountryBtnClicked;
+			_editGenderBtn.Clicked += OnEditGenderBtnClicked;
+			_editBirthBtn.Clicked += OnEditBirthBtnClicked;
+			_fBConnectBtn.Clicked += OnFBConnectBtnClicked;
+			_confirmBtn.Clicked += OnConfirmBtnClicked;
+			_closeBtn.Clicked += OnCloseBtnClicked;
+			_privacyPolicyBtn.Clicked += OnPrivacyPolicyBtnClicked;
+		}
 		
 			
 		protected override void OnInitialize ()

@@ -8,6 +8,11 @@ namespace Solrivex.BaseViews.Popups
 {
     public partial class FacebookExceptionWarningViewBase : Node
     {
+        protected ButtonNode _okBtn;
+        protected ButtonNode _closeBtn;
+        public event System.Action OkBtnClicked;
+        public event System.Action CloseBtnClicked;
+
         #region Static Fields
 
         /// <summary>
@@ -17,6 +22,29 @@ namespace Solrivex.BaseViews.Popups
         protected static readonly ILogger Log;
 
         #endregion
+
+        protected Node _root;
+
+        public FacebookExceptionWarningViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);
+        }
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+            _okBtn = _root.BfSearch<ButtonNode>("OkBtn");
+            if (_okBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _okBtn");
+            _closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
+            if (_closeBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
+            _okBtn.Clicked += OnOkBtnClicked;
+            _closeBtn.Clicked += OnCloseBtnClicked;
+        }
 
         #region Protected Methods
 

@@ -18,6 +18,21 @@ namespace Solrivex.BaseViews.Popups
 
         #endregion
 
+        protected Node _root;
+
+        public InboxTutorialViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);
+        }
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+        }
+
         #region Protected Methods
 
         protected override void OnInitialize()

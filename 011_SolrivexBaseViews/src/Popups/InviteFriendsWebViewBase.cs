@@ -8,6 +8,13 @@ namespace Solrivex.BaseViews.Popups
 {
     public partial class InviteFriendsWebViewBase : Node
     {
+        protected ButtonNode _closeBtn;
+        protected CheckBoxNode _selectAllBtn;
+        protected ButtonNode _inviteBtn;
+        public event System.Action CloseBtnClicked;
+        public event System.Action SelectAllBtnClicked;
+        public event System.Action InviteBtnClicked;
+
         #region Static Fields
 
         /// <summary>
@@ -16,6 +23,33 @@ namespace Solrivex.BaseViews.Popups
         protected static readonly ILogger Log;
 
         #endregion
+
+        protected Node _root;
+
+        public InviteFriendsWebViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);
+        }
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+            _closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
+            if (_closeBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
+            _selectAllBtn = _root.BfSearch<CheckBoxNode>("SelectAllBtn");
+            if (_selectAllBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _selectAllBtn");
+            _inviteBtn = _root.BfSearch<ButtonNode>("InviteBtn");
+            if (_inviteBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _inviteBtn");
+            _closeBtn.Clicked += OnCloseBtnClicked;
+            _selectAllBtn.Clicked += OnSelectAllBtnClicked;
+            _inviteBtn.Clicked += OnInviteBtnClicked;
+        }
 
         #region Protected Methods
 

@@ -8,6 +8,9 @@ namespace Solrivex.BaseViews.Popups
 {
     public partial class ItemFreeViewBase : Node
     {
+        protected ButtonNode _buyCoinsBtn;
+        public event System.Action BuyCoinsBtnClicked;
+
         #region Static Fields
 
         /// <summary>
@@ -16,6 +19,25 @@ namespace Solrivex.BaseViews.Popups
         protected static readonly ILogger Log;
 
         #endregion
+
+        protected Node _root;
+
+        public ItemFreeViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);
+        }
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+            _buyCoinsBtn = _root.BfSearch<ButtonNode>("BuyCoinsBtn");
+            if (_buyCoinsBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _buyCoinsBtn");
+            _buyCoinsBtn.Clicked += OnBuyCoinsBtnClicked;
+        }
 
         #region Protected Methods
 

@@ -8,6 +8,13 @@ namespace Solrivex.BaseViews.Popups
 {
     public partial class NeedCoinsViewBase : Node
     {
+        protected ButtonNode _getFreeCoinsBtn;
+        protected ButtonNode _closeBtn;
+        protected ButtonNode _okBtn;
+        public event System.Action GetFreeCoinsBtnClicked;
+        public event System.Action CloseBtnClicked;
+        public event System.Action OkBtnClicked;
+
         #region Static Fields
 
         /// <summary>
@@ -16,6 +23,33 @@ namespace Solrivex.BaseViews.Popups
         protected static readonly ILogger Log;
 
         #endregion
+
+        protected Node _root;
+
+        public NeedCoinsViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);
+        }
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+            _getFreeCoinsBtn = _root.BfSearch<ButtonNode>("GetFreeCoinsBtn");
+            if (_getFreeCoinsBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _getFreeCoinsBtn");
+            _closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
+            if (_closeBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
+            _okBtn = _root.BfSearch<ButtonNode>("OkBtn");
+            if (_okBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _okBtn");
+            _getFreeCoinsBtn.Clicked += OnGetFreeCoinsBtnClicked;
+            _closeBtn.Clicked += OnCloseBtnClicked;
+            _okBtn.Clicked += OnOkBtnClicked;
+        }
 
         #region Protected Methods
 

@@ -8,6 +8,11 @@ namespace Solrivex.BaseViews.Popups
 {
     public partial class NoSolrivexFriendsViewBase : Node
     {
+        protected ButtonNode _inviteBtn;
+        protected ButtonNode _closeBtn;
+        public event System.Action InviteBtnClicked;
+        public event System.Action CloseBtnClicked;
+
         #region Static Fields
 
         /// <summary>
@@ -16,6 +21,29 @@ namespace Solrivex.BaseViews.Popups
         protected static readonly ILogger Log;
 
         #endregion
+
+        protected Node _root;
+
+        public NoSolrivexFriendsViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);
+        }
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+            _inviteBtn = _root.BfSearch<ButtonNode>("InviteBtn");
+            if (_inviteBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _inviteBtn");
+            _closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
+            if (_closeBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
+            _inviteBtn.Clicked += OnInviteBtnClicked;
+            _closeBtn.Clicked += OnCloseBtnClicked;
+        }
 
         #region Protected Methods
 

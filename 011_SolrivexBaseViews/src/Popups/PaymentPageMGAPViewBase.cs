@@ -6,6 +6,292 @@ namespace Solrivex.BaseViews.Popups
 {
     public partial class PaymentPageMGAPViewBase : Node
     {
+        protected ButtonNode _pPBonusBtn;
+        protected ButtonNode _noBtn;
+        protected ButtonNode _restoreBtn;
+        protected ButtonNode _mGAP_btn_5;
+        protected ButtonNode _standardInfoBtn;
+        protected ButtonNode _policyBtn;
+        protected ButtonNode _termsBtn;
+        protected ButtonNode _premiumInfoBtn;
+        protected ButtonNode _mGAP_btn_4;
+        protected ButtonNode _turbo_btn_5;
+        protected ButtonNode _mGAP_btn_3;
+        protected ButtonNode _turbo_btn_4;
+        protected ButtonNode _mGAP_btn_2;
+        protected ButtonNode _turbo_btn_3;
+        protected ButtonNode _mGAP_btn_1;
+        protected ButtonNode _turbo_btn_2;
+        protected ButtonNode _mGAP_btn_0;
+        protected ButtonNode _turbo_btn_1;
+        protected ButtonNode _turbo_btn_0;
+        protected CheckBoxNode _extraSpinsInfoBtn;
+        protected ButtonNode _buyExtraSpins2;
+        protected ButtonNode _buyExtraSpins1;
+        protected ButtonNode _buyExtraSpins0;
+        protected CheckBoxNode _contestBoosterInfoBtn;
+        protected ButtonNode _buyContestBooster2;
+        protected ButtonNode _buyContestBooster1;
+        protected ButtonNode _buyContestBooster0;
+        protected CheckBoxNode _xPBlastInfoBtn;
+        protected ButtonNode _buyXPBlast2;
+        protected ButtonNode _buyXPBlast1;
+        protected ButtonNode _buyXPBlast0;
+        protected ButtonNode _closeTooltipBtn;
+        protected ButtonNode _coinsBtn;
+        protected ButtonNode _standardBuyBtn;
+        protected ButtonNode _closeBtn;
+        protected ButtonNode _lCBtn;
+        protected ButtonNode _premiumBuyBtn;
+        protected ButtonNode _buyCoinsBtn5;
+        protected ButtonNode _buyCoinsBtn4;
+        protected ButtonNode _buyCoinsBtn3;
+        protected ButtonNode _buyCoinsBtn2;
+        protected ButtonNode _buyCoinsBtn1;
+        protected ButtonNode _buyCoinsBtn0;
+        protected ButtonNode _boostersBtn;
+        protected ButtonNode _subscriptionBtn;
+        public event System.Action PPBonusBtnClicked;
+        public event System.Action NoBtnClicked;
+        public event System.Action RestoreBtnClicked;
+        public event System.Action MGAP_btn_5Clicked;
+        public event System.Action StandardInfoBtnClicked;
+        public event System.Action PolicyBtnClicked;
+        public event System.Action TermsBtnClicked;
+        public event System.Action PremiumInfoBtnClicked;
+        public event System.Action MGAP_btn_4Clicked;
+        public event System.Action Turbo_btn_5Clicked;
+        public event System.Action MGAP_btn_3Clicked;
+        public event System.Action Turbo_btn_4Clicked;
+        public event System.Action MGAP_btn_2Clicked;
+        public event System.Action Turbo_btn_3Clicked;
+        public event System.Action MGAP_btn_1Clicked;
+        public event System.Action Turbo_btn_2Clicked;
+        public event System.Action MGAP_btn_0Clicked;
+        public event System.Action Turbo_btn_1Clicked;
+        public event System.Action Turbo_btn_0Clicked;
+        public event System.Action ExtraSpinsInfoBtnClicked;
+        public event System.Action BuyExtraSpins2Clicked;
+        public event System.Action BuyExtraSpins1Clicked;
+        public event System.Action BuyExtraSpins0Clicked;
+        public event System.Action ContestBoosterInfoBtnClicked;
+        public event System.Action BuyContestBooster2Clicked;
+        public event System.Action BuyContestBooster1Clicked;
+        public event System.Action BuyContestBooster0Clicked;
+        public event System.Action XPBlastInfoBtnClicked;
+        public event System.Action BuyXPBlast2Clicked;
+        public event System.Action BuyXPBlast1Clicked;
+        public event System.Action BuyXPBlast0Clicked;
+        public event System.Action CloseTooltipBtnClicked;
+        public event System.Action CoinsBtnClicked;
+        public event System.Action StandardBuyBtnClicked;
+        public event System.Action CloseBtnClicked;
+        public event System.Action LCBtnClicked;
+        public event System.Action PremiumBuyBtnClicked;
+        public event System.Action BuyCoinsBtn5Clicked;
+        public event System.Action BuyCoinsBtn4Clicked;
+        public event System.Action BuyCoinsBtn3Clicked;
+        public event System.Action BuyCoinsBtn2Clicked;
+        public event System.Action BuyCoinsBtn1Clicked;
+        public event System.Action BuyCoinsBtn0Clicked;
+        public event System.Action BoostersBtnClicked;
+        public event System.Action SubscriptionBtnClicked;
+
+        protected Node _root;
+
+        public PaymentPageMGAPViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);
+        }
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+            _pPBonusBtn = _root.BfSearch<ButtonNode>("PPBonusBtn");
+            if (_pPBonusBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _pPBonusBtn");
+            _noBtn = _root.BfSearch<ButtonNode>("NoBtn");
+            if (_noBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _noBtn");
+            _restoreBtn = _root.BfSearch<ButtonNode>("RestoreBtn");
+            if (_restoreBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _restoreBtn");
+            _mGAP_btn_5 = _root.BfSearch<ButtonNode>("MGAP_btn_5");
+            if (_mGAP_btn_5 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _mGAP_btn_5");
+            _standardInfoBtn = _root.BfSearch<ButtonNode>("StandardInfoBtn");
+            if (_standardInfoBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _standardInfoBtn");
+            _policyBtn = _root.BfSearch<ButtonNode>("PolicyBtn");
+            if (_policyBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _policyBtn");
+            _termsBtn = _root.BfSearch<ButtonNode>("TermsBtn");
+            if (_termsBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _termsBtn");
+            _premiumInfoBtn = _root.BfSearch<ButtonNode>("PremiumInfoBtn");
+            if (_premiumInfoBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _premiumInfoBtn");
+            _mGAP_btn_4 = _root.BfSearch<ButtonNode>("MGAP_btn_4");
+            if (_mGAP_btn_4 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _mGAP_btn_4");
+            _turbo_btn_5 = _root.BfSearch<ButtonNode>("Turbo_btn_5");
+            if (_turbo_btn_5 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _turbo_btn_5");
+            _mGAP_btn_3 = _root.BfSearch<ButtonNode>("MGAP_btn_3");
+            if (_mGAP_btn_3 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _mGAP_btn_3");
+            _turbo_btn_4 = _root.BfSearch<ButtonNode>("Turbo_btn_4");
+            if (_turbo_btn_4 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _turbo_btn_4");
+            _mGAP_btn_2 = _root.BfSearch<ButtonNode>("MGAP_btn_2");
+            if (_mGAP_btn_2 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _mGAP_btn_2");
+            _turbo_btn_3 = _root.BfSearch<ButtonNode>("Turbo_btn_3");
+            if (_turbo_btn_3 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _turbo_btn_3");
+            _mGAP_btn_1 = _root.BfSearch<ButtonNode>("MGAP_btn_1");
+            if (_mGAP_btn_1 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _mGAP_btn_1");
+            _turbo_btn_2 = _root.BfSearch<ButtonNode>("Turbo_btn_2");
+            if (_turbo_btn_2 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _turbo_btn_2");
+            _mGAP_btn_0 = _root.BfSearch<ButtonNode>("MGAP_btn_0");
+            if (_mGAP_btn_0 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _mGAP_btn_0");
+            _turbo_btn_1 = _root.BfSearch<ButtonNode>("Turbo_btn_1");
+            if (_turbo_btn_1 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _turbo_btn_1");
+            _turbo_btn_0 = _root.BfSearch<ButtonNode>("Turbo_btn_0");
+            if (_turbo_btn_0 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _turbo_btn_0");
+            _extraSpinsInfoBtn = _root.BfSearch<CheckBoxNode>("ExtraSpinsInfoBtn");
+            if (_extraSpinsInfoBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _extraSpinsInfoBtn");
+            _buyExtraSpins2 = _root.BfSearch<ButtonNode>("BuyExtraSpins2");
+            if (_buyExtraSpins2 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _buyExtraSpins2");
+            _buyExtraSpins1 = _root.BfSearch<ButtonNode>("BuyExtraSpins1");
+            if (_buyExtraSpins1 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _buyExtraSpins1");
+            _buyExtraSpins0 = _root.BfSearch<ButtonNode>("BuyExtraSpins0");
+            if (_buyExtraSpins0 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _buyExtraSpins0");
+            _contestBoosterInfoBtn = _root.BfSearch<CheckBoxNode>("ContestBoosterInfoBtn");
+            if (_contestBoosterInfoBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _contestBoosterInfoBtn");
+            _buyContestBooster2 = _root.BfSearch<ButtonNode>("BuyContestBooster2");
+            if (_buyContestBooster2 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _buyContestBooster2");
+            _buyContestBooster1 = _root.BfSearch<ButtonNode>("BuyContestBooster1");
+            if (_buyContestBooster1 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _buyContestBooster1");
+            _buyContestBooster0 = _root.BfSearch<ButtonNode>("BuyContestBooster0");
+            if (_buyContestBooster0 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _buyContestBooster0");
+            _xPBlastInfoBtn = _root.BfSearch<CheckBoxNode>("XPBlastInfoBtn");
+            if (_xPBlastInfoBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _xPBlastInfoBtn");
+            _buyXPBlast2 = _root.BfSearch<ButtonNode>("BuyXPBlast2");
+            if (_buyXPBlast2 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _buyXPBlast2");
+            _buyXPBlast1 = _root.BfSearch<ButtonNode>("BuyXPBlast1");
+            if (_buyXPBlast1 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _buyXPBlast1");
+            _buyXPBlast0 = _root.BfSearch<ButtonNode>("BuyXPBlast0");
+            if (_buyXPBlast0 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _buyXPBlast0");
+            _closeTooltipBtn = _root.BfSearch<ButtonNode>("CloseTooltipBtn");
+            if (_closeTooltipBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeTooltipBtn");
+            _coinsBtn = _root.BfSearch<ButtonNode>("CoinsBtn");
+            if (_coinsBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _coinsBtn");
+            _standardBuyBtn = _root.BfSearch<ButtonNode>("StandardBuyBtn");
+            if (_standardBuyBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _standardBuyBtn");
+            _closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
+            if (_closeBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
+            _lCBtn = _root.BfSearch<ButtonNode>("LCBtn");
+            if (_lCBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _lCBtn");
+            _premiumBuyBtn = _root.BfSearch<ButtonNode>("PremiumBuyBtn");
+            if (_premiumBuyBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _premiumBuyBtn");
+            _buyCoinsBtn5 = _root.BfSearch<ButtonNode>("BuyCoinsBtn5");
+            if (_buyCoinsBtn5 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _buyCoinsBtn5");
+            _buyCoinsBtn4 = _root.BfSearch<ButtonNode>("BuyCoinsBtn4");
+            if (_buyCoinsBtn4 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _buyCoinsBtn4");
+            _buyCoinsBtn3 = _root.BfSearch<ButtonNode>("BuyCoinsBtn3");
+            if (_buyCoinsBtn3 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _buyCoinsBtn3");
+            _buyCoinsBtn2 = _root.BfSearch<ButtonNode>("BuyCoinsBtn2");
+            if (_buyCoinsBtn2 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _buyCoinsBtn2");
+            _buyCoinsBtn1 = _root.BfSearch<ButtonNode>("BuyCoinsBtn1");
+            if (_buyCoinsBtn1 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _buyCoinsBtn1");
+            _buyCoinsBtn0 = _root.BfSearch<ButtonNode>("BuyCoinsBtn0");
+            if (_buyCoinsBtn0 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _buyCoinsBtn0");
+            _boostersBtn = _root.BfSearch<ButtonNode>("BoostersBtn");
+            if (_boostersBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _boostersBtn");
+            _subscriptionBtn = _root.BfSearch<ButtonNode>("SubscriptionBtn");
+            if (_subscriptionBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _subscriptionBtn");
+            _pPBonusBtn.Clicked += OnPPBonusBtnClicked;
+            _noBtn.Clicked += OnNoBtnClicked;
+            _restoreBtn.Clicked += OnRestoreBtnClicked;
+            _mGAP_btn_5.Clicked += OnMGAP_btn_5Clicked;
+            _standardInfoBtn.Clicked += OnStandardInfoBtnClicked;
+            _policyBtn.Clicked += OnPolicyBtnClicked;
+            _termsBtn.Clicked += OnTermsBtnClicked;
+            _premiumInfoBtn.Clicked += OnPremiumInfoBtnClicked;
+            _mGAP_btn_4.Clicked += OnMGAP_btn_4Clicked;
+            _turbo_btn_5.Clicked += OnTurbo_btn_5Clicked;
+            _mGAP_btn_3.Clicked += OnMGAP_btn_3Clicked;
+            _turbo_btn_4.Clicked += OnTurbo_btn_4Clicked;
+            _mGAP_btn_2.Clicked += OnMGAP_btn_2Clicked;
+            _turbo_btn_3.Clicked += OnTurbo_btn_3Clicked;
+            _mGAP_btn_1.Clicked += OnMGAP_btn_1Clicked;
+            _turbo_btn_2.Clicked += OnTurbo_btn_2Clicked;
+            _mGAP_btn_0.Clicked += OnMGAP_btn_0Clicked;
+            _turbo_btn_1.Clicked += OnTurbo_btn_1Clicked;
+            _turbo_btn_0.Clicked += OnTurbo_btn_0Clicked;
+            _extraSpinsInfoBtn.Clicked += OnExtraSpinsInfoBtnClicked;
+            _buyExtraSpins2.Clicked += OnBuyExtraSpins2Clicked;
+            _buyExtraSpins1.Clicked += OnBuyExtraSpins1Clicked;
+            _buyExtraSpins0.Clicked += OnBuyExtraSpins0Clicked;
+            _contestBoosterInfoBtn.Clicked += OnContestBoosterInfoBtnClicked;
+            _buyContestBooster2.Clicked += OnBuyContestBooster2Clicked;
+            _buyContestBooster1.Clicked += OnBuyContestBooster1Clicked;
+            _buyContestBooster0.Clicked += OnBuyContestBooster0Clicked;
+            _xPBlastInfoBtn.Clicked += OnXPBlastInfoBtnClicked;
+            _buyXPBlast2.Clicked += OnBuyXPBlast2Clicked;
+            _buyXPBlast1.Clicked += OnBuyXPBlast1Clicked;
+            _buyXPBlast0.Clicked += OnBuyXPBlast0Clicked;
+            _closeTooltipBtn.Clicked += OnCloseTooltipBtnClicked;
+            _coinsBtn.Clicked += OnCoinsBtnClicked;
+            _standardBuyBtn.Clicked += OnStandardBuyBtnClicked;
+            _closeBtn.Clicked += OnCloseBtnClicked;
+            _lCBtn.Clicked += OnLCBtnClicked;
+            _premiumBuyBtn.Clicked += OnPremiumBuyBtnClicked;
+            _buyCoinsBtn5.Clicked += OnBuyCoinsBtn5Clicked;
+            _buyCoinsBtn4.Clicked += OnBuyCoinsBtn4Clicked;
+            _buyCoinsBtn3.Clicked += OnBuyCoinsBtn3Clicked;
+            _buyCoinsBtn2.Clicked += OnBuyCoinsBtn2Clicked;
+            _buyCoinsBtn1.Clicked += OnBuyCoinsBtn1Clicked;
+            _buyCoinsBtn0.Clicked += OnBuyCoinsBtn0Clicked;
+            _boostersBtn.Clicked += OnBoostersBtnClicked;
+            _subscriptionBtn.Clicked += OnSubscriptionBtnClicked;
+        }
+
         /// <summary>
         /// Log before calling the base, so the trace entry comes first even if base initialization
         /// throws.

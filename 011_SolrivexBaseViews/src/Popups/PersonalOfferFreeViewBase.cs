@@ -6,6 +6,34 @@ namespace Solrivex.BaseViews.Popups
 {
     public partial class PersonalOfferFreeViewBase : Node
     {
+        protected ButtonNode _buyCoinsBtn;
+        protected ButtonNode _closeBtn;
+        public event System.Action BuyCoinsBtnClicked;
+        public event System.Action CloseBtnClicked;
+
+        protected Node _root;
+
+        public PersonalOfferFreeViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);
+        }
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+            _buyCoinsBtn = _root.BfSearch<ButtonNode>("BuyCoinsBtn");
+            if (_buyCoinsBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _buyCoinsBtn");
+            _closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
+            if (_closeBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
+            _buyCoinsBtn.Clicked += OnBuyCoinsBtnClicked;
+            _closeBtn.Clicked += OnCloseBtnClicked;
+        }
+
         /// <summary>
         /// Log before calling the base, so the entry appears even if base initialization throws.
         /// </summary>

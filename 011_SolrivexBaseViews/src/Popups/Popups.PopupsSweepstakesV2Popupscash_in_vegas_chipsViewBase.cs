@@ -3,7 +3,6 @@ using Pulse.Scene;
 using Pulse.Scene.State;
 using Pulse.Scene.Transition;
 using Pulse.Events;
-using Pulse.Events.ParamEvent;
 using Solrivex.Common.View;
 
 namespace Solrivex.BaseViews.Popups {

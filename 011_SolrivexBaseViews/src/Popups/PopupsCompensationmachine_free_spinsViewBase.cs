@@ -3,7 +3,6 @@ namespace Solrivex.BaseViews.Popups
 	using Pulse;
 	using Pulse.Scene;
 	using Pulse.Events;
-	using Pulse.Tweeners;
 	using Microsoft.Xna.Framework.Graphics;
 	using Pulse.Render.Materials;
 	using Pulse.Render;

@@ -29,7 +29,7 @@ namespace Solrivex.BaseViews.Popups
 			{
 				// A log line is written only on the marshalled path. The direct branch below sends
 				// the same event with no log entry, so the log does not show every event sent.
-				Log.Info($"Sending event {nameof(boosterCollectibles_2BuyExtraSpins)} {"up3"}");
+				Log.Info($"Sending event boosterCollectibles_2BuyExtraSpins {"up3"}");
 				
 				// The lambda reads the _boosterCollectibles_2BuyExtraSpins field when it runs, not
 				// when it is built. Whatever the field holds at that moment is what receives the
@@ -46,7 +46,7 @@ namespace Solrivex.BaseViews.Popups
 		}
 		public void boosterCollectibles_2BuyExtraSpins_up()
 		{
-			Log.Info($"Sending event {nameof(boosterCollectibles_2BuyExtraSpins)} {"up"}");
+			Log.Info($"Sending event boosterCollectibles_2BuyExtraSpins {"up"}");
 
 			// MarshalAsync only queues the send. Code after this call cannot assume the element
 			// has already switched to "up".
@@ -56,7 +56,7 @@ namespace Solrivex.BaseViews.Popups
 		{
 			if (marshal)
 			{
-				Log.Info($"Sending event {nameof(boosterCollectibles_2BuyExtraSpins)} {"up"}");
+				Log.Info($"Sending event boosterCollectibles_2BuyExtraSpins {"up"}");
 				
 				ContextMarshaller.Marshal(Game, () => _boosterCollectibles_2BuyExtraSpins.StateMachine.SendEvent(new ParamEvent<string>("up")));
 			}
@@ -67,7 +67,7 @@ namespace Solrivex.BaseViews.Popups
 		}
 		public void boosterCollectibles_2BuyExtraSpins_click_sound_play()
 		{
-			Log.Info($"Sending event {nameof(boosterCollectibles_2BuyExtraSpins)} {"click_sound_play"}");
+			Log.Info($"Sending event boosterCollectibles_2BuyExtraSpins {"click_sound_play"}");
 
 			ContextMarshaller.MarshalAsync(Game, () => _boosterCollectibles_2BuyExtraSpins.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play")));
 		}
@@ -75,7 +75,7 @@ namespace Solrivex.BaseViews.Popups
 		{
 			if (marshal)
 			{
-				Log.Info($"Sending event {nameof(boosterCollectibles_2BuyExtraSpins)} {"click_sound_play"}");
+				Log.Info($"Sending event boosterCollectibles_2BuyExtraSpins {"click_sound_play"}");
 				
 				ContextMarshaller.Marshal(Game, () => _boosterCollectibles_2BuyExtraSpins.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play")));
 			}
@@ -86,7 +86,7 @@ namespace Solrivex.BaseViews.Popups
 		}
 		public void boosterCollectibles_2BuyExtraSpins_click_sound_default()
 		{
-			Log.Info($"Sending event {nameof(boosterCollectibles_2BuyExtraSpins)} {"click_sound_default"}");
+			Log.Info($"Sending event boosterCollectibles_2BuyExtraSpins {"click_sound_default"}");
 
 			ContextMarshaller.MarshalAsync(Game, () => _boosterCollectibles_2BuyExtraSpins.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default")));
 		}
@@ -94,7 +94,7 @@ namespace Solrivex.BaseViews.Popups
 		{
 			if (marshal)
 			{
-				Log.Info($"Sending event {nameof(boosterCollectibles_2BuyExtraSpins)} {"click_sound_default"}");
+				Log.Info($"Sending event boosterCollectibles_2BuyExtraSpins {"click_sound_default"}");
 				
 				ContextMarshaller.Marshal(Game, () => _boosterCollectibles_2BuyExtraSpins.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default")));
 			}
@@ -110,7 +110,7 @@ namespace Solrivex.BaseViews.Popups
 		/// </summary>
 		public void boosterCollectibles_1_boosterCollectibles_two()
 		{
-			Log.Info($"Sending event {nameof(boosterCollectibles_1)} {"boosterCollectibles_two"}");
+			Log.Info($"Sending event boosterCollectibles_1 {"boosterCollectibles_two"}");
 
 			ContextMarshaller.MarshalAsync(Game, () => _boosterCollectibles_1.StateMachine.SendEvent(new ParamEvent<string>("boosterCollectibles_two")));
 		}
@@ -118,7 +118,7 @@ namespace Solrivex.BaseViews.Popups
 		{
 			if (marshal)
 			{
-				Log.Info($"Sending event {nameof(boosterCollectibles_1)} {"boosterCollectibles_two"}");
+				Log.Info($"Sending event boosterCollectibles_1 {"boosterCollectibles_two"}");
 				
 				ContextMarshaller.Marshal(Game, () => _boosterCollectibles_1.StateMachine.SendEvent(new ParamEvent<string>("boosterCollectibles_two")));
 			}
@@ -129,7 +129,7 @@ namespace Solrivex.BaseViews.Popups
 		}
 		public void boosterCollectibles_1_boosterCollectibles_empty()
 		{
-			Log.Info($"Sending event {nameof(boosterCollectibles_1)} {"boosterCollectibles_empty"}");
+			Log.Info($"Sending event boosterCollectibles_1 {"boosterCollectibles_empty"}");
 
 			ContextMarshaller.MarshalAsync(Game, () => _boosterCollectibles_1.StateMachine.SendEvent(new ParamEvent<string>("boosterCollectibles_empty")));
 		}
@@ -137,7 +137,7 @@ namespace Solrivex.BaseViews.Popups
 		{
 			if (marshal)
 			{
-				Log.Info($"Sending event {nameof(boosterCollectibles_1)} {"boosterCollectibles_empty"}");
+				Log.Info($"Sending event boosterCollectibles_1 {"boosterCollectibles_empty"}");
 				
 				ContextMarshaller.Marshal(Game, () => _boosterCollectibles_1.StateMachine.SendEvent(new ParamEvent<string>("boosterCollectibles_empty")));
 			}
@@ -148,7 +148,7 @@ namespace Solrivex.BaseViews.Popups
 		}
 		public void boosterCollectibles_1_boosterCollectibles_three()
 		{
-			Log.Info($"Sending event {nameof(boosterCollectibles_1)} {"boosterCollectibles_three"}");
+			Log.Info($"Sending event boosterCollectibles_1 {"boosterCollectibles_three"}");
 
 			ContextMarshaller.MarshalAsync(Game, () => _boosterCollectibles_1.StateMachine.SendEvent(new ParamEvent<string>("boosterCollectibles_three")));
 		}
@@ -156,7 +156,7 @@ namespace Solrivex.BaseViews.Popups
 		{
 			if (marshal)
 			{
-				Log.Info($"Sending event {nameof(boosterCollectibles_1)} {"boosterCollectibles_three"}");
+				Log.Info($"Sending event boosterCollectibles_1 {"boosterCollectibles_three"}");
 				
 				ContextMarshaller.Marshal(Game, () => _boosterCollectibles_1.StateMachine.SendEvent(new ParamEvent<string>("boosterCollectibles_three")));
 			}
@@ -167,7 +167,7 @@ namespace Solrivex.BaseViews.Popups
 		}
 		public void boosterCollectibles_1_boosterCollectibles_one()
 		{
-			Log.Info($"Sending event {nameof(boosterCollectibles_1)} {"boosterCollectibles_one"}");
+			Log.Info($"Sending event boosterCollectibles_1 {"boosterCollectibles_one"}");
 
 			ContextMarshaller.MarshalAsync(Game, () => _boosterCollectibles_1.StateMachine.SendEvent(new ParamEvent<string>("boosterCollectibles_one")));
 		}
@@ -175,7 +175,7 @@ namespace Solrivex.BaseViews.Popups
 		{
 			if (marshal)
 			{
-				Log.Info($"Sending event {nameof(boosterCollectibles_1)} {"boosterCollectibles_one"}");
+				Log.Info($"Sending event boosterCollectibles_1 {"boosterCollectibles_one"}");
 				
 				ContextMarshaller.Marshal(Game, () => _boosterCollectibles_1.StateMachine.SendEvent(new ParamEvent<string>("boosterCollectibles_one")));
 			}
@@ -190,7 +190,7 @@ namespace Solrivex.BaseViews.Popups
 		/// </summary>
 		public void boosterCollectibles_1wheelExtraSpinTextStates_sale()
 		{
-			Log.Info($"Sending event {nameof(boosterCollectibles_1wheelExtraSpinTextStates)} {"sale"}");
+			Log.Info($"Sending event boosterCollectibles_1wheelExtraSpinTextStates {"sale"}");
 
 			ContextMarshaller.MarshalAsync(Game, () => _boosterCollectibles_1wheelExtraSpinTextStates.StateMachine.SendEvent(new ParamEvent<string>("sale")));
 		}
@@ -198,7 +198,7 @@ namespace Solrivex.BaseViews.Popups
 		{
 			if (marshal)
 			{
-				Log.Info($"Sending event {nameof(boosterCollectibles_1wheelExtraSpinTextStates)} {"sale"}");
+				Log.Info($"Sending event boosterCollectibles_1wheelExtraSpinTextStates {"sale"}");
 				
 				ContextMarshaller.Marshal(Game, () => _boosterCollectibles_1wheelExtraSpinTextStates.StateMachine.SendEvent(new ParamEvent<string>("sale")));
 			}
@@ -209,7 +209,7 @@ namespace Solrivex.BaseViews.Popups
 		}
 		public void boosterCollectibles_1wheelExtraSpinTextStates_regular()
 		{
-			Log.Info($"Sending event {nameof(boosterCollectibles_1wheelExtraSpinTextStates)} {"regular"}");
+			Log.Info($"Sending event boosterCollectibles_1wheelExtraSpinTextStates {"regular"}");
 
 			ContextMarshaller.MarshalAsync(Game, () => _boosterCollectibles_1wheelExtraSpinTextStates.StateMachine.SendEvent(new ParamEvent<string>("regular")));
 		}
@@ -217,7 +217,7 @@ namespace Solrivex.BaseViews.Popups
 		{
 			if (marshal)
 			{
-				Log.Info($"Sending event {nameof(boosterCollectibles_1wheelExtraSpinTextStates)} {"regular"}");
+				Log.Info($"Sending event boosterCollectibles_1wheelExtraSpinTextStates {"regular"}");
 				
 				ContextMarshaller.Marshal(Game, () => _boosterCollectibles_1wheelExtraSpinTextStates.StateMachine.SendEvent(new ParamEvent<string>("regular")));
 			}
@@ -232,7 +232,7 @@ namespace Solrivex.BaseViews.Popups
 		/// </summary>
 		public void boosterCollectibles_1round_3()
 		{
-			Log.Info($"Sending event {nameof(boosterCollectibles_1round)} {"3"}");
+			Log.Info($"Sending event boosterCollectibles_1round {"3"}");
 
 			ContextMarshaller.MarshalAsync(Game, () => _boosterCollectibles_1round.StateMachine.SendEvent(new ParamEvent<string>("3")));
 		}
@@ -240,7 +240,7 @@ namespace Solrivex.BaseViews.Popups
 		{
 			if (marshal)
 			{
-				Log.Info($"Sending event {nameof(boosterCollectibles_1round)} {"3"}");
+				Log.Info($"Sending event boosterCollectibles_1round {"3"}");
 				
 				ContextMarshaller.Marshal(Game, () => _boosterCollectibles_1round.StateMachine.SendEvent(new ParamEvent<string>("3")));
 			}
@@ -251,7 +251,7 @@ namespace Solrivex.BaseViews.Popups
 		}
 		public void boosterCollectibles_1round_2()
 		{
-			Log.Info($"Sending event {nameof(boosterCollectibles_1round)} {"2"}");
+			Log.Info($"Sending event boosterCollectibles_1round {"2"}");
 
 			ContextMarshaller.MarshalAsync(Game, () => _boosterCollectibles_1round.StateMachine.SendEvent(new ParamEvent<string>("2")));
 		}
@@ -259,7 +259,7 @@ namespace Solrivex.BaseViews.Popups
 		{
 			if (marshal)
 			{
-				Log.Info($"Sending event {nameof(boosterCollectibles_1round)} {"2"}");
+				Log.Info($"Sending event boosterCollectibles_1round {"2"}");
 				
 				ContextMarshaller.Marshal(Game, () => _boosterCollectibles_1round.StateMachine.SendEvent(new ParamEvent<string>("2")));
 			}
@@ -270,7 +270,7 @@ namespace Solrivex.BaseViews.Popups
 		}
 		public void boosterCollectibles_1round_1()
 		{
-			Log.Info($"Sending event {nameof(boosterCollectibles_1round)} {"1"}");
+			Log.Info($"Sending event boosterCollectibles_1round {"1"}");
 
 			ContextMarshaller.MarshalAsync(Game, () => _boosterCollectibles_1round.StateMachine.SendEvent(new ParamEvent<string>("1")));
 		}
@@ -278,7 +278,7 @@ namespace Solrivex.BaseViews.Popups
 		{
 			if (marshal)
 			{
-				Log.Info($"Sending event {nameof(boosterCollectibles_1round)} {"1"}");
+				Log.Info($"Sending event boosterCollectibles_1round {"1"}");
 				
 				ContextMarshaller.Marshal(Game, () => _boosterCollectibles_1round.StateMachine.SendEvent(new ParamEvent<string>("1")));
 			}
@@ -293,7 +293,7 @@ namespace Solrivex.BaseViews.Popups
 		/// </summary>
 		public void boosterCollectibles_1BuyExtraSpins_up2()
 		{
-			Log.Info($"Sending event {nameof(boosterCollectibles_1BuyExtraSpins)} {"up2"}");
+			Log.Info($"Sending event boosterCollectibles_1BuyExtraSpins {"up2"}");
 
 			ContextMarshaller.MarshalAsync(Game, () => _boosterCollectibles_1BuyExtraSpins.StateMachine.SendEvent(new ParamEvent<string>("up2")));
 		}
@@ -301,7 +301,7 @@ namespace Solrivex.BaseViews.Popups
 		{
 			if (marshal)
 			{
-				Log.Info($"Sending event {nameof(boosterCollectibles_1BuyExtraSpins)} {"up2"}");
+				Log.Info($"Sending event boosterCollectibles_1BuyExtraSpins {"up2"}");
 				
 				ContextMarshaller.Marshal(Game, () => _boosterCollectibles_1BuyExtraSpins.StateMachine.SendEvent(new ParamEvent<string>("up2")));
 			}
@@ -312,7 +312,7 @@ namespace Solrivex.BaseViews.Popups
 		}
 		public void boosterCollectibles_1BuyExtraSpins_up3()
 		{
-			Log.Info($"Sending event {nameof(boosterCollectibles_1BuyExtraSpins)} {"up3"}");
+			Log.Info($"Sending event boosterCollectibles_1BuyExtraSpins {"up3"}");
 
 			ContextMarshaller.MarshalAsync(Game, () => _boosterCollectibles_1BuyExtraSpins.StateMachine.SendEvent(new ParamEvent<string>("up3")));
 		}
@@ -320,7 +320,7 @@ namespace Solrivex.BaseViews.Popups
 		{
 			if (marshal)
 			{
-				Log.Info($"Sending event {nameof(boosterCollectibles_1BuyExtraSpins)} {"up3"}");
+				Log.Info($"Sending event boosterCollectibles_1BuyExtraSpins {"up3"}");
 				
 				ContextMarshaller.Marshal(Game, () => _boosterCollectibles_1BuyExtraSpins.StateMachine.SendEvent(new ParamEvent<string>("up3")));
 			}
@@ -331,7 +331,7 @@ namespace Solrivex.BaseViews.Popups
 		}
 		public void boosterCollectibles_1BuyExtraSpins_up()
 		{
-			Log.Info($"Sending event {nameof(boosterCollectibles_1BuyExtraSpins)} {"up"}");
+			Log.Info($"Sending event boosterCollectibles_1BuyExtraSpins {"up"}");
 
 			ContextMarshaller.MarshalAsync(Game, () => _boosterCollectibles_1BuyExtraSpins.StateMachine.SendEvent(new ParamEvent<string>("up")));
 		}
@@ -339,7 +339,7 @@ namespace Solrivex.BaseViews.Popups
 		{
 			if (marshal)
 			{
-				Log.Info($"Sending event {nameof(boosterCollectibles_1BuyExtraSpins)} {"up"}");
+				Log.Info($"Sending event boosterCollectibles_1BuyExtraSpins {"up"}");
 				
 				ContextMarshaller.Marshal(Game, () => _boosterCollectibles_1BuyExtraSpins.StateMachine.SendEvent(new ParamEvent<string>("up")));
 			}
@@ -354,7 +354,7 @@ namespace Solrivex.BaseViews.Popups
 		/// </summary>
 		public void boosterCollectibles_1BuyExtraSpins_click_sound_play()
 		{
-			Log.Info($"Sending event {nameof(boosterCollectibles_1BuyExtraSpins)} {"click_sound_play"}");
+			Log.Info($"Sending event boosterCollectibles_1BuyExtraSpins {"click_sound_play"}");
 
 			ContextMarshaller.MarshalAsync(Game, () => _boosterCollectibles_1BuyExtraSpins.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play")));
 		}
@@ -362,7 +362,7 @@ namespace Solrivex.BaseViews.Popups
 		{
 			if (marshal)
 			{
-				Log.Info($"Sending event {nameof(boosterCollectibles_1BuyExtraSpins)} {"click_sound_play"}");
+				Log.Info($"Sending event boosterCollectibles_1BuyExtraSpins {"click_sound_play"}");
 				
 				ContextMarshaller.Marshal(Game, () => _boosterCollectibles_1BuyExtraSpins.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play")));
 			}
@@ -373,7 +373,7 @@ namespace Solrivex.BaseViews.Popups
 		}
 		public void boosterCollectibles_1BuyExtraSpins_click_sound_default()
 		{
-			Log.Info($"Sending event {nameof(boosterCollectibles_1BuyExtraSpins)} {"click_sound_default"}");
+			Log.Info($"Sending event boosterCollectibles_1BuyExtraSpins {"click_sound_default"}");
 
 			ContextMarshaller.MarshalAsync(Game, () => _boosterCollectibles_1BuyExtraSpins.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default")));
 		}
@@ -381,7 +381,7 @@ namespace Solrivex.BaseViews.Popups
 		{
 			if (marshal)
 			{
-				Log.Info($"Sending event {nameof(boosterCollectibles_1BuyExtraSpins)} {"click_sound_default"}");
+				Log.Info($"Sending event boosterCollectibles_1BuyExtraSpins {"click_sound_default"}");
 				
 				ContextMarshaller.Marshal(Game, () => _boosterCollectibles_1BuyExtraSpins.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default")));
 			}
@@ -397,7 +397,7 @@ namespace Solrivex.BaseViews.Popups
 		/// </summary>
 		public void boosterCollectibles_0_boosterCollectibles_two()
 		{
-			Log.Info($"Sending event {nameof(boosterCollectibles_0)} {"boosterCollectibles_two"}");
+			Log.Info($"Sending event boosterCollectibles_0 {"boosterCollectibles_two"}");
 
 			ContextMarshaller.MarshalAsync(Game, () => _boosterCollectibles_0.StateMachine.SendEvent(new ParamEvent<string>("boosterCollectibles_two")));
 		}
@@ -405,7 +405,7 @@ namespace Solrivex.BaseViews.Popups
 		{
 			if (marshal)
 			{
-				Log.Info($"Sending event {nameof(boosterCollectibles_0)} {"boosterCollectibles_two"}");
+				Log.Info($"Sending event boosterCollectibles_0 {"boosterCollectibles_two"}");
 				
 				ContextMarshaller.Marshal(Game, () => _boosterCollectibles_0.StateMachine.SendEvent(new ParamEvent<string>("boosterCollectibles_two")));
 			}
@@ -416,7 +416,7 @@ namespace Solrivex.BaseViews.Popups
 		}
 		public void boosterCollectibles_0_boosterCollectibles_empty()
 		{
-			Log.Info($"Sending event {nameof(boosterCollectibles_0)} {"boosterCollectibles_empty"}");
+			Log.Info($"Sending event boosterCollectibles_0 {"boosterCollectibles_empty"}");
 
 			ContextMarshaller.MarshalAsync(Game, () => _boosterCollectibles_0.StateMachine.SendEvent(new ParamEvent<string>("boosterCollectibles_empty")));
 		}
@@ -424,7 +424,7 @@ namespace Solrivex.BaseViews.Popups
 		{
 			if (marshal)
 			{
-				Log.Info($"Sending event {nameof(boosterCollectibles_0)} {"boosterCollectibles_empty"}");
+				Log.Info($"Sending event boosterCollectibles_0 {"boosterCollectibles_empty"}");
 				
 				ContextMarshaller.Marshal(Game, () => _boosterCollectibles_0.StateMachine.SendEvent(new ParamEvent<string>("boosterCollectibles_empty")));
 			}
@@ -435,7 +435,7 @@ namespace Solrivex.BaseViews.Popups
 		}
 		public void boosterCollectibles_0_boosterCollectibles_three()
 		{
-			Log.Info($"Sending event {nameof(boosterCollectibles_0)} {"boosterCollectibles_three"}");
+			Log.Info($"Sending event boosterCollectibles_0 {"boosterCollectibles_three"}");
 
 			ContextMarshaller.MarshalAsync(Game, () => _boosterCollectibles_0.StateMachine.SendEvent(new ParamEvent<string>("boosterCollectibles_three")));
 		}
@@ -443,7 +443,7 @@ namespace Solrivex.BaseViews.Popups
 		{
 			if (marshal)
 			{
-				Log.Info($"Sending event {nameof(boosterCollectibles_0)} {"boosterCollectibles_three"}");
+				Log.Info($"Sending event boosterCollectibles_0 {"boosterCollectibles_three"}");
 				
 				ContextMarshaller.Marshal(Game, () => _boosterCollectibles_0.StateMachine.SendEvent(new ParamEvent<string>("boosterCollectibles_three")));
 			}
@@ -454,7 +454,7 @@ namespace Solrivex.BaseViews.Popups
 		}
 		public void boosterCollectibles_0_boosterCollectibles_one()
 		{
-			Log.Info($"Sending event {nameof(boosterCollectibles_0)} {"boosterCollectibles_one"}");
+			Log.Info($"Sending event boosterCollectibles_0 {"boosterCollectibles_one"}");
 
 			ContextMarshaller.MarshalAsync(Game, () => _boosterCollectibles_0.StateMachine.SendEvent(new ParamEvent<string>("boosterCollectibles_one")));
 		}
@@ -462,7 +462,7 @@ namespace Solrivex.BaseViews.Popups
 		{
 			if (marshal)
 			{
-				Log.Info($"Sending event {nameof(boosterCollectibles_0)} {"boosterCollectibles_one"}");
+				Log.Info($"Sending event boosterCollectibles_0 {"boosterCollectibles_one"}");
 				
 				ContextMarshaller.Marshal(Game, () => _boosterCollectibles_0.StateMachine.SendEvent(new ParamEvent<string>("boosterCollectibles_one")));
 			}
@@ -477,7 +477,7 @@ namespace Solrivex.BaseViews.Popups
 		/// </summary>
 		public void boosterCollectibles_0wheelExtraSpinTextStates_sale()
 		{
-			Log.Info($"Sending event {nameof(boosterCollectibles_0wheelExtraSpinTextStates)} {"sale"}");
+			Log.Info($"Sending event boosterCollectibles_0wheelExtraSpinTextStates {"sale"}");
 
 			ContextMarshaller.MarshalAsync(Game, () => _boosterCollectibles_0wheelExtraSpinTextStates.StateMachine.SendEvent(new ParamEvent<string>("sale")));
 		}
@@ -485,7 +485,7 @@ namespace Solrivex.BaseViews.Popups
 		{
 			if (marshal)
 			{
-				Log.Info($"Sending event {nameof(boosterCollectibles_0wheelExtraSpinTextStates)} {"sale"}");
+				Log.Info($"Sending event boosterCollectibles_0wheelExtraSpinTextStates {"sale"}");
 				
 				ContextMarshaller.Marshal(Game, () => _boosterCollectibles_0wheelExtraSpinTextStates.StateMachine.SendEvent(new ParamEvent<string>("sale")));
 			}
@@ -496,7 +496,7 @@ namespace Solrivex.BaseViews.Popups
 		}
 		public void boosterCollectibles_0wheelExtraSpinTextStates_regular()
 		{
-			Log.Info($"Sending event {nameof(boosterCollectibles_0wheelExtraSpinTextStates)} {"regular"}");
+			Log.Info($"Sending event boosterCollectibles_0wheelExtraSpinTextStates {"regular"}");
 
 			ContextMarshaller.MarshalAsync(Game, () => _boosterCollectibles_0wheelExtraSpinTextStates.StateMachine.SendEvent(new ParamEvent<string>("regular")));
 		}
@@ -504,7 +504,7 @@ namespace Solrivex.BaseViews.Popups
 		{
 			if (marshal)
 			{
-				Log.Info($"Sending event {nameof(boosterCollectibles_0wheelExtraSpinTextStates)} {"regular"}");
+				Log.Info($"Sending event boosterCollectibles_0wheelExtraSpinTextStates {"regular"}");
 				
 				ContextMarshaller.Marshal(Game, () => _boosterCollectibles_0wheelExtraSpinTextStates.StateMachine.SendEvent(new ParamEvent<string>("regular")));
 			}
@@ -518,7 +518,7 @@ namespace Solrivex.BaseViews.Popups
 		/// </summary>
 		public void boosterCollectibles_0round_3()
 		{
-			Log.Info($"Sending event {nameof(boosterCollectibles_0round)} {"3"}");
+			Log.Info($"Sending event boosterCollectibles_0round {"3"}");
 
 			ContextMarshaller.MarshalAsync(Game, () => _boosterCollectibles_0round.StateMachine.SendEvent(new ParamEvent<string>("3")));
 		}
@@ -526,7 +526,7 @@ namespace Solrivex.BaseViews.Popups
 		{
 			if (marshal)
 			{
-				Log.Info($"Sending event {nameof(boosterCollectibles_0round)} {"3"}");
+				Log.Info($"Sending event boosterCollectibles_0round {"3"}");
 				
 				ContextMarshaller.Marshal(Game, () => _boosterCollectibles_0round.StateMachine.SendEvent(new ParamEvent<string>("3")));
 			}
@@ -537,7 +537,7 @@ namespace Solrivex.BaseViews.Popups
 		}
 		public void boosterCollectibles_0round_2()
 		{
-			Log.Info($"Sending event {nameof(boosterCollectibles_0round)} {"2"}");
+			Log.Info($"Sending event boosterCollectibles_0round {"2"}");
 
 			ContextMarshaller.MarshalAsync(Game, () => _boosterCollectibles_0round.StateMachine.SendEvent(new ParamEvent<string>("2")));
 		}
@@ -545,7 +545,7 @@ namespace Solrivex.BaseViews.Popups
 		{
 			if (marshal)
 			{
-				Log.Info($"Sending event {nameof(boosterCollectibles_0round)} {"2"}");
+				Log.Info($"Sending event boosterCollectibles_0round {"2"}");
 				
 				ContextMarshaller.Marshal(Game, () => _boosterCollectibles_0round.StateMachine.SendEvent(new ParamEvent<string>("2")));
 			}
@@ -556,7 +556,7 @@ namespace Solrivex.BaseViews.Popups
 		}
 		public void boosterCollectibles_0round_1()
 		{
-			Log.Info($"Sending event {nameof(boosterCollectibles_0round)} {"1"}");
+			Log.Info($"Sending event boosterCollectibles_0round {"1"}");
 
 			ContextMarshaller.MarshalAsync(Game, () => _boosterCollectibles_0round.StateMachine.SendEvent(new ParamEvent<string>("1")));
 		}
@@ -564,7 +564,7 @@ namespace Solrivex.BaseViews.Popups
 		{
 			if (marshal)
 			{
-				Log.Info($"Sending event {nameof(boosterCollectibles_0round)} {"1"}");
+				Log.Info($"Sending event boosterCollectibles_0round {"1"}");
 				
 				ContextMarshaller.Marshal(Game, () => _boosterCollectibles_0round.StateMachine.SendEvent(new ParamEvent<string>("1")));
 			}
@@ -575,7 +575,7 @@ namespace Solrivex.BaseViews.Popups
 		}
 		public void boosterCollectibles_0BuyExtraSpins_up2()
 		{
-			Log.Info($"Sending event {nameof(boosterCollectibles_0BuyExtraSpins)} {"up2"}");
+			Log.Info($"Sending event boosterCollectibles_0BuyExtraSpins {"up2"}");
 
 			ContextMarshaller.MarshalAsync(Game, () => _boosterCollectibles_0BuyExtraSpins.StateMachine.SendEvent(new ParamEvent<string>("up2")));
 		}

@@ -92,8 +92,6 @@ namespace Solrivex.BaseViews.Popups
 
 		//------------------- loaded nodes ---------------------//
 		
-		protected BitmapTextNode _column_8_statesHighRollerRoomText;
-
 		public BitmapTextNode Column_8_statesHighRollerRoomText
 		{
 			get { return _column_8_statesHighRollerRoomText; }

@@ -9,6 +9,22 @@ namespace Solrivex.BaseViews.Popups
     /// </summary>
     public class PrivacySliderComponentViewBase : Node
     {
+
+        protected Node _root;
+
+        public PrivacySliderComponentViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);
+        }
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+        }
+
         protected override void OnInitialize()
         {
             Log.Trace("OnInitialize");

@@ -6,6 +6,28 @@ namespace Solrivex.BaseViews.Popups
 {
     public partial class ProfileAvatarViewBase : Node
     {
+        protected ButtonNode _chooseBtn;
+        public event System.Action ChooseBtnClicked;
+
+        protected Node _root;
+
+        public ProfileAvatarViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);
+        }
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+            _chooseBtn = _root.BfSearch<ButtonNode>("ChooseBtn");
+            if (_chooseBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _chooseBtn");
+            _chooseBtn.Clicked += OnChooseBtnClicked;
+        }
+
         /// <summary>
         /// Log before calling the base, so the entry is written even if base initialization throws.
         /// </summary>

@@ -11,6 +11,131 @@ namespace Solrivex.BaseViews.Popups
     
     public partial class ProfileViewBase : Node
     {
+        private static readonly ILogger Log;
+        protected ButtonNode _closeBtn;
+        protected ButtonNode _minimizeBtn;
+        protected ButtonNode _status_btn_6;
+        protected ButtonNode _status_btn_5;
+        protected ButtonNode _status_btn_4;
+        protected ButtonNode _status_btn_3;
+        protected ButtonNode _status_btn_2;
+        protected ButtonNode _status_btn_1;
+        protected ButtonNode _status_btn_0;
+        protected ButtonNode _editBtn;
+        protected ButtonNode _game_4_btn;
+        protected ButtonNode _game_3_btn;
+        protected ButtonNode _game_2_btn;
+        protected ButtonNode _game_1_btn;
+        protected ButtonNode _game_0_btn;
+        protected ButtonNode _fBInviteBtn;
+        protected ButtonNode _fBConnectBtn;
+        protected ButtonNode _vipTierBtn;
+        public event System.Action CloseBtnClicked;
+        public event System.Action MinimizeBtnClicked;
+        public event System.Action status_btn_6Clicked;
+        public event System.Action status_btn_5Clicked;
+        public event System.Action status_btn_4Clicked;
+        public event System.Action status_btn_3Clicked;
+        public event System.Action status_btn_2Clicked;
+        public event System.Action status_btn_1Clicked;
+        public event System.Action status_btn_0Clicked;
+        public event System.Action EditBtnClicked;
+        public event System.Action game_4_btnClicked;
+        public event System.Action game_3_btnClicked;
+        public event System.Action game_2_btnClicked;
+        public event System.Action game_1_btnClicked;
+        public event System.Action game_0_btnClicked;
+        public event System.Action FBInviteBtnClicked;
+        public event System.Action FBConnectBtnClicked;
+        public event System.Action VipTierBtnClicked;
+
+        protected Node _root;
+
+        public ProfileViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);
+        }
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+            _closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
+            if (_closeBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
+            _minimizeBtn = _root.BfSearch<ButtonNode>("MinimizeBtn");
+            if (_minimizeBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _minimizeBtn");
+            _status_btn_6 = _root.BfSearch<ButtonNode>("status_btn_6");
+            if (_status_btn_6 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _status_btn_6");
+            _status_btn_5 = _root.BfSearch<ButtonNode>("status_btn_5");
+            if (_status_btn_5 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _status_btn_5");
+            _status_btn_4 = _root.BfSearch<ButtonNode>("status_btn_4");
+            if (_status_btn_4 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _status_btn_4");
+            _status_btn_3 = _root.BfSearch<ButtonNode>("status_btn_3");
+            if (_status_btn_3 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _status_btn_3");
+            _status_btn_2 = _root.BfSearch<ButtonNode>("status_btn_2");
+            if (_status_btn_2 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _status_btn_2");
+            _status_btn_1 = _root.BfSearch<ButtonNode>("status_btn_1");
+            if (_status_btn_1 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _status_btn_1");
+            _status_btn_0 = _root.BfSearch<ButtonNode>("status_btn_0");
+            if (_status_btn_0 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _status_btn_0");
+            _editBtn = _root.BfSearch<ButtonNode>("EditBtn");
+            if (_editBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _editBtn");
+            _game_4_btn = _root.BfSearch<ButtonNode>("game_4_btn");
+            if (_game_4_btn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _game_4_btn");
+            _game_3_btn = _root.BfSearch<ButtonNode>("game_3_btn");
+            if (_game_3_btn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _game_3_btn");
+            _game_2_btn = _root.BfSearch<ButtonNode>("game_2_btn");
+            if (_game_2_btn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _game_2_btn");
+            _game_1_btn = _root.BfSearch<ButtonNode>("game_1_btn");
+            if (_game_1_btn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _game_1_btn");
+            _game_0_btn = _root.BfSearch<ButtonNode>("game_0_btn");
+            if (_game_0_btn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _game_0_btn");
+            _fBInviteBtn = _root.BfSearch<ButtonNode>("FBInviteBtn");
+            if (_fBInviteBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _fBInviteBtn");
+            _fBConnectBtn = _root.BfSearch<ButtonNode>("FBConnectBtn");
+            if (_fBConnectBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _fBConnectBtn");
+            _vipTierBtn = _root.BfSearch<ButtonNode>("VipTierBtn");
+            if (_vipTierBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _vipTierBtn");
+            _closeBtn.Clicked += OnCloseBtnClicked;
+            _minimizeBtn.Clicked += OnMinimizeBtnClicked;
+            _status_btn_6.Clicked += Onstatus_btn_6Clicked;
+            _status_btn_5.Clicked += Onstatus_btn_5Clicked;
+            _status_btn_4.Clicked += Onstatus_btn_4Clicked;
+            _status_btn_3.Clicked += Onstatus_btn_3Clicked;
+            _status_btn_2.Clicked += Onstatus_btn_2Clicked;
+            _status_btn_1.Clicked += Onstatus_btn_1Clicked;
+            _status_btn_0.Clicked += Onstatus_btn_0Clicked;
+            _editBtn.Clicked += OnEditBtnClicked;
+            _game_4_btn.Clicked += Ongame_4_btnClicked;
+            _game_3_btn.Clicked += Ongame_3_btnClicked;
+            _game_2_btn.Clicked += Ongame_2_btnClicked;
+            _game_1_btn.Clicked += Ongame_1_btnClicked;
+            _game_0_btn.Clicked += Ongame_0_btnClicked;
+            _fBInviteBtn.Clicked += OnFBInviteBtnClicked;
+            _fBConnectBtn.Clicked += OnFBConnectBtnClicked;
+            _vipTierBtn.Clicked += OnVipTierBtnClicked;
+        }
+
         /// <summary>
         /// Runs once per type before first use, so every instance shares one logger named after
         /// this class and its log lines can be filtered by view.

@@ -11,6 +11,23 @@ namespace Solrivex.BaseViews.Popups
     
     public partial class SliderBgViewBase : Node
     {
+        private static readonly ILogger Log;
+
+        protected Node _root;
+
+        public SliderBgViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);
+        }
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+        }
+
         /// <summary>
         /// One shared logger per type, named after the class.
         /// </summary>

@@ -11,6 +11,29 @@ namespace Solrivex.BaseViews.Popups
     
     public partial class XPBoostTimerViewBase : Node
     {
+        private static readonly ILogger Log;
+        protected ButtonNode _closeBtn;
+        public event System.Action CloseBtnClicked;
+
+        protected Node _root;
+
+        public XPBoostTimerViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);
+        }
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+            _closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
+            if (_closeBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
+            _closeBtn.Clicked += OnCloseBtnClicked;
+        }
+
         /// <summary>
         /// One shared logger per type, named after this class.
         /// </summary>

@@ -12,6 +12,29 @@ namespace Solrivex.BaseViews.Popups
 {
 	public partial class tutorialViewBase : Node
 	{
+		private static readonly ILogger Log;
+		protected ButtonNode _tutorialSkipBtn;
+		public event System.Action tutorialSkipBtnClicked;
+
+		protected Node _root;
+
+		public tutorialViewBase(Node root) : base(root.Game, root.ContentManager)
+		{
+			Log.Trace("Constructor");
+			BoundingRect = root.BoundingRect;
+			AddChild(root);
+			InitializeComponent(root);
+		}
+
+		private void InitializeComponent(Node root)
+		{
+			_root = root;
+			_tutorialSkipBtn = _root.BfSearch<ButtonNode>("tutorialSkipBtn");
+			if (_tutorialSkipBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _tutorialSkipBtn");
+			_tutorialSkipBtn.Clicked += OntutorialSkipBtnClicked;
+		}
+
 		/// <summary>
 		/// Logs before calling the base, so this entry comes ahead of the base initialisation's
 		/// output.

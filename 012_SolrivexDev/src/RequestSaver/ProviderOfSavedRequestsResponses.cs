@@ -41,6 +41,20 @@ namespace Solrivex.Dev.RequestSaver
             _operationsOrder.RemoveRange(0, lastIndex);
         }
 
+        /// <summary>
+        /// Skips every saved operation before the last one of the given type, so it becomes the
+        /// current one; each service's saved data then starts at that operation's mark.
+        /// </summary>
+        public void FastForwardToTheLastOperationType(string operationType)
+        {
+            var lastIndex = _operationsOrder.FindLastIndex(operation => operation.Item1 == operationType);
+            if (lastIndex < 0)
+                return;
+            var last = _operationsOrder[lastIndex];
+            FastForwardWithSkipsToTheNextOperation(last.Item1, (int)last.Item2);
+            _operationsOrder.RemoveRange(0, lastIndex);
+        }
+
         public string LastMachineId {
             get {
                 var requestResponseList = _serviceSavedDataDict["slots"];

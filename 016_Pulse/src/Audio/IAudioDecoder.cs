@@ -1,3 +1,5 @@
+using System;
+
 namespace Pulse.Audio;
 
 public enum SourceVoiceState

@@ -7,5 +7,8 @@ public enum AspectMode
     LetterBox,
 
     /// <summary> Image will be scaled to the best maximum fit with the canvas dimensions </summary>
-    PanScan
+    PanScan,
+
+    /// <summary> The name the games use for LetterBox </summary>
+    Fit = LetterBox
 }

@@ -1,3 +1,4 @@
+using System;
 using Pulse.Events;
 using Pulse.Graphics.States;
 

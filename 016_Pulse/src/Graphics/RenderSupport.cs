@@ -6,6 +6,13 @@ namespace Pulse.Graphics {
     /// one device.
     /// </summary>
     public class RenderSupport : Disposable {
+        public const int VerticesPerQuad = 4;
+        public const int IndicesPerQuad = 6;
+        /// <summary>
+        /// As many quads as the shared QuadIndices buffer indexes.
+        /// </summary>
+        public const int MaxQuadsNumber = QuadIndices.MaxIndices / IndicesPerQuad;
+
         public readonly IGraphicsDevice GraphicsDevice;
 
         public readonly BlendStatesManager BlendStatesManager;

@@ -29,6 +29,25 @@ namespace Pulse.Graphics {
             return new System.IntPtr (_pointer + offset);
         }
 
+        /// <summary>
+        /// Maps the buffer again after UnMap; allocation goes on after the space already handed
+        /// out.
+        /// </summary>
+        public unsafe void Map () {
+            if (_pointer == null)
+                _pointer = (byte*)Buffer.Map (BufferMapMode.WriteNoOverwrite).ToPointer ();
+        }
+
+        /// <summary>
+        /// Starts over at the beginning of a fresh buffer; what was drawn from the old contents is
+        /// no longer needed.
+        /// </summary>
+        public unsafe void Remap () {
+            UnMap ();
+            _currentElement = 0;
+            _pointer = (byte*)Buffer.Map (BufferMapMode.WriteDiscard).ToPointer ();
+        }
+
         public unsafe void UnMap () {
             if (_pointer != null)
             {

@@ -1,3 +1,4 @@
+using System;
 using Pulse.Events;
 
 namespace Pulse.Input;

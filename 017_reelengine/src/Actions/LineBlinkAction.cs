@@ -33,7 +33,7 @@ namespace ReelEngine.Actions
 
 		protected override AbstractAction Build()
 		{
-			var action = FadeAlpha(255, 0);
+			AbstractAction action = FadeAlpha(255, 0);
 
 			// An even count is raised by one so the sequence ends on a fade out; for example 2
 			// becomes 3, giving out, in, out.

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Pulse;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 using ReelEngine.GameComponents;
 using reelengine.GameComponents;
 

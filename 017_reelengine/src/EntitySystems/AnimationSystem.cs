@@ -4,6 +4,7 @@ using System.Linq;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 
 namespace ReelEngine.EntitySystems
 {

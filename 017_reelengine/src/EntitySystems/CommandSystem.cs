@@ -2,6 +2,7 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 using Pulse.Fsm;
 using Pulse.Scene;
 using ReelEngine.EntityComponents;

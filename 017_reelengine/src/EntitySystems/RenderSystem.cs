@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 using Pulse.Scene;
 using ReelEngine.GameComponents;
 

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using Pulse.Scene;
 using ReelEngine.EntitySystems;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 using ReelEngine.GameConfig;
 using ReelEngine.GameComponentsProviders;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
@@ -129,7 +130,7 @@ namespace ReelEngine.GameComponents
             int indexOfFirst = (int)(config.StaticConfig.SpinedReels.Any() ? (uint)(config.StaticConfig.SpinedReels.Min(arg => arg.Length) - 1) : InternalConfig.ReelCount * InternalConfig.LineCount);
             // Random.Next has an exclusive upper bound and returns the lower bound when both are
             // equal. Math.Max keeps the upper bound from dropping below LineCount.
-            int maxIndex = _random.Next((int)InternalConfig.LineCount, Math.Max(indexOfFirst, (int)InternalConfig.LineCount));
+            int maxIndex = vo.Next((int)InternalConfig.LineCount, Math.Max(indexOfFirst, (int)InternalConfig.LineCount));
 
             for (int iconPrototype = IconModel.MinStaticIconId; iconPrototype <= IconModel.MaxStaticIconId; iconPrototype++)
             {

@@ -7,6 +7,7 @@ using Pulse.Scene;
 using ReelEngine;
 using ReelEngine.EntitySystems;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 using ReelEngine.GameConfig;
 using ReelEngine.GameComponentsProviders;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;

@@ -5,6 +5,7 @@ using reelengine.pcl.GameComponents;
 using reelengine.pcl.src.EntitySystems;
 using reelengine.pcl.src.GameComponents;
 using ReelEngine.EntitySystems;
+using ReelEngine.EntityComponents;
 using ReelEngine.GameComponentsProviders;
 using Pulse;
 using Pulse.Actions;
@@ -17,7 +18,7 @@ namespace ReelEngine.GameComponents
 {
     /// <summary>
     /// Reels engine that swaps in the V2 internal config, portal, pre-braking and icon-check
-    /// systems, and can drive icons that carry their own scene node (IconNodeV2) as well as plain
+    /// systems, and can drive icons that carry their own scene node (IconNode) as well as plain
     /// animated icons.
     /// </summary>
     public class MultiSceneReelsEngineV2 : MultiSceneReelsEngine
@@ -109,7 +110,7 @@ namespace ReelEngine.GameComponents
                 (int) (InternalConfig.ReelCount * InternalConfig.LineCount));
 
             // краевые иконки не считаются скрытыми, т.к. дополнительные сверху , но снизу до этих нет
-            var startVisibleIndex = _rand.Next((int) InternalConfig.LineCount, Math.Max(spinedMaxIconStack, (int) InternalConfig.LineCount));
+            var startVisibleIndex = vo.Next((int) InternalConfig.LineCount, Math.Max(spinedMaxIconStack, (int) InternalConfig.LineCount));
 
             // Every static icon id gets a resource before any entity asks for "icon_{id}"; ids
             // listed in _iconsLimits are created with their own limit.
@@ -121,7 +122,7 @@ namespace ReelEngine.GameComponents
                     continue;
                 }
 
-                IconResourceProvider.CheckAndCreate($"icon_{i}");
+                IconResourceProvider.CheckAndCreate($"icon_{i}", 5);
             }
 
             for (uint reelIndex = 0; reelIndex < InternalConfig.ReelCount; reelIndex++)
@@ -138,10 +139,10 @@ namespace ReelEngine.GameComponents
 
                     int lineIndex = (int) i - (int) _internalConfig.AdditionalUpLines;
 
-                    var symbolSizeByReel = InternalConfig.SymbolSizeByReel[reelIndex];
+                    var symbolSizeByReel = InternalConfig.SymbolSizeByReel[(int) reelIndex];
                     // X is rounded up to a whole pixel; with symbol width 150.5, reel 3 and offset
                     // 10 the value 461.5 becomes 462.
-                    entity.AddComponent(ComponentsTypes.Position,
+                    entity.AddComponent(ComponentNames.Position,
                         new Vector2D((int) Math.Ceiling(reelIndex * symbolSizeByReel.X + reelOffset.X),
                             lineIndex * symbolSizeByReel.Y + reelOffset.Y));
 
@@ -151,13 +152,13 @@ namespace ReelEngine.GameComponents
 
                     Node drawable = IconResourceProvider.GetStaticIconNodes($"icon_{iconIndex}");
 
-                    entity.AddComponent(ComponentsTypes.IconNode, drawable);
-                    entity.AddComponent(ComponentsTypes.DrawableIndex, iconIndex);
-                    entity.AddComponent(ComponentsTypes.ReelIndex, (int) reelIndex); // indexes of engines starts from 0
-                    entity.AddComponent(ComponentsTypes.LineIndex, lineIndex);
-                    entity.AddComponent(ComponentsTypes.EnumerationIndex, enumIndex);
-                    entity.AddComponent(ComponentsTypes.Visible, true);
-                    entity.AddComponent(ComponentsTypes.SingleSpinningIndex, false);
+                    entity.AddComponent(ComponentNames.IconNode, drawable);
+                    entity.AddComponent(ComponentNames.DrawableIndex, iconIndex);
+                    entity.AddComponent(ComponentNames.ReelIndex, (int) reelIndex); // indexes of engines starts from 0
+                    entity.AddComponent(ComponentNames.LineIndex, lineIndex);
+                    entity.AddComponent(ComponentNames.EnumerationIndex, enumIndex);
+                    entity.AddComponent(ComponentNames.Visible, true);
+                    entity.AddComponent(ComponentNames.SingleSpinningIndex, false);
                     entity.Register();
 
                     EntityCacheHolder.AddEntity((int)reelIndex, lineIndex, false, entity);
@@ -167,14 +168,14 @@ namespace ReelEngine.GameComponents
             // A separate entity holds the shared list of running actions that the animation system
             // processes.
             var animEntity = new Entity(EntityEngine);
-            animEntity.AddComponent(ComponentsTypes.ProcessAnimation, new SetArray<AbstractAction>());
+            animEntity.AddComponent(ComponentNames.ProcessAnimation, new SetArray<AbstractAction>());
             animEntity.Register();
         }
 
         // Метод запускает анимацию для сущности, пробрасывает iconModel.GetAnimIcon для получения иконки WMI1, учитывается SDR или MST
         public override void StartAnimation(Entity entity, string animation)
         {
-            if (entity.HasComponent<Node>(ComponentsTypes.IconNodeV2))
+            if (entity.HasComponent<Node>(_iconNodeIndex))
             {
                 CommandSystem.StartAnimationInSingleIcon(entity, animation, _iconModel.GetAnimIcon);
                 if (!entity.HasComponent<bool>(EntityEngine.GetComponentIndex("LoadSingleScene")))
@@ -183,34 +184,34 @@ namespace ReelEngine.GameComponents
                     {
                         // The long and normal branches do the same work, so the outcome does not
                         // depend on IsLong.
-                        if (enumerator.IsLong(entity.Get<int>(ComponentsTypes.DrawableIndex)))
+                        if (enumerator.IsLong(entity.Get<int>(_drawIndex)))
                         {
                             // FirstOrDefault may return null, and the next lines then use the node
                             // without a check.
-                            var newNode = IconResourceProvider.GetIconNodes($"icon_{entity.Get<int>(ComponentsTypes.DrawableIndex)}").FirstOrDefault();
-                            entity.Set(ComponentsTypes.IconNodeV2, newNode);
+                            var newNode = IconResourceProvider.GetIconNodes($"icon_{entity.Get<int>(_drawIndex)}").FirstOrDefault();
+                            entity.Set(_iconNodeIndex, newNode);
                             newNode.StateMachine.SendEvent(new ParamEvent<string>(animation));
                             entity.AddComponent<bool>("LoadSingleScene", true);
                         }
                         else
                         {
-                            var newNode = IconResourceProvider.GetIconNodes($"icon_{entity.Get<int>(ComponentsTypes.DrawableIndex)}").FirstOrDefault();
-                            entity.Set(ComponentsTypes.IconNodeV2, newNode);
+                            var newNode = IconResourceProvider.GetIconNodes($"icon_{entity.Get<int>(_drawIndex)}").FirstOrDefault();
+                            entity.Set(_iconNodeIndex, newNode);
                             newNode.StateMachine.SendEvent(new ParamEvent<string>(animation));
                             entity.AddComponent<bool>("LoadSingleScene", true);
                         }
                     }
                     else
                     {
-                        var newNode = IconResourceProvider.GetIconNodes($"icon_{entity.Get<int>(ComponentsTypes.DrawableIndex)}").FirstOrDefault();
-                        entity.Set(ComponentsTypes.IconNodeV2, newNode);
+                        var newNode = IconResourceProvider.GetIconNodes($"icon_{entity.Get<int>(_drawIndex)}").FirstOrDefault();
+                        entity.Set(_iconNodeIndex, newNode);
                         newNode.StateMachine.SendEvent(new ParamEvent<string>(animation));
                         entity.AddComponent<bool>("LoadSingleScene", true);
                     }
                 }
                 else
                 {
-                    entity.Get<Node>(ComponentsTypes.IconNodeV2).StateMachine.SendEvent(new ParamEvent<string>(animation));
+                    entity.Get<Node>(_iconNodeIndex).StateMachine.SendEvent(new ParamEvent<string>(animation));
                 }
             }
             else
@@ -225,59 +226,59 @@ namespace ReelEngine.GameComponents
         /// </summary>
         public override void SwitchIconToState(Entity entity, string animation)
         {
-            if (entity.HasComponent<Node>(ComponentsTypes.IconNodeV2))
+            if (entity.HasComponent<Node>(_iconNodeIndex))
             {
                 CommandSystem.StopAnimationInSingleIcon(entity, animation, _iconModel.GetAnimIcon);
                 if (!entity.HasComponent<bool>(EntityEngine.GetComponentIndex("LoadSingleScene")))
                 {
-                    var node = IconResourceProvider.GetIconNodes($"icon_{entity.Get<int>(ComponentsTypes.DrawableIndex)}")?.FirstOrDefault();
+                    var node = IconResourceProvider.GetIconNodes($"icon_{entity.Get<int>(_drawIndex)}")?.FirstOrDefault();
                     if (node == null) return;
-                    entity.Set(ComponentsTypes.IconNodeV2, node);
+                    entity.Set(_iconNodeIndex, node);
                     node.StateMachine.SendEvent(new ParamEvent<string>(animation));
                     entity.AddComponent<bool>("LoadSingleScene", true);
                 }
                 else
                 {
-                    entity.Get<Node>(ComponentsTypes.IconNodeV2).StateMachine.SendEvent(new ParamEvent<string>(animation));
+                    entity.Get<Node>(_iconNodeIndex).StateMachine.SendEvent(new ParamEvent<string>(animation));
                 }
             }
         }
 
         public override void StartAnimation(Entity entity, string animation, Func<int, List<Node>> getIconsFunc)
         {
-            if (entity.HasComponent<Node>(ComponentsTypes.IconNodeV2))
+            if (entity.HasComponent<Node>(_iconNodeIndex))
             {
                 CommandSystem.StartAnimationInSingleIcon(entity, animation, getIconsFunc);
                 if (!entity.HasComponent<bool>(EntityEngine.GetComponentIndex("LoadSingleScene")))
                 {
                     if (IconsEnumerator is ILongIconEnumerator enumerator)
                     {
-                        if (enumerator.IsLong(entity.Get<int>(ComponentsTypes.DrawableIndex)))
+                        if (enumerator.IsLong(entity.Get<int>(_drawIndex)))
                         {
-                            var newNode = IconResourceProvider.GetIconNodes($"icon_{entity.Get<int>(ComponentsTypes.DrawableIndex)}").FirstOrDefault();
-                            entity.Set(ComponentsTypes.IconNodeV2, newNode);
+                            var newNode = IconResourceProvider.GetIconNodes($"icon_{entity.Get<int>(_drawIndex)}").FirstOrDefault();
+                            entity.Set(_iconNodeIndex, newNode);
                             newNode.StateMachine.SendEvent(new ParamEvent<string>(animation));
                             entity.AddComponent<bool>("LoadSingleScene", true);
                         }
                         else
                         {
-                            var newNode = IconResourceProvider.GetIconNodes($"icon_{entity.Get<int>(ComponentsTypes.DrawableIndex)}").FirstOrDefault();
-                            entity.Set(ComponentsTypes.IconNodeV2, newNode);
+                            var newNode = IconResourceProvider.GetIconNodes($"icon_{entity.Get<int>(_drawIndex)}").FirstOrDefault();
+                            entity.Set(_iconNodeIndex, newNode);
                             newNode.StateMachine.SendEvent(new ParamEvent<string>(animation));
                             entity.AddComponent<bool>("LoadSingleScene", true);
                         }
                     }
                     else
                     {
-                        var newNode = IconResourceProvider.GetIconNodes($"icon_{entity.Get<int>(ComponentsTypes.DrawableIndex)}").FirstOrDefault();
-                        entity.Set(ComponentsTypes.IconNodeV2, newNode);
+                        var newNode = IconResourceProvider.GetIconNodes($"icon_{entity.Get<int>(_drawIndex)}").FirstOrDefault();
+                        entity.Set(_iconNodeIndex, newNode);
                         newNode.StateMachine.SendEvent(new ParamEvent<string>(animation));
                         entity.AddComponent<bool>("LoadSingleScene", true);
                     }
                 }
                 else
                 {
-                    entity.Get<Node>(ComponentsTypes.IconNodeV2).StateMachine.SendEvent(new ParamEvent<string>(animation));
+                    entity.Get<Node>(_iconNodeIndex).StateMachine.SendEvent(new ParamEvent<string>(animation));
                 }
             }
             else
@@ -288,25 +289,25 @@ namespace ReelEngine.GameComponents
 
         /// <summary>
         /// Maps a flat position to reel and line and returns the scene node of each stopped entity
-        /// there; entities without IconNodeV2 are not filtered out.
+        /// there; entities without IconNode are not filtered out.
         /// </summary>
         public virtual IEnumerable<Node> GetReelStopedIcons(int pos, bool topLayerOnly = true)
         {
             var reelIndex = GetReelByPosition(pos);
             var lineIndex = GetLineByPosition(pos);
 
-            return GetReelStopedEntities(reelIndex, lineIndex, topLayerOnly).Select(entity => entity.Get<Node>(ComponentsTypes.IconNodeV2));
+            return GetReelStopedEntities(reelIndex, lineIndex, topLayerOnly).Select(entity => entity.Get<Node>(_iconNodeIndex));
         }
 
         public override void StopAnimation(Entity entity, string animation)
         {
-            if (entity.HasComponent<Node>(ComponentsTypes.IconNodeV2))
+            if (entity.HasComponent<Node>(_iconNodeIndex))
             {
                 // The "UnloadSingleScene" mark is added before stopping, and the node is then sent
                 // back to the "default" state.
                 entity.AddComponent<bool>("UnloadSingleScene", true);
                 CommandSystem.StopAnimationInSingleIcon(entity, animation, _iconModel.GetAnimIcon);
-                entity.Get<Node>(ComponentsTypes.IconNodeV2).StateMachine.SendEvent(new ParamEvent<string>("default"));
+                entity.Get<Node>(_iconNodeIndex).StateMachine.SendEvent(new ParamEvent<string>("default"));
             }
             else
             {
@@ -316,13 +317,13 @@ namespace ReelEngine.GameComponents
 
         public override void StopAnimation(Entity entity, string animation, Func<int, List<Node>> getIconsFunc)
         {
-            if (entity.HasComponent<Node>(ComponentsTypes.IconNodeV2))
+            if (entity.HasComponent<Node>(_iconNodeIndex))
             {
                 entity.AddComponent<bool>("UnloadSingleScene", true);
                 // The stop for single-scene icons always uses _iconModel.GetAnimIcon; getIconsFunc
                 // is used only for plain icons.
                 CommandSystem.StopAnimationInSingleIcon(entity, animation, _iconModel.GetAnimIcon);
-                entity.Get<Node>(ComponentsTypes.IconNodeV2).StateMachine.SendEvent(new ParamEvent<string>("default"));
+                entity.Get<Node>(_iconNodeIndex).StateMachine.SendEvent(new ParamEvent<string>("default"));
             }
             else
             {

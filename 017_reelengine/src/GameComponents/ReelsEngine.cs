@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Pulse;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 using Pulse.Fsm;
 using Pulse.Render;
 using Pulse.Scene;

@@ -6,6 +6,7 @@ using reelengine.pcl.src.Utils;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.EntityComponents;
+using static ReelEngine.EntityComponents.ComponentNames;
 using Pulse.Scene;
 using ReelEngine.DefaultGame.GameComponents;
 using reelengine.pcl.src.GameComponents;

@@ -5,6 +5,8 @@ using Solrivex.Common.Analytics.ClientEventsTracking;
 using Solrivex.Common.Analytics.ClientEventsTracking.Events.Spin;
 using Solrivex.Common.Analytics.ClientEventsTracking.Events.Login;
 using Solrivex.Common.Analytics.AppsFlyerEvents;
+using RetentionEvent = Solrivex.Common.Analytics.ClientEventsTracking.Events.Login.RetentionEvent;
+using OutOfCoinsEvent = Solrivex.Common.Analytics.AppsFlyerEvents.OutOfCoinsEvent;
 
 namespace Solrivex.Common.Analytics.AnalyticsProviders
 {

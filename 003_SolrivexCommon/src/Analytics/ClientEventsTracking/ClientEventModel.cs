@@ -40,5 +40,6 @@ namespace Solrivex.Common.Analytics.ClientEventsTracking
 		public string UniqueDeviceId;
 		public string FunnelSequence;
 		public string UserTier;
+		public string UserCountry;
 	}
 }

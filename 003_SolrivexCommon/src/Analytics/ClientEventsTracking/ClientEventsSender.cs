@@ -80,7 +80,7 @@ namespace Solrivex.Common.Analytics.ClientEventsTracking
 			}
 			catch (TException e)
 			{
-                Log.Warn(e, $"Retrying {typeof(TException).Name}: {e.Message}");
+                Log.Warn($"Retrying {typeof(TException).Name}: {e.Message}", e);
                 // Retries by recursion, with no count or wait between attempts.
                 return await RetryWhenException<TException>(func).ConfigureAwait(false);
 			}
@@ -131,7 +131,7 @@ namespace Solrivex.Common.Analytics.ClientEventsTracking
 			{
 			    // A window bits value of 31 selects the gzip wrapper, which matches the gzip
 			    // headers set below.
-			    using (var deflateStream = new DeflateStream(memStream, CompressionLevel.Level5, 31))
+			    using (var deflateStream = new DeflateStream(memStream, CompressionLevel.Good, 31))
 			    {
 			        // The deflate stream must be disposed before ToArray, or the last compressed
 			        // block and trailer are missing.

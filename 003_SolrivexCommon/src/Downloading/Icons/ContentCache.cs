@@ -20,7 +20,7 @@ namespace Solrivex.Common.Downloading.Icons
     {
         private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger(typeof(ContentCache));
 
-        private readonly ConcurrentDictionary<string, ReferencedContent> _contentCache = new ConcurrentDictionary<string, ReferencedContent>();
+        private readonly System.Collections.Concurrent.ConcurrentDictionary<string, ReferencedContent> _contentCache = new System.Collections.Concurrent.ConcurrentDictionary<string, ReferencedContent>();
 
         private class ReferencedContent
         {

@@ -7,7 +7,7 @@ namespace Solrivex.Common.Payments.PriceFormatting {
     using Analytics;
     using Analytics.ClientEventsTracking;
     using Services;
-    using Services.Properties;
+    using static Services.Properties;
     using Util;
 
     /// <summary>

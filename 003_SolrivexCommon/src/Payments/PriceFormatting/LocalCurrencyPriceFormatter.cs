@@ -10,7 +10,7 @@ namespace Solrivex.Common.Payments.PriceFormatting {
     using Solrivex.Common.Services;
     using Solrivex.Common.Util;
     using Operations;
-    using Services.Properties;
+    using static Services.Properties;
 
     public class LocalCurrencyPriceFormatter : IPriceFormatter {
         public const string EventType = "local_price_formatting";

@@ -8,7 +8,7 @@ using Pulse.Scene;
 
 namespace Solrivex.Common.Payments.PriceFormatting {
     using Services;
-    using Services.Properties;
+    using static Services.Properties;
     using global::Solrivex.Common.Analytics;
     using global::Solrivex.Common.Analytics.ClientEventsTracking;
     using global::Solrivex.Common.Operations;

@@ -2,7 +2,7 @@ using System;
 using Pulse;
 using Pulse.Scene;
 using Pulse.Actions.Interval;
-using Pulse.Tweeners;
+using static Pulse.Tweeners;
 using Pulse.Actions;
 
 namespace Solrivex.Common.View.Animations

@@ -11,6 +11,59 @@ namespace Solrivex.BaseViews.Panels.Hud
     
     public partial class AutoSpinPanelViewBase : Node
     {
+        private static readonly ILogger Log;
+        protected ButtonNode _autoSpinBtnUnlim;
+        protected ButtonNode _autoSpinBtn10;
+        protected ButtonNode _autoSpinBtn25;
+        protected ButtonNode _autoSpinBtn50;
+        protected ButtonNode _autoSpinBtn100;
+        protected ButtonNode _autoSpinBtn500;
+        public event System.Action AutoSpinBtnUnlimClicked;
+        public event System.Action AutoSpinBtn10Clicked;
+        public event System.Action AutoSpinBtn25Clicked;
+        public event System.Action AutoSpinBtn50Clicked;
+        public event System.Action AutoSpinBtn100Clicked;
+        public event System.Action AutoSpinBtn500Clicked;
+
+        protected Node _root;
+
+        public AutoSpinPanelViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);
+        }
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+            _autoSpinBtnUnlim = _root.BfSearch<ButtonNode>("AutoSpinBtnUnlim");
+            if (_autoSpinBtnUnlim == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _autoSpinBtnUnlim");
+            _autoSpinBtn10 = _root.BfSearch<ButtonNode>("AutoSpinBtn10");
+            if (_autoSpinBtn10 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _autoSpinBtn10");
+            _autoSpinBtn25 = _root.BfSearch<ButtonNode>("AutoSpinBtn25");
+            if (_autoSpinBtn25 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _autoSpinBtn25");
+            _autoSpinBtn50 = _root.BfSearch<ButtonNode>("AutoSpinBtn50");
+            if (_autoSpinBtn50 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _autoSpinBtn50");
+            _autoSpinBtn100 = _root.BfSearch<ButtonNode>("AutoSpinBtn100");
+            if (_autoSpinBtn100 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _autoSpinBtn100");
+            _autoSpinBtn500 = _root.BfSearch<ButtonNode>("AutoSpinBtn500");
+            if (_autoSpinBtn500 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _autoSpinBtn500");
+            _autoSpinBtnUnlim.Clicked += OnAutoSpinBtnUnlimClicked;
+            _autoSpinBtn10.Clicked += OnAutoSpinBtn10Clicked;
+            _autoSpinBtn25.Clicked += OnAutoSpinBtn25Clicked;
+            _autoSpinBtn50.Clicked += OnAutoSpinBtn50Clicked;
+            _autoSpinBtn100.Clicked += OnAutoSpinBtn100Clicked;
+            _autoSpinBtn500.Clicked += OnAutoSpinBtn500Clicked;
+        }
+
         /// <summary>
         /// One logger shared by every instance and named after this class.
         /// </summary>

@@ -11,6 +11,83 @@ namespace Solrivex.BaseViews.Panels.Hud
     
     public partial class HudViewBase : Node
     {
+        private static readonly ILogger Log;
+        protected ButtonNode _infoBtn;
+        protected ButtonNode _tapCounterBtn;
+        protected ButtonNode _gambleBtn;
+        protected ButtonNode _payTableBtn;
+        protected ButtonNode _valueBetDown;
+        protected ButtonNode _valueBetUp;
+        protected ButtonNode _maxbetBtn;
+        protected ButtonNode _playBtn;
+        protected CheckBoxNode _fastSpinsCheckbox;
+        protected ButtonNode _fullReelBtn;
+        public event System.Action InfoBtnClicked;
+        public event System.Action TapCounterBtnClicked;
+        public event System.Action gambleBtnClicked;
+        public event System.Action PayTableBtnClicked;
+        public event System.Action ValueBetDownClicked;
+        public event System.Action ValueBetUpClicked;
+        public event System.Action maxbetBtnClicked;
+        public event System.Action PlayBtnClicked;
+        public event System.Action FastSpinsCheckboxClicked;
+        public event System.Action fullReelBtnClicked;
+
+        protected Node _root;
+
+        public HudViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);
+        }
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+            _infoBtn = _root.BfSearch<ButtonNode>("InfoBtn");
+            if (_infoBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _infoBtn");
+            _tapCounterBtn = _root.BfSearch<ButtonNode>("TapCounterBtn");
+            if (_tapCounterBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _tapCounterBtn");
+            _gambleBtn = _root.BfSearch<ButtonNode>("gambleBtn");
+            if (_gambleBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _gambleBtn");
+            _payTableBtn = _root.BfSearch<ButtonNode>("PayTableBtn");
+            if (_payTableBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _payTableBtn");
+            _valueBetDown = _root.BfSearch<ButtonNode>("ValueBetDown");
+            if (_valueBetDown == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _valueBetDown");
+            _valueBetUp = _root.BfSearch<ButtonNode>("ValueBetUp");
+            if (_valueBetUp == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _valueBetUp");
+            _maxbetBtn = _root.BfSearch<ButtonNode>("maxbetBtn");
+            if (_maxbetBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _maxbetBtn");
+            _playBtn = _root.BfSearch<ButtonNode>("PlayBtn");
+            if (_playBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _playBtn");
+            _fastSpinsCheckbox = _root.BfSearch<CheckBoxNode>("FastSpinsCheckbox");
+            if (_fastSpinsCheckbox == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _fastSpinsCheckbox");
+            _fullReelBtn = _root.BfSearch<ButtonNode>("fullReelBtn");
+            if (_fullReelBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _fullReelBtn");
+            _infoBtn.Clicked += OnInfoBtnClicked;
+            _tapCounterBtn.Clicked += OnTapCounterBtnClicked;
+            _gambleBtn.Clicked += OngambleBtnClicked;
+            _payTableBtn.Clicked += OnPayTableBtnClicked;
+            _valueBetDown.Clicked += OnValueBetDownClicked;
+            _valueBetUp.Clicked += OnValueBetUpClicked;
+            _maxbetBtn.Clicked += OnmaxbetBtnClicked;
+            _playBtn.Clicked += OnPlayBtnClicked;
+            _fastSpinsCheckbox.Clicked += OnFastSpinsCheckboxClicked;
+            _fullReelBtn.Clicked += OnfullReelBtnClicked;
+        }
+
         /// <summary>
         /// One logger shared by every instance, named after the class so HUD log lines can be
         /// filtered.

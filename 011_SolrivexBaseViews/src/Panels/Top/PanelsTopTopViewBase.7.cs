@@ -8,8 +8,6 @@ namespace Solrivex.BaseViews.Panels.Top
 {
     public partial class PanelsTopTopViewBase : Node
     {
-        private static readonly MetroLog.ILogger Log = MetroLog.LogManagerFactory.DefaultLogManager.GetLogger("PanelsTopTopViewBase");
-
 		/// <summary>
 		/// Queues the "show_info" event for the game thread and returns without waiting, so the
 		/// panel may not have changed state yet when this method returns.

@@ -12,6 +12,77 @@ namespace Solrivex.BaseViews.Panels.Top
 {
 	public partial class TopTopViewBase : Node
 	{
+		private static readonly ILogger Log;
+		protected ButtonNode _progressBarBtn;
+		protected ButtonNode _inviteModeBtn;
+		protected ButtonNode _menuBtn;
+		protected ButtonNode _challengesBtn;
+		protected ButtonNode _continuesPurchaseBtn;
+		protected ButtonNode _backBtn;
+		protected ButtonNode _leaderboardBtn;
+		protected ButtonNode _offerBtn;
+		protected ButtonNode _buyBtn;
+		public event System.Action ProgressBarBtnClicked;
+		public event System.Action InviteModeBtnClicked;
+		public event System.Action MenuBtnClicked;
+		public event System.Action ChallengesBtnClicked;
+		public event System.Action ContinuesPurchaseBtnClicked;
+		public event System.Action BackBtnClicked;
+		public event System.Action LeaderboardBtnClicked;
+		public event System.Action OfferBtnClicked;
+		public event System.Action BuyBtnClicked;
+
+		protected Node _root;
+
+		public TopTopViewBase(Node root) : base(root.Game, root.ContentManager)
+		{
+			Log.Trace("Constructor");
+			BoundingRect = root.BoundingRect;
+			AddChild(root);
+			InitializeComponent(root);
+		}
+
+		private void InitializeComponent(Node root)
+		{
+			_root = root;
+			_progressBarBtn = _root.BfSearch<ButtonNode>("ProgressBarBtn");
+			if (_progressBarBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _progressBarBtn");
+			_inviteModeBtn = _root.BfSearch<ButtonNode>("InviteModeBtn");
+			if (_inviteModeBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _inviteModeBtn");
+			_menuBtn = _root.BfSearch<ButtonNode>("MenuBtn");
+			if (_menuBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _menuBtn");
+			_challengesBtn = _root.BfSearch<ButtonNode>("ChallengesBtn");
+			if (_challengesBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _challengesBtn");
+			_continuesPurchaseBtn = _root.BfSearch<ButtonNode>("ContinuesPurchaseBtn");
+			if (_continuesPurchaseBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _continuesPurchaseBtn");
+			_backBtn = _root.BfSearch<ButtonNode>("BackBtn");
+			if (_backBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _backBtn");
+			_leaderboardBtn = _root.BfSearch<ButtonNode>("LeaderboardBtn");
+			if (_leaderboardBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _leaderboardBtn");
+			_offerBtn = _root.BfSearch<ButtonNode>("OfferBtn");
+			if (_offerBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _offerBtn");
+			_buyBtn = _root.BfSearch<ButtonNode>("BuyBtn");
+			if (_buyBtn == null)
+				throw new Solrivex.Common.View.ViewVerificationException("Can not find field _buyBtn");
+			_progressBarBtn.Clicked += OnProgressBarBtnClicked;
+			_inviteModeBtn.Clicked += OnInviteModeBtnClicked;
+			_menuBtn.Clicked += OnMenuBtnClicked;
+			_challengesBtn.Clicked += OnChallengesBtnClicked;
+			_continuesPurchaseBtn.Clicked += OnContinuesPurchaseBtnClicked;
+			_backBtn.Clicked += OnBackBtnClicked;
+			_leaderboardBtn.Clicked += OnLeaderboardBtnClicked;
+			_offerBtn.Clicked += OnOfferBtnClicked;
+			_buyBtn.Clicked += OnBuyBtnClicked;
+		}
+
 		/// <summary>
 		/// Logs before calling the base, so this entry comes ahead of the base initialisation's
 		/// output.

@@ -11,6 +11,29 @@ namespace Solrivex.BaseViews.Panels.TurboWins
     
     public partial class TurboWins_webViewBase : Node
     {
+        private static readonly ILogger Log;
+        protected ButtonNode _boostBtn;
+        public event System.Action BoostBtnClicked;
+
+        protected Node _root;
+
+        public TurboWins_webViewBase(Node root) : base(root.Game, root.ContentManager)
+        {
+            Log.Trace("Constructor");
+            BoundingRect = root.BoundingRect;
+            AddChild(root);
+            InitializeComponent(root);
+        }
+
+        private void InitializeComponent(Node root)
+        {
+            _root = root;
+            _boostBtn = _root.BfSearch<ButtonNode>("BoostBtn");
+            if (_boostBtn == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _boostBtn");
+            _boostBtn.Clicked += OnBoostBtnClicked;
+        }
+
         /// <summary>
         /// One logger shared by all instances, named after the class for log filtering.
         /// </summary>

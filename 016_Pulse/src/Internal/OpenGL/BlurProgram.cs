@@ -21,7 +21,7 @@ namespace Pulse.Internal.OpenGL {
 		int _tc;
 
 		public BlurProgram(OpenGlAbstractGraphicsDevice device)
-			: base(device, Blur.VertexShader, Blur.FragmentShader) {
+			: base(device, GLSLSources.Blur.VertexShader, GLSLSources.Blur.FragmentShader) {
 		}
 
 		protected override void InitializeAttributeLocations() {

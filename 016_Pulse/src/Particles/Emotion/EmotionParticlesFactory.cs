@@ -1,9 +1,10 @@
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using static Pulse.Particles.Emotion.ParticlesFlags;
 
 namespace Pulse.Particles.Emotion
 {
+    using static ParticlesFlags;
+
     public static class EmotionParticlesFactory
     {
         /// <summary>

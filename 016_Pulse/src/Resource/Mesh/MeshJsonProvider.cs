@@ -2,6 +2,7 @@ using Pulse.Json;
 using System.Collections.Generic;
 using Pulse.Graphics;
 using Pulse.Resource.CommonJson;
+using VertexDescription = Pulse.Resource.CommonJson.VertexDescription;
 namespace Pulse.Resource.Mesh
 {
     /// <summary>

@@ -71,7 +71,7 @@ namespace Pulse.Resource.Polyline
 		{
 			// Point coordinates are converted to float for Vector2D.
 			Vector2D vertex = new Vector2D((float)desc.Point.X, (float)desc.Point.Y);
-			Pulse.Graphics.Color color = new Pulse.Graphics.Color(desc.Color.R, desc.Color.G, desc.Color.B, desc.Color.A);
+			Pulse.Color color = new Pulse.Color(desc.Color.R, desc.Color.G, desc.Color.B, desc.Color.A);
 			
 			return new PolylineDataItem(vertex, color);
 		}

@@ -3,6 +3,7 @@ using System.Linq;
 using ReelEngine.GameComponents;
 using ReelEngine.Utils;
 using Pulse;
+using Pulse.Scene;
 using Pulse.Graphics;
 using Pulse.Logging;
 using Pulse.Renderers;

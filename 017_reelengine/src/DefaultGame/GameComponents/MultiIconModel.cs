@@ -141,7 +141,7 @@ namespace ReelEngine.DefaultGame.GameComponents
             if (newregion != null && newregion.Any())
             {
                 var newregionsingle = newregion.First();
-                newregionsingle.Parent.RemoveChild(newregionsingle, ComponentRemoveMode.Keep);
+                newregionsingle.Parent.RemoveChild(newregionsingle, ComponentRemoveMode.Remove);
                 resProv.SlotNode.AddChild(newregionsingle);
             }
         }

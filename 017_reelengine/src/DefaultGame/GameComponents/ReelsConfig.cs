@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Pulse;
-using Pulse.Tweeners;
+using static Pulse.Tweeners;
 using reelengine.pcl.src.GameComponents;
 using ReelEngine.GameComponents;
 using ReelEngine.GameConfig;

@@ -3,6 +3,7 @@ using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using Pulse;
+using Pulse.Scene;
 
 namespace ReelEngine.DefaultGame.GameComponents
 {

@@ -197,16 +197,16 @@ namespace ReelEngine.DefaultGame.GameComponentsProviders
 
         public void UnloadSlot()
         {
-            // Detach keeps both nodes alive, and LoadSlotInternal reuses already-loaded nodes on
+            // Remove keeps both nodes alive, and LoadSlotInternal reuses already-loaded nodes on
             // the next LoadSlot.
-            SoundNode.Parent.RemoveChild(SoundNode, ComponentRemoveMode.Detach);
-            SlotNode.Parent.RemoveChild(SlotNode, ComponentRemoveMode.Detach);
+            SoundNode.Parent.RemoveChild(SoundNode, ComponentRemoveMode.Remove);
+            SlotNode.Parent.RemoveChild(SlotNode, ComponentRemoveMode.Remove);
         }
 
         public void UnloadModules()
         {
             if (ModuleNodes != null) {
-                ModuleNodes.ForEach(module => module.Parent.RemoveChild(module, ComponentRemoveMode.Detach));
+                ModuleNodes.ForEach(module => module.Parent.RemoveChild(module, ComponentRemoveMode.Remove));
             }
         }
 

@@ -4,6 +4,7 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 using reelengine.pcl.src.Actions;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
@@ -14,10 +15,10 @@ using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using System.Linq;
 using MetroLog;
-using GameStateMachine = ReelEngine.GameStateMachine.GameStateMachine<ReelEngine.NetAPI.ISpinResponse>;
 
 namespace reelengine.pcl.Actions
 {
+    using GameStateMachine = ReelEngine.GameStateMachine.GameStateMachine<ReelEngine.NetAPI.ISpinResponse>;
     /// <summary>
     /// Runs one multi-spin round: creates fixed entities for held symbols and spins only the single
     /// symbols named in the round's RespinPositions, leaving frozen reels untouched.
@@ -204,9 +205,9 @@ namespace reelengine.pcl.Actions
                 int position = hold.Value;
                 int reel = _reelsEngine.GetReelByPosition(position);
                 int line = _reelsEngine.GetLineByPosition(position);
-                // forceNewList requests a new list of the stopped entities; the first entity at
+                // topLayerOnly takes only the top layer of the stopped entities; the first entity at
                 // that spot supplies the drawable to copy.
-                int drawableId = _reelsEngine.GetStopedEntities(reel, line, forceNewList: true).FirstOrDefault().Get<int>(_drawableIndex);
+                int drawableId = _reelsEngine.GetStopedEntities(reel, line, topLayerOnly: true).FirstOrDefault().Get<int>(_drawableIndex);
                 var entity = CreateEntity(reel, line, drawableId, FixedIconMarker);
 
                 var positions = _reelsEngine.InternalConfig.ReelsOffset[reel];

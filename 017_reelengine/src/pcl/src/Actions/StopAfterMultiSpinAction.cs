@@ -12,6 +12,7 @@ using System.Linq;
 
 namespace reelengine.pcl.src.Actions
 {
+    using EntitySystems = reelengine.pcl.EntitySystems;
     /// <summary>
     /// Stops reels in order after a multi-spin round, waits for the whole slot to stop, then clears
     /// the static highlight on fixed-symbol entities and refreshes their cache.

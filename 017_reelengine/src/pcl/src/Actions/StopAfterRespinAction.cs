@@ -13,6 +13,7 @@ using GameStateMachine = ReelEngine.GameStateMachine.GameStateMachine<ReelEngine
 
 namespace reelengine.pcl.src.Actions
 {
+    using EntitySystems = reelengine.pcl.EntitySystems;
     /// <summary>
     /// Stops every reel on the current round's result, one after another, then clears the
     /// static-animation flag on held symbols and rebuilds their caches once the slot has fully

@@ -11,6 +11,7 @@ using System.Collections.Generic;
 
 namespace reelengine.pcl.src.Actions
 {
+    using EntitySystems = reelengine.pcl.EntitySystems;
     /// <summary>
     /// Writes one entity into the engine's animation cache and sound cache at the reel and line
     /// stored on that entity.

@@ -1,6 +1,7 @@
 using System;
 using Pulse;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 using Pulse.Scene;
 using ReelEngine.EntitySystems;
 using ReelEngine.GameComponents;

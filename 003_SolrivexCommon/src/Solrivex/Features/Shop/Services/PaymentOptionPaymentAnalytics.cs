@@ -36,7 +36,7 @@ namespace Solrivex.Features.Shop.Services
             else 
             if (status == TransactionStatus.Success)
             {
-                TrackEvent(PurchaseValue.Success, product, null, (long?) purchase?.PurchaseTransaction.TransactionId);
+                TrackEvent(PurchaseValue.Finished, product, null, (long?) purchase?.PurchaseTransaction.TransactionId);
                 TrackFbPurchase();
             }
         }
@@ -53,7 +53,7 @@ namespace Solrivex.Features.Shop.Services
             FbLogger.LogPurchaseCanceled(GetPrice(), "USD", PurchaseEventName, Option.Id.ToString(), status.ToString());
         }
 
-        protected abstract void TrackEvent(PurchaseValue status, IProduct product, string message, long? txId = null);
+        protected abstract void TrackEvent(PurchaseValue status, IProduct product, string message = null, long? txId = null);
 
 
         protected override string GetProviderProductId()

@@ -45,7 +45,7 @@ namespace reelengine.pcl.DefaultGame.GameComponentsProviders.SlotAnimation
         /// <summary>
         /// A respin group wins over a multi-spin group; a multi-spin group counts only once its
         /// spins have started and rounds remain. For example, RespinCounter 2 with 3 groups gives
-        /// RespSpin, while 3 of 3 falls back to the other checks.
+        /// ReSpin, while 3 of 3 falls back to the other checks.
         /// </summary>
         public virtual AbstractAction GetStartSlotAction()
         {
@@ -53,10 +53,10 @@ namespace reelengine.pcl.DefaultGame.GameComponentsProviders.SlotAnimation
             var group2 = _stateMachine.CurrentResponse.AdditionalData as InternalMultiSpinGroup;
 
             SpinMode mode = group != null && group.RespinCounter < group.Groups.Count
-                ? SpinMode.RespSpin
+                ? SpinMode.ReSpin
                 : group2 != null && group2.SpinsStarted && group2.SpinCounter < group2.Groups.Count
                     ? SpinMode.MultiSpin
-                    : SpinMode.RegularSpin;
+                    : SpinMode.Spin;
 
             return _spinSlotActionProvider.GetStartSlotAction(mode);
         }
@@ -71,10 +71,10 @@ namespace reelengine.pcl.DefaultGame.GameComponentsProviders.SlotAnimation
             var group2 = _stateMachine.CurrentResponse.AdditionalData as InternalMultiSpinGroup;
 
             SpinMode mode = group != null && group.RespinStarted
-                ? SpinMode.RespSpin
+                ? SpinMode.ReSpin
                 : group2 != null && group2.SpinsStarted
                     ? SpinMode.MultiSpin
-                    : SpinMode.RegularSpin;
+                    : SpinMode.Spin;
             return _stopSlotActionProvider.GetStopSlotAction(mode);
         }
 

@@ -75,8 +75,8 @@ namespace reelengine.pcl.src.DefaultGame.GameComponentsProviders.SlotAnimation
             {
                 var additionalData = ModuleReelsState?.AdditionalData as InternalRespinSpecGroup;
                 // Spins in respin mode only while rounds remain, for example counter 2 with 3
-                // groups gives Respin and counter 3 gives Regular.
-                return _spinSlotActionProvider.GetStartSlotAction(additionalData != null && additionalData.RespinCounter < additionalData.Groups.Count ? SpinMode.Respin : SpinMode.Regular);
+                // groups gives ReSpin and counter 3 gives Spin.
+                return _spinSlotActionProvider.GetStartSlotAction(additionalData != null && additionalData.RespinCounter < additionalData.Groups.Count ? SpinMode.ReSpin : SpinMode.Spin);
             }
         }
 
@@ -91,7 +91,7 @@ namespace reelengine.pcl.src.DefaultGame.GameComponentsProviders.SlotAnimation
                 var additionalData = ModuleReelsState?.AdditionalData as InternalRespinSpecGroup;
                 // The stop mode follows RespinStarted instead of the counter, so a respin that has
                 // started stops in respin mode even on its last round.
-                return _stopSlotActionProvider.GetStopSlotAction(additionalData != null && additionalData.RespinStarted ? SpinMode.Respin : SpinMode.Regular);
+                return _stopSlotActionProvider.GetStopSlotAction(additionalData != null && additionalData.RespinStarted ? SpinMode.ReSpin : SpinMode.Spin);
             }
         }
 

@@ -1,0 +1,65 @@
+using System;
+using System.Linq;
+using Solrivex.Common.Downloading;
+using Solrivex.Common.FileSystem;
+using Solrivex.Common.Services;
+using Solrivex.Common.Settings;
+using Solrivex.Common.Util;
+using Xunit;
+
+namespace Solrivex.Tests.Common
+{
+    /// <summary>
+    /// Settings kept as "key=value" files under $SETTINGS, as the services read and write them.
+    /// </summary>
+    public class SettingsTests : IDisposable
+    {
+        readonly TempDeviceFileSystem _device = new TempDeviceFileSystem();
+        readonly SettingsManager _settings;
+
+        public SettingsTests()
+        {
+            _settings = new SettingsManager(_device.Local(), new FileSystemLock());
+        }
+
+        public void Dispose() => _device.Dispose();
+
+        [Fact]
+        public void An_editor_writes_its_changes_only_when_it_is_disposed()
+        {
+            var section = _settings.GetSettingsStore("stats").GetOrAddSection("user1");
+
+            using (ISectionEditor editor = section.GetEditor())
+            {
+                editor.Set("url", "http://a/b?c=d");
+                editor.Set("count", 3);
+                Assert.False(section.KeyExists("url"));
+            }
+
+            var reread = _settings.GetSettingsStore("stats").GetSection("user1");
+            Assert.Equal("http://a/b?c=d", reread.Get("url"));
+            Assert.Equal(3, reread.Get<int>("count"));
+            using (var editor = reread.GetEditor())
+                Assert.Equal(0L, editor.GetSafe<long>("missing"));
+        }
+
+        [Fact]
+        public void Download_history_moves_old_per_download_sections_into_one_section()
+        {
+            var store = _settings.GetSettingsStore("DownloadHistory");
+            using (var editor = store.GetOrAddSection("ICON_a_b").GetEditor())
+            {
+                editor.Set("uri", "http://cdn/a_b.png");
+                editor.Set("dest", "$ICONS/a_b.png");
+            }
+            store.GetOrAddSection("_broken");
+
+            var history = new DownloadHistory(_settings, new RecordingAnalytics());
+
+            Assert.True(history.TryGet(new DownloadId("ICON", "a_b"), out var task));
+            Assert.Equal("http://cdn/a_b.png", task.Uri);
+            Assert.Equal("$ICONS/a_b.png", task.Destination);
+            Assert.Equal(new[] { DownloadHistory.SettingsSectionName }, store.GetSections().Select(s => s.Name));
+        }
+    }
+}
