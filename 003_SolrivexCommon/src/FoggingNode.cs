@@ -25,7 +25,7 @@ namespace Solrivex.Common
             // fully.
             batcher.PushStates(RenderSupport.BlendStatesManager.AlphaBlend);
             var quadBatcher = batcher.UseQuadBatcher();
-            quadBatcher.PrepareBatch(null);
+            quadBatcher.PrepareBatch(null, 1);
             // Alpha is 255 times the factor, so 0.5 gives 127; a factor outside 0 to 1 wraps in
             // the byte cast instead of clamping.
             QuadHelper.AddQuad(_screenSize, 0, 0, 0, 0, Vector2D.Zero, Matrix2D.Identity, new Color(0, 0, 0, (byte) (255*FoggingFactor)), quadBatcher);

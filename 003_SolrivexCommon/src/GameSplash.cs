@@ -34,7 +34,7 @@ namespace Solrivex.Common
         public void DrawImmediately()
         {
             RenderSupport.Batcher.Begin();
-            Game.GraphicsDevice.Clear(Pulse.Graphics.ClearPlane.Color | Pulse.Graphics.ClearPlane.Depth | Pulse.Graphics.ClearPlane.Stencil, Color.Black);
+            Game.GraphicsDevice.Clear(Pulse.Graphics.ClearPlane.Color | Pulse.Graphics.ClearPlane.Depth | Pulse.Graphics.ClearPlane.Stencil, Color.Black, 0f, 0);
 
             DrawInternal(RenderSupport.Batcher);
 

@@ -48,9 +48,20 @@ namespace Pulse
 			get { return new Size(Width, Height); }
 		}
 
+		/// <summary>
+		/// True when the rectangle covers no area.
+		/// </summary>
 		public bool IsEmpty
 		{
-			get { return Width == 0 && Height == 0 && X == 0 && Y == 0; }
+			get { return Width <= 0 || Height <= 0; }
+		}
+
+		/// <summary>
+		/// True when all four values are 0, e.g. a nine-patch rectangle that was not given.
+		/// </summary>
+		public bool IsZero
+		{
+			get { return X == 0 && Y == 0 && Width == 0 && Height == 0; }
 		}
 
 		public bool Contains(int x, int y)

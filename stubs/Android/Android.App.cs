@@ -17,8 +17,8 @@ using Android.Widget;
 namespace Android.App
 {
 	/// <summary>
-	/// The UI thread's queue. The thread that first touches it (the host's main thread) is the UI
-	/// thread; RunPending runs what other threads posted.
+	/// The UI thread's queue. The thread that makes the first activity or application (the host's
+	/// main thread) is the UI thread; RunPending runs what was posted.
 	/// </summary>
 	public sealed class MainThreadContext : SynchronizationContext
 	{
@@ -27,9 +27,16 @@ namespace Android.App
 		readonly Queue<(SendOrPostCallback Callback, object State)> _queue = new Queue<(SendOrPostCallback, object)>();
 		readonly int _threadId = System.Environment.CurrentManagedThreadId;
 
+		static MainThreadContext()
+		{
+		}
+
 		MainThreadContext()
 		{
 		}
+
+		/// <summary>Makes the calling thread the UI thread if no thread is yet.</summary>
+		internal static void Touch() => GC.KeepAlive(Instance);
 
 		public bool IsMainThread => System.Environment.CurrentManagedThreadId == _threadId;
 
@@ -109,11 +116,13 @@ namespace Android.App
 		public Application()
 		{
 			_current = this;
+			MainThreadContext.Touch();
 		}
 
 		public Application(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
 		{
 			_current = this;
+			MainThreadContext.Touch();
 		}
 
 		/// <summary>The application made last by the host, or a plain one.</summary>
@@ -147,11 +156,13 @@ namespace Android.App
 		public Activity()
 		{
 			_window = new Window(this);
+			MainThreadContext.Touch();
 		}
 
 		public Activity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
 		{
 			_window = new Window(this);
+			MainThreadContext.Touch();
 		}
 
 		public override Context ApplicationContext => Application.Context;

@@ -1,6 +1,6 @@
 // Plain stand-in for Android.OS (Mono.Android) so the parts run without a device: the device is a
 // fixed stand-in (StandInDevice), bundles are in-memory maps, and the data directory is the
-// host's personal folder.
+// host's personal folder (or the program's folder).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -25,7 +25,15 @@ namespace Android
 		/// <summary>Where the app's package (a zip holding assets/ and res/) is looked for.</summary>
 		public static string SourceDir => Path.Combine(AppContext.BaseDirectory, PackageName + ".apk");
 
-		public static string DataDirectory => System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
+		/// <summary>The host's personal folder, or the program's folder when it has none.</summary>
+		public static string DataDirectory
+		{
+			get
+			{
+				var personal = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
+				return string.IsNullOrEmpty(personal) ? AppContext.BaseDirectory : personal;
+			}
+		}
 	}
 }
 

@@ -148,7 +148,9 @@ namespace Android.Views
 		{
 		}
 
-		public IReadOnlyList<View> Children => _children;
+		public int ChildCount => _children.Count;
+
+		public View GetChildAt(int index) => index >= 0 && index < _children.Count ? _children[index] : null;
 
 		public void AddView(View child)
 		{
@@ -264,7 +266,8 @@ namespace Android.Views
 		public LayoutInDisplayCutoutMode LayoutInDisplayCutoutMode { get; set; }
 	}
 
-	/// <summary>A window the size of the stand-in display, whose decor view holds the content.</summary>
+	/// <summary>A window the size of the stand-in display; its decor view (a ViewGroup) holds the
+	/// content view as child 0.</summary>
 	public class Window : Java.Lang.Object
 	{
 		readonly Dictionary<int, View> _views = new Dictionary<int, View>();
@@ -300,8 +303,8 @@ namespace Android.Views
 		internal void SetContent(View view)
 		{
 			var decor = (ViewGroup)DecorView;
-			foreach (var child in new List<View>(decor.Children))
-				decor.RemoveView(child);
+			while (decor.ChildCount > 0)
+				decor.RemoveView(decor.GetChildAt(0));
 			decor.AddView(view);
 		}
 

@@ -23,7 +23,7 @@ namespace Java.Interop
 		public string ClassName { get; }
 
 		/// <summary>The content of a string, boxed value or map instance.</summary>
-		public object Value { get; set; }
+		public object Value { get; }
 
 		/// <summary>Arguments of the last call of each method, by method name.</summary>
 		public Dictionary<string, object[]> Calls { get; } = new Dictionary<string, object[]>();
@@ -49,13 +49,6 @@ namespace Java.Interop
 		{
 			lock (Lock)
 				return Instances.TryGetValue(handle, out var instance) ? instance : null;
-		}
-
-		public static void SetValue(IntPtr handle, object value)
-		{
-			var instance = Get(handle);
-			if (instance != null)
-				instance.Value = value;
 		}
 
 		public static void Bind(IntPtr handle, Java.Lang.Object peer)
@@ -202,7 +195,7 @@ namespace Java.Interop
 			JniPeerTypeName = jniPeerTypeName;
 			ManagedPeerType = managedPeerType;
 			InstanceMethods = new JniInstanceMethods(this);
-			StaticMethods = new JniStaticMethods(this);
+			StaticMethods = new JniStaticMethods();
 		}
 
 		public string JniPeerTypeName { get; }
@@ -291,11 +284,8 @@ namespace Java.Interop
 
 	public sealed class JniStaticMethods
 	{
-		readonly JniPeerMembers _members;
-
-		internal JniStaticMethods(JniPeerMembers members)
+		internal JniStaticMethods()
 		{
-			_members = members;
 		}
 
 		/// <summary>No Java class stands behind a static method, so it returns Java null.</summary>

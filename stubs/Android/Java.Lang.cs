@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Reflection;
+using System.Threading;
 using Android.Runtime;
 using Java.Interop;
 
@@ -13,12 +14,15 @@ namespace Java.Lang
 	{
 		static readonly JniPeerMembers _members = new XAPeerMembers("java/lang/Object", typeof(Object));
 
+		IntPtr _handle;
+		bool _ownHandle;
 		bool _disposed;
 
-		/// <summary>A managed object made here gets a fresh Java instance of its own.</summary>
+		/// <summary>A managed object made here gets a Java instance of its own, made when its handle
+		/// is first asked for.</summary>
 		public Object()
 		{
-			SetHandle(JavaHeap.New(GetType().FullName), JniHandleOwnership.TransferLocalRef);
+			_ownHandle = true;
 		}
 
 		/// <summary>Wraps an existing Java instance; a zero handle leaves the peer without one, as
@@ -29,7 +33,30 @@ namespace Java.Lang
 				SetHandle(handle, transfer);
 		}
 
-		public IntPtr Handle { get; private set; }
+		~Object()
+		{
+			if (_handle != IntPtr.Zero)
+				JavaHeap.Delete(_handle);
+		}
+
+		public IntPtr Handle
+		{
+			get
+			{
+				if (_ownHandle && _handle == IntPtr.Zero && !_disposed)
+				{
+					var handle = JavaHeap.New(GetType().FullName, JavaValue);
+					if (Interlocked.CompareExchange(ref _handle, handle, IntPtr.Zero) == IntPtr.Zero)
+						JavaHeap.Bind(handle, this);
+					else
+						JavaHeap.Delete(handle);
+				}
+				return _handle;
+			}
+		}
+
+		/// <summary>What a Java instance of a string or boxed value holds.</summary>
+		internal virtual object JavaValue => null;
 
 		public virtual JniPeerMembers JniPeerMembers => _members;
 
@@ -41,7 +68,8 @@ namespace Java.Lang
 
 		protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
 		{
-			Handle = value;
+			_ownHandle = false;
+			_handle = value;
 			if (value != IntPtr.Zero)
 				JavaHeap.Bind(value, this);
 		}
@@ -79,10 +107,10 @@ namespace Java.Lang
 				return;
 			_disposed = true;
 			Dispose(true);
-			if (Handle != IntPtr.Zero)
+			if (_handle != IntPtr.Zero)
 			{
-				JavaHeap.Delete(Handle);
-				Handle = IntPtr.Zero;
+				JavaHeap.Delete(_handle);
+				_handle = IntPtr.Zero;
 			}
 			GC.SuppressFinalize(this);
 		}
@@ -112,22 +140,24 @@ namespace Java.Lang
 
 	public class Throwable : System.Exception, IJavaObject
 	{
+		readonly Lazy<IntPtr> _handle;
+
 		public Throwable()
 		{
-			Handle = JavaHeap.New(GetType().FullName);
+			_handle = new Lazy<IntPtr>(() => JavaHeap.New(GetType().FullName, Message));
 		}
 
 		public Throwable(string message) : base(message)
 		{
-			Handle = JavaHeap.New(GetType().FullName);
+			_handle = new Lazy<IntPtr>(() => JavaHeap.New(GetType().FullName, Message));
 		}
 
 		public Throwable(string message, System.Exception innerException) : base(message, innerException)
 		{
-			Handle = JavaHeap.New(GetType().FullName);
+			_handle = new Lazy<IntPtr>(() => JavaHeap.New(GetType().FullName, Message));
 		}
 
-		public IntPtr Handle { get; }
+		public IntPtr Handle => _handle.Value;
 	}
 
 	public class Exception : Throwable
@@ -149,9 +179,10 @@ namespace Java.Lang
 	{
 		public Boolean(bool value)
 		{
-			JavaHeap.SetValue(Handle, value);
 			Value = value;
 		}
+
+		internal override object JavaValue => Value;
 
 		public bool Value { get; }
 
@@ -162,9 +193,10 @@ namespace Java.Lang
 	{
 		public Integer(int value)
 		{
-			JavaHeap.SetValue(Handle, value);
 			Value = value;
 		}
+
+		internal override object JavaValue => Value;
 
 		public int Value { get; }
 
@@ -175,9 +207,10 @@ namespace Java.Lang
 	{
 		public Long(long value)
 		{
-			JavaHeap.SetValue(Handle, value);
 			Value = value;
 		}
+
+		internal override object JavaValue => Value;
 
 		public long Value { get; }
 
@@ -188,9 +221,10 @@ namespace Java.Lang
 	{
 		public Double(double value)
 		{
-			JavaHeap.SetValue(Handle, value);
 			Value = value;
 		}
+
+		internal override object JavaValue => Value;
 
 		public double Value { get; }
 
@@ -203,9 +237,10 @@ namespace Java.Lang
 
 		public String(string value)
 		{
-			JavaHeap.SetValue(Handle, value);
 			_value = value;
 		}
+
+		internal override object JavaValue => _value;
 
 		public override string ToString() => _value;
 	}
@@ -221,8 +256,8 @@ namespace Java.Lang
 
 		public static Runtime GetRuntime() => Instance;
 
-		public long TotalMemory() => GC.GetGCMemoryInfo().TotalCommittedBytes;
+		public long TotalMemory() => Math.Max(GC.GetGCMemoryInfo().TotalCommittedBytes, GC.GetTotalMemory(false));
 
-		public long FreeMemory() => Math.Max(0, TotalMemory() - GC.GetTotalMemory(false));
+		public long FreeMemory() => TotalMemory() - GC.GetTotalMemory(false);
 	}
 }

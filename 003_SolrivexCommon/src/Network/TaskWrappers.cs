@@ -15,7 +15,7 @@ namespace Solrivex.Common.Network
         /// Awaits the task and swallows TException, logging it as a warning; any other exception
         /// propagates to the caller.
         /// </summary>
-        public static async Task IgnoreException<TException>(Func<Task> taskFactory) where TException : Exception
+        public static async Task IgnoreException<TException>(this Func<Task> taskFactory) where TException : Exception
         {
             try
             {
@@ -92,7 +92,7 @@ namespace Solrivex.Common.Network
         /// Rethrows a TException as RestartNeededException, keeping its message and the exception
         /// as the inner one.
         /// </summary>
-        public static async Task WrapWithRestartNeeded<TException>(Func<Task> task) where TException : Exception
+        public static async Task WrapWithRestartNeeded<TException>(this Func<Task> task) where TException : Exception
         {
             TException exception = null;
             try

@@ -39,7 +39,7 @@ namespace Solrivex.Common.Scroll
         public TouchableScrollBarNode(Game game,
             IContentManager manager,
             AbstractSpriteRenderer spriteRenderer,
-            Pulse.Scene.Direction direction,
+            Pulse.Direction direction,
             TapBehaviour tapBehaviour,
             ScrollBehavior scrollBehaviour,
             Size contentSize)
@@ -52,7 +52,7 @@ namespace Solrivex.Common.Scroll
 
         protected override void UpdateScrollBarParams(Size scrollSliderSize, Size contentSize, Size viewPortSize)
         {
-            var isHorizontal = Direction == Pulse.Scene.Direction.Horizontal;
+            var isHorizontal = Direction == Pulse.Direction.Horizontal;
             var scrollSliderLength = isHorizontal ? scrollSliderSize.Width : scrollSliderSize.Height;
             var contentLength = isHorizontal ? contentSize.Width : contentSize.Height;
             var scrollBarLength = isHorizontal ? BoundingRect.Width : BoundingRect.Height;
@@ -74,7 +74,7 @@ namespace Solrivex.Common.Scroll
                 _skipUpdatePosition = false;
                 return;
             }
-            var isHorizontal = Direction == Pulse.Scene.Direction.Horizontal;
+            var isHorizontal = Direction == Pulse.Direction.Horizontal;
             var position = isHorizontal ? -contentPosition.X : -contentPosition.Y;
             position *= _tFactor;
             position = MathHelper.Clamp(position, 0, _tDistance);

@@ -63,14 +63,14 @@ namespace Solrivex.Common.Services
             // yields an empty Maybe instead of throwing.
             var userCol = await FuncEx.Make (() => _userApiService.GetFriends (request)).Wrap (_exceptionHandlerFacade.SocialNotAuthorized).Try ().Do ().ConfigureAwait(false);
             // The Maybe carries only the Items list; an empty result stays empty.
-            return userCol.Do(u => u.Items);
+            return userCol.Do<IReadOnlyList<UserDTO>>(u => u.Items);
         }
 
         public async Task<Maybe<IReadOnlyList<UserDTO>>> GetFriendsSocial()
         {
             var request = new BaseRequest { Session = _sessionHolder.SessionToken };
             var userCol = await FuncEx.Make(() => _userApiService.GetFriendsSocialInfo(request)).Wrap(_exceptionHandlerFacade.SocialNotAuthorized).Try().Do().ConfigureAwait(false);
-            return userCol.Do(u => u.Items);
+            return userCol.Do<IReadOnlyList<UserDTO>>(u => u.Items);
         }
 
         public async Task<Maybe<IReadOnlyList<UserDTO>>> GetTopPlayers(TopPlayersMode mode = TopPlayersMode.Level)
@@ -82,7 +82,7 @@ namespace Solrivex.Common.Services
             };
             // No social authorization handling here, but failures still become an empty Maybe.
             var userCol = await FuncEx.Make(() => _userApiService.GetTopPlayers(request)).Try().Do().ConfigureAwait(false);
-            return userCol.Do(u => u.Items);
+            return userCol.Do<IReadOnlyList<UserDTO>>(u => u.Items);
         }
 
         public async Task<GameLobbyConfigResponse> GetLobbyConfig(string res)

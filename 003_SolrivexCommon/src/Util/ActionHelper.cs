@@ -137,8 +137,8 @@ namespace Solrivex.Common.Util
                         node.Game,
                         () =>
                         {
-                            int delay = node.StateMachine.GetChildState(stateId).EnterAction
-                                            .Duration;
+                            int delay = (node.StateMachine.GetChildState(stateId).EnterAction as AbstractIntervalAction)
+                                            ?.Duration ?? 0;
                             res = new SequenceIntervalAction(
                                     new FuncIntervalAction(
                                             () => node.SendEvent(stateId), true),
@@ -147,7 +147,7 @@ namespace Solrivex.Common.Util
             }
             else
             {
-                int delay = node.StateMachine.GetChildState(stateId).EnterAction.Duration;
+                int delay = (node.StateMachine.GetChildState(stateId).EnterAction as AbstractIntervalAction)?.Duration ?? 0;
                 res = new SequenceIntervalAction(
                         new FuncIntervalAction(() => node.SendEvent(stateId), true),
                         new EmptyIntervalAction(delay));

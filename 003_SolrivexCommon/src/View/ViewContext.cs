@@ -148,7 +148,7 @@ namespace Solrivex.Common.View
 		    _spinnerNode.Initialize();
 	        // The loader's first child is sent "show" so its animation is already running whenever
 	        // the node is unhidden.
-	        _spinnerNode.Children[0].StateMachine.SendEvent(new ParamEvent<string>("show"));
+	        ((Node)_spinnerNode.Children[0]).StateMachine.SendEvent(new ParamEvent<string>("show"));
             // Spinner should be over everything.
             _spinnerNode.DrawOrder = SpinnerDrawOrder;
 	        _spinnerNode.TouchEvent += BlockingTouchHandler;
@@ -325,7 +325,7 @@ namespace Solrivex.Common.View
 		public void Dispose()
 		{
 			Root.TouchEvent -= _blockingTouchHandler;
-			Root.RemoveAllChildren(ComponentRemoveMode.Detach);
+			Root.RemoveAllChildren(ComponentRemoveMode.Remove);
 		}
     }
 }

@@ -75,7 +75,7 @@ namespace Solrivex.Common.View
 			{
 				await SwitchContext.To(_rootNode.Game);
 				viewContext.Dispose();
-				_rootNode.RemoveChild(viewContext.Root, ComponentRemoveMode.Detach);
+				_rootNode.RemoveChild(viewContext.Root, ComponentRemoveMode.Remove);
 			});
 		}
 	}

@@ -17,7 +17,7 @@ namespace Solrivex.Features.Bonus
         /// reports BonusStarted false and carries no previous or next round, so callers that read
         /// nextRound never advance the round index from this source.
         /// </summary>
-        public static ReelEngine.NetAPI.IExternalBonusResponse ToExternalBonusResponse(this PlayMinigameBonusResponse bonusInfo)
+        public static IExternalBonusResponse ToExternalBonusResponse(this PlayMinigameBonusResponse bonusInfo)
         {
             if (bonusInfo == null || bonusInfo.Result == null)
             {

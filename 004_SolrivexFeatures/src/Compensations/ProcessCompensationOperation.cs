@@ -13,6 +13,7 @@ using Solrivex.Features.Compensations.Services;
 using Solrivex.Features.Popups.Operations;
 using Solrivex.BaseViews.Popups;
 using Solrivex.Network.Api.Common.Dto;
+using Solrivex.Features.Compensations.UI;
 
 namespace Solrivex.Features.Compensations
 {

@@ -9,6 +9,7 @@ using Solrivex.Features.Inapps.Services;
 using Solrivex.Features.Popups.Operations;
 using Solrivex.Features.SliderPopupTriggering;
 using PopupFramework.Core.Managers;
+using Solrivex.Features.Compensations.UI;
 
 namespace Solrivex.Features.Compensations
 {

@@ -14,6 +14,7 @@ using Solrivex.Features.Compensations.Services;
 using Solrivex.Features.Compensations.UI;
 using Solrivex.Features.HourlyBonus.Services;
 using MetroLog;
+using Solrivex.Features.Compensations;
 
 namespace Solrivex.Features.FbReward
 {

@@ -1,6 +1,7 @@
 using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
 using Solrivex.Features.Privacy.Services;
+using LoginInitiator = Solrivex.Common.Analytics.AppsFlyerEvents.LoginInitiator;
 
 namespace Solrivex.Features.Login
 {
@@ -30,7 +31,7 @@ namespace Solrivex.Features.Login
         private async Task AutoLoginStandalone()
         {
             TrackEventUtil.LoginTrigger = LoginTrigger.Autologin;
-            Analytics.TrackEvent(new LoginEvent(LoginInitiator.Auto));
+            Analytics.TrackEvent(new LoginEvent(LoginInitiator.AutoGuest));
 
             // Start time is stamped after the trigger is set so login duration covers only the
             // nested operation.

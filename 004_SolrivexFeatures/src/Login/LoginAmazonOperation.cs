@@ -19,8 +19,8 @@ namespace Solrivex.Features.Login
 
         public LoginAmazonOperation(IOperationContext context, IDeviceInfoProvider deviceInfoProvider, IAuthorizationService authorizationService,
              IAuthorizationHolder authorizationHolder, IFacebookApi facebookApi, IAnalyticsService analytics,
-             Solrivex.Common.ISplashManager splashManager, IPrivacyService privacyService) :
-            base(context, authorizationService, authorizationHolder, facebookApi, analytics, splashManager, privacyService)
+             Solrivex.Common.ISplashManager splashManager, IPrivacyService privacyService, LoadingSyncronizer loadingSyncronizer) :
+            base(context, authorizationService, authorizationHolder, facebookApi, analytics, splashManager, privacyService, loadingSyncronizer)
         {
             _deviceInfoProvider = deviceInfoProvider;
         }
@@ -47,7 +47,7 @@ namespace Solrivex.Features.Login
             // The trigger and start time are set before the login starts, so the login timing
             // event can use them.
             TrackEventUtil.LoginTrigger = LoginTrigger.Auto;
-            Analytics.TrackEvent(new LoginEvent(Solrivex.Common.Analytics.AppsFlyerEvents.LoginInitiator.Auto));
+            Analytics.TrackEvent(new LoginEvent(Solrivex.Common.Analytics.AppsFlyerEvents.LoginInitiator.AutoGuest));
             TrackEventUtil.StartLoginTime = TrackEventUtil.GetTimeStamp();
             await Context.StartOperation<LoginStandAloneOperation>().ConfigureAwait(false);
         }

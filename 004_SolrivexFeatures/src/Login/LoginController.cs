@@ -30,15 +30,6 @@ using Solrivex.Common.IAP;
 
 namespace Solrivex.Features.Login
 {
-    /// <summary>
-    /// Popup controller that needs the conflicting accounts before it initialises.
-    /// </summary>
-    public interface IAmbiguityController<in TView> : IController<TView>
-        where TView: Node
-    {
-        void SetupAmbiguity(UserAmbiguity ambiguity);
-    }
-    
     public class AmbiguityOperation<TController, TView> : PopupOperation<TController, TView, DeviceAuthorizationResult>
         where TController: IAmbiguityController<TView>
         where TView: Node

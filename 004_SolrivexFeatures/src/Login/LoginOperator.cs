@@ -33,6 +33,7 @@ using Solrivex.Features.Promotions.Builders;
 using Solrivex.Network.Api.Batching.Dto;
 using Solrivex.Network.Api.Commands.Entities;
 using Solrivex.Network.Api.Promo.Responses;
+using LoginInitiator = Solrivex.Common.Analytics.AppsFlyerEvents.LoginInitiator;
 
 namespace Solrivex.Features.Login
 {
@@ -120,7 +121,7 @@ namespace Solrivex.Features.Login
         private async Task InnerSaLogin()
         {
             TrackEventUtil.LoginTrigger = LoginTrigger.Later;
-            _analytics.TrackEvent(new LoginEvent(LoginInitiator.LaterButton));
+            _analytics.TrackEvent(new LoginEvent(LoginInitiator.Standalone));
             await AuthorizeLocal().ConfigureAwait(false);
         }
 
@@ -136,7 +137,7 @@ namespace Solrivex.Features.Login
             }
             _splashManager.HideLoginButtons();
             TrackEventUtil.LoginTrigger = LoginTrigger.FacebookClick;
-            _analytics.TrackEvent(new LoginEvent(LoginInitiator.FacebookButton));
+            _analytics.TrackEvent(new LoginEvent(LoginInitiator.Fconnect));
 
             try
             {

@@ -1,5 +1,6 @@
 using System.Threading.Tasks;
 using Solrivex.Common.Controllers;
+using LoginInitiator = Solrivex.Common.Analytics.AppsFlyerEvents.LoginInitiator;
 
 namespace Solrivex.Features.Login
 {
@@ -97,7 +98,7 @@ namespace Solrivex.Features.Login
         private async Task InnerSaLogin()
         {
             TrackEventUtil.LoginTrigger = LoginTrigger.Local;
-            _analytics.TrackEvent(new LoginEvent(LoginInitiator.Local));
+            _analytics.TrackEvent(new LoginEvent(LoginInitiator.Standalone));
             await AuthorizeLocal().ConfigureAwait(false);
         }
 
@@ -105,7 +106,7 @@ namespace Solrivex.Features.Login
         {
             View.HideLoginButtons();
             TrackEventUtil.LoginTrigger = LoginTrigger.Fb;
-            _analytics.TrackEvent(new LoginEvent(LoginInitiator.Fb));
+            _analytics.TrackEvent(new LoginEvent(LoginInitiator.Fconnect));
             try
             {
                 View.UpdateProgress(0.3f);

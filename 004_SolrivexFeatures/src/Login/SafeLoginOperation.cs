@@ -14,6 +14,8 @@ using Solrivex.Network.Api;
 using Solrivex.Shared.Utils;
 using System;
 using System.Threading.Tasks;
+using Solrivex.Features.Login.fconnect;
+using LoginInitiator = Solrivex.Common.Analytics.ClientEventsTracking.LoginInitiator;
 using static System.Threading.Tasks.Task;
 
 namespace Solrivex.Features.Login

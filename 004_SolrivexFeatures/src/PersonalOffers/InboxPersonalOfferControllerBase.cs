@@ -12,6 +12,7 @@ using Solrivex.Features.PersonalOffers.ClientEvents;
 using Solrivex.Features.PersonalOffers.Services;
 using Solrivex.Features.PersonalOffers.UI;
 using Solrivex.Network.Api.Common.Dto;
+using Solrivex.Features.Inapps.UI;
 
 namespace Solrivex.Features.PersonalOffers
 {

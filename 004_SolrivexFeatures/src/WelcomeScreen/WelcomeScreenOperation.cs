@@ -8,6 +8,7 @@ using Solrivex.Features.FbReward;
 using MetroLog;
 using Solrivex.Network.Api.Bonus.Dto;
 using Solrivex.Common.Analytics.ClientEventsTracking;
+using Solrivex.Features.HourlyBonus.Services;
 
 namespace Solrivex.Features.WelcomeScreen
 {

@@ -8,6 +8,7 @@ using Solrivex.Machines.Slots.FreeFallReelsEngine.Systems;
 using reelengine.pcl.src.GameComponents;
 using reelengine.pcl.src.GameComponentsProviders;
 using Solrivex.Machines.Slots.Common.CollapseReelEngine;
+using reelengine.GameComponents;
 
 namespace Solrivex.Machines.Slots.FreeFallReelsEngine
 {

@@ -18,6 +18,8 @@ using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponents.AbstractClasses;
 using ReelEngine.GameComponentsProviders;
+using reelengine.pcl;
+using Index = Pulse.Entities.Index;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {

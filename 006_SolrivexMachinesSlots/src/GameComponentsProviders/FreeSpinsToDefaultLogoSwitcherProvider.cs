@@ -11,6 +11,7 @@ using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using reelengine.pcl;
 using reelengine.pcl.GameComponentsProviders;
+using ReelEngine.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {

@@ -24,6 +24,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 using Pulse.Scene;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
+using Pulse.Events;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {

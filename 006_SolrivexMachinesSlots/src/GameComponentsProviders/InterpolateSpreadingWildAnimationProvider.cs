@@ -25,6 +25,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 using Solrivex.Machines.Slots.Common;
 using Facebook.Core.Service;
 using Autofac;
+using Index = Pulse.Entities.Index;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {

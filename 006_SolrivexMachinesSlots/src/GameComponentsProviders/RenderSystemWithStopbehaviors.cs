@@ -11,6 +11,7 @@ using ReelEngine.EntitySystems;
 using reelengine.GameComponents;
 
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
+using Index = Pulse.Entities.Index;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {

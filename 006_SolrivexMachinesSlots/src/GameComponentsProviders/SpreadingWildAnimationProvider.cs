@@ -24,6 +24,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Pulse.Entities;
 using Form = System.Tuple<int, int>;
+using Index = Pulse.Entities.Index;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {

@@ -19,6 +19,7 @@ using ReelEngine.Utils;
 using reelengine.pcl;
 using reelengine.pcl.EntitySystems;
 using reelengine.pcl.src.GameComponentsProviders;
+using Index = Pulse.Entities.Index;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {

@@ -14,6 +14,7 @@ using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
+using ReelEngine.Actions.Infra;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {

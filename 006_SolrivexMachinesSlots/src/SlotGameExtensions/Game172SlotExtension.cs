@@ -15,6 +15,7 @@ using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.GameStateMachine.Transitions;
+using Solrivex.Machines.Slots.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.SlotGameExtensions
 {

@@ -216,7 +216,7 @@ namespace Solrivex.Network.Api.Authorization
         /// parameters and an address and returning a Task of T. Because of this it can be passed
         /// directly to FuncEx.Apply in place of the plain call.
         /// </summary>
-        private Func<RetryingParams, ServiceAddress, Task<T>> WithErrorHandling<T>(Func<RetryingParams, ServiceAddress, Task<T>> call)
+        private Func<RetryingParams, ServiceAddress, Task<T>> WithErrorHandling<T>(Func<RetryingParams, ServiceAddress, Task<T>> call) where T : class
         {
             // Layers are applied innermost first: the batched-response check sits closest to the
             // request, then the no-internet, disposed-stream and server-error retries, and failure

@@ -3,35 +3,35 @@ using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.CandyLandMagic.Dto;
 using Solrivex.Shared.Utils;
 using System.Threading.Tasks;
-using static Solrivex.Network.NetworkConfig;
+using static Solrivex.Network.Api.NetworkConfig;
 using Func = System.Func<
 
-    Solrivex.Network.RetryingParams,
-    Solrivex.Network.Api.Common.ServiceAddress,
+    Solrivex.Network.Api.RetryingParams,
+    Solrivex.Network.Api.ServiceAddress,
     System.Threading.Tasks.Task<
         Solrivex.Network.Api.CandyLandMagic.Dto.CandyLandMagicChipsDTO
     >
 >;
 using Func2 = System.Func<
 
-    Solrivex.Network.RetryingParams,
-    Solrivex.Network.Api.Common.ServiceAddress,
+    Solrivex.Network.Api.RetryingParams,
+    Solrivex.Network.Api.ServiceAddress,
     System.Threading.Tasks.Task<
         Solrivex.Network.Api.CandyLandMagic.Dto.CandyLandMagicStateDTO
     >
 >;
 using Func3 = System.Func<
 
-    Solrivex.Network.RetryingParams,
-    Solrivex.Network.Api.Common.ServiceAddress,
+    Solrivex.Network.Api.RetryingParams,
+    Solrivex.Network.Api.ServiceAddress,
     System.Threading.Tasks.Task<
         Solrivex.Network.Api.CandyLandMagic.Dto.CandyLandMagicProgressResultDTO
     >
 >;
 using Func4 = System.Func<
 
-    Solrivex.Network.RetryingParams,
-    Solrivex.Network.Api.Common.ServiceAddress,
+    Solrivex.Network.Api.RetryingParams,
+    Solrivex.Network.Api.ServiceAddress,
     System.Threading.Tasks.Task<
         Solrivex.Network.Api.CandyLandMagic.Dto.CandyLandMagicProgressResultWithStateDTO
     >

@@ -41,7 +41,7 @@ namespace Solrivex.Network.Api.Plinko
 
             // The retry wrappers run this lambda again on each retry, so a drop may reach the
             // server more than once if an earlier attempt was processed but its response was lost.
-            var func = Make<PlinkoDropBallDTO, RetryingParams, ServiceAddress>((p, a) => DoRequest<DropBallsRequest, PlinkoDropBallDTO>(a, request))
+            var func = FuncEx.Make<PlinkoDropBallDTO, RetryingParams, ServiceAddress>((p, a) => DoRequest<DropBallsRequest, PlinkoDropBallDTO>(a, request))
                 .Wrap(ExceptionHandlerFacade.TryGetBatchedResponse)
                 .Wrap(ExceptionHandlerFacade.RetryWhenNoInternet)
                 .Wrap(ExceptionHandlerFacade.RetryWhenNetworkStreamObjectDisposed)
@@ -50,7 +50,7 @@ namespace Solrivex.Network.Api.Plinko
 
             // Do() runs the composed chain; the returned task completes after retries end or the
             // failure is logged.
-            return Apply(func, RetryingParams(serviceAddress), serviceAddress).Do();
+            return FuncEx.Apply(func, RetryingParams(serviceAddress), serviceAddress).Do();
         }
 
         /// <summary>
@@ -62,14 +62,14 @@ namespace Solrivex.Network.Api.Plinko
 
             // Takes a BaseRequest because reading state needs no extra fields beyond the base
             // ones.
-            var func = Make<PlinkoStateDTO, RetryingParams, ServiceAddress>((p, a) => DoRequest<BaseRequest, PlinkoStateDTO>(a, request))
+            var func = FuncEx.Make<PlinkoStateDTO, RetryingParams, ServiceAddress>((p, a) => DoRequest<BaseRequest, PlinkoStateDTO>(a, request))
                 .Wrap(ExceptionHandlerFacade.TryGetBatchedResponse)
                 .Wrap(ExceptionHandlerFacade.RetryWhenNoInternet)
                 .Wrap(ExceptionHandlerFacade.RetryWhenNetworkStreamObjectDisposed)
                 .Wrap(ExceptionHandlerFacade.RetryWhenServerError)
                 .Wrap(ExceptionHandlerFacade.LogFailedRequest);
 
-            return Apply(func, RetryingParams(serviceAddress), serviceAddress).Do();
+            return FuncEx.Apply(func, RetryingParams(serviceAddress), serviceAddress).Do();
         }
 
         /// <summary>
@@ -81,14 +81,14 @@ namespace Solrivex.Network.Api.Plinko
 
             // Claiming a reward is retried like any other call, so server-side handling decides
             // what happens on a repeated claim.
-            var func = Make<PlinkoRewardRoundDTO, RetryingParams, ServiceAddress>((p, a) => DoRequest<BaseRequest, PlinkoRewardRoundDTO>(a, request))
+            var func = FuncEx.Make<PlinkoRewardRoundDTO, RetryingParams, ServiceAddress>((p, a) => DoRequest<BaseRequest, PlinkoRewardRoundDTO>(a, request))
                 .Wrap(ExceptionHandlerFacade.TryGetBatchedResponse)
                 .Wrap(ExceptionHandlerFacade.RetryWhenNoInternet)
                 .Wrap(ExceptionHandlerFacade.RetryWhenNetworkStreamObjectDisposed)
                 .Wrap(ExceptionHandlerFacade.RetryWhenServerError)
                 .Wrap(ExceptionHandlerFacade.LogFailedRequest);
 
-            return Apply(func, RetryingParams(serviceAddress), serviceAddress).Do();
+            return FuncEx.Apply(func, RetryingParams(serviceAddress), serviceAddress).Do();
         }
     }
 }

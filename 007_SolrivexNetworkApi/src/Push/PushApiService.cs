@@ -46,7 +46,7 @@ namespace Solrivex.Network.Api.Push
             // The lambda ignores the retry params and uses only the address; each Wrap adds an
             // outer layer, so LogFailedRequest sits outermost and sees a failure only after the
             // inner retries have given up.
-            var func = Make<string, RetryingParams, ServiceAddress>((p, a) => DoRequest<RegisterForPushNotificationsRequest, string>(a, request))
+            var func = FuncEx.Make<string, RetryingParams, ServiceAddress>((p, a) => DoRequest<RegisterForPushNotificationsRequest, string>(a, request))
                 .Wrap(ExceptionHandlerFacade.TryGetBatchedResponse)
                 .Wrap(ExceptionHandlerFacade.RetryWhenNoInternet)
                 .Wrap(ExceptionHandlerFacade.RetryWhenNetworkStreamObjectDisposed)
@@ -55,7 +55,7 @@ namespace Solrivex.Network.Api.Push
 
             // The same address is passed to both the retry settings and the request, so retries go
             // to the endpoint that was first called.
-            return Apply(func, RetryingParams(serviceAddress), serviceAddress).Do();
+            return FuncEx.Apply(func, RetryingParams(serviceAddress), serviceAddress).Do();
         }
 
         /// <summary>
@@ -67,14 +67,14 @@ namespace Solrivex.Network.Api.Push
 
             // Uses the same wrapper order as registration, so both calls get the same retry and
             // logging behaviour.
-            var func = Make<string, RetryingParams, ServiceAddress>((p, a) => DoRequest<BaseRequest, string>(a, request))
+            var func = FuncEx.Make<string, RetryingParams, ServiceAddress>((p, a) => DoRequest<BaseRequest, string>(a, request))
                 .Wrap(ExceptionHandlerFacade.TryGetBatchedResponse)
                 .Wrap(ExceptionHandlerFacade.RetryWhenNoInternet)
                 .Wrap(ExceptionHandlerFacade.RetryWhenNetworkStreamObjectDisposed)
                 .Wrap(ExceptionHandlerFacade.RetryWhenServerError)
                 .Wrap(ExceptionHandlerFacade.LogFailedRequest);
 
-            return Apply(func, RetryingParams(serviceAddress), serviceAddress).Do();
+            return FuncEx.Apply(func, RetryingParams(serviceAddress), serviceAddress).Do();
         }
     }
 }

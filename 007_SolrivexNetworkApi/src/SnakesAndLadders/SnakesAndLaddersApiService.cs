@@ -72,7 +72,7 @@ namespace Solrivex.Network.Api.SnakesAndLadders
         /// inside it, so the innermost is the batched-response lookup and the outermost is failure
         /// logging.
         /// </summary>
-        private Task<TResponse> Send<TResponse>(ServiceAddress address, BaseRequest request)
+        private Task<TResponse> Send<TResponse>(ServiceAddress address, BaseRequest request) where TResponse : class
         {
             // Reordering the Wrap calls changes which handler sees a failure first, for example
             // whether a retried server error is logged once or on every attempt.

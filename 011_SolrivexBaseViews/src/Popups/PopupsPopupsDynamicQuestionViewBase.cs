@@ -129,13 +129,13 @@ namespace Solrivex.BaseViews.Popups
         /// applied. The event is posted to the Game context through ContextMarshaller, so this may
         /// be called from any thread.
         /// </summary>
-        public async void textStates_textCount_2()
+        public void textStates_textCount_2()
         {
             Log.Info("Sending event textStates textCount_2");
             
             // The line texts are bound to this node, so the scene decides which of Line1 to Line3
             // are shown for each count.
-            await ContextMarshaller.MarshalAsync(Game, () => _textStates.StateMachine.SendEvent(new ParamEvent<string>("textCount_2")));
+            ContextMarshaller.MarshalAsync(Game, () => _textStates.StateMachine.SendEvent(new ParamEvent<string>("textCount_2")));
         }
         
         /// <summary>
@@ -158,11 +158,11 @@ namespace Solrivex.BaseViews.Popups
             }
         }
         
-        public async void textStates_textCount_3()
+        public void textStates_textCount_3()
         {
             Log.Info("Sending event textStates textCount_3");
             
-            await ContextMarshaller.MarshalAsync(Game, () => _textStates.StateMachine.SendEvent(new ParamEvent<string>("textCount_3")));
+            ContextMarshaller.MarshalAsync(Game, () => _textStates.StateMachine.SendEvent(new ParamEvent<string>("textCount_3")));
         }
         
         public void textStates_textCount_3_Sync(bool marshal = true)
@@ -179,11 +179,11 @@ namespace Solrivex.BaseViews.Popups
             }
         }
         
-        public async void textStates_textCount_1()
+        public void textStates_textCount_1()
         {
             Log.Info("Sending event textStates textCount_1");
             
-            await ContextMarshaller.MarshalAsync(Game, () => _textStates.StateMachine.SendEvent(new ParamEvent<string>("textCount_1")));
+            ContextMarshaller.MarshalAsync(Game, () => _textStates.StateMachine.SendEvent(new ParamEvent<string>("textCount_1")));
         }
         
         public void textStates_textCount_1_Sync(bool marshal = true)
@@ -200,13 +200,13 @@ namespace Solrivex.BaseViews.Popups
             }
         }
         
-        public async void ButtonsStates_buttons_2()
+        public void ButtonsStates_buttons_2()
         {
             Log.Info("Sending event ButtonsStates buttons_2");
             
             // This state controls whether one or both answer buttons are shown. Button_1 stays
             // bound and subscribed even when only one button is visible.
-            await ContextMarshaller.MarshalAsync(Game, () => _buttonsStates.StateMachine.SendEvent(new ParamEvent<string>("buttons_2")));
+            ContextMarshaller.MarshalAsync(Game, () => _buttonsStates.StateMachine.SendEvent(new ParamEvent<string>("buttons_2")));
         }
         
         public void ButtonsStates_buttons_2_Sync(bool marshal = true)
@@ -223,11 +223,11 @@ namespace Solrivex.BaseViews.Popups
             }
         }
         
-        public async void ButtonsStates_buttons_1()
+        public void ButtonsStates_buttons_1()
         {
             Log.Info("Sending event ButtonsStates buttons_1");
             
-            await ContextMarshaller.MarshalAsync(Game, () => _buttonsStates.StateMachine.SendEvent(new ParamEvent<string>("buttons_1")));
+            ContextMarshaller.MarshalAsync(Game, () => _buttonsStates.StateMachine.SendEvent(new ParamEvent<string>("buttons_1")));
         }
         
         public void ButtonsStates_buttons_1_Sync(bool marshal = true)
@@ -245,13 +245,13 @@ namespace Solrivex.BaseViews.Popups
         }
 
         
-        public async void Button_1_click_sound_play()
+        public void Button_1_click_sound_play()
         {
             Log.Info("Sending event Button_1 click_sound_play");
             
             // Sent to the button's own state machine, separate from ButtonsStates, so the click
             // sound can be set per button.
-            await ContextMarshaller.MarshalAsync(Game, () => _button_1.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play")));
+            ContextMarshaller.MarshalAsync(Game, () => _button_1.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play")));
         }
         
         public void Button_1_click_sound_play_Sync(bool marshal = true)
@@ -268,11 +268,11 @@ namespace Solrivex.BaseViews.Popups
             }
         }
         
-        public async void Button_1_click_sound_default()
+        public void Button_1_click_sound_default()
         {
             Log.Info("Sending event Button_1 click_sound_default");
             
-            await ContextMarshaller.MarshalAsync(Game, () => _button_1.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default")));
+            ContextMarshaller.MarshalAsync(Game, () => _button_1.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default")));
         }
         
         public void Button_1_click_sound_default_Sync(bool marshal = true)
@@ -290,11 +290,11 @@ namespace Solrivex.BaseViews.Popups
         }
 
         
-        public async void Button_0_click_sound_play()
+        public void Button_0_click_sound_play()
         {
             Log.Info("Sending event Button_0 click_sound_play");
             
-            await ContextMarshaller.MarshalAsync(Game, () => _button_0.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play")));
+            ContextMarshaller.MarshalAsync(Game, () => _button_0.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play")));
         }
         
         public void Button_0_click_sound_play_Sync(bool marshal = true)
@@ -311,11 +311,11 @@ namespace Solrivex.BaseViews.Popups
             }
         }
         
-        public async void Button_0_click_sound_default()
+        public void Button_0_click_sound_default()
         {
             Log.Info("Sending event Button_0 click_sound_default");
             
-            await ContextMarshaller.MarshalAsync(Game, () => _button_0.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default")));
+            ContextMarshaller.MarshalAsync(Game, () => _button_0.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default")));
         }
         
         public void Button_0_click_sound_default_Sync(bool marshal = true)
@@ -333,13 +333,13 @@ namespace Solrivex.BaseViews.Popups
         }
 
         
-        public async void CloseBtn_hide()
+        public void CloseBtn_hide()
         {
             Log.Info("Sending event CloseBtn hide");
             
             // This changes only the visual state of the close button; the Clicked subscription
             // stays in place until Dispose.
-            await ContextMarshaller.MarshalAsync(Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("hide")));
+            ContextMarshaller.MarshalAsync(Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("hide")));
         }
         
         public void CloseBtn_hide_Sync(bool marshal = true)
@@ -356,11 +356,11 @@ namespace Solrivex.BaseViews.Popups
             }
         }
         
-        public async void CloseBtn_up()
+        public void CloseBtn_up()
         {
             Log.Info("Sending event CloseBtn up");
             
-            await ContextMarshaller.MarshalAsync(Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("up")));
+            ContextMarshaller.MarshalAsync(Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("up")));
         }
         
         public void CloseBtn_up_Sync(bool marshal = true)
@@ -377,11 +377,11 @@ namespace Solrivex.BaseViews.Popups
             }
         }
         
-        public async void CloseBtn_click_sound_play()
+        public void CloseBtn_click_sound_play()
         {
             Log.Info("Sending event CloseBtn click_sound_play");
             
-            await ContextMarshaller.MarshalAsync(Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play")));
+            ContextMarshaller.MarshalAsync(Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play")));
         }
         
         public void CloseBtn_click_sound_play_Sync(bool marshal = true)
@@ -398,11 +398,11 @@ namespace Solrivex.BaseViews.Popups
             }
         }
         
-        public async void CloseBtn_click_sound_default()
+        public void CloseBtn_click_sound_default()
         {
             Log.Info("Sending event CloseBtn click_sound_default");
             
-            await ContextMarshaller.MarshalAsync(Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default")));
+            ContextMarshaller.MarshalAsync(Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default")));
         }
         
         public void CloseBtn_click_sound_default_Sync(bool marshal = true)

@@ -40,7 +40,7 @@ namespace Pulse.Actions
 				_action.Begin();
 				// The pulse is subscribed through a weak handler instead of OnUpdate directly. The
 				// last argument is how the handler detaches itself from the pulse.
-				_eventHandler = WeakEventHandler.Make(_pulse, this,
+				_eventHandler = WeakEventHandler.Make<IFramePulse, ActionActivator, Single>(_pulse, this,
 					(c, t) => c.OnUpdate(t), (s, e) => s.FramePulsate -= e);
 				_pulse.FramePulsate += (Action<Single>)_eventHandler;
 				// The first frame after Start steps with zero time, so time before the start isn't

@@ -141,3 +141,17 @@ public class FontKerning
 
     [XmlAttribute("amount")] public int Amount { get; set; }
 }
+
+/// <summary>
+/// The font's "info" element; none of its attributes are read.
+/// </summary>
+public class FontInfo
+{
+}
+
+public class FontCommon
+{
+    [XmlAttribute("lineHeight")] public int LineHeight { get; set; }
+
+    [XmlAttribute("base")] public int Base { get; set; }
+}

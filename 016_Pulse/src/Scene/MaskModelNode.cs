@@ -68,7 +68,7 @@ namespace Pulse.Scene
             // Copies into a private collection so registering the mask does not change the
             // caller's collection.
             _customModels.CopyFrom(customModels);
-            _customModels.SetEffectModel((int)EffectModelId.Mask, MaskModel);
+            _customModels.SetEffectModel(ModelCollection.MaskModel, MaskModel);
             return _customModels;
         }
     }

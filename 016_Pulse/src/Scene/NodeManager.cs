@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Pulse.Components;
 using Pulse.Content;
 using Pulse.Events;
 

@@ -75,7 +75,7 @@ namespace Pulse.TtfFont
             uint next_glyph_index = FT.FT_Get_Char_Index(_pFace, (uint)second);
             FT.FT_Get_Kerning(_pFace, glyph_index, next_glyph_index, Kerning_Mode.KERNING_DEFAULT, out vector);
             // Only the horizontal kerning is returned, in whole pixels.
-            return vector.x >> 6;
+            return (int)(vector.x >> 6);
         }
 
         public bool ContainsGlyphs(SetArray<uint> charSet)
@@ -204,7 +204,7 @@ namespace Pulse.TtfFont
             renderedGlyph.BitmapSize = new Size(glyph.bitmap.pitch, glyph.bitmap.rows);
             renderedGlyph.GlyphSize = new Size(glyph.bitmap.width, glyph.bitmap.rows);
             renderedGlyph.GlyphOffset = new Point(glyph.bitmap_left, LineHeight - glyph.bitmap_top);
-            renderedGlyph.GlyphDimension = new Size(glyph.advance.x >> 6, glyph.advance.y >> 6);
+            renderedGlyph.GlyphDimension = new Size((int)(glyph.advance.x >> 6), (int)(glyph.advance.y >> 6));
 
             return renderedGlyph;
         }
@@ -249,7 +249,7 @@ namespace Pulse.TtfFont
             renderedGlyph.GlyphSize = new Size(glyphBitmap.bitmap.width, glyphBitmap.bitmap.rows);
             // Offset and advance come from the unoutlined glyph, so the stroke extends past them.
             renderedGlyph.GlyphOffset = new Point(glyph.bitmap_left, LineHeight - glyph.bitmap_top);
-            renderedGlyph.GlyphDimension = new Size(glyph.advance.x >> 6, glyph.advance.y >> 6);
+            renderedGlyph.GlyphDimension = new Size((int)(glyph.advance.x >> 6), (int)(glyph.advance.y >> 6));
             renderedGlyph.BitmapBuffer = _dataHandle.AddrOfPinnedObject();
 
             FT.FT_Done_Glyph(glyphPtrDuplicate);

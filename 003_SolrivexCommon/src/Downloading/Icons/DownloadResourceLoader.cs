@@ -186,8 +186,8 @@ namespace Solrivex.Common.Downloading.Icons
                 // If resolution fails, the node, its parent and the manager are torn down here
                 // before rethrowing, so nothing loaded for this view stays alive.
                 var parent = node.Parent;
-                parent?.RemoveChild(node, ComponentRemoveMode.Destroy);
-                (parent as IComponent)?.Dispose();
+                parent?.RemoveChild(node, ComponentRemoveMode.Dispose);
+                (parent as IDisposable)?.Dispose();
                 node.Dispose();
                 _contentCache.ReleaseContentManager(download.Destination);
                 _analyticsService.TrackEvent(new FluentClientEvent("scene_load_error", download.Uri)

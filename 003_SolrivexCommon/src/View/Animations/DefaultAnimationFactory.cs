@@ -68,7 +68,7 @@ namespace Solrivex.Common.View.Animations
 		protected override void AfterRestore()
 		{
 			// The hidden child is detached and fully disposed.
-			Parent.RemoveChild(Child, ComponentRemoveMode.DisposeComplete);
+			Parent.RemoveChild(Child, ComponentRemoveMode.Dispose);
 		}
 	}
 
@@ -81,7 +81,7 @@ namespace Solrivex.Common.View.Animations
 		protected override void AfterRestore()
 		{
 			// Detaches without disposing, so the child can be shown again later.
-			Parent.RemoveChild(Child, ComponentRemoveMode.ComponentOnly);
+			Parent.RemoveChild(Child, ComponentRemoveMode.Remove);
 		}
 	}
 
@@ -132,7 +132,7 @@ namespace Solrivex.Common.View.Animations
 		{
 			if(OldChild == NewChild) return;
 			Log.Debug("Restoring tree for Parent({0};{1}), OldChild({2};{3}), NewChild({4},{5})", this.Parent.GetType(), this.Parent.Id, this.OldChild.GetType(), this.OldChild.Id, this.NewChild.GetType(), this.NewChild.Id);
-			Parent.RemoveChild(OldChild, ComponentRemoveMode.DisposeComplete);
+			Parent.RemoveChild(OldChild, ComponentRemoveMode.Dispose);
 			Log.Debug("Restored tree for Parent({0};{1}), OldChild({2};{3}), NewChild({4},{5})", this.Parent.GetType(), this.Parent.Id, this.OldChild.GetType(), this.OldChild.Id, this.NewChild.GetType(), this.NewChild.Id);
 		}
 

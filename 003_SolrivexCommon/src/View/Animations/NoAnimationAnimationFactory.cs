@@ -14,7 +14,7 @@ namespace Solrivex.Common.View.Animations
 		public IAnimation CreateHideAnimation(Node parent, Node child)
 		{
 			// The child is removed and disposed immediately.
-			return new ActionAnimation(parent.Game, () => parent.RemoveChild(child, ComponentRemoveMode.DisposeComplete));
+			return new ActionAnimation(parent.Game, () => parent.RemoveChild(child, ComponentRemoveMode.Dispose));
 		}
 
 		public IAnimation CreateReplaceAnimation(Node parent, Node oldChild, Node newChild)
@@ -22,7 +22,7 @@ namespace Solrivex.Common.View.Animations
 			return new ActionAnimation(parent.Game, () =>
 				{
 					// The old child is removed before the new one is added.
-					parent.RemoveChild(oldChild, ComponentRemoveMode.DisposeComplete);
+					parent.RemoveChild(oldChild, ComponentRemoveMode.Dispose);
 					parent.AddChild(newChild);
 				});
 		}

@@ -15,7 +15,7 @@ namespace Solrivex.Common.View.Animations
 
         public override void RestoreTree()
         {
-            Parent.RemoveChild(OldChild, Pulse.ComponentRemoveMode.OnlyFromParent);
+            Parent.RemoveChild(OldChild, Pulse.ComponentRemoveMode.Remove);
         }
     }
 }

@@ -30,7 +30,7 @@ namespace Solrivex.Common.View.Animations
 			// detached.
 			if(Child.Parent == Parent)
 			{
-				Parent.RemoveChild(Child, ComponentRemoveMode.KeepChildren);
+				Parent.RemoveChild(Child, ComponentRemoveMode.Remove);
 				_shouldAdd = true;
 			}
 			else
@@ -53,15 +53,15 @@ namespace Solrivex.Common.View.Animations
 		{
 			Log.Debug("Restoring tree for Parent({0},{1}), Child({2},{3})", this.Parent.GetType(), this.Parent.Id, this.Child.GetType(), Child.Id);
 			// The child is taken out first so that disposing the wrapper does not dispose it.
-			AnimationSceneObject.RemoveChild(Child, ComponentRemoveMode.KeepChildren);
-			Parent.RemoveChild(AnimationSceneObject, ComponentRemoveMode.DisposeComplete);
+			AnimationSceneObject.RemoveChild(Child, ComponentRemoveMode.Remove);
+			Parent.RemoveChild(AnimationSceneObject, ComponentRemoveMode.Dispose);
 			if(_shouldAdd)
 			{
 				Parent.AddChild(Child);
 			}
 			if(_shoudRemove)
 			{
-				Parent.RemoveChild(Child, ComponentRemoveMode.KeepChildren);
+				Parent.RemoveChild(Child, ComponentRemoveMode.Remove);
 			}
 			// Subclasses finish attaching or detaching only after the wrapper is gone.
 			AfterRestore();

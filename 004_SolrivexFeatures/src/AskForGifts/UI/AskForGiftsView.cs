@@ -10,6 +10,7 @@ using Pulse.Renderers;
 using Pulse.Scene;
 using System;
 using System.Runtime.CompilerServices;
+using Direction = Pulse.Direction;
 
 namespace Solrivex.Features.AskForGifts.UI
 {

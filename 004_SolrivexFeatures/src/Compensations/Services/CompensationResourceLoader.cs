@@ -24,15 +24,6 @@ using System.Threading.Tasks;
 
 namespace Solrivex.Features.Compensations.Services
 {
-    public interface ICompensationResourceLoader : IPopupResourceLoader<SimpleCompensationDTO, CompensationView>
-    {
-        Task<Node> GetView(SimpleCompensationDTO compensationGift);
-        Task<Node> GetBundleItemView(SimpleCompensationDTO compensation, CompensationGiftDTO compensationGift);
-        Task<Node> GetInboxView(SimpleCompensationDTO compensationGift);
-        bool ShouldUseMultiTemplate(SimpleCompensationDTO compensationGift);
-        Task<Node> GetView(UserRewardDTO reward);
-    }
-
     public class CompensationResourceLoader : PopupResourceLoader<SimpleCompensationDTO, CompensationView>, ICompensationResourceLoader
     {
         private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger<CompensationResourceLoader>();

@@ -21,7 +21,7 @@ namespace Solrivex.Features.Contests.Actions
 
         public async Task Execute(IExecutionEnvironment environment)
         {
-            Network.Api.Contests.Dto.HrrContestLeaderBoardCompletionRewardResponse leaderBoardReward = await _contestService.GetHrrLeaderBoardReward().ConfigureAwait(false);
+            Solrivex.Network.Api.Contests.Dto.HrrContestLeaderBoardCompletionRewardResponse leaderBoardReward = await _contestService.GetHrrLeaderBoardReward().ConfigureAwait(false);
 
             if (leaderBoardReward != null)
             {

@@ -26,7 +26,7 @@ namespace Solrivex.Features.Contests.UI
         private readonly IUserInfoHolder _userInfoHolder;
         private readonly IBalanceUpdater _balanceUpdater;
 
-        private Network.Api.UserService.Dto.UserLocalProfileResponse _profileResponse;
+        private Solrivex.Network.Api.UserService.Dto.UserLocalProfileResponse _profileResponse;
 
         /// <summary>
         /// Set on the first collect click and never cleared, so repeated clicks while the request
@@ -96,7 +96,7 @@ namespace Solrivex.Features.Contests.UI
             _collectInProgress = true;
 
             _contestClientEvents.HrrLeaderBoardRewardPopup(HrrContestLeaderBoardRewardPopupEventValue.CollectClicked);
-            Network.Api.Common.Dto.UpdatedUserDTO updatedUser = await _contestService.CollectHrrLeaderBoardReward().ConfigureAwait(false);
+            Solrivex.Network.Api.Common.Dto.UpdatedUserDTO updatedUser = await _contestService.CollectHrrLeaderBoardReward().ConfigureAwait(false);
 
             // On a null response the popup closes without updating user info, coin animation or
             // the Closed event.

@@ -1,6 +1,6 @@
 namespace Solrivex.Features.DailyBonus.ClientEvents
 {
-	using Common.Analytics.ClientEventsTracking;
+	using Solrivex.Common.Analytics.ClientEventsTracking;
 
 	/// <summary>
 	/// Records a close tap; the value tells which bonus screen was closed.

@@ -1,6 +1,6 @@
 namespace Solrivex.Features.DailyBonus.ClientEvents
 {
-	using Common.Analytics.ClientEventsTracking;
+	using Solrivex.Common.Analytics.ClientEventsTracking;
 
 	/// <summary>
 	/// Records a collect tap; the value carries the bonus type being collected.

@@ -1,6 +1,6 @@
 namespace Solrivex.Features.DailyBonus.ClientEvents
 {
-	using Common.Analytics.ClientEventsTracking;
+	using Solrivex.Common.Analytics.ClientEventsTracking;
 
 	/// <summary>
 	/// Records that a bonus screen was shown; the value names which type was displayed.

@@ -1,8 +1,8 @@
 namespace Solrivex.Features.Inapps.Actions
 {
     using System.Threading.Tasks;
-    using Common.Flows;
-    using Common.Services;
+    using Solrivex.Common.Flows;
+    using Solrivex.Common.Services;
     using Login.Initialization;
     using Shared.Utils;
 

@@ -2,7 +2,7 @@ namespace Solrivex.Features.Inapps.Actions
 {
     using System.Threading.Tasks;
     using Common;
-    using Common.Flows;
+    using Solrivex.Common.Flows;
 
     /// <summary>
     /// Does nothing when the top buttons are not created yet.

@@ -3,7 +3,7 @@ namespace Solrivex.Features.Inapps.Actions
     using System;
     using System.Threading.Tasks;
     using BeSocial.ClientEvents;
-    using Common.Flows;
+    using Solrivex.Common.Flows;
     using Facebook.Common;
     using Facebook.Common.Exceptions;
     using Login;

@@ -1,9 +1,9 @@
 namespace Solrivex.Features.Inapps.Actions
 {
     using System.Threading.Tasks;
-    using Analytics;
+    using Solrivex.Common.Analytics;
     using BeSocial.ClientEvents;
-    using Common.Flows;
+    using Solrivex.Common.Flows;
     using Facebook.Common;
     using Facebook.Common.Exceptions;
     using global::Solrivex.Network.Api.Inapp.Dto;

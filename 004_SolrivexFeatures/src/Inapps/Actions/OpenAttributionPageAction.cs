@@ -2,10 +2,10 @@ namespace Solrivex.Features.Inapps.Actions
 {
     using System.Collections.Generic;
     using System.Threading.Tasks;
-    using Analytics;
-    using Common.Attribution;
-    using Common.Flows;
-    using Common.Services;
+    using Solrivex.Common.Analytics;
+    using Solrivex.Common.Attribution;
+    using Solrivex.Common.Flows;
+    using Solrivex.Common.Services;
     using global::Solrivex.Network.Api.Inapp.Dto;
     using Pulse;
     using UI;

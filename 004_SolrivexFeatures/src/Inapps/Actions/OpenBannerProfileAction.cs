@@ -2,9 +2,9 @@ namespace Solrivex.Features.Inapps.Actions
 {
     using System.Threading.Tasks;
     using Common;
-    using Common.Flows;
-    using Common.Network.Exceptions;
-    using Common.Services;
+    using Solrivex.Common.Flows;
+    using Solrivex.Common.Network.Exceptions;
+    using Solrivex.Common.Services;
     using Profile.UI;
 
     /// <summary>

@@ -2,9 +2,9 @@ namespace Solrivex.Features.Inapps.Actions
 {
     using System.Collections.Generic;
     using System.Threading.Tasks;
-    using Analytics;
-    using Common.Flows;
-    using Common.Services;
+    using Solrivex.Common.Analytics;
+    using Solrivex.Common.Flows;
+    using Solrivex.Common.Services;
     using global::Solrivex.Network.Api.Inapp.Dto;
     using MetroLog;
     using NotEnoughBalance.UI;

@@ -1,9 +1,9 @@
 namespace Solrivex.Features.Inapps.Actions
 {
-    using Analytics;
+    using Solrivex.Common.Analytics;
     using Autofac;
-    using Common.Flows;
-    using Common.Services;
+    using Solrivex.Common.Flows;
+    using Solrivex.Common.Services;
     using global::Solrivex.Network.Api.Inapp.Dto;
 
     /// <summary>

@@ -1,9 +1,9 @@
 namespace Solrivex.Features.Inapps.Actions
 {
     using System.Threading.Tasks;
-    using Analytics;
+    using Solrivex.Common.Analytics;
     using Common;
-    using Common.Flows;
+    using Solrivex.Common.Flows;
     using global::Solrivex.Network.Api.Inapp.Dto;
 
     /// <summary>

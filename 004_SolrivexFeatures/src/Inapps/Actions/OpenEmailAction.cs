@@ -3,9 +3,9 @@ namespace Solrivex.Features.Inapps.Actions
     using System;
     using System.Text.RegularExpressions;
     using System.Threading.Tasks;
-    using Analytics;
-    using Common.Flows;
-    using Common.Services;
+    using Solrivex.Common.Analytics;
+    using Solrivex.Common.Flows;
+    using Solrivex.Common.Services;
     using global::Solrivex.Network.Api.Inapp.Dto;
     using MetroLog;
     using UI;

@@ -3,11 +3,11 @@ namespace Solrivex.Features.Inapps.Actions
     using System;
     using System.Collections.Generic;
     using System.Threading.Tasks;
-    using Analytics;
+    using Solrivex.Common.Analytics;
     using Autofac;
     using Common;
-    using Common.Flows;
-    using Common.Services;
+    using Solrivex.Common.Flows;
+    using Solrivex.Common.Services;
     using global::Solrivex.Network.Api.Inapp.Dto;
 
     /// <summary>

@@ -2,7 +2,7 @@ namespace Solrivex.Features.Inapps.Actions
 {
     using System.Threading.Tasks;
     using Common;
-    using Common.Flows;
+    using Solrivex.Common.Flows;
 
     /// <summary>
     /// Opens the lobby invite screen; the description is stored but not used.

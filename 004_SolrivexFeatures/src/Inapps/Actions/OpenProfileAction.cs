@@ -1,11 +1,11 @@
 namespace Solrivex.Features.Inapps.Actions
 {
     using System.Threading.Tasks;
-    using Analytics;
+    using Solrivex.Common.Analytics;
     using Common;
-    using Common.Flows;
-    using Common.Network.Exceptions;
-    using Common.Services;
+    using Solrivex.Common.Flows;
+    using Solrivex.Common.Network.Exceptions;
+    using Solrivex.Common.Services;
     using global::Solrivex.Network.Api.Inapp.Dto;
     using Profile.UI;
 

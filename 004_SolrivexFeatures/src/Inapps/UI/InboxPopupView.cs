@@ -6,6 +6,7 @@ using MetroLog;
 using Pulse;
 using Pulse.Renderers;
 using Pulse.Scene;
+using Direction = Pulse.Direction;
 
 namespace Solrivex.Features.Inapps.UI
 {

@@ -3,7 +3,7 @@ using Solrivex.Common.Operations;
 using Solrivex.Features.Modals.UI.Modals;
 using Solrivex.Network.Api.Inapp.Dto;
 using Pulse.Scene;
-using InAppResult = Solrivex.Features.Modals.UI.Modals.InAppResult;
+using InAppResult = Solrivex.Features.Inapps.UI.InAppResult;
 
 namespace Solrivex.Features.Inapps.UI
 {

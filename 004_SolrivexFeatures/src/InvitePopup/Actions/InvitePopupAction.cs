@@ -10,6 +10,7 @@ using Solrivex.Common.View;
 using Solrivex.Features.Common.UI.Common;
 using Solrivex.Features.InvitePopup.UI;
 using Pulse;
+using Solrivex.Features.HourlyBonus.Services;
 
 namespace Solrivex.Features.InvitePopup.Actions
 {

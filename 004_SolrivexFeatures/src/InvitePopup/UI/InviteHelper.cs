@@ -18,6 +18,7 @@ using Solrivex.Shared.Utils;
 using MetroLog;
 using Pulse;
 using Pulse.MVC;
+using Solrivex.Features.HourlyBonus.Services;
 using Size = Pulse.Size;
 
 namespace Solrivex.Features.InvitePopup.UI

@@ -2,6 +2,7 @@ using System;
 using Solrivex.Common.Scroll;
 using Solrivex.Features.AskForGifts.UI;
 using Pulse.MVC;
+using Index = Pulse.MVC.Index;
 
 namespace Solrivex.Features.InvitePopup.UI
 {

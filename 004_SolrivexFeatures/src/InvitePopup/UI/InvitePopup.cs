@@ -10,6 +10,7 @@ using Pulse.MVC;
 using Pulse.Renderers;
 using Pulse.Scene;
 using System;
+using Direction = Pulse.Direction;
 
 namespace Solrivex.Features.InvitePopup.UI
 {

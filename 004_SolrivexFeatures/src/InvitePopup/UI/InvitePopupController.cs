@@ -21,6 +21,7 @@ using Solrivex.Features.Toasts;
 using Solrivex.Shared.Content;
 using Pulse.MVC;
 using Facebook.Common;
+using Solrivex.Features.HourlyBonus.Services;
 
 namespace Solrivex.Features.InvitePopup.UI
 {

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using KeyValuePair = Solrivex.Network.Api.Game.Dto.KeyValuePair;
 
 namespace Solrivex.Features.InvitePopup.UI
 {

@@ -11,6 +11,7 @@ using Solrivex.Features.Common.UI.Common;
 using Solrivex.Features.Toasts;
 using Facebook.Common;
 using Pulse.MVC;
+using Solrivex.Features.HourlyBonus.Services;
 
 namespace Solrivex.Features.InvitePopup.UI
 {

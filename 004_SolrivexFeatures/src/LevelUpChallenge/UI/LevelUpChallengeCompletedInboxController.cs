@@ -2,6 +2,7 @@ using System.Threading.Tasks;
 using Solrivex.Common.Flows;
 using Solrivex.Features.Inbox.UI.Controllers;
 using Solrivex.Features.PersonalOffers.UI;
+using Solrivex.Features.Inapps.UI;
 
 namespace Solrivex.Features.LevelUpChallenge.UI
 {

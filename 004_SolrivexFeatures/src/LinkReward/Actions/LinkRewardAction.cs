@@ -7,6 +7,7 @@ using Solrivex.Features.LinkReward.UI;
 using Solrivex.Network.Api;
 using Solrivex.Network.Api.Bonus.Dto;
 using MetroLog;
+using Solrivex.Features.HourlyBonus.Services;
 
 namespace Solrivex.Features.LinkReward.Actions
 {

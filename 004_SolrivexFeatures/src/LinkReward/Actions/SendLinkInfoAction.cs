@@ -2,6 +2,7 @@ using System.Threading.Tasks;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Services;
 using Solrivex.Network.Api.Bonus;
+using Solrivex.Features.HourlyBonus.Services;
 
 namespace Solrivex.Features.LinkReward.Actions
 {

@@ -8,6 +8,6 @@ namespace Solrivex.Features.NotEnoughBalance.Services
       /// <summary>
       /// clientServerDiscrepancyDetected marks that the client balance disagreed with the server.
       /// </summary>
-      Task HandleNotEnoughBalance(NotEnoughBalanceException exception, Common.Operations.IOperationContext operationContext, bool clientServerDiscrepancyDetected);
+      Task HandleNotEnoughBalance(NotEnoughBalanceException exception, Solrivex.Common.Operations.IOperationContext operationContext, bool clientServerDiscrepancyDetected);
    }
 }

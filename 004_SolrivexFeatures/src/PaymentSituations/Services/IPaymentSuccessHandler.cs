@@ -11,6 +11,6 @@ namespace Solrivex.Features.PaymentSituations.Services
       /// </summary>
       bool ShouldHandleTransaction(FinishedPurchaseDTO finishedPurchase);
 
-      Task HandleTransaction(FinishedPurchaseDTO finishedPurchase, Common.Operations.IOperationContext context);
+      Task HandleTransaction(FinishedPurchaseDTO finishedPurchase, Solrivex.Common.Operations.IOperationContext context);
    }
 }

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Features.Common.GameIconsScroll;
 using Solrivex.Network.Api.Payment.Dto;
+using Solrivex.Features.PersonalOffers.UI;
 
 namespace Solrivex.Features.PersonalOffers.Services
 {

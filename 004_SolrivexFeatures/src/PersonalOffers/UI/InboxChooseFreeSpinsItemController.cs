@@ -7,6 +7,7 @@ using Solrivex.Features.Compensations.Services;
 using Solrivex.Features.Compensations.UI;
 using Solrivex.Features.Inapps.ClientEvents;
 using Solrivex.Features.Inbox.UI.Controllers;
+using Solrivex.Features.Inapps.UI;
 
 namespace Solrivex.Features.PersonalOffers.UI
 {

@@ -24,6 +24,7 @@ using Solrivex.Network.Api.Gift.Dto;
 using Solrivex.Shared.Utils;
 using Pulse;
 using Pulse.Scene;
+using Solrivex.Features.Inapps.UI;
 
 namespace Solrivex.Features.PersonalOffers.UI
 {

@@ -11,6 +11,7 @@ using Pulse.Events;
 using Pulse.Scene;
 using Pulse.Components;
 using Pulse.Fsm;
+using Solrivex.Features.PersonalOffers.Services;
 
 namespace Solrivex.Features.PersonalOffers.UI
 {

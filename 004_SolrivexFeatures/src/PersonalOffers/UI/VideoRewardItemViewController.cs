@@ -8,6 +8,7 @@ using Solrivex.Features.VideoAds;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.Inapp.Dto;
 using Pulse.Scene;
+using Solrivex.Features.Inapps.UI;
 
 namespace Solrivex.Features.PersonalOffers.UI
 {

@@ -15,6 +15,7 @@ using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.Slots.Dto;
 using Solrivex.Shared.Utils;
 using Pulse;
+using Solrivex.Features.PiggyBank.Operations;
 
 namespace Solrivex.Features.PiggyBank.Services {
 	/// <summary>

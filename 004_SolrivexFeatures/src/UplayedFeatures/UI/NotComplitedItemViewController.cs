@@ -35,8 +35,8 @@ namespace Solrivex.Features.UplayedFeatures.UI
             OnShown();
             // Bonus game reminders are tracked under their own section.
             var section = View.IsBonusGame
-                ? UnplayedFeaturesName.BonusGame
-                : UnplayedFeaturesName.Game;
+                ? UnplayedFeaturesName.BGClicked
+                : UnplayedFeaturesName.FSClicked;
             _inboxClientEvents.TrackUnplayedFeature(section, View.Machine.Id);
             // Completes the inbox operation with a request to start this machine.
             _parentController.Operation.Complete(new FlowActionDescription("ForceStartMachine", null, View.Machine.Id));

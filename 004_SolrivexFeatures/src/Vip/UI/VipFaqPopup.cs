@@ -9,6 +9,7 @@ using Pulse.Components;
 using Pulse.Renderers;
 using Pulse.Scene;
 using Solrivex.Common.Util;
+using Direction = Pulse.Direction;
 using Vector3D = Pulse.Vector3D;
 using Rectangle = Pulse.Rectangle;
 using Size = Pulse.Size;

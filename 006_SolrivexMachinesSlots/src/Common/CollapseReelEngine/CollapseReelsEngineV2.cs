@@ -6,6 +6,7 @@ using Pulse;
 using Pulse.Entities;
 using ReelEngine.EntityComponents;
 using ReelEngine.GameComponents;
+using Index = Pulse.Entities.Index;
 
 namespace Solrivex.Machines.Slots.Common.CollapseReelEngine
 {

@@ -3,6 +3,7 @@ using Solrivex.Machines.Slots.Common.Popups.Controllers;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using Pulse;
 using Pulse.Content;
+using Solrivex.Machines.Slots.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.Common.Popups
 {

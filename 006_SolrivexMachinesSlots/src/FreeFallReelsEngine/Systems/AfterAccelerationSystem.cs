@@ -4,6 +4,7 @@ using Pulse.Entities;
 using ReelEngine.EntitySystems;
 using ReelEngine.GameComponents;
 using reelengine.GameComponents;
+using Index = Pulse.Entities.Index;
 
 namespace Solrivex.Machines.Slots.FreeFallReelsEngine.Systems
 {

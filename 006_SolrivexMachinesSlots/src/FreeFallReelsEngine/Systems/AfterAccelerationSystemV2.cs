@@ -5,6 +5,7 @@ using ReelEngine.EntityComponents;
 using ReelEngine.EntitySystems;
 using ReelEngine.GameComponents;
 using reelengine.GameComponents;
+using Index = Pulse.Entities.Index;
 
 namespace Solrivex.Machines.Slots.FreeFallReelsEngine.Systems
 {

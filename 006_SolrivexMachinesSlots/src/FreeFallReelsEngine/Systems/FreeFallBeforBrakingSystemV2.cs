@@ -4,6 +4,7 @@ using ReelEngine.EntityComponents;
 using ReelEngine.GameComponents;
 using System;
 using reelengine.GameComponents;
+using Index = Pulse.Entities.Index;
 
 namespace Solrivex.Machines.Slots.FreeFallReelsEngine.Systems
 {

@@ -6,6 +6,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using System.Collections.Generic;
 using System.Linq;
+using Index = Pulse.Entities.Index;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.ActionOnIconAppearanceProvider
 {

@@ -5,6 +5,7 @@ using ReelEngine.DefaultGame.GameComponentsProviders;
 using Solrivex.Machines.Slots.Common.CollapseReelEngine;
 using reelengine.pcl.src.GameComponents;
 using reelengine.pcl.src.GameComponentsProviders;
+using ReelEngine.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.CollapseGameComponentProviders
 {

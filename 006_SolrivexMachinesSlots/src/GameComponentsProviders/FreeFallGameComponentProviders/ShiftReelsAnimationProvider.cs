@@ -18,6 +18,7 @@ using ReelEngine.NetAPI;
 using ReelEngine.Utils;
 using reelengine.pcl.src.GameComponentsProviders;
 using Scene = Pulse.Scene;
+using Index = Pulse.Entities.Index;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.FreeFallGameComponentProviders
 {

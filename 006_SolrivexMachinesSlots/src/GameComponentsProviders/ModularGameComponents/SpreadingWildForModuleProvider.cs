@@ -18,6 +18,7 @@ using reelengine.pcl.src.GameComponents;
 using reelengine.pcl.src.GameComponentsProviders;
 using Solrivex.Machines.Slots.GameComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders;
+using Pulse.Events;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.ModularGameComponents
 {

@@ -16,6 +16,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 using Solrivex.Machines.Slots.ReelsEngine;
 using reelengine.pcl.EntitySystems;
 using System;
+using reelengine.pcl;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.RespinFeatures
 {

@@ -14,6 +14,7 @@ using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
+using Pulse.Events;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
 {

@@ -22,6 +22,7 @@ using reelengine.GameComponents;
 using reelengine.pcl;
 using reelengine.pcl.src.Actions;
 using reelengine.pcl.src.GameComponentsProviders;
+using reelengine.pcl.EntitySystems;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
 {

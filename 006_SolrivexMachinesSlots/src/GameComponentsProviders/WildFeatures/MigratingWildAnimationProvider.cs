@@ -24,6 +24,7 @@ using Solrivex.Machines.Slots.ReelsEngine.Entities;
 using Solrivex.Machines.Slots.ReelsEngine.Systems;
 using ReelEngine.NetAPI;
 using ReelEngine.GameStateMachine;
+using System;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures {
     public class MigratingWildAnimationProvider : GameComponentProvider {

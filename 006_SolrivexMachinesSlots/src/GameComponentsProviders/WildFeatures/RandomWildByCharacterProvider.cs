@@ -17,6 +17,7 @@ using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using Solrivex.Machines.Slots.GameComponentsProviders.CharacterController;
 using Solrivex.Machines.Slots.ReelsEngine;
+using Index = Pulse.Entities.Index;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
 {

@@ -21,6 +21,7 @@ using ReelEngine.Utils;
 using System.Collections.Generic;
 using System;
 using reelengine.pcl.src.GameComponentsProviders;
+using Index = Pulse.Entities.Index;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
 {

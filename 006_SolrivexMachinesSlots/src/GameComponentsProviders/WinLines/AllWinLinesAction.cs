@@ -9,6 +9,7 @@ using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.Actions.Infra;
 using ReelEngine.NetAPI;
+using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineActions;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
 {

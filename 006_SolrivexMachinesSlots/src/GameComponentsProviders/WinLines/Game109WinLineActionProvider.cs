@@ -18,6 +18,7 @@ using ReelEngine.GameStateMachine;
 using ReelEngine.Utils;
 using reelengine.pcl.src.GameComponentsProviders;
 using NetAPI = ReelEngine.NetAPI;
+using Index = Pulse.Entities.Index;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
 {

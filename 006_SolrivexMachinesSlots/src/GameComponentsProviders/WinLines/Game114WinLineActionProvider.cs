@@ -18,6 +18,7 @@ using ReelEngine.NetAPI;
 using ReelEngine.Utils;
 using Pulse.Scene;
 using Pulse;
+using Index = Pulse.Entities.Index;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
 {

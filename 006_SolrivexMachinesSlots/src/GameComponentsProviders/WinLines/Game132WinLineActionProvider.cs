@@ -16,6 +16,7 @@ using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using ReelEngine.Utils;
 using reelengine.pcl.src.GameComponentsProviders;
+using Index = Pulse.Entities.Index;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
 {

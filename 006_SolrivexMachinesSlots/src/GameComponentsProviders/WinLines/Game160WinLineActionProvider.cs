@@ -17,6 +17,8 @@ using ReelEngine.GameStateMachine;
 using System;
 using Solrivex.Common.Services.Network.Responses.Slots.Spin;
 using ReelEngine.Utils;
+using Pulse.Scene;
+using Index = Pulse.Entities.Index;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
 {

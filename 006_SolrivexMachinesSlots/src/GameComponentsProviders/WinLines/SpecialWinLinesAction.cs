@@ -6,6 +6,7 @@ using Pulse.Actions.Interval;
 using ReelEngine.Actions.Infra;
 using ReelEngine.NetAPI;
 using ReelEngine.Utils;
+using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineActions;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
 {

@@ -7,6 +7,7 @@ namespace Solrivex.Machines.Slots.ReelsEngine.Systems {
     using reelengine.GameComponents;
     using System;
     using ReelEngine.Utils;
+    using Index = Pulse.Entities.Index;
 
     /// <summary>
     /// Adds no behaviour of its own. Both constructors pass straight to BaseSystem, and the second

@@ -14,6 +14,7 @@ using ReelEngine.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Index = Pulse.Entities.Index;
 
 namespace Solrivex.Machines.Slots.ReelsEngine.Systems {
     /// <summary>

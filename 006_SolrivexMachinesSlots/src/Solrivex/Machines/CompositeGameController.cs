@@ -26,6 +26,7 @@ using Solrivex.Machines.Contests.Controllers;
 using Solrivex.Machines.Wrappers;
 using Solrivex.Shared.Reporting.Helpers;
 using Solrivex.Shared.Utils;
+using JetBrains.Annotations;
 
 namespace Solrivex.Machines
 {

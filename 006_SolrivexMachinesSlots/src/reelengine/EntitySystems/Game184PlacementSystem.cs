@@ -16,6 +16,7 @@ using reelengine.pcl.src.Slot.GameComponents;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.src.GameComponents;
 using reelengine.pcl.GameComponents;
+using Index = Pulse.Entities.Index;
 
 namespace ReelEngine.EntitySystems
 {

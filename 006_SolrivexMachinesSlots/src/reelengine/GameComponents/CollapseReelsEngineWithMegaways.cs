@@ -12,6 +12,7 @@ using ReelEngine.EntityComponents;
 using ReelEngine.EntityComponents.IconEntity;
 using ReelEngine.EntityComponents.SpinningIcon;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
+using Index = Pulse.Entities.Index;
 
 namespace ReelEngine.GameComponents
 {

@@ -24,8 +24,8 @@ namespace MinigameEngine.Execute.Executors
 
         public GestureExecutor(Dictionary<string, object> json)
             : this(
-                json.GetValue<string>(ParamsList.ElementId, null),
-                json.GetValue(ParamsList.TargetGesture, GestureType.Click)) { }
+                json.GetValue<string>(ConfigConstants.ElementId, null),
+                json.GetValue(ConfigConstants.TargetGesture, GestureType.Click)) { }
 
         GestureType _gestureType;
 
@@ -33,7 +33,7 @@ namespace MinigameEngine.Execute.Executors
             CancellationToken token)
         {
             MiniGameEngineTestLogger.AddTestLog("MGE: Gesture Executor iterate play");
-            var elements = helper.GetAllElements(paramsList[ParamsList.ElementId]);
+            var elements = helper.GetAllElements(paramsList[ConfigConstants.ElementId]);
             var waitingForEvents = new List<TaskCompletionSource<object>>();
             foreach (var element in elements)
             {

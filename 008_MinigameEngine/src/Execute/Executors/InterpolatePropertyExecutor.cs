@@ -24,15 +24,15 @@ namespace MinigameEngine.Execute.Executors
             string durationMultiplierValue)
             : base(new Dictionary<string, string>
                 {
-                    { ParamsList.ElementId, elementId },
-                    { ParamsList.Property, property },
-                    { ParamsList.StartValue, startValue },
-                    { ParamsList.EndValue, endValue },
-                    { ParamsList.ExecutionType , executionType},
-                    { ParamsList.StepDuration , stepDuration},
-                    { ParamsList.Format , format},
-                    { ParamsList.EndFormat , endValue},
-                    { ParamsList.DurationMultiplierValue, durationMultiplierValue},
+                    { ConfigConstants.ElementId, elementId },
+                    { ConfigConstants.Property, property },
+                    { ConfigConstants.PropertyStartValue, startValue },
+                    { ConfigConstants.PropertyEndValue, endValue },
+                    { ConfigConstants.ExecutionType , executionType},
+                    { ConfigConstants.StepDuration , stepDuration},
+                    { ConfigConstants.ValueFormat , format},
+                    { ConfigConstants.EndValueFormat , endValue},
+                    { ConfigConstants.PropertyDurationMultiplierValue, durationMultiplierValue},
                 })
         {
             _endFormat = endFormat;
@@ -42,39 +42,39 @@ namespace MinigameEngine.Execute.Executors
 
         public InterpolatePropertyExecutor(Dictionary<string, object> json)
             : this(
-                json.GetValue<string>(ParamsList.ElementId, null),
-                json.GetValue<string>(ParamsList.Property, null),
-                json.GetValue<string>(ParamsList.StartValue, null),
-                json.GetValue<string>(ParamsList.EndValue, null),
-                json.GetValue<string>(ParamsList.ExecutionType, null),
-                json.GetValue(ParamsList.Duration, 0),
-                json.GetValue<string>(ParamsList.StepDuration, null),
-                json.GetValue<string>(ParamsList.Format, null),
-                json.GetValue<string>(ParamsList.EndFormat, null),
-                json.GetValue<string>(ParamsList.DurationMultiplierValue, null)) { }
+                json.GetValue<string>(ConfigConstants.ElementId, null),
+                json.GetValue<string>(ConfigConstants.Property, null),
+                json.GetValue<string>(ConfigConstants.PropertyStartValue, null),
+                json.GetValue<string>(ConfigConstants.PropertyEndValue, null),
+                json.GetValue<string>(ConfigConstants.ExecutionType, null),
+                json.GetValue(ConfigConstants.Duration, 0),
+                json.GetValue<string>(ConfigConstants.StepDuration, null),
+                json.GetValue<string>(ConfigConstants.ValueFormat, null),
+                json.GetValue<string>(ConfigConstants.EndValueFormat, null),
+                json.GetValue<string>(ConfigConstants.PropertyDurationMultiplierValue, null)) { }
 
         public override Task IteratePlay(IMessageContext context, Dictionary<string, string> paramsList, ExecuteHelper helper, CancellationToken token)
         {
             MiniGameEngineTestLogger.AddTestLog("MGE: Interpolate Property Executor iterate play");
-            var elements = helper.GetAllElements(paramsList[ParamsList.ElementId]);
+            var elements = helper.GetAllElements(paramsList[ConfigConstants.ElementId]);
             var hostElement = GetHostElement(elements);
 
             // Does nothing and completes at once when no element matches or either value is not a
             // number.
-            if (hostElement != null && helper.TryParseDouble(paramsList[ParamsList.StartValue], out var startValue) && helper.TryParseDouble(paramsList[ParamsList.EndValue], out var endValue))
+            if (hostElement != null && helper.TryParseDouble(paramsList[ConfigConstants.PropertyStartValue], out var startValue) && helper.TryParseDouble(paramsList[ConfigConstants.PropertyEndValue], out var endValue))
             {
                 Task result;
 
                 // With "True" the duration scales by the end value, so 100 ms to 5 gives 500 ms.
                 // With "MultiplierDuration" it scales by a separate integer multiplier. Otherwise
                 // the base duration is used as is.
-                if (paramsList.ContainsKey(ParamsList.StepDuration) && paramsList[ParamsList.StepDuration].Equals("True"))
+                if (paramsList.ContainsKey(ConfigConstants.StepDuration) && paramsList[ConfigConstants.StepDuration].Equals("True"))
                 {
                     // _duration is instance state, so parallel iterations overwrite it. It is read
                     // right away when the animation starts.
                     _duration = (int)(_baseDuration * endValue);
                 }
-                else if (paramsList.ContainsKey(ParamsList.StepDuration) && paramsList[ParamsList.StepDuration].Equals("MultiplierDuration") && helper.TryParseLong(paramsList[ParamsList.DurationMultiplierValue], out long multiplierValue))
+                else if (paramsList.ContainsKey(ConfigConstants.StepDuration) && paramsList[ConfigConstants.StepDuration].Equals("MultiplierDuration") && helper.TryParseLong(paramsList[ConfigConstants.PropertyDurationMultiplierValue], out long multiplierValue))
                 {
                     _duration = (int)(_baseDuration * multiplierValue);
                 }
@@ -82,7 +82,7 @@ namespace MinigameEngine.Execute.Executors
                 {
                     _duration = _baseDuration;
                 }
-                var property = paramsList[ParamsList.Property];
+                var property = paramsList[ConfigConstants.Property];
                 // The first element drives the timing, and each tick writes the same value to all
                 // matched elements.
                 result = helper.PlayInterpolateAction(hostElement,
@@ -130,7 +130,7 @@ namespace MinigameEngine.Execute.Executors
 
                 // "WithoutDelay" returns before the animation ends, so the next step starts while
                 // it is still running.
-                if (paramsList.ContainsKey(ParamsList.ExecutionType) && paramsList[ParamsList.ExecutionType].Equals("WithoutDelay"))
+                if (paramsList.ContainsKey(ConfigConstants.ExecutionType) && paramsList[ConfigConstants.ExecutionType].Equals("WithoutDelay"))
                 {
                     return Task.FromResult<object>(null);
                 }

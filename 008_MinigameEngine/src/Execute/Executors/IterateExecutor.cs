@@ -46,7 +46,7 @@ namespace MinigameEngine.Execute.Executors
                     Log.Trace(paramList.Aggregate(new StringBuilder(), (sb, pair) => sb.AppendFormat("{0}: {1}, ", pair.Key, pair.Value)).ToString());
                     // Parallel iterations are started but not awaited until the loop ends. Every
                     // other iteration finishes before the next one begins.
-                    if (paramList.ContainsKey(ParamsList.ExecutionType) && paramList[ParamsList.ExecutionType].Equals("Parallel"))
+                    if (paramList.ContainsKey(ConfigConstants.ExecutionType) && paramList[ConfigConstants.ExecutionType].Equals("Parallel"))
                     {
                         var task = IteratePlay(context, paramList, helper, token);
                         parallelTasks = parallelTasks ?? new List<Task>();

@@ -24,9 +24,9 @@ namespace MinigameEngine.Execute.Executors
 
         public LinkedState(Dictionary<string, object> json)
             : this(
-                json.GetValue(StateProperty.MessageType, RoundMessageType.Start),
-                json.ContainsKey(StateProperty.Condition) ? new ConditionConfiguration(json.GetDict(StateProperty.Condition)) : null,
-                json.GetValue<IEnumerable<object>>(StateProperty.ExecuteData, null).Select(x => ExecuteDataFactory.Create(x as Dictionary<string, object>)))
+                json.GetValue(ConfigConstants.MessageType, RoundMessageType.Start),
+                json.ContainsKey(ConfigConstants.Condition) ? new ConditionConfiguration(json.GetDict(ConfigConstants.Condition)) : null,
+                json.GetValue<IEnumerable<object>>(ConfigConstants.ExecuteData, null).Select(x => ExecuteDataFactory.Create(x as Dictionary<string, object>)))
         { }
 
         public RoundMessageType MessageType { get; private set; }

@@ -16,30 +16,30 @@ namespace MinigameEngine.Execute.Executors
         public LoadSceneExecutor(string parentId, string sceneName, string elementId)
             : base(new Dictionary<string, string>
                 {
-                    { ParamsList.ParentId, parentId },
-                    { ParamsList.MobileScene, sceneName },
-                    { ParamsList.ElementId, elementId }
+                    { ConfigConstants.ParentId, parentId },
+                    { ConfigConstants.SceneName, sceneName },
+                    { ConfigConstants.ElementId, elementId }
                 })
         { }
 
         public LoadSceneExecutor(Dictionary<string, object> json)
             : this(
-                json.GetValue<string>(ParamsList.ParentId, null),
-                json.GetValue<string>(ParamsList.MobileScene, null),
-                json.GetValue<string>(ParamsList.ElementId, null)) { }
+                json.GetValue<string>(ConfigConstants.ParentId, null),
+                json.GetValue<string>(ConfigConstants.SceneName, null),
+                json.GetValue<string>(ConfigConstants.ElementId, null)) { }
 
         public override Task IteratePlay(IMessageContext context, Dictionary<string, string> paramsList, ExecuteHelper helper, CancellationToken token)
         {
             MiniGameEngineTestLogger.AddTestLog("MGE: Load Scene Executor iterate play");
             // A missing provider or parent throws here, because neither is checked for null.
             var spComponent = context.Message.Properties["sceneProvider"] as SceneProviderComponent;
-            var parent = helper.GetElement(paramsList[ParamsList.ParentId]);
-            var scene = spComponent.GetScene(paramsList[ParamsList.MobileScene]);
+            var parent = helper.GetElement(paramsList[ConfigConstants.ParentId]);
+            var scene = spComponent.GetScene(paramsList[ConfigConstants.SceneName]);
             // The element id renames the loaded scene so later steps can find it. A null id is
             // dropped during resolution, so the scene keeps its own id.
-            if (paramsList.ContainsKey(ParamsList.ElementId))
+            if (paramsList.ContainsKey(ConfigConstants.ElementId))
             {
-                scene.Id = paramsList[ParamsList.ElementId];
+                scene.Id = paramsList[ConfigConstants.ElementId];
             }
             MiniGameEngineTestLogger.AddTestLog("MGE: Load Scene Executor add scene " + scene.Id + " to parent " + parent.Id);
             // The child is added directly, not through the SynchronizationContext like

@@ -20,8 +20,8 @@ namespace MinigameEngine.Execute.Executors
         public NodeExecutor(string elementId, string destinationElementId, NodeOperation nodeOperation)
             : base(new Dictionary<string, string>
                 {
-                    { ParamsList.ElementId, elementId },
-                    { ParamsList.DestinationElementId, destinationElementId }
+                    { ConfigConstants.ElementId, elementId },
+                    { ConfigConstants.DestinationElementId, destinationElementId }
                 })
         {
             _nodeOperation = nodeOperation;
@@ -29,14 +29,14 @@ namespace MinigameEngine.Execute.Executors
 
         public NodeExecutor(Dictionary<string, object> json)
             : this(
-                json.GetValue<string>(ParamsList.ElementId, null),
-                json.GetValue<string>(ParamsList.DestinationElementId, null),
-                json.GetValue(ParamsList.NodeOperation, NodeOperation.Relocate)) { }
+                json.GetValue<string>(ConfigConstants.ElementId, null),
+                json.GetValue<string>(ConfigConstants.DestinationElementId, null),
+                json.GetValue(ConfigConstants.NodeOperation, NodeOperation.Relocate)) { }
 
         public override Task IteratePlay(IMessageContext context, Dictionary<string, string> paramsList, ExecuteHelper helper, CancellationToken token)
         {
             MiniGameEngineTestLogger.AddTestLog("MGE: Node Executor iterate play");
-            var element = helper.GetElement(paramsList[ParamsList.ElementId]);
+            var element = helper.GetElement(paramsList[ConfigConstants.ElementId]);
 
             switch (_nodeOperation)
             {
@@ -48,7 +48,7 @@ namespace MinigameEngine.Execute.Executors
                     {
                         element.Parent.RemoveChild(element, ComponentRemoveMode.Keep);
                     }
-                    helper.GetElement(paramsList[ParamsList.DestinationElementId]).AddChild(element);
+                    helper.GetElement(paramsList[ConfigConstants.DestinationElementId]).AddChild(element);
                     break;
                 case NodeOperation.Remove:
                     if (element.Parent != null)

@@ -16,9 +16,9 @@ namespace MinigameEngine.Execute.Executors
         public PropertyExecutor(string elementId, string property, string value, string format)
             : base(new Dictionary<string, string>
             {
-                { ParamsList.ElementId, elementId },
-                { ParamsList.Property, property },
-                { ParamsList.Value, value }
+                { ConfigConstants.ElementId, elementId },
+                { ConfigConstants.Property, property },
+                { ConfigConstants.PropertyValue, value }
             })
         {
             _format = format;
@@ -26,18 +26,18 @@ namespace MinigameEngine.Execute.Executors
 
         public PropertyExecutor(Dictionary<string, object> json)
             : this(
-                json.GetValue<string>(ParamsList.ElementId, null),
-                json.GetValue<string>(ParamsList.Property, null),
-                json.GetValue<string>(ParamsList.Value, null),
-                json.GetValue<string>(ParamsList.Format, null)) { }
+                json.GetValue<string>(ConfigConstants.ElementId, null),
+                json.GetValue<string>(ConfigConstants.Property, null),
+                json.GetValue<string>(ConfigConstants.PropertyValue, null),
+                json.GetValue<string>(ConfigConstants.ValueFormat, null)) { }
 
         public override Task IteratePlay(IMessageContext context, Dictionary<string, string> paramsList, ExecuteHelper helper, CancellationToken token)
         {
             MiniGameEngineTestLogger.AddTestLog("MGE: Property Executor iterate play");
-            var elements = helper.GetAllElements(paramsList[ParamsList.ElementId]);
+            var elements = helper.GetAllElements(paramsList[ConfigConstants.ElementId]);
             foreach (var e in elements)
             {
-                var value = paramsList[ParamsList.Value];
+                var value = paramsList[ConfigConstants.PropertyValue];
                 // The format is applied only when the value parses as a number. Text values are
                 // written unchanged.
                 if (!string.IsNullOrWhiteSpace(_format) && helper.TryParseDouble(value, out var doubleValue))
@@ -45,7 +45,7 @@ namespace MinigameEngine.Execute.Executors
                     value = helper.Format(doubleValue, _format);
                 }
 
-                e.SetValue(paramsList[ParamsList.Property], value);
+                e.SetValue(paramsList[ConfigConstants.Property], value);
             }
 
             return Task.FromResult((object)null);

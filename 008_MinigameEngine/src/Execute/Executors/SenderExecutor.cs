@@ -15,18 +15,18 @@ namespace MinigameEngine.Execute.Executors
         public SenderExecutor(string executeSend, string executeSendSelectedIndex, string executeSendSelectedValue = null)
             : base(new Dictionary<string, string>
             {
-                { ParamsList.ExecuteSend, executeSend},
-                {ParamsList.ExecuteSendSelectedIndex, executeSendSelectedIndex},
-                { ParamsList.ExecuteSendSelectedValue, executeSendSelectedValue}
+                { ConfigConstants.ExecuteSend, executeSend},
+                {ConfigConstants.ExecuteSendSelectedIndex, executeSendSelectedIndex},
+                { ConfigConstants.ExecuteSendSelectedValue, executeSendSelectedValue}
             })
         {
         }
 
         public SenderExecutor(Dictionary<string, object> json)
             : this(
-                json.GetValue<string>(ParamsList.ExecuteSend, null),
-                json.GetValue<string>(ParamsList.ExecuteSendSelectedIndex, null),
-                json.GetValue<string>(ParamsList.ExecuteSendSelectedValue, null)
+                json.GetValue<string>(ConfigConstants.ExecuteSend, null),
+                json.GetValue<string>(ConfigConstants.ExecuteSendSelectedIndex, null),
+                json.GetValue<string>(ConfigConstants.ExecuteSendSelectedValue, null)
             )
         {
         }
@@ -36,23 +36,23 @@ namespace MinigameEngine.Execute.Executors
             MiniGameEngineTestLogger.AddTestLog("MGE: Sender Executor iterate play");
             // Both branches read the same key, so the lookup never depends on the parameter. A
             // missing key throws, and a value that is not a SenderComponent throws on the cast.
-            var sendComponent = (SenderComponent)(paramsList.ContainsKey(ParamsList.ExecuteSend) ? context.Message.Properties[ParamsList.ExecuteSend] : context.Message.Properties[ParamsList.ExecuteSend]);
+            var sendComponent = (SenderComponent)(paramsList.ContainsKey(ConfigConstants.ExecuteSend) ? context.Message.Properties[ConfigConstants.ExecuteSend] : context.Message.Properties[ConfigConstants.ExecuteSend]);
             if (sendComponent == null)
                 return Task.FromResult((object)null);
 
-            var hasSelectedIndex = paramsList.ContainsKey(ParamsList.ExecuteSendSelectedIndex);
+            var hasSelectedIndex = paramsList.ContainsKey(ConfigConstants.ExecuteSendSelectedIndex);
             var selectedIndex = 0;
 
             // A missing or non-integer index sends nothing, and the step completes.
-            if (!hasSelectedIndex || !int.TryParse(paramsList[ParamsList.ExecuteSendSelectedIndex], out selectedIndex))
+            if (!hasSelectedIndex || !int.TryParse(paramsList[ConfigConstants.ExecuteSendSelectedIndex], out selectedIndex))
                 return Task.FromResult((object)null);
 
-            var hasSelectedValue = paramsList.ContainsKey(ParamsList.ExecuteSendSelectedValue);
+            var hasSelectedValue = paramsList.ContainsKey(ConfigConstants.ExecuteSendSelectedValue);
             var selectedValue = 0;
 
             // A selected value that is missing or not an integer is sent as null, and the index is
             // still sent.
-            if (hasSelectedValue && int.TryParse(paramsList[ParamsList.ExecuteSendSelectedValue], out selectedValue))
+            if (hasSelectedValue && int.TryParse(paramsList[ConfigConstants.ExecuteSendSelectedValue], out selectedValue))
             {
                 sendComponent.InvokeSend(selectedIndex, selectedValue);
             }

@@ -6,6 +6,7 @@ using Pulse.Graphics;
 using Pulse.Graphics.States;
 using Pulse.Internal.OpenGL.States;
 using Pulse.Platform;
+using BufferUsage = Pulse.Graphics.BufferUsage;
 
 namespace Pulse.Internal.OpenGL
 {

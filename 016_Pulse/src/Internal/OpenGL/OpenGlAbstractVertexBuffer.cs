@@ -1,6 +1,7 @@
 using System;
 using OpenTK.Graphics.ES20;
 using Pulse.Graphics;
+using BufferUsage = Pulse.Graphics.BufferUsage;
 
 namespace Pulse.Internal.OpenGL
 {
@@ -22,7 +23,7 @@ namespace Pulse.Internal.OpenGL
         /// <summary>
         /// OpenGl constant for concrete vertex buffer access pattern.
         /// </summary>
-        private readonly BufferUsage _usage;
+        private readonly OpenTK.Graphics.ES20.BufferUsage _usage;
 
         /// <summary>
         /// Initializes a new instance of OpenGlAbstractVertexBuffer.

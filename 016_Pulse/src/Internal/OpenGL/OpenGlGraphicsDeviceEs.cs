@@ -1,6 +1,7 @@
 using System;
 using OpenTK.Graphics.ES20;
 using Pulse.Graphics;
+using BufferUsage = Pulse.Graphics.BufferUsage;
 
 namespace Pulse.Internal.OpenGL
 {

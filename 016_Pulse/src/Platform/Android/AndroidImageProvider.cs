@@ -6,6 +6,7 @@ using Pulse.Dev;
 using Pulse.Graphics;
 using Pulse.Images;
 using Pulse.Media;
+using Stream = System.IO.Stream;
 using BitmapFactory = Android.Graphics.BitmapFactory;
 using Image = Pulse.Images.Image;
 

@@ -150,7 +150,7 @@ namespace Pulse.Scene.Builders
             var timeFunctionEnumTypesCount = Enum.GetNames(typeof (TimeFunctionType)).Length;
             var functions = new Func<InterpolateActionResource, Func<float, float>>[timeFunctionEnumTypesCount];
             functions[(int) TimeFunctionType.Linear] = BuildLinearTf;
-            functions[(int) TimeFunctionType.Bezier] = BuildCubicBezierTf;
+            functions[(int) TimeFunctionType.CubicBezier] = BuildCubicBezierTf;
             functions[(int) TimeFunctionType.QuadIn] = BuildQuadInTf;
             functions[(int) TimeFunctionType.QuadOut] = BuildQuadOutTf;
             functions[(int) TimeFunctionType.ParametricQuadIn] = BuildParametricQuadInTf;
@@ -341,7 +341,7 @@ namespace Pulse.Scene.Builders
         private static AbstractIntervalAction BuildInterpolateMeshFrameAction(InterpolateActionResource res,
             IPropertyHolder funcHolder, IReflectComponent component)
         {
-            if (res.Operation != Operation.Discrete)
+            if (res.Operation != Operation.Set)
                 throw new InvalidOperationException();
 
             var funcs = new Tuple
@@ -427,7 +427,7 @@ namespace Pulse.Scene.Builders
             action.TimeFunction = TimeFunctionBuilders[(int) res.TimeFunction].Invoke(res);
 
             // With no operation the interpolated value is written as an absolute value. This
-            // covers Operation.Discrete, and also any operation a type builder did not map, such
+            // covers Operation.Set, and also any operation a type builder did not map, such
             // as Mult for Size.
             if (operationFunc == null)
             {
@@ -605,7 +605,7 @@ namespace Pulse.Scene.Builders
         private static AbstractIntervalAction BuildDiscreteSetAction<T>(DiscreteActionResource res,
             IPropertyHolder funcHolder, IReflectComponent component) where T : IEquatable<T>
         {
-            if (res.Operation != Operation.Discrete)
+            if (res.Operation != Operation.Set)
                 throw new InvalidOperationException();
 
             return BuildTypedDiscreteAction(new DiscreteIntervalAction<T>(), res, funcHolder, component, null);
@@ -614,7 +614,7 @@ namespace Pulse.Scene.Builders
         /// <summary>
         /// Enum-like properties only carry an IComparable constraint, while
         /// BuildTypedDiscreteAction needs IEquatable&lt;T&gt;. The value is therefore wrapped in
-        /// ComparableEquality&lt;T&gt; and unwrapped again when it is set. Only Operation.Discrete
+        /// ComparableEquality&lt;T&gt; and unwrapped again when it is set. Only Operation.Set
         /// is accepted, and any other operation throws NotSupportedException.
         /// </summary>
         private static AbstractIntervalAction BuildDiscreteComparableEqualityAction<T>(DiscreteActionResource res,
@@ -624,7 +624,7 @@ namespace Pulse.Scene.Builders
             // check throws.
             var action = new DiscreteIntervalAction<ComparableEquality<T>>();
 
-            if (res.Operation != Operation.Discrete)
+            if (res.Operation != Operation.Set)
                 throw new NotSupportedException();
 
             var funcHolder = (IPropertyHolder<T>) fh;

@@ -2,6 +2,7 @@ using System;
 using Pulse.MVC;
 using Pulse.Scene;
 using Solrivex.Common.Scroll;
+using Index = Pulse.MVC.Index;
 
 namespace Solrivex.Features.Common.UI.Common
 {

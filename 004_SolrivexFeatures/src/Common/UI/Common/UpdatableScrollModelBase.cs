@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Pulse.MVC;
+using Index = Pulse.MVC.Index;
 
 namespace Solrivex.Features.Common.UI.Common
 {

@@ -4,6 +4,7 @@ using Pulse;
 using Pulse.Scene;
 using Pulse.MVC;
 using Solrivex.Features.Inbox.UI.Views.CollectGifts;
+using Index = Pulse.MVC.Index;
 
 namespace Solrivex.Features.Inbox.UI.CollectGifts
 {

@@ -11,6 +11,7 @@ using Pulse.MVC;
 using Pulse.Platform;
 using Pulse.Renderers;
 using Pulse.Scene;
+using Direction = Pulse.Direction;
 using Rectangle = Pulse.Rectangle;
 using Size = Pulse.Size;
 using Vector2D = Pulse.Vector2D;

@@ -477,8 +477,8 @@ namespace Solrivex.Features.Inbox.UI.Controllers
             }
             // A null operation result means the popup closed without the player taking an action.
             _inboxClientEvents.TrackPopup(Operation.ResultTask.Result == null
-                ? InboxEventValue.ClosedNoAction
-                : InboxEventValue.ClosedWithAction);
+                ? InboxEventValue.Closed
+                : InboxEventValue.ClosedByAction);
             
             _tutorialManager.Resume(true);
             await StopControllers().ConfigureAwait(false);

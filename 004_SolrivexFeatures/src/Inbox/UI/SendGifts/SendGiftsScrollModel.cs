@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Features.Common.UI.Common;
 using Pulse.MVC;
+using Index = Pulse.MVC.Index;
 
 namespace Solrivex.Features.Inbox.UI.SendGifts
 {

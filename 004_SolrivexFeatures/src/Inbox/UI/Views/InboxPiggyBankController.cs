@@ -12,6 +12,7 @@ using Solrivex.Network.Api.Bonus.Dto;
 using Solrivex.Network.Api.Common.Dto;
 using MetroLog;
 using Pulse.Scene;
+using Solrivex.Features.Inapps.UI;
 using Math = System.Math;
 
 namespace Solrivex.Features.Inbox.UI.Views

@@ -13,6 +13,7 @@ using Pulse;
 using Pulse.MVC;
 using Pulse.Renderers;
 using Pulse.Scene;
+using Direction = Pulse.Direction;
 
 
 namespace Solrivex.Features.Inbox.UI.Views
@@ -89,7 +90,7 @@ namespace Solrivex.Features.Inbox.UI.Views
                 // The scroll bar shares the table's tap and scroll behaviours, so dragging either
                 // one moves both; the table must be created before this runs.
                 var scrollBar = new TouchableScrollBarNode(sliderContainer.Game, sliderContainer.ContentManager,
-                                                           sliderRenderer, Direction.Down,
+                                                           sliderRenderer, Direction.Vertical,
                                                            _sendGiftsTable.TapBehaviour, _sendGiftsTable.ScrollBehaviour,
                                                            _sendGiftsTable.ContentSize.Size)
                 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Solrivex.Features.Common.UI.Common;
 using Pulse.MVC;
 using Pulse.Scene;
+using Index = Pulse.MVC.Index;
 
 namespace Solrivex.Features.Profile.UI.ChooseAvatar
 {

@@ -33,6 +33,8 @@ using Pulse.Actions.Interval;
 using ReelEngine.Actions;
 using ReelEngine.NetAPI;
 using ILogger = MetroLog.ILogger;
+using ReelEngine.GameComponentsProviders;
+using ReelEngine.Actions.Infra;
 
 namespace Solrivex.Machines.Slots.Common.Popups.Controllers
 {

@@ -22,6 +22,7 @@ using Solrivex.Common;
 using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins;
 using Solrivex.Machines.Slots.Providers;
 using ReelEngine.Common;
+using Pulse.Events;
 
 namespace Solrivex.Machines.Slots.Common.Popups.Controllers
 {

@@ -14,6 +14,7 @@ using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
+using Pulse.Events;
 
 namespace Solrivex.Machines.Slots.Common.Popups.Controllers
 {

@@ -9,6 +9,7 @@ using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
 
 using ReelEngine.Utils;
+using Pulse.Events;
 
 namespace Solrivex.Machines.Slots.Common.Popups.Views
 {

@@ -9,6 +9,7 @@ using Pulse.Scene;
 using ReelEngine.EntityComponents;
 using ReelEngine.GameComponents;
 using reelengine.GameComponents;
+using Index = Pulse.Entities.Index;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems {
   /// <summary>

@@ -6,6 +6,7 @@ using ReelEngine.EntityComponents;
 using ReelEngine.EntitySystems;
 using reelengine.GameComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game94;
+using Index = Pulse.Entities.Index;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems {
   /// <summary>

@@ -17,6 +17,7 @@ using Solrivex.Common.I10N;
 using Solrivex.Common.Services;
 #endregion
 using Pulse;
+using reelengine.GameComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems
 {

@@ -7,6 +7,7 @@ using ReelEngine.EntitySystems;
 using ReelEngine.GameComponents;
 using reelengine.GameComponents;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
+using Index = Pulse.Entities.Index;
 namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems {
   /// <summary>
   /// Base placement system. Whenever a symbol is relocated onto the reel it swaps the symbol's

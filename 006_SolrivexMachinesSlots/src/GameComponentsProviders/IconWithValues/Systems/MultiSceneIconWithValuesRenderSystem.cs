@@ -12,6 +12,7 @@ using ReelEngine.GameComponents;
 using reelengine.GameComponents;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using Pulse;
+using Index = Pulse.Entities.Index;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems {
   /// <summary>

@@ -4,6 +4,7 @@ using ReelEngine.GameConfig;
 using ReelEngine.NetAPI;
 using System.Collections.Generic;
 using Pulse;
+using Pulse.Actions;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineActionProviders
 {

@@ -7,6 +7,7 @@ using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;
 using ReelEngine.NetAPI;
 using System.Collections.Generic;
+using Pulse.Actions;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineActionProviders
 {

@@ -11,6 +11,7 @@ using ReelEngine.GameConfig;
 using ReelEngine.NetAPI;
 using ReelEngine.Sounds;
 using ReelEngine.Utils;
+using Pulse.Actions;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineActions
 {

@@ -19,6 +19,7 @@ using MinigameEngine.Interface;
 using MinigameEngine.Messaging;
 using MinigameEngine.Utils;
 using ReelEngine.NetAPI;
+using Solrivex.Features.Bonus.Interface;
 
 namespace Solrivex.Machines.Bonus
 {

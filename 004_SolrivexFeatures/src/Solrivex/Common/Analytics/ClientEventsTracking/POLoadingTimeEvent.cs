@@ -21,7 +21,7 @@ namespace Solrivex.Common.Analytics.ClientEventsTracking
         /// <summary>
         /// offer must not be null: its TriggerType is read before the body runs.
         /// </summary>
-        public POLoadingTimeEvent(long timeMilisec, POInitiator initiator, PersonalOfferDTO offer, Network.Api.Common.Dto.PaymentOptionDTO paymentOption)
+        public POLoadingTimeEvent(long timeMilisec, POInitiator initiator, PersonalOfferDTO offer, Solrivex.Network.Api.Common.Dto.PaymentOptionDTO paymentOption)
             : base("poLoadingTime", initiator, offer.TriggerType, offer, paymentOption)
         {
             _timeMilisec = timeMilisec;
