@@ -8,7 +8,12 @@ namespace Solrivex.Features.Inapps.UI
     {
         Ok,
         Cancel,
-        DontShow
+        DontShow,
+        /// <summary>
+        /// The button was pressed but the in-app cannot close yet (no popup flows, or an action
+        /// other than the four that leave the lobby), so it stays to be shown again.
+        /// </summary>
+        Again
     }
 
     public interface IInAppView : IInAppViewBase

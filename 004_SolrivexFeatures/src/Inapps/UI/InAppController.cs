@@ -208,7 +208,7 @@ namespace Solrivex.Features.Inapps.UI
             }
 
             // Other profile errors are ignored and the pop-up closes as usual.
-            Operation.Complete(CanCloseInApp() ? InAppResult.Accepted : InAppResult.Again);
+            Operation.Complete(CanCloseInApp() ? InAppResult.Ok : InAppResult.Again);
         }
 
         private bool CanCloseInApp()
