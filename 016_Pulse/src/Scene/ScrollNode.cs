@@ -318,12 +318,12 @@ namespace Pulse.Scene
                         float halfx = WheelSensitivity * wheelEvent.WheelDelta;
                         float halfy = halfx;
 
-                        if (wheelEvent.Direction == Direction.Vertical)
+                        if (wheelEvent.Direction == Pulse.Direction.Vertical)
                         {
                             if (BoundingRect.Height < ContentView.BoundingRect.Height) halfy = 0f;
                             else halfx = 0f;
                         }
-                        else if (wheelEvent.Direction == Direction.Horizontal)
+                        else if (wheelEvent.Direction == Pulse.Direction.Horizontal)
                         {
                             if (BoundingRect.Width < ContentView.BoundingRect.Width) halfx = 0f;
                             else halfy = 0f;

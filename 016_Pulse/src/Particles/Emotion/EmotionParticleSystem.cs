@@ -153,7 +153,7 @@ namespace Pulse.Particles.Emotion
 		public readonly EmotionParticles DeathLayer;
 
 		public EmotionParticles(Emitter emitter, SpriteFrameSheet sprite, Image colorMask, ParticlesFlags particlesFlags,
-			int maxParticlesCount, EmotionParticles birth, EmotionParticles death)
+			int maxParticlesCount, EmotionParticles birth = null, EmotionParticles death = null)
 		{
 			Emitter = emitter;
 			Sprite = sprite;

@@ -9,7 +9,7 @@ namespace Pulse.Particles.Emotion
         /// Recursively builds a layer plus its birth and death sub-layers. Returns null for a null
         /// description, so absent sub-layers stay null.
         /// </summary>
-        public static Layer ConstructLayers(EmotionParticles resource, int emittersCount)
+        public static Layer ConstructLayers(EmotionParticles resource, int emittersCount = 1)
         {
             if (resource != null)
             {
