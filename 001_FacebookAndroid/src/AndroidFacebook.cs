@@ -433,6 +433,12 @@ namespace Facebook.Android
             return true;
         }
 
+        /// <summary>
+        /// The link content carries only the URL, so the message is not shown; the share itself is
+        /// the one above.
+        /// </summary>
+        public Task<bool> ShareWithDialog(string url, string message) => ShareWithDialog(url);
+
         public Task<bool> GetFriendsPermission()
         {
             return GetPermission("user_friends", () => LoginManager.Instance.LogInWithReadPermissions(_activity, new[]{"user_friends"}));

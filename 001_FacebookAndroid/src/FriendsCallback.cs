@@ -12,7 +12,7 @@ namespace Facebook.Android
     /// Completes its task only once, so each request needs a new instance. A second OnCompleted
     /// would throw from SetResult or SetException.
     /// </summary>
-    public class FriendsCallback : Java.Lang.Object, IFacebookCallback<WrapperDto<List<FriendDto>>>
+    public class FriendsCallback : Java.Lang.Object, GraphRequest.ICallback, IFacebookCallback<WrapperDto<List<FriendDto>>>
     {
         public void OnCompleted(GraphResponse response)
         {

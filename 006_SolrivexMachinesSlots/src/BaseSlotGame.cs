@@ -164,6 +164,7 @@ namespace Solrivex.Machines.Slots
             // for. Most just pass a lobby-owned instance through, so the slot shares it with the
             // lobby. The ones calling "new" create an instance for this slot.
             RegisterAsReusable<LobbyFacade>(container => lobbyFacade);
+            RegisterAsReusable<ILobbyResolver>(container => new LobbyResolver(lobbyFacade));
             RegisterAsReusable<IFlowCoordinator>(container => lobbyFacade.Resolve<IFlowCoordinator>());
             RegisterAsReusable<IFlowFacade>(container => lobbyFacade.Resolve<IFlowFacade>());
             RegisterAsReusable<Solrivex.Features.TurboWins.TurboWinHolder>(container => lobbyFacade.Resolve<Solrivex.Features.TurboWins.TurboWinHolder>());

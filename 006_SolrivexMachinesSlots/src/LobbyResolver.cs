@@ -6,9 +6,9 @@ using ReelEngine.DefaultGame.GameComponents;
 /// </summary>
 public class LobbyResolver : ILobbyResolver
 {
-    private readonly LobbyFacade _facade;
+    private readonly ILobbyFacade _facade;
 
-    public LobbyResolver(LobbyFacade facade)
+    public LobbyResolver(ILobbyFacade facade)
     {
         _facade = facade;
     }

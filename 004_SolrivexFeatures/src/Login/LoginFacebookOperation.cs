@@ -84,7 +84,7 @@ namespace Solrivex.Features.Login
 					{
 						var consent = getRequiredConsents.Result;
 						// DataUsage always comes first in the consent list shown to the player.
-						consent.Insert(0, ConsentType.DataUsage);
+						consent.Insert(0, ConsentType.DeviceInfo);
 						await Context.StartChildOperation<PrivacyOperation>(false, consent.ToList(), null).ConfigureAwait(false);
 					}
 				}

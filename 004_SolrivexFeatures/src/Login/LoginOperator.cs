@@ -145,7 +145,7 @@ namespace Solrivex.Features.Login
             }
             catch (PrivacyConsentNotApprovedException)
             {
-                bool success = await _privacyService.CheckConsents(new[] { ConsentType.SocialData }).ConfigureAwait(false);
+                bool success = await _privacyService.CheckConsents(new[] { ConsentType.Facebook }).ConfigureAwait(false);
                 if (success)
                 {
                     await InnerSaLogin().ConfigureAwait(false);

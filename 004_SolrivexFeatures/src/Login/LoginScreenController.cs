@@ -117,7 +117,7 @@ namespace Solrivex.Features.Login
                 // If social login is refused for lack of consent, guest login is tried only when
                 // anonymous-auth consent is granted; otherwise the screen stays with its buttons
                 // hidden.
-                if (await _privacyService.CheckConsents(ConsentType.AnonymousAuth).ConfigureAwait(false))
+                if (await _privacyService.CheckConsents(ConsentType.DeviceInfo).ConfigureAwait(false))
                 {
                     await InnerSaLogin().ConfigureAwait(false);
                 }

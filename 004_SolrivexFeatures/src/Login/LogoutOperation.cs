@@ -56,11 +56,18 @@ namespace Solrivex.Features.Login
             // Consent is reset before the new login starts, so the login that follows asks for
             // consent again.
             _privacyService.ResetConsent();
-            _reloginNotificationService.NotifyLoggedOut();
-
+            // Paired with OnReloginCompleted in the finally, so listeners never stay in relogin.
+            _reloginNotificationService.OnReloginStarted();
+            try
+            {
             // The wrapped login retries on server, connection and maintenance errors, so this
             // await ends only when login succeeds or an unhandled exception escapes.
             var logoutOperation = await Context.StartOperation<SafeLoginOperation<LoginOperation>>().ConfigureAwait(false);
+            }
+            finally
+            {
+                _reloginNotificationService.OnReloginCompleted();
+            }
         }
 
         /// <summary>

@@ -344,7 +344,7 @@ namespace Solrivex.Features.Settings
             _deleteAccountClientEvents.SettingsDeleteAccountClicked();
             // Settings closes only on a successful deletion. Any other result leaves it open.
             var confirmed = await Operation.Context.StartChildOperation<TryDeleteAccountOperation>().ConfigureAwait(false);
-            if(confirmed.ResultTask.Result != DeleteAccountResult.Success)
+            if(confirmed.ResultTask.Result != DeleteAccountResult.Deleted)
             {
                 return;
             }

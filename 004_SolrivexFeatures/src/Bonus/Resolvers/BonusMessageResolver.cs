@@ -6,6 +6,7 @@ using ReelEngine.NetAPI;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Enums = MinigameEngine.Enums;
 
 namespace Solrivex.Features.Bonus.Resolvers
 {

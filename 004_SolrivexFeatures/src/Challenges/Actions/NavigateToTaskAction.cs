@@ -13,6 +13,7 @@ using Solrivex.Features.Toasts;
 using Solrivex.Network.Api.Challenge.Dto;
 using Solrivex.Network.Api.Game.Dto;
 using Solrivex.Shared.Utils;
+using ClientEventsTracking = Solrivex.Common.Analytics.ClientEventsTracking;
 
 namespace Solrivex.Features.Challenges.Actions
 {

@@ -24,12 +24,12 @@ namespace Solrivex.Features.Challenges.Services
             _flowCoordinator = flowCoordinator;
         }
 
-        public bool ShouldHandleTransaction(FinishedPurchase finishedPurchase)
+        public bool ShouldHandleTransaction(FinishedPurchaseDTO finishedPurchase)
         {
             return finishedPurchase.PurchaseTransaction.Source == "challenge_skip_step";
         }
 
-        public async Task HandleTransaction(FinishedPurchase finishedPurchase, IOperationContext context)
+        public async Task HandleTransaction(FinishedPurchaseDTO finishedPurchase, IOperationContext context)
         {
             // Uses the caller's context when one is given. Otherwise it starts the operation as a
             // child of the root context.

@@ -12,7 +12,7 @@ namespace Solrivex.Features.Compensations.UI
         /// Shows the gift amount as the count of epic bonus wheel spins; the item is picked when
         /// the gift's "round" param is "3".
         /// </summary>
-        public void Setup(CompensationGift gift)
+        public void Setup(CompensationGiftDTO gift)
         {
             BonusWheelCount.Text = NumberFormatter.Format(gift.Value);
         }

@@ -14,7 +14,7 @@ namespace Solrivex.Features.Compensations.UI
         /// <summary>
         /// Shows the gift value formatted by NumberFormatter with 2 as its second argument.
         /// </summary>
-        public void Setup(CompensationGift gift)
+        public void Setup(CompensationGiftDTO gift)
         {
             BonusWheelCount.Text = NumberFormatter.Format(gift.Value, 2);
         }

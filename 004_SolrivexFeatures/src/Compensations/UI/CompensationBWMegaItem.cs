@@ -11,7 +11,7 @@ namespace Solrivex.Features.Compensations.UI
         {
         }
 
-        public void Setup(CompensationGift gift)
+        public void Setup(CompensationGiftDTO gift)
         {
             BonusWheelCount.Text = NumberFormatter.Format(gift.Value, 2);
         }

@@ -11,7 +11,7 @@ namespace Solrivex.Features.Compensations.UI
         /// <summary>
         /// Shows the gift amount as the number of contest boosters granted.
         /// </summary>
-        public void Setup(CompensationGift gift)
+        public void Setup(CompensationGiftDTO gift)
         {
             ContestBoostersCount.Text = NumberFormatter.Format(gift.Value);
         }

@@ -12,7 +12,7 @@ namespace Solrivex.Features.Compensations.UI
         /// Shows the gift amount as the free spins count; used for both FreeSpins and
         /// ChooseFreeSpins gifts.
         /// </summary>
-        public void Setup(CompensationGift gift)
+        public void Setup(CompensationGiftDTO gift)
         {
             FreeSpinsCount.Text = NumberFormatter.Format(gift.Value);    
         }

@@ -13,7 +13,7 @@ namespace Solrivex.Features.Compensations.UI
     {
         public CompensationXPItem(Pulse.Scene.Node root) : base(root) {}
 
-        public void Setup(CompensationGift gift)
+        public void Setup(CompensationGiftDTO gift)
         {
             // Duration falls back to 14400000 ms (4 hours) when the gift carries no "durationMs"
             // param.

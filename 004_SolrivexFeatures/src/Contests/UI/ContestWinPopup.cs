@@ -77,7 +77,7 @@ namespace Solrivex.Features.Contests.UI
             }
         }
 
-        public override void Update(GameTime time, Scene.TransformModel transformModel, ModelCollection customModels)
+        public override void Update(GameTime time, TransformModel transformModel, ModelCollection customModels)
         {
             base.Update(time, transformModel, customModels);
             Updated?.Invoke();

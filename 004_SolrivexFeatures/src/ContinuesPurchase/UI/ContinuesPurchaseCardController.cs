@@ -82,7 +82,7 @@ namespace Solrivex.Features.ContinuesPurchase.UI
             // later in OnStartAsync.
             for (int purchaseIndex = 0; purchaseIndex < _config.CompletedPurchaseCount - GetUnseenPurchaseCountSafe(_config); purchaseIndex++)
             {
-                View.SetBtnState(purchaseIndex, _config.IsPurchaseIndexGifted(purchaseIndex) ? StepBtnState.Buying : StepBtnState.Completed);
+                View.SetBtnState(purchaseIndex, _config.IsPurchaseIndexGifted(purchaseIndex) ? StepBtnState.Gift : StepBtnState.Collected);
             }
 
             // Steps from the first unseen purchase up to the maximum start disabled, so the start
@@ -171,7 +171,7 @@ namespace Solrivex.Features.ContinuesPurchase.UI
             // Each unseen purchase animates for 1.4 s, one after another, in purchase order.
             for (int purchaseIndex = _config.CompletedPurchaseCount - GetUnseenPurchaseCountSafe(_config); purchaseIndex < _config.CompletedPurchaseCount; purchaseIndex++)
             {
-                View.SetBtnState(purchaseIndex, _config.IsPurchaseIndexGifted(purchaseIndex) ? StepBtnState.GiftStarting : StepBtnState.Starting);
+                View.SetBtnState(purchaseIndex, _config.IsPurchaseIndexGifted(purchaseIndex) ? StepBtnState.TransitionToGift : StepBtnState.TransitionToCollected);
                 await GameTimer.Wait(1400);
             }
             

@@ -128,7 +128,7 @@ namespace Solrivex.Features.ContinuesPurchase.UI
                     ContinuesPurchaseCardOperation cardOperation2 = await Context.StartOperation<ContinuesPurchaseCardOperation>(_config, _closeByButton)
                         .ConfigureAwait(false);
 
-                    if (cardOperation2.IsCompleted && cardOperation2.ResultTask.Result == CardPopupResult.OpenPPButton && _needOpenPP)
+                    if (cardOperation2.IsCompleted && cardOperation2.ResultTask.Result == CardPopupResult.Shop && _needOpenPP)
                     {
                         // The initiator id is cleared after the shop operation, so it only applies
                         // to payments started from this card.

@@ -40,7 +40,7 @@ namespace Solrivex.Features.PaymentSituations.Services
 		}
 
 
-		public bool ShouldHandleTransaction(FinishedPurchase finishedPurchase)
+		public bool ShouldHandleTransaction(FinishedPurchaseDTO finishedPurchase)
 		{
 			// Matches on the transaction's item type, or on an alternative option typed coins or
 			// coins_and_extra; a null AlternativeOption simply does not match.
@@ -54,7 +54,7 @@ namespace Solrivex.Features.PaymentSituations.Services
 														finishedPurchase.AlternativeOption.Type == "coins_and_extra"));
 		}
 
-		public async Task HandleTransaction(FinishedPurchase finishedPurchase, IOperationContext context)
+		public async Task HandleTransaction(FinishedPurchaseDTO finishedPurchase, IOperationContext context)
 		{
 			if (finishedPurchase.PurchaseTransaction.PurchaseItemType == "level_100_plus_coins")
 			{
@@ -69,14 +69,14 @@ namespace Solrivex.Features.PaymentSituations.Services
 				// Each extra-item check is independent, so one purchase can trigger several
 				// refreshes.
 				if (finishedPurchase.PurchaseTransaction.ExtraPurchaseItems.Any(
-						(ExtraPurchaseItem item) => item.Type == "contest_booster" ||
+						(ExtraPurchaseItemDTO item) => item.Type == "contest_booster" ||
 													item.Type == "contest_booster_free_period"))
 				{
 					_contestEventsNotifier.OnContestBoosterPurchased();
 				}
 
 				if (finishedPurchase.PurchaseTransaction.ExtraPurchaseItems.Any(
-						(ExtraPurchaseItem item) => item.Type == "free_spins" ||
+						(ExtraPurchaseItemDTO item) => item.Type == "free_spins" ||
 													item.Type == "daily_bonus_wheel_free_period"))
 				{
 					// Awaited, unlike the other refreshes, so bonus info is updated before any
@@ -85,14 +85,14 @@ namespace Solrivex.Features.PaymentSituations.Services
 				}
 
 				if (finishedPurchase.PurchaseTransaction.ExtraPurchaseItems.Any(
-						(ExtraPurchaseItem item) => item.Type == "machine_free_spins" ||
+						(ExtraPurchaseItemDTO item) => item.Type == "machine_free_spins" ||
 													item.Type == "machine_free_spins_free_period"))
 				{
 					_contextHolder.RootContext.StartOperation<UpdateUnpayedFeaturesOperation>().ConfigureAwait(false);
 				}
 
 				if (finishedPurchase.PurchaseTransaction.ExtraPurchaseItems.Any(
-						(ExtraPurchaseItem item) => item.Type == "choose_free_spin"))
+						(ExtraPurchaseItemDTO item) => item.Type == "choose_free_spin"))
 				{
 					_contextHolder.RootContext.StartOperation<Compensations.Initialization.InitCompensationsOperation>()
 								  .ConfigureAwait(false);
@@ -102,7 +102,7 @@ namespace Solrivex.Features.PaymentSituations.Services
 				{
 					// Only rewards with status PURCHASED count; other statuses fall through to the
 					// generic success popup.
-					if (finishedPurchase.ExtraRewards.Any((UserReward item) =>
+					if (finishedPurchase.ExtraRewards.Any((UserRewardDTO item) =>
 						item.Currency == "turbo_wins_booster_config" && item.Status == "PURCHASED"))
 					{
 						await _contextHolder.RootContext.StartOperation<UpdateTurboWinOperation>().ConfigureAwait(false);

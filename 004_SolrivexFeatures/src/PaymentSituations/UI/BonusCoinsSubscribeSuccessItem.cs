@@ -19,7 +19,7 @@ namespace Solrivex.Features.PaymentSituations.UI
         {
         }
 
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             _daysCount.Text = NumberFormatter.Format(item.TryGetExtraParam("days", 7));
             // The multiplier is a fraction shown as a percent. The default 0.1 shows as 10.

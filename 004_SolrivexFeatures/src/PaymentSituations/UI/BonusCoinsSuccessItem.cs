@@ -18,7 +18,7 @@ namespace Solrivex.Features.PaymentSituations.UI
         {
         }
 
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             _bonusCoinsPercent.Text =
                 NumberFormatter.Format(item.TryGetExtraParam("multiplier", 0.1d) * 100);

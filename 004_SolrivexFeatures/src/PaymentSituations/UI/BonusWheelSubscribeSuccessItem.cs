@@ -19,7 +19,7 @@ namespace Solrivex.Features.PaymentSituations.UI
         {
         }
 
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             // Missing params fall back to 7 days and 1 wheel.
             _daysCount.Text = NumberFormatter.Format(item.TryGetExtraParam("days", 7));
@@ -36,7 +36,7 @@ namespace Solrivex.Features.PaymentSituations.UI
         {
         }
 
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             _daysCount.Text = NumberFormatter.Format(item.TryGetExtraParam("days", 7));
             _bonusWheelCount.Text = NumberFormatter.Format(item.TryGetExtraParam("value", 1));
@@ -52,7 +52,7 @@ namespace Solrivex.Features.PaymentSituations.UI
         {
         }
 
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             _daysCount.Text = NumberFormatter.Format(item.TryGetExtraParam("days", 7));
             _bonusWheelCount.Text = NumberFormatter.Format(item.TryGetExtraParam("value", 1));

@@ -18,7 +18,7 @@ namespace Solrivex.Features.PaymentSituations.UI
         {
         }
 
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             _bonusWheelCount.Text = NumberFormatter.Format(item.TryGetExtraParam("count", 1));
         }
@@ -33,7 +33,7 @@ namespace Solrivex.Features.PaymentSituations.UI
         {
         }
 
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             _bonusWheelCount.Text = NumberFormatter.Format(item.TryGetExtraParam("count", 1));
         }
@@ -48,7 +48,7 @@ namespace Solrivex.Features.PaymentSituations.UI
         {
         }
 
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             _bonusWheelCount.Text = NumberFormatter.Format(item.TryGetExtraParam("count", 1));
         }

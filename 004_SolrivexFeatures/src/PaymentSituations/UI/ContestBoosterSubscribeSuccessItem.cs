@@ -18,7 +18,7 @@ namespace Solrivex.Features.PaymentSituations.UI
         {
         }
 
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             // Missing params default to 7 days and 1 booster.
             _daysCount.Text = NumberFormatter.Format(item.TryGetExtraParam("days", 7));
@@ -32,7 +32,7 @@ namespace Solrivex.Features.PaymentSituations.UI
         {
         }
 
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             _contestBoostersCount.Text = NumberFormatter.Format(item.TryGetExtraParam("count", 1));
         }

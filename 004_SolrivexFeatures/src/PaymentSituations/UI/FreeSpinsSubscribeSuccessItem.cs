@@ -18,7 +18,7 @@ namespace Solrivex.Features.PaymentSituations.UI
         {
         }
 
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             _daysCount.Text = NumberFormatter.Format(item.TryGetExtraParam("days", 7));
             _freeSpinsCount.Text = NumberFormatter.Format(item.TryGetExtraParam("value", 1));

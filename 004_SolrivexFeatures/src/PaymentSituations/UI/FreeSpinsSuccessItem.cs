@@ -18,7 +18,7 @@ namespace Solrivex.Features.PaymentSituations.UI
         {
         }
 
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             _freeSpinsCount.Text = NumberFormatter.Format(item.TryGetExtraParam("count", 1));
         }

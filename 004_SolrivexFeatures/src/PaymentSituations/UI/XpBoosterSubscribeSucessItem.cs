@@ -23,7 +23,7 @@ namespace Solrivex.Features.PaymentSituations.UI
            
         }
 
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             _item = item;
             // The duration is in milliseconds. The default 14400000 ms is 4 hours.

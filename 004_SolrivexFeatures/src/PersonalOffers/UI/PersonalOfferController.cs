@@ -10,6 +10,7 @@ using Solrivex.Common.Payments.PriceFormatting;
 using Solrivex.Features.PersonalOffers.Services;
 using Solrivex.Features.Triggers.Services;
 using Solrivex.Network.Api.Common.Dto;
+using Solrivex.Features.Compensations.Services;
 
 namespace Solrivex.Features.PersonalOffers.UI
 {
@@ -104,7 +105,7 @@ namespace Solrivex.Features.PersonalOffers.UI
                 // The trigger task is not awaited, so completion goes on without waiting for it.
                 _triggerHandler.HandleTrigger(Trigger.OnClosePO, new System.Collections.Generic.Dictionary<string, object>()
                 {
-                    { nameof(Trigger.CompensationTriggerListParam), PersonalOffer.PersonalOffer.Id }
+                    { CompensationsTriggerHandler.CompensationTriggerListParam, PersonalOffer.PersonalOffer.Id }
                 }).ConfigureAwait(false);
             }
             Operation.Complete(result);

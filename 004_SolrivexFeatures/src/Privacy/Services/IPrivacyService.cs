@@ -43,5 +43,10 @@ namespace Solrivex.Features.Privacy.Services
         Task LogoutFromFacebook();
         Task SawConsents(ConsentType[] types);
         Task ApproveEmailConsentsIfNeeded();
+        /// <summary>
+        /// Forgets the choices made in this session, so the next login asks again for what the
+        /// server does not hold as approved.
+        /// </summary>
+        void ResetConsent();
     }
 }

@@ -157,7 +157,7 @@ namespace Solrivex.Features.Privacy.Services
             {
                 return true;
             }
-            if (config.MinVersion.GetValueOrDefault() <= 2 && consentType == ConsentType.Analytics && section.KeyExists("saApproved"))
+            if (config.MinVersion.GetValueOrDefault() <= 2 && consentType == ConsentType.DeviceInfo && section.KeyExists("saApproved"))
             {
                 return true;
             }
@@ -223,7 +223,7 @@ namespace Solrivex.Features.Privacy.Services
             var operation = await _contextHolder.RootContext
                                                 .TryStartInContext<PrivacyPolicyOperation>(
                                                     context,
-                                                    allowClose ? PrivacyPopupMode.AllowClose : PrivacyPopupMode.PresentNotAllowed,
+                                                    allowClose ? PrivacyPopupMode.ApproveWithClose : PrivacyPopupMode.Approve,
                                                     proposedConsents.Select(consent => new ConsentInfo(ConsentState.Accepted, consent)).ToList())
                                                 .ConfigureAwait(false);
 
@@ -286,6 +286,12 @@ namespace Solrivex.Features.Privacy.Services
                 }}
             };
             await _authorizationApi.ChangePolicyContentState(request).ConfigureAwait(false);
+        }
+
+        public void ResetConsent()
+        {
+            _changedConsents.Clear();
+            _lastKnownUserId = null;
         }
 
         public Task LogoutFromFacebook()

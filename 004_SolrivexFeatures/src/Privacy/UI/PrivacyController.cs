@@ -53,7 +53,7 @@ namespace Solrivex.Features.Privacy.UI
 
             DeviceAuthorizationInfo deviceInfo = await _deviceInfoProvider.GetDeviceInfo().ConfigureAwait(false);
             var platformHint = GetPlatformHint(deviceInfo.Platform);
-            var appTrackingAuthorized = _appTrackingService.CurrentStatus == AppTrackingResultEnum.Authorized;
+            var appTrackingAuthorized = _appTrackingService.CurrentStatus == AppTrackingResultEnum.AUTHORIZED;
 
             // View mode shows every section regardless of the consent list and does not record
             // consents as seen.

@@ -7,6 +7,10 @@ namespace Solrivex.Features.Privacy.UI
     {
         Approve,
         ApproveWithClose,
-        View
+        View,
+        /// <summary>
+        /// Like ApproveWithClose, but the popup keeps its current state instead of the default one.
+        /// </summary>
+        New
     }
 }

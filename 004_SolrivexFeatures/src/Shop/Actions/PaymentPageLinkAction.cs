@@ -3,6 +3,7 @@ using Solrivex.Common.Analytics;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Services;
 using Solrivex.Shared.Utils;
+using ClientEventsTracking = Solrivex.Common.Analytics.ClientEventsTracking;
 
 namespace Solrivex.Features.Shop.Actions
 {

@@ -26,12 +26,12 @@ namespace Solrivex.Features.Shop.Services
         /// <summary>
         /// Matches purchases whose item type string is exactly "subscription_type".
         /// </summary>
-        public bool ShouldHandleTransaction(FinishedPurchase finishedPurchase)
+        public bool ShouldHandleTransaction(FinishedPurchaseDTO finishedPurchase)
         {
             return finishedPurchase.PurchaseTransaction.PurchaseItemType == "subscription_type";
         }
 
-        public async Task HandleTransaction(FinishedPurchase finishedPurchase, IOperationContext context)
+        public async Task HandleTransaction(FinishedPurchaseDTO finishedPurchase, IOperationContext context)
         {
             // Restored or earlier completions are ignored. A null CompletedNow counts as not
             // completed.

@@ -17,6 +17,7 @@ namespace Solrivex.Features.Shop.UI
     using Pulse.Events;
     using Pulse.Scene;
     using Vip.Services;
+    using JetBrains.Annotations;
 
     public class PaymentPageHelper : IDisposable
     {

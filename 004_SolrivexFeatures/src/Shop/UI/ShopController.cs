@@ -552,7 +552,7 @@ namespace Solrivex.Features.Shop.UI
                 {
                     // A null _purchaseCanceled means no purchase was attempted, so it counts as a
                     // plain close (ClosePaymentPage), not a cancelled purchase.
-                    var poTrigger = _purchaseCanceled == true ? TriggerType.OnCancelPurchase : TriggerType.ClosePaymentPage;
+                    var poTrigger = _purchaseCanceled == true ? TriggerType.OnCancelPurchase : TriggerType.OnClosePaymentPage;
                     var res = await _personalOffersManager
                         .LogTrigger(poTrigger, Operation.Context)
                         .ConfigureAwait(false);
@@ -571,8 +571,8 @@ namespace Solrivex.Features.Shop.UI
                     if (!res.WasDisplayed && !res.Queued)
                     {
                         var trigger = _purchaseCanceled == true
-                            ? Trigger.ClosePP_PC
-                            : Trigger.ClosePP_PB;
+                            ? Trigger.OnCancelPurchase
+                            : Trigger.OnClosePP;
                         var pars = new Dictionary<string, object> { { "subTrigger", trigger }, };
                         await _triggerHandler.HandleTrigger(Trigger.OnClosePP, pars,
                             Operation.Context.AttachedExecutionEnvironment).ConfigureAwait(false);

@@ -128,7 +128,7 @@ namespace Solrivex.Features.Shop.UI
                 {ShopPage.Subscriptions, PpType.Subscriptions},
             };
 
-            if (_page != ShopPage.Default && pageMap.ContainsKey(_page) &&
+            if (_page != ShopPage.Coins && pageMap.ContainsKey(_page) &&
                 paymentPage.GetPaymentPageByType(pageMap[_page]) == null)
             {
                 _toastShower.QueryToast(new ToastNoOptions());

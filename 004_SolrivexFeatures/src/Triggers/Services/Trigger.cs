@@ -80,6 +80,17 @@ namespace Solrivex.Features.Triggers.Services
         [Description("on_not_enough_coins")]
         OnNotEnoughCoins,
         [Description("none")]
-        None
+        None,
+
+        // Client-side triggers that the server does not define: the piggy bank limits its popup
+        // per session on the slot's start, pause and continue ones, and the main app promotion
+        // matches OpenSlotMachine and Spin by name against its "mainAppPromotion.triggers" list.
+        OnStart,
+        OnBeforePause,
+        OnContinue,
+        FreeSpinStartPause,
+        FreeSpinStartContinue,
+        OpenSlotMachine,
+        Spin
     }
 }

@@ -30,6 +30,8 @@ namespace Solrivex.Features.Vip.Services
         [DescriptionAttribute("personal_host")]
         PersonalHost,
         [DescriptionAttribute("weekly_specials")]
-        WeeklySpecials
+        WeeklySpecials,
+        [DescriptionAttribute("slot_early_access")]
+        SlotEarlyAccess
     }
 }

@@ -92,7 +92,7 @@ namespace Solrivex.Machines.Slots.SlotGameExtensions.SlotExtensions
                 defaultActive: true, excitedEmitterEnabled: true, customZIndex: 0, particleZIndex: 2000, 
                 excitedParticleAfterWinLinesIndex: _jackpotWinPositionSymbol, 
                 stayPopupText: "jackpot", closeWithButton: _closeWithButton, 
-                updateJackpotAtClose: _updateJackpotAtClose, winPositionsToRemove: _winPositionsToRemove, shortWinLinesSpecGroup:_slotGameParams.ShortWinLinesSpecificSpecGroup, animateWinLines: _animateWinLines)));
+                updateJackpotAtClose: _updateJackpotAtClose, winPositionsToRemove: _winPositionsToRemove, shortWinLineGroups:_slotGameParams.ShortWinLinesSpecificSpecGroup, animateWinLines: _animateWinLines)));
 
             return components.ToArray();
         }

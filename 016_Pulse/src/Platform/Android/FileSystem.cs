@@ -5,7 +5,6 @@ using Android.Content.Res;
 using Android.Util;
 using Pulse.Content.Storage.Segregated;
 using Pulse.Storage;
-using File = Pulse.Storage.File;
 using FileStorage = Pulse.Storage.FileStorage;
 
 namespace Pulse.Platform.Android

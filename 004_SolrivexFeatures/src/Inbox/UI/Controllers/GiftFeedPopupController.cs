@@ -236,7 +236,7 @@ namespace Solrivex.Features.Inbox.UI.Controllers
 
         private void OnCloseBtnClicked()
         {
-            Operation.Complete();
+            Operation.Complete(null);
         }
 
         private async Task FConnectBtnClicked()
@@ -253,7 +253,7 @@ namespace Solrivex.Features.Inbox.UI.Controllers
                 _besocialClientEvents.TrackSuccess("collect_social_gift");
 
                 // The popup closes only after a successful connect.
-                Operation.Complete();
+                Operation.Complete(null);
             }
             catch (FacebookUserCancelledException)
             {
@@ -310,7 +310,7 @@ namespace Solrivex.Features.Inbox.UI.Controllers
         {
             // The popup is completed before the share flow starts, so the flow does not open on
             // top of it.
-            Operation.Complete();
+            Operation.Complete(null);
             await _flowCoordinator.ExecuteFlow(new FlowDescription(
                 "share_sheet_open",
                 new FlowActionDescription("share_sheet_open"))).ConfigureAwait(false);

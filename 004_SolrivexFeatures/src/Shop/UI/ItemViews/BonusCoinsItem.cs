@@ -17,7 +17,7 @@ namespace Solrivex.Features.Shop.UI.ItemViews
         /// Payment-page bonus-coin row. "multiplier" is a fraction shown as a percentage: the
         /// default 0.1 displays as 10.
         /// </summary>
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             _bonusCoinsPercent.Text = NumberFormatter.Format(item.TryGetExtraParam("multiplier", 0.1D) * 100, 2);
         }
@@ -34,7 +34,7 @@ namespace Solrivex.Features.Shop.UI.ItemViews
         /// Subscription row: "days" defaults to 7, and the percentage is derived as in
         /// BonusCoinsItem.
         /// </summary>
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             _daysCount.Text = NumberFormatter.Format(item.TryGetExtraParam("days", 7), 2);
             _bonusCoinsPercent.Text = NumberFormatter.Format(item.TryGetExtraParam("multiplier", 0.1D)*100, 2);
@@ -52,7 +52,7 @@ public class BonusWheelSubscribeItem : BonusWheelSubscribeViewBase, IBundleItem
     /// Subscription wheel rows take their count from "value", while the non-subscription rows below
     /// use "count". Both default to 1.
     /// </summary>
-    public void Setup(ExtraPurchaseItem item)
+    public void Setup(ExtraPurchaseItemDTO item)
     {
         _daysCount.Text = NumberFormatter.Format(item.TryGetExtraParam("days", 7), 2);
         _bonusWheelCount.Text = NumberFormatter.Format(item.TryGetExtraParam("value", 1), 2);
@@ -65,7 +65,7 @@ public class BonusWheelMegaSubscribeItem : BonusMegaWheelSubscribeViewBase, IBun
     {
     }
 
-    public void Setup(ExtraPurchaseItem item)
+    public void Setup(ExtraPurchaseItemDTO item)
     {
         _daysCount.Text = NumberFormatter.Format(item.TryGetExtraParam("days", 7), 2);
         _bonusWheelCount.Text = NumberFormatter.Format(item.TryGetExtraParam("value", 1), 2);
@@ -78,7 +78,7 @@ public class BonusWheelEpicSubscribeItem : BonusEpicWheelSubscribeViewBase, IBun
     {
     }
 
-    public void Setup(ExtraPurchaseItem item)
+    public void Setup(ExtraPurchaseItemDTO item)
     {
         _daysCount.Text = NumberFormatter.Format(item.TryGetExtraParam("days", 7), 2);
         _bonusWheelCount.Text = NumberFormatter.Format(item.TryGetExtraParam("value", 1), 2);
@@ -93,7 +93,7 @@ public class BonusWheelEpicSubscribeItem : BonusEpicWheelSubscribeViewBase, IBun
         /// <summary>
         /// Non-subscription wheel rows read "count".
         /// </summary>
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             _bonusWheelCount.Text = NumberFormatter.Format(item.TryGetExtraParam("count", 1), 2);
         }
@@ -105,7 +105,7 @@ public class BonusWheelEpicSubscribeItem : BonusEpicWheelSubscribeViewBase, IBun
         {
         }
 
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             _bonusWheelCount.Text = NumberFormatter.Format(item.TryGetExtraParam("count", 1), 2);
         }
@@ -117,7 +117,7 @@ public class BonusWheelEpicSubscribeItem : BonusEpicWheelSubscribeViewBase, IBun
         {
         }
 
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             _bonusWheelCount.Text = NumberFormatter.Format(item.TryGetExtraParam("count", 1), 2);
         }
@@ -129,7 +129,7 @@ public class BonusWheelEpicSubscribeItem : BonusEpicWheelSubscribeViewBase, IBun
         {
         }
 
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             _contestBoostersCount.Text = NumberFormatter.Format(item.TryGetExtraParam("count", 1), 2);
         }
@@ -144,7 +144,7 @@ public class BonusWheelEpicSubscribeItem : BonusEpicWheelSubscribeViewBase, IBun
         /// <summary>
         /// Subscription contest-booster row: the count comes from "value", not "count".
         /// </summary>
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             _daysCount.Text = NumberFormatter.Format(item.TryGetExtraParam("days", 7), 2);
             _contestBoostersCount.Text = NumberFormatter.Format(item.TryGetExtraParam("value", 1), 2);
@@ -157,7 +157,7 @@ public class BonusWheelEpicSubscribeItem : BonusEpicWheelSubscribeViewBase, IBun
         {
         }
 
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             _freeSpinsCount.Text = NumberFormatter.Format(item.TryGetExtraParam("count", 1), 2);
         }
@@ -173,7 +173,7 @@ public class BonusWheelEpicSubscribeItem : BonusEpicWheelSubscribeViewBase, IBun
         /// Unlike the free-spins tooltip, this row shows no machine name, only the spin count and
         /// the days.
         /// </summary>
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             _daysCount.Text = NumberFormatter.Format(item.TryGetExtraParam("days", 7), 2);
             _freeSpinsCount.Text = NumberFormatter.Format(item.TryGetExtraParam("value", 1), 2);
@@ -193,7 +193,7 @@ public class BonusWheelEpicSubscribeItem : BonusEpicWheelSubscribeViewBase, IBun
         /// call arrived before the view's nodes were ready. The default duration of 14400000 ms is
         /// 4 hours.
         /// </summary>
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             _item = item;
             var duration = item.TryGetExtraParam("durationMs", 14400000);
@@ -227,7 +227,7 @@ public class BonusWheelEpicSubscribeItem : BonusEpicWheelSubscribeViewBase, IBun
         /// As in XpBoosterItem, the booster length comes from "durationMs" and the subscription
         /// length from "days" (default 7), while the count comes from "value".
         /// </summary>
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
 			_item = item;
             var duration = item.TryGetExtraParam("durationMs", 14400000);

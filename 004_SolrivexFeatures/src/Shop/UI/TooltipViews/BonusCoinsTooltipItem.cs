@@ -19,7 +19,7 @@ namespace Solrivex.Features.Shop.UI.TooltipViews
         /// "multiplier", so 0.1 shows as 10 and 0.25 as 25; when the key is absent the default 0.1
         /// gives 10.
         /// </summary>
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             // Every node with id "BonusCoins" gets the same text, so the scene can hold this label
             // more than once, and none at all leaves the view unchanged.
@@ -40,7 +40,7 @@ namespace Solrivex.Features.Shop.UI.TooltipViews
         /// Subscription variant: it shows the days the subscription lasts as well as the
         /// percentage. "days" falls back to 7 when the item has no such key.
         /// </summary>
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             BoosterDuration.Text = NumberFormatter.Format(item.TryGetExtraParam("days", 7), 2);
             this.SceneRoot.FindAllById<TextRendererNode>("BonusCoins").DoForEach(t =>
@@ -60,7 +60,7 @@ namespace Solrivex.Features.Shop.UI.TooltipViews
         /// <summary>
         /// Plain bonus wheel items read the spin count from "count", defaulting to 1.
         /// </summary>
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             this.SceneRoot.FindAllById<TextRendererNode>("BonusWheelCount").DoForEach(t =>
             {
@@ -75,7 +75,7 @@ namespace Solrivex.Features.Shop.UI.TooltipViews
         {
         }
 
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             this.SceneRoot.FindAllById<TextRendererNode>("BonusWheelCount").DoForEach(t =>
             {
@@ -90,7 +90,7 @@ namespace Solrivex.Features.Shop.UI.TooltipViews
         {
         }
 
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             this.SceneRoot.FindAllById<TextRendererNode>("BonusWheelCount").DoForEach(t =>
             {
@@ -109,7 +109,7 @@ namespace Solrivex.Features.Shop.UI.TooltipViews
         /// Subscription wheel items read their spin count from "value", not "count". A subscription
         /// payload that only carries "count" would show the default 1.
         /// </summary>
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             BoosterDuration.Text = NumberFormatter.Format(item.TryGetExtraParam("days", 7), 2);
             this.SceneRoot.FindAllById<TextRendererNode>("BonusWheelCount").DoForEach(t =>
@@ -126,7 +126,7 @@ namespace Solrivex.Features.Shop.UI.TooltipViews
         {
         }
 
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             BoosterDuration.Text = NumberFormatter.Format(item.TryGetExtraParam("days", 7), 2);
             this.SceneRoot.FindAllById<TextRendererNode>("BonusWheelCount").DoForEach(t =>
@@ -143,7 +143,7 @@ namespace Solrivex.Features.Shop.UI.TooltipViews
         {
         }
 
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             BoosterDuration.Text = NumberFormatter.Format(item.TryGetExtraParam("days", 7), 2);
             this.SceneRoot.FindAllById<TextRendererNode>("BonusWheelCount").DoForEach(t =>
@@ -164,7 +164,7 @@ namespace Solrivex.Features.Shop.UI.TooltipViews
         {
         }
 
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             this.SceneRoot.FindAllById<TextRendererNode>("FreeSpinsCount").DoForEach(t =>
             {
@@ -179,7 +179,7 @@ namespace Solrivex.Features.Shop.UI.TooltipViews
         {
         }
 
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             this.SceneRoot.FindAllById<TextRendererNode>("ContestBoostersCount").DoForEach(t =>
             {
@@ -194,7 +194,7 @@ namespace Solrivex.Features.Shop.UI.TooltipViews
         {
         }
 
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             BoosterDuration.Text = NumberFormatter.Format(item.TryGetExtraParam("days", 7), 2);
             this.SceneRoot.FindAllById<TextRendererNode>("ContestBoostersCount").DoForEach(t =>
@@ -216,7 +216,7 @@ namespace Solrivex.Features.Shop.UI.TooltipViews
             _lobbyArenaHolder = lobbyArenaHolder;
         }
 
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             // The machine id is read as a string and defaults to "58". If the lobby has no machine
             // with that id, the label is left empty instead of throwing.
@@ -241,7 +241,7 @@ namespace Solrivex.Features.Shop.UI.TooltipViews
         /// Subscription variant: the machine lookup matches the plain version, while the count
         /// comes from "value" and the duration from "days".
         /// </summary>
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             MachineName.Text = _lobbyArenaHolder.GetMachineById(item.TryGetExtraParam("machine_id", "58"))?.Title ?? "";
             BoosterDuration.Text = NumberFormatter.Format(item.TryGetExtraParam("days", 7), 2);
@@ -264,7 +264,7 @@ namespace Solrivex.Features.Shop.UI.TooltipViews
 
         private ExtraPurchaseItem _item;
 
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             _item = item;
             // "durationMs" is in milliseconds; the default 14400000 ms is 4 hours.
@@ -304,7 +304,7 @@ namespace Solrivex.Features.Shop.UI.TooltipViews
         /// Same replay rule as XpBoosterTooltipItem. Here "durationMs" sets the booster length and
         /// "days" the subscription length, two separate values.
         /// </summary>
-        public void Setup(ExtraPurchaseItem item)
+        public void Setup(ExtraPurchaseItemDTO item)
         {
             _item = item;
             var duration = item.TryGetExtraParam("durationMs", 14400000);

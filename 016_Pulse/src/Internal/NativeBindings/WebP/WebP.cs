@@ -178,3 +178,31 @@ public struct WebPDecoderConfig
 
 	public WebPDecoderOptions options;
 }
+
+/// <summary>
+/// libwebp's advanced decoding API, from Debian's libwebp library name.
+/// </summary>
+public static unsafe class LibWebP
+{
+    private const string WebPLibrary = "libwebp.so.7";
+
+    /// <summary>
+    /// WEBP_DECODER_ABI_VERSION of the decoder structs declared above.
+    /// </summary>
+    public const int DecoderAbiVersion = 0x0209;
+
+    /// <summary>
+    /// Zeroes config and checks the ABI version; 0 means the library cannot take these structs.
+    /// </summary>
+    [DllImport(WebPLibrary, CallingConvention = CallingConvention.Cdecl)]
+    public static extern int WebPInitDecoderConfigInternal(WebPDecoderConfig* config, int version);
+
+    /// <summary>
+    /// Decodes data into config->output, in the colorspace set there, allocating the pixels.
+    /// </summary>
+    [DllImport(WebPLibrary, CallingConvention = CallingConvention.Cdecl)]
+    public static extern VP8StatusCode WebPDecode(byte* data, nuint dataSize, WebPDecoderConfig* config);
+
+    [DllImport(WebPLibrary, CallingConvention = CallingConvention.Cdecl)]
+    public static extern void WebPFreeDecBuffer(WebPDecBuffer* buffer);
+}

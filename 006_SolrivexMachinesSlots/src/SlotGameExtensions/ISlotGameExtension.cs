@@ -1,0 +1,6 @@
+namespace Solrivex.Machines.Slots.SlotGameExtensions
+{
+    public interface ISlotGameExtension : ISlotExtension
+    {
+    }
+}
