@@ -7,11 +7,9 @@ using Solrivex.Common.Util;
 using MetroLog;
 using Pulse;
 using Pulse.Actions;
-using Pulse.Captions;
 using Pulse.Content;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Textures;
 using ReelEngine.Actions.Infra;
 
 namespace Solrivex.Common

@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
 using Solrivex.Common.Analytics.ClientEventsTracking;
 using Solrivex.Common.Util;
-using Solrivex.Network.Api.Crash.Dto;
 
 namespace Solrivex.Common 
 {

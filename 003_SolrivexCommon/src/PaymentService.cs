@@ -5,7 +5,6 @@ using Solrivex.Network.Api.Payment.Dto;
 using MetroLog;
 using Solrivex.Network;
 using Solrivex.Network.Services;
-using Solrivex.Common.Exceptions;
 using Solrivex.Network.Api;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Network.Exceptions;

@@ -1,7 +1,6 @@
 using System;
 using Solrivex.Common.Operations;
 using Solrivex.Network;
-using Solrivex.Network.Api.Dto;
 using Solrivex.Shared;
 
 namespace Solrivex.Common {

@@ -301,7 +301,7 @@ namespace Solrivex.Features
 
             _isShowingStep = true;
             _view.gwheelsTooltipController_gwheelsTooltipController_tutorialShow_Sync(true);
-            await Task.Delay((int)(step.Duration ?? 4000));
+            await Task.Delay((int)(step.Duration > 0 ? step.Duration : 4000));
             _view.gwheelsTooltipController_gwheelsTooltipController_tutorialHide_Sync(true);
             _isShowingStep = false;
             Resume(false);
@@ -316,7 +316,7 @@ namespace Solrivex.Features
 
             _isShowingStep = true;
             _view.avatarTooltipController_avatarTooltipController_tutorialShow_Sync(true);
-            await Task.Delay((int) (step.Duration ?? 4000));
+            await Task.Delay((int) (step.Duration > 0 ? step.Duration : 4000));
             _view.avatarTooltipController_avatarTooltipController_tutorialHide_Sync(true);
             _isShowingStep = false;
             Resume(false);
@@ -335,7 +335,7 @@ namespace Solrivex.Features
             bannerView.TransformModel.Position = _gamesScroll.GetFirstElementPosition();
             
             bannerView.Modes_show_left_Sync(true);
-            await Task.Delay((int) (step.Duration ?? 4000));
+            await Task.Delay((int) (step.Duration > 0 ? step.Duration : 4000));
             bannerView.Modes_hide_left_Sync(true);
         }
 

@@ -1,5 +1,4 @@
 using System;
-using Solrivex.Network.Api.Exceptions;
 using Solrivex.Shared.Utils;
 
 namespace Solrivex.Network.Api

@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using Solrivex.Network.Api.Common.Dto;
-using Solrivex.Network.Api.Exceptions;
 
 namespace Solrivex.Network.Api
 {

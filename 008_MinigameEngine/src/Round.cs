@@ -141,7 +141,7 @@ namespace MinigameEngine
             if (RoundScene != null)
             {
                 // The scene is removed before its archive is cleared from the resource manager.
-                _parent.RemoveChild(RoundScene, Pulse.ComponentRemoveMode.None);
+                _parent.RemoveChild(RoundScene, Pulse.ComponentRemoveMode.Deinitialize);
                 _resourceManager.Clear(_roundConfiguration.ZipName);
             }
         }

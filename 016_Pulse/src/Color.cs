@@ -16,6 +16,7 @@ namespace Pulse
 		public static readonly Color White = new Color(255, 255, 255, 255);
 		public static readonly Color Black = new Color(0, 0, 0, 255);
 		public static readonly Color Transparent = new Color(0, 0, 0, 0);
+		public static readonly Color Yellow = new Color(255, 255, 0, 255);
 
 		public Color(byte r, byte g, byte b, byte a)
 		{

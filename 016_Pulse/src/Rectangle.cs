@@ -43,6 +43,14 @@ namespace Pulse
 			get { return Y + Height; }
 		}
 
+		/// <summary>
+		/// The top-left corner.
+		/// </summary>
+		public Vector2D Position
+		{
+			get { return new Vector2D(X, Y); }
+		}
+
 		public Size Size
 		{
 			get { return new Size(Width, Height); }

@@ -1,6 +1,5 @@
 using System;
 using Solrivex.Common.DownloadableResources;
-using Solrivex.Common.Mvc;
 using Solrivex.Common.Services;
 using Pulse.Scene;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Solrivex.Common.Mvc;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Util;
 using Pulse.Scene;

@@ -1,15 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Solrivex.Shared.Api;
 using MetroLog;
 using Solrivex.Common.Analytics;
 using Solrivex.Common.Analytics.ClientEventsTracking;
 using Solrivex.Common.Services;
 using Solrivex.Common.View;
-using Solrivex.Common.ViewModels;
-using Solrivex.Network.Auth;
-using Solrivex.Network.Models;
 
 namespace Solrivex.Common.Intercom
 {

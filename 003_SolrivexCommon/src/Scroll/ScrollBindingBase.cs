@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using Pulse.Renderers;
 using Pulse.Scene;
-using Pulse.Xml.Dynamic;
 using Pulse.MVC;
 
 namespace Solrivex.Common.Scroll

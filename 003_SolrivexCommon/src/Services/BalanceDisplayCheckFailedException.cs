@@ -1,5 +1,4 @@
 using System;
-using Solrivex.Common.Exceptions;
 using Solrivex.Network.Api.UserService.Dto;
 
 namespace Solrivex.Common.Services

@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using Solrivex.Common.Exceptions;
 using Solrivex.Network.Api.UserService.Dto;
 using MetroLog;
 

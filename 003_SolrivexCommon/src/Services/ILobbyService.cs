@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using Solrivex.Shared.Models;
 using Solrivex.Shared.Utils;
 using System.Collections.Generic;
 using Solrivex.Network.Api.Common.Dto;

@@ -1,12 +1,8 @@
 using System.Threading.Tasks;
 using Solrivex.Common.Analytics;
 using Solrivex.Common.Operations;
-using Solrivex.Common.ViewModels.Adapters.Blitz;
 using Solrivex.Network.Api.Common.Dto;
-using Solrivex.Network.Api.EventStream;
-using Solrivex.Shared.Settings;
 using Pulse;
-using Pulse.Component.Audio;
 using Pulse.Utils;
 using ReelEngine.NetAPI;
 

@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using Solrivex.Common.Utils;
 
 namespace Solrivex.Common.Services
 {

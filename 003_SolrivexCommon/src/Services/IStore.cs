@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Solrivex.Shared.Settings;
 
 namespace Solrivex.Common.Services
 {

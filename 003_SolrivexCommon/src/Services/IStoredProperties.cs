@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using Solrivex.Shared.Settings;
 
 namespace Solrivex.Common.Services
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Solrivex.Common.Helpers;
 using Solrivex.Network;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.UserService.Dto;

@@ -2,9 +2,7 @@ namespace Solrivex.Common.Services
 {
     using Autofac;
 
-    using Solrivex.Common.Services.StateMachine;
     using Solrivex.Common.Util;
-    using Solrivex.Common.View.Popups;
     using Solrivex.Network.Api.Common.Dto;
 
 

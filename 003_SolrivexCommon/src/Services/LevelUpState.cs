@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using Solrivex.Network.Api.Game.Dto;
-using Solrivex.Network.Api.Old.Dto;
-using Solrivex.Network.Api.User.Dto;
 
 namespace Solrivex.Common.Services
 {

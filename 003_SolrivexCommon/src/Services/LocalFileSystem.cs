@@ -1,6 +1,5 @@
 using Solrivex.Common.FileSystem;
 using Solrivex.Common.Resources;
-using Solrivex.Common.Storage;
 using System.Collections.Generic;
 using System.IO;
 

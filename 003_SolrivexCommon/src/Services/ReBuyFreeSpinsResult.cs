@@ -1,5 +1,4 @@
 using Solrivex.Common.Util;
-using Solrivex.Common.Widgets;
 using Solrivex.Network.Api.Game.Dto;
 
 namespace Solrivex.Common.Services

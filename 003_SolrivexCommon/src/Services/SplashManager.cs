@@ -16,7 +16,6 @@ namespace Solrivex.Common.Services
     using Pulse.Audio;
     using Pulse.Components;
     using Pulse.Content;
-    using Pulse.EntitySystem;
     using Pulse.Scene;
     using Pulse.Storage;
 

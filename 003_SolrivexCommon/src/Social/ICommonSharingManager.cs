@@ -1,8 +1,4 @@
 using System.Threading.Tasks;
-using Solrivex.Common.Data;
-using Solrivex.Common.Utils.TrackableValues;
-using Solrivex.Common.ViewModels.Adapters.Collect;
-using Solrivex.Shared.Logic;
 using Pulse;
 using static Solrivex.Common.Analytics.AnalyticsConstants;
 

@@ -6,7 +6,6 @@ using System.Reflection;
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Sound;
 
 namespace Solrivex.Common.Util
 {

@@ -1,4 +1,3 @@
-using Pulse.Component.Audio.Core.Engine.Api;
 using Solrivex.Common.Services;
 
 namespace Solrivex.Common.View

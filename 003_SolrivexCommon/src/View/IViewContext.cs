@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using Solrivex.Common.ModalPopup;
 using Solrivex.Common.Services;
 using Solrivex.Common.View.Animations;
 using Pulse.Events;

@@ -20,7 +20,7 @@ namespace Solrivex.Features.Avatars
         /// <summary>
         /// Setting notSocial to true marks the avatar as not coming from a social id.
         /// </summary>
-        Task<Node> GetIconNode(string socialId, string userId, Size avatarSize, string url, string avatarId, bool notSocial = false);
+        Task<Node> GetIconNode(string socialId, string userId, Size avatarSize, string url = null, string avatarId = null, bool notSocial = false);
 
         void StartDownloadingIcon(string socialId, Size avatarSize);
 

@@ -13,7 +13,7 @@ namespace Solrivex.Features.Common
 		/// <param name="machine">Machine to test.</param>
 		/// <param name="force">If <tt>true</tt>, machine should be validated with recovery mode enabled.</param>
 		/// <returns><tt>true</tt> if it is safe to start specified machine.</returns>
-		bool CanStartMachine(Machine machine, bool force);
+		bool CanStartMachine(Machine machine, bool force = false);
 
 		/// <summary>
 		/// Tests if the app is compatible with the specified machine.

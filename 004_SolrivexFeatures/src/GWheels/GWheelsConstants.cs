@@ -13,5 +13,15 @@ namespace Solrivex.Features.GWheels
         {
             public const string BundleItem = "gWheels.bundleItem";
         }
+
+        /// <summary>
+        /// Events of a wheel's price states node: the spins counter reads "spins" while more than
+        /// one attempt is left and "spin" for the last one.
+        /// </summary>
+        public static class Events
+        {
+            public const string Spin = "spin";
+            public const string Spins = "spins";
+        }
     }
 }

@@ -47,7 +47,7 @@ namespace Solrivex.Features.KingOfSlot
 			return base.OnSpin(request, result);
 		}
 
-		public override Task OnStartMachine<T>(StartMachineRequest request, MachineInfo<T> result)
+		public override Task OnStartMachine<T>(StartMachineRequest request, MachineInfoDTO<T> result)
 		{
 			if (result?.MachineState != null && result.MachineState.KosProgress.HasValue)
 			{
@@ -56,7 +56,7 @@ namespace Solrivex.Features.KingOfSlot
 			return base.OnStartMachine(request, result);
 		}
 
-		public override Task OnStartModularMachine<T>(StartMachineRequest request, ModularMachineInfo<T> result)
+		public override Task OnStartModularMachine<T>(StartMachineRequest request, ModularMachineInfoDTO<T> result)
 		{
 			if (result?.MachineState != null && result.MachineState.KosProgress.HasValue)
 			{

@@ -55,14 +55,14 @@ namespace Solrivex.Features.Login
 				// ReSharper disable once PossibleInvalidOperationException
 				var icon1 = await _userAvatarSceneProvider
 					.GetIconNode(_ambiguity.PreviousUser.SocialId, _ambiguity.PreviousUser.UserId, View.AvatarSize,
-						avatar: _ambiguity.PreviousUser.Avatar)
+						avatarId: _ambiguity.PreviousUser.Avatar)
 					.ConfigureAwait(false);
 				View.SetPreviousIcon(icon1);
 
 				// ReSharper disable once PossibleInvalidOperationException
 				var icon2 = await _userAvatarSceneProvider
 					.GetIconNode(_ambiguity.NewUser.SocialId, _ambiguity.NewUser.UserId, View.AvatarSize,
-						avatar: _ambiguity.NewUser.Avatar)
+						avatarId: _ambiguity.NewUser.Avatar)
 					.ConfigureAwait(false);
 				View.SetNewIcon(icon2);
 			}

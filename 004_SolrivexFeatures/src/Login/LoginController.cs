@@ -219,13 +219,13 @@ namespace Solrivex.Features.Login
                 // remaining slots without an icon, but the popup keeps working.
                 var icon1 = await _userAvatarSceneProvider
                     .GetIconNode(_ambiguity.PreviousUser.SocialId, _ambiguity.PreviousUser.UserId, View.AvatarSize,
-                        avatar: _ambiguity.PreviousUser.Avatar ,forceNotSocial: _ambiguity.PreviousUser.ForceNotSocial ?? false)
+                        avatarId: _ambiguity.PreviousUser.Avatar ,notSocial: _ambiguity.PreviousUser.ForceNotSocial ?? false)
                     .ConfigureAwait(false);
                 View.SetPreviousIcon(icon1);
                 
                 var icon2 = await _userAvatarSceneProvider
                     .GetIconNode(_ambiguity.NewUser.SocialId, _ambiguity.NewUser.UserId, View.AvatarSize,
-                        avatar: _ambiguity.NewUser.Avatar ,forceNotSocial: _ambiguity.NewUser.ForceNotSocial ?? false)
+                        avatarId: _ambiguity.NewUser.Avatar ,notSocial: _ambiguity.NewUser.ForceNotSocial ?? false)
                     .ConfigureAwait(false);
                 View.SetNewIcon(icon2);
             }

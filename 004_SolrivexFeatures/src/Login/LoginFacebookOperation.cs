@@ -10,6 +10,7 @@ using Solrivex.Features.Privacy.Services;
 using Solrivex.Network.Api.Authorization.Dto;
 using Solrivex.Network.Api.Common.Dto;
 using MetroLog;
+using Solrivex.Features.Privacy;
 
 namespace Solrivex.Features.Login
 {
@@ -69,24 +70,12 @@ namespace Solrivex.Features.Login
 			{
 				await FacebookAuthorizeSocial(facebookSession).ConfigureAwait(false);
 
-				var getRequiredConsents = _privacyService.ConsentsForLogin();
-				var consentsAccepted = _privacyService.AreConsentsAccepted();
-				// Both privacy queries run at the same time.
-				await Task.WhenAll(getRequiredConsents, consentsAccepted).ConfigureAwait(false);
-
-				if (consentsAccepted.Result)
+				// The privacy popup asks for the Facebook login's consents that are not approved
+				// yet; a login without all of them is refused, and the login screen handles that.
+				var approved = await _privacyService.ApproveConsentsIfNeeded(PrivacyConstants.Facebook, PrivacyConstants.Facebook, Context).ConfigureAwait(false);
+				if (approved == null || !PrivacyConstants.Facebook.All(approved.Contains))
 				{
-					await _privacyService.RequestData(false).ConfigureAwait(false);
-				}
-				else
-				{
-					using (await _privacyService.AddLock(null).ConfigureAwait(false))
-					{
-						var consent = getRequiredConsents.Result;
-						// DataUsage always comes first in the consent list shown to the player.
-						consent.Insert(0, ConsentType.DeviceInfo);
-						await Context.StartChildOperation<PrivacyOperation>(false, consent.ToList(), null).ConfigureAwait(false);
-					}
+					throw new PrivacyConsentNotApprovedException();
 				}
 
 			}

@@ -35,7 +35,7 @@ namespace Solrivex.Features.Login
     /// shared LoadingSyncronizer tasks.
     /// </summary>
     [SuspendAll]
-    public class LoginStandAloneOperation : AsyncOperationWithResultBase<VoidType>
+    public class LoginStandAloneOperation : AsyncOperationBase
     {
         private readonly IAuthorizationService _authorizationService;
         private readonly IPrivacyService _privacyService;

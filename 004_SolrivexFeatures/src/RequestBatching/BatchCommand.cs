@@ -109,7 +109,7 @@ namespace Solrivex.Features.RequestBatching {
         GetParlaysInfo,
 
         [Description("getuserdailydraw")]
-        [BatchCommand(typeof(DailyDraw))]
+        [BatchCommand(typeof(DailyDrawDTO))]
         GetUserDailyDraw,
 
         [Description("getexperienceboosterinfo")]

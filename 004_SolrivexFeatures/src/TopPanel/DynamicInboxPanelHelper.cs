@@ -4,7 +4,7 @@ using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Audio;
 using Pulse.Scene;
-using Pulse.Tweeners;
+using static Pulse.Tweeners;
 using Solrivex.Common.Util;
 using Solrivex.Common.View;
 using System;

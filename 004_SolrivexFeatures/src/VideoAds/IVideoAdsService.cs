@@ -14,7 +14,7 @@ namespace Solrivex.Features.VideoAds
 
         bool AreCollectionsLeft { get; }
         bool FeatureEnabled { get; }
-        Task<RewardAdsViewedResponse> ShowAds(AdsTrigger trigger, bool resumeUpdate);
+        Task<RewardAdsViewedResponse> ShowAds(AdsTrigger trigger, bool resumeUpdate = false);
         Task Initialize();
         bool HavePreparedVideo();
         /// <summary>
@@ -22,6 +22,6 @@ namespace Solrivex.Features.VideoAds
         /// </summary>
         double? RewardCoins { get; }
         Task<bool> ShowAdsSimple(AdsTrigger trigger);
-        Task<RewardAdsViewedResponse> CollectAdsInApp(AdsTrigger trigger, bool resumeUpdate);
+        Task<RewardAdsViewedResponse> CollectAdsInApp(AdsTrigger trigger, bool resumeUpdate = false);
     }
 }

@@ -24,6 +24,7 @@ using Solrivex.Machines.Slots.AnimationBasedGameEngine;
 
 namespace Solrivex.Machines.Slots.Cheat
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Debug panel over the reels: an upper "current cheat" grid mirrors the symbols now shown, and
     /// a paged "cheat table" lists the machine's symbols. Touching a current cell shows the table,

@@ -7,6 +7,7 @@ using System.Linq;
 
 namespace Solrivex.Machines.Slots.Config
 {
+	using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
 	/// <summary>
 	/// Anticipation speeds are scaled to the frame rate and capped by the reel width.
 	/// </summary>

@@ -7,6 +7,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.Config
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     // config for collapsing
     class CollapsingGameConfig : GameConfig
     {

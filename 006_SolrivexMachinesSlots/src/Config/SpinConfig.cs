@@ -7,6 +7,7 @@ using System;
 
 namespace Solrivex.Machines.Slots.Config
 {
+	using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
 	/// <summary>
 	/// Base spin config; speeds are in pixels per second, from the config speed times fps times
 	/// 1136/640.

@@ -7,6 +7,7 @@ using System;
 
 namespace Solrivex.Machines.Slots.FreeFallReelsEngine
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Works out the start delay for each reel's fall, in multiples of ReelFallingStartDelay.
     /// </summary>

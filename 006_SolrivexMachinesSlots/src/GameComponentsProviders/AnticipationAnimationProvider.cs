@@ -22,6 +22,7 @@ using ReelEngine.Utils;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Plays anticipation effects while a win with a configured anticipation icon is still
     /// reachable: it speeds up later reels, loads a highlight scene per reel and plays sounds.

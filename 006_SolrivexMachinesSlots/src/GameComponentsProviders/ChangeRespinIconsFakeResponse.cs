@@ -11,6 +11,7 @@ using Pulse.Actions.Interval;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Rewrites the icons of a fake spin response before the reels show it, filling respin spins
     /// with the configured respin icons and clearing respin icons out of base spins.

@@ -26,6 +26,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     internal class CompensationIconAnimationProvider : GameComponentProvider,
         IActionNodeStrategy<IconActionContext>
     {

@@ -10,6 +10,7 @@ using System.Linq;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Turns blurred icons on or off when the state machine enters Accelerate. It is active only
     /// when the game id appears in the semicolon-separated

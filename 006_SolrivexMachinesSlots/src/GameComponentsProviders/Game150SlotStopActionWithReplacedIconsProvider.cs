@@ -13,6 +13,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Supplies the Game150 stop action; every service is resolved once here, while spin data is
     /// read per call in GetStopSlotAction.

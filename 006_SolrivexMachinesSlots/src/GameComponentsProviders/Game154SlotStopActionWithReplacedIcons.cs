@@ -17,6 +17,7 @@ using ReelEngine.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Stop sequence for game 154: reels stop one by one, with an extra pause before a reel once
     /// enough feature symbols (ids 11 and 12) have landed on earlier reels.

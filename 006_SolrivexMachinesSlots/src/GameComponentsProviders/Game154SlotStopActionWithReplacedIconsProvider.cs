@@ -11,6 +11,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Supplies the Game154 stop action, forwarding the same sound and unique-symbol options.
     /// </summary>

@@ -44,6 +44,7 @@ using ReelEngine.GameStateMachine.LinesAnimations;
 
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     #region Game83GameComponentsProviders
 
     /// <summary>

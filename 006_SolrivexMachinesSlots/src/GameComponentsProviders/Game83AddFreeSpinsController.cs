@@ -22,6 +22,7 @@ using LinqExtension = Ninject.Infra.LinqExtension;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Plays icon animations and one sound per marked special-symbol group after the Animation
     /// state's own actions.

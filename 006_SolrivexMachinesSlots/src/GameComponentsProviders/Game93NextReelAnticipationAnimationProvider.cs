@@ -13,6 +13,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {
+	using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
 	/// <summary>
 	///     Game93NextReelAnticipationAnimationProvider class.
 	/// </summary>

@@ -14,6 +14,7 @@ using Pulse.Actions.Interval;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Gives bonus symbols that can still complete a win a stop-behaviour scene, and lengthens the
     /// reel stop while any are shown.

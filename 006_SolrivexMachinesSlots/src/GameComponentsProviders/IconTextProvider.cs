@@ -19,6 +19,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Writes each special symbol group's win value into a text node on that symbol's animated icon
     /// when the reels stop.

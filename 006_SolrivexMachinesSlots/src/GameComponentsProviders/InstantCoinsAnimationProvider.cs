@@ -28,6 +28,7 @@ using Pulse.Events;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Plays the instant-coin win before anything else already queued on the Stop state: paying
     /// icons animate, then the popup shows with the win amount, then everything is restored.

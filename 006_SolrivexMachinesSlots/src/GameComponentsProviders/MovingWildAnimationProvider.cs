@@ -30,7 +30,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
         private readonly string _marker;
         private readonly string _movingWildSoundName;
 
-        private PositionInterpolateSystem _positionInterpolateSystem;
+        private PositionInterpolateSystemWithCache _positionInterpolateSystem;
 
         public MovingWildAnimationProvider(ServiceContainer container, string marker, string movingWildSoundName)
             : base(container)
@@ -127,7 +127,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
         private void CreateSystems()
         {
             // Update order 501 sets where this system runs relative to other entity systems.
-            _positionInterpolateSystem = new PositionInterpolateSystem(_reelEngine.EntityEngine, _reelEngine.InternalConfig, _reelEngine.EntityCacheHolder) { UpdateOrder = 501 };
+            _positionInterpolateSystem = new PositionInterpolateSystemWithCache(_reelEngine.EntityEngine, _reelEngine.InternalConfig, _reelEngine.EntityCacheHolder) { UpdateOrder = 501 };
             _positionInterpolateSystem.Register();
         }
 

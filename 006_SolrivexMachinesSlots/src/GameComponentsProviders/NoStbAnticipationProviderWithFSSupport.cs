@@ -20,7 +20,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 	/// free-spin round is running, and can suppress acceleration and anticipation triggered from
 	/// listed reels.
 	/// </summary>
-	internal class NoStbAnticipationProviderWithFSSupport : NoStbAnticipationProviderWithCustomConfig
+	internal class NoStbAnticipationProviderWithFSSupport : NoStbAnticipationProvider
 	{
 		private string[] _noAccelerateMarkers;
 

@@ -18,6 +18,7 @@ using ReelEngine.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Generic stop sequence with per-reel before and after hooks, icon replacement on high-symbol
     /// reels and anticipation per reel.

@@ -11,6 +11,7 @@ using reelengine.pcl.src.Actions;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Picks the reel-stop action for the current spin mode, reading reels and win data from the
     /// state machine's current response at the moment the action is requested.

@@ -1,11 +1,5 @@
-using Api.AddictionGame.Dto;
-using Common.Api.Network.Service.Dtos.Common.Dto;
-using Common.Api.Network.Service.Dtos.Utils.ActionTracing.Client;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.Puzzle.Dto;
-using Solrivex.Network.ApiRequest;
-using Solrivex.Network.Exceptions;
-using Solrivex.Network.HttpTransaction;
 using Solrivex.Shared.Utils;
 using Newtonsoft.Json.Linq;
 using System.Threading.Tasks;

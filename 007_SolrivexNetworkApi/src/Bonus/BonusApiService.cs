@@ -1,7 +1,6 @@
 using Solrivex.Network.Api.Bonus.Dto;
 using Solrivex.Network.Api.Common;
 using Solrivex.Network.Api.Common.Dto;
-using Solrivex.Shared.Modules.Logging;
 using Solrivex.Shared.Utils;
 using System.Threading.Tasks;
 

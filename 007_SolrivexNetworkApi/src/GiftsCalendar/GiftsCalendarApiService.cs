@@ -1,6 +1,5 @@
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.GiftsCalendar.Dto;
-using Solrivex.Network.Exceptions;
 using Solrivex.Shared.Utils;
 using System.Threading.Tasks;
 

@@ -1,7 +1,5 @@
 using System.Threading.Tasks;
 using Solrivex.Network.Api.Meta.Dto;
-using Solrivex.Network.Utils;
-using Solrivex.Shared.Services;
 using Solrivex.Shared.Utils;
 using JetBrains.Annotations;
 

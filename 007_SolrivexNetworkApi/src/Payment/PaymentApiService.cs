@@ -1,6 +1,4 @@
 using System.Threading.Tasks;
-using Solrivex.Network.Api.Authentication;
-using Solrivex.Network.Api.Authentication.Dto;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.Payment.Dto;
 using Solrivex.Shared.Utils;

@@ -1,8 +1,6 @@
 using System.Threading.Tasks;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.PiggyPrize.Dto;
-using Solrivex.Network.Utils;
-using Solrivex.Shared.Services;
 using Solrivex.Shared.Utils;
 using JetBrains.Annotations;
 

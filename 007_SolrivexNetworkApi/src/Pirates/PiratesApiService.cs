@@ -1,9 +1,7 @@
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.Pirates.Dto;
-using Solrivex.Network.Interfaces;
 using Solrivex.Shared.Utils;
 using System.Threading.Tasks;
-using Solrivex.Network.Interfaces.Services;
 
 namespace Solrivex.Network.Api.Pirates
 {

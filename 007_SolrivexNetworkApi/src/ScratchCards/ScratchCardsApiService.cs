@@ -3,8 +3,6 @@ namespace Solrivex.Network.Api.ScratchCards
     using Common;
     using Common.Dto;
     using Solrivex.Shared.Utils;
-    using Pulse.Sdk.Api.Services;
-    using Pulse.Sdk.Engine;
     using ScratchCards.Dto;
     using System.Threading.Tasks;
 

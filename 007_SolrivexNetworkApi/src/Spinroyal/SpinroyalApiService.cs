@@ -1,7 +1,6 @@
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.Spinroyal.Dto;
 using Solrivex.Shared.Utils;
-using pulse.ApiService;
 using System.Threading.Tasks;
 
 namespace Solrivex.Network.Api.Spinroyal

@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.UserService.Dto;
-using Solrivex.Shared.App.Services;
 using Solrivex.Shared.Utils;
 
 namespace Solrivex.Network.Api.UserService

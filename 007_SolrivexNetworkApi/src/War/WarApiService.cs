@@ -1,9 +1,6 @@
 using System.Threading.Tasks;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.War.Dto;
-using Solrivex.Network.ApiRequest;
-using Solrivex.Network.Exceptions;
-using Solrivex.Network.HttpTransaction;
 using Solrivex.Shared.Utils;
 
 namespace Solrivex.Network.Api.War

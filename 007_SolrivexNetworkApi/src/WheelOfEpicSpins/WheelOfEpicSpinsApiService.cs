@@ -1,8 +1,5 @@
 using System.Threading.Tasks;
 using Solrivex.Network.Api.Common.Dto;
-using Solrivex.Network.ApiRequest;
-using Solrivex.Network.Exceptions;
-using Solrivex.Network.HttpTransaction;
 using Solrivex.Shared.Utils;
 
 namespace Solrivex.Network.Api.WheelOfEpicSpins

@@ -59,7 +59,7 @@ namespace MinigameEngine.Components
                     // scene is disposed directly if it can be.
                     if (loadedScene.Parent != null)
                     {
-                        loadedScene.Parent.RemoveChild(loadedScene, ComponentRemoveMode.ResourceRelease);
+                        loadedScene.Parent.RemoveChild(loadedScene, ComponentRemoveMode.Dispose);
                     }
                     else
                     {

@@ -5,7 +5,6 @@ namespace MinigameEngine.Interface
     using Configuration.Elements;
     using Messaging;
     using Resources;
-    using Storages;
 
     /// <summary>
     /// The bonus scene seen from outside: lifecycle events, message queue and user interaction.

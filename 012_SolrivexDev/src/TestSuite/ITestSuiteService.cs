@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Solrivex.Common.Tracing;
 using Solrivex.Network.Api;
 using Pulse.Events;
 

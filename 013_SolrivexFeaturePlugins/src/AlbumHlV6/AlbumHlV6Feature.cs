@@ -38,6 +38,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6
     using Solrivex.Network;
     using Solrivex.Network.Api.Album;
     using Solrivex.Network.Api.Featured;
+    using Actions;
     using Inapps;
     using Initialization;
     using Logging;
@@ -151,7 +152,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6
                     // AlbumHLV7 bundle is ready.
                     _gameCompositeChildConfig = new CompositeChildConfig
                     {
-                        Registration = new CompositeChildRegistration(typeof(AlbumV6SlotPanelController), priorityInGroup: false, enabledPredicate: (clientProperties, downloadadbleManager) => IsEnabled(clientProperties) && IsResourcesReady(downloadadbleManager)),
+                        Registration = new CompositeChildRegistration(typeof(AlbumV6SlotPanelController), useParentView: false, enableCheckFunc: (clientProperties, downloadadbleManager) => IsEnabled(clientProperties) && IsResourcesReady(downloadadbleManager)),
                         RootViewFinder = controller => controller.GetChild<GameController>().View
                     };
                 }
@@ -171,7 +172,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6
                     // controller itself through GetView.
                     _lobbyCompositeChildConfig = new CompositeChildConfig
                     {
-                        Registration = new CompositeChildRegistration(typeof(AlbumV6LobbyPanelController), priorityInGroup: false, enabledPredicate: (clientProperties, downloadadbleManager) => IsEnabled(clientProperties) && IsResourcesReady(downloadadbleManager)),
+                        Registration = new CompositeChildRegistration(typeof(AlbumV6LobbyPanelController), useParentView: false, enableCheckFunc: (clientProperties, downloadadbleManager) => IsEnabled(clientProperties) && IsResourcesReady(downloadadbleManager)),
                         RootViewFinder = null,
                         GetView = controller => controller.GetChild<AlbumV6LobbyPanelController>().View
                     };

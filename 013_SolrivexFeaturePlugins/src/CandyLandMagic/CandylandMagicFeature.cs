@@ -179,7 +179,7 @@ namespace Solrivex.FeaturePlugins.CandylandMagic
         /// </summary>
         public override CompensationUpdateConfig CompensationUpdateConfig { get; } = new CompensationUpdateConfig
         {
-            FeatureCurrencyType = CurrencyType.CandyLandMagicChips.GetDescription(),
+            FeatureCurrencyType = CurrencyType.CandylandMagic.GetDescription(),
             UpdateOperation = typeof(InitCandylandMagicOperation)
         };
 

@@ -87,8 +87,8 @@ namespace Solrivex.FeaturePlugins.CashInVegas
                     _gameCompositeChildConfig = new CompositeChildConfig {
                         Registration = new CompositeChildRegistration(
                             typeof(CashInVegasSlotPanelController),
-                            isRemovable: false,
-                            canBeAdded: (clientProperties, downloadadbleManager) =>
+                            useParentView: false,
+                            enableCheckFunc: (clientProperties, downloadadbleManager) =>
                                 IsEnabled(clientProperties) &&
                                 IsResourcesReady(downloadadbleManager)
                         ),
@@ -110,8 +110,8 @@ namespace Solrivex.FeaturePlugins.CashInVegas
                     _lobbyCompositeChildConfig = new CompositeChildConfig {
                         Registration = new CompositeChildRegistration(
                             typeof(CashInVegasLobbyPanelController),
-                            isRemovable: false,
-                            canBeAdded: (clientProperties, downloadadbleManager) =>
+                            useParentView: false,
+                            enableCheckFunc: (clientProperties, downloadadbleManager) =>
                                 IsEnabled(clientProperties) &&
                                 IsResourcesReady(downloadadbleManager)
                         ),

@@ -5,7 +5,6 @@ using Pulse;
 using Pulse.Entities;
 using Index = Pulse.Entities.Index;
 using Pulse.Fsm;
-using Pulse.Render;
 using Pulse.Scene;
 using ReelEngine.EntitySystems;
 using ReelEngine.GameComponents;

@@ -1,5 +1,4 @@
 using Pulse.Graphics;
-using Pulse.Graphics.Primitives;
 using System.Collections.Generic;
 
 namespace ReelEngine.GameComponents

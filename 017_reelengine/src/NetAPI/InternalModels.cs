@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ReelEngine.Utils;
-using ReelEngine.GameBuilder;
 
 namespace ReelEngine.NetAPI
 {

@@ -8,7 +8,6 @@ using Pulse;
 using MetroLog;
 using Solrivex.Common.Util;
 using Solrivex.Shared.Utils;
-using Solrivex.Shared.Utils.Collections;
 
 namespace Solrivex.Common.Analytics.ClientEventsTracking
 {

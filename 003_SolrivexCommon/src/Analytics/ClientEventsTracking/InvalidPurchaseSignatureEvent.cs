@@ -1,4 +1,3 @@
-using Solrivex.Common.Utils;
 using Solrivex.Shared.Utils;
 
 namespace Solrivex.Common.Analytics.ClientEventsTracking

@@ -6,8 +6,6 @@ using Solrivex.Common.Services;
 using Solrivex.Features.Shop.Services;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Shared.Utils;
-using Solrivex.Shared.Utils.Enum;
-using GooglePlay;
 using ReelEngine;
 
 namespace Solrivex.Common.Analytics.Payments

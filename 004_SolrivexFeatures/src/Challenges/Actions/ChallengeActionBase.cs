@@ -56,7 +56,7 @@ namespace Solrivex.Features.Challenges.Actions
                 return;
 
             if(NeedShowToolTip(_description))
-                _tooltipShower.ShowTooltip("challenge_tooltip_enable", duration: _tooltipDuration, triggerEvent: "challenge_trigger_panelShowed");
+                _tooltipShower.ShowTooltip("challenge_tooltip_enable", duration: _tooltipDuration, trigger: "challenge_trigger_panelShowed");
             // A tooltip may be shown while the main popup is skipped, so this check comes after
             // the tooltip step.
             if(!NeedShowMainPage(_description))

@@ -91,7 +91,7 @@ namespace Solrivex.Features.Challenges.Actions
                 List<Machine> machines = machineIds.Select(id => _lobbyArenaHolder.GetMachineById(id)).Where(m => m != null).ToList();
                 if (machines.Count == 1)
                 {
-                    _nextAction = new StartMachineImmediateAction(_flowContext, machines.FirstOrDefault(), _userInfo, _toastShower);
+                    _nextAction = new StartMachineImmediateAction(_flowContext, machines.FirstOrDefault(), _userInfo, _toastShower, false);
                     return;
                 }
 
@@ -110,7 +110,7 @@ namespace Solrivex.Features.Challenges.Actions
                     Machine machineToStart = isInHighRollerRoom
                         ? machines.FirstOrDefault(m => _lobbyArenaHolder.IsHighRollerGame(m.Id))
                         : machines.FirstOrDefault(m => !_lobbyArenaHolder.IsHighRollerGame(m.Id));
-                    _nextAction = new StartMachineImmediateAction(_flowContext, machineToStart, _userInfo, _toastShower);
+                    _nextAction = new StartMachineImmediateAction(_flowContext, machineToStart, _userInfo, _toastShower, false);
                     return;
                 }
 

@@ -11,7 +11,7 @@ namespace Solrivex.Features.Challenges.TreasureBox {
 	using BaseViews;
 	using ClientEvents;
 	using Common;
-	using Network.Api.Challenge.Dto;
+	using Solrivex.Network.Api.Challenge.Dto;
 	using Pulse;
 	using Services;
 	using UI;

@@ -39,7 +39,7 @@ namespace Solrivex.Features.ChiliChase.Services
             return type.ToString().ToLowerInvariant();
         }
 
-        public static string ChallengeTypeToUiConstant(string challengeType)
+        public static string ChallengeTypeToUiConstant(this string challengeType)
         {
             return ChallengeTypeEnumToUiConstant(ChallengeTypeToEnum(challengeType));
         }

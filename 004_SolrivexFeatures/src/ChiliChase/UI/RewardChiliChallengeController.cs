@@ -142,7 +142,7 @@ namespace Solrivex.Features.ChiliChase.UI
 		{
 			if(_celebrateWithFriendsService.SentNotificationsPossible())
 			{
-				await _celebrateWithFriendsService.RefreshGifts(animCelebrateButtonIfNeeded: true, animateSendAllGiftsBtn: true).ConfigureAwait(false);
+				await _celebrateWithFriendsService.RefreshGifts(true, true).ConfigureAwait(false);
 			}
 		}
 

@@ -6,6 +6,7 @@ using Solrivex.Features.Common.GameIconsScroll;
 using Pulse;
 using Pulse.Graphics;
 using Pulse.Scene;
+using Pulse.Events;
 
 namespace Solrivex.Features.ChooseFreeSpins.GamesIconsScroll
 {

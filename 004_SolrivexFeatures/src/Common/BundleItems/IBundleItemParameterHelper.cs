@@ -82,7 +82,7 @@ namespace Solrivex.Features.Common.BundleItems
 		/// Turns a JSON string into parameter entries. combineKeyValueParams has the same meaning
 		/// as in SetWithCountAndCurrencyParams.
 		/// </summary>
-		List<MapEntryStringValueDTO> TryExtractParamsFromJson(string jsonString, bool combineKeyValueParams);
+		List<MapEntryStringValueDTO> TryExtractParamsFromJson(string jsonString, bool combineKeyValueParams = false);
 
 		/// <summary>
 		/// Builds parameter entries from the currency params string and an amount.

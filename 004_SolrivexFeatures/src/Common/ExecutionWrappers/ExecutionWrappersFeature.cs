@@ -2,6 +2,7 @@ using Autofac;
 using Solrivex.Common.Intercom;
 using Solrivex.Common.Operations;
 using Solrivex.Features.FeatureSystem;
+using Solrivex.Common.ExecutionWrappers;
 
 namespace Solrivex.Features.Common.ExecutionWrappers
 {

@@ -74,7 +74,7 @@ namespace Solrivex.Features.Common.GameIconsScroll
             Width = 1;
             Height = 2;
         }
-        public TileIcon(DailyDraw dailyDraw)
+        public TileIcon(DailyDrawDTO dailyDraw)
         {
             IconType = IconType.DailyDraw;
             DailyDraw = dailyDraw;
@@ -102,7 +102,7 @@ namespace Solrivex.Features.Common.GameIconsScroll
             Width = 1;
             Height = 2;
         }
-        public DailyDraw DailyDraw { get; private set; }
+        public DailyDrawDTO DailyDraw { get; private set; }
 		public int X { get; set; }
 		public int Y { get; set; }
 		public int Width { get; set; }

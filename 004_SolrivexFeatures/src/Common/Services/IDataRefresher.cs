@@ -17,7 +17,7 @@ namespace Solrivex.Features.Common.Services
 		/// <summary>
 		/// Refreshes data by target name used in <see cref="DataRefresher" /> documentation.
 		/// </summary>
-		System.Threading.Tasks.Task RefreshByTargets(IOperationContext context, IEnumerable<string> target, CancellationToken token);
+		System.Threading.Tasks.Task RefreshByTargets(IOperationContext context, IEnumerable<string> target, CancellationToken token = default);
 
 		/// <summary>
 		/// Refreshes all data suitable to the hint.

@@ -128,7 +128,7 @@ namespace Solrivex.Features.Common.Util
         /// Convert.ChangeType with the current culture, so for example a decimal separator in a
         /// number depends on culture.
         /// </summary>
-        public static T TryGetParam<T>(this Machine machine, string parName, T def)
+        public static T TryGetParam<T>(this Machine machine, string parName, T def = default)
         {
             var parameters = machine.ExtractParameters();
             if (!parameters.ContainsKey(parName)) return def;

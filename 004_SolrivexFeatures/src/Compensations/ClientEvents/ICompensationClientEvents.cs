@@ -10,7 +10,7 @@ namespace Solrivex.Features.Compensations.ClientEvents
 		void TrackCompensationPopup(CompensationEventValue value, SimpleCompensationDTO gift);
 		void TrackCompensationPopup(CompensationEventValue value, UserRewardDTO reward);
         void TrackCompensationChooseFsPopup(CompensationEventValue value, SimpleCompensationDTO gift,
-			string additionalInfo);
+			string additionalInfo = "");
 
 		void TrackSceneError(SimpleCompensationDTO gift, string additionalInfo, string sceneUrl = null);
 	}

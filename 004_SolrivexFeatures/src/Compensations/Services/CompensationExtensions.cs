@@ -8,7 +8,7 @@ namespace Solrivex.Features.Compensations.Services
 {
     public static class CompensationExtensions
     {
-        public static T GetGiftParam<T>(this CompensationGiftDTO gift, string key, T def)
+        public static T GetGiftParam<T>(this CompensationGiftDTO gift, string key, T def = default)
         {
             if (gift != null)
             {

@@ -7,7 +7,7 @@ namespace Solrivex.Features.Compensations.Services
     /// </summary>
     public interface IMachineIconResourceLoader
     {
-        Task<Node> CreateMachineIcon(string currencyParams, bool noMask);
+        Task<Node> CreateMachineIcon(string currencyParams, bool noMask = false);
     }
 
 }

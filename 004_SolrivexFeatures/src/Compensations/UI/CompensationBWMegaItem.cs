@@ -2,6 +2,7 @@ using Solrivex.BaseViews.Popups;
 using Solrivex.Common.Util;
 using Solrivex.Network.Api.Gift.Dto;
 using Pulse.Scene;
+using Solrivex.Network.Api.Common.Dto;
 
 namespace Solrivex.Features.Compensations.UI
 {

@@ -1,6 +1,7 @@
 using Solrivex.BaseViews.Popups;
 using Solrivex.Common.Util;
 using Solrivex.Network.Api.Gift.Dto;
+using Solrivex.Network.Api.Common.Dto;
 
 namespace Solrivex.Features.Compensations.UI
 {

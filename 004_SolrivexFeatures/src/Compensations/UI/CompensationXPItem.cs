@@ -6,6 +6,7 @@ using Solrivex.Features.Compensations.Services;
 using Solrivex.Features.DoubleXP.UI;
 using Solrivex.Network.Api.Gift.Dto;
 using Pulse;
+using Solrivex.Network.Api.Common.Dto;
 
 namespace Solrivex.Features.Compensations.UI
 {

@@ -153,7 +153,7 @@ namespace Solrivex.Features.Contests.Services
 		/// </summary>
 		private bool ContestLeaderboardEnabled(UserContestHistoryDTO userContestHistory)
 		{
-			return userContestHistory.LeaderBoardPoints != null && _clientProperties.Get("features.contestLeaderboards.enabled", defaultValue: true) && !string.IsNullOrWhiteSpace(_userInfoHolder.User.EffectiveSocialId) && _userInfoHolder.User.Level >= _clientProperties.Get("contestLeaderboards.minLevel", 200);
+			return userContestHistory.LeaderBoardPoints != null && _clientProperties.Get("features.contestLeaderboards.enabled", def: true) && !string.IsNullOrWhiteSpace(_userInfoHolder.User.EffectiveSocialId) && _userInfoHolder.User.Level >= _clientProperties.Get("contestLeaderboards.minLevel", 200);
 		}
 
 		private bool CanReward()

@@ -259,7 +259,7 @@ namespace Solrivex.Features.GWheels.UI
             }
             else
             {
-                Operation.Complete();
+                Operation.Complete(VoidType.Value);
                 // Not awaited; the gift check runs after the operation has already completed.
                 CelebrateWithFriendsIfNeeded().ConfigureAwait(false);
             }
@@ -281,7 +281,7 @@ namespace Solrivex.Features.GWheels.UI
                 }
                 else
                 {
-                    Operation.Complete();
+                    Operation.Complete(VoidType.Value);
                     await CelebrateWithFriendsIfNeeded().ConfigureAwait(false);
                 }
             }
@@ -311,7 +311,7 @@ namespace Solrivex.Features.GWheels.UI
                 && _dailyBonusInfo.RoundAttempts[wheelIndex] > 0)
             {
                 //decrease "spin(s)" counter when pressing spin btn 
-                priceStatesNode?.SendEventIfNeeded(_dailyBonusInfo.RoundAttempts[wheelIndex] > 1 ? Constants.Events.Spins : Constants.Events.Spin);
+                priceStatesNode?.SendEventIfNeeded(_dailyBonusInfo.RoundAttempts[wheelIndex] > 1 ? GWheelsConstants.Events.Spins : GWheelsConstants.Events.Spin);
                 await DoSpin(wheelIndex).ConfigureAwait(false);
             }
             else

@@ -4,6 +4,7 @@ using Solrivex.Common.Operations;
 using Solrivex.Features.Common;
 using Solrivex.Features.PaymentSituations.Services;
 using Solrivex.Network.Api.Payment.Dto;
+using Solrivex.Network.Api.Common.Dto;
 
 namespace Solrivex.Features.HourlyBonus.Services
 {

@@ -31,6 +31,7 @@ using Pulse.Components;
 using Pulse.Events;
 using Pulse.Fsm;
 using Pulse.Scene;
+using Solrivex.Network.Api.Common.Dto;
 
 namespace Solrivex.Features.HourlyBonus.UI
 {

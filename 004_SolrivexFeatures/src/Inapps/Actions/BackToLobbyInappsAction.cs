@@ -38,7 +38,7 @@ namespace Solrivex.Features.Inapps.Actions
                         list: inapp.TryGetParam("list", ""),
                         min: inapp.TryGetParam("min", 0),
                         each: inapp.TryGetParam("each", 0),
-                        ends_with: inapp.TryGetParam("ends_with", -1)))
+                        endWith: inapp.TryGetParam("ends_with", -1)))
                     .Where(FilterShowInApps)
                     .ToList();
             return inappsToShow;

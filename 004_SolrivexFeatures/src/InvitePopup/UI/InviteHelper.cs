@@ -252,10 +252,10 @@ namespace Solrivex.Features.InvitePopup.UI
 
 		public static async Task<InvitationRewardInfo> GetInvitationRewardInfo(IBonusService bonusService)
 		{
-			Maybe<FriendJoinedGameRewardInfoResponse> response = await bonusService.GetFriendJoinedGameRewardInfo().ConfigureAwait(false);
-			// Reads response.Value without checking HasValue, so an empty result throws here and
-			// ends in ShowInviteScroll's general handler.
-			return new InvitationRewardInfo(response.Value.ReceiveValue);
+			FriendJoinedGameRewardInfoResponse response = await bonusService.GetJoiningFriendsRewardInfo().ConfigureAwait(false);
+			// Reads the response without a null check, so a missing answer throws here and ends in
+			// ShowInviteScroll's general handler.
+			return new InvitationRewardInfo(response.ReceiveValue);
 		}
 
 

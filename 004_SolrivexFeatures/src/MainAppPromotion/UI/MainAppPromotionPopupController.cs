@@ -35,14 +35,14 @@ namespace Solrivex.Features.MainAppPromotion.UI
         {
             // The event is tracked before Complete, so it is sent even if completing hands control
             // to the caller.
-            _analytics.TrackEvent(new MainAppPromotionEvent(MainAppPromotionValue.Ok, MainAppPromotionInitiator.Local, _trigger.GetDescription()));
+            _analytics.TrackEvent(new MainAppPromotionEvent(MainAppPromotionValue.Processed, MainAppPromotionInitiator.Trigger, _trigger.GetDescription()));
 
             Operation.Complete(MainAppPromotionResult.Visit);
         }
 
         private void CloseClicked()
         {
-            _analytics.TrackEvent(new MainAppPromotionEvent(MainAppPromotionValue.Close, MainAppPromotionInitiator.Local, _trigger.GetDescription()));
+            _analytics.TrackEvent(new MainAppPromotionEvent(MainAppPromotionValue.Closed, MainAppPromotionInitiator.Trigger, _trigger.GetDescription()));
 
             Operation.Complete(MainAppPromotionResult.Cancel);
         }

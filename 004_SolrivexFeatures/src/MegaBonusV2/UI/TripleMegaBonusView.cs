@@ -9,7 +9,7 @@ using Solrivex.Common.Services;
 using Solrivex.Common.Services.Resources;
 using Solrivex.Common.Stages.SendMySq;
 using Solrivex.Common.Util;
-using Solrivex.Common.Util.Diff;
+using static Solrivex.Common.Util.Diff;
 using Solrivex.Features.CommonModules.Net;
 using Solrivex.Features.CommonModules.Progressbar;
 using Solrivex.Features.MegaBonus;

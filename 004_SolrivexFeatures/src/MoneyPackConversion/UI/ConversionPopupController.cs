@@ -3,6 +3,7 @@ using Solrivex.Common.Controllers;
 using System;
 using System.Threading.Tasks;
 using Solrivex.Common.Services;
+using Solrivex.Common.Util;
 
 namespace Solrivex.Features.MoneyPackConversion.UI
 {

@@ -135,7 +135,7 @@ namespace Solrivex.Features.NotEnoughBalance.Actions
             await environment.Context.StartChildOperation<RefreshPersonalOffersOperation>();
 
             PoTriggerResult poResult = await _personalOffersManager
-                .LogTrigger(TriggerType.OnNotEnoughCoins, environment.Context, doNotSuggestOtherOffer: true).ConfigureAwait(false);
+                .LogTrigger(TriggerType.OnNotEnoughCoins, environment.Context, showAllOffers: false).ConfigureAwait(false);
 
             if (poResult.WasDisplayed)
             {

@@ -17,7 +17,7 @@ namespace Solrivex.Features.PaymentSituations.UI
         /// The item is kept so Setup can run again in OnInitialize when it was called before the
         /// view was initialized.
         /// </summary>
-        private ExtraPurchaseItem _item;
+        private ExtraPurchaseItemDTO _item;
         public XpBoosterSubscribeSucessItem(Node root) : base(root)
         {
            

@@ -13,7 +13,7 @@ namespace Solrivex.Features.PaymentSituations.UI
 {
     public class XpBoosterSuccessItem : PopupsXPBoosterViewBase, IBundleItem
     {
-        private ExtraPurchaseItem _item;
+        private ExtraPurchaseItemDTO _item;
         public XpBoosterSuccessItem(Node root) : base(root)
         {
         }

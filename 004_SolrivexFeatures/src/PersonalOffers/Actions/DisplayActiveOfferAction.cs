@@ -3,7 +3,7 @@ using System.Threading.Tasks;
 using MetroLog;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Services;
-using Solrivex.Common.Services.Properties;
+using static Solrivex.Common.Services.Properties;
 using Solrivex.Features.PersonalOffers.Services;
 using Solrivex.Features.Triggers.Services;
 

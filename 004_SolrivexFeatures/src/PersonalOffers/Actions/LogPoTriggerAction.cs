@@ -29,7 +29,7 @@ namespace Solrivex.Features.PersonalOffers.Actions
         public async Task Execute(IExecutionEnvironment environment)
         {
             OnStartExecution(environment);
-            var res = await _personalOffersManager.LogTrigger(_trigger, environment.Context, parameters: _triggerParams).ConfigureAwait(false);
+            var res = await _personalOffersManager.LogTrigger(_trigger, environment.Context, triggerParams: _triggerParams).ConfigureAwait(false);
             await ProcessResult(res).ConfigureAwait(false);
             // Stored only after ProcessResult finishes; if either await throws, no result is
             // stored.

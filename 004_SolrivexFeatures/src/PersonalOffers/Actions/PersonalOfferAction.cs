@@ -1,7 +1,7 @@
 using System.Threading.Tasks;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Services;
-using Solrivex.Common.Services.Properties;
+using static Solrivex.Common.Services.Properties;
 using Solrivex.Features.Inapps.Services;
 using Solrivex.Features.Login.Initialization;
 using Solrivex.Features.PersonalOffers.ClientEvents;

@@ -73,7 +73,7 @@ namespace Solrivex.Features.PersonalOffers.Services
       Task<PoTriggerResult> NotifyActiveOffer(IOperationContext context);
       Task<PoTriggerResult> ValidateInboxOffer(PersonalOfferDTO personalOffer, string trigger);
 
-      Task<PoTriggerResult> ActivateOfferById(string id, string trigger, IOperationContext context, bool needDisplayOffer, IDictionary<string, object> triggerParam = null);
+      Task<PoTriggerResult> ActivateOfferById(string id, string trigger, IOperationContext context, bool needDisplayOffer = true, IDictionary<string, object> triggerParam = null);
       bool HasHigherShowingPriority(string newOfferTrigger, Offer activeOffer);
       Task<PoTriggerResult> ActivateOfferByTrigger(string subType, IOperationContext context);
       void IncrementTrigger(TriggerType triggerType);

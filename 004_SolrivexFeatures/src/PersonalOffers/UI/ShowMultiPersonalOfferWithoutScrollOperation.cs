@@ -155,7 +155,7 @@ namespace Solrivex.Features.PersonalOffers.UI
                 // purchase only after that follow-up work is done.
                 await operation.ResultTask.Result.SuccessTask.ConfigureAwait(false);
 
-                Complete(new PoDisplayResult(operation.ResultTask.Result.PersonalOffer, operation.ResultTask.Result.PaymentOption, operation.ResultTask.Result.FinishedPurchase));
+                Complete(new PoDisplayResult(operation.ResultTask.Result.PersonalOffer, operation.ResultTask.Result.PaymentOption, operation.ResultTask.Result.FinishedPurchase, operation.ResultTask.Result.SuccessTask));
             }
             else
             {

@@ -18,6 +18,7 @@ using Solrivex.Network.Api.Bonus.Dto;
 using Pulse;
 using Pulse.Components;
 using Pulse.Scene;
+using Solrivex.Common;
 
 namespace Solrivex.Features.PiggyBank.UI
 {

@@ -67,7 +67,7 @@ namespace Solrivex.Features.Shop.Services
         /// These overrides are empty, so subscription purchases send no AppsFlyer or Facebook
         /// purchase events.
         /// </summary>
-        protected override void TrackAppsflyerEvents(FinishedPurchase purchase)
+        protected override void TrackAppsflyerEvents(FinishedPurchaseDTO purchase)
         {
         }
 

@@ -8,6 +8,7 @@ using Solrivex.Shared.Utils;
 using MetroLog;
 using Pulse.Events;
 using Pulse.Scene;
+using Solrivex.Network.Api.Common.Dto;
 
 namespace Solrivex.Features.Shop.UI
 {

@@ -6,6 +6,10 @@ using static Solrivex.Features.Triggers.TriggerConstants.HandlerNames;
 
 namespace Solrivex.Features.Triggers.Services
 {
+    // Inside the namespace, so the handler names win over the namespaces RateUs and
+    // Compensations of Solrivex.Features.
+    using static Solrivex.Features.Triggers.TriggerConstants.HandlerNames;
+
     /// <summary>
     /// Decides which handler names a trigger runs, and in what order.
     /// </summary>

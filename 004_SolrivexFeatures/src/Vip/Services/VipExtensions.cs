@@ -31,7 +31,7 @@ namespace Solrivex.Features.Vip.Services
         /// <summary>
         /// A multiplier of 1.5 formats as "X" followed by 1.5 to two decimals.
         /// </summary>
-        public static string FormatXMultiplier(double tierMultiplier)
+        public static string FormatXMultiplier(this double tierMultiplier)
         {
             return "X" + NumberFormatter.Format(tierMultiplier, 2);
         }
@@ -39,7 +39,7 @@ namespace Solrivex.Features.Vip.Services
         /// <summary>
         /// A multiplier of 1.25 gives 25, and 1 gives 0.
         /// </summary>
-        public static double GetPercentIncrement(double multiplier)
+        public static double GetPercentIncrement(this double multiplier)
         {
             return (multiplier - 1) * 100;
         }

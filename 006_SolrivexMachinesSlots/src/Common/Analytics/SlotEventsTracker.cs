@@ -14,6 +14,7 @@ using ISpinResponse = ReelEngine.NetAPI.ISpinResponse;
 
 namespace Solrivex.Machines.Slots.Common.Analytics
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Maps state-machine transitions to SlotAnalytics keys: counters via Track, timings and frame
     /// rates via Begin/End pairs.

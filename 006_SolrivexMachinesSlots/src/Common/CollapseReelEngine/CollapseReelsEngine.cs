@@ -11,6 +11,7 @@ using Index = Pulse.Entities.Index;
 
 namespace Solrivex.Machines.Slots.Common.CollapseReelEngine
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Collapsing reel engine on the base ReelsEngine; it keeps the free-fall braking system only
     /// as a local and does not expose it.

@@ -10,6 +10,7 @@ using Index = Pulse.Entities.Index;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.ActionOnIconAppearanceProvider
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Registers an entity system that calls back when chosen symbols come onto spinning reels. It
     /// does nothing if no callback provider is registered.

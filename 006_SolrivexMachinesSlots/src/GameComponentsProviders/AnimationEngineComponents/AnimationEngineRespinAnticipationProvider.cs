@@ -12,6 +12,7 @@ using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.AnimationEngineComponents {
+	using AnimationBasedGameEngine = global::Solrivex.Machines.Slots.AnimationBasedGameEngine.AnimationBasedGameEngine;
 	public class AnimationEngineRespinAnticipationProvider : GameComponentProvider {
 		protected readonly AnimationBasedGameEngine _gameEngine;
 		protected readonly GameStateMachine<ISpinResponse> _gameStateMachine;

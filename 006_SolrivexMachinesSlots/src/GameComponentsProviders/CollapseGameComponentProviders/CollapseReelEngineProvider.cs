@@ -9,6 +9,7 @@ using ReelEngine.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.CollapseGameComponentProviders
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// We need all time to resolve <see cref="ReelsEngine"/> as <see cref="ISlotGameEngine"/>
     /// But with customized things

@@ -13,6 +13,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     using Pulse.Actions;
 
     using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.ReelsActions;

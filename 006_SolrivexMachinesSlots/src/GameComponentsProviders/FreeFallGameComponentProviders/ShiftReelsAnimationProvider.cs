@@ -22,6 +22,7 @@ using Index = Pulse.Entities.Index;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.FreeFallGameComponentProviders
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Slides every symbol one reel to the right during a collapse, feeding a new column in from
     /// the left, and shows or hides the multiplier for the one free-spins mode that uses it.

@@ -16,6 +16,7 @@ using ReelEngine.EntitySystems;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Base for providers that attach overlay descriptions to reel symbols during a spin and delay
     /// the stop until their animations finish.

@@ -22,6 +22,7 @@ using ReelEngine.PulseAdditions.EntityFactory;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Game131 anticipation: symbol 1 is judged per reel, other icons per remaining cell; after
     /// each animation the respin component removes long icons at that cell.

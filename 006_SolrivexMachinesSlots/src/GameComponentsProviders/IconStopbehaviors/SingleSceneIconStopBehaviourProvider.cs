@@ -16,6 +16,7 @@ using Pulse.Actions.Interval;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Starts an anticipation animation on each stop-behaviour symbol of a reel when that reel
     /// changes direction, and holds the Stopping and ImmediatelyStop states until every started

@@ -10,6 +10,7 @@ using ReelEngine.GameComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Builds values when a request has been answered and clears them when a stop completes. It
     /// also owns the value scenes it registered and disposes of them on teardown.

@@ -16,6 +16,7 @@ using System.Linq;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Base provider: stores prize values per reel position from the spin response, read by the
     /// placement and render systems through GetValueDescription.

@@ -22,6 +22,7 @@ using System.Threading.Tasks;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.MiniGame
 {
+	using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
 	/// <summary>
 	/// Scatter mini-game handler that reports a too-low balance, redraws the HUD wheel parts from
 	/// reserved items, records free spins and then resumes the spin.

@@ -16,6 +16,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.ModularGameComponents
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Picks the win sound for a modular machine: a symbol's own sound first, non-wild symbols
     /// ahead of wilds, and the generic reel win sound only when no symbol has one.

@@ -22,6 +22,7 @@ using Pulse.Events;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.ModularGameComponents
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Shows a feature scene flying from this machine's reel to an affected module's reel before
     /// that module's icons are substituted, then removes it once the end animation has had time to

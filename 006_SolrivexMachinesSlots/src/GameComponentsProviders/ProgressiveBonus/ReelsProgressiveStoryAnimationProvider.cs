@@ -19,6 +19,7 @@ using ReelEngine.Utils;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class ReelsProgressiveStoryAnimationProvider : ReelEngine.DefaultGame.GameComponentsProviders.GameComponentProvider
     {
 

@@ -43,6 +43,7 @@ using SimpleIoc;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.ReelNetApi
 {
+  using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
   internal class ModularSpinResponseProvider<TIn, TOut> : BaseSlotResponseProvider
   {
     private FastSpinsController _fastSpinController;

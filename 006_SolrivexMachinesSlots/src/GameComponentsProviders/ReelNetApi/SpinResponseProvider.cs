@@ -29,6 +29,8 @@ using ReelEngine.NetAPI;
 using reelengine.pcl.src.GameComponents;
 using reelengine.pcl.src.GameComponentsProviders;
 namespace Solrivex.Machines.Slots.GameComponentsProviders.ReelNetApi {
+  using AnimationBasedGameEngine = global::Solrivex.Machines.Slots.AnimationBasedGameEngine.AnimationBasedGameEngine;
+  using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
 
 internal class SpinResponseProvider<TIn, TOut>: BaseSlotResponseProvider {
   public SpinResponseProvider(ServiceContainer c, IGameParams slotParams, ISlotsApiService slotsApiService): base(c) {

@@ -9,6 +9,7 @@ using ReelEngine.Utils;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     class BeforeStickyActionProvider : GameComponentProvider
     {
         private readonly IconAnimationHelper _iconAnimationHelper;

@@ -38,7 +38,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
         private readonly string _marker;
         private readonly string _movingWildSoundName;
 
-        private PositionInterpolateSystem _positionInterpolateSystem;
+        private PositionInterpolateSystemWithCache _positionInterpolateSystem;
         private bool _isAnimShown = false;
         private GameStateMachine<ISpinResponse> _gameStateMachine;
         private ServiceContainer _container;
@@ -294,7 +294,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
         {
             // Update order 501 fixes when this system runs relative to the other registered
             // systems.
-            _positionInterpolateSystem = new PositionInterpolateSystem(_reelEngine.EntityEngine, _reelEngine.InternalConfig, _reelEngine.EntityCacheHolder) { UpdateOrder = 501 };
+            _positionInterpolateSystem = new PositionInterpolateSystemWithCache(_reelEngine.EntityEngine, _reelEngine.InternalConfig, _reelEngine.EntityCacheHolder) { UpdateOrder = 501 };
             _positionInterpolateSystem.Register();
         }
 

@@ -34,7 +34,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
         private readonly IReelsStateProvider _reelsStateProvider;
         private readonly string _marker;
         private readonly string _movingWildSoundName;
-        private PositionInterpolateSystem _positionInterpolateSystem;
+        private PositionInterpolateSystemWithCache _positionInterpolateSystem;
 
         public MovingWildAnimationProvider(ServiceContainer container, string marker, string movingWildSoundName)
             : base(container)
@@ -142,7 +142,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
 
         private void CreateSystems()
         {
-            _positionInterpolateSystem = new PositionInterpolateSystem(_reelEngine.EntityEngine, _reelEngine.InternalConfig, _reelEngine.EntityCacheHolder)
+            _positionInterpolateSystem = new PositionInterpolateSystemWithCache(_reelEngine.EntityEngine, _reelEngine.InternalConfig, _reelEngine.EntityCacheHolder)
             {
                 UpdateOrder = 501
             };

@@ -25,6 +25,7 @@ using Index = Pulse.Entities.Index;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class StairsWildProvider : GameComponentProvider
     {
         private readonly GameStateMachine<ISpinResponse> _gameStateMachine;

@@ -22,6 +22,7 @@ using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
 {
+	using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
 	public class Game113WinLineActionProvider : BaseWinLineActionProvider
 	{
 	

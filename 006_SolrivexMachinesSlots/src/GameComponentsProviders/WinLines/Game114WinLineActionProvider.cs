@@ -22,6 +22,7 @@ using Index = Pulse.Entities.Index;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
 {
+	using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
 	public class Game114WinLineActionProvider : BaseWinLineActionProvider
 	{
 		protected readonly ReelsEngine _reelEngine;

@@ -20,6 +20,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game126WinLineActionProvider :
         BaseWinLineActionProvider
     {

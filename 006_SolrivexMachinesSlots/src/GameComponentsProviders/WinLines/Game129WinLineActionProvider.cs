@@ -17,6 +17,7 @@ using ReelEngine.Utils;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
 {
+	using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
 	public class Game129WinLineActionProvider : BaseWinLineActionProvider
 	{        
         protected readonly ReelsEngine _reelEngine;

@@ -20,6 +20,7 @@ using Index = Pulse.Entities.Index;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game132WinLineActionProvider : BaseWinLineActionProvider
     {
         protected readonly ReelsEngine          _reelEngine;

@@ -18,6 +18,7 @@ using Event = Pulse.Events.Event;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Wraps one win line's full sequence: icon animations with optional sound and logo, then stop,
     /// then an optional win movie, then a sound stop.

@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 
 using Solrivex.Network.Api.Common.Dto;
-using Solrivex.Shared.Extensions;
 
 namespace Solrivex.Network.Api.GalacticAdventure.Dto {
   /// <summary>

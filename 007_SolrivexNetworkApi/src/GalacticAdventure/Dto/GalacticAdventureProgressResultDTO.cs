@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 using Newtonsoft.Json;
 
-using Solrivex.Shared.Extensions;
 
 namespace Solrivex.Network.Api.GalacticAdventure.Dto {
   /// <summary>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
-using Solrivex.Shared.Extensions;
 
 
 namespace Solrivex.Network.Api.GalacticAdventure.Dto {

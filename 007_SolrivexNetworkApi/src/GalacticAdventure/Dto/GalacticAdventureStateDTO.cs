@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Solrivex.Network.Api.Common.Dto;
-using Solrivex.Shared.Extensions;
 using Newtonsoft.Json;
 
 namespace Solrivex.Network.Api.GalacticAdventure.Dto {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 
 using Solrivex.Network.Api.Common.Dto;
-using Solrivex.Shared.Extensions;
 
 namespace Solrivex.Network.Api.GalacticAdventure.Dto {
   /// <summary>

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 
-using Solrivex.Shared.Extensions;
 
 namespace Solrivex.Network.Api.GalacticAdventure.Dto {
   /// <summary>

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Shared;
-using Solrivex.Network.Util;
 using Newtonsoft.Json;
 
 namespace Solrivex.Network.Api.Slots.Dto

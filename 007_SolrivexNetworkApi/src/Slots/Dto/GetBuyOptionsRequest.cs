@@ -1,6 +1,5 @@
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Shared;
-using Solrivex.Network.Util;
 using Newtonsoft.Json;
 
 namespace Solrivex.Network.Api.Slots.Dto

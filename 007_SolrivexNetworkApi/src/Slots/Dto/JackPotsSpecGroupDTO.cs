@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Solrivex.Shared;
-using Solrivex.Network.Util;
 using Newtonsoft.Json;
 
 namespace Solrivex.Network.Api.Slots.Dto

@@ -1,5 +1,4 @@
 using Solrivex.Shared;
-using Solrivex.Network.Util;
 using Newtonsoft.Json;
 
 namespace Solrivex.Network.Api.Slots.Dto

@@ -3,8 +3,6 @@ using MinigameEngine.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MinigameEngine.Counting;
-using MinigameEngine.Detection;
 using MinigameEngine.Execute.Executors;
 
 namespace MinigameEngine.Configuration.Elements

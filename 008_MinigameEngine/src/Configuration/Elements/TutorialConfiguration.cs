@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using MinigameEngine.Execute;
 using MinigameEngine.Execute.Executors;
-using MinigameEngine.Execute.Expressions;
 using MinigameEngine.Resources;
 using MinigameEngine.Utils;
 

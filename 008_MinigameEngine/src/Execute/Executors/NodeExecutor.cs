@@ -46,7 +46,7 @@ namespace MinigameEngine.Execute.Executors
                     // detached.
                     if (element.Parent != null)
                     {
-                        element.Parent.RemoveChild(element, ComponentRemoveMode.Keep);
+                        element.Parent.RemoveChild(element, ComponentRemoveMode.Remove);
                     }
                     helper.GetElement(paramsList[ConfigConstants.DestinationElementId]).AddChild(element);
                     break;
@@ -54,11 +54,11 @@ namespace MinigameEngine.Execute.Executors
                     if (element.Parent != null)
                     {
                         // An element without a parent is left in place and nothing is destroyed.
-                        element.Parent.RemoveChild(element, ComponentRemoveMode.Destroy);
+                        element.Parent.RemoveChild(element, ComponentRemoveMode.Dispose);
                     }
                     break;
                 case NodeOperation.RemoveAllChildren:
-                    element.RemoveAllChildren(ComponentRemoveMode.Destroy);
+                    element.RemoveAllChildren(ComponentRemoveMode.Dispose);
                     break;
                 // Does nothing here.
                 case NodeOperation.SyncVideoStart:

@@ -5,7 +5,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using MetroLog;
 using MinigameEngine.Resources;
-using MinigameEngine.Resources.Elements.RandomGenerators;
 
 namespace MinigameEngine.Execute.Executors
 {

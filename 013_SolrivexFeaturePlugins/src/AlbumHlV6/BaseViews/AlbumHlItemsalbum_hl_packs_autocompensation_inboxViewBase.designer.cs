@@ -5,6 +5,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews {
     using MetroLog; 
     using Solrivex.Common.UnitComponent.Objects; 
     using Pulse.Scene; 
+    using Pulse.Events;
     using Solrivex.Common; 
     using Solrivex.Common.GraphModule; 
     using Pulse.Graphics; 

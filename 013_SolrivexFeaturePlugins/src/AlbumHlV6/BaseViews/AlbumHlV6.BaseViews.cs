@@ -19,11 +19,10 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
         public void item_4iconAnimStatesiconsStates_gold()
 		{
 			Log.Info("Sending event item_4iconAnimStatesiconsStates gold");
-			// The handle returned by MarshalAsync is kept in a local and never awaited. This
-			// method therefore returns without waiting for the event to be handled, and anything
-			// the handler throws does not reach the caller here. Use the _Sync variant when the
-			// caller needs the new state before it goes on.
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_4iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("gold")));
+			// MarshalAsync only queues the event, so this method returns without waiting for it to
+			// be handled, and anything the handler throws does not reach the caller here. Use the
+			// _Sync variant when the caller needs the new state before it goes on.
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_4iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("gold")));
 		}
 
         /// <summary>
@@ -49,7 +48,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_4iconAnimStatesiconsStates_packs()
 		{
 			Log.Info("Sending event item_4iconAnimStatesiconsStates packs");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_4iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("packs")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_4iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("packs")));
 		}
 
         public void item_4iconAnimStatesiconsStates_packs_Sync(bool marshal = true)
@@ -64,7 +63,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_4iconAnimStatesiconsStates_joker()
 		{
 			Log.Info("Sending event item_4iconAnimStatesiconsStates joker");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_4iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("joker")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_4iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("joker")));
 		}
 
         public void item_4iconAnimStatesiconsStates_joker_Sync(bool marshal = true)
@@ -84,7 +83,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_4iconAnimStatesiconsStates_hide_icon()
 		{
 			Log.Info("Sending event item_4iconAnimStatesiconsStates hide_icon");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_4iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("hide_icon")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_4iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("hide_icon")));
 		}
 
         public void item_4iconAnimStatesiconsStates_hide_icon_Sync(bool marshal = true)
@@ -99,7 +98,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_4iconAnimStatesiconsStates_scratch_badge()
 		{
 			Log.Info("Sending event item_4iconAnimStatesiconsStates scratch_badge");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_4iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("scratch_badge")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_4iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("scratch_badge")));
 		}
 
         public void item_4iconAnimStatesiconsStates_scratch_badge_Sync(bool marshal = true)
@@ -118,7 +117,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_4iconAnimStatesiconsStates_pack_4()
 		{
 			Log.Info("Sending event item_4iconAnimStatesiconsStates pack_4");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_4iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("pack_4")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_4iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("pack_4")));
 		}
 
         public void item_4iconAnimStatesiconsStates_pack_4_Sync(bool marshal = true)
@@ -133,7 +132,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_4iconAnimStatesiconsStates_pack_5()
 		{
 			Log.Info("Sending event item_4iconAnimStatesiconsStates pack_5");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_4iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("pack_5")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_4iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("pack_5")));
 		}
 
         public void item_4iconAnimStatesiconsStates_pack_5_Sync(bool marshal = true)
@@ -148,7 +147,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_4iconAnimStatesiconsStates_pack_2()
 		{
 			Log.Info("Sending event item_4iconAnimStatesiconsStates pack_2");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_4iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("pack_2")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_4iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("pack_2")));
 		}
 
         public void item_4iconAnimStatesiconsStates_pack_2_Sync(bool marshal = true)
@@ -163,7 +162,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_4iconAnimStatesiconsStates_pack_3()
 		{
 			Log.Info("Sending event item_4iconAnimStatesiconsStates pack_3");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_4iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("pack_3")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_4iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("pack_3")));
 		}
 
         public void item_4iconAnimStatesiconsStates_pack_3_Sync(bool marshal = true)
@@ -182,7 +181,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_4iconAnimStatesiconsStates_pack_1()
 		{
 			Log.Info("Sending event item_4iconAnimStatesiconsStates pack_1");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_4iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("pack_1")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_4iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("pack_1")));
 		}
 
         public void item_4iconAnimStatesiconsStates_pack_1_Sync(bool marshal = true)
@@ -203,7 +202,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_3buyBtn_dis()
 		{
 			Log.Info("Sending event item_3buyBtn dis");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3buyBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("dis")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3buyBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("dis")));
 		}
 
         public void item_3buyBtn_dis_Sync(bool marshal = true)
@@ -222,7 +221,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_3buyBtn_hide_btn()
 		{
 			Log.Info("Sending event item_3buyBtn hide_btn");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3buyBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("hide_btn")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3buyBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("hide_btn")));
 		}
 
         public void item_3buyBtn_hide_btn_Sync(bool marshal = true)
@@ -237,7 +236,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_3buyBtn_up()
 		{
 			Log.Info("Sending event item_3buyBtn up");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3buyBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("up")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3buyBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("up")));
 		}
 
         public void item_3buyBtn_up_Sync(bool marshal = true)
@@ -252,7 +251,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_3buyBtn_hide_bg_btn()
 		{
 			Log.Info("Sending event item_3buyBtn hide_bg_btn");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3buyBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("hide_bg_btn")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3buyBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("hide_bg_btn")));
 		}
 
         public void item_3buyBtn_hide_bg_btn_Sync(bool marshal = true)
@@ -267,7 +266,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_3buyBtn_show_bg_btn()
 		{
 			Log.Info("Sending event item_3buyBtn show_bg_btn");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3buyBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("show_bg_btn")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3buyBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("show_bg_btn")));
 		}
 
         public void item_3buyBtn_show_bg_btn_Sync(bool marshal = true)
@@ -287,7 +286,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_3buyBtntextBtnStates_free()
 		{
 			Log.Info("Sending event item_3buyBtntextBtnStates free");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3buyBtntextBtnStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("free")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3buyBtntextBtnStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("free")));
 		}
 
         public void item_3buyBtntextBtnStates_free_Sync(bool marshal = true)
@@ -306,7 +305,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_3buyBtntextBtnStates_timer()
 		{
 			Log.Info("Sending event item_3buyBtntextBtnStates timer");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3buyBtntextBtnStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("timer")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3buyBtntextBtnStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("timer")));
 		}
 
         public void item_3buyBtntextBtnStates_timer_Sync(bool marshal = true)
@@ -321,7 +320,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_3buyBtntextBtnStates_diamonds()
 		{
 			Log.Info("Sending event item_3buyBtntextBtnStates diamonds");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3buyBtntextBtnStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("diamonds")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3buyBtntextBtnStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("diamonds")));
 		}
 
         public void item_3buyBtntextBtnStates_diamonds_Sync(bool marshal = true)
@@ -341,7 +340,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_3textStates_packs()
 		{
 			Log.Info("Sending event item_3textStates packs");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3textStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("packs")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3textStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("packs")));
 		}
 
         public void item_3textStates_packs_Sync(bool marshal = true)
@@ -356,7 +355,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_3textStates_coins()
 		{
 			Log.Info("Sending event item_3textStates coins");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3textStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("coins")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3textStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("coins")));
 		}
 
         public void item_3textStates_coins_Sync(bool marshal = true)
@@ -371,7 +370,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_3textStates_joker()
 		{
 			Log.Info("Sending event item_3textStates joker");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3textStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("joker")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3textStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("joker")));
 		}
 
         public void item_3textStates_joker_Sync(bool marshal = true)
@@ -386,7 +385,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_3textStates_cards()
 		{
 			Log.Info("Sending event item_3textStates cards");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3textStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("cards")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3textStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("cards")));
 		}
 
         public void item_3textStates_cards_Sync(bool marshal = true)
@@ -405,7 +404,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_3textStates_hide_text()
 		{
 			Log.Info("Sending event item_3textStates hide_text");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3textStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("hide_text")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3textStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("hide_text")));
 		}
 
         public void item_3textStates_hide_text_Sync(bool marshal = true)
@@ -424,7 +423,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_3textStates_card()
 		{
 			Log.Info("Sending event item_3textStates card");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3textStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("card")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3textStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("card")));
 		}
 
         public void item_3textStates_card_Sync(bool marshal = true)
@@ -439,7 +438,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_3textStates_pack()
 		{
 			Log.Info("Sending event item_3textStates pack");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3textStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("pack")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3textStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("pack")));
 		}
 
         public void item_3textStates_pack_Sync(bool marshal = true)
@@ -459,7 +458,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_3iconAnimStates_anim()
 		{
 			Log.Info("Sending event item_3iconAnimStates anim");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3iconAnimStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("anim")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3iconAnimStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("anim")));
 		}
 
         public void item_3iconAnimStates_anim_Sync(bool marshal = true)
@@ -478,7 +477,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_3iconAnimStates_default()
 		{
 			Log.Info("Sending event item_3iconAnimStates default");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3iconAnimStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("default")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3iconAnimStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("default")));
 		}
 
         public void item_3iconAnimStates_default_Sync(bool marshal = true)
@@ -498,7 +497,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_3iconAnimStatesiconsStates_gold()
 		{
 			Log.Info("Sending event item_3iconAnimStatesiconsStates gold");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("gold")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("gold")));
 		}
 
         public void item_3iconAnimStatesiconsStates_gold_Sync(bool marshal = true)
@@ -513,7 +512,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_3iconAnimStatesiconsStates_packs()
 		{
 			Log.Info("Sending event item_3iconAnimStatesiconsStates packs");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("packs")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("packs")));
 		}
 
         public void item_3iconAnimStatesiconsStates_packs_Sync(bool marshal = true)
@@ -528,7 +527,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_3iconAnimStatesiconsStates_joker()
 		{
 			Log.Info("Sending event item_3iconAnimStatesiconsStates joker");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("joker")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("joker")));
 		}
 
         public void item_3iconAnimStatesiconsStates_joker_Sync(bool marshal = true)
@@ -543,7 +542,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_3iconAnimStatesiconsStates_hide_icon()
 		{
 			Log.Info("Sending event item_3iconAnimStatesiconsStates hide_icon");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("hide_icon")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("hide_icon")));
 		}
 
         public void item_3iconAnimStatesiconsStates_hide_icon_Sync(bool marshal = true)
@@ -562,7 +561,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void item_3iconAnimStatesiconsStates_scratch_badge()
 		{
 			Log.Info("Sending event item_3iconAnimStatesiconsStates scratch_badge");
-			var marshaller = Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("scratch_badge")));
+			Pulse.ContextMarshaller.MarshalAsync(Game, () => _item_3iconAnimStatesiconsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("scratch_badge")));
 		}
     }
 }

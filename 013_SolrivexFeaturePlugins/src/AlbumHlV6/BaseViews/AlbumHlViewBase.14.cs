@@ -13,13 +13,6 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
         /// </summary>
         private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("AlbumHlViewBase");
 
-    /// <summary>
-    /// These indicator nodes get only "indicator_show" and "indicator_hide". They have no click
-    /// handler and are not unhooked in Dispose.
-    /// </summary>
-    protected Node _pack_1_btnindicator;
-    protected Node _pack_0_btnindicator;
-
         /// <summary>
         /// Queues a "hide_pack" event to the pack 1 button's state machine through
         /// Game.MarshalAsync. The event is built inside the lambda, so it is created when the

@@ -259,7 +259,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.Services
             var campaignId = State?.CampaignId;
             if (campaignId == null) return;
             var storedPropertyName = GetTutorialPropertyName(stepName, campaignId.Value);
-            await _storedProperties.SaveProperty(storedPropertyName, "true", BelongsTo.DeviceAndUser).ConfigureAwait(false);
+            await _storedProperties.SaveProperty(storedPropertyName, "true", BelongsTo.User).ConfigureAwait(false);
         }
 
         /// <summary>
@@ -275,7 +275,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.Services
         {
             await _storedProperties.SaveProperty("albumV6.duplicateBalanceMovedSeen",
                 seen.ToString().ToLower(),
-                BelongsTo.DeviceAndUser).ConfigureAwait(false);
+                BelongsTo.User).ConfigureAwait(false);
         }
 
         public DateTime UpdateTime { get; private set; }

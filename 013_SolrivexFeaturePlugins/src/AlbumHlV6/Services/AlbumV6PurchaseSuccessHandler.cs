@@ -62,7 +62,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.Services
 
             // Coin is preferred, then gold, then cash; the first match of the earliest type found
             // becomes the main reward.
-            var coins = transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == CurrencyType.Coin.GetDescription())
+            var coins = transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == CurrencyType.Coins.GetDescription())
                      ?? transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == CurrencyType.Gold.GetDescription())
                      ?? transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == CurrencyType.Cash.GetDescription());
 
@@ -87,7 +87,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.Services
                     ).ToList()
                 };
 
-                transaction.PurchaseItemType = CurrencyType.Coin.GetDescription();
+                transaction.PurchaseItemType = CurrencyType.Coins.GetDescription();
                 // The main value becomes the currency item's "coins" parameter, or 0 when that
                 // parameter is absent.
                 transaction.PurchaseItemValue = coins.TryGetExtraParam("coins", 0.0);

@@ -112,11 +112,11 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.Slots
             // "add" state. So every time that state plays, the displayed pack count rises by one
             // and any awaiting AnimateCurrency call is released. Removing this leaves the count
             // stale until the next InfoUpdated.
-            var addStateNode = Operation.View.Indicator.StateMachine.GetChildState("add");
+            var addStateNode = View.Indicator.StateMachine.GetChildState("add");
             addStateNode.EnterAction =
                 new SequenceAction(
                     addStateNode.EnterAction,
-                    new FuncIntervalAction(AnimationCompleted, throwException: true));
+                    new FuncIntervalAction(AnimationCompleted, true));
 
             _gameStateMachine = _slotGame.SlotServiceContainer.GetService<IGameStateMachineProvider>().GameStateMachine;
 
@@ -371,7 +371,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.Slots
                             // Entering "add" ends in AnimationCompleted, which increments
                             // _currentPacksCountDisplayed.
                             View.indicator_add_Sync(true);
-                        }, throwException: true));
+                        }, true));
                     }
                     ContextMarshaller.Marshal(View.Game, () =>
                     {
@@ -540,7 +540,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.Slots
                 !SlotGroups.SlotWithAllFeaturesDisabled.Contains(_slotGame.GameParams.GameId);
         }
 
-        public string QbFeatureName => EnumEx.GetDescription(QualifyingBetFeatures.AlbumHl);
+        public string QbFeatureName => EnumEx.GetDescription(QualifyingBetFeatures.SecondAlbum);
 
         public bool QbInCoins => true;
 
@@ -617,7 +617,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.Slots
                     // The progress fill is current bet over max feature bet. For example, 50 / 200
                     // gives 0.25.
                     _tooltipNode?.FindById<ProgressBarNode>("candyProgress")?.Numeric?.SetValues(0,
-                        (float) (_slotSession.CurrentBet.Bet / _slotSession.GetMaxFeatureBet().Bet));
+                        (float) (_slotSession.CurrentBet.Bet / _slotSession.GetMaxFeatureBet().Bet), 1);
 
                     _tooltipNode?.FindById("halloweenTooltipStates")?.SendEvent(stateId);
                     _tooltipNode?.FindById("halloweenTooltip")?.SendEvent("show");

@@ -1,5 +1,6 @@
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
+using Solrivex.Common.Util;
 using Solrivex.FeaturePlugins.AlbumHl;
 using Solrivex.FeaturePlugins.AlbumHlV6.Services;
 using Solrivex.FeaturePlugins.AlbumHlV6.ViewFactory;
@@ -54,7 +55,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.UI
     /// </summary>
     public override IReadOnlyList<CompositeChildRegistration> ChildControllerTypes => new List<CompositeChildRegistration>
     {
-      new CompositeChildRegistration(typeof(AlbumV6PanelSubController), mergeChildEvent:true),
+      new CompositeChildRegistration(typeof(AlbumV6PanelSubController), true),
     };
   }
 }

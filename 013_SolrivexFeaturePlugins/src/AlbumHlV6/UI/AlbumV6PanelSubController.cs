@@ -151,7 +151,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.UI
       if (_albumManager.ShowTimer)
       {
         TimeSpan timeToEnd = _albumManager.TimeToEnd;
-        Panel.TimerTxt.Text = timeToEnd.FormatFeatureTimer();
+        Panel.TimerTxt.Text = TimeUtils.FormatFeatureTimer(timeToEnd);
       }
       else
       {
@@ -167,12 +167,12 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.UI
       {
         endTooltipNode.FindAllById<TextRendererNode>("timerTxt").DoForEach(text =>
         {
-          text.Text = _albumManager.TimeToEnd.FormatFeatureTimer();
+          text.Text = TimeUtils.FormatFeatureTimer(_albumManager.TimeToEnd);
         });
 
         endTooltipNode.FindAllById<TextRendererNode>("timerGoldTxt").DoForEach(text =>
         {
-          text.Text = _albumManager.TimeToEnd.FormatFeatureTimer();
+          text.Text = TimeUtils.FormatFeatureTimer(_albumManager.TimeToEnd);
         });
 
         if (_endingTooltipTime != null && _endingTooltipTime.Value.AddMilliseconds(EndingToastDuration) < DateTime.Now)

@@ -353,7 +353,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.UI
 
                 if (firstPackTutorialNeeded)
                 {
-                    tutorial.AddStep("tutorial_1")
+                    tutorial.AddStep("tutorial_1", null)
                         .WithTimeout(20);
 
                     // If the player does not tap within CollectStepDuration, the step opens the
@@ -625,8 +625,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.UI
                 return await _paymentService.Purchase(
                                     paymentOption,
                                     _albumManager.State.PaymentOptionWrapper.Source,
-                                    (long)paymentOption.Id,
-                                    showGui: false
+                                    (long)paymentOption.Id
                                 ).ConfigureAwait(false);
         }
 
@@ -655,7 +654,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.UI
                     {
                         var counter = 1;
 
-                        Log.InfoFormat("Clicked Pack {0}", v6PackType.GetDescription());
+                        Log.Info("Clicked Pack {0}", v6PackType.GetDescription());
 
                         var lastDuplicateInfo = _albumManager.State?.DuplicateInfo;
 
@@ -853,7 +852,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.UI
                 await View.AnimateScratchCardBack(totalCount, scratchIndex).ConfigureAwait(false);
 
                 if (scratchNode?.Parent != null)
-                    ContextMarshaller.Marshal(View.Game, () => scratchNode.Parent.RemoveChild(scratchNode, ComponentRemoveMode.DisposeContext));
+                    ContextMarshaller.Marshal(View.Game, () => scratchNode.Parent.RemoveChild(scratchNode, ComponentRemoveMode.Dispose));
 
                 View.SetupPacks(_albumManager.State?.Packs, CollectedPackType);
             }
@@ -1113,7 +1112,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.UI
             await _priceFormatter.Prepare(new List<PaymentOptionBase>() {item}, false);
             var salesPercent = GetSalesPercent(item) ?? 0f;
 
-            Log.InfoFormat("SalesPercent = {0}", salesPercent);
+            Log.Info("SalesPercent = {0}", salesPercent);
 
             View.PriceTxt.SetupLocalPriceSafe(_priceFormatter, item);
             View.LoyaltyTxt.Text = NumberFormatter.Format(item.ContributionPoints);
@@ -1126,7 +1125,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.UI
                 itemView.Initialize();
                 View.Marshal(() =>
                 {
-                    View.BoosterHolder.RemoveAllChildren(ComponentRemoveMode.DisposeContext);
+                    View.BoosterHolder.RemoveAllChildren(ComponentRemoveMode.Dispose);
                     View.BoosterHolder.AddChild(itemView);
                 });
                 _parameterHelper.SetupParameters(paymentOption.PaymentOption.Type, itemView, paymentOption.PaymentOption.ExtraParams);
@@ -1145,7 +1144,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.UI
             var coinsExtra = paymentOption?.ExtraPurchaseItems?.FirstOrDefault(p => p.Type == "coins");
             var multiplierParam = coinsExtra?.Parameters.FirstOrDefault(p => p.Key == "usdMultiplier");
             
-            Log.InfoFormat("usdMultiplier is set = {0}", multiplierParam != null );
+            Log.Info("usdMultiplier is set = {0}", multiplierParam != null );
 
             if (multiplierParam == null)
                 return null;

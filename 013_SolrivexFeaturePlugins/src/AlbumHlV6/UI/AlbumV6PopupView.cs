@@ -8,6 +8,7 @@ using Solrivex.Features.Common.InputHandling;
 using Solrivex.FeaturePlugins.AlbumHl;
 using Solrivex.FeaturePlugins.AlbumHlV6.BaseViews;
 using Solrivex.FeaturePlugins.AlbumHlV6.Services;
+using Solrivex.Shared.Utils;
 using MetroLog;
 using Pulse;
 using Pulse.Actions;
@@ -93,7 +94,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.UI
             // Appends a step to the state's enter action that completes the task, so the await
             // below ends only after the collect animation has run. Each call wraps the action
             // again, so repeated calls on the same pack type chain more completions.
-            state.EnterAction = new SequenceIntervalAction(state.EnterAction, new FuncIntervalAction(() => completion.TrySetResult(true)));
+            state.EnterAction = new SequenceIntervalAction(state.EnterAction as AbstractIntervalAction, new FuncIntervalAction(() => completion.TrySetResult(true)));
             PacksCollect.SendEvent(packType);
 
             await completion.Task.ConfigureAwait(false);
@@ -113,7 +114,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.UI
 
             if (_showTimer)
             {
-                var timeFormated = remainingTime.FormatFeatureTimer();
+                var timeFormated = TimeUtils.FormatFeatureTimer(remainingTime);
                 TimerTxt.Text = timeFormated;
                 // Switches to the last-day timer look below 24 hours, for example at 23:59:59
                 // remaining.
@@ -217,7 +218,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.UI
 
         public async Task AnimateScratchCardToCenter(int totalCount, int scratchIndex)
         {
-            await CardsStates.SendEventAndWait(GetScratchToCenterState(totalCount, scratchIndex), isContextAware: true).ConfigureAwait(false);
+            await CardsStates.SendEventAndWait(GetScratchToCenterState(totalCount, scratchIndex), marshal: true).ConfigureAwait(false);
         }
 
         public async Task AnimateScratchCardBack(int totalCount, int scratchIndex)
@@ -226,10 +227,10 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.UI
             // The holder states id is the layout name for the card count plus the card index, for
             // example "cardHolderStates_4_2".
             var holderStates = FindById($"{cardHolderStates}_{scratchIndex}");
-            await holderStates.SendEventAndWait("scratch_to_card", isContextAware: true).ConfigureAwait(false);
+            await holderStates.SendEventAndWait("scratch_to_card", marshal: true).ConfigureAwait(false);
             // The holder turns back into a card before the card group animates back, so the order
             // matters.
-            await CardsStates.SendEventAndWait(GetScratchBackState(totalCount, scratchIndex), isContextAware: true).ConfigureAwait(false);
+            await CardsStates.SendEventAndWait(GetScratchBackState(totalCount, scratchIndex), marshal: true).ConfigureAwait(false);
         }
 
         public async Task StartFlyCardsBackAnimation(List<Node> cardViews, List<Network.Api.Album.Dto.CardHLDTO> newCards, List<Network.Api.Album.Dto.CardHLDTO> duplicateCards)

@@ -1,3 +1,4 @@
+using Solrivex.Common.Util;
 using Solrivex.FeaturePlugins.AlbumHlV6.BaseViews;
 using Pulse;
 using Pulse.Scene;

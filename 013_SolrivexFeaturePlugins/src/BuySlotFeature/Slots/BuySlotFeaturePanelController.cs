@@ -287,7 +287,7 @@ namespace Solrivex.FeaturePlugins.BuySlotFeature.Slots
         {
             get
             {
-                return IndicatorsPositionsPlace.PlaceTopRight2;
+                return IndicatorsPositionsPlace.TopRight;
             }
         }
 

@@ -18,8 +18,11 @@ using Solrivex.Machines.Common;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Pulse;
+using Pulse.Actions;
+using Pulse.Actions.Interval;
 using Pulse.Fsm;
 using Pulse.Components;
+using Pulse.Scene;
 using System.Collections.Generic;
 using Solrivex.Features.FeatureSystem;
 using Solrivex.Machines.Slots;
@@ -29,6 +32,7 @@ using ReelEngine;
 using ReelEngine.DefaultGame;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
+using ReelEngine.NetAPI;
 
 namespace Solrivex.FeaturePlugins.CandylandMagic.Slots
 {
@@ -356,7 +360,7 @@ namespace Solrivex.FeaturePlugins.CandylandMagic.Slots
                 StartValue = Vector2D.Zero,
                 EndValue = targetPos - collectView.SnowflakeHolder.TransformModel.Position - new Vector2D(0,
                                collectView.SnowflakeHolder.TransformModel.Origin.Y),
-                Duration = indicatorState.EnterAction.Duration,
+                Duration = ((AbstractIntervalAction) indicatorState.EnterAction).Duration,
                 InterpolateFunction = (start, end, progress) =>
                     collectView.Modes.TransformModel.Position = start + (end - start) * progress
             };
@@ -366,7 +370,7 @@ namespace Solrivex.FeaturePlugins.CandylandMagic.Slots
             // and the completion signal happen only after both the animation and the move have
             // finished.
             indicatorState.EnterAction = new SequenceAction(
-                new ParallelIntervalAction(indicatorState.EnterAction, actionPos),
+                new ParallelIntervalAction((AbstractIntervalAction) indicatorState.EnterAction, actionPos),
                 new FuncIntervalAction(() =>
                 {
                     _ipBehaviour.HolderView?.Parent.RemoveChild(collectView);
@@ -697,7 +701,7 @@ namespace Solrivex.FeaturePlugins.CandylandMagic.Slots
                 // triggers completes this call's source. The wait is capped at 4000 ms in case the
                 // animation never finishes.
                 _animationTaskCompletionSource = animationTaskCompletionSource;
-                if(_featureManager.ProcessNewSnowflakes(amount))
+                if(_featureManager.ProcessNewSnowflakes(amount, null))
                     await Task.WhenAny(GameTimer.Wait(4000), animationTaskCompletionSource.Task).ConfigureAwait(false);
             }
         }

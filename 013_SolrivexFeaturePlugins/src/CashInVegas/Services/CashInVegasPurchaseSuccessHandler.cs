@@ -47,7 +47,7 @@ namespace Solrivex.FeaturePlugins.CashInVegas.Services
             var transaction = finishedPurchase.PurchaseTransaction;
             // Chips win over coins, and coins over wings; only the first match of the first type
             // found is replaced.
-            var coins = transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == CurrencyType.Chips.GetDescription()) ??
+            var coins = transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == CurrencyType.CashInVegasChips.GetDescription()) ??
                         transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == CurrencyType.Coins.GetDescription()) ??
                         transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == CurrencyType.Wings.GetDescription());
 
@@ -69,7 +69,7 @@ namespace Solrivex.FeaturePlugins.CashInVegas.Services
                 };
 
                 // The type is always set to chips, even when the matched item was coins or wings.
-                transaction.PurchaseItemType = CurrencyType.Chips.GetDescription();
+                transaction.PurchaseItemType = CurrencyType.CashInVegasChips.GetDescription();
                 // A currency item without a "coins" param yields a value of 0.
                 transaction.PurchaseItemValue = coins.TryGetExtraParam("coins", 0d);
                 // Inserted at index 0 before the currency item is removed, so the event item comes

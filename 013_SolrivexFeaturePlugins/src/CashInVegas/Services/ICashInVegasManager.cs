@@ -19,12 +19,12 @@ namespace Solrivex.FeaturePlugins.CashInVegas.Services {
 		/// Returns the count for one chip type. ChipCount is a separate total and is not given per
 		/// type.
 		/// </summary>
-		int GetChipCount(Solrivex.FeaturePlugins.CashInVegas.Services.ChipType type);
-		System.Threading.Tasks.Task<Solrivex.Network.Api.Cashinvegas.Dto.CashInVegasProgressResultDTO> UseChips(Solrivex.FeaturePlugins.CashInVegas.Services.ChipType chip);
+		int GetChipCount(Solrivex.FeaturePlugins.CashInVegas.ChipType type);
+		System.Threading.Tasks.Task<Solrivex.Network.Api.Cashinvegas.Dto.CashInVegasProgressResultDTO> UseChips(Solrivex.FeaturePlugins.CashInVegas.ChipType chip);
 		/// <summary>
 		/// Unlike UseChips, this also returns the state along with the progress result.
 		/// </summary>
-		System.Threading.Tasks.Task<Solrivex.Network.Api.Cashinvegas.Dto.CashInVegasProgressResultWithStateDTO> ProgressWithState(Solrivex.FeaturePlugins.CashInVegas.Services.ChipType chip);
+		System.Threading.Tasks.Task<Solrivex.Network.Api.Cashinvegas.Dto.CashInVegasProgressResultWithStateDTO> ProgressWithState(Solrivex.FeaturePlugins.CashInVegas.ChipType chip);
 		System.Threading.Tasks.Task<Solrivex.Network.Api.Cashinvegas.Dto.CashInVegasStateDTO> RestartChallenge();
 		System.Threading.Tasks.Task UpdateUser(Solrivex.Network.Api.Cashinvegas.Dto.CashInVegasProgressResultDTO result);
 		System.Threading.Tasks.Task<string> CollectDailyChips();

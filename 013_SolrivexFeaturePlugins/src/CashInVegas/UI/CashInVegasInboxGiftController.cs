@@ -1,3 +1,4 @@
+using Solrivex.Features.Inapps.UI;
 using Solrivex.Features.Inbox.UI.Controllers;
 using Solrivex.FeaturePlugins.CashInVegas.Services;
 using System.Threading.Tasks;

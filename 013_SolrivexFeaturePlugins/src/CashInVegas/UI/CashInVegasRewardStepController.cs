@@ -51,7 +51,7 @@ namespace Solrivex.FeaturePlugins.CashInVegas.UI
                 // keeps them.
                 _userInfoHolder.User.Balance += coins;
                 View.SetupCoins(coins);
-            } else if (reward.RewardCurrency == CurrencyType.Wheel.GetDescription()) {
+            } else if (reward.RewardCurrency == CurrencyType.WheelSpins.GetDescription()) {
                 // A missing "round" option counts as round 1; "1" maps to bonus, "2" to mega and
                 // any other value to epic.
                 var round = reward.RewardOptions.ContainsKey("round") ? reward.RewardOptions["round"] : "1";
@@ -62,10 +62,10 @@ namespace Solrivex.FeaturePlugins.CashInVegas.UI
                 // Refresh operations are fire-and-forget so the popup does not wait for server
                 // info.
                 Operation.Context.StartOperation<UpdateMegaBonusInfoOperation>().ConfigureAwait(false);
-            } else if (reward.RewardCurrency == CurrencyType.Contests.GetDescription()) {
+            } else if (reward.RewardCurrency == CurrencyType.ContestBooster.GetDescription()) {
                 _contestEventsNotifier.OnContestBoosterPurchased();
                 View.SetupContestBooster(reward.RewardValue ?? 0);
-            } else if (reward.RewardCurrency == CurrencyType.ExpBooster.GetDescription()) {
+            } else if (reward.RewardCurrency == CurrencyType.XpBooster.GetDescription()) {
                 // Defaults to four hours (14,400,000 ms) when "durationMs" is missing or not a
                 // valid int.
                 var durationMs = 4 * 60 * 60 * 1000;

@@ -4,6 +4,7 @@ using Solrivex.Common.Controllers;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Network.Exceptions;
 using Solrivex.FeaturePlugins.FarmHl.Services;
+using Solrivex.Features.Inapps.UI;
 using Solrivex.Features.Inbox.UI.Controllers;
 using Solrivex.Features.PersonalOffers.UI;
 using Solrivex.Network;

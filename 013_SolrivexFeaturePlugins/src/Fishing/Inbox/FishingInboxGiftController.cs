@@ -1,5 +1,6 @@
 using System.Threading.Tasks;
 using Solrivex.Features.PersonalOffers.UI;
+using Solrivex.Features.Inapps.UI;
 using Solrivex.Features.Inbox.UI.Controllers;
 using Solrivex.FeaturePlugins.Fishing.Services;
 using Solrivex.FeaturePlugins.Fishing.UI;

@@ -6,7 +6,6 @@ using ReelEngine.GameComponentsProviders;
 using Pulse.Scene;
 using Pulse;
 using Pulse.Events;
-using Pulse.Logging;
 using ReelEngine.Utils;
 using MetroLog;
 

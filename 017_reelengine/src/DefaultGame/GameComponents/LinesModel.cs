@@ -5,7 +5,6 @@ using ReelEngine.Utils;
 using Pulse;
 using Pulse.Scene;
 using Pulse.Graphics;
-using Pulse.Logging;
 using Pulse.Renderers;
 
 namespace ReelEngine.DefaultGame.GameComponents {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ReelEngine.GameComponents;
-using ReelEngine.GameState;
 
 namespace ReelEngine.DefaultGame.GameComponents
 {

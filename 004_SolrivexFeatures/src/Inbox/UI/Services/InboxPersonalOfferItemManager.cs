@@ -35,7 +35,7 @@ namespace Solrivex.Features.Inbox.UI.Services
             // Prices and the product must be cached before the view is created, so the view can
             // show formatted prices.
             await _priceFormatter.Prepare(offer.PaymentOptions, false).ConfigureAwait(false);
-            await _priceFormatter.ProductCache.CacheProduct(isSubscription: false, productId: offer.PaymentOption.ProviderProductId).ConfigureAwait(false);
+            await _priceFormatter.ProductCache.CacheProduct(isSubscription: false, providerProductId: offer.PaymentOption.ProviderProductId).ConfigureAwait(false);
 
             IInboxPersonalOfferView personalOfferView;
 

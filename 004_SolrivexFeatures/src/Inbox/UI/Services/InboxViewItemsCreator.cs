@@ -120,7 +120,7 @@ namespace Solrivex.Features.Inbox.UI.Services
 
             // Fetched once and reused for both the campaign in-apps and the ad in-apps, so both
             // paths skip the same closed ids.
-            var closedInapps = await _inappService.GetClosedInapps().ConfigureAwait(false);
+            var closedInapps = await _inappService.GetClosedInapps(false).ConfigureAwait(false);
 
             await LoadPersonalOffers(itemViews).ConfigureAwait(false);
 
@@ -387,7 +387,7 @@ namespace Solrivex.Features.Inbox.UI.Services
                     if (unfinishedBonusDTO.BonusType != null)
                     {
                         var itemView = _viewFactory.CreateView<NotComplitedItemView>();
-                        itemView.SetData(machine);
+                        itemView.SetData(machine, true);
                         itemViews.Add(itemView);
                         photosDTO.Add(new UnfinishedFsBonusDTO
                         {

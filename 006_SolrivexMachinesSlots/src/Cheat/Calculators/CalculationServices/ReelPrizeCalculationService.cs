@@ -6,6 +6,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.Cheat.Calculators.CalculationServices
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Adds the prize of each reel that appears in the first win line's positions, using the reel
     /// engine to map position to reel.

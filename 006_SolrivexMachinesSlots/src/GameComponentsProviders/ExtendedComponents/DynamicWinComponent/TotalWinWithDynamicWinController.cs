@@ -82,19 +82,19 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
                 if (respinsCormir.RespinStarted == false)
                 {
                     if (current.IsFreeSpins == false || current.FreeSpinsInfo.Event == "started")
-                        m_controller.ShowTotalWin(respinsCormir.FirstWin - _featureWinHolder.GetCurrentFeatureWin(), 600);
+                        _totalWinController.ShowTotalWin(respinsCormir.FirstWin - _featureWinHolder.GetCurrentFeatureWin(), 600);
                     else
                     {
                         // Free-spin total minus unplayed respin rounds and held feature win.
                         var currentFSTotalWin = current.FreeSpinsInfo.TotalWin.Value - respinsCormir.Groups.Skip(respinsCormir.RespinCounter).Sum(round => round.RoundWin) - _featureWinHolder.GetCurrentFeatureWin();
-                        m_controller.AddTotalWin(currentFSTotalWin, respinsCormir.FirstWin - _featureWinHolder.GetCurrentFeatureWin(), 600);
+                        _totalWinController.AddTotalWin(currentFSTotalWin, respinsCormir.FirstWin - _featureWinHolder.GetCurrentFeatureWin(), 600);
                     }
                 }
                 else if (respinsCormir.RespinCounter < respinsCormir.Groups.Count)
                 {
                     if (current.IsFreeSpins == false || current.FreeSpinsInfo.Event == "started")
                     {
-                        m_controller.ShowTotalWin(respinsCormir.CurrentRound.RoundWin - _featureWinHolder.GetCurrentFeatureWin(), 600);
+                        _totalWinController.ShowTotalWin(respinsCormir.CurrentRound.RoundWin - _featureWinHolder.GetCurrentFeatureWin(), 600);
                     }
                     //last condition will be set by our RespinShowWinProvider.cs
                 }
@@ -107,13 +107,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
                 if (multispin.SpinsStarted == false)
                 {
                     if (current.IsFreeSpins == false || current.FreeSpinsInfo.Event == "started")
-                        m_controller.ShowTotalWin(multispin.FirstWin - _featureWinHolder.GetCurrentFeatureWin(), 600);// behaviors if multispins not yes started
+                        _totalWinController.ShowTotalWin(multispin.FirstWin - _featureWinHolder.GetCurrentFeatureWin(), 600);// behaviors if multispins not yes started
                     else
                     {
                         //пересчет в случае если фри спины получены не после спинов, ЧТО ТЕОРЕТИЧЕСКИ НЕВОЗМОЖНО, но практически - даже основной спин они получикли в ред же после добавления фоновых. так что МОГУТ.
                         var currentFSTotalWin = current.FreeSpinsInfo.TotalWin.Value - multispin.Groups.Skip(multispin.SpinCounter).Sum(round => round.TotalWin) - _featureWinHolder.GetCurrentFeatureWin();
                         // This adds a current win instead of a total, unlike the respin case.
-                        m_controller.AddCurrentWin(currentFSTotalWin, multispin.FirstWin - _featureWinHolder.GetCurrentFeatureWin(), 600);
+                        _totalWinController.AddCurrentWin(currentFSTotalWin, multispin.FirstWin - _featureWinHolder.GetCurrentFeatureWin(), 600);
                     }
                 }
                 else if (multispin.SpinCounter == multispin.Groups.Count - 1)
@@ -124,7 +124,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
                         var maxWin = current.TotalWin - _featureWinHolder.GetCurrentFeatureWin();
                         // Subtracts the first win already shown before the spins.
                         var currentWin = current.TotalWin - _featureWinHolder.GetCurrentFeatureWin() - multispin.FirstWin;
-                        m_controller.AddTotalWin(maxWin, currentWin, 600);
+                        _totalWinController.AddTotalWin(maxWin, currentWin, 600);
                     }
                     else
                     {
@@ -136,7 +136,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
                         {
                             maxWin += multispin.Groups[i].TotalWin;
                         }
-                        m_controller.AddCurrentWin(maxWin, currentWin, 600);
+                        _totalWinController.AddCurrentWin(maxWin, currentWin, 600);
                     }
 
                 }
@@ -149,12 +149,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
                 if (collapsingCormir.CollapsingCounter == collapsingCormir.Groups.Count)
                 {
                     if (current.IsFreeSpins == false || current.FreeSpinsInfo.Event == "started")
-                        m_controller.ShowTotalWin(CurrentAvailableWin(current), 600);
+                        _totalWinController.ShowTotalWin(CurrentAvailableWin(current), 600);
                 }
                 else
                 {
                     if (current.IsFreeSpins == false || current.FreeSpinsInfo.Event == "started")
-                        m_controller.ShowTotalWin(collapsingCormir.CurrentRound.RoundWin, 600);
+                        _totalWinController.ShowTotalWin(collapsingCormir.CurrentRound.RoundWin, 600);
                 }
             }
 
@@ -172,20 +172,20 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
                         {
                             var featureWin = _featureWinHolder.GetCurrentFeatureWin();
                             // FreeSpinsInfo.TotalWin.Value throws when null.
-                            m_controller.AddCurrentWin(current.FreeSpinsInfo.TotalWin.Value - current.TotalWin, current.TotalWin - featureWin, 600);
+                            _totalWinController.AddCurrentWin(current.FreeSpinsInfo.TotalWin.Value - current.TotalWin, current.TotalWin - featureWin, 600);
                         }
                         else
-                            m_controller.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin, 600);
+                            _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin, 600);
                     }
                     else//обычный спин.
                     {
                         if (_featureWinHolder.HasFeatureWin)
                         {
                             var featureWin = _featureWinHolder.GetCurrentFeatureWin();
-                            m_controller.ShowTotalWin(current.TotalWin - featureWin, 600);
+                            _totalWinController.ShowTotalWin(current.TotalWin - featureWin, 600);
                         }
                         else
-                            m_controller.ShowTotalWin(current.TotalWin, 600);
+                            _totalWinController.ShowTotalWin(current.TotalWin, 600);
                     }
                 }
             }
@@ -196,11 +196,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
         /// </summary>
         public override void OnWaitAccelerationCompleteExited(ISpinResponse current, ISpinResponse previous)
         {
-            m_controller.StopActionsOnAccelerate();
+            _totalWinController.StopActionsOnAccelerate();
 
             if (current.IsRespin == false && (current.IsFreeSpins == false || current.FreeSpinsInfo.Event == "started"))
             {
-                m_controller.HideView();
+                _totalWinController.HideView();
             }
             else
             {
@@ -209,7 +209,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
                 // between the inner spins.
                 if ((multispin?.Groups == null) || multispin.SpinsStarted == false)//для основного состоянияя мильтиспин буде сброшен только после того как все закончилось.
                 {
-                    m_controller.ResetWinState();
+                    _totalWinController.ResetWinState();
                 }
             }
         }
@@ -223,18 +223,18 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
             if (multispin?.Groups != null)
                 return;
             if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started")
-                m_controller.AddTotalWin(GetCurrentAvaliableFSTotalWin(current), CurrentAvailableWin(current), 600);
+                _totalWinController.AddTotalWin(GetCurrentAvaliableFSTotalWin(current), CurrentAvailableWin(current), 600);
             else
             {
                 // A re-bought free-spin start hides the footer instead of showing the previous
                 // win.
                 if (current.IsFreeSpins && current.FreeSpinsInfo.Event == "started" && current.FreeSpinReBuyInfo != null)//for rebuy
                 {
-                    m_controller.HideView();
+                    _totalWinController.HideView();
                 }
                 else
                 {
-                    m_controller.ShowTotalWin(CurrentAvailableWin(current), 600);
+                    _totalWinController.ShowTotalWin(CurrentAvailableWin(current), 600);
                 }
             }
         }
@@ -244,30 +244,30 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
         /// </summary>
         public override void OnFreeSpinRecoveryEntered(ISpinResponse current, ISpinResponse previous)
         {
-            m_controller.ShowTotalWin(GetCurrentAvaliableFSTotalWin(current), 600);
-            m_controller.StopActionsOnAccelerate();
+            _totalWinController.ShowTotalWin(GetCurrentAvaliableFSTotalWin(current), 600);
+            _totalWinController.StopActionsOnAccelerate();
         }
 
         public override void OnBeginBonusEntered(ISpinResponse current, ISpinResponse previous)
         {
             if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started")
             {
-                m_controller.AddTotalWin(GetCurrentAvaliableFSTotalWin(current), CurrentAvailableWin(current), 600);
+                _totalWinController.AddTotalWin(GetCurrentAvaliableFSTotalWin(current), CurrentAvailableWin(current), 600);
             }
             else
             {
-                m_controller.ShowTotalWin(CurrentAvailableWin(current), 600);
+                _totalWinController.ShowTotalWin(CurrentAvailableWin(current), 600);
             }
         }
         public override void OnBonusExited(ISpinResponse current, ISpinResponse previous)
         {
             if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started")
             {
-                m_controller.AddTotalWin(GetCurrentAvaliableFSTotalWin(current), CurrentAvailableWin(current), 600);
+                _totalWinController.AddTotalWin(GetCurrentAvaliableFSTotalWin(current), CurrentAvailableWin(current), 600);
             }
             else
             {
-                m_controller.ShowTotalWin(CurrentAvailableWin(current), 600);
+                _totalWinController.ShowTotalWin(CurrentAvailableWin(current), 600);
             }
 
         }
@@ -278,27 +278,27 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
         public override void OnBonusRecoveryEntered(ISpinResponse current, ISpinResponse previous)
         {
             if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started")
-                m_controller.ShowTotalWin(GetCurrentAvaliableFSTotalWin(current), 600);
+                _totalWinController.ShowTotalWin(GetCurrentAvaliableFSTotalWin(current), 600);
         }
 
         public override void OnBeginScatterEntered(ISpinResponse current, ISpinResponse previous)
         {
             if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started")
             {
-                m_controller.AddTotalWin(GetCurrentAvaliableFSTotalWin(current), CurrentAvailableWin(current), 600);
+                _totalWinController.AddTotalWin(GetCurrentAvaliableFSTotalWin(current), CurrentAvailableWin(current), 600);
             }
             else
             {
-                m_controller.ShowTotalWin(CurrentAvailableWin(current), 600);
+                _totalWinController.ShowTotalWin(CurrentAvailableWin(current), 600);
             }
         }
 
         public override void OnScatterEntered(ISpinResponse current, ISpinResponse previousResponse)
         {
             if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started")
-                m_controller.ShowTotalWin(GetCurrentAvaliableFSTotalWin(current), 600);
+                _totalWinController.ShowTotalWin(GetCurrentAvaliableFSTotalWin(current), 600);
             else
-                m_controller.ShowTotalWin(CurrentAvailableWin(current), 600);
+                _totalWinController.ShowTotalWin(CurrentAvailableWin(current), 600);
         }
 
         /// <summary>
@@ -316,14 +316,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
             {
                 // The footer is hidden only when a new free-spin round starts after base play or a
                 // finished round.
-                m_controller.StopActionsOnAccelerate();
-                m_controller.HideView();
+                _totalWinController.StopActionsOnAccelerate();
+                _totalWinController.HideView();
             }
         }
 
         public override void OnAccelerateExited(ISpinResponse currentResponse, ISpinResponse previousResponse)
         {
-            m_controller.StopActionsOnAccelerate();
+            _totalWinController.StopActionsOnAccelerate();
         }
 
         /// <summary>
@@ -333,12 +333,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
         {
             if (current.IsFreeSpins == false)
             {
-                m_controller.ShowTotalWin(current.TotalWin, 600);
+                _totalWinController.ShowTotalWin(current.TotalWin, 600);
             }
         }
         public override void OnEndOfFreeSpinsEntered(ISpinResponse currentResponse, ISpinResponse previousResponse)
         {
-            m_controller.AddTotalWin(GetCurrentAvaliableFSTotalWin(currentResponse), CurrentAvailableWin(currentResponse), 600);
+            _totalWinController.AddTotalWin(GetCurrentAvaliableFSTotalWin(currentResponse), CurrentAvailableWin(currentResponse), 600);
         }
 
         /// <summary>
@@ -349,11 +349,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
         {
             if (current.IsFreeSpins && current.IsRespin == false && current.FreeSpinsInfo.Event == "finished")
             {
-                m_controller.HideView();
+                _totalWinController.HideView();
             }
             else if (current.IsRespin == false && current.IsFreeSpins && current.FreeSpinsInfo.Event != "finished")
             {
-                m_controller.ResetWinState();
+                _totalWinController.ResetWinState();
             }
         }
 
@@ -364,8 +364,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
         {
             if (currentResponse.IsFreeSpins && currentResponse.FreeSpinsInfo.Event == "started")
             {
-                m_controller.HideView();
-                m_controller.ResetWinState();
+                _totalWinController.HideView();
+                _totalWinController.ResetWinState();
             }
         }
     }

@@ -11,7 +11,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
     /// Listener for games whose free-spin round can end in a "freeRespin" response; it skips that
     /// final response both at free-spin end and at short win lines.
     /// </summary>
-    internal class TotalWinWithDynamicWinMachineListenerWithRespins : TotalWinWithDynamicWinMachineListener
+    internal partial class TotalWinWithDynamicWinMachineListenerWithRespins : TotalWinWithDynamicWinMachineListener
     {
         public TotalWinWithDynamicWinMachineListenerWithRespins(ServiceContainer container, ITotalWinController totalWinController) :
             base(container, totalWinController)
@@ -32,7 +32,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
             }
 
             // Free-spin total and current spin win, each reduced by any held feature win.
-            m_controller.AddTotalWin(GetCurrentAvaliableFSTotalWin(currentResponse), CurrentAvailableWin(currentResponse), 600);
+            _totalWinController.AddTotalWin(GetCurrentAvaliableFSTotalWin(currentResponse), CurrentAvailableWin(currentResponse), 600);
         }
         public override void OnShortWinLinesEntered(ISpinResponse current, ISpinResponse previous)
         {
@@ -61,7 +61,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
                     // A base spin or the first free spin shows only the first win; later free
                     // spins add to the running free-spin total instead.
                     if (current.IsFreeSpins == false || current.FreeSpinsInfo.Event == "started")
-                        m_controller.ShowTotalWin(respinsCormir.FirstWin - _featureWinHolder.GetCurrentFeatureWin(), 600);
+                        _totalWinController.ShowTotalWin(respinsCormir.FirstWin - _featureWinHolder.GetCurrentFeatureWin(), 600);
                     else
                     {
                         // Free-spin total minus the respin rounds not yet played, minus held
@@ -70,7 +70,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
                         var currentFSTotalWin = current.FreeSpinsInfo.TotalWin.Value - respinsCormir.Groups.Skip(respinsCormir.RespinCounter).Sum(round => round.RoundWin) - _featureWinHolder.GetCurrentFeatureWin();
                         // The first argument is the total and the second is the current win, both
                         // net of feature win.
-                        m_controller.AddTotalWin(currentFSTotalWin, respinsCormir.FirstWin - _featureWinHolder.GetCurrentFeatureWin(), 600);
+                        _totalWinController.AddTotalWin(currentFSTotalWin, respinsCormir.FirstWin - _featureWinHolder.GetCurrentFeatureWin(), 600);
                     }
                 }
                 else if (respinsCormir.RespinCounter < respinsCormir.Groups.Count)
@@ -79,7 +79,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
                     {
                         // Here only the current respin round's win is shown, not the accumulated
                         // one.
-                        m_controller.ShowTotalWin(respinsCormir.CurrentRound.RoundWin - _featureWinHolder.GetCurrentFeatureWin(), 600);
+                        _totalWinController.ShowTotalWin(respinsCormir.CurrentRound.RoundWin - _featureWinHolder.GetCurrentFeatureWin(), 600);
                     }
                     //last condition will be set by our RespinShowWinProvider.cs
                 }
@@ -96,14 +96,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
                 {
                     // Before the spins start, a base spin shows only the first win.
                     if (current.IsFreeSpins == false || current.FreeSpinsInfo.Event == "started")
-                        m_controller.ShowTotalWin(multispin.FirstWin - _featureWinHolder.GetCurrentFeatureWin(), 600);// behaviors if multispins not yes started
+                        _totalWinController.ShowTotalWin(multispin.FirstWin - _featureWinHolder.GetCurrentFeatureWin(), 600);// behaviors if multispins not yes started
                     else
                     {
                         //пересчет в случае если фри спины получены не после спинов, ЧТО ТЕОРЕТИЧЕСКИ НЕВОЗМОЖНО, но практически - даже основной спин они получикли в ред же после добавления фоновых. так что МОГУТ.
                         var currentFSTotalWin = current.FreeSpinsInfo.TotalWin.Value - multispin.Groups.Skip(multispin.SpinCounter).Sum(round => round.TotalWin) - _featureWinHolder.GetCurrentFeatureWin();
                         // Unplayed spin totals are taken off, so the footer does not show wins
                         // before their spins play.
-                        m_controller.AddCurrentWin(currentFSTotalWin, multispin.FirstWin - _featureWinHolder.GetCurrentFeatureWin(), 600);
+                        _totalWinController.AddCurrentWin(currentFSTotalWin, multispin.FirstWin - _featureWinHolder.GetCurrentFeatureWin(), 600);
                     }
                 }
                 else if (multispin.SpinCounter == multispin.Groups.Count - 1)
@@ -116,7 +116,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
                         // The current win excludes the first win, which was already shown before
                         // the spins. Example: total 300, first 50, feature 0 gives 250.
                         var currentWin = current.TotalWin - _featureWinHolder.GetCurrentFeatureWin() - multispin.FirstWin;
-                        m_controller.AddTotalWin(maxWin, currentWin, 600);
+                        _totalWinController.AddTotalWin(maxWin, currentWin, 600);
                     }
                     else
                     {
@@ -132,7 +132,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
                             // Groups.Count.
                             maxWin += multispin.Groups[i].TotalWin;
                         }
-                        m_controller.AddCurrentWin(maxWin, currentWin, 600);
+                        _totalWinController.AddCurrentWin(maxWin, currentWin, 600);
                     }
 
                 }
@@ -151,12 +151,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
                 {
                     // During non-starting free spins nothing is shown here.
                     if (current.IsFreeSpins == false || current.FreeSpinsInfo.Event == "started")
-                        m_controller.ShowTotalWin(CurrentAvailableWin(current), 600);
+                        _totalWinController.ShowTotalWin(CurrentAvailableWin(current), 600);
                 }
                 else
                 {
                     if (current.IsFreeSpins == false || current.FreeSpinsInfo.Event == "started")
-                        m_controller.ShowTotalWin(collapsingCormir.CurrentRound.RoundWin, 600);
+                        _totalWinController.ShowTotalWin(collapsingCormir.CurrentRound.RoundWin, 600);
                 }
             }
 
@@ -178,10 +178,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
                             var featureWin = _featureWinHolder.GetCurrentFeatureWin();
                             // FreeSpinsInfo.TotalWin must have a value here, since .Value throws
                             // when it is null.
-                            m_controller.AddCurrentWin(current.FreeSpinsInfo.TotalWin.Value - current.TotalWin, current.TotalWin - featureWin, 600);
+                            _totalWinController.AddCurrentWin(current.FreeSpinsInfo.TotalWin.Value - current.TotalWin, current.TotalWin - featureWin, 600);
                         }
                         else
-                            m_controller.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin, 600);
+                            _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin, 600);
                     }
                     else//обычный спин.
                     {
@@ -192,10 +192,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
                             var featureWin = _featureWinHolder.GetCurrentFeatureWin();
                             // The shown total leaves out the held feature win, so a 1000 total
                             // with 200 held shows 800.
-                            m_controller.ShowTotalWin(current.TotalWin - featureWin, 600);
+                            _totalWinController.ShowTotalWin(current.TotalWin - featureWin, 600);
                         }
                         else
-                            m_controller.ShowTotalWin(current.TotalWin, 600);
+                            _totalWinController.ShowTotalWin(current.TotalWin, 600);
                     }
                 }
             }

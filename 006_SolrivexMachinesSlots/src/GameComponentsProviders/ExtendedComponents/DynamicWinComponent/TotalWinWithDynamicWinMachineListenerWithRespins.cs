@@ -4,7 +4,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.DynamicWinComponent
 {
-    public class TotalWinWithDynamicWinMachineListenerWithRespins : TotalWinWithDynamicWinMachineListener
+    internal partial class TotalWinWithDynamicWinMachineListenerWithRespins : TotalWinWithDynamicWinMachineListener
     {
         public TotalWinWithDynamicWinMachineListenerWithRespins(ServiceContainer container, ITotalWinController totalWinController) : base(container, totalWinController)
         {

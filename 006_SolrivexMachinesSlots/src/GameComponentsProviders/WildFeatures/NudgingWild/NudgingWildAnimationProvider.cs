@@ -41,7 +41,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures.NudgingWi
         private readonly string _movingWildSoundName;
         protected readonly IIconsEnumeratorProvider _iconEnumeratorProvider;
 
-        private PositionInterpolateSystem _positionInterpolateSystem;
+        private PositionInterpolateSystemWithCache _positionInterpolateSystem;
 
         public NudgingWildAnimationProvider(ServiceContainer container, string marker, string movingWildSoundName) : base(container)
         {
@@ -198,7 +198,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures.NudgingWi
         /// </summary>
         private void CreateSystems()
         {
-            _positionInterpolateSystem = new PositionInterpolateSystem(_reelEngine.EntityEngine,
+            _positionInterpolateSystem = new PositionInterpolateSystemWithCache(_reelEngine.EntityEngine,
                 _reelEngine.InternalConfig,
                 _reelEngine.EntityCacheHolder)
             { UpdateOrder = 501 };

@@ -15,6 +15,7 @@ using ReelEngine.GameStateMachine;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineActionProviders
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game101NWaysLineActionProvider : ComplexWinLIneActionProviderBase
     {
         protected readonly ReelsEngine _reelEngine;

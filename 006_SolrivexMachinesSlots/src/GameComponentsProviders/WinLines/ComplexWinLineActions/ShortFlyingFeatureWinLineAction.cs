@@ -20,6 +20,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineActions
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Короткая анимация выигрыша с движением анимации по поинтам выигрышных линий
     /// </summary>

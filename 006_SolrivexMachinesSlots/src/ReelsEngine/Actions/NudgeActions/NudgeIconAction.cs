@@ -30,7 +30,7 @@ namespace Solrivex.Machines.Slots.ReelsEngine.Actions.NudgeActions
         private readonly ReelsEngine _reelEngine;
         private readonly IReelsConfig _reelsConfig;
         private readonly IReelsStateProvider _reelsStateProvider;
-        private readonly PositionInterpolateSystem _positionInterpolateSystem;
+        private readonly PositionInterpolateSystemWithCache _positionInterpolateSystem;
         private readonly INudgeApi _nudgeApi;
         private readonly IconAnimationHelper _iconAnimationHelper;
         private readonly int _duration;
@@ -38,7 +38,7 @@ namespace Solrivex.Machines.Slots.ReelsEngine.Actions.NudgeActions
         private readonly LongStoppingIconEnumerator _stoppedEnumerator;
 
         public NudgeIconAction(ServiceContainer container,
-            PositionInterpolateSystem positionInterpolateSystem,
+            PositionInterpolateSystemWithCache positionInterpolateSystem,
             INudgeApi nudgeApi, int duration)
 
         {

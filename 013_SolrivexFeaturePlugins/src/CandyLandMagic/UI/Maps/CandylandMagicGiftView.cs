@@ -10,7 +10,7 @@ namespace Solrivex.FeaturePlugins.CandylandMagic.UI.Maps
         /// <summary>
         /// Assumes the gift box node is the holder's first child; an empty holder would throw.
         /// </summary>
-        public Node GiftNode => ItemHolder.Children[0];
+        public Node GiftNode => (Node)ItemHolder.Children[0];
 
         public CandylandMagicGiftView(Node root) : base(root)
         { }

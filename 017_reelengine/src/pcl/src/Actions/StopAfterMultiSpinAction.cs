@@ -1,8 +1,6 @@
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using reelengine.pcl.src.DefaultGame.GameComponents.Common;
-using reelengine.pcl.src.DefaultGame.GameComponents.Line;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponents;

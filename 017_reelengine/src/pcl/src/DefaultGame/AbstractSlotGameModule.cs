@@ -5,20 +5,15 @@ using Pulse.Events;
 using Pulse.Scene;
 using Pulse.Utils;
 using reelengine.pcl.DefaultGame.GameComponents;
-using reelengine.pcl.src.DefaultGame.EntitySystems;
 using reelengine.pcl.src.GameComponents;
 using reelengine.pcl.src.GameComponentsProviders;
-using ReelEngine.Common.GameComponents;
-using ReelEngine.Common.GameComponentsProviders;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.DefaultGame.States;
 using ReelEngine.EntitySystems;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using reelengine.pcl.src.DefaultGame.GameComponents;
 using System;
-using ReelEngine.DefaultGame.GameComponentsProviders.Configs;
 
 namespace reelengine.pcl.src.DefaultGame
 {

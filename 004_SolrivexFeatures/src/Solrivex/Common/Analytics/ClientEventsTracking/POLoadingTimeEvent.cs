@@ -6,7 +6,7 @@ namespace Solrivex.Common.Analytics.ClientEventsTracking
     /// <summary>
     /// Client event reporting how long a personal offer took to load.
     /// </summary>
-    public class POLoadingTimeEvent : POBaseEventWithParams
+    public class POLoadingTimeEvent : Solrivex.Features.PersonalOffers.ClientEvents.POBaseEventWithParams
     {
         private readonly long _timeMilisec;
 
@@ -14,7 +14,7 @@ namespace Solrivex.Common.Analytics.ClientEventsTracking
         /// Derives the payment option from the offer itself.
         /// </summary>
         public POLoadingTimeEvent(long timeMilisec, POInitiator initiator, PersonalOfferDTO offer)
-            :this(timeMilisec, initiator, offer, POBaseEventWithParams.GetPaymentOption(offer))
+            :this(timeMilisec, initiator, offer, Solrivex.Features.PersonalOffers.ClientEvents.POBaseEventWithParams.GetPaymentOption(offer))
         {
         }
 

@@ -1,8 +1,6 @@
 using Pulse;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.Actions;
-using ReelEngine.DefaultGame.GameComponents.SlotAnimation;
-using ReelEngine.Entities;
 using ReelEngine.GameComponents;
 
 namespace reelengine.pcl.DefaultGame.GameComponentsProviders.SlotAnimation

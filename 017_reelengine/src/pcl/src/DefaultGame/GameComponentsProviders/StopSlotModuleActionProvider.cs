@@ -5,13 +5,11 @@ using reelengine.pcl.src.Actions;
 using ReelEngine.Actions;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.DefaultGame.SlotEntities.Actions;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.NetAPI.ServerModels;
 using reelengine.pcl.src.GameComponentsProviders;
 
 namespace reelengine.pcl.src.DefaultGame.GameComponentsProviders

@@ -3,7 +3,6 @@ using Pulse.Events;
 using Pulse.Fsm;
 using ReelEngine.GameStateMachine;
 using ReelEngine.GameStateMachine.States;
-using ReelEngine.GameStateMachine.States.GameState;
 using ReelEngine.NetAPI;
 
 namespace reelengine.pcl.src.GameStateMachine.States

@@ -3,7 +3,6 @@ using Pulse.Fsm;
 using reelengine.pcl.src.ReelNetApi;
 using ReelEngine.GameStateMachine;
 using ReelEngine.GameStateMachine.Events;
-using ReelEngine.GameStateMachine.States.GameState;
 using ReelEngine.GameStateMachine.Transitions.Infra;
 using ReelEngine.NetAPI;
 

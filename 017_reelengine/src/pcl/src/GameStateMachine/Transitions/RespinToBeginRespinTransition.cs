@@ -2,7 +2,6 @@ using Pulse.Events;
 using Pulse.Fsm;
 using ReelEngine.GameStateMachine;
 using ReelEngine.GameStateMachine.Events;
-using ReelEngine.GameStateMachine.States.GameState;
 using ReelEngine.GameStateMachine.Transitions.Infra;
 using ReelEngine.NetAPI;
 

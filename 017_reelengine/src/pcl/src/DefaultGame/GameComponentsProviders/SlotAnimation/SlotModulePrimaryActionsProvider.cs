@@ -3,7 +3,6 @@ using Pulse.Actions;
 using Pulse.Actions.Interval;
 using reelengine.pcl.DefaultGame.GameComponents;
 using reelengine.pcl.GameComponents;
-using reelengine.pcl.src.DefaultGame.GameComponents.Line;
 using reelengine.pcl.src.GameComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;

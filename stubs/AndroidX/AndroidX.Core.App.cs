@@ -1,0 +1,30 @@
+// Plain stand-in for AndroidX Core's NotificationCompat (AndroidX.Core.App), written from the
+// callers in 009_SolrivexAndroid and 010_SolrivexAndroid: the builder takes what it is given and
+// builds a plain notification; nothing is shown.
+using Android.App;
+using Android.Content;
+
+namespace AndroidX.Core.App
+{
+	public class NotificationCompat : Java.Lang.Object
+	{
+		public class Builder : Java.Lang.Object
+		{
+			public Builder(Context context, string channelId)
+			{
+			}
+
+			public Builder SetContentTitle(string title) => this;
+
+			public Builder SetContentText(string text) => this;
+
+			public Builder SetAutoCancel(bool autoCancel) => this;
+
+			public Builder SetSmallIcon(int icon) => this;
+
+			public Builder SetContentIntent(PendingIntent intent) => this;
+
+			public Notification Build() => new Notification();
+		}
+	}
+}
