@@ -44,7 +44,7 @@ namespace Solrivex.Lobby
 
         public virtual void Deinit()
         {
-            RemoveAllChildren(ComponentRemoveMode.DisposeComponents);
+            RemoveAllChildren(ComponentRemoveMode.Dispose);
             IsInit = false;
         }
     }

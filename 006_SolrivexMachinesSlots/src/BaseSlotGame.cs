@@ -299,7 +299,7 @@ namespace Solrivex.Machines.Slots
             RegisterAsReusable<ISlotContentManagerProvider>(c => new SolrivexSlotContentManagerProvider(c));
             RegisterAsReusable<IGameResourcesProvider>(c => new SolrivexGameResourcesProvider(c, c.GetService<ISlotContentManagerProvider>(), false, false, null));
             // The map is passed as iconsPositions with three entries, for keys 0, 1 and 2.
-            RegisterAsReusable<IInitialIconsProvider>(c => new InitialRandomIconsProvider(c, showREView: true, iconsPositions: new Dictionary<int, int>
+            RegisterAsReusable<IInitialIconsProvider>(c => new InitialRandomIconsProvider(c, allowRepeatedIcons: true, iconLimits: new Dictionary<int, int>
             {
                 { 0, 2 },
                 { 1, 2 },

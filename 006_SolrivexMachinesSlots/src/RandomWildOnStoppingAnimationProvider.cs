@@ -26,7 +26,7 @@ namespace Solrivex.Machines.Slots
     public class RandomWildOnStoppingAnimationProvider : GameComponentProvider
     {
         private readonly ReelEngine.GameComponents.ReelsEngine _reelsEngine;
-        private readonly ReelEngine.GameStateMachine.GameStateMachine<SpinResponse> _gameStateMachine;
+        private readonly ReelEngine.GameStateMachine.GameStateMachine<ISpinResponse> _gameStateMachine;
         private readonly IReelSoundModel _reelsSoundModel;
         private readonly IIconsSoundModel _iconSoundModel;
 

@@ -32,17 +32,17 @@ namespace Solrivex.Machines.Slots
         {
             var aspect = _displayConfiguration.GetNearestAspect();
             var sceneByAspect = sceneName;
-            if (aspect == AspectType.TV4x3)
+            if (aspect == AspectType.Ratio4X3)
                 sceneByAspect = sceneByAspect.Replace(".scene", "4x3.scene");
 
-            if (aspect == AspectType.TV3x2)
+            if (aspect == AspectType.Ratio3X2)
                 sceneByAspect = sceneByAspect.Replace(".scene", "3x2.scene");
 
-            if (aspect == AspectType.TV5x3)
+            if (aspect == AspectType.Ratio5X3)
                 sceneByAspect = sceneByAspect.Replace(".scene", "5x3.scene");
 
             // Any other aspect leaves the name unchanged, so the plain scene is loaded.
-            if (aspect == AspectType.TV16x9)
+            if (aspect == AspectType.Ratio16X9)
                 sceneByAspect = sceneByAspect.Replace(".scene", "16x9.scene");
 
 

@@ -100,11 +100,11 @@ namespace Solrivex.Android
             Intercom.Client().SetInAppMessageVisibility(inAppMessagesConfiguration);
         }
 
-        public override void ShowMaximized(IntercomPlace place = IntercomPlace.INBOX)
+        public override void ShowMaximized(IntercomPlace place = IntercomPlace.Inbox)
         {
             // Each place opens only if its own flag is enabled.
-            if (place == IntercomPlace.INBOX && !clientProperties.Get<bool>("intercom.inbox.enabled", false) ||
-                place == IntercomPlace.LOBBY && !clientProperties.Get<bool>("intercom.lobby.enabled", false))
+            if (place == IntercomPlace.Inbox && !clientProperties.Get<bool>("intercom.inbox.enabled", false) ||
+                place == IntercomPlace.Lobby && !clientProperties.Get<bool>("intercom.lobby.enabled", false))
             {
                 return;
             }
@@ -113,10 +113,10 @@ namespace Solrivex.Android
             Intercom.Client().DisplayMessenger();
         }
 
-        public override void ShowMinimized(IntercomPlace place = IntercomPlace.INBOX)
+        public override void ShowMinimized(IntercomPlace place = IntercomPlace.Inbox)
         {
-            if (place == IntercomPlace.INBOX && !clientProperties.Get<bool>("intercom.inbox.enabled", false) ||
-                place == IntercomPlace.LOBBY && !clientProperties.Get<bool>("intercom.lobby.enabled", false) ||
+            if (place == IntercomPlace.Inbox && !clientProperties.Get<bool>("intercom.inbox.enabled", false) ||
+                place == IntercomPlace.Lobby && !clientProperties.Get<bool>("intercom.lobby.enabled", false) ||
                 UseCustomLauncher)
             {
                 return;

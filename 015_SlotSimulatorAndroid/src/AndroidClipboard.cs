@@ -4,7 +4,7 @@ using Solrivex.Common.Services;
 namespace SlotSimulator.Android
 {
 	/// <summary>
-	/// Keeps the activity it is given and declares no other members.
+	/// Copies text to the system clipboard through the activity it is given.
 	/// </summary>
 	class AndroidClipboard : IClipboard
 	{
@@ -13,6 +13,12 @@ namespace SlotSimulator.Android
         public AndroidClipboard(Activity activity)
 		{
 			_activity = activity;
+		}
+
+		public void Copy(string text)
+		{
+			var clipboardManager = (global::Android.Content.ClipboardManager)_activity.GetSystemService(global::Android.Content.Context.ClipboardService);
+			clipboardManager.Text = text;
 		}
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using Android.Net;
@@ -92,9 +93,16 @@ namespace SlotSimulator.Android
 			OpenRateUs();
 		}
 
+		/// <summary>
+		/// Always reports logged in.
+		/// </summary>
+		public Task<bool> IsLoggedIn(bool forceCheck)
+		{
+			return Task.FromResult(true);
+		}
+
 		public void OpenAdvancedRateUs()
 		{
-			throw new NotImplementedException();
 		}
 	}
 }

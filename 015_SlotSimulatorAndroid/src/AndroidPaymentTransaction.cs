@@ -33,6 +33,11 @@ namespace SlotSimulator.Android
 		public string Signature { get; private set; }
 
 		/// <summary>
+		/// This billing version knows no pending purchases: a purchase it returns is complete.
+		/// </summary>
+		public bool IsPending => false;
+
+		/// <summary>
 		/// The consume task is not awaited, so failures are not seen by the caller.
 		/// </summary>
 		public void Finish()

@@ -17,12 +17,15 @@ namespace SlotSimulator.Android
 			// The price comes in micros, so 1,990,000 becomes 1.99. It is divided as a float, so
 			// large amounts lose precision.
 			LocalCurrencyAmount = _product.PriceAmountMicros / 1000000f;
+			LocalCurrencyString = _product.Price;
 		}
 
 		public SkuDetail NativeProduct
 		{
 			get { return _product; }
 		}
+
+		public string LocalCurrencyString { get; private set; }
 
 		public double LocalCurrencyAmount { get; private set; }
 

@@ -19,7 +19,6 @@ using InAppBilling.Android;
 using MetroLog;
 using SlotSimulator.Android.Advertising;
 using SlotTestEngine;
-using ILog = Solrivex.Common.Log.ILog;
 
 namespace SlotSimulator.Android
 {

@@ -16,7 +16,7 @@ namespace SlotSimulator.Android
 
 		private readonly Dictionary<string, TaskCompletionSource<IPaymentTransaction>> _transactionTaskSources;
 
-		private IRecoveryListener _recoveryListener;
+		private INativeTransactionEventsHandler _recoveryListener;
 
 		public AndroidTransactionManager(BillingServiceFacade billingService)
 		{
@@ -24,7 +24,7 @@ namespace SlotSimulator.Android
 			_transactionTaskSources = new Dictionary<string, TaskCompletionSource<IPaymentTransaction>>();
 		}
 
-		public void SetupRecoveryListener(IRecoveryListener recoveryListener)
+		public void SetupEventsHandler(INativeTransactionEventsHandler recoveryListener)
 		{
 			_recoveryListener = recoveryListener;
 		}
@@ -90,9 +90,12 @@ namespace SlotSimulator.Android
 			get { return true; }
 		}
 
+		/// <summary>
+		/// Every purchase here is bought as "inapp", so subscriptions are not supported.
+		/// </summary>
 		public bool SupportSubscriptions
 		{
-			get { throw new NotImplementedException(); }
+			get { return false; }
 		}
 
 		public void Dispose()
@@ -102,7 +105,7 @@ namespace SlotSimulator.Android
 
 		public Task<IPaymentTransaction> StartTransaction(IProduct product, bool isSubscription)
 		{
-			throw new NotImplementedException();
+			return StartTransaction(product);
 		}
 	}
 }

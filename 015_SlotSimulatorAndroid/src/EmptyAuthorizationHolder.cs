@@ -22,9 +22,13 @@ namespace SlotSimulator.Android
         {
         }
 
+        public void ResetFirstAuth()
+        {
+        }
+
         public DeviceAuthorizationResult GetAutorizationResult()
         {
-            throw new NotImplementedException();
+            return null;
         }
 
         public bool IsStandAlone
@@ -36,6 +40,12 @@ namespace SlotSimulator.Android
         {
             get { return false; }
         }
+
+        public bool IsFacebook => false;
+
+        public bool IsFirstGameSession => false;
+
+        public string PlatformId => null;
 
         public string AuthId
         {

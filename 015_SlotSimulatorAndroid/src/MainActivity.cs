@@ -31,7 +31,7 @@ namespace SlotSimulator.Android
         MainLauncher = true,
         Theme = "@style/Theme.Splash",
         ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.ScreenSize,
-        ScreenOrientation = ScreenOrientation.SensorLandscape,
+        ScreenOrientation = global::Android.Content.PM.ScreenOrientation.SensorLandscape,
         LaunchMode = LaunchMode.SingleTask)]
     [IntentFilter(new[] { Intent.ActionView }, DataScheme = "solrivex-offline", DataHost = "*", Categories = new[] { Intent.CategoryDefault })]
     public class MainActivity : AndroidActivity, IActivityLifecycle, ITestLogManager, IPaymentActivity
@@ -88,7 +88,7 @@ namespace SlotSimulator.Android
         {
             return new AndroidPlatformOptions()
             {
-                ForcedOrientation = ForceOrientation.Landscape
+                ForcedOrientation = ForceOrientation.ForceLandscape
             };
         }
 

@@ -18,6 +18,14 @@ namespace Pulse
 			Y = y;
 		}
 
+		/// <summary>
+		/// The offset from value2 to value1, e.g. the distance a touch has moved.
+		/// </summary>
+		public static Point operator -(Point value1, Point value2)
+		{
+			return new Point(value1.X - value2.X, value1.Y - value2.Y);
+		}
+
 		public static bool operator ==(Point value1, Point value2)
 		{
 			return value1.X == value2.X && value1.Y == value2.Y;

@@ -23,6 +23,14 @@ namespace Pulse
 			Height = height;
 		}
 
+		/// <summary>
+		/// A rectangle of the given size at (0, 0).
+		/// </summary>
+		public Rectangle(Size size)
+			: this(0, 0, size.Width, size.Height)
+		{
+		}
+
 		public int Left
 		{
 			get { return X; }

@@ -20,6 +20,21 @@ namespace Pulse
 			Y = y;
 		}
 
+		/// <summary>
+		/// Both components set to value.
+		/// </summary>
+		public Vector2D(float value)
+		{
+			X = value;
+			Y = value;
+		}
+
+		public Vector2D(Vector2D value)
+		{
+			X = value.X;
+			Y = value.Y;
+		}
+
 		public Vector2D(Point point)
 		{
 			X = point.X;

@@ -16,7 +16,7 @@ namespace SlotTestEngine
         {
         }
 
-        public bool HandleBackKey()
+        public override bool HandleBackKey()
         {
             Complete(VoidType.Value);
             // Returning true reports the back key as consumed.

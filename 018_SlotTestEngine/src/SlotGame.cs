@@ -43,7 +43,7 @@ using Autofac.Core;
 
 namespace SlotTestEngine
 {
-    public class SlotGame : Game, IGameRelauncher, ISolrivexGame, IContextHolder, Solrivex.Lobby.Lobby.IAppPauseResumeEvents, IDisplayConfigurationGame, ISplashManager
+    public class SlotGame : Game, IGameRelauncher, ISolrivexGame, IContextHolder, Solrivex.Lobby.Lobby.IAppPauseResumeEvents, IDisplayConfigurationGame
     {
         private readonly String _gameId;
         private readonly SlotOnlyBootstrapper _slotOnlyBootstrapper;
@@ -66,7 +66,7 @@ namespace SlotTestEngine
         /// CoordinateSystemHeight. _description must be assigned before InitTouch, because the
         /// touch translator copies its ViewPort.
         /// </summary>
-        public SlotGame(string gameId, IPlatform platform, SlotOnlyBootstrapper slotOnlyBootstrapper, ICoordinateSystemInfoProvider coordinateSystemInfoProvider) : base(platform)
+        public SlotGame(string gameId, IPlatform platform, SlotOnlyBootstrapper slotOnlyBootstrapper, ICoordinateSystemInfoProvider coordinateSystemInfoProvider = null) : base(platform)
         {
             _gameId = gameId;
             _slotOnlyBootstrapper = slotOnlyBootstrapper;
@@ -107,8 +107,8 @@ namespace SlotTestEngine
         {
             if (platformProvider == null) 
             {
-                var provider = new CoordinateSystemInfoProvider(this); 
-                provider.Initialize();
+                var provider = new CoordinateSystemInfoProvider(); 
+                provider.Initialize(this);
                 _coordinateSystemInfoProvider = provider;
             }
             else
@@ -129,7 +129,7 @@ namespace SlotTestEngine
                             "Lobby"));
 
             var zipArchive = splashAssetsStorage.CreateZipArchive("splash.zip", false);
-            IStorage splashStorage = new ZipStorage(zipArchive);
+            IStorage splashStorage = new ZipStorage(zipArchive, "");
 
             _splashContent = new ContentManager(this, splashStorage);
         }
@@ -169,7 +169,7 @@ namespace SlotTestEngine
             // it below almost every other component.
             if (_splash == null)
             {
-                _splash = new AnimatedSplash(this, _splashContent, _spinerContent, "sceneLoading.scene");
+                _splash = new AnimatedSplash(this, _splashContent, _spinerContent, "sceneLoading.scene", "sceneCoin.scene");
                 _splash.Initialize();
                 _splash.DrawOrder = Int32.MinValue + 1;                
             }

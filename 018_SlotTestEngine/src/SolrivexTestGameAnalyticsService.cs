@@ -32,11 +32,16 @@ namespace SlotTestEngine
             TrackEvent(new BaseClientEvent(category, name));
         }
 
-        public void TrackEvent(BaseClientEvent clientEvent, bool forceFlush = false)
+        public void TrackEvent(BaseClientEvent clientEvent, bool ensureAuthorized, bool forceFlush)
         {
             // Calls that pass forceFlush, and the timing, AppsFlyer and error methods, throw, so
             // code paths that reach them fail the test.
-            throw new NotImplementedException();
+            if (forceFlush)
+            {
+                throw new NotImplementedException();
+            }
+
+            TrackEvent(clientEvent);
         }
 
         public void TrackTiming(TimeSpan time, string category, string variable = "", string label = "")

@@ -8,7 +8,8 @@ namespace SlotTestEngine
     using Solrivex.Common.Flows;
 
     /// <summary>
-    /// Only ExecutePromotion succeeds; settings, relogin and contest reward flows throw.
+    /// Only ExecutePromotion and ClosePaymentPopup succeed; settings, relogin, restart and
+    /// contest reward flows throw.
     /// </summary>
     public class TestFlowFacade : IFlowFacade
     {
@@ -36,6 +37,19 @@ namespace SlotTestEngine
         /// Completes at once without running any promotion, so flows that await it continue.
         /// </summary>
         public Task ExecutePromotion(IExecutionEnvironment executionEnvironment)
+        {
+            return Task.FromResult(0);
+        }
+
+        public Task RestartGame(string machineId)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// No flow follows a payment popup here, so closing it completes at once.
+        /// </summary>
+        public Task ClosePaymentPopup()
         {
             return Task.FromResult(0);
         }

@@ -20,8 +20,8 @@ using Facebook.Common;
 namespace SlotTestEngine
 {
     /// <summary>
-    /// Game operation that runs a slot against predefined spin and balance data and drives it
-    /// through a test composite controller.
+    /// Game operation that runs a slot against predefined spin and balance data and listens to
+    /// its game events.
     /// </summary>
     public class TestGameOperation : GameOperation
     {
@@ -38,13 +38,17 @@ namespace SlotTestEngine
                 Machine machineInfo, IOperationContext context,
                 Pulse.Game game,
                 IGameLauncher gameLauncher, IMachineManager machineManager, IControllerFactory controllerFactory, IAnalyticsService analyticsService, ILifetimeScope scope,
-                IBalanceUpdater balanceUpdater, IUnlockMachinesService unlockMachinesService, ISlotsApiService slotApiService, IBalanceRefreshService balanceRefreshService,
-                IUserInfoHolder userInfoHolder, IGameNavigator gameNavigator, ITriggerHandler triggerHandler,
-                IBonusSharer bonusSharer, INavigationStack navigationStack, ISlotsApiService predefinedSlotApiService, ITestScreenshotManager manager, ITreasureBox treasureBox, ISettingsManager settingsManager, IFbLogger bbLogger, ISplashManager splashManager, ISomethingWentWrongHandler somethingWentWrong)
-            : base(machineInfo, context, game,
+                IBalanceUpdater balanceUpdater, ILevelUpService levelUpService, ISlotsApiService slotApiService, IBalanceRefreshService balanceRefreshService,
+                IGameNavigator gameNavigator, ISlotsApiService predefinedSlotApiService, ITestScreenshotManager manager, ITreasureBox treasureBox, ISettingsManager settingsManager, IFbLogger bbLogger, ISomethingWentWrongHandler somethingWentWrong,
+                Solrivex.Common.Flows.IFlowFacade flowFacade, IClientProperties clientProperties, Solrivex.Features.CelebrateWithFriends.ICelebrateWithFriendsService celebrateWithFriendsService,
+                IReBuyFreeSpinsService reBuyFreeSpinsService, IPaymentService paymentService, IPaymentSituationsFacade paymentSituationsFacade,
+                Solrivex.Features.Tutorial.ITutorialManager tutorialManager, Solrivex.Network.Api.IDevelopmentToolsSservice developmentToolsSservice, IOrientationConfiguration orientationConfiguration)
+            // The slot runs on its own: there is no lobby and there are no in-app parameters.
+            : base(machineInfo, null, null, context, game,
                 gameLauncher, machineManager, controllerFactory, analyticsService, scope, balanceUpdater,
-                unlockMachinesService, slotApiService, balanceRefreshService, userInfoHolder, gameNavigator, triggerHandler,
-                bonusSharer, treasureBox, navigationStack, settingsManager, bbLogger, splashManager,somethingWentWrong)
+                levelUpService, slotApiService, balanceRefreshService, gameNavigator, treasureBox, bbLogger, somethingWentWrong,
+                flowFacade, clientProperties, celebrateWithFriendsService, reBuyFreeSpinsService, paymentService,
+                paymentSituationsFacade, tutorialManager, developmentToolsSservice, orientationConfiguration)
         {
             // The listener is built before SetupController, which subscribes it to the game's
             // event notifier.
@@ -60,20 +64,26 @@ namespace SlotTestEngine
             _game = game;
         }
          
+        /// <summary>
+        /// The base operation loads the machine and starts its controller; the test wiring
+        /// follows once the game view exists.
+        /// </summary>
         protected override async Task InternalExecute()
         {
             await base.InternalExecute();
+            if (GameView != null)
+            {
+                await SetupController();
+            }
         }
 
-        /// <summary> Creates controller. </summary>
-        protected override async Task SetupController()
+        /// <summary> Wires the test listener and the predefined data to the loaded slot. </summary>
+        protected async Task SetupController()
         {
             // GameView must implement ISlotGame, and the test container is fetched only after the
             // view exists.
             _container = (GameView as ISlotGame).GetServiceContainerForUITest();
 
-            // Subscribing before the controller is created means events raised while it
-            // initialises still reach the listener.
             _container.GetService<IGameEventNotifier>().Subscribe(_listener);
 
             // The data service needs the container as its context before the listener and
@@ -81,8 +91,8 @@ namespace SlotTestEngine
             _predefinedDataService.TestContext = _container;
 
             _listener.InitializeGameController(GameView, _container, _predefinedDataService, _predefinedSlotApiService, _manager, _game);
-            Controller = await _controllerFactory.InitComposite(typeof(TestCompositeGameController), this).ConfigureAwait(false);
-            // Runs only once the controller has been assigned.
+            // The base operation has built and started its CompositeGameController by now.
+            await Pulse.SwitchContext.To(_game);
             _predefinedDataService.InitAdsOnBalance();
         }
     }

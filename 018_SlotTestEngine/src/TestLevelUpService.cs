@@ -9,10 +9,9 @@ namespace SlotTestEngine
 	/// </summary>
 	internal class TestLevelUpService : IUnlockMachinesService
 	{
-		public Task<LevelUpResult> UnlockForCurrentLevel(IOperationContext context, Task beforePopupTask)
+		public Task<LevelUpResult> UnlockForCurrentLevel(IOperationContext context, ILevelUpNotificationView notificationView, System.Action<bool> beforePopupAction, bool closeAfterDelay = false, bool isHigherMaxBetAvailable = false)
 		{
-			// An already completed empty result lets callers await it without waiting on the popup
-			// task.
+			// An already completed empty result lets callers await it; no popup is shown.
 			return Task.FromResult(LevelUpResult.Empty);
 		}
 

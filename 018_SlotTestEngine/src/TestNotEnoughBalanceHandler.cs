@@ -22,7 +22,7 @@ namespace SlotTestEngine
             _predefinedSlotApiService = predefinedSlotApiService as IPredefinedSlotApiService;
         }
 
-        public Task HandleNotEnoughBalance(NotEnoughBalanceException exception, bool clientServerDiscrepancyDetected)
+        public Task HandleNotEnoughBalance(NotEnoughBalanceException exception, Solrivex.Common.Operations.IOperationContext operationContext, bool clientServerDiscrepancyDetected)
         {
             _predefinedDataService.ShowAds();
 

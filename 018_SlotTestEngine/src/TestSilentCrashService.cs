@@ -8,7 +8,11 @@ namespace SlotTestEngine
     /// </summary>
     public class TestSilentCrashService : ISilentCrashService
     {
-        public void TrackException(Exception e)
+        public void TrackException(Exception e, bool includeLogs = false)
+        {
+        }
+
+        public void TrackExceptionForce(Exception e, bool includeLogs = false)
         {
         }
     }

@@ -89,7 +89,7 @@ namespace SlotTestEngine
             isStarted = true;
             switch (eventType)
             {
-                case GameEventType.FreeSpinsStarted:
+                case GameEventType.StartFreeSpin:
                     // Free spins reset the interval so time spent in them does not count toward a
                     // time-based offer.
                     _timeElapsed = _countSeconds;
@@ -97,14 +97,14 @@ namespace SlotTestEngine
                     _reseted = true;
                     _predefinedDataService.BalanceButton.IsTouchable = false;
                     break;
-                case GameEventType.FreeSpinsFinished:
+                case GameEventType.EndFreeSpin:
                     isStarted = false;
                     _predefinedDataService.BalanceButton.IsTouchable = false;
                     break;
-                case GameEventType.SpinResponse:
+                case GameEventType.Accelerated:
                     _predefinedDataService.BalanceButton.IsTouchable = false;
                     break;
-                case GameEventType.SpinCompleted:
+                case GameEventType.Stopped:
                     {
                         // Balance button stays locked while a spin resolves and is only unlocked
                         // when no offer is shown.

@@ -652,10 +652,12 @@ namespace Branch_Xamarin_SDK.Droid
 			public static int action_mode_close_button;
 			public static int action_text;
 			public static int activity_chooser_view_content;
+			public static int @add;
 			public static int alertTitle;
 			public static int all;
 			public static int ALT;
 			public static int always;
+			public static int @async;
 			public static int beginning;
 			public static int blocking;
 			public static int bottom;

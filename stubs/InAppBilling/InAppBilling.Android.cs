@@ -24,6 +24,8 @@ namespace InAppBilling.Android
 
 		public string Type { get; set; }
 
+		public string Price { get; set; }
+
 		public long PriceAmountMicros { get; set; }
 
 		public string PriceCurrencyCode { get; set; }

@@ -139,7 +139,7 @@ namespace Solrivex.Features.Bonus
         {
             return new ReelEngine.NetAPI.BonusResult
             {
-                bonusWin = result.Winnings.First().WinningAmount ?? 0L,
+                bonusWin = (long)(result.Winnings.First().WinningAmount ?? 0L),
                 totalWin = result.Winnings.First().WinningAmount ?? 0L,
                 WinName = result.Winnings.First().WinningName ?? string.Empty
             };

@@ -25,6 +25,7 @@ using Pulse.Scene;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.NetAPI;
 using Pulse.Actions;
+using IResourceManager = Solrivex.Common.Resources.IResourceManager;
 
 namespace Solrivex.Features.Bonus
 {

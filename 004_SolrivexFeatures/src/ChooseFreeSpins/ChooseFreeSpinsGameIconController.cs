@@ -219,7 +219,7 @@ namespace Solrivex.Features.ChooseFreeSpins
                 try
                 {
 
-                    if (_iconInfo != null && !_iconProvider.IconEquals(_iconInfo.Model.MachineInfo, model.MachineInfo))
+                    if (_iconInfo != null && !_iconProvider.IconEquals(_iconInfo.Model.MachineInfo, model.MachineInfo, false))
                     {
                         RemoveIcon();
                     }

@@ -1,7 +1,6 @@
 using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
 using Solrivex.Features.Privacy.Services;
-using LoginInitiator = Solrivex.Common.Analytics.AppsFlyerEvents.LoginInitiator;
 
 namespace Solrivex.Features.Login
 {
@@ -12,6 +11,7 @@ namespace Solrivex.Features.Login
     using Solrivex.Common.Operations;
     using Solrivex.Common;
     using Facebook.Common;
+    using LoginInitiator = Solrivex.Common.Analytics.AppsFlyerEvents.LoginInitiator;
 
     /// <summary>
     /// Login operation that, when no known user is found, falls back to a device-local (standalone)

@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using Solrivex.Common.Controllers;
-using LoginInitiator = Solrivex.Common.Analytics.AppsFlyerEvents.LoginInitiator;
 
 namespace Solrivex.Features.Login
 {
@@ -19,6 +18,7 @@ namespace Solrivex.Features.Login
     using Facebook.Common;
     using Facebook.Common.Exceptions;
     using Pulse;
+    using LoginInitiator = Solrivex.Common.Analytics.AppsFlyerEvents.LoginInitiator;
 
     /// <summary>
     /// Drives the login screen: social connect or guest ("later") login, privacy consent fallback,

@@ -133,6 +133,7 @@ namespace Solrivex.Lobby.Common
     using Solrivex.Features.TooltipQueue;
     using Solrivex.Features.TopPanel;
     using Solrivex.Features.Tutorial;
+    using Solrivex.Features.UplayedFeatures.UI;
     using Solrivex.Features.TurboWins;
     using Solrivex.Features.VideoAds;
     using Solrivex.Features.Vip.ClientEvents;
@@ -287,7 +288,7 @@ namespace Solrivex.Lobby.Common
                 .As<SolrivexGame>()
                 .As<IGameRelauncher>()
                 .As<IContextHolder>()
-                .As<IAppPauseResumeEvents>()
+                .As<Solrivex.Lobby.Lobby.IAppPauseResumeEvents>()
                 .As<IInputController>()
                 .As<IDisplayConfigurationGame>()
                 .SingleInstance()
@@ -538,7 +539,7 @@ namespace Solrivex.Lobby.Common
             builder.RegisterType<DownloadHelper>().InstancePerLifetimeScope();
             // DownloadManager, GameNavigator and AppLifetimeEventsHandler are all exposed as
             // IAsyncDisposable, so resolving IEnumerable<IAsyncDisposable> returns all three.
-            builder.RegisterType<DownloadManager>().As<IAsyncDisposable>().As<IDownloadManager>().InstancePerLifetimeScope();
+            builder.RegisterType<DownloadManager>().As<Solrivex.Common.Services.IAsyncDisposable>().As<IDownloadManager>().InstancePerLifetimeScope();
             builder.RegisterType<QueuedDownloadManager>().As<IQueuedDownloadManager>().InstancePerLifetimeScope();
             builder.RegisterType<DownloadingTimeMeter>().As<IDownloadingTimeMeter>().InstancePerLifetimeScope();
             builder.RegisterType<DownloadQueue>().As<Solrivex.Common.Downloading.IDownloadQueue>();
@@ -581,8 +582,8 @@ namespace Solrivex.Lobby.Common
             builder.RegisterType<XpBoosterInfoHolder>().InstancePerLifetimeScope();
             builder.RegisterType<GiftHolder>().As<IGiftHolder>().InstancePerLifetimeScope();
 
-            builder.RegisterType<CompensationHolder>()
-                .As<ICompensationHolder>()
+            builder.RegisterType<Solrivex.Features.Compensations.Services.CompensationHolder>()
+                .As<Solrivex.Features.Compensations.Services.ICompensationHolder>()
                 .InstancePerLifetimeScope();
             builder.RegisterType<CompensationLockConfiguration>()
                 .As<ICompensationLockConfiguration>()
@@ -699,8 +700,8 @@ namespace Solrivex.Lobby.Common
                 .As<IContestRewardManager>()
                 .InstancePerLifetimeScope();
 
-            builder.RegisterType<ContestToasts>()
-                .As<IContestToasts>()
+            builder.RegisterType<Solrivex.Machines.Contests.Toasts.ContestToasts>()
+                .As<Solrivex.Machines.Contests.Toasts.IContestToasts>()
                 .InstancePerLifetimeScope();
 
             builder.RegisterType<ContestClientEvents>().As<IContestClientEvents>();
@@ -713,7 +714,7 @@ namespace Solrivex.Lobby.Common
                 .InstancePerLifetimeScope();
 
             builder.RegisterType<GameNavigator>()
-                .As<IAsyncDisposable>()
+                .As<Solrivex.Common.Services.IAsyncDisposable>()
                 .As<IAppState>()
                 .As<IBetsUpdater>()
                 .As<IGameNavigator>()
@@ -759,7 +760,7 @@ namespace Solrivex.Lobby.Common
                 .As<ITransactionLifecycle>()
                 .InstancePerLifetimeScope();
 
-            builder.RegisterType<CoinsSuccessHandler>();
+            builder.RegisterType<Solrivex.FeaturePlugins.TurboWins.Services.CoinsSuccessHandler>();
             // Open generic registrations close over any type argument at resolve time.
             builder.RegisterGeneric(typeof(PaymentPopupOperation<>)).AsSelf();
             builder.RegisterGeneric(typeof(PaymentPopupController<>)).AsSelf();
@@ -788,7 +789,7 @@ namespace Solrivex.Lobby.Common
                 .InstancePerLifetimeScope();
             builder.RegisterType<BeSocialClientEvents>().As<IBeSocialClientEvents>();
             builder.RegisterType<AppLifetimeEventsHandler>()
-                .As<IAsyncDisposable>()
+                .As<Solrivex.Common.Services.IAsyncDisposable>()
                 .As<IAppLifetimeEventsHandler>()
                 .As<IAuthState>()
                 .As<ILifetimeEventsControl>()
@@ -1126,7 +1127,7 @@ namespace Solrivex.Lobby.Common
                     typeof(ContestBoostersPurchaseSuccessHandler),
                     typeof(HourlyBonusPurchaseRecoveryHandler),
                     typeof(LevelUpChallengePurchaseRecoveryHandler),
-                    typeof(CoinsSuccessHandler)
+                    typeof(Solrivex.FeaturePlugins.TurboWins.Services.CoinsSuccessHandler)
             };
             // Feature handlers are appended after the built-in handlers, in GetFeatures order.
             // Features with a null PaymentSuccessHandler contribute nothing.

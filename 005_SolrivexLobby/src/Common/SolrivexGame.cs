@@ -31,15 +31,15 @@ using ViewPort = Pulse.Graphics.ViewPort;
 
 namespace Solrivex.Lobby.Common
 {
-    public class SolrivexGame : Game, IGameRelauncher, IInputController, IAppPauseResumeEvents, IContextHolder, IDisplayConfigurationGame
+    public class SolrivexGame : Game, IGameRelauncher, IInputController, Solrivex.Lobby.Lobby.IAppPauseResumeEvents, IContextHolder, IDisplayConfigurationGame
     {
-        event Action IAppPauseResumeEvents.Paused
+        event Action Solrivex.Lobby.Lobby.IAppPauseResumeEvents.Paused
         {
             add => base.Paused += value;
             remove => base.Paused -= value;
         }
 
-        event Action IAppPauseResumeEvents.Resumed
+        event Action Solrivex.Lobby.Lobby.IAppPauseResumeEvents.Resumed
         {
             add => base.Resumed += value;
             remove => base.Resumed -= value;
@@ -381,7 +381,7 @@ namespace Solrivex.Lobby.Common
             {
                 // IAsyncDisposable services are disposed explicitly and awaited before the
                 // synchronous scope Dispose.
-                foreach (var d in CurrentScope.Resolve<IEnumerable<IAsyncDisposable>>())
+                foreach (var d in CurrentScope.Resolve<IEnumerable<Solrivex.Common.Services.IAsyncDisposable>>())
                     await d.DisposeAsync().ConfigureAwait(false);
                 CurrentScope.Dispose();
             }

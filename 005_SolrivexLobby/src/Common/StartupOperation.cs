@@ -367,9 +367,9 @@ namespace Solrivex.Lobby.Common
 
         private void TrackStart2LoginTime(long startTime, long endTime)
         {
-            _analytics.TrackEvent(new Start2LoginTimeEvent(startTime, endTime), false, false);
+            _analytics.TrackEvent(new Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby.Start2LoginTimeEvent(startTime, endTime), false, false);
 
-            if (TrackEventUtil.LaunchTrigger == LaunchTrigger.ICON)
+            if (TrackEventUtil.LaunchTrigger == LaunchTrigger.Launch)
                 _analytics.TrackTiming(TimeSpan.FromMilliseconds(endTime - startTime), "Login", "start2Login", "");
         }
     }

@@ -4,8 +4,9 @@ using Solrivex.Common.Dev;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Services;
 using Solrivex.Features.MiniGameCampaign.Services;
-using Solrivex.Features.PersonalOffers.PoConstants.SubTypes;
+using static Solrivex.Features.PersonalOffers.PoConstants.SubTypes;
 using Solrivex.Features.PersonalOffers.Services;
+using Solrivex.Features.Triggers;
 using Solrivex.Features.Triggers.Services;
 using Solrivex.Features.Tutorial.Services;
 using Solrivex.Shared.Constants;
@@ -39,7 +40,7 @@ namespace Solrivex.Lobby.Flow
             List<FlowActionDescription> loginCommands = _commandLineArgs.ActionsToStart
                 .Select(actionToStart =>
                 {
-                    // An argument such as "StartLastSlot_42" becomes StartLastSlotWithIDAction
+                    // An argument such as "StartLastSlot_42" becomes the StartMachine action
                     // with "42" as its third argument. Every other argument is used unchanged as
                     // an action name.
                     if (actionToStart.StartsWith("StartLastSlot_"))
@@ -48,14 +49,14 @@ namespace Solrivex.Lobby.Flow
                         // yields "7". A bare "StartLastSlot_" yields an empty id.
                         string machineId =
                             actionToStart.Split('_')[1];
-                        return new FlowActionDescription(nameof(StartLastSlotWithIDAction),
+                        return new FlowActionDescription(FlowConstants.Actions.StartMachine,
                             null, machineId);
                     }
 
                     return new FlowActionDescription(actionToStart);
                 })
                 .ToList();
-            FlowDescription commandFlow = new FlowDescription(nameof(StopFlowIfPlayerInUse), loginCommands);
+            FlowDescription commandFlow = new FlowDescription(FlowConstants.Actions.StopFlowIfPlayerInUse, loginCommands);
             return commandFlow;
         }
 
@@ -74,13 +75,13 @@ namespace Solrivex.Lobby.Flow
                 new FlowActionDescription("TryToRunUncompletedMiniGame"),
                 new FlowActionDescription("try_repair_gift_params"),
                 new FlowActionDescription("LaunchParamsTrackingConstants.actions.track_open_app_link"),
-                new FlowActionDescription(nameof(StopFlowIfPlayerInUse)),
+                new FlowActionDescription(FlowConstants.Actions.StopFlowIfPlayerInUse),
                 new FlowActionDescription("CheckInbox"),
                 new FlowActionDescription("SetPulserActive"),
                 new FlowActionDescription("MarkLobbyStartTime"),
                 new FlowActionDescription("finish_clover_chase_bonus_round"),
                 new FlowActionDescription("download_loading_screen"),
-                new FlowActionDescription(nameof(IncrementTriggerCounter),
+                new FlowActionDescription(TriggerConstants.Actions.IncrementTriggerCounter,
                     Trigger.BackToLobby.GetDescription()),
                 new FlowActionDescription("RememberActiveOffer"),
                 new FlowActionDescription("IncrementLoginTrigger"),
@@ -116,7 +117,7 @@ namespace Solrivex.Lobby.Flow
                 new FlowActionDescription("turbo_win_collect"),
                 new FlowActionDescription("buzzer_booster_collect_compensation"),
                 new FlowActionDescription("init_tutorial_config"),
-                new FlowActionDescription("check_show_piggy_bank", Offer.ToServerTrigger(TriggerType.Login)),
+                new FlowActionDescription("check_show_piggy_bank", Offer.ToServerTrigger(TriggerType.OnLogin)),
                 new FlowActionDescription("HrrLeaderBoardReward"),
                 new FlowActionDescription("favorite_games_welcome"),
                 new FlowActionDescription("welcome_fs_package_tooltip"),
@@ -157,7 +158,7 @@ namespace Solrivex.Lobby.Flow
                     new[]
                     {
                         new FlowActionDescription("vip", "remember_last_tier"),
-                        new FlowActionDescription(nameof(IncrementTriggerCounter),
+                        new FlowActionDescription(TriggerConstants.Actions.IncrementTriggerCounter,
                             Trigger.BackToLobby.GetDescription()),
                         new FlowActionDescription("CheckInbox"),
                     });
@@ -225,7 +226,7 @@ namespace Solrivex.Lobby.Flow
                 new FlowActionDescription("inapp_back_to_lobby"),
                 new FlowActionDescription("personal_offer", LogPoTrigger.BackToLobby),
                 new FlowActionDescription("DisplayActiveOffer", LogPoTrigger.BackToLobby),
-                new FlowActionDescription("invoke_trigger", Trigger.GameExit.GetDescription()),
+                new FlowActionDescription("invoke_trigger", Trigger.BackToLobby.GetDescription()),
                 new FlowActionDescription("show_high_roller_available_tooltip_action"),
                 new FlowActionDescription("RefreshOnBackToLobby"),
                 new FlowActionDescription("PatchResourceManager"),
@@ -237,17 +238,17 @@ namespace Solrivex.Lobby.Flow
                 new FlowActionDescription("buzzer_booster_collect_compensation"),
                 new FlowActionDescription("recovery_level_up_challenge"),
                 new FlowActionDescription("check_show_piggy_bank",
-                    Offer.ToServerTrigger(TriggerType.GameExit)),
+                    Offer.ToServerTrigger(TriggerType.BackToLobby)),
                 new FlowActionDescription("HrrLeaderBoardReward"),
                 new FlowActionDescription("welcome_fs_package_tooltip"),
                 new FlowActionDescription("StartPromotionAnimation"),
                 new FlowActionDescription("show_high_roller_welcome_tooltip"),
                 new FlowActionDescription("tournaments.tryToCollectAction",
-                    Trigger.GameExit.GetDescription()),
+                    Trigger.BackToLobby.GetDescription()),
             });
             backToLobbyFlow.Before = new List<FlowActionDescription>
             {
-                new FlowActionDescription(nameof(IncrementTriggerCounter), Trigger.GameExit.GetDescription()),
+                new FlowActionDescription(TriggerConstants.Actions.IncrementTriggerCounter, Trigger.BackToLobby.GetDescription()),
             };
 
             return backToLobbyFlow;
@@ -395,7 +396,7 @@ namespace Solrivex.Lobby.Flow
             return new FlowDescription("PaymentPageClose", new List<FlowActionDescription>
             {
                 new FlowActionDescription("check_show_piggy_bank",
-                    Offer.ToServerTrigger(TriggerType.Payment))
+                    Offer.ToServerTrigger(TriggerType.OnClosePaymentPage))
             });
         }
     }

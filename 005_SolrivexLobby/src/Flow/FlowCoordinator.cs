@@ -98,18 +98,18 @@ namespace Solrivex.Lobby.Flow
                 var flowInteraction = _interactionRules.GetInteraction(flowDescription,
                     activeFlows.Select(ctrl => ctrl.Flow).ToList());
 
-                if (flowInteraction == FlowInteraction.Drop)
+                if (flowInteraction == FlowInteraction.DontStart)
                 {
                     Log.Info("Dont start flow " + flowDescription.Type + "; activeFlows = " + string.Join(", ", activeFlows.Select(c => c.Flow.Type)));
                     return null;
                 }
 
-                if (flowInteraction == FlowInteraction.Deffer)
+                if (flowInteraction == FlowInteraction.Defer)
                 {
                     return await DeferFlow(flowDescription, activeFlows).ConfigureAwait(false);
                 }
 
-                if (flowInteraction == FlowInteraction.Stack)
+                if (flowInteraction == FlowInteraction.Insert)
                 {
                     // Stacks onto the first active flow; if that flow has already finished taking
                     // inserts, it falls through to Replace.

@@ -54,7 +54,7 @@ namespace Solrivex.Lobby.Flow
             _counterSection = _parentEnvironment.Context.StartChildCounterSection();
             _childContext = await _parentEnvironment.Context.StartChildContext(true).ConfigureAwait(false);
             // While this flow runs, the back key closes the child operation.
-            _childContext.BackKeyHandling = BackKeyHandlingStrategy.CloseOperation;
+            _childContext.BackKeyHandling = BackKeyHandlingStrategy.CloseContext;
             _childContext.AttachExecutionEnvironment(this);
         }
 

@@ -50,66 +50,66 @@ namespace Solrivex.Lobby.Flow
         {
             //Priority from 0 - 3
 
-            AddRuleByNewFlowType(RulePriority.ShopHighPriority, "RestartOnRestore", TypeList.Replace);
-            AddRuleByNewFlowType(RulePriority.ShopHighPriority, "GameRestart", TypeList.Replace);
+            AddRuleByNewFlowType(RulePriority.System, "RestartOnRestore", TypeList.Replace);
+            AddRuleByNewFlowType(RulePriority.System, "GameRestart", TypeList.Replace);
 
             //CriticalShowPopup
-            AddRuleByNewFlowType(RulePriority.ShowPopupHighPriority, "prepurchase_turbo_win_action", TypeList.Skip);
-            AddRuleByNewFlowType(RulePriority.ShowPopupHighPriority, "turbo_win_collect", TypeList.Skip);
-            AddRuleBySameFlowTypes(RulePriority.ShowPopupHighPriority, "InboxPopup", TypeList.Replace);
-            AddRuleBySameFlowTypes(RulePriority.ShowPopupHighPriority, "handle_finish_purchase_flow", TypeList.Replace);
+            AddRuleByNewFlowType(RulePriority.High, "prepurchase_turbo_win_action", TypeList.DontStart);
+            AddRuleByNewFlowType(RulePriority.High, "turbo_win_collect", TypeList.DontStart);
+            AddRuleBySameFlowTypes(RulePriority.High, "InboxPopup", TypeList.Replace);
+            AddRuleBySameFlowTypes(RulePriority.High, "handle_finish_purchase_flow", TypeList.Replace);
 
-            AddRuleByNewFlowType(RulePriority.ShowPopupMedPriority, "notEnoughBalance", TypeList.Skip, true);
-            AddRuleByNewFlowType(RulePriority.ShowPopupMedPriority, "shop", TypeList.Skip, true);
+            AddRuleByNewFlowType(RulePriority.Low, "notEnoughBalance", TypeList.DontStart, true);
+            AddRuleByNewFlowType(RulePriority.Low, "shop", TypeList.DontStart, true);
             // Registered at high priority so that it overrides the medium "shop" Skip rule.
-            AddRuleByTwoFlowTypes(RulePriority.ShowPopupHighPriority, "ProcessLinksOnRestore", "shop", TypeList.Inject);
+            AddRuleByTwoFlowTypes(RulePriority.High, "ProcessLinksOnRestore", "shop", TypeList.Insert);
 
-            AddRuleByNewFlowType(RulePriority.ShowPopupMedPriority, "challenges.notifyCompletion", TypeList.Inject, true);
-            AddRuleByNewFlowType(RulePriority.ShowPopupMedPriority, "challenges.challengePopup", TypeList.Wait, true);
+            AddRuleByNewFlowType(RulePriority.Low, "challenges.notifyCompletion", TypeList.Insert, true);
+            AddRuleByNewFlowType(RulePriority.Low, "challenges.challengePopup", TypeList.Defer, true);
 
-            AddRuleByNewFlowType(RulePriority.ShowPopupMedPriority, "InappParallelAction", TypeList.Skip);
-            AddRuleByNewFlowType(RulePriority.ShowPopupMedPriority, "inapp_popup", TypeList.Skip);
-            AddRuleByNewFlowType(RulePriority.ShowPopupHighPriority, "vip_congrat", TypeList.Wait, true);
+            AddRuleByNewFlowType(RulePriority.Low, "InappParallelAction", TypeList.DontStart);
+            AddRuleByNewFlowType(RulePriority.Low, "inapp_popup", TypeList.DontStart);
+            AddRuleByNewFlowType(RulePriority.High, "vip_congrat", TypeList.Defer, true);
 
             //Other
-            AddRuleByNewFlowType(RulePriority.LoginOrRetryHighPriority, "Relogin", TypeList.Replace);
-            AddRuleByNewFlowType(RulePriority.LoginOrRetryHighPriority, "Login", TypeList.Replace);
-            AddRuleByNewFlowType(RulePriority.ShowPopupMedPriority, "daily_bonus", TypeList.Skip);
+            AddRuleByNewFlowType(RulePriority.Medium, "Relogin", TypeList.Replace);
+            AddRuleByNewFlowType(RulePriority.Medium, "Login", TypeList.Replace);
+            AddRuleByNewFlowType(RulePriority.Low, "daily_bonus", TypeList.DontStart);
 
-            AddRuleByNewFlowType(RulePriority.ShowPopupMedPriority, "InboxPopup", TypeList.Skip);
+            AddRuleByNewFlowType(RulePriority.Low, "InboxPopup", TypeList.DontStart);
 
-            AddRuleByOldFlowType(RulePriority.LoginOrRetryHighPriority, "Relogin", TypeList.Inject);
-            AddRuleByOldFlowType(RulePriority.LoginOrRetryHighPriority, "Login", TypeList.Inject);
+            AddRuleByOldFlowType(RulePriority.Medium, "Relogin", TypeList.Insert);
+            AddRuleByOldFlowType(RulePriority.Medium, "Login", TypeList.Insert);
 
             // Any new flow whose type matches the running one is ignored, unless a higher-priority
             // rule matches first.
-            AddRule(RulePriority.LoginOrRetryHighPriority, (newFlow, oldFlow) => //Like we have two running settings in a row
+            AddRule(RulePriority.Medium, (newFlow, oldFlow) => //Like we have two running settings in a row
             {
                 if (newFlow.Type == oldFlow.Type)
                 {
-                    return TypeList.Disregard;
+                    return TypeList.DontStart;
                 }
 
                 return null;
             });
 
-            AddRuleByNewFlowType(RulePriority.ShowPopupMedPriority, "ProcessLinksOnRestore", TypeList.Skip);
-            AddRuleByNewFlowType(RulePriority.ShowPopupMedPriority, "AppResume", TypeList.Skip);
-            AddRuleByNewFlowType(RulePriority.ShowPopupMedPriority, "FastRestore", TypeList.Skip);
-            AddRuleByNewFlowType(RulePriority.ShowPopupMedPriority, "TriggerInApps", TypeList.Skip);
-            AddRuleByNewFlowType(RulePriority.ShowPopupMedPriority, "SyncRestore", TypeList.Skip);
-            AddRuleByNewFlowType(RulePriority.ShowPopupMedPriority, "Settings", TypeList.Skip);
-            AddRuleByNewFlowType(RulePriority.ShowPopupMedPriority, "Contests", TypeList.Inject);
+            AddRuleByNewFlowType(RulePriority.Low, "ProcessLinksOnRestore", TypeList.DontStart);
+            AddRuleByNewFlowType(RulePriority.Low, "AppResume", TypeList.DontStart);
+            AddRuleByNewFlowType(RulePriority.Low, "FastRestore", TypeList.DontStart);
+            AddRuleByNewFlowType(RulePriority.Low, "TriggerInApps", TypeList.DontStart);
+            AddRuleByNewFlowType(RulePriority.Low, "SyncRestore", TypeList.DontStart);
+            AddRuleByNewFlowType(RulePriority.Low, "Settings", TypeList.DontStart);
+            AddRuleByNewFlowType(RulePriority.Low, "Contests", TypeList.Insert);
 
-            AddRuleByOldFlowType(RulePriority.ShowPopupMedPriority, "Settings", TypeList.Replace); //Because of other popup flows restart every restore call, and if settings flow is still running, we want to replace it
+            AddRuleByOldFlowType(RulePriority.Low, "Settings", TypeList.Replace); //Because of other popup flows restart every restore call, and if settings flow is still running, we want to replace it
 
-            AddRuleByNewFlowType(RulePriority.ShowPopupMedPriority, "competition_reward", TypeList.Inject);
-            AddRuleByNewFlowType(RulePriority.ShowPopupMedPriority, "DisplayInbox", TypeList.Inject);
+            AddRuleByNewFlowType(RulePriority.Low, "competition_reward", TypeList.Insert);
+            AddRuleByNewFlowType(RulePriority.Low, "DisplayInbox", TypeList.Insert);
 
-            AddRuleByNewFlowType(RulePriority.ShowPopupMedPriority, "open_high_roller_room_action", TypeList.Replace);
+            AddRuleByNewFlowType(RulePriority.Low, "open_high_roller_room_action", TypeList.Replace);
 
-            AddRuleByTwoFlowTypes(RulePriority.LoginOrRetryHighPriority, "handle_finish_purchase_flow", "MiniGameStartMachine", TypeList.Inject);
-            AddRuleByTwoFlowTypes(RulePriority.LoginOrRetryHighPriority, "handle_finish_purchase_flow", "updateAndShowCompensation", TypeList.Inject);
+            AddRuleByTwoFlowTypes(RulePriority.Medium, "handle_finish_purchase_flow", "MiniGameStartMachine", TypeList.Insert);
+            AddRuleByTwoFlowTypes(RulePriority.Medium, "handle_finish_purchase_flow", "updateAndShowCompensation", TypeList.Insert);
         }
 
         /// <summary>
@@ -230,10 +230,10 @@ namespace Solrivex.Lobby.Flow
 
             var result = activeFlows.Select(activeFlow => GetInteraction(flowDescription, activeFlow)).ToList();
 
-            //Disregard interaction has highest priority
-            if (result.Contains(TypeList.Disregard))
+            //DontStart interaction has highest priority
+            if (result.Contains(TypeList.DontStart))
             {
-                return TypeList.Disregard;
+                return TypeList.DontStart;
             }
 
             //All the same case

@@ -176,7 +176,7 @@ namespace Solrivex.Lobby.Flow
             {
                 // The break task is created before the wait, so a stop raised meanwhile still
                 // completes it.
-                var breakTask = EventHelper.TaskFromEvent<Action>(handler => control.BreakReceived += handler, handler => control.BreakReceived -= handler);
+                var breakTask = EventHelper.TaskFromEvent(handler => control.BreakReceived += handler, handler => control.BreakReceived -= handler);
 
                 var waitTask = disconnectedAction.GetWaitTask();
                 if(waitTask != null)

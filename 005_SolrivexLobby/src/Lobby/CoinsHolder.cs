@@ -145,7 +145,7 @@ namespace Solrivex.Lobby.Lobby
             _coins = new Dictionary<CoinType, List<ICoinNode>>
             {
                 {
-                    CoinType.Normal, new List<ICoinNode>
+                    CoinType.Spiral, new List<ICoinNode>
                     {
                         _coin1,
                         _coin2,
@@ -153,26 +153,26 @@ namespace Solrivex.Lobby.Lobby
                     }
                 },
                 {
-                    CoinType.Double, new List<ICoinNode>
+                    CoinType.Straight, new List<ICoinNode>
                     {
                         _coin6,
                         _coin4,
                     }
                 },
                 {
-                    CoinType.Triple, new List<ICoinNode>
+                    CoinType.Glow, new List<ICoinNode>
                     {
                         _coin7,
                     }
                 },
                 {
-                    CoinType.Big, new List<ICoinNode>
+                    CoinType.BigGlow, new List<ICoinNode>
                     {
                         _coin8,
                     }
                 },
                 {
-                    CoinType.Infinity, new List<ICoinNode>
+                    CoinType.LargeCoins, new List<ICoinNode>
                     {
                         _coin9,
                     }
@@ -334,15 +334,15 @@ namespace Solrivex.Lobby.Lobby
                 _unloadedNode.Hidden = true;
 
                 // The High Roller Room mode keeps its current position. Every other mode is moved
-                // to LobbyPosition.Game first.
+                // to LobbyPosition.Games first.
                 if (!(_lobbyController.CurrentMode is Modes.HighRollerRoom.HighRollerRoomMode))
-                    await _lobbyController.SetMode(LobbyPosition.Game).ConfigureAwait(false);
+                    await _lobbyController.SetMode(LobbyPosition.Games).ConfigureAwait(false);
                     
                 if (_coreParent.IsInitialized)
                 {
                     _lobbyController.View.BgSound_stop();
                     Log.Info("Started Removing child");
-                    _coreParent.Marshal(() => _coreParent.RemoveChild(_unloadedNode, ComponentRemoveMode.WaitForTicks));
+                    _coreParent.Marshal(() => _coreParent.RemoveChild(_unloadedNode, ComponentRemoveMode.Remove));
                     var shouldDeinitInUIThread = await ShouldDeinitInUIThread().ConfigureAwait(false);
                     // On macOS, Deinitialize runs on the game context. On every other platform it
                     // runs on a thread-pool task.

@@ -166,11 +166,11 @@ namespace Solrivex.Lobby.Lobby
                 act => _authorizationHolder.AuthorizationChanged += act,
                 act => _authorizationHolder.AuthorizationChanged -= act,
                 OnAuthorizationChanged);
-            base.SetupEventHandler(
+            base.SetupEventHandler<string>(
                 act => _downloadableResourceManager.BundleReady += act,
                 act => _downloadableResourceManager.BundleReady -= act,
                 OnBundleReady);
-            base.SetupEventHandler(
+            base.SetupEventHandler<string>(
                 act => _featurePatchManager.PatchDownloaded += act,
                 act => _featurePatchManager.PatchDownloaded -= act,
                 OnPatchDownloaded);
@@ -380,7 +380,7 @@ namespace Solrivex.Lobby.Lobby
             new List<CompositeChildRegistration>()
             {
                 new CompositeChildRegistration(typeof(LobbyController)),
-                new CompositeChildRegistration(typeof(TopPanelHorizontalController), rootControllerType: typeof(ITopPanelController)),
+                new CompositeChildRegistration(typeof(TopPanelHorizontalController), baseChildType: typeof(ITopPanelController)),
                 new CompositeChildRegistration(typeof(CustomLauncherLobbyIntercomController)),
             }.Concat(_childrenFromFeatures.Select(c => c.LobbyCompositeChildConfig.Registration)).ToList();
 
@@ -429,9 +429,9 @@ namespace Solrivex.Lobby.Lobby
                     return gamesView.IndicatorHolderLeft_1;
                 case IndicatorsPositionsPlace.TopLeft:
                     return gamesView.IndicatorHolderRight_1;
-                case IndicatorsPositionsPlace.MediumRight:
+                case IndicatorsPositionsPlace.MiddleRight:
                     return gamesView.IndicatorHolderLeft_0;
-                case IndicatorsPositionsPlace.MediumLeft:
+                case IndicatorsPositionsPlace.MiddleLeft:
                     return gamesView.IndicatorHolderRight_0;
             }
 
@@ -705,19 +705,19 @@ namespace Solrivex.Lobby.Lobby
             Log.Info(">> Waiting delayed initialization " + t.TotalMilliseconds);
             _analytics.TrackEvent(new WaitForInitializationTimeEvent(t,TrackEventUtil.LoginTrigger,TrackEventUtil.LaunchTrigger));
             // Timing metrics are sent only on cold launches. Events are tracked on every launch.
-            if (TrackEventUtil.LaunchTrigger == LaunchTrigger.Cold)
+            if (TrackEventUtil.LaunchTrigger == LaunchTrigger.Launch)
                 _analytics.TrackTiming(t, "Login", "waitForInitialization");
         }
         private void TrackLogin2LobbyTime(long startTime, long endTime)
         {
-            _analytics.TrackEvent(new Login2LobbyTimeEvent(startTime, endTime,TrackEventUtil.LoginTrigger,TrackEventUtil.LaunchTrigger));
-            if (TrackEventUtil.LaunchTrigger == LaunchTrigger.Cold)
+            _analytics.TrackEvent(new Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby.Login2LobbyTimeEvent(startTime, endTime,TrackEventUtil.LoginTrigger,TrackEventUtil.LaunchTrigger));
+            if (TrackEventUtil.LaunchTrigger == LaunchTrigger.Launch)
                 _analytics.TrackTiming(TimeSpan.FromMilliseconds(endTime - startTime), "Login", "login2Lobby");
         }
         private void TrackAppLoadingTime(long startTime, long endTime)
         {
             _analytics.TrackEvent(new AppLoadingTimeEvent(startTime, endTime,TrackEventUtil.LoginTrigger,TrackEventUtil.LaunchTrigger));
-            if (TrackEventUtil.LaunchTrigger == LaunchTrigger.Cold)
+            if (TrackEventUtil.LaunchTrigger == LaunchTrigger.Launch)
                 _analytics.TrackTiming(TimeSpan.FromMilliseconds(endTime - startTime), "Lobby", "appLoading");
         }
 
@@ -726,25 +726,25 @@ namespace Solrivex.Lobby.Lobby
             // Ads can be offered when either a prepared video for the daily bonus or an ads in-app
             // with a reward is available. The video is checked first, so it wins when both are
             // available.
-            bool isPreparedVideoOrInApp = _videoAdsService.IsAdsSupported(AdsTrigger.DailyBonus) && _videoAdsService.HavePreparedVideo()
-             || _adsInAppService.HasAdsInAppReward(AdsTrigger.DailyBonus) &&
+            bool isPreparedVideoOrInApp = _videoAdsService.IsAdsSupported(AdsTrigger.HourlyBonus) && _videoAdsService.HavePreparedVideo()
+             || _adsInAppService.HasAdsInAppReward(AdsTrigger.HourlyBonus) &&
              _adsInAppService.FindAvailableAdsInApps().Count > 0;
 
             if (!isPreparedVideoOrInApp)
                 return false;
 
-            if (_videoAdsService.IsAdsSupported(AdsTrigger.DailyBonus) && _videoAdsService.HavePreparedVideo())
+            if (_videoAdsService.IsAdsSupported(AdsTrigger.HourlyBonus) && _videoAdsService.HavePreparedVideo())
             {
                 // This flag decides the path PlayBtnClicked takes and which client event
                 // CollectHourlyBonusWithAds reports. It must be set before the popup is shown.
                 _isAdsInApp = false;
-                _hourlyBonusClientEvents.AdsPopup(AdsPopupValue.Available);
+                _hourlyBonusClientEvents.AdsPopup(AdsPopupValue.Displayed);
 
             }
-            else if (_adsInAppService.HasAdsInAppReward(AdsTrigger.DailyBonus) && _adsInAppService.FindAvailableAdsInApps().Count > 0)
+            else if (_adsInAppService.HasAdsInAppReward(AdsTrigger.HourlyBonus) && _adsInAppService.FindAvailableAdsInApps().Count > 0)
             {
                 _isAdsInApp = true;
-                _hourlyBonusClientEvents.AdsInApp(AdsPopupValue.Available);
+                _hourlyBonusClientEvents.AdsInApp(AdsPopupValue.Displayed);
             }
 
             ShowGReelsBonusPopup();
@@ -760,9 +760,9 @@ namespace Solrivex.Lobby.Lobby
             // resyncs the bonus and user state.
             _hourlyBonusBackKeyHandler = new ActionTaskBackKeyHandler(() =>
                 {
-                    _lobbyView.GamesView.BonusPopup_popup_hide_play_Sync();
+                    _lobbyView.GamesView.BonusPopup_hide_anim_play_Sync();
                     UnregisterBackKeyHandler();
-                    _hourlyBonusClientEvents.AdsPopup(AdsPopupValue.BackButton);
+                    _hourlyBonusClientEvents.AdsPopup(AdsPopupValue.Closed);
                     return FixHourlyBonusSyncIssues();
                 }, _navigationStack);
             _navigationStack.Register(_hourlyBonusBackKeyHandler);
@@ -814,6 +814,34 @@ namespace Solrivex.Lobby.Lobby
             }
         }
 
+        /// <summary>
+        /// The time bonus button. An ad that doubles the bonus is offered first; without one the
+        /// bonus is collected at once, and the bonus view is redrawn once afterwards.
+        /// </summary>
+        private async Task CollectBonus_Clicked()
+        {
+            if (TryToShowGReelsBonusPopup())
+            {
+                return;
+            }
+
+            using (StopUpdateHourlyBonus())
+            {
+                await SimpleCollectHourlyBonus(_hourlyBonusService.CollectHourlyBonus).ConfigureAwait(false);
+            }
+        }
+
+        /// <summary>
+        /// The close button of the ad popup does what Back does there.
+        /// </summary>
+        private Task CloseHourlyAdsPopup()
+        {
+            _lobbyView.GamesView.BonusPopup_hide_anim_play_Sync();
+            UnregisterBackKeyHandler();
+            _hourlyBonusClientEvents.AdsPopup(AdsPopupValue.Closed);
+            return FixHourlyBonusSyncIssues();
+        }
+
         private async Task PlayBtnClicked()
         {
             if (!_isAdsInApp)
@@ -831,7 +859,7 @@ namespace Solrivex.Lobby.Lobby
             List<InAppMessageDTO> adsInApps = _adsInAppService.FindAvailableAdsInApps();
             // If no ads in-app reward is available any more, the bonus is collected normally
             // instead.
-            if (!_adsInAppService.HasAdsInAppReward(AdsTrigger.DailyBonus) || adsInApps.Count == 0)
+            if (!_adsInAppService.HasAdsInAppReward(AdsTrigger.HourlyBonus) || adsInApps.Count == 0)
             {
                 await CollectBonus_Clicked().ConfigureAwait(false);
                 return;
@@ -839,7 +867,7 @@ namespace Solrivex.Lobby.Lobby
             // The back handler is removed before the ad plays so that Back during the ad cannot
             // also close the popup.
             UnregisterBackKeyHandler();
-            _hourlyBonusClientEvents.AdsPopup(AdsPopupValue.Play);
+            _hourlyBonusClientEvents.AdsPopup(AdsPopupValue.Played);
             await _adsInAppService.ShowFirstAvailableAdsInApp();
             ShowGReelsCollectPopup();
         }
@@ -853,8 +881,8 @@ namespace Solrivex.Lobby.Lobby
                 return;
             }
             UnregisterBackKeyHandler();
-            _hourlyBonusClientEvents.AdsPopup(AdsPopupValue.Play);
-            bool addsReward = await _videoAdsService.ShowAdsSimple(AdsTrigger.DailyBonus).ConfigureAwait(false);
+            _hourlyBonusClientEvents.AdsPopup(AdsPopupValue.Played);
+            bool addsReward = await _videoAdsService.ShowAdsSimple(AdsTrigger.HourlyBonus).ConfigureAwait(false);
 
             // The doubled-collect popup is shown only when the ad reports a reward. Otherwise the
             // popup stays as it is.
@@ -907,11 +935,11 @@ namespace Solrivex.Lobby.Lobby
 
                 if (!_isAdsInApp)
                 {
-                    _hourlyBonusClientEvents.AdsPopup(AdsPopupValue.Collect);
+                    _hourlyBonusClientEvents.AdsPopup(AdsPopupValue.Collected);
                 }
                 else
                 {
-                    _hourlyBonusClientEvents.AdsInApp(AdsPopupValue.Collect);
+                    _hourlyBonusClientEvents.AdsInApp(AdsPopupValue.Collected);
                 }
             }
             catch (NoInternetException)

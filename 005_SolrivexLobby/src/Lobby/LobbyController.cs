@@ -74,6 +74,7 @@ using Pulse;
 using Pulse.Components;
 using Pulse.Input;
 using Pulse.Scene;
+using ChallengeState = Solrivex.Features.Challenges.Services.ChallengeState;
 
 namespace Solrivex.Lobby.Lobby
 {
@@ -363,14 +364,14 @@ namespace Solrivex.Lobby.Lobby
             // user has not yet decided.
             if (_clientProperties.Get("trackingPopup.enabled", false) &&
                 deviceInfo.Platform.StartsWith("ios") &&
-                currentStatus == AppTrackingResultEnum.NotDetermined)
+                currentStatus == AppTrackingResultEnum.UNKNOWN)
             {
                 await Operation.Context.StartChildOperation<TrackingPopupOperation>().ConfigureAwait(false);
             }
 
             // Uses the status read before the popup, so the system request follows the popup even
             // if the popup changed nothing.
-            if (currentStatus == AppTrackingResultEnum.NotDetermined)
+            if (currentStatus == AppTrackingResultEnum.UNKNOWN)
             {
                 if (!_appTrackingService.CanRequestIDFARequest)
                 {
@@ -393,7 +394,7 @@ namespace Solrivex.Lobby.Lobby
                 var newStatus = await _appTrackingService.RequestAccessForTracking()
                     .ConfigureAwait(false);
 
-                if (newStatus == AppTrackingResultEnum.Allow)
+                if (newStatus == AppTrackingResultEnum.AUTHORIZED)
                 {
                     Log.Info("Trying to get deviceInfoProvider");
 
@@ -471,12 +472,12 @@ namespace Solrivex.Lobby.Lobby
 
         private async Task PrivacyClicked()
         {
-            await Operation.Context.StartChildOperation<PrivacyPolicyOperation>(PrivacyPopupMode.Popup, null).ConfigureAwait(false);
+            await Operation.Context.StartChildOperation<PrivacyPolicyOperation>(PrivacyPopupMode.View, null).ConfigureAwait(false);
         }
 
         private bool CheckTreasureVisibility(ITreasurePlace treasurePlace)
         {
-            if (treasurePlace.Description.Place != PlaceType.Game)
+            if (treasurePlace.Description.Place != Places.Game)
             {
                 return true;
             }
@@ -562,7 +563,7 @@ namespace Solrivex.Lobby.Lobby
 
         private void SetupProfileButton()
         {
-            var promo = _vipManager.GetPromotion(PromotionType.Vip);
+            var promo = _vipManager.GetPromotion(PromotionType.TierUp);
             if (promo == null)
             {
                 View.GamesView.SetupProfileButton(_vipManager.CurTierPoints.TierIndex(),
@@ -588,6 +589,33 @@ namespace Solrivex.Lobby.Lobby
                     View.GamesView.ProfileVipStates_profile();
                 }
             }
+        }
+
+        /// <summary>
+        /// Subscribes the lobby to the services it follows and to the games view's buttons. OnStop
+        /// removes the direct subscriptions made here; the handler helpers remove their own.
+        /// </summary>
+        private void Initialization()
+        {
+            _treasurePlaceVisibilityChecker.RegisterCondition(GameIconTreasureCondition, CheckTreasureVisibility);
+            _userInfoHolder.UserChanged += OnUserChanged;
+            _gameNavigator.RegisterGameStartupHandler(this);
+            _machineController.MachineStatusChange += OnMachineStatusChange;
+            _challengeManager.ChallengeStateChanged += ChallengeStateChanged;
+            _challengeManager.ChallengeRewarded += ChallengeRewarded;
+            _gameNavigator.MachineStarted += OnGameNavigatorMachineStarted;
+
+            SubscribeIconEvents(_gameIconEvents);
+            SetupActionEventHandler(act => View.GamesView.TermsBtnClicked += act, act => View.GamesView.TermsBtnClicked -= act, TermsClicked);
+            SetupEventHandler(act => View.GamesView.PrivacyBtnClicked += act, act => View.GamesView.PrivacyBtnClicked -= act, PrivacyClicked);
+            SetupEventHandler(act => View.GamesView.ProfileBtnClicked += act, act => View.GamesView.ProfileBtnClicked -= act, OpenProfile);
+            SetupEventHandler(act => View.GamesView.ContestsBtnClicked += act, act => View.GamesView.ContestsBtnClicked -= act, OpenContests);
+            SetupEventHandler(act => View.GamesView.ChallengesBtnClicked += act, act => View.GamesView.ChallengesBtnClicked -= act, ChallengeButtonClicked);
+            SetupEventHandler(act => View.GamesView.HighRollerRoomBtnClicked += act, act => View.GamesView.HighRollerRoomBtnClicked -= act, HighRollerRoomButtonClicked);
+            SetupEventHandler(act => View.MessageViewSupportBtnClicked += act, act => View.MessageViewSupportBtnClicked -= act, OnSupportBtnClicked);
+            SetupEventHandler(act => _authorizationHolder.AuthorizationChanged += act, act => _authorizationHolder.AuthorizationChanged -= act, OnAuthorizationChanged);
+            SetupEventHandler(act => _highRollerManager.HighRollerEnabledByBalance += act, act => _highRollerManager.HighRollerEnabledByBalance -= act, OnHighRollerEnabledByBalance);
+            SetupActionEventHandler(act => _userInfoHolder.HrrAccessOpened += act, act => _userInfoHolder.HrrAccessOpened -= act, OnHrrAccessOpened);
         }
 
         protected override async Task OnInitializeAsync()
@@ -927,6 +955,18 @@ namespace Solrivex.Lobby.Lobby
             }, "lobby_leaderboard").ConfigureAwait(false);
         }
 
+        /// <summary>
+        /// Opens the share sheet, where the player shares the game or invites friends.
+        /// </summary>
+        public async Task OpenInvites()
+        {
+            await StartMode(() =>
+            {
+                TopPanelView.DisableInviteBtn();
+                return EnterMode<ShareSheetMode>();
+            }).ConfigureAwait(false);
+        }
+
         public async Task OpenContestsLeaderboard()
         {
             // Contest leaderboards unlock at contestLeaderboards.minLevel, with a default of 200.
@@ -947,18 +987,18 @@ namespace Solrivex.Lobby.Lobby
         public bool IsHighRollerRoom => TopPanel.IsHighRollerRoom;
 
         /// <summary>
-        /// A mode that is not in the map reports RegularMode.
+        /// A mode that is not in the map reports Games.
         /// </summary>
         public LobbyPosition GetCurrentPosition() => CurrentMode == null
-            ? LobbyPosition.RegularMode
+            ? LobbyPosition.Games
             : new Dictionary<Type, LobbyPosition>()
             {
-                {typeof(ShareSheetMode), LobbyPosition.Inbox},
+                {typeof(ShareSheetMode), LobbyPosition.ShareSheet},
                 {typeof(LeaderboardMode), LobbyPosition.Leaderboard},
                 {typeof(ContestsLeaderboardMode), LobbyPosition.ContestsLeaderboard},
-                {typeof(HighRollerRoomMode), LobbyPosition.HighRollerRoom},
+                {typeof(HighRollerRoomMode), LobbyPosition.HighRollersRoom},
                 {typeof(ContestsMode), LobbyPosition.Contests}
-            }.TryGet(CurrentMode.GetType(), LobbyPosition.RegularMode);
+            }.GetValueOrDefault(CurrentMode.GetType(), LobbyPosition.Games);
 
 
         private async Task OnAuthorizationChanged()
@@ -972,7 +1012,7 @@ namespace Solrivex.Lobby.Lobby
         protected override void OnStart()
         {
             Log.Info(">>>>>>>>> LobbyController InitializeAsync start");
-            View.GamesScroll.Setup().ConfigureAwait(false);
+            View.GamesScroll.Setup(false).ConfigureAwait(false);
             Log.Info(">>>>>>>>> LobbyController InitializeAsync end");
         }
 
@@ -1031,7 +1071,7 @@ namespace Solrivex.Lobby.Lobby
                 {
                     // Cancels the current touch so that the end of the long press is not also
                     // handled as a click on the icon.
-                    Game.Platform.TouchPanel.DoCancel(new Touch(Point.Zero, 0));
+                    View.Game.Platform.TouchPanel.DoCancel(new Touch(Point.Zero, 0));
                     var confirmation =
                         await Operation.Context.StartChildOperation<RemoveGameConfirmationOperation, OkCancelResult>()
                             .ConfigureAwait(false);
@@ -1046,12 +1086,12 @@ namespace Solrivex.Lobby.Lobby
             }
             else
             {
-                Game.Platform.TouchPanel.DoCancel(new Touch(Point.Zero, 0));
+                View.Game.Platform.TouchPanel.DoCancel(new Touch(Point.Zero, 0));
                 if (!_machineController.CanRemove(obj.MachineInfo))
                 {
                     _toastShower.QueryToast(new MachineCantRemoveToast());
                     _analytics.TrackEvent(
-                        new MachineDeleteActionEvent(MachineDeleteActionValue.Open, obj.MachineInfo.Id,
+                        new MachineDeleteActionEvent(MachineDeleteActionValue.Fail, obj.MachineInfo.Id,
                             obj.MachineInfo.Title));
                 }
             }
@@ -1088,7 +1128,7 @@ namespace Solrivex.Lobby.Lobby
             }
 
             // Taps do nothing while offline.
-            if (_connectionTypeProvider.ConnectionType is ConnectionType.None)
+            if (_connectionTypeProvider.ConnectionType is ConnectionType.Unknown)
             {
                 return;
             }
@@ -1354,7 +1394,7 @@ namespace Solrivex.Lobby.Lobby
                 case LobbyPosition.Contests:
                     await OpenContests().ConfigureAwait(false);
                     break;
-                case LobbyPosition.RegularMode:
+                case LobbyPosition.Games:
                     await OpenGames(true).ConfigureAwait(false);
                     break;
                 case LobbyPosition.GiftFeed:
@@ -1363,16 +1403,16 @@ namespace Solrivex.Lobby.Lobby
                 case LobbyPosition.Leaderboard:
                     await OpenLeaderboard().ConfigureAwait(false);
                     break;
-                case LobbyPosition.HighRollerRoom:
+                case LobbyPosition.HighRollersRoom:
                     await OpenHighRollerRoom().ConfigureAwait(false);
                     break;
                 case LobbyPosition.ContestsLeaderboard:
                     await OpenContestsLeaderboard().ConfigureAwait(false);
                     break;
-                case LobbyPosition.FriendsGifts:
+                case LobbyPosition.SendGifts:
                     await OpenSendGifts().ConfigureAwait(false);
                     break;
-                case LobbyPosition.Inbox:
+                case LobbyPosition.ShareSheet:
                     await OpenInvites().ConfigureAwait(false);
                     break;
             }
@@ -1386,7 +1426,7 @@ namespace Solrivex.Lobby.Lobby
             };
             // Both inbox entry points mark the send-gifts tutorial as skipped before opening the
             // popup.
-            _tutorialManager.SkipTutorialByName(TutorialName.SendGifts);
+            _tutorialManager.SkipTutorialByName(TutorialName.InboxTutorial);
             return _flowCoordinator.ExecuteFlow(new FlowDescription(
                 "InboxPopup",
                 new FlowActionDescription("InboxPopup")
@@ -1399,7 +1439,7 @@ namespace Solrivex.Lobby.Lobby
             {
                 {"inbox_type", "open_send_gifts"}
             };
-            _tutorialManager.SkipTutorialByName(TutorialName.SendGifts);
+            _tutorialManager.SkipTutorialByName(TutorialName.InboxTutorial);
             return _flowCoordinator.ExecuteFlow(new FlowDescription(
                 "InboxPopup",
                 new FlowActionDescription("InboxPopup")
@@ -1408,7 +1448,7 @@ namespace Solrivex.Lobby.Lobby
 
         private void OnMachineStatusChange(Machine machine, MachineStatus machineStatus)
         {
-            if (machineStatus.State == MachineState.Complete)
+            if (machineStatus.State == MachineState.Downloaded)
                 MachineDownloaded(machine);
         }
 
@@ -1426,7 +1466,7 @@ namespace Solrivex.Lobby.Lobby
             // pending autostart. It is matched through GetResourcesMachineId, because the
             // downloaded machine can be a different one from the requested one.
             if (lastUserDownload == null ||
-                lastUserDownload.GetResourcesMachineId() != machine.Id)
+                MachineManager.GetResourcesMachineId(lastUserDownload) != machine.Id)
             {
                 _lastUserDownload = null;
             }

@@ -95,6 +95,8 @@ namespace Solrivex.Lobby.Lobby
 
         public Node DefaultTopPanelContainer => _topPanelContainer;
 
+        public Node BgSound => _bgSound;
+
         /// <summary>
         /// Exactly one registered mode view stays visible afterwards; a view not in the mode list
         /// is shown without hiding the others.
@@ -240,7 +242,7 @@ namespace Solrivex.Lobby.Lobby
 
         /// <summary>
         /// Draw order 1000 keeps the panel above its siblings after the move;
-        /// ComponentRemoveMode.Nothing detaches it without disposing it.
+        /// ComponentRemoveMode.Remove detaches it without disposing it.
         /// </summary>
         private void SetTopPanelToGamesView()
         {
@@ -249,7 +251,7 @@ namespace Solrivex.Lobby.Lobby
             {
                 // Moving the panel relies on it already having a parent, which GetTopPanel
                 // guarantees by finding it inside one of the two containers.
-                topPanel.Parent.RemoveChild(topPanel, ComponentRemoveMode.Nothing);
+                topPanel.Parent.RemoveChild(topPanel, ComponentRemoveMode.Remove);
                 topPanel.DrawOrder = 1000;
                 _gamesView.TopPanelContainer.AddChild(topPanel);
             }
@@ -260,7 +262,7 @@ namespace Solrivex.Lobby.Lobby
             var topPanel = GetTopPanel();
             if (topPanel != null)
             {
-                topPanel.Parent.RemoveChild(topPanel, ComponentRemoveMode.Nothing);
+                topPanel.Parent.RemoveChild(topPanel, ComponentRemoveMode.Remove);
                 topPanel.DrawOrder = 1000;
                 DefaultTopPanelContainer.AddChild(topPanel);
             }
@@ -322,7 +324,7 @@ namespace Solrivex.Lobby.Lobby
                 // type throws here.
                 var spriteName = ((SpriteNode) sceneArtSlider.Children[0]).SpriteName;
                 var sliderNode = new FixedScrollBarNode(sliderContainer.Game, sliderContainer.ContentManager,
-                    renderer, Direction.Horizontal)
+                    renderer, Pulse.Direction.Horizontal)
                 {
                     BoundingRect = sceneArtSlider.BoundingRect,
                     SpriteName = spriteName,
@@ -340,7 +342,7 @@ namespace Solrivex.Lobby.Lobby
                 var renderer = new SpriteRenderer();
                 var spriteName = ((SpriteNode) sceneArtSlider.Children[0]).SpriteName;
                 var sliderNode = new TouchableScrollBarNode(sliderContainer.Game, sliderContainer.ContentManager,
-                    renderer, Direction.Horizontal,
+                    renderer, Pulse.Direction.Horizontal,
                     scrollTable.TapBehaviour, scrollTable.ScrollBehaviour, scrollTable.ContentSize.Size)
                 {
                     Id = "scrollBar",
@@ -356,7 +358,7 @@ namespace Solrivex.Lobby.Lobby
 
                 sliderNode.TouchableArea = sliderContainer.TouchableArea;
                 sliderNode.SpriteName = spriteName;
-                sliderNode.Style = ScrollBarStyle.Fixed;
+                sliderNode.Style = ScrollBarStyle.AlwaysVisible;
                 sliderNode.IsTouchable = true;
                 sliderContainer.AddChild(sliderNode);
                 // Example: with a 400-wide container and a 64-wide bar, 400 - (64/8)*7 = 344. The
@@ -419,7 +421,7 @@ namespace Solrivex.Lobby.Lobby
                 // the old avatar children.
                 if (avatar != null && avatar.Parent == null)
                 {
-                    GamesView.Avatar.RemoveAllChildren(ComponentRemoveMode.DisposeImmediately);
+                    GamesView.Avatar.RemoveAllChildren(ComponentRemoveMode.Dispose);
                     GamesView.Avatar.AddChild(avatar);
                 }
             });

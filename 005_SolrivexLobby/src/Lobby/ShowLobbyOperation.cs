@@ -19,7 +19,7 @@ namespace Solrivex.Lobby.Lobby
         {
 
         }
-        public TopPanelContainerType ContainerType => TopPanelContainerType.Games;
+        public TopPanelContainerType ContainerType => TopPanelContainerType.Lobby;
         public override bool ManualSpinner
         {
             get { return true; }

@@ -974,7 +974,7 @@ namespace Solrivex.Lobby.Lobby
                         await GameTimer.Wait(4000);
                         lockedTooltip.Modes_hide();
                         await GameTimer.Wait(500);
-                        View.PiggyHolder.RemoveChild(lockedTooltip, ComponentRemoveMode.Kill);
+                        View.PiggyHolder.RemoveChild(lockedTooltip, ComponentRemoveMode.Dispose);
                     });
             }
         }
@@ -1144,7 +1144,7 @@ namespace Solrivex.Lobby.Lobby
                     await Task.Delay(4000).ConfigureAwait(false);
                     ContextMarshaller.Marshal(View.Game, () => { res.Modes.SendEvent("hide"); });
                     await Task.Delay(1000).ConfigureAwait(false); // offset for hiding animation
-                    ContextMarshaller.Marshal(View.Game, () => View.InboxContentHolder.RemoveChild(res, ComponentRemoveMode.Kill));
+                    ContextMarshaller.Marshal(View.Game, () => View.InboxContentHolder.RemoveChild(res, ComponentRemoveMode.Dispose));
                 });
 
         }
@@ -1195,7 +1195,7 @@ namespace Solrivex.Lobby.Lobby
                             statesNode.SendEventIfNeeded(hideState);
                         }
                         await Task.Delay(1000); // offset for hiding animation
-                        View.InboxContentHolder.RemoveChild(tooltipView, ComponentRemoveMode.Kill);
+                        View.InboxContentHolder.RemoveChild(tooltipView, ComponentRemoveMode.Dispose);
                         // TrySetResult does not throw if the result was already set.
                         completion.TrySetResult(true);
                     });

@@ -602,7 +602,7 @@
 
  	    private void OnConnectionTypeChange(ConnectionType connection)
  	    {
-            if (connection == ConnectionType.None)
+            if (connection == ConnectionType.Unknown)
             {
                 _connectionBroken = true;
             }

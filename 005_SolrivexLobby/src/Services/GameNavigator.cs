@@ -25,7 +25,7 @@ using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 
 namespace Solrivex.Lobby.Services {
-  public class GameNavigator : IGameNavigator, IBetsUpdater, IGameAvailabilityCheck, IAppState, IDisposable, IAsyncDisposable, IAutoSpinDetermine {
+  public class GameNavigator : IGameNavigator, IBetsUpdater, IGameAvailabilityCheck, IAppState, IDisposable, Solrivex.Common.Services.IAsyncDisposable, IAutoSpinDetermine {
     #region Delegates
 
     /// <summary>
@@ -311,12 +311,12 @@ namespace Solrivex.Lobby.Services {
                   if (!CanStartMachine(targetMachine, force)) {
                     // A high-roller target returns the lobby to the high-roller position so the
                     // player lands next to the machine that could not start.
-                    var targetLobbyPosition = _lobbyArenaHolder.IsHighRollerGame(targetMachine.Id) ? LobbyPosition.HighRoller : LobbyPosition.Default;
+                    var targetLobbyPosition = _lobbyArenaHolder.IsHighRollerGame(targetMachine.Id) ? LobbyPosition.HighRollersRoom : LobbyPosition.Games;
                     result = new BackToLobbyGameResult(targetLobbyPosition, targetMachine);
                     // A download is queued only when online and the pack is missing. The lobby
                     // result carries the machine and the force flag so the start can resume after
                     // the download.
-                    if (!_machineDownloader.IsGameReady(targetMachine) && _connectionTypeProvider.ConnectionType == ConnectionType.Online) {
+                    if (!_machineDownloader.IsGameReady(targetMachine) && _connectionTypeProvider.ConnectionType != ConnectionType.Unknown) {
                       _machineDownloader.DownloadMachine(targetMachine);
                       ((BackToLobbyGameResult)result).DownloadMachine = targetMachine;
                       ((BackToLobbyGameResult)result).ForceStartAfterDownload = force;

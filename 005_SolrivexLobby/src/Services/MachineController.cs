@@ -76,7 +76,7 @@ namespace Solrivex.Lobby.Services
         /// </summary>
         private void OnMachineStatusChange(Machine machine, MachineStatus machineStatus)
         {
-            if (machineStatus.State == MachineState.NotLoaded)
+            if (machineStatus.State == MachineState.NeedDownload)
             {
                 MachineDownloadedFailed(machine);
             }
@@ -88,7 +88,7 @@ namespace Solrivex.Lobby.Services
             {
                 NotEnoughStorageForMachine(machine);
             }
-            else if (machineStatus.State == MachineState.Done)
+            else if (machineStatus.State == MachineState.Downloaded)
             {
                 MachineDownloaded(machine);
             }
@@ -157,18 +157,18 @@ namespace Solrivex.Lobby.Services
                 return;
             }
             
-            // ConnectionType.Other is treated as Wi-Fi. When the matching client property is
+            // When the matching client property is
             // false, Wi-Fi and cellular both reach the confirmation dialog, so with silent Wi-Fi
             // off even Wi-Fi downloads ask first.
-            if ((_connectionTypeProvider.ConnectionType == ConnectionType.Other && UseSilentDownloadOnWifi()) || (_connectionTypeProvider.ConnectionType == ConnectionType.Cellular && UseSilentDownloadOnMobileNetwork()))
+            if ((_connectionTypeProvider.ConnectionType == ConnectionType.WiFi && UseSilentDownloadOnWifi()) || (_connectionTypeProvider.ConnectionType == ConnectionType.Mobile && UseSilentDownloadOnMobileNetwork()))
             {
                 RunDownload(machine);
             }
-            else if (_connectionTypeProvider.ConnectionType == ConnectionType.None)
+            else if (_connectionTypeProvider.ConnectionType == ConnectionType.Unknown)
             {
                 // With no connection, no download is attempted; only the connection toast is
                 // shown.
-                _toastShower.QueryToast(new ConnectionChangeToast(ConnectionType.None));
+                _toastShower.QueryToast(new ConnectionChangeToast(ConnectionType.Unknown));
             }
             else
             {
@@ -204,12 +204,12 @@ namespace Solrivex.Lobby.Services
         }
 
         /// <summary>
-        /// Only runs on ConnectionType.Other and never prompts or adds to the running set. On any
+        /// Only runs on ConnectionType.WiFi and never prompts or adds to the running set. On any
         /// other connection it does nothing, and failures produce no toast.
         /// </summary>
         public void StartRedownload(Machine machine)
         {
-            if (_connectionTypeProvider.ConnectionType == ConnectionType.Other)
+            if (_connectionTypeProvider.ConnectionType == ConnectionType.WiFi)
             {
                 if (!PrepareToStartDownload(machine))
                 {

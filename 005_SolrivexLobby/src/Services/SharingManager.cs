@@ -7,7 +7,7 @@ using Facebook.Common;
 using Solrivex.Common.Analytics;
 using Solrivex.Common.Analytics.ClientEventsTracking;
 using Solrivex.Common.Services;
-using Solrivex.Common.Services.Properties;
+using static Solrivex.Common.Services.Properties;
 using Solrivex.Common.Social;
 using Solrivex.Common.Util;
 using Solrivex.Shared.Constants;
@@ -1770,13 +1770,13 @@ namespace Solrivex.Lobby.Services
                     _analytics.LogException(new SharingException("SHARING_ERROR: error creating branch url"));
                     _analytics.TrackEvent(new FluentClientEvent(EventType, "branch_link_failed")
                         .WithEventValue(sw.ElapsedMilliseconds.ToString())
-                        .WithAdditionalParams("empty"), applyCheat: false);
+                        .WithAdditionalParams("empty"));
                     return new SharingResult(false, false);
                 }
                 _analytics.TrackEvent(new FluentClientEvent(EventType, "branch_link_created")
-                    .WithEventValue(sw.ElapsedMilliseconds.ToString()), applyCheat: false);
+                    .WithEventValue(sw.ElapsedMilliseconds.ToString()));
                 _analytics.TrackEvent(new FluentClientEvent(EventType, InitiatedEventname)
-                    .WithEventValue(sharingConfig.SharingType), applyCheat: false);
+                    .WithEventValue(sharingConfig.SharingType));
                 // With Dialog sharing configured, the dialog's result decides Shared and
                 // DialogSharing is true. Otherwise posting needs publish permission.
                 if (_clientProperties.Get("sharing.sharingType", SharingType.Silent) == SharingType.Dialog)
@@ -1803,7 +1803,7 @@ namespace Solrivex.Lobby.Services
                 _analytics.LogException(new SharingException("SHARING_ERROR: " + e));
                 _analytics.TrackEvent(new FluentClientEvent(EventType, "branch_link_failed")
                     .WithEventValue(sw.ElapsedMilliseconds.ToString())
-                    .WithAdditionalParams(e.ToString()), applyCheat: false);
+                    .WithAdditionalParams(e.ToString()));
                 Log.Error("Exception during sharing", e);
                 return new SharingResult(false, false);
             }

@@ -533,11 +533,11 @@ namespace Solrivex.Machines.Slots.AnimationBasedGameEngine
             Node placeholder = container.FindById<Node>(IconPlaceholderId);
             if (placeholder != null && !string.IsNullOrEmpty(IconPlaceholderId))
             {
-                placeholder.RemoveAllChildren(icon != null ? ComponentRemoveMode.RemoveAllEvents : ComponentRemoveMode.CountIncludingSelf);
+                placeholder.RemoveAllChildren(icon != null ? ComponentRemoveMode.Remove : ComponentRemoveMode.Deinitialize);
             }
             else if (string.IsNullOrEmpty(IconPlaceholderId))
             {
-                container.RemoveAllChildren(icon != null ? ComponentRemoveMode.RemoveAllEvents : ComponentRemoveMode.CountIncludingSelf);
+                container.RemoveAllChildren(icon != null ? ComponentRemoveMode.Remove : ComponentRemoveMode.Deinitialize);
             }
             if (allowReturn && icon != null)
             {

@@ -329,7 +329,7 @@ namespace Solrivex.Machines.Slots.AnimationBasedGameEngine
             {
                 // When the cached icon is found, children are detached without extra removal
                 // handling; otherwise removal uses the id-match predicate.
-                reelSlot.RemoveAllChildren(iconContainer != null ? ComponentRemoveMode.Nothing : ComponentRemoveMode.IdMatchPredicate);
+                reelSlot.RemoveAllChildren(iconContainer != null ? ComponentRemoveMode.Remove : ComponentRemoveMode.Deinitialize);
 
                 if (allowReturn && iconContainer != null)
                 {

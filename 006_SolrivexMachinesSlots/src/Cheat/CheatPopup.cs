@@ -69,7 +69,7 @@ namespace Solrivex.Machines.Slots.Cheat
 
         private Solrivex.Common.View.IOrientationConfiguration _orientationConfiguration;
 
-        public CheatPopup(ServiceContainer container, IHierarchicContentManager contentManager, string sceneName = "scene.scene") : base(container, container.GetService<Solrivex.Common.Resources.IResourceManager>().GetContentManager("Debug/cheatPanel.zip"), "scene.scene", new[] { Solrivex.Common.View.AspectType.Middle })
+        public CheatPopup(ServiceContainer container, IHierarchicContentManager contentManager, string sceneName = "scene.scene") : base(container, container.GetService<Solrivex.Common.Resources.IResourceManager>().GetContentManager("Debug/cheatPanel.zip"), "scene.scene", new[] { Solrivex.Common.View.AspectType.Undefined })
         {
             _container = container;            
 

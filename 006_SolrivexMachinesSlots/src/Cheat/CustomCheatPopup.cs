@@ -40,7 +40,7 @@ namespace Solrivex.Machines.Slots.Cheat
                     : base(container, container.GetService<Solrivex.Common.Resources.IResourceManager>().GetContentManager("Debug/cheatPanel.zip"),
                     "customCheat.scene",
                     new[] {
-                        Solrivex.Common.View.AspectType.Height
+                        Solrivex.Common.View.AspectType.Undefined
                     })
         {
             _container = container;

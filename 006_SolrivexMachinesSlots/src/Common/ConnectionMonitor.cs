@@ -22,7 +22,7 @@ namespace Solrivex.Machines.Slots.Common
         /// <summary>
         /// Any connection type other than None counts as connected.
         /// </summary>
-        public bool IsConnected { get { return _connectionTypeProvider.ConnectionType != ConnectionType.None; } }
+        public bool IsConnected { get { return _connectionTypeProvider.ConnectionType != ConnectionType.Unknown; } }
 
         /// <summary>
         /// Unsubscribes from the provider so it does not keep this monitor alive or call it after
@@ -35,7 +35,7 @@ namespace Solrivex.Machines.Slots.Common
 
         private void OnConnectionTypeChange(ConnectionType obj)
         {
-            ConnectionChanged(obj != ConnectionType.None);
+            ConnectionChanged(obj != ConnectionType.Unknown);
         }
     }
 }

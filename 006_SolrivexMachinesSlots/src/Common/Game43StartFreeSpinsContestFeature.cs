@@ -30,7 +30,7 @@ namespace Solrivex.Machines.Slots.Common
             var displayConfiguration = _container.GetService<IDisplayConfigurationGame>();
             // Popups are shifted beside contests only on the narrow aspect; on other aspects no
             // handlers are attached.
-            if (displayConfiguration.DisplayConfiguration.GetNearestAspect() != Solrivex.Common.View.AspectType.Aspect_Narrow)
+            if (displayConfiguration.DisplayConfiguration.GetNearestAspect() != Solrivex.Common.View.AspectType.Ratio4X3)
                 return;
 
             // Handlers are added on each init entry and never removed, so repeated inits stack

@@ -326,14 +326,14 @@ namespace Solrivex.Machines.Slots.Common
         public virtual void PlayBackgroundSound()
         {
             // Does nothing when no playing trigger is configured for background music.
-            var paramEvent = _configEntries.FirstOrDefault(e => e.SoundType == SlotSoundType.BackgroundMusic && e.SoundState == SoundState.Playing);
+            var paramEvent = _configEntries.FirstOrDefault(e => e.SoundType == SlotSoundType.Background && e.SoundState == SoundState.Playing);
             if (paramEvent != null)
                 SendBackGroundSoundEvent(paramEvent.Trigger);
         }
 
         public virtual void StopBackgroundSound()
         {
-            var paramEvent = _configEntries.FirstOrDefault(e => e.SoundType == SlotSoundType.BackgroundMusic && e.SoundState == SoundState.Stopped);
+            var paramEvent = _configEntries.FirstOrDefault(e => e.SoundType == SlotSoundType.Background && e.SoundState == SoundState.Stopped);
             if (paramEvent != null)
                 SendBackGroundSoundEvent(paramEvent.Trigger);
         }
@@ -348,7 +348,7 @@ namespace Solrivex.Machines.Slots.Common
             {
                 if (_currentBackgroundSound.StateMachine.FindStateById("paused") != null)
                 {
-                    var paramEvent = _configEntries.FirstOrDefault(e => e.SoundType == SlotSoundType.BackgroundMusic && e.SoundState == SoundState.Paused);
+                    var paramEvent = _configEntries.FirstOrDefault(e => e.SoundType == SlotSoundType.Background && e.SoundState == SoundState.Paused);
                     if (paramEvent != null)
                         SendBackGroundSoundEvent(paramEvent.Trigger);
                 }
@@ -365,7 +365,7 @@ namespace Solrivex.Machines.Slots.Common
         private void ResetBackgroundSounds()
         {
             // Unlike the other lookups this needs a configured stopped entry, or it throws.
-            var paramEvent = _configEntries.FirstOrDefault(e => e.SoundType == SlotSoundType.BackgroundMusic && e.SoundState == SoundState.Stopped).Trigger;
+            var paramEvent = _configEntries.FirstOrDefault(e => e.SoundType == SlotSoundType.Background && e.SoundState == SoundState.Stopped).Trigger;
 
             // Stops both calm and free-spin tracks so init starts from silence, whichever was
             // current before.

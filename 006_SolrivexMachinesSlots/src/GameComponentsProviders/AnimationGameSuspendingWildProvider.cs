@@ -63,7 +63,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
              new LazyAction(() => BuildOnEndCollapseSuspendingAction(stateMachine.CurrentResponse, marker)));
         }
 
-        private AbstractAction BuildOnStopSuspendingAction(SpinResponse response, string marker)
+        private AbstractAction BuildOnStopSuspendingAction(ISpinResponse response, string marker)
         {
             var symbol = response.SpecialSymbolGroups?.FirstOrDefault(p => p.Type == marker);
             if (symbol == null)
@@ -71,7 +71,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             return BuildSuspendingAction(symbol);
         }
 
-        private AbstractAction BuildOnEndCollapseSuspendingAction(SpinResponse response, string marker)
+        private AbstractAction BuildOnEndCollapseSuspendingAction(ISpinResponse response, string marker)
         {
             // CollapsingCounter counts from 1, so counter 3 reads Groups[2]; a counter of 0 or no
             // collapsing data yields an empty action.

@@ -106,8 +106,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
         private void LinesCountBtnOnClicked()
         {
             var isPopupShown = _container.GetService<ISlotPopupCoordinator>().IsPopupShown;
-            var isIdleState = _gameStateMachine.RegularSpins.Status == Pulse.Fsm.StateStatus.Idle &&
-                              _gameStateMachine.Idle.Status == Pulse.Fsm.StateStatus.Idle;
+            var isIdleState = _gameStateMachine.RegularSpins.Status == Pulse.Fsm.StateStatus.Exited &&
+                              _gameStateMachine.Idle.Status == Pulse.Fsm.StateStatus.Exited;
             // Lines are shown only when no popup is open, the machine is not fully idle, and the
             // current result has no win lines, bonus, scatter or active free spins, so they never
             // cover a win presentation.
@@ -126,8 +126,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
         private void LineNumberBtnOnClicked(int lineNumber)
         {
             var isPopupShown = _container.GetService<ISlotPopupCoordinator>().IsPopupShown;
-            var isIdleState = _gameStateMachine.RegularSpins.Status == Pulse.Fsm.StateStatus.Idle &&
-                              _gameStateMachine.Idle.Status == Pulse.Fsm.StateStatus.Idle;
+            var isIdleState = _gameStateMachine.RegularSpins.Status == Pulse.Fsm.StateStatus.Exited &&
+                              _gameStateMachine.Idle.Status == Pulse.Fsm.StateStatus.Exited;
             if (!isIdleState && !isPopupShown &&
                 (_gameStateMachine.CurrentResponse.WinLines == null ||
                 !_gameStateMachine.CurrentResponse.WinLines.Any()) &&

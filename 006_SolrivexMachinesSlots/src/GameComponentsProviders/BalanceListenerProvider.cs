@@ -82,7 +82,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                 BalanceUpdate?.Invoke();
             }
 
-            public void ResumeUpdateWithCoin(Vector2D startPosition, CoinType coinType = CoinType.None)
+            public void ResumeUpdateWithCoin(Vector2D startPosition, CoinType coinType = CoinType.Spiral)
             {
             }
 

@@ -23,7 +23,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
         /// </summary>
         public BasePopupProvider(ServiceContainer container, IHierarchicContentManager contentManager, string sceneName = "scene.scene", params AspectType[] aspects) : base(container)
         {
-            var aspectsToLoad = aspects != null && aspects.Length > 0 ? aspects : new[] { AspectType.Unknown, AspectType.Low };
+            var aspectsToLoad = aspects != null && aspects.Length > 0 ? aspects : new[] { AspectType.Undefined, AspectType.Ratio4X3 };
             var info = new ViewInfo(contentManager, "", sceneName.Replace(".scene", ""), aspectsToLoad);
             RootScene = container.GetService<ISlotGame>().GameNode;
             PopupScene = Container.GetService<IViewFactory>().CreateRootScene(info, null, null);

@@ -16,7 +16,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             : base(container, 
                   container.GetService<IResourceManager>().GetContentManager("Popups/Popups.zip"), 
                   "sceneBonusRecovery.scene", 
-                  new AspectType[] {AspectType.Normal})
+                  new AspectType[] {AspectType.Undefined})
         {
             // RootScene and PopupScene are available only after the base constructor has loaded
             // the scene, so the view is built here.

@@ -68,7 +68,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             new RemoveComponentsSystem(_reelEngine.EntityEngine, _marker, "AccelerationInterpolate", "BrakingCalculationInfo") { UpdateOrder = 101 }.Register();
             new BounceWildSystem(_reelEngine.EntityEngine, _reelEngine.InternalConfig) { UpdateOrder = 20000 }.Register();
             new UpdateEntityCacheSystem(_reelEngine.EntityEngine, _reelEngine.EntityCacheHolder,
-                    new[] { _reelEngine.EntityEngine.GetComponentIndex(marker) }, UpdateEntityCacheMode.onAdded | UpdateEntityCacheMode.onRender)
+                    new[] { _reelEngine.EntityEngine.GetComponentIndex(marker) }, UpdateEntityCacheMode.AddAsForeground, UpdateEntityCacheMode.AddAsForeground)
             { UpdateOrder = 501 }.Register();
         }
 
@@ -76,7 +76,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
         /// Returns one interval whose duration is that of the last animation started; every
         /// animation's stop is hooked to its Done event.
         /// </summary>
-        private AbstractAction WildAction(SpinResponse response, bool animate = true)
+        private AbstractAction WildAction(ISpinResponse response, bool animate = true)
         {
             var result = new EmptyIntervalAction();
             var group = response.SpecialSymbolGroups?.FirstOrDefault(p => p.Type == _marker);

@@ -22,7 +22,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 
         public ChangeIconProvider(ServiceContainer container, List<SubstituteIconItem> substituteIconItems, int preReelDealy = 380, int oneReelDelay = 360,
             string substituteStateName = "anim") :
-            base(container, substituteIconItems, false, "substituteIconGroup", substituteStateName, null, true, false, skipSingleIconProvider: true)
+            base(container, substituteIconItems, false, "substituteIconGroup", substituteStateName, null, true, false, hideBeforeAnimation: true)
         {
             var slotParams = ((BaseReelsSlotGame)container.GetService<ISlotGame>()).SlotParams;
             _reelsCount = (int)slotParams.ReelsCount;

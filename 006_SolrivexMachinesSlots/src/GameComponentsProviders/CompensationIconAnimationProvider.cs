@@ -45,7 +45,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
         private int _clickedLineIndex;
         private int _clickedReelIndex;
 
-        private readonly ReelEngine.GameStateMachine.GameStateMachine<SpinResponse> _gameStateMachine;
+        private readonly ReelEngine.GameStateMachine.GameStateMachine<ISpinResponse> _gameStateMachine;
         private readonly IFadeReelsProvider _fadeReelsProvider;
 
         private readonly ReelsEngine _reelEngine;
@@ -65,7 +65,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             _paymentService = new Lazy<ITestPaymentService>(() => container.GetService<ILobbyResolver>().Resolve<ITestPaymentService>());
         }
 
-        public AbstractAction AnimationAction(SpinResponse spinResponse)
+        public AbstractAction AnimationAction(ISpinResponse spinResponse)
         {
             if (spinResponse.SpecialSymbolGroups == null)
             {

@@ -62,7 +62,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             var backPlayListList = new List<AbstractIntervalAction>();
 
             // Outside the wide aspect nothing moves and no contest handlers are attached.
-            if (displayConfigurationNode.DisplayConfiguration.GetNearestAspect() == AspectType.Wide)
+            if (displayConfigurationNode.DisplayConfiguration.GetNearestAspect() == AspectType.Ratio16X9)
             {
                 // Start and end positions are captured now, at init, so both animations use the
                 // node positions as they are at this moment. For example, a node at X 100 with a

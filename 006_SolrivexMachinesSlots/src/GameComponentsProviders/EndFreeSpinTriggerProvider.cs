@@ -21,7 +21,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
         public async override void OnEndFreeSpinsPopupExited(
             ISpinResponse currentResponse, ISpinResponse previousResponse)
         {
-            await _triggerHandler.HandleTrigger(Solrivex.Features.Triggers.Services.Trigger.freeSpinsFinished);
+            await _triggerHandler.HandleTrigger(Solrivex.Features.Triggers.Services.Trigger.FreeSpins);
             base.OnEndFreeSpinsPopupExited(currentResponse, previousResponse);
         }
     }

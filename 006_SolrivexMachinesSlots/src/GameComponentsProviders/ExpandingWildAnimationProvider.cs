@@ -33,7 +33,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
         private readonly ReelEngine.GameComponents.ReelsEngine _reelEngine;
         private readonly Dictionary<int, string> _scenesMap; 
         private readonly IIconsSoundModel _iconSoundModel;
-        private readonly ReelEngine.GameStateMachine.GameStateMachine<SpinResponse> _gameStateMachine;
+        private readonly ReelEngine.GameStateMachine.GameStateMachine<ISpinResponse> _gameStateMachine;
         private readonly ServiceContainer _container;
 
         public ExpandingWildAnimationProvider(ServiceContainer container, Dictionary<int, string> scenesMap, string marker, bool useInStrategy = false) 
@@ -96,7 +96,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
              _reelEngine.EntityEngine,
              _reelEngine.EntityCacheHolder,
              new[] { _reelEngine.EntityEngine.GetComponentIndex(marker) },
-             UpdateEntityCacheMode.OnFinish, UpdateEntityCacheMode.OnFinish)
+             UpdateEntityCacheMode.AddAsForeground, UpdateEntityCacheMode.AddAsForeground)
              { UpdateOrder = 501 };
             updateEntitiesCacheSystem.Register();
 
@@ -112,7 +112,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             visibilitySystem.Register();
         }
 
-        AbstractAction ExpandAllAction(SpinResponse response, string marker)
+        AbstractAction ExpandAllAction(ISpinResponse response, string marker)
         {
             // While an internal respin is running no expansion happens, even when wild groups are
             // present.

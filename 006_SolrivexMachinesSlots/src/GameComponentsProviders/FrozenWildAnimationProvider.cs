@@ -72,7 +72,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
              _reelEngine.EntityEngine,
              _reelEngine.EntityCacheHolder,
              new[] { _reelEngine.EntityEngine.GetComponentIndex(marker) },
-             UpdateEntityCacheMode.OnFinish, UpdateEntityCacheMode.OnFinish)
+             UpdateEntityCacheMode.AddAsForeground, UpdateEntityCacheMode.AddAsForeground)
              { UpdateOrder = 501 };
             updateEntitiesCacheSystem.Register();
         }
@@ -82,7 +82,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
         /// Returns an empty action whose duration is set to the animation length, so Stop waits for
         /// it. With several entities the last one sets the duration.
         /// </summary>
-        AbstractAction WildAction(SpinResponse response, bool animated)
+        AbstractAction WildAction(ISpinResponse response, bool animated)
         {
             var actions = new EmptyIntervalAction();
             var specialSymbolGroups = response.SpecialSymbolGroups;

@@ -270,7 +270,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                 // Children are copied before removal so they can still be disposed after the
                 // postponed remove detaches them.
                 var nodesForRemove = new List<Pulse.Scene.BaseNode>(currentIconAnticipation.Children);
-                currentIconAnticipation.RemoveAllChildren(ComponentRemoveMode.PostponedRemove);
+                currentIconAnticipation.RemoveAllChildren(ComponentRemoveMode.Remove);
                 foreach (var node in nodesForRemove)
                 {
                     node.Dispose();
@@ -279,7 +279,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                 if (currentIconBgAnticipation != null)
                 {
                     var bgNodesForRemove = new List<Pulse.Scene.BaseNode>(currentIconBgAnticipation.Children);
-                    currentIconBgAnticipation.RemoveAllChildren(ComponentRemoveMode.PostponedRemove);
+                    currentIconBgAnticipation.RemoveAllChildren(ComponentRemoveMode.Remove);
                     foreach (var node in bgNodesForRemove)
                     {
                         node.Dispose();
@@ -300,7 +300,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                 var currentIconAnticipation = _gameResourceProvider.SlotNode.FindById<Pulse.Scene.Node>(String.Format("anticipation_{0}_{1}", symbolId, reel));
                 var currentIconBgAnticipation = _gameResourceProvider.SlotNode.FindById<Pulse.Scene.Node>(String.Format("anticipation_bg_{0}_{1}", symbolId, reel));
                 var nodesForRemove = new List<Pulse.Scene.BaseNode>(currentIconAnticipation.Children);
-                currentIconAnticipation.RemoveAllChildren(ComponentRemoveMode.PostponedRemove);
+                currentIconAnticipation.RemoveAllChildren(ComponentRemoveMode.Remove);
                 foreach (var node in nodesForRemove)
                 {
                     node.Dispose();
@@ -309,7 +309,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                 if (currentIconBgAnticipation != null)
                 {
                     var bgNodesForRemove = new List<Pulse.Scene.BaseNode>(currentIconBgAnticipation.Children);
-                    currentIconBgAnticipation.RemoveAllChildren(ComponentRemoveMode.PostponedRemove);
+                    currentIconBgAnticipation.RemoveAllChildren(ComponentRemoveMode.Remove);
                     foreach (var node in bgNodesForRemove)
                     {
                         node.Dispose();

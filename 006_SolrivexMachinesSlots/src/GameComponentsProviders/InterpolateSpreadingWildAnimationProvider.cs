@@ -105,7 +105,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 
         }
 
-        private AbstractAction SpreadingAction(SpinResponse response, String marker)
+        private AbstractAction SpreadingAction(ISpinResponse response, String marker)
         {
             var description = response.SpecialSymbolGroups;
             var specialGroups = description == null ? null : description.Where(p => p.Type == marker);

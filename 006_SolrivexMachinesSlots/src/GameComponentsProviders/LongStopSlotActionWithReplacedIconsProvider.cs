@@ -23,21 +23,21 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
         {
             switch (spinMode)
             {
-                case SpinMode.Regular:
+                case SpinMode.Spin:
                     // Uses the current response's view reels, win lines and win positions, so it
                     // must be called after the spin response has arrived.
                     return new LongStopWithReplacedIconsAction(_container, _reelsEngine,
                         _stateMachine.CurrentResponse.ViewReels, _stateMachine.CurrentResponse.WinLines,
                         _stateMachine.CurrentResponse.WinPositions,
                         _config.RegularSpinConfig.SpinStopDelay, _regularSpinSoundModel,
-                        _useSounds: _useSounds,
-                        _stopReelsSoundImmediately: _stopReelsSoundImmediately,
+                        useSounds: _useSounds,
+                        stopReelsSoundImmediately: _stopReelsSoundImmediately,
                         _skipFsTypes);
 
-                case SpinMode.Respin:
+                case SpinMode.ReSpin:
                     return new StopAfterRespinAction(_container, _reelsEngine, _stateMachine.CurrentResponse,
-                        _config.RegularSpinConfig.SpinStopDelay, _regularSpinSoundModel, _useSounds: _useSounds,
-                        _stopReelsSoundImmediately: _stopReelsSoundImmediately);
+                        _config.RegularSpinConfig.SpinStopDelay, _regularSpinSoundModel, useSounds: _useSounds,
+                        stopReelsSoundImmediately: _stopReelsSoundImmediately);
             }
 
             // Every mode other than Regular and Respin falls through to the same long stop as
@@ -45,8 +45,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             return new LongStopWithReplacedIconsAction(_container,  _reelsEngine, 
                 _stateMachine.CurrentResponse.ViewReels, _stateMachine.CurrentResponse.WinLines,
                 _stateMachine.CurrentResponse.WinPositions,
-                _config.RegularSpinConfig.SpinStopDelay, _regularSpinSoundModel, _useSounds: _useSounds,
-                _stopReelsSoundImmediately: _stopReelsSoundImmediately,
+                _config.RegularSpinConfig.SpinStopDelay, _regularSpinSoundModel, useSounds: _useSounds,
+                stopReelsSoundImmediately: _stopReelsSoundImmediately,
                 _skipFsTypes);
         }
 

@@ -31,7 +31,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 
         public MoveSceneOverLineProvider(ServiceContainer container, List<SubstituteIconItem> substituteIconItems, 
             string movieSceneName = "feature_mobile.scene", string marker = "substituteIconGroup") : 
-            base(container, substituteIconItems, false, marker, "anim",  null, true, false, skipSingleIconProvider: true)
+            base(container, substituteIconItems, false, marker, "anim",  null, true, false, hideBeforeAnimation: true)
         {
             var gameStateMachine = container.GetService<IGameStateMachineProvider>().GameStateMachine;
             var slotGameParams = container.GetService<ISlotGame>().GameParams as ReelsSlotGameParams;
@@ -99,7 +99,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             shakeImageScene.Id = _movieSceneName;
 
             // The remove comes before the add so the newly loaded node is not attached twice.
-            _gameResourceProvider.SlotNode.Children[0].RemoveChild(shakeImageScene, ComponentRemoveMode.DelayedDispose);
+            _gameResourceProvider.SlotNode.Children[0].RemoveChild(shakeImageScene, ComponentRemoveMode.Dispose);
             _gameResourceProvider.SlotNode.Children[0].AddChild(shakeImageScene);
 
             var animState = shakeImageScene.StateMachine.FindStateById<BaseState>("anim");

@@ -323,7 +323,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                 if (combinedScene != null)
                 {
                     var children = new List<BaseNode>(combinedScene.Children);
-                    combinedScene.RemoveAllChildren(ComponentRemoveMode.SimpleRemove);
+                    combinedScene.RemoveAllChildren(ComponentRemoveMode.Remove);
 
                     foreach (var child in children)
                     {
@@ -334,7 +334,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                 if (combinedBgScene != null)
                 {
                     var children = new List<BaseNode>(combinedBgScene.Children);
-                    combinedBgScene.RemoveAllChildren(ComponentRemoveMode.SimpleRemove);
+                    combinedBgScene.RemoveAllChildren(ComponentRemoveMode.Remove);
 
                     foreach (var child in children)
                     {
@@ -359,7 +359,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                 if (combinedScene != null)
                 {
                     var children = new List<BaseNode>(combinedScene.Children);
-                    combinedScene.RemoveAllChildren(ComponentRemoveMode.SimpleRemove);
+                    combinedScene.RemoveAllChildren(ComponentRemoveMode.Remove);
 
                     foreach (var child in children)
                     {
@@ -370,7 +370,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                 if (combinedBgScene != null)
                 {
                     var children = new List<BaseNode>(combinedBgScene.Children);
-                    combinedBgScene.RemoveAllChildren(ComponentRemoveMode.SimpleRemove);
+                    combinedBgScene.RemoveAllChildren(ComponentRemoveMode.Remove);
 
                     foreach (var child in children)
                     {

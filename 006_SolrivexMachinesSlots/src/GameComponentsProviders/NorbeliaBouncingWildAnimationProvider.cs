@@ -108,7 +108,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 					_reelEngine.EntityEngine,
 					_reelEngine.EntityCacheHolder,
 					new[] { _reelEngine.EntityEngine.GetComponentIndex(marker) },
-					UpdateEntityCacheMode.RemoveEntities, UpdateEntityCacheMode.RemoveEntities)
+					UpdateEntityCacheMode.Skip, UpdateEntityCacheMode.Skip)
 				{ UpdateOrder = 501 }
 				.Register();
 		}
@@ -118,7 +118,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 		/// newly appearing (previous position -1). Creation is deferred into actions so it happens
 		/// when the action runs.
 		/// </summary>
-		private AbstractAction WildBeginFreeSpinsAction(SpinResponse response)
+		private AbstractAction WildBeginFreeSpinsAction(ISpinResponse response)
 		{
 			// The empty action keeps the parallel action valid when there are no wilds.
 			var actionList = new List<AbstractAction> { new EmptyIntervalAction() };
@@ -164,7 +164,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 		/// Moves, creates or removes wilds to match the response. With animate false (recovery),
 		/// the state is applied without animation or sound.
 		/// </summary>
-		private AbstractAction WildAction(SpinResponse response, bool animate = true)
+		private AbstractAction WildAction(ISpinResponse response, bool animate = true)
 		{
 			var ret = new EmptyIntervalAction();
 
@@ -249,7 +249,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 		/// are revealed in parallel. Next, wilds at stop markers fall in parallel. Last, each
 		/// multiplied move plays one at a time.
 		/// </summary>
-		private AbstractAction WildStopAction (SpinResponse response)
+		private AbstractAction WildStopAction (ISpinResponse response)
 		{
 			var actionList = new List<AbstractAction>{ new EmptyIntervalAction() };
 			var endIds = response.SpecialSymbolGroups?.Where(p => p.Type == _bouncingMarker);

@@ -28,7 +28,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
     {
         private readonly ReelEngine.GameComponents.ReelsEngine _reelsEngine;
 
-        private readonly ReelEngine.GameStateMachine.GameStateMachine<SpinResponse> _gameStateMachine;
+        private readonly ReelEngine.GameStateMachine.GameStateMachine<ISpinResponse> _gameStateMachine;
         private readonly ISlotContentManagerProvider _slotContentManagerProvider;
         private readonly GameResourcesProvider _gameResourceProvider;
         private readonly IIconsSoundModel _iconSoundModel;
@@ -95,7 +95,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             // of marked entities before removal runs in the same update.
             new UpdateEntityCacheSystem(_reelsEngine.EntityEngine, _reelsEngine.EntityCacheHolder, new[]{
                 _reelsEngine.EntityEngine.GetComponentIndex(_marker)
-            }, UpdateEntityCacheMode.OnAdd | UpdateEntityCacheMode.OnRemove){UpdateOrder = 501}.Register();
+            }, UpdateEntityCacheMode.AddAsEquitable, UpdateEntityCacheMode.AddAsEquitable){UpdateOrder = 501}.Register();
 
             new EntityRemovalSystem(_reelsEngine.EntityEngine, _reelsEngine.InternalConfig, _marker){UpdateOrder = 601}.Register();
 

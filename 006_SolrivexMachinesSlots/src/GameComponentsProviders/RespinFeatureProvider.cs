@@ -23,7 +23,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
         /// </summary>
         public const string FixedIconMarker = "FixedIcon";
 
-        private readonly GameStateMachine<SpinResponse> _gameStateMachine;
+        private readonly GameStateMachine<ISpinResponse> _gameStateMachine;
         private readonly ReelEngine.GameComponents.ReelsEngine _reelsEngine;
 
         public bool RespinRoundWinLinesAnimationEnabled { get; private set; }

@@ -57,11 +57,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
         {
             switch (mode)
             {
-                case SpinMode.REGULAR:
+                case SpinMode.Spin:
                     return new SlotStopActionWithReplacedIcons(_container, _reelsEngine, _stateMachine.CurrentResponse.ViewReels, _stateMachine.CurrentResponse.WinLines, _stateMachine.CurrentResponse.WinPositions, _config.RegularSpinConfig.SpinStopDelay, _regularSpinSoundModel, _useSounds, _stopReelsSoundImmediately, _uniqueReelsSymbols);
-                case SpinMode.RESPIN:
+                case SpinMode.ReSpin:
                     return new StopAfterRespinAction(_container, _reelsEngine, _stateMachine.CurrentResponse, _config.RegularSpinConfig.SpinStopDelay, _regularSpinSoundModel, _useSounds, _stopReelsSoundImmediately);
-                case SpinMode.MULTI_SPIN:
+                case SpinMode.MultiSpin:
                     // With fast spins on, multi-spin stops use seven times the regular stop delay,
                     // e.g. 0.2 becomes 1.4; other modes always use the plain delay.
                     return new StopAfterMultiSpinAction(_container, _reelsEngine, _stateMachine.CurrentResponse, _fastSpinsProvider.IsFastSpinsEnabled ? _config.RegularSpinConfig.SpinStopDelay * 7 : _config.RegularSpinConfig.SpinStopDelay, _regularSpinSoundModel, _useSounds, _stopReelsSoundImmediately);

@@ -51,8 +51,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                         // Errors other than the spin limit become the free spin error level when
                         // the previous spin was a free spin, which later sends the player back to
                         // the lobby.
-                        if (errorLevel != ErrorLevel.SpinsLimitExceed && gameStateMachine.PreviousResponse.IsFreeSpins)
-                            errorLevel = ErrorLevel.FreeSpinErrorLevel;
+                        if (errorLevel != ErrorLevel.SpinLimitExceeded && gameStateMachine.PreviousResponse.IsFreeSpins)
+                            errorLevel = ErrorLevel.Handled;
 
                         return new AwaitableAction(ShowSomethingWentWrong(errorLevel));
                     }
@@ -64,7 +64,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 
         private async Task ShowSomethingWentWrong(ErrorLevel errorLevel)
         {
-			if (errorLevel == ErrorLevel.SpinsLimitExceed)
+			if (errorLevel == ErrorLevel.SpinLimitExceeded)
             {
                 // The spin limit popup is not awaited, so the game completes back to the lobby
                 // while it is still showing.
@@ -74,7 +74,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             else
             {
                 await _provider.ShowSomethingWentWrong().ConfigureAwait(false);
-                if (errorLevel == ErrorLevel.FreeSpinErrorLevel)
+                if (errorLevel == ErrorLevel.Handled)
                 {
 					_container.GetService<GameOperation>().Complete(new BackToLobbyGameResult());
 				}

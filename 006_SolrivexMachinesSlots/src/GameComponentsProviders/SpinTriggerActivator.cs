@@ -31,12 +31,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             // The lambda calls HandleTrigger each time the action runs, not once here.
             gameStateMachine.Init.EnterAction = new SequenceAction(
                 gameStateMachine.Init.EnterAction ?? new EmptyIntervalAction(),
-                new LazyAction(() => new AwaitableAction(_triggerHandler.HandleTrigger(Trigger.OnSpinStarted))));
+                new LazyAction(() => new AwaitableAction(_triggerHandler.HandleTrigger(Trigger.Spin))));
 
             // Same chaining on Stop, so OnSpinEnded follows the state's own enter work.
             gameStateMachine.Stop.EnterAction = new SequenceAction(
                 gameStateMachine.Stop.EnterAction ?? new EmptyIntervalAction(),
-                new LazyAction(() => new AwaitableAction(_triggerHandler.HandleTrigger(Trigger.OnSpinEnded))));
+                new LazyAction(() => new AwaitableAction(_triggerHandler.HandleTrigger(Trigger.None))));
         }
     }
 }

@@ -86,7 +86,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                 _updateAnimEntityCacheMode, _updateSoundEntityCacheMode) { UpdateOrder = 600 }.Register();
         }
 
-        private AbstractAction SpreadingAction(SpinResponse response, string marker)
+        private AbstractAction SpreadingAction(ISpinResponse response, string marker)
         {
             // Only groups whose Type equals the marker take part. A null group list yields an
             // empty action.
@@ -182,7 +182,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                                     scene.Visible = false;
                                     // Each moving scene is loaded anew per target and detached
                                     // here once its sequence ends.
-                                    _gameResourceProvider.SlotNode.RemoveChild(scene, ComponentRemoveMode.MANUAL_REMOVE);
+                                    _gameResourceProvider.SlotNode.RemoveChild(scene, ComponentRemoveMode.Remove);
                                 }));
                             }
 

@@ -187,7 +187,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 
                         // instant: false keeps the start call inside the sequence; the following
                         // empty action waits for the show animation's full duration.
-                        seqActions.Add(new FuncIntervalAction(() => _reelEngine.StartAnimation(newIcon, @"show"), @instant: false));
+                        seqActions.Add(new FuncIntervalAction(() => _reelEngine.StartAnimation(newIcon, @"show"), @doActionOnEnd: false));
 
                         seqActions.Add(new EmptyIntervalAction(_iconAnimationHelper.GetEntityAnimDuration(newIcon, @"show")));
 

@@ -25,12 +25,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
         {
             switch (spinMode)
             {
-                case SpinMode.Arcade:
+                case SpinMode.Spin:
                     return new StopWithReplacedIconsAction(_container, _reelsEngine, _stateMachine.CurrentResponse.ViewReels,
                         _stateMachine.CurrentResponse.WinLines, _stateMachine.CurrentResponse.WinPositions,
                         _config.RegularSpinConfig.SpinStopDelay,
                         _regularSpinSoundModel, _useSounds, _stopReelsSoundImmediately, _skipFsTypes, _customFsReplace, _customReplaceId);
-                case SpinMode.Respin:
+                case SpinMode.ReSpin:
                     return new reelengine.pcl.src.Actions.StopAfterRespinAction(_container, _reelsEngine,
                         _stateMachine.CurrentResponse,
                         _config.RegularSpinConfig.SpinStopDelay, _regularSpinSoundModel, _useSounds,

@@ -251,7 +251,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                             }
 
                             // Caches the new entity so later systems treat it as the reel's icon.
-                            subActions.Add(new UpdateEntityCacheAction(Container, entity, UpdateEntityCacheMode.ToCache, UpdateEntityCacheMode.ToCache));
+                            subActions.Add(new UpdateEntityCacheAction(Container, entity, UpdateEntityCacheMode.AddAsEquitable, UpdateEntityCacheMode.AddAsEquitable));
 
                             actions.Add(new SequenceAction(subActions));
                         }

@@ -90,7 +90,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
       var updateCacheSystem = new UpdateEntityCacheSystem(ReelEngine.EntityEngine,
                                                           ReelEngine.EntityCacheHolder,
                                                           new Index[]{ ReelEngine.EntityEngine.GetComponentIndex(marker)},
-                                                          UpdateEntityCacheMode.Update, UpdateEntityCacheMode.Update) {
+                                                          UpdateEntityCacheMode.Replace, UpdateEntityCacheMode.Replace) {
         UpdateOrder = 501
       };
       updateCacheSystem.Register();

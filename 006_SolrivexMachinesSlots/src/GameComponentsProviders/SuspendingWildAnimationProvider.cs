@@ -48,7 +48,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
         /// <summary>
         /// Действия, при наличии символа на вынос
         /// </summary>
-        private AbstractAction SuspendingAction(SpinResponse response, string marker)
+        private AbstractAction SuspendingAction(ISpinResponse response, string marker)
         {
             var actions = new List<AbstractAction>();
             var symbols = response.SpecialSymbolGroups;

@@ -32,7 +32,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                 {
                     // waysCount defaults to 0; it is passed through to the controller as is.
                     _totalWinController = new TotalWinController(_totalWinView, _container, _waysCount,
-                        enableVigorProviderUsage: false, isNeedLinesText: _isNeedLinesText);
+                        isMatch3Game: false, isNeedLinesText: _isNeedLinesText);
                 }
 
                 return _totalWinController;

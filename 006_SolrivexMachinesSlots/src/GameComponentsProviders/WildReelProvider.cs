@@ -151,12 +151,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             }
         }
 
-        private AbstractAction WildReelStoppingAction(SpinResponse currentResponse)
+        private AbstractAction WildReelStoppingAction(ISpinResponse currentResponse)
         {
             return new FuncIntervalAction(() => _iconEnumeratorProvider.IconEnumerator.SetNextFeatureReelIndex(GetNextFeatureReelIndex(currentResponse)));
         }
 
-        private AbstractAction WildReelStopAction(SpinResponse currentResponse)
+        private AbstractAction WildReelStopAction(ISpinResponse currentResponse)
         {
             return new FuncIntervalAction(() =>
                                             {
@@ -175,7 +175,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                                             });
         }
 
-        private int? GetNextFeatureReelIndex(SpinResponse currentResponse)
+        private int? GetNextFeatureReelIndex(ISpinResponse currentResponse)
         {
             var p = currentResponse.SpecialSymbolGroups != null ?
                                             currentResponse.SpecialSymbolGroups.FirstOrDefault(p1 => p1.Type == _marker) :
@@ -185,7 +185,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             return p != null ? p.Positions.First() : null;
         }
 
-        private int? GetCurrentFeatureReelIndex(SpinResponse currentResponse)
+        private int? GetCurrentFeatureReelIndex(ISpinResponse currentResponse)
         {
             var p = currentResponse.SpecialSymbolGroups != null ?
                                             currentResponse.SpecialSymbolGroups.FirstOrDefault(p1 => p1.Type == _marker) :

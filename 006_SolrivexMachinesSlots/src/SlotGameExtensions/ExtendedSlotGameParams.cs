@@ -7,7 +7,7 @@ namespace Solrivex.Machines.Slots.SlotGameExtensions
     /// Slot params of a machine built from slot extensions, with the per-game settings that its
     /// extensions pass on to their components. Settings left unset keep the components' defaults.
     /// </summary>
-    public class ExtendedSlotGameParams : SlotParams
+    public class ExtendedSlotGameParams : ReelsSlotGameParams
     {
         public ExtendedSlotGameParams(string gameId, uint reelsCount, uint linesCount, List<IconDescr> longIcons = null)
             : base(gameId, reelsCount, linesCount, longIcons)

@@ -66,8 +66,8 @@ namespace Solrivex.Android.Common
 			builder.RegisterType<AndroidConnectionTypeProvider>()
 				.As<IConnectionTypeProvider>();
 			
-			builder.RegisterInstance(AppPauseResumeEvents.Instance)
-				.As<IAppPauseResumeEvents>()
+			builder.RegisterInstance(Solrivex.Lobby.Lobby.AppPauseResumeEvents.Instance)
+				.As<Solrivex.Lobby.Lobby.IAppPauseResumeEvents>()
 				.ExternallyOwned();
 
 

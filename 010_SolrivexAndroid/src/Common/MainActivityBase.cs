@@ -18,6 +18,7 @@ using Solrivex.Common.FileSystem;
 using Solrivex.Common.Services;
 using Solrivex.Features.SocialGifts;
 using Solrivex.Lobby.Common;
+using Solrivex.Lobby.Lobby;
 using Solrivex.Network;
 using MetroLog;
 using Pulse;
@@ -131,7 +132,7 @@ public abstract class MainActivityBase : AndroidActivity, IActivityLifecycle, IP
     {
         return new AndroidPlatformOptions
         {
-            ForcedOrientation = ForceOrientation.Portrait,
+            ForcedOrientation = ForceOrientation.ForcePortrait,
             SoundSources = SoundSources.Music | SoundSources.Effects | SoundSources.Voice
         };
     }

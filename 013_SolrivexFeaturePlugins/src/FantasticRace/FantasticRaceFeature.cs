@@ -163,7 +163,7 @@ namespace Solrivex.FeaturePlugins.FantasticRace
         /// </summary>
         public override CompensationUpdateConfig CompensationUpdateConfig { get; } = new CompensationUpdateConfig
         {
-            FeatureCurrencyType = CurrencyType.FantasticRaceChips.GetDescription(),
+            FeatureCurrencyType = CurrencyType.FantasticRace.GetDescription(),
             UpdateOperation = typeof(InitFantasticRaceOperation)
         };
 

@@ -53,16 +53,15 @@ namespace Solrivex.FeaturePlugins.FreeSpinsLevelUp
             get
             {
                 // The config is built lazily on first access and cached, so every caller gets the
-                // same instance. The enabler uses the same client property as IsEnabled, and the
-                // indicator panel starts hidden.
+                // same instance. The enabler uses the same client property as IsEnabled.
                 if (_gameCompositeChildConfig == null)
                 {
                     _gameCompositeChildConfig = new CompositeChildConfig
                     {
                         Registration = new CompositeChildRegistration(
-                            controllerType: typeof(FreeSpinsLevelUpSlotPanelController), isInitiallyVisible: false,
-                            enabler: (clientProperties, downloadableManager) => IsEnabled(clientProperties),
-                            loaderType: typeof(IFreeSpinsLevelUpResourceLoader)),
+                            childType: typeof(FreeSpinsLevelUpSlotPanelController), useParentView: false,
+                            enableCheckFunc: (clientProperties, downloadableManager) => IsEnabled(clientProperties),
+                            customViewCreator: typeof(IFreeSpinsLevelUpResourceLoader)),
                         RootViewFinder = controller => controller.GetChild<GameController>().View
                     };
                 }

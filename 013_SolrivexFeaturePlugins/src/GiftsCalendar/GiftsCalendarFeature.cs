@@ -42,7 +42,7 @@ namespace Solrivex.FeaturePlugins.GiftsCalendar
         public override Type InitOperationType => typeof(InitGiftsCalendarOperation);
 
         /// <summary>
-        /// On logout the feature is refreshed by rerunning its init operation under the feature
+        /// On relogin the feature is refreshed by rerunning its init operation under the feature
         /// name.
         /// </summary>
         public override RefreshTargetConfig RefreshConfig => new RefreshTargetConfig(
@@ -50,7 +50,7 @@ namespace Solrivex.FeaturePlugins.GiftsCalendar
             InitOperationType,
             new List<RefreshHint>
             {
-                RefreshHint.Logout
+                RefreshHint.Relogin
             }
         );
 

@@ -54,8 +54,8 @@ namespace Solrivex.FeaturePlugins.LevelUpChallenge
             new CompositeChildConfig()
             { 
                 Registration = new CompositeChildRegistration(typeof(LevelUpChallengeSlotController),
-                    podcastSingleton: false,
-                    isAllowed: (clientProperties, downloadadbleManager) => 
+                    useParentView: false,
+                    enableCheckFunc: (clientProperties, downloadadbleManager) => 
                         IsEnabled(clientProperties) && IsResourcesReady(downloadadbleManager)),
                 RootViewFinder = (child) => child.GetChild<ITopPanelController>().GetView().FindById("levelUpChallengeHolder") 
                     ?? (child.GetChild<GameController>()).View as Node
@@ -69,8 +69,8 @@ namespace Solrivex.FeaturePlugins.LevelUpChallenge
             new CompositeChildConfig()
             {
                 Registration = new CompositeChildRegistration(typeof(LevelUpChallengeLobbyController),
-                    podcastSingleton: false,
-                    isAllowed: (clientProperties, downloadadbleManager) =>
+                    useParentView: false,
+                    enableCheckFunc: (clientProperties, downloadadbleManager) =>
                         IsEnabled(clientProperties) && IsResourcesReady(downloadadbleManager)),
                 RootViewFinder = (child) => child.GetChild<ITopPanelController>().GetView().FindById("levelUpChallengeHolder"),
                 GetView = (child) => child.GetChild<LevelUpChallengeLobbyController>().View as Node

@@ -1,5 +1,6 @@
 using Solrivex.Features.FeatureSystem;
 using Solrivex.Features.PersonalOffers;
+using Solrivex.Features.PersonalOffers.Services;
 using Solrivex.Features.PersonalOffers.UI;
 using System;
 

@@ -1,5 +1,4 @@
 using System.IO;
-using Pulse.FS;
 using Pulse.Text;
 
 namespace Pulse.Content

@@ -1,4 +1,3 @@
-using Pulse.FS;
 
 namespace Pulse.Content
 {

@@ -1,7 +1,6 @@
 using Pulse.Resource.SceneJson;
 using Pulse.Scene;
 using Pulse.Scene.Builders;
-using Pulse.Scene.Components;
 
 namespace Pulse.Content
 {

@@ -1,6 +1,5 @@
 using System;
 using Pulse.Dev;
-using Pulse.Logic;
 
 namespace Pulse.Input
 {

@@ -1,5 +1,4 @@
 using System;
-using Pulse.Logic;
 
 namespace Pulse.Input
 {

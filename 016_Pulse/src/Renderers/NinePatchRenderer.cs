@@ -1,6 +1,5 @@
 using Pulse.Graphics;
 using Pulse.Graphics.Batching;
-using Pulse.Graphics.Nodes;
 
 namespace Pulse.Renderers
 {

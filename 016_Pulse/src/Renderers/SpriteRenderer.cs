@@ -1,7 +1,6 @@
 using Pulse.Dev;
 using Pulse.Graphics;
 using Pulse.Graphics.Batching;
-using Pulse.Graphics.Nodes;
 using Pulse.Utils;
 
 namespace Pulse.Renderers

@@ -3,8 +3,6 @@ using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Content;
 using Pulse.Graphics;
-using Pulse.Math;
-using Pulse.Primitive;
 
 namespace Pulse.Scene
 {

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Pulse.Math;
 using JetBrains.Annotations;
 using Pulse.MVC;
-using Pulse.Primitive;
 using Index = Pulse.MVC.Index;
 
 namespace Pulse.Scene

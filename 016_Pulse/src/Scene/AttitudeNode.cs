@@ -1,7 +1,5 @@
 using System;
 using Pulse.Components;
-using Pulse.Math;
-using Pulse.Primitive;
 using Pulse.Sensors;
 
 namespace Pulse.Scene

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Graphics.Batching;
-using Pulse.Reflection;
 
 namespace Pulse.Scene
 {

@@ -9,7 +9,6 @@ using Pulse.Events;
 using Pulse.Fsm;
 using Pulse.Graphics;
 using Pulse.Graphics.Batching;
-using Pulse.Graphics.Primitives;
 using Pulse.Graphics.States;
 using Pulse.Renderers;
 
@@ -97,6 +96,13 @@ namespace Pulse.Scene
 				
 		public readonly IContentManager ContentManager;
 		
+        /// <summary>
+        /// A node that loads its content through the game's own content manager.
+        /// </summary>
+        public Node(Game game) : this(game, game.ContentManager)
+        {
+        }
+
         public Node(Game game, IContentManager manager) : base(game)
         {
             ContentManager = manager;

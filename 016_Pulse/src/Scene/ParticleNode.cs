@@ -4,7 +4,6 @@ using Pulse.Particles;
 using Pulse.Renderers;
 using Pulse.Graphics;
 using Pulse.Graphics.Batching;
-using Pulse.Properties;
 
 namespace Pulse.Scene {
 	/// <summary>

@@ -3,7 +3,6 @@ using Pulse.Content;
 using Pulse.Graphics;
 using Pulse.Graphics.Batching;
 using Pulse.Graphics.States;
-using Pulse.Properties;
 
 namespace Pulse.Scene {
 	/// <summary>

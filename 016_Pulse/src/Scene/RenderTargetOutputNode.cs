@@ -1,6 +1,5 @@
 using Pulse.Content;
 using Pulse.Graphics;
-using Pulse.Properties;
 using Pulse.Scene.Output;
 
 namespace Pulse.Scene {

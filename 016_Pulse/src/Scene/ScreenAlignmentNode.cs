@@ -1,7 +1,6 @@
 using Pulse.Components;
 using Pulse.Content;
 using Pulse.Renderers;
-using Pulse.Properties;
 
 namespace Pulse.Scene {
 	/// <summary>

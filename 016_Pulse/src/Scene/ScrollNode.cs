@@ -2,7 +2,6 @@ using System;
 
 namespace Pulse.Scene
 {
-    using Drawing;
     using Events;
     using Input;
     using Renderers;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Pulse.MVC;
 using Index = Pulse.MVC.Index;
-using Pulse.Scene.Containers;
 
 namespace Pulse.Scene
 {

@@ -36,6 +36,11 @@ namespace Pulse.Scene
             if (_capture)
                 DoPointTouchUp(p);
         }
+
+        public override void Cancel()
+        {
+            _capture = false;
+        }
     }
 
     public abstract class TapBehaviour
@@ -45,6 +50,11 @@ namespace Pulse.Scene
         public abstract void OnDown(Vector2D p);
         public abstract void OnMove(Vector2D p1, Vector2D p2);
         public abstract void OnUp(Vector2D p2);
+
+        /// <summary>
+        /// Drops the press in progress, e.g. once it turned into a drag, so its release is no tap.
+        /// </summary>
+        public abstract void Cancel();
 
 
         /// <summary>

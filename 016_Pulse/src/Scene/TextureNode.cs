@@ -2,7 +2,6 @@ using Pulse.Components;
 using Pulse.Content;
 using Pulse.Graphics;
 using Pulse.Graphics.Batching;
-using Pulse.Scene.Containers;
 
 namespace Pulse.Scene
 {

@@ -3,7 +3,6 @@ using Pulse.Graphics;
 using Pulse.Graphics.Batching;
 using Pulse.Renderers;
 using Pulse.Components;
-using Pulse.Drawing;
 
 namespace Pulse.Scene
 {

@@ -238,7 +238,7 @@ namespace SlotTestEngine.SlotProcessors
         {
             var buttonClickTemplate = this.BonusGame.BonusScene.Configuration.Rounds.ElementAt(this.BonusGame.BonusScene.RoundIndex())
                 .Components.Where(
-                    configuration => configuration.Type == MinigameEngine.Enums.ComponentType.Button)
+                    configuration => configuration.Type == MinigameEngine.Enums.ComponentType.ButtonSet)
                 .Cast<MinigameEngine.Configuration.Elements.ButtonSetConfiguration>().First();
 
             return buttonClickTemplate.Template.Format;
@@ -254,7 +254,7 @@ namespace SlotTestEngine.SlotProcessors
 
             var buttonClickTemplate = this.BonusGame.BonusScene.Configuration.Rounds.ElementAt(this.BonusGame.BonusScene.RoundIndex())
                 .Components.Where(
-                    configuration => configuration.Type == MinigameEngine.Enums.ComponentType.Button)
+                    configuration => configuration.Type == MinigameEngine.Enums.ComponentType.ButtonSet)
                 .Cast<MinigameEngine.Configuration.Elements.ButtonSetConfiguration>().ElementAt(roundIndex);
 
             return buttonClickTemplate.Template.Format;
@@ -266,7 +266,7 @@ namespace SlotTestEngine.SlotProcessors
             // none.
             var buttonForTrans = this.BonusGame.BonusScene.Configuration.Rounds.ElementAt(this.BonusGame.BonusScene.RoundIndex())
                 .Components.Where(
-                    configuration => configuration.Type == MinigameEngine.Enums.ComponentType.Button)
+                    configuration => configuration.Type == MinigameEngine.Enums.ComponentType.ButtonSet)
                 .Cast<MinigameEngine.Configuration.Elements.ButtonSetConfiguration>()
                 .Where(button => button.SendValue == 12).First();
 

@@ -104,7 +104,7 @@ namespace SlotTestEngine.SlotProcessors
         {
             string format = ((BaseMiniGameProvider)BonusGame).BonusScene.Configuration.Rounds.ElementAt(
                 ((BaseMiniGameProvider)BonusGame).BonusScene.RoundIndex()).Components.Where
-                (configuration => configuration.Type == ComponentType.BUTTON_SET)
+                (configuration => configuration.Type == ComponentType.ButtonSet)
                 .Cast<ButtonSetConfiguration>().First().Template.Format;
 
             return format;

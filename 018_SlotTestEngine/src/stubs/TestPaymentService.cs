@@ -13,10 +13,10 @@ using SlotTestEngine.services;
 namespace SlotTestEngine.stubs
 {
     /// <summary>
-    /// Test-mode purchase flow. Registers itself as the recovery listener, so purchases left
-    /// unfinished are completed through OnTransactionRecovered.
+    /// Test-mode purchase flow. Registers itself as the transaction events handler, so purchases
+    /// left unfinished are completed through OnTransactionRecovered.
     /// </summary>
-    public class TestPaymentService : ITestPaymentService, IDisposable, IRecoveryListener
+    public class TestPaymentService : ITestPaymentService, IDisposable, IRecoveryListener, INativeTransactionEventsHandler
     {
         private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("TestPaymentService");
 
@@ -47,7 +47,7 @@ namespace SlotTestEngine.stubs
         {
             // The listener is registered before Initialize so that recoveries raised during
             // initialization reach this instance.
-            _transactionManager.SetupRecoveryListener(this);
+            _transactionManager.SetupEventsHandler(this);
             return _transactionManager.Initialize();
         }
 
@@ -64,13 +64,18 @@ namespace SlotTestEngine.stubs
         {
             // Re-registers the listener without a context scope, for callers that have no
             // operation context.
-            _transactionManager.SetupRecoveryListener(this);
+            _transactionManager.SetupEventsHandler(this);
             await _transactionManager.ProcessUnfinishedTransactions();
         }
 
         public async Task Deinitialize()
         {
             await _transactionManager.Deinitialize().ConfigureAwait(false);
+        }
+
+        public void OnTransactionDetailsReceived(NativeTransactionDescription transactionDescription)
+        {
+            Log.Info("Transaction {0}: {1} {2}", transactionDescription.Id, transactionDescription.Status, transactionDescription.Error);
         }
 
         public Task OnTransactionRecovered(IPaymentTransaction transaction)
@@ -100,7 +105,7 @@ namespace SlotTestEngine.stubs
             _slotsDataService.OnPurchaseCompleted(transaction != null);
         }
 
-        public async Task<PaymentStatus> Purchase(string productId)
+        public async Task<PaymentStatus> Purchase(PaymentSource source, string productId)
         {
             // Pending transactions are flushed first, so recovered purchases are finished before a
             // new one starts.
@@ -137,7 +142,7 @@ namespace SlotTestEngine.stubs
                         return PaymentStatus.Canceled;
                     }
                     FinishPurchase(transaction.Value, product.Value);
-                    return PaymentStatus.Complete;
+                    return PaymentStatus.Completed;
                 }
             }
             else
@@ -147,14 +152,14 @@ namespace SlotTestEngine.stubs
 
             // Also reached when the product lookup failed; GetProduct has already shown that
             // situation.
-            return PaymentStatus.Error;
+            return PaymentStatus.Failed;
         }
 
         private async Task<Maybe<IProduct>> GetProduct(string productId)
         {
             // Only ProductRequestException becomes an empty result. Any other exception propagates
             // to the caller.
-            var product = await FuncEx.Do(FuncEx.Try<IProduct, ProductRequestException>(FuncEx.Make<IProduct>(() => _productStore.GetProductAsync(productId)))).ConfigureAwait(false);
+            var product = await FuncEx.Do(FuncEx.Try<IProduct, ProductRequestException>(FuncEx.Make<IProduct>(() => _productStore.GetProductAsync(productId, false)))).ConfigureAwait(false);
 
             if (!product.HasValue)
             {
@@ -172,7 +177,7 @@ namespace SlotTestEngine.stubs
             var transaction =
                 await
                     FuncEx.Do(FuncEx.Try<IPaymentTransaction, PurchaseException>(FuncEx.Make<IPaymentTransaction>(() =>
-                        _transactionManager.StartTransaction(product)))).ConfigureAwait(false);
+                        _transactionManager.StartTransaction(product, false)))).ConfigureAwait(false);
 
             if (!transaction.HasValue)
             {

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Solrivex.Common.Services;
 using Solrivex.Features.Vip.Services;
 using Solrivex.Network.Api.Contribution.Dto;
 using Xunit;
@@ -14,7 +15,7 @@ namespace Solrivex.Tests.Features
         static VipManager Vip(int order, params VipPromotionDTO[] promotions)
         {
             var watchers = new Watchers();
-            var vip = new VipManager(null, null, new MapClientProperties(), watchers, null, null, null, watchers);
+            var vip = new VipManager(null, null, new ClientProperties(), watchers, null, null, null, watchers);
             vip.Initialize(new UserTierInfoResponse
             {
                 CurrentTierPoints = new UserTierPointsRangeDTO { Order = order, Tier = "tier" + order },

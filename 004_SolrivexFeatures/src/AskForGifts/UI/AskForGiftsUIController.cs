@@ -43,11 +43,11 @@ namespace Solrivex.Features.AskForGifts.UI
 
 		#region Scroll
 
-		private IEnumerable<User> _users;
+		private IEnumerable<UserDTO> _users;
 		private AskForGiftsScrollModel _scrollModel;
 		private AskForGiftsScrollBinding _scrollBinding;
 
-		public void SetUsers(IEnumerable<User> users)
+		public void SetUsers(IEnumerable<UserDTO> users)
 		{
 			_users = users;
 		}

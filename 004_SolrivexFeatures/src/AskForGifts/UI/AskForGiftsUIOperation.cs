@@ -12,9 +12,9 @@ namespace Solrivex.Features.AskForGifts.UI
 	/// </summary>
 	public class AskForGiftsUIOperation : PopupOperation<AskForGiftsUIController, AskForGiftsView, AskForGiftResult>, IBackHandler
 	{
-		private readonly IEnumerable<User> _users;
+		private readonly IEnumerable<UserDTO> _users;
 
-		public AskForGiftsUIOperation(IEnumerable<User> users, IOperationContext context, IControllerFactory controllerFactory)
+		public AskForGiftsUIOperation(IEnumerable<UserDTO> users, IOperationContext context, IControllerFactory controllerFactory)
 			: base(context, controllerFactory)
 		{
 			_users = users;

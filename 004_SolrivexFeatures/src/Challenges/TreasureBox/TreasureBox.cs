@@ -71,7 +71,7 @@ namespace Solrivex.Features.Challenges.TreasureBox
 			}
 		}
 
-		private async Task RefreshTreasures(TaskConfig treasureTask)
+		private async Task RefreshTreasures(TaskConfigDTO treasureTask)
 		{
 			var activeTask = await GetActiveTaskIgnoringUnknown(treasureTask).ConfigureAwait(false);
 
@@ -115,7 +115,7 @@ namespace Solrivex.Features.Challenges.TreasureBox
 			}
 		}
 
-		private async Task<TreasureTask> GetActiveTaskIgnoringUnknown(TaskConfig treasureTask)
+		private async Task<TreasureTask> GetActiveTaskIgnoringUnknown(TaskConfigDTO treasureTask)
 		{
 			return new TreasureTask(treasureTask);
 		}

@@ -8,6 +8,7 @@ using Solrivex.Features.Compensations.ClientEvents;
 using Solrivex.Network.Api.Common.Dto;
 using Pulse;
 using Pulse.Scene;
+using Solrivex.Features.Compensations.Services;
 
 namespace Solrivex.Features.Compensations.UI
 {

@@ -15,7 +15,6 @@ using Solrivex.Shared.Utils;
 using MetroLog;
 using Pulse;
 using Pulse.FireAndForget;
-using Solrivex.Features.HourlyBonus.Services;
 
 #pragma warning disable 618
 

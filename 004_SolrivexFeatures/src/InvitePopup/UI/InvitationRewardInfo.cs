@@ -16,7 +16,7 @@ namespace Solrivex.Features.InvitePopup.UI
         /// Missing currency type falls back to "coins" and a missing per-user bonus to 0, so a
         /// partial server answer still yields a usable reward.
         /// </summary>
-        public InvitationRewardInfo(FriendJoinedGameRewardInfo invitationInfo) : this(invitationInfo.BonusCurrencyType ?? "coins", invitationInfo.PerUserBonus.GetValueOrDefault())
+        public InvitationRewardInfo(FriendJoinedGameRewardInfoDTO invitationInfo) : this(invitationInfo.BonusCurrencyType ?? "coins", invitationInfo.PerUserBonus.GetValueOrDefault())
         {
         }
 

@@ -19,6 +19,7 @@ using MetroLog;
 using Pulse;
 using Pulse.MVC;
 using Solrivex.Features.HourlyBonus.Services;
+using UserInfo = Facebook.Common.UserInfo;
 using Size = Pulse.Size;
 
 namespace Solrivex.Features.InvitePopup.UI
@@ -255,7 +256,7 @@ namespace Solrivex.Features.InvitePopup.UI
 			FriendJoinedGameRewardInfoResponse response = await bonusService.GetJoiningFriendsRewardInfo().ConfigureAwait(false);
 			// Reads the response without a null check, so a missing answer throws here and ends in
 			// ShowInviteScroll's general handler.
-			return new InvitationRewardInfo(response.ReceiveValue);
+			return new InvitationRewardInfo(response.RewardInfo);
 		}
 
 

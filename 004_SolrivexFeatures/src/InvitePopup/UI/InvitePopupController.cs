@@ -22,6 +22,7 @@ using Solrivex.Shared.Content;
 using Pulse.MVC;
 using Facebook.Common;
 using Solrivex.Features.HourlyBonus.Services;
+using Solrivex.Shared.Utils;
 
 namespace Solrivex.Features.InvitePopup.UI
 {

@@ -33,7 +33,7 @@ namespace Solrivex.Features.Login.Initialization
 
 			if (_bonusHolder.MegaBonusEnabled)
 			{
-				DailyBonusWheelInfoDTO megaBonusRequest = await _bonusService.GetMegaBonusWheelInfo().ConfigureAwait(false);
+				Maybe<DailyBonusWheelInfoDTO> megaBonusRequest = await _bonusService.GetMegaBonusWheelInfo().ConfigureAwait(false);
 				// A null result is skipped, leaving the holder in its reset state rather than
 				// storing null.
 				megaBonusRequest.Do(r =>

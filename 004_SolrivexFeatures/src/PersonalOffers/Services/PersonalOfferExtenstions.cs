@@ -131,7 +131,7 @@ namespace Solrivex.Features.PersonalOffers.Services
         /// <summary>
         /// Returns def when there are no parameters, no such key, or a value that will not convert.
         /// </summary>
-        public static T TryGetExtraParam<T>(this ExtraPurchaseItemDTO offer, string key, T def)
+        public static T TryGetExtraParam<T>(this ExtraPurchaseItemDTO offer, string key, T def = default)
         {
             if (offer.Parameters == null)
             {

@@ -82,7 +82,7 @@ namespace Solrivex.Features.PersonalOffers.UI
                 SetupPaymentOptionExtraParameters(item, paymentOption);
 
                 SetupEventHandler(act => item.BuyCoinsBtnClicked += act, act => item.BuyCoinsBtnClicked -= act,
-                    () => BuyCoinsBtnClicked(index), 1500);
+                    () => BuyCoinsBtnClicked(index), minSpan: 1500);
 
                 // When several options are marked default, the last one wins. With none, the first
                 // page is used.

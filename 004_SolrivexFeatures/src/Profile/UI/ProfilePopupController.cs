@@ -308,7 +308,7 @@ namespace Solrivex.Features.Profile.UI
                     _beSocialClientEvents.TrackSuccess("settings");
                     _fbLogger.LogRegistrationCompleted("facebook");
                     // A successful connect closes the whole popup.
-                    Operation.Complete();
+                    Operation.Complete(null);
                 }
                 catch (FacebookUserCancelledException)
                 {
@@ -332,7 +332,7 @@ namespace Solrivex.Features.Profile.UI
             }
             else
             {
-                Operation.Complete();
+                Operation.Complete(null);
             }
         }
 

@@ -29,7 +29,7 @@ namespace Solrivex.Features.Profile.UI
 
             if (!View.TryCloseInfoTip())
             {
-                Complete();
+                Complete(null);
             }
 
             return true;

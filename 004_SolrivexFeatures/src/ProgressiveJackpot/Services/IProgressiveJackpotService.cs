@@ -19,7 +19,7 @@ namespace Solrivex.Features.ProgressiveJackpot.Services
 
 		bool Enabled { get; }
 
-		FreeSpinsInfo LastFreeSpinsInfo { get; }
+		FreeSpinsInfoDTO LastFreeSpinsInfo { get; }
 
 		double GetMinorJackpot();
 

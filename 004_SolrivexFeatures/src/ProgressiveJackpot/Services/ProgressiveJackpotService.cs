@@ -37,7 +37,7 @@ namespace Solrivex.Features.ProgressiveJackpot.Services
 		/// Win infos already seen from spin results, keyed on name, generation and config id; a new
 		/// entry forces a refresh on the next timer tick.
 		/// </summary>
-		private readonly HashSet<ProgressiveJPShortInfo> _knownJackpots = new HashSet<ProgressiveJPShortInfo>(new ShortInfoEqualityComparer());
+		private readonly HashSet<ProgressiveJPShortInfoDTO> _knownJackpots = new HashSet<ProgressiveJPShortInfoDTO>(new ShortInfoEqualityComparer());
 		public event Action<ProgressiveJPWinnerHistory> UserWin = _ => {
 		};
 		/// <summary>
@@ -83,7 +83,7 @@ namespace Solrivex.Features.ProgressiveJackpot.Services
 			}
 		}
 
-		private void OnNewWin(ProgressiveJPShortInfo jpInfo)
+		private void OnNewWin(ProgressiveJPShortInfoDTO jpInfo)
 		{
 			lock (_knownJackpots)
 			{
@@ -106,7 +106,7 @@ namespace Solrivex.Features.ProgressiveJackpot.Services
 			UserWin(winInfo);
 		}
 
-		private void OnMyWin(ProgressiveJPShortInfo winInfo)
+		private void OnMyWin(ProgressiveJPShortInfoDTO winInfo)
 		{
 			_flowCoordinator.StartFlow(
 				new FlowDescription("win_popup",
@@ -306,7 +306,7 @@ namespace Solrivex.Features.ProgressiveJackpot.Services
 		/// <summary>
 		/// Null before Initialize has created the listener.
 		/// </summary>
-		public FreeSpinsInfo LastFreeSpinsInfo => _freeSpinsListener.FreeSpinsInfo;
+		public FreeSpinsInfoDTO LastFreeSpinsInfo => _freeSpinsListener.FreeSpinsInfo;
 
 		public void Dispose()
 		{
@@ -333,14 +333,14 @@ namespace Solrivex.Features.ProgressiveJackpot.Services
 			}
 		}
 
-		class ShortInfoEqualityComparer : IEqualityComparer<ProgressiveJPShortInfo>
+		class ShortInfoEqualityComparer : IEqualityComparer<ProgressiveJPShortInfoDTO>
 		{
-			public bool Equals(ProgressiveJPShortInfo x, ProgressiveJPShortInfo y)
+			public bool Equals(ProgressiveJPShortInfoDTO x, ProgressiveJPShortInfoDTO y)
 			{
 				return x.JpName == y.JpName && x.Generation == y.Generation && x.JackpotConfigId == y.JackpotConfigId;
 			}
 
-			public int GetHashCode(ProgressiveJPShortInfo obj)
+			public int GetHashCode(ProgressiveJPShortInfoDTO obj)
 			{
 				return (obj.JackpotConfigId ?? 0).GetHashCode() ^ (obj.Generation ?? 0).GetHashCode() ^ obj.JpName.GetHashCode();
 			}

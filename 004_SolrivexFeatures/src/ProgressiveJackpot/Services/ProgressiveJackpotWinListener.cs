@@ -15,12 +15,12 @@ namespace Solrivex.Features.ProgressiveJackpot.Services
 	/// </summary>
 	public class ProgressiveJackpotWinListener : SlotsApiListenerBase, IBalanceUpdater
 	{
-		private readonly Action<ProgressiveJPShortInfo> _myWinHandler;
-		private readonly Action<ProgressiveJPShortInfo> _newWinsHandler;
+		private readonly Action<ProgressiveJPShortInfoDTO> _myWinHandler;
+		private readonly Action<ProgressiveJPShortInfoDTO> _newWinsHandler;
 		private bool _updatesStopped;
-		private readonly List<ProgressiveJPShortInfo> _myWins = new List<ProgressiveJPShortInfo>();
+		private readonly List<ProgressiveJPShortInfoDTO> _myWins = new List<ProgressiveJPShortInfoDTO>();
 
-		public ProgressiveJackpotWinListener(Action<ProgressiveJPShortInfo> myWinHandler, Action<ProgressiveJPShortInfo> newWinsHandler)	
+		public ProgressiveJackpotWinListener(Action<ProgressiveJPShortInfoDTO> myWinHandler, Action<ProgressiveJPShortInfoDTO> newWinsHandler)	
 		{
 			_myWinHandler = myWinHandler;
 			_newWinsHandler = newWinsHandler;
@@ -49,7 +49,7 @@ namespace Solrivex.Features.ProgressiveJackpot.Services
 		{
 			// Pending wins are copied and cleared under the lock, and the handler runs outside it
 			// so a popup flow never blocks the lock.
-			var workCopy = new List<ProgressiveJPShortInfo>();
+			var workCopy = new List<ProgressiveJPShortInfoDTO>();
 			lock (_syncLock)
 			{
 				_updatesStopped = false;
@@ -115,7 +115,7 @@ namespace Solrivex.Features.ProgressiveJackpot.Services
 			return Task.FromResult(true);
 		}
 
-		private void ProcessResult(List<ProgressiveJPShortInfo> results)
+		private void ProcessResult(List<ProgressiveJPShortInfoDTO> results)
 		{
 			if (results == null || results.Count == 0)
 			{
@@ -128,7 +128,7 @@ namespace Solrivex.Features.ProgressiveJackpot.Services
 			Diff.DoForEach(results, _newWinsHandler);
 		}
 
-		private void NotifyMyWin(ProgressiveJPShortInfo winInfo)
+		private void NotifyMyWin(ProgressiveJPShortInfoDTO winInfo)
 		{
 			lock (_syncLock)
 			{

@@ -2,6 +2,7 @@ using System.Threading.Tasks;
 using Solrivex.Common;
 using Solrivex.Common.Operations;
 using Solrivex.Network.Api.Payment.Dto;
+using Solrivex.Network.Api.Common.Dto;
 
 namespace Solrivex.Features.Shop.Services
 {
@@ -38,7 +39,7 @@ namespace Solrivex.Features.Shop.Services
         /// <summary>
         /// Get a payment option for the specified subscription type
         /// </summary>
-        PaymentOption GetSubscriptionOption(SubscriptionType subscriptionType);
+        PaymentOptionDTO GetSubscriptionOption(SubscriptionType subscriptionType);
 
         /// <summary>
         /// Refresh subscription data
@@ -49,6 +50,6 @@ namespace Solrivex.Features.Shop.Services
         /// <summary>
         /// Purchase a subscription
         /// </summary>
-        Task<PaymentStatus> PurchaseSubscription(PaymentOption paymentOption, IOperationContext operationContext);
+        Task<PaymentStatus> PurchaseSubscription(PaymentOptionDTO paymentOption, IOperationContext operationContext);
     }
 }

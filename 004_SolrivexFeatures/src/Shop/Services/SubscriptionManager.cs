@@ -13,6 +13,8 @@ using Solrivex.Features.PaymentSituations.Services;
 using Solrivex.Features.Shop.UI;
 using Solrivex.Network.Api.Payment.Dto;
 using Solrivex.Shared.Utils;
+using Solrivex.Common.Payments;
+using Solrivex.Network.Api.Common.Dto;
 
 namespace Solrivex.Features.Shop.Services
 {
@@ -97,9 +99,9 @@ namespace Solrivex.Features.Shop.Services
             }
         }
 
-        private PaymentPage PaymentPage { get; set; }
+        private PaymentPageDTO PaymentPage { get; set; }
 
-        public PaymentOption GetSubscriptionOption(SubscriptionType subscriptionType)
+        public PaymentOptionDTO GetSubscriptionOption(SubscriptionType subscriptionType)
         {
             if (PaymentPage == null || PaymentPage.PaymentOptions == null)
             {
@@ -145,7 +147,7 @@ namespace Solrivex.Features.Shop.Services
         /// Fails without purchasing when the platform cannot do subscriptions, or when any existing
         /// subscription belongs to another platform. Each case shows its own popup first.
         /// </summary>
-        public async Task<PaymentStatus> PurchaseSubscription(PaymentOption paymentOption, IOperationContext operationContext)
+        public async Task<PaymentStatus> PurchaseSubscription(PaymentOptionDTO paymentOption, IOperationContext operationContext)
         {
             if (!_transactionManager.SupportSubscriptions)
             {

@@ -5,12 +5,13 @@ using Solrivex.Common.Analytics.ClientEventsTracking;
 using Solrivex.Features.Shop.ClientEvents;
 using Solrivex.Network.Api.Payment.Dto;
 using Solrivex.Shared.Utils;
+using Solrivex.Network.Api.Common.Dto;
 
 namespace Solrivex.Features.Shop.Services
 {
     public class SubscriptionPaymentAnalytics : PaymentOptionPaymentAnalytics
     {
-        public SubscriptionPaymentAnalytics(PaymentOption option,
+        public SubscriptionPaymentAnalytics(PaymentOptionDTO option,
                                             ITransactionLifecycle transactionLifecycle,
                                             IAnalyticsService analyticsService,
                                             IFbLogger fbLogger)

@@ -17,6 +17,17 @@ using Pulse.Scene;
 namespace Solrivex.Features.Shop.UI
 {
     #region public enums
+    /// <summary>
+    /// States of the shop gift button. The view remembers the last one set, so a click reports
+    /// which action the button offered at that moment.
+    /// </summary>
+    public enum GiftShopBtnStates
+    {
+        Collect,
+        DoubledCollect,
+        DoubleWithAds,
+        Hide
+    }
     #endregion
     public class BundleShopView : BaseViews.Popups.PaymentPageBundleViewBase, IPaymentPageView
     {

@@ -3,6 +3,7 @@ using Solrivex.Common.Util;
 using Solrivex.Network.Api.Payment.Dto;
 using Pulse;
 using Pulse.Scene;
+using Solrivex.Network.Api.Common.Dto;
 
 namespace Solrivex.Features.Shop.UI
 {
@@ -16,7 +17,7 @@ namespace Solrivex.Features.Shop.UI
 		/// Fills every price label on the subscribe button and the loyalty points, where missing
 		/// points show as 0.
 		/// </summary>
-		public void SetupSubscription(bool hadSubscriptionsBefore, PaymentOption option)
+		public void SetupSubscription(bool hadSubscriptionsBefore, PaymentOptionDTO option)
 		{
 			_subscribeBtn.FindAllById<BitmapTextNode>("SubscribePriceText").DoForEach(t => t.Text = NumberFormatter.FormatMoney(option.Price));
 			_subscribeLoyaltyPointsText.Text = NumberFormatter.Format(option.ContributionPoints ?? 0);

@@ -107,7 +107,7 @@ namespace Solrivex.Lobby.Flow.Actions
                 // A free-spins-in-games compensation is processed only if its id was not seen
                 // before. It is recorded as shown either way, so it is not processed again next
                 // login.
-                if (compensation.HasCurrency(CurrencyType.FreeSpinsInGames))
+                if (compensation.HasCurrency(CurrencyType.ChooseFreeSpins))
                 {
                     if (!_storedSeenChooseFreeSpins.Contains(compensation.Id.ToString()))
                     {

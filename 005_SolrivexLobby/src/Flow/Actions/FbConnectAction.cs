@@ -52,14 +52,14 @@ namespace Solrivex.Lobby.Flow.Actions
             var triggerCounter = _triggerCounter.Get(Trigger.Login);
             var count = triggerCounter.PerUser;
 
-            // With no configured list, the default triggers are Login, BackToLobby and Bankrupt,
+            // With no configured list, the default triggers are Login, BackToLobby and OnNotEnoughCoins,
             // joined with commas.
             var defaultTriggers = string.Join(",",
                 (new[]
                 {
                     Trigger.Login,
                     Trigger.BackToLobby,
-                    Trigger.Bankrupt
+                    Trigger.OnNotEnoughCoins
                 }).Select(t => t.ToString()));
 
             var triggers = _clientProperties.Get("fconnect.triggers", defaultTriggers);

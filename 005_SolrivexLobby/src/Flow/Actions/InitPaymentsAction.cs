@@ -45,15 +45,15 @@ namespace Solrivex.Lobby.Flow.Actions
         /// </summary>
         private void RecoveryFinished(TransactionStatus status, Network.Api.Payment.Dto.PurchaseTransactionDTO transaction)
         {
-            if (status == TransactionStatus.RecoveryFinishedWithError)
+            if (status == TransactionStatus.Failed)
             {
                 _analytics.TrackEvent("Payments", "Recovery_Failed",
                         transaction != null ? transaction.ProductId : "");
-                TrackEvent(PurchaseValue.RecoveryFail, transaction);
+                TrackEvent(PurchaseValue.Fail, transaction);
             }
-            else if (status == TransactionStatus.RecoveryFinishedSuccessfully)
+            else if (status == TransactionStatus.Success)
             {
-                TrackEvent(PurchaseValue.RecoveryCompleted, transaction);
+                TrackEvent(PurchaseValue.Finished, transaction);
                 _analytics.TrackEvent("Payments", "Recovery_Finished",
                     transaction != null ? transaction.ProductId : "");
                 if (transaction != null)

@@ -1,6 +1,8 @@
+using System.Collections.Generic;
 using System.Threading.Tasks;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Services;
+using Solrivex.Features.Common.Services;
 using Solrivex.Lobby.Services;
 
 namespace Solrivex.Lobby.Flow.Actions
@@ -29,6 +31,6 @@ namespace Solrivex.Lobby.Flow.Actions
         /// This limits the restore refresh to the Compensations bit only, so other data is left
         /// untouched.
         /// </summary>
-        protected override RefreshTarget Targets => RefreshTarget.Compensations;
+        protected override List<string> Targets => new List<string> { RefreshTarget.Compensations };
     }
 }

@@ -10,7 +10,7 @@ using Solrivex.Features.Common.Services;
 namespace Solrivex.Lobby.Flow.Actions
 {
     /// <summary>
-    /// Shared restore refresh using the BackToGame hint, followed by the restart check on the new
+    /// Shared restore refresh using the Restore hint, followed by the restart check on the new
     /// properties.
     /// </summary>
     public abstract class RefreshOnRestoreAction : RefreshAction
@@ -25,7 +25,7 @@ namespace Solrivex.Lobby.Flow.Actions
 
             return env.Lobby.ExecuteSafe(async () =>
             {
-                await DataRefresher.RefreshByHint(environment.Context, RefreshHint.BackToGame, cancelToken)
+                await DataRefresher.RefreshByHint(environment.Context, RefreshHint.Restore, cancelToken)
                                    .ConfigureAwait(false);
 
                 CheckNeedRestartByClientProperties();

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Autofac;
 using Solrivex.Common.Util;
 using Solrivex.Features.Common.GameIconsScroll;
 using Solrivex.FeaturePlugins.HotReels.UI;
@@ -18,6 +19,18 @@ namespace Solrivex.Lobby.Lobby.Carousel
 
 		private readonly ITileModelBuilder _tileModelBuilder;
 		private readonly List<ITileScrollPlugin> _plugins;
+
+		/// <summary>
+		/// Resolves one plugin of each type the config lists, in that order, and forwards their
+		/// update requests. In the high roller room the Hot Reels plugin is told so.
+		/// </summary>
+		public PluginScrollContent(ITileModelBuilder tileModelBuilder, TileScrollPluginConfig config, ILifetimeScope lifetimeScope, bool fromHighRoller = false)
+		{
+			_tileModelBuilder = tileModelBuilder;
+			_plugins = config.PluginTypes.Select(type => (ITileScrollPlugin)lifetimeScope.Resolve(type)).ToList();
+			_plugins.DoForEach(SubscribeToPlugin);
+			FillIsHighrollerRoom(fromHighRoller);
+		}
 
 		private void OnUpdateNeeded(TileScrollPluginUpdateParameters parameters)
 		{

@@ -138,7 +138,7 @@ namespace Solrivex.Lobby.Lobby.GameIconsScroll
 			{
 				MachineDownloaded();
 			}
-			else if (machineStatus.State == MachineState.DownloadedFailed)
+			else if (machineStatus.State == MachineState.NeedDownload)
 			{
 				MachineDownloadedFailed();
 			}
@@ -146,7 +146,7 @@ namespace Solrivex.Lobby.Lobby.GameIconsScroll
 			{
 				MachineDownloadedBroken();
 			}
-			else if (machineStatus.State == MachineState.NotEnoughDataForMachine)
+			else if (machineStatus.State == MachineState.NotEnoughStorage)
 			{
 				NotEnoughStorageForMachine();
 			}
@@ -198,8 +198,8 @@ namespace Solrivex.Lobby.Lobby.GameIconsScroll
 			MachineStatus status = _machineDownloader.GetMachineStatus(machine);
 			// Download is needed unless the machine is precompiled or the downloader reports it
 			// fully present; DownloadFinishedFullSize counts as an update instead.
-			model.DownloadRequired = status.State != MachineState.Downloaded && !_machineManager.IsPrecompiled(machine) && status.State != MachineState.DownloadFinishedFullSize;
-			model.UpdateRequired = !_machineManager.IsPrecompiled(machine) && status.State == MachineState.DownloadFinishedFullSize;
+			model.DownloadRequired = status.State != MachineState.Downloaded && !_machineManager.IsPrecompiled(machine) && status.State != MachineState.NeedUpdate;
+			model.UpdateRequired = !_machineManager.IsPrecompiled(machine) && status.State == MachineState.NeedUpdate;
 			// A locked tile never shows paused or downloading here, even if the downloader is busy
 			// with it.
 			model.IsPaused = !model.Locked && status.State == MachineState.Paused;
@@ -276,9 +276,9 @@ namespace Solrivex.Lobby.Lobby.GameIconsScroll
 			View.SetVisibility(View.ComingSoon, model.ComingSoon && !model.Subscription);
 			View.SetVisibility(View.Maintenance, model.Maintenance && !model.Locked && !model.ComingSoon);
 			View.SetVisibility(View.Lock, model.Locked);
-			View.SetVisibility(View.UncomplitedBG_FS, value: false);
-			View.SetVisibility(View.UncomplitedBG, value: false);
-			View.SetVisibility(View.UncomplitedFS, value: false);
+			View.SetVisibility(View.UncomplitedBG_FS, visible: false);
+			View.SetVisibility(View.UncomplitedBG, visible: false);
+			View.SetVisibility(View.UncomplitedFS, visible: false);
 			View.SetVIPHighLimitVisibility(model.VIPHighLimit);
 			View.SetVIPExclusiveVisibility(model.VIPExclusive);
 			View.SetVIPFreeSpinsVisibility(model.VIPFreeSpins);
@@ -494,11 +494,11 @@ namespace Solrivex.Lobby.Lobby.GameIconsScroll
 		{
 			if (icon is TextureRendererNode)
 			{
-				((TextureRendererNode)icon).TextureRenderer.StretchMode = StretchMode.Standard;
+				((TextureRendererNode)icon).TextureRenderer.StretchMode = StretchMode.None;
 			}
 			if (icon is SpriteNode)
 			{
-				((SpriteNode)icon).NormalSpriteRenderer.StretchMode = StretchMode.Standard;
+				((SpriteNode)icon).NormalSpriteRenderer.StretchMode = StretchMode.None;
 			}
 		}
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Solrivex.Features.Common.GameIconsScroll;
 using Pulse.MVC;
+using Index = Pulse.MVC.Index;
 
 namespace Solrivex.Lobby.Lobby.GameIconsScroll
 {

@@ -135,7 +135,7 @@ namespace Solrivex.Lobby.Lobby.GameIconsScroll
         private void RegisterPlace(GameIconModel model)
         {
             _treasurePlace = new TreasurePlace(this, this,
-                new TreasurePlaceDescription(Places.TileGameIcon, model.Id), true);
+                new TreasurePlaceDescription(Places.GameIcon, model.Id), true);
 
             _treasureBox.RegisterPlace(_treasurePlace);
         }

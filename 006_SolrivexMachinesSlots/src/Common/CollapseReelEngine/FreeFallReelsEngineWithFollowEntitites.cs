@@ -218,7 +218,7 @@ namespace Solrivex.Machines.Slots.Common.CollapseReelEngine
 
                     // Only the leading symbol is cached; followers are reached through their
                     // FollowIcon component.
-                    EntityCacheHolder.AddEntity(reel, lineIndexPos, ingnoreOnSticking: false, symbol);
+                    EntityCacheHolder.AddEntity(reel, lineIndexPos, asForeground: false, symbol);
 
                     int lineUp = lineIndexPos;
 

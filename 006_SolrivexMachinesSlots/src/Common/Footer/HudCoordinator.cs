@@ -62,7 +62,7 @@ namespace Solrivex.Machines.Slots.Common.Footer
         /// Updating. A state that has only been exited does not count.
         /// </summary>
         public virtual bool IsAvailable => 
-            !_slotPopupCoordinator.IsPopupShown && _interactiveStates.Any(s => _gameStateMachine.RootState.FindStateById(s).Status == Pulse.Fsm.StateStatus.Entered || _gameStateMachine.RootState.FindStateById(s).Status == Pulse.Fsm.StateStatus.Updating);
+            !_slotPopupCoordinator.IsPopupShown && _interactiveStates.Any(s => _gameStateMachine.RootState.FindStateById(s).Status == Pulse.Fsm.StateStatus.Entered || _gameStateMachine.RootState.FindStateById(s).Status == Pulse.Fsm.StateStatus.Entered);
 
         /// <summary>
         /// Bets may change outside free spins, and also on the spin that starts or finishes a free

@@ -742,7 +742,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.BuyFeature
             // The order matters: the free spins info is written into the current response before
             // the popup closes and the state machine resumes, so the resumed game reads the
             // purchased round.
-            if (status != PaymentStatus.Failed && status != PaymentStatus.Unknown)
+            if (status != PaymentStatus.Failed && status != PaymentStatus.Canceled)
             {
                 var stateMachine = _container.GetService<IGameStateMachineProvider>().GameStateMachine;
                 ReBuyFreeSpinsSuccess(_currentFsName, _currentFsCount, _currentBet);

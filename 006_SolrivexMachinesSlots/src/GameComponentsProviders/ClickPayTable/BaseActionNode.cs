@@ -227,8 +227,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ClickPayTable
         /// </summary>
         protected bool IsSpinStarted()
         {
-            return GameStateMachine.RegularSpins.Status == StateStatus.Inactive 
-                   && GameStateMachine.Idle.Status == StateStatus.Inactive;
+            return GameStateMachine.RegularSpins.Status == StateStatus.Exited 
+                   && GameStateMachine.Idle.Status == StateStatus.Exited;
         }
 
         private Type GetTypeIfExists(Type target)

@@ -337,7 +337,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
             if (gameStateMachine.CurrentResponse.FreeSpinReBuyInfo != null)
             {
                 var status = await reBuyFreeSpinsHandeler.StartPaymentOperation(gameStateMachine.CurrentResponse.FreeSpinReBuyInfo.SpinCount.Value, gameStateMachine.CurrentResponse.FreeSpinReBuyInfo.PaymentOption.Price.Value, Container, gameStateMachine.CurrentResponse);
-                if (status != PaymentStatus.Timedout && status != PaymentStatus.Suspended)
+                if (status != PaymentStatus.ProbablyCompleted && status != PaymentStatus.InProgress)
                 {
                     View.Close();
                 }

@@ -48,7 +48,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
             _closeOnAnimFinished = closeOnAnimFinished;
             _noWinLoseCloseModes = noWinLoseCloseModes;
 
-            _page = _viewNode.FindById<Node>("page");
+            _page = _view.FindById<Node>("page");
             var backToGames = view.FindAllById<AbstractButtonNode>("back_to_game");
             var rebuyButton = view.FindAllById<AbstractButtonNode>("rebuy_btn");
             if (rebuyButton != null && rebuyButton.Count > 0)
@@ -111,7 +111,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
                         _delayActivator.Stop();
                         Close();
                         button.IsTouchable = true;
-                    }, runInFixedUpdate: true)
+                    }, doActionOnEnd: true)
                 });
                 _delayActivator.Start();
             }
@@ -160,8 +160,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
         /// </summary>
         public void SetRebuyState(bool isRebuy, ReelEngine.NetAPI.PaymentOption option)
         {
-            var nodes = _viewNode.FindAllById<Node>("ButtonStates");
-            var prices = _viewNode.FindAllById<BitmapTextNode>("RebuyPrice");
+            var nodes = _view.FindAllById<Node>("ButtonStates");
+            var prices = _view.FindAllById<BitmapTextNode>("RebuyPrice");
             if (nodes != null && prices != null && nodes.Count > 0 && prices.Count > 0)
             {
                 if (isRebuy)
@@ -208,7 +208,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
 
         public void SetMode(string modePickerId, string mode)
         {
-            var modeHolders = _viewNode.FindAllById<Node>(modePickerId);
+            var modeHolders = _view.FindAllById<Node>(modePickerId);
 
             foreach (var modeHolder in modeHolders)
             {
@@ -221,7 +221,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
 
         private void SetTextById(string name, double value)
         {
-            var items = _viewNode.FindAllById<BitmapTextNode>(name);
+            var items = _view.FindAllById<BitmapTextNode>(name);
             if (items != null)
             {
                 foreach (var node in items)
@@ -238,7 +238,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
         /// </summary>
         private void SetTextByIdWithAnim(string name, double value)
         {
-            var texts = _viewNode.FindAllById<BitmapTextNode>(name);
+            var texts = _view.FindAllById<BitmapTextNode>(name);
             texts.ForEach(t => t.Text = NumberFormatter.Format(0));
 
             var textAnimationDuration = 4000;
@@ -262,7 +262,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
                 new FuncIntervalAction(() =>
                 {
                     _activator.Stop();
-                }, runInFixedUpdate: true)
+                }, doActionOnEnd: true)
             });
             _activator.Start();
         }

@@ -104,7 +104,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
                     var isBonus = _gameStateMachine.CurrentResponse.IsBonus;
                     var isBonusRound = isFreeBonus || isBonus;
                     return new AwaitableAction(_universalTriggerHandler
-                        .HandleTrigger(isBonusRound ? Trigger.BonusWin : Trigger.Win, new Dictionary<string, object>()
+                        .HandleTrigger(isBonusRound ? Trigger.FreeSpinsBigWin : Trigger.BigWin, new Dictionary<string, object>()
                         {
                             ["big_win_name"] = GetTrigger(bigWinName)
                         }));
@@ -150,7 +150,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
                     var isBonus = _gameStateMachine.CurrentResponse.IsBonus;
                     var isBonusRound = isFreeBonus || isBonus;
                     return new AwaitableAction(_universalTriggerHandler
-                        .HandleTrigger(isBonusRound ? Trigger.BonusWin : Trigger.Win, new Dictionary<string, object>()
+                        .HandleTrigger(isBonusRound ? Trigger.FreeSpinsBigWin : Trigger.BigWin, new Dictionary<string, object>()
                         {
                             ["big_win_name"] = GetTrigger(bigWinName)
                         }));

@@ -58,7 +58,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
         {
             switch (spinMode)
             {
-                case SpinMode.Regular:
+                case SpinMode.Spin:
                     return new ExtendedSpinAction(
                         _reelsEngine,
                         _gameStateMachine,
@@ -77,7 +77,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
                         _config.ReSpinConfig,
                         _regularSpinSoundModel,
                         _useSounds,
-                        useSmartHoldExperience:true);
+                        useFixedPositionToIconCreation:true);
                 case SpinMode.MultiSpin:
                     return new MultiSpinAction(
                      _container,
@@ -88,7 +88,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
                         _config.ReSpinConfig,
                         _regularSpinSoundModel,
                         _useSounds,
-                     useSmartHoldExperience: false);
+                     useFixedPositionToIconCreation: false);
                 default:
                     return new ExtendedSpinAction(
                         _reelsEngine,

@@ -30,7 +30,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
             return !re.Response.IsBonus && !re.Response.IsScatter &&
                    (_groupNames != null && ResponseHolder.CurrentResponse.SpecialSymbolGroups != null && ResponseHolder.CurrentResponse.SpecialSymbolGroups.Any(g => _groupNames.Contains(g.Type)))
                    && re.Response.FreeSpinsInfo == null
-                   && re.Response.ErrorLevel != ErrorLevel.InternalError;
+                   && re.Response.ErrorLevel != ErrorLevel.Critical;
         }
     }
 }

@@ -7,6 +7,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
     /// </summary>
     public interface IPostSpinUpdaterComponent
     {
-        void ProcessResponse(ISpinResponse response, ErrorLevel errorLevel = ErrorLevel.NoError);
+        void ProcessResponse(ISpinResponse response, ErrorLevel errorLevel = ErrorLevel.None);
     }
 }

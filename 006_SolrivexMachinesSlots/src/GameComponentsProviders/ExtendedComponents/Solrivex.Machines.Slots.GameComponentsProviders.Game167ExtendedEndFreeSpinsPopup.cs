@@ -548,7 +548,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
 
 				// The popup closes unless the payment is still processing or has completed, which
 				// leaves it open during a purchase in progress.
-				if (status != PaymentStatus.Processing && status != PaymentStatus.Completed)
+				if (status != PaymentStatus.InProgress && status != PaymentStatus.Completed)
 				{
 					View.Close();
 				}

@@ -34,7 +34,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
                 this.ResponseHolder.CurrentResponse.SpecialSymbolGroups != null &&
                 this.ResponseHolder.CurrentResponse.SpecialSymbolGroups.Any(g => _groupNames.Contains(g.Type)) &&
                     re.Response.FreeSpinsInfo == null 
-                    && re.Response.ErrorLevel != ErrorLevel.FatalError);
+                    && re.Response.ErrorLevel != ErrorLevel.Critical);
         }
     }
 }

@@ -45,7 +45,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
 
             // Successful initial responses go back untouched; updaters run only on initial
             // responses that carry an error level.
-            if (errorLevel == ErrorLevel.Success)
+            if (errorLevel == ErrorLevel.None)
             {
                 return response;
             }
@@ -72,7 +72,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
 
             foreach (var updater in this._updaters)
             {
-                updater?.ProcessResponse(response, ErrorLevel.Success);
+                updater?.ProcessResponse(response, ErrorLevel.None);
             }
 
             return response;

@@ -41,7 +41,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors
             _gameStateMachine.Stopping.EnterAction = new SequenceAction(_gameStateMachine.Stopping.EnterAction, new ConditionAction(() => AnimationCounter == 0));
             // Appended after the wait, so the per-spin reel list is emptied only once the stop has
             // gone through and the next spin starts fresh.
-            _gameStateMachine.Stopping.EnterAction = new SequenceAction(_gameStateMachine.Stopping.EnterAction, new FuncIntervalAction(() => reelWithStb.Clear(), appendOnEnd: true));
+            _gameStateMachine.Stopping.EnterAction = new SequenceAction(_gameStateMachine.Stopping.EnterAction, new FuncIntervalAction(() => reelWithStb.Clear(), doActionOnEnd: true));
             _gameStateMachine.ImmediatelyStop.EnterAction = new SequenceAction(_gameStateMachine.ImmediatelyStop.EnterAction, new ConditionAction(() => AnimationCounter == 0));
             
             _reelsEngine.EntityDirectionChanged += (reel, line) =>

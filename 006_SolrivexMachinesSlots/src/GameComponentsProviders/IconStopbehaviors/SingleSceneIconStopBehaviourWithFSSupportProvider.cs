@@ -43,7 +43,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors
             _gameStateMachine.Stopping.EnterAction = new SequenceAction(_gameStateMachine.Stopping.EnterAction, new ConditionAction(() => AnimationCounter == 0));
             // Cleared after the counter wait so the reel history covers a whole spin; clearing
             // earlier would make later stops on a reel play the first animation again.
-            _gameStateMachine.Stopping.EnterAction = new SequenceAction(_gameStateMachine.Stopping.EnterAction, new FuncIntervalAction(() => _reelsWithStb.Clear(), appendOnEnd: true));
+            _gameStateMachine.Stopping.EnterAction = new SequenceAction(_gameStateMachine.Stopping.EnterAction, new FuncIntervalAction(() => _reelsWithStb.Clear(), doActionOnEnd: true));
             _gameStateMachine.ImmediatelyStop.EnterAction = new SequenceAction(_gameStateMachine.ImmediatelyStop.EnterAction, new ConditionAction(() => AnimationCounter == 0));
 
             _reelsEngine.EntityDirectionChanged += (reel, line) =>

@@ -134,7 +134,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ModularGameComponents
                     // Waits for the end animation before detaching; the entry is then freed for
                     // the next build.
                     _flyingFeatureNodes[symbol].Parent.RemoveChild(_flyingFeatureNodes[symbol],
-                        ComponentRemoveMode.OnlyComponent);
+                        ComponentRemoveMode.Remove);
                     _flyingFeatureNodes.Remove(symbol);
                 })) : new EmptyIntervalAction();
         }

@@ -302,8 +302,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ModularGameComponents
                 moduleReelsEngine.EntityEngine,
                 moduleReelsEngine.EntityCacheHolder,
                 new[] { moduleReelsEngine.EntityEngine.GetComponentIndex(_marker) },
-                UpdateEntityCacheMode.IncludeRegister,
-                UpdateEntityCacheMode.IncludeRegister)
+                UpdateEntityCacheMode.AddAsEquitable,
+                UpdateEntityCacheMode.AddAsEquitable)
             { UpdateOrder = 501 };
             entityCacheWithMarkerSystem.Register();
 

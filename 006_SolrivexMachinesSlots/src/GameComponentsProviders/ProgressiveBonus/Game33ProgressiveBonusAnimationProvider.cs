@@ -38,7 +38,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
             sm.Accelerate.Entered += () => OnAccelerateEntered(sm.CurrentResponse);
         }
 
-        protected override AbstractAction ProgressiveAction(SpinResponse response, string marker)
+        protected override AbstractAction ProgressiveAction(ISpinResponse response, string marker)
         {
             var internalGroup = response.AdditionalData as InternalCollapsingSpecGroup;
             // Non-collapsing spins, or ones with no collapse groups, animate right away;
@@ -51,7 +51,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
             return new EmptyIntervalAction(0);
         }
 
-        protected AbstractAction CollapseProgressiveAction(SpinResponse response, string marker)
+        protected AbstractAction CollapseProgressiveAction(ISpinResponse response, string marker)
         {
             var internalGroup = response.AdditionalData as InternalCollapsingSpecGroup;
             // Fires only when the collapse counter equals the group count, i.e. after the final
@@ -63,7 +63,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
             return new EmptyIntervalAction(0);
         }
 
-        private AbstractAction InternalProgressiveAction(SpinResponse response)
+        private AbstractAction InternalProgressiveAction(ISpinResponse response)
         {
             var symbols = GetSymbolsByMarker(response, _marker);
 
@@ -91,7 +91,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
             return new EmptyIntervalAction(0);
         }
 
-        private void OnAccelerateEntered(SpinResponse response)
+        private void OnAccelerateEntered(ISpinResponse response)
         {
             var symbols = GetSymbolsByMarker(response, _marker);
             if (symbols != null && symbols.Any())
@@ -113,7 +113,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
             }
         }
 
-        private IEnumerable<SpecialSymbolGroup> GetSymbolsByMarker(SpinResponse response, string marker)
+        private IEnumerable<SpecialSymbolGroup> GetSymbolsByMarker(ISpinResponse response, string marker)
         {
             return response.SpecialSymbolGroups == null
                 ? Enumerable.Empty<SpecialSymbolGroup>()

@@ -18,7 +18,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
 			:base(container, movingSceneName, progressiveSceneName, stepsCount, progressiveHolderId, destinationHolderName, 500, false) 
 		{
             // The handlers are subscribed once per instance and never removed.
-            GameStateMachine<SpinResponse> stateMachine = container.GetService<IGameStateMachineProvider>().GameStateMachine;
+            GameStateMachine<ISpinResponse> stateMachine = container.GetService<IGameStateMachineProvider>().GameStateMachine;
             stateMachine.FreeSpinsRecovery.Entered += () => EnableFeature(true);
             stateMachine.BeginFreeSpins.Entered += () => EnableFeature(true);
             stateMachine.EndFreeSpins.Entered += () => EnableFeature(false);

@@ -148,26 +148,26 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ReelNetApi
       }
       catch (SpinPerMinuteLimitExceededException)
       {
-        return InitialResponse(ErrorLevel.SpinPerMinuteLimitExceeded);
+        return InitialResponse(ErrorLevel.SpinLimitExceeded);
       }
       catch (NotActiveSessionException)
       {
-        return InitialResponse(ErrorLevel.ErrorWithoutNotification);
+        return InitialResponse(ErrorLevel.None);
       }
       catch (NoInternetException ex)
       {
         _slotAnalytics.Track("LostConnection", 1);
-        return InitialResponse(ErrorLevel.NoInternet);
+        return InitialResponse(ErrorLevel.Critical);
       }
       catch (RestartInitiatedException ex)
       {
         Container.GetService<GameOperation>().CompleteWithError(ex);
-        return InitialResponse(ErrorLevel.FatalError);
+        return InitialResponse(ErrorLevel.Critical);
       }
       catch (AuthorizationKeyNotFoundException ex)
       {
         Container.GetService<GameOperation>().CompleteWithError(ex);
-        return InitialResponse(ErrorLevel.FatalError);
+        return InitialResponse(ErrorLevel.Critical);
       }
       catch (ServerException e)
       {
@@ -181,16 +181,16 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ReelNetApi
         }
         else
         {
-          return InitialResponse(ErrorLevel.NoInternet);
+          return InitialResponse(ErrorLevel.Critical);
         }
       }
       catch (ParseException e)
       {
-        return InitialResponse(ErrorLevel.FatalError);
+        return InitialResponse(ErrorLevel.Critical);
       }
       catch (PaymentPageMissingException ex)
       {
-        return InitialResponse(ErrorLevel.FatalError);
+        return InitialResponse(ErrorLevel.Critical);
       }
       catch (NotEnoughBalanceException e)
       {
@@ -201,7 +201,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ReelNetApi
       }
       catch (InvalidSequenceNumberException e)
       {
-        return InitialResponse(ErrorLevel.NoInternet);
+        return InitialResponse(ErrorLevel.Critical);
       }
 
       // The balance handler is awaited outside the catch block. Any exception it throws is
@@ -210,14 +210,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ReelNetApi
       {
         try
         {
-          await _balanceHandler.HandleNotEnoughBalance(notEnoughBalanceException, _gameOperation.Context);
+          await _balanceHandler.HandleNotEnoughBalance(notEnoughBalanceException, _gameOperation.Context, true);
         }
         catch (Exception e)
         {
           // avoid to break flow
         }
 
-        var result = InitialResponse(ErrorLevel.NoInternet);
+        var result = InitialResponse(ErrorLevel.Critical);
         // The low-balance path returns placeholder reels, but it is marked as a real response,
         // unlike every other error path. This tells callers it was not a connection failure. The
         // error level is still NoInternet.

@@ -154,18 +154,18 @@ internal class SpinResponseProvider<TIn, TOut>: BaseSlotResponseProvider {
     } catch (SpinPerMinuteLimitExceededException) {
       return InitialResponse(ErrorLevel.Critical);
     } catch (NotActiveSessionException) {
-      return InitialResponse(ErrorLevel.LoginInProcess);
+      return InitialResponse(ErrorLevel.NotActiveSession);
     } catch (NoInternetException e) {
       _slotAnalytics.Track("LostConnection");
-      return InitialResponse(ErrorLevel.NoInternet);
+      return InitialResponse(ErrorLevel.Critical);
     } catch (RestartInitiatedException e) {
       // These two exceptions also fail the running game operation before returning a hard-restart
       // placeholder.
       Container.GetService<GameOperation>().CompleteWithError(e);
-      return InitialResponse(ErrorLevel.HardRestart);
+      return InitialResponse(ErrorLevel.Critical);
     } catch (AuthorizationKeyNotFoundException e) {
       Container.GetService<GameOperation>().CompleteWithError(e);
-      return InitialResponse(ErrorLevel.HardRestart);
+      return InitialResponse(ErrorLevel.Critical);
     } catch (Solrivex.Network.Api.ServerException e) {
       if (e.Error?.Message == "E_TUTORIAL_ALREADY_FINISHED" || e.Error?.Message == "E_TUTORIAL_CONFIG_DONT_CORRECTLY" ||
           e.Error?.Message == "E_TUTORIAL_DISABLED") {
@@ -173,17 +173,17 @@ internal class SpinResponseProvider<TIn, TOut>: BaseSlotResponseProvider {
         // retry below sends a normal or extra bet spin instead.
         slotSession.Tutorial = null;
       } else {
-        return InitialResponse(ErrorLevel.NoInternet);
+        return InitialResponse(ErrorLevel.Critical);
       }
     } catch (ParseException e) {
-      return InitialResponse(ErrorLevel.HardRestart);
+      return InitialResponse(ErrorLevel.Critical);
     } catch (PaymentPageMissingException e) {
-      return InitialResponse(ErrorLevel.HardRestart);
+      return InitialResponse(ErrorLevel.Critical);
     } catch (NotEnoughBalanceException e) {
       AnalyticsService.TrackEvent("Machine", "NotEnoughBalanceException", slotSession.TotalBet.ToString());
       ex = e;
     } catch (InvalidSequenceNumberException e) {
-      return InitialResponse(ErrorLevel.NoInternet);
+      return InitialResponse(ErrorLevel.Critical);
     } catch (Exception e) {
       // Only the timeout sentinel is swallowed; any other exception propagates to the caller.
       if (e.Message != "E_RESPONSE_TIMEOUT") {
@@ -196,10 +196,10 @@ internal class SpinResponseProvider<TIn, TOut>: BaseSlotResponseProvider {
     // without a real result.
     if (ex != null) {
       try {
-        await _balanceHandler.HandleNotEnoughBalance(ex, _gameOperation.Context);
+        await _balanceHandler.HandleNotEnoughBalance(ex, _gameOperation.Context, true);
       } catch (Exception eee) {
       }
-      var fakeResponse = InitialResponse(ErrorLevel.Ok);
+      var fakeResponse = InitialResponse(ErrorLevel.None);
       fakeResponse.IsFakeResponse = true;
       result = fakeResponse;
     }

@@ -199,9 +199,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.Transform
                 }
             }));
 
-            actionSequence.Add(new UpdateEntityCacheAction(xdp, entityTop, UpdateEntityCacheMode.Symbol, UpdateEntityCacheMode.Symbol));
+            actionSequence.Add(new UpdateEntityCacheAction(xdp, entityTop, UpdateEntityCacheMode.Replace, UpdateEntityCacheMode.Replace));
 
-            actionSequence.Add(new UpdateEntityCacheAction(xdp, entity, UpdateEntityCacheMode.Symbol, UpdateEntityCacheMode.Symbol));
+            actionSequence.Add(new UpdateEntityCacheAction(xdp, entity, UpdateEntityCacheMode.Replace, UpdateEntityCacheMode.Replace));
 
             // Both entities are written to the same reel and line slot, so the second call leaves
             // entityTop registered there.
@@ -284,7 +284,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.Transform
                 }
             }));
 
-            actionSequence.Add(new UpdateEntityCacheAction(xdp, originalEntity, UpdateEntityCacheMode.Symbol, UpdateEntityCacheMode.Symbol));
+            actionSequence.Add(new UpdateEntityCacheAction(xdp, originalEntity, UpdateEntityCacheMode.Replace, UpdateEntityCacheMode.Replace));
 
             // The overlay's pooled node is restarted and returned only if it was loaded through
             // the single-scene path and a multi-scene provider exists; the entity is always
@@ -388,7 +388,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.Transform
                 }
             }
 
-            actionSequence.Add(new UpdateEntityCacheAction(xdp, entity, UpdateEntityCacheMode.Symbol, UpdateEntityCacheMode.Symbol));
+            actionSequence.Add(new UpdateEntityCacheAction(xdp, entity, UpdateEntityCacheMode.Replace, UpdateEntityCacheMode.Replace));
             
             if (destinationTransformAnim != null)
             {
@@ -414,7 +414,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.Transform
                     (reelsSoundModel.GetSoundInstance(soundName))?.Stop();
                 }));
 
-                actionSequence.Add(new UpdateEntityCacheAction(xdp, entity, UpdateEntityCacheMode.Symbol, UpdateEntityCacheMode.Symbol));
+                actionSequence.Add(new UpdateEntityCacheAction(xdp, entity, UpdateEntityCacheMode.Replace, UpdateEntityCacheMode.Replace));
             }
             else
             {

@@ -216,7 +216,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                     {
                         // RemoveOnly detaches the scene without disposing it, so that it can be
                         // reused from the cache.
-                        _animIconHolder.RemoveChild(wildScene, ComponentRemoveMode.RemoveOnly);
+                        _animIconHolder.RemoveChild(wildScene, ComponentRemoveMode.Remove);
                         PutWildScene(wildScene);
                     });
 
@@ -315,7 +315,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
             var updateWildEntityCacheSystem = new UpdateEntityCacheSystem(_reelsEngine.EntityEngine,
                 _reelsEngine.EntityCacheHolder,
                 new[] {_reelsEngine.EntityEngine.GetComponentIndex(_marker)},
-                UpdateEntityCacheMode.Invalidate, UpdateEntityCacheMode.Invalidate);
+                UpdateEntityCacheMode.Replace, UpdateEntityCacheMode.Replace);
             updateWildEntityCacheSystem.UpdateOrder = 501;
             updateWildEntityCacheSystem.Register();
 

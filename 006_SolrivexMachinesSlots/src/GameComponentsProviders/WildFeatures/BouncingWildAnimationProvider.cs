@@ -67,8 +67,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
 				_reelEngine.EntityEngine,
 				_reelEngine.EntityCacheHolder,
 				new[] { _reelEngine.EntityEngine.GetComponentIndex(marker) },
-				UpdateEntityCacheMode.Remove,
-				UpdateEntityCacheMode.Remove) { UpdateOrder = 501 };
+				UpdateEntityCacheMode.Skip,
+				UpdateEntityCacheMode.Skip) { UpdateOrder = 501 };
 
 			cacheUpdateSystem.Register();
 		}

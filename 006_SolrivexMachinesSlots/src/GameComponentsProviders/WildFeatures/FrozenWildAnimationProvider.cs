@@ -109,8 +109,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
 				_reelEngine.EntityEngine,
 				_reelEngine.EntityCacheHolder,
 				new[] { _reelEngine.EntityEngine.GetComponentIndex(marker) },
-				UpdateEntityCacheMode.Add,
-				UpdateEntityCacheMode.Add)
+				UpdateEntityCacheMode.AddAsEquitable,
+				UpdateEntityCacheMode.AddAsEquitable)
 			{ UpdateOrder = 501 };
 
 			cacheUpdateSystem.Register();
@@ -160,7 +160,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
 										_reelEngine.StartAnimation(entity, _iconShowState);
 										_iconSoundModel.GetIconSound(drawableAnimationIndex).Play();
 									}
-								}, critical: true),
+								}, doActionOnEnd: true),
 								new EmptyIntervalAction(animated ? _iconAnimationHelper.GetEntityAnimDuration(entity, _iconShowState) : 0),
 								new FuncIntervalAction(() =>
 								{
@@ -172,7 +172,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
 									{
 										_slotSoundController.PlayBackgroundSound();
 									}
-								}, critical: true)));
+								}, doActionOnEnd: true)));
 						}
 					}
 				}

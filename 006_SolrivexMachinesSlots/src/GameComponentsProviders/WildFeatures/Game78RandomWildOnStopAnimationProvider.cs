@@ -272,8 +272,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
 
                 actions.Add(wild);
                 // The wild is added to the entity cache right after its show action.
-                actions.Add(new UpdateEntityCacheAction(Container, entity, UpdateEntityCacheMode.Add,
-                    UpdateEntityCacheMode.Add));
+                actions.Add(new UpdateEntityCacheAction(Container, entity, UpdateEntityCacheMode.AddAsEquitable,
+                    UpdateEntityCacheMode.AddAsEquitable));
             }
 
             // The delay runs in parallel here, so it only sets the minimum duration and does not

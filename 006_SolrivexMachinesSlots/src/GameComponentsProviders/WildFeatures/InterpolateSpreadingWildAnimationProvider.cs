@@ -145,8 +145,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                                 // Scene positions are relative to the slot node, while entity
                                 // positions are offset by the anim icons holder, so the holder
                                 // position is added.
-                                moveActionList.Add(new FuncIntervalAction(() => featureAnimationScene.TransformModel.Position = startPos + _gameResourceProvider.AnimIconsHolder.TransformModel.Position, disposable: true));
-                                moveActionList.Add(new FuncIntervalAction(() => featureAnimationScene.Visible = true, disposable: true));
+                                moveActionList.Add(new FuncIntervalAction(() => featureAnimationScene.TransformModel.Position = startPos + _gameResourceProvider.AnimIconsHolder.TransformModel.Position, doActionOnEnd: true));
+                                moveActionList.Add(new FuncIntervalAction(() => featureAnimationScene.Visible = true, doActionOnEnd: true));
                                 moveActionList.Add(new PlaySoundAction(_uiSoundModel.FeatureSound));
 
                                 // The target entity is looked up before the flight so its position
@@ -178,7 +178,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                                                 featureAnimationScene.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("default"));
                                                 featureAnimationScene.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("anim"));
                                             }
-                                            , disposable: true),
+                                            , doActionOnEnd: true),
                                         new SequenceAction(
                                             new EmptyIntervalAction(400),
                                             animPlaceholderAction
@@ -192,7 +192,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                                     featureAnimationScene.Visible = false;
                                     _gameResourceProvider.SlotNode.RemoveChild(featureAnimationScene);
                                 },
-                                disposable: true));
+                                doActionOnEnd: true));
                                 animSpreadingWild.Add(new SequenceAction(moveActionList));
                                 elem++;
                             }
@@ -206,7 +206,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                                         _reelsSoundModel.GetSoundInstance(_soundName).Stop("");
                                         _reelsSoundModel.GetSoundInstance(_soundName).Play("");
                                     },
-                                    disposable: true
+                                    doActionOnEnd: true
                                 )
                             );
                             // Stops the source cell animation only in the final parallel step,
@@ -215,7 +215,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                                 new FuncIntervalAction(
                                     () => _iconAnimationHelper.StopAnimOnIcon(symbol.PreviousPositions.FirstOrDefault().Value, "anim", false)
                                     ,
-                                    disposable: true
+                                    doActionOnEnd: true
                                 )
                             );
                         }
@@ -239,7 +239,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                 _iconAnimationHelper.StartAnimOnIcon(position, "anim", false);
                 _iconSoundModel.GetIconSound(symbolId).Play("");
             }
-            , disposable: true);
+            , doActionOnEnd: true);
         }
 
         /// <summary>
@@ -263,9 +263,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                     // starts, so the wild animation plays on the new symbol.
                     placeholderEntity.Set(_reelEngine.EntityEngine.GetComponentIndex("DrawableIndex"), _replaceSymbolId);
                 },
-                                disposable: true));
+                                doActionOnEnd: true));
 
-                moveActionList.Add(new FuncIntervalAction(() => _reelEngine.StartAnimation(placeholderEntity, "anim"), disposable: true));
+                moveActionList.Add(new FuncIntervalAction(() => _reelEngine.StartAnimation(placeholderEntity, "anim"), doActionOnEnd: true));
                 // The animation duration is read lazily, after the drawable swap, because it
                 // depends on the symbol now shown.
                 moveActionList.Add(
@@ -281,7 +281,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                 stopActions.Add(
                     new FuncIntervalAction(() => _reelEngine.StopAnimation(placeholderEntity, "anim")
                     ,
-                    disposable: true)
+                    doActionOnEnd: true)
                 );
             }
 

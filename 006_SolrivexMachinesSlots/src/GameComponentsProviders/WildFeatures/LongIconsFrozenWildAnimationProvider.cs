@@ -243,8 +243,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
             updateGraphicSystem.Register();
 
             var updateEntityCacheSystem = new UpdateEntityCacheSystem(_reelEngine.EntityEngine, _reelEngine.EntityCacheHolder,
-                new[] { _reelEngine.EntityEngine.GetComponentIndex(marker) }, UpdateEntityCacheMode.OnEntityChanged,
-                UpdateEntityCacheMode.OnEntityChanged)
+                new[] { _reelEngine.EntityEngine.GetComponentIndex(marker) }, UpdateEntityCacheMode.Replace,
+                UpdateEntityCacheMode.Replace)
             { UpdateOrder = 501 };
             updateEntityCacheSystem.Register();
         }

@@ -210,7 +210,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures {
             removeComponentsSystem.Register();
 
             var entityCacheUpdateSystem = new UpdateEntityCacheSystem(_reelsEngine.EntityEngine, _reelsEngine.EntityCacheHolder,
-                new[] { _reelsEngine.EntityEngine.GetComponentIndex(_addedEntityMarker) }, UpdateEntityCacheMode.Add, UpdateEntityCacheMode.Add) {
+                new[] { _reelsEngine.EntityEngine.GetComponentIndex(_addedEntityMarker) }, UpdateEntityCacheMode.AddAsEquitable, UpdateEntityCacheMode.AddAsEquitable) {
                 UpdateOrder = 501
             };
             entityCacheUpdateSystem.Register();
@@ -356,7 +356,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures {
                         _scenePositionCache.Remove(position);
                     }
 
-                    _gameResourceProvider.AnimIconsHolder.RemoveChild(scene, ComponentRemoveMode.Action);
+                    _gameResourceProvider.AnimIconsHolder.RemoveChild(scene, ComponentRemoveMode.Remove);
 
                     scene.Active = scene.Visible = false;
                     PutWildScene(scene);

@@ -97,7 +97,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
 
             var updateEntityCacheSystem = new reelengine.pcl.EntitySystems.UpdateEntityCacheSystem(_reelsEngine.EntityEngine, _reelsEngine.EntityCacheHolder, 
                 new Index[] {_reelsEngine.EntityEngine.GetComponentIndex(_marker)},
-                reelengine.pcl.EntitySystems.UpdateEntityCacheMode.GetInactive, reelengine.pcl.EntitySystems.UpdateEntityCacheMode.GetInactive)
+                reelengine.pcl.EntitySystems.UpdateEntityCacheMode.Skip, reelengine.pcl.EntitySystems.UpdateEntityCacheMode.Skip)
             {
                 UpdateOrder = 501
             };

@@ -400,7 +400,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                             {
                                 placeholder.AddChild(scene);
                                 goOutEnterState.EnterAction =
-                                    new SequenceAction(goOutEnterState.EnterAction, new FuncIntervalAction(() => { placeholder.RemoveChild(scene, ComponentRemoveMode.DisposeAndCache); }, true));
+                                    new SequenceAction(goOutEnterState.EnterAction, new FuncIntervalAction(() => { placeholder.RemoveChild(scene, ComponentRemoveMode.Deinitialize); }, true));
                                 scene.StateMachine.SendEvent(new ParamEvent<string>(state));
 
                                 // Every row of the last reel is redrawn with the substitute icon,

@@ -309,7 +309,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
             var targetPlaceholder = _gameResourceProvider.SlotNode.FindById<Node>(scene);
             var children = new List<BaseNode>(targetPlaceholder.Children);
             // Soft removal only detaches; the Dispose loop below frees them.
-            targetPlaceholder.RemoveAllChildren(ComponentRemoveMode.Soft);
+            targetPlaceholder.RemoveAllChildren(ComponentRemoveMode.Remove);
             foreach (var child in children)
             {
                 child.Dispose();

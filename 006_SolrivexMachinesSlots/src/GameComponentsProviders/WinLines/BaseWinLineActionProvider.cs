@@ -130,10 +130,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
                         var duration = ((rootNode.StateMachine.FindStateById(animName).EnterAction) as AbstractIntervalAction).Duration;
                         WinMovieSceneAction = new SequenceIntervalAction(
                             new FuncIntervalAction(() => _gameNode.FindById("contestMovingNode").AddChild(movieScene), 
-                                                   enableInBackground: true),
+                                                   doActionOnEnd: true),
                             new FuncIntervalAction(() => rootNode.StateMachine.SendEvent(new ParamEvent<string>(animName)), 
-                                                   enableInBackground: true),
-                            new FuncIntervalAction(() => PauseBackgroundSound(), enableInBackground: true),
+                                                   doActionOnEnd: true),
+                            new FuncIntervalAction(() => PauseBackgroundSound(), doActionOnEnd: true),
                             new EmptyIntervalAction(duration)
                             );
 
@@ -141,10 +141,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
                         // before detaching the scene from contestMovingNode.
                         StopWinMoviesceneAction = new SequenceIntervalAction(
                             new FuncIntervalAction(() => rootNode.StateMachine.SendEvent(new ParamEvent<string>("default")), 
-                                                   enableInBackground: true),
-                            new FuncIntervalAction(PlayBackgroundSound, enableInBackground: true),
+                                                   doActionOnEnd: true),
+                            new FuncIntervalAction(PlayBackgroundSound, doActionOnEnd: true),
                             new FuncIntervalAction(() => _gameNode.FindById("contestMovingNode").RemoveChild(movieScene), 
-                                                   enableInBackground: true)
+                                                   doActionOnEnd: true)
                             );
                     }
                 }
@@ -229,12 +229,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
                 // The pause receives all chosen ids, so it only pauses when one of them is in
                 // _pauseBackSoundIconsIdsList (or that list is null).
                 soundActions.Add(new FuncIntervalAction(() => PauseBackgroundSound(soundIconIds.ToArray()),
-                                                        enableInBackground: true));
+                                                        doActionOnEnd: true));
                 WinLineRegularSoundAction = new ParallelIntervalAction(soundActions);
 
                 var stopSoundActions = soundIconIds.Select(id => new FuncIntervalAction(() => StopIconSound(id), false)).
                     ToList<AbstractIntervalAction>();
-                stopSoundActions.Add(new FuncIntervalAction(PlayBackgroundSound, enableInBackground: true));
+                stopSoundActions.Add(new FuncIntervalAction(PlayBackgroundSound, doActionOnEnd: true));
                 WinLineStopSoundAction = new SequenceIntervalAction(stopSoundActions);
             }
         }
@@ -269,12 +269,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
                     {
 
                         var regularSoundSequence = new SequenceIntervalAction(
-                                new FuncIntervalAction(() => PauseBackgroundSound(drawId), enableInBackground: true),
+                                new FuncIntervalAction(() => PauseBackgroundSound(drawId), doActionOnEnd: true),
                                 new FuncIntervalAction(() => PlayIconSound(drawId), false)
                         );
 
                         WinLineStopSoundAction = new SequenceIntervalAction(
-                                new FuncIntervalAction(PlayBackgroundSound, enableInBackground: true),
+                                new FuncIntervalAction(PlayBackgroundSound, doActionOnEnd: true),
                                 new FuncIntervalAction(() => StopIconSound(drawId), false)  
                             );
 
@@ -285,12 +285,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
                     else
                     {
                         var regularSoundSequence = new SequenceIntervalAction(
-                                new FuncIntervalAction(() => PauseBackgroundSound(drawId), enableInBackground: true),
+                                new FuncIntervalAction(() => PauseBackgroundSound(drawId), doActionOnEnd: true),
                                 new FuncIntervalAction(() => _reelSoundModel.WinSound.Play(""), false)
                         );
 
                         WinLineStopSoundAction = new SequenceIntervalAction(
-                                new FuncIntervalAction(PlayBackgroundSound, enableInBackground: true),
+                                new FuncIntervalAction(PlayBackgroundSound, doActionOnEnd: true),
                                 new FuncIntervalAction(() => _reelSoundModel.WinSound.Stop(""), false)
                             );
 

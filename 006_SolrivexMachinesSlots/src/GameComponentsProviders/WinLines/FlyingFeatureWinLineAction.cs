@@ -56,7 +56,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
         protected AbstractAction ProcessWinLine(Line line)
         {
             return new SequenceAction(
-                new FuncIntervalAction(() => WinLineActionProvider.ProcessMultiplier(Container, line.Multiplier), enableInBackground: true),
+                new FuncIntervalAction(() => WinLineActionProvider.ProcessMultiplier(Container, line.Multiplier), doActionOnEnd: true),
                 new ParallelAction(
                     GetMovingSceneLineAction(line),
                     new WinLineAction(Container, line, _useSound)

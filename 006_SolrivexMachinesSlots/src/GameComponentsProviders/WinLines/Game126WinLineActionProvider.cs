@@ -200,7 +200,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
                                 // closureposition % 5 maps a flat icon index to a reel column,
                                 // which assumes five reels. Example: index 12 becomes column 2.
                                 // The reel only gets "win" while its "full" state is active.
-                                if (rs.Positions.Contains(closureposition%5) &&  activatorReel.StateMachine.FindStateById("full").Status == StateStatus.ACTIVE)
+                                if (rs.Positions.Contains(closureposition%5) &&  activatorReel.StateMachine.FindStateById("full").Status == StateStatus.Entered)
                                 {
                                     activatorReel.StateMachine.SendEvent(new ParamEvent<string>("win"));
                                 }

@@ -82,7 +82,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
             return new FuncIntervalAction(delegate
             {
                 reelSoundModel.WinSound.Play("");
-            }, succes: true);
+            }, doActionOnEnd: true);
         }
 
         public static AbstractIntervalAction StopWinSound(IReelSoundModel reelSoundModel, List<Line> winLines)
@@ -96,7 +96,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
             return new FuncIntervalAction(delegate
             {
                 reelSoundModel.WinSound.Stop("");
-            }, succes: true);
+            }, doActionOnEnd: true);
         }
 
         public static AbstractIntervalAction BlinkAllLines(ILinesNode linesNode, ILinesModel linesModel, ISpinConfig spinConfig, List<Line> winLines)
@@ -135,7 +135,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
                     var startAnimAct = new FuncIntervalAction(() =>
                     {
                          _iconAnimationHelper.StartAnimOnEntity(closureEntity, animName);
-                    }, succes: true)
+                    }, doActionOnEnd: true)
                     {
                         // Fast spins shorten each icon animation to 300 only during auto or free
                         // spins; a manual spin with fast spins on still uses the full animation
@@ -147,7 +147,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
                     var stopAnimAct = new FuncIntervalAction(() =>
                     {
                         _iconAnimationHelper.StopAnimOnEntity(closureEntity, animName);
-                    }, succes: true);
+                    }, doActionOnEnd: true);
 
                     ParallelIntervalAction parallelActionStart;
                     ParallelIntervalAction parallelActionStop;
@@ -173,7 +173,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
                                 // Event name comes from the winning symbol, e.g. SymbolId 7 sends
                                 // "icon_7".
                                 _animStates.StateMachine.SendEvent(new ParamEvent<string>($"icon_{winLine.SymbolId}"));
-                            }, succes: true),
+                            }, doActionOnEnd: true),
                             startAnimAct
                         );
                         
@@ -183,7 +183,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
                             new FuncIntervalAction(() =>
                             {
                                 _animStates.StateMachine.SendEvent(new ParamEvent<string>("default"));
-                            }, succes: true)
+                            }, doActionOnEnd: true)
                         );
                     } 
 
@@ -196,7 +196,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
                                 new TimedIntervalAction(parallelActionStart, startAnimAct.Duration, 1),
                                 parallelActionStop,
                                 new FuncIntervalAction(() => closureEntity.AddComponent("ShowStaticAnimation", true),
-                                    succes: true)
+                                    doActionOnEnd: true)
                             ))
                         { Duration = startAnimAct.Duration };
 
@@ -233,8 +233,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
 
                         e.RemoveComponent("ShowStaticAnimation");
                     });
-                }, succes: true), 
-                new FuncIntervalAction(() => { res.ForEach(ev => ev.End()); }, succes: true) 
+                }, doActionOnEnd: true), 
+                new FuncIntervalAction(() => { res.ForEach(ev => ev.End()); }, doActionOnEnd: true) 
             );
         }
     }

@@ -104,7 +104,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
             // Uses fixed timing of three blinks at 100 ms each instead of the spin config.
             return new SequenceIntervalAction(
                 new FuncIntervalAction(() => linesNode.Add(winLines.Select(line => linesModel.GetLine(line.LineIndex)))),
-                new LineBlinkAction(linesNode, blinkInterval: 100, blinkCount: 3));
+                new LineBlinkAction(linesNode, blinkDuration: 100, blinkIterations: 3));
         }        
 
         /// <summary>

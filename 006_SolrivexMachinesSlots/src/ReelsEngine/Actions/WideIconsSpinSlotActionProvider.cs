@@ -41,7 +41,7 @@ namespace Solrivex.Machines.Slots.ReelsEngine.Actions
         {
             switch (spinMode)
             {
-                case SpinMode.RegularSpin:
+                case SpinMode.Spin:
                     return new WideIconsSpinAction(_reelsEngine, _gameStateMachine, _config.RegularSpinConfig,
                         _config.FreeSpinConfig, _regularSpinSoundModel, _useSounds, _longIcons);
                 case SpinMode.ReSpin:

@@ -3,6 +3,7 @@ using Pulse.Entities;
 
 using reelengine.GameComponents;
 using Index = Pulse.Entities.Index;
+using ReelEngine.GameComponents;
 
 namespace Solrivex.Machines.Slots.ReelsEngine.Systems {
     /// <summary>

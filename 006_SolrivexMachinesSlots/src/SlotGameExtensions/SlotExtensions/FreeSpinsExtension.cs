@@ -95,7 +95,7 @@ namespace Solrivex.Machines.Slots.SlotGameExtensions.SlotExtensions
 
                 new ReusableComponent(typeof(EndFreeSpinsPopupProvider), c => new ExtendedEndFreeSpinsPopupProvider(c, c.GetService<ISlotContentManagerProvider>()
                     .GetEndFreeSpinContentManager(), "scene_mobile.scene", true, freeSpinsMode,
-                        useViewUpdater: _useViewUpdater, respinsNames: _respinsNames)),
+                        useViewUpdater: _useViewUpdater, respinsName: _respinsNames)),
 
                 new ReusableComponent(typeof(FreeSpinsCompletionPopupProvider),
                     c => new FreeSpinsCompletionPopupProvider(c,
@@ -121,7 +121,7 @@ namespace Solrivex.Machines.Slots.SlotGameExtensions.SlotExtensions
                             {
                                 "table",
                                 "reel_bg"
-                            }, defaultVisibleScreens: new List<string>
+                            }, enteredStates: new List<string>
                             {
                                 "regular",
                                 "default"
@@ -147,10 +147,10 @@ namespace Solrivex.Machines.Slots.SlotGameExtensions.SlotExtensions
                             {
                                 "table",
                                 "reel_bg"
-                            }, defaultVisibleScreens: new List<string>
+                            }, enteredStates: new List<string>
                             {
                                 "fs"
-                            }, defaultActive: false, condition: () =>
+                            }, exitedStates: null, condition: () =>
                             {
                                 // Mirror of the entry above: free-spin screens show only while the
                                 // response is a free spin, and start hidden.

@@ -81,17 +81,15 @@ namespace Solrivex.Machines.Slots.SlotGameExtensions.SlotExtensions
             components.Add(new ReusableComponent(typeof(IResponseProvider<ISlotMachineInfo>), (c) => new StartGameResponseProvider<JackPotsSpecGroupDTO, InternalJackpotsSpecGroup>(c, _slotGameParams, c.GetService<ISlotsApiService>())));
             components.Add(new ReusableComponent(typeof(PersonalJackpotCounterProvider), (c) =>
                   new SpinningPersonalJackpotCounterProvider(c, "jackpot_val_{0}", "jackpot_icon_{0}", "item_\\d+", 
-                      10000, false, needCenterOnAll: _needCenterJackpots, 
-                      usePreviousBallance: _spinningJackpotIndexes, maxDigitCount: _maxDigitCount)));
+                      10000, false, isNeedCentering: _needCenterJackpots, 
+                      spinningJackpotIndexes: _spinningJackpotIndexes, maxDigitCount: _maxDigitCount)));
             // Converter pairs with the start-game provider above; both must be registered for
             // jackpot spec groups to be read.
             components.Add(new ReusableComponent(typeof(ResponseConverterProvider), (c) => new JackpotsSpecGroupResponseConverterProvider(c)));
 
             if(_showJackpotPopup)
                 components.Add(new ReusableComponent(typeof(ISelectiveJackPotPopupProvider), (c) => new SelectiveJackPotPopupProvider(c, c.GetService<ISlotContentManagerProvider>().GetRootContentManager().GetById("slot").GetById("jackpot.zip"), "scene_mobile.scene",
-                defaultActive: true, excitedEmitterEnabled: true, customZIndex: 0, particleZIndex: 2000, 
-                excitedParticleAfterWinLinesIndex: _jackpotWinPositionSymbol, 
-                stayPopupText: "jackpot", closeWithButton: _closeWithButton, 
+                winPositionsSymbolId: _jackpotWinPositionSymbol, closeWithButton: _closeWithButton, 
                 updateJackpotAtClose: _updateJackpotAtClose, winPositionsToRemove: _winPositionsToRemove, shortWinLineGroups:_slotGameParams.ShortWinLinesSpecificSpecGroup, animateWinLines: _animateWinLines)));
 
             return components.ToArray();

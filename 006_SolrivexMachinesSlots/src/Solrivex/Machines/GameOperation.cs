@@ -394,7 +394,7 @@ namespace Solrivex.Machines
         protected async System.Threading.Tasks.Task<Pulse.Scene.Node> ShowGameRoot()
         {
             var gameRoot = new Pulse.Scene.Node(_game);
-            await Context.ViewContext.Show(gameRoot, makeContentInteractive: false).ConfigureAwait(false);
+            await Context.ViewContext.Show(gameRoot, manualSpinner: false).ConfigureAwait(false);
             Context.ViewContext.HideFogging();
             return gameRoot;
         }
@@ -420,12 +420,12 @@ namespace Solrivex.Machines
         protected void RegisterTreausrePlaces(Pulse.Scene.Node treasure)
         {
             // конкретные места на хадах
-            _treasurePlaceConcrete = new TreasurePlace(gameView.GameNode, treasure, new TreasurePlaceDescription(Places.JackpotWheel, MachineInfo.Id));
+            _treasurePlaceConcrete = new TreasurePlace(gameView.GameNode, treasure, new TreasurePlaceDescription(Places.Game, MachineInfo.Id));
 
             _treasureBox.RegisterPlace(_treasurePlaceConcrete);
 
             // абстрактные места на худах для разных автоматов
-            _treasurePlaceAbstract = new TreasurePlace(gameView.GameNode, treasure, new TreasurePlaceDescription(Places.JackpotWheel));
+            _treasurePlaceAbstract = new TreasurePlace(gameView.GameNode, treasure, new TreasurePlaceDescription(Places.Game));
 
             _treasureBox.RegisterPlace(_treasurePlaceAbstract);
         }
@@ -511,8 +511,8 @@ namespace Solrivex.Machines
 
             Complete(new
                 BackToLobbyGameResult(TopPanelController.IsHighRollerRoom
-                    ? LobbyPosition.HighRollerRoom
-                    : LobbyPosition.Lobby));
+                    ? LobbyPosition.HighRollersRoom
+                    : LobbyPosition.Games));
             return true;
         }
 
@@ -592,7 +592,7 @@ namespace Solrivex.Machines
             var games = _clientProperties.KeyExists("features.reBuyFreeSpins.games")
                 ? _clientProperties.Get("features.reBuyFreeSpins.games", "").Split(';')
                 : null;
-            var status = PaymentStatus.None;
+            var status = PaymentStatus.Failed;
 
             if (isFeatureEnabled && games != null && games.Length > 0 && games.Contains(session.GameId) && !isPopup)
             {
@@ -623,7 +623,7 @@ namespace Solrivex.Machines
                     {
                         using (new RebuyPaymentAnalytics(_paymentService, option, _analyticsService, _fbLogger))
                         {
-                            status = await _paymentService.Purchase(option, PaymentSource.ReBuy, option.Id).ConfigureAwait(false);
+                            status = await _paymentService.Purchase(option, PaymentSource.FreeSpinReBuy, option.Id).ConfigureAwait(false);
                         }
                     }
                 }
@@ -639,7 +639,7 @@ namespace Solrivex.Machines
             _container = container;
             Context.ViewContext.ShowSpinner();
             var session = container.GetService<SlotSession>();
-            var status = PaymentStatus.None;
+            var status = PaymentStatus.Failed;
 
             // The option is copied field by field into a new DTO, and that new DTO is what the
             // purchase and the analytics scope use.

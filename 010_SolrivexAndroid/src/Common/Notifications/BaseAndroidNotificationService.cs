@@ -5,7 +5,7 @@ using Android.App;
 using Com.Appsflyer;
 using Solrivex.Common.Notifications;
 using Solrivex.Common.Services;
-using Solrivex.Common.Services.Properties;
+using static Solrivex.Common.Services.Properties;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.Push;
 using Solrivex.Network.Api.Push.Dto;

@@ -338,7 +338,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.Slots
                                 queueEmpty = !_packReceiveQueue.Any();
                             }
 
-                            _ipBehaviour.HolderView?.Parent.RemoveChild(collectView, queueEmpty ? ComponentRemoveMode.Dispose : ComponentRemoveMode.None);
+                            _ipBehaviour.HolderView?.Parent.RemoveChild(collectView, queueEmpty ? ComponentRemoveMode.Dispose : ComponentRemoveMode.Remove);
                             if (!queueEmpty)
                             {
                                 lock (_collectPackViews)
@@ -737,7 +737,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.Slots
             }
 
             // The count goes through the shared numeric formatter with argument 2.
-            View.TooltipCardsTxt.Text = ((double?) (_albumManager.State?.Packs).GetAllPackCount()).Format(2);
+            View.TooltipCardsTxt.Text = NumberFormatter.Format((_albumManager.State?.Packs).GetAllPackCount(), 2);
 
             ShowTooltip(() => View.tooltip_show_game_cardsAvailableTooltip_Sync(true));
 

@@ -14,7 +14,7 @@ namespace Solrivex.FeaturePlugins.Challenge.UI
     {
         private readonly IExtendedTooltipQueue _tooltipShower;
         private readonly float _tooltipDuration;
-        public ChallengePanel(Scene.Node root, IExtendedTooltipQueue tooltipShower, IClientProperties clientProperties) : base(root)
+        public ChallengePanel(Pulse.Scene.Node root, IExtendedTooltipQueue tooltipShower, IClientProperties clientProperties) : base(root)
         {
             _tooltipShower = tooltipShower;
             IsActive = true;

@@ -129,7 +129,7 @@ namespace Solrivex.FeaturePlugins.Challenge.UI
         /// interval boundary, delaying the next hint by a full interval; it resets when the task
         /// has no current task or the player already qualifies.
         /// </summary>
-        private void OnChallengeStateChanged(ChallengeState state)
+        private void OnChallengeStateChanged(Solrivex.Features.Challenges.Services.ChallengeState state)
         {
             if (state.FromSpin)
             {

@@ -70,16 +70,16 @@ namespace Solrivex.FeaturePlugins.CloverChase.Services
             _startPromotionTimer = startPromotionTimer;
             // Polls every 10 s; a refresh is attempted only when there is no state and the last
             // update is over 30 s old.
-            _startPromotionTimer.Setup(updateTimeInMillisecond: 10000, repeatTimer: 10000,
-                onTimerFireAsync: StartPromotionTimerOnElapsedAsync);
+            _startPromotionTimer.Setup(10000, 10000,
+                StartPromotionTimerOnElapsedAsync);
             _endPromotionTimer = endPromotionTimer;
             _reloginNotificationService = reloginNotificationService;
             _downloadableResourceManager = downloadableResourceManager;
             _authorizationHolder = authorizationHolder;
             // Ticks every second so the end of the campaign is noticed within about a second of
             // TimeToEnd reaching zero.
-            _endPromotionTimer.Setup(updateTimeInMillisecond: 1000, repeatTimer: 1000,
-                onTimerFireAsync: EndPromotionTimerOnElapsedAsync);
+            _endPromotionTimer.Setup(1000, 1000,
+                EndPromotionTimerOnElapsedAsync);
 
             _listener = new CloverChaseSlotListener(this);
             _slotApiWatcher.RegisterListener(_listener);

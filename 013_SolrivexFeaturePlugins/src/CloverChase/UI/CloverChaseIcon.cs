@@ -5,6 +5,7 @@ using Solrivex.FeaturePlugins.CloverChase.BaseViews;
 using Solrivex.FeaturePlugins.CloverChase.ClientEvents;
 using Solrivex.FeaturePlugins.CloverChase.Services;
 using Solrivex.Features.ChiliChase.Services;
+using Pulse;
 using Pulse.Components;
 using Pulse.Scene;
 

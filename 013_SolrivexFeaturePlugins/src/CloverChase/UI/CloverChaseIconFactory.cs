@@ -10,7 +10,7 @@ namespace Solrivex.FeaturePlugins.CloverChase.UI
     {
         private readonly ICloverChaseService _cloverChaseService;
 
-        public override TileIconFactoryType FactoryType => TileIconFactoryType.CloverChase;
+        public override TileIconFactoryType FactoryType => TileIconFactoryType.BannerChildSupportFactory;
 
         public CloverChaseIconFactory(ICloverChaseService cloverChaseService, IClientProperties clientProperties) : base(clientProperties)
         {

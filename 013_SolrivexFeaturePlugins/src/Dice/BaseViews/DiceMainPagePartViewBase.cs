@@ -5,6 +5,7 @@
  * **********************************/
 using Solrivex.FeaturePlugins.Dice.Scenes;
 using Solrivex.Common.View;
+using Pulse;
 using Pulse.Scene;
 using Pulse.Components;
 using Pulse.Events;

@@ -10,7 +10,7 @@ namespace Solrivex.FeaturePlugins.Dice.Services
     /// Client-side access to the dice promotion: configuration from client properties, the server
     /// state and the timers derived from it, and the calls that change state.
     /// </summary>
-    public interface IDiceManager : IFeatureManager
+    public interface IDiceManager : IRefreshService
     {
         /// <summary>
         ///     features.dice.maxServerTimeWithoutSpinner.ms: int

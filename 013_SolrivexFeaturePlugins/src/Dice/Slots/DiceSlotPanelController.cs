@@ -457,7 +457,7 @@ namespace Solrivex.FeaturePlugins.Dice.Slots
             if (_startTooltipShownCampaign == campaign) return;
             _startTooltipShownCampaign = campaign;
             string campaignId = _startTooltipShownCampaign.ToString();
-            _storedProperties.SavePropertySafe("dice.startTooltipCampaignId", campaignId);
+            _storedProperties.SavePropertySafe("dice.startTooltipCampaignId", campaignId, BelongsTo.User);
             _extendedTooltipQueue.ShowTooltip("Dice.startTooltip", 4000f, null, null);
         }
 

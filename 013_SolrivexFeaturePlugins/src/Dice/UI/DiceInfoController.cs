@@ -96,7 +96,7 @@ namespace Solrivex.FeaturePlugins.Dice.UI
         protected override async System.Threading.Tasks.Task OnStopAsync()
         {
             await base.OnStopAsync().ConfigureAwait(false);
-            await View.Modes.SendEventAndWait(View.PopupHideState, CheckCompleteState: true).ConfigureAwait(false);
+            await View.Modes.SendEventAndWait(View.PopupHideState, marshal: true).ConfigureAwait(false);
         }
     }
 }

@@ -68,7 +68,7 @@ namespace Solrivex.FeaturePlugins.Dice.UI
         {
             await base.OnStartAsync();
 
-            await View.Modes.SendEventAndWait(View.PopupShowState, CheckCompleteState: false);
+            await View.Modes.SendEventAndWait(View.PopupShowState, marshal: false);
 
             // Not awaited so start returns immediately; failures are logged instead of thrown.
             TaskEx.FireAndForget(AutoComplete(), Log);

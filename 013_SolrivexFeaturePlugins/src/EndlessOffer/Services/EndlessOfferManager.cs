@@ -334,8 +334,8 @@ namespace Solrivex.FeaturePlugins.EndlessOffer.Services
                 using (new SimplePaymentOptionPaymentAnalytics("xmas_magic", "endless_offer_purchase", offerSku, paymentOption, _paymentService, _analyticsService, _fbLogger))
                 {
                     var status = await _paymentService.Purchase(paymentOption, "endless_personal_offer_currency", paymentOption.Id).ConfigureAwait(false);
-                    // Retry is treated as success.
-                    return status == PaymentStatus.Succeed || status == PaymentStatus.Retry;
+                    // A probable completion is treated as success.
+                    return status == PaymentStatus.Completed || status == PaymentStatus.ProbablyCompleted;
                 }
             }
             catch (NoInternetException) { }

@@ -32,7 +32,7 @@ namespace Solrivex.FeaturePlugins.EndlessOffer.Services
         /// </summary>
         private readonly Dictionary<Trigger, string> _triggerToAppearanceLocation = new Dictionary<Trigger, string>
         {
-            {Trigger.OnLogin, OnLogin},
+            {Trigger.Login, OnLogin},
         };
 
         public EndlessOfferPreTriggerHandler(IContextHolder contextHolder, IEndlessOfferManager featureManager, ICampaignHolder campaignHolder)

@@ -491,7 +491,7 @@ namespace Solrivex.FeaturePlugins.FantasticRace.Slots
                                                                       });
                                            }
                                        },
-                                       $"{QualifyingBetFeatures.QbFeatureFantasticRace.GetDescription()}",
+                                       $"{QualifyingBetFeatures.FantasticRace.GetDescription()}",
                                        5000, long.MaxValue - _featureManager.TimeToEnd.Ticks);
         }
 
@@ -672,7 +672,7 @@ namespace Solrivex.FeaturePlugins.FantasticRace.Slots
 
             // The wait happens only when the manager accepts the envelopes. It ends when the
             // animation completes or after 4000 ms, whichever comes first.
-            if (_featureManager.ProcessNewEnvelopes(chipType.Value, amount))
+            if (_featureManager.ProcessNewEnvelopes(chipType.Value, amount, null))
             {
                 await Task.WhenAny(GameTimer.Wait(4000), animationTaskCompletionSource.Task).ConfigureAwait(false);
             }

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using Solrivex.Common.Util;
 using Solrivex.Common.View;
 using Solrivex.Features.BalanceController;
+using Solrivex.FeaturePlugins.FantasticRace.BaseViews;
 using Pulse;
 using Pulse.Scene;
 
@@ -12,9 +13,9 @@ namespace Solrivex.FeaturePlugins.FantasticRace.UI
     /// <summary>
     /// Flies boosters from roulette nodes into the race inbox holder.
     /// </summary>
-    public class FantasticRaceBalanceControllerBoosterAnimator : BalanceControllerBoostersAnimator<FantasticRaceRouletteView>
+    public class FantasticRaceBalanceControllerBoosterAnimator : BalanceControllerBoostersAnimator<FantasticRaceRouletteViewBase>
     {
-        public FantasticRaceBalanceControllerBoosterAnimator(IViewFactory viewFactory, FantasticRaceRouletteView mainView, List<Node> sourceNodes, List<Node> boosterItems) 
+        public FantasticRaceBalanceControllerBoosterAnimator(IViewFactory viewFactory, FantasticRaceRouletteViewBase mainView, List<Node> sourceNodes, List<Node> boosterItems) 
             : base(viewFactory, mainView, sourceNodes, boosterItems)
         {
         }

@@ -471,7 +471,7 @@ namespace Solrivex.FeaturePlugins.FantasticRace.UI
                     _userInfoHolder.User.SocialId,
                     _userInfoHolder.User.UserId,
                     avatarSize,
-                    profileAvatarId: _profileResponse.AvatarId?.ToString())
+                    avatarId: _profileResponse.AvatarId?.ToString())
                 .ConfigureAwait(false);
             View.SetAvatar(avatarNode, avatarHolder);
         }

@@ -36,7 +36,7 @@ namespace Solrivex.FeaturePlugins.FantasticRace.UI
             SetupEventHandler(act => View.wordsBtnClicked += act, act => View.wordsBtnClicked -= act, Clicked);
             // Keeps the badge current when an envelope arrives while the lobby is showing, not
             // only after the popup closes.
-            SetupActionEventHandler(act => _featureManager.EnvelopeReceived += act, act => _featureManager.EnvelopeReceived -= act, HeadlineInfoUpdated);
+            SetupActionEventHandler<EnvelopeReceivedArgs>(act => _featureManager.EnvelopeReceived += act, act => _featureManager.EnvelopeReceived -= act, HeadlineInfoUpdated);
         }
 
         private void HeadlineInfoUpdated(EnvelopeReceivedArgs args)

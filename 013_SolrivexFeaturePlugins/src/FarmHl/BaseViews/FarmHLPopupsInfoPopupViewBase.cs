@@ -97,7 +97,7 @@ namespace Solrivex.FeaturePlugins.FarmHl.BaseViews
         /// </summary>
         public FarmHLPopupsInfoPopupViewBase(Node root) : base(root.Game, root.ContentManager)
         {
-            Log.Trace();
+            Log.Trace("Constructor", null);
 
             // Copied before AddChild so this wrapper reports the same area as the layout it
             // contains.
@@ -110,14 +110,14 @@ namespace Solrivex.FeaturePlugins.FarmHl.BaseViews
         
         protected override void OnInitialize()
         {
-            Log.Trace();
+            Log.Trace("OnInitialize", null);
             
             base.OnInitialize();
         }
     
         protected override void OnDeinitialize()
         {
-            Log.Trace();
+            Log.Trace("OnDeinitialize", null);
                         
             base.OnDeinitialize();
         }
@@ -674,7 +674,7 @@ namespace Solrivex.FeaturePlugins.FarmHl.BaseViews
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            Log.Trace();
+            Log.Trace("Dispose", null);
             
             if (_back != null) _back.Clicked -= OnbackClicked;
             if (_next != null) _next.Clicked -= OnnextClicked;

@@ -188,12 +188,10 @@ namespace Solrivex.FeaturePlugins.FarmHl.BaseViews
 		private static readonly MetroLog.ILogger Log = MetroLog.LogManagerFactory.DefaultLogManager.GetLogger("FarmHLViewBase", null);
 
 		/// <summary>
-		/// The root must be a Pulse.Components.GameComponent, because its Game and ContentManager
-		/// are passed to the base constructor. Any other node type fails the cast with
-		/// InvalidCastException before the body runs.
+		/// The root's Game and ContentManager are passed to the base constructor.
 		/// </summary>
 		public FarmHLViewBase(global::Pulse.Scene.Node root)
-		: base(((global::Pulse.Components.GameComponent)(root)).Game, ((global::Pulse.Components.GameComponent)(root)).ContentManager)
+		: base(root.Game, root.ContentManager)
 		{
 			Log.Trace("Constructor");
 			// Copies the root's bounds so this wrapper reports the same rectangle as the panel it

@@ -50,10 +50,10 @@ namespace Solrivex.FeaturePlugins.FarmHl.UI
             SetupEventHandler(act => View.collectBtnClicked += act, act => View.collectBtnClicked -= act, CollectClicked);
             // The icon is created and initialised here, then attached through View.Marshal so the
             // scene change runs on the view's thread.
-            var cropIcon = FarmViewExtensions.CreateCropIcon(_defaultSceneLoaderConfiguration, _reward.State.Crops[_cropIndex]);
+            var cropIcon = FarmViewExtensions.CreateCropIcon(_defaultSceneLoaderConfiguration, _reward.State.Crops[_cropIndex], false);
             cropIcon.Initialize();
             View.Marshal(() => View.CropIconHolder.AddChild(cropIcon));
-            View.PrizeTxt.Text = _reward.RewardAmount.Format();
+            View.PrizeTxt.Text = NumberFormatter.Format(_reward.RewardAmount);
             View.Modes_show();
         }
 

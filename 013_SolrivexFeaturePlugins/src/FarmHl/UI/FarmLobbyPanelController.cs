@@ -25,7 +25,7 @@ namespace Solrivex.FeaturePlugins.FarmHl.UI
         /// and timer shown.
         /// </summary>
         public override IReadOnlyList<CompositeChildRegistration> ChildControllerTypes =>
-            new[] { new CompositeChildRegistration(typeof(FarmPanelSubController), visibleWhenDisabled: true) };
+            new[] { new CompositeChildRegistration(typeof(FarmPanelSubController), true) };
 
         protected override void OnInitialize()
         {

@@ -117,7 +117,7 @@ namespace Solrivex.FeaturePlugins.FarmHl.UI
                 return;
             
             var state = _farmHlService.State;
-            Panel.CashTxt.Text = state != null ? state.CashValue.FormatCash() : "0";
+            Panel.CashTxt.Text = state != null ? NumberFormatter.FormatMoney(state.CashValue.GetValueOrDefault()) : "0";
         }
         
         private void OnUpdate()
@@ -182,14 +182,5 @@ namespace Solrivex.FeaturePlugins.FarmHl.UI
                 Task.Run(() => RefreshOnEndOfWeek(retry));
             }
         }
-    }
-
-    public interface IFarmPanel
-    {
-        event Action OnUpdate;
-        Captive4StateRendererNode TimerStates { get; }
-        TextRendererNode TimerTxt { get; }
-        TextRendererNode CashTxt { get; }
-        SpriteNode BtnPanel { get; }
     }
 }

@@ -43,13 +43,13 @@ namespace Solrivex.FeaturePlugins.FarmHl.UI
             return node;
         }
 
-        public static void SetupTimer(Node timerStates, BitmapTextNode timerTxt, IClientProperties clientProperties, TimeSpan timeToWeekEnd)
+        public static void SetupTimer(this Node timerStates, BitmapTextNode timerTxt, IClientProperties clientProperties, TimeSpan timeToWeekEnd)
         {
             // The timer flashes when fewer hours than "farmHlConstants.flashingPeriod" remain, 24
             // by default; e.g. 23.5 hours left shows "last_day_timer".
             var state = timeToWeekEnd.TotalHours < clientProperties.Get("farmHlConstants.flashingPeriod", 24) ? "last_day_timer" : "default_timer";
             timerStates.SendEvent(state);
-            timerTxt.Text = timeToWeekEnd.FormatFeatureTimer();
+            timerTxt.Text = TimeUtils.FormatFeatureTimer(timeToWeekEnd);
         }
 
     }

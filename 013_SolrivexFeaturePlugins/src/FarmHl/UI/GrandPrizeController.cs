@@ -79,7 +79,7 @@ namespace Solrivex.FeaturePlugins.FarmHl.UI
         private async Task CollectClicked()
         {
             _farmClientEvents.GrandPrizePopup(FarmRewardPopupValue.Collected);
-            _balanceUpdater.ResumeUpdateWithCoin(View.CollectBtn.GetNodeCenter(), CoinType.Game);
+            _balanceUpdater.ResumeUpdateWithCoin(View.CollectBtn.GetNodeCenter(), CoinType.Spiral);
             await GameTimer.Wait(800).ConfigureAwait(false);
             await ShareIfNeeded().ConfigureAwait(false);
             Operation.Complete(VoidType.Value);
@@ -90,7 +90,7 @@ namespace Solrivex.FeaturePlugins.FarmHl.UI
         {
             if (_celebrateWithFriendsService.SentNotificationsPossible())
             {
-                await _celebrateWithFriendsService.RefreshGifts().ConfigureAwait(false);
+                await _celebrateWithFriendsService.RefreshGifts(true, false).ConfigureAwait(false);
             }
 
         }
@@ -117,7 +117,7 @@ namespace Solrivex.FeaturePlugins.FarmHl.UI
                 "win",
                 "Ya'll ready to win too?",
                 "Get started with 200 Free Spins today!", "farm_hl",
-                FarmHlConstants.Sharing.Properties, Sharing.Default);
+                FarmHlConstants.Sharing.Properties, Properties.Sharing.Default);
 
             return _commonSharingManager.DoShare(sharingConfig);
         }

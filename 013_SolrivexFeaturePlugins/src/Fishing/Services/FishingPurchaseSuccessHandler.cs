@@ -49,7 +49,7 @@ namespace Solrivex.FeaturePlugins.Fishing.Services
             // The first extra item of type coins, else chip, else ticket is used as the currency
             // reward; the variable is named coins whatever its type.
             var coins = transaction.ExtraPurchaseItems?.FirstOrDefault(item =>
-                item.Type == EnumEx.GetDescription(CurrencyType.COINS)) ??
+                item.Type == EnumEx.GetDescription(CurrencyType.Coins)) ??
                         transaction.ExtraPurchaseItems?.FirstOrDefault(item =>
                             item.Type == EnumEx.GetDescription(CurrencyType.CHIP)) ??
                         transaction.ExtraPurchaseItems?.FirstOrDefault(item =>
@@ -71,7 +71,7 @@ namespace Solrivex.FeaturePlugins.Fishing.Services
                         : transaction.ExtraParams.Union(new System.Collections.Generic.List<MapEntryStringValueDTO>
                             {new MapEntryStringValueDTO {Key = "amount", Value = transaction.PurchaseItemValue.ToString()}}).ToList()
                 };
-                transaction.PurchaseItemType = EnumEx.GetDescription(CurrencyType.COINS);
+                transaction.PurchaseItemType = EnumEx.GetDescription(CurrencyType.Coins);
                 // Falls back to 0 when the currency item has no "coins" parameter.
                 transaction.PurchaseItemValue = coins.TryGetExtraParam("coins", 0d);
                 // Hooks are inserted first and the currency item is removed, so it is not shown

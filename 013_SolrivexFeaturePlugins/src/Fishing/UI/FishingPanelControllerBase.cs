@@ -123,7 +123,7 @@ namespace Solrivex.FeaturePlugins.Fishing.UI
         protected void UpdateCount(long count)
         {
             _count = count;
-            _balanceIndicatorPresenter.ChangeBalanceIndicatorState(View.Indicator, count);
+            _balanceIndicatorPresenter.ChangeBalanceIndicatorState(View.Indicator, count, false);
             // The count is kept for SetTimerState, where a non-zero value makes the countdown
             // flash.
             View.Value.Text = NumberFormatter.FormatCoinsShortTwoDigits(count);

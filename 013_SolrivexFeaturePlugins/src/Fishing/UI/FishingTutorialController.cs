@@ -90,7 +90,7 @@ namespace Solrivex.FeaturePlugins.Fishing.UI
             _view.castBtnClicked -= OnCastBtnClicked;
             _timer.Elapsed -= OnTimerElapsed;
             _timer.Stop();
-            _root.RemoveChild(_view, ComponentRemoveMode.DisposeAll);
+            _root.RemoveChild(_view, ComponentRemoveMode.Dispose);
             _view = null;
 
             _tcs.TrySetResult(VoidType.Value);
@@ -231,7 +231,7 @@ namespace Solrivex.FeaturePlugins.Fishing.UI
         {
             _castAction?.Invoke();
             _view.Modes_tutorial_1_end();
-            _storedProperties.SaveProperty("features.fishing.tutorialStep", "2", BelongsTo.Player).FireAndForget(_logger);
+            _storedProperties.SaveProperty("features.fishing.tutorialStep", "2", BelongsTo.User).FireAndForget(_logger);
         }
     }
 }

@@ -75,7 +75,7 @@ namespace Solrivex.FeaturePlugins.FreeSpinsLevelUp.Actions
             
             // Stored for GetNextActionDescription, which returns null until Execute has finished
             // once.
-            _nextActionDescription = new FlowActionDescription("StartMachine", null, machine.Id, null);
+            _nextActionDescription = new FlowActionDescription("StartMachine", null, machine.Id);
         }
 
         /// <summary>

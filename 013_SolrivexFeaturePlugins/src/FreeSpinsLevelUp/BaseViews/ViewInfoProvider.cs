@@ -19,27 +19,27 @@ namespace Solrivex.FeaturePlugins.FreeSpinsLevelUp.BaseViews
             // not four.
             ret.Add(new Tuple<Type, ViewInfo>(
                 typeof(freespins_levelupBannerViewBase),
-                new ViewInfo("Features/FreeSpinsLevelUp/freespins_levelup.zip", "sceneBanner", AspectType.AspectReference)));
+                new ViewInfo("Features/FreeSpinsLevelUp/freespins_levelup.zip", "sceneBanner", new[] { AspectType.Undefined })));
                 
             ret.Add(new Tuple<Type, ViewInfo>(
                 typeof(freespins_levelupEndPopupViewBase),
-                new ViewInfo("Features/FreeSpinsLevelUp/freespins_levelup.zip", "sceneEndPopup", AspectType.AspectReference)));
+                new ViewInfo("Features/FreeSpinsLevelUp/freespins_levelup.zip", "sceneEndPopup", new[] { AspectType.Undefined })));
                 
             ret.Add(new Tuple<Type, ViewInfo>(
                 typeof(freespins_levelupInboxViewBase),
-                new ViewInfo("Features/FreeSpinsLevelUp/freespins_levelup.zip", "sceneInbox", AspectType.AspectReference)));
+                new ViewInfo("Features/FreeSpinsLevelUp/freespins_levelup.zip", "sceneInbox", new[] { AspectType.Undefined })));
                 
             ret.Add(new Tuple<Type, ViewInfo>(
                 typeof(freespins_levelupInboxTooltipViewBase),
-                new ViewInfo("Features/FreeSpinsLevelUp/freespins_levelup.zip", "sceneInboxTooltip", AspectType.AspectReference)));
+                new ViewInfo("Features/FreeSpinsLevelUp/freespins_levelup.zip", "sceneInboxTooltip", new[] { AspectType.Undefined })));
                 
             ret.Add(new Tuple<Type, ViewInfo>(
                 typeof(freespins_levelupIndicatorViewBase),
-                new ViewInfo("Features/FreeSpinsLevelUp/freespins_levelup.zip", "sceneIndicator", AspectType.AspectReference)));
+                new ViewInfo("Features/FreeSpinsLevelUp/freespins_levelup.zip", "sceneIndicator", new[] { AspectType.Undefined })));
                 
             ret.Add(new Tuple<Type, ViewInfo>(
                 typeof(freespins_levelupStartPopupViewBase),
-                new ViewInfo("Features/FreeSpinsLevelUp/freespins_levelup.zip", "sceneStartPopup", AspectType.AspectReference)));
+                new ViewInfo("Features/FreeSpinsLevelUp/freespins_levelup.zip", "sceneStartPopup", new[] { AspectType.Undefined })));
                 
                 
             // Order follows the Add calls; nothing here checks for duplicate types.

@@ -26,7 +26,7 @@ namespace Solrivex.FeaturePlugins.FreeSpinsLevelUp.ClientEvents
             // changes the analytics data.
             _analyticsService.TrackEvent(new FluentClientEvent(EventType, SlotPanelEventName)
                     .WithEventValue(eventName.GetDescription()),
-                queueImmediately: false, trackForSlot: false);
+                false, false);
         }
         
         public void PopupEvent(FreeSpinsLevelUpPopupName name, FreeSpinsLevelUpPopupEventValue eventValue)
@@ -35,7 +35,7 @@ namespace Solrivex.FeaturePlugins.FreeSpinsLevelUp.ClientEvents
             // becomes the value.
             _analyticsService.TrackEvent(new FluentClientEvent(EventType, name.GetDescription())
                     .WithEventValue(eventValue.GetDescription()), 
-                queueImmediately: false, trackForSlot: false);
+                false, false);
         }
     }
 }

@@ -38,7 +38,7 @@ namespace Solrivex.FeaturePlugins.GabyTutorial.Actions
 
             // The back key is denied for the flow context, and the context is unregistered from
             // navigation so back cannot leave the tutorial.
-            environment.Context.BackKeyHandling = BackKeyHandlingStrategy.DenyDefHandler | BackKeyHandlingStrategy.NotifyWhenDenied;
+            environment.Context.BackKeyHandling = BackKeyHandlingStrategy.Ignore;
             _navigationStack.Unregister(environment.Context as IBackHandler);
             var tutorialOperation = environment.Context.InitOperation<GabyTutorialOperation>(uncompletedSteps);
             await environment.Context.StartOperation(tutorialOperation).ConfigureAwait(false);

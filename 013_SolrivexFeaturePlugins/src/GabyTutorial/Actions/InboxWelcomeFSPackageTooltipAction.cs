@@ -51,17 +51,17 @@ namespace Solrivex.FeaturePlugins.GabyTutorial.Actions
                 // converted to local time so the day matches DateTime.Now.
                 if (!DateTime.TryParse(tooltipShownProperty, out shownTime) || shownTime.ToLocalTime().Date != DateTime.Now.Date)
                 {
-                    // Only gifts in free-spin bonus or free-spin jackpot currency count, matched
+                    // Only gifts in machine free-spin or wheel free-spin currency count, matched
                     // by the enum's description text.
                     var anyInboxFreeSpinGift =
                         _compensationHolder.GetAvailableCompensationsForDisplay().Any(
                             c =>
                                 c.Gifts.Any(
-                                    g => g.CurrencyType == CurrencyType.FreeSpinBonus.GetDescription() ||
-                                         g.CurrencyType == CurrencyType.FreeSpinJackpot.GetDescription()));
+                                    g => g.CurrencyType == CurrencyType.FreeSpins.GetDescription() ||
+                                         g.CurrencyType == CurrencyType.WheelSpins.GetDescription()));
                     if (anyInboxFreeSpinGift)
                     {
-                        _topButtonsProvider.TopButtons.DisplayWelcomeFSPackageInboxTooltip();
+                        _topButtonsProvider.TopButtons.DisplayWelcomeFSPackageInboxTooltip(0);
                         // The date is saved only after the tooltip is shown, and only when a
                         // qualifying gift exists, so a day without gifts uses up nothing.
                         await _storedProperties.SaveProperty("inbox.welcomeFSPackageTooltipShownDate", DateTime.UtcNow.ToString("u"))

@@ -23,7 +23,7 @@ namespace Solrivex.FeaturePlugins.GabyTutorial.EventHandlers
             _gabyTutorialManager.CurrentSlotTutorialOperation?.Complete(VoidType.Value);
             if (_gabyTutorialManager.ShouldShowTutorial())
             {
-                _gabyTutorialManager.ResumeTutorial();
+                _gabyTutorialManager.ResumeTutorial(true);
             }
             // Nothing is awaited here, so an already completed task is returned.
             return System.Threading.Tasks.Task.FromResult(VoidType.Value);

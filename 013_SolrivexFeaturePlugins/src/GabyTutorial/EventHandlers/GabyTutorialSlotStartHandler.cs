@@ -61,7 +61,7 @@ namespace Solrivex.FeaturePlugins.GabyTutorial.EventHandlers
                     {
                         // The back key is denied for the step's context, and the context is taken
                         // off the navigation stack so back cannot close the step.
-                        childContext.BackKeyHandling = BackKeyHandlingStrategy.DenyDefHandler | BackKeyHandlingStrategy.NotifyWhenDenied;
+                        childContext.BackKeyHandling = BackKeyHandlingStrategy.Ignore;
                         _navigationStack.Unregister(childContext as IBackHandler);
                         var stepOperation = childContext.InitOperation<GabyTutorialSlotOperation>(step);
                         await stepOperation.Execute().ConfigureAwait(false);

@@ -69,7 +69,7 @@ namespace Solrivex.FeaturePlugins.GabyTutorial.UI
             var machine = GetMachineForOpening();
 
             Operation.Complete(new FlowDescription("Profile",
-                new FlowActionDescription("StartMachineSyncAction", null, machine.Id, null)));
+                new FlowActionDescription("StartMachineSyncAction", null, machine.Id)));
         }
 
         protected override void OnStop()

@@ -6,6 +6,7 @@ using Pulse;
 using Pulse.Components;
 using Pulse.Scene;
 using Pulse.Events;
+using Events = Pulse.Events;
 
 namespace Solrivex.FeaturePlugins.Galactic.BaseViews
 {

@@ -8,13 +8,7 @@ using Pulse.Modals;
 using Pulse.Utils;
 using Pulse.Effects.Scene;
 using MetroLog;
-using InterpolationMethod = Pulse.Animators.InterpolationMethod;
-using DisplayParams = Pulse.DisplayParams;
-using Dependency = Pulse.Utils.Dependency;
-using Dependencies = Pulse.Utils.Dependencies;
-using Easing = Pulse.Easing;
 using Event = Pulse.Events.Event;
-using EventHandler = Pulse.Events.EventHandler;
 namespace Solrivex.FeaturePlugins.GiftsCalendar.BaseViews
 {
     public partial class DailyBonusCalendarViewBase : Node

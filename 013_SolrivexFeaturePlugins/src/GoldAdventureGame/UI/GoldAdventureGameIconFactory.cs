@@ -8,7 +8,7 @@ namespace Solrivex.FeaturePlugins.GoldAdventureGame.UI
     {
         private readonly IGoldAdventureGameService _goldAdventureGameService;
 
-        public override TileIconFactoryType FactoryType => TileIconFactoryType.BoardGame;
+        public override TileIconFactoryType FactoryType => TileIconFactoryType.BannerChildSupportFactory;
 
         public GoldAdventureGameIconFactory(
             IGoldAdventureGameService goldAdventureGameService,

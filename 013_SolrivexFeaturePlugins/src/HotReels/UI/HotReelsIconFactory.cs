@@ -9,7 +9,7 @@ namespace Solrivex.FeaturePlugins.HotReels.UI
         private readonly IHotReelsManager _hotReelsManager;
         private readonly bool _isHighRollerRoom;
 
-        public override TileIconFactoryType FactoryType => TileIconFactoryType.Tile;
+        public override TileIconFactoryType FactoryType => TileIconFactoryType.BannerChildSupportFactory;
 
         public HotReelsIconFactory(IHotReelsManager hotReelsManager, IClientProperties clientProperties, bool isHighRollerRoom) : base(clientProperties)
         {

@@ -11,7 +11,6 @@ using Solrivex.Common.Services;
 using Solrivex.Common.Util;
 using Solrivex.Features.Common.GameIconsScroll;
 using Solrivex.Features.Common.UI.Common;
-using PositionAndSize = Pulse.PositionAndSize;
 
 namespace Solrivex.FeaturePlugins.MultiFeatureLobbyBanner.UI
 {

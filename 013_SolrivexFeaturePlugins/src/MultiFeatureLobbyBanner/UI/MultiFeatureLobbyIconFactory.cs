@@ -10,7 +10,7 @@ namespace Solrivex.FeaturePlugins.MultiFeatureLobbyBanner.UI
 {
     public class MultiFeatureLobbyIconFactory : OncePerPageIconFactory
     {
-        public override TileIconFactoryType FactoryType => TileIconFactoryType.MultiFeatureLobbyBanner;
+        public override TileIconFactoryType FactoryType => TileIconFactoryType.StandaloneIconOnlyFactory;
 
         private readonly IClientProperties _clientProperties;
         private readonly IList<ITileScrollPlugin> _childIconPlugins;

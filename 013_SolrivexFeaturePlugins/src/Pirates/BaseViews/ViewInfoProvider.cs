@@ -7,12 +7,15 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews
     using Common.Zip;
     using Logging;
 
-    /// <summary>
-    /// Declares the provider contract with no members of its own, so it adds nothing beyond what
-    /// IViewInfoProvider requires.
-    /// </summary>
     public class ViewInfoProvider : IViewInfoProvider
     {
-        
+        /// <summary>
+        /// The table that pairs this plugin's view types with their scene package and scene name
+        /// is not in the tree (nor are the packages), so no entry is listed.
+        /// </summary>
+        public System.Collections.Generic.IList<System.Tuple<System.Type, ViewInfo>> GetViewInfos()
+        {
+            return new System.Collections.Generic.List<System.Tuple<System.Type, ViewInfo>>();
+        }
     }
 }

@@ -2,10 +2,15 @@ using Solrivex.Common.View;
 
 namespace Solrivex.FeaturePlugins.Plinko.BaseViews
 {
-    /// <summary>
-    /// Empty implementation; the plug-in contributes no view info of its own.
-    /// </summary>
     public class ViewInfoProvider : IViewInfoProvider
     {
+        /// <summary>
+        /// The table that pairs this plugin's view types with their scene package and scene name
+        /// is not in the tree (nor are the packages), so no entry is listed.
+        /// </summary>
+        public System.Collections.Generic.IList<System.Tuple<System.Type, ViewInfo>> GetViewInfos()
+        {
+            return new System.Collections.Generic.List<System.Tuple<System.Type, ViewInfo>>();
+        }
     }
 }

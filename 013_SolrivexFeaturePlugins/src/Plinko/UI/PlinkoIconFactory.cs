@@ -15,7 +15,7 @@ namespace Solrivex.FeaturePlugins.Plinko.UI
 			_plinkoService = plinkoService;
         }
 
-		public override TileIconFactoryType FactoryType => TileIconFactoryType.FeatureContainer;
+		public override TileIconFactoryType FactoryType => TileIconFactoryType.BannerChildSupportFactory;
 
 		protected override TileIconBase InnerCreateIcon(TilePage page)
 		{

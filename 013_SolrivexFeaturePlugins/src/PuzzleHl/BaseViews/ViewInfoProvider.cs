@@ -6,10 +6,15 @@ using MetroLog;
 
 namespace Solrivex.FeaturePlugins.PuzzleHl.BaseViews
 {
-    /// <summary>
-    /// Adds no members of its own; it only implements the view info interface.
-    /// </summary>
     public class ViewInfoProvider : IViewInfoProvider
     {
+        /// <summary>
+        /// The table that pairs this plugin's view types with their scene package and scene name
+        /// is not in the tree (nor are the packages), so no entry is listed.
+        /// </summary>
+        public System.Collections.Generic.IList<System.Tuple<System.Type, ViewInfo>> GetViewInfos()
+        {
+            return new System.Collections.Generic.List<System.Tuple<System.Type, ViewInfo>>();
+        }
     }
 }

@@ -2,10 +2,15 @@ using Solrivex.Common.View;
 
 namespace Solrivex.FeaturePlugins.RubyRush.BaseViews
 {
-    /// <summary>
-    /// Declares the plugin's view info provider; it adds no members of its own.
-    /// </summary>
     public class ViewInfoProvider : IViewInfoProvider
     {
+        /// <summary>
+        /// The table that pairs this plugin's view types with their scene package and scene name
+        /// is not in the tree (nor are the packages), so no entry is listed.
+        /// </summary>
+        public System.Collections.Generic.IList<System.Tuple<System.Type, ViewInfo>> GetViewInfos()
+        {
+            return new System.Collections.Generic.List<System.Tuple<System.Type, ViewInfo>>();
+        }
     }
 }

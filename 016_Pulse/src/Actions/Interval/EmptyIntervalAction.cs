@@ -9,7 +9,7 @@ namespace Pulse.Actions.Interval
 	/// </summary>
 	public class EmptyIntervalAction: AbstractIntervalAction
 	{
-		public EmptyIntervalAction(Int32 duration)
+		public EmptyIntervalAction(Int32 duration = 0)
 		{
 			// In a sequence it only delays the following action by the duration.
 			Duration = duration;

@@ -1,7 +1,6 @@
 using System;
 using OpenTK;
 using OpenTK.Graphics.ES20;
-using Pulse.Assets;
 using Pulse.Graphics;
 using Pulse.Graphics.States;
 using Pulse.Internal.OpenGL.States;

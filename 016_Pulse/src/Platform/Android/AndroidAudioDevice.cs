@@ -1,7 +1,6 @@
 using Android.Media;
 using Pulse.Dev;
 using Pulse.Internal.Audio.OpenSL;
-using Pulse.Internal.OpenAL;
 
 namespace Pulse.Platform.Android
 {

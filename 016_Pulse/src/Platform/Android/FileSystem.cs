@@ -3,7 +3,6 @@ using Android.App;
 using Android.Content.PM;
 using Android.Content.Res;
 using Android.Util;
-using Pulse.Content.Storage.Segregated;
 using Pulse.Storage;
 using FileStorage = Pulse.Storage.FileStorage;
 

@@ -3,11 +3,8 @@ using System.Threading;
 using Pulse.Audio;
 using Pulse.Input;
 using Pulse.Media;
-using Pulse.Platform.Android.Audio;
 using Pulse.Platform.Android.Input;
-using Pulse.Platform.Android.Media;
 using Pulse.Platform.Android.Sensors;
-using Pulse.Platform.Android.Storage;
 using Pulse.Sensors;
 using Pulse.Storage;
 

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
 using Pulse.Json;
+using Pulse.Resource.CommonJson;
 using Pulse.Graphics.States;
 
 namespace Pulse.Resource.SceneJson
@@ -323,13 +324,13 @@ namespace Pulse.Resource.SceneJson
 		public ProjectionDescriptionResource()
 		{
 			Mode = ProjectionMode.Parallel;
-			ParallelProjection = System.Drawing.Rectangle.Empty;
+			ParallelProjection = new RectangleDescription();
 		}
 
 		[JsonMember("mode")]
 		public ProjectionMode Mode;
 		[JsonMember("parallel")]
-		public System.Drawing.Rectangle ParallelProjection;	
+		public RectangleDescription ParallelProjection;	
 	}
 
 	public class RepeatActionResource : BaseActionResource

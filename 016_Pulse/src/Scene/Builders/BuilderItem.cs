@@ -1,11 +1,8 @@
 using Pulse.Actions;
-using Pulse.Animations;
 using Pulse.Components;
 using Pulse.Graphics;
-using Pulse.Func;
 using Pulse.Renderers;
 using Pulse.Resource.SceneJson;
-using Pulse.Resource.Io;
 
 namespace Pulse.Scene.Builders
 {

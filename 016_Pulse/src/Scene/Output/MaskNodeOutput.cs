@@ -1,5 +1,4 @@
 using Pulse.Graphics;
-using Pulse.Mathematics;
 
 namespace Pulse.Scene.Output
 {

@@ -32,7 +32,7 @@ namespace Solrivex.Features.Common.UI.Common
 			_userAvatarSceneProvider = userAvatarSceneProvider;
 		}
 
-		public void StartIconDownloads(IEnumerable<IIconModel> friendsToLoadIcons,IUpdatableScrollModel scrollModel, Func<IIconModel, IDownloadTask> taskCreator )
+		public void StartIconDownloads<T>(IEnumerable<T> friendsToLoadIcons,IUpdatableScrollModel scrollModel, Func<T, IDownloadTask> taskCreator ) where T : IIconModel
 		{
 		    // The watcher is built before the previous downloads stop. Models whose task creator
 		    // returns null are dropped.

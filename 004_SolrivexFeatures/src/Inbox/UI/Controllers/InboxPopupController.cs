@@ -515,7 +515,7 @@ namespace Solrivex.Features.Inbox.UI.Controllers
                 // empty and the flag is true.
                 if (View.ItemViews.Count == 0 & emptyOperationComplete)
                 {
-                    Operation.Complete();
+                    Operation.Complete(null);
                 }
             }
         }
@@ -556,7 +556,7 @@ namespace Solrivex.Features.Inbox.UI.Controllers
         
         private void OnCloseBtnClicked()
         {
-            Operation.Complete();
+            Operation.Complete(null);
         }
     }
 }

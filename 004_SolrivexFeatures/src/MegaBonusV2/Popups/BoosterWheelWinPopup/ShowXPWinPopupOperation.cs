@@ -59,7 +59,7 @@ namespace Solrivex.Features.MegaBonusV2.Popups.BoosterWheelWinPopup
     {
         #region Constructors
 
-        public XPWinController(BonusXPPopupView view, ShowXPWinPopupOperation operation, ISharingManager sharingManager, Solrivex.Common.Services.IAuthorizationHolder authorizationHolder, Solrivex.Common.Services.IAppSettings appSettings)
+        public XPWinController(BonusXPPopupView view, ShowXPWinPopupOperation operation, ISharingManager sharingManager, Common.Services.IAuthorizationHolder authorizationHolder, Common.Services.IAppSettings appSettings)
             : base(view, operation, sharingManager, authorizationHolder, appSettings)
         {
         }

@@ -186,7 +186,7 @@ public class BonusWheelEpicSubscribeItem : BonusEpicWheelSubscribeViewBase, IBun
         {
         }
 
-        private ExtraPurchaseItem _item;
+        private ExtraPurchaseItemDTO _item;
 
         /// <summary>
         /// The item is stored before anything else, so that OnInitialize can re-run Setup if this
@@ -222,7 +222,7 @@ public class BonusWheelEpicSubscribeItem : BonusEpicWheelSubscribeViewBase, IBun
         {
         }
 
-        private ExtraPurchaseItem _item;
+        private ExtraPurchaseItemDTO _item;
         /// <summary>
         /// As in XpBoosterItem, the booster length comes from "durationMs" and the subscription
         /// length from "days" (default 7), while the count comes from "value".

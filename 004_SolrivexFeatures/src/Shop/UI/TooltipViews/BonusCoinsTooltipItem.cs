@@ -262,7 +262,7 @@ namespace Solrivex.Features.Shop.UI.TooltipViews
         {
         }
 
-        private ExtraPurchaseItem _item;
+        private ExtraPurchaseItemDTO _item;
 
         public void Setup(ExtraPurchaseItemDTO item)
         {
@@ -298,7 +298,7 @@ namespace Solrivex.Features.Shop.UI.TooltipViews
         public XpBoosterTooltipSubscribeItem(Node root) : base(root)
         {
         }
-        private ExtraPurchaseItem _item;
+        private ExtraPurchaseItemDTO _item;
 
         /// <summary>
         /// Same replay rule as XpBoosterTooltipItem. Here "durationMs" sets the booster length and

@@ -26,14 +26,14 @@ namespace Solrivex.Lobby.Flow.Actions.ClientEvents
 			// launch.
 			var loadingTime = TrackEventUtil.GetTimeStamp() - TrackEventUtil.StartGameTime;
 
-			_analytics.TrackEvent(new LoadingLobbyTimeEvent(
+			_analytics.TrackEvent(new Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby.LoadingLobbyTimeEvent(
 				loadingTime,
 				TrackEventUtil.LoginTrigger,
 				TrackEventUtil.LaunchTrigger
 			));
 
 			// Timing is sent only for manual launches; the event above is sent for every trigger.
-			if (TrackEventUtil.LaunchTrigger == LaunchTrigger.Manual)
+			if (TrackEventUtil.LaunchTrigger == LaunchTrigger.Launch)
 				_analytics.TrackTiming(TimeSpan.FromMilliseconds(loadingTime), "Lobby", "lobbyLoading");
 
 			return Task.FromResult(VoidType.Value);

@@ -240,11 +240,11 @@ namespace Solrivex.Lobby.Lobby.LevelUp.Services
 
             var isMaxBetAnimationEnabled = _clientProperties.Get("features.levelUpMaxBetPopup.enabled", false);
 
-            // LevelUp is used when games unlock on this level and LevelUp2 otherwise.
+            // LevelUp is used when games unlock on this level and LevelUpNotification otherwise.
             // UnlockForCurrentLevel must handle the same trigger that was checked here.
             var willBeTriggered = machines.Count > 0
                 ? await _triggerHandler.WillBeTriggered(Trigger.LevelUp, triggerParams).ConfigureAwait(false) // level up with open some machine
-                : await _triggerHandler.WillBeTriggered(Trigger.LevelUp2, triggerParams).ConfigureAwait(false);
+                : await _triggerHandler.WillBeTriggered(Trigger.LevelUpNotification, triggerParams).ConfigureAwait(false);
 
             // A missing event or missing steps counts as false.
             var giftsCalendarOpenRequired = _levelMapService.LastLevelUpEvent?.Steps?.Any(s => s.Gifts != null && s.Gifts.Any(g => g.Type == "GIFTS_CALENDAR_OPEN")) ?? false;
@@ -328,7 +328,7 @@ namespace Solrivex.Lobby.Lobby.LevelUp.Services
                 }
                 else
                 {
-                    await context.StartChildOperation<Features.PiggyBank.UI.PiggyBankShowTutorialTooltipOperation>().ConfigureAwait(false);
+                    await context.StartChildOperation<Features.PiggyBank.Operations.PiggyBankShowTutorialTooltipOperation>().ConfigureAwait(false);
                 }
             }
         }
@@ -419,7 +419,7 @@ namespace Solrivex.Lobby.Lobby.LevelUp.Services
                 if (levelUpConfiguration.WillBeTriggered && (!levelUpConfiguration.IsLargePopupRequired || machines.Count == 0))
                 {
                     //trigger 'LevelUp2' when: 1) there is not enough windows for shows or 2) levelUp without popup and no any unlocked machines on the level
-                    await _triggerHandler.HandleTrigger(Trigger.LevelUp2, triggerParams).ConfigureAwait(false);
+                    await _triggerHandler.HandleTrigger(Trigger.LevelUpNotification, triggerParams).ConfigureAwait(false);
                 }
 
                 // The challenge screen is skipped when the player picked an unlocked game and is
@@ -647,7 +647,7 @@ namespace Solrivex.Lobby.Lobby.LevelUp.Services
                     LevelUpSharingMode.ProposeFbConnect);
 
                 await DoWithDeactivatedGame(_contextHolder.RootContext.StartChildOperation<BeSocialOperation>(
-                    Trigger.levelUp.GetDescription(),
+                    Trigger.LevelUp.GetDescription(),
                     new Func<ISharingManager, Task>(sharingManager => sharingManager.ShareLevelUp(currentUserLevel, levelUpGift.Gift.Id)))).ConfigureAwait(false);
                 return true;
             }
@@ -695,7 +695,7 @@ namespace Solrivex.Lobby.Lobby.LevelUp.Services
                     LevelUpSharingMode.ProposeFbConnect);
 
                 await DoWithDeactivatedGame(_contextHolder.RootContext.StartChildOperation<BeSocialOperation>(
-                    Trigger.levelUp.GetDescription(),
+                    Trigger.LevelUp.GetDescription(),
                     new Func<ISharingManager, Task>(
                         sharingManager => sharingManager
                             .ShareUnlockedMachine(unlockGift.Gift.Id, currentUserLevel, machine.Id, machine.Title))))
@@ -777,7 +777,7 @@ namespace Solrivex.Lobby.Lobby.LevelUp.Services
                     {
                         // Cleared before the awaits, so a call that overlaps this one cannot start
                         // the bonus again.
-                        _levelUpChallengeManager.Progress = null;
+                        _levelUpChallengeManager.UpdateProgress(null);
                         var bonusInfo = await _levelUpChallengeManager.StartBonus();
                         await _contextHolder.RootContext.StartChildOperation<LevelUpChallengeCompleteOperation>(bonusInfo)
                             .ConfigureAwait(false);
@@ -810,7 +810,7 @@ namespace Solrivex.Lobby.Lobby.LevelUp.Services
                     }
                 }
                 // Progress is used once per level-up. The next server update sets it again.
-                _levelUpChallengeManager.Progress = null;
+                _levelUpChallengeManager.UpdateProgress(null);
             }
         }
 
@@ -831,7 +831,7 @@ namespace Solrivex.Lobby.Lobby.LevelUp.Services
         {
             // Pre-downloads only on Wi-Fi, and once per next level. The counter starts at 0, so
             // the first call on Wi-Fi always downloads.
-            if (_connectionProvider.ConnectionType == ConnectionType.Wifi
+            if (_connectionProvider.ConnectionType == ConnectionType.WiFi
                 && _nextUserLevel < _userInfoHolder.NextLevelConfig.LevelNumber)
             {
                 // Recorded before the downloads start, so a later call for the same level does not
@@ -844,7 +844,7 @@ namespace Solrivex.Lobby.Lobby.LevelUp.Services
                 foreach (var m in machinesForLevel.Reverse())
                 {
                     _machineDownloader.DownloadMachine(m,
-                        DownloadPriority.AddToExistingDownloads);
+                        DownloadPriority.Low);
                 }
             }
         }

@@ -28,11 +28,11 @@ namespace Solrivex.Lobby.Lobby.LevelUp.UI
         private IPaymentService _paymentService;
         private Pulse.ServiceContainer _container;
         private IAnalyticsService _analyticsService;
-        private readonly Common.Payments.PriceFormatting.IPriceFormatter _priceFormatter;
+        private readonly Solrivex.Common.Payments.PriceFormatting.IPriceFormatter _priceFormatter;
         private IFbLogger _fbLogger;
         private ISpinResponse _response;
 
-        public ReBuyFreeSpinsController(FreeSpinsBuyPopupView view, ReBuyFreeSpinsPopupOperation operation, IPaymentSituationsFacade paymentSituationsFacade, IPaymentService paymentService, IAnalyticsService analyticsService, Common.Payments.PriceFormatting.IPriceFormatter priceFormatter, IFbLogger fbLogger) : base(view, operation)
+        public ReBuyFreeSpinsController(FreeSpinsBuyPopupView view, ReBuyFreeSpinsPopupOperation operation, IPaymentSituationsFacade paymentSituationsFacade, IPaymentService paymentService, IAnalyticsService analyticsService, Solrivex.Common.Payments.PriceFormatting.IPriceFormatter priceFormatter, IFbLogger fbLogger) : base(view, operation)
         {
             _paymentSituationsFacade = paymentSituationsFacade;
             _paymentService = paymentService;
@@ -108,7 +108,7 @@ namespace Solrivex.Lobby.Lobby.LevelUp.UI
                 Default = responseOption.Default
             };
 
-            PaymentStatus status = PaymentStatus.Purchased;
+            PaymentStatus status = PaymentStatus.Completed;
             // The using blocks dispose the success handler, the error override and the analytics
             // scope in reverse order once Purchase returns. This keeps them from affecting other
             // purchases.
@@ -117,12 +117,12 @@ namespace Solrivex.Lobby.Lobby.LevelUp.UI
             using (new RebuyPaymentAnalytics(_paymentService, option, _analyticsService, _fbLogger))
             {
                 Operation.Context.ViewContext.ShowSpinner();
-                status = await _paymentService.Purchase(option, PaymentSource.ReBuyFreeSpins, option.Id).ConfigureAwait(false);
+                status = await _paymentService.Purchase(option, PaymentSource.FreeSpinReBuy, option.Id).ConfigureAwait(false);
             }
 
             // Any status other than Cancelled or Failed counts as success and closes the popup
             // with an empty result.
-            if (status != PaymentStatus.Cancelled && status != PaymentStatus.Failed)
+            if (status != PaymentStatus.Canceled && status != PaymentStatus.Failed)
             {
                 Operation.Complete(ReBuyFreeSpinsResult.Empty);
                 Operation.Context.ViewContext.HideSpinner();

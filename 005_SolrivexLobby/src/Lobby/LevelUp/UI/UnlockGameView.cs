@@ -83,7 +83,7 @@ namespace Solrivex.Lobby.Lobby.LevelUp.UI
             icon.RemoveMask();
             // Texture icons are stretched to fill the size given to them.
             if (icon is TextureRendererNode)
-                ((TextureRendererNode) icon).TextureRenderer.StretchMode = StretchMode.Stretch;
+                ((TextureRendererNode) icon).TextureRenderer.StretchMode = StretchMode.Fill;
 
             _gameHolder.AddChild(icon);
         }

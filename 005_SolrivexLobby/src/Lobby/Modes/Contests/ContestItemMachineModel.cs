@@ -1,5 +1,6 @@
 using System;
 using Solrivex.Common.Services;
+using Solrivex.Common.Util;
 using Solrivex.Common.View;
 using Solrivex.Features.Common.GameIconsScroll;
 using Solrivex.Lobby.Lobby.GameIconsScroll;

@@ -1,6 +1,7 @@
 using System;
 using Solrivex.Common.Scroll;
 using Pulse.MVC;
+using Index = Pulse.MVC.Index;
 
 namespace Solrivex.Lobby.Lobby.Modes.Contests
 {

@@ -185,7 +185,7 @@ namespace Solrivex.Lobby.Lobby.Modes.Contests
                 var iconHolder = btnNode.FindById("icon_holder");
                 // Immediate destroy keeps the old and new icons from overlapping within the same
                 // frame.
-                iconHolder.RemoveAllChildren(ComponentRemoveMode.ImmediateDestroy);
+                iconHolder.RemoveAllChildren(ComponentRemoveMode.Dispose);
                 btnNode.StateMachine.ActivateStateIfNeeded("up");
 
                 if (i >= machineCollection.Count) continue;
@@ -267,7 +267,7 @@ namespace Solrivex.Lobby.Lobby.Modes.Contests
         private void RemoveCurrentIcon()
         {
             UnsubscribeTileIconClick();
-            _rendericon_holder_statesicon_holder.RemoveAllChildren(ComponentRemoveMode.NextFrame);
+            _rendericon_holder_statesicon_holder.RemoveAllChildren(ComponentRemoveMode.Dispose);
             _currentIconInfo = null;
         }
 

@@ -28,12 +28,12 @@ namespace Solrivex.Lobby.Lobby.Modes.Contests
                 CloseClicked);
 
             // This Open event pairs with the Close event tracked in OnStop.
-            _analyticsService.TrackEvent(new ContestRulesEvent(ContestRulesValue.Open));
+            _analyticsService.TrackEvent(new ContestRulesEvent(ContestRulesValue.Displayed));
         }
 
         protected override void OnStop()
         {
-            _analyticsService.TrackEvent(new ContestRulesEvent(ContestRulesValue.Close));
+            _analyticsService.TrackEvent(new ContestRulesEvent(ContestRulesValue.Closed));
         }
 
         private void CloseClicked()

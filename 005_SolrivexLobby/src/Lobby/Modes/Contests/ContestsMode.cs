@@ -220,7 +220,7 @@ namespace Solrivex.Lobby.Lobby.Modes.Contests
             // The model is built on the calling thread; only after SwitchContext are view members
             // touched.
             CreateScrollModel(runningContests);
-            await View.Game.SwitchContext();
+            await SwitchContext.To(View.Game);
 
             if (_scrollModel != null)
             {

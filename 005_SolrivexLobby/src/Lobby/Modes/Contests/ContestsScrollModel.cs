@@ -2,6 +2,7 @@ using System;
 using Solrivex.Features.Common.UI.Common;
 using Pulse.MVC;
 using System.Collections.Generic;
+using Index = Pulse.MVC.Index;
 
 namespace Solrivex.Lobby.Lobby.Modes.Contests
 {

@@ -30,7 +30,7 @@ namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
         /// </summary>
         public async Task<bool> HandleTrigger(Trigger trigger, IDictionary<string, object> triggerParams = null, IExecutionEnvironment environment = null)
         {
-            if (trigger != Trigger.playerLevelChanged)
+            if (trigger != Trigger.LevelUp)
             {
                 return false;
             }
@@ -56,7 +56,7 @@ namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
         /// </summary>
         public Task<bool> WillBeTriggered(Trigger trigger, IDictionary<string, object> triggerParams = null, IExecutionEnvironment environment = null)
         {
-            if (trigger != Trigger.playerLevelChanged)
+            if (trigger != Trigger.LevelUp)
             {
                 return Task.FromResult(false);
             }

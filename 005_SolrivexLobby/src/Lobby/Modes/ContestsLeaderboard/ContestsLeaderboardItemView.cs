@@ -37,7 +37,7 @@ namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
 			_clientProperties = clientProperties;
 			_views [0] = this;
 			_icon = new TextureNode(Game, ContentManager);
-			_icon.Stretch = StretchMode.Stretch;
+			_icon.Stretch = StretchMode.Fill;
 			_icon.DrawOrder = 10;
 			// The icon takes the avatar's size at construction time and does not follow later
 			// resizes of the avatar.

@@ -32,6 +32,9 @@ using Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby;
 using Solrivex.Common.Downloading.Icons;
 using Newtonsoft.Json;
 using Pulse;
+using LobbyFailedActionEvent = Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby.LobbyFailedActionEvent;
+using LobbySucceedActionEvent = Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby.LobbySucceedActionEvent;
+using LobbyEventValue = Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby.LobbyEventValue;
 
 namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
 {
@@ -261,7 +264,7 @@ namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
             _analytics.TrackEvent(new FluentClientEvent(ContestLeaderboardsEventType, RulesEventName)
                 .WithEventValue(ClosedEventValue)
                 .WithAdditionalParams(totalMilliseconds.ToString())
-                , pushToKTS: false);
+                );
             DisplayContestLeaderboard();
             return Task.FromResult(true);
         }
@@ -308,17 +311,17 @@ namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
                 _analytics.TrackEvent(new FluentClientEvent(ContestLeaderboardsEventType, PopupEventName)
                     .WithEventValue(FailedEventValue)
                     .WithAdditionalParams("no_internet")
-                    , pushToKTS: false);
+                    );
                 Controller.GoBack();
                 _analytics.TrackEvent("Friends", "ContestsLeaderboardView", "FailedToLoadPlayers");
-                _analytics.TrackEvent(new LobbyFailedActionEvent(LobbyEventValue.ContestLeaderbordScreenWasOpened, e.Message));
+                _analytics.TrackEvent(new LobbyFailedActionEvent(LobbyEventValue.ContestsLeaderboard, e.Message));
             }
             catch (Exception e)
             {
                 _analytics.TrackEvent(new FluentClientEvent(ContestLeaderboardsEventType, PopupEventName)
                     .WithEventValue(FailedEventValue)
                     .WithAdditionalParams(e.ToString())
-                    , pushToKTS: false);
+                    );
                 // Log
                 Log.Error("Exception during loading ContestsLeaderboard scroll", e);
 
@@ -336,7 +339,7 @@ namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
             _enterTime = DateTime.Now;
             _analytics.TrackEvent(new FluentClientEvent(ContestLeaderboardsEventType, PopupEventName)
                 .WithEventValue(OpenedEventValue)
-                , pushToKTS: false);
+                );
             using (Operation.Context.ViewContext.SpinningSection())
             {
                 _navigationStack.Register(this);
@@ -371,17 +374,17 @@ namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
                     _analytics.TrackEvent(new FluentClientEvent(ContestLeaderboardsEventType, PopupEventName)
                         .WithEventValue(FailedEventValue)
                         .WithAdditionalParams("no_internet")
-                        , pushToKTS: false);
+                        );
                     Controller.GoBack();
                     _analytics.TrackEvent("Friends", "ContestsLeaderboardView", "FailedToLoadPlayers");
-                    _analytics.TrackEvent(new LobbyFailedActionEvent(LobbyEventValue.ContestLeaderbordScreenWasOpened, e.Message));
+                    _analytics.TrackEvent(new LobbyFailedActionEvent(LobbyEventValue.ContestsLeaderboard, e.Message));
                 }
                 catch (Exception e)
                 {
                     _analytics.TrackEvent(new FluentClientEvent(ContestLeaderboardsEventType, PopupEventName)
                         .WithEventValue(FailedEventValue)
                         .WithAdditionalParams(e.ToString())
-                        , pushToKTS: false);
+                        );
                     // Log
                     Log.Error("Exception during loading ContestsLeaderboard scroll", e);
 
@@ -403,7 +406,7 @@ namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
             _analytics.TrackEvent(new FluentClientEvent(ContestLeaderboardsEventType, PopupEventName)
                 .WithEventValue(ClosedEventValue)
                 .WithAdditionalParams(totalMilliseconds.ToString())
-                , pushToKTS: false);
+                );
             _navigationStack.Unregister(this);
 
             // cleanup avatar
@@ -588,13 +591,13 @@ namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
                 StartIconDownloads(iconCreators, new PrizerIconsListenerWrapper(_leadersScrollModel, LeadersView, _topLeaders, meModel));
 
                 _analytics.TrackEvent("Friends", "ContestsLeaderboardView", "Succeed");
-                _analytics.TrackEvent(new LobbySucceedActionEvent(LobbyEventValue.ContestLeaderbordScreenWasOpened));
+                _analytics.TrackEvent(new LobbySucceedActionEvent(LobbyEventValue.ContestsLeaderboard));
             }
             catch (NoInternetException e)
             {
                 Controller.GoBack();
                 _analytics.TrackEvent("Friends", "ContestsLeaderboardView", "FailedToLoadPlayers");
-                _analytics.TrackEvent(new LobbyFailedActionEvent(LobbyEventValue.ContestLeaderbordScreenWasOpened, e.Message));
+                _analytics.TrackEvent(new LobbyFailedActionEvent(LobbyEventValue.ContestsLeaderboard, e.Message));
             }
             catch (Exception e)
             {
@@ -660,13 +663,13 @@ namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
                 StartIconDownloads(iconCreators, new PrizerIconsListenerWrapper(_leadersScrollModel, LeadersView, _topLeaders, me));
 
                 _analytics.TrackEvent("Friends", "ContestsLeaderboardView", "Succeed");
-                _analytics.TrackEvent(new LobbySucceedActionEvent(LobbyEventValue.ContestLeaderbordScreenWasOpened));
+                _analytics.TrackEvent(new LobbySucceedActionEvent(LobbyEventValue.ContestsLeaderboard));
             }
             catch (NoInternetException e)
             {
                 Controller.GoBack();
                 _analytics.TrackEvent("Friends", "ContestsLeaderboardView", "FailedToLoadPlayers");
-                _analytics.TrackEvent(new LobbyFailedActionEvent(LobbyEventValue.ContestLeaderbordScreenWasOpened, e.Message));
+                _analytics.TrackEvent(new LobbyFailedActionEvent(LobbyEventValue.ContestsLeaderboard, e.Message));
             }
             catch (Exception e)
             {
@@ -689,7 +692,7 @@ namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
                 case ContestLeaderboardWeek.ThisWeek:
                     if (_leaders.CurrentUser != null)
                     {
-                        me = new ContestsLeaderboardModel(_leaders.CurrentUser, true);
+                        me = new ContestsLeaderboardModel(_leaders.CurrentUser, true, true);
                     }
                     break;
                 case ContestLeaderboardWeek.LastWeek:
@@ -707,7 +710,7 @@ namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
                 {
                     UserId = _userInfoHolder.User.UserId,
                     SocialId = _userInfoHolder.User.SocialId
-                }, true);
+                }, true, true);
             }
 
             // The same node is assigned to both MeIcon and Icon. Because it already has an icon,
@@ -727,7 +730,7 @@ namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
                 case ContestLeaderboardWeek.ThisWeek:
                     if (_hrrLeaders.CurrentUser != null)
                     {
-                        me = new HighRollerRoomLeaderBoardModel(_hrrLeaders.CurrentUser, true);
+                        me = new HighRollerRoomLeaderBoardModel(_hrrLeaders.CurrentUser, true, true);
                     }
 
                     break;
@@ -744,7 +747,7 @@ namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
                 {
                     UserId = _userInfoHolder.User.UserId,
                     SocialId = _userInfoHolder.User.SocialId
-                }, true);
+                }, true, true);
             }
 
             me.MeIcon = GetMeIcon(me.UserId, me.SocialId);
@@ -944,7 +947,7 @@ namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
                 _analytics.TrackEvent(new FluentClientEvent(ContestLeaderboardsEventType, InfoEventName)
                     .WithEventValue(ClosedEventValue)
                     .WithAdditionalParams(totalMilliseconds.ToString())
-                    , pushToKTS: false);
+                    );
                 return true;
             }
 
@@ -954,7 +957,7 @@ namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
                 _analytics.TrackEvent(new FluentClientEvent(ContestLeaderboardsEventType, RulesEventName)
                     .WithEventValue(ClosedEventValue)
                     .WithAdditionalParams(totalMilliseconds.ToString())
-                    , pushToKTS: false);
+                    );
                 DisplayContestLeaderboard();
                 return true;
             }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Solrivex.Features.Common.UI.Common;
 using Pulse.MVC;
+using Index = Pulse.MVC.Index;
 
 namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
 {

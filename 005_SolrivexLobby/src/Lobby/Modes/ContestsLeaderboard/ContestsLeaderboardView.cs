@@ -12,6 +12,7 @@ using Pulse.Components;
 using Pulse.MVC;
 using Pulse.Renderers;
 using Pulse.Scene;
+using Index = Pulse.MVC.Index;
 
 namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
 {
@@ -111,7 +112,7 @@ namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
         public static TextureNode CreateTextureNode(Node container)
         {
             var targetAvatarNode = new TextureNode(container.Game, container.ContentManager);
-            targetAvatarNode.TextureRenderer.StretchMode = StretchMode.Uniform;
+            targetAvatarNode.TextureRenderer.StretchMode = StretchMode.Fit;
             targetAvatarNode.TextureRenderer.Size = container.BoundingRect.Size;
             container.AddChild(targetAvatarNode);
             return targetAvatarNode;
@@ -213,7 +214,7 @@ namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
             {
                 // Rows with no user id show blank score and name text.
                 levelText.Text = !string.IsNullOrEmpty(leaderBoardModel.UserId) ? NumberFormatter.Format(leaderBoardModel.Score, 0) : string.Empty;
-                nameText.SetNameText(!string.IsNullOrEmpty(leaderBoardModel.UserId) ? leaderBoardModel.Name : string.Empty);
+                NameDisplayHelper.SetNameText(nameText, !string.IsNullOrEmpty(leaderBoardModel.UserId) ? leaderBoardModel.Name : string.Empty);
                 prizeText.Text = leaderBoardModel.SupportPrize ? NumberFormatter.Format(leaderBoardModel.Prize) : string.Empty;
                 // The icon is detached from its current parent before being added here, because a
                 // node can only have one parent.

@@ -48,7 +48,7 @@ namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
             // avatar slot, so an icon already moved to another row is left in place.
             if (_model != model && _model?.Icon?.Parent == _userAva)
             {
-                _model?.Icon?.Parent?.RemoveChild(_model.Icon, ComponentRemoveMode.Recursive);
+                _model?.Icon?.Parent?.RemoveChild(_model.Icon, ComponentRemoveMode.Dispose);
             }
             
             _model = model;
@@ -62,7 +62,7 @@ namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
                 {
                     if (_model.Icon != null && _model.Icon.Parent != _userAva)
                     {
-                        _model.Icon.Parent?.RemoveChild(_model.Icon, ComponentRemoveMode.Recursive);
+                        _model.Icon.Parent?.RemoveChild(_model.Icon, ComponentRemoveMode.Dispose);
                         _userAva.AddChild(_model.Icon);
                     }
                 });

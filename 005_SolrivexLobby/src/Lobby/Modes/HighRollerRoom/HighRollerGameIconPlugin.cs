@@ -20,7 +20,7 @@ namespace Solrivex.Lobby.Lobby.Modes.HighRollerRoom
     public class HighRollerGameIconFactory : ITileIconFactory
     {
         private readonly IList<GameIconModel> _hrrIcons;
-        public TileIconFactoryType FactoryType => TileIconFactoryType.HrrGame;
+        public TileIconFactoryType FactoryType => TileIconFactoryType.GameIconFactory;
 
         private int _currentIndex = 0;
 
@@ -37,7 +37,7 @@ namespace Solrivex.Lobby.Lobby.Modes.HighRollerRoom
             }
 
             var model = _hrrIcons[_currentIndex];
-            var icon = new TileIconGame(model, model.MachineInfo.SizeType);
+            var icon = new TileIcon(model, model.MachineInfo.SizeType);
             if (page.CanFit(icon))
             {
                 _currentIndex++;
@@ -69,7 +69,7 @@ namespace Solrivex.Lobby.Lobby.Modes.HighRollerRoom
 
         public override ITileIconFactory CreateIconFactory()
         {
-            return new HighRollerGameIconFactory(GetHighRollerMachines().Select(p => CreateIconModel(p)).ToList());
+            return new HighRollerGameIconFactory(GetHighRollerMachines().Select(p => CreateIconModel(p, false)).ToList());
         }
 
         protected override Node CreateIconView()

@@ -93,7 +93,7 @@ namespace Solrivex.Lobby.Lobby.Modes.HighRollerRoom
 
             await CreateGamesScroll(true);
             _highRollerManager.HighRollerRoomEntered();
-            _highRollerClientEvents.RoomEvent(HighRollerClientEventValue.Entered);
+            _highRollerClientEvents.RoomEvent(HighRollerClientEventValue.Show);
             // Entry events fire only after the scroll is built, so listeners see the populated
             // room.
             return await base.Enter().ConfigureAwait(false);
@@ -125,12 +125,12 @@ namespace Solrivex.Lobby.Lobby.Modes.HighRollerRoom
             View.HighRollerRoomLobbyView.Updated += OnViewUpdated;
             _userInfoHolder.UserChanged += UserInfoHolderOnUserChanged;
             _biggestWinsService.WinsUpdated += BiggestWinsUpdated;
-            _triggerHandler.HandleTrigger(Trigger.HrrLobbyShowed);
+            _triggerHandler.HandleTrigger(Trigger.EnterHighRollerRoom);
         }
 
         private Task OnBackToLobbyBtnClicked()
         {
-            return Controller.OpenGames();
+            return Controller.OpenGames(false);
         }
 
         private void BiggestWinsUpdated()
@@ -185,14 +185,14 @@ namespace Solrivex.Lobby.Lobby.Modes.HighRollerRoom
         private bool IsMainHrrPage(Features.Common.GameIconsScroll.TilePage currentTilePage)
         {
             return currentTilePage == null ||
-                   currentTilePage.Icons.OfType<TileIconGame>().Count(icon =>
+                   currentTilePage.Icons.OfType<TileIcon>().Count(icon =>
                        icon.Model.HighRollerRoom && !_lobbyArenaHolder.IsHighRollerBank(icon.Model.Id)) > 0;
         }
 
         private async Task OnVipBtnClicked()
         {
             await Operation.Context
-                .StartChildOperation<Features.Profile.UI.ProfilePopupOperation>(Features.Profile.UI.ProfileViewMode.Vip)
+                .StartChildOperation<Features.Profile.UI.ProfilePopupOperation>(Features.Profile.UI.ProfileViewMode.BenefitsTable)
                 .ConfigureAwait(false);
         }
 

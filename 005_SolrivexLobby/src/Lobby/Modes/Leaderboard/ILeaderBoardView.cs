@@ -3,6 +3,7 @@ using Pulse;
 using Pulse.MVC;
 using Pulse.Scene;
 using System;
+using Index = Pulse.MVC.Index;
 
 namespace Solrivex.Lobby.Lobby.Modes.Leaderboard
 {

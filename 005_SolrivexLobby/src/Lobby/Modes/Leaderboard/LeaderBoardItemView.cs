@@ -60,7 +60,7 @@ namespace Solrivex.Lobby.Lobby.Modes.Leaderboard
 
                 _infoText.EditedLine.Text = NumberFormatter.Format((double) model.User.Level);
                 
-                _nameText.SetNameText(model.User.SafeDisplayName());
+                NameDisplayHelper.SetNameText(_nameText, model.User.SafeDisplayName());
                 SetPlace();
             }
         }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Solrivex.Common.Scroll;
 using Solrivex.Features.Common.UI.Common;
 using Pulse.MVC;
+using Index = Pulse.MVC.Index;
 
 namespace Solrivex.Lobby.Lobby.Modes.Leaderboard
 {

@@ -10,6 +10,7 @@ using Pulse.Components;
 using Pulse.MVC;
 using Pulse.Renderers;
 using Pulse.Scene;
+using Index = Pulse.MVC.Index;
 using Math = System.Math;
 
 namespace Solrivex.Lobby.Lobby.Modes.Leaderboard
@@ -77,7 +78,7 @@ namespace Solrivex.Lobby.Lobby.Modes.Leaderboard
         public static TextureNode CreateTextureNode(Node container)
         {
             var textureNode = new TextureNode(container.Game, container.ContentManager);
-            textureNode.TextureRenderer.StretchMode = StretchMode.Stretch;
+            textureNode.TextureRenderer.StretchMode = StretchMode.Fill;
             textureNode.TextureRenderer.Size = container.BoundingRect.Size;
             container.AddChild(textureNode);
             return textureNode;
@@ -193,7 +194,7 @@ namespace Solrivex.Lobby.Lobby.Modes.Leaderboard
             if (leaderBoardModel != null)
             {
                 levelText.Text = NumberFormatter.Format((double) leaderBoardModel.User.Level);
-                nameText.SetNameText(leaderBoardModel.User.SafeDisplayName());
+                NameDisplayHelper.SetNameText(nameText, leaderBoardModel.User.SafeDisplayName());
                 if (leaderBoardModel.Icon != null)
                 {
                     // The icon is detached from its current parent before being added here, since

@@ -26,6 +26,9 @@ using Pulse;
 using Pulse.Components;
 using Pulse.MVC;
 using Pulse.Scene;
+using LobbyFailedActionEvent = Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby.LobbyFailedActionEvent;
+using LobbySucceedActionEvent = Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby.LobbySucceedActionEvent;
+using LobbyEventValue = Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby.LobbyEventValue;
 
 namespace Solrivex.Lobby.Lobby.Modes.Leaderboard
 {
@@ -276,7 +279,7 @@ namespace Solrivex.Lobby.Lobby.Modes.Leaderboard
                 StartIconDownloads(friendsToLoadIcons, new PrizerIconsListenerWrapper(_leadersScrollModel, LeaderboardView, _topLeaders));
 
                 _analytics.TrackEvent("Friends", "LeaderboardView", "Succeed");
-                _analytics.TrackEvent(new LobbySucceedActionEvent(LobbyEventValue.Leaderboards));
+                _analytics.TrackEvent(new LobbySucceedActionEvent(LobbyEventValue.Leaderboard));
 
             }
             catch (NoInternetException e)
@@ -285,7 +288,7 @@ namespace Solrivex.Lobby.Lobby.Modes.Leaderboard
                 Controller.GoBack();
 
                 _analytics.TrackEvent("Friends", "LeaderboardView", "FailedToLoadPlayers");
-                _analytics.TrackEvent(new LobbyFailedActionEvent(LobbyEventValue.Leaderboards, e.Message));
+                _analytics.TrackEvent(new LobbyFailedActionEvent(LobbyEventValue.Leaderboard, e.Message));
             }
             catch (Exception e)
             {
@@ -301,7 +304,7 @@ namespace Solrivex.Lobby.Lobby.Modes.Leaderboard
         {
             get
             {
-                return TopPlayersMode.FriendsModeGlobal;
+                return TopPlayersMode.Level;
             }
         }
 

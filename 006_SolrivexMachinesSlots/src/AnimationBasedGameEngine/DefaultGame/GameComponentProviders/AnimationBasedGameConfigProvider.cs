@@ -20,7 +20,7 @@ namespace Solrivex.Machines.Slots.AnimationBasedGameEngine.DefaultGame.GameCompo
             var gameParams = container.GetService<reelengine.pcl.ISlotGame>().GameParams;
             // Layout sizes come from the game params; the outgoing animation timeout is fixed at
             // 60.
-            GameConfig = new AnimationBasedGameConfig(gameParams.IconsCount, gameParams.GroupsCount, gameParams.MaxIconsPerGroup, outgoingAnimTimeout: 60f);
+            GameConfig = new AnimationBasedGameConfig(gameParams.IconsCount, gameParams.GroupsCount, gameParams.MaxIconsPerGroup, 0, 0, fps: 60f);
         }
     }
 }

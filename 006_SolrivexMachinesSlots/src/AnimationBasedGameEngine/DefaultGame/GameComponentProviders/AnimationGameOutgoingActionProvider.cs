@@ -25,9 +25,9 @@ namespace Solrivex.Machines.Slots.AnimationBasedGameEngine.DefaultGame.GameCompo
         {
             switch (spinMode)
             {
-                case SpinMode.Regular:
+                case SpinMode.Spin:
                     return _gameEngine.OutgoingAnimationAction;
-                case SpinMode.Respin:
+                case SpinMode.ReSpin:
                     return new AnimationEngineRespinAction(_container);
                 // Any mode other than Respin behaves like a regular spin.
                 default:

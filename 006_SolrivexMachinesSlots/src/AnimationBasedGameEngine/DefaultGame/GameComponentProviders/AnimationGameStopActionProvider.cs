@@ -24,9 +24,9 @@ namespace Solrivex.Machines.Slots.AnimationBasedGameEngine.DefaultGame.GameCompo
         {
             switch (spinMode)
             {
-                case SpinMode.Regular:
+                case SpinMode.Spin:
                     return _gameEngine.StopAnimationAction;
-                case SpinMode.Respin:
+                case SpinMode.ReSpin:
                     return new AnimationEngineStopAfterRespinAction(_container);
                 // Any mode other than Respin stops like a regular spin.
                 default:

@@ -108,7 +108,7 @@ namespace Solrivex.Machines.Slots.Common.Footer.Controllers
 
 		public void DecreaseButtonClicked()
 		{
-			_tutorialManager.SkipTutorialByName(TutorialName.Betting);
+			_tutorialManager.SkipTutorialByName(TutorialName.BetTutorial);
 			// Any bet press skips the betting tutorial first; true marks the change as
 			// user-triggered, which drives the gauge tooltips.
 			_slotSession.ChangeBetIndex(-1, true);
@@ -116,19 +116,19 @@ namespace Solrivex.Machines.Slots.Common.Footer.Controllers
 
 		public void IncreaseButtonClicked()
 		{
-			_tutorialManager.SkipTutorialByName(TutorialName.Betting);
+			_tutorialManager.SkipTutorialByName(TutorialName.BetTutorial);
 			_slotSession.ChangeBetIndex(1, true);
 		}
 
 		public void IncreaseButtonLongTouched()
 		{
-			_tutorialManager.SkipTutorialByName(TutorialName.Betting);
+			_tutorialManager.SkipTutorialByName(TutorialName.BetTutorial);
             _slotSession.SetMaxFeatureBet(true);
         }
 
 		public void DecreaseButtonLongTouched()
 		{
-			_tutorialManager.SkipTutorialByName(TutorialName.Betting);
+			_tutorialManager.SkipTutorialByName(TutorialName.BetTutorial);
 
 			_slotSession.SetMinBet(true);
 		}

@@ -70,7 +70,7 @@ namespace Solrivex.Machines.Slots.Common.Footer.Controllers
 			
 			if (isFeatureEnabled)
 			{
-				_betGaugeShower.ShowTooltip(new BetGaugeTooltip(tooltipShowAction: () =>
+				_betGaugeShower.ShowTooltip(new BetGaugeTooltip(show: () =>
 				{
 					// Progress is the ratio of the current bet to the max feature bet; 5 of 20
 					// gives 0.25.

@@ -191,7 +191,7 @@ namespace Solrivex.Machines.Slots.Common.Footer.Controllers
                 if (_storedProperties.GetClientProperty(FirstTimeMaxBetTooltipShownStoredProperty, "false") != "true")
                 {
                     View.ShowMaxBetPlusTooltip();
-                    _storedProperties.SavePropertySafe(FirstTimeMaxBetTooltipShownStoredProperty, "true", BelongsTo.Account);
+                    _storedProperties.SavePropertySafe(FirstTimeMaxBetTooltipShownStoredProperty, "true", BelongsTo.User);
                 }
             }
             if (_isMaxBetAimationEnabled)

@@ -140,12 +140,12 @@ namespace Solrivex.Machines.Slots.Common.Footer.Controllers
                 // Example: Count 5 and UsedCount 3 give 4 left and 8 total; one is taken off
                 // because this spin is already running.
                 View.SetFreeSpinsMode(
-                    spinsLeft: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() - 1,
-                    spinsTotal: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() + (int) _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.UsedCount.GetValueOrDefault(),
+                    fsCount: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() - 1,
+                    totalFsCount: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() + (int) _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.UsedCount.GetValueOrDefault(),
                     isMaxBet: _slotSession.IsMaxBet,
-                    isXtreme: _slotSession.IsXtremeBetNow,
-                    bet: (long) _slotSession.TotalBet,
-                    calculationType: _slotSession.CurrentBet.CalculationType);
+                    extremeBet: _slotSession.IsXtremeBetNow,
+                    totalBet: (long) _slotSession.TotalBet,
+                    betCalculationType: _slotSession.CurrentBet.CalculationType);
             }
         }
 
@@ -163,12 +163,12 @@ namespace Solrivex.Machines.Slots.Common.Footer.Controllers
                  multiSpinGroup.SpinsStarted && multiSpinGroup.SpinCounter == multiSpinGroup.Groups.Count))
             {
                 View.SetFreeSpinsMode(
-                    spinsLeft: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() - 1,
-                    spinsTotal: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() + (int) _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.UsedCount.GetValueOrDefault(),
+                    fsCount: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() - 1,
+                    totalFsCount: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() + (int) _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.UsedCount.GetValueOrDefault(),
                     isMaxBet: _slotSession.IsMaxBet,
-                    isXtreme: _slotSession.IsXtremeBetNow,
-                    bet: (long) _slotSession.TotalBet,
-                    calculationType: _slotSession.CurrentBet.CalculationType);
+                    extremeBet: _slotSession.IsXtremeBetNow,
+                    totalBet: (long) _slotSession.TotalBet,
+                    betCalculationType: _slotSession.CurrentBet.CalculationType);
             }
         }
 
@@ -179,24 +179,24 @@ namespace Solrivex.Machines.Slots.Common.Footer.Controllers
         public virtual void UpdateFreeSpinsCountOnBeginFreeSpins()
         {
             View.SetFreeSpinsMode(
-                spinsLeft: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault(),
-                spinsTotal: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() + (int) _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.UsedCount.GetValueOrDefault(),
+                fsCount: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault(),
+                totalFsCount: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() + (int) _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.UsedCount.GetValueOrDefault(),
                 isMaxBet: _slotSession.IsMaxBet,
-                isXtreme: _slotSession.IsXtremeBetNow,
-                bet: (long) _slotSession.TotalBet,
-                calculationType: _slotSession.CurrentBet.CalculationType);
+                extremeBet: _slotSession.IsXtremeBetNow,
+                totalBet: (long) _slotSession.TotalBet,
+                betCalculationType: _slotSession.CurrentBet.CalculationType);
         }
 
 
         protected virtual void OnBeginFreeSpinsEntered()
         {
             View.SetFreeSpinsMode(
-                spinsLeft: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault(),
-                spinsTotal: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() + (int) _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.UsedCount.GetValueOrDefault(),
+                fsCount: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault(),
+                totalFsCount: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() + (int) _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.UsedCount.GetValueOrDefault(),
                 isMaxBet: _slotSession.IsMaxBet,
-                isXtreme: _slotSession.IsXtremeBetNow,
-                bet: (long) _slotSession.TotalBet,
-                calculationType: _slotSession.CurrentBet.CalculationType);
+                extremeBet: _slotSession.IsXtremeBetNow,
+                totalBet: (long) _slotSession.TotalBet,
+                betCalculationType: _slotSession.CurrentBet.CalculationType);
         }
 
         protected virtual void OnBonusRecoveryEntered()
@@ -206,12 +206,12 @@ namespace Solrivex.Machines.Slots.Common.Footer.Controllers
             if (_gameStateMachine.CurrentResponse.FreeSpinsInfo != null)
             {
                 View.SetFreeSpinsMode(
-                    spinsLeft: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() - 1,
-                    spinsTotal: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() + (int) _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.UsedCount.GetValueOrDefault(),
+                    fsCount: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() - 1,
+                    totalFsCount: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() + (int) _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.UsedCount.GetValueOrDefault(),
                     isMaxBet: _slotSession.IsMaxBet,
-                    isXtreme: _slotSession.IsXtremeBetNow,
-                    bet: (long) _slotSession.TotalBet,
-                    calculationType: _slotSession.CurrentBet.CalculationType);
+                    extremeBet: _slotSession.IsXtremeBetNow,
+                    totalBet: (long) _slotSession.TotalBet,
+                    betCalculationType: _slotSession.CurrentBet.CalculationType);
             }
         }
 

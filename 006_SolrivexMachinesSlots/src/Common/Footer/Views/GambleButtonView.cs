@@ -46,7 +46,7 @@ namespace Solrivex.Machines.Slots.Common.Footer.Views
 
             // Counts as shown while "show_gamble" or "idle" is entering or running, so a state
             // that is still moving in already counts.
-            return (showGambleState == StateStatus.Entering || showGambleState == StateStatus.Running) || idleState == StateStatus.Entering || idleState == StateStatus.Running;
+            return (showGambleState == StateStatus.Entering || showGambleState == StateStatus.Entered) || idleState == StateStatus.Entering || idleState == StateStatus.Entered;
         }
     }
 }

@@ -64,13 +64,13 @@ namespace Solrivex.Machines.Slots.Common.Footer.Views
             // Any unlisted calculation type shows "TotalBet", the same as an explicit TotalBet.
             switch (betCalculationType)
             {
-                case BetCalculationType.Average:
+                case BetCalculationType.AVERAGE:
                     ValueBetSwitch.StateMachine.SendEvent(new ParamEvent<string>("Average"));
                     break;
-                case BetCalculationType.FreeSpinsBet:
+                case BetCalculationType.FREESPINS:
                     ValueBetSwitch.StateMachine.SendEvent(new ParamEvent<string>("FreeSpinsBet"));
                     break;
-                case BetCalculationType.TotalBet:
+                case BetCalculationType.DEFAULT:
                 default:
                     ValueBetSwitch.StateMachine.SendEvent(new ParamEvent<string>("TotalBet"));
                     break;
@@ -104,13 +104,13 @@ namespace Solrivex.Machines.Slots.Common.Footer.Views
             
             switch (betCalculationType)
             {
-                case BetCalculationType.Average:
+                case BetCalculationType.AVERAGE:
                     ValueBetSwitch.StateMachine.SendEvent(new ParamEvent<string>("Average"));
                     break;
-                case BetCalculationType.FreeSpinsBet:
+                case BetCalculationType.FREESPINS:
                     ValueBetSwitch.StateMachine.SendEvent(new ParamEvent<string>("FreeSpinsBet"));
                     break;
-                case BetCalculationType.TotalBet:
+                case BetCalculationType.DEFAULT:
                 default:
                     ValueBetSwitch.StateMachine.SendEvent(new ParamEvent<string>("TotalBet"));
                     break;
@@ -143,13 +143,13 @@ namespace Solrivex.Machines.Slots.Common.Footer.Views
 
             switch (betCalculationType)
             {
-                case BetCalculationType.Average:
+                case BetCalculationType.AVERAGE:
                     ValueBetSwitch.StateMachine.SendEvent(new ParamEvent<string>("Average"));
                     break;
-                case BetCalculationType.FreeSpinsBet:
+                case BetCalculationType.FREESPINS:
                     ValueBetSwitch.StateMachine.SendEvent(new ParamEvent<string>("FreeSpinsBet"));
                     break;
-                case BetCalculationType.TotalBet:
+                case BetCalculationType.DEFAULT:
                 default:
                     ValueBetSwitch.StateMachine.SendEvent(new ParamEvent<string>("TotalBet"));
                     break;
@@ -171,11 +171,11 @@ namespace Solrivex.Machines.Slots.Common.Footer.Views
         {
             switch (betCalculationType)
             {
-                case BetCalculationType.Average:
+                case BetCalculationType.AVERAGE:
                     return;
-                case BetCalculationType.FreeSpinsBet:
+                case BetCalculationType.FREESPINS:
                     return;
-                case BetCalculationType.TotalBet:
+                case BetCalculationType.DEFAULT:
                     if (isExtremeBet)
                     {
                         ValueBetSwitch.StateMachine.SendEvent(new ParamEvent<string>("XtremeBet"));

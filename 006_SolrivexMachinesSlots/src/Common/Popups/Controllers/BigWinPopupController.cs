@@ -43,13 +43,13 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             };
         }
 
-        AbstractAction BuildPopupAction(SpinResponse response)
+        AbstractAction BuildPopupAction(ISpinResponse response)
         {
             if (!string.IsNullOrEmpty(response.BigWinName))
             {
                 return new SequenceAction(
                 new LazyAction(() => new AwaitableAction(View.Display())),
-                new LazyAction(() => new AwaitableAction(_rateUsHandler.HandleTrigger(Trigger.OnBigWin))));
+                new LazyAction(() => new AwaitableAction(_rateUsHandler.HandleTrigger(Trigger.BigWin))));
             }
 
             // A zero-length action lets the sequence finish at once when there is no big win.

@@ -160,7 +160,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
 
                 // The popup closes only on statuses other than Success and Failed. On those two it
                 // stays open.
-                if (status != PaymentStatus.Success && status != PaymentStatus.Failed)
+                if (status != PaymentStatus.Completed && status != PaymentStatus.Failed)
                     View.Close();
             }
 

@@ -197,7 +197,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
 					var isBonus = (_gameStateMachine.CurrentResponse.IsFreeSpins || _gameStateMachine.CurrentResponse.IsScatter) || _gameStateMachine.CurrentResponse.IsBonus;
                     // The trigger sent is always BigWin or BigWinBonus. The specific big, mega or
                     // epic trigger goes only in the "big_win_name" parameter.
-                    return new AwaitableAction(_universalTriggerHandler.HandleTrigger(isBonus ? Trigger.BigWinBonus : Trigger.BigWin,
+                    return new AwaitableAction(_universalTriggerHandler.HandleTrigger(isBonus ? Trigger.FreeSpinsBigWin : Trigger.BigWin,
                         new Dictionary<string, object>
                         {
                             { "big_win_name", GetTrigger(winName) }
@@ -232,13 +232,13 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
 			switch (bigWinName)
 			{
 				case "Big Win":
-					return isBonus ? Trigger.BigWinBonus : Trigger.BigWin;
+					return isBonus ? Trigger.FreeSpinsBigWin : Trigger.BigWin;
 				case "Mega Win":
-					return isBonus ? Trigger.MegaWinBonus : Trigger.MegaWin;
+					return isBonus ? Trigger.FreeSpinsMegaWin : Trigger.MegaWin;
 				case "Epic Win":
-					return isBonus ? Trigger.EpicWinBonus : Trigger.EpicWin;
+					return isBonus ? Trigger.FreeSpinsEpicWin : Trigger.EpicWin;
 				default:
-					return isBonus ? Trigger.MegaWinBonus : Trigger.MegaWin;
+					return isBonus ? Trigger.FreeSpinsMegaWin : Trigger.MegaWin;
 			}
 		}
 

@@ -149,7 +149,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
 
                 // Completed and Recovered leave the popup open. Every other status closes it,
                 // which in turn resumes the state machine and triggers sharing.
-                if (status != PaymentStatus.Completed && status != PaymentStatus.Recovered)
+                if (status != PaymentStatus.Completed && status != PaymentStatus.ProbablyCompleted)
                 {
                     View.Close();
                 }
@@ -300,7 +300,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                     var paymentOption = currentResponse.FreeSpinReBuyInfo.PaymentOption;
                     // The product is cached without UI before the re-buy state is set, so the view
                     // can show the price once the button appears.
-                    await _priceFormatter.ProductCache.CacheProduct(showUI: false, paymentOption.ProviderProductId);
+                    await _priceFormatter.ProductCache.CacheProduct(isSubscription: false, paymentOption.ProviderProductId);
                     View.SetRebuyState(true, paymentOption);
                 }
             }
@@ -376,7 +376,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                 if (isFeatureEnabled && games != null && games.Length > 0 && games.Contains(session.GameId) && !isPopup)
                 {
                     var paymentOption = currentResponse.FreeSpinReBuyInfo.PaymentOption;
-                    await _priceFormatter.ProductCache.CacheProduct(showUI: false, paymentOption.ProviderProductId);
+                    await _priceFormatter.ProductCache.CacheProduct(isSubscription: false, paymentOption.ProviderProductId);
                     View.SetRebuyState(true, paymentOption);
                 }
             }
@@ -414,7 +414,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                     Container,
                     stateMachine.CurrentResponse);
 
-                if (status != PaymentStatus.Completed && status != PaymentStatus.Recovered)
+                if (status != PaymentStatus.Completed && status != PaymentStatus.ProbablyCompleted)
                 {
                     View.Close();
                 }
@@ -516,7 +516,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                     var paymentOption = currentResponse.FreeSpinReBuyInfo?.PaymentOption;
                     // ConfigureAwait(true) resumes on the captured context, so SetRebuyState runs
                     // where view calls are made.
-                    await _priceFormatter.ProductCache.CacheProduct(showUI: false, paymentOption.ProviderProductId).ConfigureAwait(true);
+                    await _priceFormatter.ProductCache.CacheProduct(isSubscription: false, paymentOption.ProviderProductId).ConfigureAwait(true);
                     View.SetRebuyState(true, paymentOption);
                 }
             }
@@ -552,7 +552,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                     Container,
                     stateMachine.CurrentResponse);
 
-                if (status != PaymentStatus.Completed && status != PaymentStatus.Recovered)
+                if (status != PaymentStatus.Completed && status != PaymentStatus.ProbablyCompleted)
                 {
                     View.Close();
                 }

@@ -273,7 +273,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             {
                 // SpinCount and Price are read with .Value, so the rebuy info must carry both.
                 var status = await reBuyHandeler.StartPaymentOperation(response.CurrentResponse.FreeSpinReBuyInfo.SpinCount.Value, response.CurrentResponse.FreeSpinReBuyInfo.PaymentOption.Price.Value, Container, response.CurrentResponse);
-                if (status != PaymentStatus.Success && status != PaymentStatus.HandsOff)
+                if (status != PaymentStatus.Completed && status != PaymentStatus.ProbablyCompleted)
                 {
                     View.Close();
                 }

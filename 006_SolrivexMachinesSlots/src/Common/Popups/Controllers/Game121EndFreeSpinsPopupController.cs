@@ -266,7 +266,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                 var status = await reBuyFreeSpinsHandeler.StartPaymentOperation(stateMachine.CurrentResponse.FreeSpinReBuyInfo.SpinCount.Value, stateMachine.CurrentResponse.FreeSpinReBuyInfo.PaymentOption.Price.Value, Container, stateMachine.CurrentResponse);
                 // Any status other than purchased or already owned closes the popup; on success it
                 // stays open.
-                if (status != PaymentStatus.Purchased && status != PaymentStatus.AlreadyOwned)
+                if (status != PaymentStatus.Completed && status != PaymentStatus.ProbablyCompleted)
                 {
                     View.Close();
                 }

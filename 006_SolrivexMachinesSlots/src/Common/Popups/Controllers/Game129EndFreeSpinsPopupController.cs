@@ -259,7 +259,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                 var status = await reBuyFreeSpinsHandeler.StartPaymentOperation(_gameStateMachine.CurrentResponse.FreeSpinReBuyInfo.SpinCount.Value, _gameStateMachine.CurrentResponse.FreeSpinReBuyInfo.PaymentOption.Price.Value, Container, _gameStateMachine.CurrentResponse);
                 // Any outcome other than Cancelled or Failed closes the popup, which resumes the
                 // state machine through OnClosePopup.
-                if(status != PaymentStatus.Cancelled && status != PaymentStatus.Failed)
+                if(status != PaymentStatus.Canceled && status != PaymentStatus.Failed)
                 {
                     View.Close();
                 }

@@ -93,8 +93,8 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                         
                         return new AwaitableAction(_universalTriggerHandler.HandleTrigger(
                             isFreeSpinsOrBonus
-                                ? Trigger.POST_SHOW_BIG_WIN_POPUP
-                                : Trigger.POST_SHOW_BIG_WIN_POPUP_WITHOUT_FREESPINS,
+                                ? Trigger.FreeSpinsBigWin
+                                : Trigger.BigWin,
                             new Dictionary<string, object>()
                             {
                                 {"big_win_name",GetTrigger(winValue)},

@@ -117,7 +117,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                         bool isFscBonusOrScatter = _gameStateMachine.CurrentResponse.IsFreeSpins || _gameStateMachine.CurrentResponse.IsScatter;
                         bool isBonus = _gameStateMachine.CurrentResponse.IsBonus;
                         bool bonusOrFscBonusOrScatter = isFscBonusOrScatter || isBonus;
-                        return new AwaitableAction(_universalTriggerHandler.HandleTrigger(bonusOrFscBonusOrScatter ? Trigger.FreeSpinWin : Trigger.Win, new Dictionary<string, object>() { { "big_win_name", GetTrigger(bigWinName) } }));
+                        return new AwaitableAction(_universalTriggerHandler.HandleTrigger(bonusOrFscBonusOrScatter ? Trigger.FreeSpinsBigWin : Trigger.BigWin, new Dictionary<string, object>() { { "big_win_name", GetTrigger(bigWinName) } }));
                     }
                 }));
         }
@@ -159,7 +159,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                         bool isFscBonusOrScatter = _gameStateMachine.CurrentResponse.IsFreeSpins || _gameStateMachine.CurrentResponse.IsScatter;
                         bool isBonus = _gameStateMachine.CurrentResponse.IsBonus;
                         bool bonusOrFscBonusOrScatter = isFscBonusOrScatter || isBonus;
-                        return new AwaitableAction(_universalTriggerHandler.HandleTrigger(bonusOrFscBonusOrScatter ? Trigger.FreeSpinWin : Trigger.Win, new Dictionary<string, object>() { { "big_win_name", GetTrigger(bigWinName) } }));
+                        return new AwaitableAction(_universalTriggerHandler.HandleTrigger(bonusOrFscBonusOrScatter ? Trigger.FreeSpinsBigWin : Trigger.BigWin, new Dictionary<string, object>() { { "big_win_name", GetTrigger(bigWinName) } }));
                     }
                 }));
         }

@@ -244,7 +244,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                 // SpinCount and Price must have values or .Value throws.
                 var status = await reBuyFreeSpinsHandeler.StartPaymentOperation
                     (gameStateMachine.CurrentResponse.FreeSpinReBuyInfo.SpinCount.Value, gameStateMachine.CurrentResponse.FreeSpinReBuyInfo.PaymentOption.Price.Value, Container, gameStateMachine.CurrentResponse);
-                if (status != PaymentStatus.Failed && status != PaymentStatus.None)
+                if (status != PaymentStatus.Failed && status != PaymentStatus.Failed)
                 {
                     View.Close();
                 }

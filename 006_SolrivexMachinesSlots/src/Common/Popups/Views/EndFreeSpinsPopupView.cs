@@ -33,7 +33,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
             _priceFormatter = priceFormatter;
             _closeOnAnimFinished = closeOnAnimFinished;
 
-            _pages = _resultView.FindAllById<Node>("page");
+            _pages = _view.FindAllById<Node>("page");
 
             var closeButtons = view.FindAllById<AbstractButtonNode>("back_to_game");
             var rebuyButtons = view.FindAllById<AbstractButtonNode>("rebuy_btn");
@@ -113,8 +113,8 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
 
         public void SetRebuyState(bool isRebuy, PaymentOption option)
         {
-            var activeNodes = _resultView.FindAllById<Node>("ButtonStates");
-            var bitmapTextNodes = _resultView.FindAllById<BitmapTextNode>("RebuyPrice");
+            var activeNodes = _view.FindAllById<Node>("ButtonStates");
+            var bitmapTextNodes = _view.FindAllById<BitmapTextNode>("RebuyPrice");
 
             if (activeNodes.Any() && bitmapTextNodes.Any())
             {
@@ -186,7 +186,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
 
         public void SetMode(string modePickerId, string mode)
         {
-            var modePickers = _resultView.FindAllById<Node>(modePickerId);
+            var modePickers = _view.FindAllById<Node>(modePickerId);
 
             foreach (var modePicker in modePickers)
             {
@@ -210,7 +210,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
 
         private void SetTextById(string name, double value)
         {
-            var texts = _resultView.FindAllById<BitmapTextNode>(name);
+            var texts = _view.FindAllById<BitmapTextNode>(name);
             if (texts != null)
             {
                 foreach (var text in texts)

@@ -30,7 +30,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
         {
             // When the logo is embedded, the search covers the whole game node, so every
             // "free_spins" text in the game is updated.
-            var elements = (_embededLogo ? _container.GetService<ISlotGame>().GameNode : _resultView).FindAllById<BitmapTextNode>("free_spins");
+            var elements = (_embededLogo ? _container.GetService<ISlotGame>().GameNode : _view).FindAllById<BitmapTextNode>("free_spins");
 
             foreach (var element in elements)
             {

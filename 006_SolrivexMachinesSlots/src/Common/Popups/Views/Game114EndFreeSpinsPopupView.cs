@@ -50,7 +50,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
 
             _closeOnAnimFinished = closeOnAnimFinished;
             
-            _page = _root.FindById<Node>("page");
+            _page = _view.FindById<Node>("page");
             _closeButtons = view.FindAllById<AbstractButtonNode>("back_to_game");
 
             var rebuyButton = view.FindById<AbstractButtonNode>("rebuy_btn");
@@ -179,8 +179,8 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
         /// </summary>
         public void SetRebuyState(bool isRebuy, PaymentOption option)
         {
-            var buttonState = _root.FindById<Node>("ButtonStates");
-            var price = _root.FindById<BitmapTextNode>("RebuyPrice");
+            var buttonState = _view.FindById<Node>("ButtonStates");
+            var price = _view.FindById<BitmapTextNode>("RebuyPrice");
             if (buttonState != null && price != null)
             {
                 if (isRebuy)
@@ -218,7 +218,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
 
         public void SetMode(string modePickerId, string mode)
         {
-            var modePicker = _root.FindAllById<Node>(modePickerId);
+            var modePicker = _view.FindAllById<Node>(modePickerId);
             foreach (var currentModePicker in modePicker)
             {
                 if (currentModePicker.StateMachine != null)
@@ -230,7 +230,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
 
         private void SetTextById(string name, double value)
         {
-            var nodes = _root.FindAllById<BitmapTextNode>(name);
+            var nodes = _view.FindAllById<BitmapTextNode>(name);
             if (nodes != null)
             {
                 foreach (var node in nodes)
@@ -246,7 +246,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
         /// </summary>
         private void SetTextByIdWithAnim(string name, double value)
         {
-            var texts = _root.FindAllById<BitmapTextNode>(name);
+            var texts = _view.FindAllById<BitmapTextNode>(name);
             texts.ForEach(t => t.Text = NumberFormatter.Format(0));
 
             var duration = 4000;

@@ -48,7 +48,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
 
             _closeOnAnimFinished = closeOnAnimFinished;
 
-            _page = _root.FindById<Node>("page");
+            _page = _view.FindById<Node>("page");
             var closeButtons = view.FindAllById<AbstractButtonNode>("back_to_game");
             
             var rebuyButton = view.FindAllById<AbstractButtonNode>("rebuy_btn");
@@ -164,8 +164,8 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
         /// </summary>
         public void SetRebuyState(bool isRebuy, PaymentOption option)
         {
-            var buttonState = _root.FindAllById<Node>("ButtonStates");
-            var price = _root.FindAllById<BitmapTextNode>("RebuyPrice");
+            var buttonState = _view.FindAllById<Node>("ButtonStates");
+            var price = _view.FindAllById<BitmapTextNode>("RebuyPrice");
             if (buttonState != null && price != null && buttonState.Count > 0 && price.Count > 0)
             {
                 if (isRebuy)
@@ -219,7 +219,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
 
         public void SetMode(string modePickerId, string mode)
         {
-            var modePicker = _root.FindAllById<Node>(modePickerId);
+            var modePicker = _view.FindAllById<Node>(modePickerId);
             foreach (var currentModePicker in modePicker)
             {
                 if (currentModePicker.StateMachine != null)
@@ -231,7 +231,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
 
         private void SetTextById(string name, double value)
         {
-            var nodes = _root.FindAllById<BitmapTextNode>(name);
+            var nodes = _view.FindAllById<BitmapTextNode>(name);
             if (nodes != null)
             {
                 foreach (var node in nodes)
@@ -247,7 +247,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
         /// </summary>
         private void SetTextByIdWithAnim(string name, double value)
         {
-            var texts = _root.FindAllById<BitmapTextNode>(name);
+            var texts = _view.FindAllById<BitmapTextNode>(name);
             texts.ForEach(t => t.Text = NumberFormatter.Format(0));
 
             var duration = 4000;

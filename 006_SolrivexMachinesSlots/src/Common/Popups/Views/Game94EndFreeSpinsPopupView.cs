@@ -43,7 +43,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
             _priceFormatter = priceFormatter;
             _closeOnAnimFinished = closeOnAnimFinished;
 
-            _page = _resultView.FindById<Node>("page");
+            _page = _view.FindById<Node>("page");
 
             var closeButtons = view.FindAllById<AbstractButtonNode>("back_to_game");
             var rebuyButtons = view.FindAllById<AbstractButtonNode>("rebuy_btn");
@@ -168,8 +168,8 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
 
         public void SetRebuyState(bool isRebuy, PaymentOption option)
         {
-            var activeNodes = _resultView.FindAllById<Node>("ButtonStates");
-            var bitmapTextNodes = _resultView.FindAllById<BitmapTextNode>("RebuyPrice");
+            var activeNodes = _view.FindAllById<Node>("ButtonStates");
+            var bitmapTextNodes = _view.FindAllById<BitmapTextNode>("RebuyPrice");
 
             // Nothing changes unless both the state nodes and the price texts exist.
             if (activeNodes != null && bitmapTextNodes != null && activeNodes.Count > 0 && bitmapTextNodes.Count > 0)
@@ -228,7 +228,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
 
         public void SetMode(string modePickerId, string mode)
         {
-            var modePickers = _resultView.FindAllById<Node>(modePickerId);
+            var modePickers = _view.FindAllById<Node>(modePickerId);
 
             for (var i = 0; i < modePickers.Count; i++)
             {
@@ -242,7 +242,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
 
         private void SetTextById(string name, double value)
         {
-            var texts = _resultView.FindAllById<BitmapTextNode>(name);
+            var texts = _view.FindAllById<BitmapTextNode>(name);
             if (texts != null)
             {
                 foreach (var text in texts)
@@ -254,7 +254,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
 
         private void SetTextByIdWithAnim(string name, double value)
         {
-            var texts = _resultView.FindAllById<BitmapTextNode>(name);
+            var texts = _view.FindAllById<BitmapTextNode>(name);
             // The texts are reset to 0 first so the count-up does not begin from an earlier value.
             texts.ForEach(t => t.Text = NumberFormatter.Format(0, 2));
             var duration = 4000;

@@ -56,7 +56,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
             _sound.Stop("");
             _sound.Play("");
 
-            if (_resultView.StateMachine != null && (closeState = _resultView.StateMachine.FindStateById(CloseStateName)) != null)
+            if (_view.StateMachine != null && (closeState = _view.StateMachine.FindStateById(CloseStateName)) != null)
             {
                 Action action = null;
                 action = new Action(() =>
@@ -67,7 +67,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
                 });
                 closeState.EnterAction.Done += action;
 
-                _resultView.StateMachine.SendEvent(new ParamEvent<string>(CloseStateName));
+                _view.StateMachine.SendEvent(new ParamEvent<string>(CloseStateName));
             }
             else
             {
@@ -77,7 +77,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
 
         public void TrySetSymbolValue(string elementId, string textValue)
         {
-            var textNodes = _resultView.FindAllById<BitmapTextNode>(elementId);
+            var textNodes = _view.FindAllById<BitmapTextNode>(elementId);
             foreach (var textNode in textNodes)
             {
                 textNode.Text = textValue;

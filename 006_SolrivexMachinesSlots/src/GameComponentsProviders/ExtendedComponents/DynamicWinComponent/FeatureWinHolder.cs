@@ -116,14 +116,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
         /// <summary>
         /// A null config, a null response or missing groups leave the state unchanged.
         /// </summary>
-        public virtual void ProcessResponse(ISpinResponse spinResponse, ErrorLevel errorLevel = ErrorLevel.Ok)
+        public virtual void ProcessResponse(ISpinResponse spinResponse, ErrorLevel errorLevel = ErrorLevel.None)
         {
             if (_specGroups == null /*нет групп для обработки*/ || spinResponse == null /*нет ответа*/ ||
                 spinResponse.SpecialSymbolGroups == null) // спец гурпп нет просто выходим
                 return;
 
             // On any error level the held win is dropped and the balance unlocked.
-            if (errorLevel != ErrorLevel.Ok)
+            if (errorLevel != ErrorLevel.None)
             {
                 ResetSavedWin();// при ошибке сбрасываем сохраненный выигрыш
                 return;

@@ -31,7 +31,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Res
                         !re.Response.IsFreeSpins) || 
                        (re.Response.FreeSpinsInfo != null &&
                         re.Response.FreeSpinsInfo.Event == "groupSwitched" && _freeSpins.Contains(re.Response.FreeSpinsInfo.Name)))
-                   && re.Response.ErrorLevel != ErrorLevel.Fatal;
+                   && re.Response.ErrorLevel != ErrorLevel.Critical;
         }
     }
 }

@@ -27,7 +27,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Res
                    (re.Response.FreeSpinsInfo.Event == "added" ||
                    (re.Response.FreeSpinsInfo.Event == "groupSwitched"
                     && _respinsName.Contains(re.Response.FreeSpinsInfo.Name)))) &&
-                   re.Response.ErrorLevel != ErrorLevel.Fatal;
+                   re.Response.ErrorLevel != ErrorLevel.Critical;
         }
     }
 }

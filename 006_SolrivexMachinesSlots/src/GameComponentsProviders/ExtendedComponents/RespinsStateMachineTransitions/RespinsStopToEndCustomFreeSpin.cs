@@ -35,7 +35,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Res
                     (re.Response.FreeSpinsInfo.Event == "finished" ||
                      (re.Response.FreeSpinsInfo.Event == "groupSwitched" && (
                         _freeSpinsNames.Contains(re.Response.FreeSpinsInfo.Name)) && (!_checkPreviousResponseFSName || !_freeSpinsNames.Contains(ResponseHolder.PreviousResponse.FreeSpinsInfo.Name)))))) &&
-                   re.Response.ErrorLevel != ErrorLevel.Fatal;
+                   re.Response.ErrorLevel != ErrorLevel.Critical;
         }
     }
 }

@@ -190,7 +190,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures.FrozenWil
 
                         }),
                         // Change render state
-                        new UpdateEntityCacheAction(Container, entity, UpdateEntityCacheMode.ReplaceAndOverlays, UpdateEntityCacheMode.ReplaceAndOverlays)
+                        new UpdateEntityCacheAction(Container, entity, UpdateEntityCacheMode.Replace, UpdateEntityCacheMode.Replace)
                         ));
                 }
             }

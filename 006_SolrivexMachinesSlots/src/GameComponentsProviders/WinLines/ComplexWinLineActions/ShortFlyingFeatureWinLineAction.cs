@@ -226,7 +226,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLin
                 new EmptyIntervalAction(1300),
                 new FuncIntervalAction(() =>
                 {
-                    featureNode.Parent.RemoveChild(featureNode, ComponentRemoveMode.Release);
+                    featureNode.Parent.RemoveChild(featureNode, ComponentRemoveMode.Dispose);
                     featureNode.Dispose();
                     featureNode = null;
 

@@ -50,7 +50,7 @@ namespace Solrivex.Machines.Slots.ReelsEngine.Actions.CollectActions
 
 			// Item1 and Item2 are run back to back below, and the sound stops only after both
 			// finish.
-			var flyOutAction = _flyActionHelper.CollectFromIconToMachineHolder(_iconPos, endPos, 0, featureSceneName: _featureSceneName, featureFlyState: _featureFlyState, flyIntoHolderDelay: 100000);
+			var flyOutAction = _flyActionHelper.CollectFromIconToMachineHolder(_iconPos, endPos, 0, featureSceneName: _featureSceneName, featureFlyState: _featureFlyState, drawOrder: 100000);
 
             // The same sound name starts and stops the sound, so the sound plays only for the
             // length of the fly.

@@ -55,7 +55,7 @@ namespace Solrivex.Features.Bonus
             }
 
             var displayMode = _displayConfiguration.GetNearestAspect();
-            if (displayMode == AspectType.Aspect4x3)
+            if (displayMode == AspectType.Ratio4X3)
             {
                 // On 4x3 displays "bonus.scene" becomes "bonus4x3.scene".
                 sceneName = sceneName.Replace(".scene", "4x3.scene");

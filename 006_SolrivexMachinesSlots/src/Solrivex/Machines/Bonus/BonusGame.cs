@@ -103,7 +103,7 @@ namespace Solrivex.Machines.Bonus
                 {
                     // Auto picks send their preset value, which must be non-null, since Value
                     // throws on an empty nullable. Manual picks send the button index.
-                    var response = await _bonusService.Send(e.SelectAction != SelectAction.Auto
+                    var response = await _bonusService.Send(e.SelectAction != SelectAction.SendValue
                         ? e.SelectedIndex
                         : e.SendValue.Value, _serverIndex, _gameType);
                     

@@ -64,7 +64,7 @@ namespace Solrivex.Machines.BuzzerBooster
 
         public string FeatureName => BuzzerBoosterConstants.FeatureName;
 
-        public IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.bottom;
+        public IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.BottomRight;
 
         public BaseSlotGame SlotGame { get => _baseSlotGame; }
 
@@ -288,8 +288,8 @@ namespace Solrivex.Machines.BuzzerBooster
                 // ResultTask is read with .Result right after the child operation is awaited. This
                 // assumes the task has already completed by then; otherwise the calling thread
                 // would block.
-                if (operation.ResultTask.Result.Type == BuzzerBoostMeResultType.CollectSuccess ||
-                    operation.ResultTask.Result.Type == BuzzerBoostMeResultType.SharingSuccess)
+                if (operation.ResultTask.Result.Type == BuzzerBoostMeResultType.Boost ||
+                    operation.ResultTask.Result.Type == BuzzerBoostMeResultType.BoostAndShare)
                 {
                     // The service is refreshed only after a collect or a share succeeds. Tooltip
                     // rules are reset afterwards so the about-to-end tooltip can show again for
@@ -298,7 +298,7 @@ namespace Solrivex.Machines.BuzzerBooster
                     _infoTooltipRules.DoForEach(r => r.Reset());
                 }
 
-                if (operation.ResultTask.Result.Type == BuzzerBoostMeResultType.SharingSuccess &&
+                if (operation.ResultTask.Result.Type == BuzzerBoostMeResultType.BoostAndShare &&
                     operation.ResultTask.Result.GiftToken != null)
                 {
                     // The short wait lets the popup close before the share dialog opens.
@@ -420,7 +420,7 @@ namespace Solrivex.Machines.BuzzerBooster
             {
                 if (!View.Hidden)
                 {
-                    _clientEvents.SlotPanel(BuzzerSlotPanelEventValue.Hide);
+                    _clientEvents.SlotPanel(BuzzerSlotPanelEventValue.Hidden);
                     View.Hidden = true;
                     View.Visible = View.Active = false;
                     // The panel is maximized while hidden so that it reappears in its expanded
@@ -433,7 +433,7 @@ namespace Solrivex.Machines.BuzzerBooster
 
             if (_timeAboutToEndTooltipView.Hidden)
             {
-                _clientEvents.SlotPanel(BuzzerSlotPanelEventValue.RedError);
+                _clientEvents.SlotPanel(BuzzerSlotPanelEventValue.Displayed);
             }
 
             View.Hidden = false;
@@ -565,19 +565,19 @@ namespace Solrivex.Machines.BuzzerBooster
             // tooltip. The view is then refreshed, since a purchase may have started a booster.
             if (_buzzerBoosterService.Enabled && _buzzerBoosterService.CampaignInfo != null && _buzzerBoosterService.ActiveBoosterInfo?.Value == null)
             {
-                await _flowCoordinator.ShowShop(PaymentPageInitiator.BuzzerInfoPopup).ConfigureAwait(false);
+                await _flowCoordinator.ShowShop(PaymentPageInitiator.BuzzerBoosterInSlot).ConfigureAwait(false);
                 ContextMarshaller.Marshal(View.Game, UpdateView);
                 return;
             }
 
             if (View.TooltipShown)
             {
-                _clientEvents.SlotPanel(BuzzerSlotPanelEventValue.Close);
+                _clientEvents.SlotPanel(BuzzerSlotPanelEventValue.HideTooltip);
                 View.HideTooltip();
             }
             else
             {
-                _clientEvents.SlotPanel(BuzzerSlotPanelEventValue.Info);
+                _clientEvents.SlotPanel(BuzzerSlotPanelEventValue.ShowTooltip);
                 UpdateTooltip();
                 View.ShowTooltip();
             }
@@ -592,7 +592,7 @@ namespace Solrivex.Machines.BuzzerBooster
         {
             if (View.TooltipShown)
             {
-                _clientEvents.SlotPanel(BuzzerSlotPanelEventValue.Close);
+                _clientEvents.SlotPanel(BuzzerSlotPanelEventValue.HideTooltip);
                 View.HideTooltip();
             }
         }
@@ -604,7 +604,7 @@ namespace Solrivex.Machines.BuzzerBooster
         {
             if (View.TooltipShown)
             {
-                _clientEvents.SlotPanel(BuzzerSlotPanelEventValue.Close);
+                _clientEvents.SlotPanel(BuzzerSlotPanelEventValue.HideTooltip);
                 View.HideTooltip();
             }
         }
@@ -664,7 +664,7 @@ namespace Solrivex.Machines.BuzzerBooster
             // next entry is set before the slide animations run.
             if (_buzzerBoosterService.ReadyBoostersInfo.Count > View.CurrentReadyBoosterIndex + 1)
             {
-                _clientEvents.SlotPanel(BuzzerSlotPanelEventValue.Right);
+                _clientEvents.SlotPanel(BuzzerSlotPanelEventValue.TooltipNextBoosterClicked);
                 View.SetAvailableBoosterTxt(View.OldMultTimerTxt, _buzzerBoosterService.ReadyBoostersInfo[View.CurrentReadyBoosterIndex]);
                 View.multTimerTxt_old();
                 View.SetAvailableBoosterTxt(View.NewMultTimerTxt, _buzzerBoosterService.ReadyBoostersInfo[View.CurrentReadyBoosterIndex + 1]);
@@ -680,7 +680,7 @@ namespace Solrivex.Machines.BuzzerBooster
         {
             if (View.CurrentReadyBoosterIndex > 0)
             {
-                _clientEvents.SlotPanel(BuzzerSlotPanelEventValue.Left);
+                _clientEvents.SlotPanel(BuzzerSlotPanelEventValue.TooltipPreviousBoosterClicked);
                 View.SetAvailableBoosterTxt(View.OldMultTimerTxt, _buzzerBoosterService.ReadyBoostersInfo[View.CurrentReadyBoosterIndex]);
                 View.multTimerTxt_old();
                 View.SetAvailableBoosterTxt(View.NewMultTimerTxt, _buzzerBoosterService.ReadyBoostersInfo[View.CurrentReadyBoosterIndex - 1]);

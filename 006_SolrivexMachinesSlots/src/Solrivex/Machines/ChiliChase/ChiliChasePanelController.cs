@@ -115,7 +115,7 @@ namespace Solrivex.Machines.ChiliChase {
         }
 
         private Task InfoBtnClicked() {
-            _chiliChaseClientEvents.SlotPanel(SlotPanelEventValue.InfoBtnClicked);
+            _chiliChaseClientEvents.SlotPanel(SlotPanelEventValue.Clicked);
             return _flowCoordinator.ExecuteFlow(new FlowDescription("chili_chase_info",
                 new FlowActionDescription("chili_chase_info")));
         }
@@ -161,24 +161,24 @@ namespace Solrivex.Machines.ChiliChase {
                 if (_orientationConfiguration.IsPortrait) {
                     if (Operation.IsInFreeSpinsOrBonusPopup()) {
                         if (View.PopupStates.AnyActiveState("default") || View.PopupStates.AnyActiveState("show_anim")) {
-                            _chiliChaseClientEvents.SlotPanel(SlotPanelEventValue.HidePopup);
+                            _chiliChaseClientEvents.SlotPanel(SlotPanelEventValue.Hidden);
                             View.PopupStates_hide_anim_Sync();
                         }
                     } else {
                         if (View.PopupStates.AnyActiveState("hide_anim")) {
-                            _chiliChaseClientEvents.SlotPanel(SlotPanelEventValue.ShowPopup);
+                            _chiliChaseClientEvents.SlotPanel(SlotPanelEventValue.Displayed);
                             View.PopupStates_show_anim_Sync();
                         }
                     }
                 } else {
                     if (Operation.IsFreeSpinsOrBonusPopup()) {
                         if (View.PopupStates.AnyActiveState("default") || View.PopupStates.AnyActiveState("show_anim")) {
-                            _chiliChaseClientEvents.SlotPanel(SlotPanelEventValue.HidePopup);
+                            _chiliChaseClientEvents.SlotPanel(SlotPanelEventValue.Hidden);
                             View.PopupStates_hide_anim_Sync();
                         }
                     } else {
                         if (View.PopupStates.AnyActiveState("hide_anim")) {
-                            _chiliChaseClientEvents.SlotPanel(SlotPanelEventValue.ShowPopup);
+                            _chiliChaseClientEvents.SlotPanel(SlotPanelEventValue.Displayed);
                             View.PopupStates_show_anim_Sync();
                         }
                     }
@@ -302,7 +302,7 @@ namespace Solrivex.Machines.ChiliChase {
         private Node GetAnimHolder(string currentChallengeType) {
             // Hell maps to the hot holder and Hot to the medium holder. Any other type, including
             // unknown ones, falls back to the mild holder.
-            if (currentChallengeType == ChiliChallengeType.Hell.GetDescription()) {
+            if (currentChallengeType == ChiliChallengeType.Hot.GetDescription()) {
                 return View.HotProgressHolder;
             } else if (currentChallengeType == ChiliChallengeType.Hot.GetDescription()) {
                 return View.MediumProgressHolder;
@@ -313,7 +313,7 @@ namespace Solrivex.Machines.ChiliChase {
         /// Progress bars run from 0 to 1. An unrecognized challenge type updates no bar.
         /// </summary>
         private void DisplayProgress(string currentChallengeType, double progressPercent) {
-            if (currentChallengeType == ChiliChallengeType.Hell.GetDescription()) {
+            if (currentChallengeType == ChiliChallengeType.Hot.GetDescription()) {
                 View.HotProgress.Numeric.SetValues(0, (float) progressPercent, 1);
                 View.Modes.SendEvent(GetModesStateId(currentChallengeType));
             } else if (currentChallengeType == ChiliChallengeType.Hot.GetDescription()) {
@@ -463,7 +463,7 @@ namespace Solrivex.Machines.ChiliChase {
         #endregion
 
         public string FeatureName => "ChiliChase";
-        public IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.HorizontalCenter;
+        public IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.MiddleRight;
 
         public void EnableTooltips() {
             _tooltipsEnabled = true;

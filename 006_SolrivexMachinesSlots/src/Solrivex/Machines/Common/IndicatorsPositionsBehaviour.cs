@@ -116,9 +116,9 @@ namespace Solrivex.Machines.Common
             // _ipSupport is read directly here, before the null-conditional below, so it must
             // already be set.
             var position = _ipManager.GetSlotPosition(_ipSupport.FeatureName, _isHrr);
-            if (position != IndicatorsPositionsPlace.Unknown) return position;
+            if (position != IndicatorsPositionsPlace.None) return position;
 
-            return _ipSupport?.DefaultPlace ?? IndicatorsPositionsPlace.BottomRightCornerInsideSlot;
+            return _ipSupport?.DefaultPlace ?? IndicatorsPositionsPlace.BottomRight;
         }
     }
 }

@@ -381,25 +381,25 @@ namespace Solrivex.Machines.Competitions
                 if (View.SolrivexChallengeStates.StateContains("dis") &&
                     View.SolrivexChallengeStates.StateContains("hide"))
                 {
-                    _competitionsClientEvents.SlideBtn(SlideBtnEventValue.Show);
+                    _competitionsClientEvents.SlideBtn(SlideBtnEventValue.Expanded);
                     View.SolrivexChallengeStates_solrivex_challenge_show_anim_dis_Sync(false);
                 }
                 else if (!View.SolrivexChallengeStates.StateContains("dis") &&
                          View.SolrivexChallengeStates.StateContains("hide"))
                 {
-                    _competitionsClientEvents.SlideBtn(SlideBtnEventValue.Show);
+                    _competitionsClientEvents.SlideBtn(SlideBtnEventValue.Expanded);
                     View.SolrivexChallengeStates_solrivex_challenge_show_anim_Sync(false);
                 }
                 else if (View.SolrivexChallengeStates.StateContains("dis") &&
                          View.SolrivexChallengeStates.StateContains("show"))
                 {
-                    _competitionsClientEvents.SlideBtn(SlideBtnEventValue.Hide);
+                    _competitionsClientEvents.SlideBtn(SlideBtnEventValue.Collapsed);
                     View.SolrivexChallengeStates_solrivex_challenge_hide_anim_dis_Sync(false);
                 }
                 else if (!View.SolrivexChallengeStates.StateContains("dis") &&
                          View.SolrivexChallengeStates.StateContains("show"))
                 {
-                    _competitionsClientEvents.SlideBtn(SlideBtnEventValue.Hide);
+                    _competitionsClientEvents.SlideBtn(SlideBtnEventValue.Collapsed);
                     View.SolrivexChallengeStates_solrivex_challenge_hide_anim_Sync(false);
                 }
             });
@@ -416,7 +416,7 @@ namespace Solrivex.Machines.Competitions
             }
 
             // The client event is always sent, even when the tooltip below is skipped.
-            _competitionsClientEvents.CompetitionToast(CompetitionToastType.QualifyingBetNeeded);
+            _competitionsClientEvents.CompetitionToast(CompetitionToastType.PlayingNonQualifiedBet);
 
             // showIfDisabled lets spin-driven toasts show on a disabled panel. An already visible
             // raise-bet tip is never queued a second time.
@@ -435,7 +435,7 @@ namespace Solrivex.Machines.Competitions
 
         private void DisplayQualifiedBetToast()
         {
-            _competitionsClientEvents.CompetitionToast(CompetitionToastType.QualifyingBet);
+            _competitionsClientEvents.CompetitionToast(CompetitionToastType.StartPlayingOnQualifiedBet);
 
             if (!_disabled && !View.SolrivexChallengeTipAnim.AnyActiveState("tip_playingChallengeShow"))
                 ShowTooltip(() => View.SolrivexChallengeTipAnim_tip_playingChallengeShow(), () =>
@@ -537,7 +537,7 @@ namespace Solrivex.Machines.Competitions
 
         public string FeatureName => CompetitionConstants.FeatureName;
 
-        public IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.TopRightCenter;
+        public IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.TopRight;
 
         private bool IsSpinTask()
         {

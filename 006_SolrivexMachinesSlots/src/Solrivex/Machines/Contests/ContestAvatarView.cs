@@ -19,7 +19,7 @@ namespace Solrivex.Machines.Contests
             // resolution fill it exactly.
             _icon = new TextureNode(Game, ContentManager)
             {
-                TextureRenderer = {StretchMode = Pulse.Renderers.StretchMode.Stretch, Size = _avatarFB.BoundingRect.Size},
+                TextureRenderer = {StretchMode = Pulse.Renderers.StretchMode.Fill, Size = _avatarFB.BoundingRect.Size},
                 DrawOrder = 10
             };
 

@@ -32,7 +32,7 @@ namespace Solrivex.Machines.ProgressiveJackpot
         {
             base.OnInitialize();
 
-            _progressiveJackpotClientEvents.PickBetPopup(JackpotBetPopupEventValue.opened);
+            _progressiveJackpotClientEvents.PickBetPopup(JackpotBetPopupEventValue.Displayed);
             
             SetupActionEventHandler(a => View.CloseBtnClicked += a, a => View.CloseBtnClicked -= a, CloseClicked);
             SetupActionEventHandler(a => View.MinorBetBtnClicked += a, a => View.MinorBetBtnClicked -= a, MinorClicked);
@@ -120,7 +120,7 @@ namespace Solrivex.Machines.ProgressiveJackpot
         /// </summary>
         private void WithoutBetClicked()
         {
-            _progressiveJackpotClientEvents.PickBetPopup(JackpotBetPopupEventValue.play);
+            _progressiveJackpotClientEvents.PickBetPopup(JackpotBetPopupEventValue.NoJackpot);
 
             InternalBet internalBet;
             if (GetUnqualifyingBet(out internalBet))
@@ -133,7 +133,7 @@ namespace Solrivex.Machines.ProgressiveJackpot
 
         private void GrandClicked()
         {
-            _progressiveJackpotClientEvents.PickBetPopup(JackpotBetPopupEventValue.pickGrand);
+            _progressiveJackpotClientEvents.PickBetPopup(JackpotBetPopupEventValue.Grand);
             SetBet(JackpotType.Grand);
             Operation.Complete(VoidType.Value);
         }
@@ -216,21 +216,21 @@ namespace Solrivex.Machines.ProgressiveJackpot
 
         private void MajorClicked()
         {
-            _progressiveJackpotClientEvents.PickBetPopup(JackpotBetPopupEventValue.pickMajor);
+            _progressiveJackpotClientEvents.PickBetPopup(JackpotBetPopupEventValue.Major);
             SetBet(JackpotType.Major);
             Operation.Complete(VoidType.Value);
         }
 
         private void MinorClicked()
         {
-            _progressiveJackpotClientEvents.PickBetPopup(JackpotBetPopupEventValue.pickMinor);
+            _progressiveJackpotClientEvents.PickBetPopup(JackpotBetPopupEventValue.Minor);
             SetBet(JackpotType.Minor);
             Operation.Complete(VoidType.Value);
         }
 
         private void CloseClicked()
         {
-            _progressiveJackpotClientEvents.PickBetPopup(JackpotBetPopupEventValue.close);
+            _progressiveJackpotClientEvents.PickBetPopup(JackpotBetPopupEventValue.Closed);
             Operation.Complete(VoidType.Value);
         }
     }

@@ -39,7 +39,7 @@ namespace Solrivex.Machines.ProgressiveJackpot
             // completed twice.
             if (!IsCompleted)
             {
-                _progressiveJackpotClientEvents.PickBetPopup(JackpotBetPopupEventValue.PopupClosed);
+                _progressiveJackpotClientEvents.PickBetPopup(JackpotBetPopupEventValue.Closed);
                 Complete(VoidType.Value);
             }
             // The back key is consumed even after completion, so it does not reach screens below.

@@ -304,12 +304,12 @@ namespace Solrivex.Machines.ProgressiveJackpot
         {
             if (View.IsPanelShown())
             {
-                _progressiveJackpotClientEvents.GamePanel(JackpotGamePanelEventValue.close);
+                _progressiveJackpotClientEvents.GamePanel(JackpotGamePanelEventValue.Collapsed);
                 View.JeckpotPanelStates_hide();
             }
             else
             {
-                _progressiveJackpotClientEvents.GamePanel(JackpotGamePanelEventValue.open);
+                _progressiveJackpotClientEvents.GamePanel(JackpotGamePanelEventValue.Expanded);
                 View.JeckpotPanelStates_show();
             }
             return Task.FromResult(true);

@@ -116,7 +116,7 @@ namespace Solrivex.Machines.TurboWins
 
         private async Task OnBoostBtnClicked()
         {
-            var data = await _flowCoordinator.ShowShop(PaymentPageInitiator.Machine, ShopPage.TurboWins)
+            var data = await _flowCoordinator.ShowShop(PaymentPageInitiator.TurboWinInSlot, ShopPage.Boosters)
                 .ConfigureAwait(false);
 
             // Tooltips are rearmed only when the shop result contains an "FP" key. Closing the
@@ -135,8 +135,8 @@ namespace Solrivex.Machines.TurboWins
         {
             var turboWinBoosterResponse = _turboWinHolder.TurboWinInfo.Value;
             if (turboWinBoosterResponse != null &&
-                (turboWinBoosterResponse.State == TurboWinState.Initiated.GetDescription()
-                 || turboWinBoosterResponse.State == TurboWinState.Completed.GetDescription()))
+                (turboWinBoosterResponse.State == TurboWinState.Active.GetDescription()
+                 || turboWinBoosterResponse.State == TurboWinState.Finished.GetDescription()))
             {
                 View.Modes.SendEventIfNeeded("default");
                 return true;
@@ -154,7 +154,7 @@ namespace Solrivex.Machines.TurboWins
                 return;
 
             var turboWinInfo = turboWinInfoResponse.Value;
-            if (turboWinInfo.State == TurboWinState.Initiated.GetDescription())
+            if (turboWinInfo.State == TurboWinState.Active.GetDescription())
             {
                 var leftTime = turboWinInfoResponse.GetLeftTime();
                 // Negative time means the countdown has ended. Exactly zero still counts as
@@ -187,7 +187,7 @@ namespace Solrivex.Machines.TurboWins
                     _timerEndPopupShowing = false;
                 }
             }
-            else if (turboWinInfo.State == TurboWinState.Completed.GetDescription())
+            else if (turboWinInfo.State == TurboWinState.Finished.GetDescription())
             {
                 // A Completed booster is collected at once, without the refresh step.
                 _timerEndPopupShowing = true;

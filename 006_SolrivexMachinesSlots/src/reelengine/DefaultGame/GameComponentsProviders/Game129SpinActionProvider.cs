@@ -40,7 +40,7 @@ namespace ReelEngine.DefaultGame.GameComponentsProviders
         {
             switch (spinMode)
             {
-                case SpinMode.RegularSpin:
+                case SpinMode.Spin:
                     return new Game129SpinAction(_reelsEngine, _gameStateMachine, _config.RegularSpinConfig,
                     _config.FreeSpinConfig, _regularSpinSoundModel, _useSounds);
 

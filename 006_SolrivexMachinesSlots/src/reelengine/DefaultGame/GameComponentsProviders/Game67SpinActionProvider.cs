@@ -41,12 +41,12 @@ namespace ReelEngine.DefaultGame.GameComponentsProviders
         {
             switch (spinMode)
             {
-                case SpinMode.Regular:
+                case SpinMode.Spin:
                     return new Game67SpinAction(_reelsEngine, _gameStateMachine, _config.RegularSpinConfig, _config.FreeSpinConfig,
                         _regularSpinSoundModel, _useSounds);
                 // A respin uses the shared RespinAction with the respin config. The container is
                 // passed to it and the final flag is set to true.
-                case SpinMode.Respin:
+                case SpinMode.ReSpin:
                     return new RespinAction(_container,_reelsEngine, _gameStateMachine, _config.RegularSpinConfig, _config.FreeSpinConfig, _config.ReSpinConfig,
                         _regularSpinSoundModel, _useSounds, true);
             }

@@ -33,12 +33,12 @@ namespace ReelEngine.DefaultGame.GameComponentsProviders
         {
             switch (spinMode)
             {
-                case SpinMode.Regular:
+                case SpinMode.Spin:
                     // Every value is read from CurrentResponse at call time, so the response for
                     // this spin must already be stored in the state machine.
                     return new Game67StopAction(_reelsEngine, _stateMachine.CurrentResponse.ViewReels, _stateMachine.CurrentResponse.WinLines,
                            _stateMachine.CurrentResponse.WinPositions, _config.RegularSpinConfig.SpinStopDelay, _regularSpinSoundModel, _useSounds, _stopReelsSoundImmediately, _stateMachine.CurrentResponse);
-                case SpinMode.Respin:
+                case SpinMode.ReSpin:
                     // After a respin the whole response goes to StopAfterRespinAction instead of
                     // separate reels and win data.
                     return new StopAfterRespinAction(_container, _reelsEngine, _stateMachine.CurrentResponse, _config.RegularSpinConfig.SpinStopDelay, _regularSpinSoundModel, _useSounds, _stopReelsSoundImmediately);

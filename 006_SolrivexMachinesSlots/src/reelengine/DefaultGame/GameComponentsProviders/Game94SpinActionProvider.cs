@@ -40,9 +40,9 @@ namespace ReelEngine.DefaultGame.GameComponentsProviders
         {
             switch (spinMode)
             {
-                case SpinMode.Regular:
+                case SpinMode.Spin:
                     return new Game94SpinAction(_reelsEngine, _gameStateMachine, _config.RegularSpinConfig, _config.FreeSpinConfig, _regularSpinSoundModel, _useSounds);
-                case SpinMode.Respin:
+                case SpinMode.ReSpin:
                     // A respin uses the shared RespinAction with the respin config. The container
                     // and a true flag are passed to it.
                     return new RespinAction(Container, _reelsEngine, _gameStateMachine, _config.RegularSpinConfig, _config.FreeSpinConfig, _config.ReSpinConfig,

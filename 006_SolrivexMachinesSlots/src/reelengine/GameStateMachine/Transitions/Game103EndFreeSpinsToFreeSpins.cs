@@ -31,7 +31,7 @@ namespace ReelEngine.GameStateMachine.Transitions
                    )
                    && re.Response.FreeSpinsInfo != null &&
                    re.Response.FreeSpinsInfo.Event == "groupSwitched" &&
-                   re.Response.FreeSpinsInfo.Name.Contains("Game") && re.Response.ErrorLevel != ErrorLevel.Fatal;
+                   re.Response.FreeSpinsInfo.Name.Contains("Game") && re.Response.ErrorLevel != ErrorLevel.Critical;
         }
     }
 }

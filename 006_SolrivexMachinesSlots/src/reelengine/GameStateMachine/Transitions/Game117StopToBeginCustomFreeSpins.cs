@@ -30,7 +30,7 @@ namespace ReelEngine.GameStateMachine.Transitions
 				   (
 					   re.Response.FreeSpinsInfo.Event == "started" ||
 					   re.Response.FreeSpinsInfo.Event == "added"
-				   ) && re.Response.ErrorLevel != ErrorLevel.Fatal;
+				   ) && re.Response.ErrorLevel != ErrorLevel.Critical;
 		}
 	}
 }

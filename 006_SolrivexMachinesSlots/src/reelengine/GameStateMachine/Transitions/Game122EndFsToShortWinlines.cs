@@ -27,7 +27,7 @@ namespace ReelEngine.GameStateMachine.Transitions
             // always carry the list.
             return re.Response.IsBonus && 
                    re.Response.SpecialSymbolGroups.Any(g => g.Type == "NextQuestInfoGroup") && 
-                   re.Response.ErrorLevel != ErrorLevel.Fatal;
+                   re.Response.ErrorLevel != ErrorLevel.Critical;
         }
 	}
 }

@@ -23,7 +23,7 @@ namespace ReelEngine.GameStateMachine.Transitions
 		{
 			// A fatal error level blocks the transition, so the error handling states win over the
 			// bonus.
-			return re.Response.IsBonus && !re.Response.IsFreeSpins && re.Response.ErrorLevel != ErrorLevel.Fatal;
+			return re.Response.IsBonus && !re.Response.IsFreeSpins && re.Response.ErrorLevel != ErrorLevel.Critical;
 		}
 	}
 }

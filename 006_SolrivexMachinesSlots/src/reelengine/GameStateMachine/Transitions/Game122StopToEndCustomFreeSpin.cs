@@ -35,7 +35,7 @@ namespace ReelEngine.GameStateMachine.Transitions
                     re.Response.IsFreeSpins
                 )
                    && re.Response.FreeSpinsInfo != null &&
-                   re.Response.FreeSpinsInfo.Event == "finished" && re.Response.ErrorLevel != ErrorLevel.Fatal;
+                   re.Response.FreeSpinsInfo.Event == "finished" && re.Response.ErrorLevel != ErrorLevel.Critical;
 		}
 	}
 }

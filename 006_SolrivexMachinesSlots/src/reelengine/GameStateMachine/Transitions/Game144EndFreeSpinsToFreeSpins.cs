@@ -38,7 +38,7 @@ namespace ReelEngine.GameStateMachine.Transitions
 					   || re.Response.FreeSpinsInfo.Name == "free_super"
 				   )
 
-                   && re.Response.ErrorLevel != ErrorLevel.Fatal;
+                   && re.Response.ErrorLevel != ErrorLevel.Critical;
 		}
 	}
 }

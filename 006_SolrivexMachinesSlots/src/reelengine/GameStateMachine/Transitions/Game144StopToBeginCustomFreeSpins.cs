@@ -32,7 +32,7 @@ namespace ReelEngine.GameStateMachine.Transitions
 					   re.Response.FreeSpinsInfo.Event == "started" ||
 					   re.Response.FreeSpinsInfo.Event == "added" ||
 					   (re.Response.FreeSpinsInfo.Event == "groupSwitched" &&
-					    re.Response.FreeSpinsInfo.Name == "respins")) && re.Response.ErrorLevel != ErrorLevel.Fatal;
+					    re.Response.FreeSpinsInfo.Name == "respins")) && re.Response.ErrorLevel != ErrorLevel.Critical;
 		}
 	}
 }

@@ -40,7 +40,7 @@ namespace ReelEngine.GameStateMachine.Transitions
 						   re.Response.FreeSpinsInfo.Event == "groupSwitched" &&
 						   re.Response.FreeSpinsInfo.Name != "freeRespin"
 					   )
-				   ) && re.Response.ErrorLevel != ErrorLevel.Fatal;
+				   ) && re.Response.ErrorLevel != ErrorLevel.Critical;
 		}
 	}
 }

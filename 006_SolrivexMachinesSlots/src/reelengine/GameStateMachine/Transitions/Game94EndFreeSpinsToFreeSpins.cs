@@ -30,7 +30,7 @@ namespace ReelEngine.GameStateMachine.Transitions
 				   )
 				   && re.Response.FreeSpinsInfo != null &&
 				   re.Response.FreeSpinsInfo.Event == "groupSwitched" &&
-				   re.Response.FreeSpinsInfo.Name == "free" && re.Response.ErrorLevel != ErrorLevel.Fatal;
+				   re.Response.FreeSpinsInfo.Name == "free" && re.Response.ErrorLevel != ErrorLevel.Critical;
 		}
 	}
 }

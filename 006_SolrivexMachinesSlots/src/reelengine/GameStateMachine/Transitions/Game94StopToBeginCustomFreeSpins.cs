@@ -29,7 +29,7 @@ namespace ReelEngine.GameStateMachine.Transitions
 					   re.Response.FreeSpinsInfo.Event == "started" ||
 					   re.Response.FreeSpinsInfo.Event == "added" ||
 					   (re.Response.FreeSpinsInfo.Event == "groupSwitched" &&
-					    re.Response.FreeSpinsInfo.Name == "freeRespin")) && re.Response.ErrorLevel != ErrorLevel.Fatal;
+					    re.Response.FreeSpinsInfo.Name == "freeRespin")) && re.Response.ErrorLevel != ErrorLevel.Critical;
 		}
 	}
 }

@@ -15,7 +15,7 @@ namespace Solrivex.FeaturePlugins.Dice.Lobby.Banner
         }
         
         /// <inheritdoc />
-        public override TileIconFactoryType FactoryType => TileIconFactoryType.After;
+        public override TileIconFactoryType FactoryType => TileIconFactoryType.BannerChildSupportFactory;
 
         /// <summary>
         /// No tile is made unless the feature is enabled, a state is held and time remains.

@@ -194,7 +194,7 @@ namespace Solrivex.FeaturePlugins.Dice.UI.Rewards
             var now = DateTime.Now;
             if (_operationIsExpiredDateTime < now)
             {
-                _ = TaskEx.FireAndForget(CollectButtonClicked(), Log);
+                TaskEx.FireAndForget(CollectButtonClicked(), Log);
             }
         }
 

@@ -101,7 +101,7 @@ namespace Solrivex.FeaturePlugins.Dice.UI.Rewards
             var items = SetupCompensation(compensation);
             // items holds the booster field only when a gift was shown, so the prize text is
             // centred alone or together with it.
-            View.GrandPrizeTxt.AlignNodesByCenter(View.BgFieldSize, items);
+            NodeExtensions.AlignNodesByCenter(View.GrandPrizeTxt, View.BgFieldSize, items);
 
             if (IsSharingPossible())
             {
@@ -136,7 +136,7 @@ namespace Solrivex.FeaturePlugins.Dice.UI.Rewards
             var now = DateTime.Now;
             if (_operationIsExpiredDateTime < now)
             {
-                _ = TaskEx.FireAndForget(OnCollectButtonClicked(), Log);
+                TaskEx.FireAndForget(OnCollectButtonClicked(), Log);
             }
         }
 

@@ -108,7 +108,7 @@ namespace Solrivex.FeaturePlugins.Dice.UI.Rewards
             var now = DateTime.Now;
             if (_operationIsExpiredDateTime < now)
             {
-                _ = TaskEx.FireAndForget(OnCollectButtonClicked(), Log);
+                TaskEx.FireAndForget(OnCollectButtonClicked(), Log);
             }
         }
 

@@ -40,7 +40,7 @@ namespace Solrivex.FeaturePlugins.Dice.UI.Rewards
             {
                 var controller = Controller;
                 if(controller == null) return true;
-                _ = TaskEx.FireAndForget(controller.OnCollectButtonClicked(), Log);
+                TaskEx.FireAndForget(controller.OnCollectButtonClicked(), Log);
             }
 
             return true;

@@ -41,9 +41,9 @@ namespace Solrivex.FeaturePlugins.Dice.UI.Tutorial
             this.View.Modes_popup_show();
         }
 
-        private void EndFeature() => this.Operation.Complete();
+        private void EndFeature() => this.Operation.Complete(VoidType.Value);
 
-        public void CloseClicked() => this.Operation.Complete();
+        public void CloseClicked() => this.Operation.Complete(VoidType.Value);
 
         protected override void OnStop()
         {

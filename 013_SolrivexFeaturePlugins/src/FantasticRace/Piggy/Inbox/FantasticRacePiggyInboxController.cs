@@ -65,7 +65,7 @@ namespace Solrivex.FeaturePlugins.FantasticRace.Piggy.Inbox
                 var result = await purchaseTask.ResultTask;
                 // The break popup only opens for a successful payment that yielded at least one
                 // collectible; a null or empty list skips it and the inbox refresh.
-                if (result.Status == PaymentStatus.Success &&
+                if (result.Status == PaymentStatus.Completed &&
                     result.CollectedChips?.Count > 0)
                 {
                     // Refresh starts before the break popup and is awaited after it closes, so the
@@ -90,7 +90,7 @@ namespace Solrivex.FeaturePlugins.FantasticRace.Piggy.Inbox
             }
             finally
             {
-                _intercom?.ShowMinimized(IntercomPlace.Shop);
+                _intercom?.ShowMinimized(IntercomPlace.Inbox);
             }
         }
     }

@@ -50,7 +50,7 @@ namespace Solrivex.FeaturePlugins.FantasticRace.Piggy.Inbox
                 // name, whatever the store currency.
                 _fbLogger.LogPurchaseInitiated(payment.PaymentOption.Price, "USD","fantastic_race_piggy_bank_purchase", payment.PaymentOption.Id.ToString());
 
-                var paymentResult = PaymentStatus.Fail;
+                var paymentResult = PaymentStatus.Failed;
                 using (Context.ViewContext.SpinningSection())
                 {
                     // The analytics scope wraps only the store call so it is disposed once the

@@ -25,15 +25,15 @@ namespace Solrivex.FeaturePlugins.FantasticRace.Piggy.Services
         protected override void FinishPurchase(TransactionStatus status, IProduct product, IPaymentTransaction transaction, Solrivex.Network.Api.Payment.Dto.FinishedPurchaseDTO purchase)
         {
             base.FinishPurchase(status, product, transaction, purchase);
-            if (status == TransactionStatus.Error)
+            if (status == TransactionStatus.Failed)
             {
                 // A null purchase gives a null transaction id, so the event goes out without one.
-                TrackEvent(PurchaseValue.Error, product, "Can't finish transaction", purchase?.PurchaseTransaction.TransactionId);
+                TrackEvent(PurchaseValue.Fail, product, "Can't finish transaction", purchase?.PurchaseTransaction.TransactionId);
             }
-            else if (status == TransactionStatus.Done)
+            else if (status == TransactionStatus.Success)
             {
-                TrackEvent(PurchaseValue.Done, product, txId: purchase?.PurchaseTransaction.TransactionId);
-                // The ad-analytics purchase is logged only on Done, using the option's configured
+                TrackEvent(PurchaseValue.Finished, product, txId: purchase?.PurchaseTransaction.TransactionId);
+                // The ad-analytics purchase is logged only on Success, using the option's configured
                 // price with the currency fixed as "USD".
                 FbLogger.LogPurchase(GetPrice(), "USD", "fantastic_race_piggy_bank_purchase", _paymentOption.Id.ToString());
             }
@@ -53,11 +53,11 @@ namespace Solrivex.FeaturePlugins.FantasticRace.Piggy.Services
         {
             base.NativeTransactionReceived(status, product, tx);
             // Here tx is dereferenced without a null check, unlike purchase in FinishPurchase.
-            if (status == TransactionStatus.Error) TrackEvent(PurchaseValue.Error, product, "Can't start native transaction", tx.TransactionId);
+            if (status == TransactionStatus.Failed) TrackEvent(PurchaseValue.Fail, product, "Can't start native transaction", tx.TransactionId);
             else if (status == TransactionStatus.Canceled) TrackEvent(PurchaseValue.Canceled, product, "User canceled", tx.TransactionId);
-            // Every status except Done is logged as a cancel to the ad logger, including Error and
+            // Every status except Success is logged as a cancel to the ad logger, including Failed and
             // any other status.
-            if (status != TransactionStatus.Done)
+            if (status != TransactionStatus.Success)
             {
                 FbLogger.LogPurchaseCanceled(GetPrice(), "USD", "fantastic_race_piggy_bank_purchase", _paymentOption.Id.ToString(), status.ToString());
             }
@@ -66,31 +66,31 @@ namespace Solrivex.FeaturePlugins.FantasticRace.Piggy.Services
         protected override void ServerTransactionReceived(TransactionStatus status, IProduct product, PurchaseTransactionDTO tx)
         {
             base.ServerTransactionReceived(status, product, tx);
-            if (status == TransactionStatus.Error) TrackEvent(PurchaseValue.Error, product, "Can't start serever transaction");
+            if (status == TransactionStatus.Failed) TrackEvent(PurchaseValue.Fail, product, "Can't start serever transaction");
         }
 
         protected override void ProductReceived(TransactionStatus status, IProduct product)
         {
             base.ProductReceived(status, product);
-            if (status == TransactionStatus.Error) TrackEvent(PurchaseValue.Error, product, "Can't get product");
+            if (status == TransactionStatus.Failed) TrackEvent(PurchaseValue.Fail, product, "Can't get product");
         }
 
         protected override void OnAbsentPaymentAccount()
         {
             base.OnAbsentPaymentAccount();
-            TrackEvent(PurchaseValue.Error, null, "Payment account is absent");
+            TrackEvent(PurchaseValue.Fail, null, "Payment account is absent");
         }
 
         protected override void LoginToStoreNeeded()
         {
             base.LoginToStoreNeeded();
-            TrackEvent(PurchaseValue.CheckAvailableStore, null);
+            TrackEvent(PurchaseValue.NotAuthenticatedToStore, null);
         }
 
         protected override void StartPurchase()
         {
             base.StartPurchase();
-            TrackEvent(PurchaseValue.Buy, null);
+            TrackEvent(PurchaseValue.Started, null);
         }
 
         private void TrackEvent(PurchaseValue status, IProduct product, string message = null, long? txId = null)

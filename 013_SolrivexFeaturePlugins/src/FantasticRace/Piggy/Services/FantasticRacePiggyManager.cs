@@ -61,7 +61,7 @@ namespace Solrivex.FeaturePlugins.FantasticRace.Piggy.Services
             Log.Info("Check purchase");
             // Any status other than Done drops rewards gathered so far. Loyalty points are kept
             // until the next purchase starts.
-            if (status != TransactionStatus.Done)
+            if (status != TransactionStatus.Success)
             {
                 _purchaseRewards.Clear();
                 _purchaseRewardChipsMap.Clear();

@@ -76,12 +76,11 @@ namespace Solrivex.FeaturePlugins.FantasticRace.Piggy.UI
                 View.ShowMaxOut(piggyDto);
             }
 
-            SetupEventHandler(act => View.closeBtnClicked += act, act => View.closeBtnClicked -= act, BackClicked, preventMultitap: false);
-            SetupEventHandler(act => View.infoBtnClicked += act, act => View.infoBtnClicked -= act, InfoClicked, preventMultitap: false);
-            SetupEventHandler(act => View.BuyBtnClicked += act, act => View.BuyBtnClicked -= act, BuyClicked, preventMultitap: false);
-            SetupEventHandler(act => View.collectBtnClicked += act, act => View.collectBtnClicked -= act, CollectClicked,
-                preventMultitap: false);
-            SetupEventHandler(act => View.PigBtnClicked += act, act => View.PigBtnClicked -= act, ManualBreakPiggy, preventMultitap: false);
+            SetupEventHandler(act => View.closeBtnClicked += act, act => View.closeBtnClicked -= act, BackClicked);
+            SetupEventHandler(act => View.infoBtnClicked += act, act => View.infoBtnClicked -= act, InfoClicked);
+            SetupEventHandler(act => View.BuyBtnClicked += act, act => View.BuyBtnClicked -= act, BuyClicked);
+            SetupEventHandler(act => View.collectBtnClicked += act, act => View.collectBtnClicked -= act, CollectClicked);
+            SetupEventHandler(act => View.PigBtnClicked += act, act => View.PigBtnClicked -= act, ManualBreakPiggy);
 
             await ShowTutorial();
         }
@@ -140,7 +139,7 @@ namespace Solrivex.FeaturePlugins.FantasticRace.Piggy.UI
         private void ShowCollectableValues(Network.Api.Common.Dto.HeadlinePiggyBankInfoDTO piggyDto)
         {
             int multiplier = piggyDto.GetChipsMultiplier();
-            View.ShowCollectableValues(piggyDto.State.Collectibles.GetSorted(), multiplier);
+            View.ShowCollectableValues(piggyDto.State.Collectibles.GetSorted(), multiplier, true);
         }
 
         private async Task<bool> BuyPiggy(bool complete)
@@ -153,9 +152,9 @@ namespace Solrivex.FeaturePlugins.FantasticRace.Piggy.UI
                 // wait on it.
                 _refreshTask = _fantasticRaceManager.Refresh();
 
-                if (res == PaymentStatus.Purchased || res == PaymentStatus.Successful)
+                if (res == PaymentStatus.Completed || res == PaymentStatus.ProbablyCompleted)
                 {
-                    View.ShowCollectedValues(_piggyManager.PurchasedRewards);
+                    View.ShowCollectedValues(_piggyManager.PurchasedRewards, true);
 
                     // In manual-break mode the player breaks the pig by tapping, so the refresh is
                     // not awaited here and the UI stays responsive.

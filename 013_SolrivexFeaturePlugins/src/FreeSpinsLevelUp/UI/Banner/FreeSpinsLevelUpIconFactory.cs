@@ -15,7 +15,7 @@ namespace Solrivex.FeaturePlugins.FreeSpinsLevelUp.UI.Banner
             _featureManager = featureManager;
         }
 
-        public override TileIconFactoryType FactoryType => TileIconFactoryType.Scroll;
+        public override TileIconFactoryType FactoryType => TileIconFactoryType.BannerChildSupportFactory;
 
         /// <summary>
         /// Returning null means no tile on this page: when the feature is disabled or there is no

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Android.Content;
-using Android.Text.Method;
 using Android.Views;
 using Android.Views.InputMethods;
 using Pulse.Events;

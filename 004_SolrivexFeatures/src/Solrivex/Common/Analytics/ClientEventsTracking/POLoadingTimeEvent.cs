@@ -13,7 +13,7 @@ namespace Solrivex.Common.Analytics.ClientEventsTracking
         /// <summary>
         /// Derives the payment option from the offer itself.
         /// </summary>
-        public POLoadingTimeEvent(long timeMilisec, POInitiator initiator, PersonalOfferDTO offer)
+        public POLoadingTimeEvent(long timeMilisec, Solrivex.Features.PersonalOffers.ClientEvents.POInitiator initiator, PersonalOfferDTO offer)
             :this(timeMilisec, initiator, offer, Solrivex.Features.PersonalOffers.ClientEvents.POBaseEventWithParams.GetPaymentOption(offer))
         {
         }
@@ -21,7 +21,7 @@ namespace Solrivex.Common.Analytics.ClientEventsTracking
         /// <summary>
         /// offer must not be null: its TriggerType is read before the body runs.
         /// </summary>
-        public POLoadingTimeEvent(long timeMilisec, POInitiator initiator, PersonalOfferDTO offer, Solrivex.Network.Api.Common.Dto.PaymentOptionDTO paymentOption)
+        public POLoadingTimeEvent(long timeMilisec, Solrivex.Features.PersonalOffers.ClientEvents.POInitiator initiator, PersonalOfferDTO offer, Solrivex.Network.Api.Common.Dto.PaymentOptionDTO paymentOption)
             : base("poLoadingTime", initiator, offer.TriggerType, offer, paymentOption)
         {
             _timeMilisec = timeMilisec;

@@ -64,12 +64,12 @@ namespace Solrivex.Machines.Bonus.Resolvers
 
                 // Recovery stays on the current round (None) and then presents it again, rather
                 // than advancing.
-                messages.Add(new ChangeRoundMessage(ChangeRoundType.None, bonusResponse.currentRound.roundNumber, true)
+                messages.Add(new ChangeRoundMessage(ChangeRoundType.Specific, bonusResponse.currentRound.roundNumber, true)
                 {
                     NextRoundProperties = properties
                 });
 
-                messages.Add(new RoundMessage(RoundMessageType.Present, properties));
+                messages.Add(new RoundMessage(RoundMessageType.Show, properties));
             }
             
             this._bonusContext.AddProperties(bonusResponse.currentRound.roundNumber, properties);

@@ -131,24 +131,24 @@ namespace Solrivex.Machines.Contests.Controllers
             {
                 _contestClientEvents.TrackContestBarMaximized();
 
-                View.minimizeBtn_upMinimize_Sync(animated: false);
+                View.minimizeBtn_upMinimize_Sync(marshal: false);
                 if (PlayerModel.InContest)
                 {
                     if (PlayerModel.InContestLeaderboards)
                     {
-                        View.contest_multiplier_maximize_Sync(animated: false);
-                        View.content_content_multiplier_maximize_Sync(animated: false);
+                        View.contest_multiplier_maximize_Sync(marshal: false);
+                        View.content_content_multiplier_maximize_Sync(marshal: false);
                     }
                     else
                     {
-                        View.contest_maximize_Sync(animated: false);
-                        View.content_maximize_Sync(animated: false);
+                        View.contest_maximize_Sync(marshal: false);
+                        View.content_maximize_Sync(marshal: false);
                     }
                 }
                 else
                 {
-                    View.contest_join_maximize_Sync(animated: false);
-                    View.content_join_maximize_Sync(animated: false);
+                    View.contest_join_maximize_Sync(marshal: false);
+                    View.content_join_maximize_Sync(marshal: false);
                 }
                 MaximizePlayerPosition();
             });
@@ -160,35 +160,35 @@ namespace Solrivex.Machines.Contests.Controllers
             {
                 _contestClientEvents.TrackContestBarMinimized();
 
-                View.minimizeBtn_up_Sync(animated: false);
+                View.minimizeBtn_up_Sync(marshal: false);
                 if (PlayerModel.InContest)
                 {
                     if (PlayerModel.InContestLeaderboards)
                     {
-                        View.contest_multiplier_minimize_Sync(animated: false);
+                        View.contest_multiplier_minimize_Sync(marshal: false);
                         // Without boosters the minimized multiplier layout uses separate states
                         // that leave out the booster area.
                         if (_boostersEnabled)
                         {
-                            View.panel_minimize_panel_minimize_default_Sync(animated: false);
-                            View.content_content_multiplier_minimize_Sync(animated: false);
+                            View.panel_minimize_panel_minimize_default_Sync(marshal: false);
+                            View.content_content_multiplier_minimize_Sync(marshal: false);
                         }
                         else
                         {
-                            View.panel_minimize_panel_minimize_multiplier_no_booster_Sync(animated: false);
-                            View.content_multiplier_minimize_no_booster_Sync(animated: false);
+                            View.panel_minimize_panel_minimize_multiplier_no_booster_Sync(marshal: false);
+                            View.content_multiplier_minimize_no_booster_Sync(marshal: false);
                         }
                     }
                     else
                     {
-                        View.contest_minimize_Sync(animated: false);
-                        View.content_minimize_Sync(animated: false);
+                        View.contest_minimize_Sync(marshal: false);
+                        View.content_minimize_Sync(marshal: false);
                     }
                 }
                 else
                 {
-                    View.contest_join_minimize_Sync(animated: false);
-                    View.content_join_minimize_Sync(animated: false);
+                    View.contest_join_minimize_Sync(marshal: false);
+                    View.content_join_minimize_Sync(marshal: false);
                 }
                 MinimizePlayerPosition();
             });
@@ -199,15 +199,15 @@ namespace Solrivex.Machines.Contests.Controllers
             // Any index of 2 or more uses the third-slot layout.
             if (PlayerModel.Place == 0)
             {
-                View.playerPosition_first_minimize_Sync(animated: false);
+                View.playerPosition_first_minimize_Sync(marshal: false);
             }
             else if (PlayerModel.Place == 1)
             {
-                View.playerPosition_second_minimize_Sync(animated: false);
+                View.playerPosition_second_minimize_Sync(marshal: false);
             }
             else if (PlayerModel.Place >= 2)
             {
-                View.playerPosition_third_minimize_Sync(animated: false);
+                View.playerPosition_third_minimize_Sync(marshal: false);
             }
         }
 
@@ -215,15 +215,15 @@ namespace Solrivex.Machines.Contests.Controllers
         {
             if (PlayerModel.Place == 0)
             {
-                View.playerPosition_first_maximize_Sync(animated: false);
+                View.playerPosition_first_maximize_Sync(marshal: false);
             }
             else if (PlayerModel.Place == 1)
             {
-                View.playerPosition_second_maximize_Sync(animated: false);
+                View.playerPosition_second_maximize_Sync(marshal: false);
             }
             else if (PlayerModel.Place >= 2)
             {
-                View.playerPosition_third_maximize_Sync(animated: false);
+                View.playerPosition_third_maximize_Sync(marshal: false);
             }
         }
 

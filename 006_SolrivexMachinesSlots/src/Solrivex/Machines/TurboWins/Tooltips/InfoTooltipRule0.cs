@@ -24,7 +24,7 @@ namespace Solrivex.Machines.TurboWins.Tooltips
         public bool TryApplyRule()
         {
             var turboWinInfo = _turboWinHolder.TurboWinInfo.Value;
-            if (turboWinInfo != null && turboWinInfo.State == TurboWinState.Initiated.GetDescription())
+            if (turboWinInfo != null && turboWinInfo.State == TurboWinState.Active.GetDescription())
             {
                 var leftTime = _turboWinHolder.TurboWinInfo.GetLeftTime();
                 // For example, with a 3600 s duration, 1799 s left fires and 1800 s does not. A

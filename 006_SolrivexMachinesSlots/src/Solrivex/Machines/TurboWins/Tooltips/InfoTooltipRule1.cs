@@ -29,7 +29,7 @@ namespace Solrivex.Machines.TurboWins.Tooltips
         public bool TryApplyRule()
         {
             var turboBoosterResponse = _turboWinHolder.TurboWinInfo.Value;
-            if (turboBoosterResponse != null && turboBoosterResponse.State == TurboWinState.Initiated.GetDescription())
+            if (turboBoosterResponse != null && turboBoosterResponse.State == TurboWinState.Active.GetDescription())
             {
                 var leftTime = _turboWinHolder.TurboWinInfo.GetLeftTime();
                 // For example, 59 s left fires and 60 s does not. Once the countdown is negative

@@ -22,7 +22,7 @@ namespace Solrivex.Machines.TurboWins.Tooltips
         public bool TryApplyRule()
         {
             var turboBoosterResponse = _turboWinHolder.TurboWinInfo.Value;
-            if (turboBoosterResponse != null && turboBoosterResponse.State == TurboWinState.Initiated.GetDescription())
+            if (turboBoosterResponse != null && turboBoosterResponse.State == TurboWinState.Active.GetDescription())
             {
                 var leftTime = _turboWinHolder.TurboWinInfo.GetLeftTime();
                 // For example, 4:59 left fires and 5:00 does not. A negative countdown never

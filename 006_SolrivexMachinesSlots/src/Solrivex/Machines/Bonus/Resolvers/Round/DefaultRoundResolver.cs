@@ -20,8 +20,8 @@ namespace Solrivex.Machines.Bonus.Resolvers.Round
             var type = bonusRound != null
                 && bonusRound.selectedButtons != null
                 && bonusRound.selectedButtons.Any()
-                ? RoundMessageType.SelectButton
-                : RoundMessageType.PressButton;
+                ? RoundMessageType.Win
+                : RoundMessageType.Click;
 
             return new RoundMessage(type, Properties(bonusContext, bonusRound, bonusResult));
         }

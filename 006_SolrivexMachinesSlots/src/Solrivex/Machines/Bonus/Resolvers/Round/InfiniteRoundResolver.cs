@@ -46,7 +46,7 @@ namespace Solrivex.Machines.Bonus.Resolvers.Round
 			}
 			// With no selected buttons, or a type other than M or F, the result is Retry and
 			// carries no cube.
-			return new RoundMessage(MinigameEngine.Enums.RoundMessageType.Retry, props);
+			return new RoundMessage(MinigameEngine.Enums.RoundMessageType.None, props);
 		}
 
 		public override Dictionary<string, object> Properties(BonusContext bonusContext, IBonusResult bonusResult)

@@ -26,12 +26,12 @@ namespace Solrivex.Machines.Bonus.Resolvers.Round
             if (bonusRound.selectedButtons != null && bonusRound.selectedButtons.Any())
             {
                 var type = FailButtonTypes.Contains(bonusRound.selectedButtons.First().type)
-                        ? RoundMessageType.FailButton
-                        : RoundMessageType.SelectButton;
+                        ? RoundMessageType.Lose
+                        : RoundMessageType.Win;
                 return new RoundMessage(type, properties);
             }
 
-            return new RoundMessage(RoundMessageType.PressButton, properties);
+            return new RoundMessage(RoundMessageType.Click, properties);
         }
 
         public override Dictionary<string, object> Properties(BonusContext bonusContext, IBonusRound bonusRound)

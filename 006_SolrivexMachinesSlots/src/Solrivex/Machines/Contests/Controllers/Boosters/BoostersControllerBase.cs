@@ -479,7 +479,7 @@ namespace Solrivex.Machines.Contests.Controllers.Boosters
                     PaymentStatus status = await PurchaseBooster(paymentOption).ConfigureAwait(false);
                     // Booster info is re-requested only on failure outcomes. The success path
                     // depends on the ContestBoosterPurchased event handled in OnBoosterPurchased.
-                    if (status == PaymentStatus.Failure || status == PaymentStatus.SuccessWithBonusFailure)
+                    if (status == PaymentStatus.Failed || status == PaymentStatus.Rejected)
                     {
                         await _contestManager.DoRequest(new GetBoosterInfoRequest(tracker.ContestId))
                             .ConfigureAwait(false);
@@ -501,7 +501,7 @@ namespace Solrivex.Machines.Contests.Controllers.Boosters
             {
                 using (new ContestBoostersPaymentAnalytics(_paymentService, booster, _analyticsService, _fbLogger))
                 {
-                    return await _paymentService.Purchase(booster, PaymentSource.Contest, (long)booster.Id).ConfigureAwait(false);
+                    return await _paymentService.Purchase(booster, PaymentSource.PaymentPage, (long)booster.Id).ConfigureAwait(false);
                 }
             }
         }

@@ -1,0 +1,198 @@
+namespace SlotTestEngine
+{
+    using System;
+    using System.Reflection;
+    using Autofac;
+    using Facebook.Common;
+    using Pulse;
+    using Pulse.Scene;
+    using SlotTestEngine.stubs;
+    using Solrivex.Common;
+    using Solrivex.Common.Analytics;
+    using Solrivex.Common.Controllers;
+    using Solrivex.Common.FileSystem;
+    using Solrivex.Common.Flows;
+    using Solrivex.Common.Operations;
+    using Solrivex.Common.Payments;
+    using Solrivex.Common.Resources;
+    using Solrivex.Common.Services;
+    using Solrivex.Common.Social;
+    using Solrivex.Common.View;
+    using Solrivex.Features.BeSocial.ClientEvents;
+    using Solrivex.Features.Jackpot;
+    using Solrivex.Features.Jackpot.ClientEvents;
+    using Solrivex.Features.NotEnoughBalance.Services;
+    using Solrivex.Features.Toasts;
+    using Solrivex.Features.Triggers.Services;
+    using Solrivex.Machines;
+    using Solrivex.Network;
+    using Solrivex.Network.Api;
+
+    /// <summary>
+    /// Builds the container of the slot simulator: one machine runs on its own, its slots service
+    /// answers from the predefined recording (PredefinedSlotApiServiceCreator) and the lobby's
+    /// services are replaced by the test stand-ins of this assembly. A platform adds its own
+    /// services in InitPlatformServices.
+    /// </summary>
+    public class SlotOnlyBootstrapper : IDisposable
+    {
+        private readonly IDeviceFileSystem _deviceFileSystem;
+        private readonly ILocalFileSystem _localFileSystem;
+        private readonly ILaunchOptionsStore _launchOptionsStore;
+        private readonly ITestExitManager _exitManager;
+        private readonly int _gameId;
+        private readonly AdvertisingManager _advertisingManager;
+        private readonly string _packageName;
+
+        public SlotOnlyBootstrapper(
+            IDeviceFileSystem deviceFileSystem,
+            ILocalFileSystem localFileSystem,
+            ILaunchOptionsStore launchOptionsStore,
+            ITestExitManager exitManager,
+            int gameId,
+            AdvertisingManager advertisingManager,
+            string packageName)
+        {
+            _deviceFileSystem = deviceFileSystem;
+            _localFileSystem = localFileSystem;
+            _launchOptionsStore = launchOptionsStore;
+            _exitManager = exitManager;
+            _gameId = gameId;
+            _advertisingManager = advertisingManager;
+            _packageName = packageName;
+        }
+
+        public SlotGame Game { get; private set; }
+        public ILifetimeScope Scope { get; set; }
+        public bool Initialized { get; private set; }
+
+        /// <summary>
+        /// The slot's services are registered first and the platform's last: in Autofac the last
+        /// registration of a service is its default, so a platform replaces any of them.
+        /// </summary>
+        public void Initialize(SlotGame game)
+        {
+            Game = game;
+            ContainerBuilder builder = InitCommonServices(new ContainerBuilder());
+            builder = InitPlatformServices(builder);
+            Scope = builder.Build();
+            Initialized = true;
+        }
+
+        /// <summary>
+        /// A platform adds its services here, after calling the base, and returns the builder to
+        /// build. The base registers the defaults a platform may replace.
+        /// </summary>
+        protected virtual ContainerBuilder InitPlatformServices(ContainerBuilder builder)
+        {
+            builder.RegisterInstance(_exitManager).As<ITestExitManager>().ExternallyOwned();
+            builder.RegisterType<EmptyRequestSaver>().As<IRequestSaver>().SingleInstance();
+            return builder;
+        }
+
+        public ContainerBuilder InitCommonServices(ContainerBuilder builder)
+        {
+            // The game is read when it is resolved, so the container can be built before the
+            // game has finished its own construction. The game outlives the container.
+            builder.Register(c => Game)
+                .AsSelf()
+                .As<Pulse.Game>()
+                .As<Solrivex.Lobby.Common.ISolrivexGame>()
+                .As<Solrivex.Lobby.Common.IContextHolder>()
+                .As<Solrivex.Lobby.Lobby.IAppPauseResumeEvents>()
+                .As<IDisplayConfigurationGame>()
+                .ExternallyOwned();
+            // Restarting the app is not what a simulator run does; the relauncher ignores it.
+            builder.RegisterType<SlotGameRelauncher>().As<IGameRelauncher>();
+            builder.Register(c => Game.RootNode).Named<Node>("RootNode").ExternallyOwned();
+            builder.Register(c => Game.Platform.GameThreadEnvironment).As<IThreadEnvironment>().ExternallyOwned();
+            builder.Register(c => Game.CoordinateSystemInfoProvider).As<ICoordinateSystemInfoProvider>().ExternallyOwned();
+            builder.Register(c => Game.DisplayConfiguration).As<IDisplayConfiguration>().ExternallyOwned();
+
+            builder.RegisterInstance(_deviceFileSystem).As<IDeviceFileSystem>().ExternallyOwned();
+            builder.RegisterInstance(_localFileSystem).As<ILocalFileSystem>().ExternallyOwned();
+            builder.RegisterInstance(_launchOptionsStore).As<ILaunchOptionsStore>().ExternallyOwned();
+            builder.RegisterInstance(_advertisingManager).AsSelf().ExternallyOwned();
+            builder.RegisterType<FileSystemLock>().As<IFileSystemLock>().SingleInstance();
+            builder.RegisterType<SettingsManager>().As<ISettingsManager>().SingleInstance();
+            builder.RegisterType<JsonSerializer>().AsSelf().As<ISerializer>().SingleInstance();
+
+            // One service answers every slots call from the recording and keeps the balance; the
+            // game operation reads it through all three interfaces, so they share the instance.
+            builder.Register(c => PredefinedSlotApiServiceCreator.Create(Game, _localFileSystem, _exitManager, _gameId,
+                    new SlotProcessorsContainer(), _advertisingManager, _packageName))
+                .As<ISlotsApiService>()
+                .As<IPredefinedSlotApiService>()
+                .As<IPredefinedTechnicalData>()
+                .SingleInstance();
+
+            RegisterEngineServices(builder);
+            RegisterTestServices(builder);
+
+            // Operations, controllers and views are resolved by type, from this assembly and
+            // from the machines' one.
+            foreach (var assembly in new[] { typeof(SlotOnlyBootstrapper).GetTypeInfo().Assembly, typeof(GameOperation).GetTypeInfo().Assembly })
+            {
+                builder.RegisterAssemblyTypes(assembly).ShouldInheritableFrom<Node>().ExternallyOwned();
+                builder.RegisterAssemblyTypes(assembly).ShouldInheritableFrom<IController>();
+                builder.RegisterAssemblyTypes(assembly).ShouldInheritableFrom<IOperation>();
+            }
+
+            return builder;
+        }
+
+        private static void RegisterEngineServices(ContainerBuilder builder)
+        {
+            // ExternallyOwned: the game disposes its resource manager itself.
+            builder.RegisterType<ResourceManager>().As<IResourceManager>().InstancePerLifetimeScope().ExternallyOwned();
+            builder.RegisterType<ZipChecker>().As<IZipChecker>();
+            builder.RegisterType<ViewContextManager>()
+                .As<IViewContextManager>()
+                .WithParameter(
+                    (par, context) => par.Name == "rootNode",
+                    (par, context) => context.ResolveNamed<Node>("RootNode"))
+                .InstancePerLifetimeScope();
+            builder.RegisterType<ViewContext>().As<IViewContext>().ExternallyOwned();
+            builder.RegisterType<OperationContextFactory>().As<IOperationContextFactory>().InstancePerLifetimeScope();
+            builder.RegisterType<OperationContext>().As<IOperationContext>().ExternallyOwned();
+            builder.RegisterType<NavigationStack>().As<INavigationStack>().InstancePerLifetimeScope();
+            builder.RegisterType<ControllerFactory>().As<IControllerFactory>().InstancePerLifetimeScope();
+            builder.RegisterType<ControllerRegistry>().As<IControllerRegistry>().InstancePerLifetimeScope();
+            builder.RegisterType<ViewFactory>().As<IViewFactory>().InstancePerLifetimeScope();
+            builder.RegisterType<ViewConfiguration>().As<IViewConfiguration>().InstancePerLifetimeScope();
+            builder.RegisterType<PopupEvents>().As<IPopupEvents>().InstancePerLifetimeScope();
+        }
+
+        /// <summary>
+        /// The stand-ins of the lobby's services: nothing here talks to the server.
+        /// </summary>
+        private static void RegisterTestServices(ContainerBuilder builder)
+        {
+            builder.RegisterType<SolrivexTestGameAnalyticsService>().As<IAnalyticsService>().InstancePerLifetimeScope();
+            builder.RegisterType<TestBalanceRefreshService>().As<IBalanceRefreshService>().InstancePerLifetimeScope();
+            builder.RegisterType<TestLevelUpService>().As<IUnlockMachinesService>().InstancePerLifetimeScope();
+            builder.RegisterType<TestFlowFacade>().As<IFlowFacade>().InstancePerLifetimeScope();
+            builder.RegisterType<TestFbLogger>().As<IFbLogger>().InstancePerLifetimeScope();
+            builder.RegisterType<TestSilentCrashService>().As<ISilentCrashService>().InstancePerLifetimeScope();
+            builder.RegisterType<TestNotActiveSessionPopup>().As<INotActiveSessionPopup>().InstancePerLifetimeScope();
+            builder.RegisterType<TestSpinsPerMinuteLimitExceededErrorPopup>().As<ISpinsPerMinuteLimitExceededErrorPopup>();
+            builder.RegisterType<TestNotEnoughBalanceHandler>().As<INotEnoughBalanceHandler>();
+            builder.RegisterType<TestPaymentService>().As<ITestPaymentService>().InstancePerLifetimeScope();
+            builder.RegisterType<TestJackpotManager>().As<IJackpotManager>().InstancePerLifetimeScope();
+            builder.RegisterType<TestJackpotClientEvents>().As<IJackpotClientEvents>();
+            builder.RegisterType<TestBeSocialClientEvents>().As<IBeSocialClientEvents>();
+            builder.RegisterType<TestSocialGiftsManager>().As<ISocialGiftManager>().InstancePerLifetimeScope();
+            builder.RegisterType<TestTriggerHandler>().As<ITriggerHandler>();
+            builder.RegisterType<TestDeviceInfoProvider>().As<IDeviceInfoProvider>().InstancePerLifetimeScope();
+        }
+
+        /// <summary>
+        /// Disposing the scope disposes what it owns; the game and the instances handed in are
+        /// left to their owners. Does nothing before Initialize.
+        /// </summary>
+        public virtual void Dispose()
+        {
+            Scope?.Dispose();
+        }
+    }
+}

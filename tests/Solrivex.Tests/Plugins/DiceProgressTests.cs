@@ -1,0 +1,179 @@
+// Needs: ProjectReference ../../013_SolrivexFeaturePlugins/Solrivex.FeaturePlugins.csproj
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Threading.Tasks;
+using Solrivex.Common.DownloadableResources;
+using Solrivex.Common.Downloading;
+using Solrivex.Common.Services;
+using Solrivex.FeaturePlugins.Dice.Services;
+using Solrivex.Features.Common;
+using Solrivex.Network;
+using Solrivex.Network.Api;
+using Solrivex.Network.Api.Authorization.Dto;
+using Solrivex.Network.Api.Icedice;
+using Solrivex.Network.Api.Slots.Dto;
+using Solrivex.Network.Services;
+using Solrivex.Tests.Network;
+using Pulse;
+using Xunit;
+
+namespace Solrivex.Tests.Plugins
+{
+    /// <summary>
+    /// The dice promotion as the lobby wires it: the manager takes its state from the game
+    /// server through the icedice API service, and every slot spin reaches it through the
+    /// listener it registered with the slot API watcher.
+    /// </summary>
+    [Collection("NetworkConfig")]
+    public class DiceProgressTests
+    {
+        private const string ServerState =
+            "{\"campaignId\":7,\"diceAttempts\":2,\"nextDiceProgress\":40,\"nextDiceGoal\":100,\"timeToEnd\":3600000}";
+
+        private static (DiceManager manager, ISlotsApiListener spins) Dice(string serverState)
+        {
+            var server = new FakeServer(HttpStatusCode.OK, serverState);
+            var requests = new ApiRequestService(new JsonSerializer(), new FakeServerClientFactory(server),
+                new RequestSynchronizer(new RequestSynchronizerConfig()));
+            var api = new IcediceApiService(new PassThroughFacade(), new RecordingNotifier(), new NoRetrySettings(),
+                new EmptyDevelopmentToolsSservice(), requests);
+            // The manager's timers tick on the game's frames; with none, they never fire here.
+            GameTimer.SetDefaultPulser(new StillFrames());
+            var watchers = new DiceWatchers();
+            var manager = new DiceManager(watchers, new DiceProperties(), new ReadyBundles(),
+                new AppPauseResumeAwareTimer(watchers, watchers), new AppPauseResumeAwareTimer(watchers, watchers),
+                watchers, new NoPatches(), api);
+            return (manager, watchers.Spins);
+        }
+
+        private static Task Spin(ISlotsApiListener spins, int dices, double progress, double goal) =>
+            spins.OnSpin(new SpinRequest(), new SpinResultResponse<object>
+            {
+                IceDiceProgress = new IceDiceProgressResponse
+                {
+                    DiceAttempts = dices, NextDiceProgress = progress, NextDiceGoal = goal, TimeToEnd = 3500000
+                }
+            });
+
+        [Fact]
+        public async Task ASpinThatMovesTheProgressReportsTheStepFromTheServerState()
+        {
+            var (manager, spins) = Dice(ServerState);
+            await manager.Refresh();
+            var received = new List<DiceReceivedArgs>();
+            manager.ProgressReceived += received.Add;
+
+            await Spin(spins, 3, 0, 120);
+
+            var step = Assert.Single(received);
+            Assert.Equal(2, step.PreviousDices);
+            Assert.Equal(40, step.PreviousProgress);
+            Assert.Equal(100, step.PreviousGoal);
+            Assert.Equal(3, step.CurrentDices);
+            Assert.Equal(0, step.CurrentProgress);
+            Assert.Equal(120, step.CurrentGoal);
+            Assert.False(step.IsBooster);
+            // The state now holds the spin's values, so the next comparison starts from them.
+            Assert.Equal(3, manager.State.DiceAttempts);
+            Assert.Equal(120, manager.State.NextDiceGoal);
+            manager.Dispose();
+        }
+
+        [Fact]
+        public async Task ASpinThatChangesNothingRaisesNoProgress()
+        {
+            var (manager, spins) = Dice(ServerState);
+            await manager.Refresh();
+            var received = new List<DiceReceivedArgs>();
+            manager.ProgressReceived += received.Add;
+
+            await Spin(spins, 2, 40, 100);
+
+            Assert.Empty(received);
+            manager.Dispose();
+        }
+
+        [Fact]
+        public async Task ASpinBeforeAnyServerStateIsIgnored()
+        {
+            var (manager, spins) = Dice(ServerState);
+            var received = new List<DiceReceivedArgs>();
+            manager.ProgressReceived += received.Add;
+
+            await Spin(spins, 3, 10, 100);
+
+            Assert.Empty(received);
+            Assert.Null(manager.State);
+            manager.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// The session, the slot API watcher and the watchers the manager's timers register with.
+    /// </summary>
+    class DiceWatchers : ISessionHolder, ISlotApiWatcher, IAppResumeWatcher, IReloginNotificationService
+    {
+        public ISlotsApiListener Spins;
+
+        public string SessionToken => "s-dice";
+        public event Action SessionChanged = () => { };
+        public long RequestSequenceNumber { get; private set; }
+        public void IncrementRequestSequenceNumber() => RequestSequenceNumber++;
+
+        public void RegisterListener(ISlotsApiListener listener) => Spins = listener;
+        public void UnregisterListener(ISlotsApiListener listener) => Spins = null;
+        public void RegisterListener(IAppResumeListener listener) { }
+        public void UnregisterListener(IAppResumeListener listener) { }
+        public void RegisterListener(IReloginListener listener) { }
+        public void UnregisterListener(IReloginListener listener) { }
+        public void OnReloginStarted() { }
+        public void OnReloginCompleted() { }
+    }
+
+    /// <summary>
+    /// Client properties with the dice feature switched on; every other key gives its default.
+    /// </summary>
+    class DiceProperties : IClientProperties
+    {
+        private readonly Dictionary<string, string> _values = new Dictionary<string, string> { { "features.dice.enabled", "true" } };
+
+        public DateTime LastRefresh => DateTime.Now;
+        public void ResetData() { }
+        public void UpdateProperties(List<ClientConfigPropertyDTO> properties, bool shouldRemove = true) { }
+        public event Action<string, string, string> PropertyChanged = (a, b, c) => { };
+        public event Action PropertiesUpdated = () => { };
+        public string this[string key] => Get(key);
+        public string Get(string key) => _values.TryGetValue(key, out var v) ? v : null;
+        public T Get<T>(string key) => Get(key, default(T));
+        public T Get<T>(string key, T def) => _values.TryGetValue(key, out var v) ? (T)Convert.ChangeType(v, typeof(T)) : def;
+        public bool KeyExists(string key) => _values.ContainsKey(key);
+        public void SetLocal<T>(string key, T value) => _values[key] = Convert.ToString(value);
+    }
+
+    class StillFrames : IFramePulse
+    {
+        public event Action<float> FramePulsate { add { } remove { } }
+        public float TimeScale { get; set; }
+    }
+
+    class ReadyBundles : IDownloadableResourceManager
+    {
+        public List<DownloadableBundle> Bundles { get; } = new List<DownloadableBundle>();
+        public bool IsBundleReady(string bundleName) => true;
+        public event Action<string> BundleReady = b => { };
+        public void Initialize() { }
+        public Task WaitForBundle(string bundleName) => Task.CompletedTask;
+    }
+
+    class NoPatches : IFeaturePatchManager
+    {
+        public event Action<string> PatchDownloaded = f => { };
+        public void Initialize() { }
+        public bool HasPatch(string featureName) => false;
+        public bool IsPatchReady(string featureName) => true;
+        public Task<bool> HasPatchForBundle(BundleResourceDownload resourceDownload) => Task.FromResult(false);
+        public void OnDownloadComplete(IDownloadTask downloadTask) { }
+        public void OnDownloadFailed(IDownloadTask downloadTask) { }
+    }
+}
