@@ -313,7 +313,7 @@ namespace Solrivex.Machines.Slots
             RegisterAsReusable<ResponseConverterProvider>(c => new ResponseConverterProvider(c));
             RegisterAsReusable<BonusGameProvider>(c => new BonusGameProvider(c, true, true, null, null, null, true));
             RegisterAsReusable<ScatterGameProvider>(c => new ScatterGameProvider(c, null, null, null, "slot", true, true, null));
-            RegisterAsReusable<FreeSpinsLogoProvider>(c => new FreeSpinsLogoProvider(c, c.GetService<ISlotContentManagerProvider>().GetLogoContentManager(), "scene.scene", needRetainAfterEnds: false));
+            RegisterAsReusable<FreeSpinsLogoProvider>(c => new FreeSpinsLogoProvider(c, c.GetService<ISlotContentManagerProvider>().GetLogoContentManager(), "scene.scene", embededLogo: false));
             RegisterAsReusable<StartFreeSpinsPopupProvider>(
                 c => new StartFreeSpinsPopupProvider(c, c.GetService<ISlotContentManagerProvider>().GetStartFreeSpinContentManager(), "scene_mobile.scene", false, false, false, false, false));
             RegisterAsReusable<EndFreeSpinsPopupProvider>(c => new EndFreeSpinsPopupProvider(c, c.GetService<ISlotContentManagerProvider>().GetEndFreeSpinContentManager(), "scene_mobile.scene", false, false, false, false));

@@ -95,6 +95,7 @@ namespace Solrivex.Lobby.Common
     using Solrivex.Features.Inbox.UI.Views;
     using Solrivex.Features.InboxReward;
     using Solrivex.Features.IndicatorsPositions.Services;
+    using Solrivex.Features.Jackpot;
     using Solrivex.Features.InvitePopup.UI;
     using Solrivex.Features.LaunchParamsTracking.ClientEvents;
     using Solrivex.Features.LevelUpChallenge.ClientEvents;
@@ -116,12 +117,15 @@ namespace Solrivex.Lobby.Common
     using Solrivex.Features.PiggyBank.Services;
     using Solrivex.Features.PiggyBank.UI;
     using Solrivex.Features.Privacy.Services;
+    using Solrivex.Features.ProgressiveJackpot.ClientEvents;
+    using Solrivex.Features.ProgressiveJackpot.Services;
     using Solrivex.Features.Profile.ClientEvents;
     using Solrivex.Features.Profile.Services;
     using Solrivex.Features.Profile.UI.ChooseAvatar;
     using Solrivex.Features.RateUs.ClientEvents;
     using Solrivex.Features.RequestBatching;
     using Solrivex.Features.ShareSheet.ClientEvents;
+    using Solrivex.Features.Shop.ClientEvents;
     using Solrivex.Features.ShareSheet.InApps;
     using Solrivex.Features.ShareSheet.Services;
     using Solrivex.Features.Shop.Services;
@@ -509,6 +513,8 @@ namespace Solrivex.Lobby.Common
             builder.RegisterType<EndFreeSpinsPriceFormatter>().AsSelf();
             builder.RegisterType<ScopeVariables>().InstancePerLifetimeScope();
             builder.RegisterType<PaymentPageService>().As<IPaymentPageService>().InstancePerLifetimeScope();
+            builder.RegisterType<SubscriptionManager>().As<ISubscriptionManager>().InstancePerLifetimeScope();
+            builder.RegisterType<SubscriptionClientEvents>().As<ISubscriptionClientEvents>();
             builder.RegisterType<PaymentPageHelper>().ExternallyOwned();
 
             RegisterNetworkResponseHandlers(builder);
@@ -818,6 +824,9 @@ namespace Solrivex.Lobby.Common
             builder.RegisterType<DailyDrawResourceLoader>().InstancePerLifetimeScope();
             builder.RegisterType<DailyDrawService>().As<IDailyDrawService>().InstancePerLifetimeScope();
             builder.RegisterType<DailyDrawClientEvents>().As<IDailyDrawClientEvents>().InstancePerLifetimeScope();
+            builder.RegisterType<JackpotManager>().As<IJackpotManager>().InstancePerLifetimeScope();
+            builder.RegisterType<ProgressiveJackpotService>().As<IProgressiveJackpotService>().InstancePerLifetimeScope();
+            builder.RegisterType<ProgressiveJackpotClientEvents>().As<IProgressiveJackpotClientEvents>();
             builder.RegisterType<GiftFeedInfoResourceLoader>().InstancePerLifetimeScope();
             builder.RegisterType<ContinuesPurchaseResourceLoader>().InstancePerLifetimeScope();
             builder.RegisterType<InboxRewardResourceLoader>()

@@ -29,6 +29,7 @@ using Solrivex.Features.InboxCollectibles.Services;
 using Solrivex.Features.PersonalOffers.ClientEvents;
 using Solrivex.Features.PersonalOffers.Services;
 using Solrivex.Features.PiggyBank.ClientEvents;
+using Solrivex.Features.PiggyBank.Operations;
 using Solrivex.Features.PiggyBank.Services;
 using Solrivex.Features.PiggyBank.Toasts;
 using Solrivex.Features.PiggyBank.UI;
@@ -456,7 +457,7 @@ namespace Solrivex.Lobby.Lobby
             }
             else {
                 //for tracking user actions in a popup
-                PersonalOfferContext.POInitiator = POInitiator.DealButton;
+                PersonalOfferContext.POInitiator = Solrivex.Features.PersonalOffers.ClientEvents.POInitiator.SaleButton;
 
                 var flow = new FlowDescription("personal_offer",
                                                new FlowActionDescription("NotifyActiveOffer"));
@@ -597,15 +598,15 @@ namespace Solrivex.Lobby.Lobby
         private async Task BuyBtn_Clicked() {
             HideIntercom();
             if (Operation.ContainerType != TopPanelContainerType.Lobby && Operation is GameOperation) {
-                _tutorialManager.SkipTutorialByName(TutorialName.BuyCoinsStep);
+                _tutorialManager.SkipTutorialByName(TutorialName.BuyTutorial);
             }
-            await DoBuy(PaymentPageInitiator.FromTopPanel).ConfigureAwait(false);
+            await DoBuy(PaymentPageInitiator.BuyButton).ConfigureAwait(false);
             _controllerHelper.SetBuyButtonShopGiftLabelEnabled(_shopGiftService.ShopGiftInfo != null);
             ShowIntercom();
         }
 
         private async Task BalanceBtn_Clicked() {
-            await DoBuy(PaymentPageInitiator.FromBarButton).ConfigureAwait(false);
+            await DoBuy(PaymentPageInitiator.BalanceButton).ConfigureAwait(false);
         }
 
         private Task DoBuy(PaymentPageInitiator paymentPageInitiator) {
@@ -620,10 +621,10 @@ namespace Solrivex.Lobby.Lobby
 
         private void BackBtnClicked() {
             if (Operation.ContainerType != TopPanelContainerType.Lobby && Operation is GameOperation gameOperation) {
-                _tutorialManager.SkipTutorialByName(TutorialName.BackToLobbyStep);
+                _tutorialManager.SkipTutorialByName(TutorialName.LobbyBtnTutorial);
                 gameOperation.Complete(new BackToLobbyGameResult(IsHighRollerRoom
-                    ? LobbyPosition.HighRollerRoom
-                    : LobbyPosition.Regular));
+                    ? LobbyPosition.HighRollersRoom
+                    : LobbyPosition.Games));
                 _analyticsService.TrackEvent(new FluentClientEvent("top_panel", "back_to_lobby").WithEventValue("clicked"), false);
             }
         }
@@ -725,7 +726,7 @@ namespace Solrivex.Lobby.Lobby
             _controllerHelper.SetBalance(CurrentBalance, animate);
         }
 
-        public void ResumeUpdateWithCoin(Vector2D startPosition, CoinType coinType = CoinType.GoldSmall) {
+        public void ResumeUpdateWithCoin(Vector2D startPosition, CoinType coinType = CoinType.Spiral) {
             var user = _userInfoHolder.User;
 
             _controllerHelper.SetUser(user, _userInfoHolder.CurLevelConfig, _userInfoHolder.NextLevelConfig, false);
@@ -987,12 +988,12 @@ namespace Solrivex.Lobby.Lobby
             // no initiator.
             if (_piggyBankManager.ThresholdPercent >= 1) {
                 //Full Piggy Bank
-                using (_piggyBankClientEvents.WithEventInitiator(PiggyBankEventInitiator.dialog_fullbank))
+                using (_piggyBankClientEvents.WithEventInitiator(PiggyBankEventInitiator.FullToast))
                     await Operation.Context.StartChildOperation<PiggyBankPurchaseImmediatelyOperation>().ConfigureAwait(false);
             }
             else if (_piggyBankManager.ThresholdPercent >= _clientProperties.Get("piggyBank.thresholds.third", 0.9)) {
                 //3rd threshhold piggy bank
-                using (_piggyBankClientEvents.WithEventInitiator(PiggyBankEventInitiator.dialog_secondord))
+                using (_piggyBankClientEvents.WithEventInitiator(PiggyBankEventInitiator.AlmostFullToast))
                     await Operation.Context.StartChildOperation<PiggyBankPurchaseImmediatelyOperation>().ConfigureAwait(false);
             }
             else {
@@ -1004,14 +1005,14 @@ namespace Solrivex.Lobby.Lobby
         private async Task OnInboxBtnClicked() {
             //hide intercom button while inbox popup is displayed
             HideIntercom();
-            _tutorialManager.SkipTutorialByName(TutorialName.InboxPopupStep);
+            _tutorialManager.SkipTutorialByName(TutorialName.InboxTutorial);
             await _flowCoordinator.ExecuteFlow(new FlowDescription("InboxPopup",
                                                                    new FlowActionDescription("InboxPopup"))).ConfigureAwait(false);
             ShowIntercom();
         }
 
         private void OnUserChanged() {
-            _controllerHelper.SetUser(_userInfoHolder.User, _userInfoHolder.CurLevelConfig, _userInfoHolder.NextLevelConfig);
+            _controllerHelper.SetUser(_userInfoHolder.User, _userInfoHolder.CurLevelConfig, _userInfoHolder.NextLevelConfig, true);
         }
 
         public void RefreshOfferButton() {
@@ -1038,7 +1039,7 @@ namespace Solrivex.Lobby.Lobby
         }
 
         private void onXpProgressClicked() {
-            _tutorialManager.SkipTutorialByName(TutorialName.ProgressBarShowTapStep);
+            _tutorialManager.SkipTutorialByName(TutorialName.XPTutorial);
         }
 
         private void WantToCrash() {

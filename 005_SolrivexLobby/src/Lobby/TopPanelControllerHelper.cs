@@ -139,8 +139,8 @@ namespace Solrivex.Lobby.Lobby {
 
         public void SetupBoosterCount(XpBoosterInfo boosterInfo)
         {
-            var count = boosterInfo.State.Value.GetBoostersCount(XpBoosterType.Double);
-            count += boosterInfo.State.Value.GetBoostersCount(XpBoosterType.Triple);
+            var count = boosterInfo.State.Value.GetBoostersCount(XpBoosterType.Small);
+            count += boosterInfo.State.Value.GetBoostersCount(XpBoosterType.Big);
 
             // Any count other than one, including zero, shows "1+"; the badge is hidden for zero.
             _view.NumberXpBoosters.Text = count == 1 ? "1" : "1+";
@@ -601,7 +601,7 @@ namespace Solrivex.Lobby.Lobby {
                     _view.MoreCoinsText.Text = NumberFormatter.Format((piggyBankManager.PiggyBank.PiggyBankContinuousPurchase.CurrentMultiplier.GetValueOrDefault() - 1.0) * 100.0);
                     _view.PiggyBankBtn_more_Sync(false);
                 }
-                else if ((promotion == null) || (promotion.PromotionTypeEnum() == PiggyPromotion.MGAP) ||
+                else if ((promotion == null) || (promotion.PromotionTypeEnum() == PiggyPromotion.None) ||
                     (promotion.PromotionTypeEnum() == PiggyPromotion.HighRollerOnly 
                     && promotion.HighRollerOnly.GetValueOrDefault() && !isHighRollerRoom)) 
                 {
@@ -618,12 +618,12 @@ namespace Solrivex.Lobby.Lobby {
                         _view.PiggyBankBtn_full_hide_Sync(false);
                     }
                 }
-                else if (promotion.PromotionTypeEnum() == PiggyPromotion.Multiplier)
+                else if (promotion.PromotionTypeEnum() == PiggyPromotion.CollectMore)
                 {
                     _view.MoreCoinsText.Text = NumberFormatter.Format((promotion.Multiplier.GetValueOrDefault() - 1.0) * 100.0);
                     _view.PiggyBankBtn_more_Sync(false);
                 }
-                else if (promotion.PromotionTypeEnum() == PiggyPromotion.Sale)
+                else if (promotion.PromotionTypeEnum() == PiggyPromotion.PriceDiscount)
                 {
                     _view.PiggyBankBtn_sale_Sync(false);
                 }

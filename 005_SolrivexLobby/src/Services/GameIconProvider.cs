@@ -42,6 +42,8 @@
         private const string ZipExt = ".zip";
         private const string SceneExt = ".scene";
         private const string DownloadTypeGameVideo = "GAME_VIDEO";
+        // Icons and videos download in batches of this many at once, as the scroll icons do.
+        private const int DownloadQueueSize = 3;
 
         private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("GameIconProvider");
 
@@ -431,7 +433,7 @@
             if (mappedDownloads.Count > 0)
             {
                 _videoDownloadWatcher.InitDownloads(mappedDownloads);
-                var batchDownloader = StartBatchDownloader(_videoDownloadWatcher, _videoDownloadWatcher);
+                var batchDownloader = StartBatchDownloader(_videoDownloadWatcher, _videoDownloadWatcher, DownloadQueueSize);
                 batchDownloader.Start();
             }
  		}
@@ -565,7 +567,7 @@
 		    if (taskList.Count > 0)
 		    {
 		        _downloadWatcher.InitDownloads(taskList);
-		        var batchDownloader = StartBatchDownloader(_downloadWatcher, _downloadWatcher);
+		        var batchDownloader = StartBatchDownloader(_downloadWatcher, _downloadWatcher, DownloadQueueSize);
 		        batchDownloader.Start();
 		    }
 		}

@@ -26,8 +26,8 @@ namespace Solrivex.Machines.Slots.Common
             // The flag is reset on every init, so a popup already shifted before re-init is not
             // shifted back by a later contest end.
             _moved = false;
-            var controller = _container.GetService<GameOperation>().Controller.GetChild<CompositeContestController>();
-            var displayConfiguration = _container.GetService<IDisplayConfigurationGame>();
+            var controller = Container.GetService<GameOperation>().Controller.GetChild<CompositeContestController>();
+            var displayConfiguration = Container.GetService<IDisplayConfigurationGame>();
             // Popups are shifted beside contests only on the narrow aspect; on other aspects no
             // handlers are attached.
             if (displayConfiguration.DisplayConfiguration.GetNearestAspect() != Solrivex.Common.View.AspectType.Ratio4X3)

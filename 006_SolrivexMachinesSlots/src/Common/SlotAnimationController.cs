@@ -63,7 +63,7 @@ namespace Solrivex.Machines.Slots.Common
 
         protected void DisableFade()
         {
-            _container.GetService<IFadeReelsProvider>().EnableFade(false);
+            Container.GetService<IFadeReelsProvider>().EnableFade(false);
         }
 
         private void StopLogoAnimation(ISpinResponse currentResponse)

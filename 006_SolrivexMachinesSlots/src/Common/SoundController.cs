@@ -151,7 +151,7 @@ namespace Solrivex.Machines.Slots.Common
             if (_timeTrackingNode != null
                 && popupId != SlotPopups.Paytable
                 && popupId != SlotPopups.BonusRecovery
-                && (!_slotStateMachine.CurrentResponse.IsFreeSpins || _slotStateMachine.CurrentResponse.FreeSpinsInfo.Event == "finished"))
+                && (!StateMachine.CurrentResponse.IsFreeSpins || StateMachine.CurrentResponse.FreeSpinsInfo.Event == "finished"))
             {
                 _timeTrackingNode.ResetTimer();
                 _timeTrackingNode.StartTracking();
@@ -193,7 +193,7 @@ namespace Solrivex.Machines.Slots.Common
             // have finished.
             if (_reelSoundModel.BackgroundSpinSoundNode != null
                 && _timeTrackingNode != null
-                && (!current.IsFreeSpins || _slotStateMachine.CurrentResponse.FreeSpinsInfo.Event == "finished"))
+                && (!current.IsFreeSpins || StateMachine.CurrentResponse.FreeSpinsInfo.Event == "finished"))
             {
                 _timeTrackingNode.ResetTimer();
                 _timeTrackingNode.StartTracking();
@@ -282,9 +282,9 @@ namespace Solrivex.Machines.Slots.Common
             // free-spin info exists; otherwise it starts only for the configured started or added
             // events.
             if ((_soundConfigurationProvider == null ||
-                (_slotStateMachine.CurrentResponse.FreeSpinsInfo != null &&
-                ((_slotStateMachine.CurrentResponse.FreeSpinsInfo.Event == "started" && _soundConfigurationProvider.StopBackgroundSoundOnStartFreeSpins) ||
-                (_slotStateMachine.CurrentResponse.FreeSpinsInfo.Event == "added" && _soundConfigurationProvider.StopBackgroundSoundOnAddFreeSpins) ||
+                (StateMachine.CurrentResponse.FreeSpinsInfo != null &&
+                ((StateMachine.CurrentResponse.FreeSpinsInfo.Event == "started" && _soundConfigurationProvider.StopBackgroundSoundOnStartFreeSpins) ||
+                (StateMachine.CurrentResponse.FreeSpinsInfo.Event == "added" && _soundConfigurationProvider.StopBackgroundSoundOnAddFreeSpins) ||
                 _soundConfigurationProvider.StartFreeSpinsBackgroundOnEndFreeSpinsPopup))) &&
                 _reelSoundModel.FreeSpinsBackgroundSoundNode != null)
             {

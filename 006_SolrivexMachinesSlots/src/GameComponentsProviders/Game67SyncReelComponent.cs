@@ -55,7 +55,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 		AbstractAction BuildStoppingAction()
 		{
 			var actions=new List<AbstractAction>();
-			var gameNode=container.GetService<reelengine.pcl.ISlotGame>().GameNode;
+			var gameNode=Container.GetService<reelengine.pcl.ISlotGame>().GameNode;
 
 			var featureNode=gameNode.FindById("feature_item_0");
 			if(_gameStateMachine.CurrentResponse.SpecialSymbolGroups != null
@@ -97,9 +97,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 		AbstractAction BuildStopAction()
 		{
 			var actions=new List<AbstractAction>();
-			var gameNode=container.GetService<reelengine.pcl.ISlotGame>().GameNode;
+			var gameNode=Container.GetService<reelengine.pcl.ISlotGame>().GameNode;
 
-			var featureNode=container.GetService<reelengine.pcl.ISlotGame>().GameNode.FindById("feature_item_0");
+			var featureNode=Container.GetService<reelengine.pcl.ISlotGame>().GameNode.FindById("feature_item_0");
 			// The flag is cleared before anything is checked, so a spin that needs no "hide" still
 			// leaves no state for the next spin.
 			if(_isAnimShown)

@@ -39,7 +39,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
         {
             var list = new List<AbstractAction>();
 
-            var gameNode = container.GetService<ISlotGame>().GameNode;
+            var gameNode = Container.GetService<ISlotGame>().GameNode;
             var featureNode = gameNode.FindById<Node>("feature_3");
             var multiplierWinNode = gameNode.FindById<BitmapTextNode>("multiplier_total_txt");
             var multiplierValueNode = gameNode.FindById<BitmapTextNode>("multiplier_txt");

@@ -38,14 +38,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             // Puts the feature actions ahead of the state's existing enter action instead of
             // replacing it. LazyAction builds them when the state is entered, so they can read
             // that spin's response.
-            var oldAction1 = SlotMachine.WaitAccelerationComplete.EnterAction;
-            SlotMachine.WaitAccelerationComplete.EnterAction = 
+            var oldAction1 = StateMachine.WaitAccelerationComplete.EnterAction;
+            StateMachine.WaitAccelerationComplete.EnterAction = 
                 new SequenceAction(
                     new LazyAction(BuildStoppingAction),
                     oldAction1);
 
-            var oldAction2 = SlotMachine.Animation.EnterAction;
-            SlotMachine.Animation.EnterAction =
+            var oldAction2 = StateMachine.Animation.EnterAction;
+            StateMachine.Animation.EnterAction =
                 new SequenceAction(
                     new LazyAction(BuildStopAction),
                     oldAction2);

@@ -26,7 +26,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                 case SpinMode.Spin:
                     // Uses the current response's view reels, win lines and win positions, so it
                     // must be called after the spin response has arrived.
-                    return new LongStopWithReplacedIconsAction(_container, _reelsEngine,
+                    return new LongStopWithReplacedIconsAction(container, _reelsEngine,
                         _stateMachine.CurrentResponse.ViewReels, _stateMachine.CurrentResponse.WinLines,
                         _stateMachine.CurrentResponse.WinPositions,
                         _config.RegularSpinConfig.SpinStopDelay, _regularSpinSoundModel,
@@ -35,14 +35,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                         _skipFsTypes);
 
                 case SpinMode.ReSpin:
-                    return new StopAfterRespinAction(_container, _reelsEngine, _stateMachine.CurrentResponse,
+                    return new StopAfterRespinAction(container, _reelsEngine, _stateMachine.CurrentResponse,
                         _config.RegularSpinConfig.SpinStopDelay, _regularSpinSoundModel, useSounds: _useSounds,
                         stopReelsSoundImmediately: _stopReelsSoundImmediately);
             }
 
             // Every mode other than Regular and Respin falls through to the same long stop as
             // Regular spins.
-            return new LongStopWithReplacedIconsAction(_container,  _reelsEngine, 
+            return new LongStopWithReplacedIconsAction(container,  _reelsEngine, 
                 _stateMachine.CurrentResponse.ViewReels, _stateMachine.CurrentResponse.WinLines,
                 _stateMachine.CurrentResponse.WinPositions,
                 _config.RegularSpinConfig.SpinStopDelay, _regularSpinSoundModel, useSounds: _useSounds,

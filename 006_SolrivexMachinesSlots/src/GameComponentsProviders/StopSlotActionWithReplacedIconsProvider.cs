@@ -26,18 +26,18 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             switch (spinMode)
             {
                 case SpinMode.Spin:
-                    return new StopWithReplacedIconsAction(_container, _reelsEngine, _stateMachine.CurrentResponse.ViewReels,
+                    return new StopWithReplacedIconsAction(container, _reelsEngine, _stateMachine.CurrentResponse.ViewReels,
                         _stateMachine.CurrentResponse.WinLines, _stateMachine.CurrentResponse.WinPositions,
                         _config.RegularSpinConfig.SpinStopDelay,
                         _regularSpinSoundModel, _useSounds, _stopReelsSoundImmediately, _skipFsTypes, _customFsReplace, _customReplaceId);
                 case SpinMode.ReSpin:
-                    return new reelengine.pcl.src.Actions.StopAfterRespinAction(_container, _reelsEngine,
+                    return new reelengine.pcl.src.Actions.StopAfterRespinAction(container, _reelsEngine,
                         _stateMachine.CurrentResponse,
                         _config.RegularSpinConfig.SpinStopDelay, _regularSpinSoundModel, _useSounds,
                         _stopReelsSoundImmediately);
             }
             
-            return new StopWithReplacedIconsAction(_container, _reelsEngine, _stateMachine.CurrentResponse.ViewReels,
+            return new StopWithReplacedIconsAction(container, _reelsEngine, _stateMachine.CurrentResponse.ViewReels,
                 _stateMachine.CurrentResponse.WinLines, _stateMachine.CurrentResponse.WinPositions,
                 _config.RegularSpinConfig.SpinStopDelay,
                 _regularSpinSoundModel, _useSounds, _stopReelsSoundImmediately, _skipFsTypes, _customFsReplace, _customReplaceId);

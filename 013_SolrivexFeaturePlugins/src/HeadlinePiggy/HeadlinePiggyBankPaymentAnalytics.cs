@@ -2,6 +2,7 @@ using Solrivex.Common;
 using Solrivex.Common.Analytics;
 using Solrivex.Common.Analytics.ClientEventsTracking;
 using Solrivex.FeaturePlugins.HeadlinePiggy.ClientEvents;
+using Solrivex.FeaturePlugins.HeadlinePiggy.Interfaces;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.Payment.Dto;
 using Solrivex.Shared.Utils;
@@ -38,22 +39,22 @@ namespace Solrivex.FeaturePlugins.HeadlinePiggy
         }
         
         /// <summary>
-        /// The base handling runs first, then the client event; an Error and a Succeeded status
+        /// The base handling runs first, then the client event; a Failed and a Success status
         /// each send one event, any other status sends none here.
         /// </summary>
         protected override void FinishPurchase(TransactionStatus status, IProduct product,
             IPaymentTransaction transaction, FinishedPurchaseDTO purchase)
         {
             base.FinishPurchase(status, product, transaction, purchase);
-            if (status == TransactionStatus.Error)
+            if (status == TransactionStatus.Failed)
             {
                 // The transaction id is null when purchase is null, and the event is then sent
                 // without an id.
-                TrackEvent(PurchaseValue.PurchaseFailed, product, "Can't finish transaction", purchase?.PurchaseTransaction.TransactionId);
+                TrackEvent(PurchaseValue.Fail, product, "Can't finish transaction", purchase?.PurchaseTransaction.TransactionId);
             }
-            else if (status == TransactionStatus.Succeeded)
+            else if (status == TransactionStatus.Success)
             {
-                TrackEvent(PurchaseValue.PuchaseSuccess, product, null, purchase?.PurchaseTransaction.TransactionId);
+                TrackEvent(PurchaseValue.Finished, product, null, purchase?.PurchaseTransaction.TransactionId);
 
                 // The Facebook purchase is logged with the option's own price in "USD", not the
                 // store's local currency amount.
@@ -72,52 +73,52 @@ namespace Solrivex.FeaturePlugins.HeadlinePiggy
         }
         
         /// <summary>
-        /// Error and Cancelled each get their own client event, but every status other than
-        /// Succeeded is logged to Facebook as a cancel, with the status name as the reason.
+        /// Failed and Canceled each get their own client event, but every status other than
+        /// Success is logged to Facebook as a cancel, with the status name as the reason.
         /// </summary>
         protected override void NativeTransactionReceived(TransactionStatus status, IProduct product, PurchaseTransactionDTO tx)
         {
             base.NativeTransactionReceived(status, product, tx);
 
-            if (status == TransactionStatus.Error)
-                TrackEvent(PurchaseValue.PurchaseFailed, product, "Can't start native transaction", tx.TransactionId);
-            else if (status == TransactionStatus.Cancelled)
-                TrackEvent(PurchaseValue.Cancelled, product, "User canceled", tx.TransactionId);
+            if (status == TransactionStatus.Failed)
+                TrackEvent(PurchaseValue.Fail, product, "Can't start native transaction", tx.TransactionId);
+            else if (status == TransactionStatus.Canceled)
+                TrackEvent(PurchaseValue.Canceled, product, "User canceled", tx.TransactionId);
 
-            if (status != TransactionStatus.Succeeded)
+            if (status != TransactionStatus.Success)
                 FbLogger.LogPurchaseCanceled(GetPrice(), "USD", $"{_headlineConstants.FeatureLogPrefix}_piggy_bank_purchase", _paymentOption.Id.ToString(), status.ToString());
         }
 
         protected override void ServerTransactionReceived(TransactionStatus status, IProduct product, PurchaseTransactionDTO tx)
         {
             base.ServerTransactionReceived(status, product, tx);
-            if (status == TransactionStatus.Error)
-                TrackEvent(PurchaseValue.PurchaseFailed, product, "Can't start serever transaction");
+            if (status == TransactionStatus.Failed)
+                TrackEvent(PurchaseValue.Fail, product, "Can't start serever transaction");
         }
 
         protected override void ProductReceived(TransactionStatus status, IProduct product)
         {
             base.ProductReceived(status, product);
-            if (status == TransactionStatus.Error)
-                TrackEvent(PurchaseValue.PurchaseFailed, product, "Can't get product");
+            if (status == TransactionStatus.Failed)
+                TrackEvent(PurchaseValue.Fail, product, "Can't get product");
         }
 
         protected override void OnAbsentPaymentAccount()
         {
             base.OnAbsentPaymentAccount();
-            TrackEvent(PurchaseValue.PurchaseFailed, null, "Payment account is absent");
+            TrackEvent(PurchaseValue.Fail, null, "Payment account is absent");
         }
 
         protected override void LoginToStoreNeeded()
         {
             base.LoginToStoreNeeded();
-            TrackEvent(PurchaseValue.PaymentAccountSignIn, null);
+            TrackEvent(PurchaseValue.NotAuthenticatedToStore, null);
         }
 
         protected override void StartPurchase()
         {
             base.StartPurchase();
-            TrackEvent(PurchaseValue.Pending, null);
+            TrackEvent(PurchaseValue.Started, null);
         }
         
         /// <summary>

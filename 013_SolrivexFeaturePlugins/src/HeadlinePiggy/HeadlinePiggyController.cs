@@ -120,7 +120,7 @@ namespace Solrivex.FeaturePlugins.HeadlinePiggy
         private Task ManualBreakPiggy()
         {
             if (_piggyIsBought) {
-                _piggyView.PiggyBreakInner(isManual: true);
+                _piggyView.PiggyBreakInner(manualBreak: true);
             }
             return Task.CompletedTask;
         }
@@ -138,11 +138,11 @@ namespace Solrivex.FeaturePlugins.HeadlinePiggy
         private void ShowCollectableValues(HeadlinePiggyBankInfoDTO piggyDto)
         {
             int multiplier = piggyDto.GetChipsMultiplier();
-            _piggyView.ShowCollectableValues(piggyDto.State.Collectibles.GetSorted(), multiplier, animated: true);
+            _piggyView.ShowCollectableValues(piggyDto.State.Collectibles.GetSorted(), multiplier, marshal: true);
         }
 
         /// <summary>
-        /// Returns true only for Succeeded or Validation; every other status and any exception give
+        /// Returns true only for Completed or ProbablyCompleted; every other status and any exception give
         /// false, and exceptions are logged, not rethrown.
         /// </summary>
         private async Task<bool> BuyPiggy(bool complete = false)
@@ -153,9 +153,9 @@ namespace Solrivex.FeaturePlugins.HeadlinePiggy
                 // The refresh starts whatever the payment status, so the headline is reloaded
                 // after failed or cancelled purchases too.
                 _refreshTask = _piggyManager.RefreshHeadline();
-                if (status == PaymentStatus.Succeeded || status == PaymentStatus.Validation)
+                if (status == PaymentStatus.Completed || status == PaymentStatus.ProbablyCompleted)
                 {
-                    _piggyView.PiggyShowCollectedValues(_piggyManager.PurchasedRewards, animated: true);
+                    _piggyView.PiggyShowCollectedValues(_piggyManager.PurchasedRewards, marshal: true);
                     var manualBreak = _clientProperties.Get<bool>("piggyBank.manualBreak", false);
                     // With manual break the refresh is not awaited here, so the player can break
                     // the piggy by hand while it runs; Collect awaits it later.
@@ -196,7 +196,7 @@ namespace Solrivex.FeaturePlugins.HeadlinePiggy
                         payment.PaymentOption, 
                         payment.Source, 
                         payment.PaymentOption.Id, 
-                        validationConsent: false)
+                        isSubscription: false)
                         .ConfigureAwait(false);
                 }
             }

@@ -90,7 +90,7 @@ namespace Solrivex.FeaturePlugins.HeadlinePiggy
         {
             Log.Info("Check purchase");
             
-            if (status != TransactionStatus.Bought)
+            if (status != TransactionStatus.Success)
             {
                 _purchaseRewards.Clear();
                 _purchaseRewardChipsMap.Clear();

@@ -88,7 +88,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.BuyFeature
         /// </summary>
         public void SetBetText(double value)
         {
-            List<BitmapTextNode> betTexts = bfbd.FindAllById<BitmapTextNode>("betTExt");
+            List<BitmapTextNode> betTexts = _view.FindAllById<BitmapTextNode>("betTExt");
             if (betTexts != null)
             {
                 foreach (var betText in betTexts)
@@ -102,7 +102,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.BuyFeature
         {
             // The free-spin count uses the same formatter as the bet, so every "fsTExt" label
             // shows the same text.
-            List<BitmapTextNode> fsTexts = bfbd.FindAllById<BitmapTextNode>("fsTExt");
+            List<BitmapTextNode> fsTexts = _view.FindAllById<BitmapTextNode>("fsTExt");
             if (fsTexts != null)
             {
                 foreach (var fsText in fsTexts)
@@ -117,7 +117,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.BuyFeature
         /// </summary>
         public void SetPriceText(string value)
         {
-            List<BitmapTextNode> priceText = bfbd.FindAllById<BitmapTextNode>("priceText");
+            List<BitmapTextNode> priceText = _view.FindAllById<BitmapTextNode>("priceText");
             if (priceText != null)
             {
                 foreach (var priceLabel in priceText)

@@ -32,30 +32,30 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.PersonalJackpot
 			{
 				int jackpotIndex = ParseBonusResult(bonusFinishedArgs.LastSelectedView);
 
-				if (jackpotIndex >= 0 && gsm.CurrentResponse.AdditionalData is InternalJackpotsSpecGroup && (gsm.CurrentResponse.AdditionalData as InternalJackpotsSpecGroup).JackPotValues != null && (gsm.CurrentResponse.AdditionalData as InternalJackpotsSpecGroup).JackPotInitialValues != null)
+				if (jackpotIndex >= 0 && gameStateMachine.CurrentResponse.AdditionalData is InternalJackpotsSpecGroup && (gameStateMachine.CurrentResponse.AdditionalData as InternalJackpotsSpecGroup).JackPotValues != null && (gameStateMachine.CurrentResponse.AdditionalData as InternalJackpotsSpecGroup).JackPotInitialValues != null)
 				{
-					if ((gsm.CurrentResponse.AdditionalData as InternalJackpotsSpecGroup) == null)
+					if ((gameStateMachine.CurrentResponse.AdditionalData as InternalJackpotsSpecGroup) == null)
 					{
-						if (gsm.PreviousResponse.AdditionalData is InternalJackpotsSpecGroup)
-							(gsm.PreviousResponse.AdditionalData as InternalJackpotsSpecGroup).JackPotValues[jackpotIndex] = (gsm.PreviousResponse.AdditionalData as InternalJackpotsSpecGroup).JackPotInitialValues[jackpotIndex];
+						if (gameStateMachine.PreviousResponse.AdditionalData is InternalJackpotsSpecGroup)
+							(gameStateMachine.PreviousResponse.AdditionalData as InternalJackpotsSpecGroup).JackPotValues[jackpotIndex] = (gameStateMachine.PreviousResponse.AdditionalData as InternalJackpotsSpecGroup).JackPotInitialValues[jackpotIndex];
 					}
 					else
-						(gsm.CurrentResponse.AdditionalData as InternalJackpotsSpecGroup).JackPotValues[jackpotIndex] = (gsm.CurrentResponse.AdditionalData as InternalJackpotsSpecGroup).JackPotInitialValues[jackpotIndex];
+						(gameStateMachine.CurrentResponse.AdditionalData as InternalJackpotsSpecGroup).JackPotValues[jackpotIndex] = (gameStateMachine.CurrentResponse.AdditionalData as InternalJackpotsSpecGroup).JackPotInitialValues[jackpotIndex];
 				}
 
 				List<double> jackpotValues = GetInitialResponseJackpotValues();
 
-				var iGameResponse = gsm.CurrentResponse.AdditionalData as InternalJackpotsSpecGroup;
+				var iGameResponse = gameStateMachine.CurrentResponse.AdditionalData as InternalJackpotsSpecGroup;
 				if (iGameResponse == null)
 				{
-					if (gsm.PreviousResponse.AdditionalData is InternalJackpotsSpecGroup)
-						iGameResponse = gsm.PreviousResponse.AdditionalData as InternalJackpotsSpecGroup;
+					if (gameStateMachine.PreviousResponse.AdditionalData is InternalJackpotsSpecGroup)
+						iGameResponse = gameStateMachine.PreviousResponse.AdditionalData as InternalJackpotsSpecGroup;
 				}
 
 
 				// Any(x => false) is always false, so this branch depends only on the null checks
 				// and a valid index.
-				if (iGameResponse != null && _currentJackpots != null && _currentJackpots.CurrentJackpots != null && !_currentJackpots.CurrentJackpots.Any(x => false) && jackpotIndex >= 0)
+				if (iGameResponse != null && _jackpotConfiguredBetsController != null && _jackpotConfiguredBetsController.CurrentJackpots != null && !_jackpotConfiguredBetsController.CurrentJackpots.Any(x => false) && jackpotIndex >= 0)
 				{
 					List<double> jackpotResult = new List<double>();
 
@@ -63,7 +63,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.PersonalJackpot
 					{
 						// Each shown amount is the response value plus the matching entry of the
 						// current jackpots; both lists must be at least as long as JackPotValues.
-						jackpotResult.Add(iGameResponse.JackPotValues[i] + _currentJackpots.CurrentJackpots[i]);
+						jackpotResult.Add(iGameResponse.JackPotValues[i] + _jackpotConfiguredBetsController.CurrentJackpots[i]);
 					}
 
 					SetJackpotValue(jackpotIndex, jackpotResult[jackpotIndex]);
@@ -74,7 +74,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.PersonalJackpot
 					{
 						SetJackpotValue(jackpotIndex, jackpotValues[jackpotIndex]);
 						// The initial value is also stored as the default for this jackpot.
-						_jackpotDefaultValues[jackpotIndex] = jackpotValues[jackpotIndex];
+						lastResponseValues[jackpotIndex] = jackpotValues[jackpotIndex];
 					}
 				}
 			}

@@ -37,7 +37,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.PersonalJackpot
 					if (jackpotIndex >= 0 && _jackpotValueNodes.ContainsKey(jackpotIndex) && jackpotValues != null && jackpotValues.Count > jackpotIndex)
 					{
 						SetJackpotValue(jackpotIndex, jackpotValues[jackpotIndex]);
-						_jackpotDefaultValues[jackpotIndex] = jackpotValues[jackpotIndex];
+						lastResponseValues[jackpotIndex] = jackpotValues[jackpotIndex];
 					}
 				}
 			}

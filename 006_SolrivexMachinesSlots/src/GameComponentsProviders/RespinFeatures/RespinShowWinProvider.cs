@@ -21,7 +21,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.RespinFeatures
             if(_totalWinController == null)
             {
                 // The controller is resolved on first use and looked up again until it is found.
-                _totalWinController = container.GetService<TotalWinController>();
+                _totalWinController = Container.GetService<TotalWinController>();
             }
 
             if (_totalWinController != null)

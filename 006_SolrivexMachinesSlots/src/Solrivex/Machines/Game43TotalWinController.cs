@@ -20,13 +20,13 @@ namespace Solrivex.Machines
         {
             if (!current.IsRespin && current.IsFreeSpins && current.FreeSpinsInfo.Event == "finished")
             {
-                totalWinController.HideView();
+                _totalWinController.HideView();
             }
             else if(!current.IsRespin && current.IsFreeSpins && current.FreeSpinsInfo.Event != "finished")
             {
-                totalWinController.ResetWinState();
+                _totalWinController.ResetWinState();
             }
-            totalWinController.StopActionsOnAccelerate();
+            _totalWinController.StopActionsOnAccelerate();
         }
     }
 

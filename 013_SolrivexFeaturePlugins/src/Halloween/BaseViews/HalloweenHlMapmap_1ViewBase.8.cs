@@ -12,7 +12,6 @@ using Pulse.Scripting;
 using Pulse.State;
 using Pulse.Text;
 using Pulse.ViewStates;
-using Pulse.Game;
 using Pulse.Serialisation;
 using Solrivex.Common;
 using Solrivex.UI;

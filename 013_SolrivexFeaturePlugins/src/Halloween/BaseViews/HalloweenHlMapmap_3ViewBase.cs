@@ -183,7 +183,6 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 		/// <summary>
 		/// One static logger is shared by every instance of this view.
 		/// </summary>
-		private static readonly ILogger Log = LoggerFactory.Get();
 
 		/// <summary>
 		/// This returns the _root field, not the root passed to the constructor. The two are the

@@ -143,7 +143,7 @@ namespace Solrivex.FeaturePlugins.HeadlinePiggy.Views
                     _bundleItemParameterHelper.SetupParameters(
                         _headlineConstants.PurchaseType, itemNode,
                         new Dictionary<string, string> {{"chip_type", chipType}},
-                        animate: true);
+                        noMask: true);
 
                     chipHolder.AddChild(itemNode);
                 }

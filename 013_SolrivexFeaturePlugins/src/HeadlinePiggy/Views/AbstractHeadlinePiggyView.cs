@@ -154,7 +154,7 @@ namespace Solrivex.FeaturePlugins.HeadlinePiggy.Views
                         {
                             {"chip_type", chipType},
                         },
-                        animate: true);
+                        noMask: true);
 
                     chipHolder.AddChild(chip);
                 }

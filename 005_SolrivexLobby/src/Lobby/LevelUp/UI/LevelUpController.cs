@@ -65,7 +65,7 @@ namespace Solrivex.Lobby.Lobby.LevelUp.UI
             // Awaiting the VIP benefit must finish before SetLevel, because the displayed base
             // bonus is derived by dividing by it.
             var vipBenefits = await _vipManager.GetBenefits().ConfigureAwait(false);
-            var benefit = vipBenefits.GetBenefit(VipBenefit.Chips);
+            var benefit = vipBenefits.GetBenefit(VipBenefit.LevelUp);
 
             View.SetLevel(_levelConfig, benefit);
             View.SetLoyaltyPoints(_levelConfig.ContributionPoints ?? 0);
@@ -117,7 +117,7 @@ namespace Solrivex.Lobby.Lobby.LevelUp.UI
             await ShareIfNeeded().ConfigureAwait(false);
             // Balance updates held during the popup resume here with the coin animation; OnStop
             // resumes them too if the popup ends another way.
-            _balanceUpdater.ResumeUpdateWithCoin(View.GetCollectPosition(), CoinType.Chips);
+            _balanceUpdater.ResumeUpdateWithCoin(View.GetCollectPosition(), CoinType.Spiral);
             await GameTimer.Wait(700).ConfigureAwait(false);
 
             Operation.Complete(LevelUpResult.Empty);

@@ -37,7 +37,7 @@ namespace Solrivex.Lobby.Lobby.Modes.HighRollerRoom
             }
 
             var model = _hrrIcons[_currentIndex];
-            var icon = new TileIcon(model, model.MachineInfo.SizeType);
+            var icon = new TileIconGame(model, model.MachineInfo.SizeType);
             if (page.CanFit(icon))
             {
                 _currentIndex++;

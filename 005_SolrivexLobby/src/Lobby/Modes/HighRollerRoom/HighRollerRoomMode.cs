@@ -185,7 +185,7 @@ namespace Solrivex.Lobby.Lobby.Modes.HighRollerRoom
         private bool IsMainHrrPage(Features.Common.GameIconsScroll.TilePage currentTilePage)
         {
             return currentTilePage == null ||
-                   currentTilePage.Icons.OfType<TileIcon>().Count(icon =>
+                   currentTilePage.Icons.OfType<Features.Common.GameIconsScroll.TileIconGame>().Count(icon =>
                        icon.Model.HighRollerRoom && !_lobbyArenaHolder.IsHighRollerBank(icon.Model.Id)) > 0;
         }
 

@@ -19,12 +19,12 @@ namespace Solrivex.Machines.KingOfSlot
         }
 
         /// <summary>
-        /// Both modes write _btnName, which is a single label reused across layouts.
+        /// Both modes write _topBtnBtnName, which is a single label reused across layouts.
         /// </summary>
         public void SetSocialMode()
         {
             ButtonContainer_one_button();
-            _btnName.Text = "OK";
+            _topBtnBtnName.Text = "OK";
 
             _line0.Text = "Rules for social user!!!";
         }
@@ -35,8 +35,8 @@ namespace Solrivex.Machines.KingOfSlot
         /// </summary>
         public void SetStadaloneMode()
         {
-            ButtonContainer_two_buttons();
-            _btnName.Text = "LATER";
+            ButtonContainer_with_support_button();
+            _topBtnBtnName.Text = "LATER";
             _btn2Name.Text = "FCONNECT";
 
             _line0.Text = "Rules for SA user!!!";

@@ -1,6 +1,6 @@
 using System;
 using Pulse;
-using Pulse.Tweeners;
+using static Pulse.Tweeners;
 using ReelEngine.GameComponents;
 using reelengine.pcl.src.GameComponents;
 
