@@ -10,7 +10,7 @@ namespace Facebook.Common
 	{
 		void ActivateApp();
 		void DeactivateApp();
-		void LogContent (string type, string contentId);
+		void LogContent (string type, string contentId = "");
 		void LogLevel (int level);
 		void LogPurchaseInitiated (double sum, string currency, string type, string contentId);
 		void LogPurchase (double sum, string currency, string type, string contentId);

@@ -13,7 +13,7 @@ namespace Solrivex.Common
 	public interface IPaymentSituationsFacade
 	{
 		IDisposable UseContext(IOperationContext context);
-		IDisposable UseContextForSuccess(IOperationContext context, Func<FinishedPurchaseDTO, Task, Task> beforeSuccessPopup, Action beforeFinalPopup);
+		IDisposable UseContextForSuccess(IOperationContext context, Func<FinishedPurchaseDTO, Task, Task> beforeSuccessPopup = null, Action beforeFinalPopup = null);
 		IDisposable DontShowSuccessPopup();
 		IDisposable OverrideFinishServerTransactionError(Func<Task> finishTransactionErrorFunc);
 		IDisposable WithSuccessHandler(Func<FinishedPurchaseDTO, IOperationContext, Task> successHandler);

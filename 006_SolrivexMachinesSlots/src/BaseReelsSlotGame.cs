@@ -19,7 +19,7 @@ using ReelEngine.HyperBonus;
 using reelengine.pcl.DefaultGame.GameComponentsProviders.SlotAnimation;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.src.GameComponentsProviders;
-using GameComponentsProvider = reelengine.pcl.src.GameComponentsProviders.GameComponentsProvider;
+using GameComponentsProvider = ReelEngine.DefaultGame.GameComponentsProviders.GameComponentProvider;
 using IconEnumeratorProvider = ReelEngine.DefaultGame.GameComponentsProviders.IconsEnumeratorProvider;
 
 namespace Solrivex.Machines.Slots
@@ -79,7 +79,7 @@ namespace Solrivex.Machines.Slots
 			RegisterAsReusable<ISlotGameConfigProvider>(c => new ReelsConfigProvider(c));
 			RegisterAsReusable<IReelsConfigProvider>(c => new ReelsConfigProvider(c));
 
-			RegisterAsReusable<ISlotGameEngineProvider>(c => new ReelEngineProvider(c));
+			RegisterAsReusable<ISlotGameEngineProvider>(c => new ReelEngineProvider(c, true));
 			RegisterAsReusable<ISlotPrimaryActionsProvider>(c => new ReelsSlotPrimaryActionsProvider(c));
 			RegisterAsReusable<IIconResourceProvider>(c =>
 				new SingleSceneIconResourceProvider(c, c.GetService<ISlotContentManagerProvider>().GetSlotContentManager(), c.GetService<ISlotContentManagerProvider>().GetAdditionalContentManager()));
@@ -116,9 +116,9 @@ namespace Solrivex.Machines.Slots
 				}
 			));
 
-			RegisterAsReusable(c => new FakeReelReplacerProvider(c));
-			RegisterAsReusable(c => new DisableBluredIconsProvider(c));
-			RegisterAsReusable(c => new FakeMultireelReplacerProvider(c));
+			RegisterAsReusable<FakeReelReplacerProvider>(c => new FakeReelReplacerProvider(c));
+			RegisterAsReusable<DisableBluredIconsProvider>(c => new DisableBluredIconsProvider(c));
+			RegisterAsReusable<FakeMultireelReplacerProvider>(c => new FakeMultireelReplacerProvider(c));
 
             base.InitComponentContainer();
 		}

@@ -44,7 +44,7 @@ namespace Solrivex.Machines.Slots
             // so the module shares the lobby's instance.
             RegisterAsReusable<Solrivex.Common.Services.IClientProperties>(container => _lobbyFacade.Resolve<Solrivex.Common.Services.IClientProperties>());
             RegisterAsReusable<GameComponentsProviders.GameTimeAccelerationProvider>(container => new GameComponentsProviders.GameTimeAccelerationProvider(container));
-            RegisterAsReusable<ISlotGameEngineProvider>(c => new ReelEngineProvider(c));
+            RegisterAsReusable<ISlotGameEngineProvider>(c => new ReelEngineProvider(c, true));
             RegisterAsReusable<ISlotPrimaryActionsProvider>(c => new ReelsSlotModulePrimaryActionsProvider(c));
             // Both content managers are looked up by this module's GameId, so icon resources come
             // from this game's content only.

@@ -75,6 +75,13 @@ namespace MinigameEngine
 
         public event Action WinStarted = delegate {};
 
+        /// <summary>
+        /// Raised with the new round's local index once that round is shown and waits for input.
+        /// </summary>
+        public event EventHandler<int> RoundChanged = delegate { };
+
+        public IConfiguration Configuration => _configuration;
+
         public int RoundIndex()
         {
             return _localRoundIndex;
@@ -105,6 +112,7 @@ namespace MinigameEngine
                 // bonus.
                 BonusShown();
             }
+            RoundChanged(this, _localRoundIndex);
         }
 
         /// <summary>

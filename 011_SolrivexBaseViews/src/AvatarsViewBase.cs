@@ -1,14 +1,10 @@
 using MetroLog;
 using Solrivex.Common.View;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.Extensions;
 using Pulse.Input;
 using Pulse.Scene;
-using Pulse.Sound;
-using Pulse.Transform;
 
 namespace Solrivex.BaseViews
 {

@@ -1,12 +1,9 @@
 using MetroLog;
-using Pulse.Common.SceneExtension;
 using Pulse.Components;
 using Pulse.Scene;
 using Pulse.Utils;
 using Pulse;
-using Pulse.Scene.Particles;
 using System;
-using Pulse.ParticleSystem;
 using Pulse.Graphics;
 using Pulse.Events;
 using Solrivex.Common.View;

@@ -1,11 +1,7 @@
 using MetroLog;
 
 using Pulse;
-using Pulse.Timers;
 using Pulse.Scene;
-using Pulse.GUI;
-using Pulse.Tweener;
-using Pulse.Animations;
 using Pulse.Events;
 
 using Solrivex.Common.View;

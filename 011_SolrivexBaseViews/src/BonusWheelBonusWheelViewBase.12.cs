@@ -4,11 +4,7 @@ using MetroLog;
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Physics;
 using Pulse.Graphics;
-using Pulse.UI;
-using Pulse.Sound;
-using Pulse.Scripting;
 using Solrivex.Common;
 
 public partial class BonusWheelBonusWheelViewBase : Node

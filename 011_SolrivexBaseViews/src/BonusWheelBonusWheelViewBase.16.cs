@@ -1,12 +1,8 @@
 using MetroLog;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.Ext;
-using Pulse.FX;
 using Pulse.Scene;
-using Pulse.StateMachines;
 
 namespace Solrivex.BaseViews
 {

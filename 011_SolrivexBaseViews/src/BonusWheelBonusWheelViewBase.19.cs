@@ -1,11 +1,7 @@
 using Pulse;
-using Pulse.Flow;
 using Pulse.Scene;
-using Pulse.Math;
 using Pulse.Input;
-using Pulse.Effects;
 using Pulse.Utils;
-using Pulse.Assets;
 using Pulse.Events;
 namespace Solrivex.BaseViews
 {

@@ -3,7 +3,6 @@ using Pulse.Events;
 using MetroLog;
 using MetroLog.Targets;
 using MetroLog.Layouts;
-using MetroLog.Internal;
 using Solrivex.Common;
 
 namespace Solrivex.BaseViews

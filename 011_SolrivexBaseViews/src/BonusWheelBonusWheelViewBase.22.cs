@@ -1,15 +1,7 @@
-using Pulse.Components.Themes;
-using Pulse.Components.Audio;
 using Pulse.Events;
-using Pulse.Fonts;
-using Pulse.Coordinates;
-using Pulse.Scene.Components;
-using Pulse.Scene.Components.Lighting3D;
-using Pulse.Localizing;
 using MetroLog;
 using Solrivex;
 using System.Numerics;
-using Pulse.Animations;
 
 namespace Solrivex.BaseViews
 {

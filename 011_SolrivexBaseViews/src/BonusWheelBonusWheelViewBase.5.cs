@@ -1,12 +1,9 @@
-using Solrivex.Data;
 
 using MetroLog;
 using Pulse;
-using Pulse.Data;
 using Pulse.Components;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.Scene.Uml;
 
 namespace Solrivex.BaseViews
 {

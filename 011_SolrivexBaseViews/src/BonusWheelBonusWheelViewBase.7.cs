@@ -1,4 +1,3 @@
-using Solrivex.Common.Game;
 using Pulse;
 using Pulse.Components;
 using Pulse.Events;

@@ -1,14 +1,9 @@
 using Pulse.Scene;
-using Pulse.Timelines;
 using Pulse.Components;
-using Pulse.Assets;
 using Pulse.Audio;
-using Pulse.Scripting;
 using System.Runtime.CompilerServices;
 using MetroLog;
-using Pulse.Systems;
 using Pulse;
-using Pulse.States;
 using Pulse.Events;
 
 

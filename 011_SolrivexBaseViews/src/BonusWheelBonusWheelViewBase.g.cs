@@ -1,19 +1,9 @@
 using MetroLog;
 using Pulse;
-using Pulse.Animation;
-using Pulse.Data;
-using Pulse.Effects;
 using Pulse.Events;
 using Pulse.Input;
-using Pulse.Layout;
-using Pulse.Localization;
-using Pulse.Rendering;
 using Pulse.Scene;
-using Pulse.Scene.Collections;
-using Pulse.Scene.Components.PrimitiveBuilders;
-using Pulse.Sound;
 using Pulse.Text;
-using Pulse.Text.Effects;
 
 namespace Solrivex.BaseViews
 {

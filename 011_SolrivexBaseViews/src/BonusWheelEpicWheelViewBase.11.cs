@@ -3,10 +3,7 @@ using Solrivex.Common;
 using Pulse;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.Presenter;
 using Pulse.Scene;
-using Pulse.StateMachines;
-using Pulse.Views;
 using MetroLog;
 
 namespace Solrivex.BaseViews

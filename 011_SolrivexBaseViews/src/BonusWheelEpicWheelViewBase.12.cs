@@ -4,8 +4,6 @@ using Pulse.Scene;
 using Pulse.Events;
 
 using Solrivex.Common;
-using Solrivex.Common.GameComponents;
-using Solrivex.Common.BaseViews;
 
 #region USING_DIRECTIVES
 using System;

@@ -2,13 +2,9 @@ namespace Solrivex.BaseViews
 {
 	using Pulse;
 	using Pulse.Events;
-	using Pulse.ExchangeProviders;
-	using Pulse.Logging;
 	using Pulse.Scene;
-	using Pulse.Assets;
 	using Pulse.Components;
 	using Solrivex.Common.Controllers;
-	using Solrivex.Common.ViewManagement;
 
 	public partial class BonusWheelEpicWheelViewBase : global::Pulse.Scene.Node
 	{

@@ -1,22 +1,10 @@
 using Pulse;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.Sound;
-using Pulse.Assets;
 using Pulse.Particles;
-using Pulse.Maths;
-using Pulse.Effects;
-using Pulse.Localisation;
 using Pulse.Renderers;
-using Pulse.UI.Layout;
-using Pulse.XP;
-using Pulse.UI.Layout.Fonts;
-using Pulse.Gambling;
-using Pulse.Backgrounds;
-using Pulse.Controls;
 using Solrivex.Common;
 using MetroLog;
-using Pulse.Drivers;
 
 namespace Solrivex.BaseViews
 {

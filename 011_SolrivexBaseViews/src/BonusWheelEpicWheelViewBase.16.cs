@@ -1,9 +1,7 @@
 using System;
 using System.Runtime;
 using Pulse;
-using Pulse.StateMachine;
 using Pulse.Events;
-using Pulse.Version;
 using Pulse.Scene;
 using Pulse.Components;
 using MetroLog;

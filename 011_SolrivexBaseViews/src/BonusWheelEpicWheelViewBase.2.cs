@@ -1,12 +1,8 @@
 using System;
 using Pulse.Scene;
 using Pulse.Components;
-using Pulse.Timers;
-using Pulse.Tweens;
 using Pulse.Content;
 using Pulse.Input;
-using Pulse.Src.Content;
-using Pulse.Scene.Particles;
 
 namespace Solrivex.BaseViews
 {

@@ -1,27 +1,8 @@
-using Pulse.Assets;
-using Pulse.Common;
-using Pulse.Complex.Pivot;
-using Pulse.Complex.Zoom;
 using Pulse.Events;
-using Pulse.Factory;
 using Pulse.Input;
-using Pulse.Math;
 using Pulse.Scene;
-using Pulse.Serialize;
-using Pulse.Serialize.Attributes;
 using Pulse.Text;
-using Pulse.Tween;
-using Pulse.UI;
-using Pulse.UI.Core;
-using Pulse.Utilities;
-using Pulse.Visual;
-using Pulse.Visual.Components;
 using Solrivex.Common;
-using Solrivex.Common.Components;
-using Solrivex.Common.Components.UI;
-using Solrivex.Common.Components.Social;
-using Solrivex.Common.Components.Service;
-using Solrivex.Common.Views.PiggyBank;
 using MetroLog;
 using MetroLog.Targets;
 

@@ -1,14 +1,8 @@
 using System.Collections.Concurrent;
-using Solrivex.Models;
 using Pulse;
-using Pulse.Defaults;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Util;
 using MetroLog;
-using static Pulse.UI.Widgets;
-using static Solrivex.Models.Shots;
-using static Solrivex.Models.Sounds;
 
 namespace Solrivex.BaseViews {
 	public partial class BonusWheelEpicWheelViewBase : Pulse.Scene.Node {

@@ -1,15 +1,5 @@
-using Solrivex.Common.Views.Animations;
-using Solrivex.Common.Views.Animations.AnimationEvents;
-using Solrivex.Common.Views.Animations.AnimationEvents.Attributes;
-using Solrivex.Common.Views.Animations.AnimationStates;
-using Solrivex.Common.Views.Animations.AnimationStates.Attributes;
-using Solrivex.Common.Views.Animations.AnimationEvents.Contexts;
-using Solrivex.Common.Views.Animations.AnimationStates.Contexts;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Components;
-using Pulse.Core;
-using Pulse.Data;
 using Pulse.Events;
 using Pulse.Graphics;
 using Pulse.Input;

@@ -1,18 +1,10 @@
 using System.Linq;
 
 using Pulse;
-using Pulse.Animations;
-using Pulse.CodeGeneration;
 using Pulse.Components;
-using Pulse.Effects;
 using Pulse.Events;
-using Pulse.Exceptions;
 using Pulse.Graphics;
-using Pulse.Localization;
-using Pulse.Mathematics;
-using Pulse.Psm;
 using Pulse.Scene;
-using Pulse.Tasks;
 
 using Solrivex.Common;
 

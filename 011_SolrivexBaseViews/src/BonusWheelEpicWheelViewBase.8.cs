@@ -1,10 +1,7 @@
 using Solrivex.Common;
 using Pulse;
 using Pulse.Scene;
-using Pulse.Scene.Animations;
-using Pulse.Scene.Animations.Skeletal;
 using Pulse.Events;
-using Pulse.Sound;
 using MetroLog;
 
 namespace Solrivex.BaseViews

@@ -1,22 +1,10 @@
 namespace Solrivex.BaseViews
 {
-    using Solrivex.Common.Serialization;
     using MetroLog;
     using Pulse;
     using Pulse.Components;
-    using Pulse.Data;
-    using Pulse.Drawing;
     using Pulse.Events;
-    using Pulse.Ext.Managers;
-    using Pulse.Ext.Managers.Filters;
     using Pulse.Scene;
-    using Pulse.Scene.Assets;
-    using Pulse.Scene.Renderers;
-    using Pulse.Scene.Renderers.Callbacks;
-    using Pulse.Scene.Renderers.Extensions;
-    using Pulse.Scene.Text;
-    using Pulse.Scene.Tween;
-    using Pulse.Scene.Tween.Easing;
 
     public partial class BonusWheelFreeWheelViewBase : Node
     {

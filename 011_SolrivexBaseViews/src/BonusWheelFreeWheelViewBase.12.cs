@@ -1,13 +1,9 @@
 using System.Linq;
 
 using Pulse;
-using Pulse.Assets;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.FSM;
 using Pulse.Scene;
-using Pulse.Scene.Controls;
-using Pulse.Futures;
 
 using MetroLog;
 namespace Solrivex.BaseViews

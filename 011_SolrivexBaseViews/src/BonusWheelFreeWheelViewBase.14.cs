@@ -1,14 +1,8 @@
 using MetroLog;
 using Pulse;
-using Pulse.Animation;
-using Pulse.Assets;
 using Pulse.Components;
-using Pulse.Core;
-using Pulse.Data.Html;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.UI;
-using Pulse.UIFramework;
 
 namespace Solrivex.BaseViews
 {

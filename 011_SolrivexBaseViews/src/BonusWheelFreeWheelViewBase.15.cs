@@ -7,12 +7,7 @@ namespace Solrivex.BaseViews
 	
 	using Pulse.Events;
 	using Pulse.Utils;
-	using Pulse.Config;
-	using Pulse.UI;
 	using Pulse.Scene;
-	using Pulse.Scene.Items;
-	using Pulse.Assets;
-	using Pulse.Math;
 	
 	public partial class BonusWheelFreeWheelViewBase : Node 
 	{

@@ -1,20 +1,8 @@
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.StateMachine;
-using Pulse.Sound;
-using GameStateMachines;
-using UIStateMachines;
-using Pulse.UI;
-using Customization;
-using BonusWheelStateMachines;
-using Pulse.iOS_Extension;
 using System.Numerics;
-using Pulse.Events.Sources;
 using MetroLog;
-using Pulse.Assets;
-using Solrivex.Shared.Assets;
-using SlotStateMachines;
 
 namespace Solrivex.BaseViews
 {

@@ -1,6 +1,5 @@
 using Pulse;
 using Pulse.Scene;
-using Pulse.Assets;
 using Solrivex.Common;
 
 namespace Solrivex.BaseViews

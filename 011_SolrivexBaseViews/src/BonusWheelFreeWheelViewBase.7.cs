@@ -1,15 +1,10 @@
 namespace Solrivex.BaseViews
 {
 	using Pulse;
-	using Pulse.Assets;
 	using Pulse.Audio;
 	using Pulse.Components;
 	using Pulse.Events;
-	using Pulse.Runtime;
 	using Pulse.Scene;
-	using Pulse.Scene.Statemachine;
-	using Pulse.Scene.Noderoles;
-	using Pulse.Widgets;
 
 	public partial class BonusWheelFreeWheelViewBase : Node
 	{

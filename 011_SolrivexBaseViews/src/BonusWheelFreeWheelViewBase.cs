@@ -1,6 +1,4 @@
 using Pulse.Scene;
-using Pulse.Resources;
-using Pulse.Effects;
 
 namespace Solrivex.BaseViews
 {

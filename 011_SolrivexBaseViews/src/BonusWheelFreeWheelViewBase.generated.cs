@@ -1,24 +1,10 @@
 using MetroLog;
-using Belrotix.Cc.Solrivex.Contracts;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.Extensions;
 using Pulse.Input;
-using Pulse.Log;
-using Pulse.Logic;
-using Pulse.Marshalling;
-using Pulse.Mathf;
 using Pulse.Scene;
-using Pulse.Serialization;
-using Pulse.Themes;
-using Pulse.UI;
-using Pulse.UI.Controls.ScrollView;
-using Pulse.UI.Layout;
-using Pulse.UI.Themes;
 using Pulse.Utils;
-using Pulse.Views;
 
 namespace Solrivex.BaseViews
 {

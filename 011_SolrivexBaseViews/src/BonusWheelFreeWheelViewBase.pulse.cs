@@ -4,12 +4,9 @@ namespace Solrivex.BaseViews
     using global::MetroLog;
     using global::Pulse;
     using global::Pulse.Components;
-    using global::Pulse.Elements;
     using global::Pulse.Events;
-    using global::Pulse.Filters.ColorFilters;
     using global::Pulse.Scene;
     using global::Pulse.Text;
-    using global::Pulse.Views;
     using global::System.Collections.Generic;
 
     public partial class BonusWheelFreeWheelViewBase : Node

@@ -2,7 +2,6 @@ using Solrivex.Common;
 using MetroLog;
 using Pulse;
 using Pulse.Components;
-using Pulse.Math;
 using Pulse.Resource;
 using Pulse.Scene;
 

@@ -1,12 +1,7 @@
 using Pulse;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.IO;
-using Pulse.Layout;
-using Pulse.Sound;
 using Pulse.Scene;
-using Pulse.Scene.Animation;
-using Pulse.Scene.Debug;
 using MetroLog;
 namespace Solrivex.BaseViews
 {

@@ -1,24 +1,9 @@
 using MetroLog;
-using Pulse.Assets;
-using Pulse.Bitmap;
-using Pulse.Bitmap.OpenGL;
-using Pulse.Debug;
 using Pulse.Events;
-using Pulse.FX;
 using Pulse.Input;
 using Pulse.Scene;
-using Pulse.Scene.Font;
-using Pulse.Services;
-using Pulse.Sound;
-using Pulse.StateMachine;
-using Pulse.UI;
 using Pulse.Utils;
 using Pulse.Video;
-using Pulse.XMath;
-using Solrivex.Common.Core;
-using Solrivex.Common.Socket;
-using Pulse.Scene.UI;
-using Pulse.Scene.UX;
 
 namespace Solrivex.BaseViews
 {

@@ -1,15 +1,6 @@
 using Pulse;
 using Pulse.Scene;
-using Pulse.Money;
-using Pulse.Assets;
-using Pulse.Draw2d;
-using Pulse.Sound;
-using Pulse.Tween;
-using Pulse.Resources;
-using Pulse.Scene.StateMachine;
 using Pulse.Events;
-using Pulse.Extensions;
-using Pulse.Extensions.Ratchet;
 using Solrivex;
 
 namespace Solrivex.BaseViews

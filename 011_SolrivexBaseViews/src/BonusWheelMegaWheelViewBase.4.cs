@@ -1,22 +1,10 @@
-using Solrivex.Common.Api;
-using Solrivex.Common.Prizes;
-using Solrivex.Common.Features.Spend;
 using MetroLog;
-using Solrivex.Common.Api.Events.Response;
 using Pulse.Scene;
 using Pulse;
-using Solrivex.Common.Api.Events.UserAction;
 using Pulse.Components;
-using Pulse.Shaders;
 using Pulse.Events;
-using Pulse.Animations;
 using System;
-using Pulse.Cameras;
 using Solrivex.Common;
-using Pulse.Common;
-using Pulse.Maths;
-using Solrivex.Common.Slots;
-using Solrivex.Common.Features.Features;
 using Pulse.Utils;
 #pragma warning disable CS0105
 

@@ -1,30 +1,10 @@
 using MetroLog;
 using Pulse;
-using Pulse.Collections;
 using Pulse.Components;
-using Pulse.Contexts;
-using Pulse.Data;
-using Pulse.Data.Bindings;
-using Pulse.Effects;
 using Pulse.Events;
 using Pulse.Json;
-using Pulse.Math;
-using Pulse.Maths;
-using Pulse.Mvp.Interactors;
-using Pulse.Mvp.Presenters;
-using Pulse.Mvp.Web;
-using Pulse.Mvp.Web.Events;
 using Pulse.Scene;
-using Pulse.Scene.Animation;
-using Pulse.Scene.Animators;
-using Pulse.Scene.Components;
-using Pulse.Scene.Input;
-using Pulse.Scene.Updaters;
-using Pulse.Systems;
-using Pulse.Systems.Updaters;
 using System.Linq;
-using TypeKit;
-using CurveProgression = Pulse.Scene.Updaters.CompoundUpdater.CurveProgression;
 
 /// <summary>
 /// Do not modify this file. It will be overwritten from the scene the next time this view is exported from the scene.

@@ -2,7 +2,6 @@ using MetroLog;
 using Pulse.Scene;
 using Solrivex.Common.View;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Events;
 
 namespace Solrivex.BaseViews

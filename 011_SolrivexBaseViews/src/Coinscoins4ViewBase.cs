@@ -1,8 +1,6 @@
 using Pulse;
 using Pulse.Scene;
 using Pulse.Actions;
-using Pulse.Debug;
-using Pulse.Colliders;
 using MetroLog;
 
 using Pulse.Events;

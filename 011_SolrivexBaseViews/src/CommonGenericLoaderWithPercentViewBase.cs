@@ -5,7 +5,6 @@ using Pulse.Scene;
 using MetroLog;
 using System;
 using Solrivex.Common.View;
-using Solrivex.Common.Collections;
 using Solrivex.Common.Controllers;
 
 namespace Solrivex.BaseViews

@@ -6,8 +6,6 @@ using Pulse.Content;
 using Pulse.Components;
 using Pulse;
 using Solrivex.Common.View;
-using Pulse.UI.Particles;
-using Pulse.Process;
 
 namespace Solrivex.BaseViews
 {

@@ -1,9 +1,7 @@
 using System;
 using Pulse;
-using Microsoft.Xna.Framework;
 using Pulse.Components;
 using Pulse.Scene;
-using Microsoft.Xna.Framework.Graphics;
 using Pulse.Events;
 using Solrivex.Common.View;
 using MetroLog;

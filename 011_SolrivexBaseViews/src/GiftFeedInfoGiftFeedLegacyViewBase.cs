@@ -1,15 +1,8 @@
-using Solrivex.Common.Interfaces;
-using Solrivex.Common.Utilities;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Input;
 using Pulse.Scene;
-using Pulse.Profile;
-using Pulse.Services;
-using Pulse.UI;
-using Pulse.Utility;
 using View = Solrivex.Common.View;
 
 namespace Solrivex.BaseViews

@@ -4,8 +4,6 @@ using Pulse;
 using Pulse.Components;
 using Pulse.Content;
 using Pulse.Events;
-using Pulse.Net;
-using Pulse.Events.Input;
 using Pulse.Scene;
 
 namespace Solrivex.BaseViews {

@@ -1,4 +1,3 @@
-using Solrivex.Common.Components.Scene;
 using Solrivex.Common.View;
 using MetroLog;
 using Pulse;

@@ -1,10 +1,7 @@
-using Solrivex.Common.Utils;
 using MetroLog;
 using Pulse;
 using Pulse.Events;
-using Pulse.Managers;
 using Pulse.Scene;
-using Pulse.Transitions;
 using Solrivex.Common.View;
 using System;
 

@@ -4,7 +4,6 @@ using Pulse;
 using Pulse.Components;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.Units;
 using Solrivex.Common.View;
 
 namespace Solrivex.BaseViews

@@ -2,7 +2,6 @@ using MetroLog;
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.StateMachines;
 using System;
 
 namespace Solrivex.BaseViews {

@@ -4,7 +4,6 @@ using Pulse;
 using Pulse.Scene;
 using Pulse.Events;
 using Pulse.Actions;
-using Pulse.Serialization;
 namespace Solrivex.BaseViews
 {
     public partial class LobbyGamesViewBase: Node

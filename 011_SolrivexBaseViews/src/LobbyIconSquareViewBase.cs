@@ -1,12 +1,7 @@
-using Pulse.Animations;
-using Pulse.Collections;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Views;
-using Microsoft.Xna.Framework;
 using System;
 using Pulse;
-using Pulse.Shaders;
 using System.Diagnostics;
 using MetroLog;
 using Solrivex.Common.View;

@@ -1,12 +1,9 @@
 using System;
 using Pulse;
 using Pulse.Components;
-using Pulse.Data;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Transitions;
 using Solrivex.Common.View;
-using Solrivex.Common.View.Binding;
 using MetroLog;
 namespace Solrivex.BaseViews
 {

@@ -2,7 +2,6 @@ using System;
 using Pulse.Audio;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Extensions;
 using Pulse;
 using Solrivex.Common.View;
 using MetroLog;

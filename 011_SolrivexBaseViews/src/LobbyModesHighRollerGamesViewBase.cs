@@ -2,17 +2,10 @@ namespace Solrivex.BaseViews {
 	using System;
 	using Pulse;
 	using Pulse.Scene;
-	using Pulse.Scene.Resources;
-	using Pulse.StateMachines;
 	using Pulse.Components;
 	using Pulse.Events;
-	using Pulse.Support.Stove;
-	using Microsoft.Xna.Framework;
-	using Microsoft.Xna.Framework.Graphics;
 	using Pulse.Input;
-	using Pulse.Scene.Animations;
 	using Solrivex.Common.View;
-	using Pulse.Scene.Primitives;
 	using MetroLog;
 
 

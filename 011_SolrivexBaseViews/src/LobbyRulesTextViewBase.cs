@@ -1,14 +1,7 @@
 using Pulse;
 using Pulse.Scene;
-using Pulse.Motion;
 using Pulse.Events;
-using Pulse.Resources;
-using Pulse.Effects;
-using Pulse.Emitters;
-using Pulse.Render;
-using Pulse.Render.Particles;
 using Pulse.Input;
-using Pulse.Input.Gestures;
 using Pulse.Components;
 using MetroLog;
 using Solrivex.Common.View;

@@ -1,6 +1,4 @@
 using Pulse;
-using Pulse.Assets;
-using Pulse.Resolution;
 using Pulse.Json;
 using MetroLog;
 using Newtonsoft.Json;

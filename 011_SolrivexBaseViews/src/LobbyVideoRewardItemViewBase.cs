@@ -1,7 +1,5 @@
 using System;
 using Pulse;
-using Pulse.Assets;
-using Pulse.Resolution;
 using Pulse.Json;
 using MetroLog;
 using Newtonsoft.Json;

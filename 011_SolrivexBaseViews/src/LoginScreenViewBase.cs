@@ -1,13 +1,9 @@
 using System;
 using Solrivex.Common.View;
-using Microsoft.Xna.Framework;
 using Pulse;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.FX;
 using Pulse.Scene;
-using Pulse.Transitions;
-using Pointer = Pulse.Input.Pointer;
 using MetroLog;
 
 namespace Solrivex.BaseViews {

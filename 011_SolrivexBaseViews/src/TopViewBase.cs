@@ -3,9 +3,7 @@ using Pulse.Scene;
 using Solrivex.Common.View;
 using Pulse;
 using Pulse.Events;
-using Pulse.Extensions;
 using Pulse.Components;
-using Microsoft.Xna.Framework;
 using MetroLog;
 
 namespace Solrivex.BaseViews

@@ -11,12 +11,10 @@
 
 using System;
 using Solrivex.Common.View;
-using Solrivex.Common.Utilities;
 using MetroLog;
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Scene.Components;
 using Pulse.Components;
 
 namespace Solrivex.BaseViews

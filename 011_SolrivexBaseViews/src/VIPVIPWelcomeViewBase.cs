@@ -1,10 +1,6 @@
 using System;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.Localization;
-using Pulse.Utility;
-using Pulse.Helpers;
-using Pulse.Minds;
 using MetroLog;
 using Common=Solrivex.Common.View;
 using Solrivex.Common;

@@ -1,13 +1,9 @@
 using MetroLog;
 using Solrivex.Common.View;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Components;
-using Pulse.Extensions;
 using Pulse.Input;
 using Pulse.Scene;
-using Pulse.Sound;
-using Pulse.Transform;
 
 namespace Solrivex.BaseViews
 {

@@ -2,12 +2,8 @@ using System.Diagnostics;
 using Pulse;
 using Pulse.Scene;
 using Pulse.Input;
-using Pulse.PostProcessing;
-using Pulse.Assets;
 using Solrivex.Common;
 using Solrivex.Common.View;
-using Solrivex.Common.Model;
-using Solrivex.Common.View.Live;
 using MetroLog;
 
 namespace Solrivex.BaseViews

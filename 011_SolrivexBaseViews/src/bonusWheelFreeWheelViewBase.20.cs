@@ -1,22 +1,7 @@
 using Pulse;
-using Pulse.Assets;
-using Pulse.Resources;
-using Pulse.Serialization;
 using Pulse.Scene;
-using Pulse.Scene.Animations;
-using Pulse.Scene.Components;
-using Pulse.Scene.Components.Audio;
-using Pulse.Scene.Components.Renderers;
-using Pulse.Scene.Components.Renderers.Shapes;
-using Pulse.Scene.Components.Renderers.Texts;
-using Pulse.Scene.Controllers;
-using Pulse.Scene.Layouts;
-using Pulse.Scene.StateMachine;
-using Pulse.UI;
-using Pulse.Classes;
 using Pulse.Events;
 using Solrivex.Common;
-using Solrivex.Common.Classes;
 using MetroLog;
 
 namespace Solrivex.BaseViews

@@ -1,17 +1,9 @@
-using Solrivex.Common.Services.Analytics;
-using Solrivex.Common.Services.GoogleAnalytics;
 using Solrivex.Common.Util;
 using MetroLog;
 using Pulse;
-using Pulse.Annotations;
-using Pulse.Plugin.MobilePlatform.Ads;
 using Pulse.Scene;
-using Pulse.Animation;
 using Pulse.Events;
 using Pulse.Input;
-using Pulse.Scene.Animation;
-using Pulse.Animation.Easing;
-using Pulse.Scripting;
 using Pulse.Audio;
 
 namespace Solrivex.BaseViews

@@ -1,8 +1,5 @@
-using Platform;
 using MetroLog;
 using Pulse;
-using Pulse.Resources.Image;
-using Pulse.Animations;
 using Pulse.Scene;
 using Pulse.Text;
 using Pulse.Utils;

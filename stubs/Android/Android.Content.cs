@@ -237,6 +237,28 @@ namespace Android.Content
 		}
 
 		public bool HasExtra(string name) => _extras != null && _extras.ContainsKey(name);
+
+		public string Type { get; private set; }
+
+		public string Package { get; private set; }
+
+		public Intent SetType(string type)
+		{
+			Type = type;
+			return this;
+		}
+
+		public Intent SetPackage(string packageName)
+		{
+			Package = packageName;
+			return this;
+		}
+
+		/// <summary>The system chooser for the target intent, titled with the title; nothing shows it.</summary>
+		public static Intent CreateChooser(Intent target, string title)
+		{
+			return new Intent("android.intent.action.CHOOSER").PutExtra("android.intent.extra.TITLE", title);
+		}
 	}
 
 	public class IntentFilter : Java.Lang.Object

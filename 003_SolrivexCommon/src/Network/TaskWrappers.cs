@@ -41,7 +41,7 @@ namespace Solrivex.Common.Network
         /// Overload that hands every TException to the handler, since the checker always returns
         /// true.
         /// </summary>
-        public static Task HandleExceptionRepeating<TException>(Func<Task> taskFactory, Func<Exception, Task> handlerFunc) where TException : Exception
+        public static Task HandleExceptionRepeating<TException>(this Func<Task> taskFactory, Func<Exception, Task> handlerFunc) where TException : Exception
         {
             return HandleExceptionRepeating<TException>(taskFactory, handlerFunc, _ => true);
         }
@@ -50,7 +50,7 @@ namespace Solrivex.Common.Network
         /// Runs the task once and calls handlerFunc once on a TException that passes
         /// exceptionChecker; it does not loop. Exceptions failing the checker propagate.
         /// </summary>
-        public static async Task HandleExceptionRepeating<TException>(Func<Task> taskFactory, Func<Exception, Task> handlerFunc, Func<TException, bool> exceptionChecker) where TException : Exception
+        public static async Task HandleExceptionRepeating<TException>(this Func<Task> taskFactory, Func<Exception, Task> handlerFunc, Func<TException, bool> exceptionChecker) where TException : Exception
         {
             TException exception = null;
             try

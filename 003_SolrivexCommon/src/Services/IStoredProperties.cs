@@ -16,6 +16,6 @@ namespace Solrivex.Common.Services
 		/// </summary>
 		T GetClientProperty<T>(string key, T def = default);
 
-		Task SavePropertySafe(string key, string value, BelongsTo belongsTo);
+		Task SavePropertySafe(string key, string value, BelongsTo belongsTo = BelongsTo.User);
 	}
 }

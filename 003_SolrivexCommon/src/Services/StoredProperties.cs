@@ -68,7 +68,7 @@ namespace Solrivex.Common.Services
         /// Only server, parse and no-internet errors are logged and swallowed; any other exception
         /// still propagates.
         /// </summary>
-        public async Task SavePropertySafe(string key, string value, BelongsTo belongsTo)
+        public async Task SavePropertySafe(string key, string value, BelongsTo belongsTo = BelongsTo.User)
         {
 
             try

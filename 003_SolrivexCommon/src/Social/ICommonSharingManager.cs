@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using Pulse;
-using static Solrivex.Common.Analytics.AnalyticsConstants;
 
 namespace Solrivex.Common.Social
 {

@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using static Solrivex.Common.Analytics.AnalyticsConstants;
 
 namespace Solrivex.Common.Social
 {

@@ -55,7 +55,7 @@ namespace Solrivex.Common.Util
             return new List<string> { name1, name2 };
         }
 
-        public static void SetNameText(TextRendererNode textNode, string name)
+        public static void SetNameText(this TextRendererNode textNode, string name)
         {
             name = name ?? "-";
 

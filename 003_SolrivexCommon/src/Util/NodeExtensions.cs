@@ -482,6 +482,11 @@ namespace Solrivex.Common.Util
             return res;
         }
 
+        public static bool StateIn(this Node node, params string[] states)
+        {
+            return node.AnyActiveState(st => states.Contains(st.Id));
+        }
+
         public static bool AnyActiveState(this Node node, string stateId)
         {
             return node.AnyActiveState(st => st.Id == stateId);
@@ -601,7 +606,7 @@ namespace Solrivex.Common.Util
         /// Positions are reset to their defaults first so that repeated calls do not add offsets on
         /// top of earlier ones.
         /// </summary>
-        public static void AlignNodesByCenter(BitmapTextNode prizeText, Node bgFieldSizeNode, List<Node> possibleCollectibles)
+        public static void AlignNodesByCenter(this BitmapTextNode prizeText, Node bgFieldSizeNode, List<Node> possibleCollectibles)
         {
             prizeText.TransformModel.Position = prizeText.TransformModel.DefaultPosition;
 

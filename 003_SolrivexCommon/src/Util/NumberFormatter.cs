@@ -62,7 +62,7 @@ namespace Solrivex.Common.Util
         private const double _100S = 1e26;
         private const double _1o = 1e27;
 
-        public static string FormatMoney(double sum)
+        public static string FormatMoney(this double sum)
         {
             // The en-US "C" format gives two decimals, grouping and a leading "$", e.g. 1234.567
             // -> "$1,234.57".
@@ -76,12 +76,14 @@ namespace Solrivex.Common.Util
             return FormatMoney(sum).Substring(1);
         }
 
-        public static string Format(double? value, int numDecimals = 2)
+        public static string Format(this double? value, int numDecimals = 2)
         {
             // "#,0." is four characters, so padding to 4 + numDecimals appends numDecimals
             // optional digits. For 2 this gives "#,0.##": 1234.5 -> "1,234.5". Null is shown as 0.
             return (value ?? 0).ToString("#,0.".PadRight(4 + numDecimals, '#'), UsCultureInfo);
         }
+
+        public static string Format(this double value, int numDecimals = 2) => Format((double?)value, numDecimals);
 
         /// <summary>
         /// Rounds to precision decimals, then cuts to numDecimals without further rounding. For
@@ -144,7 +146,7 @@ namespace Solrivex.Common.Util
         /// Shows full values with up to two decimals below 10K and switches to suffixes from 10K
         /// up.
         /// </summary>
-        public static string FormatCoinsShort2(double val)
+        public static string FormatCoinsShort2(this double val)
         {
             double longVal = val;
 
@@ -350,7 +352,7 @@ namespace Solrivex.Common.Util
         /// Truncates to two decimals and removes an exact ".00". For example, 12,345 -&gt; "12.34K"
         /// and 12,000 -&gt; "12K". Values below maxNotShortend are printed whole and rounded.
         /// </summary>
-        public static string FormatCoinsShortTwoDigits(double val, double maxNotShortend = _10K, bool roundUp = false)
+        public static string FormatCoinsShortTwoDigits(this double val, double maxNotShortend = _10K, bool roundUp = false)
         {
             double longVal = val;
 
@@ -572,7 +574,7 @@ namespace Solrivex.Common.Util
         /// part has at least numCount digits, the decimal is dropped. With numCount 3, 123,450
         /// -&gt; "123K" and 12,340 -&gt; "12.3K".
         /// </summary>
-        public static string FormatLongCoins1K(double val, bool withSpace = false, int numCount = 0)
+        public static string FormatLongCoins1K(this double val, bool withSpace = false, int numCount = 0)
         {
             double longVal = val;
 

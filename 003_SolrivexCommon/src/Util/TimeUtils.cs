@@ -50,7 +50,7 @@ namespace Solrivex.Common.Util
             return (long)(utcTime - new DateTime(1970, 1, 1)).TotalMilliseconds;
         }
 
-        public static DateTime FromEpochTime(long utcEpoch)
+        public static DateTime FromEpochTime(this long utcEpoch)
         {
             // The result has Kind Unspecified even though it represents UTC.
             var offsetTime = new DateTime(1970, 1, 1).AddMilliseconds(utcEpoch);
@@ -266,7 +266,7 @@ namespace Solrivex.Common.Util
 			return timeText;
 		}
 
-        public static string FormatFeatureTimer(TimeSpan time, string featureName = "")
+        public static string FormatFeatureTimer(this TimeSpan time, string featureName = "")
         {
             // These feature names use the coarser whole-unit format instead.
             if ((featureName == FeatureNameXmasMagic || featureName == FeatureNameSnakesAndLadders || featureName == FeatureNameValdaria || featureName == FeatureNameCandyland))

@@ -25,13 +25,13 @@ namespace Solrivex.Common.View
 			{ AspectType.Undefined, "" }
 		};
 
-		public ViewInfo(IHierarchicContentManager rootContentManager, string resourcePath, string baseSceneName, AspectType[] supportedAspects)
+		public ViewInfo(IHierarchicContentManager rootContentManager, string resourcePath, string baseSceneName, params AspectType[] supportedAspects)
 			: this(resourcePath, baseSceneName, supportedAspects)
 		{
 			RootContentManager = rootContentManager;
 		}
 
-		public ViewInfo(string resourcePath, string baseSceneName, AspectType[] supportedAspects)
+		public ViewInfo(string resourcePath, string baseSceneName, params AspectType[] supportedAspects)
 		{
 			ResourcePath = resourcePath;
 			BaseSceneName = baseSceneName;

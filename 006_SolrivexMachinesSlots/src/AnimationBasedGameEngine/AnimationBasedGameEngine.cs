@@ -330,7 +330,7 @@ namespace Solrivex.Machines.Slots.AnimationBasedGameEngine
                 for (int j = 0; j < GameConfig.MaxIconsPerGroup; j++)
                 {
                     int symbolId = GameStateMachine.CurrentResponse.ViewReels[i][j];
-                    int position =(j * GameConfig.GroupsCount + i);
+                    int position =(int)(j * GameConfig.GroupsCount + i);
                     SetItemIcon(position, symbolId);
                     SymbolPositionCache[position] = symbolId;
                 }
@@ -344,7 +344,7 @@ namespace Solrivex.Machines.Slots.AnimationBasedGameEngine
             {
                 for (int j = 0; j < GameConfig.MaxIconsPerGroup; j++)
                 {
-                    int position = (i * GameConfig.MaxIconsPerGroup + j);
+                    int position = (int)(i * GameConfig.MaxIconsPerGroup + j);
                     RemoveItemIcon(position);
                 }
             }
@@ -357,7 +357,7 @@ namespace Solrivex.Machines.Slots.AnimationBasedGameEngine
             {
                 for (int j = 0; j < GameConfig.MaxIconsPerGroup; j++)
                 {
-                    int position = (i * GameConfig.MaxIconsPerGroup + j);
+                    int position = (int)(i * GameConfig.MaxIconsPerGroup + j);
                     RemoveRespinItemIcon(position);
                 }
             }
@@ -378,7 +378,7 @@ namespace Solrivex.Machines.Slots.AnimationBasedGameEngine
             {
                 for (int j = 0; j < GameConfig.MaxIconsPerGroup; j++)
                 {
-                    int position = i + GameConfig.GroupsCount * j;
+                    int position = (int)(i + GameConfig.GroupsCount * j);
                     long symbolId = j + GameConfig.MaxIconsPerGroup * i;
                     SetItemIcon(position, symbolIds[symbolId]);
                 }

@@ -26,8 +26,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 				// Unknown name during an ongoing free-spin round: the free-spin strips are used.
 				// Otherwise the regular strips are used, or the static strips when the regular
 				// ones are absent.
-				if (this._gameStateMachine.CurrentResponse.IsFreeSpins &&
-					this._gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != "started")
+				if (this.StateMachine.CurrentResponse.IsFreeSpins &&
+					this.StateMachine.CurrentResponse.FreeSpinsInfo.Event != "started")
 				{
 					return this._gameConfig.FreeSpinConfig.SpinedReels.Select(arg => arg.ToArray()).ToArray();
 				}

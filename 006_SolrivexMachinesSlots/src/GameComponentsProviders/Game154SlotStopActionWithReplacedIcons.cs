@@ -104,7 +104,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                     var symbol = viewReels[i][0];
                     // The bottom row is LineCount - 1; a reel shorter than that throws and the
                     // whole result becomes null.
-                    var symbol2 = viewReels[i][_reelsEngine.ReelConfig.LineCount - 1];
+                    var symbol2 = viewReels[i][(int)_reelsEngine.ReelConfig.LineCount - 1];
 
                     if (highSymbols != null && (highSymbols.Contains(symbol) || highSymbols.Contains(symbol2)) ||
                         symbol >= 400 ||

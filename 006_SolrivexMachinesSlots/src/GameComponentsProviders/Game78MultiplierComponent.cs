@@ -32,7 +32,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             _gameStateMachine = container.GetService<IGameStateMachineProvider>().GameStateMachine;
             // The existing Stop enter action runs first; the lazy action is built only when Stop
             // is entered, so it reads the response of that spin.
-            GameStateMachine.Stop.EnterAction = new SequenceAction(GameStateMachine.Stop.EnterAction, new LazyAction(CreateMultiplierAction));
+            _gameStateMachine.Stop.EnterAction = new SequenceAction(_gameStateMachine.Stop.EnterAction, new LazyAction(CreateMultiplierAction));
         }
 
         private AbstractAction CreateMultiplierAction()

@@ -71,7 +71,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             var pos = entities.FirstOrDefault().Get<Vector2D>(ReelEngine.EntityEngine.GetComponentIndex("Position"));
             // Draw indexes hold the icon index times 100, so dividing by 100 matches a long-icon
             // entry; e.g. 305 gives icon 3.
-            var iconDescr = SlotParams.LongIcons.FirstOrDefault(p => p.IconIndex == ind.FirstOrDefault() / 100);
+            var iconDescr = ReelsSlotGameParams.LongIcons.FirstOrDefault(p => p.IconIndex == ind.FirstOrDefault() / 100);
             // Non-long icons use length 1, which selects the "boom_1" state.
             int duration = iconDescr?.Length ?? 1;
 

@@ -106,7 +106,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             // The archive is named after the path's directory; for example "a/b.scene" loads
             // "b.scene" from "a.zip".
             string zipName = System.IO.Path.GetDirectoryName(path) + ".zip";
-            return _rootContentManager.GetByPath(zipName);
+            return Solrivex.Common.Util.ContentExtensions.GetByPath(_rootContentManager, zipName);
         }
 
         protected override void Deinitialize()

@@ -99,7 +99,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                 for (var i = 0; i < viewReels.Count; i++)
                 {
                     var symbol = viewReels[i][0];
-                    var symbol2 = viewReels[i][_reelsEngine.ReelConfig.LineCount - 1];
+                    var symbol2 = viewReels[i][(int)_reelsEngine.ReelConfig.LineCount - 1];
 
                     if (highSymbols != null && (highSymbols.Contains(symbol) || highSymbols.Contains(symbol2)) ||
                         symbol >= 400 ||

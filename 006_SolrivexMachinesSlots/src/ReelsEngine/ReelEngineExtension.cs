@@ -24,6 +24,14 @@ namespace Solrivex.Machines.Slots.ReelsEngine {
         }
 
         /// <summary>
+        /// Unregisters every entity that carries all the markers, with no icon provider to take
+        /// the nodes back.
+        /// </summary>
+        public static void RemoveEntitiesByFilter(this ReelsEngine engine, params string[] markers) {
+            MultiSceneReelEngineExtension.RemoveEntitiesByFilter(engine, null, markers);
+        }
+
+        /// <summary>
         /// The registered entity in the given cell with the given draw id that carries every
         /// marker, or null when there is none.
         /// </summary>

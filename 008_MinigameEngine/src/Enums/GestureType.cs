@@ -2,6 +2,7 @@ namespace MinigameEngine.Enums
 {
     public enum GestureType
     {
-        Click
+        Click,
+        Touch
     }
 }

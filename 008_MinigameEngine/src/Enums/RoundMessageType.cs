@@ -22,6 +22,21 @@ namespace MinigameEngine.Enums
 
         Show,
 
-        AfterWin
+        AfterWin,
+
+        // the message kinds of the external bonus resolvers (Solrivex.Features.Bonus)
+        START_ROUND,
+
+        END_ROUND,
+
+        Selected,
+
+        Autoplay,
+
+        TourCompleted,
+
+        BonusCompleted,
+
+        BonusCompletedAndDecreaseBalance
     }
 }

@@ -28,6 +28,13 @@ namespace MinigameEngine.Interface
         event Action WinStarted;
 
         /// <summary>
+        /// Raised with the new round's index when the scene has switched to it.
+        /// </summary>
+        event EventHandler<int> RoundChanged;
+
+        IConfiguration Configuration { get; }
+
+        /// <summary>
         /// Ивент, что по какой то причине был сбой в игре. 
         /// </summary>
         event Action<MiniGameExceptionEventArgs> Exception;

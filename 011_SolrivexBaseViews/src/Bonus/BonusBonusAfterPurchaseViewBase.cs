@@ -3,9 +3,7 @@ using MetroLog;
 using Pulse.Components;
 using Pulse.Utils;
 using Pulse.Scene;
-using Pulse.Cs;
 using Pulse.Events;
-using Pulse.Resource.FontResource;
 
 using Solrivex.Common.View;
 

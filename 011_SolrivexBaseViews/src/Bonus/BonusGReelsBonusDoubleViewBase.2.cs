@@ -1,9 +1,7 @@
 using Pulse.Audio;
 using MetroLog;
 using Pulse;
-using Pulse.Scene.Animation;
 using Pulse.Scene;
-using Pulse.Scene.Spine;
 using Solrivex.Common.View;
 
 

@@ -4,12 +4,9 @@ namespace Solrivex.BaseViews.Bonus
 
 {
     using Pulse;
-    using Pulse.Cocos2d;
     using Pulse.Scene;
     using Pulse.Events;
-    using Pulse.Sound;
     using Pulse.Components;
-    using Pulse.Configuration.Json;
     using MetroLog;
     using MetroLog.Targets;
     using MetroLog.Layouts;

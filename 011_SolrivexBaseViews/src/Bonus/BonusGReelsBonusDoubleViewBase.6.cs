@@ -1,17 +1,9 @@
 using Pulse.Components;
 using Pulse.Scene;
-using Pulse.Assets;
 using Pulse;
 using Pulse.Events;
-using Pulse.Animations;
-using static Pulse.Animations.AnimationConstant;
-using Pulse.DebugTools;
-using Pulse.Physics;
 using Pulse.Utils;
 using MetroLog;
-using Pulse.Resources;
-using Pulse.Async;
-using Pulse.Auxiliary;
 
 namespace Solrivex.BaseViews.Bonus
 {

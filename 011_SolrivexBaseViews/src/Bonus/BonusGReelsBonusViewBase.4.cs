@@ -1,24 +1,10 @@
 using Pulse;
 using Solrivex.Common;
-using Pulse.Core;
-using Pulse.Math;
-using Pulse.JSON;
 using Pulse.Scene;
-using Pulse.Registries;
-using Pulse.Statecharts;
-using Pulse.Services;
-using Pulse.Services.Logging;
-using Pulse.Framework;
 using Pulse.Components;
 using Pulse.Events;
-using Solrivex.SlotTemplate.Events;
-using Pulse.Configuration;
 using Pulse.Input;
-using Pulse.Timelines;
-using Pulse.Extensions;
-using Pulse.Sound;
 using MetroLog;
-using Pulse.Assets;
 
 namespace Solrivex.BaseViews.Bonus
 {

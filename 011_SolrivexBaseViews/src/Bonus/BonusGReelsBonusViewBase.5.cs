@@ -1,18 +1,11 @@
 using Pulse.Scene;
 using Pulse;
-using Pulse.Logging;
 using Pulse.Components;
-using Pulse.Sound;
 using Pulse.Input;
 using Pulse.Events;
 
-using Dralatro.Common;
-using Dralatro.Stats.Common;
 
 using Solrivex.Common;
-using Solrivex.BaseViews.Map;
-using Pulse.Debugger;
-using Dralatro;
 
 namespace Solrivex.BaseViews.Bonus
 {

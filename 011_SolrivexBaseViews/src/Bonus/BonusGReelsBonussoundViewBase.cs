@@ -1,14 +1,9 @@
 using MetroLog;
 using Pulse;
 using Pulse.Components;
-using Pulse.Components.Parallax;
 using Pulse.Events;
-using Pulse.Logic;
-using Pulse.Motion;
 using Pulse.Scene;
-using Solrivex.Common.Logic;
 using Solrivex.Common.View;
-using Pulse.Motion.Interpolators;
 
 namespace Solrivex.BaseViews.Bonus
 {

@@ -2,7 +2,6 @@ using MetroLog;
 using System.Diagnostics;
 using Pulse.Components;
 using Pulse.Scene;
-using Pulse.Tweening;
 using Solrivex.Common.View;
 
 namespace Solrivex.BaseViews.Bonus

@@ -1,7 +1,6 @@
 using Solrivex.Common;
 using MetroLog;
 using Pulse;
-using Pulse.Factory;
 using Pulse.Scene;
 
 namespace Solrivex.BaseViews.Debug

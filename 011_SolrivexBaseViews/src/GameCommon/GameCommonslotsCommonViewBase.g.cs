@@ -1,15 +1,7 @@
-using Pulse.Common;
-using Pulse.Framework;
-using Pulse.Maths;
 using Pulse.Scene;
 using Pulse.Components;
-using Pulse.Resources;
 using Pulse.Graphics;
 using Pulse.Input;
-using Pulse.Graphics.Primitives;
-using Pulse.Effects;
-using Pulse.Baml;
-using Pulse.UI;
 using MetroLog;
 
 namespace Solrivex.BaseViews.GameCommon {

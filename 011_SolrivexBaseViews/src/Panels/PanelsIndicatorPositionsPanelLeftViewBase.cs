@@ -1,12 +1,8 @@
-using Solrivex.Common.Presenters;
 using Solrivex.Common.View;
 using Pulse;
-using Pulse.Attributes;
 using Pulse.Components;
-using Pulse.Components.TweeningComponent;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Scene.Navigation;
 
 namespace Solrivex.BaseViews.Panels
 {

@@ -3,15 +3,9 @@ using System;
 using Pulse.Scene;
 using MetroLog;
 using Pulse.Components;
-using FSG.MeshAssembler;
-using Pulse.FSG;
 using Pulse.Utils;
 using Pulse.Input;
-using Solrivex.Common.Layouts;
 using Solrivex.Common.View;
-using Solrivex.Common.ViewModels;
-using Pulse.Plugins;
-using Pulse.Renderer;
 
 namespace Solrivex.BaseViews.Places
 {

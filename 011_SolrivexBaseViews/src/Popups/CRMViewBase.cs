@@ -1,18 +1,13 @@
 using System;
 
 using Pulse;
-using Pulse.Utility;
 
 using Pulse.Components;
 using Pulse.Content;
 using Pulse.Events;
 using Pulse.Scene;
 using Pulse.Graphics;
-using Pulse.Graphics.Fonts;
-using Pulse.Graphics.Sprites;
 using Pulse.Input;
-using Pulse.UI.Controls;
-using Pulse.UI.Data;
 
 using MetroLog;
 

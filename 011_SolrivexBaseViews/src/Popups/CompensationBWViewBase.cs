@@ -1,7 +1,6 @@
 using System;
 using Solrivex.Common.View;
 using MetroLog;
-using Microsoft.Xna.Framework;
 using Pulse;
 using Pulse.Scene;
 using Pulse.Components;

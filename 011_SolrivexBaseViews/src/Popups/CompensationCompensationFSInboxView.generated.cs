@@ -2,10 +2,7 @@
 using System;
 using Pulse;
 using Pulse.Scene;
-using Pulse.Scene.StateMachine;
-using Pulse.Resources;
 using Pulse.Events;
-using Pulse.Types;
 using Solrivex.Common.View;
 using MetroLog;
 using Solrivex.Common;

@@ -1,15 +1,10 @@
 using Pulse;
-using Pulse.Utility;
 
 using Pulse.Components;
 using Pulse.Content;
 using Pulse.Scene;
 using Pulse.Graphics;
-using Pulse.Graphics.Fonts;
-using Pulse.Graphics.Sprites;
 using Pulse.Input;
-using Pulse.UI.Controls;
-using Pulse.UI.Data;
 
 using MetroLog;
 

@@ -1,7 +1,6 @@
 using Pulse;
 using Pulse.Scene;
 using MetroLog;
-using Solrivex.Common.ViewModels.Popups;
 namespace Solrivex.BaseViews.Popups
 {
 	public partial class DisconnectEditViewBase : Node

@@ -1,10 +1,8 @@
 using System;
 using MetroLog;
 using Pulse.Scene;
-using Solrivex.Common.Log;
 using Solrivex.Common.View;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Components;
 using Pulse.Content;
 using Pulse.Events;

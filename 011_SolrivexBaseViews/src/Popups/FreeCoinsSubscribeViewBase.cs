@@ -1,9 +1,7 @@
 using MetroLog;
 using Pulse.Scene;
-using Solrivex.Common.Log;
 using Solrivex.Common.View;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Components;
 using Pulse.Content;
 using Pulse.Events;

@@ -1,10 +1,8 @@
 using System;
-using Microsoft.Xna.Framework;
 using MetroLog;
 using Pulse.Scene;
 using Pulse.Events;
 using Pulse.Components;
-using Pulse.Core;
 using Solrivex.Common.View;
 
 namespace Solrivex.BaseViews.Popups

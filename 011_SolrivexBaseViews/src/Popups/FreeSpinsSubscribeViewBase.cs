@@ -1,9 +1,7 @@
-using Microsoft.Xna.Framework;
 using MetroLog;
 using Pulse.Scene;
 using Pulse.Events;
 using Pulse.Components;
-using Pulse.Core;
 using Solrivex.Common.View;
 
 namespace Solrivex.BaseViews.Popups

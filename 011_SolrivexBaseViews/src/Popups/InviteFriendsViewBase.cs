@@ -1,6 +1,5 @@
 using MetroLog;
 using Pulse.Graphics;
-using Pulse.Graphics.Drawables;
 using Pulse.Scene;
 using Pulse.Utils;
 
@@ -11,6 +10,12 @@ namespace Solrivex.BaseViews.Popups
         protected ButtonNode _closeBtn;
         protected CheckBoxNode _selectAllBtn;
         protected ButtonNode _inviteBtn;
+        protected Node _slider;
+        protected Node _inviteScrollingArea;
+        protected Node _touchIgnorArea0;
+        protected Node _touchIgnorArea1;
+        protected Node _inviteInstruction;
+        protected BitmapTextNode _invitetionReward;
         public event System.Action CloseBtnClicked;
         public event System.Action SelectAllBtnClicked;
         public event System.Action InviteBtnClicked;
@@ -46,9 +51,51 @@ namespace Solrivex.BaseViews.Popups
             _inviteBtn = _root.BfSearch<ButtonNode>("InviteBtn");
             if (_inviteBtn == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _inviteBtn");
+            _slider = _root.BfSearch<Node>("Slider");
+            if (_slider == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _slider");
+            _inviteScrollingArea = _root.BfSearch<Node>("InviteScrollingArea");
+            if (_inviteScrollingArea == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _inviteScrollingArea");
+            _touchIgnorArea0 = _root.BfSearch<Node>("TouchIgnorArea0");
+            if (_touchIgnorArea0 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _touchIgnorArea0");
+            _touchIgnorArea1 = _root.BfSearch<Node>("TouchIgnorArea1");
+            if (_touchIgnorArea1 == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _touchIgnorArea1");
+            _inviteInstruction = _root.BfSearch<Node>("InviteInstruction");
+            if (_inviteInstruction == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _inviteInstruction");
+            _invitetionReward = _root.BfSearch<BitmapTextNode>("InvitetionReward");
+            if (_invitetionReward == null)
+                throw new Solrivex.Common.View.ViewVerificationException("Can not find field _invitetionReward");
             _closeBtn.Clicked += OnCloseBtnClicked;
             _selectAllBtn.Clicked += OnSelectAllBtnClicked;
             _inviteBtn.Clicked += OnInviteBtnClicked;
+        }
+
+        public void InviteBtn_dis()
+        {
+            Log.Info("Sending event InviteBtn dis");
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _inviteBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("dis")));
+        }
+
+        public void InviteBtn_up()
+        {
+            Log.Info("Sending event InviteBtn up");
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _inviteBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("up")));
+        }
+
+        public void InviteScrollingArea_hide_msg()
+        {
+            Log.Info("Sending event InviteScrollingArea hide_msg");
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _inviteScrollingArea.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("hide_msg")));
+        }
+
+        public void InviteInstruction_show()
+        {
+            Log.Info("Sending event InviteInstruction show");
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _inviteInstruction.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("show")));
         }
 
         #region Protected Methods

@@ -4,17 +4,12 @@ namespace Solrivex.BaseViews.Popups
 	using System;
 	using Solrivex.Common.View;
 	using MetroLog;
-	using MetroLog.Config;
 	using MetroLog.Targets;
 	using Pulse;
 	using Pulse.Components;
 	using Pulse.Content;
-	using Pulse.Effects;
 	using Pulse.Events;
-	using Pulse.Events.Input.Gestures;
 	using Pulse.Scene;
-	using Pulse.Scene.InputEvents;
-	using Pulse.UI;
 	using Pulse.Utils;
 	
 	public class JackpotInLobbyJackpotViewBase : Node

@@ -1,12 +1,8 @@
 using System;
 using Pulse;
-using Pulse.Math;
 using Pulse.Scene;
 using Pulse.Components;
-using Pulse.Assets;
-using Pulse.UI;
 using Pulse.Events;
-using Pulse.Shaders;
 using Solrivex.Common.View;
 namespace Solrivex.BaseViews.Popups
 {

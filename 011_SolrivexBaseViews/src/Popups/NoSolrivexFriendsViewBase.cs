@@ -1,6 +1,5 @@
 using MetroLog;
 using Pulse.Graphics;
-using Pulse.Graphics.Drawables;
 using Pulse.Scene;
 using Pulse.Utils;
 

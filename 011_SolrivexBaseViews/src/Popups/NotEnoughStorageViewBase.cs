@@ -5,12 +5,9 @@ using MetroLog.Targets;
 
 using Pulse;
 using Pulse.Actions;
-using Pulse.Animation;
-using Pulse.Assets;
 using Pulse.Components;
 using Pulse.Graphics;
 using Pulse.Input;
-using Pulse.Input.Gestures;
 using Pulse.Particles;
 using Pulse.Scene;
 

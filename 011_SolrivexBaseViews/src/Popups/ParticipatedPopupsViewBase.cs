@@ -1,7 +1,5 @@
 using System;
 using Pulse;
-using Pulse.Assets;
-using Pulse.CoroutineDispatching;
 using Pulse.Events;
 using Pulse.Scene;
 using MetroLog;

@@ -1,5 +1,3 @@
-using Pulse.Assets;
-using Pulse.CoroutineDispatching;
 using Pulse.Events;
 using Pulse.Scene;
 using MetroLog;

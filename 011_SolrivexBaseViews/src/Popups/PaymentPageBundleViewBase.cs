@@ -4,10 +4,7 @@ using Solrivex.Common.View;
 using Pulse;
 using Pulse.Components;
 using Pulse.Content;
-using Pulse.GraphicsDevice;
-using Pulse.Mathematics;
 using Pulse.Scene;
-using Pulse.Transitions;
 using Pulse.Events;
 
 namespace Solrivex.BaseViews.Popups

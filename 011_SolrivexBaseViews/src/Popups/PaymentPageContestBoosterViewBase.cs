@@ -1,10 +1,7 @@
 using Solrivex.Common.View;
 using MetroLog;
-using Microsoft.Xna.Framework;
 using Pulse.Scene;
-using Pulse.Scene.Animation;
 using Solrivex.Common;
-using Microsoft.Xna.Framework.Input;
 
 
 /*----Section Mark 0*/

@@ -1,4 +1,3 @@
-using Pulse.UI;
 using Pulse.Scene;
 using Solrivex.Common.View;
 using MetroLog;

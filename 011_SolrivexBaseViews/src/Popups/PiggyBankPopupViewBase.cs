@@ -1,6 +1,5 @@
 using System;
 
-using Pulse.UI;
 using Pulse.Scene;
 using Solrivex.Common.View;
 using MetroLog;

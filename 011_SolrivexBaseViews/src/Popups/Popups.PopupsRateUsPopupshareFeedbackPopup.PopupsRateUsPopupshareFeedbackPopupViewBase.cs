@@ -4,7 +4,6 @@ using MetroLog;
 using Pulse;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.InfluenceMap;
 using Pulse.Scene;
 
 

@@ -1,7 +1,5 @@
 using Pulse;
 using Pulse.Scene;
-using Pulse.Scene.State;
-using Pulse.Scene.Transition;
 using Pulse.Events;
 using Solrivex.Common.View;
 

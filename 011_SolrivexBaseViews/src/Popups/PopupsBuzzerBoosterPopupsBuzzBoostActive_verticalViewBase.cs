@@ -6,7 +6,6 @@ namespace Solrivex.BaseViews.Popups
     using Solrivex.Common.View;
     using MetroLog;
     using static MetroLog.LogManagerFactory;
-    using Pulse.Assets;
     using Pulse.Events;
 
     /// <summary>

@@ -1,13 +1,7 @@
 using System;
 
-using Pulse.Logging;
-using Pulse.Content.Fonts;
-using Pulse.Content.Assets;
 using Pulse.Components;
 using Pulse.Scene;
-using Pulse.Struct;
-using Pulse.Utilities.Math;
-using Pulse.Factory;
 using Pulse.Events;
 
 using MetroLog;

@@ -1,18 +1,11 @@
 using Pulse;
-using Pulse.Common;
-using Pulse.Assets;
 using Pulse.Components;
 using Pulse.Scene;
 using Pulse.Events;
 using Pulse.Graphics;
-using Pulse.Scene.Transitions;
 using MetroLog;
 using Solrivex.Common.View;
-using Solrivex.Common.XAct;
-using XApp = Solrivex.Common.XAct.Application;
-using Solrivex.Common.Core.States;
 using System;
-using Pulse.Extensions;
 using System.Diagnostics;
 
 namespace Solrivex.BaseViews.Popups

@@ -5,7 +5,6 @@ using Solrivex.Common;
 using Solrivex.Common.View;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.Assets;
 
 namespace Solrivex.BaseViews.Popups
 {

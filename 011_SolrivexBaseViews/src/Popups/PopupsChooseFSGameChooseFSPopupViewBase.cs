@@ -6,9 +6,6 @@ using Pulse;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Sound;
-using Pulse.Strings;
-using Pulse.Tasks;
 
 namespace Solrivex.BaseViews.Popups
 {

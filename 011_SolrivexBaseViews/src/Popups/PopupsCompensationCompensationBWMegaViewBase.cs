@@ -5,7 +5,6 @@ namespace Solrivex.BaseViews.Popups
     using System;
     using System.Dynamic;
     using Pulse;
-    using Pulse.Assets;
     using Pulse.Events;
     using Pulse.Scene;
 

@@ -2,7 +2,6 @@ using System;
 using Pulse;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.Properties;
 using Pulse.Input;
 using MetroLog;
 using Solrivex.Common.View;

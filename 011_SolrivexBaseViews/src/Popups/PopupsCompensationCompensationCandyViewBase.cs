@@ -1,14 +1,10 @@
 using System;
 using MetroLog;
 using Pulse;
-using Pulse.Items;
-using Pulse.Fonts;
 using Pulse.Scene;
 using Pulse.Components;
-using Pulse.Assets;
 using Pulse.Input;
 using Pulse.Events;
-using Pulse.Math;
 using Solrivex.Common.View;
 
 namespace Solrivex.BaseViews.Popups

@@ -1,5 +1,4 @@
 using Solrivex.BaseViews.Popups;
-using Solrivex.BaseViews.PopupsCompensation;
 using Solrivex.Common.View;
 using MetroLog;
 using Pulse;

@@ -3,10 +3,6 @@ namespace Solrivex.BaseViews.Popups
 	using Pulse;
 	using Pulse.Scene;
 	using Pulse.Events;
-	using Microsoft.Xna.Framework.Graphics;
-	using Pulse.Render.Materials;
-	using Pulse.Render;
-	using Pulse.Assets;
 	using MetroLog;
 
 	/// <summary>

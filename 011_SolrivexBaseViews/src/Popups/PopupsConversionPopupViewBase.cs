@@ -1,10 +1,8 @@
 using MetroLog;
 using Solrivex.Common.View;
-using Solrivex.Common.Helpers;
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Assets;
 using Pulse.Input;
 
 namespace Solrivex.BaseViews.Popups

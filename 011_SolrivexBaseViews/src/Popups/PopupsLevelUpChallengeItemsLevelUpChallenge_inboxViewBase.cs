@@ -1,23 +1,11 @@
 namespace Solrivex.BaseViews.Popups
 {
 	using System;
-	using Pulse.Databind;
-	using Solrivex.Common.Databind;
-	using Solrivex.Common.Databind.Binders;
-	using Pulse.Databind.Binders;
 	using Pulse.Components;
-	using Pulse.Main;
-	using Pulse.Marketing;
-	using Pulse.Message;
 	using Pulse.Scene;
 	using Pulse.Utils;
-	using Pulse.Render;
 	using Pulse.Events;
-	using Pulse.ButtonDeck;
-	using Pulse.Localization;
-	using Common.View.GameControllers;
 	using Pulse;
-	using Pulse.Data;
 
 
 	/// <summary>

@@ -3,10 +3,8 @@ using MetroLog;
 using MetroLog.Targets;
 using Pulse;
 using Pulse.Scene;
-using Pulse.Assets;
 using Pulse.Events;
 using Pulse.Components;
-using Pulse.Utilities;
 using Pulse.Platform;
 using Solrivex.Common.View;
 

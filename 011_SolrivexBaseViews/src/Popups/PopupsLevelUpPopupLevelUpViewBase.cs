@@ -1,17 +1,11 @@
 using System;
 using Pulse;
-using Pulse.Time;
 using Pulse.Utils;
-using Pulse.Serialization;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.States;
 using Pulse.Components;
-using Pulse.Commands;
-using Pulse.Streaming;
 using Solrivex.Common.View;
 
-using TextureRegion = Pulse.Utils.GameTexture.TextureRegion;
 using ButtonNode = Pulse.Scene.ButtonNode;
 using BitmapTextNode = Pulse.Scene.BitmapTextNode;
 using CheckBoxNode = Pulse.Scene.CheckBoxNode;

@@ -1,6 +1,5 @@
 using Pulse.Scene;
 using Pulse.Components;
-using Pulse.Assert;
 using Pulse;
 using System;
 using Solrivex.Common.View;

@@ -5,9 +5,7 @@ using Pulse.Components;
 using Pulse.Media;
 using Pulse.Scene;
 using Solrivex.Common;
-using Solrivex.Common.AssetLoaders;
 using Pulse.Events;
-using Pulse.Tweening;
 using Pulse;
 using Solrivex.Common.View;
 

@@ -1,15 +1,8 @@
 using MetroLog;
 using Pulse;
 using Pulse.Events;
-using Pulse.Controllers;
-using Pulse.Resources;
-using Pulse.Services;
 using Pulse.Scene;
 using Pulse.Components;
-using Pulse.Screen;
-using Pulse.Utility;
-using Pulse.Math;
-using Pulse.Collisions;
 
 namespace Solrivex.BaseViews.Popups
 {

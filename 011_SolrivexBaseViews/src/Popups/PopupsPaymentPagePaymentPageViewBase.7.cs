@@ -4,14 +4,9 @@ using MetroLog;
 using MetroLog.Targets;
 
 using Pulse;
-using Pulse.Assets;
 using Pulse.Components;
-using Pulse.Controllers;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Scene.Animations;
-using Pulse.Services;
-using Pulse.Transformation;
 
 namespace Solrivex.BaseViews.Popups
 {

@@ -3,8 +3,6 @@ using Pulse.Events;
 using Pulse.Scene;
 using Pulse.Utils;
 using MetroLog;
-using Solrivex.Common.Popups.Payment;
-using Solrivex.Common.Cashier.Entities;
 
 namespace Solrivex.BaseViews.Popups
 {

@@ -6,7 +6,6 @@ using Pulse;
 using Pulse.Components;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.Assets;
 
 namespace Solrivex.BaseViews.Popups
 {

@@ -4,17 +4,14 @@ using System;
 using System.Runtime.CompilerServices;
 
 using Solrivex.Common;
-using Solrivex.Common.Packet;
 using Solrivex.Common.View;
 
 using Pulse.Scene;
 using Pulse;
 using Pulse.Events;
-using Pulse.Cinematographer;
 using Pulse.Input;
 using Pulse.Components;
 using Pulse.Audio;
-using Pulse.GameFlow;
 
 using MetroLog;
 

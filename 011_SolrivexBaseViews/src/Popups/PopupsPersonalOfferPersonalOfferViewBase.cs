@@ -3,12 +3,9 @@ using Pulse.Scene;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse;
-using Pulse.Tween;
-using Pulse.Voronoi;
 using System.Collections.Concurrent;
 using System.Security.Cryptography;
 using MetroLog;
-using Pulse.Shader;
 using Solrivex.Common.View;
 
 namespace Solrivex.BaseViews.Popups {

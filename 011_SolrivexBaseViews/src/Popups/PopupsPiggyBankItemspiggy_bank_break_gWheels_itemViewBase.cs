@@ -1,14 +1,9 @@
 using MetroLog;
 using Pulse;
-using Pulse.Assets;
-using Pulse.Managers;
 using Pulse.Events;
 using Pulse.Components;
-using Pulse.Foundation.SceneManagers;
 using Pulse.Scene;
-using Pulse.Unsafe;
 using Solrivex.Common.View;
-using Solrivex.Common.View.Native;
 
 namespace Solrivex.BaseViews.Popups
 {

@@ -1,7 +1,6 @@
 using System;
 using Pulse;
 using Pulse.Scene;
-using Pulse.Scene.Controllers;
 using MetroLog;
 using Pulse.Components;
 using Solrivex.Common.View;

@@ -3,10 +3,6 @@
 
 using MetroLog;
 using Pulse.Scene;
-using Pulse.Resources;
-using Pulse.XAudio;
-using Pulse.Data;
-using Pulse.Geometry;
 
 using Solrivex.Common;
 using Solrivex.Common.View;

@@ -5,10 +5,6 @@ using MetroLog;
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Resources;
-using Pulse.XAudio;
-using Pulse.Data;
-using Pulse.Geometry;
 
 using Solrivex.Common;
 using Solrivex.Common.View;

@@ -2,15 +2,10 @@ using Pulse;
 using Pulse.Content;
 using Pulse.Components;
 using Pulse.Input;
-using Pulse.Resources;
 using Pulse.Scene;
-using Pulse.StateMachine;
-using Pulse.StateMachine.Ids;
 using Pulse.Events;
 using Pulse.Utils;
-using Microsoft.Xna.Framework;
 using Solrivex.Common.View;
-using Solrivex.Common.ViewModel;
 
 using MetroLog;
 

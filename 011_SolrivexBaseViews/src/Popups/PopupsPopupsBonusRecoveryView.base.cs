@@ -1,14 +1,10 @@
 using MetroLog;
 using Solrivex.Common.View;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Components;
 using Pulse.Content;
 using Pulse.Events;
-using Pulse.Library;
 using Pulse.Scene;
-using Pulse.States;
-using Pulse.Util;
 using System;
 
 namespace Solrivex.BaseViews.Popups {

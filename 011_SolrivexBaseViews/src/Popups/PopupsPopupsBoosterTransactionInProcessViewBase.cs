@@ -3,7 +3,6 @@ namespace Solrivex.BaseViews.Popups
     using System;
     using MetroLog;
     using Pulse;
-    using Pulse.Assets;
     using Pulse.Components;
     using Pulse.Events;
     using Solrivex.Common.View;

@@ -1,25 +1,17 @@
 using System;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Scene.DottedRect;
-using Pulse.Scene.NPatches;
-using Pulse.Common.Utility;
 using MetroLog;
 using Pulse;
 using Pulse.Content;
 using System.Linq;
 using Pulse.Components;
 using Pulse.Utils;
-using Pulse.Serialization;
-using Microsoft.Xna.Framework.Graphics;
-using Microsoft.Xna.Framework;
 using Solrivex.Common.View;
 
 
 
 
-using Solrivex.Common.Animations;
-using Solrivex.Common.NodeData;
 
 
 

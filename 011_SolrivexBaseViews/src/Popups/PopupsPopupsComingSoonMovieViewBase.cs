@@ -1,6 +1,5 @@
 using Solrivex.Common.View;
 using MetroLog;
-using Microsoft.Xna.Framework.Content;
 using Pulse;
 using Pulse.Components;
 using Pulse.Events;

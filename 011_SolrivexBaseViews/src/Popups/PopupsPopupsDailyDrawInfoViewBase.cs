@@ -2,22 +2,11 @@
 using MetroLog;
 using System;
 using Solrivex.Common;
-using Pulse.Utilities;
-using Pulse.Ui;
-using Pulse.Components.Ui;
 using Pulse.Scene;
-using Pulse.Scene.Ui;
 using Pulse;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.Metrics;
-using Pulse.Resources;
-using Pulse.Scene.Environment;
-using Solrivex.Common.Ui;
-using Solrivex.Common.Preferences;
-using Solrivex.Common.Localization.Strings;
 using Solrivex.Common.View;
-using Solrivex.Common.Environment;
 
 namespace Solrivex.BaseViews.Popups
 {

@@ -6,11 +6,7 @@ using Pulse.Scene;
 using MetroLog;
 using System;
 using System.Diagnostics;
-using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Graphics;
 using Pulse.Input;
-using Pulse.Resources.Assets;
-using Pulse.ServicesProvider;
 using Solrivex.Common.Services;
 
 namespace Solrivex.BaseViews.Popups {

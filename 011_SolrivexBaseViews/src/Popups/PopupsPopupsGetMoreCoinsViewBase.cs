@@ -1,8 +1,6 @@
 using System;
 using Pulse.Scene;
-using Pulse.DrawableComponents;
 using MetroLog;
-using Pulse.Assets;
 using Solrivex.Common.View;
 
 

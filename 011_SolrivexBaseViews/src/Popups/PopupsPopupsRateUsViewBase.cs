@@ -2,7 +2,6 @@ using System;
 using MetroLog;
 using Pulse;
 using Pulse.Events;
-using Pulse.Extensions;
 using Pulse.Scene;
 using Solrivex.Common.View;
 

@@ -5,13 +5,9 @@ using System;
 using System.Linq;
 using Solrivex.Common.View;
 using Pulse.Scene;
-using Pulse.Extras.Scene;
-using Pulse.FlowControlNodes;
 using Pulse.Components;
 using Pulse;
 using Pulse.Events;
-using Pulse.Sound;
-using Pulse.Tweening;
 using MetroLog;
 
 namespace Solrivex.BaseViews.Popups

@@ -1,7 +1,6 @@
 using System;
 using MetroLog;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Events;
 using Pulse.Scene;
 using Solrivex.Common.View;

@@ -3,9 +3,7 @@ using MetroLog;
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.ContentManagement;
 using Pulse.Components;
-using Pulse.Controls;
 using Solrivex.Common.View;
 
 namespace Solrivex.BaseViews.Popups

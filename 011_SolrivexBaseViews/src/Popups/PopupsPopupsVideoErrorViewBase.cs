@@ -2,7 +2,6 @@ using MetroLog;
 using System;
 using Pulse;
 using Pulse.Events;
-using Pulse.Managers;
 using Pulse.Scene;
 
 using Solrivex.Common;

@@ -1,6 +1,4 @@
 using System;
-using Pulse.Animations;
-using Pulse.Atlases;
 using Pulse.Components;
 using Pulse.Scene;
 using Pulse.Text;
@@ -8,7 +6,6 @@ using Solrivex.Common.View;
 using MetroLog;
 using Pulse;
 using Pulse.Events;
-using Pulse.FSM;
 
 namespace Solrivex.BaseViews.Popups
 {

@@ -2,8 +2,6 @@ using MetroLog;
 using Pulse;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.Maths;
-using Pulse.Medias;
 using Pulse.Scene;
 using System;
 

@@ -4,10 +4,7 @@ using Pulse;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Tasks;
-using Pulse.Animation;
 using Solrivex.Common.View;
-using Solrivex.Views;
 using Solrivex.Common;
 
 namespace Solrivex.BaseViews.Popups

@@ -1,15 +1,10 @@
 using System; 
 using MetroLog; 
-using Microsoft.Xna.Framework; 
 using Pulse; 
-using Pulse.Assets; 
 using Pulse.Components; 
 using Pulse.Events; 
 using Pulse.Input; 
 using Pulse.Scene; 
-using Pulse.Scene.Particles2D; 
-using Pulse.Scene.Shapes2D; 
-using Pulse.Scene.Tiled; 
 
 namespace Solrivex.BaseViews.Popups
 {

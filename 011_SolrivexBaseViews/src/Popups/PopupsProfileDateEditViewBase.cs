@@ -1,7 +1,5 @@
 using System;
 using Pulse;
-using Pulse.Elements;
-using Pulse.Assets;
 using Pulse.Events;
 using Pulse.Scene;
 using Pulse.Components;

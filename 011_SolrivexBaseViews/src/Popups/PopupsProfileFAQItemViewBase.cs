@@ -1,13 +1,10 @@
 using System;
 
-using Microsoft.Xna.Framework;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Events;
 
 using MetroLog;
 using Solrivex;
-using Solrivex.Common.Logic;
 using Solrivex.Common.View;
 
 namespace Solrivex.BaseViews.Popups

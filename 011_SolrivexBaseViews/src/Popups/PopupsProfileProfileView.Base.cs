@@ -7,40 +7,15 @@ using StringStringActionDictionary = System.Collections.Generic.Dictionary<strin
 using StringStringActionDictionary = System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<string, System.Action>>;
 #endif
 using Pulse;
-using Pulse.Animation;
-using Pulse.Assets;
 using Pulse.Components;
-using Pulse.Debug;
-using Pulse.Debugs;
-using Pulse.ECS;
 using Pulse.Events;
-using Pulse.Extensions;
-using Pulse.FSM;
-using Pulse.Flex;
-using Pulse.GOM;
 using Pulse.Renderers;
-using Pulse.Scene.Extensions;
-using Pulse.Scene.Restorers;
-using Pulse.Scene.Serialization;
-using Pulse.Scene.Systems.Specialized.UI;
-using Pulse.Scene.Systems.Specialized.UI.Controllers;
 using Pulse.Utils;
 #if (XBOX || XBOX_ONE || WINDOWS_UWP) && !PULSE_EDITOR
 using Windows.Globalization.NumberFormatting;
 #endif
-using Application = Pulse.Application;
-using Color = Pulse.Draw.Color;
-using Component = Pulse.Scene.Component;
-using Debug = Pulse.Diagnostics.Debug;
-using Debugs = Pulse.Debugs.Debugs;
 using Node = Pulse.Scene.Node;
-using Transform = Pulse.Math.Transform;
-using Trigger = Pulse.Flex.Trigger;
-using Vector2 = Pulse.Math.Vector2;
-using Vector3 = Pulse.Math.Vector3;
-using Vector4 = Pulse.Math.Vector4;
 using MetroLog;
-using Pulse.Math;
 using Pulse.Scene;
 
 namespace Solrivex.BaseViews.Popups

@@ -1,20 +1,8 @@
 using Pulse;
 using Pulse.Utils;
 using Pulse.Scene;
-using Pulse.Tweening;
 using Pulse.Events;
 using Solrivex.Common.Analytics;
-using Solrivex.Common.Connection;
-using Solrivex.Common.Localization;
-using Solrivex.Common.Scene.Nodes;
-using Solrivex.Common.Account.Model;
-using Solrivex.Common.error_handler;
-using Solrivex.Common.Game.Dynamic.Dialog;
-using Solrivex.Common.Game.Dynamic.ScreenBlockPanel;
-using Solrivex.Common.NavigationBars.Popups;
-using Solrivex.Common.Profile;
-using Solrivex.Common.Profile.Popups;
-using Solrivex.Common.UserProfile;
 
 namespace Solrivex.BaseViews.Popups
 {    

@@ -3,10 +3,7 @@ using MetroLog;
 using Solrivex.Common;
 using Solrivex.Common.Services;
 using Pulse;
-using Pulse.Data;
 using Pulse.Events;
-using Pulse.Util.Streams;
-using Pulse.Util;
 using Pulse.Scene;
 
 

@@ -1,12 +1,5 @@
 using Pulse.Scene;
-using Pulse.Sprites;
-using Pulse.Assets;
 using Pulse.Events;
-using Pulse.Tween;
-using Pulse.BitmapFonts;
-using Pulse.FX;
-using Pulse.Masks;
-using Pulse.Events.Input;
 using Pulse;
 using MetroLog;
 using MetroLog.Targets;

@@ -1,17 +1,10 @@
 using Solrivex.Common;
 using Pulse;
 using Pulse.Actions;
-using Pulse.Animations;
 using Pulse.Components;
-using Pulse.Components.UI;
-using Pulse.Data;
 using Pulse.Events;
-using Pulse.Presets;
 using Pulse.Scene;
-using Pulse.Sprites;
 using Pulse.Text;
-using Pulse.UI;
-using Path = Pulse.Drawing.Path;
 
 namespace Solrivex.BaseViews.Popups
 { 

@@ -1,25 +1,8 @@
 using Pulse;
-using Pulse.Assets;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Input;
-using Pulse.Math;
-using Pulse.Net;
-using Pulse.Physics;
-using Pulse.Render;
 using Pulse.Scene;
-using Pulse.Plugins;
-using Pulse.Timing;
-using Pulse.UI;
-using Solrivex.Common.Systems.AssetDeclarationSystem.NodeComponents;
-using Solrivex.Common.Systems.BoundStdLibSystem;
-using Solrivex.Common.Systems.ParticleSystem;
-using Solrivex.Common.Facilities.Transition2D;
-using Solrivex.Common.Systems.ViewFramework;
-using Solrivex.Common.Systems.ViewFramework.StateSync;
-using Solrivex.Common.Systems.ViewFramework.StateSync.Attributes;
-using Solrivex.Common.Systems.ViewFramework.StateSync.Collections;
-using Solrivex.Common.Browsing;
 using MetroLog;
 
 namespace Solrivex.BaseViews.Popups

@@ -1,20 +1,9 @@
 using MetroLog;
 using Pulse;
-using Pulse.StateMachines;
-using Pulse.Tweening;
-using Pulse.Timing;
-using Pulse.Groups;
 using Pulse.Scene;
-using Pulse.Resources;
 using Pulse.Input;
-using Pulse.Input.Touches;
 using Pulse.Components;
-using Pulse.Components.Actions;
-using Pulse.Properties;
-using Pulse.Processes;
-using Pulse.Events.Data;
 using Pulse.Events;
-using Pulse.Messaging;
 
 namespace Solrivex.BaseViews.Popups
 {

@@ -1,13 +1,10 @@
 using Pulse.Scene;
-using Pulse.Auxiliary;
 using Pulse;
 using Solrivex.Common.View;
 using Pulse.Components;
 using Pulse.Events;
 using MetroLog;
 using MetroLog.Targets;
-using Pulse.States;
-using Solrivex.Common.States;
 namespace Solrivex.BaseViews.Popups
 {
 	/// <summary>

@@ -1,20 +1,10 @@
 using System;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Components;
-using Pulse.Data;
-using Pulse.Data.Properties;
-using Pulse.Debug;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Screens;
-using Pulse.Shading;
-using Pulse.Sound;
-using Pulse.UI;
-using Pulse.UI.TextureAtlases;
 using MetroLog;
 using Solrivex.Common.View;
-using Solrivex.BaseViews.Interfaces;
 
 namespace Solrivex.BaseViews.Popups
 {

@@ -1,18 +1,11 @@
 namespace Solrivex.BaseViews.Popups {
 
   using System;
-  using Microsoft.Xna.Framework;
-  using Microsoft.Xna.Framework.Graphics;
 
   using Pulse;
-  using Pulse.Assets;
-  using Pulse.Cameras;
   using Pulse.Events;
   using Pulse.Input;
   using Pulse.Scene;
-  using Pulse.Resources;
-  using Pulse.Idioms;
-  using Pulse.Localization;
 
   using MetroLog;
 

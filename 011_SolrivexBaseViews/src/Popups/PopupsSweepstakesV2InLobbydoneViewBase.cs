@@ -1,7 +1,5 @@
 namespace Solrivex.BaseViews.Popups
 {
-    using Common.Utils;
-    using Components;
     using Pulse;
     using Pulse.Scene;
 

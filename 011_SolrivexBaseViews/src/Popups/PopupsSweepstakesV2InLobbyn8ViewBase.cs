@@ -1,8 +1,6 @@
 namespace Solrivex.BaseViews.Popups
 {
-    using Common.Utils;
     using Common.View;
-    using Components;
     using Pulse;
     using Pulse.Scene;
 

@@ -1,9 +1,6 @@
 using MetroLog;
-using MetroLog.Internal;
 using Pulse.Scene;
 using Pulse.Components;
-using Pulse.Fonts;
-using Pulse.Data.Parser;
 using Solrivex.Common.View;
 
 namespace Solrivex.BaseViews.Popups

@@ -1,10 +1,7 @@
 using MetroLog;
-using MetroLog.Internal;
 using Pulse.Scene;
 using Pulse.Components;
-using Pulse.Fonts;
 using System;
-using Pulse.Data.Parser;
 using Solrivex.Common.View;
 
 namespace Solrivex.BaseViews.Popups

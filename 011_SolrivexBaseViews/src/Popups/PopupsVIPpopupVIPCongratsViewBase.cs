@@ -1,12 +1,9 @@
 using Solrivex.Common.View;
-using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Graphics;
 using MetroLog;
 using Pulse;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Graphics;
-using Pulse.Graphics.Drawable;
 using Pulse.Input;
 using Pulse.Media;
 using Pulse.Scene;

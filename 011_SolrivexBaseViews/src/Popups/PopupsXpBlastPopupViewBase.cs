@@ -1,16 +1,11 @@
 using System;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Input;
 using Pulse.Scene;
-using Microsoft.Xna.Framework;
-using Solrivex.Common.Extensions;
 using MetroLog;
-using Solrivex.BaseViews.Resources;
 using Solrivex.Common.View;
-using Solrivex.Common.Bks;
 namespace Solrivex.BaseViews.Popups {
     public class PopupsXpBlastPopupViewBase : Node {
         protected Node _root;

@@ -1,15 +1,10 @@
 using MetroLog;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Components;
 using Pulse.Content;
-using Pulse.Core;
 using Pulse.Events;
 using Pulse.Input;
 using Pulse.Scene;
-using Pulse.Sound;
-using Pulse.Serialization;
-using Pulse.FX;
 using Solrivex.Common;
 using Solrivex.Common.View;
 

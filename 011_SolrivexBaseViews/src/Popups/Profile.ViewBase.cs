@@ -1,5 +1,4 @@
 using Pulse.Scene;
-using Pulse.ContentSources;
 
 namespace Solrivex.BaseViews.Popups
   {

@@ -160,6 +160,15 @@ namespace Solrivex.BaseViews.Popups
 			}
 		}
 
+		public void Root_high()
+		{
+			Log.Info("Sending event Root high");
+			ContextMarshaller.MarshalAsync(Game, () =>
+			{
+				_root.StateMachine.SendEvent(new ParamEvent<string>("high"));
+			});
+		}
+
 		public event Action CollectBtnClicked;
 		protected virtual void OnCollectBtnClicked()
 		{

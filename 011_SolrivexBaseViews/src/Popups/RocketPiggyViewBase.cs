@@ -1,23 +1,10 @@
 using System;
 using Solrivex.Common;
-using Solrivex.Common.Animation;
-using Solrivex.Common.Commands.Standard;
-using Solrivex.Common.Commands.Standard.Popups;
-using Solrivex.Common.Logic;
-using Solrivex.Common.Presentation;
-using Solrivex.Common.Presentation.Animation;
-using Solrivex.Common.Presentation.Animation.Holders;
-using Solrivex.Common.Runtime;
-using Solrivex.Common.System;
 using Solrivex.Common.View;
 using MetroLog;
-using Microsoft.Xna.Framework;
 using Pulse;
-using Pulse.Commands;
-using Pulse.Effects;
 using Pulse.Events;
 using Pulse.Scene;
-using Solrivex.Common.Commands;
 namespace Solrivex.BaseViews.Popups
 {
 	/// <summary>

@@ -1,5 +1,4 @@
 using Pulse.Scene;
-using Pulse.Tween;
 using Solrivex.Common;
 using Solrivex.Common.View;
 

@@ -1,13 +1,9 @@
 using System;
-using Solrivex.Common.Audio;
 using Solrivex.Common.UI;
 using Solrivex.Common.View;
 using MetroLog;
 using Pulse;
 using Pulse.Scene;
-using Pulse.Scene.Actions;
-using Pulse.ExtendedFramework;
-using Solrivex.Common.Localization;
 using Solrivex.Common;
 
 namespace Solrivex.BaseViews.Popups

@@ -1,5 +1,3 @@
-using Pulse.Assets;
-using Pulse.Core;
 using Pulse.Scene;
 using Pulse.Utils;
 using MetroLog;

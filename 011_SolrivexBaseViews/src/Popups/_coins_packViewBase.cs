@@ -1,6 +1,4 @@
 using System;
-using Pulse.Assets;
-using Pulse.Core;
 using Pulse.Scene;
 using Pulse.Utils;
 using MetroLog;

@@ -111,11 +111,11 @@ namespace Solrivex.FeaturePlugins.Galactic
             new RefreshTargetConfig(Name, InitOperationType, RefreshTargetConfig.Relogin);
 
         /// <summary>
-        /// Compensations in the gal currency rerun the init operation to reload feature state.
+        /// Compensations in the galactic_adventure_chips currency rerun the init operation to reload feature state.
         /// </summary>
         public override CompensationUpdateConfig CompensationUpdateConfig { get; } = new CompensationUpdateConfig {
             FeatureCurrencyType =
-                EnumEx.GetDescription(CurrencyType.gal),
+                EnumEx.GetDescription(CurrencyType.GalacticAdventureGems),
             UpdateOperation = typeof(InitGalacticOperation)
         };
 

@@ -44,7 +44,7 @@ namespace Solrivex.FeaturePlugins.GoldAdventureGame
         {
             // Captured before the round ends so the player returns to the same lobby area they
             // came from.
-            var lobbyPosition = _topPanelController.IsHighRollerRoom ? LobbyPosition.HighRollerRoom : LobbyPosition.LobyyButton;
+            var lobbyPosition = _topPanelController.IsHighRollerRoom ? LobbyPosition.HighRollersRoom : LobbyPosition.Games;
             try
             {
                 BoardGameStateDTO state = _goldAdventureGameService.State;

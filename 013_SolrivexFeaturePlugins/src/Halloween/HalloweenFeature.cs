@@ -119,12 +119,12 @@ namespace Solrivex.FeaturePlugins.Halloween
         {
             get
             {
-                // Not auto-created; the panel is created only when the feature is enabled and its
+                // The panel is created only when the feature is enabled and its
                 // bundle is downloaded. Its root view is the GameController view.
                 return _gameCompositeChildConfig ?? (_gameCompositeChildConfig = new CompositeChildConfig
                 {
-                    Registration = new CompositeChildRegistration(typeof(HalloweenSlotPanelController), isAutoCreated: false,
-                        shouldInitialize: (clientProperties, downloadadbleManager) =>
+                    Registration = new CompositeChildRegistration(typeof(HalloweenSlotPanelController), useParentView: false,
+                        enableCheckFunc: (clientProperties, downloadadbleManager) =>
                             IsEnabled(clientProperties) &&
                             IsResourcesReady(downloadadbleManager)),
 
@@ -141,8 +141,8 @@ namespace Solrivex.FeaturePlugins.Halloween
                 // instead of attaching under a parent view.
                 return _lobbyCompositeChildConfig ?? (_lobbyCompositeChildConfig = new CompositeChildConfig
                 {
-                    Registration = new CompositeChildRegistration(typeof(HalloweenLobbyPanelController), isAutoCreated: false,
-                        shouldInitialize: (clientProperties, downloadadbleManager) =>
+                    Registration = new CompositeChildRegistration(typeof(HalloweenLobbyPanelController), useParentView: false,
+                        enableCheckFunc: (clientProperties, downloadadbleManager) =>
                             IsEnabled(clientProperties) && IsResourcesReady(downloadadbleManager)),
 
                     RootViewFinder = null,

@@ -95,20 +95,20 @@ namespace Solrivex.FeaturePlugins.HotReels
                 SceneLoaderKey.BySceneType(HotReelsConstants.SceneTypes.CollectibleItem),
                 CompensationResourcePath,
                 (sceneType, itemType) => itemType + ".scene");
-            // Energy items are matched by the currency description but load the scene named by the
+            // Experience booster items are matched by the currency description but load the scene named by the
             // first currency label.
             config.ConfigureSceneNameGeneratorLoader(
                 SceneLoaderKey.BySceneAndItemTypes(HotReelsConstants.SceneTypes.CollectibleItem,
-                    CurrencyType.Energy.GetDescription()),
+                    CurrencyType.XpBooster.GetDescription()),
                 CompensationResourcePath,
-                (sceneType, itemType) => CurrencyType.Energy.GetLabels()[0] + ".scene");
-            // Token is the reverse of Energy: matched by the first label and loaded by the
+                (sceneType, itemType) => CurrencyType.XpBooster.GetLabels()[0] + ".scene");
+            // Choose-free-spin is the reverse of the experience booster: matched by the first label and loaded by the
             // description.
             config.ConfigureSceneNameGeneratorLoader(
                 SceneLoaderKey.BySceneAndItemTypes(HotReelsConstants.SceneTypes.CollectibleItem,
-                    CurrencyType.Token.GetLabels()[0]),
+                    CurrencyType.ChooseFreeSpins.GetLabels()[0]),
                 CompensationResourcePath,
-                (sceneType, itemType) => CurrencyType.Token.GetDescription() + ".scene");
+                (sceneType, itemType) => CurrencyType.ChooseFreeSpins.GetDescription() + ".scene");
         }
 
         /// <summary>
@@ -125,8 +125,8 @@ namespace Solrivex.FeaturePlugins.HotReels
             {
                 Registration = new CompositeChildRegistration(
                     typeof(HotReelsPanelController),
-                    isScrollChild: false,
-                    isEnabled: (clientProperties, downloadadbleManager) =>
+                    useParentView: false,
+                    enableCheckFunc: (clientProperties, downloadadbleManager) =>
                         IsEnabled(clientProperties) && IsResourcesReady(downloadadbleManager)),
 
                 RootViewFinder = controller => controller.GetChild<GameController>().View

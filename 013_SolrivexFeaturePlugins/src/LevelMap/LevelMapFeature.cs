@@ -59,21 +59,21 @@ namespace Solrivex.FeaturePlugins.LevelMap
         public override void RegisterInteractionRules(IFlowInteractionRules interactionRules)
         {
             base.RegisterInteractionRules(interactionRules);
-            interactionRules.AddRuleByOldFlowType(RulePriority.Features, "levelMap.reward", FlowInteraction.Load);
-            // Rules for the challenge-elapsed flow: ignored against link processing on restore,
-            // loaded against the inbox popup, and loaded with trimming otherwise.
-            interactionRules.AddRuleByTwoFlowTypes(RulePriority.Features, "levelMap.challengeElapsed", "ProcessLinksOnRestore", FlowInteraction.Ignore);
-            interactionRules.AddRuleByTwoFlowTypes(RulePriority.Features, "levelMap.challengeElapsed", "InboxPopup", FlowInteraction.Load);
-            interactionRules.AddRuleByNewFlowType(RulePriority.Features, "levelMap.challengeElapsed", FlowInteraction.LoadTrim, isSimpleScene: false);
+            interactionRules.AddRuleByOldFlowType(RulePriority.Medium, "levelMap.reward", FlowInteraction.Defer);
+            // Rules for the challenge-elapsed flow: not started against link processing on restore,
+            // deferred behind the inbox popup, and inserted otherwise.
+            interactionRules.AddRuleByTwoFlowTypes(RulePriority.Medium, "levelMap.challengeElapsed", "ProcessLinksOnRestore", FlowInteraction.DontStart);
+            interactionRules.AddRuleByTwoFlowTypes(RulePriority.Medium, "levelMap.challengeElapsed", "InboxPopup", FlowInteraction.Defer);
+            interactionRules.AddRuleByNewFlowType(RulePriority.Medium, "levelMap.challengeElapsed", FlowInteraction.Insert, shouldDifferFromOld: false);
         }
 
         /// <summary>
-        /// Built anew on each read; init is rerun on entering the menu and when a key arrives.
+        /// Built anew on each read; init is rerun on returning to the lobby and on relogin.
         /// </summary>
         public override RefreshTargetConfig RefreshConfig => new RefreshTargetConfig(Name, InitOperationType, new List<RefreshHint>
         {
-            RefreshHint.OnEnterMenu,
-            RefreshHint.OnKeyArrival
+            RefreshHint.BackToLobby,
+            RefreshHint.Relogin
         });
 
         /// <summary>
@@ -107,21 +107,21 @@ namespace Solrivex.FeaturePlugins.LevelMap
             base.RegisterDefaultLoaders(config);
 
             config.ConfigureSceneNameGeneratorLoader(
-                SceneLoaderKey.BySceneAndItemTypes("level_popup", CurrencyType.Tokens.GetDescription()),
+                SceneLoaderKey.BySceneAndItemTypes("level_popup", CurrencyType.ContestBooster.GetDescription()),
                 $"Features/LevelMap/LevelUpMapItems.zip",
                 (sceneType, itemType) => $"{itemType}_level_popup.scene");
 
-            // Gems are registered under both their first label and their description, and both map
+            // Experience boosters are registered under both their first label and their description, and both map
             // to a scene named after the first label.
             config.ConfigureSceneNameGeneratorLoader(
-                SceneLoaderKey.BySceneAndItemTypes("level_popup", CurrencyType.Gems.GetLabels()[0]),
+                SceneLoaderKey.BySceneAndItemTypes("level_popup", CurrencyType.XpBooster.GetLabels()[0]),
                 $"Features/LevelMap/LevelUpMapItems.zip",
                 (sceneType, itemType) => $"{itemType}_level_popup.scene");
 
             config.ConfigureSceneNameGeneratorLoader(
-                SceneLoaderKey.BySceneAndItemTypes("level_popup", CurrencyType.Gems.GetDescription()),
+                SceneLoaderKey.BySceneAndItemTypes("level_popup", CurrencyType.XpBooster.GetDescription()),
                 $"Features/LevelMap/LevelUpMapItems.zip",
-                (sceneType, itemType) => $"{CurrencyType.Gems.GetLabels()[0]}_level_popup.scene");
+                (sceneType, itemType) => $"{CurrencyType.XpBooster.GetLabels()[0]}_level_popup.scene");
 
             config.ConfigureSceneNameGeneratorLoader(
                 SceneLoaderKey.BySceneAndItemTypes("level_popup", CurrencyType.Coins.GetDescription()),

@@ -66,9 +66,9 @@ namespace Solrivex.FeaturePlugins.PuzzleHl
             (_gameCompositeChildConfig = new CompositeChildConfig
             {
                 Registration = new CompositeChildRegistration(typeof(PuzzleHlSlotPanelRightController),
-                    filter: (clientProperties, downloadadbleManager) =>
+                    enableCheckFunc: (clientProperties, downloadadbleManager) =>
                         IsEnabled(clientProperties) && IsResourcesReady(downloadadbleManager),
-                    left: typeof(PuzzleHlSlotPanelLeftController), right:typeof(PuzzleHlSlotPanelRightController)),
+                    leftSideChildType: typeof(PuzzleHlSlotPanelLeftController), rightSideChildType:typeof(PuzzleHlSlotPanelRightController)),
                 RootViewFinder = controller => controller.GetChild<GameController>().View
             });
 
@@ -81,7 +81,7 @@ namespace Solrivex.FeaturePlugins.PuzzleHl
             (_lobbyCompositeChildConfig = new CompositeChildConfig
             {
                 Registration = new CompositeChildRegistration(typeof(PuzzleHlLobbyPanelController),
-                    filter: (clientProperties, downloadadbleManager) =>
+                    enableCheckFunc: (clientProperties, downloadadbleManager) =>
                         IsEnabled(clientProperties) && IsResourcesReady(downloadadbleManager)),
                 RootViewFinder = null,
                 GetView = (controller) => controller.GetChild<PuzzleHlLobbyPanelController>().View

@@ -92,7 +92,7 @@ namespace Solrivex.FeaturePlugins.SnakesAndLadders
         {
             // Built once and cached. The slot panel is enabled only while the feature is on and
             // its bundle is ready, and it attaches to the game controller's view.
-            get { return _gameCompositeChildConfig ?? (_gameCompositeChildConfig = new CompositeChildConfig { Registration = new CompositeChildRegistration(typeof(SnakesAndLaddersSlotPanelController), isEnabled: (clientProperties, downloadadbleManager) => IsEnabled(clientProperties) && IsResourcesReady(downloadadbleManager)), RootViewFinder = c => c.GetChild<GameController>().View }); }
+            get { return _gameCompositeChildConfig ?? (_gameCompositeChildConfig = new CompositeChildConfig { Registration = new CompositeChildRegistration(typeof(SnakesAndLaddersSlotPanelController), enableCheckFunc: (clientProperties, downloadadbleManager) => IsEnabled(clientProperties) && IsResourcesReady(downloadadbleManager)), RootViewFinder = c => c.GetChild<GameController>().View }); }
         }
         
         /// <summary>

@@ -59,9 +59,9 @@ namespace Solrivex.FeaturePlugins.SpinRoyale
                 new CompositeChildConfig
                 {
                     Registration = new CompositeChildRegistration(
-                        controllerType: typeof(SpinRoyaleSlotPanelController),
-                        resourcesAccessViaProxy: false,
-                        isWorkingChecker: (clientProperties, downloadadbleManager) => IsEnabled(clientProperties) && IsResourcesReady(downloadadbleManager)),
+                        childType: typeof(SpinRoyaleSlotPanelController),
+                        useParentView: false,
+                        enableCheckFunc: (clientProperties, downloadadbleManager) => IsEnabled(clientProperties) && IsResourcesReady(downloadadbleManager)),
                     RootViewFinder = (controller) =>
                         controller.GetChild<GameController>().View
                 });

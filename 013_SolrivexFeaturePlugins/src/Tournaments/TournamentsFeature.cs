@@ -70,7 +70,7 @@ namespace Solrivex.FeaturePlugins.Tournaments
 					_gameCompositeChildConfig = new CompositeChildConfig
 					{
 						Registration = new CompositeChildRegistration(typeof(TournamentsSlotPanelController),
-							isEnabled: (clientProperties, downloadadbleManager) => IsEnabled(clientProperties)
+							enableCheckFunc: (clientProperties, downloadadbleManager) => IsEnabled(clientProperties)
 							&& IsResourcesReady(downloadadbleManager)),
 						RootViewFinder = (controller) => controller.GetChild<GameController>().View
 					};

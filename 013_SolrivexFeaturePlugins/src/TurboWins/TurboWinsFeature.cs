@@ -38,7 +38,7 @@ namespace Solrivex.FeaturePlugins.TurboWins
         /// </summary>
         public override CompensationUpdateConfig CompensationUpdateConfig { get; } = new CompensationUpdateConfig
         {
-            FeatureCurrencyType = CurrencyType.Turbo.GetDescription(),
+            FeatureCurrencyType = CurrencyType.TurboWinBooster.GetDescription(),
             UpdateOperation = typeof(UpdateTurboWinOperation),
             RefreshLobbyScroll = true
         };
@@ -63,7 +63,8 @@ namespace Solrivex.FeaturePlugins.TurboWins
         /// </summary>
         public override CompositeChildConfig GameCompositeChildConfig => _gameCompositeChildConfig ??= new CompositeChildConfig
         {
-            Registration = new CompositeChildRegistration(typeof(Slots.TurboWinsViewController), autostart: false, IsEnabled: (clientProperties, downloadableManager) => IsEnabled(clientProperties) && IsResourcesReady(downloadableManager)),
+            Registration = new CompositeChildRegistration(typeof(global::Solrivex.Machines.TurboWins.TurboWinsViewController), enableCheckFunc: (clientProperties
+, downloadableManager) => IsEnabled(clientProperties) && IsResourcesReady(downloadableManager)),
             RootViewFinder = (controller) => controller.GetChild<GameController>().View
         };
         

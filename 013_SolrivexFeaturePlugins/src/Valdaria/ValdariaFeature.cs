@@ -86,9 +86,9 @@ namespace Solrivex.FeaturePlugins.Valdaria
             // Buying draws runs as an exclusive flow at standard priority, so it does not run
             // alongside other flows under these rules.
             interactionRules.AddRuleByNewFlowType(
-                RulePriority.STANDARD,
+                RulePriority.Medium,
                 ValdariaConstants.Actions.BuyDrawsAction,
-                FlowInteraction.Exclusive,
+                FlowInteraction.DontStart,
                 false);
         }
 

@@ -80,8 +80,7 @@ namespace Solrivex.FeaturePlugins.War
             {
                 Registration = new CompositeChildRegistration(
                     typeof(WarSlotPanelController),
-                    isReusable: false,
-                    isEnabled: (clientProperties, downloadadbleManager) =>
+                    enableCheckFunc: (clientProperties, downloadadbleManager) =>
                         IsEnabled(clientProperties) && IsResourcesReady(downloadadbleManager)),
                 RootViewFinder = (controller => controller.GetChild<GameController>().View)
             });

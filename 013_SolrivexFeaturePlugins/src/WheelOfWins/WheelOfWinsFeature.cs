@@ -86,9 +86,9 @@ namespace Solrivex.FeaturePlugins.WheelOfWins
                     {
                         Registration = new CompositeChildRegistration
                         (
-                            controllerType: typeof(WheelOfWinsSlotPanelController),
-                            saveStateBeforeOpen: false,
-                            canExecuteFunc: (clientProperties, downloadadbleManager) =>
+                            childType: typeof(WheelOfWinsSlotPanelController),
+                            useParentView: false,
+                            enableCheckFunc: (clientProperties, downloadadbleManager) =>
                                 IsEnabled(clientProperties) && IsResourcesReady(downloadadbleManager)
                         ),
                         RootViewFinder = controller => controller.GetChild<Machines.GameController>().View

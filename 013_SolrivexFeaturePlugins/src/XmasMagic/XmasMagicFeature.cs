@@ -155,7 +155,7 @@ namespace Solrivex.FeaturePlugins.XmasMagic
         public override CompensationUpdateConfig CompensationUpdateConfig { get; } =
             new CompensationUpdateConfig()
             {
-                FeatureCurrencyType = EnumEx.GetDescription(CurrencyType.xmas_magic),
+                FeatureCurrencyType = EnumEx.GetDescription(CurrencyType.XmasMagic),
                 UpdateOperation = typeof(InitXmasMagicOperation)
             };
 

@@ -146,6 +146,14 @@ namespace Pulse.Fsm
         }
 
         /// <summary>
+        /// Sends a named event: the ParamEvent&lt;string&gt; that the scenes' transitions test.
+        /// </summary>
+        public void SendEvent (string eventName)
+        {
+            SendEvent (new ParamEvent<string> (eventName));
+        }
+
+        /// <summary>
         /// Finished only when at least one child is active and every active child is finished; the
         /// result is latched until OnExit clears it.
         /// </summary>

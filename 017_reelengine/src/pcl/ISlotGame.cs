@@ -49,5 +49,10 @@ namespace reelengine.pcl
         /// Returns the state machine driven by spin responses.
         /// </summary>
         GameStateMachine<ISpinResponse> GetGameStateMachine();
+
+        /// <summary>
+        /// The slot's own service container, which holds its components.
+        /// </summary>
+        ServiceContainer SlotServiceContainer { get; }
     }
 }

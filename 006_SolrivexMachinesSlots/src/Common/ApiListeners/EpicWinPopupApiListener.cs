@@ -49,7 +49,7 @@ namespace Solrivex.Machines.Slots.Common.ApiListeners
             return Task.FromResult(true);
         }
 
-        private void ProcessResult(System.Collections.Generic.List<ProgressiveJPShortInfo> results)
+        private void ProcessResult(System.Collections.Generic.List<ProgressiveJPShortInfoDTO> results)
         {
             // A null list counts as no win, and so does an empty one. Any entry with a positive
             // CurrentUserWin sets the flag.

@@ -188,7 +188,7 @@ namespace Solrivex.Machines.Slots.Common.CollapseReelEngine
 
             // Math.Max keeps the upper bound at least LineCount, so Next never gets max < min.
             // When the two are equal it returns LineCount.
-            int randomPosition = _random.Next((int)(InternalConfig.LineCount), Math.Max(lastReelPosition, (int)(InternalConfig.LineCount)));
+            int randomPosition = vo.Next((int)(InternalConfig.LineCount), Math.Max(lastReelPosition, (int)(InternalConfig.LineCount)));
 
             for (int drawableIndex = IconModel.MinStaticIconId; drawableIndex <= IconModel.MaxStaticIconId; drawableIndex++)
             {

@@ -71,7 +71,7 @@ namespace Solrivex.Machines.Slots.FreeFallReelsEngine.Actions
             actionsList.Add(new EmptyIntervalAction(_reelsDelay[reel]));
             // Bottom line first, with IconOutgoingStartDelay between lines, so the symbols leave
             // in a staggered cascade.
-            for (int line = _reelsEngine.ReelConfig.LineCount - 1; line >= 0; line--)
+            for (int line = (int)_reelsEngine.ReelConfig.LineCount - 1; line >= 0; line--)
             {
                 // Copies the loop variable so each lambda keeps its own line.
                 int closereLine = line;

@@ -75,7 +75,7 @@ namespace Solrivex.Machines.Slots.FreeFallReelsEngine.Actions
         {
             var actionsList = new List<AbstractAction>();
             actionsList.Add(new EmptyIntervalAction(_reelsDelay[reel]));
-            for (int line = _reelsEngine.ReelConfig.LineCount - 1; line >= 0; line--)
+            for (int line = (int)_reelsEngine.ReelConfig.LineCount - 1; line >= 0; line--)
             {
                 // A copy of the loop variable is captured so each lambda accelerates its own line
                 // instead of the final loop value.

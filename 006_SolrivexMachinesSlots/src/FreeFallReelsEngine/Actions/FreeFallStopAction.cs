@@ -71,7 +71,7 @@ namespace Solrivex.Machines.Slots.FreeFallReelsEngine.Actions
         {
             var actionsList = new List<AbstractAction>();
             actionsList.Add(new EmptyIntervalAction(_reelsDelay[reel]));
-            for (int line = _reelsEngine.ReelConfig.LineCount - 1; line >= 0; line--)
+            for (int line = (int)_reelsEngine.ReelConfig.LineCount - 1; line >= 0; line--)
             {
                 int closereLine = line;
                 actionsList.Add(new FuncIntervalAction(() => _reelsEngine.StopEntity(reel, closereLine, winTape[closereLine]), true));

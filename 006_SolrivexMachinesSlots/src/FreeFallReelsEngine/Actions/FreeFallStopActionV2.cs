@@ -99,7 +99,7 @@ namespace Solrivex.Machines.Slots.FreeFallReelsEngine.Actions
         protected virtual AbstractAction Stop(int reel, List<int> winTape)
         {
             var actionsList = new List<AbstractAction>();
-            for (int line = ReelsEngine.ReelConfig.LineCount - 1; line >= 0; line--)
+            for (int line = (int)ReelsEngine.ReelConfig.LineCount - 1; line >= 0; line--)
             {
                 // Captures the current line so each deferred StopEntity call uses its own line and
                 // symbol.

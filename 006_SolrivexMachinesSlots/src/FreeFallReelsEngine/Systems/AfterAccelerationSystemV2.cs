@@ -33,7 +33,7 @@ namespace Solrivex.Machines.Slots.FreeFallReelsEngine.Systems
         public event Action<int> ReelAccelerated = (a) => { };
 
         public AfterAccelerationSystemV2(Engine engine, EntityCacheHolder entityCacheHolder, InternalReelsConfig reelsConfig)
-            : base(engine, entityCacheHolder, engine.GetComponentIndex("RelocatedFlag"))
+            : base(engine, entityCacheHolder, new[] { engine.GetComponentIndex("RelocatedFlag") })
         {
             _reelsConfig = reelsConfig;
             _acceleratedLineCount = new int[reelsConfig.ReelCount];

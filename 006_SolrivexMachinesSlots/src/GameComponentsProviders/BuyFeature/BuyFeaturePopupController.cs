@@ -24,6 +24,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using FreeSpinsInfo = ReelEngine.NetAPI.FreeSpinsInfo;
+using FreeSpinsGroup = ReelEngine.NetAPI.FreeSpinsGroup;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.BuyFeature
 {

@@ -19,6 +19,7 @@ using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using BonusResourceManager = Solrivex.Features.Bonus.BonusResourceManager;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.MiniGame
 {

@@ -22,6 +22,7 @@ using Solrivex.Common.Services;
 using Solrivex.Network.Services;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins;
+using BonusResourceManager = Solrivex.Features.Bonus.BonusResourceManager;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.MiniGame
 {

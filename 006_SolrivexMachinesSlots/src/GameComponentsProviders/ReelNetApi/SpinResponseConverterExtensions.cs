@@ -4,6 +4,10 @@ using System.Linq;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.Slots.Dto;
 using ReelEngine.NetAPI;
+using FreeSpinsInfo = ReelEngine.NetAPI.FreeSpinsInfo;
+using FreeSpinReBuyInfo = ReelEngine.NetAPI.FreeSpinReBuyInfo;
+using PaymentOption = ReelEngine.NetAPI.PaymentOption;
+using FreeSpinsGroup = ReelEngine.NetAPI.FreeSpinsGroup;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.ReelNetApi
 {

@@ -292,7 +292,7 @@ internal class SpinResponseProvider<TIn, TOut>: BaseSlotResponseProvider {
       Bets = spinResult.Bets == null || spinResult.Bets.Count == 0 ? new List<InternalBet>() : CreateBets(SlotParams.GameId, spinResult.Bets, spinResult.ExtraBets, spinResult.SavedBets),
       XtremeBetInfo = CreateXtremeBetInfo(spinResult.ExtremeBetInfo),
       DefaultBet = spinResult.DefaultBet ?? 0,
-      Volatility = spinResult.MachineState.Volatility ?? 0d,
+      Volatility = (int)(spinResult.MachineState.Volatility ?? 0d),
       FreeSpinGameCompletionData = spinResult.MachineState.FreeSpinGameCompletionData.ToInternal(),
       ViewReels = spinResult.MachineState.ViewReels?.Select(ints => new List<int>(ints.Select(i => i ?? 0))).ToList(),
       WinLines = spinResult.MachineState.WinLines != null ? _winLineConverter.ConvertObject(spinResult.MachineState.WinLines) : new List<Line>(),

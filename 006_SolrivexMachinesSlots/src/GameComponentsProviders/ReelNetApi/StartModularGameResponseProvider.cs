@@ -31,7 +31,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ReelNetApi
             SlotSession.QueryTypes = moduleInfos.ToDictionary(i => i.Key, i => i.Value.MachineState);
             var modularSlotMachineInfo = new ModularSlotMachineInfo
             {
-                ModuleInfos = moduleInfos.ToDictionary(k => k.Key, m =>
+                ModulesInfo = moduleInfos.ToDictionary(k => k.Key, m =>
                 {
                     return new SlotMachineModuleInfo
                     {

@@ -380,7 +380,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                 // The state machine is reset to "default" and the transform is marked dirty, so
                 // that a reused scene starts clean at its new position.
                 scene.StateMachine.SendEvent(new ParamEvent<string>("default"));
-                scene.TransformModel.Dirty = scene.TransformModel.Dirty|TransformModel.DirtyFlags.Transform;
+                scene.TransformModel.Dirty = (byte)(scene.TransformModel.Dirty|TransformModel.DirtyFlags.Transform);
                 _sceneCache.Add(scene);
             }
         }

@@ -185,7 +185,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                     // Range is a deferred query, so the two Selects below each enumerate it again.
                     // Each lambda captures its own reel value, because the LINQ parameter is fresh
                     // per element.
-                    var range = Enumerable.Range(0, _reelsEngine.ReelConfig.ReelCount)
+                    var range = Enumerable.Range(0, (int)_reelsEngine.ReelConfig.ReelCount)
                         .Where(reel => _reelEffectNodes.ContainsKey(reel));
 
                     reelEffectStart = range

@@ -25,6 +25,7 @@ using Solrivex.Machines.Slots.ReelsEngine.Systems;
 using ReelEngine.NetAPI;
 using ReelEngine.GameStateMachine;
 using System;
+using Index = Pulse.Entities.Index;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures {
     public class MigratingWildAnimationProvider : GameComponentProvider {

@@ -125,7 +125,7 @@ namespace Solrivex.Machines.Slots.SlotGameExtensions.SlotExtensions
                             {
                                 "regular",
                                 "default"
-                            }, condition: () =>
+                            }, exitedStates: null, condition: () =>
                             {
                                 // Evaluated each time visibility is checked, so it follows the
                                 // current response rather than the one seen at registration.

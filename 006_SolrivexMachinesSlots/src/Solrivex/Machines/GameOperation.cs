@@ -46,6 +46,7 @@ using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using IOperationContext = Solrivex.Common.Operations.IOperationContext;
+using Pulse;
 
 namespace Solrivex.Machines
 {
@@ -525,10 +526,10 @@ namespace Solrivex.Machines
             // popup is required, the unlock is left to TryUnlockMachine.
             if (unlockResult != null && unlockResult.IsLevelUpRequired && !unlockResult.SomePopupRequired)
             {
-                await _levelUpService.ToastUnlockForCurrentLevel(unlockResult, TopPanelController.GetView());
+                await _levelUpService.ToastUnlockForCurrentLevel(unlockResult, TopPanelController.GetView() as ILevelUpNotificationView);
                 if (_celebrateWithFriendsService.SentNotificationsPossible())
                 {
-                    await _celebrateWithFriendsService.RefreshGifts(true).ConfigureAwait(false);
+                    await _celebrateWithFriendsService.RefreshGifts(true, true).ConfigureAwait(false);
                 }
             }
 
@@ -540,7 +541,7 @@ namespace Solrivex.Machines
         {
             bool closeAfterDelay = _clientProperties.Get("levelup.delayClose.enabled", false);
             LevelUpResult res = await _levelUpService
-                .UnlockForCurrentLevel(levelUpConfiguration, Context, TopPanelController.GetView(),
+                .UnlockForCurrentLevel(levelUpConfiguration, Context, TopPanelController.GetView() as ILevelUpNotificationView,
                     beforePopupAction, closeAfterDelay, isHigherBetsAvailable).ConfigureAwait(false);
             _levelUpService.DownloadForNextLevel();
             // Unlocking a different machine ends this session and goes to that machine. Otherwise,
@@ -596,7 +597,7 @@ namespace Solrivex.Machines
 
             if (isFeatureEnabled && games != null && games.Length > 0 && games.Contains(session.GameId) && !isPopup)
             {
-                PaymentOption responseOption = response.FreeSpinReBuyInfo.PaymentOption;
+                var responseOption = response.FreeSpinReBuyInfo.PaymentOption;
 
                 PaymentOptionDTO option = new PaymentOptionDTO
                 {

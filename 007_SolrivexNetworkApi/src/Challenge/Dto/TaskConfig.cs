@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Solrivex.Network.Api.Common.Dto;
 
 namespace Solrivex.Network.Api.Challenge.Dto
 {

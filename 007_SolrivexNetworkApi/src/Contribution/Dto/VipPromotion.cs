@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Solrivex.Network.Api.Common.Dto;
 using Newtonsoft.Json;
 using Solrivex.Network.Api.Contribution.Dto;
 

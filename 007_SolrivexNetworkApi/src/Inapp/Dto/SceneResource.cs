@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.Inapp.Dto;
 using Newtonsoft.Json;
 

@@ -6,9 +6,7 @@ using Pulse;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.TextureAtlases;
 using Pulse.Particles;
-using Pulse.Timing;
 using System.Diagnostics.CodeAnalysis;
 
 namespace Solrivex.BaseViews.Panels.ChiliChase

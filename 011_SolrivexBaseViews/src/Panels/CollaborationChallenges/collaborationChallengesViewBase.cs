@@ -1,20 +1,13 @@
 using System;
 using Pulse;
-using Pulse.Assets;
-using Pulse.Data.OM;
-using Pulse.TestRig;
 using MetroLog;
 using Pulse.Events;
 using Pulse.Scene;
 using Solrivex.Common;
-using Solrivex.Common.PanelSupport;
 using Solrivex.Common.View;
-using Solrivex.Panels;
-using Solrivex.Game.ViewLogic;
 #if WINDOWS || MACOSX
 using System.Windows.Forms;
 #endif
-using Solrivex.Game;
 
 namespace Solrivex.BaseViews.Panels.CollaborationChallenges
 {

@@ -3,17 +3,12 @@
 using System;
 
 using Pulse;
-using Pulse.Calc;
 using Pulse.Audio;
 using Pulse.Components;
 using Pulse.Content;
 using Pulse.Events;
 using Pulse.Graphics;
 using Pulse.Scene;
-using Pulse.Screens;
-using Pulse.Services;
-using Pulse.Tasks;
-using Pulse.Touch;
 using Pulse.Utils;
 
 using Solrivex.Common;

@@ -1,7 +1,5 @@
 #pragma warning disable 0169, 0414, 0649
 using Pulse.Scene;
-using Pulse.Animations;
-using Pulse.Scenarios;
 using System;
 using MetroLog;
 using Solrivex.Common;

@@ -1,32 +1,14 @@
 namespace Solrivex.BaseViews.Panels.Contests
 {
     using System;
-    using J = Pulse.Scene.StateMachineNode.Json;
     using MetroLog;
     using Solrivex.Common.View;
-    using WN = Pulse.Forms.WidgetNodeComponent<Solrivex.ViewModel>;
     using Pulse;
     using Pulse.Scene;
-    using Pulse.Timers;
-    using Pulse.Forms;
-    using Pulse.Serialization.Json;
-    using Pulse.Assets;
-    using Pulse.Extensions;
     using Pulse.Components;
-    using Pulse.Options;
-    using Pulse.Logic;
-    using Pulse.Forms.Bindings;
-    using Pulse.Serialization;
-    using Pulse.Common.Loyalty;
-    using Pulse.Amf.Operations.LoyaltySystem;
     using Pulse.Events;
     using Solrivex;
     using Common;
-    using Common.IViewModels;
-    using Common.Popup;
-    using Common.Storyline;
-    using Common.Storyline.Banners;
-    using Pulse.Amf;
     
     public partial class PanelsContestsContests_verticalViewBase
     {

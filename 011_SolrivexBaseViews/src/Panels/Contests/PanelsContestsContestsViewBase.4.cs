@@ -1,34 +1,13 @@
 using Pulse.Scene;
-using Pulse.Timers;
-using Pulse.Tweens;
-using Pulse.Fonts;
-using Pulse.Assets;
-using Pulse.Messaging;
 
 using MetroLog;
 
 using Pulse;
 using Pulse.Events;
-using Pulse.FSM;
 using Pulse.Input;
-using Pulse.Time;
-using Pulse.Sound;
-using Pulse.Vibration;
 using Pulse.Scene;
-using Pulse.Attachments;
-using Pulse.TransformSequence;
 using Pulse.Particles;
-using Pulse.Analytics;
-using Pulse.I18N;
-using Pulse.Conditions;
-using Pulse.Persistence;
-using Pulse.Fonts;
-using Pulse.Input.Keyboard;
-using Pulse.Tweens;
-using Solrivex.Common.Events;
-using Pulse.Crypting;
 using Solrivex.Common.Flows;
-using Solrivex.Common.Attachments;
 using Solrivex.Common;
 
 

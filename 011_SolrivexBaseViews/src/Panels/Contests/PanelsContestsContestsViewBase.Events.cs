@@ -1,16 +1,7 @@
 using Pulse;
-using Pulse.Assets;
-using Pulse.FX;
 using Pulse.Components;
-using Pulse.Core;
-using Pulse.Debug;
 using Pulse.Scene;
-using Pulse.Animations;
-using Pulse.Forms;
 using Pulse.Json;
-using Pulse.Expressions;
-using Pulse.Resources;
-using Pulse.UI;
 
 
 using Pulse.Events;

@@ -1,19 +1,10 @@
 namespace Solrivex.BaseViews.Panels.Contests
 {
     using Pulse;
-    using Pulse.Assets;
-    using Pulse.Geometry;
     using Pulse.Scene;
-    using Pulse.Transformers;
     using Pulse.Input;
-    using Pulse.Transformer;
-    using Pulse.Font;
-    using Pulse.Comparers;
     using Pulse.Events;
-    using Pulse.StateMachine;
-    using Pulse.Scene.Animation;
     using Pulse.Components;
-    using Pulse.Sound;
     using MetroLog;
     using Solrivex.Common.View;
 

@@ -1,15 +1,6 @@
 using Pulse;
-using Pulse.Assets;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Scene.Animation;
-using Pulse.Scene.Text;
-using Pulse.Scene.UI;
-using CatLib;
-using Microsoft.Xna.Framework;
-using Pulse.Scene.Primitives;
-using Pulse.Scene.Video;
-using Pulse.Tamagui;
 
 namespace Solrivex.BaseViews.Panels.Contests
 {

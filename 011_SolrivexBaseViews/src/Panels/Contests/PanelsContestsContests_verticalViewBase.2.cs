@@ -1,22 +1,8 @@
 using Pulse;
 using Pulse.Components;
 using Pulse.Scene;
-using Pulse.Assets.Loader2;
-using Pulse.Resources;
 using System.Runtime.CompilerServices;
-using Pulse.Arch.Nodes.MobCanvas;
 using Pulse.Platform;
-using Pulse.Services;
-using Pulse.Services.Ad;
-using Pulse.Services.Economy;
-using Pulse.Services.IAP;
-using Pulse.Utils.Extensions;
-using Pulse.Services.Telemetry;
-using Pulse.Cloud;
-using Pulse.Arch.Nodes.Camera;
-using Pulse.Arch.Chrome;
-using Pulse.Cloud.GameContext;
-using Pulse.Arch.Nodes.LayerCanvas;
 
 namespace Solrivex.BaseViews.Panels.Contests
 {

@@ -1,13 +1,6 @@
-using Solrivex.Common.Systems.Boosters;
-using Solrivex.Common.Systems.Panels.Contests;
-using Solrivex.Common.Systems.Panels.Contests.ContestDetails;
-using Solrivex.Common.Systems.Panels.Contests.PrizeFeed;
-using Solrivex.Common.Systems.Panels.Contests.Score;
 using MetroLog;
 using Pulse.Events;
-using Pulse.Events.ButtonInteractive.Types;
 using Pulse.Scene;
-using Pulse.Scene.UI.Modals.Types;
 using Pulse.Utils;
 using Pulse;
 namespace Solrivex.BaseViews.Panels.Contests {

@@ -1,15 +1,8 @@
 using System;
 using Pulse;
-using Pulse.Assets;
-using Pulse.Scene.Xml;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.Animations;
-using Pulse.Effects;
 using Pulse.Utils;
-using Pulse.Sound;
-using Pulse.FX;
-using Microsoft.Xna.Framework;
 using MetroLog;
 
 namespace Solrivex.BaseViews.Panels.Contests

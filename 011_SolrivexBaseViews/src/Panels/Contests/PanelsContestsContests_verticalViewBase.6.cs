@@ -1,29 +1,11 @@
 namespace Solrivex.BaseViews.Panels.Contests {
   using Pulse;
-  using Pulse.Declarative;
-  using Pulse.Assets;
   using Pulse.Components;
   using Pulse.Content;
-  using Pulse.Controls;
-  using Pulse.Data;
   using Pulse.Events;
-  using Pulse.Extensions;
-  using Pulse.Extensions.Audio;
-  using Pulse.Extensions.Video;
   using Pulse.Graphics;
   using Pulse.Input;
-  using Pulse.Layout;
-  using Pulse.Physics;
-  using Pulse.Sound;
   using Pulse.Scene;
-  using Pulse.SocialMedia;
-  using Pulse.StateMachines;
-  using Pulse.StateMachines.Actions;
-  using Pulse.StateMachines.Conditions;
-  using Pulse.Timers;
-  using Pulse.Tweens;
-  using Pulse.UI;
-  using Global;
   
     
       ///<summary>Structure node for a prefab.</summary> 

@@ -2,11 +2,7 @@ namespace Solrivex.BaseViews.Panels.Hud
 {
     using System.Diagnostics.CodeAnalysis;
     using MetroLog;
-    using Pulse.Atlasing;
-    using Pulse.Extensions;
-    using Pulse.Fonting;
     using Pulse.Graphics;
-    using Pulse.Resources;
     using Pulse.Scene;
     
     public partial class HudViewBase : Node

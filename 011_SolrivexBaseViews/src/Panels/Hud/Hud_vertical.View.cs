@@ -1,14 +1,9 @@
 using Pulse;
 using Pulse.Scene;
 using Pulse.Components;
-using Pulse.Resources;
 using Pulse.Utils;
-using Pulse.Export;
 using Pulse.Events;
-using Pulse.VContainers;
 using Solrivex.Common;
-using SoundResources = Base.Resources.Sound;
-using Emergence.Client.Common;
 using Solrivex.Common;
 using MetroLog;
 

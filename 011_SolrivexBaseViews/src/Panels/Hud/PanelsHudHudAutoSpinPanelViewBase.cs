@@ -5,7 +5,6 @@ using MetroLog;
 using Pulse;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.Handlers;
 using Pulse.Scene;
 
 namespace Solrivex.BaseViews.Panels.Hud

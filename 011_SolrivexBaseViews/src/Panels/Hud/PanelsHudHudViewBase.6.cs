@@ -1,5 +1,4 @@
 using Pulse.Events;
-using Pulse.Assets;
 using Pulse.Components;
 using Pulse.Scene;
 using Pulse.Text;

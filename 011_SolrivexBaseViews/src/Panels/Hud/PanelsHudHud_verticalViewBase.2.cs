@@ -1,9 +1,6 @@
 using MetroLog;
-using Solrivex.Common.Controllers.PanelsControllers.Hud;
-using Solrivex.Common.Controllers.PanelsControllers;
 using Solrivex.Common;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Events;
 using Pulse.Scene;
 

@@ -1,13 +1,8 @@
 using Pulse;
-using Pulse.Core;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.Resources;
 using Solrivex.Common;
-using Pulse.Data;
-using Pulse.Launchpad;
 using Pulse.Components;
-using static Solrivex.Common.SolrivexManager;
 
 using MetroLog;
 

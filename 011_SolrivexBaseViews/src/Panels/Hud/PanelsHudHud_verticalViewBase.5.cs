@@ -1,26 +1,8 @@
-using Solrivex.Common.Commands;
-using Solrivex.Common.Configuration;
-using Solrivex.Common.Delegates;
-using Solrivex.Common.Events;
-using Solrivex.Common.GameComponents;
-using Solrivex.Common.GameComponentManager;
-using Solrivex.Common.Managers;
-using Solrivex.Common.Systems;
-using Solrivex.Common.Views;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Events;
-using Pulse.Global;
-using Pulse.Global.Services;
 using Pulse.Input;
-using Pulse.Input.Events;
-using Pulse.Localization;
 using Pulse.Scene;
-using Pulse.Scene.Visual;
 using Node = Pulse.Scene.Node;
-using Pulse.Threading.Tasks;
-using Pulse.Util;
-using Pulse.Reactive;
 
 namespace Solrivex.BaseViews.Panels.Hud
 {

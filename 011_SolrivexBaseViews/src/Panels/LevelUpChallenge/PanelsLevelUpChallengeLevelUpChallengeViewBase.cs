@@ -2,22 +2,11 @@ namespace Solrivex.BaseViews.Panels.LevelUpChallenge {
     using System;
     using MetroLog;
     using Pulse;
-    using Pulse.Animation;
-    using Microsoft.Xna.Framework;
     using Pulse.Audio;
-    using Pulse.Assets;
     using Pulse.Scene;
-    using Pulse.Style;
-    using Pulse.Sound;
     using Pulse.Input;
-    using Pulse.Android;
     using Pulse.Events;
-    using Common.Audio;
-    using Common.Localization;
-    using Common.UserSettings;
     using Common.View;
-    using Common.Dialog;
-    using Pulse.Particle;
 
     /// <summary>
     /// This base view wraps a loaded scene root. It checks that every named part is present and

@@ -2,7 +2,6 @@ using System;
 using Pulse;
 using Pulse.Utils;
 using Pulse.Components;
-using Pulse.Debugging;
 using Pulse.Scene;
 using Pulse.Events;
 using Solrivex.Common.View;

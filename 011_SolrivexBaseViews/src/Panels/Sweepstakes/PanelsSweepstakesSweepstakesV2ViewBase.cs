@@ -3,13 +3,8 @@ using Pulse;
 using Pulse.Components;
 using System;
 using Pulse.Events;
-using Pulse.Extension;
 using Pulse.Scene;
-using Pulse.StateMachine;
 using Solrivex.Common.View;
-using Pulse.Sound;
-using pulse;
-using Solrivex.Common.Localization;
 
 
 namespace Solrivex.BaseViews.Panels.Sweepstakes

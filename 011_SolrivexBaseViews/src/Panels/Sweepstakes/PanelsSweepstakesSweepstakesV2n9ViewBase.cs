@@ -1,13 +1,5 @@
 using Solrivex.Common.View;
-using Solrivex.Common.Assets;
-using Solrivex.Common.Controller;
-using Solrivex.Common.Converter;
-using Solrivex.Common.Sound;
-using Solrivex.Common.Utils;
 using MetroLog;
-using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Audio;
-using Microsoft.Xna.Framework.Graphics;
 using Pulse;
 using Pulse.Scene;
 

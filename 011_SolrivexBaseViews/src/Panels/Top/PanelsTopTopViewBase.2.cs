@@ -225,6 +225,9 @@ namespace Solrivex.BaseViews.Panels.Top {
             _shareBtn = _levelUpInfoStates.BfSearch<ButtonNode>("shareBtn");
             if(_shareBtn == null)
                 throw new ViewVerificationException("Can not find field _shareBtn");
+            _tooltipBtnStates = _levelUpInfoStates.BfSearch<Node>("TooltipBtnStates");
+            if(_tooltipBtnStates == null)
+                throw new ViewVerificationException("Can not find field _tooltipBtnStates");
             _fakeBtn.Clicked += OnfakeBtnClicked;
             _piggyBankBtn.Clicked += OnPiggyBankBtnClicked;
             _tutorialBtn.Clicked += OnTutorialBtnClicked;

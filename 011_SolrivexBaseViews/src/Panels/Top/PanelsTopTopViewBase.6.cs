@@ -2,10 +2,7 @@ using Solrivex.Common;
 using MetroLog;
 using Pulse;
 using Pulse.Components;
-using Pulse.Components.Motion;
-using Pulse.Components.Sound;
 using Pulse.Events;
-using Pulse.Responses.Motion;
 using Pulse.Scene;
 
 namespace Solrivex.BaseViews.Panels.Top

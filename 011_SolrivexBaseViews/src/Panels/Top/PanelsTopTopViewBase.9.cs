@@ -1,11 +1,7 @@
-using Solrivex.Common.CoreAnalytics.Base;
 using Solrivex.Common.View;
 using MetroLog;
-using Pulse.Context;
 using Pulse.Events;
-using Pulse.Resources.Blueprints;
 using Pulse.Scene;
-using Pulse.UI;
 
 namespace Solrivex.BaseViews.Panels.Top
 {

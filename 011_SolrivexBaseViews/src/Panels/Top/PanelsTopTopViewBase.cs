@@ -1,14 +1,8 @@
 using System;
 using System.Diagnostics;
 using Pulse.Scene;
-using Pulse.Font;
 using Pulse.Components;
 using MetroLog;
-using Pulse.Sound;
-using Pulse.Common;
-using Pulse.Platform.Apple;
-using Pulse.Device;
-using static Pulse.Scene.TransformNode;
 using static Pulse.Scene.ButtonNode;
 
 namespace Solrivex.BaseViews.Panels.Top
@@ -113,6 +107,7 @@ namespace Solrivex.BaseViews.Panels.Top
         protected BitmapTextNode _loyaltyPointsText;
         protected BitmapTextNode _winCoinsText;
         protected ButtonNode _shareBtn;
+        protected Node _tooltipBtnStates;
 
         /// <summary>
         /// These are read-only views of the fields. SceneRoot gives back the node that was passed
@@ -188,6 +183,7 @@ namespace Solrivex.BaseViews.Panels.Top
         public BitmapTextNode LoyaltyPointsText => _loyaltyPointsText;
         public BitmapTextNode WinCoinsText => _winCoinsText;
         public ButtonNode ShareBtn => _shareBtn;
+        public Node TooltipBtnStates => _tooltipBtnStates;
 
 
         /// <summary>

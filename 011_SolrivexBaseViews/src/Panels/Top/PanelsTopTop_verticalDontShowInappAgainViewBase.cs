@@ -1,13 +1,8 @@
-using Solrivex.Common.CoreAnalytics.Base;
 using Solrivex.Common.View;
 using MetroLog;
 using Pulse;
-using Pulse.Base;
-using Pulse.Context;
 using Pulse.Events;
-using Pulse.Resources.Blueprints;
 using Pulse.Scene;
-using Pulse.UI;
 using System;
 
 namespace Solrivex.BaseViews.Panels.Top

@@ -1,27 +1,8 @@
-using Pulse.Controllers.Events;
-using Pulse.Scene.Logic;
-using Pulse.Scene.Binding;
 using MetroLog;
-using MetroLog.Models;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Components;
-using Pulse.Desktop;
-using Pulse.EC;
-using Pulse.Math;
 using Pulse.Platform;
 using Pulse.Scene;
-using Pulse.Scene.Behaviors;
-using Pulse.Scene.Data;
-using Pulse.Scene.Effects;
-using Pulse.Scene.Physics;
-using Pulse.Scene.States;
-using Pulse.Scene.Trees;
-using Pulse.Scene.Vfx;
-using Pulse.XAL.Builder;
-using Pulse.XAL.Builder.Properties;
-using Pulse.XAL.Data.Schemes;
-using Pulse.XAL.Schemes;
 
 namespace Solrivex.BaseViews.Panels.Top
 {

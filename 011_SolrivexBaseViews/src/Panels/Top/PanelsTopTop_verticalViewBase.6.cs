@@ -1,28 +1,13 @@
 using System;
 using Pulse.Scene;
-using Pulse.Scene.Layout;
-using Pulse.Scene.Text;
-using Pulse.Assets;
-using Pulse.Logging;
-using Pulse.Services;
 using Pulse.Utils;
 using Pulse.Renderers;
 using Pulse.Events;
 using System.Runtime.CompilerServices;
-using Pulse.Audio.Xaml;
 using Pulse.Content;
 using Pulse;
 using MetroLog;
 using Pulse.Components;
-using Pulse.Content.Xml;
-using Pulse.UserInput;
-using Pulse.UserInput.States;
-using Solrivex.Serialization.Settings;
-using Solrivex.Content;
-using Pulse.Content.Xaml;
-using Pulse.Content.UserInterface;
-using Solrivex.Content.Xaml;
-using Solrivex.Core;
 
 namespace Solrivex.BaseViews.Panels.Top
 {

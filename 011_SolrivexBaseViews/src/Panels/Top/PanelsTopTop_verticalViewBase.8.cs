@@ -1,10 +1,6 @@
 using Pulse.Scene;
-using Pulse.Core;
-using Pulse.Assets;
 using Pulse;
-using Pulse.Localization;
 using Pulse.Events;
-using Pulse.Font;
 namespace Solrivex.BaseViews.Panels.Top
 {
     public partial class PanelsTopTop_verticalViewBase : Node

@@ -1,8 +1,6 @@
 using Pulse;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.Dependency;
-using Pulse.Screens;
 using MetroLog;
 
 namespace Solrivex.BaseViews.Panels.TurboWins

@@ -116,7 +116,7 @@ namespace Solrivex.FeaturePlugins.Galactic.UI
         public async Task CelebrateWithFriendsIfNeeded()
         {
             if (_celebrateWithFriendsService.SentNotificationsPossible())
-                await _celebrateWithFriendsService.RefreshGifts(refreshProfileData: true, refreshFriends: false).ConfigureAwait(false);
+                await _celebrateWithFriendsService.RefreshGifts(true, false).ConfigureAwait(false);
         }
 
         public async Task ShareIfNeeded()

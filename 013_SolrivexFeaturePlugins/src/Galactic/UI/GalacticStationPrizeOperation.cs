@@ -148,7 +148,7 @@ namespace Solrivex.FeaturePlugins.Galactic.UI
 			{
 				var coinsValue = coinsReward.RewardValue ?? 0;
 				await _dynamicBalancePanelHelper.Show(View.Parent, View.OkBtn.GetNodeCenter(),
-					coinsValue, null, CoinType.Default);
+					coinsValue, null, CoinType.Spiral);
 			}
 
 			Operation.Complete(VoidType.Value);
@@ -167,7 +167,7 @@ namespace Solrivex.FeaturePlugins.Galactic.UI
         {
             if (_celebrateWithFriendsService.SentNotificationsPossible())
             {
-                await _celebrateWithFriendsService.RefreshGifts(forceSocialGift: true).ConfigureAwait(false);
+                await _celebrateWithFriendsService.RefreshGifts(true, false).ConfigureAwait(false);
             }
         }
 

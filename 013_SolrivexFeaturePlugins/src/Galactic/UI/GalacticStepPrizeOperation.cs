@@ -98,7 +98,7 @@ namespace Solrivex.FeaturePlugins.Galactic.UI
 			{
 				var coinsValue = coinsReward.RewardValue ?? 0;
 				await _dynamicBalancePanelHelper.Show(View.Parent, View.OkBtn.GetNodeCenter(),
-					coinsValue, null, CoinType.Default);
+					coinsValue, null, CoinType.Spiral);
 			}
 
 			Operation.Complete(VoidType.Value);

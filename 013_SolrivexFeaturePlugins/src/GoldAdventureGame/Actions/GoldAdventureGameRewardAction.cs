@@ -32,8 +32,8 @@ namespace Solrivex.FeaturePlugins.GoldAdventureGame.Actions
 
         public FlowActionDescription GetNextActionDescription()
         {
-            return new FlowActionDescription("StartMachine", machineId: "10096",
-                parameters: new Dictionary<string, object> {{"NeedRestart", true}});
+            return new FlowActionDescription("StartMachine", subType: null, id: "10096",
+                pars: new Dictionary<string, object> {{"NeedRestart", true}});
         }
     }
 }

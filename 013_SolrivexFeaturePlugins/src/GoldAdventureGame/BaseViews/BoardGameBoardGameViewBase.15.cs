@@ -6,7 +6,6 @@ using Pulse.Physics;
 using Pulse.Scene;
 using Pulse.Serialization;
 using Pulse.Signals;
-using PhysicsMaterial = Pulse.Physics.PhysicsMaterial;
 using Pulse.Render;
 using Pulse.StateMachines;
 

@@ -9,7 +9,6 @@ using Pulse.Logging;
 using Pulse.Map;
 using Pulse.Scene;
 using Pulse.StateMachine;
-using rel = ReElGames.ReelEngine;
 using Solrivex.Common.Registry.Constants;
 using Solrivex.Machines;
 using Pulse.Scene.Rasterizers;

@@ -10,7 +10,6 @@ using Pulse.Scene.Objects.CustomProperties;
 using MetroLog;
 using Pulse.BaseViews.Com.Pulse.BaseViews;
 using Solrivex.Features.Standard;
-using Core = Solrivex.Features.Core;
 using Pulse.BaseViews.AbstractViews;
 
 

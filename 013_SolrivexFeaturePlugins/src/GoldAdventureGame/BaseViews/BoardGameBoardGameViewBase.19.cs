@@ -8,7 +8,6 @@ using Solrivex.Features.GameCore.Events;
 using Solrivex.Network.Messages;
 using Solrivex.Network.Primitives;
 using Pulse.Scene;
-using MSM = Pulse.StateMachines;
 using Solrivex.Features.GameCore.Xml;
 using Solrivex.Features.NodeNames;
 using Solrivex.Machines.Internal;

@@ -34,7 +34,6 @@ using Pulse.Events;
 using Pulse.Tweening;
 using Pulse.Scene.ParticleSystems;
 using Pulse.Scene.UIControls;
-using Platform = Solrivex.Platform;
 using Solrivex.Common;
 using Solrivex.Dialogs;
 using Solrivex.Dialogs.UI;

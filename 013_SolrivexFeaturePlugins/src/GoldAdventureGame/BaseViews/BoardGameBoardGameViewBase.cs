@@ -562,76 +562,52 @@ namespace Solrivex.FeaturePlugins.GoldAdventureGame.BaseViews
 		public BitmapTextNode RoadPrize_8fsTxt => _roadPrize_8fsTxt;
 
 		protected Node _roadPrize_7;
-		public Node RoadPrize_7 => _roadPrize_7;
 
 		protected BitmapTextNode _roadPrize_7wildTxt;
-		public BitmapTextNode RoadPrize_7wildTxt => _roadPrize_7wildTxt;
 
 		protected BitmapTextNode _roadPrize_7fsTxt;
-		public BitmapTextNode RoadPrize_7fsTxt => _roadPrize_7fsTxt;
 
 		protected Node _roadPrize_6;
-		public Node RoadPrize_6 => _roadPrize_6;
 
 		protected BitmapTextNode _roadPrize_6wildTxt;
-		public BitmapTextNode RoadPrize_6wildTxt => _roadPrize_6wildTxt;
 
 		protected BitmapTextNode _roadPrize_6fsTxt;
-		public BitmapTextNode RoadPrize_6fsTxt => _roadPrize_6fsTxt;
 
 		protected Node _roadPrize_5;
-		public Node RoadPrize_5 => _roadPrize_5;
 
 		protected BitmapTextNode _roadPrize_5wildTxt;
-		public BitmapTextNode RoadPrize_5wildTxt => _roadPrize_5wildTxt;
 
 		protected BitmapTextNode _roadPrize_5fsTxt;
-		public BitmapTextNode RoadPrize_5fsTxt => _roadPrize_5fsTxt;
 
 		protected Node _roadPrize_4;
-		public Node RoadPrize_4 => _roadPrize_4;
 
 		protected BitmapTextNode _roadPrize_4wildTxt;
-		public BitmapTextNode RoadPrize_4wildTxt => _roadPrize_4wildTxt;
 
 		protected BitmapTextNode _roadPrize_4fsTxt;
-		public BitmapTextNode RoadPrize_4fsTxt => _roadPrize_4fsTxt;
 
 		protected Node _roadPrize_3;
-		public Node RoadPrize_3 => _roadPrize_3;
 
 		protected BitmapTextNode _roadPrize_3wildTxt;
-		public BitmapTextNode RoadPrize_3wildTxt => _roadPrize_3wildTxt;
 
 		protected BitmapTextNode _roadPrize_3fsTxt;
-		public BitmapTextNode RoadPrize_3fsTxt => _roadPrize_3fsTxt;
 
 		protected Node _roadPrize_2;
-		public Node RoadPrize_2 => _roadPrize_2;
 
 		protected BitmapTextNode _roadPrize_2wildTxt;
-		public BitmapTextNode RoadPrize_2wildTxt => _roadPrize_2wildTxt;
 
 		protected BitmapTextNode _roadPrize_2fsTxt;
-		public BitmapTextNode RoadPrize_2fsTxt => _roadPrize_2fsTxt;
 
 		protected Node _roadPrize_1;
-		public Node RoadPrize_1 => _roadPrize_1;
 
 		protected BitmapTextNode _roadPrize_1wildTxt;
-		public BitmapTextNode RoadPrize_1wildTxt => _roadPrize_1wildTxt;
 
 		protected BitmapTextNode _roadPrize_1fsTxt;
-		public BitmapTextNode RoadPrize_1fsTxt => _roadPrize_1fsTxt;
 
 		protected Node _roadPrize_0;
-		public Node RoadPrize_0 => _roadPrize_0;
 
 		protected BitmapTextNode _roadPrize_0wildTxt;
-		public BitmapTextNode RoadPrize_0wildTxt => _roadPrize_0wildTxt;
 
 		protected BitmapTextNode _roadPrize_0fsTxt;
-		public BitmapTextNode RoadPrize_0fsTxt => _roadPrize_0fsTxt;
 
 		/// <summary>
 		/// The map tiles are declared out of numeric order: 13 down to 5, then 0 to 4, then 14, 15,
@@ -640,83 +616,58 @@ namespace Solrivex.FeaturePlugins.GoldAdventureGame.BaseViews
 		/// declarations or of fields returned by reflection.
 		/// </summary>
 		protected Node _map_13;
-		public Node Map_13 => _map_13;
 
 		protected Node _map_12;
-		public Node Map_12 => _map_12;
 
 		protected Node _map_11;
-		public Node Map_11 => _map_11;
 
 		protected Node _map_10;
-		public Node Map_10 => _map_10;
 
 		protected Node _map_9;
-		public Node Map_9 => _map_9;
 
 		protected Node _map_8;
-		public Node Map_8 => _map_8;
 
 		protected Node _map_7;
-		public Node Map_7 => _map_7;
 
 		protected Node _map_6;
-		public Node Map_6 => _map_6;
 
 		protected Node _map_5;
-		public Node Map_5 => _map_5;
 
 		protected Node _map_0;
-		public Node Map_0 => _map_0;
 
 		protected Node _map_1;
-		public Node Map_1 => _map_1;
 
 		protected Node _map_2;
-		public Node Map_2 => _map_2;
 
 		protected Node _map_3;
-		public Node Map_3 => _map_3;
 
 		protected Node _map_4;
-		public Node Map_4 => _map_4;
 
 		protected Node _map_14;
-		public Node Map_14 => _map_14;
 
 		protected Node _map_15;
-		public Node Map_15 => _map_15;
 
 		protected Node _map_17;
-		public Node Map_17 => _map_17;
 
 		protected Node _map_18;
-		public Node Map_18 => _map_18;
 
 		protected Node _map_19;
-		public Node Map_19 => _map_19;
 
 		protected Node _map_20;
-		public Node Map_20 => _map_20;
 
 		protected Node _map_21;
-		public Node Map_21 => _map_21;
 
 		protected Node _map_23;
-		public Node Map_23 => _map_23;
 
 		protected Node _map_24;
-		public Node Map_24 => _map_24;
 
 		/// <summary>
 		/// Map_22 and Map_16 come last here but fill the gaps at 22 and 16. A tile added or renamed
 		/// must keep the 0 to 24 range free of duplicates and holes.
 		/// </summary>
 		protected Node _map_22;
-		public Node Map_22 => _map_22;
 
 		protected Node _map_16;
-		public Node Map_16 => _map_16;
 
 	}
 }

@@ -24,8 +24,6 @@ namespace Solrivex.FeaturePlugins.GoldAdventureGame.BaseViews
     using Pulse.Userdata;
     using Pulse.Markup;
     using Event = Pulse.Events.Event;
-    using Action = Pulse.Actions.Action;
-    using ParamAction = Pulse.Actions.ParamAction;
     using Solrivex.Common.Text;
     using Solrivex.Extensions;
     using Solrivex.Shared.Extensions.Utils;
@@ -54,8 +52,6 @@ namespace Solrivex.FeaturePlugins.GoldAdventureGame.BaseViews
     using global::Autofac;
     using global::MetroLog;
     using global::MetroLog.Targets;
-    using Strings = Solrivex.Common.Text.Strings;
-    using ValidatedStrings = Solrivex.Common.Text.ValidatedStrings;
     using global::Pulse.Scene.Effects;
     using Solrivex.Shared.Shared.Settings;
     using Solrivex.BaseViews.Extensions.BasePopupsUtils;

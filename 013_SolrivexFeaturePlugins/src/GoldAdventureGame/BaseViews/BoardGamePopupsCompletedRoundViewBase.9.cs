@@ -1,7 +1,6 @@
 using Pulse;
 using Pulse.XDebugger;
 using Pulse.Scene;
-using Pulse.Game;
 using Pulse.Events;
 using Autofac;
 using MetroLog;

@@ -147,7 +147,7 @@ namespace Solrivex.FeaturePlugins.GoldAdventureGame.Services
         {
             // Only the change from no connection back to online triggers a refresh and a recovery
             // flow. Repeated online events do nothing.
-            if (connection == ConnectionType.None)
+            if (connection == ConnectionType.Unknown)
             {
                 _connectionBroken = true;
             }

@@ -251,7 +251,7 @@ namespace Solrivex.FeaturePlugins.GoldAdventureGame.UI
             if (IsTutorialNeeded())
             {
                 TutorialShown = false;
-                await _storedProperties.SaveProperty("goldAdventureGame.tutorialShown", "true", BelongsTo.Player).ConfigureAwait(false);
+                await _storedProperties.SaveProperty("goldAdventureGame.tutorialShown", "true", BelongsTo.User).ConfigureAwait(false);
             }
         }
 
@@ -585,7 +585,7 @@ namespace Solrivex.FeaturePlugins.GoldAdventureGame.UI
             // not used.
             if (spinResult.SpinResult.WinType == "COINS")
             {
-                _balanceUpdater.ResumeUpdateWithCoin(sourcePosition, CoinType.Useless);
+                _balanceUpdater.ResumeUpdateWithCoin(sourcePosition, CoinType.Spiral);
                 return;
             }
 

@@ -7,7 +7,6 @@ using Pulse.Input;
 using Solrivex.Shared.Utils;
 using Newtonsoft.Json;
 using Pulse.Utils;
-using AnimationCurve = Pulse.Animation.AnimationCurve;
 
 
 

@@ -10,8 +10,6 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 	public partial class HalloweenHlMapmap_1ViewBase : Node
 	{
 
-		private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("HalloweenHlMapmap_1ViewBase");
-
 		/// <summary>
 		/// With marshal set, the event is sent through ContextMarshaller.Marshal on Game, and the
 		/// log line is written only on this path. With marshal false, it is sent directly on the

@@ -181,10 +181,6 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 		protected Node _progress_0_fillprogressAnticipation;
 
 		/// <summary>
-		/// One static logger is shared by every instance of this view.
-		/// </summary>
-
-		/// <summary>
 		/// This returns the _root field, not the root passed to the constructor. The two are the
 		/// same only if InitializeComponent assigns the field from that argument.
 		/// </summary>

@@ -2,6 +2,7 @@ using System.Threading.Tasks;
 using Solrivex.FeaturePlugins.Halloween.Services;
 using Solrivex.Features.Inbox.UI.Controllers;
 using Solrivex.Features.PersonalOffers.UI;
+using Solrivex.Features.Inapps.UI;
 using Solrivex.FeaturePlugins.Halloween.ClientEvents;
 
 namespace Solrivex.FeaturePlugins.Halloween.Inbox
@@ -30,7 +31,7 @@ namespace Solrivex.FeaturePlugins.Halloween.Inbox
             SetupEventHandler(
                 act => View.ButtonClicked += act,
                 act => View.ButtonClicked -= act,
-                CollectClicked, triggerShow: false);
+                CollectClicked, once: false);
         }
 
         private async Task CollectClicked()
@@ -44,7 +45,7 @@ namespace Solrivex.FeaturePlugins.Halloween.Inbox
 
             // The item is removed only after collection ends; if it throws, the item stays and the
             // button stays blocked.
-            await _parentController.RemoveItem(View, this, showNextItem: false).ConfigureAwait(false);
+            await _parentController.RemoveItem(View, this, emptyOperationComplete: false).ConfigureAwait(false);
         }
     }
 }

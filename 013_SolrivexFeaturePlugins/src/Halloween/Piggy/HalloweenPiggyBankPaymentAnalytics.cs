@@ -32,14 +32,14 @@ namespace Solrivex.FeaturePlugins.Halloween.Piggy
         {
             base.FinishPurchase(status, product, transaction, purchase);
 
-            if (status == TransactionStatus.Error)
+            if (status == TransactionStatus.Failed)
             {
                 // purchase?. guards only purchase; a null PurchaseTransaction would still throw.
-                TrackEvent(PurchaseValue.Error, product, "Can't finish transaction", purchase?.PurchaseTransaction.TransactionId);
+                TrackEvent(PurchaseValue.Fail, product, "Can't finish transaction", purchase?.PurchaseTransaction.TransactionId);
             }
             else if (status == TransactionStatus.Success)
             {
-                TrackEvent(PurchaseValue.Success, product, null, purchase?.PurchaseTransaction.TransactionId);
+                TrackEvent(PurchaseValue.Finished, product, null, purchase?.PurchaseTransaction.TransactionId);
                 FbLogger.LogPurchase(GetPrice(), "USD", "halloween_piggy_bank_purchase", _paymentOption.Id.ToString());
             }
         }
@@ -58,8 +58,8 @@ namespace Solrivex.FeaturePlugins.Halloween.Piggy
         {
             base.NativeTransactionReceived(status, product, tx);
 
-            if (status == TransactionStatus.Error)
-                TrackEvent(PurchaseValue.Error, product, "Can't start native transaction", tx.TransactionId);
+            if (status == TransactionStatus.Failed)
+                TrackEvent(PurchaseValue.Fail, product, "Can't start native transaction", tx.TransactionId);
             else if (status == TransactionStatus.Canceled)
                 TrackEvent(PurchaseValue.Canceled, product, "User canceled", tx.TransactionId);
 
@@ -75,34 +75,34 @@ namespace Solrivex.FeaturePlugins.Halloween.Piggy
         {
             base.ServerTransactionReceived(status, product, tx);
 
-            if (status == TransactionStatus.Error)
-                TrackEvent(PurchaseValue.Error, product, "Can't start serever transaction");
+            if (status == TransactionStatus.Failed)
+                TrackEvent(PurchaseValue.Fail, product, "Can't start serever transaction");
         }
 
         protected override void ProductReceived(TransactionStatus status, IProduct product)
         {
             base.ProductReceived(status, product);
 
-            if (status == TransactionStatus.Error)
-                TrackEvent(PurchaseValue.Error, product, "Can't get product");
+            if (status == TransactionStatus.Failed)
+                TrackEvent(PurchaseValue.Fail, product, "Can't get product");
         }
 
         protected override void OnAbsentPaymentAccount()
         {
             base.OnAbsentPaymentAccount();
-            TrackEvent(PurchaseValue.Error, null, "Payment account is absent");
+            TrackEvent(PurchaseValue.Fail, null, "Payment account is absent");
         }
 
         protected override void LoginToStoreNeeded()
         {
             base.LoginToStoreNeeded();
-            TrackEvent(PurchaseValue.LoginToStoreNeeded, null, null);
+            TrackEvent(PurchaseValue.NotAuthenticatedToStore, null, null);
         }
 
         protected override void StartPurchase()
         {
             base.StartPurchase();
-            TrackEvent(PurchaseValue.Start, null, null);
+            TrackEvent(PurchaseValue.Started, null, null);
         }
 
         /// <summary>

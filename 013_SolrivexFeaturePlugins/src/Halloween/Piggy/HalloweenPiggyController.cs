@@ -65,7 +65,7 @@ namespace Solrivex.FeaturePlugins.Halloween.Piggy
         {
             // State or piggy info may be missing; the popup then opens without values but still
             // wires its buttons.
-            HeadlinePiggyBankInfoDTO piggyDto = _piggyManager.HalloweenManager?.State?.HeadlinePiggyBankInfo;
+            var piggyDto = _piggyManager.HalloweenManager?.HeadlinePiggyBankInfo;
 
             if (piggyDto != null)
             {
@@ -159,7 +159,7 @@ namespace Solrivex.FeaturePlugins.Halloween.Piggy
             Operation.Complete(VoidType.Value);
         }
 
-        private void ShowCollectableValues(HeadlinePiggyBankInfoDTO piggyDto)
+        private void ShowCollectableValues(Solrivex.Network.Api.Common.Dto.HeadlinePiggyBankInfoDTO piggyDto)
         {
             var multiplier = piggyDto.GetChipsMultiplier();
             
@@ -179,8 +179,8 @@ namespace Solrivex.FeaturePlugins.Halloween.Piggy
 
                 _refreshTask = _piggyManager.HalloweenManager.Refresh();
 
-                // AlreadyPurchased is handled as success so the rewards are still shown.
-                if (res == PaymentStatus.Success || res == PaymentStatus.AlreadyPurchased)
+                // ProbablyCompleted is handled as success so the rewards are still shown.
+                if (res == PaymentStatus.Completed || res == PaymentStatus.ProbablyCompleted)
                 {
                     View.ShowCollectedValues(_piggyManager.PurchasedRewards, true);
 

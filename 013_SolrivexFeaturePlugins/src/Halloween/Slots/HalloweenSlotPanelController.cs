@@ -143,12 +143,12 @@ namespace Solrivex.FeaturePlugins.Halloween.Slots
         protected override void OnInitialize()
         {
             base.OnInitialize();
-            SetupActionEventHandler(
+            SetupActionEventHandler<ChipReceivedArgs>(
                 action => _halloweenManager.ChipReceived += action,
                 action => _halloweenManager.ChipReceived -= action,
                 ChipReceived);
             
-            SetupActionEventHandler(
+            SetupActionEventHandler<bool>(
                 action => _halloweenManager.InfoUpdated += action,
                 action => _halloweenManager.InfoUpdated -= action,
                 InfoUpdated);
@@ -164,7 +164,7 @@ namespace Solrivex.FeaturePlugins.Halloween.Slots
                 CollapseRestoreClicked);
 
             HalloweenPanelSubController subController = GetChild<HalloweenPanelSubController>();
-            SetupActionEventHandler(
+            SetupActionEventHandler<int, int>(
                 action => subController.AfterClick += action,
                 action => subController.AfterClick -= action,
                 AfterClick);
@@ -609,7 +609,7 @@ namespace Solrivex.FeaturePlugins.Halloween.Slots
         }
 
         public string FeatureName => "Halloween";
-        public IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.Middle;
+        public IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.MiddleLeft;
 
         public void EnableTooltips()
         {
@@ -658,7 +658,7 @@ namespace Solrivex.FeaturePlugins.Halloween.Slots
                 _animationTaskCompletionSource = animationTaskCompletionSource;
 
                 if (
-                    _halloweenManager.ProcessNewChips(chipType.Value, amount))
+                    _halloweenManager.ProcessNewChips(chipType.Value, amount, null))
                 {
                     // dirty hack for await pause between fly and gauge apper
                     await

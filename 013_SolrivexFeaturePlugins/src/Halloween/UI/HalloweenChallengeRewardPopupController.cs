@@ -34,7 +34,7 @@ namespace Solrivex.FeaturePlugins.Halloween.UI
             }
 
             // The reward value is shown formatted with the argument 2.
-            View.Amount.Text = Operation.Reward.RewardValue.Format(2);
+            View.Amount.Text = NumberFormatter.Format(Operation.Reward.RewardValue, 2);
             SetupActionEventHandler(act => View.okBtnClicked += act, act => View.okBtnClicked -= act, CollectBtnClicked);
             View.Modes_show();
         }

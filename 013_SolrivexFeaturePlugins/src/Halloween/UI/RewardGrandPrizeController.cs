@@ -110,11 +110,11 @@ namespace Solrivex.FeaturePlugins.Halloween.UI
         Task DoShare(String giftToken)
         {
             var requestData = _commonSharingManager.CreateSimpleConfig(giftToken: giftToken,
-                galleryHandle: "halloween_grandprize",
-                where: "win",
-                headerDef: "Want to win fang-tastic prizes too?", bodyDef: "Start collecting candies with 120 Free Spins!",
-                analyticsKey: "halloween_grandprize",
-                builtins: new[]
+                objectName: "halloween_grandprize",
+                actionName: "win",
+                defaultTitle: "Want to win fang-tastic prizes too?", defaultDescription: "Start collecting candies with 120 Free Spins!",
+                sharingType: "halloween_grandprize",
+                sharingProps: new[]
                 {
                     HalloweenConstants.Sharing.GrandPrize.Properties, HalloweenConstants.Sharing.Properties,
                     Common.Services.Properties.Sharing.Default

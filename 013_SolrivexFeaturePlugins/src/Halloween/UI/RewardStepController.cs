@@ -48,12 +48,12 @@ namespace Solrivex.FeaturePlugins.Halloween.UI
             // Only the first reward is shown; a currency that matches neither coins nor free spins
             // leaves both modes unset.
             var reward = _stepReward.Rewards[0];
-            if (reward.RewardCurrency == CurrencyType.Coin.GetDescription())
+            if (reward.RewardCurrency == CurrencyType.Coins.GetDescription())
             {
                 View.Modes_show_coins_Sync(true);
                 View.SetupCoins(reward.RewardValue ?? 0);
             }
-            else if (reward.RewardCurrency == CurrencyType.FreeSpin.GetDescription())
+            else if (reward.RewardCurrency == CurrencyType.FreeSpins.GetDescription())
             {
                 View.Modes_show_fs_Sync(true);
                 View.SetupFreeSpins(reward.RewardValue ?? 0);

@@ -43,7 +43,7 @@ namespace Solrivex.FeaturePlugins.HotReels.Inbox
             var tasks = state.Tasks;
             var lastTask = tasks.LastOrDefault();
 
-            var currentType = CurrencyType.CHIP.GetDescription();
+            var currentType = CurrencyType.Coins.GetDescription();
             // A missing reward shows as zero chips.
             var currentValue = lastTask.Reward.GetValueOrDefault();
             var rewardItemView = _inboxRewardResourceLoader.CreateExtraPurchaseItemView(url, currentType);

@@ -1,3 +1,4 @@
+using Solrivex.Common.Controllers;
 using Solrivex.Common.ExecutionResult;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Util;
@@ -90,8 +91,8 @@ namespace Solrivex.FeaturePlugins.HotReels.UI
             {
                 foreach (var gift in rewardCollectible.Gifts)
                 {
-                    // Coins and tokens get no item views; every other gift gets one view per gift.
-                    if (gift.CurrencyType != CurrencyType.Coins.GetDescription() && gift.CurrencyType != CurrencyType.Token.GetDescription())
+                    // Coins and choose-free-spin gifts get no item views; every other gift gets one view per gift.
+                    if (gift.CurrencyType != CurrencyType.Coins.GetDescription() && gift.CurrencyType != CurrencyType.ChooseFreeSpins.GetDescription())
                     {
                         _collectiblesView.Add(GetGeneralCollectibleView(gift.CurrencyType, gift.CurrencyParams, gift.Value, _defaultSceneLoaderConfiguration));
                     }

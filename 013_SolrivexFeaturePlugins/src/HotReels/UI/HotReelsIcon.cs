@@ -83,7 +83,7 @@ namespace Solrivex.FeaturePlugins.HotReels.UI
             var currentRound = state.Tasks.FirstOrDefault(e => e.Goal > e.Progress);
             var currentIndex = currentRound != null ? state.Tasks.IndexOf(currentRound) : 3;
 
-            TimerTxt.Text = _hotReelsManager.TimeToEnd.FormatTimerHHmm();
+            TimerTxt.Text = TimeUtils.FormatTimerHHmm(_hotReelsManager.TimeToEnd);
             // Rounds text uses the current round's progress rounded up, e.g. 2.3 shows "3 ROUNDS";
             // when every goal is met it uses the last task.
             var restRounds = Math.Ceiling((currentRound ?? state.Tasks.LastOrDefault()).Progress.Value).ToString();

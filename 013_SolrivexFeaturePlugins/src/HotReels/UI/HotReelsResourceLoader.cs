@@ -46,7 +46,7 @@ namespace Solrivex.FeaturePlugins.HotReels.UI
                 // resets it.
                 _hotReelsClientEvents.TrackDownloadHotReelsFailed(e.Task.Uri, DateTime.Now - _startDownloadTime);
             }
-            else if (e.State == DownloadState.Succeeded)
+            else if (e.State == DownloadState.Completed)
             {
                 _hotReelsClientEvents.TrackDownloadHotReelsSucceed(e.Task.Uri, DateTime.Now - _startDownloadTime);
                 // Subscribers are told only on success; failures are tracked but raise no event.

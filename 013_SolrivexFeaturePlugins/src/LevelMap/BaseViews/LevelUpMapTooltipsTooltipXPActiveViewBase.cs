@@ -10,8 +10,6 @@ using Solrivex.Common.Network.Response;
 
 using Solrivex.Common.AssetLoader;
 
-using Model = Solrivex.FeaturePlugins.LevelMap.Models.LevelMapModel;
-using State = Solrivex.FeaturePlugins.LevelMap.Models.LevelMapModel.State;
 
 namespace Solrivex.FeaturePlugins.LevelMap.BaseViews {
     /// <summary>

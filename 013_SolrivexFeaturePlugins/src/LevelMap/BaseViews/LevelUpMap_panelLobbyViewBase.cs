@@ -19,7 +19,6 @@ using Pulse.Events;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using System;
-using Color = Microsoft.Xna.Framework.Color;
 using MetroLog;
 using Microsoft.Xna.Framework.Input.Touch;
 using Solrivex.Common.View;

@@ -104,7 +104,7 @@ namespace Solrivex.FeaturePlugins.LevelMap.UI
                     act => View.FindById<ButtonNode>($"okBtn_{index + 1}").Clicked -= act,
                     () => OnMachineClicked(machineInfo));
 
-                var icon = _gameIconProvider.TryGetIconNodeBySize(machineInfo, "1x1", logged: true);
+                var icon = _gameIconProvider.TryGetIconNodeBySize(machineInfo, "1x1", noMaskScene: true);
 
                 if (icon != null)
                 {
@@ -121,7 +121,7 @@ namespace Solrivex.FeaturePlugins.LevelMap.UI
 
                 // The download continues in the background; failed or cancelled downloads are only
                 // logged, and that slot stays empty.
-                _gameIconProvider.GetIconNodeBySize(machineInfo, "1x1", logged: true)
+                _gameIconProvider.GetIconNodeBySize(machineInfo, "1x1", noMaskScene: true)
                     .ContinueWith(
                         t =>
                         {

@@ -39,7 +39,7 @@ namespace Solrivex.FeaturePlugins.LevelMap.UI
         {
             // Plays the hide animation and waits for it before the base teardown, since animation
             // is manual.
-            await View.PopupHolder.Popup.SendEventAndWait("hide_popup", checkExists: true).ConfigureAwait(false);
+            await View.PopupHolder.Popup.SendEventAndWait("hide_popup").ConfigureAwait(false);
             await base.FinishExecution().ConfigureAwait(false);
         }
 

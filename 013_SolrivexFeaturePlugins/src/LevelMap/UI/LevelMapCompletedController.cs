@@ -69,7 +69,7 @@ namespace Solrivex.FeaturePlugins.LevelMap.UI
 
             // The popup hides before the coin flies from the OK button, then the operation
             // completes.
-            await View.PopupHolder.Popup.SendEventAndWait("hide_popup", checkExists: true).ConfigureAwait(false);
+            await View.PopupHolder.Popup.SendEventAndWait("hide_popup").ConfigureAwait(false);
 
             await AnimateCoinToBalance().ConfigureAwait(false);
 

@@ -41,7 +41,7 @@ namespace Solrivex.FeaturePlugins.LevelMap.UI
         {
             // The hide animation must end before base teardown because animation and fog are
             // manual.
-            await View.PopupHolder.Popup.SendEventAndWait("hide_popup", checkExists: true).ConfigureAwait(false);
+            await View.PopupHolder.Popup.SendEventAndWait("hide_popup").ConfigureAwait(false);
             await base.FinishExecution().ConfigureAwait(false);
         }
 

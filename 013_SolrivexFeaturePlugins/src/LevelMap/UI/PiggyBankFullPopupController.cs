@@ -3,6 +3,7 @@ namespace Solrivex.FeaturePlugins.LevelMap.UI
     using System.Threading.Tasks;
     using Common.Controllers;
     using Common.Services;
+    using Common.Util;
     using Features.PiggyBank.Services;
     using FeaturePlugins.LevelMap.ClientEvents;
     using MetroLog;
@@ -63,7 +64,7 @@ namespace Solrivex.FeaturePlugins.LevelMap.UI
             // A failure to set the multiplier is only logged, and the popup still completes as Ok.
             try
             {
-                await _piggyBankManager.SetPiggyBankMultiplier().ConfigureAwait(false);
+                await _piggyBankManager.SetPiggyBankMultiplier(true).ConfigureAwait(false);
             }
             catch (System.Exception e)
             {

@@ -1,6 +1,7 @@
 namespace Solrivex.FeaturePlugins.LevelMap.UI
 {
     using Common.Operations;
+    using Common.Util;
     using FeaturePlugins.LevelMap.ClientEvents;
     using Services;
 

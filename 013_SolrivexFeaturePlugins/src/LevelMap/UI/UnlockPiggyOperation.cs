@@ -189,7 +189,7 @@ namespace Solrivex.FeaturePlugins.LevelMap.UI
 			GameTimer.Wait(1500)
 				.ContinueWith(_ => View.Game.Marshal(() =>
 				{
-					View.PiggyHolder.RemoveChild(collectView, ComponentRemoveMode.Destroy);
+					View.PiggyHolder.RemoveChild(collectView, ComponentRemoveMode.Dispose);
 				}));
 			
 			if (showPiggyPopup)

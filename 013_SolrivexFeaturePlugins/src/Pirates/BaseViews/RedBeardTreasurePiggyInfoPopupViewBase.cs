@@ -1,4 +1,5 @@
 using System;
+using Pulse;
 using Pulse.Scene;
 using Pulse.Assets;
 using Pulse.Events;

@@ -37,6 +37,22 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews
 		protected Node _itemHolder_0;
 		protected Node _multiplierFlagStates_0;
 		protected BitmapTextNode _multiplierFlagStates_0multiplierFlagText;
+		protected BitmapTextNode _amount_1;
+		protected Node _itemHolder_1;
+		protected Node _multiplierFlagStates_1;
+		protected BitmapTextNode _multiplierFlagStates_1multiplierFlagText;
+		protected BitmapTextNode _amount_2;
+		protected Node _itemHolder_2;
+		protected Node _multiplierFlagStates_2;
+		protected BitmapTextNode _multiplierFlagStates_2multiplierFlagText;
+		protected BitmapTextNode _amount_3;
+		protected Node _itemHolder_3;
+		protected Node _multiplierFlagStates_3;
+		protected BitmapTextNode _multiplierFlagStates_3multiplierFlagText;
+		protected BitmapTextNode _amount_4;
+		protected Node _itemHolder_4;
+		protected Node _multiplierFlagStates_4;
+		protected BitmapTextNode _multiplierFlagStates_4multiplierFlagText;
 		protected Node _logoTextStates;
 		protected Node _multiplierFlagStatesLogo;
 		protected BitmapTextNode _multiplierFlagStatesLogomultiplierFlagText;
@@ -74,6 +90,22 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews
 		{
 			get { return _gifts; }
 		}
+		public BitmapTextNode Amount_1 => _amount_1;
+		public Node ItemHolder_1 => _itemHolder_1;
+		public Node MultiplierFlagStates_1 => _multiplierFlagStates_1;
+		public BitmapTextNode MultiplierFlagStates_1multiplierFlagText => _multiplierFlagStates_1multiplierFlagText;
+		public BitmapTextNode Amount_2 => _amount_2;
+		public Node ItemHolder_2 => _itemHolder_2;
+		public Node MultiplierFlagStates_2 => _multiplierFlagStates_2;
+		public BitmapTextNode MultiplierFlagStates_2multiplierFlagText => _multiplierFlagStates_2multiplierFlagText;
+		public BitmapTextNode Amount_3 => _amount_3;
+		public Node ItemHolder_3 => _itemHolder_3;
+		public Node MultiplierFlagStates_3 => _multiplierFlagStates_3;
+		public BitmapTextNode MultiplierFlagStates_3multiplierFlagText => _multiplierFlagStates_3multiplierFlagText;
+		public BitmapTextNode Amount_4 => _amount_4;
+		public Node ItemHolder_4 => _itemHolder_4;
+		public Node MultiplierFlagStates_4 => _multiplierFlagStates_4;
+		public BitmapTextNode MultiplierFlagStates_4multiplierFlagText => _multiplierFlagStates_4multiplierFlagText;
 		public BitmapTextNode Amount_0
 		{
 			get { return _amount_0; }
@@ -185,6 +217,38 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews
 
 			_multiplierFlagStates_0multiplierFlagText	= _multiplierFlagStates_0.BfSearch<BitmapTextNode>("multiplierFlagText");
 			if (_multiplierFlagStates_0multiplierFlagText == null)	throw new ViewVerificationException("Can not find field _multiplierFlagStates_0multiplierFlagText");
+			_amount_1	= _gifts.BfSearch<BitmapTextNode>("amount_1");
+			if (_amount_1 == null)	throw new ViewVerificationException("Can not find field _amount_1");
+			_itemHolder_1	= _gifts.BfSearch<Node>("itemHolder_1");
+			if (_itemHolder_1 == null)	throw new ViewVerificationException("Can not find field _itemHolder_1");
+			_multiplierFlagStates_1	= _gifts.BfSearch<Node>("multiplierFlagStates_1");
+			if (_multiplierFlagStates_1 == null)	throw new ViewVerificationException("Can not find field _multiplierFlagStates_1");
+			_multiplierFlagStates_1multiplierFlagText	= _multiplierFlagStates_1.BfSearch<BitmapTextNode>("multiplierFlagText");
+			if (_multiplierFlagStates_1multiplierFlagText == null)	throw new ViewVerificationException("Can not find field _multiplierFlagStates_1multiplierFlagText");
+			_amount_2	= _gifts.BfSearch<BitmapTextNode>("amount_2");
+			if (_amount_2 == null)	throw new ViewVerificationException("Can not find field _amount_2");
+			_itemHolder_2	= _gifts.BfSearch<Node>("itemHolder_2");
+			if (_itemHolder_2 == null)	throw new ViewVerificationException("Can not find field _itemHolder_2");
+			_multiplierFlagStates_2	= _gifts.BfSearch<Node>("multiplierFlagStates_2");
+			if (_multiplierFlagStates_2 == null)	throw new ViewVerificationException("Can not find field _multiplierFlagStates_2");
+			_multiplierFlagStates_2multiplierFlagText	= _multiplierFlagStates_2.BfSearch<BitmapTextNode>("multiplierFlagText");
+			if (_multiplierFlagStates_2multiplierFlagText == null)	throw new ViewVerificationException("Can not find field _multiplierFlagStates_2multiplierFlagText");
+			_amount_3	= _gifts.BfSearch<BitmapTextNode>("amount_3");
+			if (_amount_3 == null)	throw new ViewVerificationException("Can not find field _amount_3");
+			_itemHolder_3	= _gifts.BfSearch<Node>("itemHolder_3");
+			if (_itemHolder_3 == null)	throw new ViewVerificationException("Can not find field _itemHolder_3");
+			_multiplierFlagStates_3	= _gifts.BfSearch<Node>("multiplierFlagStates_3");
+			if (_multiplierFlagStates_3 == null)	throw new ViewVerificationException("Can not find field _multiplierFlagStates_3");
+			_multiplierFlagStates_3multiplierFlagText	= _multiplierFlagStates_3.BfSearch<BitmapTextNode>("multiplierFlagText");
+			if (_multiplierFlagStates_3multiplierFlagText == null)	throw new ViewVerificationException("Can not find field _multiplierFlagStates_3multiplierFlagText");
+			_amount_4	= _gifts.BfSearch<BitmapTextNode>("amount_4");
+			if (_amount_4 == null)	throw new ViewVerificationException("Can not find field _amount_4");
+			_itemHolder_4	= _gifts.BfSearch<Node>("itemHolder_4");
+			if (_itemHolder_4 == null)	throw new ViewVerificationException("Can not find field _itemHolder_4");
+			_multiplierFlagStates_4	= _gifts.BfSearch<Node>("multiplierFlagStates_4");
+			if (_multiplierFlagStates_4 == null)	throw new ViewVerificationException("Can not find field _multiplierFlagStates_4");
+			_multiplierFlagStates_4multiplierFlagText	= _multiplierFlagStates_4.BfSearch<BitmapTextNode>("multiplierFlagText");
+			if (_multiplierFlagStates_4multiplierFlagText == null)	throw new ViewVerificationException("Can not find field _multiplierFlagStates_4multiplierFlagText");
 
 			_logoTextStates	= _root.BfSearch<Node>("logoTextStates");
 			if (_logoTextStates == null)	throw new ViewVerificationException("Can not find field _logoTextStates");

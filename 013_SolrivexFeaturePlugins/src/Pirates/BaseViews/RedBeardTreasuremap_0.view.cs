@@ -12,7 +12,6 @@ using Solrivex.BaseViews;
 using Facebook.Common.Machines;
 using Pulse.Events;
 
-using BitmapFont = Pulse.Scene.BitmapFont<Pulse.Scene.BitmapFontChar>;
 using MetroLog;
 
 

@@ -5,7 +5,6 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews
 {
     public partial class RedBeardTreasuremap_1ViewBase : Node
     {
-        private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("RedBeardTreasuremap_1ViewBase");
 
         protected virtual void OntooltipPrizeBtnClicked()
         {

@@ -68,7 +68,6 @@ using System.Net.Http;
 using Solrivex.Features.Core;
 using Solrivex.Features.Core.Assets;
 using Solrivex.Features.Core.Localization;
-using OperationResult = Solrivex.Pulse.Events.OperationResult;
 using Spark.Unified;
 using Pulse.Doodads.PathfinderHooks;
 using Solrivex.Shared.Concurrency;

@@ -315,10 +315,6 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews
 		public Node LighthouseAnimStates { get { return _lighthouseAnimStates; } }
 		protected Node _lighthouseAnimStates;
 
-		/// <summary>
-		/// A single logger shared by every instance of this view.
-		/// </summary>
-		private static readonly MetroLog.ILogger Log = Solrivex.Common.Logging.LogManager.CurrentClassLogger;
 
 		/// <summary>
 		/// The root must be a GameComponent, because the cast supplies the Game for the base

@@ -11,8 +11,6 @@ using Pulse.Scene;
 using Solrivex.Common.Extensions;
 using Solrivex.Features.Common;
 using Solrivex.Features.Common.Net;
-using Bypass = Pulse.Bypass;
-using Machines = Solrivex.Features.Common.Machines;
 
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews
 {

@@ -239,7 +239,7 @@ namespace Solrivex.FeaturePlugins.Pirates.Slots
 			{
 				StartValue = Vector2D.Zero,
 				EndValue = fromPosition - flyView.SnowflakeHolder.GetWorldPosition(),
-				Duration = state.EnterAction.Duration,
+				Duration = (state.EnterAction as AbstractIntervalAction)?.Duration ?? 0,
 				InterpolateFunction = (start, end, progress) => flyView.Modes.TransformModel.Position = start + (end - start) * progress
 			};
 
@@ -268,10 +268,10 @@ namespace Solrivex.FeaturePlugins.Pirates.Slots
 			// it, then the counter animates, then the view stays four seconds before it removes
 			// itself from its parent.
 			state.EnterAction = new SequenceIntervalAction(
-				new ParallelIntervalAction(state.EnterAction, interpolatePositionAction),
+				new ParallelIntervalAction((AbstractIntervalAction)state.EnterAction, interpolatePositionAction),
 				new FuncIntervalAction(() => AnimNumberProgress(), true),
 				new EmptyIntervalAction(4000),
-				new FuncIntervalAction(() => _ipBehaviour.HolderView?.Parent.RemoveChild(flyView, ComponentRemoveMode.Default), true)
+				new FuncIntervalAction(() => _ipBehaviour.HolderView?.Parent.RemoveChild(flyView, ComponentRemoveMode.Remove), true)
 			);
 			
 			ShowRegular();
@@ -573,7 +573,7 @@ namespace Solrivex.FeaturePlugins.Pirates.Slots
 		
 		private void ShowTooltip(Action show, Action hide, int duration)
 		{
-			_tooltipQueue.QueueTooltip(new SlotPanelActionTooltip(this, show, hide, duration));
+			_tooltipQueue.QueueTooltip(new SlotPanelActionTooltip(this, show, hide, duration, 2000));
 		}
 		
 		public BetGaugeTooltip GetGaugeTooltip()
@@ -605,7 +605,7 @@ namespace Solrivex.FeaturePlugins.Pirates.Slots
 			{
 				_tooltipNode?.FindById<ProgressBarNode>("candyProgress")?.Numeric?.SetValues(
 					0,
-					_slotSession.CurrentBet.Bet / _slotSession.GetMaxFeatureBet().Bet,
+					(float)(_slotSession.CurrentBet.Bet / _slotSession.GetMaxFeatureBet().Bet),
 					1
 				);
 				
@@ -635,7 +635,7 @@ namespace Solrivex.FeaturePlugins.Pirates.Slots
 		}
 
 		public string FeatureName => "Pirates";
-		public IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.Right;
+		public IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.MiddleRight;
 
 		public void EnableTooltips()
 		{

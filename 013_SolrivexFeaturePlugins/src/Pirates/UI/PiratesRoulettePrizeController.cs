@@ -10,6 +10,7 @@ using Solrivex.FeaturePlugins.Pirates.ClientEvents;
 using Solrivex.FeaturePlugins.Pirates.Services;
 using Pulse;
 using Pulse.Actions;
+using Pulse.Scene;
 
 namespace Solrivex.FeaturePlugins.Pirates.UI
 {
@@ -149,13 +150,13 @@ namespace Solrivex.FeaturePlugins.Pirates.UI
         {
             // A fresh action and activator are made on every spin, replacing any earlier ones.
             _action = new WheelSpinAction(
-                view: View.Wheel,
-                startAngle: 0,
-                deltaAngle: SectorAngle,
-                accelerateNode: null,
-                accelerateTime: AcceleratingTime,
-                maxSpeed: MaxWheelSpeed,
-                lerpSpread: false
+                wheel: View.Wheel,
+                baseAngle: 0,
+                sectorAngle: SectorAngle,
+                soundNode: null,
+                timeToFullSpeed: AcceleratingTime,
+                fullSpeed: MaxWheelSpeed,
+                reverseAnimation: false
             );
 
             _activator = new ActionActivator(View.Game) { Action = _action };

@@ -13,7 +13,6 @@ using Pulse.Scene;
 
 using Pulse.Scene.ReelEngine;
 using Pulse.Tween;
-using Tween = Pulse.Tween.Tween;
 using Pulse.Utilities;
 
 namespace Solrivex.FeaturePlugins.Plinko.BaseViews

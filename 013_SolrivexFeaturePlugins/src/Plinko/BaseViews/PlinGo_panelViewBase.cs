@@ -6,7 +6,6 @@ using Solrivex.Common.View;
 using View = Solrivex.Common.View;
 using Solrivex.FeaturePlugins.Plinko.Resources;
 using Solrivex.Features;
-using Machine = Solrivex.Machines.Machine;
 using Def = Solrivex.Common;
 using Res = Solrivex.Common.Resources;
 using Solrivex.Common.DataModel;

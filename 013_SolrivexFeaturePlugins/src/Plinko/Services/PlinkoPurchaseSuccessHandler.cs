@@ -46,11 +46,11 @@ namespace Solrivex.FeaturePlugins.Plinko.Services
             await _plinkoService.Refresh().ConfigureAwait(false);
 
             var transaction = finishedPurchase.PurchaseTransaction;
-            // Premium coins are tried first, then standard, then item; the first match becomes the
+            // Coins are tried first, then bcv, then usd; the first match becomes the
             // headline reward.
-            var coins = transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == CurrencyType.Premium.GetDescription()) ??
-                        transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == CurrencyType.Standard.GetDescription()) ??
-                        transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == CurrencyType.Item.GetDescription());
+            var coins = transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == CurrencyType.Coins.GetDescription()) ??
+                        transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == CurrencyType.Bcv.GetDescription()) ??
+                        transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == CurrencyType.Usd.GetDescription());
             // With no coin item the transaction is left untouched and no success screen is started
             // here.
             if (coins != null)
@@ -62,7 +62,7 @@ namespace Solrivex.FeaturePlugins.Plinko.Services
                                           Type = "plinko_balls",
                                           Parameters = transaction.ExtraParams.Union(new[] { new MapEntryStringValueDTO { Key = "ballsCount", Value = transaction.PurchaseItemValue.ToString() } }).ToList(),
                                       };
-                transaction.PurchaseItemType = CurrencyType.Premium.GetDescription();
+                transaction.PurchaseItemType = CurrencyType.Coins.GetDescription();
                 // Coin amount is read from the "coins" parameter and is 0 when that parameter is
                 // absent.
                 transaction.PurchaseItemValue = coins.TryGetExtraParam("coins", 0d);

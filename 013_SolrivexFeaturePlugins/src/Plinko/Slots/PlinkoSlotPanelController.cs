@@ -515,7 +515,7 @@ namespace Solrivex.FeaturePlugins.Plinko.Slots
 
         public string FeatureName => "Plinko";
 
-        public IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.Place3;
+        public IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.BottomRight;
 
         public void EnableTooltips()
         {

@@ -24,10 +24,10 @@ namespace Solrivex.FeaturePlugins.Plinko.UI
 
             _plinkoClientEvents.Popup(PlinkoPopup.Info, PlinkoPopupValue.Displayed, null);
 
-            // Handlers are not permanent, so they are removed when the controller goes away.
-            SetupActionEventHandler(act => View.closeBtnClicked += act, act => View.closeBtnClicked -= act, CloseClicked, permanent: false);
-            SetupActionEventHandler(act => View.backClicked += act, act => View.backClicked -= act, BackClicked, permanent: false);
-            SetupActionEventHandler(act => View.nextClicked += act, act => View.nextClicked -= act, NextClicked, permanent: false);
+            // Handlers are not one-shot, and they are removed when the controller goes away.
+            SetupActionEventHandler(act => View.closeBtnClicked += act, act => View.closeBtnClicked -= act, CloseClicked, once: false);
+            SetupActionEventHandler(act => View.backClicked += act, act => View.backClicked -= act, BackClicked, once: false);
+            SetupActionEventHandler(act => View.nextClicked += act, act => View.nextClicked -= act, NextClicked, once: false);
         }
 
         private void NextClicked()

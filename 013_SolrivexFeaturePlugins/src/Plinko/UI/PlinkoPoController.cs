@@ -125,7 +125,7 @@ namespace Solrivex.FeaturePlugins.Plinko.UI
                     // fails or is cancelled.
                     _fbLogger.LogPurchaseInitiated(paymentOption.Price, "USD", source, paymentOption.Id.ToString());
 
-                    using (Context.ViewContext.SpinningSection())
+                    using (Operation.Context.ViewContext.SpinningSection())
                     {
                         // While this scope is open, server transaction errors show the
                         // purchase-failed popup instead of the default handling.
@@ -136,7 +136,7 @@ namespace Solrivex.FeaturePlugins.Plinko.UI
                                                                                     .ConfigureAwait(false);
                             // Any other status leaves the popup open so the player can retry or
                             // close.
-                            if (status == PaymentStatus.Finished || status == PaymentStatus.Closed)
+                            if (status == PaymentStatus.Completed || status == PaymentStatus.ProbablyCompleted)
                             {
                                 Operation.Complete(true);
                             }
@@ -152,7 +152,7 @@ namespace Solrivex.FeaturePlugins.Plinko.UI
         
         private async Task DisplayPurchaseFailed()
         {
-            await Context.StartChildOperation<ContestBoosterPurchaseFailedOperation>() 
+            await Operation.Context.StartChildOperation<ContestBoosterPurchaseFailedOperation>() 
                                             .ConfigureAwait(false);
         }
 #endregion

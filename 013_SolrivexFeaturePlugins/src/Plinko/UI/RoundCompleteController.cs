@@ -112,7 +112,7 @@ namespace Solrivex.FeaturePlugins.Plinko.UI
             _plinkoClientEvents.Popup(PlinkoPopup.RoundComplete, PlinkoPopupValue.Collected,null);
             // Plays the coin fly from the collect button. The 800 ms wait lets that start before
             // the share or close happens.
-            _balanceUpdater.ResumeUpdateWithCoin(View.CollectBtn.GetNodeCenter(), CoinType.Large);
+            _balanceUpdater.ResumeUpdateWithCoin(View.CollectBtn.GetNodeCenter(), CoinType.LargeCoins);
             await GameTimer.Wait(800).ConfigureAwait(false);
             await ShareIfNeeded().ConfigureAwait(false);
             // Completes only after sharing has finished, unlike the back key path.
@@ -127,7 +127,7 @@ namespace Solrivex.FeaturePlugins.Plinko.UI
         {
             if (_celebrateWithFriendsService.SentNotificationsPossible())
             {
-                await _celebrateWithFriendsService.RefreshGifts().ConfigureAwait(false);
+                await _celebrateWithFriendsService.RefreshGifts(true, false).ConfigureAwait(false);
             }
         }
 

@@ -8,7 +8,6 @@ using Solrivex.Shared.Logic.Machines.Reel.Rectangular;
 using Solrivex.Shared.Sounds;
 using Solrivex.Shared.Visualization;
 using Solrivex.Shared.Visualization.Win;
-using Cruise3Common = Solrivex.Shared.Logic.Machines.Cruise3;
 using Solrivex.UI.Common;
 using Solrivex.Common.Money;
 using Pulse;

@@ -148,7 +148,7 @@ namespace Solrivex.FeaturePlugins.PuzzleHl.Services
 
     void OnConnectionTypeChange(ConnectionType connection)
     {
-      if (connection == ConnectionType.NONE)
+      if (connection == ConnectionType.Unknown)
       {
         _connectionBroken = true;
         return;
@@ -199,7 +199,7 @@ namespace Solrivex.FeaturePlugins.PuzzleHl.Services
     public async Task SetTutorialCompleted(string stepName)
     {
       string storedPropertyName = GetTutorialPropertyName(stepName);
-      await _storedProperties.SaveProperty(storedPropertyName, "true", BelongsTo.ACCOUNT).ConfigureAwait(false);
+      await _storedProperties.SaveProperty(storedPropertyName, "true", BelongsTo.User).ConfigureAwait(false);
     }
 
     string GetTutorialPropertyName(string stepName)
@@ -298,7 +298,7 @@ namespace Solrivex.FeaturePlugins.PuzzleHl.Services
       {
         // Maps known server codes to typed exceptions; other errors are rethrown, and unlike other
         // requests nothing is swallowed here.
-        switch (exception.Code)
+        switch (exception.Error.Message)
         {
           case "puzzle_already_opened": throw new PuzzleAlreadyOpenedException(exception);
           case "puzzle_id_invalid": throw new PuzzleIdNotValidException(exception);

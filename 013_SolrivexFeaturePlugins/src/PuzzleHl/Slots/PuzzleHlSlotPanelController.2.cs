@@ -92,7 +92,7 @@ namespace Solrivex.FeaturePlugins.PuzzleHl.Slots
 
 		public string FeatureName => "PuzzleHl";
 
-		public IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.LeftSide;
+		public IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.MiddleLeft;
 
 		public BaseSlotGame SlotGame => _slotGame;
 

@@ -301,7 +301,7 @@ namespace Solrivex.FeaturePlugins.PuzzleHl.Slots
             {
                 StartValue = Vector2D.Zero,
                 EndValue = targetPos - collectView.SnowflakeHolder.TransformModel.Position - new Vector2D(0, collectView.SnowflakeHolder.TransformModel.Origin.Y),
-                Duration = targetState.EnterAction.Duration,
+                Duration = (targetState.EnterAction as AbstractIntervalAction)?.Duration ?? 0,
                 InterpolateFunction = (start, end, progress) => collectView.Modes.TransformModel.Position = start + (end - start) * progress
             };
             
@@ -310,7 +310,7 @@ namespace Solrivex.FeaturePlugins.PuzzleHl.Slots
             // Wraps the original enter action: run it together with the move, then remove the view
             // and finish.
             targetState.EnterAction = new SequenceAction(
-                new ParallelIntervalAction( targetState.EnterAction, moveAction),
+                new ParallelIntervalAction((AbstractIntervalAction)targetState.EnterAction, moveAction),
                 new FuncIntervalAction(() =>
                 {
                     _indicatorsPositionsBehaviour.HolderView?.Parent.RemoveChild(collectView);
@@ -406,7 +406,7 @@ namespace Solrivex.FeaturePlugins.PuzzleHl.Slots
             _tooltipsEnabled = false;
         }
 
-        public IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.Left;
+        public IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.MiddleLeft;
         public BaseSlotGame SlotGame => _slotGame;
         public string ClientPropertyFeatureName => "puzzle_hl";
 

@@ -121,7 +121,7 @@ namespace Solrivex.FeaturePlugins.PuzzleHl.UI
 
         private void OnUpdate()
         {
-            Panel.SetupTimer(_puzzleHlService.TimeToEnd);
+            Panel.SetupTimer(_puzzleHlService.TimeToEnd, true);
             ProcessTimerEnd();
         }
 

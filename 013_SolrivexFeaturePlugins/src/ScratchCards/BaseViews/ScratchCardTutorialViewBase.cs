@@ -70,22 +70,22 @@ namespace Solrivex.FeaturePlugins.ScratchCards.BaseViews
         private void InitializeComponent(Node root)
         {
             this._root = root;
-            this._modes = this._root.BfSearch<Node>("Modes", false);
+            this._modes = this._root.BfSearch<Node>("Modes");
             if (this._modes == null)
             {
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _modes");
             }
-            this._closeBtn = this._modes.BfSearch<ButtonNode>("closeBtn", false);
+            this._closeBtn = this._modes.BfSearch<ButtonNode>("closeBtn");
             if (this._closeBtn == null)
             {
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
             }
-            this._tutorial_2_hand = this._modes.BfSearch<Node>("tutorial_2_hand", false);
+            this._tutorial_2_hand = this._modes.BfSearch<Node>("tutorial_2_hand");
             if (this._tutorial_2_hand == null)
             {
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _tutorial_2_hand");
             }
-            this._okBtn = this._modes.BfSearch<ButtonNode>("okBtn", false);
+            this._okBtn = this._modes.BfSearch<ButtonNode>("okBtn");
             if (this._okBtn == null)
             {
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _okBtn");

@@ -1,4 +1,6 @@
 #pragma warning disable 1591
+using System;
+using System.Collections.Generic;
 using Solrivex.Common.General;
 using Solrivex.Common.View;
 using UIInfo;
@@ -10,6 +12,14 @@ namespace Solrivex.FeaturePlugins.ScratchCards.BaseViews
     /// </summary>
     public class ViewInfoProvider : IViewInfoProvider
     {
+        /// <summary>
+        /// The table that pairs these view types with their scene package and scene name is not
+        /// in the tree (nor are the packages), so no entry is listed.
+        /// </summary>
+        public IList<Tuple<Type, ViewInfo>> GetViewInfos()
+        {
+            return new List<Tuple<Type, ViewInfo>>();
+        }
 
         public ViewInfoProvider() { }
 

@@ -43,7 +43,7 @@ namespace Solrivex.FeaturePlugins.ScratchCards.Services
             // Picks the first reward item in priority order: coins, then gold coins, then cash
             // points. If none is found, no success operation is started.
             var coins = transaction.ExtraPurchaseItems?.FirstOrDefault(item =>
-                            item.Type == CurrencyType.COINS.GetDescription()) ??
+                            item.Type == CurrencyType.Coins.GetDescription()) ??
                         transaction.ExtraPurchaseItems?.FirstOrDefault(item =>
                             item.Type == CurrencyType.GOLD_COINS.GetDescription()) ??
                         transaction.ExtraPurchaseItems?.FirstOrDefault(item =>
@@ -66,14 +66,15 @@ namespace Solrivex.FeaturePlugins.ScratchCards.Services
                 };
                 // The transaction now reads as a coin purchase, with its value taken from the
                 // reward item's "coins" parameter, or 0 when that parameter is absent.
-                transaction.PurchaseItemType = CurrencyType.COINS.GetDescription();
+                transaction.PurchaseItemType = CurrencyType.Coins.GetDescription();
                 transaction.PurchaseItemValue = coins.TryGetExtraParam<double>("coins", 0d);
                 // The scratch-card item goes first and the reward item is removed, so the
                 // rewritten transaction lists no reward twice.
                 transaction.ExtraPurchaseItems.Insert(0, item);
                 transaction.ExtraPurchaseItems.Remove(coins);
-                await TryStartInContext<PurchaseSuccessfulOperation>(this._contextHolder.RootContext, context,
+                await this._contextHolder.RootContext.TryStartInContext<PurchaseSuccessfulOperation>(context,
                     finishedPurchase).ConfigureAwait(false);
+
             }
         }
     }

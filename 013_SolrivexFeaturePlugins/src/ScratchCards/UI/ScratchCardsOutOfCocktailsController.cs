@@ -85,8 +85,8 @@ namespace Solrivex.FeaturePlugins.ScratchCards.UI
           // The source comes from the current feature state, while the option is the one passed
           // in.
           var paymentStatus = await _paymentService.Purchase(paymentOption,
-            _featureManager.State.PaymentOptionWrapper.Source, paymentOption.Id,
-            includeLines: false).ConfigureAwait(false);
+            _featureManager.State.PaymentOptionWrapper.Source, paymentOption.Id).ConfigureAwait(false);
+
           return paymentStatus;
         }
       }

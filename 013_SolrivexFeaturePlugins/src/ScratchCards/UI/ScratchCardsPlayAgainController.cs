@@ -62,7 +62,8 @@ namespace Solrivex.FeaturePlugins.ScratchCards.UI
       if (_celebrateWithFriendsService.SentNotificationsPossible())
       {
         // Forced refresh that still shows a result when nothing new arrived.
-        await _celebrateWithFriendsService.RefreshGifts(force: true, suppressIfNothingArrived: false).ConfigureAwait(false);
+        await _celebrateWithFriendsService.RefreshGifts(force: true, checkForNewGifts: false)
+.ConfigureAwait(false);
       }
     }
 

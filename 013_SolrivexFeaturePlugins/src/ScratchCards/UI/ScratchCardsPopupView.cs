@@ -62,10 +62,11 @@ namespace Solrivex.FeaturePlugins.ScratchCards.UI
         
         public void CreateRound(bool isLastRound)
         {
-            // The previous round is removed as Finalized before the new one is added, so MapHolder
+            // The previous round is removed and disposed before the new one is added, so MapHolder
             // holds only one round at a time.
             if (CurrentRound != null)
-                ContextMarshaller.Marshal(Game, () => MapHolder.RemoveChild(CurrentRound, ComponentRemoveMode.Finalized));
+                ContextMarshaller.Marshal(Game, () => MapHolder.RemoveChild(CurrentRound, ComponentRemoveMode.Dispose));
+
 
             int index = isLastRound ? LastRoundIndex : CommonRoundIndex;
             

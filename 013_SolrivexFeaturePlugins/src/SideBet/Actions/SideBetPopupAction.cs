@@ -80,9 +80,10 @@ namespace Solrivex.FeaturePlugins.SideBet.Actions
             // custom params.
             _nextActionDescription = new FlowActionDescription(
                 "StartMachine",
-                mediaType: null,
-                param: machineId.ToString(),
-                customParams: sideBetParams);
+                null,
+                machineId.ToString(),
+                sideBetParams ?? new Dictionary<string, object>());
+
         }
     }
 }

@@ -67,8 +67,10 @@ namespace Solrivex.FeaturePlugins.SideBet.Inapps
             _nextActionDescription = new FlowActionDescription
             (
                 "StartMachine",
-                machineId: machineId,
-                parameters: new Dictionary<string, object>
+                null,
+                machineId,
+                new Dictionary<string, object>
+
                 {
                     ["InAppParams"] = new Dictionary<string, object>
                     {

@@ -4,6 +4,7 @@ using Solrivex.FeaturePlugins.SideBet.ClientEvents;
 using Solrivex.FeaturePlugins.SideBet.Services;
 using Solrivex.Common.Services;
 using Solrivex.Features.Inbox.UI.Controllers;
+using Solrivex.Features.Inapps.UI;
 
 namespace Solrivex.FeaturePlugins.SideBet.Inbox
 {
@@ -43,7 +44,8 @@ namespace Solrivex.FeaturePlugins.SideBet.Inbox
             // Marks the item as shown before completing the popup operation with a forced start of
             // the machine.
             OnShown();
-            _parentController.Operation.Complete(new FlowActionDescription("ForceStartMachine", machineId: View.MachineId));
+            _parentController.Operation.Complete(new FlowActionDescription("ForceStartMachine", null, View.MachineId)
+);
         }
     }
 }

@@ -151,15 +151,15 @@ namespace Solrivex.FeaturePlugins.SideBet.Services
         {
             try
             {
-                var taskState = await _sideBetsApiService.GetTasks(new SideBetsRequest
+                var taskState = await _sideBetsApiService.GetCurrentState(new SideBetsRequest
                 {
                     Session = _sessionHolder.SessionToken,
-                    CurrentBid = currentBet,
+                    CurrentBet = currentBet,
                     MachineId = machineId
                 }).ConfigureAwait(false);
 
-                // A response whose Tasks is null is treated the same as a failed request.
-                return taskState.Tasks == null ? null : taskState;
+                // A response whose task list is null is treated the same as a failed request.
+                return taskState.BetsMachineTasks == null ? null : taskState;
             }
             catch (NoInternetException)
             {
@@ -174,32 +174,26 @@ namespace Solrivex.FeaturePlugins.SideBet.Services
         }
 
         /// <summary>
-        /// The payment sum is the total of all bet entries on the task, for example bets of 1.5 and
-        /// 2.5 give a sum of 4. Throws when no ranked task matches taskRank, and network errors are
-        /// not caught here.
+        /// The option is bought at the task group's price; the ranked task's custom params tell
+        /// the server which task was chosen. Throws when no ranked task matches taskRank, and
+        /// network errors are not caught here.
         /// </summary>
         public async Task<PaymentOptionDTO> CreatePaymentOption(SideBetsMachineTasksDto task, string taskRank)
         {
-            var totalBet = task.Bets.Sum(b => b.Bet);
             var rankedTask = task.RankedTasks.FirstOrDefault(t => t.Rank == taskRank);
             if (rankedTask == null)
             {
                 throw new NullReferenceException(
-                    $"No ranked task was find on SideBetMachineTaskDTO. Task Title: '{task.Title}', rank: '{taskRank}'");
+                    $"No ranked task was find on SideBetMachineTaskDTO. Task type: '{task.TaskType}', rank: '{taskRank}'");
             }
 
             return await _paymentApiService.CreatePaymentOption(new CreatePaymentOptionRequest
             {
                 Session = _sessionHolder.SessionToken,
-                PaymentSubmodel = "Zombie",
-                Sum = totalBet,
-                PaymentMethod = PaymentOptionMethod.ZOMBIE,
-                Progressive = false,
-                ModelId = task.Id,
-                ModelTitle = task.Title,
-                PaymentOptionId = rankedTask.PaymentOptionId,
-                PaymentOptionTitle = rankedTask.PaymentOptionTitle,
-                Rank = rankedTask.Rank
+                Type = SideBetConstants.PurchaseType,
+                Title = task.TaskType,
+                Price = task.Price,
+                CustomParams = rankedTask.Task?.CustomParams
             }).ConfigureAwait(false);
         }
 
@@ -211,7 +205,8 @@ namespace Solrivex.FeaturePlugins.SideBet.Services
         {
             try
             {
-                return await _sideBetsApiService.CollectReward(new SideBetsRewardRequestDTO
+                return await _sideBetsApiService.CollectReward(new SideBetsCollectRequest
+
                 {
                     Session = _sessionHolder.SessionToken,
                     MachineId = machineId

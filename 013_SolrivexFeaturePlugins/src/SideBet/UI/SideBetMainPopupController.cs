@@ -306,11 +306,11 @@ namespace Solrivex.FeaturePlugins.SideBet.UI
                     // A pending purchase whose notification has arrived is treated as bought. The
                     // rank is saved only on success, so the next popup opens at the last purchased
                     // difficulty.
-                    if (status == PaymentStatus.Paid || status == PaymentStatus.PendingNotificationReceived)
+                    if (status == PaymentStatus.Completed || status == PaymentStatus.ProbablyCompleted)
                     {
-                        Operation.Complete();
+                        Operation.Complete(VoidType.Value);
                         _sideBetService.TriggerChallengeActivated();
-                        await _storedProperties.SaveProperty("sideBet.lastPurchasedTaskRank", _currentRiskLevel, BelongsTo.Client).ConfigureAwait(false);
+                        await _storedProperties.SaveProperty("sideBet.lastPurchasedTaskRank", _currentRiskLevel, BelongsTo.User).ConfigureAwait(false);
                     }
                 }
             }
@@ -346,7 +346,7 @@ namespace Solrivex.FeaturePlugins.SideBet.UI
                 // This gives the hide animation time to play before the operation completes and
                 // the popup is torn down.
                 await GameTimer.Wait(500, CancellationToken.None).ConfigureAwait(false);
-                Operation.Complete();
+                Operation.Complete(VoidType.Value);
                 _sideBetService.TriggerChallengeActivated();
             }
         }
@@ -430,7 +430,7 @@ namespace Solrivex.FeaturePlugins.SideBet.UI
             var winCoin = task.CustomParams?.FirstOrDefault(p => p.Key == "totalAmount");
             // The win amount is set only when the parameter is present and convertible. Otherwise
             // the view keeps whatever it showed before.
-            if (winCoin != null && winCoin.Value.TryConvert(out double winCoinVal))
+            if (winCoin != null && DoubleConverter.TryConvert(winCoin.Value, out double winCoinVal))
             {
                 taskView.WinText.Text = new double?(winCoinVal).Format(2);
             }

@@ -44,11 +44,11 @@ namespace Solrivex.FeaturePlugins.SideBet.UI
             await base.OnInitializeAsync()
                       .ConfigureAwait(false);
 
-            SetupEventHandler<Action>(act => View.closeBtnClicked += act,
+            SetupEventHandler(act => View.closeBtnClicked += act,
                                       act => View.closeBtnClicked -= act,
                                       CollectClicked);
 
-            SetupEventHandler<Action>(act => View.okBtnClicked += act,
+            SetupEventHandler(act => View.okBtnClicked += act,
                                       act => View.okBtnClicked -= act,
                                       CollectClicked);
 
@@ -104,7 +104,7 @@ namespace Solrivex.FeaturePlugins.SideBet.UI
 
             // Coins fly from the centre of the OK button, even when the close button or back key
             // triggered the collection.
-            _balanceUpdater.ResumeUpdateWithCoin(View.OkBtn.GetNodeCenter(), CoinType.Standard);
+            _balanceUpdater.ResumeUpdateWithCoin(View.OkBtn.GetNodeCenter(), CoinType.Spiral);
 
             // The continuation runs after CloseView has finished; its inner task is not awaited
             // here, so sharing may still be running when this method returns.

@@ -1,7 +1,6 @@
 using System;
 using Solrivex.BaseViews;
 
-using StateMachine = Solrivex.Common.View.StateMachine;
 
 using Pulse;
 using Pulse.Images;

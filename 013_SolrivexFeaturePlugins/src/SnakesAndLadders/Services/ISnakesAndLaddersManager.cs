@@ -44,7 +44,6 @@ using Solrivex.Services.Net;
 using Solrivex.Services.OfferSystem;
 using Solrivex.Services.OfferSystem.Model;
 using Solrivex.Services.RewardSystem;
-using static Solrivex.FeaturePlugins.SnakesAndLadders.SnakesAndLaddersConstants.Messages;
 using static Solrivex.FeaturePlugins.SnakesAndLadders.SnakesAndLaddersConstants.ClientProperties;
 using Solrivex.Services.Economics;
 using Solrivex.Services.Sales.Base.Offers;
@@ -66,11 +65,9 @@ using Solrivex.FeaturePlugins.ScratchCards.UI;
 using Solrivex.FeaturePlugins.SnakesAndLadders.UI.LevelReveals;
 using Solrivex.FeaturePlugins.SnakesAndLadders.UI.Rewards;
 using Solrivex.Services.SlotServices;
-using EnableButton = Solrivex.FeaturePlugins.SnakesAndLadders.UI.Steps.EnableButton;
 using static Solrivex.FeaturePlugins.SnakesAndLadders.ClientEvents.SnakesAndLaddersPopupEventValue;
 using Solrivex.Network.CashoutRequest.Dto.Category.Bonus;
 using Solrivex.Services.Navigation.Auxiliary;
-using StringExtensions = PulseUtilities.Extensions.StringExtensions;
 
 namespace Solrivex.FeaturePlugins.SnakesAndLadders.Services
 {

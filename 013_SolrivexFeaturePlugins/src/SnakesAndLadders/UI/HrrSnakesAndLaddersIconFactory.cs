@@ -11,7 +11,7 @@ namespace Solrivex.FeaturePlugins.SnakesAndLadders.UI
     public class HrrSnakesAndLaddersIconFactory : PageRestrictedIconFactory
     {
         private readonly ISnakesAndLaddersManager _featureManager;
-        public override TileIconFactoryType FactoryType => TileIconFactoryType.HighRoller;
+        public override TileIconFactoryType FactoryType => TileIconFactoryType.StandaloneIconOnlyFactory;
 
         public HrrSnakesAndLaddersIconFactory(ISnakesAndLaddersManager featureManager, IClientProperties clientProperties)
             : base(clientProperties)

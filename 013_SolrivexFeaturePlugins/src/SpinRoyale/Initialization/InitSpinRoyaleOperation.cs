@@ -14,8 +14,6 @@ namespace Solrivex.FeaturePlugins.SpinRoyale.Initialization
     /// Loads the initial promotion state as part of a batched startup, using the server command
     /// named below.
     /// </summary>
-    [Register(Lifetime = LifetimeStrategy.Dependent, ImplictRegistrationMode = ImplictRegistrationMode.SelfOnly)]
-    [OperactionRegisterRootOperation]
     public class InitSpinRoyaleOperation : BatchOperationBase
     {
         private readonly ISpinRoyaleManager _featureManager;

@@ -28,8 +28,6 @@ using Solrivex.Shared.Utils.Extensions;
 using Pulse.Services;
 using UI.Steps;
 using static Solrivex.FeaturePlugins.SpinRoyale.SpinRoyaleConstants.ClientProperties;
-using static Solrivex.FeaturePlugins.SpinRoyale.SpinRoyaleConstants.StoredProperties;
-using EnableButton = UI.Steps.EnableButton;
 using Solrivex.Services.Inapps.ClientProperties;
 using Solrivex.Services.Inapps.Triggering;
 using Solrivex.Shared.Utils;

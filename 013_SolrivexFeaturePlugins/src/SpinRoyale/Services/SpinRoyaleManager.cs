@@ -64,11 +64,11 @@ namespace Solrivex.FeaturePlugins.SpinRoyale.Services
             _updateTimer = updateTimer;
             // Runs once at start and then every 60 000 ms. The handler only refreshes while State
             // is null, so after the first successful load this timer does no more work.
-            _updateTimer.Setup(60 * 1000f, 60 * 1000f, OnUpdateTimerElapsed, triggerOnStart: true);
+            _updateTimer.Setup(60 * 1000f, 60 * 1000f, OnUpdateTimerElapsed, startImmediately: true);
             _endPromotionTimer = endPromotionTimer;
             // Runs once a second to check for the end of the promotion. It stops itself once
             // TimeToEnd reaches zero, so the end sequence runs only once per start.
-            _endPromotionTimer.Setup(1000f, 1000f, EndPromotionTimerOnElapsedAsync, triggerOnStart: true);
+            _endPromotionTimer.Setup(1000f, 1000f, EndPromotionTimerOnElapsedAsync, startImmediately: true);
             _slotListener = new SpinRoyaleSlotListener(this);
             _slotApiWatcher.RegisterListener(_slotListener);
         }

@@ -14,7 +14,6 @@ namespace Solrivex.FeaturePlugins.SpinRoyale.Services
     /// Passes spin progress from each kind of spin result to the manager. Results without progress
     /// are ignored.
     /// </summary>
-    [Register(Lifetime = LifetimeStrategy.Singleton)]
     public class SpinRoyaleSlotListener : SlotsApiListenerBase
     {
         private readonly SpinRoyaleManager _featureManager;

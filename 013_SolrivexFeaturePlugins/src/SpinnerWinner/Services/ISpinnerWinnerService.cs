@@ -6,7 +6,6 @@ using Solrivex.Services.Navigation.Auxiliary;
 using Solrivex.Shared.Consts;
 using Solrivex.Shared.Localization;
 using Pulse.Services;
-using HttpRequest = Solrivex.Auxiliaries.Network.HttpRequest;
 using Solrivex.Network.Api.SpinnerWinner.Dto;
 using Solrivex.Common.Logging;
 using Solrivex.Common.Utils.Extensions;
@@ -23,7 +22,6 @@ using Newtonsoft.Json.Linq;
 using Pulse.Scene;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Shared.Utils;
-using static Solrivex.Services.Panels.GPanelType;
 
 namespace Solrivex.FeaturePlugins.SpinnerWinner.Services
 {

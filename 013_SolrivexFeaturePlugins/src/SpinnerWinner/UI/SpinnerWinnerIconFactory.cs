@@ -46,7 +46,7 @@ namespace Solrivex.FeaturePlugins.SpinnerWinner.UI
     {
         private readonly ISpinnerWinnerService _spinnerWinnerService;
 
-        public override TileIconFactoryType FactoryType => TileIconFactoryType.Promotional;
+        public override TileIconFactoryType FactoryType => TileIconFactoryType.BannerChildSupportFactory;
 
         public SpinnerWinnerIconFactory(ISpinnerWinnerService spinnerWinnerService, IClientProperties clientProperties) : base(clientProperties)
         {

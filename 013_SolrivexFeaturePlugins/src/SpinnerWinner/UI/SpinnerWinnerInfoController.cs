@@ -16,7 +16,9 @@ using Solrivex.FeaturePlugins.SpinnerWinner.Services;
 using Solrivex.Shared.Utils;
 using MetroLog;
 using Newtonsoft.Json.Linq;
+using Pulse;
 using Pulse.Scene;
+
 using Node = Pulse.Scene.Node;
 
 namespace Solrivex.FeaturePlugins.SpinnerWinner.UI
@@ -108,7 +110,7 @@ namespace Solrivex.FeaturePlugins.SpinnerWinner.UI
             View.CoinsWinTxt.Text = NumberFormatter.FormatCoinsShortTwoDigits(coins);
             // Only the first reward whose type differs from the coin currency description is
             // shown.
-            var itemToShow = _spinnerWinnerService.State?.RewardsForCompletedCampaign?.FirstOrDefault(p => p.RewardType != (CurrencyType.Coin).GetDescription());
+            var itemToShow = _spinnerWinnerService.State?.RewardsForCompletedCampaign?.FirstOrDefault(p => p.RewardType != (CurrencyType.Coins).GetDescription());
             if (itemToShow == null) return;
 
             var itemType = itemToShow.RewardType;

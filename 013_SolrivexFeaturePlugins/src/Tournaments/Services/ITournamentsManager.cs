@@ -18,7 +18,6 @@ using Solrivex.Shared.Utils.Extensions;
 using Pulse.Scene;
 using Pulse.Services;
 using System.Collections.Generic;
-using DataCache = Solrivex.Services.Globals.DataCache;
 using static Solrivex.FeaturePlugins.Tournaments.ClientEvents.TournamentsPanelEventValue;
 
 namespace Solrivex.FeaturePlugins.Tournaments.Services

@@ -29,13 +29,13 @@ namespace Solrivex.FeaturePlugins.Tournaments.UI {
       _featureClientEvents.PopupEvent(TournamentsPopupName.Over, TournamentsPopupEventValue.Displayed);
 
 
-      SetupActionEventHandler<System.Action, System.Action>(
+      SetupActionEventHandler(
         act => View.closeBtnClicked += act,
         act => View.closeBtnClicked -= act,
         CloseClicked
       );
 
-      SetupActionEventHandler<System.Action, System.Action>(
+      SetupActionEventHandler(
         act => View.okBtnClicked += act,
         act => View.okBtnClicked -= act,
         CloseClicked

@@ -1,4 +1,5 @@
 using System;
+using Pulse;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
@@ -59,13 +60,13 @@ namespace Solrivex.FeaturePlugins.Tournaments.UI {
     protected override async Task OnInitializeAsync() {
       await base.OnInitializeAsync().ConfigureAwait(false);
 
-      SetupEventHandler<Action, Action>(
+      SetupEventHandler(
         act => View.panelBtnClicked += act,
         act => View.panelBtnClicked -= act,
         Clicked
       );
 
-      SetupEventHandler<Action, Action>(
+      SetupEventHandler(
         act => _featureManager.EndFeature += act,
         act => _featureManager.EndFeature -= act,
         UpdateView
@@ -166,7 +167,7 @@ namespace Solrivex.FeaturePlugins.Tournaments.UI {
       if (!View.PanelStates.StateIn("panel_active", "panel_activate_anim", "panel_gifts_to_active"))
         return;
 
-      View.Game.Marshal(() => {
+      ContextMarshaller.Marshal(View.Game, () => {
         View.PanelStates.SendEventIfNeeded("panel_active_to_gifts");
       });
     }
@@ -178,7 +179,7 @@ namespace Solrivex.FeaturePlugins.Tournaments.UI {
       if (!View.PanelStates.StateIn("panel_gifts", "panel_active_to_gifts"))
         return;
 
-      View.Game.Marshal(() => {
+      ContextMarshaller.Marshal(View.Game, () => {
         View.PanelStates.SendEventIfNeeded("panel_gifts_to_active");
       });
     }
@@ -347,7 +348,7 @@ namespace Solrivex.FeaturePlugins.Tournaments.UI {
 
     private void SetupUncollectedGiftsIndicator(int uncollectedGiftsCount) {
       View.Value.Text = NumberFormatter.FormatCoinsShort2RoundDown(uncollectedGiftsCount);
-      _balanceIndicatorPresenter.ChangeBalanceIndicatorState(View.Indicator, uncollectedGiftsCount);
+      _balanceIndicatorPresenter.ChangeBalanceIndicatorState(View.Indicator, uncollectedGiftsCount, false);
     }
 
     

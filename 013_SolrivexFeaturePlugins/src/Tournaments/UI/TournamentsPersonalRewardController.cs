@@ -164,7 +164,7 @@ namespace Solrivex.FeaturePlugins.Tournaments.UI
                     View.Parent,
                     holder.GetWorldPosition(),
                     rewardValue,
-                    coinType: CoinType.Balance);
+                    coinType: CoinType.Spiral);
             }
 
             // The list is built eagerly, with positions and bounds captured now, before the inbox

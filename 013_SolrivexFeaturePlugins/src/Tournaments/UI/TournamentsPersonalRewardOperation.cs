@@ -11,8 +11,8 @@ namespace Solrivex.FeaturePlugins.Tournaments.UI {
   /// <summary>
   /// Game and lobby sounds drop to a quarter of their volume while this popup is open.
   /// </summary>
-  [SuspendGameSounds(volume: 0.25f, fadeTime: 300, priority: false)]
-  [SuspendLobbySounds(volume: 0.25f, fadeTimeIn: 300, fadeTimeOut: 300, priority: false)]
+  [SuspendGameSounds(soundVolume: 0.25f, fadeDuration: 300)]
+  [SuspendLobbySounds(lobbySoundVolume: 0.25f, fadeDuration: 300)]
   public class TournamentsPersonalRewardOperation : PopupOperation<TournamentsPersonalRewardController, TournamentsPersonalRewardView, VoidType> {
 
     private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger<TournamentsPersonalRewardOperation>();

@@ -142,7 +142,7 @@ namespace Solrivex.FeaturePlugins.Tournaments.UI
 				var spriteRenderer = new SpriteRenderer();
 				var spriteName = ((SpriteNode)sceneSlider.Children[0]).SpriteName;
 
-				_scrollBar = new TouchableScrollBarNode(Game, ContentManager, spriteRenderer, Pulse.Scene.Direction.Vertical, _scrollTable.TapBehaviour, _scrollTable.ScrollBehaviour, contentSize)
+				_scrollBar = new TouchableScrollBarNode(Game, ContentManager, spriteRenderer, Pulse.Direction.Vertical, _scrollTable.TapBehaviour, _scrollTable.ScrollBehaviour, contentSize)
 				{
 					Id = "scrollBar",
 					BoundingRect = sceneSlider.BoundingRect
@@ -159,12 +159,12 @@ namespace Solrivex.FeaturePlugins.Tournaments.UI
 				_scrollBar.TouchableArea = sliderContainer.TouchableArea;
 
 				_scrollBar.SpriteName = spriteName;
-				_scrollBar.Style = ScrollBarStyle.RefreshOnSet;
+				_scrollBar.Style = ScrollBarStyle.DependsContent;
 				_scrollBar.IsTouchable = true;
 
 				ContextMarshaller.Marshal(Game, () =>
 				{
-					sliderContainer.RemoveAllChildren(ComponentRemoveMode.Recursive);
+					sliderContainer.RemoveAllChildren(ComponentRemoveMode.Dispose);
 					sliderContainer.AddChild(_scrollBar);
 				});
 

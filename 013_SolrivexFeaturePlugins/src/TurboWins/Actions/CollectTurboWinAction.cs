@@ -26,7 +26,8 @@ namespace Solrivex.FeaturePlugins.TurboWins.Actions
             {
                 // Compares against the enum's description string, so the state text from the
                 // holder must match that description exactly; a null booster never matches.
-                bool isTurboWinActive = result.Booster?.State == TurboWinState.Completed.GetDescription();
+                bool isTurboWinActive = result.Booster?.State == TurboWinState.ShowResult.GetDescription()
+;
                 if (isTurboWinActive)
                 {
                     // The popup operation is awaited before the lobby refresh, so the lobby is

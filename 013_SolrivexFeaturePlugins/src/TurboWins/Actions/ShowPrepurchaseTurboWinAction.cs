@@ -43,8 +43,9 @@ namespace Solrivex.FeaturePlugins.TurboWins.Actions
         public FlowActionDescription GetNextActionDescription()
         {
             return _prepurchaseResult
-                ? new FlowActionDescription("shop", Solrivex.Common.Analytics.ClientEventsTracking.PaymentPageInitiator.TurboWins.GetDescription(),
-                    ShopPage.TurboWinCoins.GetDescription())
+                ? new FlowActionDescription("shop", Solrivex.Common.Analytics.ClientEventsTracking.PaymentPageInitiator.TurboWinSlotPopup.GetDescription(),
+                    ShopPage.Coins.GetDescription())
+
                 : null;
         }
     }

@@ -106,7 +106,7 @@ namespace Solrivex.FeaturePlugins.TurboWins.UI
                     ? "timer_flicker"
                     : "timer_default");
 
-                ((TextRendererNode)_turboTimer).Text = leftTime.FormatFeatureTimer("");
+                ((TextRendererNode)_turboTimer).Text = TimeUtils.FormatFeatureTimer(leftTime, "");
             }
             else
             {
@@ -118,7 +118,7 @@ namespace Solrivex.FeaturePlugins.TurboWins.UI
                 // Collection fires once the booster is Done or Active with no time left. The flag
                 // and the running-flows check keep repeated ticks from starting a second
                 // collection or interrupting another flow.
-                if (turboWinInfo.State == TurboWinState.Done.GetDescription() ||
+                if (turboWinInfo.State == TurboWinState.ShowResult.GetDescription() ||
                     turboWinInfo.State == TurboWinState.Active.GetDescription() && leftTime.TotalSeconds <= 0)
                 {
                     if (!_timerEndPopupShowing && !_flowCoordinator.HasRunningFlows)
@@ -160,7 +160,8 @@ namespace Solrivex.FeaturePlugins.TurboWins.UI
 
         protected override void OnBoostBtnClicked()
         {
-            _flowCoordinator.ShowShop(PaymentPageInitiator.TurboWins);
+            _flowCoordinator.ShowShop(PaymentPageInitiator.TurboWinInLobby);
+
         }
 
         protected override void OnInfoBtnClicked()

@@ -9,7 +9,8 @@ namespace Solrivex.FeaturePlugins.TurboWins.UI
     public class TurboWinIconFactory : FirstPageOnlyIconFactory
     {
         private readonly TurboWinHolder _turboWinHolder;
-        public override TileIconFactoryType FactoryType => TileIconFactoryType.TurboWins;
+        public override TileIconFactoryType FactoryType => TileIconFactoryType.BannerChildSupportFactory;
+
         
         public TurboWinIconFactory(TurboWinHolder turboWinHolder)
         {

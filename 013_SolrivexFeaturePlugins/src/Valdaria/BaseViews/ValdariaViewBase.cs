@@ -14,7 +14,6 @@ using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using Environment = Pulse.Environment;
 
 namespace Solrivex.FeaturePlugins.Valdaria.BaseViews {
     public class ValdariaViewBase : Node {

@@ -10,8 +10,6 @@ using Pulse.RenderErrors;
 using ReelEngine.Renderer.Implementation;
 using Pulse.Animation.Easing;
 using MetroLog;
-using Component = Pulse.Scene.Component;
-using Behaviour = Pulse.Scene.Behaviour;
 
 
 

@@ -8,7 +8,6 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 	using Pulse.Events;
 	using IoC;
 	using UI;
-	using Yield = System.Collections.Generic.IEnumerator<Pulse.Async.IAwaitable>;
 	using Pulse.Assets;
 	using Solrivex.Shared;
 	using Solrivex.Features;

@@ -179,12 +179,6 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		protected    Pulse.Scene.Node             _element_2_2elementlColor;
 
 		/// <summary>
-		/// One static logger is shared by every instance of this view; the Trace calls below write
-		/// through it.
-		/// </summary>
-		private static readonly ILogger Log = LoggerBase.GetLogger<ValdariacardViewBase>();
-
-		/// <summary>
 		/// The properties give read only access to the fields. Callers can change the nodes they
 		/// return but cannot replace them, so any reassignment must happen inside this class or a
 		/// subclass.

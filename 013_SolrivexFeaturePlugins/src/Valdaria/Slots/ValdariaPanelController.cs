@@ -23,8 +23,6 @@ using Pulse.Actions.Interval;
 using Pulse.Events;
 using Pulse.Scene;
 using ReelEngine.GameStateMachine;
-using IEventListener = Solrivex.Common.Events.IEventListener;
-using UnitSize = Solrivex.Machines.Common.UnitSize;
 
 namespace Solrivex.FeaturePlugins.Valdaria.Slots
 {

@@ -54,7 +54,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.UI
     {        
         private readonly IValdariaManager _valdariaManager;
 
-        public override TileIconFactoryType FactoryType => TileIconFactoryType.RegularFixed;
+        public override TileIconFactoryType FactoryType => TileIconFactoryType.BannerChildSupportFactory;
 
         public ValdariaIconFactory(IValdariaManager valdariaManager,Solrivex.Common.Services.IClientProperties clientProperties)
             :base(clientProperties)

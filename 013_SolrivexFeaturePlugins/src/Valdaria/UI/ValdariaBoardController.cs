@@ -312,8 +312,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.UI
                     .Purchase(
                         paymentOption,
                         _valdariaManager.State.SourceAwarePaymentOptionWrapper.Source,
-                        paymentOption.Id,
-                        allowBeforePurchaseError: false
+                        paymentOption.Id
                     )
                     .ConfigureAwait(false);
             }
@@ -344,7 +343,8 @@ namespace Solrivex.FeaturePlugins.Valdaria.UI
             await _priceFormatter.Prepare(new List<PaymentOptionBase> {state.SourceAwarePaymentOptionWrapper.PaymentOption});
             View.PriceTxt.SetupLocalPriceSafe(_priceFormatter, state.SourceAwarePaymentOptionWrapper.PaymentOption);
             View.HotDealRollsTxt.Text = state.SourceAwarePaymentOptionWrapper.PaymentOption.EndValue.ToString();
-            View.LoyaltyTxt.Text = state.SourceAwarePaymentOptionWrapper.PaymentOption.ContributionPoints.Format(precision: 2);
+            View.LoyaltyTxt.Text = state.SourceAwarePaymentOptionWrapper.PaymentOption.ContributionPoints.Format(2)
+;
             // The hot-deal layout depends on how many extra items the offer has: none, one or two.
             // Larger counts keep the layout unchanged.
             if (state.SourceAwarePaymentOptionWrapper.PaymentOption.ExtraPurchaseItems == null || state.SourceAwarePaymentOptionWrapper.PaymentOption.ExtraPurchaseItems.Count == 0)
@@ -376,7 +376,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.UI
             // because the remaining time ran out.
             if (_valdariaManager.State == null || _valdariaManager.TimeToEnd.TotalSeconds <= 0)
             {
-                Operation.Complete();
+                Operation.Complete(VoidType.Value);
             }
         }
 
@@ -542,7 +542,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.UI
 
         private async Task BuyDraws()
         {
-            await ShowPersonalOffer(TriggerType.OUT_OF_DRAWS).ConfigureAwait(false);
+            await ShowPersonalOffer(TriggerType.ValdariaDraws).ConfigureAwait(false);
             UpdateDraws();
         }
 
@@ -564,7 +564,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.UI
 
                 // The operation completes before the offer check, so draw and popup steps waiting
                 // on IsCompleted stop.
-                Operation.Complete();
+                Operation.Complete(VoidType.Value);
                 Log.Info($"OnCloseBtnClicked Operation.IsCompleted = {Operation.IsCompleted}");
 
                 if (_valdariaManager.State?.Draws == 0)
@@ -580,7 +580,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.UI
                     closedCount += 1;
                     if (closedCount % ShowOfferOnExitEachN == 0)
                     {
-                        ShowPersonalOffer(TriggerType.CLOSING_BOARD);
+                        ShowPersonalOffer(TriggerType.ValdariaPopupClose);
                         closedCount = 0;
                     }
                     _userInfoHolder.SessionStoredProperties[_valdariaClosedCount] = closedCount.ToString();
@@ -875,7 +875,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.UI
                     {
                         foreach (var o in _toRemoveNodes)
                         {
-                            o.Parent.RemoveChild(o, ComponentRemoveMode.SafeDisposeAndDetach);
+                            o.Parent.RemoveChild(o, ComponentRemoveMode.Dispose);
                         }
                     
                         _toRemoveNodes.Clear();
@@ -1074,7 +1074,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.UI
                 View.cardPresentSound_cardPresentSound_on();
                 await Task.Delay(500).ConfigureAwait(false);
                 await _dynamicBalancePanelHelper.Show(View.Parent, numberNode.GetNodeCenter(), 
-                    rewardValue, 125, CoinType.Coins).ConfigureAwait(false);
+                    rewardValue, 125, CoinType.Spiral).ConfigureAwait(false);
             }
             finally
             {

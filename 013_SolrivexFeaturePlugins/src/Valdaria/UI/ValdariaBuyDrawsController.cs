@@ -133,7 +133,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.UI
                 return await _paymentService.Purchase(
                     paymentOption: paymentOption,
                     source: _valdariaManager.State.SourceAwarePaymentOptionWrapper.Source,
-                    purchaseCode: paymentOption.Id).ConfigureAwait(false);
+                    featureId: paymentOption.Id).ConfigureAwait(false);
             }
         }
 

@@ -127,7 +127,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.UI
             {
                 var amountNodes = new List<BitmapTextNode>() {View.Amount, View.Amount_1};
                 var holders = new List<Node>() {View.BoosterHolder, View.BoosterHolder_1};
-                _valdariaViewManager.SetupExtraPurchaseItem(extraItem, View.PrizeTxt, amountNodes, holders);
+                _valdariaViewManager.SetupExtraPurchaseItem(extraItem, View.PrizeTxt, amountNodes, holders, false);
             }
         }
 
@@ -168,7 +168,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.UI
                 return await _paymentService.Purchase(
                     paymentOption: paymentOption,
                     source: _valdariaManager.State.SourceAwarePaymentOptionWrapper.Source,
-                    purchaseCode: paymentOption.Id).ConfigureAwait(false);
+                    featureId: paymentOption.Id).ConfigureAwait(false);
             }
         }
 

@@ -10,7 +10,6 @@ using Solrivex.BaseViews;
 using ReelEngine.Common;
 using Solrivex.Shared;
 
-using ICollectionView = Solrivex.Common.ICollectionView;
 
 namespace Solrivex.FeaturePlugins.War.BaseViews
 {

@@ -7,7 +7,6 @@ using Pulse.Assets;
 using Pulse.Spawn;
 using Pulse;
 using Pulse.Events;
-using CommandBind = Pulse.Debugging.Commands.CommandBind;
 using Pulse.Tools;
 using Pulse.Scene.Components;
 using Newtonsoft.Json.Linq;

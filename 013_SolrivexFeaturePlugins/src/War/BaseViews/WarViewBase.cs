@@ -150,12 +150,6 @@ namespace Solrivex.FeaturePlugins.War.BaseViews {
 		protected Node _dot_Spades_2;
 
 		/// <summary>
-		/// One logger is shared by every instance. It is named by a fixed string, so renaming the
-		/// class does not change the name that appears in the logs.
-		/// </summary>
-		private static readonly ILogger Log = LoggerFactory.GetLogger("WarViewBase");
-
-		/// <summary>
 		/// Every property here only returns its backing field, with no lookup or check. A field
 		/// that setup did not assign reads as null, and callers get that null as it is.
 		/// </summary>

@@ -1,8 +1,6 @@
 using System;
 using Solrivex.Shared.Pipeline;
 using Solrivex.FeaturePlugins.War.Events;
-using LiveEvents = Solrivex.Shared.Pipeline.CustomEvents;
-using GameEvents = Solrivex.Shared.Pipeline.StateMachineEvents;
 using Solrivex.Shared.Models.WarFeature;
 using Pulse;
 using Pulse.Scene;

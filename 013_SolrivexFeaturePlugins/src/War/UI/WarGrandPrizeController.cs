@@ -94,7 +94,7 @@ namespace Solrivex.FeaturePlugins.War.UI
             // The reward amount falls back to 0 when the reward or its state is missing, so the
             // balance animation still runs and the popup can still complete.
             await _dynamicBalancePanelHelper.Show(View.Parent, View.OkBtn.GetNodeCenter(), Reward?.State?.GrandPrize ?? 0, 125,
-                                                  CoinType.COINS);
+                                                  CoinType.Spiral);
             // The operation completes only after the coin animation finishes, so the popup stays
             // up while the balance counts.
             Operation.Complete(VoidType.Value);
@@ -219,7 +219,7 @@ namespace Solrivex.FeaturePlugins.War.UI
         {
             if (_celebrateWithFriendsService.SentNotificationsPossible())
             {
-                await _celebrateWithFriendsService.RefreshGifts(loadCelebrate: true, suppressSceneActivation: false)
+                await _celebrateWithFriendsService.RefreshGifts(true, false)
                                                   .ConfigureAwait(false);
             }
         }

@@ -67,7 +67,7 @@ namespace Solrivex.FeaturePlugins.War.UI
             if (state == null) return;
 
             // A missing balance shows as 0, rounded down to short form with no decimals.
-            BalanceTxt.Text = NumberFormatter.FormatCoinsShortRoundDown(state.Balance ?? 0, decimals:false);
+            BalanceTxt.Text = NumberFormatter.FormatCoinsShortRoundDown(state.Balance ?? 0);
         }
         
 

@@ -71,7 +71,7 @@ namespace Solrivex.FeaturePlugins.War.UI
             _featureManager = featureManager;
         }
 
-        public override TileIconFactoryType FactoryType => TileIconFactoryType.Feature;
+        public override TileIconFactoryType FactoryType => TileIconFactoryType.BannerChildSupportFactory;
 
         protected override TileIconBase InnerCreateIcon(TilePage page)
         {

@@ -8,7 +8,6 @@ using Pulse.Core;
 using Pulse.Resources;
 using Pulse.Rendering.Cameras;
 
-using ZypLayout = Pulse.Rendering.Layout.Layout;
 
 using Solrivex.Common;
 

@@ -11,7 +11,6 @@ using reelengine;
 using Pulse.Machine;
 using MetroLog;
 using Pulse.ajf;
-using PBehavior = Pulse.Behavior.Behavior;
 using PEvent = Pulse.Events.Event;
 using Pulse.Machine.Builder;
 using Solrivex.Machines.WheelOfWins.Const;

@@ -34,7 +34,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                         // The lambda reads _seg_12_sector_6 when it runs on the Game context, not
                         // when this method is called. A node that is null or swapped at that
                         // moment is the one that gets the event.
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_12_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_yellow"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_12_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_yellow")));
                     }
                     else
                     {
@@ -57,7 +57,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                     // The event name is a plain string that must match a trigger in the sector's
                     // state machine. Renaming either side alone compiles fine but the event no
                     // longer reaches its target.
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_12_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_yellow"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_12_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_yellow")));
                 }
                 /// <summary>
                 /// Every _Sync method in this region follows the same rule. marshal true blocks
@@ -69,7 +69,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                     if (marshal)
                     {
                         Log.Info("Sending event seg_12_sector_6 value_yellow");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_12_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_yellow"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_12_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_yellow")));
                     }
                     else
                     {
@@ -89,14 +89,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                     // Sends queued with MarshalAsync are not awaited, so this method cannot tell
                     // its caller whether the event was accepted. Ordering against a later _Sync
                     // call depends on how ContextMarshaller orders its work.
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_12_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_red"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_12_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_red")));
                 }
                 public void seg_12_sector_6_valueAdd_red_Sync(bool marshal = true)
                 {
                     if (marshal)
                     {
                         Log.Info("Sending event seg_12_sector_6 valueAdd_red");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_12_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_red"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_12_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_red")));
                     }
                     else
                     {
@@ -108,14 +108,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                 public void seg_12_sector_6_value_red()
                 {
                     Log.Info("Sending event seg_12_sector_6 value_red");
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_12_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_red"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_12_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_red")));
                 }
                 public void seg_12_sector_6_value_red_Sync(bool marshal = true)
                 {
                     if (marshal)
                     {
                         Log.Info("Sending event seg_12_sector_6 value_red");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_12_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_red"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_12_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_red")));
                     }
                     else
                     {
@@ -133,14 +133,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                 public void seg_12_sector_6_valueAdd_white()
                 {
                     Log.Info("Sending event seg_12_sector_6 valueAdd_white");
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_12_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_white"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_12_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_white")));
                 }
                 public void seg_12_sector_6_valueAdd_white_Sync(bool marshal = true)
                 {
                     if (marshal)
                     {
                         Log.Info("Sending event seg_12_sector_6 valueAdd_white");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_12_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_white"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_12_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_white")));
                     }
                     else
                     {
@@ -156,14 +156,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                 public void seg_12_sector_6_value_black()
                 {
                     Log.Info("Sending event seg_12_sector_6 value_black");
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_12_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_black"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_12_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_black")));
                 }
                 public void seg_12_sector_6_value_black_Sync(bool marshal = true)
                 {
                     if (marshal)
                     {
                         Log.Info("Sending event seg_12_sector_6 value_black");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_12_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_black"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_12_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_black")));
                     }
                     else
                     {
@@ -185,7 +185,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                     Log.Info("Sending event seg_12_sector_6sectroController sectroController_increase_prize");
                     // The target here is _seg_12_sector_6sectroController, not _seg_12_sector_6.
                     // The prize-increase trigger lives on the controller node's state machine.
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_12_sector_6sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_increase_prize"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_12_sector_6sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_increase_prize")));
                 }
                 /// <summary>
                 /// Passing marshal false skips the Game context and the log, as with every _Sync
@@ -196,7 +196,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                     if (marshal)
                     {
                         Log.Info("Sending event seg_12_sector_6sectroController sectroController_increase_prize");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_12_sector_6sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_increase_prize"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_12_sector_6sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_increase_prize")));
                     }
                     else
                     {
@@ -213,14 +213,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                 public void seg_12_sector_6sectroController_sectroController_default()
                 {
                     Log.Info("Sending event seg_12_sector_6sectroController sectroController_default");
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_12_sector_6sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_default"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_12_sector_6sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_default")));
                 }
                 public void seg_12_sector_6sectroController_sectroController_default_Sync(bool marshal = true)
                 {
                     if (marshal)
                     {
                         Log.Info("Sending event seg_12_sector_6sectroController sectroController_default");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_12_sector_6sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_default"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_12_sector_6sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_default")));
                     }
                     else
                     {
@@ -240,14 +240,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                     Log.Info("Sending event seg_16_sector_6 sector_red");
                     // Each call builds a new ParamEvent<string> inside the lambda, so a queued
                     // send owns its own event object. Nothing is shared between calls.
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_red"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_red")));
                 }
                 public void seg_16_sector_6_sector_red_Sync(bool marshal = true)
                 {
                     if (marshal)
                     {
                         Log.Info("Sending event seg_16_sector_6 sector_red");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_red"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_red")));
                     }
                     else
                     {
@@ -259,14 +259,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                 public void seg_16_sector_6_sector_yellow()
                 {
                     Log.Info("Sending event seg_16_sector_6 sector_yellow");
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_yellow"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_yellow")));
                 }
                 public void seg_16_sector_6_sector_yellow_Sync(bool marshal = true)
                 {
                     if (marshal)
                     {
                         Log.Info("Sending event seg_16_sector_6 sector_yellow");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_yellow"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_yellow")));
                     }
                     else
                     {
@@ -278,14 +278,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                 public void seg_16_sector_6_sector_white()
                 {
                     Log.Info("Sending event seg_16_sector_6 sector_white");
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_white"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_white")));
                 }
                 public void seg_16_sector_6_sector_white_Sync(bool marshal = true)
                 {
                     if (marshal)
                     {
                         Log.Info("Sending event seg_16_sector_6 sector_white");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_white"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_white")));
                     }
                     else
                     {
@@ -297,14 +297,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                 public void seg_16_sector_6_sector_black()
                 {
                     Log.Info("Sending event seg_16_sector_6 sector_black");
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_black"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_black")));
                 }
                 public void seg_16_sector_6_sector_black_Sync(bool marshal = true)
                 {
                     if (marshal)
                     {
                         Log.Info("Sending event seg_16_sector_6 sector_black");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_black"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_black")));
                     }
                     else
                     {
@@ -321,14 +321,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                 public void seg_16_sector_6_valueAdd_black()
                 {
                     Log.Info("Sending event seg_16_sector_6 valueAdd_black");
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_black"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_black")));
                 }
                 public void seg_16_sector_6_valueAdd_black_Sync(bool marshal = true)
                 {
                     if (marshal)
                     {
                         Log.Info("Sending event seg_16_sector_6 valueAdd_black");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_black"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_black")));
                     }
                     else
                     {
@@ -340,14 +340,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                 public void seg_16_sector_6_value_white()
                 {
                     Log.Info("Sending event seg_16_sector_6 value_white");
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_white"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_white")));
                 }
                 public void seg_16_sector_6_value_white_Sync(bool marshal = true)
                 {
                     if (marshal)
                     {
                         Log.Info("Sending event seg_16_sector_6 value_white");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_white"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_white")));
                     }
                     else
                     {
@@ -359,14 +359,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                 public void seg_16_sector_6_valueAdd_yellow()
                 {
                     Log.Info("Sending event seg_16_sector_6 valueAdd_yellow");
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_yellow"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_yellow")));
                 }
                 public void seg_16_sector_6_valueAdd_yellow_Sync(bool marshal = true)
                 {
                     if (marshal)
                     {
                         Log.Info("Sending event seg_16_sector_6 valueAdd_yellow");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_yellow"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_yellow")));
                     }
                     else
                     {
@@ -378,14 +378,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                 public void seg_16_sector_6_value_yellow()
                 {
                     Log.Info("Sending event seg_16_sector_6 value_yellow");
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_yellow"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_yellow")));
                 }
                 public void seg_16_sector_6_value_yellow_Sync(bool marshal = true)
                 {
                     if (marshal)
                     {
                         Log.Info("Sending event seg_16_sector_6 value_yellow");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_yellow"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_yellow")));
                     }
                     else
                     {
@@ -397,14 +397,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                 public void seg_16_sector_6_valueAdd_red()
                 {
                     Log.Info("Sending event seg_16_sector_6 valueAdd_red");
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_red"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_red")));
                 }
                 public void seg_16_sector_6_valueAdd_red_Sync(bool marshal = true)
                 {
                     if (marshal)
                     {
                         Log.Info("Sending event seg_16_sector_6 valueAdd_red");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_red"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_red")));
                     }
                     else
                     {
@@ -416,14 +416,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                 public void seg_16_sector_6_value_red()
                 {
                     Log.Info("Sending event seg_16_sector_6 value_red");
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_red"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_red")));
                 }
                 public void seg_16_sector_6_value_red_Sync(bool marshal = true)
                 {
                     if (marshal)
                     {
                         Log.Info("Sending event seg_16_sector_6 value_red");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_red"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_red")));
                     }
                     else
                     {
@@ -435,14 +435,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                 public void seg_16_sector_6_valueAdd_white()
                 {
                     Log.Info("Sending event seg_16_sector_6 valueAdd_white");
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_white"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_white")));
                 }
                 public void seg_16_sector_6_valueAdd_white_Sync(bool marshal = true)
                 {
                     if (marshal)
                     {
                         Log.Info("Sending event seg_16_sector_6 valueAdd_white");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_white"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_white")));
                     }
                     else
                     {
@@ -454,14 +454,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                 public void seg_16_sector_6_value_black()
                 {
                     Log.Info("Sending event seg_16_sector_6 value_black");
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_black"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_black")));
                 }
                 public void seg_16_sector_6_value_black_Sync(bool marshal = true)
                 {
                     if (marshal)
                     {
                         Log.Info("Sending event seg_16_sector_6 value_black");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_black"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_16_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_black")));
                     }
                     else
                     {
@@ -482,14 +482,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                     Log.Info("Sending event seg_16_sector_6sectroController sectroController_increase_prize");
                     // This lambda reads the field only when it runs on the Game context, just like
                     // the sector sends.
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_16_sector_6sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_increase_prize"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_6sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_increase_prize")));
                 }
                 public void seg_16_sector_6sectroController_sectroController_increase_prize_Sync(bool marshal = true)
                 {
                     if (marshal)
                     {
                         Log.Info("Sending event seg_16_sector_6sectroController sectroController_increase_prize");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_16_sector_6sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_increase_prize"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_16_sector_6sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_increase_prize")));
                     }
                     else
                     {
@@ -501,14 +501,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                 public void seg_16_sector_6sectroController_sectroController_default()
                 {
                     Log.Info("Sending event seg_16_sector_6sectroController sectroController_default");
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_16_sector_6sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_default"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_6sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_default")));
                 }
                 public void seg_16_sector_6sectroController_sectroController_default_Sync(bool marshal = true)
                 {
                     if (marshal)
                     {
                         Log.Info("Sending event seg_16_sector_6sectroController sectroController_default");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_16_sector_6sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_default"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_16_sector_6sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_default")));
                     }
                     else
                     {
@@ -526,14 +526,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                 public void seg_20_sector_6_sector_red()
                 {
                     Log.Info("Sending event seg_20_sector_6 sector_red");
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_red"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_red")));
                 }
                 public void seg_20_sector_6_sector_red_Sync(bool marshal = true)
                 {
                     if (marshal)
                     {
                         Log.Info("Sending event seg_20_sector_6 sector_red");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_red"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_red")));
                     }
                     else
                     {
@@ -545,14 +545,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                 public void seg_20_sector_6_sector_yellow()
                 {
                     Log.Info("Sending event seg_20_sector_6 sector_yellow");
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_yellow"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_yellow")));
                 }
                 public void seg_20_sector_6_sector_yellow_Sync(bool marshal = true)
                 {
                     if (marshal)
                     {
                         Log.Info("Sending event seg_20_sector_6 sector_yellow");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_yellow"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_yellow")));
                     }
                     else
                     {
@@ -564,14 +564,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                 public void seg_20_sector_6_sector_white()
                 {
                     Log.Info("Sending event seg_20_sector_6 sector_white");
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_white"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_white")));
                 }
                 public void seg_20_sector_6_sector_white_Sync(bool marshal = true)
                 {
                     if (marshal)
                     {
                         Log.Info("Sending event seg_20_sector_6 sector_white");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_white"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_white")));
                     }
                     else
                     {
@@ -583,14 +583,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                 public void seg_20_sector_6_sector_black()
                 {
                     Log.Info("Sending event seg_20_sector_6 sector_black");
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_black"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_black")));
                 }
                 public void seg_20_sector_6_sector_black_Sync(bool marshal = true)
                 {
                     if (marshal)
                     {
                         Log.Info("Sending event seg_20_sector_6 sector_black");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_black"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("sector_black")));
                     }
                     else
                     {
@@ -602,14 +602,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                 public void seg_20_sector_6_valueAdd_black()
                 {
                     Log.Info("Sending event seg_20_sector_6 valueAdd_black");
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_black"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_black")));
                 }
                 public void seg_20_sector_6_valueAdd_black_Sync(bool marshal = true)
                 {
                     if (marshal)
                     {
                         Log.Info("Sending event seg_20_sector_6 valueAdd_black");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_black"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_black")));
                     }
                     else
                     {
@@ -621,14 +621,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                 public void seg_20_sector_6_value_white()
                 {
                     Log.Info("Sending event seg_20_sector_6 value_white");
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_white"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_white")));
                 }
                 public void seg_20_sector_6_value_white_Sync(bool marshal = true)
                 {
                     if (marshal)
                     {
                         Log.Info("Sending event seg_20_sector_6 value_white");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_white"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_white")));
                     }
                     else
                     {
@@ -640,14 +640,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                 public void seg_20_sector_6_valueAdd_yellow()
                 {
                     Log.Info("Sending event seg_20_sector_6 valueAdd_yellow");
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_yellow"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_yellow")));
                 }
                 public void seg_20_sector_6_valueAdd_yellow_Sync(bool marshal = true)
                 {
                     if (marshal)
                     {
                         Log.Info("Sending event seg_20_sector_6 valueAdd_yellow");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_yellow"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_yellow")));
                     }
                     else
                     {
@@ -659,14 +659,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                 public void seg_20_sector_6_value_yellow()
                 {
                     Log.Info("Sending event seg_20_sector_6 value_yellow");
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_yellow"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_yellow")));
                 }
                 public void seg_20_sector_6_value_yellow_Sync(bool marshal = true)
                 {
                     if (marshal)
                     {
                         Log.Info("Sending event seg_20_sector_6 value_yellow");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_yellow"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_yellow")));
                     }
                     else
                     {
@@ -678,14 +678,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                 public void seg_20_sector_6_valueAdd_red()
                 {
                     Log.Info("Sending event seg_20_sector_6 valueAdd_red");
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_red"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_red")));
                 }
                 public void seg_20_sector_6_valueAdd_red_Sync(bool marshal = true)
                 {
                     if (marshal)
                     {
                         Log.Info("Sending event seg_20_sector_6 valueAdd_red");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_red"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_red")));
                     }
                     else
                     {
@@ -697,14 +697,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                 public void seg_20_sector_6_value_red()
                 {
                     Log.Info("Sending event seg_20_sector_6 value_red");
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_red"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_red")));
                 }
                 public void seg_20_sector_6_value_red_Sync(bool marshal = true)
                 {
                     if (marshal)
                     {
                         Log.Info("Sending event seg_20_sector_6 value_red");
-                        Pulse.ContextMarshaller.Marshal(Game, () => (_seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_red"))));
+                        Pulse.ContextMarshaller.Marshal(Game, () => _seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("value_red")));
                     }
                     else
                     {
@@ -723,7 +723,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                     Log.Info("Sending event seg_20_sector_6 valueAdd_white");
                     // Because MarshalAsync is not awaited, any exception thrown by SendEvent
                     // surfaces on the Game context, not in this method's caller.
-                    Pulse.ContextMarshaller.MarshalAsync(Game, () => (_seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_white"))));
+                    Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_6.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_white")));
                 }
                 #endregion valueAdd_white
 

@@ -9,7 +9,6 @@ using Pulse.UI;
 using Pulse.Tweens;
 using Pulse.Video;
 using MetroLog;
-using ViewController = Pulse.UI.ViewController2;
 using Solrivex.Common;
 
 

@@ -15,7 +15,6 @@ using Solrivex.Shared.Model.RewardParts;
 using Solrivex.Shared.Utils.Extensions;
 using static Solrivex.FeaturePlugins.WheelOfWins.ClientEvents.WheelOfWinsPanelEventValue;
 using static Solrivex.FeaturePlugins.WheelOfWins.WheelOfWinsConstants.ClientProperties;
-using static Solrivex.FeaturePlugins.WheelOfWins.WheelOfWinsConstants.StoredProperties;
 using Solrivex.Services.Inapps.Triggering;
 using Solrivex.Shared.Inapp.Triggering.Dto;
 using Solrivex.Shared.Utils;

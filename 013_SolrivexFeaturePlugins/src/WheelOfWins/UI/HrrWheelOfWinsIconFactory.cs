@@ -12,7 +12,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.UI
     {
         private readonly IWheelOfWinsManager _featureManager;
 
-        public override TileIconFactoryType FactoryType => TileIconFactoryType.Hrr;
+        public override TileIconFactoryType FactoryType => TileIconFactoryType.StandaloneIconOnlyFactory;
 
         public HrrWheelOfWinsIconFactory(IWheelOfWinsManager featureManager, IClientProperties clientProperties)
             : base(clientProperties)

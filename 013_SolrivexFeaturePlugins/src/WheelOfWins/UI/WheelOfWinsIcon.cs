@@ -101,7 +101,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.UI
                 : "timer_regular";
             TimerStates.SendEventIfNeeded(timerState);
             
-            TurboTimer.Text = left.FormatFeatureTimer();
+            TurboTimer.Text = TimeUtils.FormatFeatureTimer(left);
             
             // The counter shows while any win slot is still null or the list is missing; only a
             // fully filled list switches the button to its ready look.
@@ -126,7 +126,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.UI
             // Keeps the open tooltip's timer in step with the banner every frame.
             if (_beforeEndTooltip != null)
 	        {
-		        _beforeEndTooltip.TimerTxt.Text = _featureManager.TimeToEnd.FormatFeatureTimer();
+		        _beforeEndTooltip.TimerTxt.Text = TimeUtils.FormatFeatureTimer(_featureManager.TimeToEnd);
 	        }
         }
 
@@ -142,7 +142,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.UI
 		    
 		    if (_beforeEndTooltip != null)
 		    {
-			    _beforeEndTooltip.TimerTxt.Text = _featureManager.TimeToEnd.FormatFeatureTimer();
+			    _beforeEndTooltip.TimerTxt.Text = TimeUtils.FormatFeatureTimer(_featureManager.TimeToEnd);
 		    }
 	    }
 

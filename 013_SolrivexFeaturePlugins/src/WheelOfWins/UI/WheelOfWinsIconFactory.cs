@@ -68,7 +68,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.UI
             _featureManager = featureManager;
         }
         
-        public override TileIconFactoryType FactoryType => TileIconFactoryType.Featured;
+        public override TileIconFactoryType FactoryType => TileIconFactoryType.BannerChildSupportFactory;
 
         protected override TileIconBase InnerCreateIcon(TilePage page)
         {

@@ -125,7 +125,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.UI
         {
             if (_celebrateWithFriendsService.SentNotificationsPossible())
             {
-                await _celebrateWithFriendsService.RefreshGifts(true).ConfigureAwait(false);
+                await _celebrateWithFriendsService.RefreshGifts(true, false).ConfigureAwait(false);
             }
         }
 

@@ -23,7 +23,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
                 Log.Info("Sending event seg_20_sector_14 sector_white");
                 // The lambda reads _seg_20_sector_14 when it runs, not when it is built. A field
                 // set to null between this call and the run fails inside Marshal rather than here.
-                Marshal(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("sector_white")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("sector_white")));
             }
             else
             {
@@ -44,7 +44,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             Log.Info("Sending event seg_20_sector_14 sector_black");
             // Each call builds a new ParamEvent carrying the literal name. The name must match a
             // transition on the sector's state machine exactly, including case.
-            MarshalAsync(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("sector_black")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("sector_black")));
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
                 // The logged text and the sent event name are separate literals. Renaming one
                 // without the other makes the log misreport what was sent.
                 Log.Info("Sending event seg_20_sector_14 sector_black");
-                Marshal(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("sector_black")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("sector_black")));
             }
             else
             {
@@ -81,7 +81,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             // Queued sends from one caller are handed to Game in call order. Mixing queued and
             // Sync calls for the same sector can make a later Sync send land before an earlier
             // queued one.
-            MarshalAsync(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_black")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_black")));
         }
 
         public void seg_20_sector_14_valueAdd_black_Sync(bool marshal = true)
@@ -91,7 +91,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
                 // Both marshalled and queued paths log with the same "Sending event" wording. The
                 // log alone cannot show whether a send was waited on or queued.
                 Log.Info("Sending event seg_20_sector_14 valueAdd_black");
-                Marshal(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_black")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_black")));
             }
             else
             {
@@ -108,7 +108,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             // Setting the sector colour does not imply the value colour, so each needs its own
             // call.
             Log.Info("Sending event seg_20_sector_14 value_white");
-            MarshalAsync(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("value_white")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("value_white")));
         }
 
         /// <summary>
@@ -120,7 +120,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event seg_20_sector_14 value_white");
-                Marshal(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("value_white")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("value_white")));
             }
             else
             {
@@ -136,7 +136,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             // The colour suffix is part of the event name; the method takes no colour argument. A
             // new colour needs new methods and a matching transition on the state machine.
             Log.Info("Sending event seg_20_sector_14 valueAdd_yellow");
-            MarshalAsync(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_yellow")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_yellow")));
         }
 
         public void seg_20_sector_14_valueAdd_yellow_Sync(bool marshal = true)
@@ -146,7 +146,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
                 // The log is written on the calling thread before the hand-off, so log order
                 // follows caller order, not the order in which Game handled the sends.
                 Log.Info("Sending event seg_20_sector_14 valueAdd_yellow");
-                Marshal(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_yellow")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_yellow")));
             }
             else
             {
@@ -162,7 +162,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             // This queues value_yellow on the sector itself. Its sectroController is driven only
             // by the sectroController_ methods.
             Log.Info("Sending event seg_20_sector_14 value_yellow");
-            MarshalAsync(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("value_yellow")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("value_yellow")));
         }
 
         public void seg_20_sector_14_value_yellow_Sync(bool marshal = true)
@@ -170,7 +170,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event seg_20_sector_14 value_yellow");
-                Marshal(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("value_yellow")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("value_yellow")));
             }
             else
             {
@@ -186,7 +186,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             // This is queued like the other non-Sync senders. Failures thrown by the state machine
             // surface on Game's context, not in this caller.
             Log.Info("Sending event seg_20_sector_14 valueAdd_red");
-            MarshalAsync(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_red")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_red")));
         }
 
         public void seg_20_sector_14_valueAdd_red_Sync(bool marshal = true)
@@ -196,7 +196,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
                 // The text "seg_20_sector_14" names the field without its leading underscore. It
                 // is fixed text and does not come from the node at run time.
                 Log.Info("Sending event seg_20_sector_14 valueAdd_red");
-                Marshal(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_red")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_red")));
             }
             else
             {
@@ -212,7 +212,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             // A sector can receive value_red while its sector colour is different. This class
             // enforces no pairing between the two families of events.
             Log.Info("Sending event seg_20_sector_14 value_red");
-            MarshalAsync(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("value_red")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("value_red")));
         }
 
         public void seg_20_sector_14_value_red_Sync(bool marshal = true)
@@ -220,7 +220,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event seg_20_sector_14 value_red");
-                Marshal(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("value_red")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("value_red")));
             }
             else
             {
@@ -236,7 +236,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             // Nothing here guards against sending the same event twice in a row. Whether a repeat
             // does anything is up to the state machine's transitions.
             Log.Info("Sending event seg_20_sector_14 valueAdd_white");
-            MarshalAsync(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_white")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_white")));
         }
 
         public void seg_20_sector_14_valueAdd_white_Sync(bool marshal = true)
@@ -244,7 +244,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event seg_20_sector_14 valueAdd_white");
-                Marshal(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_white")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_white")));
             }
             else
             {
@@ -260,7 +260,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             // value_black is sent to the same _seg_20_sector_14 target as the other value_ events.
             // Only the string differs.
             Log.Info("Sending event seg_20_sector_14 value_black");
-            MarshalAsync(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("value_black")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("value_black")));
         }
 
         public void seg_20_sector_14_value_black_Sync(bool marshal = true)
@@ -268,7 +268,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event seg_20_sector_14 value_black");
-                Marshal(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("value_black")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_20_sector_14.StateMachine.SendEvent(new ParamEvent<string>("value_black")));
             }
             else
             {
@@ -288,7 +288,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             // increase_prize is queued, not awaited. If a sectroController_default is sent by a
             // Sync call right after, it may be handled first and the increase then applies on top
             // of the reset.
-            MarshalAsync(Game, () => _seg_20_sector_14sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_increase_prize")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_14sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_increase_prize")));
         }
 
         public void seg_20_sector_14sectroController_sectroController_increase_prize_Sync(bool marshal = true)
@@ -298,7 +298,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
                 // The log prints the controller field name run together with "sectroController",
                 // with no separator. It reads this way by design of the naming.
                 Log.Info("Sending event seg_20_sector_14sectroController sectroController_increase_prize");
-                Marshal(Game, () => _seg_20_sector_14sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_increase_prize")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_20_sector_14sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_increase_prize")));
             }
             else
             {
@@ -314,7 +314,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             // sectroController_default is the only event here that names a return to a base state.
             // Callers that increase a prize must send it themselves to undo the increase.
             Log.Info("Sending event seg_20_sector_14sectroController sectroController_default");
-            MarshalAsync(Game, () => _seg_20_sector_14sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_default")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_14sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_default")));
         }
 
         public void seg_20_sector_14sectroController_sectroController_default_Sync(bool marshal = true)
@@ -325,7 +325,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
                 // inside a marshalled action on Game may block, depending on how Marshal handles
                 // re-entry.
                 Log.Info("Sending event seg_20_sector_14sectroController sectroController_default");
-                Marshal(Game, () => _seg_20_sector_14sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_default")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_20_sector_14sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_default")));
             }
             else
             {
@@ -341,7 +341,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             // Segment 16 sectors follow the same event set as segment 20. The two are separate
             // fields, so a send to one never affects the other.
             Log.Info("Sending event seg_16_sector_13 sector_red");
-            MarshalAsync(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_red")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_red")));
         }
 
         /// <summary>
@@ -352,7 +352,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event seg_16_sector_13 sector_red");
-                Marshal(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_red")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_red")));
             }
             else
             {
@@ -366,7 +366,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
         public void seg_16_sector_13_sector_yellow()
         {
             Log.Info("Sending event seg_16_sector_13 sector_yellow");
-            MarshalAsync(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_yellow")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_yellow")));
         }
 
         public void seg_16_sector_13_sector_yellow_Sync(bool marshal = true)
@@ -374,7 +374,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event seg_16_sector_13 sector_yellow");
-                Marshal(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_yellow")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_yellow")));
             }
             else
             {
@@ -388,7 +388,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
         public void seg_16_sector_13_sector_white()
         {
             Log.Info("Sending event seg_16_sector_13 sector_white");
-            MarshalAsync(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_white")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_white")));
         }
 
         public void seg_16_sector_13_sector_white_Sync(bool marshal = true)
@@ -396,7 +396,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event seg_16_sector_13 sector_white");
-                Marshal(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_white")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_white")));
             }
             else
             {
@@ -412,7 +412,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             // Sector colour events are independent of each other. Sending sector_black after
             // sector_red relies on the state machine allowing that transition from red.
             Log.Info("Sending event seg_16_sector_13 sector_black");
-            MarshalAsync(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_black")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_black")));
         }
 
         public void seg_16_sector_13_sector_black_Sync(bool marshal = true)
@@ -420,7 +420,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event seg_16_sector_13 sector_black");
-                Marshal(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_black")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_black")));
             }
             else
             {
@@ -436,7 +436,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             // The "seg_16" and "sector_13" parts are copied into each literal by hand. A method
             // that names one sector but targets another field would go unnoticed at compile time.
             Log.Info("Sending event seg_16_sector_13 valueAdd_black");
-            MarshalAsync(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_black")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_black")));
         }
 
         public void seg_16_sector_13_valueAdd_black_Sync(bool marshal = true)
@@ -444,7 +444,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event seg_16_sector_13 valueAdd_black");
-                Marshal(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_black")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_black")));
             }
             else
             {
@@ -460,7 +460,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             // This queues the value colour change. A Sync call to the same sector issued right
             // after it may overtake it.
             Log.Info("Sending event seg_16_sector_13 value_white");
-            MarshalAsync(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("value_white")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("value_white")));
         }
 
         public void seg_16_sector_13_value_white_Sync(bool marshal = true)
@@ -468,7 +468,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event seg_16_sector_13 value_white");
-                Marshal(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("value_white")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("value_white")));
             }
             else
             {
@@ -482,7 +482,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
         public void seg_16_sector_13_valueAdd_yellow()
         {
             Log.Info("Sending event seg_16_sector_13 valueAdd_yellow");
-            MarshalAsync(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_yellow")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_yellow")));
         }
 
         public void seg_16_sector_13_valueAdd_yellow_Sync(bool marshal = true)
@@ -490,7 +490,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event seg_16_sector_13 valueAdd_yellow");
-                Marshal(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_yellow")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_yellow")));
             }
             else
             {
@@ -504,7 +504,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
         public void seg_16_sector_13_value_yellow()
         {
             Log.Info("Sending event seg_16_sector_13 value_yellow");
-            MarshalAsync(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("value_yellow")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("value_yellow")));
         }
 
         public void seg_16_sector_13_value_yellow_Sync(bool marshal = true)
@@ -512,7 +512,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event seg_16_sector_13 value_yellow");
-                Marshal(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("value_yellow")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("value_yellow")));
             }
             else
             {
@@ -526,7 +526,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
         public void seg_16_sector_13_valueAdd_red()
         {
             Log.Info("Sending event seg_16_sector_13 valueAdd_red");
-            MarshalAsync(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_red")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_red")));
         }
 
         public void seg_16_sector_13_valueAdd_red_Sync(bool marshal = true)
@@ -534,7 +534,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event seg_16_sector_13 valueAdd_red");
-                Marshal(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_red")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_red")));
             }
             else
             {
@@ -548,7 +548,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
         public void seg_16_sector_13_value_red()
         {
             Log.Info("Sending event seg_16_sector_13 value_red");
-            MarshalAsync(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("value_red")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("value_red")));
         }
 
         public void seg_16_sector_13_value_red_Sync(bool marshal = true)
@@ -556,7 +556,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event seg_16_sector_13 value_red");
-                Marshal(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("value_red")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("value_red")));
             }
             else
             {
@@ -570,7 +570,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
         public void seg_16_sector_13_valueAdd_white()
         {
             Log.Info("Sending event seg_16_sector_13 valueAdd_white");
-            MarshalAsync(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_white")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_white")));
         }
 
         public void seg_16_sector_13_valueAdd_white_Sync(bool marshal = true)
@@ -578,7 +578,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event seg_16_sector_13 valueAdd_white");
-                Marshal(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_white")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_white")));
             }
             else
             {
@@ -592,7 +592,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
         public void seg_16_sector_13_value_black()
         {
             Log.Info("Sending event seg_16_sector_13 value_black");
-            MarshalAsync(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("value_black")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("value_black")));
         }
 
         public void seg_16_sector_13_value_black_Sync(bool marshal = true)
@@ -600,7 +600,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event seg_16_sector_13 value_black");
-                Marshal(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("value_black")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_16_sector_13.StateMachine.SendEvent(new ParamEvent<string>("value_black")));
             }
             else
             {
@@ -616,7 +616,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             // This targets _seg_16_sector_13sectroController, a different field from the sector
             // node _seg_16_sector_13. A null controller fails only when the queued action runs.
             Log.Info("Sending event seg_16_sector_13sectroController sectroController_increase_prize");
-            MarshalAsync(Game, () => _seg_16_sector_13sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_increase_prize")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_13sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_increase_prize")));
         }
 
         public void seg_16_sector_13sectroController_sectroController_increase_prize_Sync(bool marshal = true)
@@ -624,7 +624,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event seg_16_sector_13sectroController sectroController_increase_prize");
-                Marshal(Game, () => _seg_16_sector_13sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_increase_prize")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_16_sector_13sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_increase_prize")));
             }
             else
             {
@@ -640,7 +640,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             // Restoring default here does not reset the sector's colours. Those are separate
             // events on a separate state machine.
             Log.Info("Sending event seg_16_sector_13sectroController sectroController_default");
-            MarshalAsync(Game, () => _seg_16_sector_13sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_default")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_13sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_default")));
         }
 
         public void seg_16_sector_13sectroController_sectroController_default_Sync(bool marshal = true)
@@ -648,7 +648,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event seg_16_sector_13sectroController sectroController_default");
-                Marshal(Game, () => _seg_16_sector_13sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_default")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_16_sector_13sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_default")));
             }
             else
             {
@@ -664,7 +664,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             // The field _seg_20_sector_13 is distinct from _seg_16_sector_13 even though both are
             // sector 13. The segment prefix is part of the field name.
             Log.Info("Sending event seg_20_sector_13 sector_red");
-            MarshalAsync(Game, () => _seg_20_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_red")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_red")));
         }
 
         public void seg_20_sector_13_sector_red_Sync(bool marshal = true)
@@ -672,7 +672,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event seg_20_sector_13 sector_red");
-                Marshal(Game, () => _seg_20_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_red")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_20_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_red")));
             }
             else
             {
@@ -688,7 +688,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             // sector_yellow is queued on Game's context, as with all non-Sync senders in this
             // class.
             Log.Info("Sending event seg_20_sector_13 sector_yellow");
-            MarshalAsync(Game, () => _seg_20_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_yellow")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_yellow")));
         }
 
         public void seg_20_sector_13_sector_yellow_Sync(bool marshal = true)
@@ -696,7 +696,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event seg_20_sector_13 sector_yellow");
-                Marshal(Game, () => _seg_20_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_yellow")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_20_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_yellow")));
             }
             else
             {
@@ -710,7 +710,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
         public void seg_20_sector_13_sector_white()
         {
             Log.Info("Sending event seg_20_sector_13 sector_white");
-            MarshalAsync(Game, () => _seg_20_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_white")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_white")));
         }
 
         public void seg_20_sector_13_sector_white_Sync(bool marshal = true)
@@ -718,7 +718,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event seg_20_sector_13 sector_white");
-                Marshal(Game, () => _seg_20_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_white")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_20_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_white")));
             }
             else
             {
@@ -734,7 +734,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             // This sends the same event name as on other sectors. The shared name only works if
             // every sector's state machine defines a transition called sector_black.
             Log.Info("Sending event seg_20_sector_13 sector_black");
-            MarshalAsync(Game, () => _seg_20_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_black")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_black")));
         }
 
         public void seg_20_sector_13_sector_black_Sync(bool marshal = true)
@@ -742,7 +742,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event seg_20_sector_13 sector_black");
-                Marshal(Game, () => _seg_20_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_black")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_20_sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_black")));
             }
             else
             {
@@ -758,7 +758,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             // valueAdd_black plays an add on the value display. It changes no prize amount held
             // here; this class holds no amounts at all.
             Log.Info("Sending event seg_20_sector_13 valueAdd_black");
-            MarshalAsync(Game, () => _seg_20_sector_13.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_black")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_13.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_black")));
         }
 
         public void seg_20_sector_13_valueAdd_black_Sync(bool marshal = true)
@@ -766,7 +766,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event seg_20_sector_13 valueAdd_black");
-                Marshal(Game, () => _seg_20_sector_13.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_black")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_20_sector_13.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_black")));
             }
             else
             {
@@ -782,7 +782,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             // There is no return value or callback, so callers cannot tell whether the state
             // machine accepted value_white.
             Log.Info("Sending event seg_20_sector_13 value_white");
-            MarshalAsync(Game, () => _seg_20_sector_13.StateMachine.SendEvent(new ParamEvent<string>("value_white")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_13.StateMachine.SendEvent(new ParamEvent<string>("value_white")));
         }
 
         public void seg_20_sector_13_value_white_Sync(bool marshal = true)
@@ -790,7 +790,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event seg_20_sector_13 value_white");
-                Marshal(Game, () => _seg_20_sector_13.StateMachine.SendEvent(new ParamEvent<string>("value_white")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _seg_20_sector_13.StateMachine.SendEvent(new ParamEvent<string>("value_white")));
             }
             else
             {
@@ -806,7 +806,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
             // This queued send is the last one for this sector in this class. Its Sync counterpart
             // and the remaining colour events for _seg_20_sector_13 are not provided here.
             Log.Info("Sending event seg_20_sector_13 valueAdd_yellow");
-            MarshalAsync(Game, () => _seg_20_sector_13.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_yellow")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_13.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_yellow")));
         }
         
     }

@@ -17,7 +17,6 @@ using Solrivex.Common.Models.Engine;
 using Pulse.Scene.Nodes;
 using reelengine.Engine.Executing.Bonus.Wheel_Of_Wins_HRR;
 using Solrivex.FeaturePlugins.WheelOfWinsHRR;
-using static Pulse.Audio.AudioMixerExtensions;
 
 namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews 
 { 

@@ -12,13 +12,9 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 	using Pulse.Utils;
 	using Pulse.Scene.Sequences;
 	
-	using GameContext = Solrivex.Shared.PluginContext;
-	using FlashNode = Solrivex.Shared.FlashNode;
-	using Colors = Pulse.Utils.Colors;
 	using Solrivex.FeaturePlugins.WheelOfWinsHRR.Machines;
 	using Solrivex.Shared;
 	
-	using RelativeLayout = Pulse.UI.Layouts.RelativeLayout;
 	using Pulse.Binding;
 	using System;
 		

@@ -18,8 +18,6 @@ using Pulse.Lights;
 using Pulse.Resources.ReelEngine;
 using Pulse.Scene;
 using Pulse.Tweens;
-using SoundEvent = Pulse.Events.SoundEvent;
-using UnlockResourcesDelegate = Pulse.Resources.UnlockResourcesDelegate;
 
 namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 {

@@ -6,7 +6,6 @@ using Pulse.Unity;
 using RCL.SharedModels;
 using Pulse;
 using MetroLog;
-using UTween = UnityEngine.Tweening;
 using UnityPlus;
 using UnityEngine;
 using UnityPlus.AssetManagement;

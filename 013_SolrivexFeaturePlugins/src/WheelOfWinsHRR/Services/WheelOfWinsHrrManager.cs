@@ -91,7 +91,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHrr.Services
 		/// <summary>
 		/// Action started when the promotion ends.
 		/// </summary>
-		protected override string EndPromotionAction => Actions.EndPromotion;
+		protected override string EndPromotionAction => WheelOfWinsHrrConstants.Actions.EndPromotion;
 	}
 
 	/// <summary>

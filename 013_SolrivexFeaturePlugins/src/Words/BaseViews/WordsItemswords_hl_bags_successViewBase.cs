@@ -2,7 +2,6 @@ using System;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Scene;
-using MetroLog = global::MetroLog;
 using Solrivex.Common.View;
 
 namespace Solrivex.FeaturePlugins.Words.BaseViews {

@@ -12,13 +12,6 @@ using Pulse.Scene;
 
 namespace Solrivex.FeaturePlugins.Words.UI
 {
-    public interface IWordsPanel
-    {
-        TextRendererNode Value { get; }
-        GameComponent Indicator { get; }
-        void Hide();
-    }
-
     public static class WordsPanelExtensions
     {
         /// <summary>
@@ -133,7 +126,7 @@ namespace Solrivex.FeaturePlugins.Words.UI
             if (_beforeEndTooltip != null)
             {
                 _beforeEndTooltip.tooltip_show_tooltip();
-                _beforeEndTooltip.TimerTxt.Text = _featureManager.TimeToEnd.FormatFeatureTimer();
+                _beforeEndTooltip.TimerTxt.Text = TimeUtils.FormatFeatureTimer(_featureManager.TimeToEnd);
             }
         }
     }

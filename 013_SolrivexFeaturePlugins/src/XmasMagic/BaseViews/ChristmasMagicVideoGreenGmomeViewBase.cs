@@ -4,7 +4,6 @@ using Solrivex.Common.View;
 using Solrivex.Common.View.Shake;
 using Pulse;
 using Microsoft.Xna.Framework;
-using static Solrivex.Common.View.ViewUtils;
 using Microsoft.Xna.Framework.Input;
 using Pulse.Actions;
 using Pulse.Assets;

@@ -2,6 +2,9 @@ using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.XmasMagic.Dto;
+using HeadlinePiggyBankCollectibleDTO = Solrivex.Network.Api.Common.Dto.HeadlinePiggyBankCollectibleDTO;
+using HeadlinePiggyBankInfoDTO = Solrivex.Network.Api.Common.Dto.HeadlinePiggyBankInfoDTO;
+using HeadlinePiggyBankPromotionDTO = Solrivex.Network.Api.Common.Dto.HeadlinePiggyBankPromotionDTO;
 
 namespace Solrivex.FeaturePlugins.XmasMagic.Piggy
 {

@@ -70,7 +70,7 @@ namespace Solrivex.FeaturePlugins.XmasMagic.Piggy
             Log.Info("Check purchase");
             // A failed transaction drops any pending rewards; loyalty points are kept until the
             // next purchase starts.
-            if (status != TransactionStatus.OK)
+            if (status != TransactionStatus.Success)
             {
                 _purchaseRewards.Clear();
                 _purchaseRewardChipsMap.Clear();

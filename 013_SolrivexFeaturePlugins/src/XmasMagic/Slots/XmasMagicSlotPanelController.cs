@@ -296,7 +296,7 @@ namespace Solrivex.FeaturePlugins.XmasMagic.Slots
             {
                 View.TimerBGStates.SendEventIfNeeded("timer_hide");
             }
-            else View.TimerTxt.Text = remainingTime.FormatFeatureTimer("XmasMagic");
+            else View.TimerTxt.Text = TimeUtils.FormatFeatureTimer(remainingTime, "XmasMagic");
         }
 
         private void SnowflakesReceived(SnowflakesReceivedArgs args)
@@ -333,7 +333,7 @@ namespace Solrivex.FeaturePlugins.XmasMagic.Slots
                 StartValue = Vector2D.Zero,
                 EndValue = globalPos - collectView.SnowflakeHolder.TransformModel.Position -
                            new Vector2D(0f, collectView.SnowflakeHolder.TransformModel.Origin.Y),
-                Duration = indicatorState.EnterAction.Duration,
+                Duration = ((AbstractIntervalAction)indicatorState.EnterAction).Duration,
                 InterpolateFunction = (start, end, progress) =>
                 {
                     return collectView.Modes.TransformModel.Position = start + (end - start) * progress;
@@ -345,14 +345,14 @@ namespace Solrivex.FeaturePlugins.XmasMagic.Slots
             // only after both the state animation and the movement end.
             indicatorState.EnterAction = new SequenceAction(
                 new ParallelIntervalAction(
-                    indicatorState.EnterAction,
+                    (AbstractIntervalAction)indicatorState.EnterAction,
                     moveToTarget
                 ),
                 new FuncIntervalAction(() =>
                 {
                     // The view is removed from the same parent it was added to. If HolderView is
                     // null at both points, the view was never attached.
-                    _ipBehaviour.HolderView?.Parent.RemoveChild(collectView, ComponentRemoveMode.DisposeAfter);
+                    _ipBehaviour.HolderView?.Parent.RemoveChild(collectView, ComponentRemoveMode.Dispose);
                     AnimateIndicator();
                     AnimationCompleted();
                     _animationTaskCompletionSource?.TrySetResult(true);
@@ -668,7 +668,7 @@ namespace Solrivex.FeaturePlugins.XmasMagic.Slots
                 // copy keeps this call awaiting its own source even if a later call replaces the
                 // field.
                 _animationTaskCompletionSource = animationTaskCompletionSource;
-                var snowFlakesCollected = _featureManager.ProcessNewSnowflakes(amount);
+                var snowFlakesCollected = _featureManager.ProcessNewSnowflakes(amount, null);
                 if (snowFlakesCollected)
                 {
                     // Waits for the fly-to-panel animation to finish, but never longer than 4000

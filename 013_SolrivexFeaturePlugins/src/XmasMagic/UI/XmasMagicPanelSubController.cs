@@ -121,7 +121,7 @@ public class XmasMagicPanelSubController : OperationControllerBase<IOperation, N
 		var timeToEnd = _featureManager.TimeToEnd;
 		if (_featureManager.ShowTimer)
 		{
-			Panel.TimerTxt.Text = timeToEnd.FormatFeatureTimer("XmasMagic");
+			Panel.TimerTxt.Text = TimeUtils.FormatFeatureTimer(timeToEnd, "XmasMagic");
 		}
 		else
 		{
@@ -176,8 +176,8 @@ public class XmasMagicPanelSubController : OperationControllerBase<IOperation, N
 			}
 
 			var amount = GetChallengeReward(chipChallenge);
-			Panel.ChallengeAmount.Text = amount.FormatCoinsShort2RoundDown();
-			Panel.TimerChallengeTxt.Text = challengeTimer.FormatFeatureTimer("XmasMagic");
+			Panel.ChallengeAmount.Text = NumberFormatter.FormatCoinsShort2RoundDown(amount);
+			Panel.TimerChallengeTxt.Text = TimeUtils.FormatFeatureTimer(challengeTimer, "XmasMagic");
 		}
 	}
 

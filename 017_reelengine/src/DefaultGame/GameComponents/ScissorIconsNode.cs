@@ -77,7 +77,7 @@ namespace ReelEngine.DefaultGame.GameComponents
 
 
             var viewPortW = holder.BoundingRect.Width;
-            var viewPortH = holder.BoundingRect.Height;
+            float viewPortH = holder.BoundingRect.Height;
             // Scaled by the slot node's first child, which must exist or this throws.
             viewPortH = viewPortH * _gameResourcesProvider.SlotNode.Children.FirstOrDefault().TransformModel.Scale.Y;
             float scale = 1;

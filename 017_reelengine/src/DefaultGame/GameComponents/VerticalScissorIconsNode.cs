@@ -70,7 +70,7 @@ namespace ReelEngine.DefaultGame.GameComponents {
                     var moultiplier = viewPort.Height / view.Height;
 
                     var dx = iconHolderNode.BoundingRect.Width;
-                    var dy = iconHolderNode.BoundingRect.Height;
+                    float dy = iconHolderNode.BoundingRect.Height;
                     // The cell height takes the Y scale of the slot node's first child, so the
                     // slot node must have at least one child.
                     dy *= _gameResourcesProvider.SlotNode.Children.FirstOrDefault().TransformModel.Scale.Y;

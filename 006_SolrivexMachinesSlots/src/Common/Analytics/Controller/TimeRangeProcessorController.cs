@@ -26,7 +26,7 @@ namespace Solrivex.Machines.Slots.Common.Analytics.Controller
             _analytics = analytics;
             _pulser = pulser;
             // Weak subscription, so the pulser does not by itself keep this controller alive.
-            _eventHandler = WeakEventHandler.Make(
+            _eventHandler = WeakEventHandler.Make<IFramePulse, TimeRangeProcessorController, float>(
                 pulser,
                 this,
                 (c, t) => c.Update(t),

@@ -11,6 +11,7 @@ using Solrivex.Network.Api.Challenge.Dto;
 using Pulse;
 using Solrivex.Machines.Slots.Common.Footer.Views;
 using Solrivex.Machines.Slots.GameComponentsProviders;
+using ChallengeState = Solrivex.Features.Challenges.Services.ChallengeState;
 
 namespace Solrivex.Machines.Slots.Common.Footer.Controllers
 {

@@ -77,7 +77,7 @@ namespace Solrivex.Machines.Slots.Common.Footer.Controllers
 					View.SetProgress((float)(_slotSession.CurrentBet.Bet / _slotSession.GetMaxFeatureBet().Bet));
 					View.ShowProgress();
 				},
-					tooltipHideAction: () =>
+					hide: () =>
 					{
 						View.HideProgress();
 					},

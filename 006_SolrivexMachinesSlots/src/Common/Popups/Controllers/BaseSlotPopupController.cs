@@ -18,7 +18,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
         protected readonly BaseSlotSoundController _slotSoundController;
         private readonly bool _stopBackgroundSound;
 
-        public BaseSlotPopupController(T view, ServiceContainer container, bool stopBackgroundSound) : base(view, container)
+        public BaseSlotPopupController(T view, ServiceContainer container, bool stopBackgroundSound = false) : base(view, container)
         {
             _tutorialManager = container.GetService<ITutorialManager>();
             _navigationStack = container.GetService<INavigationStack>();

@@ -20,6 +20,8 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
             _popupNode.StateMachine.FindStateById<BaseState>("bigwin").EnterAction.Done += Close;
         }
 
+        public override string PopupId => SlotPopups.EpicWin;
+
         public override void Close()
         {
             // Sends "empty" to reset the popup's state before the base close runs.

@@ -269,7 +269,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems
     /// </summary>
     class Game120MultiSceneIconWithValuesPlacementSystem : MultiSceneIconWithValuesPlacementSystem
     {
-        public Game120MultiSceneIconWithValuesPlacementSystem(Engine engine, reelengine.pcl.src.DefaultGame.GameComponentsProviders.IMultiSceneIconResourceProvider iconResourceProvider, reelengine.GameComponents.EntityCacheHolder entityCacheHolder, reelengine.pcl.src.DefaultGame.GameComponentsProviders.IconWithValueComponent.MultiSceneIconWithValuesProvider iconPriceComponent) : base(engine, iconResourceProvider, entityCacheHolder, iconPriceComponent)
+        public Game120MultiSceneIconWithValuesPlacementSystem(Engine engine, reelengine.pcl.src.DefaultGame.GameComponentsProviders.IMultiSceneIconResourceProvider iconResourceProvider, reelengine.GameComponents.EntityCacheHolder entityCacheHolder, MultiSceneIconWithValuesProvider iconPriceComponent) : base(engine, iconResourceProvider, entityCacheHolder, iconPriceComponent)
         {
         }
 
@@ -416,7 +416,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems
     /// </summary>
     class Game127MultiSceneIconWithValuesPlacementSystem : MultiSceneIconWithValuesPlacementSystem
     {
-        public Game127MultiSceneIconWithValuesPlacementSystem(Engine engine, reelengine.pcl.src.DefaultGame.GameComponentsProviders.IMultiSceneIconResourceProvider iconResourceProvider, reelengine.GameComponents.EntityCacheHolder entityCacheHolder, reelengine.pcl.src.DefaultGame.GameComponentsProviders.IconWithValueComponent.MultiSceneIconWithValuesProvider iconPriceComponent) : base(engine, iconResourceProvider, entityCacheHolder, iconPriceComponent)
+        public Game127MultiSceneIconWithValuesPlacementSystem(Engine engine, reelengine.pcl.src.DefaultGame.GameComponentsProviders.IMultiSceneIconResourceProvider iconResourceProvider, reelengine.GameComponents.EntityCacheHolder entityCacheHolder, MultiSceneIconWithValuesProvider iconPriceComponent) : base(engine, iconResourceProvider, entityCacheHolder, iconPriceComponent)
         {
         }
 

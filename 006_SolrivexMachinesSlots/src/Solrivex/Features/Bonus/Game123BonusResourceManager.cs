@@ -61,11 +61,11 @@ namespace Solrivex.Features.Bonus
                 sceneName = sceneName.Replace(".scene", "4x3.scene");
             }
 
-            scene = _contentManager.GetByPath(zipName).Load<Node>(sceneName);
+            scene = Solrivex.Common.Util.ContentExtensions.GetByPath(_contentManager, zipName).Load<Node>(sceneName);
             if (scene == null)
             {
                 // the content config may not list the 4x3 variant of a scene, so fall back to the original one
-                scene = _contentManager.GetByPath(zipName).Load<Node>(originalSceneName);
+                scene = Solrivex.Common.Util.ContentExtensions.GetByPath(_contentManager, zipName).Load<Node>(originalSceneName);
             }
 
             scene.Initialize();

@@ -19,7 +19,7 @@ using MinigameEngine.Interface;
 using MinigameEngine.Messaging;
 using MinigameEngine.Utils;
 using ReelEngine.NetAPI;
-using Solrivex.Features.Bonus.Interface;
+using IMiniGameService = Solrivex.Features.Bonus.Interface.IMiniGameService;
 
 namespace Solrivex.Machines.Bonus
 {

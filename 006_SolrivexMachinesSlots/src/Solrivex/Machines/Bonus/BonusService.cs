@@ -12,6 +12,11 @@ using System.Diagnostics;
 using Solrivex.Common.Analytics;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.GameComponentsProviders.ReelNetApi;
+using FreeSpinsInfo = ReelEngine.NetAPI.FreeSpinsInfo;
+using FreeSpinReBuyInfo = ReelEngine.NetAPI.FreeSpinReBuyInfo;
+using PaymentOption = ReelEngine.NetAPI.PaymentOption;
+using BonusRound = ReelEngine.NetAPI.BonusRound;
+using BonusResult = ReelEngine.NetAPI.BonusResult;
 
 namespace Solrivex.Machines.Bonus
 {

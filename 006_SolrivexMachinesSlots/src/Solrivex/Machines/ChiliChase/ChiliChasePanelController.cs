@@ -399,6 +399,8 @@ namespace Solrivex.Machines.ChiliChase {
 
         public bool QbInCoins => true;
 
+        public double GetQbMultiplier() => 0;
+
         public double GetQb() {
             // With no state, the qualifying bet is zero.
             return _chiliChaseService.State?.TotalQualifyBet ?? 0;
@@ -440,7 +442,7 @@ namespace Solrivex.Machines.ChiliChase {
         }
 
         private void ShowTooltip(Action show, Action hide) {
-            _tooltipQueue.QueueTooltip(new SlotPanelActionTooltip(this, show, hide));
+            _tooltipQueue.QueueTooltip(new SlotPanelActionTooltip(this, show, hide, 4000, 2000));
         }
 
         public void DisableIndicator() { }

@@ -35,7 +35,7 @@ namespace Solrivex.Machines.Common
             var slotGame = (Machines.Slots.BaseSlotGame)_operation.GameView;
             _slotSession = slotGame.SlotServiceContainer.GetService<SlotSession>();
             _betsUpdater = slotGame.SlotServiceContainer.GetService<IBetUpdaterProvider>();
-            _gameStateMachine = slotGame.GetGameStateMachine<ISpinResponse>();
+            _gameStateMachine = slotGame.GetGameStateMachine();
             _gameStateMachine.Accelerate.Entered += OnAccelerateEntered;
             _slotSession.BetIndexChanged += OnBetIndexChanged;
             _slotSession.BetChanged += SlotSessionOnBetChanged;

@@ -129,12 +129,12 @@ namespace Solrivex.Machines.KingOfSlot
 
             // The comparison is skipped if the response has no king user id or the local user id
             // does not parse as a long. In that case nothing is stored.
-            if (response.King.UserId.HasValue && long.TryParse(_userInfo.User.UserId, out var currentUserId))
+            if (long.TryParse(response.King.UserId, out var kingUserId) && long.TryParse(_userInfo.User.UserId, out var currentUserId))
             {
                 // The popup appears only on a change. For example, with stored 0, current 42 and
                 // king 42 it shows once. On the next load the stored value is 42, so it stays
                 // hidden.
-                var isMe = storedKingId != currentUserId && currentUserId == response.King.UserId.Value;
+                var isMe = storedKingId != currentUserId && currentUserId == kingUserId;
 
                 if (isMe)
                 {
@@ -142,7 +142,7 @@ namespace Solrivex.Machines.KingOfSlot
                 }
                 // This runs after the popup closes, or at once when the local user is not the
                 // king, so the stored value always tracks the latest king.
-                _kingStorage.StoreKingOfSlot(Operation.MachineInfo.Id, response.King.UserId.Value);
+                _kingStorage.StoreKingOfSlot(Operation.MachineInfo.Id, kingUserId);
             }
         }
 

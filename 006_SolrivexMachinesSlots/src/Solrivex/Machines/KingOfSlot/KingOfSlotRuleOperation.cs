@@ -17,7 +17,7 @@ namespace Solrivex.Machines.KingOfSlot
         /// <summary>
         /// The back key counts as a plain dismissal, never as a login request.
         /// </summary>
-        public bool HandleBackKey()
+        public override bool HandleBackKey()
         {
             Complete(KingOfSlotRuleResult.Ok);
             return true;

@@ -20,7 +20,7 @@ namespace Solrivex.Machines.KingOfSlot
         /// The back key closes the popup the same way the buttons do, but records no analytics
         /// event.
         /// </summary>
-        public bool HandleBackKey()
+        public override bool HandleBackKey()
         {
             Complete(VoidType.Value);
             return true;

@@ -80,7 +80,7 @@ namespace ReelEngine.DefaultGame.GameComponents
                     // projection gives 0.5625.
                     var pixelsPerUnit = viewPort.Height / projection.Height;
                     var width = iconHolder.BoundingRect.Width;
-                    var height = iconHolder.BoundingRect.Height;
+                    float height = iconHolder.BoundingRect.Height;
                 
                     // Height is scaled by the first slot child's Y scale so the clip matches the
                     // drawn size.

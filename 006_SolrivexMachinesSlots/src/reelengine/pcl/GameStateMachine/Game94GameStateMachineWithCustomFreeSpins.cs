@@ -36,7 +36,7 @@ namespace reelengine.pcl.GameStateMachine
             {
                 if (_iconEnumerator == null)
                 {
-                    _iconEnumerator = _container.GetService<ISlotGameEngineProvider>().GameEngine.IconsEnumerator as LongSpiningIconEnumerator;
+                    _iconEnumerator = ((ReelsEngine)_container.GetService<ISlotGameEngineProvider>().GameEngine).IconsEnumerator as LongSpiningIconEnumerator;
                 }
                 return _iconEnumerator;
             }

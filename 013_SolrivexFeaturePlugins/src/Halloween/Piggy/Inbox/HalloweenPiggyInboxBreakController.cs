@@ -27,7 +27,7 @@ namespace Solrivex.FeaturePlugins.Halloween.Piggy.Inbox
         {
             // Without piggy-bank info the rewards and the break are skipped, but the buttons still
             // close the screen.
-            if (_featureManager?.State?.HeadlinePiggyBankInfo is HeadlinePiggyBankInfoDTO piggyDto)
+            if (_featureManager?.HeadlinePiggyBankInfo is HeadlinePiggyBankInfoDTO piggyDto)
             {
                 View.InfoBtn.Visible = false;
                 View.BuyBtn.Visible = false;

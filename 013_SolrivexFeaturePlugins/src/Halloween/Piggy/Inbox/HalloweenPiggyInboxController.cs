@@ -29,7 +29,7 @@ namespace Solrivex.FeaturePlugins.Halloween.Piggy.Inbox
 
             SetupEventHandler(act => View.ButtonClicked += act,
                 act => View.ButtonClicked -= act,
-                BuyClicked, triggerShow: false);
+                BuyClicked, once: false);
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace Solrivex.FeaturePlugins.Halloween.Piggy.Inbox
                 var result = await purchaseTask.ResultTask;
                 // The break-open screen only appears for a completed payment that returned at
                 // least one chip; a null list counts as none.
-                if (result.Status == PaymentStatus.Complete && result.CollectedChips?.Count > 0)
+                if (result.Status == PaymentStatus.Completed && result.CollectedChips?.Count > 0)
                 {
                     // The refresh starts before the break screen so it runs while the player
                     // watches, and is awaited only after the screen closes.

@@ -32,7 +32,7 @@ namespace Solrivex.FeaturePlugins.Halloween.Piggy.Inbox
 
 		    // State is not null-checked here, unlike the count configuration, so Enabled is relied
 		    // on to imply a loaded state.
-		    var piggyDto = _piggyManager.HalloweenManager.State.HeadlinePiggyBankInfo;
+		    var piggyDto = _piggyManager.HalloweenManager.HeadlinePiggyBankInfo;
 
 			HalloweenPiggyInboxView itemView = null;
 		    if (_halloweenPiggyResourceLoader.CustomSceneExists())

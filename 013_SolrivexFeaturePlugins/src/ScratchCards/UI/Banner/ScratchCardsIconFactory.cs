@@ -17,7 +17,8 @@ namespace Solrivex.FeaturePlugins.ScratchCards.UI.Banner
             _featureManager = featureManager;
         }
 
-        public override TileIconFactoryType FactoryType => TileIconFactoryType.ScrollPlugin;
+        public override TileIconFactoryType FactoryType => TileIconFactoryType.BannerChildSupportFactory;
+
 
         protected override TileIconBase InnerCreateIcon(TilePage page)
         {

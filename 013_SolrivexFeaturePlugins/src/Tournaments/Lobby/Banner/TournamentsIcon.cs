@@ -150,7 +150,7 @@ namespace Solrivex.FeaturePlugins.Tournaments.Lobby.Banner
         private void UpdateTimer()
         {
             var time = _featureManager.TimeToEnd;
-            TimerTxt.Text = time.FormatSeparateByColon();
+            TimerTxt.Text = TimeUtils.FormatSeparateByColon(time);
             // Above one hour the default timer state is used; at one hour or less it switches to
             // blinking.
             TimerStates.SendEventIfNeeded(time.TotalHours > 1 ? "timerStates_default" : "timerStates_blink");

@@ -17,7 +17,7 @@ namespace Solrivex.FeaturePlugins.Tournaments.Lobby.Banner
             _featureManager = featureManager;
         }
 
-        public override TileIconFactoryType FactoryType => TileIconFactoryType.SingleIcon;
+        public override TileIconFactoryType FactoryType => TileIconFactoryType.BannerChildSupportFactory;
 
         protected override TileIconBase InnerCreateIcon(TilePage page)
         {

@@ -57,7 +57,7 @@ namespace Solrivex.FeaturePlugins.XmasMagic.Piggy.Inbox
 
                 // Breaking and refreshing happen only on a successful payment that also yielded at
                 // least one collected chip; a null list counts as none.
-                if (purchaseResult.Status == PaymentStatus.Success &&
+                if (purchaseResult.Status == PaymentStatus.Completed &&
                     purchaseResult.CollectedChips?.Count > 0)
                 {
                     // The refresh starts before the break animation so both run together; it is
@@ -83,7 +83,7 @@ namespace Solrivex.FeaturePlugins.XmasMagic.Piggy.Inbox
             }
             finally
             {
-                _intercom?.ShowMinimized(IntercomPlace.Home);
+                _intercom?.ShowMinimized(IntercomPlace.Lobby);
             }
         }
     }

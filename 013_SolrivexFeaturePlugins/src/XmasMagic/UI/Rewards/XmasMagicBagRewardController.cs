@@ -156,7 +156,7 @@ namespace Solrivex.FeaturePlugins.XmasMagic.UI.Rewards
         {
             if (_celebrateWithFriendsService.SentNotificationsPossible())
             {
-                await _celebrateWithFriendsService.RefreshGifts(newGiftMade: true, dailyGiftMade: false).ConfigureAwait(false);
+                await _celebrateWithFriendsService.RefreshGifts(true, false).ConfigureAwait(false);
             }
         }
 

@@ -127,7 +127,7 @@ namespace Solrivex.FeaturePlugins.XmasMagic.UI.Rewards
 			// Gifts are refreshed only when sending notifications is possible.
 			if (_celebrateWithFriendsService.SentNotificationsPossible())
 			{
-				await _celebrateWithFriendsService.RefreshGifts(true).ConfigureAwait(false);
+				await _celebrateWithFriendsService.RefreshGifts(true, false).ConfigureAwait(false);
 			}
 		}
 

@@ -1,0 +1,37 @@
+using System.Threading.Tasks;
+using Solrivex.Common.Operations;
+using Solrivex.Features.Common;
+using Solrivex.Features.PaymentSituations.Services;
+using Solrivex.Features.PaymentSituations.UI;
+using Solrivex.Features.PersonalOffers.Services;
+using Solrivex.Network.Api.Payment.Dto;
+using static Solrivex.Common.Flows.ExecutionHelpers;
+
+namespace Solrivex.FeaturePlugins.War.Services
+{
+    /// <summary>
+    /// Handles finished purchases of the feature currency: the extra items and the feature state
+    /// are refreshed, then the common success popup is shown.
+    /// </summary>
+    public class WarPurchaseSuccessHandler : IPaymentSuccessHandler
+    {
+        private readonly IWarManager _featureManager;
+        private readonly IContextHolder _contextHolder;
+
+        public WarPurchaseSuccessHandler(IWarManager featureManager, IContextHolder contextHolder)
+        {
+            _featureManager = featureManager;
+            _contextHolder = contextHolder;
+        }
+
+        public bool ShouldHandleTransaction(FinishedPurchaseDTO finishedPurchase)
+            => finishedPurchase?.PurchaseTransaction?.PurchaseItemType == WarConstants.PaymentOptionType;
+
+        public async Task HandleTransaction(FinishedPurchaseDTO finishedPurchase, IOperationContext context)
+        {
+            await _contextHolder.RootContext.StartChildOperation<RefreshExtraItemsOperation>(finishedPurchase).ConfigureAwait(false);
+            await _featureManager.Refresh().ConfigureAwait(false);
+            await _contextHolder.RootContext.TryStartInContext<PurchaseSuccessfulOperation>(context, finishedPurchase).ConfigureAwait(false);
+        }
+    }
+}

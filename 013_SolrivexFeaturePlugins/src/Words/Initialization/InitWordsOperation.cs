@@ -1,0 +1,47 @@
+using System.Threading.Tasks;
+using Solrivex.Common.Operations;
+using Solrivex.Common.Services;
+using Solrivex.Features.InboxReward;
+using Solrivex.FeaturePlugins.Words.Inbox;
+using Solrivex.FeaturePlugins.Words.Services;
+
+namespace Solrivex.FeaturePlugins.Words.Initialization
+{
+    /// <summary>
+    /// Startup and refresh step: loads the state, then starts loading the inbox reward resource
+    /// when there is one.
+    /// </summary>
+    public class InitWordsOperation : BatchOperationBase
+    {
+        private readonly IWordsManager _featureManager;
+        private readonly IInboxRewardResourceLoader _inboxRewardResourceLoader;
+        private readonly WordsInboxRewardUrlGetter _inboxRewardUrlGetter;
+
+        public InitWordsOperation(IOperationContext context, IWordsManager featureManager,
+            IInboxRewardResourceLoader inboxRewardResourceLoader, WordsInboxRewardUrlGetter inboxRewardUrlGetter)
+            : base(context)
+        {
+            _featureManager = featureManager;
+            _inboxRewardResourceLoader = inboxRewardResourceLoader;
+            _inboxRewardUrlGetter = inboxRewardUrlGetter;
+        }
+
+        protected override async Task InternalExecute()
+        {
+            await _featureManager.Refresh().ConfigureAwait(false);
+
+            var url = _inboxRewardUrlGetter.GetInboxRewardUrl();
+            if (!string.IsNullOrEmpty(url))
+            {
+                _inboxRewardResourceLoader.StartLoadingResource(url);
+            }
+        }
+
+        public override string BatchCommandName => "words.getCurrentState";
+
+        /// <summary>
+        /// Runs on the feature flag alone; the bundle check inside Enabled is left to Refresh.
+        /// </summary>
+        public override bool ShouldExecute() => _featureManager.FeatureCheckerEnabled;
+    }
+}

@@ -1,0 +1,57 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Autofac;
+using Solrivex.Dev;
+using Solrivex.Lobby.Common;
+using Solrivex.Lobby.Flow;
+using Solrivex.Lobby.Flow.Actions;
+using Solrivex.Lobby.Flow.Actions.ClientEvents;
+using Xunit;
+
+namespace Solrivex.Tests.Lobby
+{
+    /// <summary>
+    /// The lobby's flow actions as the Bootstrapper lists them for the flow action builder, and the
+    /// command flow that the launch arguments build from them.
+    /// </summary>
+    public class LobbyStartupFlowTests
+    {
+        class LobbyBootstrapper : Bootstrapper
+        {
+            public LobbyBootstrapper() : base(null, null, null, null, null, null, null)
+            {
+            }
+
+            protected override ContainerBuilder InitPlatformServices(ContainerBuilder builder) => builder;
+
+            public Dictionary<string, Type> LobbyActions() =>
+                GetFlowActions(typeof(Bootstrapper).GetTypeInfo().Assembly)
+                    .ToDictionary(tuple => tuple.Item2.TypeName, tuple => tuple.Item1.AsType());
+        }
+
+        [Fact]
+        public void Every_lobby_flow_action_is_found_by_its_own_name()
+        {
+            var actions = new LobbyBootstrapper().LobbyActions();
+
+            Assert.Equal(typeof(StartMachineAction), actions["StartMachine"]);
+            Assert.Equal(typeof(ForceStartMachineAction), actions["ForceStartMachine"]);
+            Assert.Equal(typeof(RefreshCompensationsSyncAction), actions["RefreshCompensationsSync"]);
+            Assert.Equal(typeof(SendLobbyLoadingTime), actions["TrackLobbyLoadedEvent"]);
+            Assert.False(actions.ContainsKey("RefreshAction"));
+        }
+
+        [Fact]
+        public void Launch_actions_open_a_slot_by_its_id_and_keep_the_others_in_order()
+        {
+            var flow = new FlowBuilder(null, new CommandLineArgs(new[] { "--actions=StartLastSlot_42,Settings" }))
+                .GetCommandFlow();
+
+            Assert.Equal("StopFlowIfPlayerInUse", flow.Type);
+            Assert.Equal(new[] { "StartMachine", "Settings" }, flow.Actions.Select(action => action.Type));
+            Assert.Equal("42", flow.Actions[0].Id);
+        }
+    }
+}
