@@ -36,7 +36,7 @@ namespace Solrivex.Features
 			    TextureRenderer =
 			    {
 				    Size = view.JackpotAvatarSize,
-				    StretchMode = Pulse.Renderers.StretchMode.UniformToFill,
+				    StretchMode = Pulse.Renderers.StretchMode.Fit,
 				    StretchDirection = Pulse.Renderers.StretchDirection.Both,
 				    Texture = avatarTexture
 			    }

@@ -29,7 +29,7 @@ namespace Solrivex.Features
             return flowCoordinator.ExecuteFlow(
                 new FlowDescription(
                     "daily_bonus", 
-                    new FlowActionDescription("daily_bonus_new", parameters: parameters)));
+                    new FlowActionDescription("daily_bonus_new").WithParams(parameters)));
         }
 
         public static Task ShowMegaBonus(this IFlowCoordinator flowCoordinator, int? wheelIndex = null)
@@ -42,7 +42,7 @@ namespace Solrivex.Features
             return flowCoordinator.ExecuteFlow(
                 new FlowDescription(
                     "daily_bonus", 
-                    new FlowActionDescription("daily_bonus_new", parameters: parameters)));
+                    new FlowActionDescription("daily_bonus_new").WithParams(parameters)));
         }
     }
 

@@ -3,7 +3,9 @@
 // "Java method" records the arguments of its last call on the instance; a method that returns the
 // receiver's own class returns the receiver (builders), one that returns another non-java.* class
 // returns a new instance carrying the receiver's recorded calls (build()), and anything else
-// returns Java null, false or nothing.
+// returns Java null, false, zero or nothing. A static method or field of a non-java.* class type
+// gives an instance of that class (factories such as Client() or Create(); enum constants, one
+// instance per field).
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -196,6 +198,7 @@ namespace Java.Interop
 			ManagedPeerType = managedPeerType;
 			InstanceMethods = new JniInstanceMethods(this);
 			StaticMethods = new JniStaticMethods();
+			StaticFields = new JniStaticFields();
 		}
 
 		public string JniPeerTypeName { get; }
@@ -207,6 +210,37 @@ namespace Java.Interop
 		public JniInstanceMethods InstanceMethods { get; }
 
 		public JniStaticMethods StaticMethods { get; }
+
+		public JniStaticFields StaticFields { get; }
+
+		/// <summary>A new instance of the class that a "L...;" return or field type names, or Java
+		/// null for java.* classes and other types.</summary>
+		internal static JniObjectReference NewOfType(string type)
+		{
+			if (!type.StartsWith("L") || type.StartsWith("Ljava/"))
+				return default;
+			return new JniObjectReference(JavaHeap.New(type.Substring(1, type.Length - 2)));
+		}
+	}
+
+	public sealed class JniStaticFields
+	{
+		readonly Dictionary<string, JniObjectReference> _values = new Dictionary<string, JniObjectReference>();
+
+		internal JniStaticFields()
+		{
+		}
+
+		/// <summary>"NAME.Ltype;": the same instance of the field's class every time.</summary>
+		public JniObjectReference GetObjectValue(string encodedMember)
+		{
+			lock (_values)
+			{
+				if (!_values.TryGetValue(encodedMember, out var value))
+					_values[encodedMember] = value = JniPeerMembers.NewOfType(encodedMember.Substring(encodedMember.IndexOf('.') + 1));
+				return value;
+			}
+		}
 	}
 
 	public sealed class JniInstanceMethods
@@ -251,6 +285,12 @@ namespace Java.Interop
 			return false;
 		}
 
+		public int InvokeVirtualInt32Method(string encodedMember, IJavaObject self, JniArguments parameters)
+		{
+			Record(encodedMember, self, parameters);
+			return 0;
+		}
+
 		JniObjectReference InvokeObject(string encodedMember, IJavaObject self, JniArguments parameters)
 		{
 			var instance = Record(encodedMember, self, parameters);
@@ -288,10 +328,15 @@ namespace Java.Interop
 		{
 		}
 
-		/// <summary>No Java class stands behind a static method, so it returns Java null.</summary>
+		/// <summary>No Java class stands behind a static method: one that returns a non-java.* class
+		/// gives a new instance of it, any other Java null.</summary>
 		public JniObjectReference InvokeObjectMethod(string encodedMember, JniArguments parameters)
 		{
-			return default;
+			return JniPeerMembers.NewOfType(JavaHeap.ParseMember(encodedMember).Return);
+		}
+
+		public void InvokeVoidMethod(string encodedMember, JniArguments parameters)
+		{
 		}
 	}
 

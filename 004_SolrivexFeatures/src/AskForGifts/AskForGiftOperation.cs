@@ -80,7 +80,7 @@ namespace Solrivex.Features.AskForGifts
             }
             catch (System.Exception ex)
             {
-                this._analytics.TrackEvent(new AskFriendsEvent(AskFriendsEventValue.error_happened, AskFriendsInitiator.unknown).WithErrorMessage(ex.Message));
+                this._analytics.TrackEvent(new AskFriendsEvent(AskFriendsEventValue.Failed, AskFriendsInitiator.GiftsFeed).WithErrorMessage(ex.Message));
                 this.Log.Error("Exception during loading send gifts scroll", ex);
             }
         }

@@ -127,7 +127,7 @@ namespace Solrivex.Features.BalanceController
 
 		protected virtual void DisposeViews()
 		{
-			InboxController?.Parent?.RemoveChild(InboxController, ComponentRemoveMode.DisposeComponent);
+			InboxController?.Parent?.RemoveChild(InboxController, ComponentRemoveMode.Dispose);
 		}
 
 		/// <summary>

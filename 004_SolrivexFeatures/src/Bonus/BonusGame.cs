@@ -113,7 +113,7 @@ namespace Solrivex.Features.Bonus
                 {
                     // A start button sends its preset SendValue, which must be non-null. Other
                     // actions send the selected index.
-                    var bonusResponse = await _bonusService.Send((e.SelectAction == SelectAction.StartButton) ? e.SendValue.Value : e.SelectedIndex, _serverIndex, _gameType);
+                    var bonusResponse = await _bonusService.Send((e.SelectAction == SelectAction.SendValue) ? e.SendValue.Value : e.SelectedIndex, _serverIndex, _gameType);
                     // A cancelled game discards the reply instead of updating the scene.
                     _token.ThrowIfCancellationRequested();
                     await OnResponse(bonusResponse);

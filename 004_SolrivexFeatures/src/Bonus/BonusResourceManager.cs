@@ -51,7 +51,7 @@ namespace Solrivex.Features.Bonus
                 return _cache[entry];
             }
             var ascpectType = _displayConfiguration.GetNearestAspect();
-            if (ascpectType == AspectType.Four_Three)
+            if (ascpectType == AspectType.Ratio4X3)
             {
                 // For 4:3 screens, "a.scene" is tried as "a4x3.scene" first.
                 sceneName = sceneName.Replace(".scene", "4x3.scene");

@@ -134,7 +134,7 @@ namespace Solrivex.Features.Bonus
             // The configuration is read from "bonus.json" inside the "BonusAfterPurchase.zip"
             // entry of the "Bonus" content manager, not from the content root.
             BonusConfiguration bonusConfiguration =
-                GetConfiguration(contentManager.GetByPath(buttonLocation), "bonus.json");
+                GetConfiguration(ContentExtensions.GetByPath(contentManager, buttonLocation), "bonus.json");
 
             BonusContext bonusContext = new BonusContext();
             BonusScene = new BonusScene(new NodeWrapper(_bonusNode),
@@ -200,7 +200,7 @@ namespace Solrivex.Features.Bonus
                 // The user data is refreshed before the coin fly resumes the balance update, so
                 // the fly ends on the new balance.
                 await _userInfoHolder.UpdateUserInfoSafe(_finalBonusResponse.UpdatedUser, null).ConfigureAwait(false);
-                _balanceUpdater.ResumeUpdateWithCoin(position, CoinType.Bet);
+                _balanceUpdater.ResumeUpdateWithCoin(position, CoinType.Spiral);
             }
         }
 
@@ -441,7 +441,7 @@ namespace Solrivex.Features.Bonus
 
             if (_bonusNode != null)
             {
-                ((BaseNode)View).RemoveChild(_bonusNode, ComponentRemoveMode.Pool);
+                ((BaseNode)View).RemoveChild(_bonusNode, ComponentRemoveMode.Remove);
                 _bonusNode = null;
             }
         }

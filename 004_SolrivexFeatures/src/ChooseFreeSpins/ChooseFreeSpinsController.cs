@@ -166,7 +166,7 @@ namespace Solrivex.Features.ChooseFreeSpins
 
             switch (machineStatus.State)
             {
-                case MachineState.Progress:
+                case MachineState.Downloading:
                     UpdateMachineProgress(machine, machineStatus.DownloadedSize, machineStatus.MachineSize);
                     break;
                 case MachineState.Paused:
@@ -175,13 +175,13 @@ namespace Solrivex.Features.ChooseFreeSpins
                 case MachineState.Downloaded:
                     MachineDownloaded(machine);
                     break;
-                case MachineState.Failed:
+                case MachineState.NeedDownload:
                     MachineDownloadedFailed(machine);
                     break;
-                case MachineState.BrokenApp:
+                case MachineState.Broken:
                     MachineDownloadedBroken(machine);
                     break;
-                case MachineState.NotEnoughStorageMachine:
+                case MachineState.NotEnoughStorage:
                     NotEnoughStorageForMachine(machine);
                     break;
             }

@@ -62,7 +62,7 @@ namespace Solrivex.Features.Common
             ExecUpdate(updater => updater.ResumeUpdateWithDisplayed(animate), updater => updater.ResumeUpdate(false));
         }
 
-        public void ResumeUpdateWithCoin(Vector2D startPosition, CoinType coinType = CoinType.Regular)
+        public void ResumeUpdateWithCoin(Vector2D startPosition, CoinType coinType = CoinType.Spiral)
         {
             ExecUpdate(updater => updater.ResumeUpdateWithCoin(startPosition, coinType),
                 updater => updater.ResumeUpdate(false));

@@ -108,7 +108,7 @@ namespace Solrivex.Features.Common
             else
             {
                 // Intermediate states are ignored; only success raises ViewLoaded.
-                if (e.State != DownloadState.Successful)
+                if (e.State != DownloadState.Completed)
                     return;
                 
                 DownloadSucceeded(e.Task, DateTime.Now - _startDownloadTime);

@@ -38,7 +38,7 @@ namespace Solrivex.Features.FbReward
         /// </summary>
         private async void OnClicked()
         {
-            _analytics.TrackEvent(new FBRewardEvent(FBRewardValue.Continue));
+            _analytics.TrackEvent(new FBRewardEvent(FBRewardValue.Collected));
             await Pulse.GameTimer.Wait(4000).ConfigureAwait(false);
             Operation.Complete(VoidType.Value);
         }
@@ -67,7 +67,7 @@ namespace Solrivex.Features.FbReward
             base.OnStop();
             View.collectBtnClicked -= OnClicked;
             _balanceUpdater.ResumeUpdate(true);
-            _analytics.TrackEvent(new FBRewardEvent(FBRewardValue.Close));
+            _analytics.TrackEvent(new FBRewardEvent(FBRewardValue.Closed));
         }
     }
 }

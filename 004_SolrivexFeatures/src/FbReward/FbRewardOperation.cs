@@ -81,7 +81,7 @@ namespace Solrivex.Features.FbReward
             try
             {
                 // call CollectSocialBonus to get SocialBonusInfoDTO
-                _analyticsService.TrackEvent(new FBRewardEvent(FBRewardValue.Load));
+                _analyticsService.TrackEvent(new FBRewardEvent(FBRewardValue.Displayed));
                 var reward = await _bonusService.CollectSocialBonus().ConfigureAwait(false);
 
                 // The collected mark is keyed by user id, so each account on the device is tracked
@@ -127,7 +127,7 @@ namespace Solrivex.Features.FbReward
             {
                 _settings.Set(_userInfoHolder.User.UserId, "collected");
                 Log.Trace("Social bonus already collected");
-                _analyticsService.TrackEvent(new FBRewardEvent(FBRewardValue.Error).WithErrorMessage("Social bonus already collected"));
+                _analyticsService.TrackEvent(new FBRewardEvent(FBRewardValue.Failed).WithErrorMessage("Social bonus already collected"));
                 if (_clientProperties.Get("fbReward.showAlreadyCollectedPopup", false))
                 {
                     await Context.StartOperation<FbRewardCollectedOperation>().ConfigureAwait(false);
@@ -136,7 +136,7 @@ namespace Solrivex.Features.FbReward
             else
             {
                 Log.Error("Error during collecting FB Reward", e);
-                _analyticsService.TrackEvent(new FBRewardEvent(FBRewardValue.Error).WithErrorMessage(e.Message));
+                _analyticsService.TrackEvent(new FBRewardEvent(FBRewardValue.Failed).WithErrorMessage(e.Message));
             }
         }
 

@@ -85,9 +85,9 @@ namespace Solrivex.Features.FeaturePatches
 		{
 			// Paused and resumed off the event thread; the returned tasks are not awaited, so
 			// their errors are not observed.
-			if (type == ConnectionType.None)
+			if (type == ConnectionType.Unknown)
 				Task.Run(() => _downloadManager.PauseAll()).ConfigureAwait(false);
-			if(type == ConnectionType.Wifi || type == ConnectionType.Cellular)
+			if(type == ConnectionType.WiFi || type == ConnectionType.Mobile)
 				Task.Run(() => _downloadManager.ResumeAll()).ConfigureAwait(false);
 		}
 
@@ -105,7 +105,7 @@ namespace Solrivex.Features.FeaturePatches
 		/// </summary>
 		private void OnFailed(IDownloadTask task)
 		{
-			if (_connectionTypeProvider.ConnectionType != ConnectionType.None)
+			if (_connectionTypeProvider.ConnectionType != ConnectionType.Unknown)
 			{
 				lock (_failedTasks)
 				{

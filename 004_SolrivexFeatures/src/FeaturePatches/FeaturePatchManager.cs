@@ -308,10 +308,10 @@ namespace Solrivex.Features.FeaturePatches
         private void ApplyResourcePatch(FeaturePatchDownloadDescription patchDescription)
         {
             var stream = _fileSystem.GetFile(patchDescription.Task.Destination)
-                .Open(OpenFileMode.OpenExisting, FileAccessMode.Read, FileShareMode.Read);
-            // leaveStreamOpen keeps the file stream alive for the ZipStorage that the resource
+                .Open(OpenFileMode.Open, FileAccessMode.Read, FileShareMode.Read);
+            // leaveOpen keeps the file stream alive for the ZipStorage that the resource
             // manager now holds.
-            var zipArchive = new ZipStorage(new ZipArchive(stream, leaveStreamOpen: true));
+            var zipArchive = new ZipStorage(new ZipArchive(stream, leaveOpen: true), "");
             
             var patchPath = patchDescription.Path;
             var feature = this._patchableFeatures.FirstOrDefault(f => f.Name == patchDescription.FeatureName);
@@ -393,7 +393,7 @@ namespace Solrivex.Features.FeaturePatches
             var configDownloader = new ConfigDownloader(_downloadManager, dowloadTask);
             DownloadState configStatues = await configDownloader.Download();
             FeaturePatchConfig config = null;
-            if (configStatues == DownloadState.Downloaded)
+            if (configStatues == DownloadState.Completed)
             {
                 config = FeaturePatchConfig.FromFile(_fileSystem, dowloadTask.Destination);
                 

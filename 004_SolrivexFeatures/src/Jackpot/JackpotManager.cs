@@ -166,7 +166,7 @@ namespace Solrivex.Features.Jackpot
 
         private async Task DoRequest()
         {
-            if (_connectionTypeProvider.ConnectionType == ConnectionType.NoInternet)
+            if (_connectionTypeProvider.ConnectionType == ConnectionType.Unknown)
             {
                 return;
             }

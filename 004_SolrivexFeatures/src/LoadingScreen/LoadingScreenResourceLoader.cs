@@ -50,13 +50,13 @@ namespace Solrivex.Features.LoadingScreen
                 return;
             }
 
-		    if (e.State == DownloadState.FINISHED)
+		    if (e.State == DownloadState.Completed)
 		    {
 		        // Handlers run before the task leaves the dictionary.
 		        ScreenLoaded(taskKVP.Key);
                 _currentTasks.Remove(taskKVP.Key);
 		    }
-            else if (e.State == DownloadState.FAILED)
+            else if (e.State == DownloadState.Failed)
 		    {
                 // A failed task is only forgotten, so a later update can start it again.
                 _currentTasks.Remove(taskKVP.Key);

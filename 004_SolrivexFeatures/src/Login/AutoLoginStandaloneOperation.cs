@@ -30,7 +30,7 @@ namespace Solrivex.Features.Login
 
         private async Task AutoLoginStandalone()
         {
-            TrackEventUtil.LoginTrigger = LoginTrigger.Autologin;
+            TrackEventUtil.LoginTrigger = LoginTrigger.AutoGuest;
             Analytics.TrackEvent(new LoginEvent(LoginInitiator.AutoGuest));
 
             // Start time is stamped after the trigger is set so login duration covers only the

@@ -85,7 +85,7 @@ namespace Solrivex.Features.Login
 			View.User0Clicked += OnUser0Clicked;
 			View.User1Clicked += OnUser1Clicked;
 			// Logs both candidate ids, new first, when the popup is shown.
-			_analytics.TrackEvent(new SelectUserEvent(SelectUserEventValue.login,
+			_analytics.TrackEvent(new SelectUserEvent(SelectUserEventValue.Proposed,
 				$"{_ambiguity.NewUser.UserId}, {_ambiguity.PreviousUser.UserId}"));
 		}
 
@@ -150,7 +150,7 @@ namespace Solrivex.Features.Login
 				}
 
 				var ids = $"{_ambiguity.NewUser.UserId}, {_ambiguity.PreviousUser.UserId}";
-				_analytics.TrackEvent(new SelectUserEvent(SelectUserEventValue.facebook_popup, ids, selectedUser.UserId));
+				_analytics.TrackEvent(new SelectUserEvent(SelectUserEventValue.Confirmed, ids, selectedUser.UserId));
 				Operation.Complete(authorizationResult);
 			}
 			else

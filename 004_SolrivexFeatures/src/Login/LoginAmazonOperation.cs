@@ -46,7 +46,7 @@ namespace Solrivex.Features.Login
         {
             // The trigger and start time are set before the login starts, so the login timing
             // event can use them.
-            TrackEventUtil.LoginTrigger = LoginTrigger.Auto;
+            TrackEventUtil.LoginTrigger = LoginTrigger.AutoGuest;
             Analytics.TrackEvent(new LoginEvent(Solrivex.Common.Analytics.AppsFlyerEvents.LoginInitiator.AutoGuest));
             TrackEventUtil.StartLoginTime = TrackEventUtil.GetTimeStamp();
             await Context.StartOperation<LoginStandAloneOperation>().ConfigureAwait(false);

@@ -14,6 +14,7 @@ using Solrivex.Network.Api;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Services;
 using Solrivex.Shared;
+using RetentionEvent = Solrivex.Common.Analytics.ClientEventsTracking.Events.Login.RetentionEvent;
 
 namespace Solrivex.Features.Login
 {

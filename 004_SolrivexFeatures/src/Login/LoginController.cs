@@ -255,7 +255,7 @@ namespace Solrivex.Features.Login
             // Logged as Previous when the popup opens, before any choice, with ids in the order
             // new, previous.
             _analytics.TrackEvent(
-                new SelectUserEvent(SelectUserEventValue.Previous,
+                new SelectUserEvent(SelectUserEventValue.Proposed,
                     $"{_ambiguity.NewUser.UserId}, {_ambiguity.PreviousUser.UserId}"));
             
         }
@@ -333,7 +333,7 @@ namespace Solrivex.Features.Login
                 }
 
                 var ids = $"{_ambiguity.NewUser.UserId}, {_ambiguity.PreviousUser.UserId}";
-                _analytics.TrackEvent(new SelectUserEvent(SelectUserEventValue.New, ids, _ambiguity.NewUser.UserId));
+                _analytics.TrackEvent(new SelectUserEvent(SelectUserEventValue.Confirmed, ids, _ambiguity.NewUser.UserId));
                 Operation.Complete(authorizationResult);
             }
             else
@@ -411,7 +411,7 @@ namespace Solrivex.Features.Login
         /// </summary>
         public void SetPreviousIcon(Node icon1)
         {
-            MarshalAsync(() =>
+            this.MarshalAsync(() =>
             {
                 if (icon1 != null && icon1.Parent == null)
                 {
@@ -424,7 +424,7 @@ namespace Solrivex.Features.Login
 
         public void SetNewIcon(Node icon2)
         {
-            MarshalAsync(() =>
+            this.MarshalAsync(() =>
             {
                 if (icon2 != null && icon2.Parent == null)
                 {

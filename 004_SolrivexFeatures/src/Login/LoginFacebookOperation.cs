@@ -39,13 +39,12 @@ namespace Solrivex.Features.Login
 
         protected override async Task InternalExecute()
 		{
-			// Start the loading indicator before the network calls begin.
-			_loadingSyncronizer.LoadingStart();
 			IFacebookSession facebookSession;
 
 			try
 			{
-				facebookSession = await _facebookApi.Login().ConfigureAwait(false);
+				await _facebookApi.Login().ConfigureAwait(false);
+				facebookSession = _facebookApi.GetFacebookSession();
 			}
 			catch (FacebookException e)
 			{
@@ -56,7 +55,7 @@ namespace Solrivex.Features.Login
 					// device-settings warning.
 					if ((exception.NativeError == "Mobile login container cancelled"))
 					{
-						throw new FacebookAuthenticationIosProfileFailedException("NativeError == 'Mobile login container cancelled'");
+						throw new FacebookIOSLockedInSettingsException("NativeError == 'Mobile login container cancelled'");
 					}
 				}
 

@@ -54,7 +54,7 @@ namespace Solrivex.Features.Login
         protected override async Task InternalExecute()
         {
             var authorizationKey = _authorizationHolder.GetAuthorizationKey();
-            TrackEventUtil.LoginTrigger = LoginTrigger.Default;
+            TrackEventUtil.LoginTrigger = LoginTrigger.Launch;
 
             var wrongCredentials = false;
 
@@ -119,9 +119,9 @@ namespace Solrivex.Features.Login
         {
             // Default trigger means the screen was not reached through a tracked flow, so nothing
             // is logged.
-            if (TrackEventUtil.LoginTrigger == LoginTrigger.Default)
+            if (TrackEventUtil.LoginTrigger == LoginTrigger.Launch)
                 return;
-            Analytics.TrackEvent(new FluentClientEvent("launch", "login_page").WithInitiator(TrackEventUtil.LoginTrigger == LoginTrigger.AddPlayersFlow ? "fbconnect" : "later")
+            Analytics.TrackEvent(new FluentClientEvent("launch", "login_page").WithInitiator(TrackEventUtil.LoginTrigger == LoginTrigger.Fbconnect ? "fbconnect" : "later")
                     .WithEventValue("clicked"));
         }
         /// <summary>

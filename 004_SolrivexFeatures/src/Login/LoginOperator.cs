@@ -136,7 +136,7 @@ namespace Solrivex.Features.Login
                 _splashManager.SetSplashDrawOrder(-1);
             }
             _splashManager.HideLoginButtons();
-            TrackEventUtil.LoginTrigger = LoginTrigger.FacebookClick;
+            TrackEventUtil.LoginTrigger = LoginTrigger.Fbconnect;
             _analytics.TrackEvent(new LoginEvent(LoginInitiator.Fconnect));
 
             try
@@ -406,7 +406,7 @@ namespace Solrivex.Features.Login
             await tasks[0].ConfigureAwait(false);
             _delayedInitialization.InitializationTask = Task.WhenAll(tasks.Skip(1));
 
-            // Guarded because LoginStandAloneOperation may already have completed this source.
+            // Guarded because SafeLoginOperation may already have faulted this source.
             if (!_loadingSyncronizer.InitFinishedTask.Task.IsCompleted)
             {
                 _loadingSyncronizer.InitFinishedTask.SetResult(VoidType.Value);

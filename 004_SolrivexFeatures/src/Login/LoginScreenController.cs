@@ -97,7 +97,7 @@ namespace Solrivex.Features.Login
         
         private async Task InnerSaLogin()
         {
-            TrackEventUtil.LoginTrigger = LoginTrigger.Local;
+            TrackEventUtil.LoginTrigger = LoginTrigger.Later;
             _analytics.TrackEvent(new LoginEvent(LoginInitiator.Standalone));
             await AuthorizeLocal().ConfigureAwait(false);
         }
@@ -105,7 +105,7 @@ namespace Solrivex.Features.Login
         private async Task Connect_Clicked()
         {
             View.HideLoginButtons();
-            TrackEventUtil.LoginTrigger = LoginTrigger.Fb;
+            TrackEventUtil.LoginTrigger = LoginTrigger.Fbconnect;
             _analytics.TrackEvent(new LoginEvent(LoginInitiator.Fconnect));
             try
             {

@@ -24,7 +24,7 @@ namespace Solrivex.Features.Login
             _loadingSyncronizer = loadingSyncronizer;
         }
         
-        private async Task AuthorizeInner()
+        protected override async Task InternalExecute()
         {
             DeviceAuthorizationResult authorizationResult = await _authorizationService.AuthorizeDeviceLocal().ConfigureAwait(false);
             // On success nothing else runs.

@@ -51,9 +51,9 @@ namespace Solrivex.Features.Login
             var installationInfo = appsFlyer.GetInstallationInfo();
             if (installationInfo != null) {
                 launchOptionsStore.TrySave(
-                    campaign: installationInfo.AdgroupId,
-                    adset: installationInfo.CampaignId,
-                    additionalInfo: installationInfo.AfMessage);
+                    installationInfo.AdgroupId,
+                    installationInfo.CampaignId,
+                    installationInfo.AfMessage);
             }
         }
 
@@ -122,9 +122,9 @@ namespace Solrivex.Features.Login
                     loginTime,
                     TrackEventUtil.LoginTrigger,
                     TrackEventUtil.LaunchTrigger),
-                    withUserInfo: false
+                    ensureAuthorized: false
             );
-            _analytics.TrackEvent(new LoginActionEvent(LoginInitiator.AUTO, LoginActionValue.SUCCESS), withUserInfo: false);
+            _analytics.TrackEvent(new LoginActionEvent(LoginInitiator.LoginPage, LoginActionValue.Success), ensureAuthorized: false);
         }
 
         /// <summary>
@@ -135,6 +135,9 @@ namespace Solrivex.Features.Login
         {
             try {
                 await Context.StartOperation<TInnerLoginOperation>().ConfigureAwait(false);
+                // Releases StartInitializationOperation, which waits for the login to finish.
+                if (!_loadingSyncronizer.LoginFinishedTask.Task.IsCompleted)
+                    _loadingSyncronizer.LoginFinishedTask.SetResult(VoidType.Value);
             } catch (Exception e) {
                 if (!_loadingSyncronizer.LoginFinishedTask.Task.IsCompleted)
                     _loadingSyncronizer.LoginFinishedTask.SetException(e);
@@ -168,9 +171,9 @@ namespace Solrivex.Features.Login
         private void TrackLoginScreenFail(string message)
         {
             // Failures are not tracked when the login trigger is LATER.
-            if (TrackEventUtil.LoginTrigger == LoginTrigger.LATER) return;
+            if (TrackEventUtil.LoginTrigger == LoginTrigger.Later) return;
             _analytics.TrackEvent(new FluentClientEvent("launch", "login_page")
-                .WithInitiator(TrackEventUtil.LoginTrigger == LoginTrigger.FACEBOOK ? "fbconnect" : "later")
+                .WithInitiator(TrackEventUtil.LoginTrigger == LoginTrigger.Fbconnect ? "fbconnect" : "later")
                 .WithEventValue("failed")
                 .WithAdditionalParams(message)
             );
@@ -189,7 +192,7 @@ namespace Solrivex.Features.Login
         {
             return taskFactory.HandleExceptionRepeating<TException>(async serverException =>
             {
-                _analytics.TrackEvent(new LoginActionEvent(LoginInitiator.AUTO, LoginActionValue.FAIL, serverException.Message));
+                _analytics.TrackEvent(new LoginActionEvent(LoginInitiator.LoginPage, LoginActionValue.Fail, serverException.Message));
                 TrackLoginScreenFail(serverException.Message);
                 await Context.StartChildOperation<ServerErrorOperation>().ConfigureAwait(false);
             });
@@ -204,7 +207,7 @@ namespace Solrivex.Features.Login
             return taskFactory.HandleExceptionRepeating<AuthorizationKeyNotFoundException>(async ex =>
             {
                 _authorizationHolder.RemoveAuthorizationKey();
-                _analytics.TrackEvent(new LoginActionEvent(LoginInitiator.AUTO, LoginActionValue.FAIL, ex.Message));
+                _analytics.TrackEvent(new LoginActionEvent(LoginInitiator.LoginPage, LoginActionValue.Fail, ex.Message));
                 TrackLoginScreenFail(ex.Message);
                 await Context.StartChildOperation<ServerErrorOperation>().ConfigureAwait(false);
             });
@@ -215,7 +218,7 @@ namespace Solrivex.Features.Login
             return taskFactory.HandleExceptionRepeating<FacebookIOSLockedInSettingsException>(async lockedInSettingsException =>
             {
                 TrackLoginScreenFail(lockedInSettingsException.Message);
-                _analytics.TrackEvent(new LoginActionEvent(LoginInitiator.AUTO, LoginActionValue.FAIL, lockedInSettingsException.Message));
+                _analytics.TrackEvent(new LoginActionEvent(LoginInitiator.LoginPage, LoginActionValue.Fail, lockedInSettingsException.Message));
                 await Context.StartChildOperation<FbLoginDisabledInIOSSettingsOperation>().ConfigureAwait(false);
                 // The key is removed after the popup closes, so the retry starts without the
                 // stored authorization.
@@ -228,7 +231,7 @@ namespace Solrivex.Features.Login
             return taskFactory.HandleExceptionRepeating<FacebookException>(async fbException =>
             {
                 TrackLoginScreenFail(fbException.Message);
-                _analytics.TrackEvent(new LoginActionEvent(LoginInitiator.AUTO, LoginActionValue.FAIL, fbException.Message));
+                _analytics.TrackEvent(new LoginActionEvent(LoginInitiator.LoginPage, LoginActionValue.Fail, fbException.Message));
                 // A cancelled relogin is retried without a warning popup, but its key is still
                 // cleared.
                 if (!(fbException is FacebookReloginCancelledException))

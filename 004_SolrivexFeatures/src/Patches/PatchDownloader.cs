@@ -94,10 +94,10 @@ namespace Solrivex.Features.Patches
         /// </summary>
         private void OnConnectionTypeChange(ConnectionType type)
         {
-            if (type == ConnectionType.None)
+            if (type == ConnectionType.Unknown)
                 Task.Run(() => _downloadManager.PauseAll()).ConfigureAwait(false);
 
-            if (type == ConnectionType.Mobile || type == ConnectionType.Wifi)
+            if (type == ConnectionType.Mobile || type == ConnectionType.WiFi)
                 Task.Run(() => _downloadManager.ResumeAll()).ConfigureAwait(false);
         }
 
@@ -114,7 +114,7 @@ namespace Solrivex.Features.Patches
         {
             // With no connection there is no restart and no counting; the paused download waits
             // for the connection callback to resume.
-            if (_connectionTypeProvider.ConnectionType != ConnectionType.None)
+            if (_connectionTypeProvider.ConnectionType != ConnectionType.Unknown)
             {
                 lock (_failedTasks)
                 {

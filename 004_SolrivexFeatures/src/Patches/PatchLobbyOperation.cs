@@ -113,7 +113,7 @@ namespace Solrivex.Features.Patches {
             var configStatues = await configDownloader.Download();
             // Stays null when the config download fails, which cancels the patch download.
             List<PatchItemConfig> forDownload = null;
-            if (configStatues == DownloadState.Complete) {
+            if (configStatues == DownloadState.Completed) {
                 var newPatch = PatchConfig.FromFile(_fileSystem, dowloadTask.Destination);
                 if (oldConfig != null) {
                     var oldPatch = PatchConfig.FromFile(_fileSystem, oldConfig);
@@ -160,7 +160,7 @@ namespace Solrivex.Features.Patches {
         private void ApplyPatch(System.Threading.Tasks.Task<DownloadState> state,
             GameLobbyConfigResponse lobbyConfig) {
             Log.Info("Patch {0} finished with {1} status", lobbyConfig.Hash, state.Result);
-            if (state.Result == DownloadState.Complete) {
+            if (state.Result == DownloadState.Completed) {
                 // Recorded only on full success; the config path and folder must match where
                 // CreateDownloadTask and the queue write.
                 _patchInfo.PutPatch(lobbyConfig.Hash, Path.Combine("$PATCH", $"{lobbyConfig.Hash}.json"),
@@ -168,7 +168,7 @@ namespace Solrivex.Features.Patches {
                 // Only the "BackToLobby" action marks the patch for applying on the next lobby
                 // return.
                 _patchInfo.NeedApply = lobbyConfig.Action == "BackToLobby";
-                _analytics.TrackEvent(new FinishDownloadPatch(_currentPatch, DownloadPatchValue.Success));
+                _analytics.TrackEvent(new FinishDownloadPatch(_currentPatch, DownloadPatchValue.Completed));
             }
         }
 
@@ -184,7 +184,7 @@ namespace Solrivex.Features.Patches {
 
         public void OnDownloadFailed(IDownloadTask downloadTask) {
             // Each failed file reports a failure event with its URI.
-            _analytics.TrackEvent(new FinishDownloadPatch(_currentPatch, DownloadPatchValue.Fail)
+            _analytics.TrackEvent(new FinishDownloadPatch(_currentPatch, DownloadPatchValue.Failed)
                 .WithAdditional(downloadTask.Uri));
         }
 

@@ -101,17 +101,17 @@ namespace Solrivex.Features.Patches
 
         private void OnApplyFinish()
         {
-            _analytics.TrackEvent(new FinishApplyPatch(_patchName, ApplyPatchValue.Normal, ApplyPatchFeature.Normal));
+            _analytics.TrackEvent(new FinishApplyPatch(_patchName, ApplyPatchValue.Completed, ApplyPatchFeature.Lobby));
         }
 
         private void OnApplyStart()
         {
-            _analytics.TrackEvent(new StartApplyPatch(_patchName, ApplyPatchFeature.Normal));
+            _analytics.TrackEvent(new StartApplyPatch(_patchName, ApplyPatchFeature.Lobby));
         }
 
         private void OnBadZip(string path)
         {
-            _analytics.TrackEvent(new FinishApplyPatch(_patchName, ApplyPatchValue.BadZip, ApplyPatchFeature.Normal).WithAdditional(path));
+            _analytics.TrackEvent(new FinishApplyPatch(_patchName, ApplyPatchValue.Failed, ApplyPatchFeature.Lobby).WithAdditional(path));
         }
     }
 }

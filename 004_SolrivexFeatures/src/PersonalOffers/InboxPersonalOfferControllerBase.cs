@@ -124,10 +124,10 @@ namespace Solrivex.Features.PersonalOffers
             OnShown();
             // Helper.Offer is dereferenced for ServerTrigger before the null-conditional access on
             // the next line.
-            var poEvent = new POPurchaseEvent(Solrivex.Common.PurchaseValue.IAPDTU, POInitiator.Inbox, Helper.Offer.ServerTrigger,
+            var poEvent = new POPurchaseEvent(Solrivex.Common.PurchaseValue.Started, POInitiator.Inbox, Helper.Offer.ServerTrigger,
                 Helper.Offer?.PersonalOffer, paymentOption);
             _analyticsService.TrackEvent(poEvent);
-            var paymentSuccessful = await Helper.PurchaseOption(paymentOption, Solrivex.Common.PaymentSource.Inbox);
+            var paymentSuccessful = await Helper.PurchaseOption(paymentOption, Solrivex.Common.PaymentSource.InboxPersonalOffer);
 
             if (!paymentSuccessful)
             {
@@ -167,8 +167,8 @@ namespace Solrivex.Features.PersonalOffers
                 var machineId = res.PaymentOption.TryGetRedirectMachineId();
                 if (machineId != null)
                 {
-                    _parentController.Operation.Complete(new FlowActionDescription("ForceStartMachine",
-                        parameters: new Dictionary<string, object> {{"NeedRestart", true}}, subType: machineId));
+                    _parentController.Operation.Complete(new FlowActionDescription("ForceStartMachine", null, machineId,
+                        new Dictionary<string, object> {{"NeedRestart", true}}));
                     return;
                 }
 

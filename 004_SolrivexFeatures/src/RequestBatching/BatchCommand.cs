@@ -129,7 +129,7 @@ namespace Solrivex.Features.RequestBatching {
         GetDailyBonusWheelInfo,
 
         [Description("getunplayedfeatures")]
-        [BatchCommand(typeof(UnfinishedFsBonusFeatureResponse))]
+        [BatchCommand(typeof(Solrivex.Network.Api.Common.Dto.UnfinishedFsBonusFeatureResponse))]
         GetUnplayedFeatures,
 
         /// <summary>

@@ -26,7 +26,7 @@ namespace Solrivex.Features.Settings
             {
                 TextureRenderer =
                 {
-                    StretchMode = StretchMode.FillProportionally
+                    StretchMode = StretchMode.Fit
                 },
                 DrawOrder = 10
             };

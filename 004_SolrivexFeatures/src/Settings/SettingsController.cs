@@ -137,9 +137,9 @@ namespace Solrivex.Features.Settings
             SetupEventHandler(act => View.LogOutBtnClicked += act, act => View.LogOutBtnClicked -= act, Logout_Clicked);
             SetupEventHandler(act => View.ConnectBtnClicked += act, act => View.ConnectBtnClicked -= act, Login_Clicked);
             SetupEventHandler(act => View.InviteBtnClicked += act, act => View.InviteBtnClicked -= act, InviteClicked);
-            SetupEventHandler(act => View.ContactBtnClicked += act, act => View.ContactBtnClicked -= act, Support_Clicked, delay: 1000);
-            SetupActionEventHandler(act => View.TermsBtnClicked += act, act => View.TermsBtnClicked -= act, Terms_Clicked, delay: 500);
-            SetupEventHandler(act => View.PrivacyBtnClicked += act, act => View.PrivacyBtnClicked -= act, Privacy_Clicked, delay: 500);
+            SetupEventHandler(act => View.ContactBtnClicked += act, act => View.ContactBtnClicked -= act, Support_Clicked, minSpan: 1000);
+            SetupActionEventHandler(act => View.TermsBtnClicked += act, act => View.TermsBtnClicked -= act, Terms_Clicked, minSpan: 500);
+            SetupEventHandler(act => View.PrivacyBtnClicked += act, act => View.PrivacyBtnClicked -= act, Privacy_Clicked, minSpan: 500);
             View.CloseBtnClicked += Close_Clicked;
             View.SoundsCheckboxClicked += Sound_Clicked;
             View.SharingCheckboxClicked += Sharing_Clicked;
@@ -245,7 +245,7 @@ namespace Solrivex.Features.Settings
             if (operation.ResultTask.Result == RateUsResult.Rate)
             {
                 _store.OpenRateUs();
-                _analytics.TrackEvent(new RateUsEvent(RateUsValue.Accepted, RateUsInitiator.Settings, ""));
+                _analytics.TrackEvent(new RateUsEvent(RateUsValue.Processed, RateUsInitiator.Settings, ""));
             }
         }
 

@@ -18,9 +18,8 @@ namespace Solrivex.Features.Shop
 
             foreach (PaymentPageDTO pp in ppResponse.PaymentPages)
             {
-                // PpType.Unknown matches only pages whose Type is null. Other values match their
-                // description text.
-                if (pp.Type == (type == PpType.Unknown ? null : type.GetDescription()))
+                // A page matches by its type's description text.
+                if (pp.Type == type.GetDescription())
                     return pp;
             }
 

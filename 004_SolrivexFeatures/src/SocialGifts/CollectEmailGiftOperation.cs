@@ -28,7 +28,7 @@ namespace Solrivex.Features.SocialGifts
 
         protected override async Task InnerCollect()
         {
-            var res = await _giftService.CollectSocialGiftByToken(Token.Token, SocialGiftType.Email).ConfigureAwait(false);
+            var res = await _giftService.CollectSocialGiftByToken(Token.Token, SocialGiftType.PublicGift).ConfigureAwait(false);
         
             var giftSum = res.UpdatedUser.BalanceDelta;
             // A zero delta still shows the reward popup. A negative one only logs analytics and

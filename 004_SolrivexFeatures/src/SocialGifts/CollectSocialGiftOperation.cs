@@ -38,7 +38,7 @@ namespace Solrivex.Features.SocialGifts
 
         protected override async Task InnerCollect()
         {
-            var res = await _giftService.CollectSocialGiftByToken(Token.Token, SocialGiftType.Contact).ConfigureAwait(false);
+            var res = await _giftService.CollectSocialGiftByToken(Token.Token, SocialGiftType.SocialCoins).ConfigureAwait(false);
         
             var giftSum = res.UpdatedUser.BalanceDelta;
             if (giftSum >= 0)

@@ -84,7 +84,7 @@ namespace Solrivex.Features.SocialGifts
         {
             Unsubscribe();
 
-            _balanceUpdater.ResumeUpdateWithCoin(View.CollectBtnPosition, CoinType.Cash);
+            _balanceUpdater.ResumeUpdateWithCoin(View.CollectBtnPosition, CoinType.Spiral);
 
             // Waits 800 ms so the coin animation from the button can play before the popup closes.
             await GameTimer.Wait(800).ConfigureAwait(false);

@@ -70,8 +70,8 @@ namespace Solrivex.Features.SocialGifts
                     // A gift type outside these cases leaves res false, which also ends the loop.
                     switch (giftToken.Type)
                     {
-                        case GiftType.Basic:
-                        case GiftType.Jackpot:
+                        case GiftType.Shared:
+                        case GiftType.FanPage:
                             res = await StartInContext<CollectSocialGiftOperation>(context, giftToken).ConfigureAwait(false);
                             break;
                         case GiftType.Email:

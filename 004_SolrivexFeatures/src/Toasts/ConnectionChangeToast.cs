@@ -20,13 +20,13 @@ namespace Solrivex.Features.Toasts
             // Other connection types show nothing but still wait and hide.
             switch (_connectionType)
             {
-                case ConnectionType.CELLULAR:
+                case ConnectionType.Mobile:
                     view.ToastNetworkSwitch_3g();
                     break;
-                case ConnectionType.WIFI:
+                case ConnectionType.WiFi:
                     view.ToastNetworkSwitch_wifi();
                     break;
-                case ConnectionType.NONE:
+                case ConnectionType.Unknown:
                     view.ToastNetworkSwitch_no_connection();
                     break;
             }
@@ -35,7 +35,7 @@ namespace Solrivex.Features.Toasts
         protected override int GetDelay(ToastConfig config)
         {
             // Losing connection stays up 5 seconds instead of the default 2.
-            if (_connectionType == ConnectionType.NONE) return 5000;
+            if (_connectionType == ConnectionType.Unknown) return 5000;
             return base.GetDelay(config);
         }
 

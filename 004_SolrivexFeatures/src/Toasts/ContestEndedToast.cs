@@ -23,7 +23,7 @@ namespace Solrivex.Features.Toasts
 
         protected override IEnumerable<ButtonNode> GetCloseButtons( ToastsView view )
         {
-            yield return view.ContestClickButton;
+            yield return view.ClickDetectBtn;
         }
 
         protected override void ShowToast( ToastsView view )

@@ -22,9 +22,9 @@ namespace Solrivex.Features.TooltipQueue
 
         public ExtendedTooltipQueue()
         {
-            _delayTimer = new GameTimer(0, GameTimer.TimerMode.OneTimeWork);
+            _delayTimer = new GameTimer(0, GameTimer.TimerMode.OnlyOnce);
             _delayTimer.Stop();
-            _tooltipTimer = new GameTimer(0, GameTimer.TimerMode.OneTimeWork);
+            _tooltipTimer = new GameTimer(0, GameTimer.TimerMode.OnlyOnce);
             _tooltipTimer.Stop();
         }
 
@@ -39,7 +39,7 @@ namespace Solrivex.Features.TooltipQueue
             container.Start();
             _tooltipTimer.Stop();
             _tooltipTimer.Elapsed -= TooltipTimerOnElapsed;
-            _tooltipTimer = new GameTimer(container.Duration, GameTimer.TimerMode.OneTimeWork);
+            _tooltipTimer = new GameTimer(container.Duration, GameTimer.TimerMode.OnlyOnce);
             _tooltipTimer.Elapsed += TooltipTimerOnElapsed;
         }
 
@@ -62,7 +62,7 @@ namespace Solrivex.Features.TooltipQueue
             {
                 _delayTimer.Stop();
                 _delayTimer.Elapsed -= DelayTimerOnElapsed;
-                _delayTimer = new GameTimer(current.HideDuration, GameTimer.TimerMode.OneTimeWork);
+                _delayTimer = new GameTimer(current.HideDuration, GameTimer.TimerMode.OnlyOnce);
                 _delayTimer.Elapsed += DelayTimerOnElapsed;
             }
             else

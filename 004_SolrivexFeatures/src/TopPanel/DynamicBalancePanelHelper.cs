@@ -44,7 +44,7 @@ namespace Solrivex.Features.TopPanel
             Vector2D startPosition, 
             double rewardAmount, 
             int? duration = null,
-            CoinType coinType = CoinType.Gold,
+            CoinType coinType = CoinType.Spiral,
             BalanceAnimationType animationType = BalanceAnimationType.FromTop)
         {
             _activator = new ActionActivator(holder.Game);

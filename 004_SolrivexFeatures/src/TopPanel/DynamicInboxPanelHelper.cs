@@ -192,7 +192,7 @@ namespace Solrivex.Features.TopPanel
                         config.FlyingView.TransformModel.Scale = new Vector2D(flyingView.TransformModel.Scale.X * newScale, flyingView.TransformModel.Scale.Y * newScale);
                         // Deactivate rather than dispose, since the same node is added to the
                         // holder right after.
-                        flyingView.Parent.RemoveChild(flyingView, Pulse.ComponentRemoveMode.Deactivate);
+                        flyingView.Parent.RemoveChild(flyingView, Pulse.ComponentRemoveMode.Deinitialize);
                     }
                     ContextMarshaller.Marshal(holder.Game, () =>
                     {
@@ -268,7 +268,7 @@ namespace Solrivex.Features.TopPanel
                                                     {
                                                         float newScale = flyingView.Parent.TransformModel.Scale.X;
                                                         flyingView.TransformModel.Scale = new Vector2D(flyingView.TransformModel.Scale.X * newScale, flyingView.TransformModel.Scale.Y * newScale);
-                                                        flyingView.Parent.RemoveChild(flyingView, Pulse.ComponentRemoveMode.Deactivate);
+                                                        flyingView.Parent.RemoveChild(flyingView, Pulse.ComponentRemoveMode.Deinitialize);
                                                     }
                                                     ContextMarshaller.Marshal(holder.Game, () => holder.AddChild(flyingView));
                                                 }),

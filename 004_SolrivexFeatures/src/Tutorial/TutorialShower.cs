@@ -89,7 +89,7 @@ namespace Solrivex.Features.Tutorial
         {
             using (var childContext = await _contextHolder.RootContext.StartChildContext(false).ConfigureAwait(false))
             {
-                childContext.BackKeyHandling = BackKeyHandlingStrategy.HandleBackKeyAsCancel;
+                childContext.BackKeyHandling = BackKeyHandlingStrategy.CloseContext;
                 // The context is removed from the navigation stack so the back key is not routed
                 // through the tip.
                 _navigationStack.Unregister(childContext as IBackHandler);

@@ -20,7 +20,7 @@ namespace Solrivex.Features.WelcomeScreen
         private readonly IAuthorizationHolder _authorizationHolder;
         private double _reward;
         private bool _notTrackClose = false;
-        private WelcomeGiftTriger _trigger = WelcomeGiftTriger.Offer;
+        private WelcomeGiftTriger _trigger = WelcomeGiftTriger.Guest;
         
         public WelcomeScreenPopupController(WelcomeView view, WelcomeScreenPopupOperation operation,
             IBalanceUpdater balanceUpdater, IAnalyticsService analytics, IUserInfoHolder userInfoHolder,
@@ -37,7 +37,7 @@ namespace Solrivex.Features.WelcomeScreen
             View.ButtonClicked += PlayNowBtnClicked;
             View.CloseBtnClicked += CloseBtnClicked;
             // Standalone sessions report the gift as an Offer and the rest as a Redemption.
-            _trigger = _authorizationHolder.IsStandAlone ? WelcomeGiftTriger.Offer : WelcomeGiftTriger.Redemption;
+            _trigger = _authorizationHolder.IsStandAlone ? WelcomeGiftTriger.Guest : WelcomeGiftTriger.FbConnect;
             // The bonus shown is the user's current balance; User must be loaded before this popup
             // starts.
             SetWelcomeBonus(_userInfoHolder.User.Balance);
@@ -65,7 +65,7 @@ namespace Solrivex.Features.WelcomeScreen
             View.CloseBtnClicked -= CloseBtnClicked;
             // Close and back key end up here, so they are tracked as Clicked.
             if (!_notTrackClose)
-                _analytics.TrackEvent(new WelcomeGiftEvent(WelcomeGiftEventValue.Clicked, _trigger, _reward));
+                _analytics.TrackEvent(new WelcomeGiftEvent(WelcomeGiftEventValue.Closed, _trigger, _reward));
         }
 
         private void CloseBtnClicked()
@@ -80,7 +80,7 @@ namespace Solrivex.Features.WelcomeScreen
         private void PlayNowBtnClicked()
         {
             Operation.Complete(VoidType.Value);
-            _analytics.TrackEvent(new WelcomeGiftEvent(WelcomeGiftEventValue.Continued, _trigger, _reward));
+            _analytics.TrackEvent(new WelcomeGiftEvent(WelcomeGiftEventValue.Collected, _trigger, _reward));
             _notTrackClose = true;
         }
     }

@@ -16,6 +16,7 @@ using reelengine.pcl.src.Actions;
 using reelengine.pcl.Sound;
 using Solrivex.Machines.Slots.GameComponents;
 using Solrivex.Machines.Slots.ReelsEngine;
+using reelengine.pcl.EntitySystems;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {
@@ -173,7 +174,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                             substituteActionList.Add(new FuncIntervalAction(
                                 () => stoppedEntity.RemoveComponent("KeepLastAnimationFrame")));
 
-                            substituteActionList.Add(new UpdateEntityCacheAction(Container, entity));
+                            substituteActionList.Add(new UpdateEntityCacheAction(Container, entity, UpdateEntityCacheMode.Replace, UpdateEntityCacheMode.Replace));
                             substitudeActions.Add(new SequenceAction(substituteActionList));
                         }
                     }

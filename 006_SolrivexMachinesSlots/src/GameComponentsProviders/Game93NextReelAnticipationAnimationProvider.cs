@@ -165,7 +165,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 								// waits for this reel to settle; above it, acceleration starts at
 								// once.
 								actionList.Add(symbol.Value.Count == _anticipationConfig.MinIconsForAnticipation ? new SequenceAction(new ConditionAction(() => _reelsEngine.IsReelDirectionChanged(reel)||_reelsEngine.IsReelStoped(reel)), AccelerateAction(reel + 1)) : new SequenceAction(AccelerateAction(reel + 1)));
-								actionList.Add(new SequenceAction(new ConditionAction(() => _reelsEngine.IsReelDirectionChanged(reel)||_reelsEngine.IsReelStoped(reel)),AnticipationSoundAction(symbol.Key)));
+								actionList.Add(new SequenceAction(new ConditionAction(() => _reelsEngine.IsReelDirectionChanged(reel)||_reelsEngine.IsReelStoped(reel)),AnticipationSoundAction(symbol.Key, 0)));
 							}
 							else
 							{
@@ -240,7 +240,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 			{
 				foreach (var symbol in _symbols)
 				{
-					_reelSoundModel.AnticipatorSound(symbol.Key).Stop("default");
+					_reelSoundModel.AnticipatorSound(symbol.Key, 0).Stop("default");
 				}
 			}, true);
 		}
@@ -259,7 +259,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 			foreach (var symbol in _symbols)
 			{
 				// Always stops symbol 1's sound, once per tracked symbol.
-				_reelSoundModel.AnticipatorSound(1).Stop("default");
+				_reelSoundModel.AnticipatorSound(1, 0).Stop("default");
 			}
 		}
 

@@ -9,6 +9,7 @@ using Solrivex.Machines.Slots.Common;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using Solrivex.Machines.Slots.Config;
 using ReelEngine.GameComponentsProviders;
+using ConfigDto = Solrivex.Machines.Slots.Config.ConfigDto;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {

@@ -70,7 +70,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 
         public InstantCoinsAnimationProvider(ServiceContainer container, string scenePath, Dictionary<int, int> substituteAnimatedIcons, int payingSymbolId, string sceneName = "scene_mobile.scene", string marker = "InstantCoins", string soundName = null, string winPositionsMarker = null, bool usePopupAnimDuration = false, bool useTextIncrementAction = false, int textIncrementDuration = 0, bool pauseBackgroundSound = false)
         {
-            _reelsEngine = container.GetService<ISlotGameEngineProvider>().GameEngine;
+            _reelsEngine = (ReelsEngine)container.GetService<ISlotGameEngineProvider>().GameEngine;
             _gameStateMachine = container.GetService<IGameStateMachineProvider>().GameStateMachine;
             _iconSoundModel = container.GetService<IIconsSoundModelProvider>().IconsSoundModel;
             _drawableIndex = _reelsEngine.EntityEngine.GetComponentIndex("DrawableIndex");
@@ -209,7 +209,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                 return new SequenceAction(
                     new FuncIntervalAction(() =>
                     {
-                        _popupCoordinator.OnPopupShown(PoupId);
+                        _popupCoordinator.OnPopupShown(PoupId, null);
 
                         if (_pauseBackgroundSound)
                         {
@@ -256,7 +256,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                         }
 
                         // Signalled last, after fade, sound and win entries are restored.
-                        _popupCoordinator.OnPopupHidden(PoupId);
+                        _popupCoordinator.OnPopupHidden(PoupId, null);
                     }));
             }
 

@@ -179,7 +179,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                                
                                 actions.Add(new SequenceAction(
 	                                new ConditionAction(() => _reelsEngine.IsReelDirectionChanged(reel) || _reelsEngine.IsReelStoped(reel)),
-	                                AnticipationSoundAction(symbol.Key)));
+	                                AnticipationSoundAction(symbol.Key, 0)));
 
                             }
                             else
@@ -190,7 +190,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                                 {
                                     foreach (var symbol1 in _symbols)
                                     {
-                                        _reelSoundModel.AnticipatorSound(symbol1.Key).Stop();
+                                        _reelSoundModel.AnticipatorSound(symbol1.Key, 0).Stop();
                                     } 
 
                                 }, true));
@@ -320,7 +320,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                 {
                     foreach (var symbol1 in _symbols)
                     {
-                        _reelSoundModel.AnticipatorSound(symbol1.Key).Stop();
+                        _reelSoundModel.AnticipatorSound(symbol1.Key, 0).Stop();
                     } 
                 }, 
                 true
@@ -341,7 +341,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
         {
             foreach (var symbol1 in _symbols)
             {
-                _reelSoundModel.AnticipatorSound(symbol1.Key).Stop();
+                _reelSoundModel.AnticipatorSound(symbol1.Key, 0).Stop();
             }
         }
 

@@ -235,7 +235,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             // Order matters: the character intro runs first, then all flights in parallel, then
             // every wild entity is registered, and only after that do the show animations start,
             // so no show can begin on an unregistered entity.
-            return new SequenceAction( new[]{
+            return new SequenceAction( new AbstractAction[]{
                     new SequenceAction(beforeSequences),
                     new ParallelAction(parallelChars),
                     new ParallelAction(markParallels),

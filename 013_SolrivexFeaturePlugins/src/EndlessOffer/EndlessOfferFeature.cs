@@ -82,12 +82,12 @@ namespace Solrivex.FeaturePlugins.EndlessOffer
                         ItemsResourcePath,
                         (sceneType, itemType) => "coins_endlessOffer.scene");
             
-            // The DC scene name takes the currency's first label, so that label list must not be
+            // The XP booster scene name takes the currency's first label, so that label list must not be
             // empty.
             config.ConfigureSceneNameGeneratorLoader(
-                        SceneLoaderKey.BySceneAndItemTypes("endlessOffer", CurrencyType.DC.GetDescription()),
+                        SceneLoaderKey.BySceneAndItemTypes("endlessOffer", CurrencyType.XpBooster.GetDescription()),
                         ItemsResourcePath,
-                        (sceneType, itemType) => $"{CurrencyType.DC.GetLabels()[0]}_endlessOffer.scene");
+                        (sceneType, itemType) => $"{CurrencyType.XpBooster.GetLabels()[0]}_endlessOffer.scene");
             
             // Any other item type of this scene falls back to naming-convention lookup inside the
             // same items archive.

@@ -96,8 +96,7 @@ namespace Solrivex.FeaturePlugins.RubyRush
             {
                 Registration = new CompositeChildRegistration(
                     typeof(RubyRushPanelController),
-                    isSingle: false,
-                    validator: (clientProperties, downloadadbleManager) => IsEnabled(clientProperties)
+                    enableCheckFunc: (clientProperties, downloadadbleManager) => IsEnabled(clientProperties)
                                                                            && IsResourcesReady(downloadadbleManager)),
 
                 RootViewFinder = controller => controller.GetChild<GameController>().View
@@ -117,9 +116,9 @@ namespace Solrivex.FeaturePlugins.RubyRush
             // The coins scene name comes from the first label of the coins currency, giving
             // "<label>_battle_pass.scene".
             config.ConfigureSceneNameGeneratorLoader(SceneLoaderKey.BySceneAndItemTypes("battle_pass",
-                    CurrencyType.coins.GetDescription()),
+                    CurrencyType.Coins.GetDescription()),
                 ItemsResourcePath,
-                (sceneType, itemType) => $"{CurrencyType.coins.GetLabels()[0]}_battle_pass.scene");
+                (sceneType, itemType) => $"{CurrencyType.Coins.GetLabels()[0]}_battle_pass.scene");
             config.ConfigureNamingConventionLoader(SceneLoaderKey.BySceneAndItemTypes("battle_pass", "free_spins"),
                 ItemsResourcePath);
             config.ConfigureNamingConventionLoader(
@@ -159,7 +158,7 @@ namespace Solrivex.FeaturePlugins.RubyRush
         /// </summary>
         public override CompensationUpdateConfig CompensationUpdateConfig { get; } = new CompensationUpdateConfig
         {
-            FeatureCurrencyType = CurrencyType.ruby_rush_rubies.GetDescription(),
+            FeatureCurrencyType = CurrencyType.RubyRushRubies.GetDescription(),
             UpdateOperation = typeof(InitRubyRushOperation)
         };
 

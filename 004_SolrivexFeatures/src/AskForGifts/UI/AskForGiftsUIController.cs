@@ -59,7 +59,7 @@ namespace Solrivex.Features.AskForGifts.UI
 			View.CloseBtnClicked += Close_Clicked;
 			View.SelectAllBtnClicked += SelectAll_Clicked;
 			View.OkBtnClicked += Close_Clicked;
-			_analytics.TrackEvent(new AskFriendsEvent(AskFriendsEventValue.LoadStart, AskFriendsInitiator.GiftProduct));
+			_analytics.TrackEvent(new AskFriendsEvent(AskFriendsEventValue.Displayed, AskFriendsInitiator.GiftsFeed));
 		}
 
 		protected override async Task OnInitializeAsync()
@@ -107,7 +107,7 @@ namespace Solrivex.Features.AskForGifts.UI
 				// The invite goes out only after the gift service call has returned. MaybeEx.Try
 				// wraps the invite, so its failure is kept apart from the gift request.
 				await FuncEx.Do(MaybeEx.Try(FuncEx.Make(() => _facebookApi.InviteBatching(socialIds, "Free coins")))).ConfigureAwait(false);
-				_analytics.TrackEvent(new AskFriendsEvent(AskFriendsEventValue.SendeRequest, AskFriendsInitiator.GiftProduct, socialIds.Count));
+				_analytics.TrackEvent(new AskFriendsEvent(AskFriendsEventValue.Send, AskFriendsInitiator.GiftsFeed, socialIds.Count));
 			}
 			catch (FacebookUserCancelledException)
 			{
@@ -122,7 +122,7 @@ namespace Solrivex.Features.AskForGifts.UI
 			}
 			catch (Exception ex)
 			{
-				_analytics.TrackEvent(new AskFriendsEvent(AskFriendsEventValue.OnError, AskFriendsInitiator.GiftProduct, 0).WithErrorMessage(ex.Message));
+				_analytics.TrackEvent(new AskFriendsEvent(AskFriendsEventValue.Failed, AskFriendsInitiator.GiftsFeed, 0).WithErrorMessage(ex.Message));
 				Log.Error("Exception during sending gifts", ex);
 			}
 			finally
@@ -144,7 +144,7 @@ namespace Solrivex.Features.AskForGifts.UI
 			View.SelectAllBtnClicked -= SelectAll_Clicked;
 			View.OkBtnClicked -= Close_Clicked;
 			View.CloseBtnClicked -= Close_Clicked;
-			_analytics.TrackEvent(new AskFriendsEvent(AskFriendsEventValue.LoadFinish, AskFriendsInitiator.GiftProduct));
+			_analytics.TrackEvent(new AskFriendsEvent(AskFriendsEventValue.Closed, AskFriendsInitiator.GiftsFeed));
 		}
 
 		/// <summary>
@@ -170,19 +170,7 @@ namespace Solrivex.Features.AskForGifts.UI
 				// Avatars already in the cache are assigned right away. Only the missing ones are
 				// queued for download after the scroll is shown.
 				var users = _users.Select(user => new SendGiftModel(user)).ToList();
-				var usersToLoad = new List<SendGiftModel>();
-				foreach (var model in users)
-				{
-					var texture = _userAvatarProvider.TryGetIcon(CreateDownloadTask(model));
-					if (texture != null)
-					{
-						model.Icon = texture;
-					}
-					else
-					{
-						usersToLoad.Add(model);
-					}
-				}
+				var usersToLoad = _scrollIconDownloader.FilterReadyIcons(users, CreateDownloadTask);
 				_scrollModel = new AskForGiftsScrollModel(users);
 				// A binding is created only once and then reused if the scroll is initialised
 				// again.

@@ -28,7 +28,7 @@ namespace Solrivex.Features.AskForGifts.UI
 			Controller.SetUsers(_users);
 		}
 
-		public bool HandleBackKey()
+		public override bool HandleBackKey()
 		{
 			Complete(AskForGiftResult.Cancel);
 			return true;

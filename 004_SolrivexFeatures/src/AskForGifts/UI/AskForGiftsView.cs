@@ -100,7 +100,7 @@ namespace Solrivex.Features.AskForGifts.UI
 				{
 					SpriteName = spriteName,
 					BoundingRect = node.BoundingRect,
-					Style = ScrollBarStyle.Capped
+					Style = ScrollBarStyle.Auto
 				};
 				sliderContainer.AddChild(node2);
 				sliderContainer.AddChild(this._scrollBar);

@@ -56,7 +56,7 @@ namespace Solrivex.Features.AskForGifts.UI
 				this
 			};
 			this._icon = new TextureNode(base.Game, base.ContentManager);
-			this._icon.TextureRenderer.StretchMode = StretchMode.Crop;
+			this._icon.TextureRenderer.StretchMode = StretchMode.Fit;
 			this._icon.DrawOrder = 10;
 			// The icon is cropped to the avatar size and drawn above the avatar frame.
 			this._icon.TextureRenderer.Size = this._userAva.BoundingRect.Size;
@@ -101,7 +101,12 @@ namespace Solrivex.Features.AskForGifts.UI
 			{
 				return;
 			}
-			this._icon.TextureRenderer.Texture = data.Icon;
+			this._icon.RemoveAllChildren();
+			if (data.Icon != null)
+			{
+				data.Icon.Parent?.RemoveChild(data.Icon);
+				this._icon.AddChild(data.Icon);
+			}
 			this._nameText.SetNameText(data.User.Name);
 			this._selectChb.Down = data.Selected;
 		}
@@ -113,7 +118,12 @@ namespace Solrivex.Features.AskForGifts.UI
 			{
 				return;
 			}
-			this._icon.TextureRenderer.Texture = data.Icon;
+			this._icon.RemoveAllChildren();
+			if (data.Icon != null)
+			{
+				data.Icon.Parent?.RemoveChild(data.Icon);
+				this._icon.AddChild(data.Icon);
+			}
 			this._nameText.SetNameText(data.User.FullName);
 			this._selectChb.Down = data.Selected;
 		}

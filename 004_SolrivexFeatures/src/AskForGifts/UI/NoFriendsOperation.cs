@@ -16,7 +16,7 @@ namespace Solrivex.Features.AskForGifts.UI
 		/// <summary>
 		/// Back counts as Cancel and is always consumed.
 		/// </summary>
-		public bool HandleBackKey()
+		public override bool HandleBackKey()
 		{
 			base.Complete(AskForGiftResult.Cancel);
 			return true;

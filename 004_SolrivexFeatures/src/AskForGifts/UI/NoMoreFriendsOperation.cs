@@ -17,7 +17,7 @@ namespace Solrivex.Features.AskForGifts.UI
 		/// <summary>
 		/// Back closes the popup just as OK does, and is always consumed.
 		/// </summary>
-		public bool HandleBackKey()
+		public override bool HandleBackKey()
 		{
 			base.Complete(VoidType.Value);
 			return true;

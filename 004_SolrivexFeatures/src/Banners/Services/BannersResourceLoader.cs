@@ -323,7 +323,7 @@ namespace Solrivex.Features.Banners.Services
 
         private void OnDownloadStateChanged(DownloadStateChangedArgs e)
         {
-            if (e.State == DownloadState.Error)
+            if (e.State == DownloadState.Failed)
             {
                 // Only tasks this loader started are reported, because the manager raises events
                 // for all download types.
@@ -333,7 +333,7 @@ namespace Solrivex.Features.Banners.Services
                     _analytics.TrackEvent(new MarketingAreaBannerErrorEvent(res.Item1.Id.GetValueOrDefault(), e.Task.Uri, "Download error"));
                 }
             }
-            else if (e.State == DownloadState.Success)
+            else if (e.State == DownloadState.Completed)
             {
                 if (_resDownloads.ContainsKey(e.Task))
                 {

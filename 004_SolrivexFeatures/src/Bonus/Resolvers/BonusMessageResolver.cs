@@ -45,7 +45,7 @@ namespace Solrivex.Features.Bonus.Resolvers
                 BaseProperties(roundStartProperties, bonusResponse);
                 // A fresh start goes to index -1 and adds no START_ROUND. Only a resumed bonus
                 // sends START_ROUND.
-                messages.Add(new ChangeRoundMessage(ChangeRoundType.GO_TO_INDEX, -1) { NextRoundProperties = roundStartProperties });
+                messages.Add(new ChangeRoundMessage(ChangeRoundType.Next, -1) { NextRoundProperties = roundStartProperties });
             }
             else
             {
@@ -63,7 +63,7 @@ namespace Solrivex.Features.Bonus.Resolvers
 
                 roundStartProperties = resolver.Properties(_bonusContext, bonusResponse.currentRound, bonusResponse.result);
                 BaseProperties(roundStartProperties, bonusResponse, true);
-                messages.Add(new ChangeRoundMessage(ChangeRoundType.STEP_FORWARD, bonusResponse.currentRound.roundNumber, true) { NextRoundProperties = roundStartProperties });
+                messages.Add(new ChangeRoundMessage(ChangeRoundType.Specific, bonusResponse.currentRound.roundNumber, true) { NextRoundProperties = roundStartProperties });
 
                 messages.Add(new RoundMessage(Enums.RoundMessageType.START_ROUND, roundStartProperties));
             }
@@ -121,7 +121,7 @@ namespace Solrivex.Features.Bonus.Resolvers
                 BaseProperties(nextRoundProperties, bonusResponse);
                 _bonusContext.AddProperties(bonusResponse.nextRound.roundNumber, nextRoundProperties);
 
-                messages.Add(new ChangeRoundMessage(ChangeRoundType.GO_TO_INDEX, bonusResponse.nextRound.roundNumber) { CurrentRoundProperties = currentProperties, NextRoundProperties = nextRoundProperties });
+                messages.Add(new ChangeRoundMessage(ChangeRoundType.Next, bonusResponse.nextRound.roundNumber) { CurrentRoundProperties = currentProperties, NextRoundProperties = nextRoundProperties });
             }
 
             if (bonusResponse.BonusFinished)
@@ -138,7 +138,7 @@ namespace Solrivex.Features.Bonus.Resolvers
                 }
 
                 // A finished bonus always goes to index -1, whether or not a next round was sent.
-                messages.Add(new ChangeRoundMessage(ChangeRoundType.GO_TO_INDEX, -1) { CurrentRoundProperties = finishProperties, NextRoundProperties = finishBonusProperties });
+                messages.Add(new ChangeRoundMessage(ChangeRoundType.Next, -1) { CurrentRoundProperties = finishProperties, NextRoundProperties = finishBonusProperties });
             }
 
             return messages;

@@ -43,7 +43,7 @@ namespace Solrivex.Features.Bonus.Resolvers
                 BaseProperties(roundStartProperties, bonusResponse);
                 // Unlike the base, which goes to index -1 on a fresh start, this steps forward to
                 // the server's round number.
-                messages.Add(new ChangeRoundMessage(ChangeRoundType.STEP_FORWARD, bonusResponse.currentRound.roundNumber, true) { NextRoundProperties = roundStartProperties });
+                messages.Add(new ChangeRoundMessage(ChangeRoundType.Specific, bonusResponse.currentRound.roundNumber, true) { NextRoundProperties = roundStartProperties });
             }
             else
             {
@@ -67,7 +67,7 @@ namespace Solrivex.Features.Bonus.Resolvers
                 // branch.
                 roundStartProperties = resolver.Properties(_bonusContext, bonusResponse.currentRound, bonusResponse.result);
                 BaseProperties(roundStartProperties, bonusResponse, true);
-                messages.Add(new ChangeRoundMessage(ChangeRoundType.STEP_FORWARD, bonusResponse.currentRound.roundNumber, true) { NextRoundProperties = roundStartProperties });
+                messages.Add(new ChangeRoundMessage(ChangeRoundType.Specific, bonusResponse.currentRound.roundNumber, true) { NextRoundProperties = roundStartProperties });
                 
                 messages.Add(new RoundMessage(Enums.RoundMessageType.START_ROUND, roundStartProperties));
             }
@@ -114,9 +114,9 @@ namespace Solrivex.Features.Bonus.Resolvers
                 // GO_TO_INDEX.
                 var nextRoundConfiguration = _configuration.Rounds.FirstOrDefault(x => x.ServerIndexes.Contains(bonusResponse.nextRound.roundNumber));
                 if (nextRoundConfiguration != null)
-                    messages.Add(new ChangeRoundMessage(ChangeRoundType.STEP_FORWARD, _configuration.Rounds.IndexOf(nextRoundConfiguration)) { CurrentRoundProperties = currentProperties, NextRoundProperties = nextRoundProperties });
+                    messages.Add(new ChangeRoundMessage(ChangeRoundType.Specific, _configuration.Rounds.IndexOf(nextRoundConfiguration)) { CurrentRoundProperties = currentProperties, NextRoundProperties = nextRoundProperties });
                 else
-                    messages.Add(new ChangeRoundMessage(ChangeRoundType.GO_TO_INDEX, bonusResponse.nextRound.roundNumber) { CurrentRoundProperties = currentProperties, NextRoundProperties = nextRoundProperties });
+                    messages.Add(new ChangeRoundMessage(ChangeRoundType.Next, bonusResponse.nextRound.roundNumber) { CurrentRoundProperties = currentProperties, NextRoundProperties = nextRoundProperties });
             }
 
             if(bonusResponse.BonusFinished)
@@ -144,13 +144,13 @@ namespace Solrivex.Features.Bonus.Resolvers
                     // rounds, a current round 3 goes to index -1 and any other round steps forward
                     // to 3.
                     if (bonusResponse.currentRound.roundNumber != _configuration.Rounds.Count - 1)
-                        messages.Add(new ChangeRoundMessage(ChangeRoundType.STEP_FORWARD, _configuration.Rounds.Count - 1) { CurrentRoundProperties = finishProperties, NextRoundProperties = finishBonusProperties });
+                        messages.Add(new ChangeRoundMessage(ChangeRoundType.Specific, _configuration.Rounds.Count - 1) { CurrentRoundProperties = finishProperties, NextRoundProperties = finishBonusProperties });
                     else
-                        messages.Add(new ChangeRoundMessage(ChangeRoundType.GO_TO_INDEX, -1) { CurrentRoundProperties = finishProperties, NextRoundProperties = finishBonusProperties });
+                        messages.Add(new ChangeRoundMessage(ChangeRoundType.Next, -1) { CurrentRoundProperties = finishProperties, NextRoundProperties = finishBonusProperties });
                 }
                 else
                 {
-                    messages.Add(new ChangeRoundMessage(ChangeRoundType.STEP_FORWARD, _configuration.Rounds.Count) { CurrentRoundProperties = finishProperties, NextRoundProperties = finishBonusProperties });
+                    messages.Add(new ChangeRoundMessage(ChangeRoundType.Specific, _configuration.Rounds.Count) { CurrentRoundProperties = finishProperties, NextRoundProperties = finishBonusProperties });
                 }
             }
 

@@ -103,7 +103,7 @@ namespace Solrivex.Features.Bonus.Wrappers
         public int DrawOrder { get => Source.DrawOrder; set => Source.DrawOrder = value; }
 
         /// <inheritdoc />
-        public IResourceEntity Parent => Source.Parent != null ? new NodeWrapper(Source.Parent) : null;
+        public IResourceEntity Parent => Source.Parent != null ? new NodeWrapper((Node)Source.Parent) : null;
 
         /// <inheritdoc />
         public string Id { get => Source.Id; set => Source.Id = value; }

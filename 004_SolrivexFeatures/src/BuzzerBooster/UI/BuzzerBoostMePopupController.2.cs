@@ -157,7 +157,7 @@ namespace Solrivex.Features.BuzzerBooster.UI
 
 			await _userInfoHolder.UpdateUserInfoSafe(collectResult.UpdatedUser.User).ConfigureAwait(false);
 
-			_balanceUpdater.ResumeUpdateWithCoin(View.BuyBtn.GetNodeCenter(), CoinType.Boost);
+			_balanceUpdater.ResumeUpdateWithCoin(View.BuyBtn.GetNodeCenter(), CoinType.Spiral);
 
 			// Gives the coin animation 500 ms before the popup closes.
 			await GameTimer.Wait(500);

@@ -200,7 +200,7 @@ namespace Solrivex.Features.BuzzerBooster.UI
         public async Task OnCollectBtnClicked()
         {
             _clientEvents.CompensationPopup(ClientEvents.BuzzerCollectPopupEventValue.Collect);
-            _balanceUpdater.ResumeUpdateWithCoin(View.CollectBtn.GetNodeCenter(), CoinType.Red);
+            _balanceUpdater.ResumeUpdateWithCoin(View.CollectBtn.GetNodeCenter(), CoinType.Spiral);
 
             await GameTimer.Wait(500);
             await ShareIfNeeded();

@@ -184,7 +184,7 @@ namespace Solrivex.Features.BuzzerBooster.UI
         protected override void OnBoostBtnClicked()
         {
             _clientEvents.LobbyIcon(ClientEvents.BuzzerLobbyIconEventValue.BoostClicked);
-            _flowCoordinator.ShowShop(PaymentPageInitiator.Buzzer, ShopPage.Coins); 
+            _flowCoordinator.ShowShop(PaymentPageInitiator.BuzzerBoosterInLobby, ShopPage.Coins); 
         }
 
         protected override void OnInfoBtnClicked()

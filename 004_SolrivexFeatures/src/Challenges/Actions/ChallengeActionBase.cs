@@ -81,7 +81,7 @@ namespace Solrivex.Features.Challenges.Actions
                 // task that is gone after a refresh.
                 if (Manager.IsConfigValid && Manager.Config.Tasks != null && Manager.Config.Tasks.ContainsKey(taskId))
                 {
-                    _lastActionDescription = new FlowActionDescription("challenges.navigateToTask", id: taskId.ToString());
+                    _lastActionDescription = new FlowActionDescription("challenges.navigateToTask", null, taskId.ToString());
                 }
             }
         }

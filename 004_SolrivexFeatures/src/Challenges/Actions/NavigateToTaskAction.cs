@@ -180,7 +180,7 @@ namespace Solrivex.Features.Challenges.Actions
                 // tracking attributes the purchase to it.
                 TrackEventUtil.PPInitiatorId = _challengeManager.Config.Info.Id.GetValueOrDefault().ToString();
                 _nextActionDescription = new FlowActionDescription("shop",
-                    EnumEx.GetDescription(ClientEventsTracking.PaymentPageInitiator.Challenge));
+                    EnumEx.GetDescription(ClientEventsTracking.PaymentPageInitiator.Challenges));
             }
         }
 

@@ -157,7 +157,7 @@ namespace Solrivex.Features.Challenges.Services {
                 ResumeUpdating();
             }
 
-            public void ResumeUpdateWithCoin(Vector2D startPosition, CoinType coinType = CoinType.Real)
+            public void ResumeUpdateWithCoin(Vector2D startPosition, CoinType coinType = CoinType.Spiral)
             {
                 ResumeUpdating();
             }

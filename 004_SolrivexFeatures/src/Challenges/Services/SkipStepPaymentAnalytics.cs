@@ -33,15 +33,15 @@ namespace Solrivex.Features.Challenges.Services
 		{
 			base.FinishPurchase(status, product, transaction, purchase);
 
-			if (status == TransactionStatus.NativeError)
+			if (status == TransactionStatus.Failed)
 			{
 				// purchase?. only guards a null purchase; a null PurchaseTransaction inside it
 				// would still throw.
-				TrackEvent(PurchaseValue.ServerError, product, "Can't finish transaction", purchase?.PurchaseTransaction.TransactionId);
+				TrackEvent(PurchaseValue.Fail, product, "Can't finish transaction", purchase?.PurchaseTransaction.TransactionId);
 			}
 			else if (status == TransactionStatus.Success)
 			{
-				TrackEvent(PurchaseValue.Success, product, null, purchase?.PurchaseTransaction.TransactionId);
+				TrackEvent(PurchaseValue.Finished, product, null, purchase?.PurchaseTransaction.TransactionId);
 				// The price is logged in USD from the configured option price, not from the
 				// store's local currency amount.
 				FbLogger.LogPurchase(GetPrice(), "USD", "challenge_skip_step", _activeTask.Id.ToString());
@@ -62,10 +62,10 @@ namespace Solrivex.Features.Challenges.Services
 		{
 			base.NativeTransactionReceived(status, product, tx);
 
-			if (status == TransactionStatus.NativeError)
-				TrackEvent(PurchaseValue.ServerError, product, "Can't start native transaction", tx.TransactionId);
+			if (status == TransactionStatus.Failed)
+				TrackEvent(PurchaseValue.Fail, product, "Can't start native transaction", tx.TransactionId);
 			else if (status == TransactionStatus.Canceled)
-				TrackEvent(PurchaseValue.Cancel, product, "User canceled", tx.TransactionId);
+				TrackEvent(PurchaseValue.Canceled, product, "User canceled", tx.TransactionId);
 
 			// Every status except Success, including NativeError and Canceled, is logged as a
 			// canceled purchase to the FbLogger.
@@ -79,37 +79,37 @@ namespace Solrivex.Features.Challenges.Services
 		{
 			base.ServerTransactionReceived(status, product, tx);
 
-			if (status == TransactionStatus.NativeError)
-				TrackEvent(PurchaseValue.ServerError, product, "Can't start serever transaction");
+			if (status == TransactionStatus.Failed)
+				TrackEvent(PurchaseValue.Fail, product, "Can't start serever transaction");
 		}
 
 		protected override void ProductReceived(TransactionStatus status, IProduct product)
 		{
 			base.ProductReceived(status, product);
 
-			if (status == TransactionStatus.NativeError)
-				TrackEvent(PurchaseValue.ServerError, product, "Can't get product");
+			if (status == TransactionStatus.Failed)
+				TrackEvent(PurchaseValue.Fail, product, "Can't get product");
 		}
 
 		protected override void OnAbsentPaymentAccount()
 		{
 			base.OnAbsentPaymentAccount();
 
-			TrackEvent(PurchaseValue.ServerError, null, "Payment account is absent");
+			TrackEvent(PurchaseValue.Fail, null, "Payment account is absent");
 		}
 
 		protected override void LoginToStoreNeeded()
 		{
 			base.LoginToStoreNeeded();
 
-			TrackEvent(PurchaseValue.LoginToGooglePlay, null, null);
+			TrackEvent(PurchaseValue.NotAuthenticatedToStore, null, null);
 		}
 
 		protected override void StartPurchase()
 		{
 			base.StartPurchase();
 
-			TrackEvent(PurchaseValue.Start, null, null);
+			TrackEvent(PurchaseValue.Started, null, null);
 		}
 
 		private void TrackEvent(PurchaseValue status, IProduct product, string message, long? txId = null)

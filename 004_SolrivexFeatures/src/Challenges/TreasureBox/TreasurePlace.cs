@@ -79,13 +79,13 @@ namespace Solrivex.Features.Challenges.TreasureBox {
 			// The treasure may have been moved elsewhere by ReplaceParent, so its current parent
 			// is tried next.
 			if (this.Container.Children.Contains(this.Treasure)) {
-				this.Container.RemoveChild(this.Treasure, ComponentRemoveMode.Detach);
+				this.Container.RemoveChild(this.Treasure, ComponentRemoveMode.Remove);
 				this.Treasure = null;
 				return;
 			}
 
 			if (this.Treasure.Parent != null) {
-				this.Treasure.Parent.RemoveChild(this.Treasure, ComponentRemoveMode.Detach);
+				this.Treasure.Parent.RemoveChild(this.Treasure, ComponentRemoveMode.Remove);
 				this.Treasure = null;
 			}
 		}

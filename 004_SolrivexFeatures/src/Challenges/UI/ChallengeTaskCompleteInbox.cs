@@ -1,4 +1,5 @@
 using Solrivex.Common.View;
+using Solrivex.Common.Util;
 using Solrivex.Features.Challenges.BaseViews;
 using Solrivex.Features.Common.BundleItems;
 using Solrivex.Features.Common.MarketingResources;

@@ -49,7 +49,7 @@ namespace Solrivex.Features.ChiliChase.UI
                 // Elapsed time counts from the last StartLoadingResource call.
                 _chiliChaseClientEvents.DownloadFailed(e.Task.Uri, DateTime.Now - _startDownloadTime);
             }
-            else if (e.State == DownloadState.Downloaded)
+            else if (e.State == DownloadState.Completed)
             {
                 _chiliChaseClientEvents.DownloadSuccess(e.Task.Uri, DateTime.Now - _startDownloadTime);
                 // Views are signalled only on success; a failure only sends the tracking event.

@@ -79,7 +79,7 @@ namespace Solrivex.Features.Common.ExecutionWrappers
                                         lobbySounds.SetVolume(0);
                                         lobbySounds.ResumeSound();
                                     }
-                                }, repeatable:    true),
+                                }, true),
                             new InterpolateIntervalAction<float>().WithParameters
                             (
                                 attr.FadeDuration,
@@ -156,7 +156,7 @@ namespace Solrivex.Features.Common.ExecutionWrappers
                                     {
                                         lobbySounds.SuspendSound();
                                     }
-                                }, repeatable: true)
+                                }, true)
                         );
                         fadeActionActivator.Start();
                     }

@@ -5,6 +5,7 @@ using Solrivex.Network.Api.Inapp.Dto;
 using Solrivex.Network.Api.Payment.Dto;
 using Solrivex.Network.Api.ChallengeCampaign.Dto;
 using Solrivex.Network.Api.Slots.Dto;
+using Solrivex.Network.Api.Common.Dto;
 
 namespace Solrivex.Features.Common.GameIconsScroll
 {
@@ -15,7 +16,7 @@ namespace Solrivex.Features.Common.GameIconsScroll
     public class TileIcon
     {
         public ActiveCompetition Competition { get; set; }
-        public ProgressiveJackPotInfo Jackpot { get; set; }
+        public ProgressiveJackPotInfoDTO Jackpot { get; set; }
         public ChallengCampaignConfigAndStateResponse ChiliChase { get; set; }
         public TurboWinsBoosterResponse TurboInfo { get; set; }
         public AdsBanner Banner { get; set; }
@@ -88,7 +89,7 @@ namespace Solrivex.Features.Common.GameIconsScroll
             Width = 1;
             Height = 2;
         }
-        public TileIcon(ProgressiveJackPotInfo jackpot)
+        public TileIcon(ProgressiveJackPotInfoDTO jackpot)
         {
             Jackpot = jackpot;
             IconType = IconType.Jackpot;

@@ -92,12 +92,12 @@ namespace Solrivex.Features.Common.MarketingResources
 		{
 			InitIfNeeded();
 			return
-				_loaders.GetValueOrDefault (new SceneLoaderKey (sceneType, itemType)) ??
-				CreateLoader (_loaderTypes.GetValueOrDefault (new SceneLoaderKey (sceneType, itemType))) ??
-				_loaders.GetValueOrDefault (SceneLoaderKey.ByItemType (itemType)) ??
-				CreateLoader (_loaderTypes.GetValueOrDefault (SceneLoaderKey.ByItemType (itemType))) ??
-				_loaders.GetValueOrDefault (SceneLoaderKey.BySceneType (sceneType)) ??
-				CreateLoader (_loaderTypes.GetValueOrDefault (SceneLoaderKey.BySceneType (sceneType)));
+				Diff.GetValueOrDefault(_loaders, new SceneLoaderKey (sceneType, itemType)) ??
+				CreateLoader (Diff.GetValueOrDefault(_loaderTypes, new SceneLoaderKey (sceneType, itemType))) ??
+				Diff.GetValueOrDefault(_loaders, SceneLoaderKey.ByItemType (itemType)) ??
+				CreateLoader (Diff.GetValueOrDefault(_loaderTypes, SceneLoaderKey.ByItemType (itemType))) ??
+				Diff.GetValueOrDefault(_loaders, SceneLoaderKey.BySceneType (sceneType)) ??
+				CreateLoader (Diff.GetValueOrDefault(_loaderTypes, SceneLoaderKey.BySceneType (sceneType)));
 		}
 
 		/// <summary>
@@ -110,7 +110,7 @@ namespace Solrivex.Features.Common.MarketingResources
 
 		public DisplayTypeLoaderConfig GetDisplayTypeConfig(DisplayTypeLoaderKey key) 
 		{
-			return _displayTypeConfigurations.GetValueOrDefault(key);
+			return Diff.GetValueOrDefault(_displayTypeConfigurations, key);
 		}
 
         private ISceneLoader CreateLoader(Type loaderType)

@@ -69,12 +69,12 @@ namespace Solrivex.Features.Common.Services
         /// </summary>
         private async Task BatchRefresh(IOperationContext context, List<IOperation> operations)
         {
-            BatchRequest batchRequest = _batchRequestsProvider.Register();
+            BatchRequest batchRequest = _batchRequestsProvider.InitBatchRequest();
 
             operations.Where(operation => operation is IBatchSupport).Cast<IBatchSupport>()
                 .ToList().ForEach(operation => operation.UpdateBatchRequest(batchRequest));
 
-            await context.StartOperations(operations.ToArray()).ConfigureAwait(false);
+            await Task.WhenAll(operations.Select(o => context.StartOperation(o))).ConfigureAwait(false);
         }
 
         /// <summary>

@@ -191,7 +191,7 @@ namespace Solrivex.Features.Compensations.Services
             // this after ShouldUseMultiTemplate returned false, so Gifts has at most one entry,
             // and at least one is expected.
             var itemType = GetItemType(gift.Gifts[0]);
-            var oldViewType = _viewTypesForSinglePopup.GetValueOrDefault(itemType);
+            var oldViewType = Diff.GetValueOrDefault(_viewTypesForSinglePopup, itemType);
             var oldSceneName = SceneName;
             var newSceneName = itemType + "_compensation.scene";
             var wrapperType = typeof(CompensationSinglePopupWrapper);
@@ -202,7 +202,7 @@ namespace Solrivex.Features.Compensations.Services
         {
             var sceneType = "compensation.singleInbox";
             var itemType = GetItemType(gift.Gifts[0]);
-            var oldViewType = _viewTypesForSingleInbox.GetValueOrDefault(itemType);
+            var oldViewType = Diff.GetValueOrDefault(_viewTypesForSingleInbox, itemType);
             var oldSceneName = SceneInbox;
             var sceneNameNew = itemType + "_compensation_inbox.scene";
             var wrapperType = typeof(CompensationSingleInboxWrapper);

@@ -172,7 +172,7 @@ namespace Solrivex.Features.Compensations.UI
 
                 if (_compensation.HasCurrency(CurrencyType.Coins))
                 {
-                    _balanceUpdater.ResumeUpdateWithCoin(CompensationView.ButtonPosition, CoinType.Compensation);
+                    _balanceUpdater.ResumeUpdateWithCoin(CompensationView.ButtonPosition, CoinType.Spiral);
                     // Waits 800 ms so the coin animation plays before the popup completes.
                     await GameTimer.Wait(800).ConfigureAwait(false);
                 }
@@ -182,7 +182,7 @@ namespace Solrivex.Features.Compensations.UI
             {
                 // A missing amount adds 0 to the shown balance.
                 _balanceUpdater.AddBalanceToShown(_reward.Amount ?? 0);
-                _balanceUpdater.ResumeUpdateWithCoin(CompensationView.ButtonPosition, CoinType.Compensation);
+                _balanceUpdater.ResumeUpdateWithCoin(CompensationView.ButtonPosition, CoinType.Spiral);
                 await GameTimer.Wait(800).ConfigureAwait(false);
             }
 

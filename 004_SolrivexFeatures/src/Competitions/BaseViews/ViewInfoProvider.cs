@@ -19,35 +19,35 @@ namespace Solrivex.Features.Competitions.BaseViews
             // exactly. The scene names, such as "scene_bw", must exist inside that package or the
             // view cannot be built.
             retVal.Add(new Tuple<Type, ViewInfo>(typeof (collaborationChallengesViewBase), new ViewInfo("Features/CollaborationChallenges/collaborationChallenges.zip", "scene",
-                AspectType.Auto)));
+                AspectType.Undefined)));
             retVal.Add(new Tuple<Type, ViewInfo>(typeof (SolrivexChallengeInLobby_bwViewBase), new ViewInfo("Features/CollaborationChallenges/SolrivexChallengeInLobby.zip", "scene_bw",
-                AspectType.Auto)));
+                AspectType.Undefined)));
             retVal.Add(new Tuple<Type, ViewInfo>(typeof (SolrivexChallengeInLobby_coinsViewBase), new ViewInfo("Features/CollaborationChallenges/SolrivexChallengeInLobby.zip", "scene_coins",
-                AspectType.Auto)));
+                AspectType.Undefined)));
             retVal.Add(new Tuple<Type, ViewInfo>(typeof (SolrivexChallengeInLobby_coins_packViewBase), new ViewInfo("Features/CollaborationChallenges/SolrivexChallengeInLobby.zip", "scene_coins_pack",
-                AspectType.Auto)));
+                AspectType.Undefined)));
             retVal.Add(new Tuple<Type, ViewInfo>(typeof (SolrivexChallengeInLobby_fsViewBase), new ViewInfo("Features/CollaborationChallenges/SolrivexChallengeInLobby.zip", "scene_fs",
-                AspectType.Auto)));
+                AspectType.Undefined)));
             retVal.Add(new Tuple<Type, ViewInfo>(typeof (SolrivexChallengeInLobby_lpViewBase), new ViewInfo("Features/CollaborationChallenges/SolrivexChallengeInLobby.zip", "scene_lp",
-                AspectType.Auto)));
+                AspectType.Undefined)));
             retVal.Add(new Tuple<Type, ViewInfo>(typeof (SolrivexChallengeInLobby_share_of_bwViewBase), new ViewInfo("Features/CollaborationChallenges/SolrivexChallengeInLobby.zip", "scene_share_of_bw",
-                AspectType.Auto)));
+                AspectType.Undefined)));
             retVal.Add(new Tuple<Type, ViewInfo>(typeof (SolrivexChallengeInLobby_share_of_coinsViewBase), new ViewInfo("Features/CollaborationChallenges/SolrivexChallengeInLobby.zip", "scene_share_of_coins",
-                AspectType.Auto)));
+                AspectType.Undefined)));
             retVal.Add(new Tuple<Type, ViewInfo>(typeof (SolrivexChallengeInLobby_share_of_coins_packViewBase), new ViewInfo("Features/CollaborationChallenges/SolrivexChallengeInLobby.zip", "scene_share_of_coins_pack",
-                AspectType.Auto)));
+                AspectType.Undefined)));
             retVal.Add(new Tuple<Type, ViewInfo>(typeof (SolrivexChallengeInLobby_share_of_fsViewBase), new ViewInfo("Features/CollaborationChallenges/SolrivexChallengeInLobby.zip", "scene_share_of_fs",
-                AspectType.Auto)));
+                AspectType.Undefined)));
             retVal.Add(new Tuple<Type, ViewInfo>(typeof (SolrivexChallengeInLobby_share_of_lpViewBase), new ViewInfo("Features/CollaborationChallenges/SolrivexChallengeInLobby.zip", "scene_share_of_lp",
-                AspectType.Auto)));
+                AspectType.Undefined)));
             retVal.Add(new Tuple<Type, ViewInfo>(typeof (SolrivexChallengePopupsInfoPopupViewBase), new ViewInfo("Features/CollaborationChallenges/SolrivexChallengePopups.zip", "sceneInfoPopup",
-                AspectType.Auto)));
+                AspectType.Undefined)));
             retVal.Add(new Tuple<Type, ViewInfo>(typeof (SolrivexChallengePopupsParticipatedPopupsViewBase), new ViewInfo("Features/CollaborationChallenges/SolrivexChallengePopups.zip", "sceneParticipatedPopups",
-                AspectType.Auto)));
+                AspectType.Undefined)));
             // The win popup wrapped by SolrivexChallengePopupsWinViewBase lives in the shared
             // popups package under "sceneWin".
             retVal.Add(new Tuple<Type, ViewInfo>(typeof (SolrivexChallengePopupsWinViewBase), new ViewInfo("Features/CollaborationChallenges/SolrivexChallengePopups.zip", "sceneWin",
-                AspectType.Auto)));
+                AspectType.Undefined)));
 
             return retVal;
         }

@@ -158,7 +158,7 @@ namespace Solrivex.Features.Competitions.UI
             
             if (Reward.UpdatedUser.BalanceDelta > 0)
             {
-                _balanceUpdater.ResumeUpdateWithCoin(View.CollectBtn.GetNodeCenter(), CoinType.OrangeCoin);
+                _balanceUpdater.ResumeUpdateWithCoin(View.CollectBtn.GetNodeCenter(), CoinType.Spiral);
                 // Waits 800 ms so the coin animation can play before the popup completes.
                 await GameTimer.Wait(800).ConfigureAwait(false);
             }

@@ -38,15 +38,15 @@ namespace Solrivex.Features.Contests.Services
             // the success path also reports the price in USD to the Facebook logger.
             base.FinishPurchase(status, product, transaction, purchase);
 
-            if (status == TransactionStatus.Error)
+            if (status == TransactionStatus.Failed)
             {
                 // purchase may be null here; the null-conditional then passes a null transaction
                 // id and the event is sent without one.
-                TrackEvent(PurchaseValue.Failed, product, "Can't finish transaction", purchase?.PurchaseTransaction.TransactionId);
+                TrackEvent(PurchaseValue.Fail, product, "Can't finish transaction", purchase?.PurchaseTransaction.TransactionId);
             }
             else if (status == TransactionStatus.Success)
             {
-                TrackEvent(PurchaseValue.SuccessfulFinishTransaction, product, null, purchase?.PurchaseTransaction.TransactionId);
+                TrackEvent(PurchaseValue.Finished, product, null, purchase?.PurchaseTransaction.TransactionId);
                 FbLogger.LogPurchase(GetPrice(), "USD", "booster_purchase", _booster.Id.ToString());
             }
         }
@@ -68,10 +68,10 @@ namespace Solrivex.Features.Contests.Services
         )
         {
             base.NativeTransactionReceived(status, product, tx);
-            if (status == TransactionStatus.Error)
-                TrackEvent(PurchaseValue.Failed, product, "Can't start native transaction", tx.TransactionId);
+            if (status == TransactionStatus.Failed)
+                TrackEvent(PurchaseValue.Fail, product, "Can't start native transaction", tx.TransactionId);
             else if (status == TransactionStatus.Canceled)
-                TrackEvent(PurchaseValue.NativePurchaseRefused, product, "User canceled", tx.TransactionId);
+                TrackEvent(PurchaseValue.Canceled, product, "User canceled", tx.TransactionId);
             // Error, Canceled and any other non-success status all log a canceled purchase to
             // Facebook, even though only Error and Canceled get their own analytics event.
             if (status != TransactionStatus.Success)
@@ -88,34 +88,34 @@ namespace Solrivex.Features.Contests.Services
         {
             base.ServerTransactionReceived(status, product, tx);
             // The server step sends no transaction id, unlike the native step.
-            if (status == TransactionStatus.Error)
-                TrackEvent(PurchaseValue.Failed, product, "Can't start serever transaction");
+            if (status == TransactionStatus.Failed)
+                TrackEvent(PurchaseValue.Fail, product, "Can't start serever transaction");
         }
 
         protected override void ProductReceived(TransactionStatus status, IProduct product)
         {
             base.ProductReceived(status, product);
-            if (status == TransactionStatus.Error)
-                TrackEvent(PurchaseValue.Failed, product, "Can't get product");
+            if (status == TransactionStatus.Failed)
+                TrackEvent(PurchaseValue.Fail, product, "Can't get product");
         }
 
         protected override void OnAbsentPaymentAccount()
         {
             base.OnAbsentPaymentAccount();
             // No product exists at this point, so the message carries only our own booster data.
-            TrackEvent(PurchaseValue.Failed, null, "Payment account is absent");
+            TrackEvent(PurchaseValue.Fail, null, "Payment account is absent");
         }
 
         protected override void LoginToStoreNeeded()
         {
             base.LoginToStoreNeeded();
-            TrackEvent(PurchaseValue.StoreLoginStarted, null, null);
+            TrackEvent(PurchaseValue.NotAuthenticatedToStore, null, null);
         }
 
         protected override void StartPurchase()
         {
             base.StartPurchase();
-            TrackEvent(PurchaseValue.BuyClicked, null, null);
+            TrackEvent(PurchaseValue.Started, null, null);
         }
 
         /// <summary>

@@ -242,7 +242,7 @@ namespace Solrivex.Features.Contests.Services
 
         private async Task GameTimerElapsed()
         {
-            if (_connectionTypeProvider.ConnectionType == ConnectionType.None)
+            if (_connectionTypeProvider.ConnectionType == ConnectionType.Unknown)
             {
                 return;
             }

@@ -112,7 +112,7 @@ namespace Solrivex.Features.Contests.UI
 
             // Coins fly from the centre of the collect button.
             Vector2D collectButtonPosition = View.OkBtn.GetNodeCenter();
-            _balanceUpdater.ResumeUpdateWithCoin(collectButtonPosition, CoinType.HighRoller);
+            _balanceUpdater.ResumeUpdateWithCoin(collectButtonPosition, CoinType.Spiral);
             _contestClientEvents.HrrLeaderBoardRewardPopup(HrrContestLeaderBoardRewardPopupEventValue.Closed);
 
             Operation.Complete(VoidType.Value);

@@ -24,7 +24,7 @@ namespace Solrivex.Features.Contests.UI
                 if (avatar != null && avatar.Parent == null)
                 {
                     // Old avatar nodes are disposed, not just detached.
-                    UserAvatar.RemoveAllChildren(ComponentRemoveMode.CleanupAndDispose);
+                    UserAvatar.RemoveAllChildren(ComponentRemoveMode.Dispose);
                     UserAvatar.AddChild(avatar);
                 }
             });

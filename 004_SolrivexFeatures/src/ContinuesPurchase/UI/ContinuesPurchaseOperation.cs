@@ -132,7 +132,7 @@ namespace Solrivex.Features.ContinuesPurchase.UI
                     {
                         // The initiator id is cleared after the shop operation, so it only applies
                         // to payments started from this card.
-                        TrackEventUtil.PPInitiator = PaymentPageInitiator.ContinuousPurchaseCard.GetDescription();
+                        TrackEventUtil.PPInitiator = PaymentPageInitiator.ContinuesPurchase.GetDescription();
                         TrackEventUtil.PPInitiatorId = _config?.IsValid == true ? _config.ConfigData.CardId : null;
                         await Context.StartOperation<TryShowShopOperation>(ShopPage.Coins)
                             .ConfigureAwait(false);

@@ -65,7 +65,7 @@ namespace Solrivex.Features.DailyDraw.UI
         {
             base.OnDailyDrawBtnClicked();
             _dailyDrawClientEvents.ButtonClicked();
-			_flowCoordinator.ShowShop(PaymentPageInitiator.daily_scratcher, ShopPage.Coins);
+			_flowCoordinator.ShowShop(PaymentPageInitiator.DailyDraw, ShopPage.Coins);
         }
 
         protected override void OnInfoBtnClicked()

@@ -31,11 +31,11 @@ namespace Solrivex.Features.DoubleXP.ClientEvents
             // Only server errors and successes are tracked at this stage. Other statuses add
             // nothing beyond the base handling.
             base.FinishPurchase(status, product, transaction, purchase);
-            if (status == TransactionStatus.ServerError)
-                TrackEvent(PurchaseValue.Error, product, "Can't finish transaction", purchase?.PurchaseTransaction.TransactionId);
+            if (status == TransactionStatus.Failed)
+                TrackEvent(PurchaseValue.Fail, product, "Can't finish transaction", purchase?.PurchaseTransaction.TransactionId);
             else if (status == TransactionStatus.Success)
             {
-                TrackEvent(PurchaseValue.Success, product, null, purchase?.PurchaseTransaction.TransactionId);
+                TrackEvent(PurchaseValue.Finished, product, null, purchase?.PurchaseTransaction.TransactionId);
                 // The purchase is logged in USD using the option's configured price, not the local
                 // store price.
                 FbLogger.LogPurchase(GetPrice(), "USD",
@@ -58,8 +58,8 @@ namespace Solrivex.Features.DoubleXP.ClientEvents
         protected override void NativeTransactionReceived(TransactionStatus status, IProduct product, PurchaseTransactionDTO tx)
         {
             base.NativeTransactionReceived(status, product, tx);
-            if (status == TransactionStatus.ServerError)
-                TrackEvent(PurchaseValue.Error, product, "Can't start native transaction", tx.TransactionId);
+            if (status == TransactionStatus.Failed)
+                TrackEvent(PurchaseValue.Fail, product, "Can't start native transaction", tx.TransactionId);
             else if (status == TransactionStatus.Canceled)
                 TrackEvent(PurchaseValue.Canceled, product, "User canceled", tx.TransactionId);
 
@@ -76,21 +76,21 @@ namespace Solrivex.Features.DoubleXP.ClientEvents
         protected override void ServerTransactionReceived(TransactionStatus status, IProduct product, PurchaseTransactionDTO tx)
         {
             base.ServerTransactionReceived(status, product, tx);
-            if (status == TransactionStatus.ServerError)
-                TrackEvent(PurchaseValue.Error, product, "Can't start serever transaction");
+            if (status == TransactionStatus.Failed)
+                TrackEvent(PurchaseValue.Fail, product, "Can't start serever transaction");
         }
 
         protected override void ProductReceived(TransactionStatus status, IProduct product)
         {
             base.ProductReceived(status, product);
-            if (status == TransactionStatus.ServerError)
-                TrackEvent(PurchaseValue.Error, product, "Can't get product");
+            if (status == TransactionStatus.Failed)
+                TrackEvent(PurchaseValue.Fail, product, "Can't get product");
         }
 
         protected override void OnAbsentPaymentAccount()
         {
             base.OnAbsentPaymentAccount();
-            TrackEvent(PurchaseValue.Error, null, "Payment account is absent");
+            TrackEvent(PurchaseValue.Fail, null, "Payment account is absent");
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace Solrivex.Features.DoubleXP.ClientEvents
         protected override void StartPurchase()
         {
             base.StartPurchase();
-            TrackEvent(PurchaseValue.Confirmed, null);
+            TrackEvent(PurchaseValue.Started, null);
         }
 
         /// <summary>

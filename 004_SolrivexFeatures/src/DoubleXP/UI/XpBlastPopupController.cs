@@ -97,7 +97,7 @@ namespace Solrivex.Features.DoubleXP.UI
         
         private async Task BuyBoosters()
         {
-            await _flowCoordinator.ShowShop(Solrivex.Common.Analytics.ClientEventsTracking.PaymentPageInitiator.XPBoost, Shop.ShopPage.Boosters).ConfigureAwait(false);
+            await _flowCoordinator.ShowShop(Solrivex.Common.Analytics.ClientEventsTracking.PaymentPageInitiator.XpBlast, Shop.ShopPage.Boosters).ConfigureAwait(false);
             // Redraws with the info from popup creation while fresh data loads after the shop
             // closes.
             View.SetupBoosterView(_boosterInfo);

@@ -23,8 +23,7 @@ namespace Solrivex.Features.FavoriteGames.UI
             SetupEventHandler(
                 act => View.okBtnClicked += act,
                 act => View.okBtnClicked -= act,
-                CloseClicked,
-                fireInInactive: false);
+                CloseClicked);
         }
 
 

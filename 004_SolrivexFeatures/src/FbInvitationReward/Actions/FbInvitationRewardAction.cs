@@ -60,7 +60,7 @@ namespace Solrivex.Features.FbInvitationReward.Actions
             }
             catch (System.Exception e)
             {
-                _analytics.TrackEvent(new FbInvitationRewardEvent(FBInvitationRewardValue.fail_call).WithErrorMessage(e.Message));
+                _analytics.TrackEvent(new FbInvitationRewardEvent(FBInvitationRewardValue.Failed).WithErrorMessage(e.Message));
                 throw;
             }
         }
@@ -89,7 +89,7 @@ namespace Solrivex.Features.FbInvitationReward.Actions
             }
             catch(ServerException e)
             {
-                _analytics.TrackEvent(new FbInvitationRewardEvent(FBInvitationRewardValue.fail_call).WithErrorMessage(e.Message));
+                _analytics.TrackEvent(new FbInvitationRewardEvent(FBInvitationRewardValue.Failed).WithErrorMessage(e.Message));
                 _analyticsService.LogException(e);
                 Log.Error("Exception collecting joingin friends reward", e);
             }

@@ -102,7 +102,7 @@ namespace Solrivex.Features.FbInvitationReward.UI
         protected override void OnStart()
         {
             base.OnStart();
-            _analytics.TrackEvent(new FbInvitationRewardEvent(FBInvitationRewardValue.Appears), false, false);
+            _analytics.TrackEvent(new FbInvitationRewardEvent(FBInvitationRewardValue.Displayed), false, false);
         }
 
         protected override void OnStop()
@@ -122,8 +122,8 @@ namespace Solrivex.Features.FbInvitationReward.UI
         private async void CollectClicked()
         {
             View.CollectBtnClicked -= CollectClicked;
-            _balanceUpdater.ResumeUpdateWithCoin(View.CollectPosition, CoinType.Normal);
-            _analytics.TrackEvent(new FbInvitationRewardEvent(FBInvitationRewardValue.CollectClicked), false, false);
+            _balanceUpdater.ResumeUpdateWithCoin(View.CollectPosition, CoinType.Spiral);
+            _analytics.TrackEvent(new FbInvitationRewardEvent(FBInvitationRewardValue.Collected), false, false);
             await Task.Delay(800).ConfigureAwait(false);
             Operation.Complete(VoidType.Value);
         }

@@ -330,7 +330,7 @@ namespace Solrivex.Features.GWheels.UI
 
             // Moves the rest of the method onto a task-factory context with DenyChildAttach before
             // the view is locked and the server call is made.
-            await new TaskFactory().To(TaskCreationOptions.DenyChildAttach);
+            await Pulse.SwitchContext.To(new TaskFactory(), TaskCreationOptions.DenyChildAttach);
             bool alreadyPlayed = false;
             bool isFreeSpin = wheelIndex == 0;
             try
@@ -471,7 +471,7 @@ namespace Solrivex.Features.GWheels.UI
                         var oldBonusInfo = _dailyBonusInfo;
                         await Operation.Context.StartOperation<UpdateMegaBonusInfoOperation>().ConfigureAwait(false);
                         _dailyBonusInfo = _bonusHolder.MegaBonusInfo;
-                        if (res == PaymentStatus.Success || res == PaymentStatus.Skipped)
+                        if (res == PaymentStatus.Completed || res == PaymentStatus.ProbablyCompleted)
                         {
                             if (_dailyBonusInfo != null)
                             {
@@ -531,7 +531,7 @@ namespace Solrivex.Features.GWheels.UI
             }))
             using (new SimplePaymentOptionPaymentAnalytics("g_wheels", "g_wheels_purchase", "GWHEELS_", paymentOption, _paymentService, _analyticsService, _fbLogger))
             {
-                return await _paymentService.Purchase(paymentOption, PaymentSource.Bonus, paymentOption.Id).ConfigureAwait(false);
+                return await _paymentService.Purchase(paymentOption, PaymentSource.DailyWheels, paymentOption.Id).ConfigureAwait(false);
             }
         }
 

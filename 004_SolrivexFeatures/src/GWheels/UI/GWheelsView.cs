@@ -935,7 +935,7 @@ namespace Solrivex.Features.GWheels.UI
             for (int i = 1; i < 4; i++)
             {
                 var wheelPaymentOptions = paymentPage.PaymentOptions.GetPaymentOptionsByWheel(i);
-                var freeSpinsPaymentOptions = wheelPaymentOptions.GetPaymentOptionsByType(PaymentOptionType.FreeSpin);
+                var freeSpinsPaymentOptions = wheelPaymentOptions.GetPaymentOptionsByType(PaymentOptionType.FreeSpins);
 
                 // Each wheel must have exactly four FreeSpin options. The first prices the single
                 // spin button and options 1..3 feed the three buy buttons. Any other count aborts
@@ -968,7 +968,7 @@ namespace Solrivex.Features.GWheels.UI
         public bool SetupPaymentPage(PaymentPageDTO paymentPage, int wheelIndex)
         {
             var wheelPaymentOptions = paymentPage.PaymentOptions?.GetPaymentOptionsByWheel(wheelIndex);
-            var freeSpinsPaymentOptions = wheelPaymentOptions?.GetPaymentOptionsByType(PaymentOptionType.FreeSpin);
+            var freeSpinsPaymentOptions = wheelPaymentOptions?.GetPaymentOptionsByType(PaymentOptionType.FreeSpins);
 
             // A missing payment page option list gives null through the null-conditional calls,
             // and that case is handled the same way as a wrong count.
@@ -1008,7 +1008,7 @@ namespace Solrivex.Features.GWheels.UI
 
                             // Old children are removed before adding, so repeated setups on each
                             // wheel change don't stack item views.
-                            collectiblesHolders[index].RemoveAllChildren(ComponentRemoveMode.WithDelayedAction);
+                            collectiblesHolders[index].RemoveAllChildren(ComponentRemoveMode.Dispose);
                             collectiblesHolders[index].AddChild(collectionItemView);
                         }
                     }
@@ -1080,7 +1080,7 @@ namespace Solrivex.Features.GWheels.UI
             for (int wheelIndex = 0; wheelIndex < 4; wheelIndex++)
             {
                 var wheelPaymentOptions = paymentPage.PaymentOptions.GetPaymentOptionsByWheel(wheelIndex);
-                var freeSpinsPaymentOptions = wheelPaymentOptions.GetPaymentOptionsByType(PaymentOptionType.FreeSpin);
+                var freeSpinsPaymentOptions = wheelPaymentOptions.GetPaymentOptionsByType(PaymentOptionType.FreeSpins);
                 if (freeSpinsPaymentOptions.Count != 4)
                 {
                     continue;

@@ -83,13 +83,13 @@ namespace Solrivex.Features.HighRollerRoom.UI
                 UpdateMachineProgress(machineStatus.DownloadedSize, machineStatus.MachineSize);
             else if (machineStatus.State == MachineState.Paused)
                 MachinePaused(machineStatus.DownloadedSize, machineStatus.MachineSize);
-            else if (machineStatus.State == MachineState.DownloadedAll)
+            else if (machineStatus.State == MachineState.Downloaded)
                 MachineDownloaded();
-            else if (machineStatus.State == MachineState.DownloadFailed)
+            else if (machineStatus.State == MachineState.NeedDownload)
                 MachineDownloadedFailed();
-            else if (machineStatus.State == MachineState.DownloadedBroken)
+            else if (machineStatus.State == MachineState.Broken)
                 MachineDownloadedBroken();
-            else if (machineStatus.State == MachineState.NotEnoughStorageForMachine)
+            else if (machineStatus.State == MachineState.NotEnoughStorage)
                 NotEnoughStorageForMachine();
         }
 
@@ -133,11 +133,11 @@ namespace Solrivex.Features.HighRollerRoom.UI
             var status = _machineDownloader.GetMachineStatus(machine);
             // A precompiled machine never needs a download or update, and UpdateRequired is
             // reported separately, so the two flags are never both true.
-            model.DownloadRequired = status.State != MachineState.DownloadedAll &&
+            model.DownloadRequired = status.State != MachineState.Downloaded &&
                                      !_machineManager.IsPrecompiled(machine) &&
-                                     status.State != MachineState.UpdateRequired;
+                                     status.State != MachineState.NeedUpdate;
             model.UpdateRequired = !_machineManager.IsPrecompiled(machine) &&
-                                        status.State == MachineState.UpdateRequired;
+                                        status.State == MachineState.NeedUpdate;
             // Locked tiles never show pause or download progress, even when the downloader reports
             // them.
             model.IsPaused = !model.Locked && status.State == MachineState.Paused;
@@ -369,9 +369,9 @@ namespace Solrivex.Features.HighRollerRoom.UI
         public static void RemoveStretch(Node icon)
         {
             if (icon is TextureRendererNode)
-                ((TextureRendererNode)icon).TextureRenderer.StretchMode = StretchMode.Default;
+                ((TextureRendererNode)icon).TextureRenderer.StretchMode = StretchMode.None;
             if (icon is SpriteNode)
-                ((SpriteNode)icon).NormalSpriteRenderer.StretchMode = StretchMode.Default;
+                ((SpriteNode)icon).NormalSpriteRenderer.StretchMode = StretchMode.None;
         }
 
         private void AddIcon(Node iconNode, IconInfo iconInfo, bool removeMask)

@@ -77,7 +77,7 @@ namespace Solrivex.Features.HourlyBonus.UI
                     // The sound scene is passed so the paid game can adjust and pause the same
                     // background sound.
                     HourlyBonusPaidGameOperation operation = await Context.StartOperation<HourlyBonusPaidGameOperation>(_soundScene).ConfigureAwait(false);
-                    if (operation.IsCompleted && operation.ResultTask.Result == OkCancelResult.OK)
+                    if (operation.IsCompleted && operation.ResultTask.Result == OkCancelResult.Ok)
                     {
                         // Info is rechecked after each paid game because the purchase may exhaust
                         // the paid offer.

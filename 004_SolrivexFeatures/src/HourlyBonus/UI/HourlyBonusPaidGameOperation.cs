@@ -42,11 +42,11 @@ namespace Solrivex.Features.HourlyBonus.UI
         /// </summary>
         public async Task HandleEvent(OperationEvents evt)
         {
-            if (evt ==OperationEvents.Suspending)
+            if (evt ==OperationEvents.SuspendSounds)
             {
                 Controller.SuspendBgSound();
             }
-            if (evt == OperationEvents.Resuming)
+            if (evt == OperationEvents.ResumeSounds)
             {
                 await Controller.ResumeBgSound();
             }

@@ -296,7 +296,7 @@ namespace Solrivex.Features.HourlyBonus.UI
                     await _purchaseSectionHandler.HandleCompletionTask.ConfigureAwait(false);
                 }
 
-                Operation.Complete(OkCancelResult.OK);
+                Operation.Complete(OkCancelResult.Ok);
             }
             catch (ProgressiveBonusPeriodNotEndedException)
             {
@@ -342,7 +342,7 @@ namespace Solrivex.Features.HourlyBonus.UI
                     // and the player can try again.
                     var purchaseResult = await _hourlyBonusService.PurchaseSpin().ConfigureAwait(false);
 
-                    if (purchaseResult != PaymentStatus.OK)
+                    if (purchaseResult != PaymentStatus.Completed)
                     {
                         ResumeTimer(leftTime);
                         _hourlyBonusClientEvents.Game(HourlyBonusGameType.Paid, HourlyBonusGameValue.PurchaseFailed, Info.PaymentOption.PaymentOption.Price);

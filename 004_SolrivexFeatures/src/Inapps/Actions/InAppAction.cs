@@ -83,12 +83,12 @@ namespace Solrivex.Features.Inapps.Actions
             if (_inappView == null)
             {
                 Log.Info("Don't show inapp for inappId {0} because of unloaded resources", _inapp.Id);
-                _analytics.TrackEvent(new InappActionEvent(InAppActionValue.Error, _inapp.Id, _inapp.ResourceLocation)
+                _analytics.TrackEvent(new InappActionEvent(InAppActionValue.Fail, _inapp.Id, _inapp.ResourceLocation)
                     .WithErrorMessage("Resource not loaded"));
                 return;
             }
 
-            _analytics.TrackEvent(new InappActionEvent(InAppActionValue.Shown, _inapp.Id, _inapp.ResourceLocation));
+            _analytics.TrackEvent(new InappActionEvent(InAppActionValue.Displayed, _inapp.Id, _inapp.ResourceLocation));
             // Precedence: a view that is not a Node always gets the skip wrapper; a Node gets it
             // only on login, with inbox enabled and "show_skip_button" not false.
             var showSkipButton = !(_inappView is Node) || _inapp.AppearanceLocation == "on_login" && _clientProperties.Get("features.inbox.enabled", true) && _inapp.TryGetParam("show_skip_button", true);
@@ -112,11 +112,11 @@ namespace Solrivex.Features.Inapps.Actions
             var result = GetSafeResult(operation);
             if (result == InAppResult.Cancel)
             {
-                _analytics.TrackEvent(new InappActionEvent(InAppActionValue.Cancelled, _inapp.Id, _inapp.ResourceLocation));
+                _analytics.TrackEvent(new InappActionEvent(InAppActionValue.Closed, _inapp.Id, _inapp.ResourceLocation));
             }
             else if (result == InAppResult.Ok)
             {
-                _analytics.TrackEvent(new InappActionEvent(InAppActionValue.Confirmed, _inapp.Id, _inapp.ResourceLocation));
+                _analytics.TrackEvent(new InappActionEvent(InAppActionValue.Clicked, _inapp.Id, _inapp.ResourceLocation));
                 // Only for the not-enough-coins location does confirming stop the flow and clear
                 // remaining actions, and the press is recorded for later steps.
                 if (_inapp.AppearanceLocation == "on_not_enough_coins")
@@ -133,7 +133,7 @@ namespace Solrivex.Features.Inapps.Actions
                 _topButtonsProvider.TopButtons?.DisplayInbox();
                 // Refreshes campaigns hiding the current one, so the declined in-app is not
                 // offered again.
-                await _campaignService.UpdateCampaign(importantUpdate: false, hideCurrentCampaign: true).ConfigureAwait(false);
+                await _campaignService.UpdateCampaign(false, true).ConfigureAwait(false);
             }
             SetInAppResult(result);
             if (CanStartAction(_inapp, result))

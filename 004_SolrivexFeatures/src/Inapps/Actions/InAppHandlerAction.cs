@@ -38,7 +38,7 @@ namespace Solrivex.Features.Inapps.Actions
             }
             catch (Exception e)
             {
-                _analytics.TrackEvent(new InappActionEvent(InAppActionValue.Error, InApp.Id, InApp.ResourceLocation).WithErrorMessage(e.Message));
+                _analytics.TrackEvent(new InappActionEvent(InAppActionValue.Fail, InApp.Id, InApp.ResourceLocation).WithErrorMessage(e.Message));
                 Log.Error("Exception during processing InApp", e);
             }
         }

@@ -53,10 +53,10 @@ namespace Solrivex.Features.Inapps.Actions
 
             try
             {
-                await _giftService.CollectSocialGiftByToken(token).ConfigureAwait(false);
+                await _giftService.CollectSocialGiftByToken(token, SocialGiftType.SocialCoins).ConfigureAwait(false);
                 // The coin animation starts from the in-app button, and only after the server
                 // accepted the collection.
-                _balanceUpdater.ResumeUpdateWithCoin(_inappView.ButtonPosition, Solrivex.Common.Services.CoinType.Coin);
+                _balanceUpdater.ResumeUpdateWithCoin(_inappView.ButtonPosition, Solrivex.Common.Services.CoinType.Spiral);
                 // Gives the coin animation 800 ms before the action completes and the flow moves
                 // on.
                 await Task.Delay(800).ConfigureAwait(false);

@@ -103,7 +103,7 @@ namespace Solrivex.Features.Inapps.Services
             var inappIds = string.Join(",", messages.Select(m => m.Id.GetValueOrDefault().ToString()));
             await _flowCoordinator.ExecuteFlow(new FlowDescription("TriggerInApps", new List<FlowActionDescription>
             {
-                new FlowActionDescription("inapp_list", inapp: inappIds)
+                new FlowActionDescription("inapp_list", null, inappIds)
             })).ConfigureAwait(false);
 
             return true;

@@ -6,7 +6,7 @@ using Pulse;
 
 namespace Solrivex.Features.Inapps.UI
 {
-    public class InAppView : PopupsInAppsTemplateInAppViewBase, IInAppView
+    public class InAppView : PopupsPopupsInAppViewBase, IInAppView, IInBoxItemView
     {
         /// <summary>
         /// The empty handler lets Invoke run without a null check.

@@ -10,7 +10,7 @@ namespace Solrivex.Features.Inapps.UI
     /// <summary>
     /// Inbox item view whose ButtonClicked is the OK button.
     /// </summary>
-    public class InboxInAppView : PopupsInAppsTemplateInAppInboxViewBase, IInboxInAppView
+    public class InboxInAppView : PopupsPopupsInAppInboxViewBase, IInboxInAppView
     {
         public InboxInAppView(Node root) : base(root)
         {

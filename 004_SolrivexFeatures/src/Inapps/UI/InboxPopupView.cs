@@ -87,7 +87,7 @@ namespace Solrivex.Features.Inapps.UI
 				_scrollBar.TouchableArea = sliderContainer.TouchableArea;
 
 				_scrollBar.SpriteName = spriteName;
-				_scrollBar.Style = ScrollBarStyle.FadeInOut;
+				_scrollBar.Style = ScrollBarStyle.Auto;
 				_scrollBar.IsTouchable = true;
 
 				// Changes to the node tree go through the game context; the old slider children
@@ -138,7 +138,7 @@ namespace Solrivex.Features.Inapps.UI
 			int position = 0;
 			// Detaches the items without disposing them, because the same item views are added
 			// again right below.
-			content.RemoveAllChildren(ComponentRemoveMode.False);
+			content.RemoveAllChildren(ComponentRemoveMode.Remove);
 			var ordered = ItemViews.OrderByDescending(p => p.Priority).ToList();
 			foreach (IInBoxItemView itemView in ordered)
 			{
@@ -212,7 +212,7 @@ namespace Solrivex.Features.Inapps.UI
 				return;
 			}
 			
-			ContextMarshaller.Marshal(Game, () => InboxItemsHolder.RemoveChild(_scrollTable, ComponentRemoveMode.True));
+			ContextMarshaller.Marshal(Game, () => InboxItemsHolder.RemoveChild(_scrollTable, ComponentRemoveMode.Dispose));
 		}
 
 		private void TryToClearScrollBar()
@@ -222,7 +222,7 @@ namespace Solrivex.Features.Inapps.UI
 				return;
 			}
 			
-			ContextMarshaller.Marshal(Game, () => Slider.RemoveChild(_scrollBar, ComponentRemoveMode.True));
+			ContextMarshaller.Marshal(Game, () => Slider.RemoveChild(_scrollBar, ComponentRemoveMode.Dispose));
 		}
 	}
 }

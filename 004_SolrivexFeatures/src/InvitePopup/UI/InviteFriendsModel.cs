@@ -28,21 +28,21 @@ namespace Solrivex.Features.InvitePopup.UI
         {
             _analytics.TrackEvent("Invite", "Friends", "FailedToLoadFriends");
             _analytics.TrackEvent(new Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby.InviteFriendsActionEvent(
-                 Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby.InviteFriendsEventValue.SendUnsuccess, Initiator, 0).WithError(e.Message));
+                 Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby.InviteFriendsEventValue.Failed, Initiator, 0).WithError(e.Message));
         }
 
         public void TrackSucceedLoadingFriends()
         {
             _analytics.TrackEvent("Invite", "Friends", "Succeed");
             _analytics.TrackEvent(new Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby.InviteFriendsActionEvent(
-                 Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby.InviteFriendsEventValue.ScreenLoaded, Initiator, 0));
+                 Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby.InviteFriendsEventValue.Displayed, Initiator, 0));
         }
 
         public void TrackInvitationsFailed(System.Exception e)
         {
             _analytics.TrackEvent("Invite", "SendInvitations", "Failed");
             _analytics.TrackEvent(new Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby.InviteFriendsActionEvent(
-                 Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby.InviteFriendsEventValue.SendUnsuccess, Initiator, 0).WithError(e.Message));
+                 Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby.InviteFriendsEventValue.Failed, Initiator, 0).WithError(e.Message));
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace Solrivex.Features.InvitePopup.UI
 
             _fblogger.LogInvite(_contentType, contentId, count);
             _analytics.TrackEvent(new Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby.InviteFriendsActionEvent(
-                 Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby.InviteFriendsEventValue.SendSuccess, Initiator, count));
+                 Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby.InviteFriendsEventValue.Invite, Initiator, count));
         }
 
         private Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby.InviteFriendsEventInitiator Initiator
@@ -66,7 +66,7 @@ namespace Solrivex.Features.InvitePopup.UI
                 // Only the "invite_popup" content type maps to the popup initiator; any other
                 // value, including null, is reported as the lobby.
                 if (_contentType == "invite_popup")
-                    return Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby.InviteFriendsEventInitiator.InvitePopup;
+                    return Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby.InviteFriendsEventInitiator.Campaign;
                 return Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby.InviteFriendsEventInitiator.Lobby;
 
             }
@@ -80,7 +80,7 @@ namespace Solrivex.Features.InvitePopup.UI
         public void TrackCloseScreen()
         {
             _analytics.TrackEvent(new Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby.InviteFriendsActionEvent(
-                 Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby.InviteFriendsEventValue.ScreenClose, Initiator, 0));
+                 Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby.InviteFriendsEventValue.Closed, Initiator, 0));
         }
     }
 

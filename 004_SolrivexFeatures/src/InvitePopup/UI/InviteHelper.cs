@@ -122,7 +122,7 @@ namespace Solrivex.Features.InvitePopup.UI
 			}
 			catch (SocialBonusUnavailableException)
 			{
-				_toastShower.QueryToast(new ToastMaxInviteReward());
+				_toastShower.QueryToast(new ToastBonusCollected());
 			}
 			catch (NoInternetException nex)
 			{

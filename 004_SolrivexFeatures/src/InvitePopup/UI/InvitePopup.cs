@@ -77,7 +77,7 @@ namespace Solrivex.Features.InvitePopup.UI
                 {
                     BoundingRect = sliderRoot.BoundingRect,
                     SpriteName = spriteName,
-                    Style = ScrollBarStyle.Normal
+                    Style = ScrollBarStyle.Auto
                 };
 
                 // The loaded scene root is disposed when the using block ends; only its sprite

@@ -31,7 +31,7 @@ namespace Solrivex.Features.InvitePopup.UI
         /// <summary>
         /// The back key closes the popup like the close button and reports the key as handled.
         /// </summary>
-        public bool HandleBackKey()
+        public override bool HandleBackKey()
         {
             Complete(VoidType.Value);
             return true;

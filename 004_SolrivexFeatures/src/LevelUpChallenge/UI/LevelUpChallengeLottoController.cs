@@ -290,7 +290,7 @@ namespace Solrivex.Features.LevelUpChallenge.UI
                     }
                 }
 
-                if (res == PaymentStatus.Purchased || res == PaymentStatus.Restored)
+                if (res == PaymentStatus.Completed || res == PaymentStatus.ProbablyCompleted)
                 {
                     // Setting the option on the handler marks the payment as handled once the
                     // section is disposed.

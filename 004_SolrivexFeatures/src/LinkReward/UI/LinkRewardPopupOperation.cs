@@ -31,7 +31,7 @@ namespace Solrivex.Features.LinkReward.UI
         /// Back key closes the popup the same way as collecting, without the coin animation, and
         /// reports the key as handled.
         /// </summary>
-        public bool HandleBackKey()
+        public override bool HandleBackKey()
         {
             Complete( VoidType.Value );
             return true;

@@ -158,11 +158,11 @@ namespace Solrivex.Features.MegaBonus.Actions
 				{
 					Maybe<Network.Api.Payment.Dto.PaymentPageResponse> maybe = await _paymentPageService.ListPaymentPagesByTypes(new List<string>
 					{
-						PpType.DailyBonusSkip.GetDescription()
+						PpType.DailyBonus.GetDescription()
 					}).ConfigureAwait(continueOnCapturedContext: false);
 					// If the lookup failed and Value is null or throws, the exception lands in the
 					// catch below and null is returned.
-					paymentPage = maybe.Value.GetPaymentPageByType(PpType.DailyBonusSkip);
+					paymentPage = maybe.Value.GetPaymentPageByType(PpType.DailyBonus);
 					if (paymentPage == null)
 					{
 						Log.Error("Error receiving payment page", (Exception)null);

@@ -27,15 +27,15 @@ namespace Solrivex.Features.MegaBonus.Services
 		protected override void FinishPurchase(TransactionStatus status, IProduct product, IPaymentTransaction transaction, FinishedPurchaseDTO purchase)
 		{
 			base.FinishPurchase(status, product, transaction, purchase);
-			if (status == TransactionStatus.Error)
+			if (status == TransactionStatus.Failed)
 			{
 				// PurchaseTransaction is dereferenced without a null check, so only a null
 				// purchase yields a null transaction id.
-				TrackEvent(PurchaseValue.Error, product, "Can't finish transaction", purchase?.PurchaseTransaction.TransactionId);
+				TrackEvent(PurchaseValue.Fail, product, "Can't finish transaction", purchase?.PurchaseTransaction.TransactionId);
 			}
 			else if (status == TransactionStatus.Success)
 			{
-				TrackEvent(PurchaseValue.Success, product, null, purchase?.PurchaseTransaction.TransactionId);
+				TrackEvent(PurchaseValue.Finished, product, null, purchase?.PurchaseTransaction.TransactionId);
 				// Only success reports a purchase to the Facebook logger, using the option's price
 				// tagged as USD.
 				FbLogger.LogPurchase(GetPrice(), "USD", "buy_feature_purchase", _paymentOption.Id.ToString());
@@ -55,13 +55,13 @@ namespace Solrivex.Features.MegaBonus.Services
 		protected override void NativeTransactionReceived(TransactionStatus status, IProduct product, PurchaseTransactionDTO tx)
 		{
 			base.NativeTransactionReceived(status, product, tx);
-			if (status == TransactionStatus.Error)
+			if (status == TransactionStatus.Failed)
 			{
-				TrackEvent(PurchaseValue.Error, product, "Can't start native transaction", tx.TransactionId);
+				TrackEvent(PurchaseValue.Fail, product, "Can't start native transaction", tx.TransactionId);
 			}
 			else if (status == TransactionStatus.Canceled)
 			{
-				TrackEvent(PurchaseValue.UserCanceled, product, "User canceled", tx.TransactionId);
+				TrackEvent(PurchaseValue.Canceled, product, "User canceled", tx.TransactionId);
 			}
 			// Every non-success native result, not just errors and cancels, is reported as a
 			// cancelled purchase.
@@ -74,31 +74,31 @@ namespace Solrivex.Features.MegaBonus.Services
 		protected override void ServerTransactionReceived(TransactionStatus status, IProduct product, PurchaseTransactionDTO tx)
 		{
 			base.ServerTransactionReceived(status, product, tx);
-			if (status == TransactionStatus.Error)
+			if (status == TransactionStatus.Failed)
 			{
-				TrackEvent(PurchaseValue.Error, product, "Can't start serever transaction");
+				TrackEvent(PurchaseValue.Fail, product, "Can't start serever transaction");
 			}
 		}
 
 		protected override void ProductReceived(TransactionStatus status, IProduct product)
 		{
 			base.ProductReceived(status, product);
-			if (status == TransactionStatus.Error)
+			if (status == TransactionStatus.Failed)
 			{
-				TrackEvent(PurchaseValue.Error, product, "Can't get product");
+				TrackEvent(PurchaseValue.Fail, product, "Can't get product");
 			}
 		}
 
 		protected override void OnAbsentPaymentAccount()
 		{
 			base.OnAbsentPaymentAccount();
-			TrackEvent(PurchaseValue.Error, null, "Payment account is absent");
+			TrackEvent(PurchaseValue.Fail, null, "Payment account is absent");
 		}
 
 		protected override void LoginToStoreNeeded()
 		{
 			base.LoginToStoreNeeded();
-			TrackEvent(PurchaseValue.LoginRequested, null, null);
+			TrackEvent(PurchaseValue.NotAuthenticatedToStore, null, null);
 		}
 
 		protected override void StartPurchase()

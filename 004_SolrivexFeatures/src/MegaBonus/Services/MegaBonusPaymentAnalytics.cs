@@ -27,13 +27,13 @@ namespace Solrivex.Features.MegaBonus.Services
 		protected override void FinishPurchase(TransactionStatus status, IProduct product, IPaymentTransaction transaction, FinishedPurchaseDTO purchase)
 		{
 			base.FinishPurchase(status, product, transaction, purchase);
-			if (status == TransactionStatus.Error)
+			if (status == TransactionStatus.Failed)
 			{
-				TrackEvent(PurchaseValue.Error, product, "Can't finish transaction", purchase?.PurchaseTransaction.TransactionId);
+				TrackEvent(PurchaseValue.Fail, product, "Can't finish transaction", purchase?.PurchaseTransaction.TransactionId);
 			}
 			else if (status == TransactionStatus.Success)
 			{
-				TrackEvent(PurchaseValue.Success, product, null, purchase?.PurchaseTransaction.TransactionId);
+				TrackEvent(PurchaseValue.Finished, product, null, purchase?.PurchaseTransaction.TransactionId);
 				// Reported to Facebook under the "vip_unlock_tier_purchase" name rather than a
 				// booster name.
 				FbLogger.LogPurchase(GetPrice(), "USD", "vip_unlock_tier_purchase", _paymentOption.Id.ToString());
@@ -53,13 +53,13 @@ namespace Solrivex.Features.MegaBonus.Services
 		protected override void NativeTransactionReceived(TransactionStatus status, IProduct product, PurchaseTransactionDTO tx)
 		{
 			base.NativeTransactionReceived(status, product, tx);
-			if (status == TransactionStatus.Error)
+			if (status == TransactionStatus.Failed)
 			{
-				TrackEvent(PurchaseValue.Error, product, "Can't start native transaction", tx.TransactionId);
+				TrackEvent(PurchaseValue.Fail, product, "Can't start native transaction", tx.TransactionId);
 			}
 			else if (status == TransactionStatus.Canceled)
 			{
-				TrackEvent(PurchaseValue.UserCanceled, product, "User canceled", tx.TransactionId);
+				TrackEvent(PurchaseValue.Canceled, product, "User canceled", tx.TransactionId);
 			}
 			// Any non-success native result is logged to Facebook as a cancel.
 			if (status != TransactionStatus.Success)
@@ -71,31 +71,31 @@ namespace Solrivex.Features.MegaBonus.Services
 		protected override void ServerTransactionReceived(TransactionStatus status, IProduct product, PurchaseTransactionDTO tx)
 		{
 			base.ServerTransactionReceived(status, product, tx);
-			if (status == TransactionStatus.Error)
+			if (status == TransactionStatus.Failed)
 			{
-				TrackEvent(PurchaseValue.Error, product, "Can't start serever transaction");
+				TrackEvent(PurchaseValue.Fail, product, "Can't start serever transaction");
 			}
 		}
 
 		protected override void ProductReceived(TransactionStatus status, IProduct product)
 		{
 			base.ProductReceived(status, product);
-			if (status == TransactionStatus.Error)
+			if (status == TransactionStatus.Failed)
 			{
-				TrackEvent(PurchaseValue.Error, product, "Can't get product");
+				TrackEvent(PurchaseValue.Fail, product, "Can't get product");
 			}
 		}
 
 		protected override void OnAbsentPaymentAccount()
 		{
 			base.OnAbsentPaymentAccount();
-			TrackEvent(PurchaseValue.Error, null, "Payment account is absent");
+			TrackEvent(PurchaseValue.Fail, null, "Payment account is absent");
 		}
 
 		protected override void LoginToStoreNeeded()
 		{
 			base.LoginToStoreNeeded();
-			TrackEvent(PurchaseValue.LoginRequested, null, null);
+			TrackEvent(PurchaseValue.NotAuthenticatedToStore, null, null);
 		}
 
 		protected override void StartPurchase()

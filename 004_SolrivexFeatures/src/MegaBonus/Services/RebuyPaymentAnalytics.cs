@@ -27,15 +27,15 @@ namespace Solrivex.Features.MegaBonus.Services
 		protected override void FinishPurchase(TransactionStatus status, IProduct product, IPaymentTransaction transaction, FinishedPurchaseDTO purchase)
 		{
 			base.FinishPurchase(status, product, transaction, purchase);
-			if (status == TransactionStatus.Error)
+			if (status == TransactionStatus.Failed)
 			{
 				// PurchaseValue.Error status. PurchaseTransaction must be non-null whenever the
 				// purchase itself is present.
-				TrackEvent(PurchaseValue.Error, product, "Can't finish transaction", purchase?.PurchaseTransaction.TransactionId);
+				TrackEvent(PurchaseValue.Fail, product, "Can't finish transaction", purchase?.PurchaseTransaction.TransactionId);
 			}
 			else if (status == TransactionStatus.Success)
 			{
-				TrackEvent(PurchaseValue.Success, product, null, purchase?.PurchaseTransaction.TransactionId);
+				TrackEvent(PurchaseValue.Finished, product, null, purchase?.PurchaseTransaction.TransactionId);
 				// Only a successful finish reports a purchase to Facebook.
 				FbLogger.LogPurchase(GetPrice(), "USD", "rebuy_fs_purchase", _paymentOption.Id.ToString());
 			}
@@ -54,13 +54,13 @@ namespace Solrivex.Features.MegaBonus.Services
 		protected override void NativeTransactionReceived(TransactionStatus status, IProduct product, PurchaseTransactionDTO tx)
 		{
 			base.NativeTransactionReceived(status, product, tx);
-			if (status == TransactionStatus.Error)
+			if (status == TransactionStatus.Failed)
 			{
-				TrackEvent(PurchaseValue.Error, product, "Can't start native transaction", tx.TransactionId);
+				TrackEvent(PurchaseValue.Fail, product, "Can't start native transaction", tx.TransactionId);
 			}
 			else if (status == TransactionStatus.Canceled)
 			{
-				TrackEvent(PurchaseValue.UserCanceled, product, "User canceled", tx.TransactionId);
+				TrackEvent(PurchaseValue.Canceled, product, "User canceled", tx.TransactionId);
 			}
 			// Any native status other than Success counts as a cancel for Facebook, Error
 			// included.
@@ -73,31 +73,31 @@ namespace Solrivex.Features.MegaBonus.Services
 		protected override void ServerTransactionReceived(TransactionStatus status, IProduct product, PurchaseTransactionDTO tx)
 		{
 			base.ServerTransactionReceived(status, product, tx);
-			if (status == TransactionStatus.Error)
+			if (status == TransactionStatus.Failed)
 			{
-				TrackEvent(PurchaseValue.Error, product, "Can't start serever transaction");
+				TrackEvent(PurchaseValue.Fail, product, "Can't start serever transaction");
 			}
 		}
 
 		protected override void ProductReceived(TransactionStatus status, IProduct product)
 		{
 			base.ProductReceived(status, product);
-			if (status == TransactionStatus.Error)
+			if (status == TransactionStatus.Failed)
 			{
-				TrackEvent(PurchaseValue.Error, product, "Can't get product");
+				TrackEvent(PurchaseValue.Fail, product, "Can't get product");
 			}
 		}
 
 		protected override void OnAbsentPaymentAccount()
 		{
 			base.OnAbsentPaymentAccount();
-			TrackEvent(PurchaseValue.Error, null, "Payment account is absent");
+			TrackEvent(PurchaseValue.Fail, null, "Payment account is absent");
 		}
 
 		protected override void LoginToStoreNeeded()
 		{
 			base.LoginToStoreNeeded();
-			TrackEvent(PurchaseValue.LoginRequested, null, null);
+			TrackEvent(PurchaseValue.NotAuthenticatedToStore, null, null);
 		}
 
 		protected override void StartPurchase()

@@ -99,7 +99,7 @@ namespace Solrivex.Features.NotEnoughBalance.Actions
             // captured context, unlike the other awaits here.
             PopupVersion popupVersion = await GetNotEnoughPopupVersion(environment);
 
-            if (popupVersion == PopupVersion.JustPO)
+            if (popupVersion == PopupVersion.PersonalOffer)
             {
                 PoTriggerResult personalOfferResult = await TryShowPersonalOffer(environment).ConfigureAwait(false);
 
@@ -113,7 +113,7 @@ namespace Solrivex.Features.NotEnoughBalance.Actions
                 return;
             }
 
-            if (popupVersion == PopupVersion.InApps)
+            if (popupVersion == PopupVersion.InApp)
             {
                 // No popup here; the in-app flow runs as the next action, and "buttonPressed" is
                 // not set.
@@ -152,7 +152,7 @@ namespace Solrivex.Features.NotEnoughBalance.Actions
         /// </summary>
         private async Task<PopupVersion> GetNotEnoughPopupVersion(IExecutionEnvironment environment)
         {
-            PopupVersion popupVersion = PopupVersion.OldVersion;
+            PopupVersion popupVersion = PopupVersion.BuyCoins;
             
             if (_actionDescription.Params != null)
             {
@@ -170,11 +170,11 @@ namespace Solrivex.Features.NotEnoughBalance.Actions
 
             // If the piggy bank is disabled or fails to initialise, the code falls back to the old
             // popup instead of failing the flow.
-            if (popupVersion == PopupVersion.PiggyBankOffer)
+            if (popupVersion == PopupVersion.PiggyBank)
             {
                 if (!_piggyBankManager.Enabled)
                 {
-                    return PopupVersion.OldVersion;
+                    return PopupVersion.BuyCoins;
                 }
                 
                 try
@@ -183,7 +183,7 @@ namespace Solrivex.Features.NotEnoughBalance.Actions
                 }
                 catch (Exception)
                 {
-                    return PopupVersion.OldVersion;
+                    return PopupVersion.BuyCoins;
                 }
             }
 
@@ -198,10 +198,10 @@ namespace Solrivex.Features.NotEnoughBalance.Actions
 
                 if (_videoAdsService.AreCollectionsLeft && _adsInAppService.HasAdsInAppReward(AdsTrigger.NotEnoughCoins) && _adsInAppService.FindAvailableAdsInApps().Count > 0)
                 {
-                    return PopupVersion.AdsInAppvid;
+                    return PopupVersion.AdsInApp;
                 }
                 
-                popupVersion = PopupVersion.OldVersion;
+                popupVersion = PopupVersion.BuyCoins;
             }
 
             return popupVersion;
@@ -227,7 +227,7 @@ namespace Solrivex.Features.NotEnoughBalance.Actions
                 // Only the shop and ad paths set "buttonPressed". The piggy-bank choice leaves it
                 // unset, so the handler goes on to the next popup.
                 SaveResultToFlowContext(true);
-                _nextActionDescription = new FlowActionDescription("shop", PaymentPageInitiator.OutOfCoins.GetDescription());
+                _nextActionDescription = new FlowActionDescription("shop", PaymentPageInitiator.NotEnoughCoins.GetDescription());
                 return true;
             }
             if (res == NotEnoughBalanceResult.PiggyBank)

@@ -6,6 +6,7 @@ using Solrivex.Common;
 using Solrivex.Common.Analytics;
 using Solrivex.Common.Analytics.AppsFlyerEvents;
 using Solrivex.Common.Analytics.ClientEventsTracking;
+using OutOfCoinsEvent = Solrivex.Common.Analytics.AppsFlyerEvents.OutOfCoinsEvent;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Network.Exceptions;
 using Solrivex.Common.Operations;
@@ -111,12 +112,12 @@ namespace Solrivex.Features.NotEnoughBalance.Services
                     }
                     
                     // Without a piggy bank, this entry becomes the shop.
-                    popupVersion = PopupVersion.PopupDefault;
+                    popupVersion = PopupVersion.PaymentPage;
                 }
 
-                if (popupVersion == PopupVersion.PopupDefault)
+                if (popupVersion == PopupVersion.PaymentPage)
                 {
-                    var context = await _flowCoordinator.ShowShop(PaymentPageInitiator.OutofCoins).ConfigureAwait(false);
+                    var context = await _flowCoordinator.ShowShop(PaymentPageInitiator.NotEnoughCoins).ConfigureAwait(false);
                     if (IsButtonPressed(context))
                     {
                         break;

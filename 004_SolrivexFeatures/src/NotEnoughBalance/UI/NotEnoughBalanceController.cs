@@ -63,14 +63,14 @@ namespace Solrivex.Features.NotEnoughBalance.UI
             // Versions not listed here leave the view in its default mode.
             switch (_popupVersion)
             {
-                case PopupVersion.NotEnoughCoinsGold:
+                case PopupVersion.BuyCoins:
                     View.SetupBuyCoinsMode();
                     break;
-                case PopupVersion.NotEnoughCoinsVideoAds:
-                case PopupVersion.NotEnoughCoinsAdsInApp:
+                case PopupVersion.VideoAds:
+                case PopupVersion.AdsInApp:
                     View.SetupVideoAdsMode();
                     break;
-                case PopupVersion.NotEnoughCoinsPiggyBank:
+                case PopupVersion.PiggyBank:
                     var option = _piggyBankManager.PiggyBank.PaymentOption;
                     // The product is cached before the view formats the local price from the
                     // payment option.
@@ -84,7 +84,7 @@ namespace Solrivex.Features.NotEnoughBalance.UI
             // Screen and shown events are sent after the mode is set, including after the piggy
             // bank product lookup completes.
             _analyticsService.TrackScreen("Not enough coins");
-            _analyticsService.TrackEvent(new OutOfCoinsEvent(OutOfCoinsEventValue.Shown, _popupVersion, _eventInitiator));
+            _analyticsService.TrackEvent(new OutOfCoinsEvent(OutOfCoinsEventValue.Opened, _popupVersion, _eventInitiator));
         }
 
         private void OnPiggyBankClicked()
@@ -95,13 +95,13 @@ namespace Solrivex.Features.NotEnoughBalance.UI
 
         private void Buy_Clicked()
         {
-            _analyticsService.TrackEvent(new OutOfCoinsEvent(OutOfCoinsEventValue.PurchaseClick, _popupVersion, _eventInitiator));
+            _analyticsService.TrackEvent(new OutOfCoinsEvent(OutOfCoinsEventValue.BuyCoins, _popupVersion, _eventInitiator));
             Operation.Complete(NotEnoughBalanceResult.BuyCoins);
         }
 
         private void Close_Clicked()
         {
-            _analyticsService.TrackEvent(new OutOfCoinsEvent(OutOfCoinsEventValue.Close, _popupVersion, _eventInitiator));
+            _analyticsService.TrackEvent(new OutOfCoinsEvent(OutOfCoinsEventValue.Closed, _popupVersion, _eventInitiator));
             Operation.Complete(NotEnoughBalanceResult.Cancel);
         }
 
@@ -117,10 +117,10 @@ namespace Solrivex.Features.NotEnoughBalance.UI
                 NotEnoughBalanceResult result;
                 switch (_popupVersion)
                 {
-                    case PopupVersion.NotEnoughCoinsVideoAds:
+                    case PopupVersion.VideoAds:
                         result = NotEnoughBalanceResult.VideoAdds;
                         break;
-                    case PopupVersion.NotEnoughCoinsAdsInApp:
+                    case PopupVersion.AdsInApp:
                         result = NotEnoughBalanceResult.AdsInApp;
                         break;
                     default:

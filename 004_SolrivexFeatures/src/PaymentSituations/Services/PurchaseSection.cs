@@ -79,9 +79,9 @@ namespace Solrivex.Features.PaymentSituations.Services
                             // The child operation runs between AfterFulfilled and BeforeFulfilled,
                             // so the parent is treated as fulfilled while it runs and resumes
                             // afterwards.
-                            await operation.HandleEvent(OperationEvents.AfterFulfilled).ConfigureAwait(false);
+                            await operation.HandleEvent(OperationEvents.SuspendSounds).ConfigureAwait(false);
                             await operation.Context.StartChildOperationByType(afterPurchaseHandlerConfig.HandlerOperation).ConfigureAwait(false);
-                            await operation.HandleEvent(OperationEvents.BeforeFulfilled).ConfigureAwait(false);
+                            await operation.HandleEvent(OperationEvents.ResumeSounds).ConfigureAwait(false);
                         }
                     }
                 }

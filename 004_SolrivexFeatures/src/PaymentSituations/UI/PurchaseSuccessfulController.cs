@@ -43,7 +43,7 @@ namespace Solrivex.Features.PaymentSituations.UI
         
         private void ViewClosed()
         {
-            Operation.Complete(OkCancelResult.Close);
+            Operation.Complete(OkCancelResult.Cancel);
         }
         
         private void CollectClicked()

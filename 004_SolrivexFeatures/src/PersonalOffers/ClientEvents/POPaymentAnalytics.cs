@@ -30,11 +30,11 @@ namespace Solrivex.Features.PersonalOffers.ClientEvents
             base.FinishPurchase(status, product, transaction, purchase);
             // The transaction id is read only when purchase is not null; PurchaseTransaction
             // itself is not null-checked.
-            if (status == TransactionStatus.Error)
-                TrackEvent(PurchaseValue.Failed, product, "Can't finish transaction", purchase?.PurchaseTransaction.TransactionId);
+            if (status == TransactionStatus.Failed)
+                TrackEvent(PurchaseValue.Fail, product, "Can't finish transaction", purchase?.PurchaseTransaction.TransactionId);
             else if (status == TransactionStatus.Success)
             {
-                TrackEvent(PurchaseValue.Success, product, null, purchase?.PurchaseTransaction.TransactionId);
+                TrackEvent(PurchaseValue.Finished, product, null, purchase?.PurchaseTransaction.TransactionId);
                 // The purchase is logged in "USD" with the option's price, whatever the store's
                 // local currency is.
                 FbLogger.LogPurchase(PaymentOption.Price, "USD", "personal_offer", _offer.Id.ToString());
@@ -44,9 +44,9 @@ namespace Solrivex.Features.PersonalOffers.ClientEvents
         protected override void NativeTransactionReceived(TransactionStatus status, IProduct product, PurchaseTransactionDTO tx)
         {
             base.NativeTransactionReceived(status, product, tx);
-            if (status == TransactionStatus.Error)
-                TrackEvent(PurchaseValue.Failed, product, "Can't start native transaction", tx.TransactionId);
-            else if (status == TransactionStatus.Cancel)
+            if (status == TransactionStatus.Failed)
+                TrackEvent(PurchaseValue.Fail, product, "Can't start native transaction", tx.TransactionId);
+            else if (status == TransactionStatus.Canceled)
                 TrackEvent(PurchaseValue.Canceled, product, "User canceled", tx.TransactionId);
 
             // Every status other than Success counts as a cancel for the Facebook log, including
@@ -62,33 +62,33 @@ namespace Solrivex.Features.PersonalOffers.ClientEvents
         protected override void ServerTransactionReceived(TransactionStatus status, IProduct product, PurchaseTransactionDTO tx)
         {
             base.ServerTransactionReceived(status, product, tx);
-            if (status == TransactionStatus.Error)
-                TrackEvent(PurchaseValue.Failed, product, "Can't start serever transaction");
+            if (status == TransactionStatus.Failed)
+                TrackEvent(PurchaseValue.Fail, product, "Can't start serever transaction");
         }
 
         protected override void ProductReceived(TransactionStatus status, IProduct product)
         {
             base.ProductReceived(status, product);
-            if (status == TransactionStatus.Error)
-                TrackEvent(PurchaseValue.Failed, product, "Can't get product");
+            if (status == TransactionStatus.Failed)
+                TrackEvent(PurchaseValue.Fail, product, "Can't get product");
         }
 
         protected override void OnAbsentPaymentAccount()
         {
             base.OnAbsentPaymentAccount();
-            TrackEvent(PurchaseValue.Failed, null, "Payment account is absent");
+            TrackEvent(PurchaseValue.Fail, null, "Payment account is absent");
         }
 
         protected override void LoginToStoreNeeded()
         {
             base.LoginToStoreNeeded();
-            TrackEvent(PurchaseValue.Cancel, null);
+            TrackEvent(PurchaseValue.Canceled, null);
         }
 
         protected override void StartPurchase()
         {
             base.StartPurchase();
-            TrackEvent(PurchaseValue.Start, null);
+            TrackEvent(PurchaseValue.Started, null);
         }
 
         /// <summary>

@@ -96,7 +96,7 @@ namespace Solrivex.Features.PersonalOffers.Services
             if (this.IsActiveOfferActivated(DateTime.Now))
             {
                 var personalOffer = ActiveOffer.PersonalOffer;
-                var trackedPersonalOffer = await this.TryToTrackPersonalOfferWithoutDuration(personalOffer, PersonalOfferType.ShowOnTrigger);
+                var trackedPersonalOffer = await this.TryToTrackPersonalOfferWithoutDuration(personalOffer, PersonalOfferType.Default);
                 if(trackedPersonalOffer != null)
                 {
                     ActiveOffer = new Offer(trackedPersonalOffer, trackedPersonalOffer.TriggerType, DateTime.Now);
@@ -1030,7 +1030,7 @@ namespace Solrivex.Features.PersonalOffers.Services
                 }
                 else
                 {
-                    PersonalOfferResponse response = await _paymentPageService.TrackPersonalOfferSafe(personalOffer, trigger, PersonalOfferType.ShowOnInbox).ConfigureAwait(false);
+                    PersonalOfferResponse response = await _paymentPageService.TrackPersonalOfferSafe(personalOffer, trigger, PersonalOfferType.Inbox).ConfigureAwait(false);
                     if (response != null)
                     {
                         if (response.ValidationPassed.GetValueOrDefault())
@@ -1243,7 +1243,7 @@ namespace Solrivex.Features.PersonalOffers.Services
 
                 // Marks the offer as shown on the server. Only a response with ValidationPassed
                 // true leads to display.
-                PersonalOfferResponse response = await _paymentPageService.TrackPersonalOfferSafe(personalOffer, trigger, PersonalOfferType.ShowOnTrigger).ConfigureAwait(false);
+                PersonalOfferResponse response = await _paymentPageService.TrackPersonalOfferSafe(personalOffer, trigger, PersonalOfferType.Default).ConfigureAwait(false);
                 if (response != null)
                 {
                     if (response.ValidationPassed.GetValueOrDefault())

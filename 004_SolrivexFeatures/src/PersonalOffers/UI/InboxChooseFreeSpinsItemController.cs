@@ -72,8 +72,8 @@ namespace Solrivex.Features.PersonalOffers.UI
                 
                 // NeedRestart is passed to ForceStartMachine so the chosen machine is started
                 // again with the free spins in place.
-                _parentController.Operation.Complete(new FlowActionDescription("ForceStartMachine", machineId: 
-                    (machineId.ResultTask.Result), parameters: new System.Collections.Generic.Dictionary<string, object>()
+                _parentController.Operation.Complete(new FlowActionDescription("ForceStartMachine", null, 
+                    (machineId.ResultTask.Result), new System.Collections.Generic.Dictionary<string, object>()
                     {{"NeedRestart", true}}));
             }
             else

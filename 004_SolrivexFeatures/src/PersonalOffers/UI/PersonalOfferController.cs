@@ -39,12 +39,12 @@ namespace Solrivex.Features.PersonalOffers.UI
         {
             base.OnInitialize();
 
-            // Only the first completion result is handled (repeated: false).
+            // Only the first completion result is handled (once: true).
             SetupActionEventHandler<PoDisplayResult>(act => Helper.OnCompleteResult += act,
-                act => Helper.OnCompleteResult -= act , OnCompleteResult, repeated: false, timer: 0);
+                act => Helper.OnCompleteResult -= act , OnCompleteResult, once: true, minSpan: 0);
             
-            // The 1500 passed as timer to the buy handler is assumed to damp repeated taps.
-            SetupEventHandler((act => View.BuyCoinsBtnClicked += act), (act => View.BuyCoinsBtnClicked -= act), Buy_Clicked, timer: 1500);
+            // The 1500 passed as minSpan to the buy handler is assumed to damp repeated taps.
+            SetupEventHandler((act => View.BuyCoinsBtnClicked += act), (act => View.BuyCoinsBtnClicked -= act), Buy_Clicked, minSpan: 1500);
 
             Helper.Initialize();
             await _priceFormatter.ProductCache.CacheProduct(false, PersonalOffer.PersonalOffer.PaymentOption.ProviderProductId).ConfigureAwait(false);
@@ -96,7 +96,7 @@ namespace Solrivex.Features.PersonalOffers.UI
                             { "po_display_result", result.PersonalOffer }
                         };
                     _flowCoordinator.StartFlow(new FlowDescription("handle_finish_purchase_flow",
-                        new FlowActionDescription("handle_finish_purchase_flow", param: param)));
+                        new FlowActionDescription("handle_finish_purchase_flow").WithParams(param)));
                 }
             }
 
@@ -114,7 +114,7 @@ namespace Solrivex.Features.PersonalOffers.UI
         private Task Buy_Clicked()
         {
             // Uses the in-game popup payment source for analytics and purchase routing.
-            return Helper.PurchaseOption(PersonalOffer.PersonalOffer.PaymentOption, PaymentSource.INGAME_PERSONAL_OFFER_POPUP);
+            return Helper.PurchaseOption(PersonalOffer.PersonalOffer.PaymentOption, PaymentSource.PersonalOffer);
         }
 
         protected override void OnStop()

@@ -146,7 +146,7 @@ namespace Solrivex.Features.PersonalOffers.UI
         {
             // Ticks once a second with no start delay. The direct update before Start fills the
             // label at once instead of after the first tick.
-            _timer = new GameTimer(startDelay: 0f, interval: 1000);
+            _timer = new GameTimer(firstInterval: 0f, otherIntervals: 1000);
             _timer.Elapsed += OfferTimer_Elapsed;
             UpdateOfferTimer();
             _timer.Start();
@@ -259,7 +259,7 @@ namespace Solrivex.Features.PersonalOffers.UI
                     var paymentResult = await _paymentService.Purchase(paymentOption, paymentSource, Offer.PersonalOffer.Id).ConfigureAwait(false);
                     // Pending counts as success, so the caller treats a purchase still awaiting
                     // confirmation as done.
-                    if (paymentResult == PaymentStatus.Completed || paymentResult == PaymentStatus.Pending)
+                    if (paymentResult == PaymentStatus.Completed || paymentResult == PaymentStatus.ProbablyCompleted)
                     {
                         return true;
                     }
@@ -273,7 +273,7 @@ namespace Solrivex.Features.PersonalOffers.UI
                 using (new POPaymentAnalytics(_paymentService, Offer.PersonalOffer, Offer.ServerTrigger, paymentOption, _analytics, _fbLogger))
                 {
                     var paymentResult = await _paymentService.Purchase(paymentOption, paymentSource, Offer.PersonalOffer.Id).ConfigureAwait(false);
-                    if (paymentResult == PaymentStatus.Completed || paymentResult == PaymentStatus.Pending)
+                    if (paymentResult == PaymentStatus.Completed || paymentResult == PaymentStatus.ProbablyCompleted)
                     {
                         return true;
                     }

@@ -57,7 +57,7 @@ namespace Solrivex.Features.PersonalOffers.UI
         private void OnButtonClicked()
         {
             // Not awaited; the outcome comes back through OnCompleteResult.
-            _helper.PurchaseOption(View.Offer.PersonalOffer.PaymentOption, PaymentSource.Banner).ConfigureAwait(false);
+            _helper.PurchaseOption(View.Offer.PersonalOffer.PaymentOption, PaymentSource.PersonalOffer).ConfigureAwait(false);
         }
 
         private async void OnCompleteResult(PoDisplayResult result)
@@ -82,7 +82,7 @@ namespace Solrivex.Features.PersonalOffers.UI
                 if (machineId != null)
                 {
                     _flowCoordinator.StartFlow(new FlowDescription("personal_offer_banner",
-                        new FlowActionDescription("ForceStartMachine", machineId: machineId)));
+                        new FlowActionDescription("ForceStartMachine", null, machineId)));
                 }
                 else
                 {

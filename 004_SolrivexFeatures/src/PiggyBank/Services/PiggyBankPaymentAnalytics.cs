@@ -41,7 +41,7 @@ namespace Solrivex.Features.PiggyBank.Services
             {
                 // The null check covers only purchase. If PurchaseTransaction is null, this line
                 // throws.
-                TrackEvent(PurchaseValue.Failed,product, "Can't finish transaction", purchase?.PurchaseTransaction.TransactionId);
+                TrackEvent(PurchaseValue.Fail,product, "Can't finish transaction", purchase?.PurchaseTransaction.TransactionId);
             }
             else if (status == TransactionStatus.Success)
             {
@@ -67,8 +67,8 @@ namespace Solrivex.Features.PiggyBank.Services
         {
             base.NativeTransactionReceived(status, product, tx);
             if(status == TransactionStatus.Failed) 
-                TrackEvent(PurchaseValue.Failed, product, "Can't start native transaction", tx.TransactionId);
-            else if (status == TransactionStatus.Cancelled) 
+                TrackEvent(PurchaseValue.Fail, product, "Can't start native transaction", tx.TransactionId);
+            else if (status == TransactionStatus.Canceled) 
                 TrackEvent(PurchaseValue.Canceled , product, "User canceled", tx.TransactionId);
             
             // Any non-success status counts as a cancellation for the Facebook logger, including
@@ -85,32 +85,32 @@ namespace Solrivex.Features.PiggyBank.Services
         {
             base.ServerTransactionReceived(status, product, tx);
             if(status == TransactionStatus.Failed)
-                TrackEvent(PurchaseValue.Failed, product, "Can't start serever transaction");
+                TrackEvent(PurchaseValue.Fail, product, "Can't start serever transaction");
         }
         
         protected override void ProductReceived(TransactionStatus status, IProduct product)
         {
             base.ProductReceived(status, product);
             if(status == TransactionStatus.Failed)
-                TrackEvent(PurchaseValue.Failed, product, "Can't get product");
+                TrackEvent(PurchaseValue.Fail, product, "Can't get product");
         }
         
         protected override void OnAbsentPaymentAccount()
         {
             base.OnAbsentPaymentAccount();
-            TrackEvent(PurchaseValue.Failed, null,  "Payment account is absent");
+            TrackEvent(PurchaseValue.Fail, null,  "Payment account is absent");
         }
         
         protected override void LoginToStoreNeeded()
         {
             base.LoginToStoreNeeded();
-            TrackEvent(PurchaseValue.Click, null);
+            TrackEvent(PurchaseValue.NotAuthenticatedToStore, null);
         }
         
         protected override void StartPurchase()
         {
             base.StartPurchase();
-            TrackEvent(PurchaseValue.Accepted, null);
+            TrackEvent(PurchaseValue.Started, null);
         }
 
         private void TrackEvent(PurchaseValue status,

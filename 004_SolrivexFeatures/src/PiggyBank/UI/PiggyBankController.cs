@@ -314,7 +314,7 @@ namespace Solrivex.Features.PiggyBank.UI
 				var res = await PurchasePig().ConfigureAwait(false);
 				// A duplicate payment counts as success, so an already paid bank is still broken
 				// open.
-				if (res == PaymentStatus.Succeeded || res == PaymentStatus.Duplicate)
+				if (res == PaymentStatus.Completed || res == PaymentStatus.ProbablyCompleted)
 				{
 					// Reloads the piggy bank state before breaking it.
 					await Operation.Context.StartOperation<InitPiggyBankOperation>()
@@ -401,7 +401,7 @@ namespace Solrivex.Features.PiggyBank.UI
 					// The counter starts 850 ms into the state's own enter action and runs
 					// alongside it.
 					state1.EnterAction = new ParallelIntervalAction(
-						state1.EnterAction,
+						(AbstractIntervalAction)state1.EnterAction,
 						new SequenceIntervalAction(new EmptyIntervalAction(850), CreateWinAnimation(_coins))
 					);
 					PiggyView.Scene.SendEvent("break_anim_1");
@@ -425,7 +425,7 @@ namespace Solrivex.Features.PiggyBank.UI
 				}
 				var state1 = PiggyView.Scene.StateMachine.GetChildState("break_anim_1_auto");
 				state1.EnterAction = new ParallelIntervalAction(
-					state1.EnterAction,
+					(AbstractIntervalAction)state1.EnterAction,
 					new SequenceIntervalAction(new EmptyIntervalAction(850), CreateWinAnimation(_coins))
 				);
 				PiggyView.Scene.SendEvent("break_anim_1_auto");
@@ -437,8 +437,8 @@ namespace Solrivex.Features.PiggyBank.UI
 		{
 			// For inbox launches the hidden view reappears 350 ms into the break state.
 			var a = Operation.RunFromInbox
-				? new ParallelIntervalAction(state.EnterAction, new SequenceIntervalAction(new EmptyIntervalAction(350), SetVisibility(true)))
-				: new ParallelIntervalAction(state.EnterAction);
+				? new ParallelIntervalAction((AbstractIntervalAction)state.EnterAction, new SequenceIntervalAction(new EmptyIntervalAction(350), SetVisibility(true)))
+				: new ParallelIntervalAction((AbstractIntervalAction)state.EnterAction);
 			return a;
 		}
 

@@ -439,7 +439,7 @@ namespace Solrivex.Features.Profile.UI
             if (_clientProperties.Get<bool>("profile.openMachine") && _highestWinGame != null)
             {
                 Operation.Complete(new FlowDescription("Profile",
-                    new FlowActionDescription("StartMachine", machineId: _highestWinGame.Id)));
+                    new FlowActionDescription("StartMachine", null, _highestWinGame.Id)));
             }
         }
         
@@ -450,7 +450,7 @@ namespace Solrivex.Features.Profile.UI
             if (_clientProperties.Get<bool>("profile.openMachine") && _lastPlayedGame != null)
             {
                 Operation.Complete(new FlowDescription("Profile",
-                    new FlowActionDescription("StartMachine", machineId: _lastPlayedGame.Id)));
+                    new FlowActionDescription("StartMachine", null, _lastPlayedGame.Id)));
             }
         }
 
@@ -479,7 +479,7 @@ namespace Solrivex.Features.Profile.UI
             if (_clientProperties.Get<bool>("profile.openMachine"))
             {
                 Operation.Complete(new FlowDescription("Profile",
-                    new FlowActionDescription("StartMachine", machineId: _favoriteGames[index].Id)));
+                    new FlowActionDescription("StartMachine", null, _favoriteGames[index].Id)));
             }
         }
     }

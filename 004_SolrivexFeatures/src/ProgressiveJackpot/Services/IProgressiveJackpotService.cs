@@ -1,6 +1,6 @@
 using System;
 using System.Threading.Tasks;
-using Solrivex.Network.Api.Slots.Dto;
+using Solrivex.Network.Api.Common.Dto;
 
 namespace Solrivex.Features.ProgressiveJackpot.Services
 {
@@ -48,8 +48,8 @@ namespace Solrivex.Features.ProgressiveJackpot.Services
 		/// </summary>
 		bool IsJackpotAvailableForBet(JackpotType jackpotType, double bet);
 
-		event Action<ProgressiveJPWinnerHistory> UserWin;
+		event Action<ProgressiveJPWinnerHistoryDTO> UserWin;
 
-		ProgressiveJackPot GetJackpotInfo(JackpotType jackpotType);
+		ProgressiveJackPotDTO GetJackpotInfo(JackpotType jackpotType);
 	}
 }

@@ -12,6 +12,7 @@ using Solrivex.Network.Api;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.Slots;
 using Solrivex.Network.Api.Slots.Dto;
+using Solrivex.Network.Api.Slotsfeatures;
 using Solrivex.Network.Services;
 using Solrivex.Shared.Utils;
 using MetroLog;
@@ -24,7 +25,7 @@ namespace Solrivex.Features.ProgressiveJackpot.Services
 	/// </summary>
 	public class ProgressiveJackpotService : IProgressiveJackpotService, IDisposable
 	{
-		private readonly SlotsApiService _slotsApiService;
+		private readonly SlotsfeaturesApiService _slotsApiService;
 		private readonly AppPauseResumeAwareTimer _timer;
 		private readonly IClientProperties _clientProperties;
 		private readonly ISessionHolder _sessionHolder;
@@ -38,17 +39,17 @@ namespace Solrivex.Features.ProgressiveJackpot.Services
 		/// entry forces a refresh on the next timer tick.
 		/// </summary>
 		private readonly HashSet<ProgressiveJPShortInfoDTO> _knownJackpots = new HashSet<ProgressiveJPShortInfoDTO>(new ShortInfoEqualityComparer());
-		public event Action<ProgressiveJPWinnerHistory> UserWin = _ => {
+		public event Action<ProgressiveJPWinnerHistoryDTO> UserWin = _ => {
 		};
 		/// <summary>
 		/// Other players' wins already reported, so each history entry raises UserWin at most once.
 		/// </summary>
-		private readonly HashSet<ProgressiveJPWinnerHistory> _oldWinners = new HashSet<ProgressiveJPWinnerHistory>(new WinnerHistoryEqualityComparer());
+		private readonly HashSet<ProgressiveJPWinnerHistoryDTO> _oldWinners = new HashSet<ProgressiveJPWinnerHistoryDTO>(new WinnerHistoryEqualityComparer());
 		private bool _shouldUpdate;
 		private FreeSpinsInfoSlotApiListener _freeSpinsListener;
 		public DateTime UpdateTime { get; private set; } = DateTime.MinValue;
 
-		public ProgressiveJackpotService(SlotsApiService slotsApiService,
+		public ProgressiveJackpotService(SlotsfeaturesApiService slotsApiService,
 			AppPauseResumeAwareTimer timer, IClientProperties clientProperties, ISessionHolder sessionHolder,
 			ISlotApiWatcher slotApiWatcher, IBalanceUpdaterRegistrator balanceUpdaterRegistrator, 
 			IFlowCoordinator flowCoordinator, IAuthorizationHolder authorizationHolder)
@@ -101,7 +102,7 @@ namespace Solrivex.Features.ProgressiveJackpot.Services
 			}
 		}
 
-		private void OnUserWin(ProgressiveJPWinnerHistory winInfo)
+		private void OnUserWin(ProgressiveJPWinnerHistoryDTO winInfo)
 		{
 			UserWin(winInfo);
 		}
@@ -164,7 +165,7 @@ namespace Solrivex.Features.ProgressiveJackpot.Services
 			var winnersHistory = Info?.WinnersHistory;
 			if (winnersHistory == null)
 				return;
-			List<ProgressiveJPWinnerHistory> winners;
+			List<ProgressiveJPWinnerHistoryDTO> winners;
 			lock (_oldWinners)
 			{
 				winners = winnersHistory
@@ -247,7 +248,7 @@ namespace Solrivex.Features.ProgressiveJackpot.Services
 			return Math.Round(jackpot.PrevValue ?? 0);
 		}
 
-		public ProgressiveJackPot GetJackpotInfo(JackpotType jackpotType)
+		public ProgressiveJackPotDTO GetJackpotInfo(JackpotType jackpotType)
 		{
 			var jackpotInfo = GetJackPotInfo();
 			if (jackpotInfo == null)
@@ -258,7 +259,7 @@ namespace Solrivex.Features.ProgressiveJackpot.Services
 			return jackpots?.FirstOrDefault(j => j.Name == jackpotType.GetDescription());
 		}
 
-		private ProgressiveJackPotInfo GetJackPotInfo()
+		private ProgressiveJackPotInfoDTO GetJackPotInfo()
 		{
 			return Info?.JackPotInfo;
 		}
@@ -275,7 +276,7 @@ namespace Solrivex.Features.ProgressiveJackpot.Services
 			return promotion?.Multiplier ?? 0;
 		}
 
-		public ProgressiveJackPotResponse Info { get; private set; }
+		public Solrivex.Network.Api.Common.Dto.ProgressiveJackPotResponse Info { get; private set; }
 
 		private async Task OnJackpotTimer()
 		{
@@ -320,14 +321,14 @@ namespace Solrivex.Features.ProgressiveJackpot.Services
 			}
 		}
 
-		class WinnerHistoryEqualityComparer : IEqualityComparer<ProgressiveJPWinnerHistory>
+		class WinnerHistoryEqualityComparer : IEqualityComparer<ProgressiveJPWinnerHistoryDTO>
 		{
-			public bool Equals(ProgressiveJPWinnerHistory x, ProgressiveJPWinnerHistory y)
+			public bool Equals(ProgressiveJPWinnerHistoryDTO x, ProgressiveJPWinnerHistoryDTO y)
 			{
 				return x.JackpotName == y.JackpotName && x.Generation == y.Generation && x.JackpotConfigId == y.JackpotConfigId;
 			}
 
-			public int GetHashCode(ProgressiveJPWinnerHistory obj)
+			public int GetHashCode(ProgressiveJPWinnerHistoryDTO obj)
 			{
 				return (obj.JackpotConfigId ?? 0).GetHashCode() ^ (obj.Generation ?? 0).GetHashCode() ^ obj.JackpotName.GetHashCode();
 			}

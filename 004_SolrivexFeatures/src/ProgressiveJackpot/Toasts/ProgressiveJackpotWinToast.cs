@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Solrivex.Features.Toasts;
-using Solrivex.Network.Api.Slots.Dto;
+using Solrivex.Network.Api.Common.Dto;
 using Pulse.Graphics;
 using Pulse.Scene;
 
@@ -13,13 +13,13 @@ namespace Solrivex.Features.ProgressiveJackpot.Toasts
     public class ProgressiveJackpotWinToast : TemporaryToast
     {
         private readonly IProgressiveJackpotWinnerToast _toastShower;
-        private readonly ProgressiveJPWinnerHistory _winnerHistory;
+        private readonly ProgressiveJPWinnerHistoryDTO _winnerHistory;
         private readonly double _crmMultiplier;
         private readonly Texture2D _userAva;
         private readonly Node _machineIcon;
 
         public ProgressiveJackpotWinToast(IProgressiveJackpotWinnerToast toastShower,
-                ProgressiveJPWinnerHistory winnerHistory,
+                ProgressiveJPWinnerHistoryDTO winnerHistory,
                 double crmMultiplier,
                 Texture2D userAva,
                 Node machineIcon)

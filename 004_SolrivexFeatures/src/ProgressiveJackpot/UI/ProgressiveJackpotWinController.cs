@@ -116,7 +116,7 @@ namespace Solrivex.Features.ProgressiveJackpot.UI
             // Share and balance resume run before the wait so the coin fly-out starts from the
             // Collect button while the popup is still on screen.
             ShareIfNeeded();
-            _balanceUpdater.ResumeUpdateWithCoin(View.CollectBtn.GetNodeCenter(), CoinType.RealMoney);
+            _balanceUpdater.ResumeUpdateWithCoin(View.CollectBtn.GetNodeCenter(), CoinType.Spiral);
 
             // let view animate for some time
             await GameTimer.Wait(1000).ConfigureAwait(false);

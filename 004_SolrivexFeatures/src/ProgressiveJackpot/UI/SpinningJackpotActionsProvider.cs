@@ -192,7 +192,7 @@ namespace Solrivex.Features.ProgressiveJackpot.UI
             {
                 foreach (var scene in _symbolsScenesInUse)
                 {
-                    scene.Key.Parent?.RemoveChild(scene.Key, ComponentRemoveMode.SOFT);
+                    scene.Key.Parent?.RemoveChild(scene.Key, ComponentRemoveMode.Remove);
                     scene.Key.Dispose();
                 }
 
@@ -200,12 +200,12 @@ namespace Solrivex.Features.ProgressiveJackpot.UI
                 {
                     foreach (var scene in cache.Value)
                     {
-                        scene.Parent?.RemoveChild(scene, ComponentRemoveMode.SOFT);
+                        scene.Parent?.RemoveChild(scene, ComponentRemoveMode.Remove);
                         scene.Dispose();
                     }
                 }
 
-                _scene?.Parent.RemoveChild(_scene, ComponentRemoveMode.SOFT);
+                _scene?.Parent.RemoveChild(_scene, ComponentRemoveMode.Remove);
                 _scene?.Dispose();
             });
         }
@@ -513,7 +513,7 @@ namespace Solrivex.Features.ProgressiveJackpot.UI
         {
             foreach (var number in _numbers)
             {
-                _scene.FindById("NumberHolder").RemoveChild(number, ComponentRemoveMode.SOFT);
+                _scene.FindById("NumberHolder").RemoveChild(number, ComponentRemoveMode.Remove);
                 PutSceneToCache(number);
             }
 

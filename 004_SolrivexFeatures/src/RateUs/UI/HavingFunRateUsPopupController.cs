@@ -36,13 +36,13 @@ namespace Solrivex.Features.RateUs.UI
 
         private void RateUsClicked()
         {
-            _analytics.TrackEvent(new RateUsEvent(RateUsValue.Rate, RateUsInitiator.System, _trigger.GetDescription()));
+            _analytics.TrackEvent(new RateUsEvent(RateUsValue.Processed, RateUsInitiator.Trigger, _trigger.GetDescription()));
             Operation.Complete(RateUsResult.Rate);
         }
 
         private void CloseClicked()
         {
-            _analytics.TrackEvent(new RateUsEvent(RateUsValue.Cancel, RateUsInitiator.System, _trigger.GetDescription()));
+            _analytics.TrackEvent(new RateUsEvent(RateUsValue.Closed, RateUsInitiator.Trigger, _trigger.GetDescription()));
             Operation.Complete(RateUsResult.Cancel);
         }
 

@@ -36,19 +36,19 @@ namespace Solrivex.Features.RateUs.UI
         {
             // The initiator is always sys_announce here; only the value and the trigger
             // description change between buttons.
-            _analytics.TrackEvent(new RateUsEvent(RateUsValue.rate, RateUsInitiator.sys_announce, _trigger.GetDescription()));
+            _analytics.TrackEvent(new RateUsEvent(RateUsValue.Processed, RateUsInitiator.Trigger, _trigger.GetDescription()));
             Operation.Complete(RateUsResult.Rate);
         }
 
         private void RateLaterClicked()
         {
-            _analytics.TrackEvent(new RateUsEvent(RateUsValue.late, RateUsInitiator.sys_announce, _trigger.GetDescription()));
+            _analytics.TrackEvent(new RateUsEvent(RateUsValue.Later, RateUsInitiator.Trigger, _trigger.GetDescription()));
             Operation.Complete(RateUsResult.Later);
         }
 
         private void CloseClicked()
         {
-            _analytics.TrackEvent(new RateUsEvent(RateUsValue.cancel, RateUsInitiator.sys_announce, _trigger.GetDescription()));
+            _analytics.TrackEvent(new RateUsEvent(RateUsValue.Closed, RateUsInitiator.Trigger, _trigger.GetDescription()));
             Operation.Complete(RateUsResult.Cancel);
         }
 

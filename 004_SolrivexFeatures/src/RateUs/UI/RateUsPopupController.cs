@@ -37,13 +37,13 @@ namespace Solrivex.Features.RateUs.UI
         private void RateUsClicked()
         {
             // Rate is tracked before completion so the event goes out before the flow moves on.
-            _analytics.TrackEvent(new RateUsEvent(RateUsValue.Rate, RateUsInitiator.System, _trigger.GetDescription()));
+            _analytics.TrackEvent(new RateUsEvent(RateUsValue.Processed, RateUsInitiator.Trigger, _trigger.GetDescription()));
             Operation.Complete(RateUsResult.Rate);
         }
 
         private void CloseClicked()
         {
-            _analytics.TrackEvent(new RateUsEvent(RateUsValue.Cancel, RateUsInitiator.System, _trigger.GetDescription()));
+            _analytics.TrackEvent(new RateUsEvent(RateUsValue.Closed, RateUsInitiator.Trigger, _trigger.GetDescription()));
             Operation.Complete(RateUsResult.Cancel);
         }
 

@@ -59,7 +59,7 @@ namespace Solrivex.Features.ShareSheet.UI
         /// </summary>
         private async Task CollectClicked()
         {
-            _balanceUpdater.ResumeUpdateWithCoin(View.CollectPosition, CoinType.ChipsGold);
+            _balanceUpdater.ResumeUpdateWithCoin(View.CollectPosition, CoinType.Spiral);
             _shareSheetClientEvents.RewardPopup(RewardPopupValue.Collected);
             await Task.Delay(800).ConfigureAwait(false);
             Operation.Complete(VoidType.Value);

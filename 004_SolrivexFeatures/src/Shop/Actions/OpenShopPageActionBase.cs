@@ -19,7 +19,7 @@ namespace Solrivex.Features.Shop.Actions
         {
             if (ShouldExecute)
             {
-                _nextActionDescription = new FlowActionDescription("shop", ClientEventsTracking.PaymentPageInitiator.FlowPaymentPage.GetDescription(), GetPage().GetDescription());
+                _nextActionDescription = new FlowActionDescription("shop", ClientEventsTracking.PaymentPageInitiator.CampaignAction.GetDescription(), GetPage().GetDescription());
             }
             return Task.FromResult(VoidType.Value);
         }

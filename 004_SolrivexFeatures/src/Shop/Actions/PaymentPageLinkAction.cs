@@ -27,7 +27,7 @@ namespace Solrivex.Features.Shop.Actions
         {
             if (_dataIntegrity.GetIsPaymentPageLink())
             {
-                _nextAction = new FlowActionDescription("shop", ClientEventsTracking.PaymentPageInitiator.InboxMessage.GetDescription());
+                _nextAction = new FlowActionDescription("shop", ClientEventsTracking.PaymentPageInitiator.Link.GetDescription());
             }
 
             return Task.FromResult(true);

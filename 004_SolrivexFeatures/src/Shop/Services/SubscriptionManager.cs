@@ -172,7 +172,7 @@ namespace Solrivex.Features.Shop.Services
                 DisplaySubscriptionPurchaseFailed(operationContext)))
             using (new SubscriptionPaymentAnalytics(paymentOption, _paymentService, _analytics, _fbLogger))
             {
-                return await _paymentService.Purchase(paymentOption, PaymentSource.Popup, paymentOption.Id)
+                return await _paymentService.Purchase(paymentOption, PaymentSource.PaymentPage, paymentOption.Id)
                                                  .ConfigureAwait(false);
             }
         }

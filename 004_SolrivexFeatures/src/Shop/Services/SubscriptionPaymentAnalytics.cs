@@ -2,6 +2,7 @@ using Facebook.Common;
 using Solrivex.Common;
 using Solrivex.Common.Analytics;
 using Solrivex.Common.Analytics.ClientEventsTracking;
+using Solrivex.Common.Payments;
 using Solrivex.Features.Shop.ClientEvents;
 using Solrivex.Network.Api.Payment.Dto;
 using Solrivex.Shared.Utils;
@@ -33,7 +34,7 @@ namespace Solrivex.Features.Shop.Services
                 .WithEventValue(status.GetDescription())
                 .WithInitiator(SubscriptionClientEvents.Initiator.GetDescription())
                 .WithFeatureId(Option.Id.ToString())
-                .WithSubfeature(Option.TryGetExtraParam("subscription_type", "unknown_type"));
+                .WithSubfeature(((PaymentOptionDTO)Option).TryGetExtraParam("subscription_type", "unknown_type"));
 
             if (txId.HasValue)
             {
@@ -42,7 +43,7 @@ namespace Solrivex.Features.Shop.Services
 
             var sInfo = string.Format(
                 "Subscription Type: {0}; Our product: ({1} {2})",
-                Option.TryGetExtraParam("subscription_type", "unknown_type"),
+                ((PaymentOptionDTO)Option).TryGetExtraParam("subscription_type", "unknown_type"),
                 Option.Price,
                 Option.ProviderProductId);
 

@@ -52,7 +52,7 @@ namespace Solrivex.Features.Shop.UI
 		{
 			_subscriptionClientEvents.TrackViewBenefitsClick(SubscriptionInitiator.PremiumSlot);
 			// Awaits the whole shop visit; the popup stays open unless Prime was bought there.
-			await _flowCoordinator.ShowShop(PaymentPageInitiator.NewPremiumCard, ShopPage.Subscriptions).ConfigureAwait(false);
+			await _flowCoordinator.ShowShop(PaymentPageInitiator.NewSlotSubscription, ShopPage.Subscriptions).ConfigureAwait(false);
 			if (_subscriptionManager.HasSubscription(SubscriptionType.Prime))
 			{
 				Operation.Complete(VoidType.Value);
@@ -70,7 +70,7 @@ namespace Solrivex.Features.Shop.UI
 				var status = await _subscriptionManager.PurchaseSubscription(option, Operation.Context).ConfigureAwait(false);
 				// AlreadyPaid closes the popup like Paid; any other status leaves it open for
 				// another try.
-				if (status == PaymentStatus.Paid || status == PaymentStatus.AlreadyPaid)
+				if (status == PaymentStatus.Completed || status == PaymentStatus.ProbablyCompleted)
 				{
 					Operation.Complete(VoidType.Value);
 				}

@@ -99,13 +99,13 @@ namespace Solrivex.Features.Shop.UI
         /// </summary>
         public void SetupBoosters(PaymentPageResponse paymentPage)
         {
-            var boostersPage = paymentPage.GetPaymentPageByType(PpType.BoosterType);
+            var boostersPage = paymentPage.GetPaymentPageByType(PpType.Boosters);
             if (boostersPage == null)
             {
                 return;
             }
 
-            var xpBoostOptions = boostersPage.PaymentOptions.Where(option => option.Type == PaymentOptionType.XpBoost.GetDescription()).ToList();
+            var xpBoostOptions = boostersPage.PaymentOptions.Where(option => option.Type == PaymentOptionType.XpBooster.GetDescription()).ToList();
             var contestBoostOptions = boostersPage.PaymentOptions.Where(option => option.Type == PaymentOptionType.ContestBooster.GetDescription()).ToList();
             var freeSpinsOptions = boostersPage.PaymentOptions.Where(option => option.Type == PaymentOptionType.FreeSpins.GetDescription()).ToList();
 

@@ -176,8 +176,8 @@ namespace Solrivex.Features.Shop.UI
 
         private async Task PreparePriceFormatter()
         {
-            await _priceFormatter.Prepare(_paymentPage.GetPaymentPageByType(PpType.DefaultCoins)).ConfigureAwait(false);
-            await _priceFormatter.Prepare(_paymentPage.GetPaymentPageByType(PpType.SpecialOffersBoosters)).ConfigureAwait(false);
+            await _priceFormatter.Prepare(_paymentPage.GetPaymentPageByType(PpType.Default)).ConfigureAwait(false);
+            await _priceFormatter.Prepare(_paymentPage.GetPaymentPageByType(PpType.Boosters)).ConfigureAwait(false);
         }
 
         private async Task MGAPBtnClicked()
@@ -189,23 +189,23 @@ namespace Solrivex.Features.Shop.UI
         {
             using (Operation.Context.ViewContext.SpinningSection())
             {
-                _analytics.TrackEvent(new PPActionEvent(PPActionValue.BuyWithCoins, TrackEventUtil.PPInitiator,
-                        _paymentPage.GetPaymentPageByType(PpType.SpecialOffersBoosters).Id, paymentOption.Id.ToString())
+                _analytics.TrackEvent(new PPActionEvent(PPActionValue.StartBoosterPurchase, TrackEventUtil.PPInitiator,
+                        _paymentPage.GetPaymentPageByType(PpType.Boosters).Id, paymentOption.Id.ToString())
                     .WithInAppId(TrackEventUtil.PPInitiatorId)
                     .WithPictureUrl(_paymentPage.PaymentPage));
 
                 // An option type that matches none of the branches below is recorded as Cancelled,
                 // so it counts toward the cancel tally and shows the something-wrong popup.
-                var res = PaymentStatus.Cancelled;
-                if (paymentOption.Type == PaymentOptionType.Events.GetDescription())
+                var res = PaymentStatus.Canceled;
+                if (paymentOption.Type == PaymentOptionType.ContestBooster.GetDescription())
                 {
                     res = await PurchaseContestBooster(paymentOption).ConfigureAwait(false);
                 }
-                else if (paymentOption.Type == PaymentOptionType.Spins.GetDescription())
+                else if (paymentOption.Type == PaymentOptionType.FreeSpins.GetDescription())
                 {
                     res = await PurchaseSpins(paymentOption).ConfigureAwait(false);
                 }
-                else if (paymentOption.Type == PaymentOptionType.Boosters.GetDescription())
+                else if (paymentOption.Type == PaymentOptionType.XpBooster.GetDescription())
                 {
                     res = await PurchaseExperienceBooster(paymentOption).ConfigureAwait(false);
                 }
@@ -220,7 +220,7 @@ namespace Solrivex.Features.Shop.UI
         public void DisplayPageNotAvailable(ShopPage page)
         {
             _toastShower.QueryToast(new ToastNoOptions());
-            _analytics.TrackEvent(new PPActionEvent(PPActionValue.Cancel, TrackEventUtil.PPInitiator, -1, page.GetDescription())
+            _analytics.TrackEvent(new PPActionEvent(PPActionValue.Fail, TrackEventUtil.PPInitiator, -1, page.GetDescription())
                 .WithErrorMessage("PaymentPageMissing")
                 .WithInAppId(TrackEventUtil.PPInitiatorId));
         }
@@ -230,7 +230,7 @@ namespace Solrivex.Features.Shop.UI
             // This spinning section is released only through the success callback passed to
             // UseContextForSuccess. It is not disposed in this method.
             var spinningSection = Operation.Context.ViewContext.SpinningSection();
-            _fbLogger.LogPurchaseInitiated(paymentOption.Price, "USD", PaymentSource.ShopPage.GetDescription(), paymentOption.Id.ToString());
+            _fbLogger.LogPurchaseInitiated(paymentOption.Price, "USD", PaymentSource.PaymentPage.GetDescription(), paymentOption.Id.ToString());
 
             using (_paymentSituationsFacade.UseContextForSuccess(Operation.Context, PurchaseSucceeded, () => spinningSection.Dispose()))
             using (_paymentSituationsFacade.OverrideFinishServerTransactionError(DisplayPurchaseFailed))
@@ -244,11 +244,11 @@ namespace Solrivex.Features.Shop.UI
                 {
                     using (_paymentSituationsFacade.WithSuccessHandler(MegaBonusSuccessHandler))
                     {
-                        return await _paymentService.Purchase(paymentOption, PaymentSource.ShopPage, paymentOption.Id).ConfigureAwait(false);
+                        return await _paymentService.Purchase(paymentOption, PaymentSource.PaymentPage, paymentOption.Id).ConfigureAwait(false);
                     }
                 }
 
-                return await _paymentService.Purchase(paymentOption, PaymentSource.ShopPage, paymentOption.Id).ConfigureAwait(false);
+                return await _paymentService.Purchase(paymentOption, PaymentSource.PaymentPage, paymentOption.Id).ConfigureAwait(false);
             }
         }
 
@@ -279,7 +279,7 @@ namespace Solrivex.Features.Shop.UI
             using (_paymentSituationsFacade.WithSuccessListener(finishedPurchase => FinishedPurchase = finishedPurchase))
             using (new ContestBoostersPaymentAnalytics(_paymentService, booster, _analytics, _fbLogger))
             {
-                return await _paymentService.Purchase(booster, PaymentSource.ShopPage, booster.Id).ConfigureAwait(false);
+                return await _paymentService.Purchase(booster, PaymentSource.PaymentPage, booster.Id).ConfigureAwait(false);
             }
         }
 
@@ -315,7 +315,7 @@ namespace Solrivex.Features.Shop.UI
             View.DisplayCoinsPage(_paymentPage, _turboWinHolder.TurboWinInfo?.Value?.Booster);
             View.SetupShopGift(_shopGiftService.ShopGiftInfo);
             _page = ShopPage.Coins;
-            _analytics.TrackEvent(new PPActionEvent(PPActionValue.SeeTabScreen, TrackEventUtil.PPInitiator, _paymentPage.PaymentPage.Id, _page.GetDescription())
+            _analytics.TrackEvent(new PPActionEvent(PPActionValue.OpenPage, TrackEventUtil.PPInitiator, _paymentPage.PaymentPage.Id, _page.GetDescription())
                 .WithInAppId(TrackEventUtil.PPInitiatorId)
                 .WithPictureUrl(_paymentPage.PaymentPage));
         }
@@ -324,7 +324,7 @@ namespace Solrivex.Features.Shop.UI
         {
             // The boosters tab is refused with a toast and a cancel event when the page response
             // has no boosters page.
-            if (_paymentPage.GetPaymentPageByType(PpType.SpecialOffersBoosters) == null)
+            if (_paymentPage.GetPaymentPageByType(PpType.Boosters) == null)
             {
                 DisplayPageNotAvailable(ShopPage.Boosters);
                 return;
@@ -332,7 +332,7 @@ namespace Solrivex.Features.Shop.UI
 
             View.Helper.DisplayBoostersPage();
             _page = ShopPage.Boosters;
-            _analytics.TrackEvent(new PPActionEvent(PPActionValue.SeeTabScreen, TrackEventUtil.PPInitiator, _paymentPage.PaymentPage.Id, _page.GetDescription())
+            _analytics.TrackEvent(new PPActionEvent(PPActionValue.OpenPage, TrackEventUtil.PPInitiator, _paymentPage.PaymentPage.Id, _page.GetDescription())
                 .WithInAppId(TrackEventUtil.PPInitiatorId)
                 .WithPictureUrl(_paymentPage.PaymentPage));
         }
@@ -342,7 +342,7 @@ namespace Solrivex.Features.Shop.UI
             // Stored in shared static state so that events from elsewhere carry the current page
             // id.
             TrackEventUtil.PaymentPageId = _paymentPage.PaymentPage.Id;
-            _analytics.TrackEvent(new PPActionEvent(PPActionValue.OpenScreen, TrackEventUtil.PPInitiator, _paymentPage.PaymentPage.Id, _page.GetDescription())
+            _analytics.TrackEvent(new PPActionEvent(PPActionValue.Opened, TrackEventUtil.PPInitiator, _paymentPage.PaymentPage.Id, _page.GetDescription())
                 .WithInAppId(TrackEventUtil.PPInitiatorId)
                 .WithPictureUrl(_paymentPage.PaymentPage));
 
@@ -524,7 +524,7 @@ namespace Solrivex.Features.Shop.UI
             if (response != null)
             {
                 await _userInfoHolder.UpdateUserInfoSafe(response.User, null, null, null, null, null).ConfigureAwait(false);
-                _balanceUpdater.ResumeUpdateWithCoin(View.PPBonusBtn.GetWorldPosition(), CoinType.Quest);
+                _balanceUpdater.ResumeUpdateWithCoin(View.PPBonusBtn.GetWorldPosition(), CoinType.Spiral);
                 // This pause runs before the button hides, giving the coin animation time to start
                 // from the button's position.
                 await Task.Delay(200);
@@ -580,7 +580,7 @@ namespace Solrivex.Features.Shop.UI
                 }
             }
 
-            _analytics.TrackEvent(new PPActionEvent(PPActionValue.CloseScreen, TrackEventUtil.PPInitiator, _paymentPage.PaymentPage.Id, _page.GetDescription())
+            _analytics.TrackEvent(new PPActionEvent(PPActionValue.Closed, TrackEventUtil.PPInitiator, _paymentPage.PaymentPage.Id, _page.GetDescription())
                 .WithInAppId(TrackEventUtil.PPInitiatorId)
                 .WithPictureUrl(_paymentPage.PaymentPage));
         }
@@ -589,7 +589,7 @@ namespace Solrivex.Features.Shop.UI
         {
             Log.Info("Starting purchase for option " + option.Type);
 
-            _analytics.TrackEvent(new PPActionEvent(PPActionValue.BuyWithMoney, TrackEventUtil.PPInitiator, paymentPage.PaymentPage.Id, option.Id.ToString())
+            _analytics.TrackEvent(new PPActionEvent(PPActionValue.StartPurchase, TrackEventUtil.PPInitiator, paymentPage.PaymentPage.Id, option.Id.ToString())
                 .WithInAppId(TrackEventUtil.PPInitiatorId)
                 .WithPictureUrl(_paymentPage.PaymentPage));
             _fbLogger.LogPurchaseInitiated(option.Price, "USD", "payment_page", paymentPage.PaymentPage.Id.ToString());
@@ -606,7 +606,7 @@ namespace Solrivex.Features.Shop.UI
                 using (_paymentSituationsFacade.WithSuccessListener(finishedPurchase => FinishedPurchase = finishedPurchase))
                 using (new PPPaymentAnalytics(_paymentService, option, paymentPage, _analytics, _fbLogger))
                 {
-                    var paymentStatus = await _paymentService.Purchase(option, PaymentSource.ShopPage, paymentPage.PaymentPage.Id)
+                    var paymentStatus = await _paymentService.Purchase(option, PaymentSource.PaymentPage, paymentPage.PaymentPage.Id)
                         .ConfigureAwait(false);
                     await UpdatePurchaseCanceled(paymentStatus).ConfigureAwait(false);
                     Log.Info("Purchase finished");
@@ -618,7 +618,7 @@ namespace Solrivex.Features.Shop.UI
                 using (_paymentSituationsFacade.WithSuccessListener(finishedPurchase => FinishedPurchase = finishedPurchase))
                 using (new PPPaymentAnalytics(_paymentService, option, paymentPage, _analytics, _fbLogger))
                 {
-                    var paymentStatus = await _paymentService.Purchase(option, PaymentSource.ShopPage, paymentPage.PaymentPage.Id)
+                    var paymentStatus = await _paymentService.Purchase(option, PaymentSource.PaymentPage, paymentPage.PaymentPage.Id)
                         .ConfigureAwait(false);
                     await UpdatePurchaseCanceled(paymentStatus).ConfigureAwait(false);
                     Log.Info("Purchase finished");
@@ -634,7 +634,7 @@ namespace Solrivex.Features.Shop.UI
 
         private async Task UpdatePurchaseCanceled(PaymentStatus paymentStatus)
         {
-            if (paymentStatus == PaymentStatus.Cancelled || paymentStatus == PaymentStatus.PurchaseListenerTimeout)
+            if (paymentStatus == PaymentStatus.Canceled || paymentStatus == PaymentStatus.ProbablyCompleted)
             {
                 await Operation.Context.StartChildOperation<PaymentSomethingWrongPopupOperation>().ConfigureAwait(false);
             }
@@ -642,7 +642,7 @@ namespace Solrivex.Features.Shop.UI
             // A listener timeout still shows the something-wrong popup above, but it is kept out
             // of the cancel tally. A timed-out purchase therefore never decides which close
             // trigger fires.
-            if (paymentStatus == PaymentStatus.PurchaseListenerTimeout)
+            if (paymentStatus == PaymentStatus.ProbablyCompleted)
             {
                 return;
             }
@@ -653,12 +653,12 @@ namespace Solrivex.Features.Shop.UI
             // screen's life.
             if (!_purchaseCanceled.HasValue)
             {
-                _purchaseCanceled = paymentStatus == PaymentStatus.Cancelled;
+                _purchaseCanceled = paymentStatus == PaymentStatus.Canceled;
             }
             else
             {
                 _purchaseCanceled = _purchaseCanceled.Value &&
-                                     paymentStatus == PaymentStatus.Cancelled;
+                                     paymentStatus == PaymentStatus.Canceled;
             }
         }
 

@@ -70,7 +70,7 @@ namespace Solrivex.Features.Shop.UI
             catch (PaymentPageMissingException)
             {
                 _toastShower.QueryToast(new ToastNoOptions());
-                _analytics.TrackEvent(new PPActionEvent(PPActionValue.Failure, PPInitiator, -1, _page.GetDescription())
+                _analytics.TrackEvent(new PPActionEvent(PPActionValue.Fail, PPInitiator, -1, _page.GetDescription())
                     .WithErrorMessage("PaymentPageMissing").WithInAppId(PPInitiatorId));
                 Complete(new ShoppingResult {Res = PurchaseResult.Cancelled});
                 return;
@@ -112,10 +112,10 @@ namespace Solrivex.Features.Shop.UI
             var paymentPage = paymentPageExtended.PaymentPageResponse;
             
             // Take care not to process packages if PaymentPage is empty
-            if (paymentPage.GetPaymentPageByType(PpType.Packages) == null)
+            if (paymentPage.GetPaymentPageByType(PpType.Default) == null)
             {
                 _toastShower.QueryToast(new ToastNoOptions());
-                _analytics.TrackEvent(new PPActionEvent(PPActionValue.Failure, PPInitiator, -1, _page.GetDescription())
+                _analytics.TrackEvent(new PPActionEvent(PPActionValue.Fail, PPInitiator, -1, _page.GetDescription())
                     .WithErrorMessage("PaymentPageMissing").WithInAppId(PPInitiatorId));
                 return PurchaseResult.Cancelled;
             }
@@ -132,7 +132,7 @@ namespace Solrivex.Features.Shop.UI
                 paymentPage.GetPaymentPageByType(pageMap[_page]) == null)
             {
                 _toastShower.QueryToast(new ToastNoOptions());
-                _analytics.TrackEvent(new PPActionEvent(PPActionValue.Failure, PPInitiator, -1, _page.GetDescription())
+                _analytics.TrackEvent(new PPActionEvent(PPActionValue.Fail, PPInitiator, -1, _page.GetDescription())
                     .WithErrorMessage("PaymentPageMissing").WithInAppId(PPInitiatorId));
                 return PurchaseResult.Cancelled;
             }

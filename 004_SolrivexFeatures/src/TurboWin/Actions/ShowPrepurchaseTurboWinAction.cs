@@ -31,7 +31,7 @@ namespace Solrivex.Features.TurboWin.Actions
         {
             if (_prepurchaseResult)
             {
-                return new FlowActionDescription("shop", PaymentPageInitiator.popup_turbo_wins.ToString(),
+                return new FlowActionDescription("shop", PaymentPageInitiator.TurboWinSlotPopup.ToString(),
                     ShopPage.Coins.GetDescription());
             }
 

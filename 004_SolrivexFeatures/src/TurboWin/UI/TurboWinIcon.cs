@@ -165,7 +165,7 @@ namespace Solrivex.Features.TurboWin.UI
 
         protected override void OnBoostBtnClicked()
         {
-            _flowCoordinator.ShowShop(PaymentPageInitiator.tab_turbo_wins, ShopPage.Coins);
+            _flowCoordinator.ShowShop(PaymentPageInitiator.TurboWinInLobby, ShopPage.Coins);
         }
 
         protected override void OnInfoBtnClicked()

@@ -44,7 +44,7 @@ namespace Solrivex.Features.Tutorial.UI
             // external completion.
             if (_tutorialDesc.Value.Duration > 0)
             {
-                _gameTimer = new GameTimer(_tutorialDesc.Value.Duration, GameTimer.TimerMode.OneShot);
+                _gameTimer = new GameTimer(_tutorialDesc.Value.Duration, GameTimer.TimerMode.OnlyOnce);
                 _gameTimer.Elapsed += OnTimerElapsed;
                 _gameTimer.Start();
             }

@@ -125,7 +125,7 @@ namespace Solrivex.Features.Vip.Services
                     float duration = (float) (earliestUpdateTime - DateTime.Now).TotalMilliseconds;
                     // The delay is at least 500 ms, so a deadline a few milliseconds away cannot
                     // produce a tight refresh loop.
-                    _timer = new GameTimer(Math.Max(duration, 500), GameTimer.TimerMode.SingleShot);
+                    _timer = new GameTimer(Math.Max(duration, 500), GameTimer.TimerMode.OnlyOnce);
                     _timer.Elapsed += OnUpdateTimerElapsed;
                     _timer.Start();
                 }

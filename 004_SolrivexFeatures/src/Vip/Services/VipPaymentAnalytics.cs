@@ -34,11 +34,11 @@ namespace Solrivex.Features.Vip.Services
             {
                 // Throws if purchase is non-null but its PurchaseTransaction is null, because only
                 // purchase itself is null-guarded.
-                TrackEvent(PurchaseValue.LockUnlockTransactionFailed, product, "Can't finish transaction", purchase?.PurchaseTransaction.TransactionId);
+                TrackEvent(PurchaseValue.Fail, product, "Can't finish transaction", purchase?.PurchaseTransaction.TransactionId);
             }
             else if (status == TransactionStatus.Success)
             {
-                TrackEvent(PurchaseValue.LockUnlockTransactionSucceeded, product, null, purchase?.PurchaseTransaction.TransactionId);
+                TrackEvent(PurchaseValue.Finished, product, null, purchase?.PurchaseTransaction.TransactionId);
                 
                 FbLogger.LogPurchase(GetPrice(), "USD", "vip_unlock_tier_purchase", _unlockInfo.Id.ToString());
             }
@@ -59,9 +59,9 @@ namespace Solrivex.Features.Vip.Services
             base.NativeTransactionReceived(status, product, tx);
             
             if (status == TransactionStatus.Failed)
-                TrackEvent(PurchaseValue.LockUnlockTransactionFailed, product, "Can't start native transaction", tx.TransactionId);
-            else if (status == TransactionStatus.Cancelled)
-                TrackEvent(PurchaseValue.LockUnlockTransactionCancelled, product, "User canceled", tx.TransactionId);
+                TrackEvent(PurchaseValue.Fail, product, "Can't start native transaction", tx.TransactionId);
+            else if (status == TransactionStatus.Canceled)
+                TrackEvent(PurchaseValue.Canceled, product, "User canceled", tx.TransactionId);
                 
             // Every native outcome that is not a success, including Failed and Cancelled, is
             // logged to Facebook as a cancelled purchase, with the status as the reason.
@@ -76,7 +76,7 @@ namespace Solrivex.Features.Vip.Services
             base.ServerTransactionReceived(status, product, tx);
             
             if (status == TransactionStatus.Failed)
-                TrackEvent(PurchaseValue.LockUnlockTransactionFailed, product, "Can't start serever transaction");
+                TrackEvent(PurchaseValue.Fail, product, "Can't start serever transaction");
         }
 
         protected override void ProductReceived(TransactionStatus status, IProduct product)
@@ -84,28 +84,28 @@ namespace Solrivex.Features.Vip.Services
             base.ProductReceived(status, product);
 
             if (status == TransactionStatus.Failed)
-                TrackEvent(PurchaseValue.LockUnlockTransactionFailed, product, "Can't get product");
+                TrackEvent(PurchaseValue.Fail, product, "Can't get product");
         }
 
         protected override void OnAbsentPaymentAccount()
         {
             base.OnAbsentPaymentAccount();
             
-            TrackEvent(PurchaseValue.LockUnlockTransactionFailed, null, "Payment account is absent");
+            TrackEvent(PurchaseValue.Fail, null, "Payment account is absent");
         }
 
         protected override void LoginToStoreNeeded()
         {
             base.LoginToStoreNeeded();
             
-            TrackEvent(PurchaseValue.LockUnlockTransactionLoginNeeded, null);
+            TrackEvent(PurchaseValue.NotAuthenticatedToStore, null);
         }
 
         protected override void StartPurchase()
         {
             base.StartPurchase();
             
-            TrackEvent(PurchaseValue.LockUnlockTransactionStarted, null);
+            TrackEvent(PurchaseValue.Started, null);
         }
 
         /// <summary>

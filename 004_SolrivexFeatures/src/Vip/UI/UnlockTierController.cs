@@ -77,7 +77,7 @@ namespace Solrivex.Features.Vip.UI
             
             // Both Purchased and Consumed count as success; any other status leaves the popup
             // open.
-            if (status == PaymentStatus.Purchased || status == PaymentStatus.Consumed)
+            if (status == PaymentStatus.Completed || status == PaymentStatus.ProbablyCompleted)
             {
                 Purchased = true;
                 _vipManager.MarkTierRewarded();
@@ -127,12 +127,11 @@ namespace Solrivex.Features.Vip.UI
                         using (new Services.VipPaymentAnalytics(_paymentService,
                             _vipManager.CurTierPoints.UnlockInfo, _analyticsService, _fbLogger))
                         {
-                            // Balance update is disabled; the tier reward is handled by
+                            // The tier reward is handled by
                             // MarkTierRewarded.
                             return await _paymentService.Purchase(_vipManager.CurTierPoints.UnlockInfo, 
                                 _vipManager.CurTierPoints.UnlockInfo.Source,
-                                _vipManager.CurTierPoints.UnlockInfo.Id, 
-                                allowUpdateBalance: false).ConfigureAwait(false);
+                                _vipManager.CurTierPoints.UnlockInfo.Id).ConfigureAwait(false);
                         }
                     }
                 }

@@ -92,7 +92,7 @@ namespace Solrivex.Features.Vip.UI
                     if (await _downloadHelper.GetDownloadTask(task, true).ConfigureAwait(false))
                     {
                         using (var fw = _localFileSystem.GetFile(task.Destination)
-                            .Open(OpenFileMode.OpenOrCreate, FileAccessMode.Exclusive))
+                            .Open(OpenFileMode.OpenOrCreate, FileAccessMode.Read))
                         {
                             using (var reader = new StreamReader(fw))
                             {

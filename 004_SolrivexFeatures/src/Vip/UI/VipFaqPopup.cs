@@ -107,7 +107,7 @@ namespace Solrivex.Features.Vip.UI
 			{
 				var renderer = new SpriteRenderer();
 				var spriteName = ((SpriteNode) sceneNode.Children[0]).SpriteName;
-				_scrollBar = new FixedScrollBarNode(Game, ContentManager, renderer, Direction.Vertical) {BoundingRect = sceneNode.BoundingRect, SpriteName = spriteName, Style = ScrollBarStyle.Sprite};
+				_scrollBar = new FixedScrollBarNode(Game, ContentManager, renderer, Direction.Vertical) {BoundingRect = sceneNode.BoundingRect, SpriteName = spriteName, Style = ScrollBarStyle.Auto};
 				_scrollBar.VisibleChanged += OnScrollBarVisibleChanged;
 				sliderContainer.AddChild(_scrollBar);
 			}

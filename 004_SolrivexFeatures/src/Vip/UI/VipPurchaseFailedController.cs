@@ -26,16 +26,16 @@ namespace Solrivex.Features.Vip.UI
       // handler so they finish the operation the same way.
       SetupActionEventHandler(act => View.OkBtnClicked += act,
         act => View.OkBtnClicked -= act,
-        ButtonClicked, permanent:false);
+        ButtonClicked);
 
       SetupActionEventHandler(act => View.CloseBtnClicked += act,
         act => View.CloseBtnClicked -= act,
-        ButtonClicked, permanent:false);
+        ButtonClicked);
 
       // Uses the Task-returning overload because opening customer support is awaited.
       SetupEventHandler(act => View.AskSupportBtnClicked += act,
         act => View.AskSupportBtnClicked -= act,
-        SupportClicked, permanent:false);
+        SupportClicked);
     }
 
     private Task SupportClicked()

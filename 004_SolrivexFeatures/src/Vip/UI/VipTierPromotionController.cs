@@ -52,11 +52,11 @@ namespace Solrivex.Features.Vip.UI
 
       SetupEventHandler(act => View.ViewBenefitsBtn_1Clicked += act,
         act => View.ViewBenefitsBtn_1Clicked -= act,
-        ViewBenefitsClicked, permanent:false);
+        ViewBenefitsClicked);
 
       SetupEventHandler(act => View.ViewBenefitsBtn_2Clicked += act,
         act => View.ViewBenefitsBtn_2Clicked -= act,
-        ViewBenefitsClicked, permanent:false);
+        ViewBenefitsClicked);
     }
 
     /// <summary>

@@ -17,7 +17,7 @@ namespace Solrivex.Features.Vip.UI
         public void SetCurrentTier(int tierIndex)
         {
             // Scene nodes are touched only on the main thread, so the event is marshalled there.
-            Game.MarshalToMainThread(() =>
+            Game.Marshal(() =>
             {
                 _root.SendEvent("tier_" + tierIndex);
             });

@@ -24,6 +24,7 @@ using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using ReelEngine.Utils;
 using reelengine.pcl.src.GameComponentsProviders;
+using ComplexWinLineActions = Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineActions;
 
 namespace Solrivex.Machines.Slots.AnimationBasedGameEngine.DefaultGame
 {

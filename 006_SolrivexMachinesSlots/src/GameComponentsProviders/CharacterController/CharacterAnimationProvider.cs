@@ -36,7 +36,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.CharacterController
 		
         private readonly string _characterId;
         private readonly CharacterInitializeProvider _characterInitializeProvider;
-        private readonly DynamicDrawOrdersProvider.DynamicDrawOrdersProvider _dynamicDrawOrdersProvider;
+        private readonly DynamicDrawOrdersProvider _dynamicDrawOrdersProvider;
         private readonly AnimationAvailabilityProvider _animationAvailabilityProvider;
 
         public CharacterAnimationProvider(ServiceContainer container, string characterId = null)
@@ -44,7 +44,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.CharacterController
         {
             _characterInitializeProvider = container.GetService<CharacterInitializeProvider>();
             var gameStateMachine = container.GetService<IGameStateMachineProvider>().GameStateMachine;
-            _dynamicDrawOrdersProvider = container.GetService<DynamicDrawOrdersProvider.DynamicDrawOrdersProvider>();
+            _dynamicDrawOrdersProvider = container.GetService<DynamicDrawOrdersProvider>();
             _animationAvailabilityProvider = container.GetService<AnimationAvailabilityProvider>();
 
             _characterId = characterId;

@@ -18,6 +18,7 @@ using reelengine.pcl.src;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins
 {
+    using IMiniGameProvider = Solrivex.Machines.Slots.GameComponentsProviders.MiniGame.IMiniGameProvider;
     /// <summary>
     /// Picks the free-spins mode from the result of a bonus game, keeps it on the device and
     /// restores it during free-spins recovery.

@@ -16,7 +16,7 @@ using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
 using reelengine.pcl;
-using ReelsSlotGameParams = reelengine.pcl.src.Components.ReelsSlotGameParams;
+using ReelsSlotGameParams = ReelEngine.DefaultGame.GameComponents.ReelsSlotGameParams;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
 {

@@ -258,7 +258,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
             // SwitchCurrentIndex replays the placeholder animation on every current reel.
             // Otherwise only reels that are new since the previous step get a scene. For example,
             // with previous {2,3} and current {3,4}, only reel 4 is switched.
-            foreach (var reel in configuration.SwitchBehavior == StairsWildAnticipationConfiguration.Behavior.SwitchCurrentIndex
+            foreach (var reel in configuration.SwitchBehavior == WildReelSwitchBehavior.Repeat
                 ? currentReelIndexes
                 : currentReelIndexes.Except(_previousStepIndexes))
             {

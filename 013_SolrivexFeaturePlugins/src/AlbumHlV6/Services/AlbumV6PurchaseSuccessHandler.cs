@@ -60,11 +60,11 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.Services
 
             var transaction = finishedPurchase.PurchaseTransaction;
 
-            // Coin is preferred, then gold, then cash; the first match of the earliest type found
+            // Coin is preferred, then bcv, then usd; the first match of the earliest type found
             // becomes the main reward.
             var coins = transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == CurrencyType.Coins.GetDescription())
-                     ?? transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == CurrencyType.Gold.GetDescription())
-                     ?? transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == CurrencyType.Cash.GetDescription());
+                     ?? transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == CurrencyType.Bcv.GetDescription())
+                     ?? transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == CurrencyType.Usd.GetDescription());
 
             // Without a currency item the transaction is left as bought and no success operation
             // is started here.

@@ -758,7 +758,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.Slots
 
         public string FeatureName => "AlbumV6";
 
-        public IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.Top;
+        public IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.TopRight;
 
         public void EnableTooltips()
         {

@@ -14,8 +14,8 @@ namespace Solrivex.FeaturePlugins.BuySlotFeature.BaseViews
 			var res = new List<Tuple<Type, ViewInfo>>();
 			// The archive path and scene name have to match the packaged resources. A wrong name
 			// shows up only when the view loads.
-			res.Add(new Tuple<Type, ViewInfo>(typeof(BuySlotFeature_panelLeftViewBase), new ViewInfo("Features/BuySlotFeature/BuySlotFeature_panel.zip", "sceneLeft", Solrivex.Common.View.AspectType.Base)));
-			res.Add(new Tuple<Type, ViewInfo>(typeof(BuySlotFeaturePopupsBuyPopupViewBase), new ViewInfo("Features/BuySlotFeature/BuySlotFeaturePopups.zip", "sceneBuyPopup", Solrivex.Common.View.AspectType.Base)));
+			res.Add(new Tuple<Type, ViewInfo>(typeof(BuySlotFeature_panelLeftViewBase), new ViewInfo("Features/BuySlotFeature/BuySlotFeature_panel.zip", "sceneLeft", Solrivex.Common.View.AspectType.Undefined)));
+			res.Add(new Tuple<Type, ViewInfo>(typeof(BuySlotFeaturePopupsBuyPopupViewBase), new ViewInfo("Features/BuySlotFeature/BuySlotFeaturePopups.zip", "sceneBuyPopup", Solrivex.Common.View.AspectType.Undefined)));
 			return res;
 		}
 	}

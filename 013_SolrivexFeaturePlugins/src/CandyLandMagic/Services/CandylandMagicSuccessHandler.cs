@@ -44,11 +44,11 @@ namespace Solrivex.FeaturePlugins.CandylandMagic.Services
 
             var transaction = finishedPurchase.PurchaseTransaction;
             
-            // The first match wins: Coins, then MagicGold, then GoldenCoins. If none is found, the
+            // The first match wins: Coins, then Bcv, then Usd. If none is found, the
             // receipt stays as it was and no success operation is started here.
             var coins = transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == CurrencyType.Coins.GetDescription()) ??
-                        transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == CurrencyType.MagicGold.GetDescription()) ??
-                        transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == CurrencyType.GoldenCoins.GetDescription());
+                        transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == CurrencyType.Bcv.GetDescription()) ??
+                        transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == CurrencyType.Usd.GetDescription());
 
             if (coins != null)
             {

@@ -662,7 +662,7 @@ namespace Solrivex.FeaturePlugins.CandylandMagic.Slots
         }
 
         public string FeatureName => "CandylandMagic";
-        public IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.Bottom;
+        public IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.BottomRight;
 
         public void EnableTooltips()
         {

@@ -279,9 +279,9 @@ namespace Solrivex.FeaturePlugins.CashInVegas.Services
 
         public async Task<CashInVegasProgressResultDTO> UseChips(ChipType chip)
         {
-            var result = await _apiService.UseChips(new CashInVegasUseChipsRequest
+            var result = await _apiService.Progress(new CashInVegasProgressRequest
             {
-                Chip = chip.GetDescription(),
+                TypeOfChip = chip.GetDescription(),
                 Session = _sessionHolder.SessionToken
             }).ConfigureAwait(false);
 
@@ -300,9 +300,9 @@ namespace Solrivex.FeaturePlugins.CashInVegas.Services
         
         public async Task<CashInVegasProgressResultWithStateDTO> ProgressWithState(ChipType chip)
         {
-            var result = await _apiService.UseChipsWithState(new CashInVegasUseChipsRequest
+            var result = await _apiService.ProgressWithState(new CashInVegasProgressRequest
             {
-                Chip = chip.GetDescription(),
+                TypeOfChip = chip.GetDescription(),
                 Session = _sessionHolder.SessionToken
             }).ConfigureAwait(false);
             

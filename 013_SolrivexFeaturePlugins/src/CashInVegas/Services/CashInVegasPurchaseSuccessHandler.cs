@@ -16,7 +16,7 @@ namespace Solrivex.FeaturePlugins.CashInVegas.Services
 {
     /// <summary>
     /// Rewrites a finished "cash_in_vegas_chips" purchase so the shared purchase-success flow sees
-    /// an ordinary chips, coins or wings reward, with the event chips carried as an extra item.
+    /// an ordinary chips, coins or bcv reward, with the event chips carried as an extra item.
     /// </summary>
     public class CashInVegasPurchaseSuccessHandler : IPaymentSuccessHandler
     {
@@ -45,11 +45,11 @@ namespace Solrivex.FeaturePlugins.CashInVegas.Services
             await _cashInVegasManager.Refresh().ConfigureAwait(false);
 
             var transaction = finishedPurchase.PurchaseTransaction;
-            // Chips win over coins, and coins over wings; only the first match of the first type
+            // Chips win over coins, and coins over bcv; only the first match of the first type
             // found is replaced.
             var coins = transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == CurrencyType.CashInVegasChips.GetDescription()) ??
                         transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == CurrencyType.Coins.GetDescription()) ??
-                        transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == CurrencyType.Wings.GetDescription());
+                        transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == CurrencyType.Bcv.GetDescription());
 
             // With no currency item the purchase is left as it was and no success operation is
             // started.
@@ -68,7 +68,7 @@ namespace Solrivex.FeaturePlugins.CashInVegas.Services
                         { new MapEntryStringValueDTO { Key = "amount", Value = transaction.PurchaseItemValue.ToString() } }).ToList()
                 };
 
-                // The type is always set to chips, even when the matched item was coins or wings.
+                // The type is always set to chips, even when the matched item was coins or bcv.
                 transaction.PurchaseItemType = CurrencyType.CashInVegasChips.GetDescription();
                 // A currency item without a "coins" param yields a value of 0.
                 transaction.PurchaseItemValue = coins.TryGetExtraParam("coins", 0d);

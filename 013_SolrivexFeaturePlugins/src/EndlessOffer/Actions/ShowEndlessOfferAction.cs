@@ -48,7 +48,7 @@ namespace Solrivex.FeaturePlugins.EndlessOffer.Actions
 			{
 				return;
 			}
-			var trigger = TriggerType.LandedInGames;
+			var trigger = TriggerType.Unknown;
 			var serverTrigger = Offer.ToServerTrigger(trigger);
 			var triggerParam = state.TriggerParams.FirstOrDefault(p => p.ActionType == serverTrigger);
 			// With no server rule for this trigger type the counter is never incremented, so

@@ -373,19 +373,19 @@ namespace Solrivex.FeaturePlugins.EndlessOffer.BaseViews
 		public IList<Tuple<Type, ViewInfo>> GetViewInfos()
 		{
 			var result = new List<Tuple<Type, ViewInfo>>();
-			result.Add(new Tuple<Type,ViewInfo>(typeof(EndlessOfferViewBase), new ViewInfo("Features/EndlessOffer/EndlessOffer.zip", "scene", AspectType.WidescreenTablet)));
-			result.Add(new Tuple<Type,ViewInfo>(typeof(EndlessOfferInboxViewBase), new ViewInfo("Features/EndlessOffer/EndlessOffer.zip", "sceneInbox", AspectType.WidescreenTablet)));
-			result.Add(new Tuple<Type,ViewInfo>(typeof(EndlessOffersectorRegularViewBase), new ViewInfo("Features/EndlessOffer/EndlessOffer.zip", "sectorRegular", AspectType.WidescreenTablet)));
-			result.Add(new Tuple<Type,ViewInfo>(typeof(EndlessOffersectorRegular_inboxViewBase), new ViewInfo("Features/EndlessOffer/EndlessOffer.zip", "sectorRegular_inbox", AspectType.WidescreenTablet)));
-			result.Add(new Tuple<Type,ViewInfo>(typeof(EndlessOfferItemschoose_free_spin_endlessOfferViewBase), new ViewInfo("Features/EndlessOffer/EndlessOfferItems.zip", "choose_free_spin_endlessOffer", AspectType.WidescreenTablet)));
-			result.Add(new Tuple<Type,ViewInfo>(typeof(EndlessOfferItemscoins_endlessOfferViewBase), new ViewInfo("Features/EndlessOffer/EndlessOfferItems.zip", "coins_endlessOffer", AspectType.WidescreenTablet)));
-			result.Add(new Tuple<Type,ViewInfo>(typeof(EndlessOfferItemscontest_booster_endlessOfferViewBase), new ViewInfo("Features/EndlessOffer/EndlessOfferItems.zip", "contest_booster_endlessOffer", AspectType.WidescreenTablet)));
-			result.Add(new Tuple<Type,ViewInfo>(typeof(EndlessOfferItemsexperience_booster_endlessOfferViewBase), new ViewInfo("Features/EndlessOffer/EndlessOfferItems.zip", "experience_booster_endlessOffer", AspectType.WidescreenTablet)));
-			result.Add(new Tuple<Type,ViewInfo>(typeof(EndlessOfferItemsfree_spins_endlessOfferViewBase), new ViewInfo("Features/EndlessOffer/EndlessOfferItems.zip", "free_spins_endlessOffer", AspectType.WidescreenTablet)));
-			result.Add(new Tuple<Type,ViewInfo>(typeof(EndlessOfferItemsvaldaria_draws_endlessOfferViewBase), new ViewInfo("Features/EndlessOffer/EndlessOfferItems.zip", "valdaria_draws_endlessOffer", AspectType.WidescreenTablet)));
-			result.Add(new Tuple<Type,ViewInfo>(typeof(EndlessOfferItemsmachine_free_spins_endlessOfferViewBase), new ViewInfo("Features/EndlessOffer/EndlessOfferItems.zip", "machine_free_spins_endlessOffer", AspectType.WidescreenTablet)));
-			result.Add(new Tuple<Type,ViewInfo>(typeof(EndlessOfferItemsminigame_endlessOfferViewBase), new ViewInfo("Features/EndlessOffer/EndlessOfferItems.zip", "minigame_endlessOffer", AspectType.WidescreenTablet)));
-			result.Add(new Tuple<Type,ViewInfo>(typeof(EndlessOfferItemsturbo_wins_booster_config_endlessOfferViewBase), new ViewInfo("Features/EndlessOffer/EndlessOfferItems.zip", "turbo_wins_booster_config_endlessOffer", AspectType.WidescreenTablet)));
+			result.Add(new Tuple<Type,ViewInfo>(typeof(EndlessOfferViewBase), new ViewInfo("Features/EndlessOffer/EndlessOffer.zip", "scene", AspectType.Undefined)));
+			result.Add(new Tuple<Type,ViewInfo>(typeof(EndlessOfferInboxViewBase), new ViewInfo("Features/EndlessOffer/EndlessOffer.zip", "sceneInbox", AspectType.Undefined)));
+			result.Add(new Tuple<Type,ViewInfo>(typeof(EndlessOffersectorRegularViewBase), new ViewInfo("Features/EndlessOffer/EndlessOffer.zip", "sectorRegular", AspectType.Undefined)));
+			result.Add(new Tuple<Type,ViewInfo>(typeof(EndlessOffersectorRegular_inboxViewBase), new ViewInfo("Features/EndlessOffer/EndlessOffer.zip", "sectorRegular_inbox", AspectType.Undefined)));
+			result.Add(new Tuple<Type,ViewInfo>(typeof(EndlessOfferItemschoose_free_spin_endlessOfferViewBase), new ViewInfo("Features/EndlessOffer/EndlessOfferItems.zip", "choose_free_spin_endlessOffer", AspectType.Undefined)));
+			result.Add(new Tuple<Type,ViewInfo>(typeof(EndlessOfferItemscoins_endlessOfferViewBase), new ViewInfo("Features/EndlessOffer/EndlessOfferItems.zip", "coins_endlessOffer", AspectType.Undefined)));
+			result.Add(new Tuple<Type,ViewInfo>(typeof(EndlessOfferItemscontest_booster_endlessOfferViewBase), new ViewInfo("Features/EndlessOffer/EndlessOfferItems.zip", "contest_booster_endlessOffer", AspectType.Undefined)));
+			result.Add(new Tuple<Type,ViewInfo>(typeof(EndlessOfferItemsexperience_booster_endlessOfferViewBase), new ViewInfo("Features/EndlessOffer/EndlessOfferItems.zip", "experience_booster_endlessOffer", AspectType.Undefined)));
+			result.Add(new Tuple<Type,ViewInfo>(typeof(EndlessOfferItemsfree_spins_endlessOfferViewBase), new ViewInfo("Features/EndlessOffer/EndlessOfferItems.zip", "free_spins_endlessOffer", AspectType.Undefined)));
+			result.Add(new Tuple<Type,ViewInfo>(typeof(EndlessOfferItemsvaldaria_draws_endlessOfferViewBase), new ViewInfo("Features/EndlessOffer/EndlessOfferItems.zip", "valdaria_draws_endlessOffer", AspectType.Undefined)));
+			result.Add(new Tuple<Type,ViewInfo>(typeof(EndlessOfferItemsmachine_free_spins_endlessOfferViewBase), new ViewInfo("Features/EndlessOffer/EndlessOfferItems.zip", "machine_free_spins_endlessOffer", AspectType.Undefined)));
+			result.Add(new Tuple<Type,ViewInfo>(typeof(EndlessOfferItemsminigame_endlessOfferViewBase), new ViewInfo("Features/EndlessOffer/EndlessOfferItems.zip", "minigame_endlessOffer", AspectType.Undefined)));
+			result.Add(new Tuple<Type,ViewInfo>(typeof(EndlessOfferItemsturbo_wins_booster_config_endlessOfferViewBase), new ViewInfo("Features/EndlessOffer/EndlessOfferItems.zip", "turbo_wins_booster_config_endlessOffer", AspectType.Undefined)));
 			return result;
 		}
 	}

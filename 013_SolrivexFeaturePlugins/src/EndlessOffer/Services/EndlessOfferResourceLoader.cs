@@ -125,7 +125,7 @@ namespace Solrivex.FeaturePlugins.EndlessOffer.Services
         }
 
         /// <summary>
-        /// Coins items are looked up by the first label of CurrencyType.COINS instead of the raw
+        /// XP booster items are looked up by the first label of CurrencyType.XpBooster instead of the raw
         /// item name; every other name is used as given, with ".scene" appended.
         /// </summary>
         private string GetSceneNameByItemName(string itemName)
@@ -133,8 +133,8 @@ namespace Solrivex.FeaturePlugins.EndlessOffer.Services
             var target = itemName.GetValueFromDescription<CurrencyType>();
             switch (target)
             {
-                case CurrencyType.COINS:
-                    itemName = CurrencyType.COINS.GetLabels()[0];
+                case CurrencyType.XpBooster:
+                    itemName = CurrencyType.XpBooster.GetLabels()[0];
                     break;
             }
             return itemName + ".scene";

@@ -33,16 +33,12 @@ namespace Solrivex.FeaturePlugins.EndlessOffer.Services
 
         private readonly IContextHolder _contextHolder;
         private readonly IEndlessOfferManager _featureManager;
-        /// <summary>
-        /// Tutorial completion is treated as a level-up, so both use the "on_level_up" rules.
-        /// </summary>
         private readonly Dictionary<Trigger, string> _triggerToAppearanceLocation = new Dictionary<Trigger, string>()
         {
             {Trigger.BackToLobby, BackToLobby},
             {Trigger.Login, OnLogin},
             { Trigger.LevelUp, OnLevelUp },
-            { Trigger.TutorialFinished, OnLevelUp },
-            { Trigger.PaymentSituationClosed, OnClosePaymentPage }
+            { Trigger.OnClosePP, OnClosePaymentPage }
         };
 
         public EndlessOfferTriggerHandler(IContextHolder contextHolder, IEndlessOfferManager featureManager)

@@ -99,7 +99,7 @@ namespace Solrivex.FeaturePlugins.FantasticRace.Inbox
 
             // Wheel tickets use the wheel layout and may carry a "round" param; every other
             // currency falls back to the booster layout.
-            if (giftType == CurrencyType.CHIP_WHEEL_TICKETS.GetDescription())
+            if (giftType == CurrencyType.WheelSpins.GetDescription())
             {
                 var roundEntry = gift.Params.FirstOrDefault(p => p.Key == "round");
                 // A gift without a "round" param leaves the round node untouched.

@@ -50,14 +50,14 @@ namespace Solrivex.FeaturePlugins.FantasticRace.Services
 
             var transaction = finishedPurchase.PurchaseTransaction;
 
-            // Coin reward lookup order is Slot, then Stock, then Social; the first match wins. A
+            // Coin reward lookup order is Coins, then Bcv, then Usd; the first match wins. A
             // null ExtraPurchaseItems list yields null, and nothing is rewritten.
             var coins = transaction.ExtraPurchaseItems
-                            ?.FirstOrDefault(item => item.Type == CurrencyType.Slot.GetDescription())
+                            ?.FirstOrDefault(item => item.Type == CurrencyType.Coins.GetDescription())
                         ?? transaction.ExtraPurchaseItems
-                            ?.FirstOrDefault(item => item.Type == CurrencyType.Stock.GetDescription())
+                            ?.FirstOrDefault(item => item.Type == CurrencyType.Bcv.GetDescription())
                         ?? transaction.ExtraPurchaseItems
-                            ?.FirstOrDefault(item => item.Type == CurrencyType.Social.GetDescription());
+                            ?.FirstOrDefault(item => item.Type == CurrencyType.Usd.GetDescription());
 
             if (coins is not null)
             {
@@ -79,7 +79,7 @@ namespace Solrivex.FeaturePlugins.FantasticRace.Services
 
                 // The primary item becomes coins so the success popup shows the coin reward. The
                 // value comes from the coin item's "coins" parameter, defaulting to 0.
-                transaction.PurchaseItemType = CurrencyType.Slot.GetDescription();
+                transaction.PurchaseItemType = CurrencyType.Coins.GetDescription();
                 transaction.PurchaseItemValue = coins.TryGetExtraParam("coins", 0d);
                 // The chip item is placed first and the coin item is removed, so the coins appear
                 // only as the primary item and are not shown twice.

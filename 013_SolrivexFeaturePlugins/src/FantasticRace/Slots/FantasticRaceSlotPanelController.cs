@@ -633,7 +633,7 @@ namespace Solrivex.FeaturePlugins.FantasticRace.Slots
         }
 
         public string FeatureName  => "FantasticRace";
-        public IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.Left;
+        public IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.MiddleLeft;
 
         public void EnableTooltips() => _tooltipsEnabled = true;
         public void DisableTooltips() => _tooltipsEnabled = false;

@@ -46,14 +46,14 @@ namespace Solrivex.FeaturePlugins.Fishing.Services
             await _fishingService.Refresh().ConfigureAwait(false);
 
             var transaction = finishedPurchase.PurchaseTransaction;
-            // The first extra item of type coins, else chip, else ticket is used as the currency
+            // The first extra item of type coins, else bcv, else usd is used as the currency
             // reward; the variable is named coins whatever its type.
             var coins = transaction.ExtraPurchaseItems?.FirstOrDefault(item =>
                 item.Type == EnumEx.GetDescription(CurrencyType.Coins)) ??
                         transaction.ExtraPurchaseItems?.FirstOrDefault(item =>
-                            item.Type == EnumEx.GetDescription(CurrencyType.CHIP)) ??
+                            item.Type == EnumEx.GetDescription(CurrencyType.Bcv)) ??
                         transaction.ExtraPurchaseItems?.FirstOrDefault(item =>
-                            item.Type == EnumEx.GetDescription(CurrencyType.TICKET));
+                            item.Type == EnumEx.GetDescription(CurrencyType.Usd));
          
             // With no currency extra item, nothing is shown and the purchase stays a hooks
             // purchase.

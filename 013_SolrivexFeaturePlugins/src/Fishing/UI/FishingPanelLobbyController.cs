@@ -57,7 +57,7 @@ namespace Solrivex.FeaturePlugins.Fishing.UI
         /// is set.
         /// </summary>
         public string FeatureName => "Fishing";
-        public IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.LOBBY;
+        public IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.None;
 
         void OnNewHooksReceived(FishingInfoDTO a)
         {

@@ -122,7 +122,7 @@ namespace Solrivex.FeaturePlugins.RubyRush.Inbox
             itemView.AmountFS.Text = NumberFormatter.Format(gift.Value);
 
             // Only meta gifts switch the booster state and get a machine icon.
-            if (gift.CurrencyType == EnumEx.GetDescription(CurrencyType.Meta))
+            if (gift.CurrencyType == EnumEx.GetDescription(CurrencyType.FreeSpins))
             {
                 // Any parameter whose value is "freeRespin" selects the free respin state;
                 // everything else counts as free spins.

@@ -49,8 +49,8 @@ namespace Solrivex.FeaturePlugins.RubyRush.Services
             // Coins are preferred, then gems, then res; the first match found becomes the item
             // shown as the main purchase.
             ExtraPurchaseItemDTO coins = transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == EnumEx.GetDescription(CurrencyType.Coins)) ??
-                                         transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == EnumEx.GetDescription(CurrencyType.Gems)) ??
-                                         transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == EnumEx.GetDescription(CurrencyType.Res));
+                                         transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == EnumEx.GetDescription(CurrencyType.Bcv)) ??
+                                         transaction.ExtraPurchaseItems?.FirstOrDefault(item => item.Type == EnumEx.GetDescription(CurrencyType.Usd));
 
             // Without any matching currency item the transaction is left unchanged and no success
             // operation is started.

@@ -6,7 +6,7 @@ using Solrivex.Common.View;
 namespace Solrivex.FeaturePlugins.War.BaseViews
 {
     /// <summary>
-    /// Has no members, so it only satisfies IViewInfoProvider for the feature's views.
+    /// Lists no view infos of its own; it satisfies IViewInfoProvider for the feature's views.
     /// </summary>
     public class ViewInfoProvider : IViewInfoProvider
     {

@@ -5,7 +5,7 @@ using Solrivex.Common.View;
 namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 {
     /// <summary>
-    /// Empty implementation of IViewInfoProvider; adds no members of its own.
+    /// Implementation of IViewInfoProvider that lists no view infos of its own.
     /// </summary>
     public class ViewInfoProvider : IViewInfoProvider
     {

@@ -1,30 +1,28 @@
 using Solrivex.Features.FeatureSystem;
-using Solrivex.Features.InboxReward;
+using Solrivex.FeaturePlugins.Words.Services;
 
 namespace Solrivex.FeaturePlugins.Words.Inbox
 {
     /// <summary>
-    /// The inbox shows at most one words reward, and only once its resource has been loaded.
+    /// The inbox shows the daily bag once its countdown has run out, and nothing otherwise.
     /// </summary>
     public class WordsInboxCountConfiguration : IFeatureInboxCountConfiguration
     {
-        private readonly WordsInboxRewardUrlGetter _inboxRewardUrlGetter;
-        private readonly IInboxRewardResourceLoader _inboxRewardResourceLoader;
+        private readonly IWordsManager _featureManager;
 
-        public WordsInboxCountConfiguration(WordsInboxRewardUrlGetter inboxRewardUrlGetter, IInboxRewardResourceLoader inboxRewardResourceLoader)
+        public WordsInboxCountConfiguration(IWordsManager featureManager)
         {
-            _inboxRewardUrlGetter = inboxRewardUrlGetter;
-            _inboxRewardResourceLoader = inboxRewardResourceLoader;
+            _featureManager = featureManager;
         }
 
         public int Count
         {
             get
             {
-                var url = _inboxRewardUrlGetter.GetInboxRewardUrl();
-                if (string.IsNullOrEmpty(url) || !_inboxRewardResourceLoader.InboxRewardExistsByUrl(url))
+                if (!_featureManager.Enabled || _featureManager.State?.DailyBag == null)
                     return 0;
-                return 1;
+
+                return _featureManager.TimeToDailyGift.TotalMilliseconds <= 0 ? 1 : 0;
             }
         }
     }

@@ -1,40 +1,26 @@
 using System.Threading.Tasks;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
-using Solrivex.Features.InboxReward;
-using Solrivex.FeaturePlugins.Words.Inbox;
 using Solrivex.FeaturePlugins.Words.Services;
 
 namespace Solrivex.FeaturePlugins.Words.Initialization
 {
     /// <summary>
-    /// Startup and refresh step: loads the state, then starts loading the inbox reward resource
-    /// when there is one.
+    /// Startup and refresh step that loads the words state.
     /// </summary>
     public class InitWordsOperation : BatchOperationBase
     {
         private readonly IWordsManager _featureManager;
-        private readonly IInboxRewardResourceLoader _inboxRewardResourceLoader;
-        private readonly WordsInboxRewardUrlGetter _inboxRewardUrlGetter;
 
-        public InitWordsOperation(IOperationContext context, IWordsManager featureManager,
-            IInboxRewardResourceLoader inboxRewardResourceLoader, WordsInboxRewardUrlGetter inboxRewardUrlGetter)
+        public InitWordsOperation(IOperationContext context, IWordsManager featureManager)
             : base(context)
         {
             _featureManager = featureManager;
-            _inboxRewardResourceLoader = inboxRewardResourceLoader;
-            _inboxRewardUrlGetter = inboxRewardUrlGetter;
         }
 
         protected override async Task InternalExecute()
         {
             await _featureManager.Refresh().ConfigureAwait(false);
-
-            var url = _inboxRewardUrlGetter.GetInboxRewardUrl();
-            if (!string.IsNullOrEmpty(url))
-            {
-                _inboxRewardResourceLoader.StartLoadingResource(url);
-            }
         }
 
         public override string BatchCommandName => "words.getCurrentState";

@@ -26,7 +26,7 @@ namespace Solrivex.Features.Common.UI.Common
             // list per call.
             _tempList = new Node[1];
             _icon = new TextureNode(Game, ContentManager);
-            _icon.TextureRenderer.StretchMode = StretchMode.ShrinkProportional;
+            _icon.TextureRenderer.StretchMode = StretchMode.Fit;
             // The avatar texture is drawn above the other children of _userAva, sized to its
             // bounds and shrunk proportionally to fit.
             _icon.DrawOrder = 10;
@@ -93,7 +93,12 @@ namespace Solrivex.Features.Common.UI.Common
                 NameDisplayHelper.SetNameText(_nameText_1, name2);
 
                 _selectChb.Down = model.Selected;
-                _icon.TextureRenderer.Texture = model.Icon;
+                _icon.RemoveAllChildren();
+                if (model.Icon != null)
+                {
+                    model.Icon.Parent?.RemoveChild(model.Icon);
+                    _icon.AddChild(model.Icon);
+                }
             }
         }
 
@@ -109,7 +114,12 @@ namespace Solrivex.Features.Common.UI.Common
                 NameDisplayHelper.SetNameText(_nameText_1, name2);
 
                 _selectChb.Down = model.Selected;
-                _icon.TextureRenderer.Texture = model.Icon;
+                _icon.RemoveAllChildren();
+                if (model.Icon != null)
+                {
+                    model.Icon.Parent?.RemoveChild(model.Icon);
+                    _icon.AddChild(model.Icon);
+                }
             }
         }
 

@@ -124,7 +124,7 @@ namespace Solrivex.Features.Inbox.UI.CollectGifts
                 scrollBarNode.TouchableArea = sliderContainer.TouchableArea;
 
                 scrollBarNode.SpriteName = spriteName;
-                scrollBarNode.Style = ScrollBarStyle.AutoHide;
+                scrollBarNode.Style = ScrollBarStyle.Auto;
 
                 scrollBarNode.IsTouchable = true;
 

@@ -118,7 +118,7 @@ namespace Solrivex.Features.Inbox.UI.Controllers
 
             // A 1000 ms periodic timer drives both the countdown text and the refresh check. It is
             // stopped here and only started once OnInitialize has wired up the view.
-            _giftsRefreshTimer = new GameTimer(1000f, GameTimer.TimerMode.Periodic);
+            _giftsRefreshTimer = new GameTimer(1000f, GameTimer.TimerMode.ResetOnComplete);
             _giftsRefreshTimer.Stop();
             _giftsRefreshTimer.Elapsed += OnGiftsRefreshTimerElapsedAsync;
         }
@@ -274,12 +274,12 @@ namespace Solrivex.Features.Inbox.UI.Controllers
                     IList<GiftFeedModelBase> models = _giftFeedScrollModel.Models;
                     if (models.Count > 0)
                     {
-                        await DoWithCoinAnimation(CoinType.Profile, View.AcceptPosition,
+                        await DoWithCoinAnimation(CoinType.Spiral, View.AcceptPosition,
                             () => CollectAndSendBackAllGifts()).ConfigureAwait(false);
                         await GameTimer.Wait(800).ConfigureAwait(false);
                     }
 
-                    _analytics.TrackEvent(new GiftsFeedEvent(GiftsFeedEventValue.accept_all_clicked));
+                    _analytics.TrackEvent(new GiftsFeedEvent(GiftsFeedEventValue.AcceptAll));
 
                     // Reload gift state after collecting so the limit check and the toast below
                     // use the counts from the server.
@@ -293,7 +293,7 @@ namespace Solrivex.Features.Inbox.UI.Controllers
                 catch (Exception e)
                 {
                     Log.Error("Exception during collecting gifts", e);
-                    _analytics.TrackEvent(new GiftsFeedEvent(GiftsFeedEventValue.inbox_gifts_load_error)
+                    _analytics.TrackEvent(new GiftsFeedEvent(GiftsFeedEventValue.Failed)
                         .WithErrorMessage(e.Message));
                     View.HideSlider();
                     View.Modes_error();
@@ -410,13 +410,13 @@ namespace Solrivex.Features.Inbox.UI.Controllers
                 View.SetupCollectGiftsScroll(_giftFeedScrollModel, _giftFeedScrollBinding);
                 StartIconDownloads(friendsToLoadIcons, _giftFeedScrollModel);
 
-                _analytics.TrackEvent(new LobbySucceedActionEvent(LobbyEventValue.gifts));
-                _analytics.TrackEvent(new GiftsFeedEvent(GiftsFeedEventValue.gifts_feed_screen_opened));
+                _analytics.TrackEvent(new LobbySucceedActionEvent(LobbyEventValue.Gifts));
+                _analytics.TrackEvent(new GiftsFeedEvent(GiftsFeedEventValue.Displayed));
             }
             catch (Exception e)
             {
-                _analytics.TrackEvent(new LobbyFailedActionEvent(LobbyEventValue.gifts, e.Message));
-                _analytics.TrackEvent(new GiftsFeedEvent(GiftsFeedEventValue.inbox_gifts_load_error)
+                _analytics.TrackEvent(new LobbyFailedActionEvent(LobbyEventValue.Gifts, e.Message));
+                _analytics.TrackEvent(new GiftsFeedEvent(GiftsFeedEventValue.Failed)
                     .WithErrorMessage(e.Message));
                 Log.Error("Exception during loading collect scroll", e);
                 View.HideSlider();
@@ -770,21 +770,21 @@ namespace Solrivex.Features.Inbox.UI.Controllers
 
                     if (model is GabyCollectGiftModel collectGabyModel)
                     {
-                        await DoWithCoinAnimation(CoinType.Profile, listItem.ButtonPosition,
+                        await DoWithCoinAnimation(CoinType.Spiral, listItem.ButtonPosition,
                             () => CollectGabyGift()).ConfigureAwait(false);
                         await GameTimer.Wait(700).ConfigureAwait(false);
                         await RemoveListItem(model).ConfigureAwait(false);
                     }
                     else if (model is LegacyCollectGiftModel legacyCollectGiftModel)
                     {
-                        await DoWithCoinAnimation(CoinType.Profile, listItem.ButtonPosition,
+                        await DoWithCoinAnimation(CoinType.Spiral, listItem.ButtonPosition,
                             () => CollectLegacyGift()).ConfigureAwait(false);
                         await GameTimer.Wait(700).ConfigureAwait(false);
                         await RemoveListItem(model).ConfigureAwait(false);
                     }
                     else if (model is CollectGiftModel giftModel)
                     {
-                        await DoWithCoinAnimation(CoinType.Profile, listItem.ButtonPosition,
+                        await DoWithCoinAnimation(CoinType.Spiral, listItem.ButtonPosition,
                             () => CollectGift(giftModel)).ConfigureAwait(false);
                         await GameTimer.Wait(700).ConfigureAwait(false);
                         View.HandleAcceptGiftClicked();
@@ -839,7 +839,7 @@ namespace Solrivex.Features.Inbox.UI.Controllers
             catch (Exception e)
             {
                 Log.Error("Exception during accepting gift item", e);
-                _analytics.TrackEvent(new GiftsFeedEvent(GiftsFeedEventValue.inbox_gifts_load_error)
+                _analytics.TrackEvent(new GiftsFeedEvent(GiftsFeedEventValue.Failed)
                     .WithErrorMessage(e.Message));
                 View.HideSlider();
                 View.Modes_error();
@@ -876,7 +876,7 @@ namespace Solrivex.Features.Inbox.UI.Controllers
             catch (Exception e)
             {
                 Log.Error("Exception during loading deleting gift item", e);
-                _analytics.TrackEvent(new GiftsFeedEvent(GiftsFeedEventValue.inbox_gifts_load_error)
+                _analytics.TrackEvent(new GiftsFeedEvent(GiftsFeedEventValue.Failed)
                     .WithErrorMessage(e.Message));
                 View.HideSlider();
                 View.Modes_error();
@@ -924,7 +924,7 @@ namespace Solrivex.Features.Inbox.UI.Controllers
                         "These coins will bring you good luck! Collect them now!"),
                     response.SocialIds).ConfigureAwait(false);
                 if (inviteResult != null && inviteResult.To != null)
-                    _analytics.TrackEvent(new FbNotificationEvent(FbNotificationInitiator.Gift,
+                    _analytics.TrackEvent(new FbNotificationEvent(FbNotificationInitiator.GiftFeed,
                         inviteResult.To.Count, response.SocialIds.Count));
 
                 foreach (string sentId in response.SocialIds)

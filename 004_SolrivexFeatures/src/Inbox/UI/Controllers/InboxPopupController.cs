@@ -289,7 +289,7 @@ namespace Solrivex.Features.Inbox.UI.Controllers
         
         private void Controller_OnClosed()
         {
-            _intercom?.ShowMinimized(IntercomPlace.Default);
+            _intercom?.ShowMinimized(IntercomPlace.Inbox);
         }
 
         /// <summary>

@@ -235,7 +235,7 @@ namespace Solrivex.Features.Inbox.UI.Controllers
                         // popup still completes.
                         if (fbResult.HasValue && fbResult.Value != null && fbResult.Value.To != null)
                         {
-                            _analytics.TrackEvent(new FbNotificationEvent(FbNotificationInitiator.SendGiftsMessages, fbResult.Value.To.Count, fbIds.Count));
+                            _analytics.TrackEvent(new FbNotificationEvent(FbNotificationInitiator.SendGifts, fbResult.Value.To.Count, fbIds.Count));
                             // Recipients the social dialog reached beyond the original selection
                             // get a second free-coins call; ids already sent to in the first call
                             // are excluded so nobody is gifted twice.
@@ -250,12 +250,12 @@ namespace Solrivex.Features.Inbox.UI.Controllers
                         }
                     }
 
-                    _analytics.TrackEvent(new SendGiftsEvent(SendGiftsEventValue.ButtonClick, SendGiftsFeature.LobbyPopup, fbIds.Count));
+                    _analytics.TrackEvent(new SendGiftsEvent(SendGiftsEventValue.Send, SendGiftsFeature.AllFriends, fbIds.Count));
                 }
                 catch (Exception e)
                 {
                     Log.Error("Exception during sending gifts", e);
-                    _analytics.TrackEvent(new SendGiftsEvent(SendGiftsEventValue.Error, SendGiftsFeature.LobbyPopup, 0).WithErrorMessage(e.Message));
+                    _analytics.TrackEvent(new SendGiftsEvent(SendGiftsEventValue.Failed, SendGiftsFeature.AllFriends, 0).WithErrorMessage(e.Message));
                     View.HideSlider();
                     View.HideScrollingArea();
                     View.Modes_error();
@@ -361,13 +361,13 @@ namespace Solrivex.Features.Inbox.UI.Controllers
                 UpdateSelectAllState();
                 UpdateSelectedView();
                 View.ShowScrollingArea();
-                _analytics.TrackEvent(new LobbySucceedActionEvent(LobbyEventValue.GiftsTabTapped));
-                _analytics.TrackEvent(new SendGiftsEvent(SendGiftsEventValue.ViewPendingActions, SendGiftsFeature.LobbyPopup, 0));
+                _analytics.TrackEvent(new LobbySucceedActionEvent(LobbyEventValue.Gifts));
+                _analytics.TrackEvent(new SendGiftsEvent(SendGiftsEventValue.Displayed, SendGiftsFeature.AllFriends, 0));
             }
             catch (Exception e)
             {
-                _analytics.TrackEvent(new LobbyFailedActionEvent(LobbyEventValue.GiftsTabTapped, e.Message));
-                _analytics.TrackEvent(new SendGiftsEvent(SendGiftsEventValue.Error, SendGiftsFeature.LobbyPopup, 0).WithErrorMessage(e.Message));
+                _analytics.TrackEvent(new LobbyFailedActionEvent(LobbyEventValue.Gifts, e.Message));
+                _analytics.TrackEvent(new SendGiftsEvent(SendGiftsEventValue.Failed, SendGiftsFeature.AllFriends, 0).WithErrorMessage(e.Message));
                 Log.Error("Exception during loading send gifts scroll", e);
                 View.HideSlider();
                 View.HideScrollingArea();

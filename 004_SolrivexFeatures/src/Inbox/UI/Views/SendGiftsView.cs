@@ -98,7 +98,7 @@ namespace Solrivex.Features.Inbox.UI.Views
                     BoundingRect = sliderScene.BoundingRect,
                     TouchableArea = sliderContainer.TouchableArea,
                     SpriteName = spriteName,
-                     Style = ScrollBarStyle.White,
+                     Style = ScrollBarStyle.Auto,
                      IsTouchable = true
                 };
 

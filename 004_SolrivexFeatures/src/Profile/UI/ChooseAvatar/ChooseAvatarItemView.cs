@@ -53,7 +53,7 @@ namespace Solrivex.Features.Profile.UI.ChooseAvatar
             // its model and may be shown in another cell.
             if (_model?.Icon != null)
             {
-                _icon.RemoveChild(_model.Icon, false);
+                _icon.RemoveChild(_model.Icon, Pulse.ComponentRemoveMode.Remove);
                 AvatarActive_empty();
             }
 
@@ -63,7 +63,7 @@ namespace Solrivex.Features.Profile.UI.ChooseAvatar
                 if (model.Icon != null && model.Icon.Parent != _icon)
                 {
                     _icon.RemoveAllChildren();
-                    model.Icon.Parent?.RemoveChild(model.Icon, false);
+                    model.Icon.Parent?.RemoveChild(model.Icon, Pulse.ComponentRemoveMode.Remove);
                     _icon.AddChild(model.Icon);
                 }
 

@@ -88,7 +88,7 @@ namespace Solrivex.Features.Profile.UI.ChooseAvatar
             {
                 // On 4:3 screens items are drawn at 80% size, matching the scale applied in
                 // CreateItemView. For example, a 200x200 item becomes 160x160.
-                AvatarSize = _displayConfiguration.GetNearestAspect() == AspectType.ASPECT_4_3 ? new Size((int)(it.ItemSize.Width * 0.8), (int)(it.ItemSize.Height * 0.8)) : it.ItemSize;
+                AvatarSize = _displayConfiguration.GetNearestAspect() == AspectType.Ratio4X3 ? new Size((int)(it.ItemSize.Width * 0.8), (int)(it.ItemSize.Height * 0.8)) : it.ItemSize;
             }
             // Standalone sessions have no social-network avatar. Otherwise the first media entry
             // is loaded only to measure a size for the social icon.
@@ -378,7 +378,7 @@ namespace Solrivex.Features.Profile.UI.ChooseAvatar
         private ChooseAvatarItemView CreateItemView()
         {
             var child = _viewFactory.CreateView<ChooseAvatarItemView>();
-            if (_displayConfiguration.GetNearestAspect() == AspectType.ASPECT_4_3)
+            if (_displayConfiguration.GetNearestAspect() == AspectType.Ratio4X3)
             {
                 child.TransformModel.Scale = new Vector2D(0.8f, 0.8f);
                 child.SetRootBounds(new Rectangle(0, 0, (int)(child.ItemSize.Width * 0.8f), (int)(child.ItemSize.Height * 0.8f)));

@@ -44,8 +44,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         public override AbstractAction IconAnimationAction(int position)
         {
             // Position 7 on 5 reels gives reel 2, symbol 1.
-            var reelIndex = position % _reelEngine.ReelConfig.ReelCount;
-            var symbolIndex = position / _reelEngine.ReelConfig.ReelCount;
+            var reelIndex = (int)(position % _reelEngine.ReelConfig.ReelCount);
+            var symbolIndex = (int)(position / _reelEngine.ReelConfig.ReelCount);
 
             var collectableEntity = _reelEngine.GetStopedEntities(reelIndex, symbolIndex).FirstOrDefault();
             var drawableIndex = collectableEntity.Get<int>(_reelEngine.EntityEngine.GetComponentIndex("DrawableIndex"));
@@ -58,7 +58,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     new FuncIntervalAction(() => _reelEngine.StartAnimation(collectableEntity, "anim")),
                     new StopSoundAction(_iconSoundModel.GetIconSound(drawableIndex)),
                     new PlaySoundAction(_iconSoundModel.GetIconSound(drawableIndex)),
-                    new EmptyIntervalAction(animState.EnterAction.Duration)
+                    new EmptyIntervalAction((animState.EnterAction as AbstractIntervalAction).Duration)
                 ),
                 new FuncIntervalAction(() => _reelEngine.StartAnimation(collectableEntity, "next_anim")));
 
@@ -77,7 +77,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             
             var movingAnimState = ((AbstractState)movingElement.StateMachine).FindStateById<BaseState>("anim");
             var movingDefaultState = ((AbstractState)movingElement.StateMachine).FindStateById<BaseState>("default");
-            var movingAction = GetMovingAction(position, movingAnimState.EnterAction.Duration, new Vector2D(0, 0));
+            var movingAction = GetMovingAction(position, (movingAnimState.EnterAction as AbstractIntervalAction).Duration, new Vector2D(0, 0));
 
             // The move runs for as long as the moving scene's "anim" state, then "default" plays
             // before the scene is hidden.
@@ -104,7 +104,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var collectSound = ((_iconSoundModel as ISoundModel).GetSoundInstance("progressive_collect")); 
             // The wait makes the head open end just as the flight ends; it goes negative if "open"
             // lasts longer than "anim".
-            resultActionChain.Add(new EmptyIntervalAction(movingAnimState.EnterAction.Duration - openAction.EnterAction.Duration));
+            resultActionChain.Add(new EmptyIntervalAction((movingAnimState.EnterAction as AbstractIntervalAction).Duration - (openAction.EnterAction as AbstractIntervalAction).Duration));
             resultActionChain.Add(openAction.EnterAction);
             resultActionChain.Add(new FuncIntervalAction(() => collectSound.Stop()));
             resultActionChain.Add(new FuncIntervalAction(() => collectSound.Play()));

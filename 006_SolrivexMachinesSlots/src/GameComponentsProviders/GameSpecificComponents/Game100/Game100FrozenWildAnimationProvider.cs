@@ -11,6 +11,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game100
 {
+ using FrozenWildAnimationProvider = Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures.FrozenWildAnimationProvider;
  /// <summary>
  /// Turns marked symbols into frozen wilds during free spins and removes them when the free-spin
  /// end popup closes.

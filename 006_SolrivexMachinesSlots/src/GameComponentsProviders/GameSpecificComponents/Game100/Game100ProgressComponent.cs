@@ -26,6 +26,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game100
 {
+	using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
 	public class Game100ProgressComponent : ResponseDependentGameComponentProvider
 	{
 		protected readonly GameStateMachine<ISpinResponse> _gameStateMachine;

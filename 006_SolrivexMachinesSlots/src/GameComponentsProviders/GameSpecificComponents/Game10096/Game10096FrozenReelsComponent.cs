@@ -97,7 +97,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         , true));
 
                         // Applies the entity cache for the new entity once it is registered.
-                        actions.Add(new UpdateEntityCacheAction(_container, entity, UpdateEntityCacheMode.Apply, UpdateEntityCacheMode.Apply));
+                        actions.Add(new UpdateEntityCacheAction(_container, entity, UpdateEntityCacheMode.Replace, UpdateEntityCacheMode.Replace));
                     }
                 }
             }

@@ -60,7 +60,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             removeComponentsSystem.Register();
 
             // Order 501 stores "FrozenWilds" entities in the entity cache.
-            var updateEntityCache = new reelengine.pcl.EntitySystems.UpdateEntityCacheSystem(_reelEngine.EntityEngine, _reelEngine.EntityCacheHolder, new Index[] { _reelEngine.EntityEngine.GetComponentIndex("FrozenWilds") }, reelengine.pcl.EntitySystems.UpdateEntityCacheMode.Store, reelengine.pcl.EntitySystems.UpdateEntityCacheMode.Store)
+            var updateEntityCache = new reelengine.pcl.EntitySystems.UpdateEntityCacheSystem(_reelEngine.EntityEngine, _reelEngine.EntityCacheHolder, new Index[] { _reelEngine.EntityEngine.GetComponentIndex("FrozenWilds") }, reelengine.pcl.EntitySystems.UpdateEntityCacheMode.AddAsEquitable, reelengine.pcl.EntitySystems.UpdateEntityCacheMode.AddAsEquitable)
             {
                 UpdateOrder = 501
             };

@@ -18,6 +18,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game101
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Provider for the overlay markers: values are built from the spin response, hidden until
     /// their reel stops, and reset to "default" when the next spin accelerates.

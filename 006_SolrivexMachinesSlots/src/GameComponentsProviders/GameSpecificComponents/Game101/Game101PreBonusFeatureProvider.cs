@@ -22,6 +22,8 @@ using ISlotGame = reelengine.pcl.ISlotGame;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game101
 {
+    using Index = Pulse.Entities.Index;
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Before a bonus round, a scene flies from each overlay symbol's cell to the centre
     /// placeholder while the symbol's value label is removed.

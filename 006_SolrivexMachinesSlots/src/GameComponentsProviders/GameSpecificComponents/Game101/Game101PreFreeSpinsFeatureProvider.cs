@@ -22,6 +22,8 @@ using ISlotGame = reelengine.pcl.ISlotGame;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game101
 {
+    using Index = Pulse.Entities.Index;
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Plays the free-spins intro: one counter scene per reel cell over the trigger symbols, then a
     /// count-up of the awarded spins, and an overlay step when the accelerate state is entered.

@@ -19,6 +19,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game101 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Merges vertical runs of the same symbol on a stopped reel into one long animated symbol and
     /// renumbers the hidden cells so each one draws its own slice.

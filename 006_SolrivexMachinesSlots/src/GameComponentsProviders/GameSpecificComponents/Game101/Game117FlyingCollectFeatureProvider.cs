@@ -31,6 +31,7 @@ using ReelEngine.GameComponents.Common.Compositions;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game101
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// При остановке барабанов символы по очереди проигрывают анимацию "out", сцена "полета" перемещается от каждого символа к символу-сборщику,
     /// значения символов суммируются и выводятся на сборщике. По завершении выигрыш передается в логотип фриспинов.

@@ -18,6 +18,8 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game102
 {
+	using Index = Pulse.Entities.Index;
+	using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
 	/// <summary>
 	/// Drives the wild-collect animation for the two dragons: each collected wild position spawns
 	/// one fly scene per dragon that travels from the symbol to that dragon's holder.

@@ -13,6 +13,8 @@ using reel_engine_pcl = reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game102
 {
+    using Index = Pulse.Entities.Index;
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Marks scatter and wild positions on the visible reels as "anticipation" icon values after
     /// each spin, and removes those marks from every entity when values are cleared.

@@ -14,6 +14,7 @@ using ReelEngine.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game102
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     internal class Game102ReelsEngine : ReelsEngine
     {
         public Game102ReelsEngine(ServiceContainer container, Engine entityEngine, IIconsNode staticIconsNode, IIconsNode animIconsNode, IIconModel iconModel, IReelsConfig reelsConfig, IIconEnumerator iconsEnumerator, bool useSounds)

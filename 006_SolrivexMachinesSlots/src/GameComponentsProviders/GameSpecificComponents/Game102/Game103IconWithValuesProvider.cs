@@ -29,6 +29,7 @@ using ReelEngine.Actions.Infra.EntityComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game102
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Marks anticipation icons on the view with stb scenes and holds the stop step back while they
     /// play.
@@ -74,7 +75,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Wraps the existing stop enter action so a 650 ms pause runs first when an
             // anticipation scene was placed; otherwise the pause is zero and stop starts at once.
             _gameStateMachine.Stop.EnterAction = new SequenceAction
-                {
+                (
                     new LazyAction(()=>
                     {
                     // Read lazily, so the flag reflects the values built for the spin being
@@ -85,7 +86,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         return new EmptyIntervalAction(0);
                     }),
                     _gameStateMachine.Stop.EnterAction
-                };
+                );
 
 
         }

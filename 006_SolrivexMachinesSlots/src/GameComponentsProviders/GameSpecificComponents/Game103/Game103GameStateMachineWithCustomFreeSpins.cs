@@ -18,6 +18,7 @@ using reelengine.pcl.src.ReelNetApi;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game103
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game103GameStateMachineWithCustomFreeSpins<TResponse> : GameStateMachine<TResponse>
         where TResponse : ISpinResponse
     {

@@ -20,6 +20,7 @@ using ReelEngine.Actions.Infra;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game103
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Wraps several free-spin state enter actions so this feature runs before each state's own
     /// enter action, and adds the feature tips scene under "tips_holder".

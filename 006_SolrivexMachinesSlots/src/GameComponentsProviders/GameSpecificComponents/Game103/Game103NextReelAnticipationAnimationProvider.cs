@@ -230,7 +230,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 {
                                     foreach (KeyValuePair<int, List<int>> s in _symbols)
                                     {
-                                        _reelSoundModel.AnticipatorSound(s.Key).Stop("default");
+                                        _reelSoundModel.AnticipatorSound(s.Key, 0).Stop("default");
                                     }
                                 }));
 
@@ -292,7 +292,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 foreach (KeyValuePair<int, List<int>> s in _symbols)
                 {
-                    _reelSoundModel.AnticipatorSound(s.Key).Stop("default");
+                    _reelSoundModel.AnticipatorSound(s.Key, 0).Stop("default");
                 }
             });
         }
@@ -311,7 +311,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             foreach (KeyValuePair<int, List<int>> symbol in _symbols)
             {
-                _reelSoundModel.AnticipatorSound(symbol.Key).Stop("default");
+                _reelSoundModel.AnticipatorSound(symbol.Key, 0).Stop("default");
             }
         }
 

@@ -14,6 +14,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game103
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Stops the reels one after another with a delay and an anticipation animation after each
     /// stop, then waits for the slot to settle and silences anticipation sounds.

@@ -35,6 +35,8 @@ using Solrivex.Machines.Slots.AnimationBasedGameEngine.GameComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game103
 {
+    using AnimationBasedGameEngine = global::Solrivex.Machines.Slots.AnimationBasedGameEngine.AnimationBasedGameEngine;
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Builds the request for one spin, sends it, and turns the server result into a
     /// ModularSpinResponse. Failures become placeholder reels tagged with an ErrorLevel. The TIn

@@ -23,6 +23,8 @@ using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game104
 {
+    using Index = Pulse.Entities.Index;
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Builds per-icon win animations and the line's icon or default win sound.
     /// </summary>
@@ -111,13 +113,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     var action = new LazyAction(() =>
                         {
                             return new SequenceIntervalAction
-                            {
+                            (
                                 new TimedIntervalAction(
                                     parallelActionStart,
                                     startAnimAct.Duration, 1),
                                 parallelActionStop,
                                 new FuncIntervalAction(() => entity.AddComponent("ShowStaticAnimation", true), true)
-                            };
+                            );
                         })
                     {
                         Duration = startAnimAct.Duration
@@ -138,7 +140,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             WinLineAnimationAction = new ParallelIntervalAction(res);
 
             WinLineStopAnimationAction = new SequenceIntervalAction
-                                         {
+                                         (
                                              new FuncIntervalAction(() => allEntities.ForEach(e =>
                                              {
                                                  // Icons listed in substituteAnimatedIcons get a
@@ -153,7 +155,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                                  e.RemoveComponent("ShowStaticAnimation");
                                              }), true),
                                              new FuncIntervalAction(() => res.ForEach(e => e.End()), true)
-                                         };
+                                         );
         }
 
         protected override void CreateSoundActionsUsingRegularPriority(Line winLine)
@@ -178,15 +180,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     if (soundModel.HasSound(drawId))
                     {
                         SequenceIntervalAction action = new SequenceIntervalAction
-                        {
+                        (
                             new FuncIntervalAction(() => PauseBackgroundSound(new int[] { drawId }), true),
                             new FuncIntervalAction(() => PlayIconSound(drawId), false)
-                        };
+                        );
                         WinLineStopSoundAction = new SequenceIntervalAction
-                                                {
+                                                (
                                                     new FuncIntervalAction(PlayBackgroundSound, true),
                                                     new FuncIntervalAction(() => StopIconSound(drawId), false)
-                                                };
+                                                );
                         SoundId = drawId;
                         WinLineRegularSoundAction = action;
                         break;
@@ -194,15 +196,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     else
                     {
                         SequenceIntervalAction action = new SequenceIntervalAction
-                        {
+                        (
                             new FuncIntervalAction(() => PauseBackgroundSound(new int[] { drawId }), true),
                             new FuncIntervalAction(() => _reelSoundModel.WinSound.Play(""), false)
-                        };
+                        );
                         WinLineStopSoundAction = new SequenceIntervalAction
-                                                {
+                                                (
                                                     new FuncIntervalAction(PlayBackgroundSound, true),
                                                     new FuncIntervalAction(() => _reelSoundModel.WinSound.Stop(""), false)
-                                                };
+                                                );
                         SoundId = drawId;
                         WinLineRegularSoundAction = action;
                     }

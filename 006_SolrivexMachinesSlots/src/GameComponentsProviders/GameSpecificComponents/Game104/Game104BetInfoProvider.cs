@@ -69,7 +69,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Hides the panel before the existing Accelerate enter action runs, keeping that
             // action as the second step.
             _gameStateMachine.Accelerate.EnterAction = new SequenceAction(
-                new FuncIntervalAction(() => HideBetInfo(), isInstant: true),
+                new FuncIntervalAction(() => HideBetInfo(), doActionOnEnd: true),
                 _gameStateMachine.Accelerate.EnterAction);
 
             _buyFeaturePopup.Controller.OnPopupShow += HideBetInfo;

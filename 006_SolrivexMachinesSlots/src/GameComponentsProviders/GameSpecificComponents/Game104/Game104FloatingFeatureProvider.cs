@@ -29,6 +29,7 @@ using Solrivex.Shared.Machines.Games.GG;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game104
 {
+	using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
 	public class Game104FloatingFeatureProvider : IDisposable
 	{
 		private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger<Game104FloatingFeatureProvider>();

@@ -22,6 +22,7 @@ using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game104
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Builds per-icon animation and sound actions for one winning line. Positions holding a
     /// floating bubble get a static-animation flag instead of a played animation.
@@ -79,21 +80,21 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             if (!winLines.Any())
                 return new EmptyIntervalAction();
             
-            return new FuncIntervalAction(() => reelSoundModel.WinSound.Play(string.Empty), isInstant: true);
+            return new FuncIntervalAction(() => reelSoundModel.WinSound.Play(string.Empty), doActionOnEnd: true);
         }
 
         public static AbstractIntervalAction BlinkAllLines(ILinesNode linesNode, ILinesModel linesModel, ISpinConfig spinConfig, List<Line> winLines)
         {
             return new SequenceIntervalAction(
                 
-                new FuncIntervalAction(() => linesNode.Add(winLines.Select(line => linesModel.GetLine(line.LineIndex))), isInstant:true),
+                new FuncIntervalAction(() => linesNode.Add(winLines.Select(line => linesModel.GetLine(line.LineIndex))), doActionOnEnd:true),
                 new LineBlinkAction(linesNode, spinConfig));
         }
 
         public static AbstractIntervalAction FastBlinkAllLines(ILinesNode linesNode, ILinesModel linesModel, ISpinConfig spinConfig, List<Line> winLines)
         {
             return new SequenceIntervalAction(             
-                new FuncIntervalAction(() => linesNode.Add(winLines.Select(line => linesModel.GetLine(line.LineIndex))), isInstant:true),
+                new FuncIntervalAction(() => linesNode.Add(winLines.Select(line => linesModel.GetLine(line.LineIndex))), doActionOnEnd:true),
                 new LineBlinkAction(linesNode, duration: 100, repeats: 3));
         }
 
@@ -129,7 +130,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         } 
                         else 
                             _iconAnimationHelper.StartAnimOnEntity(closureEntity, animName);
-                    }, isInstant: true)
+                    }, doActionOnEnd: true)
                     {
                         //Cap animation time, so we will not wait too much
                         Duration = _fastSpinsProvider.IsFastSpinsActive && (_gameStateMachine.IsAutoSpins || _gameStateMachine.CurrentResponse.IsFreeSpins) ? 300 : _iconAnimationHelper.GetEntityAnimDuration(itEntity, animName)
@@ -146,7 +147,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         }
                         else
                             _iconAnimationHelper.StopAnimOnEntity(closureEntity, animName);
-                    }, isInstant: true); 
+                    }, doActionOnEnd: true); 
 
                     ParallelIntervalAction parallelActionStart; 
                     ParallelIntervalAction parallelActionStop;
@@ -170,7 +171,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // by the symbol id, and the stop action sends "default" to restore it.
                         parallelActionStart = new ParallelIntervalAction(
                             
-                            new FuncIntervalAction(() => _animStates.StateMachine.SendEvent(new ParamEvent<string>($"icon_{winLine.SymbolId}")), isInstant:true),
+                            new FuncIntervalAction(() => _animStates.StateMachine.SendEvent(new ParamEvent<string>($"icon_{winLine.SymbolId}")), doActionOnEnd:true),
                             
                             startAnimAct
                         );
@@ -179,7 +180,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             
                             stopAnimAct,
                             
-                            new FuncIntervalAction(() => _animStates.StateMachine.SendEvent(new ParamEvent<string>("default")), isInstant:true)
+                            new FuncIntervalAction(() => _animStates.StateMachine.SendEvent(new ParamEvent<string>("default")), doActionOnEnd:true)
                         );
                     }
 
@@ -189,7 +190,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     LazyAction lazyAction = new LazyAction(() => new SequenceIntervalAction(
                         new TimedIntervalAction(parallelActionStart, startAnimAct.Duration),
                         parallelActionStop,
-                        new FuncIntervalAction(() => itEntity.AddComponent<bool>("ShowStaticAnimation", true), isInstant:true))
+                        new FuncIntervalAction(() => itEntity.AddComponent<bool>("ShowStaticAnimation", true), doActionOnEnd:true))
                      )
                         {Duration = startAnimAct.Duration};
 
@@ -217,8 +218,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         e.AddComponent<int>("SubstituteIcon", _substituteAnimatedIcons[drawId]);
                     }
                     e.RemoveComponent("ShowStaticAnimation");
-                }), isInstant:true),
-                new FuncIntervalAction(() => res.ForEach(e => e.End()), isInstant:true)
+                }), doActionOnEnd:true),
+                new FuncIntervalAction(() => res.ForEach(e => e.End()), doActionOnEnd:true)
             );
 
             // AnimationDuration equals the per-icon duration because all icon actions run in
@@ -249,12 +250,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     if (_iconSoundModel.HasSound(drawId))
                     {
                         sia = new SequenceIntervalAction(
-                            new FuncIntervalAction(() => PauseBackgroundSound(drawId), isInstant: true),
+                            new FuncIntervalAction(() => PauseBackgroundSound(drawId), doActionOnEnd: true),
                             new FuncIntervalAction(() => PlayIconSound(drawId)));
 
                         // Same thing for stopping
                         WinLineStopSoundAction = new SequenceIntervalAction(
-                            new FuncIntervalAction(() => PlayBackgroundSound(), isInstant: true), 
+                            new FuncIntervalAction(() => PlayBackgroundSound(), doActionOnEnd: true), 
                             new FuncIntervalAction(() => StopIconSound(drawId)));
 
                         SoundId = drawId;
@@ -265,13 +266,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // Falls back to the generic win sound. Later positions with sound icons
                     // overwrite this same choice.
                     sia = new SequenceIntervalAction(
-                        new FuncIntervalAction(() => PauseBackgroundSound(drawId), isInstant: true),
+                        new FuncIntervalAction(() => PauseBackgroundSound(drawId), doActionOnEnd: true),
                         new FuncIntervalAction(() => _reelSoundModel.WinSound.Play(string.Empty))
                     );
 
                     // Same thing for stopping
                     WinLineStopSoundAction = new SequenceIntervalAction(
-                        new FuncIntervalAction(() => PlayBackgroundSound(), isInstant: true), 
+                        new FuncIntervalAction(() => PlayBackgroundSound(), doActionOnEnd: true), 
                         new FuncIntervalAction(() => _reelSoundModel.WinSound.Stop(string.Empty))
                     );
 

@@ -110,10 +110,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             if (game104WinLineActionProvider.WinMovieSceneAction != null && game104WinLineActionProvider.StopWinMoviesceneAction != null)
             {
                 winMovieScreenActions = new SequenceIntervalAction()
-                                               {
+                                               (
                                                    game104WinLineActionProvider.WinMovieSceneAction,
                                                    game104WinLineActionProvider.StopWinMoviesceneAction
-                                               };
+                                               );
 
                 wildLineLength = game104WinLineActionProvider.WinMovieSceneAction.Duration;
             }
@@ -122,7 +122,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             return new TimedIntervalAction(
                 (game104WinLineActionProvider.WinLineStopSoundAction != null)
                         ? new SequenceIntervalAction()
-                                {
+                                (
                                     new FuncIntervalAction(() =>
                                     {
                                         foreach (int reelIndex in winLinesWildReels)
@@ -174,10 +174,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                         }
                                     }, true),
                                     game104WinLineActionProvider.WinLineStopSoundAction
-                                }
+                                )
 
                         :  new SequenceIntervalAction
-                                {
+                                (
                                     new FuncIntervalAction(() =>
                                     {
                                         foreach (int reelIndex in winLinesWildReels)
@@ -224,7 +224,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                             }
                                         }
                                     }, true)
-                                },
+                                ),
                     game104WinLineActionProvider.AnimationDuration + wildLineLength, 
                     1);
         }

@@ -180,7 +180,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                     {
                                         foreach (KeyValuePair<int, List<int>> symb in _symbols)
                                         {
-                                            _reelSoundModel.AnticipatorSound(symb.Key).Stop();
+                                            _reelSoundModel.AnticipatorSound(symb.Key, 0).Stop();
                                         }
                                     }));
 
@@ -245,7 +245,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 foreach (KeyValuePair<int, List<int>> symb in _symbols)
                 {
-                    _reelSoundModel.AnticipatorSound(symb.Key).Stop();
+                    _reelSoundModel.AnticipatorSound(symb.Key, 0).Stop();
                 }
             });
         }
@@ -264,7 +264,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             foreach (KeyValuePair<int, List<int>> symb in _symbols)
             {
-                _reelSoundModel.AnticipatorSound(symb.Key).Stop();
+                _reelSoundModel.AnticipatorSound(symb.Key, 0).Stop();
             }
         }
 

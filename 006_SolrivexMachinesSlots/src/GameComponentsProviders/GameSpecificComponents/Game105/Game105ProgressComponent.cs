@@ -53,6 +53,7 @@ using RVector2 = Pulse.Vector2D;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game105
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Progress bar component. Displays the collect count meter and flies symbols to progress bar.
     /// </summary>

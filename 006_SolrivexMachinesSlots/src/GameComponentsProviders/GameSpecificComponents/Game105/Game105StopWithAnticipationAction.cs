@@ -22,6 +22,7 @@ using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Gam
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game105
 {
+	using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
 	/// <summary>
 	/// Stops the reels one at a time, with a delay between them, plays anticipation effects, and
 	/// starts progress animations as each reel stops.

@@ -25,6 +25,7 @@ using reelengine.pcl;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game106
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Shows a bet panel when frozen reels are left from another bet, and adds that earlier bet to
     /// the session's bet list.

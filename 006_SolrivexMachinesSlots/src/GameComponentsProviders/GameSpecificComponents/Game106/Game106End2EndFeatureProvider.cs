@@ -20,6 +20,7 @@ using ReelEngine.AnimationActions;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game106
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Adds lightning streams to game106.
     /// </summary>
@@ -162,14 +163,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         new FuncIntervalAction(() => {
                             (_drawOrderCalculator as Game106IconDrawOrderCalculator).SetIsAnimated(true);
                             _reelEngine.IconAnimationHelper.StartAnimOnIcon(iconPosition.GetValueOrDefault(), "show", true);
-                        }, firstExecuteWhenAdding: true),
+                        }, doActionOnEnd: true),
                         new EmptyIntervalAction(1100),
                         new FuncIntervalAction(() => {
                             // Stopping first restarts the sound when several icons reach this
                             // point together, instead of stacking copies of it.
                             _reelsSoundModel.GetSoundInstance("lightning").Stop("");
                             _reelsSoundModel.GetSoundInstance("lightning").Play("");
-                        }, firstExecuteWhenAdding: true),
+                        }, doActionOnEnd: true),
                         new EmptyIntervalAction(duration - 1100),
                         new FuncIntervalAction(() =>
                         {
@@ -180,7 +181,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             entity.AddComponent<int>("DrawableIndex", 2);
                             (_drawOrderCalculator as Game106IconDrawOrderCalculator).SetIsAnimated(false);
                             _reelEngine.IconAnimationHelper.StopAnimOnIcon(iconPosition.GetValueOrDefault(), "show", true);
-                        }, firstExecuteWhenAdding: true)
+                        }, doActionOnEnd: true)
                         ));
                 }
             }

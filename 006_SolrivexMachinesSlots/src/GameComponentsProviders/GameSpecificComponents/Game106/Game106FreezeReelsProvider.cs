@@ -12,9 +12,11 @@ using ReelEngine.NetAPI;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
 using System.Linq;
+using Pulse.Events;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game106
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Keeps wild reels held still: during free spins reel 5 always stays frozen, along with one
     /// reel for each "FrozenWild" group. The set is cleared when the free spins popup ends.
@@ -47,13 +49,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // drawn as wilds when recovery continues.
             _gameStateMachine.FreeSpinsRecovery.EnterAction = 
             new SequenceAction(
-                new LazyAction(() => new FuncIntervalAction(() => FreezeReelOnStartFreespins(), firstExecuteWhenAdding:true)),
+                new LazyAction(() => new FuncIntervalAction(() => FreezeReelOnStartFreespins(), doActionOnEnd:true)),
                 _gameStateMachine.FreeSpinsRecovery.EnterAction ?? new EmptyIntervalAction(0)
                 );
 
             _gameStateMachine.Init.EnterAction =
             new SequenceAction(
-                new LazyAction(() => new FuncIntervalAction(() => OnInitRecoveryFrozenReels(), firstExecuteWhenAdding: true)),
+                new LazyAction(() => new FuncIntervalAction(() => OnInitRecoveryFrozenReels(), doActionOnEnd: true)),
                 _gameStateMachine.Init.EnterAction ?? new EmptyIntervalAction(0)
                 );
             // The light plays on any reel that stops full of icon 2, whether or not a "FrozenWild"

@@ -9,6 +9,7 @@ using System;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game106
 {
+    using Index = Pulse.Entities.Index;
     /// <summary>
     /// Draws icon value scenes on top of the reels. Each entity is shown once through its state,
     /// then its value components are removed.

@@ -32,6 +32,7 @@ using Solrivex.Machines.Slots.Common.Footer.Listeners;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game106
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Rewrites symbol ids between base and free-spin variants, both in incoming responses and on
     /// the stopped reels. Ids 5, 6 and 7 map to 14, 15 and 16 by adding 9, and back by subtracting

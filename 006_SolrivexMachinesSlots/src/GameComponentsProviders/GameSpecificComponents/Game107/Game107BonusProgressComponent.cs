@@ -109,7 +109,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             _superNode.StateMachine.SendEvent(new ParamEvent<string>($"step_{BonusItemsCount}"));
                         }
                     }
-                }, immediate: true)),
+                }, doActionOnEnd: true)),
                 _gameStateMachine.Init.EnterAction
             );
 
@@ -128,7 +128,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             _superNode.StateMachine.SendEvent(new ParamEvent<string>($"step_{BonusItemsCount}"));
                         }
                     }
-                }, immediate: true)),
+                }, doActionOnEnd: true)),
                 _gameStateMachine.BeginScatter.EnterAction
             );
 
@@ -149,7 +149,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             }
                         }
                     }
-                }, immediate: true)),
+                }, doActionOnEnd: true)),
                 _gameStateMachine.EndFreeSpinsPopup.EnterAction
             );
 

@@ -104,7 +104,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 _delayActivator.Action = new SequenceIntervalAction(
                     new EmptyIntervalAction(1000),
-                    new FuncIntervalAction(() => { _delayActivator.Stop(); Close(); }, immediate: true)
+                    new FuncIntervalAction(() => { _delayActivator.Stop(); Close(); }, doActionOnEnd: true)
                 );
                 _delayActivator.Start();
             }
@@ -244,7 +244,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 action,
                 new FuncIntervalAction(() => { 
                     _activator.Stop(); 
-                }, immediate: true)
+                }, doActionOnEnd: true)
             );
             _activator.Start();
         }

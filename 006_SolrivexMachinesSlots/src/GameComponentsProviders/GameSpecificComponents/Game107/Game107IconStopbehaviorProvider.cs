@@ -13,6 +13,7 @@ using reelengine.pcl.src.Utilities.States;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game107
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Chooses, after each spin, which visible symbols play a stop animation and with what name and
     /// prize value.

@@ -19,6 +19,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game107
 {
+    using Index = Pulse.Entities.Index;
     /// <summary>
     /// Shows cash values on reel symbols, with random placeholder values on the reels while they
     /// spin.

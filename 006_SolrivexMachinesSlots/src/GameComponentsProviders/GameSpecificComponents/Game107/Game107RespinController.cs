@@ -34,6 +34,7 @@ using ReelEngine.DefaultGame;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game107
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Keeps the respin counter up to date during free spins and raises the draw order of the
     /// symbols just off the reels during a respin.
@@ -132,7 +133,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                             // one.
                                             stopedEntity.RemoveComponent("DrawableIndex");
                                             stopedEntity.AddComponent("DrawableIndex", 10); 
-                                        }, immediate: true)
+                                        }, doActionOnEnd: true)
                                 )
                             );
                     }
@@ -158,8 +159,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 // Set here but never read in the code shown.
                 _isFirstSpinAfterScatter = true;
-                actions.Add(new FuncIntervalAction(() => RespinNode.StateMachine.SendEvent(new ParamEvent<string>("anim")), immediate: true));
-                actions.Add(new FuncIntervalAction(() => RespinTextNode.Text = rsGroup.Count.ToString(), immediate: true));
+                actions.Add(new FuncIntervalAction(() => RespinNode.StateMachine.SendEvent(new ParamEvent<string>("anim")), doActionOnEnd: true));
+                actions.Add(new FuncIntervalAction(() => RespinTextNode.Text = rsGroup.Count.ToString(), doActionOnEnd: true));
             }
             else
             {
@@ -194,10 +195,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     return new EmptyIntervalAction(0);
                 }
 
-                actions.Add(new FuncIntervalAction(() => RespinTextNode.Text = (rsGroup.Count - 1).ToString(), immediate: true));
+                actions.Add(new FuncIntervalAction(() => RespinTextNode.Text = (rsGroup.Count - 1).ToString(), doActionOnEnd: true));
                 if (CurrentResponse.FreeSpinsInfo.Event != "finished")
                 {
-                    actions.Add(new FuncIntervalAction(() => RespinNode.StateMachine.SendEvent(new ParamEvent<string>("respin")), immediate: true));
+                    actions.Add(new FuncIntervalAction(() => RespinNode.StateMachine.SendEvent(new ParamEvent<string>("respin")), doActionOnEnd: true));
                 }
             }
             else

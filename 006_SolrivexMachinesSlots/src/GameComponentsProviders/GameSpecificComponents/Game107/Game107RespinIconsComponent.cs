@@ -25,6 +25,7 @@ using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game107
 {
+	using Index = Pulse.Entities.Index;
 	/// <summary>
 	/// Turns marked positions into respin symbols (icon 14) with a show animation and sound, and
 	/// keeps the remaining-respins counter on screen in step.

@@ -29,6 +29,7 @@ using ReelEngine.GameStateMachine;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game107
 {
+    using Index = Pulse.Entities.Index;
     /// <summary>
     /// Adds a step to the end-of-scatter state that shows the respin count, plays a prize animation
     /// over each held symbol and then turns the held symbols into a new icon that carries the

@@ -12,6 +12,7 @@ using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game107
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Scatter bonus provider that turns the chosen bonus option into free spins or respins and,
     /// for respins, switches the stopped reel symbols to their respin drawables.

@@ -15,6 +15,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game107
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game107StopSlotAction : StopAction
     {
         private readonly GameStateMachine<ISpinResponse> _gameStateMachine;

@@ -22,6 +22,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game107
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Turns stacks of wild symbols on winning lines into one big-wild drawable when the reels
     /// stop, and records their top positions in a "BigWildSymbol" group on the spin response.

@@ -25,6 +25,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game107
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Builds the bonus-round collect sequence. On entering the Stop state, prize symbols inside
     /// the link group are counted into the displayed total win one by one.
@@ -215,7 +216,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             actions.Add(new FuncIntervalAction(() => {
                 TotalWinController.ShowTotalWin(totalWin, 600);
-            }, blocking: true));
+            }, doActionOnEnd: true));
 
             // A JackPotWin marker with CollectCount 4 resets counter 3 before any symbol is
             // counted.
@@ -235,7 +236,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 actions.Add(new FuncIntervalAction(() => {
                     foreach (var e in entities)
                         ReelEngine.StartAnimation(e, "win");
-                }, blocking: true));
+                }, doActionOnEnd: true));
                 // Half of the win animation plays before the amount is added and half after. An
                 // empty entity list leaves this to the helper's behaviour on null.
                 int duration = ReelEngine.IconAnimationHelper.GetEntityAnimDuration(entities.FirstOrDefault(), "win") / 2;
@@ -254,12 +255,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // is clamped to index 0.
                         _jackpotCounterProvider.ResetJackpotValue(Math.Max(group.CollectCount.GetValueOrDefault() - 1, 0));
                     }
-                }, blocking: true));
+                }, doActionOnEnd: true));
                 actions.Add(new EmptyIntervalAction(duration));
                 actions.Add(new FuncIntervalAction(() => {
                     foreach (var e in entities)
                         ReelEngine.StopAnimation(e, "win");
-                }, blocking: true));
+                }, doActionOnEnd: true));
             }
 
             return new SequenceAction(actions);
@@ -277,7 +278,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             return new FuncIntervalAction(() => {
                 // This has no null check on _jackpotCounterProvider, unlike the per-symbol reset.
                 _jackpotCounterProvider.ResetJackpotValue(3);
-            }, blocking: true);
+            }, doActionOnEnd: true);
         }
 
         private void HideFrameRenders()

@@ -30,6 +30,7 @@ using Pulse.Scene;
 using Solrivex.Shared.Support;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game108 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Adds scatter anticipation effects for the configured symbol ids as the reels stop.
     /// </summary>

@@ -16,6 +16,7 @@ using Pulse.Actions.Interval;
 using Pulse.Scene;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
+using Pulse.Events;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game108
 {

@@ -22,6 +22,7 @@ using ReelEngine.Actions;
 using System.Collections.Concurrent;
 using reelengine.pcl.src.GameComponentsProviders;
 using Pulse.Fsm;
+using Pulse.Events;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game109
 {

@@ -214,7 +214,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 {
                                     foreach (var s in _symbols)
                                     {
-                                        _reelSoundModel.AnticipatorSound(s.Key).Stop("default");
+                                        _reelSoundModel.AnticipatorSound(s.Key, 0).Stop("default");
                                     }                                    
                                 }, true));
                                 bgIntervalFuncActions.Add(new FuncIntervalAction(() =>
@@ -267,7 +267,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 foreach (var s in _symbols)
                 {
-                    _reelSoundModel.AnticipatorSound(s.Key).Stop("default");
+                    _reelSoundModel.AnticipatorSound(s.Key, 0).Stop("default");
                 }
             }, true);
         }
@@ -287,7 +287,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             foreach (var animationName in _symbols)
             {
-                _reelSoundModel.AnticipatorSound(animationName.Key).Stop("default");
+                _reelSoundModel.AnticipatorSound(animationName.Key, 0).Stop("default");
             }
         }
 

@@ -4,6 +4,7 @@ using Pulse;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game109
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     internal class Game109ReelsEngine : ReelsEngine
     {
         public Game109ReelsEngine(ServiceContainer container, Engine entityEngine, IIconsNode staticIconsNode, IIconsNode animIconsNode,

@@ -15,6 +15,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game110
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Line action provider for game 110.
     /// Do NWays line action.

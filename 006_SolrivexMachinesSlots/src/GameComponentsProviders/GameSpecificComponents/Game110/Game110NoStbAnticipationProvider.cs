@@ -195,7 +195,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 {
                                     foreach (var s in _symbols)
                                     {
-                                        _reelSoundModel.AnticipatorSound(s.Key).Stop();
+                                        _reelSoundModel.AnticipatorSound(s.Key, 0).Stop();
                                     }
                                 }));
                                 actions.Add(new FuncIntervalAction(() =>
@@ -234,7 +234,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // stopped.
                         symbolActions.Add(symbol.Key, new FuncIntervalAction(() =>
                         {
-                            _reelSoundModel.AnticipatorSound(symbol.Key).Stop();
+                            _reelSoundModel.AnticipatorSound(symbol.Key, 0).Stop();
                         }));
                     }
                 }
@@ -270,7 +270,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 foreach (var s in _symbols)
                 {
-                    _reelSoundModel.AnticipatorSound(s.Key).Stop();
+                    _reelSoundModel.AnticipatorSound(s.Key, 0).Stop();
                 }
             });
         }
@@ -292,7 +292,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             foreach (var s in _symbols)
             {
-                _reelSoundModel.AnticipatorSound(s.Key).Stop();
+                _reelSoundModel.AnticipatorSound(s.Key, 0).Stop();
             }
         }
 

@@ -18,6 +18,7 @@ using reelengine.pcl;
 
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game111 {
+	using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
 	public class Game111BonusReelsComponent 
 	{
 		protected readonly ReelsEngine ReelEngine;

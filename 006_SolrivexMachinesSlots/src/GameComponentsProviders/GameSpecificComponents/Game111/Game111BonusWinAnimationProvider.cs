@@ -24,6 +24,7 @@ using Pulse.Scene;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game111
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game111BonusWinAnimationProvider : IDisposable
     {
         protected readonly ReelsEngine ReelEngine;

@@ -19,6 +19,7 @@ using System.Collections.Generic;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game111
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     internal class Game111IconStopbehaviorProvider : AbstractIconStopbehaviorProvider
     {
         protected List<int> _iconIds;

@@ -17,6 +17,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game111
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Hooks itself into the game state machine from the constructor, so it must be built after the
     /// state machine, reel engine, game node and icon model services are registered.

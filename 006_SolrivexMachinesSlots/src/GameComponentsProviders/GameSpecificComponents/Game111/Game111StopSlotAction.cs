@@ -15,6 +15,7 @@ using ReelEngine.Actions.Infra;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game111
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Reel stop sequence that, during a respin, stops only reels holding a respin position from
     /// the previous response.

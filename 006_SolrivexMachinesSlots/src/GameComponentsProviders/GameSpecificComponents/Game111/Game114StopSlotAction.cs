@@ -17,6 +17,7 @@ using Solrivex.Machines.Slots.GameConfig;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game111
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Stops reels left to right. During a respin that follows a respin, only reels holding respin
     /// positions are stopped.

@@ -10,6 +10,7 @@ using Pulse.Content;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game111
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Builds the per-spin stop action from the current response's view reels and wins, using the
     /// regular-spin stop delay for every spin mode.

@@ -12,6 +12,7 @@ using Solrivex.Machines.Slots.Common;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game112
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Decides which landed special symbols show anticipation effects and which sound each one
     /// plays.

@@ -184,7 +184,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                   _symbols.ToList().ForEach(s =>
                   {
-                    _reelSoundModel.AnticipatorSound(s.Key).Stop("default");
+                    _reelSoundModel.AnticipatorSound(s.Key, 0).Stop("default");
                   });
                 }));
 
@@ -247,7 +247,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
       {
         _symbols.ToList().ForEach(s =>
         {
-          _reelSoundModel.AnticipatorSound(s.Key).Stop("default");
+          _reelSoundModel.AnticipatorSound(s.Key, 0).Stop("default");
         });
       });
     }

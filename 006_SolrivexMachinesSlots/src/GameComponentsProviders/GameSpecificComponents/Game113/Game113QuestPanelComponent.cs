@@ -17,6 +17,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game113
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Drives the quest panel from the current spin response: refreshes quest info on init and
     /// after reel animation, and plays the quest-completed sequence when a bonus or free spins

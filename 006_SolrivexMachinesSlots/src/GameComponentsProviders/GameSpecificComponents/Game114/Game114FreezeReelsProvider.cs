@@ -14,6 +14,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game114
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// During bonus rounds other than "freeRespin", this holds reel 4 in place and redraws each of
     /// its visible cells with the configured icon.

@@ -18,6 +18,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game114
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Drives the bonus respin counter and, on respin spins, lifts the top and bottom off-screen
     /// rows to a fixed draw index.

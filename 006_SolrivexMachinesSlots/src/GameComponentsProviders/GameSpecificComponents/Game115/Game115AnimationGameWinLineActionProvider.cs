@@ -14,6 +14,7 @@ using ReelEngine.Actions.Infra;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game115
 {
+    using Index = Pulse.Entities.Index;
     /// <summary>
     /// Plays win-line icon animations for this game, treating symbol 1 and frozen wild icons
     /// specially when choosing which entities on a win position animate.

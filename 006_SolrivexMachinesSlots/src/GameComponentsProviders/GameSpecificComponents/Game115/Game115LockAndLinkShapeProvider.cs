@@ -25,6 +25,7 @@ using Solrivex.Machines.Slots.Common;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game115
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Logic of Game115_Traditional.LL_2_1 etc. 
     /// </summary>

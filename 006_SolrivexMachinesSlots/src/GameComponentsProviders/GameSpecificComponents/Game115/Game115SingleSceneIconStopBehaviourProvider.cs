@@ -16,6 +16,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game115
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Plays an anticipation animation on stop-behaviour symbols as they land, and holds the stop
     /// states until every such animation has finished.

@@ -22,6 +22,7 @@ using ReelEngine.Renderers;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game115
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Reacts to spin responses whose free spins run under the "freeRespin" name: it restyles the
     /// rows just outside the visible reel area, shows the remaining respin count in every

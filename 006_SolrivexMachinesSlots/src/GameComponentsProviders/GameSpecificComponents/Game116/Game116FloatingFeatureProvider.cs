@@ -27,6 +27,7 @@ using Solrivex.Features.Fast;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game116
 {
+    using Index = Pulse.Entities.Index;
     /// <summary>
     /// Bonus feature provider for this game. Bubbles are kept as pairs of scenes per reel position:
     /// one in _scenePositionsMap and one in _staticScenePositionsMap, both keyed by the same

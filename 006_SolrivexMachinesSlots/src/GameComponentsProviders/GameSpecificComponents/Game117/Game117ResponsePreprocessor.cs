@@ -20,6 +20,8 @@ using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game117
 {
+    using Index = Pulse.Entities.Index;
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     class Game117ResponsePreprocessor
     {
 		protected readonly ReelsEngine _reelEngine;

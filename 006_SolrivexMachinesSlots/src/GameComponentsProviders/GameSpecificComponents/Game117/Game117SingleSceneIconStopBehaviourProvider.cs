@@ -18,6 +18,7 @@ using System.Linq;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game117
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Plays anticipation animations on symbols 12 to 15 as the reels stop, and holds the stop
     /// states until all of them are done.

@@ -20,6 +20,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game117
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Drives the three-level volatility scroll: button index 0..2 maps to session volatility 1..3,
     /// and only one shift animation runs at a time.

@@ -21,6 +21,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game118
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     
     /// <summary>
     /// Flies collected symbols to the progress bar after each spin, resets the bar when the

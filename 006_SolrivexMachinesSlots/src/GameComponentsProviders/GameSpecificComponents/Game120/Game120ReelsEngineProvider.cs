@@ -10,6 +10,7 @@ using System.Collections.Generic;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game120
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Creates the game's reels engine over its own entity engine and exposes it to other providers
     /// as the slot game engine.

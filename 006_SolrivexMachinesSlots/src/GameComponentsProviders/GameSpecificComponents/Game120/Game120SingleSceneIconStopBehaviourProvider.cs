@@ -17,6 +17,7 @@ using System.Linq;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game120
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Plays anticipation animations on special symbols as each reel changes direction, and holds
     /// the Stopping and ImmediatelyStop states until every animation it started has signalled done.

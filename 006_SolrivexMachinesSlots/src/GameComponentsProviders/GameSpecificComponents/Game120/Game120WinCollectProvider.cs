@@ -22,6 +22,7 @@ using reelengine.pcl;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game120    
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// At reel stop, flies a scene from each "Coins" symbol group to the crystal counter, then
     /// shows the new crystal total and passes it to the shop.

@@ -13,6 +13,7 @@ using System;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game121
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Supplies the stop action for this machine, resolving the engine, sounds, state machine and
     /// config once from the container.

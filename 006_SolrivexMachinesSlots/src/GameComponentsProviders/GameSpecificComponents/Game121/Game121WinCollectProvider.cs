@@ -26,6 +26,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 using Solrivex.Common;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game121 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game121WinCollectProvider : ResponseDependentGameComponentProvider
     {
         protected readonly IIconModel _iconModel;

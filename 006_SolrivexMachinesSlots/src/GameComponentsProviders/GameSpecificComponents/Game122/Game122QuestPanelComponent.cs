@@ -12,6 +12,7 @@ using System.Linq;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game122
 {
+  using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
   public class Game122QuestPanelComponent
   {
     protected readonly ReelsEngine ReelEngine;
@@ -175,7 +176,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
               _collect_count_anim.StateMachine.SendEvent(new ParamEvent<string>("anim_no_sound"));
             }
           }
-        }, stopOnException: true));
+        }, doActionOnEnd: true));
 
       // The 500 ms pause lets the count animation play, and happens only when the count changed.
       if (_collect_count_next.Text != _collect_count.Text)
@@ -188,7 +189,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
           _collect_count.Text = group.PreviousSymbolId.ToString();
           _collect_count_anim.StateMachine.SendEvent(new ParamEvent<string>("default"));
-        }, stopOnException: true));
+        }, doActionOnEnd: true));
 
       return new SequenceAction(actions);
     }
@@ -215,7 +216,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         actions.Add(new FuncIntervalAction(() =>
         {
           _congratulations.StateMachine.SendEvent(new ParamEvent<string>("show"));
-        }, stopOnException: true));
+        }, doActionOnEnd: true));
 
         actions.Add(new EmptyIntervalAction(500));
 
@@ -227,7 +228,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _symbol.StateMachine.SendEvent(new ParamEvent<string>($"icon_{nextGroup.SymbolId}"));
             _win_count.Text = nextGroup.TotalJackPotWin.ToString();
             _collect_count.Text = nextGroup.PreviousSymbolId.ToString();
-          }, stopOnException: true));
+          }, doActionOnEnd: true));
 
         // A positive CollectCount is used as the step, and zero, a negative value or null give
         // 100. For example, 3 gives 3, 0 gives 100 and null gives 100 (comparing null with 0 is
@@ -240,7 +241,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
           () =>
           {
             _mapComponent.OpenMapOnStep((int)step);
-          }, stopOnException: true));
+          }, doActionOnEnd: true));
 
         actions.Add(new EmptyIntervalAction(1000));
 
@@ -248,7 +249,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
           () =>
           {
             _mapComponent.SetMapStep((int)step);
-          }, stopOnException: true));
+          }, doActionOnEnd: true));
 
         actions.Add(new EmptyIntervalAction(2000));
 
@@ -283,7 +284,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
               _gameStateMachine.BeginFreeSpinsPopup.Entered += action;
             }
-          }, stopOnException: true));
+          }, doActionOnEnd: true));
 
         // Once the bonus ends, or the free-spins popup closes, the map is set to the new quest's
         // real count, which may be 0 rather than the 100 used above.
@@ -311,7 +312,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
               _gameStateMachine.BeginFreeSpinsPopup.Exited += action;
             }
-          }, stopOnException: true));
+          }, doActionOnEnd: true));
 
         actions.Add(new EmptyIntervalAction(0));
       }

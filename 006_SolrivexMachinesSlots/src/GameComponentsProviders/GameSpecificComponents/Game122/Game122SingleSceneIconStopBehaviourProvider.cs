@@ -22,6 +22,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game122
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Plays anticipation animations on stopped symbols and holds the stop sequence until every one
     /// has finished, tracked by AnimationCounter.

@@ -136,7 +136,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             var textAnimNode = _view.FindById("text");
 
-            _popupAnimationAction = new ParallelAction {
+            _popupAnimationAction = new ParallelAction (
                 new FuncIntervalAction(() => { 
                     if(textAnimNode != null && textAnimNode.StateMachine != null)
                 { 
@@ -144,15 +144,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         textAnimNode.StateMachine.SendEvent(new ParamEvent<string>("textanim"));
                 } }),
                 interCp,
-                new SequenceAction{
+                new SequenceAction(
                     new EmptyIntervalAction(_textAnimDuration),
                     new FuncIntervalAction(() => { 
                         if(textAnimNode != null && textAnimNode.StateMachine != null)
                         {
                             textAnimNode.StateMachine.SendEvent(new ParamEvent<string>("endanim"));
                         }})
-                  }
-                };
+                  )
+                );
 
             return _popupAnimationAction;
         }

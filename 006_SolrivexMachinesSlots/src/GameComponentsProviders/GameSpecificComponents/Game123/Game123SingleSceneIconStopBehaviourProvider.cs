@@ -18,6 +18,7 @@ using ReelEngine.GameConfig;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game123
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Plays anticipation animations on special symbols as the reels stop and holds the Stopping
     /// and ImmediatelyStop states until every started animation has finished.

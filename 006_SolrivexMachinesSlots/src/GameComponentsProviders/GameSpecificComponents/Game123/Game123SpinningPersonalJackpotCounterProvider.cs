@@ -36,7 +36,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Counters are refreshed once the reels have finished stopping, so the new values come
             // from the response of the spin that just ended.
             _gameStateMachine.Stopping.Exited += UpdateJackpotValuesInternal;
-            if (ypb != null)
+            if (_jackpotConfiguredBetsController != null)
             {
                 // A bet change redraws the counters with zero duration, so they jump to the new
                 // values instead of counting up.
@@ -193,7 +193,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var specialSymbolGroup = _isNeedMultiply ? _gameStateMachine.CurrentResponse.SpecialSymbolGroups?.Where(x => x.Type == "FreeSpinMultiplier")
                 .ToList() : null;
 
-            if (ypb != null && ypb.CurrentJackpots != null && !ypb.CurrentJackpots.Any(x => false))
+            if (_jackpotConfiguredBetsController != null && _jackpotConfiguredBetsController.CurrentJackpots != null && !_jackpotConfiguredBetsController.CurrentJackpots.Any(x => false))
             {
                 var values = new List<double>();
                 for (var i = 0; i < internalJackpotsSpecGroup.JackPotValues.Count; i++)
@@ -204,10 +204,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // value 0.
                     if (specialSymbolGroup != null && specialSymbolGroup.Count != 0)
                         values.Add(
-                            (internalJackpotsSpecGroup.JackPotValues[i] + ypb.CurrentJackpots[i]) *
+                            (internalJackpotsSpecGroup.JackPotValues[i] + _jackpotConfiguredBetsController.CurrentJackpots[i]) *
                             specialSymbolGroup.FirstOrDefault().CollectCount.GetValueOrDefault());
                     else
-                        values.Add(internalJackpotsSpecGroup.JackPotValues[i] + ypb.CurrentJackpots[i]);
+                        values.Add(internalJackpotsSpecGroup.JackPotValues[i] + _jackpotConfiguredBetsController.CurrentJackpots[i]);
                 }
 
                 return values;
@@ -233,12 +233,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     return new List<double>();
             }
 
-            if (ypb != null && ypb.CurrentJackpots != null && !ypb.CurrentJackpots.Any(x => false))
+            if (_jackpotConfiguredBetsController != null && _jackpotConfiguredBetsController.CurrentJackpots != null && !_jackpotConfiguredBetsController.CurrentJackpots.Any(x => false))
             {
                 var values = new List<double>();
                 for (var i = 0; i < internalJackpotsSpecGroup.JackPotValues.Count; i++)
                 {
-                    values.Add(internalJackpotsSpecGroup.JackPotValues[i] + ypb.CurrentJackpots[i]);
+                    values.Add(internalJackpotsSpecGroup.JackPotValues[i] + _jackpotConfiguredBetsController.CurrentJackpots[i]);
                 }
 
                 return values;

@@ -26,6 +26,7 @@ using Node = Pulse.Scene.Node;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game123
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game123WinCollectProvider : ResponseDependentGameComponentProvider
     {
         protected readonly ReelsEngine _reelEngine;

@@ -182,7 +182,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 {
                                     foreach (var s in _symbols)
                                     {
-                                        _reelSoundModel.AnticipatorSound(s.Key).Stop();
+                                        _reelSoundModel.AnticipatorSound(s.Key, 0).Stop();
                                     }
                                 }, true));
 
@@ -225,7 +225,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // while other icons keep anticipating.
                         sequenceList.Add(new FuncIntervalAction(() =>
                                 {
-                                     _reelSoundModel.AnticipatorSound(symbol.Key).Stop();
+                                     _reelSoundModel.AnticipatorSound(symbol.Key, 0).Stop();
                                 }, true));
                     }
                 }
@@ -276,7 +276,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     foreach (var s in _symbols)
                     {
-                        _reelSoundModel.AnticipatorSound(s.Key).Stop();
+                        _reelSoundModel.AnticipatorSound(s.Key, 0).Stop();
                     }
                 }, true);
             }

@@ -26,6 +26,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game124
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game124ProgressComponent : ResponseDependentGameComponentProvider
     {
         private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger<Game124ProgressComponent>();

@@ -22,6 +22,7 @@ using System.Linq;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game124
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Stops the reels one by one, then waits for the engine to report the slot stopped and
     /// silences anticipation sounds. It also drives the long-stopping icon enumerator while the

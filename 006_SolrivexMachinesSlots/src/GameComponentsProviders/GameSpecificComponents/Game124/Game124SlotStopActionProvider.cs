@@ -13,6 +13,7 @@ using System.Collections.Generic;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game124
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Builds the stop action for the current spin. It reads the response when each action is
     /// requested, not when the provider is constructed.

@@ -19,6 +19,7 @@ using System.Linq;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game124
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Adds a collect step after the ShortWinLines enter action. For each wild-prize symbol, one
     /// prize graphic flies from its cell to the footer total and adds that symbol's jackpot to the

@@ -42,7 +42,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var response = _gameStateMachine.CurrentResponse;
             var prevResponse = _gameStateMachine.PreviousResponse;
             if (response.SpecialSymbolGroups == null || 
-                !response.SpecialSymbolGroups.Any(g => g.Type == SpecialSymbolType.SymbolPrice))
+                !response.SpecialSymbolGroups.Any(g => g.Type == "SymbolPrice"))
             {
                 return;
             }
@@ -50,14 +50,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // When free spins switch group or finish right after a free spin that was not a
             // respin, the icons are left as they stand.
             if (response.IsFreeSpins && 
-                (response.FreeSpinsInfo.Event == FreeSpinsEventNames.GroupSwitched || response.FreeSpinsInfo.Event == FreeSpinsEventNames.Finished) && 
+                (response.FreeSpinsInfo.Event == "groupSwitched" || response.FreeSpinsInfo.Event == "finished") && 
                     (prevResponse != null && prevResponse.IsFreeSpins &&
-                    (prevResponse.FreeSpinsInfo.Name != "freeRespin" || prevResponse.FreeSpinsInfo.Event == FreeSpinsEventNames.GroupSwitched)))
+                    (prevResponse.FreeSpinsInfo.Name != "freeRespin" || prevResponse.FreeSpinsInfo.Event == "groupSwitched")))
             {
                 return;
             }
 
-            var priceGroups = response.SpecialSymbolGroups.Where(g => g.Type == SpecialSymbolType.SymbolPrice);
+            var priceGroups = response.SpecialSymbolGroups.Where(g => g.Type == "SymbolPrice");
             foreach (var pg in priceGroups)
             {
                 // Both pos and line read the same first position; only pos is used below.
@@ -69,10 +69,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     switch (pg.SubType)
                     {
-                            case SpecialSymbolSubtype.Bet :
+                            case "Bet" :
                             (ReelEngine as MultiSceneReelsEngine).SwitchIconToState(iconEntity, "Bets");
                             break;
-                            case SpecialSymbolSubtype.JackPot :
+                            case "JackPot" :
                                 // Collect counts outside 0 to 4 leave the drawable unchanged, so
                                 // the jackpot drawables run from 20 at count 0 to 24 at count 4.
                                 switch (pg.CollectCount)
@@ -94,7 +94,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                         break;
                                 }
                                 break;
-                            case SpecialSymbolSubtype.Bonus :
+                            case "Bonus" :
                                 // Bonus prizes only cover counts 0 to 3, which map to drawables 13
                                 // to 16.
                                 switch (pg.CollectCount)
@@ -153,12 +153,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var response = _gameStateMachine.CurrentResponse;
             var prevResponse = _gameStateMachine.PreviousResponse;
             if (response.SpecialSymbolGroups == null || 
-                !response.SpecialSymbolGroups.Any(g => g.Type == SpecialSymbolType.SymbolPrice))
+                !response.SpecialSymbolGroups.Any(g => g.Type == "SymbolPrice"))
             {
                 return;
             }
 
-            var priceGroups = response.SpecialSymbolGroups.Where(g => g.Type == SpecialSymbolType.SymbolPrice);
+            var priceGroups = response.SpecialSymbolGroups.Where(g => g.Type == "SymbolPrice");
             foreach (var pg in priceGroups)
             {
                 var pos = pg.Positions.FirstOrDefault() ?? 0;
@@ -172,10 +172,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // description here.
                 switch (pg.SubType)
                 {
-                        case SpecialSymbolSubtype.Bet :
+                        case "Bet" :
                         _valueDescriptions.Add(pos, new MultiSceneIconValueDescription("icon_txt", pg.TotalJackPotWin, pos));
                             break;
-                        case SpecialSymbolSubtype.JackPot :
+                        case "JackPot" :
                         _valueDescriptions.Add(pos, new MultiSceneIconValueDescription("icon_txt", pg.TotalJackPotWin, pos));
                             break;
                 }

@@ -34,6 +34,7 @@ using ReelEngine.DefaultGame.GameComponentsProviders.Components;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game125
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game125RespinIconsComponent : GameComponentProvider
     {
         static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("Game125RespinIconsComponent");

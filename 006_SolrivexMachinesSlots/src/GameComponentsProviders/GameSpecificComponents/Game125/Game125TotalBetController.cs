@@ -28,7 +28,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             // Free spins mode stays on only when the group is switched into "free"; any other
             // event or name turns it off after the popup closes.
-            if (_gameStateMachine.CurrentResponse.FreeSpinsInfo?.Event != FreeSpinsEventNames.GroupSwitched ||
+            if (_gameStateMachine.CurrentResponse.FreeSpinsInfo?.Event != "groupSwitched" ||
                 _gameStateMachine.CurrentResponse.FreeSpinsInfo?.Name != "free")
             {
                 View.DisableFreeSpinsMode((long)_slotSession.TotalBet, _slotSession.IsMaxBet, _slotSession.IsXtremeBetNow);

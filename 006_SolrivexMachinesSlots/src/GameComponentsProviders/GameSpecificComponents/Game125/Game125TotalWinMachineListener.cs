@@ -28,11 +28,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 return;
             }
-            if ((current.FreeSpinsInfo.Name != "free") || (current.FreeSpinsInfo.Event != FreeSpinsEventNames.GroupSwitched))
+            if ((current.FreeSpinsInfo.Name != "free") || (current.FreeSpinsInfo.Event != "groupSwitched"))
             {
 	            // When a Free3 or SuperFree3 round finishes, its total is not added a second time.
 	            if ((!(previous.IsFreeSpins && (previous.FreeSpinsInfo.Name.Contains("Free3") || previous.FreeSpinsInfo.Name.Contains("SuperFree3"))))
-                    || (current.FreeSpinsInfo.Event != FreeSpinsEventNames.Finished))
+                    || (current.FreeSpinsInfo.Event != "finished"))
                 {
                     _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin, 600);
                 }
@@ -44,15 +44,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 	        // During Free3 or SuperFree3 spins, and while switching out of them, nothing is shown
 	        // on short win lines.
 	        if (!(current.IsFreeSpins && (
-			        (current.FreeSpinsInfo.Name == "Free3" || current.FreeSpinsInfo.Name == "SuperFree3") && current.FreeSpinsInfo.Event != FreeSpinsEventNames.GroupSwitched ||
-			        previous.IsFreeSpins && (previous.FreeSpinsInfo.Name == "Free3" || previous.FreeSpinsInfo.Name == "SuperFree3") && current.FreeSpinsInfo.Event == FreeSpinsEventNames.GroupSwitched)))
+			        (current.FreeSpinsInfo.Name == "Free3" || current.FreeSpinsInfo.Name == "SuperFree3") && current.FreeSpinsInfo.Event != "groupSwitched" ||
+			        previous.IsFreeSpins && (previous.FreeSpinsInfo.Name == "Free3" || previous.FreeSpinsInfo.Name == "SuperFree3") && current.FreeSpinsInfo.Event == "groupSwitched")))
 	        {
 		        // Only a running free spin adds to the accumulated free spins total. Start events
 		        // and switches out of freeRespin or Free3 show the plain spin win.
-		        if (current.IsFreeSpins && current.FreeSpinsInfo.Event != FreeSpinsEventNames.Started && 
-		            !(previous.IsFreeSpins && previous.FreeSpinsInfo.Name == "freeRespin" && current.FreeSpinsInfo.Event == FreeSpinsEventNames.GroupSwitched) && 
-		            !(previous.IsFreeSpins && (previous.FreeSpinsInfo.Name == "Free3" || previous.FreeSpinsInfo.Name == "SuperFree3") && current.FreeSpinsInfo.Event == FreeSpinsEventNames.GroupSwitched) &&
-		            !(previous.IsFreeSpins && (previous.FreeSpinsInfo.Name == "Free3" || previous.FreeSpinsInfo.Name == "SuperFree3") && current.FreeSpinsInfo.Event == FreeSpinsEventNames.Finished))
+		        if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started" && 
+		            !(previous.IsFreeSpins && previous.FreeSpinsInfo.Name == "freeRespin" && current.FreeSpinsInfo.Event == "groupSwitched") && 
+		            !(previous.IsFreeSpins && (previous.FreeSpinsInfo.Name == "Free3" || previous.FreeSpinsInfo.Name == "SuperFree3") && current.FreeSpinsInfo.Event == "groupSwitched") &&
+		            !(previous.IsFreeSpins && (previous.FreeSpinsInfo.Name == "Free3" || previous.FreeSpinsInfo.Name == "SuperFree3") && current.FreeSpinsInfo.Event == "finished"))
 		        {
 			        _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin, 600);
 		        }
@@ -67,11 +67,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             // A free spins round that has finished hides the panel. A respin inside free spins
             // only resets the panel so the total stays.
-            if (current.IsFreeSpins && current.IsRespin == false && current.FreeSpinsInfo.Event == FreeSpinsEventNames.Finished)
+            if (current.IsFreeSpins && current.IsRespin == false && current.FreeSpinsInfo.Event == "finished")
             {
                 _totalWinController.HideView();
             }
-            else if (current.IsRespin && current.IsFreeSpins && current.FreeSpinsInfo.Event != FreeSpinsEventNames.Finished)
+            else if (current.IsRespin && current.IsFreeSpins && current.FreeSpinsInfo.Event != "finished")
             {
                 _totalWinController.ResetWinState();
             }
@@ -83,7 +83,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _totalWinController.StopActionsOnAccelerate();
             // A plain base spin, or the first free spin, hides the panel. Every other case resets
             // it.
-            if (current.IsRespin == false &&  (current.IsFreeSpins == false || current.FreeSpinsInfo.Event == FreeSpinsEventNames.Started))
+            if (current.IsRespin == false &&  (current.IsFreeSpins == false || current.FreeSpinsInfo.Event == "started"))
             {
                 _totalWinController.HideView();
             }
@@ -95,11 +95,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         }
         public override void OnBeginFreeSpinsEntered(ISpinResponse current, ISpinResponse previous)
         {
-            if (current.IsFreeSpins && current.FreeSpinsInfo.Event != FreeSpinsEventNames.Started)
+            if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started")
             {
                 _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin, 600);
             }
-	        else if (current.IsFreeSpins && current.FreeSpinsInfo.Event == FreeSpinsEventNames.Started && current.FreeSpinReBuyInfo != null)
+	        else if (current.IsFreeSpins && current.FreeSpinsInfo.Event == "started" && current.FreeSpinReBuyInfo != null)
 	        {
 		        _totalWinController.HideView();
 	        }

@@ -23,6 +23,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game126
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     internal class Game126BetInfoProvider : IDisposable
     {
         readonly ServiceContainer            _container;

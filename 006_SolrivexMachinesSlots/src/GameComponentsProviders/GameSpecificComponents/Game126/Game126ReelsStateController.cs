@@ -32,6 +32,7 @@ using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game126
 {
+	using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
 	internal class Game126ReelsStateController : ResponseDependentGameComponentProvider
 	{
 		protected readonly ReelsEngine _reelEngine;

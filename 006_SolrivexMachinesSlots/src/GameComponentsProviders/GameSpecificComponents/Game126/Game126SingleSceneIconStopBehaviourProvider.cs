@@ -19,6 +19,7 @@ using ReelEngine.Skin.IconsOffsetsConfig;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game126
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Plays an anticipation animation on symbols 13 to 18 as their reels stop, and makes the
     /// Stopping and ImmediatelyStop states wait until every such animation has finished.

@@ -29,7 +29,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // the jackpot part. E.g. free-spin total 500, spin win 120 with jackpot 20 gives
                 // 400, then 20 added.
                 var totalWin = current.FreeSpinsInfo.TotalWin.Value - (current.TotalWin - totalJackPotWins);
-                TotalWinAnimationController.AddTotalWin(totalWin, totalJackPotWins, 600);
+                _totalWinController.AddTotalWin(totalWin, totalJackPotWins, 600);
             }
         }
 
@@ -42,7 +42,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // During free spins the running free-spin total stays on display instead.
             if (!current.IsFreeSpins)
             {
-                TotalWinAnimationController.ShowTotalWin(totalJackPotWins, 600);
+                _totalWinController.ShowTotalWin(totalJackPotWins, 600);
             }
 	    }
 		
@@ -57,7 +57,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 	            // earlier to add to.
 	            if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
 	            {
-	                TotalWinAnimationController.ShowTotalWin(respinAdditionalData.FirstWin, 600);
+	                _totalWinController.ShowTotalWin(respinAdditionalData.FirstWin, 600);
 	            }
 	            else
 	            {
@@ -68,7 +68,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 	                                   .Skip(respinAdditionalData.RespinCounter)
 	                                   .Sum(round => round.RoundWin);
 
-	                TotalWinAnimationController.AddTotalWin(totalWin, respinAdditionalData.FirstWin, 600);
+	                _totalWinController.AddTotalWin(totalWin, respinAdditionalData.FirstWin, 600);
 	            }
 	        }
 
@@ -82,14 +82,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
-                        TotalWinAnimationController.ShowTotalWin(current.TotalWin, 600);
+                        _totalWinController.ShowTotalWin(current.TotalWin, 600);
                     }
                 }
                 else
                 {
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
-                        TotalWinAnimationController.ShowTotalWin(baseAdditionalData.CurrentRound.RoundWin, 600);
+                        _totalWinController.ShowTotalWin(baseAdditionalData.CurrentRound.RoundWin, 600);
                     }
                 }
             }
@@ -107,7 +107,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         {
                             // Adds the part of the spin win beyond the first respin win already
                             // shown.
-                            TotalWinAnimationController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin - respinAdditionalData.FirstWin, 600);
+                            _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin - respinAdditionalData.FirstWin, 600);
                         }
                         else
                         {
@@ -117,7 +117,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             // Same split as at the end of free spins: prior total without this
                             // spin's non-jackpot win, jackpot added on top.
                             var totalWin = current.FreeSpinsInfo.TotalWin.Value - (current.TotalWin - totalJackPotWins);
-                            TotalWinAnimationController.AddTotalWin(totalWin, totalJackPotWins, 600);
+                            _totalWinController.AddTotalWin(totalWin, totalJackPotWins, 600);
                         }
                     }
                     else
@@ -126,7 +126,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             .Where(x => x.Type == "WinLineSumWin")
                             .Sum(arg => arg.TotalJackPotWin) ?? 0;
                        
-                        TotalWinAnimationController.ShowTotalWin(totalJackPotWins, 600);
+                        _totalWinController.ShowTotalWin(totalJackPotWins, 600);
                     }
                 }
             }

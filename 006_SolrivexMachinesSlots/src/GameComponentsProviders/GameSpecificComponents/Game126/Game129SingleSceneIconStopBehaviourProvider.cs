@@ -23,6 +23,8 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game126
 {
+    using Index = Pulse.Entities.Index;
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Plays stop-on-symbol animations for special and scatter symbols as each reel cell settles,
     /// and swaps in merged scatter icons at the start of a respin round.
@@ -316,9 +318,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     var animIcon = (_iconResourceProvider as IMultiSceneIconResourceProvider).GetIconNodes($"icon_{entity.Get<Int32>(_reelsEngine.EntityEngine.GetComponentIndex(ReelEngine.DefaultGame.GameIndexConstants.DrawableIndex))}").FirstOrDefault();
                     entity.Set(_reelsEngine.EntityEngine.GetComponentIndex(ReelEngine.DefaultGame.GameIndexConstants.IconNode), animIcon);
-                    if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups != null && _gameStateMachine.CurrentResponse.SpecialSymbolGroups.Any(g => g.Type == SpecialSymbolGroupType.SymbolPrice))
+                    if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups != null && _gameStateMachine.CurrentResponse.SpecialSymbolGroups.Any(g => g.Type == "SymbolPrice"))
                     {
-                        var jackpotGroups = _gameStateMachine.CurrentResponse.SpecialSymbolGroups.Where(g => g.Type == SpecialSymbolGroupType.SymbolPrice);
+                        var jackpotGroups = _gameStateMachine.CurrentResponse.SpecialSymbolGroups.Where(g => g.Type == "SymbolPrice");
                         foreach (var jackpotGroup in jackpotGroups)
                         {
                             // Each jackpot group is matched through its first position only; a

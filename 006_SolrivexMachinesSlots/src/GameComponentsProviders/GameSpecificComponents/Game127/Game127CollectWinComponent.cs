@@ -22,6 +22,7 @@ using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game127
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Appends a collect animation to the short win lines step: prize and multiplier symbols fly
     /// from the reels to the footer win display while the shown total win is counted up.

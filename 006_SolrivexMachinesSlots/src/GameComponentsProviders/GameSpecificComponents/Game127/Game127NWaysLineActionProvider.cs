@@ -13,6 +13,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game127
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Shows short win lines before full lines unless a "SymbolPrice" group sits in the sweet zone.
     /// </summary>

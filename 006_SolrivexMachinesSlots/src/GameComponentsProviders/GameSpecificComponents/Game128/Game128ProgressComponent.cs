@@ -30,6 +30,7 @@ using Solrivex.Machines.GGP;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game128
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Drives the collect-progress bar. It hooks its own actions into existing game states by
     /// wrapping each state's EnterAction in a SequenceAction, so the prepended or appended part

@@ -7,6 +7,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game128
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     internal class Game128StopSlotActionProvider : ReelEngine.GameComponentsProviders.IStopSlotActionProvider
     {
         private readonly ServiceContainer _container;

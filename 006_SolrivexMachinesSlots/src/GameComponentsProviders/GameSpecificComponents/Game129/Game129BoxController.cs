@@ -21,6 +21,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game129
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     internal class Game129BoxController : ResponseDependentGameComponentProvider
     {
         protected readonly ReelsEngine _reelEngine;

@@ -15,6 +15,7 @@ using IIconModelProvider = ReelEngine.GameComponentsProviders.IIconModelProvider
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game129
 {
+	using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
 	/// <summary>
 	/// Builds the Game 129 reels engine from services already registered in the container and owns
 	/// the entity engine it creates.

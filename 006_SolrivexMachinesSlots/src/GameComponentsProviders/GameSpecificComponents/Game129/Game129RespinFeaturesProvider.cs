@@ -43,6 +43,7 @@ using System.Runtime.CompilerServices;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game129
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     partial class Game129RespinFeaturesProvider
     {
         protected readonly ReelsEngine _reelEngine;

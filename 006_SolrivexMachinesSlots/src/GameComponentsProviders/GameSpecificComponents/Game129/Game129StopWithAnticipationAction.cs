@@ -15,6 +15,7 @@ using ReelEngine.Actions;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game129
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Stops reels left to right in one sequence. During a free respin round, reels holding respin
     /// positions from the previous response are sped up before they stop.

@@ -27,6 +27,7 @@ using Pulse.Input;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game130
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Controls the 100-step quest map. It is paged by a progress bar in steps of _MAP_COEF, and
     /// its buttons are locked or unlocked by the game state machine.

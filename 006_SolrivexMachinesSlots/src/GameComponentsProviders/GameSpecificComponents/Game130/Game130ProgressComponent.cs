@@ -22,6 +22,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game130
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game130ProgressComponent : ResponseDependentGameComponentProvider
     {
         protected readonly GameStateMachine<ISpinResponse> _gameStateMachine;

@@ -15,6 +15,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game130
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Stops the reels one after another with anticipation effects. The red-symbol and replace-id
     /// state for the long-stopping enumerator is set when Stopping is entered and cleared on

@@ -53,18 +53,18 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // SetFreeSpins runs before the existing Accelerate action, so the counter and
             // indicator change before the reels start.
             _gameStateMachine.Accelerate.EnterAction = new SequenceAction
-                {
+                (
                     new LazyAction(SetFreeSpins),
                     _gameStateMachine.Accelerate.EnterAction
-                };
+                );
 
             // In recovery the base action runs first, then the respin state is rebuilt from the
             // restored response.
             _gameStateMachine.FreeSpinsRecovery.EnterAction = new SequenceAction
-                {
+                (
                     _gameStateMachine.FreeSpinsRecovery.EnterAction,
                     new LazyAction(SetFreeSpins)
-                };
+                );
 
             _gameStateMachine.EndFreeSpinsPopup.Exited += () =>
                 {
@@ -165,9 +165,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			if (!(CurrentResponse.IsFreeSpins && (CurrentResponse.FreeSpinsInfo.Event != "finished" || CurrentResponse.FreeSpinsInfo.Name != "freeRespin")) || CurrentResponse.FreeSpinsInfo.Name != "freeRespin" )
 			{
 				return new SequenceAction
-					{
+					(
 						new FuncIntervalAction(()=>RespinNode.StateMachine.SendEvent(new ParamEvent<string>("default")))
-					};
+					);
 			}
 
 			var actions = new List<AbstractAction>();

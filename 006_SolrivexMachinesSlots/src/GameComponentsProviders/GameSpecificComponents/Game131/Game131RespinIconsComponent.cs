@@ -19,6 +19,8 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game131
 {
+    using Index = Pulse.Entities.Index;
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game131RespinIconsComponent : GameComponentProvider
     {
         protected readonly IIconEnumerator _iconEnumerator;

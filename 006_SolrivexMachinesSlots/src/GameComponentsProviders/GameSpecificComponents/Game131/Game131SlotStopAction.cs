@@ -12,6 +12,7 @@ using System.Linq;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game131
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Stop sequence for this game; while the reels stop, it marks which reels the long-stopping
     /// icon enumerator should slow down.

@@ -9,6 +9,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game131
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Builds the stop action from the current spin response, so it must be called after that
     /// response has arrived.

@@ -12,6 +12,7 @@ using ReelEngine.GameStateMachine;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game131
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Spin sequence for this game; during a free-spin respin only the positions listed in the
     /// "RespinPositions" group are accelerated, otherwise every reel spins as a whole.

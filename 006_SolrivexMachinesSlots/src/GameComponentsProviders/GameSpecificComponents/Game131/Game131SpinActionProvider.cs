@@ -11,6 +11,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game131
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Chooses the start action by spin mode; Regular and any unlisted mode use the game-specific
     /// spin action, Respin uses the shared RespinAction.

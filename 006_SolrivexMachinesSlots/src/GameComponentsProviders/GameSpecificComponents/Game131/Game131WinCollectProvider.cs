@@ -23,6 +23,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game131
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
 
     public class Game131WinCollectProvider : ResponseDependentGameComponentProvider
     {

@@ -14,6 +14,7 @@ using Pulse.Actions.Interval;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game132
 {
+	using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
 	/// <summary>
 	/// Plays an anticipation animation on symbols that can still form a win as each reel stops, and
 	/// holds the Stopping and ImmediatelyStop states until every started animation has reported

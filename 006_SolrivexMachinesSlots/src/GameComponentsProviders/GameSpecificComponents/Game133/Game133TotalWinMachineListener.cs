@@ -24,12 +24,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         public override void OnEndOfFreeSpinsEntered(ISpinResponse current, ISpinResponse previous)
         {
-            TotalWinController.ShowTotalWin(current.FreeSpinsInfo.TotalWin.Value, 600);
+            _totalWinController.ShowTotalWin(current.FreeSpinsInfo.TotalWin.Value, 600);
         }
 
         public override void OnAccelerateExited(ISpinResponse currentResponse, ISpinResponse previousResponse)
         {
-            TotalWinController.StopActionsOnAccelerate();
+            _totalWinController.StopActionsOnAccelerate();
         }
 
         public override void OnAccelerateEntered(ISpinResponse current, ISpinResponse previous)
@@ -38,12 +38,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // win state instead.
             if (current.IsFreeSpins && !current.IsRespin && current.FreeSpinsInfo.Event == "finished")
             {
-                TotalWinController.HideView();
+                _totalWinController.HideView();
             }
 
             else if (current.IsRespin && current.IsFreeSpins && current.FreeSpinsInfo.Event != "finished")
             {
-                TotalWinController.ResetWinState();
+                _totalWinController.ResetWinState();
             }
         }
 
@@ -53,11 +53,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // win.
             if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started")
             {
-                TotalWinController.ShowTotalWin(current.FreeSpinsInfo.TotalWin.Value, 600);
+                _totalWinController.ShowTotalWin(current.FreeSpinsInfo.TotalWin.Value, 600);
             }
             else 
             {
-                TotalWinController.ShowTotalWin(current.TotalWin, 600);
+                _totalWinController.ShowTotalWin(current.TotalWin, 600);
             }
            
         }
@@ -67,15 +67,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started")
             {
                 // Adds this spin's win on top of the free spin total gathered before it.
-                TotalWinController.AddCurrentWin(current.FreeSpinsInfo.TotalWin.Value - current.TotalWin, current.TotalWin, 600);
+                _totalWinController.AddCurrentWin(current.FreeSpinsInfo.TotalWin.Value - current.TotalWin, current.TotalWin, 600);
             }
             else if(current.IsFreeSpins && current.FreeSpinsInfo.Event == "started" && current.FreeSpinReBuyInfo != null)   
             {
-                TotalWinController.HideView();
+                _totalWinController.HideView();
             }
             else
             {
-                TotalWinController.ShowTotalWin(current.TotalWin, 600);
+                _totalWinController.ShowTotalWin(current.TotalWin, 600);
             }
         }
 
@@ -94,12 +94,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started")
             {
-                TotalWinController.AddCurrentWin(current.FreeSpinsInfo.TotalWin.Value - current.TotalWin, win.TotalJackPotWin.GetValueOrDefault(),
+                _totalWinController.AddCurrentWin(current.FreeSpinsInfo.TotalWin.Value - current.TotalWin, win.TotalJackPotWin.GetValueOrDefault(),
                     600);
             }
             else
             {
-                TotalWinController.ShowTotalWin(win.TotalJackPotWin.GetValueOrDefault(), 600);
+                _totalWinController.ShowTotalWin(win.TotalJackPotWin.GetValueOrDefault(), 600);
             }
         }
     }

@@ -23,6 +23,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game135
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Drives the free spins collect panel: transforms and collects the value symbols,
     /// flies them into the panel and adds the collected win to the total win

@@ -37,6 +37,7 @@ using Solrivex.Machines.ReelEngine.Actions.CommonActions;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game135
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game135RespinController : ResponseDependentGameComponentProvider
     {
         protected readonly GameStateMachine<ISpinResponse> _gameStateMachine;

@@ -21,6 +21,8 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game135
 {
+    using Index = Pulse.Entities.Index;
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game135SingleSceneIconStopBehaviourProvider : ResponseDependentGameComponentProvider
     {
         protected readonly ReelsEngine _reelsEngine;

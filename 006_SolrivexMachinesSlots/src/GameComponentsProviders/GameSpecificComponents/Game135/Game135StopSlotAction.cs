@@ -18,6 +18,7 @@ using ReelEngine.EntityComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game135
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Stop sequence for this game: reels stop in order with delays, and during a respin only reels
     /// holding respin positions are stopped.

@@ -26,7 +26,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // is shown outright rather than added to the free-spin total.
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
-                        TotalWinController.ShowTotalWin(rg.FirstWin, 600);
+                        _totalWinController.ShowTotalWin(rg.FirstWin, 600);
                     }
                     else
                     {
@@ -34,14 +34,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // onward, so the display does not count rounds ahead of play. For example,
                         // a total of 50 with later rounds of 10 and 5 gives 35.
                         Double wins = current.FreeSpinsInfo.TotalWin.Value - rg.Groups.Skip(rg.RespinCounter).Sum(round => round.RoundWin);
-                        TotalWinController.AddTotalWin(wins, rg.FirstWin, 600);
+                        _totalWinController.AddTotalWin(wins, rg.FirstWin, 600);
                     }
                 }
                 else if (rg.RespinCounter < rg.Groups.Count)
                 {
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
-                        TotalWinController.ShowTotalWin(rg.CurrentRound.RoundWin, 600);
+                        _totalWinController.ShowTotalWin(rg.CurrentRound.RoundWin, 600);
                     }
                 }
             }
@@ -59,14 +59,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
-                        TotalWinController.ShowTotalWin(current.TotalWin, 600);
+                        _totalWinController.ShowTotalWin(current.TotalWin, 600);
                     }
                 }
                 else
                 {
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
-                        TotalWinController.ShowTotalWin(cv.CurrentRound.RoundWin, 600);
+                        _totalWinController.ShowTotalWin(cv.CurrentRound.RoundWin, 600);
                     }
                 }
             }
@@ -78,7 +78,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     {
                         // FirstWin was already shown or added when the respin started, so only the
                         // rest of TotalWin is added here.
-                        TotalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin - rg.FirstWin, 600);
+                        _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin - rg.FirstWin, 600);
                     }
                     else
                     {
@@ -89,14 +89,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // and IncPrize 10 gives 80. With no IncPrize group, the full TotalWin is
                         // added.
                         if (incPrizeJackpotgroups.Count == 0 || (incPrizeJackpotgroups.FirstOrDefault().TotalJackPotWin ?? 0) == 0)
-                            TotalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin, 600);
+                            _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin, 600);
                         else
-                            TotalWinController.AddCurrentWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin - ((nextWinJackpotgroups.FirstOrDefault().TotalJackPotWin ?? 0) - (incPrizeJackpotgroups.FirstOrDefault().TotalJackPotWin ?? 0)), 600);
+                            _totalWinController.AddCurrentWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin - ((nextWinJackpotgroups.FirstOrDefault().TotalJackPotWin ?? 0) - (incPrizeJackpotgroups.FirstOrDefault().TotalJackPotWin ?? 0)), 600);
                     }
                 }
                 else
                 {
-                    TotalWinController.ShowTotalWin(current.TotalWin, 600);
+                    _totalWinController.ShowTotalWin(current.TotalWin, 600);
                 }
             }
         }
@@ -113,9 +113,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     var incPrizeJackpotgroups = current.SpecialSymbolGroups?.Where(x => x.Type == "IncPrize")?.ToList();
                     var nextWinJackpotgroups = current.SpecialSymbolGroups?.Where(x => x.Type == "NextWin")?.ToList();
                     if (incPrizeJackpotgroups.Count == 0 || (incPrizeJackpotgroups.FirstOrDefault().TotalJackPotWin ?? 0) == 0)
-                        TotalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin, 600);
+                        _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin, 600);
                     else
-                        TotalWinController.AddCurrentWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin - ((nextWinJackpotgroups.FirstOrDefault().TotalJackPotWin ?? 0) - (incPrizeJackpotgroups.FirstOrDefault().TotalJackPotWin ?? 0)), 600);
+                        _totalWinController.AddCurrentWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin - ((nextWinJackpotgroups.FirstOrDefault().TotalJackPotWin ?? 0) - (incPrizeJackpotgroups.FirstOrDefault().TotalJackPotWin ?? 0)), 600);
                 }
             }
         }
@@ -126,15 +126,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // into freeSpinsMermaidMap.
             if (current.IsFreeSpins && (current.FreeSpinsInfo.Event == "started" || (current.FreeSpinsInfo.Event == "groupSwitched" && current.FreeSpinsInfo.Name == "freeSpinsMermaidMap" && previous.FreeSpinsInfo.Name == "freeRespin")))
             {
-                TotalWinController.HideView();
+                _totalWinController.HideView();
             }
             // The win state is reset whether or not the view was hidden.
-            TotalWinController.ResetWinState();
+            _totalWinController.ResetWinState();
         }
 
         public override void OnBeginBonusEntered(ISpinResponse current, ISpinResponse previous)
         {
-            TotalWinController.ShowTotalWin(current.TotalWin, 600);
+            _totalWinController.ShowTotalWin(current.TotalWin, 600);
         }
     }
 }

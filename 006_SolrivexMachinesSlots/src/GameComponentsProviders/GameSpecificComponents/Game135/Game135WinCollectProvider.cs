@@ -23,6 +23,7 @@ using ReelEngine.Utils;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game135
 {
+	using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
 	/// <summary>
 	/// Game-specific win collector for the Game135 bonus. It prepends its own steps to the Stop and
 	/// EndFreeSpins state entry actions, so they run before whatever action those states already

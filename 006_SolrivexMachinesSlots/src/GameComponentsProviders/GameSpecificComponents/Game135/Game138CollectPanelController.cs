@@ -41,6 +41,7 @@ using Vector2D = Pulse.Vector2D;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game135
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game138CollectPanelController : ResponseDependentGameComponentProvider
     {
         protected readonly GameStateMachine<ISpinResponse> _gameStateMachine;

@@ -32,6 +32,7 @@ using AutoPick = ReelEngine.GameStateMachine.AutoPick;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game135
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game138MultiplierPanelController : ResponseDependentGameComponentProvider
     {
   
@@ -86,38 +87,38 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Each state hook wraps the existing enter action in a sequence, so the engine's own
             // action runs first and this game's step follows it.
             _gameStateMachine.FreeSpinsRecovery.EnterAction = new SequenceAction()
-            {
+            (
                 _gameStateMachine.FreeSpinsRecovery.EnterAction,
                 new LazyAction(()=>new FuncIntervalAction(()=> {UpdateMultipliers();},
                     true))
-            };
+            );
             // The activators and the collect counter are cleared when a new spin accelerates, so
             // each spin counts collectors from zero.
             _gameStateMachine.Accelerate.EnterAction = new SequenceAction()
-            {
+            (
                 _gameStateMachine.Accelerate.EnterAction,
                 new LazyAction(()=>ResetPanel())
-            };
+            );
 
             _gameStateMachine.EndFreeSpinsPopup.EnterAction = new SequenceAction()
-            {
+            (
                 _gameStateMachine.EndFreeSpinsPopup.EnterAction,
                 new LazyAction(()=>ResetPanelAfterFs())
-            };
+            );
             
             _gameStateMachine.EndAnimation.EnterAction = new SequenceAction
-            {
+            (
                 _gameStateMachine.EndAnimation.EnterAction,
                 new LazyAction(() => GetFlyAction())
-            };
+            );
 
             // The balance is locked when the reels stop so it does not change before the win
             // presentation; every path in GetFlyAction ends with ResumeUpdate to release it.
             _gameStateMachine.Stop.EnterAction = new SequenceAction
-            {
+            (
                 _gameStateMachine.Stop.EnterAction,
                 new LazyAction(() => new FuncIntervalAction(() => _balanceUpdater.LockBalance(0.0d), true))
-            };
+            );
             
             _multiplierPanel = _root.FindById("multipliyer_panel");
 

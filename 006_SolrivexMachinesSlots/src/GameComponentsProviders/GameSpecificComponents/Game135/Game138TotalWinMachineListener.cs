@@ -18,7 +18,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             if (!current.IsFreeSpins)
             {
-                TotalWinView.ShowTotalWin(current.TotalWin);
+                _totalWinController.ShowTotalWin(current.TotalWin);
             }
         }
         
@@ -32,20 +32,20 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 var respinSpecGroups = current.SpecialSymbolGroups?.Where(x => x.Type == "WinLineSumWin").ToList();
                 if (respinSpecGroups == null || respinSpecGroups.Count == 0)
                 {
-                    TotalWinView.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin);
+                    _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin);
                 }
                 else
                 {
-                    TotalWinView.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin);
+                    _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin);
                 }
             }
             else if (current.IsFreeSpins && current.FreeSpinsInfo.Event == "started" && current.FreeSpinReBuyInfo != null)
             {
-                TotalWinView.HideView();
+                _totalWinController.HideView();
             }
             else
             {
-                TotalWinView.ShowTotalWin(current.TotalWin);
+                _totalWinController.ShowTotalWin(current.TotalWin);
             }
         }
         public override void OnShortWinLinesEntered(ISpinResponse current, ISpinResponse previous)   
@@ -61,7 +61,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // before respins is shown.
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
-                        TotalWinView.ShowTotalWin(internalRespinSpecGroup.FirstWin);
+                        _totalWinController.ShowTotalWin(internalRespinSpecGroup.FirstWin);
                     }
                     else
                     {
@@ -69,7 +69,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // subtracting the win of each group from RespinCounter onward. Example: a
                         // free-spin total of 500 with remaining round wins of 40 and 60 shows 400.
                         var totalWin = current.FreeSpinsInfo.TotalWin.Value - internalRespinSpecGroup.Groups.Skip(internalRespinSpecGroup.RespinCounter).Sum(round => round.RoundWin);
-                        TotalWinView.AddTotalWin(totalWin, internalRespinSpecGroup.FirstWin);
+                        _totalWinController.AddTotalWin(totalWin, internalRespinSpecGroup.FirstWin);
                     }
                 }
             }
@@ -84,14 +84,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
-                        TotalWinView.ShowTotalWin(current.TotalWin);
+                        _totalWinController.ShowTotalWin(current.TotalWin);
                     }
                 }
                 else
                 {
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
-                        TotalWinView.ShowTotalWin(internalCollapsingSpecGroup.CurrentRound.RoundWin);
+                        _totalWinController.ShowTotalWin(internalCollapsingSpecGroup.CurrentRound.RoundWin);
                     }
                 }
             }
@@ -105,13 +105,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     {
                         // The first win was already added before the respins, so only the
                         // remainder is added here.
-                        TotalWinView.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin - internalRespinSpecGroup.FirstWin);
+                        _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin - internalRespinSpecGroup.FirstWin);
                     }
                     else
                     {
                         if (respinSpecGroups == null || respinSpecGroups.Count == 0)
                         {
-                            TotalWinView.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin);
+                            _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin);
                         }
                         else
                         {
@@ -119,7 +119,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             // The free-spin total is only updated when the spin win equals the
                             // first group's jackpot win, with a missing jackpot counted as 0.
                             if(current.TotalWin - lastStep.GetValueOrDefault() == 0)
-                            TotalWinView.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin);
+                            _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin);
                         }
                     }
                 }
@@ -129,7 +129,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // unchanged.
                     if (respinSpecGroups == null || respinSpecGroups.Count == 0)
                     {
-                        TotalWinView.ShowTotalWin(current.TotalWin);
+                        _totalWinController.ShowTotalWin(current.TotalWin);
                     }
                 }
             }

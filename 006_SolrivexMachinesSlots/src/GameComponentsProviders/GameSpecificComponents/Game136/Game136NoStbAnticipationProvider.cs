@@ -199,7 +199,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 {
                                     foreach (var s in _symbols)
                                     {
-                                        _reelSoundModel.AnticipatorSound(s.Key).Stop();
+                                        _reelSoundModel.AnticipatorSound(s.Key, 0).Stop();
                                     }
                                 }));
 
@@ -255,7 +255,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // of the shared sound group.
                         parallelSounds.Add(new FuncIntervalAction(() =>
                         {
-                            _reelSoundModel.AnticipatorSound(symbol.Key).Stop();
+                            _reelSoundModel.AnticipatorSound(symbol.Key, 0).Stop();
                         }));
                     }
                 }
@@ -308,7 +308,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     foreach (var symbol in _symbols)
                     {
-                        _reelSoundModel.AnticipatorSound(symbol.Key).Stop();
+                        _reelSoundModel.AnticipatorSound(symbol.Key, 0).Stop();
                     }
                 });
 

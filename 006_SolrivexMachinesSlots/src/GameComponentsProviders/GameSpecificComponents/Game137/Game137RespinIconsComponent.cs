@@ -24,6 +24,7 @@ using ReelEngine.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game137
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Swaps reel symbols around respin and free-spin rounds by chaining actions onto state machine
     /// enter actions. The logger name given here differs from the class name.

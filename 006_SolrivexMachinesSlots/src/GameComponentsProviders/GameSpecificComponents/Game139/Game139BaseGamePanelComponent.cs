@@ -22,6 +22,7 @@ using Pulse.Components;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game139
 {
+	using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
 	/// <summary>
 	/// Drives the quest panel. The progress map moves in steps of 1/21, and the player may browse
 	/// it from the current quest step up to 14/21. The progress panel shows currentProgress /

@@ -29,6 +29,7 @@ using ReelEngine.Actions.Infra;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game139
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Drives the 21-step prize map for the Free4 and SuperFree4 bonus rounds. It lays the map out
     /// from the response, flies each collected symbol to the quest panel, moves the map on and adds

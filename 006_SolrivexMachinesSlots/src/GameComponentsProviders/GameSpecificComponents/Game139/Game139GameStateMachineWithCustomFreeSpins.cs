@@ -14,6 +14,7 @@ using reelengine.pcl.src.ReelNetApi;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game139
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// State machine for this game that swaps the stock free-spin transitions for custom ones, and
     /// adds transitions out of init, bonus, scatter and the re-buy popup.

@@ -12,6 +12,7 @@ using Pulse;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game141
 {
+	using Index = Pulse.Entities.Index;
 	/// <summary>
 	/// Static helpers that attach pooled icon nodes to reel entities and write value labels on
 	/// them.

@@ -26,6 +26,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game141
 {
+    using Index = Pulse.Entities.Index;
     public class Game141MultiSceneFrozenWildAnimationProvider : GameComponentProvider
     {
         /// <summary>

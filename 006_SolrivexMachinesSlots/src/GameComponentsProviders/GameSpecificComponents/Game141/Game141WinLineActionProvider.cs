@@ -20,6 +20,7 @@ using ReelEngine.Utils;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game141
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Builds the icon animations and line blinking for one winning line; the stop action restores
     /// icons and ends every per-icon action.
@@ -94,14 +95,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // The lines are added immediately so the blink action has them to blink from its first
             // frame.
             return new SequenceIntervalAction(
-                new FuncIntervalAction(() => linesNode.Add(winLines.Select(line => linesModel.GetLine(line.LineIndex))), executeImmediately:true),
+                new FuncIntervalAction(() => linesNode.Add(winLines.Select(line => linesModel.GetLine(line.LineIndex))), doActionOnEnd:true),
                 new LineBlinkAction(linesNode, spinConfig));
         }
 
         public static AbstractIntervalAction FastBlinkAllLines(ILinesNode linesNode, ILinesModel linesModel, ISpinConfig spinConfig, List<Line> winLines)
         {
             return new SequenceIntervalAction(
-                new FuncIntervalAction(() => linesNode.Add(winLines.Select(line => linesModel.GetLine(line.LineIndex))), executeImmediately:true),
+                new FuncIntervalAction(() => linesNode.Add(winLines.Select(line => linesModel.GetLine(line.LineIndex))), doActionOnEnd:true),
                 new LineBlinkAction(linesNode,100, 3 ));
         }
 
@@ -208,10 +209,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                         e.RemoveComponent("ShowStaticAnimation");
                     }),
-                    executeImmediately: true),
+                    doActionOnEnd: true),
                 new FuncIntervalAction(
                     ()=> res.ForEach(e => e.End()),
-                    executeImmediately: true));
+                    doActionOnEnd: true));
         }
     }
 }

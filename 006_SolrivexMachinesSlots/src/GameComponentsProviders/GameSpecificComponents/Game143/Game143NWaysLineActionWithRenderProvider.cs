@@ -21,6 +21,7 @@ using Pulse.Actions.Interval;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game143
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game143NWaysLineActionWithRenderProvider : NWaysLineActionProvider
     {
         protected readonly ServiceContainer _container;

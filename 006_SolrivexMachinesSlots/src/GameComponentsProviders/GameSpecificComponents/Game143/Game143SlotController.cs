@@ -157,7 +157,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 actions.Add(new FuncIntervalAction(() =>
                 {
                     _respinBackgroundSound.Stop("pause");
-                }, executeImmediately: true));
+                }, doActionOnEnd: true));
                 
                 foreach (var fixedPosition in RespinResponse.CurrentRound.FixedPositions)
                 {
@@ -172,7 +172,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 return new FuncIntervalAction(() =>
                 {
                     _respinBackgroundSound.Stop("pause");
-                }, executeImmediately: true);
+                }, doActionOnEnd: true);
             }
             else
                 return new EmptyIntervalAction(0);
@@ -231,7 +231,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
 
                 TotalWinController.AddCurrentWin(beforeWin, currentRoundWin, 600);
-            }, executeImmediately: true);
+            }, doActionOnEnd: true);
 
             return new SequenceAction(new ParallelAction(actions), afterActions);
         }
@@ -248,7 +248,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // the plain spin response is used.
                 var specialSymbolGroups = RespinResponse != null && RespinResponse.RespinStarted ? GetSpecialSymbolsByMarker(RespinResponse.CurrentRound, "positionsMultipliers").ToArray() : GetSpecialSymbolsByMarker(CurrentResponse, "positionsMultipliers").ToArray();
                 _respinMultiplierWin = specialSymbolGroups.FirstOrDefault();
-            }, executeImmediately: true);
+            }, doActionOnEnd: true);
         }
 
         private AbstractAction ProcessExpandAction()

@@ -10,6 +10,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game144
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Overwrites the visible symbols at the positions of the configured special groups with low
     /// symbols, directly in the response's ViewReels.

@@ -16,6 +16,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game144
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Builds the stop sequence for a regular spin: reels stop left to right, each followed by an
     /// optional respin pause and an anticipation step. It also switches the long-stopping

@@ -16,6 +16,7 @@ using Solrivex.Machines.Slots.Common.Footer.Controllers;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game145
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game145StopAction : BuildAction
     {
         protected readonly ReelsEngine _engine;

@@ -7,6 +7,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game145
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Creates a new Game145StopAction for every stop and exposes the latest one through StopAction
     /// for other parts to reach.

@@ -17,6 +17,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game146
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Stops reels one by one, with a moving-wild step after reel 0, long spins after activated or
     /// 13-bearing reels, and an anticipation step after each reel.

@@ -11,6 +11,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game146
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Creates a fresh Game146StopAction for each stop. It always uses regular-spin delay and
     /// sounds, whatever spinMode is.

@@ -19,6 +19,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game148
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Drives the respin counter panel by wrapping state machine enter actions, so the counter
     /// follows the current spin response across start, add, recovery and end.

@@ -14,6 +14,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game148
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Once the scatter bonus ends, rebuilds the free-spin info from the bonus choice and, for a
     /// respin choice, marks the stopped symbols as held.

@@ -28,6 +28,7 @@ using Solrivex.Machines.Slots.ReelsEngine;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game148
 {
+    using Index = Pulse.Entities.Index;
     /// <summary>
     /// Tracks wilds that stick through free spins, keyed by grid position. It creates them on Stop,
     /// rebuilds them on recovery, moves them after acceleration and removes them all before the

@@ -11,6 +11,7 @@ using Pulse.Scene;
 using Solrivex.Machines.Slots.GameComponentsProviders.PersonalJackpot;
 using Solrivex.Machines.Slots.Common.Footer.Views;
 using Solrivex.Machines.Slots.Common;
+using Pulse.Events;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game149
 {

@@ -16,6 +16,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game149
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Drives the quest progress bar, the prev/next step buttons and the wheel look from the quest
     /// groups in the spin response. Progress is stored as step / 84 in the bar's Numeric value.

@@ -11,6 +11,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game150
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game150SlotStopActionWithReplacedIcons : SlotStopActionWithReplacedIcons
     {
         private readonly AnticipationAnimationProvider _anticipationAnimationProvider;

@@ -28,6 +28,7 @@ using BaseNode = Pulse.Scene.BaseNode;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Solrivex.BaseViews;
+using reelengine.pcl;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game151
 {

@@ -30,6 +30,9 @@ using reelengine.pcl.src.GameStateMachine.States.BoostGroupBuySelection;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 using Solrivex.Machines.Slots.ReelsEngine;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
+using ReelEngineComponents = ReelEngine.EntityComponents.ComponentNames;
+using reelengine.pcl.src.GameComponentsProviders;
+using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game151
 {
@@ -108,7 +111,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // window are normalised too.
                 for (int reelIndex = 0; reelIndex < _reelEngine.InternalConfig.ReelCount; reelIndex++)
                 {
-                    for (int lineIndex = -_reelEngine.InternalConfig.AdditionalUpLines;
+                    for (int lineIndex = -(int)_reelEngine.InternalConfig.AdditionalUpLines;
                         lineIndex < (_reelEngine.InternalConfig.LineCount - _reelEngine.InternalConfig.AdditionalUpLines);
                         lineIndex++)
                     {
@@ -144,14 +147,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 _progressPanelComponent
                     .SetBalanceAction(_gameStateMachine.CurrentResponse
-                        .SpecialSymbolGroups.FirstOrDefault(g => g.Type == SpecialSymbolsGroupTypes.RespinTotalWin)
+                        .SpecialSymbolGroups.FirstOrDefault(g => g.Type == "RespinTotalWin")
                         .TotalJackPotWin.Value);
 
                 UpdateFsCounterText(-1);
 
                 for (int reelIndex = 0; reelIndex < _reelEngine.InternalConfig.ReelCount; reelIndex++)
                 {
-                    for (int lineIndex = -_reelEngine.InternalConfig.AdditionalUpLines;
+                    for (int lineIndex = -(int)_reelEngine.InternalConfig.AdditionalUpLines;
                         lineIndex < (_reelEngine.InternalConfig.LineCount - _reelEngine.InternalConfig.AdditionalUpLines);
                         lineIndex++)
                     {
@@ -204,13 +207,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
 
                 if (response.SpecialSymbolGroups != null &&
-                    response.SpecialSymbolGroups.Any(arg => arg.Type == SpecialSymbolsGroupTypes.RowWin))
+                    response.SpecialSymbolGroups.Any(arg => arg.Type == "RowWin"))
                 {
                     // Positions[0] of the level group is the level number and Positions[1] is the
                     // level type. Effects play only while the level number is below 11. Because a
                     // null level makes the comparison false, no effect plays when the group is
                     // absent.
-                    var level = GetSpecialSymbolsByMarker(CurrentResponse, SpecialSymbolsMarkers.RowAndLevelAndNameGroup)?.FirstOrDefault();
+                    var level = GetSpecialSymbolsByMarker(CurrentResponse, "RowAndLevelAndNameGroup")?.FirstOrDefault();
                     var levelNum = level?.Positions[0];
                     if (levelNum < 11)
                     {
@@ -398,7 +401,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         private SpecialSymbolGroup GetCurrentRespinsLevel()
         {
-            return GetSpecialSymbolsByMarker(CurrentResponse, SpecialSymbolsMarkers.RowAndLevelAndNameGroup)?.FirstOrDefault();
+            return GetSpecialSymbolsByMarker(CurrentResponse, "RowAndLevelAndNameGroup")?.FirstOrDefault();
         }
 
         /// <summary>

@@ -10,6 +10,7 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 using Pulse.Scene;
 using ReelEngine.Actions;
 using ReelEngine.DefaultGame.GameComponentsProviders;
@@ -102,8 +103,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     _reelEngine.EntityEngine.GetComponentIndex(StickyIconMarker)
                 },
-                UpdateEntityCacheMode.AddWhenExistAll,
-                UpdateEntityCacheMode.AddWhenExistAll)
+                UpdateEntityCacheMode.AddAsEquitable,
+                UpdateEntityCacheMode.AddAsEquitable)
             {
                 UpdateOrder = 502
             };

@@ -24,9 +24,11 @@ using ReelEngine.NetAPI;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game152
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     class Game152PepperController : FlyActionHelper, IGame152PepperController
     {
         protected readonly ServiceContainer _container;

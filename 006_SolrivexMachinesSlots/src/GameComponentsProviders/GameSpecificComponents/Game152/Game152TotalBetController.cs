@@ -31,7 +31,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     View.SetFreeSpinsMode(_gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() - 1,
                         _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() +
                         _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.UsedCount.GetValueOrDefault(),
-                        _slotSession.IsMaxBet, _slotSession.IsXtremeBetNow, _slotSession.TotalBet,
+                        _slotSession.IsMaxBet, _slotSession.IsXtremeBetNow, (long)_slotSession.TotalBet,
                         _slotSession.CurrentBet.CalculationType, "free_spins", false);
                 }
             }
@@ -41,7 +41,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             // Only the "started" event switches the bet view to its free-spin state.
             if (_gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event == "started")
-                View.SetTotalBetFreeSpinsState(_slotSession.IsMaxBet, _slotSession.IsXtremeBetNow, _slotSession.TotalBet,
+                View.SetTotalBetFreeSpinsState(_slotSession.IsMaxBet, _slotSession.IsXtremeBetNow, (long)_slotSession.TotalBet,
                     _slotSession.CurrentBet.CalculationType, "free_spins");
         }
 
@@ -54,7 +54,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 View.SetFreeSpinsMode(_gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() - 1,
                     _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() +
                     _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.UsedCount.GetValueOrDefault(),
-                    _slotSession.IsMaxBet, _slotSession.IsXtremeBetNow, _slotSession.TotalBet, _slotSession.CurrentBet.CalculationType,
+                    _slotSession.IsMaxBet, _slotSession.IsXtremeBetNow, (long)_slotSession.TotalBet, _slotSession.CurrentBet.CalculationType,
                     "free_spins", false);
             }
         }

@@ -32,7 +32,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Builds the view and the game-specific controller in place of the base ones, passing
             // along the stored name lists.
             _view = new ExtendedEndFreeSpinsPopupView<ExtendedEndFreeSpinsPopupController>(RootScene, PopupScene,
-                container.GetService<PriceFormatting.EndFreeSpinsPriceFormatter>(), closeOnAnimFinished);
+                container.GetService<Solrivex.Common.Payments.PriceFormatting.EndFreeSpinsPriceFormatter>(), closeOnAnimFinished);
 
             // The controller reads the same _view, so the view must be assigned first.
             var controller = new Game153ExtendedEndFreeSpinsPopupController(

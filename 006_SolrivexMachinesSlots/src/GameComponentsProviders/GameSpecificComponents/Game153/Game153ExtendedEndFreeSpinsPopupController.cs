@@ -96,7 +96,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             View.SetWinNode(totalWin > 0);
             // Re-buy starts inactive on every show so an offer from an earlier popup does not
             // carry over.
-            View.SetRebuyState(isActive: false, paymentOption: null);
+            View.SetRebuyState(isRebuy: false, option: null);
 
             if (currentResponse.FreeSpinReBuyInfo != null)
             {
@@ -118,7 +118,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // The product is cached before the offer is shown so its price is available
                     // when the re-buy state turns on.
                     await PriceFormatter.ProductCache.CacheProduct(false, paymentOption.ProviderProductId);
-                    View.SetRebuyState(isActive: true, paymentOption: paymentOption);
+                    View.SetRebuyState(isRebuy: true, option: paymentOption);
                 }
             }
 

@@ -91,7 +91,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new ReusableComponent(typeof(FakeMultireelReplacerProvider),
                     (Func<ServiceContainer, object>)((c) => new Game153FakeMultiReelReplacerProvider(c))),
                 new ReusableComponent(typeof(IGame153ProgressComponent),
-                    (Func<ServiceContainer, object>)((c) => new Game153ProgressComponent(c, _contentManager.GetByPath("slot/machine.zip")))),
+                    (Func<ServiceContainer, object>)((c) => new Game153ProgressComponent(c, ContentExtensions.GetByPath(_contentManager, "slot/machine.zip")))),
                 new ReusableComponent(typeof(IGame153Api),
                     (Func<ServiceContainer, object>)((c) => new Game153Api(c))),
                 new ReusableComponent(typeof(IGame153WheelFeature),
@@ -101,7 +101,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new ReusableComponent(typeof(Game153SlotController),
                     (Func<ServiceContainer, object>)((c) => new Game153SlotController(c))),
                 new ReusableComponent(typeof(IMapFeatureComponent),
-                    (Func<ServiceContainer, object>)((c) => new Game153MapFeatureComponent(c, _contentManager.GetByPath("slot/map.zip")))),
+                    (Func<ServiceContainer, object>)((c) => new Game153MapFeatureComponent(c, ContentExtensions.GetByPath(_contentManager, "slot/map.zip")))),
                 new ReusableComponent(typeof(IMapConfiguration),
                     (Func<ServiceContainer, object>)((c) => new Game153MapConfiguration(c)))
             };

@@ -280,8 +280,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _updateEntityCacheSystem = new UpdateEntityCacheSystem(_reelEngine.EntityEngine,
                                                                        _reelEngine.EntityCacheHolder,
                                                                        new[] { _reelEngine.EntityEngine.GetComponentIndex("WildDrop") },
-                                                                       UpdateEntityCacheMode.OnCreate,
-                                                                       UpdateEntityCacheMode.OnCreate)
+                                                                       UpdateEntityCacheMode.AddAsEquitable,
+                                                                       UpdateEntityCacheMode.AddAsEquitable)
             { UpdateOrder = 502 };
             _updateEntityCacheSystem.Register();
         }
@@ -677,7 +677,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // Every collect flies the group's whole TotalJackPotWin, not an amount for each
                 // position.
                 var collectActions = _flyActionHelper.CollectFromIconToMachineHolder(posValue, featureCollectHolder.TransformModel.Position
-                    , specialGroup.TotalJackPotWin.Value, collectAnimName: "anim", animationDelay: 350);
+                    , specialGroup.TotalJackPotWin.Value, featureFlyState: "anim");
                 
                 animActions.Add(new FuncIntervalAction(() =>
                 {

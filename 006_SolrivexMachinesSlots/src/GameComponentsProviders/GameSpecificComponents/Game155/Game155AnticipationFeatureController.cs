@@ -24,6 +24,7 @@ using reelengine.GameComponents;
 using reelengine.pcl.src.GameComponentsProviders;
 using ISlotGameEngineProvider = reelengine.pcl.src.GameComponentsProviders.ISlotGameEngineProvider;
 using Pulse.FX.Components;
+using SlotSoundAction = Solrivex.Machines.Slots.ReelsEngine.Actions.SlotSoundAction;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game155
 {

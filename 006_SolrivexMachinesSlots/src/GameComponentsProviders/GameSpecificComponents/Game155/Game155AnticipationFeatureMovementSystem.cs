@@ -2,12 +2,15 @@ using System;
 using System.Linq;
 using Pulse;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 using ReelEngine.EntitySystems;
 using ReelEngine.GameComponents;
 using reelengine.GameComponents;
+using Pulse.Scene;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game155
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Moves the zoom holder so it follows the reel symbol at the tracked reel and line.
     /// </summary>

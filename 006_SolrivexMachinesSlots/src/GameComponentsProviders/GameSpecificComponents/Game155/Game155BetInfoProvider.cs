@@ -23,6 +23,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game155
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Keeps the player's bet across spins and free spins, adds the restored bet to the bet list,
     /// and shows or hides the bet notice and the contest hint.

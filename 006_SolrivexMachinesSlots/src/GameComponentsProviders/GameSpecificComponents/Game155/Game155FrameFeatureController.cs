@@ -234,7 +234,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 		{
 			if (targetNode != null && targetNode.Parent != null)
 			{
-				targetNode.Parent.RemoveChild(targetNode, ComponentRemoveMode.DeinitializeInstance);
+				targetNode.Parent.RemoveChild(targetNode, ComponentRemoveMode.Deinitialize);
 				targetNode.Deinitialize();
 			}
 		}

@@ -5,6 +5,7 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 using Pulse.Events;
 using Solrivex.Common.Util;
 using Solrivex.Machines.Slots.Fsms;
@@ -23,6 +24,7 @@ using ReelEngine.DefaultGame.GameContentProviders.GameStateEngine;
 using System.Threading.Tasks;
 using Solrivex.Machines.Slots.ReelsEngine.Actions;
 using Solrivex.Machines.Slots.ReelsEngine.Actions.NodeActions;
+using SlotSoundAction = Solrivex.Machines.Slots.ReelsEngine.Actions.SlotSoundAction;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game155
 {
@@ -254,7 +256,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // first and then counts up by 120.
             var totalWin = response.TotalWin - symbolsWin;
 
-            SceneNode footer = (_container.GetService<IGameResourcesProvider>() as SolrivexGameResourcesProvider).Footer;
+            Node footer = (_container.GetService<IGameResourcesProvider>() as SolrivexGameResourcesProvider).Footer;
             Node animNode = footer.FindById("glowAnimation");
             var updateTotalWinAction = new SequenceAction(new AbstractAction[]
             {
@@ -481,7 +483,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }));
                 
                 Node machineBoxScene = _gameNode.FindById($"box_holder_{reel}");
-                SceneNode footer = (_container.GetService<IGameResourcesProvider>() as SolrivexGameResourcesProvider).Footer;
+                Node footer = (_container.GetService<IGameResourcesProvider>() as SolrivexGameResourcesProvider).Footer;
                 Node animNode = footer.FindById("glowAnimation");
                 Node totalWinHolder = footer.FindById("TotalWinHolder");
                 // The chest-to-footer scene is built now, but its position and text come from
@@ -564,7 +566,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // Chests with no amount are skipped, with no flight and no total update.
                     if (chestWin != 0)
                     {   
-                        SceneNode footer = (_container.GetService<IGameResourcesProvider>() as SolrivexGameResourcesProvider).Footer;
+                        Node footer = (_container.GetService<IGameResourcesProvider>() as SolrivexGameResourcesProvider).Footer;
                         Node animNode = footer.FindById("glowAnimation");
                         Node totalWinHolder = footer.FindById("TotalWinHolder");
                         var destinationPosition = GetDestinationMovingScenePosition(totalWinHolder);

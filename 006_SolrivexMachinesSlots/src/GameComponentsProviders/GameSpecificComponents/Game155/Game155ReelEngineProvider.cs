@@ -12,6 +12,7 @@ using reelengine.pcl;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game155
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Builds the entity engine and the game's reels engine, and disposes of the entity engine on
     /// deinitialize.

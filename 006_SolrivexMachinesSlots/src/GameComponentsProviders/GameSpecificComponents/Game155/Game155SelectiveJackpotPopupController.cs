@@ -60,13 +60,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             IList<SpecialSymbolGroup> specialSymbolGroups = response.SpecialSymbolGroups;
             SpecialSymbolGroup selectiveJackPotGroup = specialSymbolGroups == null ? null : specialSymbolGroups.FirstOrDefault(p => p.Type == JackPotMarker);
-            bool isFastSpin = FeatureSettings.Get("features.newFastSpinLogic.Enabled", false);
+            bool isFastSpin = _clientProperties.Get("features.newFastSpinLogic.Enabled", false);
 
             AbstractAction action;
             // The celebration is built only when a jackpot group exists and either the game-id and
             // fast-spin condition allows it or the spin is a manual base-game spin. Otherwise an
             // empty action is returned.
-            if (selectiveJackPotGroup != null && (!(GameConstants.GameId != "48" && GameConstants.GameId != "53" && (GameConstants.GameId != "58" && GameConstants.GameId != "61") && (GameConstants.GameId != "88" && SpinSettings.IsFastSpinsActive && !isFastSpin)) || (!GameStateMachine.IsAutoSpins && !GameStateMachine.CurrentResponse.IsFreeSpins)))
+            if (selectiveJackPotGroup != null && (!(_slotSession.GameId != "48" && _slotSession.GameId != "53" && (_slotSession.GameId != "58" && _slotSession.GameId != "61") && (_slotSession.GameId != "88" && _fastSpinsProvider.IsFastSpinsActive && !isFastSpin)) || (!_gameStateMachine.IsAutoSpins && !_gameStateMachine.CurrentResponse.IsFreeSpins)))
             {
                 List<AbstractAction> iconStateActions = new List<AbstractAction>();
                 for (int i = 0; i < _reelEngine.ReelConfig.ReelCount; i++)
@@ -76,7 +76,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // Outside free spins, and on the spin that starts them, prize nodes play
                         // their win state and most icons are hidden for the length of their
                         // animation. Icons with drawable index 15 or 35 stay visible.
-                        if (!GameStateMachine.CurrentResponse.IsFreeSpins || (GameStateMachine.CurrentResponse.IsFreeSpins && GameStateMachine.CurrentResponse.FreeSpinsInfo.Event == "started"))
+                        if (!_gameStateMachine.CurrentResponse.IsFreeSpins || (_gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event == "started"))
                         {
                             // The prize node id is the line index followed by the reel index. For
                             // example, line 2 on reel 0 gives "prize20".

@@ -58,7 +58,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             if (entity == null)
                                 continue;
 
-                            var isAn2 = ((IFsm)entity.Get<Pulse.Scene.Node>(_reelsEngine.EntityEngine
+                            var isAn2 = ((BaseState)entity.Get<Pulse.Scene.Node>(_reelsEngine.EntityEngine
                                     .GetComponentIndex("IconNode")).StateMachine)
                                 .FindStateById("anticipation2") != null;
 
@@ -87,11 +87,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                     _reelsEngine.StopAnimation(
                                         entity,
                                         state);
-                                    ((IFsm)entity.Get<Pulse.Scene.Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine).FindStateById(state)
+                                    ((BaseState)entity.Get<Pulse.Scene.Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine).FindStateById(state)
                                         .EnterAction.Done -= doneAction;
                                     _stickyComponent.StickyWildFeatureCreation(reel, line1);
                                 };
-                            ((IFsm)entity.Get<Pulse.Scene.Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine).FindStateById(state).EnterAction.Done +=
+                            ((BaseState)entity.Get<Pulse.Scene.Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine).FindStateById(state).EnterAction.Done +=
                                 doneAction;
                             // The counter is raised only after the Done handler is attached, and
                             // lowered in that handler.

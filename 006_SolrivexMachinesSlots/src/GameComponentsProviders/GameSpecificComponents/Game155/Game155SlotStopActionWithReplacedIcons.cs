@@ -15,9 +15,11 @@ using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
+using Pulse.Scene;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game155
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Stops each reel in turn, and for reels the sticky prize controller flags it inserts an
     /// anticipation pause before the stop and prize reveals after it. It also drives the oversized

@@ -12,6 +12,7 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 using Pulse.Scene;
 using reelengine.pcl;
 using reelengine.pcl.EntitySystems;
@@ -103,8 +104,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     reelEngine.EntityEngine.GetComponentIndex(StickyIconMarker)
                 },
-                UpdateEntityCacheMode.UponRegistration,
-                UpdateEntityCacheMode.UponRegistration
+                UpdateEntityCacheMode.AddAsEquitable,
+                UpdateEntityCacheMode.AddAsEquitable
             )
             {
                 UpdateOrder = 502

@@ -37,7 +37,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
-                        TotalWinController.ShowTotalWin(respinSpec.FirstWin, 600);
+                        _totalWinController.ShowTotalWin(respinSpec.FirstWin, 600);
                     }
                     else
                     {
@@ -45,14 +45,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // from the free-spins total. For example, with a total of 100 and
                         // remaining rounds of 10 and 5, the win is 85.
                         double win = current.FreeSpinsInfo.TotalWin.Value - respinSpec.Groups.Skip(respinSpec.RespinCounter).Sum(round => round.RoundWin);
-                        TotalWinController.AddTotalWin(win, respinSpec.FirstWin, 600);
+                        _totalWinController.AddTotalWin(win, respinSpec.FirstWin, 600);
                     }
                 }
                 else if (respinSpec.RespinCounter < respinSpec.Groups.Count)
                 {
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {                        
-                        TotalWinController.ShowTotalWin(respinSpec.CurrentRound.RoundWin, 600);
+                        _totalWinController.ShowTotalWin(respinSpec.CurrentRound.RoundWin, 600);
                     }
                 }
             }
@@ -63,14 +63,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
-                        TotalWinController.ShowTotalWin(current.TotalWin, 600);
+                        _totalWinController.ShowTotalWin(current.TotalWin, 600);
                     }
                 }
                 else
                 {
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
-                        TotalWinController.ShowTotalWin(collapsingSpec.CurrentRound.RoundWin, 600);
+                        _totalWinController.ShowTotalWin(collapsingSpec.CurrentRound.RoundWin, 600);
                     }
                 }
             }
@@ -83,7 +83,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started")
                 { }
                 else
-                    TotalWinController.ShowTotalWin(current.TotalWin, 600);
+                    _totalWinController.ShowTotalWin(current.TotalWin, 600);
             }
         }
     }

@@ -18,9 +18,11 @@ using ReelEngine.NetAPI;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
 using Solrivex.Machines.Slots.Common.Footer.Model;
+using ComponentsIndex = ReelEngine.EntityComponents.ComponentNames;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game156
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game156RespinPanelController : ResponseDependentGameComponentProvider
     {
         protected readonly GameStateMachine<ISpinResponse> _gameStateMachine;
@@ -97,11 +99,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     var entities = _reelEngine.EntityEngine.GetAllEntities().Array.ToList();
                     foreach (var entity in entities)
                     {
-                        if (entity.HasComponent<int>(_reelEngine.EntityEngine.GetComponentIndex(Common.Model.ComponentsIndex.LineIndex)))
+                        if (entity.HasComponent<int>(_reelEngine.EntityEngine.GetComponentIndex(ComponentsIndex.LineIndex)))
                         {
-                            if(entity.Get<int>(_reelEngine.EntityEngine.GetComponentIndex(Common.Model.ComponentsIndex.LineIndex)) < 0 || entity.Get<int>(_reelEngine.EntityEngine.GetComponentIndex(Common.Model.ComponentsIndex.LineIndex)) > 3)
+                            if(entity.Get<int>(_reelEngine.EntityEngine.GetComponentIndex(ComponentsIndex.LineIndex)) < 0 || entity.Get<int>(_reelEngine.EntityEngine.GetComponentIndex(ComponentsIndex.LineIndex)) > 3)
                             {
-                                entity.AddComponent(Common.Model.ComponentsIndex.DrawableIndex, 15);
+                                entity.AddComponent(ComponentsIndex.DrawableIndex, 15);
                             }
                         }   
                     }
@@ -132,7 +134,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // FirstOrDefault yields null when no stopped entity is at the position, and
                     // the next line dereferences the result.
                     var entity = _reelEngine.GetReelStopedEntities(position.Value, true).FirstOrDefault();
-                    entity.RemoveComponent(Common.Model.ComponentsIndex.TopLayerIcon);
+                    entity.RemoveComponent(ComponentsIndex.TopLayerIcon);
                 }
 
             },true));

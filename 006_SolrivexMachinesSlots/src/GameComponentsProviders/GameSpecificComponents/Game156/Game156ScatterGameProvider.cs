@@ -10,6 +10,7 @@ using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game156
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Scatter provider for game 156. It copies the bonus mini-game's results into the current spin
     /// response and builds the free-spin award from the player's last bonus selection.

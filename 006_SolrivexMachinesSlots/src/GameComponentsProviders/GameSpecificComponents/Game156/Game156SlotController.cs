@@ -112,7 +112,7 @@ public class Game156SlotController : SlotGameController<IGame156SlotAPI>
                     // order and its symbol id; a position with cells 2, 7, 12 yields a line with
                     // IconsIndexes [2, 7, 12].
                     var lnm = new Line();
-                    lnm.IconsIndexes = new();
+                    lnm.IconsIndexes = new List<int>();
                     foreach (var position in winReelPosition.Positions)
                     {
                         lnm.IconsIndexes.Add(position);

@@ -20,6 +20,7 @@ using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game157
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Stops reels through the game-specific stop provider, and skips the stop action for reel 3
     /// when the API reports a three-of-a-kind win.

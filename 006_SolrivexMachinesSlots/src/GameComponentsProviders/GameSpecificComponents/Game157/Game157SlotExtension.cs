@@ -56,7 +56,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     c => new Game157TotalWinControllerProvider(c, 0)),
                 new ReusableComponent(typeof(IGame157SlotAPI), c => new Game157SlotAPI(c)),
                 new ReusableComponent(typeof(IStopSlotActionProvider),
-                    c => new Game157SlotStopActionWithReplacedIconsProvider(c,addDefaultStoppingAction:true,addDefaultEmptyLinePatternStoppingAction:false,replaceLinePatterns:null)),
+                    c => new Game157SlotStopActionWithReplacedIconsProvider(c)),
                 new ReusableComponent(typeof(IGameStateMachineProvider),
                     c => new Game157ExtendedGameStateMachineProvider(c,
                         _slotGameParams.ShortWinLinesSpecificSpecGroup)),
@@ -70,7 +70,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new ReusableComponent(typeof(IGame157PartialReelFeature),
                     c => new Game157PartialReelFeature(c)),
                 new ReusableComponent(typeof(ISlotGameEngineProvider),
-                    c => new MultiSceneReelsEngineWithDynamicSizesProvider(c)),
+                    c => new MultiSceneReelsEngineWithDynamicSizesProvider(c, true)),
                 new ReusableComponent(typeof(Game157SlotController), c => new Game157SlotController(c)),
             };
         }

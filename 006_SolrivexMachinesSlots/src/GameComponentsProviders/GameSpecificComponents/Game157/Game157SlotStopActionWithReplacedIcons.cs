@@ -17,6 +17,7 @@ using ReelEngine.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game157
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game157SlotStopActionWithReplacedIcons : SlotStopActionWithReplacedIcons
     {
         private readonly AnticipationAnimationProvider _anticipationAnimationProvider;

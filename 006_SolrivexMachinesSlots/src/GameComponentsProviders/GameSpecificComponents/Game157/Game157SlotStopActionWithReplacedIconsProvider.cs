@@ -13,6 +13,7 @@ using ReelEngine.GameConfig;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game157
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game157SlotStopActionWithReplacedIconsProvider : IStopSlotActionProvider
     {
         private readonly ServiceContainer _container;

@@ -324,7 +324,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // before it fully finishes.
                 jackpotSymbolsForCollect.Add(
                     new EmptyIntervalAction(
-                        _reelEngine.IconAnimationHelper.GetAnimDurationByIconId((int)Icon.Collector, "open") * 2 / 3));
+                        _reelEngine.IconAnimationHelper.GetEntityAnimDuration(symbolsForCollect.FirstOrDefault(), "open") * 2 / 3));
 
 
                 jackpotSymbolsForCollect.Add(new SequenceAction(symbolsForCollectAnimation));
@@ -352,11 +352,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }));
 
                 // Waits half the "collect" animation before the sum leaves the collector.
-                jackpotSymbolsForCollect.Add(new EmptyIntervalAction(_reelEngine.IconAnimationHelper.GetAnimDurationByIconId((int)Icon.Collector, "collect") / 2));
+                jackpotSymbolsForCollect.Add(new EmptyIntervalAction(_reelEngine.IconAnimationHelper.GetEntityAnimDuration(symbolsForCollect.FirstOrDefault(), "collect") / 2));
 
-                // The flight starts from the "holder_txt" node of the first Collector or
-                // WeeklyRandomBonus entity; if none is found it starts from the zero offset.
-                var toTotalWinHolderNodeOfSymbol = symbolsForCollect.FirstOrDefault(x => x.Get<int>(_reelEngine.EntityEngine.GetComponentIndex("DrawableIndex")) == (int)Icon.Collector || x.Get<int>(_reelEngine.EntityEngine.GetComponentIndex("DrawableIndex")) == (int)Icon.WeeklyRandomBonus)
+                // The flight starts from the "holder_txt" node of the collector entity; if none is
+                // found it starts from the zero offset.
+                var toTotalWinHolderNodeOfSymbol = symbolsForCollect.FirstOrDefault()
                     ?.Get<Node>(_reelEngine.EntityEngine.GetComponentIndex("IconNode")).FindById("holder_txt");
                 Vector2D toTotalWinHolderNodeOfSymbolPosition = new Vector2D(Vector2D.Zero);
                 if (toTotalWinHolderNodeOfSymbol != null) toTotalWinHolderNodeOfSymbolPosition = toTotalWinHolderNodeOfSymbol.TransformModel.Position;

@@ -18,6 +18,7 @@ using ReelEngine.GameComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game158
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Shows the free-respin panel and keeps its counter in step with the "freeRespin" free spin
     /// group across popups, recovery and each accelerated spin.

@@ -83,17 +83,17 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             SpecialSymbolGroup jackpotGroup = response.SpecialSymbolGroups?.FirstOrDefault(p => p.Type == JackPotMarker);
 
-            var useNewFastSpinLogic = FeatureSettings.Get("features.newFastSpinLogic.Enabled", false);
+            var useNewFastSpinLogic = _clientProperties.Get("features.newFastSpinLogic.Enabled", false);
             // The popup is skipped on fast spins only for games other than the five listed ids,
             // only when the new fast-spin logic is off, and only during auto spins or free spins.
-            bool onFastSpins = GameSession.GameId != "48" &&
-                               GameSession.GameId != "53" &&
-                               GameSession.GameId != "58" &&
-                               GameSession.GameId != "61" &&
-                               GameSession.GameId != "88" &&
-                               GameplayHistoryManager.IsFastSpinsActive &&
+            bool onFastSpins = _slotSession.GameId != "48" &&
+                               _slotSession.GameId != "53" &&
+                               _slotSession.GameId != "58" &&
+                               _slotSession.GameId != "61" &&
+                               _slotSession.GameId != "88" &&
+                               _fastSpinsProvider.IsFastSpinsActive &&
                                !useNewFastSpinLogic &&
-                               (GameplayHistoryManager.IsAutoSpins || GameplayHistoryManager.CurrentResponse.IsFreeSpins);
+                               (_gameStateMachine.IsAutoSpins || _gameStateMachine.CurrentResponse.IsFreeSpins);
 
             // No jackpot group, or fast spins, gives a zero-length action, so the state moves on
             // with no popup.

@@ -117,7 +117,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Marked entities are added to the entity cache, so lookups by reel and line find the
             // sticky icon.
             _updateEntityCacheSystem = new UpdateEntityCacheSystem(reelEngine.EntityEngine, reelEngine.EntityCacheHolder, new[] { reelEngine.EntityEngine.GetComponentIndex(StickyIconMarker) },
-                UpdateEntityCacheMode.Add, UpdateEntityCacheMode.Add)
+                UpdateEntityCacheMode.AddAsEquitable, UpdateEntityCacheMode.AddAsEquitable)
             { UpdateOrder = 502 };
             _updateEntityCacheSystem.Register();
         }

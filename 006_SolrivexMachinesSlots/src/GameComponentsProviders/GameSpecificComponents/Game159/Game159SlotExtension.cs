@@ -221,10 +221,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             { 87, 12 },
                         }, null, false, false, null, null)),
                 new ReusableComponent(typeof(ITotalWinControllerProvider), c => new Game159TotalWinControllerProvider(c)),
-                new ReusableComponent(typeof(Game159CollapseAnimationProviderWithMegaways), c => new Game159CollapseAnimationProviderWithMegaways(c, useLightingState: true, isForceMiniIconExplosion: true)),
+                new ReusableComponent(typeof(Game159CollapseAnimationProviderWithMegaways), c => new Game159CollapseAnimationProviderWithMegaways(c, playBangSound: true, playCollapseSound: true)),
                 new ReusableComponent(typeof(FakeReelReplacerProvider), c => new Game159FakeReelReplacerProvider(c)),
                 new ReusableComponent(typeof(SingleSceneIconStopBehaviourProvider), c => new Game159SingleSceneIconStopBehaviourWithFSSupportProvider(c)),
-                new ReusableComponent(typeof(AnticipationAnimationProvider), c => new Game159NoStbAnticipationProviderWithFSSupport(c,_contentManager.GetByPath("slot/additional.zip"), isForceUnfinishedReelDecom: true, disableSingleSpinningDuringAnticipation: true, playAllVerticalAnim: false, animationMap: _anticipationMap)),
+                new ReusableComponent(typeof(AnticipationAnimationProvider), c => new Game159NoStbAnticipationProviderWithFSSupport(c,ContentExtensions.GetByPath(_contentManager, "slot/additional.zip"), stopPreviousAnticipationSound: true, stopSpinSound: true, skipAcceleration: false, iconMap: _anticipationMap)),
                 new ReusableComponent(typeof(ResponseConverterProvider), c => new CollapseResponseConverterProvider(c)),
             };
         }

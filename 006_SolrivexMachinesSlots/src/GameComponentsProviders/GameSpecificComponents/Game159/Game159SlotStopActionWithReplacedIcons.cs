@@ -15,6 +15,7 @@ using IReelStopActionProvider = Solrivex.Machines.Slots.GameComponentsProviders.
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game159
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Stops the reels one at a time with a pause between them, running optional per-reel actions
     /// and anticipation, then ends spin sounds once the slot reports stopped.

@@ -41,10 +41,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             return new List<ElementControllingEntry>
             {
                 //StateNames exceptions,ElementsType,ItemNames,ItemNames exceptions,condition to change state,async change state,delay per state
-                new ElementControllingEntry(new List<string> {"freeSpinRecovery", "beginFreeSpinsPopup", "freeSpin"}, new List<string> {"table", "reel_bg", "heads_ctrl"}, null, new List<string> { "fs" }),
-                new ElementControllingEntry(new List<string> { "endFreeSpinsPopup" }, new List<string> { "table", "reel_bg" }, new List<string> { "default" }),
+                new ElementControllingEntry(new List<string> {"freeSpinRecovery", "beginFreeSpinsPopup", "freeSpin"}, new List<string> {"table", "reel_bg", "heads_ctrl"}, null, new List<string> { "fs" }, null),
+                new ElementControllingEntry(new List<string> { "endFreeSpinsPopup" }, new List<string> { "table", "reel_bg" }, new List<string> { "default" }, null, null),
 
-                new ElementControllingEntry(new List<string> { "endFreeSpinsPopup" }, new List<string> { "heads_ctrl" }, new List<string> { "regular" })
+                new ElementControllingEntry(new List<string> { "endFreeSpinsPopup" }, new List<string> { "heads_ctrl" }, new List<string> { "regular" }, null, null)
             };
         }
 

@@ -81,13 +81,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     new ElementControllingEntry(new List<string>() { "freeSpinRecovery", "beginFreeSpinsPopup", "freeSpin" },
      new List<string>() { "table", "reel_bg" },
      null,
-     new List<string>() { "fs" }),
+     new List<string>() { "fs" }, null),
     new ElementControllingEntry(new List<string>() { "endFreeSpinsPopup" },
      new List<string>() { "feature_item_0", "feature_item_1", "feature_item_2"},
-     new List<string>(){ "hide" }),
+     new List<string>(){ "hide" }, null, null),
     new ElementControllingEntry(new List<string>() { "endFreeSpinsPopup" },
      new List<string>() { "table", "reel_bg" },
-     new List<string>() { "default" })};
+     new List<string>() { "default" }, null, null)};
   }
 
   /// <summary>

@@ -3,6 +3,7 @@ using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Gam
 using Pulse;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.GameComponents;
+using DefaultComponentIndexes = ReelEngine.EntityComponents.ComponentNames;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game160
 {

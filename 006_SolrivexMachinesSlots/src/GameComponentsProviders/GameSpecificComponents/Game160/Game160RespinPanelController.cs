@@ -16,6 +16,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game160
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Drives the respin counter panel through free-spin start, recovery, added spins and end. It
     /// does this by wrapping state machine enter actions and hooking popup exits.

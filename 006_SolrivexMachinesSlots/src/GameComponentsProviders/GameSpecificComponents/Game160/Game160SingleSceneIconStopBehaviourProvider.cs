@@ -9,6 +9,7 @@ using ReelEngine.GameComponents;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using DefaultComponentIndexes = ReelEngine.EntityComponents.ComponentNames;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game160
 {

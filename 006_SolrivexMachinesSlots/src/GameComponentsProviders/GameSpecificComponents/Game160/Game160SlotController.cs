@@ -15,6 +15,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game160
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game160SlotController : ResponseDependentGameComponentProvider
     {
         private readonly ServiceContainer _container;

@@ -38,7 +38,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					var roundsTotalWin = specGroup.Groups.Take(specGroup.CollapsingCounter + 1)
 						.Sum(round => round.RoundWin);
 					var roundTotalWin = specGroup.Groups[specGroup.CollapsingCounter].RoundWin;
-					Totalwin.AddTotalWin(roundsTotalWin, roundTotalWin, 600);
+					_totalWinController.AddTotalWin(roundsTotalWin, roundTotalWin, 600);
 				}
 				else
 				{
@@ -47,7 +47,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					var subtotal = (current.FreeSpinsInfo.TotalWin.Value - current.TotalWin + totalWin);
 					var roundTotalWin = specGroup.Groups.Take(specGroup.CollapsingCounter + 1)
 						.Sum(round => round.RoundWin);
-					Totalwin.AddCurrentWin(subtotal, roundTotalWin, 600);
+					_totalWinController.AddCurrentWin(subtotal, roundTotalWin, 600);
 				}
 			}
 		}
@@ -72,17 +72,17 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started")
 				{
 					//.. фриспины
-					Totalwin.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value - current.TotalWin +
+					_totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value - current.TotalWin +
 					                     current.TotalWin / scatterMulti, totalWin, 600);
 				}
 				else
 				{
 					//..базовая игра
-					Totalwin.AddTotalWin(current.TotalWin / scatterMulti, totalWin, 600);
+					_totalWinController.AddTotalWin(current.TotalWin / scatterMulti, totalWin, 600);
 				}
 			}
 			else if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started")
-				Totalwin.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin, 600);
+				_totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin, 600);
 		}
 
 		public override void OnScatterEntered(ISpinResponse current, ISpinResponse previous)
@@ -91,15 +91,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			{
 				//продолжение фриспинов
 				if (current.TotalWin > 0)
-					Totalwin.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin,
+					_totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin,
 						600);
 				else
-					Totalwin.ShowTotalWin(current.FreeSpinsInfo.TotalWin.Value, 600);
+					_totalWinController.ShowTotalWin(current.FreeSpinsInfo.TotalWin.Value, 600);
 			}
 			else
 			{
 				//базовая игра
-				Totalwin.ShowTotalWin(current.TotalWin, 600);
+				_totalWinController.ShowTotalWin(current.TotalWin, 600);
 			}
 		}
 
@@ -111,7 +111,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 		{
 			if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started")
 			{
-				Totalwin.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin,
+				_totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin,
 					600);
 			}
 		}
@@ -134,20 +134,20 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				{
 					if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
 					{
-						Totalwin.ShowTotalWin(respinSpecGroup.FirstWin, 600);
+						_totalWinController.ShowTotalWin(respinSpecGroup.FirstWin, 600);
 					}
 					else
 					{
 						var subtotal = current.FreeSpinsInfo.TotalWin.Value -
 						               respinSpecGroup.Groups.Skip(respinSpecGroup.RespinCounter).Sum(round => round.RoundWin);
-						Totalwin.AddTotalWin(subtotal, respinSpecGroup.FirstWin, 600);
+						_totalWinController.AddTotalWin(subtotal, respinSpecGroup.FirstWin, 600);
 					}
 				}
 				else if (respinSpecGroup.RespinCounter < respinSpecGroup.Groups.Count)
 				{
 					if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
 					{
-						Totalwin.ShowTotalWin(respinSpecGroup.CurrentRound.RoundWin, 600);
+						_totalWinController.ShowTotalWin(respinSpecGroup.CurrentRound.RoundWin, 600);
 					}
 				}
 			}
@@ -168,7 +168,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					//последний коллапс
 					if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
 					{
-						Totalwin.ShowTotalWin(current.TotalWin - totalWin, 600);
+						_totalWinController.ShowTotalWin(current.TotalWin - totalWin, 600);
 					}
 				}
 				else
@@ -176,7 +176,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					//любой промежуточный коллапс
 					if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
 					{
-						Totalwin.ShowTotalWin(specGroup.CurrentRound.RoundWin - totalWin,
+						_totalWinController.ShowTotalWin(specGroup.CurrentRound.RoundWin - totalWin,
 							600);
 					}
 				}
@@ -191,18 +191,18 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				{
 					if (respinSpecGroup != null)
 					{
-						Totalwin.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value,
+						_totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value,
 							current.TotalWin - respinSpecGroup.FirstWin, 600);
 					}
 					else
 					{
-						Totalwin.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin,
+						_totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin,
 							600);
 					}
 				}
 				else
 				{
-					Totalwin.ShowTotalWin(current.TotalWin, 600);
+					_totalWinController.ShowTotalWin(current.TotalWin, 600);
 				}
 			}
 		}

@@ -174,8 +174,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // Recalculates the entity cache last, so the new sticky is found by later cache
                 // lookups.
                 sequenceAction.Add(new UpdateEntityCacheAction(_container, newEntity,
-                    EntitySystems.UpdateEntityCacheMode.Recalculate,
-                    EntitySystems.UpdateEntityCacheMode.Recalculate));
+                    reelengine.pcl.EntitySystems.UpdateEntityCacheMode.Replace,
+                    reelengine.pcl.EntitySystems.UpdateEntityCacheMode.Replace));
                 parallelAction.Add(new SequenceAction(sequenceAction));
             }
             var result = new ParallelAction(parallelAction);
@@ -241,8 +241,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }, true));
                 
                 sequenceAction.Add(new UpdateEntityCacheAction(_container, newEntity,
-                    EntitySystems.UpdateEntityCacheMode.Recalculate,
-                    EntitySystems.UpdateEntityCacheMode.Recalculate));
+                    reelengine.pcl.EntitySystems.UpdateEntityCacheMode.Replace,
+                    reelengine.pcl.EntitySystems.UpdateEntityCacheMode.Replace));
                 parallelAction.Add(new SequenceAction(sequenceAction));
             }
             var result = new ParallelAction(parallelAction);
@@ -295,8 +295,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     }, true));
                     sequenceAction.Add(new EmptyIntervalAction(250));
                     sequenceAction.Add(new UpdateEntityCacheAction(_container, stickyEntity,
-                        reelengine.pcl.EntitySystems.UpdateEntityCacheMode.Recalculate,
-                        reelengine.pcl.EntitySystems.UpdateEntityCacheMode.Recalculate));
+                        reelengine.pcl.EntitySystems.UpdateEntityCacheMode.Replace,
+                        reelengine.pcl.EntitySystems.UpdateEntityCacheMode.Replace));
                     // Each sticky found adds one sequence to the parallel list.
                     parallelAction.Add(new SequenceAction(sequenceAction));
                 }

@@ -213,8 +213,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             }));
 
             // Refreshes the cached state of the original entity now that its symbol has changed.
-            actionList.Add(new UpdateEntityCacheAction(xdp, originalEntity, UpdateEntityCacheMode.Removed,
-                UpdateEntityCacheMode.Removed));
+            actionList.Add(new UpdateEntityCacheAction(xdp, originalEntity, UpdateEntityCacheMode.Replace,
+                UpdateEntityCacheMode.Replace));
 
             actionList.Add(new FuncIntervalAction(() =>
             {

@@ -30,6 +30,7 @@ using reelengine.pcl.src;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game164
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game164Constants : BaseSlotFeatureConfig
     {
 

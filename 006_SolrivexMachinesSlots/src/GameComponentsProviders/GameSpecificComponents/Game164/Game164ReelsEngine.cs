@@ -1,5 +1,6 @@
 using Pulse;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 using ReelEngine.GameComponents;
 using System.Collections.Generic;
 using ReelEngine.Common;

@@ -28,14 +28,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             if (current.IsFreeSpins && current.FreeSpinsInfo.Event == "started")
             {
-                HideView();
+                _totalWinController.HideView();
             }
             var wheelGroup = current.SpecialSymbolGroups?.FirstOrDefault(x => x.Type == "Wheel");
             // A wheel awarded as added free spins keeps the current win so the wheel amount is not
             // lost; every other exit resets the win state.
             if (!current.IsFreeSpins || current.FreeSpinsInfo.Event != "added" || wheelGroup == null)
             {
-                ResetWinState();
+                _totalWinController.ResetWinState();
             }
         }
 
@@ -47,14 +47,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             if (current.IsFreeSpins && !current.IsRespin && current.FreeSpinsInfo.Event == "finished")
             {
-                HideView();
+                _totalWinController.HideView();
             }
             else if (current.IsRespin && current.IsFreeSpins && current.FreeSpinsInfo.Event != "finished")
             {
-                ResetWinState();
+                _totalWinController.ResetWinState();
             }
 
-            StopActionsOnAccelerate();
+            _totalWinController.StopActionsOnAccelerate();
         }
 
         public override void OnBeginFreeSpinsEntered(ISpinResponse current, ISpinResponse previous)
@@ -65,7 +65,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // Adds only when no wheel group is present and both totals are nonzero, so a zero
                 // free-spin total never overwrites the display.
                 if (wheelGroup == null && current.FreeSpinsInfo.TotalWin.Value != 0d && current.TotalWin != 0d)
-                    AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin);
+                    _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin);
             }
             else
             {                
@@ -73,12 +73,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // base spin win.
                 if (current.IsFreeSpins && current.FreeSpinsInfo.Event == "started" && current.FreeSpinReBuyInfo != null)
                 {
-                    HideView();
+                    _totalWinController.HideView();
                 }
                 else
                 {
                     // Just in case there are free spins
-                    ShowTotalWin(current.TotalWin);
+                    _totalWinController.ShowTotalWin(current.TotalWin);
                 }
             }
         }
@@ -117,17 +117,17 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     // With a regular free-spin group still pending, the racing jackpots are shown
                     // on top of the free-spin total; otherwise only the racing sum is shown.
-                    ShowTotalWin(current.FreeSpinsInfo.TotalWin.GetValueOrDefault() + jackpotWinRacingSum);
+                    _totalWinController.ShowTotalWin(current.FreeSpinsInfo.TotalWin.GetValueOrDefault() + jackpotWinRacingSum);
                 }
                 else
                 {
-                    ShowTotalWin(jackpotWinRacingSum);
+                    _totalWinController.ShowTotalWin(jackpotWinRacingSum);
                 }
                     
             }
-            else ShowTotalWin(current.FreeSpinsInfo.TotalWin.Value);
+            else _totalWinController.ShowTotalWin(current.FreeSpinsInfo.TotalWin.Value);
 
-            StopActionsOnAccelerate();
+            _totalWinController.StopActionsOnAccelerate();
         }
 
         public override void OnShortWinLinesEntered(ISpinResponse current, ISpinResponse previous)
@@ -142,7 +142,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
                         if (respinSpecGroup.FirstWin != 0d)
-                            ShowTotalWin(respinSpecGroup.FirstWin);
+                            _totalWinController.ShowTotalWin(respinSpecGroup.FirstWin);
                     }
                     else
                     {
@@ -150,7 +150,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // with remaining rounds 40 and 60 gives 200 before the first win is added.
                         var differentWin = current.FreeSpinsInfo.TotalWin.Value -
                             respinSpecGroup.Groups.Skip(respinSpecGroup.RespinCounter).Sum(round => round.RoundWin);
-                        AddTotalWin(differentWin, respinSpecGroup.FirstWin);
+                        _totalWinController.AddTotalWin(differentWin, respinSpecGroup.FirstWin);
                     }
                 }
             }
@@ -163,14 +163,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
                         if (current.TotalWin != 0d)
-                            ShowTotalWin(current.TotalWin);
+                            _totalWinController.ShowTotalWin(current.TotalWin);
                     }
                 }
                 else
                 {
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
-                        ShowTotalWin(collapsingSpecGroup.CurrentRound.RoundWin);
+                        _totalWinController.ShowTotalWin(collapsingSpecGroup.CurrentRound.RoundWin);
                     }
                 }
             }
@@ -180,7 +180,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started")
                 {
                     if (current.FreeSpinsInfo.Name == "freeRespin" && current.FreeSpinsInfo.Event == "groupSwitched" )
-                        AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin);
+                        _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin);
                     else if (current.FreeSpinsInfo.Name == "free" && current.FreeSpinsInfo.Event == "groupSwitched")
                     {
                         // Skip because Game164FreeSpinsPopupProvider will call `AddTotalWin`
@@ -198,9 +198,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // jackpot, e.g. total 500, spin win 30, wheel 100 gives 570 with 100 as
                         // the added part.
                         if (wheelGroup != null)
-                            AddTotalWin(current.FreeSpinsInfo.TotalWin.Value - current.TotalWin + (wheelGroup.TotalJackPotWin ?? 0), (wheelGroup.TotalJackPotWin ?? 0));
+                            _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value - current.TotalWin + (wheelGroup.TotalJackPotWin ?? 0), (wheelGroup.TotalJackPotWin ?? 0));
                         else if (jackPotWinGroup == null)
-                            AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin);
+                            _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin);
                     }
                 }
                 else
@@ -209,7 +209,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // Where compares to null only when the groups list itself is null, so this
                     // shows for every response that has a groups list, wheel or not.
                     if (current.SpecialSymbolGroups?.Where(s => !string.IsNullOrEmpty(s.Type) && s.Type == "Wheel") != null)
-                        ShowTotalWin(winForMainSpin.GetValueOrDefault() != 0d ? winForMainSpin.GetValueOrDefault() : current.TotalWin);
+                        _totalWinController.ShowTotalWin(winForMainSpin.GetValueOrDefault() != 0d ? winForMainSpin.GetValueOrDefault() : current.TotalWin);
                 }
             }
         }
@@ -225,7 +225,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             }
             else if (current.FreeSpinsInfo?.TotalWin != null)
             {
-                AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin);
+                _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin);
             }
         }
     }

@@ -7,6 +7,7 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 using Pulse.Scene;
 using reelengine.pcl;
 using reelengine.pcl.EntitySystems;
@@ -16,6 +17,7 @@ using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
+using ReelEngine.EntityComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game167
 {
@@ -81,7 +83,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // removal system at 101.
             _updateEntityCacheSystem = new UpdateEntityCacheSystem(reelEngine.EntityEngine, reelEngine.EntityCacheHolder,
                 new[] { reelEngine.EntityEngine.GetComponentIndex(StickyIconMarker) },
-                UpdateEntityCacheMode.EntityActivated, UpdateEntityCacheMode.EntityActivated)
+                UpdateEntityCacheMode.AddAsEquitable, UpdateEntityCacheMode.AddAsEquitable)
             {
                 UpdateOrder = 502
             };

@@ -33,7 +33,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // fresh total.
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
-                        TotalWinController.ShowTotalWin(internalRespinGroup.FirstWin - _featureWinHolder.GetCurrentFeatureWin());
+                        _totalWinController.ShowTotalWin(internalRespinGroup.FirstWin - _featureWinHolder.GetCurrentFeatureWin());
                     }
                     else
                     {
@@ -42,7 +42,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // remaining rounds 120, feature 30 gives 350.
                         var startWin = current.FreeSpinsInfo.TotalWin.Value - internalRespinGroup.Groups.Skip(internalRespinGroup.RespinCounter)
                                                       .Sum(round => round.RoundWin) - _featureWinHolder.GetCurrentFeatureWin();
-                        TotalWinController.AddTotalWin(
+                        _totalWinController.AddTotalWin(
                             startWin,
                             internalRespinGroup.FirstWin - _featureWinHolder.GetCurrentFeatureWin()
                         );
@@ -57,7 +57,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
-                        TotalWinController.ShowTotalWin(multiSpinGroup.FirstWin - _featureWinHolder.GetCurrentFeatureWin());
+                        _totalWinController.ShowTotalWin(multiSpinGroup.FirstWin - _featureWinHolder.GetCurrentFeatureWin());
                     }
                     else
                     {
@@ -65,7 +65,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // played yet.
                         var startWin = current.FreeSpinsInfo.TotalWin.Value - multiSpinGroup.Groups.Skip(multiSpinGroup.SpinCounter)
                                                       .Sum(round => round.TotalWin) - _featureWinHolder.GetCurrentFeatureWin();
-                        TotalWinController.AddCurrentWin(
+                        _totalWinController.AddCurrentWin(
                             startWin,
                             multiSpinGroup.FirstWin - _featureWinHolder.GetCurrentFeatureWin()
                         );
@@ -78,7 +78,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         var startWin = current.TotalWin - _featureWinHolder.GetCurrentFeatureWin();
                         var delta = current.TotalWin - _featureWinHolder.GetCurrentFeatureWin() - multiSpinGroup.FirstWin;
 
-                        TotalWinController.AddTotalWin(startWin, delta);
+                        _totalWinController.AddTotalWin(startWin, delta);
                     }
                     else
                     {
@@ -92,7 +92,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             startWin += multiSpinGroup.Groups[i].TotalWin;
 
                         }
-                        TotalWinController.AddCurrentWin(startWin, currentWin);
+                        _totalWinController.AddCurrentWin(startWin, currentWin);
                     }
                 }
             }
@@ -106,14 +106,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
-                        TotalWinController.ShowTotalWin(CurrentAvailableWin(current));
+                        _totalWinController.ShowTotalWin(CurrentAvailableWin(current));
                     }
                 }
                 else
                 {
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
-                        TotalWinController.ShowTotalWin(collapsingGroup.CurrentRound.RoundWin);
+                        _totalWinController.ShowTotalWin(collapsingGroup.CurrentRound.RoundWin);
                     }
                 }
             }
@@ -128,7 +128,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         if (_featureWinHolder.HasFeatureWin)
                         {
                             var currentFeatureWin = _featureWinHolder.GetCurrentFeatureWin();
-                            TotalWinController.AddCurrentWin(
+                            _totalWinController.AddCurrentWin(
                                 current.FreeSpinsInfo.TotalWin.Value - current.TotalWin,
                                 current.TotalWin - currentFeatureWin
                             );
@@ -142,7 +142,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 (current.FreeSpinsInfo.Name == "freeRespin" &&
                                 current.FreeSpinsInfo.Event == "groupSwitched"))
                             {
-                                TotalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin);
+                                _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin);
                             }
                         }
                     }
@@ -151,12 +151,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         if (_featureWinHolder.HasFeatureWin)
                         {
                             var currentFeatureWin = _featureWinHolder.GetCurrentFeatureWin();
-                            TotalWinController.ShowTotalWin(
+                            _totalWinController.ShowTotalWin(
                             current.TotalWin - currentFeatureWin);
                         }
                         else
                         {
-                            TotalWinController.ShowTotalWin(current.TotalWin);
+                            _totalWinController.ShowTotalWin(current.TotalWin);
                         }
                     }
                 }
@@ -172,7 +172,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 var delta = currentResponse.TotalWin > 0 ? CurrentAvailableWin(currentResponse) : currentResponse.TotalWin;
                 if (delta > 0)
                 {
-                    TotalWinController.AddTotalWin(GetCurrentAvaliableFSTotalWin(currentResponse), delta);
+                    _totalWinController.AddTotalWin(GetCurrentAvaliableFSTotalWin(currentResponse), delta);
                 }
             }
         }
@@ -198,7 +198,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // On recovery into a scatter state, show the stored free-spin total.
             if (current.IsScatter)
             {
-                TotalWinController.ShowTotalWin(current.FreeSpinsInfo.TotalWin.Value);
+                _totalWinController.ShowTotalWin(current.FreeSpinsInfo.TotalWin.Value);
             }
         }
     }

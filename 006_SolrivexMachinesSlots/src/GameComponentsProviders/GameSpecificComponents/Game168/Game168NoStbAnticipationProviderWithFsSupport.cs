@@ -40,6 +40,7 @@ using Solrivex.Machines.Slots.GameComponentsProviders.MachineStateSetters.Cvars;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game168
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Anticipation provider that tracks, per symbol, how many copies have landed and on which
     /// reels, and builds the action run when each reel stops.

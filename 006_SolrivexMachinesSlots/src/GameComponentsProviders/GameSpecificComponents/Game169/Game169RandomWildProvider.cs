@@ -7,6 +7,7 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 using Pulse.Scene;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
@@ -58,8 +59,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         _reelsEngine.EntityEngine,
         _reelsEngine.EntityCacheHolder,
         new Index[] { _reelsEngine.EntityEngine.GetComponentIndex(RandomWildMarker) },
-        UpdateEntityCacheMode.UpdateAnimationPosition,
-        UpdateEntityCacheMode.UpdateAnimationPosition)
+        UpdateEntityCacheMode.Replace,
+        UpdateEntityCacheMode.Replace)
       {
         UpdateOrder = 502
       };

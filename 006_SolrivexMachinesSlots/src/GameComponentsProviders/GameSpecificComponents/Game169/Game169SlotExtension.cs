@@ -108,7 +108,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new ReusableComponent(typeof(FakeReelReplacerProvider),
                     c => new Game169FakeReelReplacerProvider(c)),
                 new ReusableComponent(typeof(ISlotGameEngineProvider),
-                    c => new MultiSceneReelsEngineProviderMegaways(c)),
+                    c => new MultiSceneReelsEngineProviderMegaways(c, true)),
                 new ReusableComponent(typeof(IReelsConfigProvider),
                     c => new Game159MegawaysReelsConfigProvider(c)),
                 new ReusableComponent(typeof(MegawaysLinesSetter),

@@ -33,6 +33,7 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 using Pulse.Fsm;
 using Pulse.Scene;
 using Pulse.Value;
@@ -131,7 +132,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 			_updateEntityCacheSystem = new UpdateEntityCacheSystem
 				(reelEngine.EntityEngine, reelEngine.EntityCacheHolder, new[] {reelEngine.EntityEngine.GetComponentIndex(MarkerForWilds)},
-					UpdateEntityCacheMode.Always, UpdateEntityCacheMode.Always) {UpdateOrder = 502};
+					UpdateEntityCacheMode.Replace, UpdateEntityCacheMode.Replace) {UpdateOrder = 502};
 			_updateEntityCacheSystem.Register();
 		}
 		

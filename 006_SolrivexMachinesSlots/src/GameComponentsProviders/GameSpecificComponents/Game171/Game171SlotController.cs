@@ -15,6 +15,7 @@ using static Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game171
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Wires the extra features of this game into the shared state machine: random wilds,
     /// multipliers, the unlock progress meter and its recovery after a reconnect.

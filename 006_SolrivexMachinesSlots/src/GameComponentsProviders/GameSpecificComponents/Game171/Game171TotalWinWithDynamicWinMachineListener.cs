@@ -31,7 +31,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // 30 and CollapsingCounter 1 the total is 30.
                     var total = group.Groups.Take(group.CollapsingCounter + 1).Sum(round => round.RoundWin);
                     var current1 = group.Groups[group.CollapsingCounter].RoundWin;
-                    totalWinController.AddTotalWin(total, current1, 600);
+                    _totalWinController.AddTotalWin(total, current1, 600);
                 }
                 else
                 {
@@ -47,7 +47,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                           .Sum(round => round.RoundWin)*jackpotX) +
                                      group.Groups.Take(group.CollapsingCounter + 1).Sum(round => round.RoundWin);
                     var current1 = group.Groups.Take(group.CollapsingCounter + 1).Sum(round => round.RoundWin);
-                    totalWinController.AddCurrentWin(persistent, current1, 600);
+                    _totalWinController.AddCurrentWin(persistent, current1, 600);
                 }
             }
         }

@@ -12,6 +12,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game172
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Swaps icons for their wild versions during free spins once an icon's collection is full. It
     /// does this on landed reels, on restored screens and on the fake spinning strips.

@@ -17,6 +17,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game173
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     #pragma warning disable 0067
     /// <summary>
     /// Plays stop-behaviour animations on special icons as each reel stops, and holds Stopping and

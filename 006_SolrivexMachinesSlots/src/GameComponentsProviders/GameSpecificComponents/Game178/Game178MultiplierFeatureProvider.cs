@@ -14,6 +14,7 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 using Pulse.Scene;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.Actions;

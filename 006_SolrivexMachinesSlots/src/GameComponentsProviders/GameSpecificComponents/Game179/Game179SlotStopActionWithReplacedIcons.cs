@@ -14,6 +14,7 @@ using System.Collections.Generic;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game179
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Stops reels in order; before each reel after the first it waits for the previous reel to
     /// stop and then stacks icons or wilds on it.

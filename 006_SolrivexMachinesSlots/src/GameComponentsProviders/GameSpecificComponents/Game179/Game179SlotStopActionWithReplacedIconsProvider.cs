@@ -9,6 +9,7 @@ using System.Collections.Generic;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game179
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Builds a fresh stop action for each spin from the current response and keeps the per-reel
     /// stop actions it produced.

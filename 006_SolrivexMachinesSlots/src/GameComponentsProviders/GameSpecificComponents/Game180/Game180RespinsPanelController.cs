@@ -10,6 +10,7 @@ using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Econtouring;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 using Pulse.Scene;
 using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponents;

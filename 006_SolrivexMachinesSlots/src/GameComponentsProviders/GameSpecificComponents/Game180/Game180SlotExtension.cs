@@ -120,7 +120,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new ReusableComponent(
                     typeof(Solrivex.Machines.Slots.Common.Games.GameConfigController), c => new Game180ExtendableGameConfigController(c)),
                 new ReusableComponent(
-                    typeof(reelengine.pcl.src.GameComponentsProviders.ISlotGameEngineProvider), c => new Game180ReelEngineProvider(c)),
+                    typeof(reelengine.pcl.src.GameComponentsProviders.ISlotGameEngineProvider), c => new Game180ReelEngineProvider(c, true)),
                 new ReusableComponent(
                     typeof(IGame180FeatureProvider), c => new Game180FeatureProviderFactory(c)),
                 new ReusableComponent(

@@ -19,6 +19,7 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 using Pulse.Events;
 using Pulse.Scene;
 using Pulse.Tweeners;

@@ -4,6 +4,7 @@ using System.Linq;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 using Pulse;
 using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponentsProviders;
@@ -12,6 +13,7 @@ using ReelEngine.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game180
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Moves each reel to a new random strip position whenever the spin mode changes. All reels
     /// share the same index, and held entities are left in place.

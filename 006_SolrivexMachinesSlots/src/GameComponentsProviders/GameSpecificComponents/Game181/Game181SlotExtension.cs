@@ -47,7 +47,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             return new[]
             {
                 new ReusableComponent(typeof (ISlotGameEngineProvider),
-                    c => new Game181MultiSceneReelsEngineProviderV2(c)),
+                    c => new Game181MultiSceneReelsEngineProviderV2(c, true)),
                 new ReusableComponent(typeof(Game181SlotController), c => new Game181SlotController(c)),
                 new ReusableComponent(typeof(Game181StickyComponent), c => new Game181StickyComponent(c)),
                 new ReusableComponent(typeof(Game181SpecialChangeBetComponent), c => new Game181SpecialChangeBetComponent(c)),

@@ -12,6 +12,7 @@ using Pulse.Scene;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game181
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Stops reels in order, adding an extra pause of the scene's "duration" value before reels 1
     /// to 3 while sticky icons are held outside free spins.

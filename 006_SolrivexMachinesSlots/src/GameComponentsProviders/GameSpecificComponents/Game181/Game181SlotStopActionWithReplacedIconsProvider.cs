@@ -9,6 +9,7 @@ using System.Collections.Generic;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game181
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Builds a new stop action for each spin from the current response; unlike the Game179
     /// provider it keeps no per-reel actions.

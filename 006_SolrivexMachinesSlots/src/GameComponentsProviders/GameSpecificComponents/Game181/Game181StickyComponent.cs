@@ -5,6 +5,7 @@ using Solrivex.Machines.Slots.GameComponentsProviders.Transform;
 using Pulse;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 using reelengine.pcl;
 using reelengine.pcl.EntitySystems;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
@@ -120,8 +121,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _updateEntityCacheSystem = new UpdateEntityCacheSystem(reelEngine.EntityEngine,
                 reelEngine.EntityCacheHolder,
                 new[] { reelEngine.EntityEngine.GetComponentIndex(StickyIconMarker) },
-                UpdateEntityCacheMode.Append,
-                UpdateEntityCacheMode.Append)
+                UpdateEntityCacheMode.AddAsEquitable,
+                UpdateEntityCacheMode.AddAsEquitable)
             { UpdateOrder = 502 };
 
             _updateEntityCacheSystem.Register();

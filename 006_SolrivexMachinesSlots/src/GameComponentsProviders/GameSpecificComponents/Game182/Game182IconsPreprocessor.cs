@@ -9,6 +9,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game182
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Swaps symbol ids for their free-spin variants, both in the spin response and on the entities
     /// already stopped on the reels.

@@ -12,6 +12,7 @@ using System.Collections.Generic;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game182
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Builds the Game182 reels engine over a new entity engine and exposes it as the slot game
     /// engine.

@@ -16,6 +16,7 @@ using ReelEngine.NetAPI;
 using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game184 {
+  using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
   /// <summary>
   /// Shows one anticipation scene per reel at most, keyed by view reel, and only while the previous
   /// reel holds a connected-symbol position.

@@ -84,7 +84,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     }
                 })),
                 new ReusableComponent(typeof(IBonusExternalEventAsyncProcessor), c => new Game187BonusFreeSpinsPopupProcessor(c)),
-                new ReusableComponent(typeof(AnticipationAnimationProvider), c => new Game187NoStbAnticipationProviderWithFSSupport(c, _contentManager.GetByPath("slot/additional.zip"), true, true, false, new Dictionary<int, int>()
+                new ReusableComponent(typeof(AnticipationAnimationProvider), c => new Game187NoStbAnticipationProviderWithFSSupport(c, ContentExtensions.GetByPath(_contentManager, "slot/additional.zip"), true, true, false, new Dictionary<int, int>()
                 {
                     { 11, 11 },
                     { 12, 11 },
@@ -97,8 +97,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new ReusableComponent(typeof(Game187SlotController), c => new Game187SlotController(c)),
                 new ReusableComponent(typeof(IFreeSpinsPopupViewUpdater), c => new FreeSpinsPopupViewUpdater(c, UpdateFreeSpinsPopups, null)),
                 new ReusableComponent(typeof(BonusGameProvider), c => new Game187NewBonusGameProvider(c, false, false, new List<string>{ "pickGame", "wheelAct" }, null, new Dictionary<string, string> { { "pickGame", "0" }, { "wheelAct", "1" } }, true, true, false, "FG0", "FG1", "FG2", "FG01", "FG02", "FG12", "FG012", "FSP")),
-                new ReusableComponent(typeof(Game187FlashCashComponent), c => new Game187FlashCashComponent(c, _contentManager.GetByPath("slot/falling_icons.zip"))),
-                new ReusableComponent(typeof(Game187ProgressComponent), c => new Game187ProgressComponent(c, _contentManager.GetByPath("slot/map.zip"))),
+                new ReusableComponent(typeof(Game187FlashCashComponent), c => new Game187FlashCashComponent(c, ContentExtensions.GetByPath(_contentManager, "slot/falling_icons.zip"))),
+                new ReusableComponent(typeof(Game187ProgressComponent), c => new Game187ProgressComponent(c, ContentExtensions.GetByPath(_contentManager, "slot/map.zip"))),
                 new ReusableComponent(typeof(ISelectiveJackPotPopupWithCustomSubscriptionsProvider), c => new Game187SelectiveJackPotPopupProviderWithCustomSubscriptions(c, _contentManager.GetById("slot").GetById("jackpot.zip"), "scene_mobile.scene", true, true, 0, 2000, default, "jackpot", true, true)),
                 new ReusableComponent(typeof(EpicWinPopupProvider), c => new Game187ExtendedEpicWinPopupProvider(c, c.GetService<ISlotContentManagerProvider>().GetContentManagerByPath("BigWin.zip"), _lobbyFacade.TriggerHandler, "scene_mobile.scene", "sound.scene", true, true, new List<string>{ "Activated" }, false))
             };

@@ -18,6 +18,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game188
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Drives the travelling wild reels during free spins: it queues value sets of positions and
     /// multipliers that each wild reel consumes through SetValues, ending on the server's final

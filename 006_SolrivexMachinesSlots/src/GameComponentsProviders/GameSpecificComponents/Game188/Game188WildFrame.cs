@@ -15,6 +15,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game188
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Shows a frame per reel holder marking wild reels from the response; frames are cleared when
     /// a free-spin round starts or the collect cycle count returns to 0.

@@ -166,7 +166,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             };
             _frozenWildSystem.Register();
 
-            _updateEntityCacheSystem = new UpdateEntityCacheSystem(_reelsEngine.EntityEngine, _reelsEngine.EntityCacheHolder, new[] { _reelsEngine.EntityEngine.GetComponentIndex(StickyMarker) }, UpdateEntityCacheMode.Create, UpdateEntityCacheMode.Create)
+            _updateEntityCacheSystem = new UpdateEntityCacheSystem(_reelsEngine.EntityEngine, _reelsEngine.EntityCacheHolder, new[] { _reelsEngine.EntityEngine.GetComponentIndex(StickyMarker) }, UpdateEntityCacheMode.AddAsEquitable, UpdateEntityCacheMode.AddAsEquitable)
             {
                 UpdateOrder = 502
             };

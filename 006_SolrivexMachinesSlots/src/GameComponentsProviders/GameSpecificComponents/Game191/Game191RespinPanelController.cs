@@ -19,6 +19,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game191
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Drives the respin counter panel from spin responses by wrapping state machine enter actions,
     /// so panel updates run in step with the game flow.

@@ -10,6 +10,7 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 using ReelEngine.Actions;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.GameComponents;

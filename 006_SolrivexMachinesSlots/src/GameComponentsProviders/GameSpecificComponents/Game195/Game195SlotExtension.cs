@@ -81,7 +81,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
               
                 new ReusableComponent(
                     typeof(Game195FlashCashComponent),
-                    (c) => new Game195FlashCashComponent(c, _contentManager.GetByPath("slot/jackpot.zip"))),
+                    (c) => new Game195FlashCashComponent(c, ContentExtensions.GetByPath(_contentManager, "slot/jackpot.zip"))),
               
                 new ReusableComponent(
                     typeof(EpicWinPopupProvider),

@@ -26,6 +26,7 @@ using ReelEngine.Mathematics.SlotMachine;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game197
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Кастомный провайдер действия остановки ревёлов для демонстра 197 слота
     /// </summary>

@@ -18,6 +18,7 @@ using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.ReelsAc
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game197
 {
+	using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
 
 	/// <summary>
 	/// Stop action that limits symbol replacement to reels showing high or unique symbols and stops

@@ -10,6 +10,7 @@ using Pulse.Actions.Interval;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game198
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Regular spin whose middle reels 2 and 3 start together without the base per-reel delay,
     /// after a shared start delay.

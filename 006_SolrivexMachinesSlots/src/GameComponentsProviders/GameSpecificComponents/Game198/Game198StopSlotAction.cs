@@ -21,6 +21,7 @@ using ReelEngine.NetAPI.Impl;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game198
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Stop action for this game: reels 0 and 1 stop one after another, then after a pause reels 2
     /// and 3 stop together, then reels 4 and 5 in turn.

@@ -10,6 +10,7 @@ using ReelEngine.GameConfig;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game198
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Builds a Game198StopSlotAction for each stop, reading the reel layout and wins from the
     /// current spin response.

@@ -8,6 +8,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using Pulse.Actions;
     using Pulse.Actions.Interval;
     using Pulse.Entities;
+    using Index = Pulse.Entities.Index;
     using Pulse.Fsm;
     using Pulse.Scene;
     using ReelEngine.Actions.Infra;

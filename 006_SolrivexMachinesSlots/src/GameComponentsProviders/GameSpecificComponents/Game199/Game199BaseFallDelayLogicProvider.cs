@@ -10,6 +10,7 @@ using ReelEngine.GameComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game199
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Works out how long each reel waits before falling, with the reels going in order from left
     /// to right.

@@ -19,8 +19,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         public override AbstractAction IconAnimationAction(int position)
         {
             // Positions are numbered row by row: with 5 reels, position 12 is reel 2, symbol 2.
-            var reelIndex = position % _reelEngine.ReelConfig.ReelCount;
-            var symbolIndex = position / _reelEngine.ReelConfig.ReelCount;
+            var reelIndex = (int)(position % _reelEngine.ReelConfig.ReelCount);
+            var symbolIndex = (int)(position / _reelEngine.ReelConfig.ReelCount);
 
             // Only the first entity at the stopped cell is used; an empty cell gives null and the
             // next line then throws.
@@ -41,7 +41,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     new FuncIntervalAction(() => _reelEngine.StartAnimation(collectableEntity, "anim")),
                     new StopSoundAction(((ISoundModel)_reelsSoundModel).GetSoundInstance(soundId)),
                     new PlaySoundAction(((ISoundModel)_reelsSoundModel).GetSoundInstance(soundId)),
-                    new EmptyIntervalAction(animState.EnterAction.Duration)
+                    new EmptyIntervalAction((animState.EnterAction as AbstractIntervalAction).Duration)
                     ),
                 new FuncIntervalAction(() => _reelEngine.StartAnimation(collectableEntity, "default")));
 

@@ -18,7 +18,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     {
         public Game26ProgressiveBonusActionsProvider(ServiceContainer container, string movingSceneName, string progressiveSceneName,
             int stepsCount, string progressiveHolderId, string destinationHolderName) : base(container, movingSceneName,
-            progressiveSceneName, stepsCount, progressiveHolderId, destinationHolderName, logo: true)
+            progressiveSceneName, stepsCount, progressiveHolderId, destinationHolderName, progressiveLogo: true)
         {
         }
     

@@ -20,7 +20,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     {
         public Game30ProgressiveBonusActionsProvider(ServiceContainer container, string movingSceneName, string progressiveSceneName,
             int stepsCount, string progressiveHolderId, string destinationHolderName) : base(container, movingSceneName,
-            progressiveSceneName, stepsCount, progressiveHolderId, destinationHolderName, logo: true)
+            progressiveSceneName, stepsCount, progressiveHolderId, destinationHolderName, progressiveLogo: true)
         {
         }
 

@@ -22,6 +22,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game33
 {
+    using AnimationBasedGameEngine = global::Solrivex.Machines.Slots.AnimationBasedGameEngine.AnimationBasedGameEngine;
     /// <summary>
     /// Progressive-bonus actions for machine 33: the icon animates, a moving scene flies to the
     /// collector, and the "back" event resets the meter.

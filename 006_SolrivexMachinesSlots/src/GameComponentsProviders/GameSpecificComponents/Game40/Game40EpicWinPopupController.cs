@@ -151,7 +151,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     new ReelEngine.Actions.AwaitableAction(_universalTriggerHandler.HandleTrigger(
                                             _gameStateMachine.CurrentResponse.IsFreeSpins ||
                                             _gameStateMachine.CurrentResponse.IsScatter ||
-                                            _gameStateMachine.CurrentResponse.IsBonus ? Features.Triggers.Services.Trigger.BIG_WIN_FS_END : Features.Triggers.Services.Trigger.BIG_WIN_END,
+                                            _gameStateMachine.CurrentResponse.IsBonus ? Features.Triggers.Services.Trigger.FreeSpinsBigWin : Features.Triggers.Services.Trigger.BigWin,
                                             new System.Collections.Generic.Dictionary<string, object>
                                             {
                                                 { "big_win_name", GetTrigger(bigWinName) }

@@ -35,7 +35,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         public Game45ProgressiveBonusActionsProvider(ServiceContainer container, string movingSceneName, string progressiveSceneName,
             string progressiveHolderId,
             string destinationHolderName, string effectNodeName, int incrementDuration, int moveAnimDuration = 500)
-            : base(container, movingSceneName, progressiveSceneName, 0, progressiveHolderId, destinationHolderName, moveAnimDuration, displayProgressiveLogo: false, hiddenNode: null, singleAccumulation:true)
+            : base(container, movingSceneName, progressiveSceneName, 0, progressiveHolderId, destinationHolderName, moveAnimDuration, progressiveLogo: false, hiddenNode: null)
         {
             _effectNode = _progressiveScene.FindById(effectNodeName);
             _incrementDuration = incrementDuration;
@@ -60,11 +60,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             AbstractAction iconAnimAction
                 = new SequenceAction(
                     new ParallelAction(
-                        new FuncIntervalAction(() => _reelEngine.StartAnimation(entity, "collect_0"), instant: true),
+                        new FuncIntervalAction(() => _reelEngine.StartAnimation(entity, "collect_0"), doActionOnEnd: true),
                         new StopSoundAction(_collectSound),
                         new PlaySoundAction(_collectSound),
-                        new EmptyIntervalAction(animState.EnterAction.Duration)),
-                    new FuncIntervalAction(()=> _reelEngine.StartAnimation(entity, "collect_1"), instant:true));
+                        new EmptyIntervalAction((animState.EnterAction as AbstractIntervalAction).Duration)),
+                    new FuncIntervalAction(()=> _reelEngine.StartAnimation(entity, "collect_1"), doActionOnEnd:true));
 
             return iconAnimAction;
         }
@@ -76,7 +76,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Shows the moving scene, flies the symbol, flashes the effect node at the
             // destination, then hides the scene with "boom".
             return new SequenceAction(
-                new FuncIntervalAction(ShowMovingScene, instant:false),
+                new FuncIntervalAction(ShowMovingScene, doActionOnEnd:false),
                 mover,
                 new FuncIntervalAction( () =>
                                         {
@@ -85,8 +85,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                                 _effectNode.StateMachine.SendEvent(new ParamEvent<string>("default"));
                                                 _effectNode.StateMachine.SendEvent(new ParamEvent<string>("anim"));
                                             }
-                                        }, instant: true),
-                new FuncIntervalAction(HideMovingScene, instant:false)
+                                        }, doActionOnEnd: true),
+                new FuncIntervalAction(HideMovingScene, doActionOnEnd:false)
                 );
         }
 
@@ -126,7 +126,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 															{
 																_currentStep = 0;
 																_currentValue = 0; 
-															}, instant:true),
+															}, doActionOnEnd:true),
 															GetProgressInterpolateAction(_currentValue, 0f, _incrementDuration)));    
         }
 

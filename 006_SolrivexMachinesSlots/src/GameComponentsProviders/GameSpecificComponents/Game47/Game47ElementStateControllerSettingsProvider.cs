@@ -57,11 +57,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             return new List<ElementControllingEntry>
             {
                 //StateNames exceptions,ElementsType,ItemNames,ItemNames exceptions,condition to change state,async change state,delay per state
-                new ElementControllingEntry(new List<string> {"freeSpinRecovery", "beginFreeSpinsPopup", "freeSpin"}, new List<string> {"reel_bg"}, null, new List<string> { "fs" }),
-                new ElementControllingEntry(new List<string> { "endFreeSpinsPopup" }, new List<string> { "reel_bg" }, new List<string> {"default"}),
+                new ElementControllingEntry(new List<string> {"freeSpinRecovery", "beginFreeSpinsPopup", "freeSpin"}, new List<string> {"reel_bg"}, null, new List<string> { "fs" }, null),
+                new ElementControllingEntry(new List<string> { "endFreeSpinsPopup" }, new List<string> { "reel_bg" }, new List<string> {"default"}, null, null),
 
                 new ElementControllingEntry(new List<string> {"freeSpinRecovery"}, new List<string> {"table"}, null, new List<string> { "hide" }, isFSExist),
-                new ElementControllingEntry(new List<string> {"scatter"}, new List<string> {"table"}, new List<string> { "logo_up" }),
+                new ElementControllingEntry(new List<string> {"scatter"}, new List<string> {"table"}, new List<string> { "logo_up" }, null, null),
                 new ElementControllingEntry(new List<string> {"endFreeSpinsPopup"}, new List<string> {"table"}, new List<string> {"logo_down"}, null, isFSFinished, true),
                 new ElementControllingEntry(new List<string> {"waitRequest"}, new List<string> {"table"}, null, new List<string> { "fs_down", "fs_up" }, isFSExist, true, new Dictionary<string, int> {{"fs_down", 800}})
             };

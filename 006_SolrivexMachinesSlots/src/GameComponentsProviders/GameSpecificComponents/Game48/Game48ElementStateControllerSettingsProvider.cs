@@ -76,20 +76,20 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         new List<string>{@"freeSpinRecovery", @"beginFreeSpinsPopup", @"freeSpin"},
                         new List<string>{@"table", @"reel_bg"},
                         null,
-                        new List<string>{@"fs"}),
+                        new List<string>{@"fs"}, null),
                     new ElementControllingEntry(
                         new List<string>{@"endFreeSpinsPopup"},
                         new List<string>{@"table", @"reel_bg"},
-                        new List<string>{@"default"}),
+                        new List<string>{@"default"}, null, null),
                     new ElementControllingEntry(
                         new List<string>{@"accelerate"},
                         new List<string>{@"animation" },
-                        new List<string>{@"spin" }),
+                        new List<string>{@"spin" }, null, null),
                     new ElementControllingEntry(
                         new List<string>{"stopping" },
                         new List<string>{@"animation"},
                         null,
-                        new List<string>{@"default" }),
+                        new List<string>{@"default" }, null),
                     new ElementControllingEntry(
                         new List<string>{"accelerate" },
                         new List<string>{@"coin" },
@@ -105,11 +105,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     new ElementControllingEntry(
                         new List<string>{@"scatter"},
                         new List<string>{@"coin" },
-                        new List<string>{@"hide"}),
+                        new List<string>{@"hide"}, null, null),
                     new ElementControllingEntry(
                         new List<string>{ @"freeSpinRecovery", @"beginFreeSpinsPopup", @"freeSpin"},
                         new List<string>{@"coin" },
-                        new List<string>{@"hide"}),
+                        new List<string>{@"hide"}, null, null),
                 };
         }
 

@@ -20,6 +20,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game48
 {
+    using ExpandingWildAnimationProvider = Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures.ExpandingWildAnimationProvider;
     /// <summary>
     /// Expanding-wild feature for this game: before the wilds expand, a coin flies from the
     /// character scene to each previous wild position while a temporary icon plays its show

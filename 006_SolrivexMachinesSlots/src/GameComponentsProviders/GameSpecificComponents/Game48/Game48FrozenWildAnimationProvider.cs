@@ -23,6 +23,7 @@ using ReelEngine.StateMachine.GameStateMachine;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game48
 {
+    using FrozenWildAnimationProvider = Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures.FrozenWildAnimationProvider;
     /// <summary>
     /// Sticky-wild variant: coins fly only to wild positions not already covered in the current
     /// free spins round, so each sticky wild is announced once.

@@ -31,13 +31,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         protected override List<double> GetResponseInitialJackpotValues()
         {
-            var specialData = GameStateMachine.CurrentResponse.AdditionalData as InternalJackpotsSpecGroup;
+            var specialData = gameStateMachine.CurrentResponse.AdditionalData as InternalJackpotsSpecGroup;
 
             if (specialData == null)
             {
-                if (GameStateMachine.PreviousResponse.AdditionalData is InternalJackpotsSpecGroup)
+                if (gameStateMachine.PreviousResponse.AdditionalData is InternalJackpotsSpecGroup)
                 {
-                    specialData = GameStateMachine.PreviousResponse.AdditionalData as InternalJackpotsSpecGroup;
+                    specialData = gameStateMachine.PreviousResponse.AdditionalData as InternalJackpotsSpecGroup;
                 }
                 else
                 {
@@ -47,24 +47,24 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             // Any(x => false) is always false, so this branch is taken whenever the manager and
             // its CurrentJackpots list exist.
-            if (PersonalJackpotManager != null
-                && PersonalJackpotManager.CurrentJackpots != null
-                && !PersonalJackpotManager.CurrentJackpots.Any(x => false))
+            if (_jackpotConfiguredBetsController != null
+                && _jackpotConfiguredBetsController.CurrentJackpots != null
+                && !_jackpotConfiguredBetsController.CurrentJackpots.Any(x => false))
             {
                 var winJackpot = new List<double>();
                 if (specialData.JackPotInitialValues != null
                     && specialData.JackPotInitialValues.Any())
                 {
                     SpecialSymbolGroup personalJPSpecialGroup = null;
-                    if (GameStateMachine.CurrentResponse != null
-                        && GameStateMachine.CurrentResponse.SpecialSymbolGroups != null
-                        && GameStateMachine.CurrentResponse.SpecialSymbolGroups.Any(x => x.Type == @"JackPotWin"))
+                    if (gameStateMachine.CurrentResponse != null
+                        && gameStateMachine.CurrentResponse.SpecialSymbolGroups != null
+                        && gameStateMachine.CurrentResponse.SpecialSymbolGroups.Any(x => x.Type == @"JackPotWin"))
                     {
-                        personalJPSpecialGroup = GameStateMachine.CurrentResponse.SpecialSymbolGroups.FirstOrDefault(x => x.Type == @"JackPotWin");
+                        personalJPSpecialGroup = gameStateMachine.CurrentResponse.SpecialSymbolGroups.FirstOrDefault(x => x.Type == @"JackPotWin");
                         // Appends a "JackpotIncrement" group with the won jackpot's value; the
                         // multiplied-win animation reads it back to keep that amount out of the
                         // division.
-                        GameStateMachine.CurrentResponse.SpecialSymbolGroups.Add(new SpecialSymbolGroup
+                        gameStateMachine.CurrentResponse.SpecialSymbolGroups.Add(new SpecialSymbolGroup
                         {
                             Type = @"JackpotIncrement",
                             TotalJackPotWin = specialData.JackPotValues[personalJPSpecialGroup.SymbolId.GetValueOrDefault()]
@@ -78,11 +78,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     {
                         if (personalJPSpecialGroup != null && personalJPSpecialGroup.SymbolId != i)
                         {
-                            winJackpot.Add(specialData.JackPotValues[i] + PersonalJackpotManager.CurrentJackpots[i]);
+                            winJackpot.Add(specialData.JackPotValues[i] + _jackpotConfiguredBetsController.CurrentJackpots[i]);
                         }
                         else
                         {
-                            winJackpot.Add(specialData.JackPotInitialValues[i] + PersonalJackpotManager.CurrentJackpots[i]);
+                            winJackpot.Add(specialData.JackPotInitialValues[i] + _jackpotConfiguredBetsController.CurrentJackpots[i]);
                         }
                     }
                 }
@@ -90,7 +90,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     for (var i = 0; i < specialData.JackPotValues.Count; i++)
                     {
-                        winJackpot.Add(specialData.JackPotValues[i] + PersonalJackpotManager.CurrentJackpots[i]);
+                        winJackpot.Add(specialData.JackPotValues[i] + _jackpotConfiguredBetsController.CurrentJackpots[i]);
                     }
                 }
 
@@ -101,11 +101,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 var jackpotValues = new List<double>();
                 SpecialSymbolGroup personalJPSpecialGroup = null;
-                if (GameStateMachine.CurrentResponse != null
-                    && GameStateMachine.CurrentResponse.SpecialSymbolGroups != null
-                    && GameStateMachine.CurrentResponse.SpecialSymbolGroups.Any(x => x.Type == @"JackPotWin"))
+                if (gameStateMachine.CurrentResponse != null
+                    && gameStateMachine.CurrentResponse.SpecialSymbolGroups != null
+                    && gameStateMachine.CurrentResponse.SpecialSymbolGroups.Any(x => x.Type == @"JackPotWin"))
                 {
-                    personalJPSpecialGroup = GameStateMachine.CurrentResponse.SpecialSymbolGroups.FirstOrDefault(x => x.Type == @"JackPotWin");
+                    personalJPSpecialGroup = gameStateMachine.CurrentResponse.SpecialSymbolGroups.FirstOrDefault(x => x.Type == @"JackPotWin");
                 }
                 for (var i = 0; i < specialData.JackPotInitialValues.Count; i++)
                 {

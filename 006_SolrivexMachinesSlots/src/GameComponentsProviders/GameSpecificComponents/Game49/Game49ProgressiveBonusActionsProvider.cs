@@ -105,7 +105,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 		{
 			// Markers are cleared instantly before the base reset animation plays.
 			return new SequenceAction(
-				new FuncIntervalAction(ResetAchievedStages, instant:true),
+				new FuncIntervalAction(ResetAchievedStages, doActionOnEnd:true),
 				base.ResetAction());
 		}
 
@@ -120,7 +120,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			// The step is captured when the action is built. A later change to _currentStep
 			// therefore does not alter which markers this action lights.
 			int step = _currentStep;
-			return new FuncIntervalAction(()=>AnimateStageAchieveNodes(step), instant:true);
+			return new FuncIntervalAction(()=>AnimateStageAchieveNodes(step), doActionOnEnd:true);
 		}
 
 		private void AnimateStageAchieveNodes(int step)

@@ -74,7 +74,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						}
 					}
 				}
-			}, instant: true);
+			}, doActionOnEnd: true);
 		}
 	}
 }

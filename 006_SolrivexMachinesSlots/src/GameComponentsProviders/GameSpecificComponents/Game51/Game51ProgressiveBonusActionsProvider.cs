@@ -91,12 +91,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				= new SequenceAction(
 					new ParallelAction(
 						new FuncIntervalAction(() => _reelEngine.StartAnimation(entity, "anim"), 
-						                       instant: true),
+						                       doActionOnEnd: true),
 						new StopSoundAction(_iconSoundModel.GetIconSound(iconId)),
 						new PlaySoundAction(_iconSoundModel.GetIconSound(iconId)),
-						new EmptyIntervalAction(animState.EnterAction.Duration)),
+						new EmptyIntervalAction((animState.EnterAction as AbstractIntervalAction).Duration)),
 					new FuncIntervalAction(() => _reelEngine.StartAnimation(entity, "anim2"),
-					                       instant: true));
+					                       doActionOnEnd: true));
 
 			return iconAnimAction;
 		}
@@ -115,7 +115,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						                       _progressiveSceneEffectNode.StateMachine.SendEvent(new ParamEvent<string>("anim"));
 					                       }
 				                       }, 
-				                       instant: true)
+				                       doActionOnEnd: true)
 				);
 		}
 

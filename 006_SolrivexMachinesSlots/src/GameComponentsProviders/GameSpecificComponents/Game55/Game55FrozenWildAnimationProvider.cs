@@ -12,6 +12,7 @@ using Pulse.Supports.Extensions;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game55
 {
+	using FrozenWildAnimationProvider = Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures.FrozenWildAnimationProvider;
 	class Game55FrozenWildAnimationProvider : FrozenWildAnimationProvider
 	{
 		public Game55FrozenWildAnimationProvider(ServiceContainer container, List<int> drawableAnimationIndexes, string marker = "FrozenWild", bool animateIcon = true, int preFrozenActionDuration = 0, string iconShowState = "anim")

@@ -18,6 +18,7 @@ using Pulse.Scene;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game55
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Plays the extra collect symbols first, then the regular progressive collection. It also
     /// writes each bonus icon's per-position win onto its artwork.

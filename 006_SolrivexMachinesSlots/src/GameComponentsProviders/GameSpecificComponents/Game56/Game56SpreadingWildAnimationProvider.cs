@@ -37,6 +37,7 @@ using ILogger = MetroLog.ILogger;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game56
 {
+    using Index = Pulse.Entities.Index;
     /// <summary>
     /// Swaps marked special symbols for their substitute icons when the reels stop and slides a
     /// feature scene from each symbol's previous position to its current one.

@@ -26,6 +26,7 @@ using ReelEngine.Utils;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game59
 {
+	using Index = Pulse.Entities.Index;
 	/// <summary>
 	/// Swaps marked reel symbols for substitute icons, either before the big win is shown or as an
 	/// animation handed to the win line strategy.

@@ -33,6 +33,7 @@ using Pulse.Actions.Easing;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game59
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// This class handles elements that needs to be updated when net response
     /// is returned.

@@ -16,7 +16,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     {
         public Game6ProgressiveBonusActionsProvider(ServiceContainer container, string movingSceneName, string progressiveSceneName,
             int stepsCount, string progressiveHolderId, string destinationHolderName) : base(container, movingSceneName,
-            progressiveSceneName, stepsCount, progressiveHolderId, destinationHolderName, logo: true)
+            progressiveSceneName, stepsCount, progressiveHolderId, destinationHolderName, progressiveLogo: true)
         {
             GameStateMachine<ISpinResponse> gsm = container.GetService<IGameStateMachineProvider>().GameStateMachine;
             gsm.FreeSpinsRecovery.Entered += () => EnableFeature(true);

@@ -25,6 +25,7 @@ using reelengine.Models;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game60
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Game60 respin bonus. Lights chase around the 52 ring items and stop on a position. For a
     /// winning response, the extra symbols are then shown on the reels and the win lines and total

@@ -20,6 +20,7 @@ using reelengine.pcl.src.GameComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game64
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     internal class Game64StopSlotAction : StopAction
     {
         private readonly GameStateMachine<ISpinResponse> _gameStateMachine;

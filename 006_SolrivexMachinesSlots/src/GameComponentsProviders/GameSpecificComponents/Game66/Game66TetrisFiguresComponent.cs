@@ -15,6 +15,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game66
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Colours board cells under falling-block figures while reels stop, and clears them again when
     /// the next spin accelerates.

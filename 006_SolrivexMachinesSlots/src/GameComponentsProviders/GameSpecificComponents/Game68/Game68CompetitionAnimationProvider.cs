@@ -21,6 +21,8 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game68
 {
+    using Index = Pulse.Entities.Index;
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Plays the end-of-spin competition: the counters appear, each collect symbol with a value
     /// sends particles to its team's counter with staggered starts, then the margin or a draw is

@@ -27,6 +27,7 @@ using Path = Pulse.IO.Path;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game70
 {
+    using ExpandingWildAnimationProvider = Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures.ExpandingWildAnimationProvider;
     /// <summary>
     /// Grows special icons over their reel when the ShortWinLines or EndFreeSpins state is entered,
     /// using a scene chosen by icon id and falling back to the first mapped scene.

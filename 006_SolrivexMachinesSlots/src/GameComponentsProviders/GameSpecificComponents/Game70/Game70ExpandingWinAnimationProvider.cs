@@ -18,6 +18,7 @@ using Path = Pulse.IO.Path;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game70
 {
+	using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
 	/// <summary>
 	/// Plays win animations on the expanded icons and counts the extra jackpot amount into the
 	/// total while the reels are faded.

@@ -18,6 +18,7 @@ using LazyAction = ReelEngine.Actions.Infra.LazyAction;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game77
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Tracks four element runes keyed by group type; each key must appear in every dictionary
     /// below, since lookups index them directly and throw on a missing key.
@@ -168,7 +169,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             _root.FindById("glow").StateMachine.SendEvent(new ParamEvent<string>("default"));
                         }
                     }
-                }, triggerOnce: true))
+                }, doActionOnEnd: true))
             );
         }
 
@@ -210,7 +211,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         returnActions.Add(new FuncIntervalAction(() =>
                         {
                             _root.FindById("soundCollect").StateMachine.SendEvent(new ParamEvent<string>("play"));
-                        }, triggerOnce: false));
+                        }, doActionOnEnd: false));
                     }
                 }
             }
@@ -233,7 +234,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new FuncIntervalAction(() =>
                 {
                     movingScene.StateMachine.SendEvent(new ParamEvent<string>(_movingScenesAnimNames[elementKey]));
-                }, triggerOnce: false),
+                }, doActionOnEnd: false),
                 lazyMovingAction
             );
         }
@@ -341,7 +342,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     _elementSymbolsNodes[symbol.Key].StateMachine.SendEvent(new ParamEvent<string>("default"));
                     _elementSymbolsAnimations[symbol.Key] = false;
                 }
-            }, triggerOnce: true);
+            }, doActionOnEnd: true);
         }
 
         private AbstractAction SwitchToActiveElementsSymbols()
@@ -353,7 +354,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     _elementSymbolsNodes[symbol.Key].StateMachine.SendEvent(new ParamEvent<string>("active"));
                     _elementSymbolsAnimations[symbol.Key] = true;
                 }
-            }, triggerOnce: true);
+            }, doActionOnEnd: true);
         }
 
         #endregion

@@ -70,7 +70,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new ElementControllingEntry(new List<string> {"freeSpin"}, hideControllingItems, null, new List<string> {"respin"}, respinCondition),
                 
                 new ElementControllingEntry(new List<string> {"freeSpin","endFreeSpinsPopup","ShortWinLines"}, hideControllingItems, new List<string> { "empty" }, null, gameResultCondition),
-                new ElementControllingEntry(new List<string> {"endFreeSpinsPopup"}, hideControllingItems, new List<string> { "regular", "default" }, null),
+                new ElementControllingEntry(new List<string> {"endFreeSpinsPopup"}, hideControllingItems, new List<string> { "regular", "default" }, null, null),
             };
         }
     }

@@ -46,7 +46,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
        
         private AbstractAction BuildAnimationAction()
         {
-            var response = _gameStateMachine.CurrentResponse.SpecialSymbolGroups?.FirstOrDefault(p => p.Type == SpecialSymbolTypes.HiddenPositions);
+            var response = _gameStateMachine.CurrentResponse.SpecialSymbolGroups?.FirstOrDefault(p => p.Type == "HiddenPositions");
             if (response != null)
             {
                 // More than one hidden position selects "show_2", one or zero "show_1"; this

@@ -18,8 +18,10 @@ using System.Collections;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
 using reelengine.pcl.src.GameConfig;
+using Pulse.Events;
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game84
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Stops the reels from left to right. When a TNT box run is possible, it accelerates the last
     /// reel and plays anticipation for box symbols on the reels that stop before it.

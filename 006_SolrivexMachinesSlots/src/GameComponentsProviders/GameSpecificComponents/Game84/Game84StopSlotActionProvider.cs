@@ -17,6 +17,7 @@ using reelengine.pcl.src.GameConfig;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game84
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Chooses which action stops the slot for a spin.
     /// </summary>

@@ -21,6 +21,7 @@ using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineAct
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game84
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Builds win-line animations where marked symbols play an explosion, the win lines show, and
     /// the marked cells are then redrawn with the explosion symbol.

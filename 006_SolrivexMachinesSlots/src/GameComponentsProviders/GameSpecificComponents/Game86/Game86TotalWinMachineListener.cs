@@ -22,10 +22,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         public override void OnShortWinLinesEntered(ISpinResponse current, ISpinResponse previous)
         {
-            if (current.IsFreeSpins && current.SpecialSymbolGroups.Any(x => x.Type == SpecialSymbolTypes.FreeSpinWin))
+            if (current.IsFreeSpins && current.SpecialSymbolGroups.Any(x => x.Type == "FreeSpinWin"))
             {
-                var groupWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == SpecialSymbolTypes.FreeSpinWin);
-                var totalWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == SpecialSymbolTypes.FreeSpinTotalWin);
+                var groupWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "FreeSpinWin");
+                var totalWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "FreeSpinTotalWin");
                 // Reads groupWin.TotalJackPotWin with .Value, so a FreeSpinWin group must carry a
                 // value; a missing FreeSpinTotalWin group gives a null totalWin and this line
                 // throws.
@@ -41,11 +41,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             // Free spins that are already running add this spin's win onto the free-spin total;
             // FreeSpinsInfo.TotalWin must be set or .Value throws.
-            if (current.IsFreeSpins && current.FreeSpinsInfo.Event != FreeSpinsEvents.Started)
+            if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started")
             {
                 _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin, 600);
             }
-            else if (current.IsFreeSpins && current.FreeSpinsInfo.Event == FreeSpinsEvents.Started)
+            else if (current.IsFreeSpins && current.FreeSpinsInfo.Event == "started")
             {
                 // The spin that starts free spins hides the counter, since no free-spin total
                 // exists yet.
@@ -59,10 +59,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         public override void OnEndOfFreeSpinsEntered(ISpinResponse current, ISpinResponse previous)
         {
-            if (current.IsFreeSpins && current.SpecialSymbolGroups.Any(x => x.Type == SpecialSymbolTypes.FreeSpinWin))
+            if (current.IsFreeSpins && current.SpecialSymbolGroups.Any(x => x.Type == "FreeSpinWin"))
             {
-                var groupWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == SpecialSymbolTypes.FreeSpinWin);
-                var totalWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == SpecialSymbolTypes.FreeSpinTotalWin);
+                var groupWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "FreeSpinWin");
+                var totalWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "FreeSpinTotalWin");
                 _totalWinController.AddTotalWin(totalWin.TotalJackPotWin ?? 0, groupWin.TotalJackPotWin.Value, 600);
             }
             else
@@ -85,12 +85,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             // Only a bonus that starts or adds free spins keeps the counter; every other exit
             // falls through to HideView.
-            if (current.IsFreeSpins && current.FreeSpinsInfo != null && (current.FreeSpinsInfo.Event==FreeSpinsEvents.Added||current.FreeSpinsInfo.Event==FreeSpinsEvents.Started))
+            if (current.IsFreeSpins && current.FreeSpinsInfo != null && (current.FreeSpinsInfo.Event=="added"||current.FreeSpinsInfo.Event=="started"))
             {
-                if (current.SpecialSymbolGroups != null && current.SpecialSymbolGroups.Any(x => x.Type == SpecialSymbolTypes.FreeSpinTotalWin))
+                if (current.SpecialSymbolGroups != null && current.SpecialSymbolGroups.Any(x => x.Type == "FreeSpinTotalWin"))
                 {
-                    var groupWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == SpecialSymbolTypes.FreeSpinWin);
-                    var totalWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == SpecialSymbolTypes.FreeSpinTotalWin);
+                    var groupWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "FreeSpinWin");
+                    var totalWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "FreeSpinTotalWin");
                     // Without a FreeSpinWin group there is nothing to add, so the running total is
                     // shown as it is.
                     if (groupWin==null)
@@ -111,19 +111,19 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         public override void OnFreeSpinRecoveryEntered(ISpinResponse current, ISpinResponse previous)
         {
-            if (current.IsFreeSpins && current.SpecialSymbolGroups != null && current.SpecialSymbolGroups.Any(x => x.Type == SpecialSymbolTypes.FreeSpinTotalWin))
+            if (current.IsFreeSpins && current.SpecialSymbolGroups != null && current.SpecialSymbolGroups.Any(x => x.Type == "FreeSpinTotalWin"))
             {
-                var totalWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == SpecialSymbolTypes.FreeSpinTotalWin);
+                var totalWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "FreeSpinTotalWin");
                 _totalWinController.ShowTotalWin(totalWin.TotalJackPotWin ?? 0, 600);
             }
         }
 
         public override void OnBeginBonusEntered(ISpinResponse current, ISpinResponse previous)
         {
-            if (current.IsFreeSpins && current.SpecialSymbolGroups.Any(x => x.Type == SpecialSymbolTypes.FreeSpinWin))
+            if (current.IsFreeSpins && current.SpecialSymbolGroups.Any(x => x.Type == "FreeSpinWin"))
             {
-                var groupWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == SpecialSymbolTypes.FreeSpinWin);
-                var totalWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == SpecialSymbolTypes.FreeSpinTotalWin);
+                var groupWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "FreeSpinWin");
+                var totalWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "FreeSpinTotalWin");
                 _totalWinController.AddTotalWin(totalWin.TotalJackPotWin ?? 0, groupWin.TotalJackPotWin.Value, 600);
             }
             else
@@ -134,10 +134,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         public override void OnBeginScatterEntered(ISpinResponse current, ISpinResponse previous)
         {
-            if (current.IsFreeSpins && current.SpecialSymbolGroups.Any(x => x.Type == SpecialSymbolTypes.FreeSpinWin))
+            if (current.IsFreeSpins && current.SpecialSymbolGroups.Any(x => x.Type == "FreeSpinWin"))
             {
-                var groupWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == SpecialSymbolTypes.FreeSpinWin);
-                var totalWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == SpecialSymbolTypes.FreeSpinTotalWin);
+                var groupWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "FreeSpinWin");
+                var totalWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "FreeSpinTotalWin");
                 _totalWinController.AddTotalWin(totalWin.TotalJackPotWin ?? 0, groupWin.TotalJackPotWin.Value, 600);
             }
             else
@@ -164,10 +164,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         public override void OnStoppingEntered(ISpinResponse current, ISpinResponse previous)
         {
-            if (current.IsFreeSpins && current.SpecialSymbolGroups.Any(x => x.Type == SpecialSymbolTypes.FreeSpinWin))
+            if (current.IsFreeSpins && current.SpecialSymbolGroups.Any(x => x.Type == "FreeSpinWin"))
             {
-                var groupWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == SpecialSymbolTypes.FreeSpinWin);
-                var totalWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == SpecialSymbolTypes.FreeSpinTotalWin);
+                var groupWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "FreeSpinWin");
+                var totalWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "FreeSpinTotalWin");
                 current.TotalWin = groupWin.TotalJackPotWin.Value;
                 current.FreeSpinsInfo.TotalWin = totalWin.TotalJackPotWin;
             }

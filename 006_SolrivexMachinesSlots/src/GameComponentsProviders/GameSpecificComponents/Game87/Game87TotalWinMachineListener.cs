@@ -17,7 +17,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         public override void OnEndOfFreeSpinsEntered(ISpinResponse current, ISpinResponse previous)
         {
-            var collectSymbolGroup = current?.SpecialSymbolGroups?.FirstOrDefault(s => s.Type == SpecialSymbolTypes.CollectSymbolsWin);
+            var collectSymbolGroup = current?.SpecialSymbolGroups?.FirstOrDefault(s => s.Type == "CollectSymbolsWin");
             // A response whose AdditionalData is an InternalCollapsingSpecGroup skips the add-up
             // entirely here.
             var internalCollapsingSpecGroup = current.AdditionalData as InternalCollapsingSpecGroup;
@@ -27,11 +27,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // A collect-symbols win is used as the base in place of the free-spin total.
                 if (collectSymbolGroup != null)
                 {
-                    TotalWinController.AddTotalWin(collectSymbolGroup.TotalJackPotWin ?? 0, current.TotalWin, 600);
+                    _totalWinController.AddTotalWin(collectSymbolGroup.TotalJackPotWin ?? 0, current.TotalWin, 600);
                 }
                 else
                 {
-                    TotalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin, 600);
+                    _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin, 600);
                 }
             }
         }
@@ -40,11 +40,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             if (!current.IsFreeSpins)
             {
-                TotalWinController.ShowTotalWin(current.TotalWin, 600);
+                _totalWinController.ShowTotalWin(current.TotalWin, 600);
             }
-            else if (current.FreeSpinsInfo.Event == FreeSpinsEvents.Finished)
+            else if (current.FreeSpinsInfo.Event == "finished")
             {
-                TotalWinController.ShowTotalWin(current.FreeSpinsInfo.TotalWin ?? 0, 600);
+                _totalWinController.ShowTotalWin(current.FreeSpinsInfo.TotalWin ?? 0, 600);
             }
         }
     }

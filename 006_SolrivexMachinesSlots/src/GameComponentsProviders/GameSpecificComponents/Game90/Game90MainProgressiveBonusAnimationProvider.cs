@@ -126,7 +126,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					var changeDestinationAction = new FuncIntervalAction(() =>
 					{
 						(localActionsProvider as Game90ProgressiveBonusActionsProvider).ChangeDestinationHolder();
-					}, autoEnd: true);
+					}, doActionOnEnd: true);
 
 					if (isAnyModuleWasOpen)
 					{

@@ -11,6 +11,7 @@ using reelengine.pcl;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game90
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// The module index is the position in the module list, while the id is the module's own
     /// number; open counts give how many collected items open each module.

@@ -23,6 +23,7 @@ using ReelEngine.Utils;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game90
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public partial class Game90ProgressiveBonusActionsProvider : GameComponentProvider, IProgressiveBonusActionsProvider
     {
         /// <summary>

@@ -10,6 +10,7 @@ using ReelEngine.DefaultGame.GameComponentsProviders.SlotAnimation;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game90
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game90ReelsSlotModulePrimaryActionsProvider : SlotModulePrimaryActionsProvider
     {
         private readonly ReelsEngine _reelEngine;

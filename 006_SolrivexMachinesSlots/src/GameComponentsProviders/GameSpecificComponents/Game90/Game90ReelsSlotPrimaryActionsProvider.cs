@@ -8,6 +8,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game90
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game90ReelsSlotPrimaryActionsProvider : SlotPrimaryActionsProvider
     {
         private readonly ReelsEngine _reelEngine;

@@ -16,6 +16,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game93
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Freezes wild icons at fixed cell positions while free spins are shown or recovered, and
     /// clears the frozen set when the end-of-free-spins popup opens.

@@ -20,6 +20,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game93
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Game93 flies a multiplier symbol from the reels to the win counter after a MultiplyWin spin
     /// stops.
@@ -82,7 +83,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             SpecialSymbolGroup group = null;
             if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups != null)
             {
-                group = _gameStateMachine.CurrentResponse.SpecialSymbolGroups.FirstOrDefault(x => x.Type == SpecialSymbolTypes.MultiplyWin);
+                group = _gameStateMachine.CurrentResponse.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "MultiplyWin");
             }
 
             if (group != null)
@@ -138,7 +139,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             SpecialSymbolGroup multiplier = null;
             if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups != null)
             {
-                multiplier = _gameStateMachine.CurrentResponse.SpecialSymbolGroups.FirstOrDefault(x => x.Type == SpecialSymbolTypes.MultiplyWin);
+                multiplier = _gameStateMachine.CurrentResponse.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "MultiplyWin");
             }
             // When a multiplier is present the base display is skipped, so the flight sequence
             // alone sets the counter.

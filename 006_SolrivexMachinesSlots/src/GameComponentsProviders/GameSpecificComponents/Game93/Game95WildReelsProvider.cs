@@ -14,6 +14,7 @@ using System.Linq;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game93
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// During free spins, freezes the reels named in the response's "FrozenWild" group and gives
     /// their stopped entities drawables counted from _drawId.

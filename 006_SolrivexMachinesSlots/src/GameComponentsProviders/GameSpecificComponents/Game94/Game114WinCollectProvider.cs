@@ -26,6 +26,7 @@ using ReelEngine.Actions.Infra;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game94
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// On the stop state, flies each prize symbol to the total win, adds its value to the shown
     /// total and resets jackpot counters.

@@ -12,6 +12,7 @@ using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game94
 {
+    using Index = Pulse.Entities.Index;
     /// <summary>
     /// Keeps prize values for price symbols keyed by reel-grid position, plus random placeholder
     /// values shown while the reels spin.

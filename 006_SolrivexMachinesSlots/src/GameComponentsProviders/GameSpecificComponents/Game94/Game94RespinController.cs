@@ -25,6 +25,7 @@ using Solrivex.Features;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game94
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Drives the free-respin counter and, when a respin round starts, raises symbols outside the
     /// visible rows to a higher drawing layer.

@@ -11,6 +11,7 @@ using System.Linq;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game94
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Builds a fresh stop action per spin, reading the current response's view reels, win lines
     /// and win positions at call time, so it must be called only after the spin response has

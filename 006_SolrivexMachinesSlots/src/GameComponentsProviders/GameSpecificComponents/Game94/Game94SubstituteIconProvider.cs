@@ -14,6 +14,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game94
 {
+	using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
 	/// <summary>
 	/// Swaps stacked wild symbols (icon 2) that all lie on winning lines for big-wild graphics and
 	/// records their positions in a "BigWildSymbol" group.

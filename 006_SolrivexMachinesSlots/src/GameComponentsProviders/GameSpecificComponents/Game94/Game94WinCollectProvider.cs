@@ -21,6 +21,7 @@ using ReelEngine.GameStateMachine;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game94
 {
+	using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
 	/// <summary>
 	/// Collects prize symbols into the shown total win after the reels stop, one symbol at a time,
 	/// with the win animation and a personal jackpot counter reset for each.

@@ -13,6 +13,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game95
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Adds stop animations for icons 0 and 1. The first hit of an icon on a reel uses the
     /// "anticipation" clip and any further hit on the same reel uses "anticipation2".

@@ -194,7 +194,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 {
                                     foreach (KeyValuePair<int, List<int>> anticipation in _symbols)
                                     {
-                                        _reelSoundModel.AnticipatorSound(anticipation.Key).Stop();
+                                        _reelSoundModel.AnticipatorSound(anticipation.Key, 0).Stop();
                                     }
                                 }, true));
 
@@ -231,7 +231,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     {
                         removeSoundActions.Add(new FuncIntervalAction(() =>
                         {
-                            _reelSoundModel.AnticipatorSound(symbol.Key).Stop();
+                            _reelSoundModel.AnticipatorSound(symbol.Key, 0).Stop();
                         }, true));
                     }
                 }
@@ -283,7 +283,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 foreach (KeyValuePair<int, List<int>> anticipation in _symbols)
                 {
-                    _reelSoundModel.AnticipatorSound(anticipation.Key).Stop();
+                    _reelSoundModel.AnticipatorSound(anticipation.Key, 0).Stop();
                 }
             }, true);
         }
@@ -297,7 +297,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             foreach (KeyValuePair<int, List<int>> anticipation in _symbols)
             {
-                _reelSoundModel.AnticipatorSound(anticipation.Key).Stop();
+                _reelSoundModel.AnticipatorSound(anticipation.Key, 0).Stop();
             }
         }
 

@@ -14,6 +14,7 @@ using System.Linq;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game95
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Marks the reels named by a "FrozenWild" group as frozen while free spins run and releases
     /// them when the end-of-free-spins popup opens.

@@ -25,6 +25,7 @@ using MetroLog.Targets;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game97
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Builds the collect sequence played when the game enters Stop: each "SymbolPrice" prize
     /// symbol animates, a feature scene flies from its cell to the total win holder, and its amount

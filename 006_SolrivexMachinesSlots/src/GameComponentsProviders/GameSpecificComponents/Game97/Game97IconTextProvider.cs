@@ -23,6 +23,8 @@ using Pulse.Actions.Interval;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game97
 {
+    using Index = Pulse.Entities.Index;
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// On entering free spins, plays each "SymbolAmount" gift symbol in reel order and attaches an
     /// IconValueDescription so the symbol keeps showing its amount.

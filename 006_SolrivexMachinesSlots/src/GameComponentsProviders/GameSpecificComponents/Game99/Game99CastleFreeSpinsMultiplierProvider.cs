@@ -17,6 +17,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game99
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
 
     /// <summary>
     /// Shows the castle multiplier during "freeSpinsMermaidMap" free spins by hooking the Stop,

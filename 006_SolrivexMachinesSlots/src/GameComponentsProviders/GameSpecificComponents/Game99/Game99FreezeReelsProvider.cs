@@ -16,6 +16,7 @@ using Solrivex.Machines.Slots.SkinTone.Service.FreeSpin;
 using Solrivex.Machines.Slots.Game27.Actions.FreeSpinsInfoActions;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game99 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// In the map free-spin mode, freezes the middle reel and redraws each of its stopped icons
     /// with a fixed icon id.

@@ -14,6 +14,7 @@ using Pulse;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game99
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Stop-behavior provider for reel stops: builds per-position highlight descriptions for icons
     /// that can still win or that carry a prize value.

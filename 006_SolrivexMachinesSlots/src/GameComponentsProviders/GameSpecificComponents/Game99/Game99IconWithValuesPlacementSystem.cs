@@ -17,6 +17,7 @@ using Pulse.Scene;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game99
 {
+    using Index = Pulse.Entities.Index;
     internal class Game99IconWithValuesPlacementSystem : BaseSystem
     {
         private readonly AbstractIconWithValuesProvider _iconWithValuesProvider;

@@ -12,6 +12,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game99
 {
+	using Index = Pulse.Entities.Index;
 	/// <summary>
 	/// Keeps two maps keyed by reel position: real prize values from the server response and
 	/// placeholder values shown while reels spin.

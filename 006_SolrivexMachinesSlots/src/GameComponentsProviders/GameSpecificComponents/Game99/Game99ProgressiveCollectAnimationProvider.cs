@@ -17,6 +17,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game99
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game99ProgressiveCollectAnimationProvider : ProgressiveBonusAnimationProvider
     {
         private readonly Pulse.Scene.Node _gameNode;

@@ -15,6 +15,7 @@ using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using ReelEngine.Utils;
 using reelengine.pcl;
+using Pulse.Events;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game99
 {

@@ -12,9 +12,11 @@ using ReelEngine.NetAPI;
 using ReelEngine.Utils;
 using reelengine.pcl.src.GameComponentsProviders;
 using Node = Pulse.Scene.Node;
+using Pulse.Events;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game99
 {
+	using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
 	public class Game99RespinTotalWinCollectProvider : GameComponentProvider
 	{
 		#region Properties

@@ -17,6 +17,7 @@ using Pulse.Platform;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game99
 {
+	using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
 	/// <summary>
 	/// Draws static icons, clipping each one to its own row with a scissor rectangle while only its
 	/// reel spins.

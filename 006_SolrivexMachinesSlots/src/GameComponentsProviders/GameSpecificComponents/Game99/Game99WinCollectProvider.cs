@@ -23,6 +23,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game99
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game99WinCollectProvider : ResponseDependentGameComponentProvider
     {
         #region fields

@@ -21,6 +21,7 @@ using reelengine.pcl.EntitySystems;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.src.GameComponentsProviders;
 using reelengine.pcl.src.Actions;
+using ReelEngine.Utils;
 
 #endregion
 

@@ -123,7 +123,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 prizeScene.StateMachine.SendEvent(new ParamEvent<string>("show"));
             }));
             // Waits for the "show" enter action to play out; a missing action gives a zero wait.
-            prizeToHudAnimations.Add(new EmptyIntervalAction(prizeScene.StateMachine.FindStateById("show").EnterAction?.Duration ?? 0));
+            prizeToHudAnimations.Add(new EmptyIntervalAction((prizeScene.StateMachine.FindStateById("show").EnterAction as AbstractIntervalAction)?.Duration ?? 0));
 
             // Fixed 400 ms pause between showing the prize and its flight.
             prizeToHudAnimations.Add(new EmptyIntervalAction(400));
@@ -139,7 +139,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             // Flight time follows the "fly" state's enter action so movement and animation end
             // together; without one the flight takes zero time.
-            prizeToHudAnimations.Add(FlyAnimation(prizeScene, startPosition, endPosition, prizeScene.StateMachine.FindStateById("fly").EnterAction?.Duration ?? 0));
+            prizeToHudAnimations.Add(FlyAnimation(prizeScene, startPosition, endPosition, (prizeScene.StateMachine.FindStateById("fly").EnterAction as AbstractIntervalAction)?.Duration ?? 0));
 
             var hudAnimations = new List<AbstractAction>();
             hudAnimations.Add(new FuncIntervalAction(() =>
@@ -148,7 +148,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 _animNode.StateMachine.SendEvent(new ParamEvent<string>("anim"));
             }));
             // Falls back to 100 ms when the scene has no "expand" state or action.
-            hudAnimations.Add(new EmptyIntervalAction(prizeScene.StateMachine.FindStateById("expand")?.EnterAction?.Duration ?? 100));
+            hudAnimations.Add(new EmptyIntervalAction((prizeScene.StateMachine.FindStateById("expand")?.EnterAction as AbstractIntervalAction)?.Duration ?? 100));
 
             hudAnimations.Add(new FuncIntervalAction(() =>
             {
@@ -252,7 +252,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // so the next step starts after the holder finishes.
             if (waitDelay)
             {
-                animations.Add(new EmptyIntervalAction(endNode.StateMachine.FindStateById("win").EnterAction?.Duration ?? 0));
+                animations.Add(new EmptyIntervalAction((endNode.StateMachine.FindStateById("win").EnterAction as AbstractIntervalAction)?.Duration ?? 0));
             }
 
             return animations.Any() ? new SequenceAction(animations) : (AbstractAction) new EmptyIntervalAction(0);

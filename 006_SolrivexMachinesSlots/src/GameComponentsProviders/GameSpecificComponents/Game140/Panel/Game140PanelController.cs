@@ -108,7 +108,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			}, true));
 			// The wait matches the length of the "win" enter animation, or zero when that state
 			// has no enter action, so the next step starts after the panel has finished.
-			actions.Add(new EmptyIntervalAction(_prizePanel.StateMachine.FindStateById(state).EnterAction?.Duration ?? 0));
+			actions.Add(new EmptyIntervalAction((_prizePanel.StateMachine.FindStateById(state).EnterAction as AbstractIntervalAction)?.Duration ?? 0));
 			return new SequenceAction(actions);
 		}
 
@@ -124,7 +124,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				wild.StateMachine.SendEvent(new ParamEvent<string>(transitionState));
 			}, true));
 
-			actions.Add(new EmptyIntervalAction(wild.StateMachine.FindStateById(transitionState).EnterAction?.Duration ?? 0));
+			actions.Add(new EmptyIntervalAction((wild.StateMachine.FindStateById(transitionState).EnterAction as AbstractIntervalAction)?.Duration ?? 0));
 
 			return new SequenceAction(actions);
 		}
@@ -154,7 +154,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 			// The wait is read when the action is built, so the animation state machine needs a
 			// state whose id equals fgType at that moment.
-			var actionTime = _wildTransformAnim.StateMachine.FindStateById(fgType).EnterAction?.Duration ?? 0;
+			var actionTime = (_wildTransformAnim.StateMachine.FindStateById(fgType).EnterAction as AbstractIntervalAction)?.Duration ?? 0;
 			actions.Add(new EmptyIntervalAction(actionTime));
 			// The sound is stopped only after the parallel block ends, which lasts as long as the
 			// longest of the wild activations and the transform animation.
@@ -194,7 +194,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				jackpotNode.StateMachine.SendEvent(new ParamEvent<string>("win"));
 			}, true));
 
-			actions.Add(new EmptyIntervalAction(jackpotNode.StateMachine.FindStateById("win").EnterAction?.Duration ?? 0));
+			actions.Add(new EmptyIntervalAction((jackpotNode.StateMachine.FindStateById("win").EnterAction as AbstractIntervalAction)?.Duration ?? 0));
 
 			return new SequenceAction(actions);
 		}
@@ -236,7 +236,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				_panelNode.StateMachine.SendEvent(new ParamEvent<string>(state));
 			}, true));
 
-			var actionTime = _panelNode.StateMachine.FindStateById(state).EnterAction?.Duration ?? 0;
+			var actionTime = (_panelNode.StateMachine.FindStateById(state).EnterAction as AbstractIntervalAction)?.Duration ?? 0;
 
 			actions.Add(new EmptyIntervalAction(actionTime));
 

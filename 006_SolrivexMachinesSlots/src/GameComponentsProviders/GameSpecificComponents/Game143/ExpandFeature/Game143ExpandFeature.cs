@@ -14,6 +14,7 @@ using ReelEngine.GameComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game143.ExpandFeature
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game143ExpandFeature: IconTransformProviderBase, IGame143ExpandFeature
     {
         private ServiceContainer _container;

@@ -15,6 +15,7 @@ using ReelEngine.GameComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game143.Overrides
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Fires a per-reel "win_reel_N" event on the reel animation node when a filtered icon appears
     /// during rotation, and suppresses it while fast spins are on.

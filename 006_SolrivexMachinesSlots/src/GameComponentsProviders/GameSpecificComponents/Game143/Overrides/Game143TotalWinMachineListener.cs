@@ -19,27 +19,27 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         public override void OnWaitAccelerationCompleteExited(ReelEngine.NetAPI.ISpinResponse current, ReelEngine.NetAPI.ISpinResponse previous)
         {
-            TotalWinController.StopActionsOnAccelerate();
+            _totalWinController.StopActionsOnAccelerate();
             var respinGroup = StateMachine.CurrentResponse.AdditionalData as ReelEngine.NetAPI.InternalRespinSpecGroup;
             // Once a respin has started, the running win actions are stopped and the display stays
             // visible.
             if (respinGroup?.RespinStarted == true) //respine is started
             {
-                TotalWinController.StopActionsOnAccelerate();
+                _totalWinController.StopActionsOnAccelerate();
             }
             else if (current.IsRespin == false && (current.IsFreeSpins == false || current.FreeSpinsInfo.Event == "started"))
             {
-                TotalWinController.HideView();
+                _totalWinController.HideView();
             }
             else
             {
-                TotalWinController.ResetWinState();
+                _totalWinController.ResetWinState();
             }
         }
         
         public override void OnAccelerateExited(ReelEngine.NetAPI.ISpinResponse currentResponse, ReelEngine.NetAPI.ISpinResponse previousResponse)
          {
-             TotalWinController.StopActionsOnAccelerate();
+             _totalWinController.StopActionsOnAccelerate();
          }
          
          public override void OnAccelerateEntered(ReelEngine.NetAPI.ISpinResponse current, ReelEngine.NetAPI.ISpinResponse previous)
@@ -48,7 +48,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
              // reels accelerate.
              if (current.IsFreeSpins && current.IsRespin == false && current.FreeSpinsInfo.Event == "finished")
              {
-                 TotalWinController.HideView();
+                 _totalWinController.HideView();
              }
          }
         
@@ -74,11 +74,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                      if (totalWin == 0 && currentRoundWin == 0)
                      {
-                         TotalWinController.HideView();
+                         _totalWinController.HideView();
                      }
                      else
                      {
-                         TotalWinController.AddTotalWin(totalWin, currentRoundWin, 600);
+                         _totalWinController.AddTotalWin(totalWin, currentRoundWin, 600);
                      }
                  }
                  else if(respinGroup.RespinCounter < respinGroup.Groups.Count)
@@ -100,7 +100,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                      // The multiplier win is taken out of the round win so that it is not counted
                      // twice when it is added separately.
-                     TotalWinController.AddCurrentWin(freespinsCurrentRoundWin, roundWin - _slotController.GetMultiplierWin(), 600);
+                     _totalWinController.AddCurrentWin(freespinsCurrentRoundWin, roundWin - _slotController.GetMultiplierWin(), 600);
                  }
              }
          }
@@ -117,7 +117,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                  {
                      if (current.IsFreeSpins == false || current.FreeSpinsInfo.Event == "started")
                      {
-                         TotalWinController.ShowTotalWin(respinGroup.FirstWin, 600);
+                         _totalWinController.ShowTotalWin(respinGroup.FirstWin, 600);
                      }
                      else
                      {
@@ -127,14 +127,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                                  respinGroup.Groups.Skip(respinGroup.RespinCounter).Sum(round => round.RoundWin);
                          
                          var freespinsCurrentRoundWin = respinGroup.FirstWin;
-                         TotalWinController.AddCurrentWin(freeSpinsTotalWin, freespinsCurrentRoundWin - _slotController.GetMultiplierWin(), 600);
+                         _totalWinController.AddCurrentWin(freeSpinsTotalWin, freespinsCurrentRoundWin - _slotController.GetMultiplierWin(), 600);
                      }
                  }
                  else if(respinGroup.RespinCounter < respinGroup.Groups.Count)
                  {
                      if (current.IsFreeSpins == false || current.FreeSpinsInfo.Event == "started")
                      {
-                         TotalWinController.ShowTotalWin(respinGroup.CurrentRound.RoundWin, 600);
+                         _totalWinController.ShowTotalWin(respinGroup.CurrentRound.RoundWin, 600);
                      }
                  }
              }
@@ -148,14 +148,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                  {
                      if (current.IsFreeSpins == false || current.FreeSpinsInfo.Event == "started")
                      {
-                         TotalWinController.ShowTotalWin(current.TotalWin, 600);
+                         _totalWinController.ShowTotalWin(current.TotalWin, 600);
                      }
                  }
                  else
                  {
                      if (current.IsFreeSpins == false || current.FreeSpinsInfo.Event == "started")
                      {
-                         TotalWinController.ShowTotalWin(collapseGroup.CurrentRound.RoundWin, 600);
+                         _totalWinController.ShowTotalWin(collapseGroup.CurrentRound.RoundWin, 600);
                      }
                  }
              }
@@ -170,21 +170,21 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                          var multiplierWin = _slotController.GetMultiplierWin();
                          if (multiplierWin == 0)
                          {
-                             TotalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin, 600);
+                             _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin, 600);
                          }
                          else
                          {
-                             TotalWinController.AddCurrentWin(current.FreeSpinsInfo.TotalWin.Value - current.TotalWin, current.TotalWin - _slotController.GetMultiplierWin(), 600);
+                             _totalWinController.AddCurrentWin(current.FreeSpinsInfo.TotalWin.Value - current.TotalWin, current.TotalWin - _slotController.GetMultiplierWin(), 600);
                          }
                      }
                      else
                      {
-                         TotalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin, 600);
+                         _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin, 600);
                      }
                  }
                  else
                  {
-                     TotalWinController.ShowTotalWin(current.TotalWin, 600);
+                     _totalWinController.ShowTotalWin(current.TotalWin, 600);
                  }
              }
          }
@@ -196,7 +196,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
              // plain base spins.
              if (current.IsFreeSpins == false && (current.AdditionalData as InternalRespinSpecGroup) == null)
              {
-                 TotalWinController.ShowTotalWin(current.TotalWin, 600);
+                 _totalWinController.ShowTotalWin(current.TotalWin, 600);
              }
          }
         

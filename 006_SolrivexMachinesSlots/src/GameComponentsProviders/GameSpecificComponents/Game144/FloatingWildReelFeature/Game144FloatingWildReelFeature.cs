@@ -18,6 +18,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game144.FloatingWildReelFeature
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     public class Game144FloatingWildReelFeature : IGame144FloatingWildReelFeature
     {
         private readonly ServiceContainer _container;

@@ -147,7 +147,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // Levels are clamped to 3, so a module at level 5 shows pers_1_3. A level
                         // of 2 selects pers_1_2 as is.
                         var level = modulesInfo.Modules[1].Level > 3 ? 3 : modulesInfo.Modules[1].Level;
-                        ((_root.FindById<Node>("character_1") as BaseNode).FindById<Node>("pers_1_" + level) as BaseNode)
+                        ((_root.FindById<Node>("character_1") as Node).FindById<Node>("pers_1_" + level) as Node)
                             .StateMachine.SendEvent(new ParamEvent<string>("idle"));
                     }
 
@@ -157,7 +157,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             .StateMachine.SendEvent(new ParamEvent<string>("pers_2"));
                         
                         var level = modulesInfo.Modules[2].Level > 3 ? 3 : modulesInfo.Modules[2].Level;
-                        ((_root.FindById<Node>("character_2") as BaseNode).FindById<Node>("pers_2_" + level) as BaseNode)
+                        ((_root.FindById<Node>("character_2") as Node).FindById<Node>("pers_2_" + level) as Node)
                             .StateMachine.SendEvent(new ParamEvent<string>("idle"));
                     }
 
@@ -166,7 +166,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         _root.FindById<Node>("wizard")
                             .StateMachine.SendEvent(new ParamEvent<string>("pers_3"));
                         var level = modulesInfo.Modules[3].Level > 3 ? 3 : modulesInfo.Modules[3].Level;
-                        ((_root.FindById<Node>("character_3") as BaseNode).FindById<Node>("pers_3_" + level) as BaseNode)
+                        ((_root.FindById<Node>("character_3") as Node).FindById<Node>("pers_3_" + level) as Node)
                             .StateMachine.SendEvent(new ParamEvent<string>("idle"));
                     }
                 })
@@ -242,7 +242,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // The pause borrows the duration of the wizard's pers_0_1 enter animation, and it
             // applies only when the shop page differs from the finished character. Otherwise the
             // wait is 0.
-            if (_inGameShop.GetCurrentPage() != fsId) waitTime = ((_root.FindById<Node>("wizard") as BaseNode)
+            if (_inGameShop.GetCurrentPage() != fsId) waitTime = ((_root.FindById<Node>("wizard") as Node)
                 .StateMachine.FindStateById("pers_0_1")
                 .EnterAction as AbstractIntervalAction).Duration;
             return new SequenceAction(
@@ -272,7 +272,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             // The wizard's active state shows which page it is on, and this overrides the shop's
             // own page when it matches a pers_ state.
-            var currentWizardState = ((_root.FindById<Node>("wizard") as BaseNode)
+            var currentWizardState = ((_root.FindById<Node>("wizard") as Node)
                 .StateMachine.GetActiveStates()).FirstOrDefault();
             var isWizardBuySt = currentWizardState != null && currentWizardState.Id != null && currentWizardState.Id.Contains("pers_");
             var currentPage = _inGameShop.GetCurrentPage();
@@ -313,7 +313,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 if ((modulesInfo.NextModules != null) && (modulesInfo.NextModules.Count() != 0))
                     nextlevel = modulesInfo.NextModules[currentPage].Level > 3 ? 3 : modulesInfo.NextModules[currentPage].Level;
                 var characterNode = _root.FindById<Node>("character_" + currentPage) as BaseNode;
-                var currentCharScene = (characterNode.FindById<Node>("pers_" + currentPage + "_" + nextlevel) as BaseNode);
+                var currentCharScene = (characterNode.FindById<Node>("pers_" + currentPage + "_" + nextlevel) as Node);
 
                 // The level-up branch runs only when the shop result contains NewLevel and
                 // next-level data exists.
@@ -353,15 +353,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 // a fourth level scene can be addressed.
                                 var level = modulesInfo.Modules[1].Level > 4 ? 4 : modulesInfo.Modules[1].Level;
                                 var nextlevel_loc = modulesInfo.NextModules[1].Level > 4 ? 4 : modulesInfo.NextModules[1].Level;
-                                if ((_root.FindById<Node>("character_1") as BaseNode)
+                                if ((_root.FindById<Node>("character_1") as Node)
                                     .FindById<Node>("pers_1_" + modulesInfo.Modules[1]) != null)
                                 
-                                    ((_root.FindById<Node>("character_1") as BaseNode)
-                                        .FindById<Node>("pers_1_" + level) as BaseNode).StateMachine
+                                    ((_root.FindById<Node>("character_1") as Node)
+                                        .FindById<Node>("pers_1_" + level) as Node).StateMachine
                                         .SendEvent(new ParamEvent<string>("idle"));
                                 else
-                                    ((_root.FindById<Node>("character_1") as BaseNode)
-                                        .FindById<Node>("pers_1_" + nextlevel_loc) as BaseNode).StateMachine
+                                    ((_root.FindById<Node>("character_1") as Node)
+                                        .FindById<Node>("pers_1_" + nextlevel_loc) as Node).StateMachine
                                         .SendEvent(new ParamEvent<string>("idle"));
                             }
 
@@ -371,13 +371,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                     .StateMachine.SendEvent(new ParamEvent<string>("pers_" + currentPage + "_2"));
                                 var level = modulesInfo.Modules[2].Level > 4 ? 4 : modulesInfo.Modules[2].Level;
                                 var nextlevel_loc = modulesInfo.NextModules[2].Level > 4 ? 4 : modulesInfo.NextModules[2].Level;
-                                if ((_root.FindById<Node>("character_2") as BaseNode)
+                                if ((_root.FindById<Node>("character_2") as Node)
                                     .FindById<Node>("pers_2_" + modulesInfo.Modules[2]) != null)
-                                    ((_root.FindById<Node>("character_2") as BaseNode)
-                                        .FindById<Node>("pers_2_" + level) as BaseNode).StateMachine
+                                    ((_root.FindById<Node>("character_2") as Node)
+                                        .FindById<Node>("pers_2_" + level) as Node).StateMachine
                                         .SendEvent(new ParamEvent<string>("idle")); else
-                                    ((_root.FindById<Node>("character_2") as BaseNode)
-                                       .FindById<Node>("pers_2_" + nextlevel_loc) as BaseNode).StateMachine
+                                    ((_root.FindById<Node>("character_2") as Node)
+                                       .FindById<Node>("pers_2_" + nextlevel_loc) as Node).StateMachine
                                        .SendEvent(new ParamEvent<string>("idle"));
                             }
 
@@ -387,17 +387,17 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                     .StateMachine.SendEvent(new ParamEvent<string>("pers_" + currentPage + "_3"));
                                 var level = modulesInfo.Modules[3].Level > 4 ? 4 : modulesInfo.Modules[3].Level;
                                 var nextlevel_loc = modulesInfo.NextModules[3].Level > 4 ? 4 : modulesInfo.NextModules[3].Level;
-                                if ((_root.FindById<Node>("character_3") as BaseNode)
+                                if ((_root.FindById<Node>("character_3") as Node)
                                     .FindById<Node>("pers_3_" + modulesInfo.Modules[3]) != null)
-                                    ((_root.FindById<Node>("character_3") as BaseNode)
-                                        .FindById<Node>("pers_3_" + level) as BaseNode).StateMachine
+                                    ((_root.FindById<Node>("character_3") as Node)
+                                        .FindById<Node>("pers_3_" + level) as Node).StateMachine
                                         .SendEvent(new ParamEvent<string>("idle"));
                                 else
-                                    ((_root.FindById<Node>("character_3") as BaseNode)
-                                        .FindById<Node>("pers_3_" + nextlevel_loc) as BaseNode).StateMachine
+                                    ((_root.FindById<Node>("character_3") as Node)
+                                        .FindById<Node>("pers_3_" + nextlevel_loc) as Node).StateMachine
                                         .SendEvent(new ParamEvent<string>("idle"));
                             }
-                        }), new EmptyIntervalAction(((_root.FindById<Node>("wizard") as BaseNode)
+                        }), new EmptyIntervalAction(((_root.FindById<Node>("wizard") as Node)
                             .StateMachine.FindStateById("pers_0_1")
                             .EnterAction as AbstractIntervalAction).Duration))
                     );
@@ -439,8 +439,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                     _root.FindById<Node>("wizard")
                                         .StateMachine.SendEvent(new ParamEvent<string>("pers_" + currentPage + "_1"));
                                     var level = modulesInfo.Modules[1].Level > 3 ? 3 : modulesInfo.Modules[1].Level;
-                                    ((_root.FindById<Node>("character_1") as BaseNode)
-                                        .FindById<Node>("pers_1_" + level) as BaseNode).StateMachine
+                                    ((_root.FindById<Node>("character_1") as Node)
+                                        .FindById<Node>("pers_1_" + level) as Node).StateMachine
                                         .SendEvent(new ParamEvent<string>("idle"));
                                 }
 
@@ -449,8 +449,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                     _root.FindById<Node>("wizard")
                                         .StateMachine.SendEvent(new ParamEvent<string>("pers_" + currentPage + "_2"));
                                     var level = modulesInfo.Modules[2].Level > 3 ? 3 : modulesInfo.Modules[2].Level;
-                                    ((_root.FindById<Node>("character_2") as BaseNode)
-                                        .FindById<Node>("pers_2_" + level) as BaseNode).StateMachine
+                                    ((_root.FindById<Node>("character_2") as Node)
+                                        .FindById<Node>("pers_2_" + level) as Node).StateMachine
                                         .SendEvent(new ParamEvent<string>("idle"));
                                 }
 
@@ -459,8 +459,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                     _root.FindById<Node>("wizard")
                                         .StateMachine.SendEvent(new ParamEvent<string>("pers_" + currentPage + "_3"));
                                     var level = modulesInfo.Modules[3].Level > 3 ? 3 : modulesInfo.Modules[3].Level;
-                                    ((_root.FindById<Node>("character_3") as BaseNode)
-                                        .FindById<Node>("pers_3_" + level) as BaseNode).StateMachine
+                                    ((_root.FindById<Node>("character_3") as Node)
+                                        .FindById<Node>("pers_3_" + level) as Node).StateMachine
                                         .SendEvent(new ParamEvent<string>("idle"));
                                 }
                             })));

@@ -27,6 +27,7 @@ using ReelEngine.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game144.StickyMovingWild
 {
+    using Index = Pulse.Entities.Index;
     /// <summary>
     /// Manages sticky wild entities keyed by reel position, creating them over stopped symbols,
     /// moving them between positions and removing them. Entities carry the marker component so the

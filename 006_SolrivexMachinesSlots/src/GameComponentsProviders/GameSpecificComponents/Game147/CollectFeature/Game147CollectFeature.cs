@@ -155,7 +155,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             var interVector2 = new InterpolateIntervalAction<Vector2>
             {
-                Duration = prizeScene.StateMachine.FindStateById("anim").EnterAction?.Duration?? 0,
+                Duration = (prizeScene.StateMachine.FindStateById("anim").EnterAction as AbstractIntervalAction)?.Duration?? 0,
                 StartValue = startPosition,
                 EndValue = destination,
                 TimeScale = 0.6f,

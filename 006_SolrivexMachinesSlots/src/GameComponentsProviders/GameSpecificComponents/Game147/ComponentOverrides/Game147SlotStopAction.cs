@@ -13,6 +13,7 @@ using Solrivex.Machines.Slots.Common;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game147.ComponentOverrides
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Reel stop sequence: left to right in normal play, outside-in mirrored pairs during ongoing
     /// "free" free spins. Also marks reels for the long-stopping icon enumerator.

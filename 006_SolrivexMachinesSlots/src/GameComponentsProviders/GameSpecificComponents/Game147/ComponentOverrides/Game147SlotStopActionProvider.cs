@@ -8,6 +8,7 @@ using Solrivex.Machines.Slots.Common;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game147.ComponentOverrides
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Builds a new stop action per spin from the current response's view reels, win lines and
     /// positions, using the regular spin stop delay for every mode.

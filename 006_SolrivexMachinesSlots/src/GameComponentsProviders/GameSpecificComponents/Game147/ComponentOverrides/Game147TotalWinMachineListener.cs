@@ -24,7 +24,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         public override void OnAccelerateExited(ISpinResponse currentResponse, ISpinResponse previousResponse)
         {
-            TotalWinController.StopActionsOnAccelerate();
+            _totalWinController.StopActionsOnAccelerate();
         }
 
         /// <summary>
@@ -50,12 +50,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     double previousFeatureWin = _featureWinHolder.GetCurrentFeatureWin();
 
-                    TotalWinController.AddCurrentWin(current.FreeSpinsInfo.TotalWin.Value - current.TotalWin, (current.TotalWin - previousFeatureWin),
+                    _totalWinController.AddCurrentWin(current.FreeSpinsInfo.TotalWin.Value - current.TotalWin, (current.TotalWin - previousFeatureWin),
                         600);
                 }
                 else
                 {
-                    TotalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin,
+                    _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin,
                         600);
                 }
             }
@@ -67,12 +67,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     double previousFeatureWin = _featureWinHolder.GetCurrentFeatureWin();
 
-                    TotalWinController.ShowTotalWin(current.TotalWin - previousFeatureWin,
+                    _totalWinController.ShowTotalWin(current.TotalWin - previousFeatureWin,
                         600);
                 }
                 else
                 {
-                    TotalWinController.ShowTotalWin(current.TotalWin,
+                    _totalWinController.ShowTotalWin(current.TotalWin,
                         600);
                 }
             }
@@ -84,7 +84,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // free-spin total is not replaced by a single spin's win.
             if (!current.IsFreeSpins && (current.SpecialSymbolGroups == null || !current.SpecialSymbolGroups.Any(arg => arg.Type == "FSInfoRemoved")))
             {
-                TotalWinController.ShowTotalWin(current.TotalWin, 600);
+                _totalWinController.ShowTotalWin(current.TotalWin, 600);
             }
         }
 
@@ -92,7 +92,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             // The free-spin total takes this spin's win as its last step.
             var previousWin = currentResponse.TotalWin;
-            TotalWinController.AddTotalWin(currentResponse.FreeSpinsInfo.TotalWin.Value, previousWin, 600);
+            _totalWinController.AddTotalWin(currentResponse.FreeSpinsInfo.TotalWin.Value, previousWin, 600);
         }
 
         public override void OnAccelerateEntered(ISpinResponse current, ISpinResponse previous)
@@ -101,12 +101,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // free spins resets only the win state so the free-spin total stays visible.
             if ((current.IsFreeSpins && !current.IsRespin) && current.FreeSpinsInfo.Event == "finished")
             {
-                TotalWinController.HideView();
+                _totalWinController.HideView();
             }
             else if (current.IsRespin && current.IsFreeSpins
                                       && current.FreeSpinsInfo.Event != "finished")
             {
-                TotalWinController.ResetWinState();
+                _totalWinController.ResetWinState();
             }
         }
 
@@ -116,8 +116,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // builds up from zero.
             if (currentResponse.IsFreeSpins && currentResponse.FreeSpinsInfo.Event == "started")
             {
-                TotalWinController.HideView();
-                TotalWinController.ResetWinState();
+                _totalWinController.HideView();
+                _totalWinController.ResetWinState();
             }
         }
     }

@@ -31,6 +31,7 @@ using Pulse.Components.Performance.Scaling;
 using Pulse.Noise;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game150.Utils;
 using Pulse.Vector;
+using System;
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game150.CollectFeature
 {
     /// <summary>
@@ -57,7 +58,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // The entity is captured now, when the action is built, so the animations run on the
             // icon that was stopped at pos at that moment.
             var entity = _reelsEngine.GetReelStopedEntities(pos)?.FirstOrDefault();
-            var (flyAction, showAction) = this.CollectSceneOnIconToHud(pos, multiplier, textAsCoins: true, jumpHudMeter: true, 
+            var (flyAction, showAction) = this.CollectSceneOnIconToHud(pos, multiplier, showValueOnScene: true, isMultiplier: true, 
                 "feature_multiplier.scene", "icon_txt", "anim");
 
             // Stopping before playing restarts the collect sound if it is already playing, and the
@@ -77,7 +78,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         public AbstractAction CollectCoinsToHud(int pos, double coins)
         {
-            var (flyAction, showAction) = this.CollectSceneOnIconToHud(pos, coins, textAsCoins: false, jumpHudMeter: false, 
+            var (flyAction, showAction) = this.CollectSceneOnIconToHud(pos, coins, showValueOnScene: false, isMultiplier: false, 
                 "feature.scene", "icon_txt", "anim");
 
             var entity = _reelsEngine.GetReelStopedEntities(pos)?.FirstOrDefault();

@@ -19,6 +19,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ServiceContainer = Solrivex.Machines.Slots.ReelsEngine.Actions.ServiceContainer;
+using System;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game153.Collect {
     /// <summary>
@@ -195,11 +196,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         }
 
         /// <summary>
-        /// Only CreditsEnhancer replacements with at least one position produce coin flights.
+        /// Only Coins replacements with at least one position produce coin flights.
         /// Anything else gives an empty action.
         /// </summary>
         public AbstractAction CollectCoins(Game153ReplaceSymbol replaceSymbols) {
-            if (replaceSymbols.ReplaceType != Game153ReplaceSymbolType.CreditsEnhancer ||
+            if (replaceSymbols.ReplaceType != Game153ReplaceSymbolType.Coins ||
                 replaceSymbols.PositionsToReplace.Count == 0) {
                 return new EmptyIntervalAction();
             }

@@ -436,7 +436,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // example, X 600 at scale 1.5 gives 400.
                     var tuple = _flyActionHelper.CollectFromIconToMachineHolder(
                         pos.Value,
-                        new Vector2D(_feature_holder.TransformModel.Position.X / _root.Children[0].TransformModel.Scale.X, _feature_holder.TransformModel.Position.Y / _root.Children[0].TransformModel.Scale.Y));
+                        new Vector2D(_feature_holder.TransformModel.Position.X / _root.Children[0].TransformModel.Scale.X, _feature_holder.TransformModel.Position.Y / _root.Children[0].TransformModel.Scale.Y), 0, false);
 
                     // The two fly actions run in sequence, before the progress eagle animates.
                     curActions.Add(tuple.Item1);

@@ -14,6 +14,7 @@ using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Components;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 using Pulse.Events;
 using Pulse.Fsm;
 using Pulse.Scene;
@@ -313,7 +314,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             upgradeInfo.ActivatorPosition, startMovingPosition, 0, true, false,
                             "feature_multipliers.scene", "icon_txt", "Bet",
                             NumberFormatter.FormatLongCoins1K(upgradeInfo.ActivatorPrizes[pp], false, 0), true,
-                            true, true, default(Vector2D), default(Vector2D), flyActionDuration, depth: 100000);
+                            true, true, default(Vector2D), default(Vector2D), flyActionDuration, drawOrder: 100000);
                     }
                     else
                     {
@@ -322,7 +323,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             upgradeInfo.ActivatorPosition, startMovingPosition, 0, true, true,
                             "feature_multipliers.scene", "icon_txt", "Mult",
                             NumberFormatter.FormatLongCoins1K(upgradeInfo.ActivatorPrizes[pp], false, 0), true,
-                            true, true, default(Vector2D), default(Vector2D), flyActionDuration, depth: 100000);
+                            true, true, default(Vector2D), default(Vector2D), flyActionDuration, drawOrder: 100000);
                     }
                     var win = upgradeInfo.FinalWins[pp];
 

@@ -9,6 +9,7 @@ using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
 using reelengine.pcl.src.GameComponents;
 using ReelEngine.DefaultGame.GameComponents;
+using Solrivex.Machines.Extentions;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game157.API
 {
@@ -52,7 +53,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         protected override void ResponseReceived(ISpinResponse currentResponse, ErrorLevel errorLevel)
         {
             SpecialSymbolGroup prizeSpecial =
-                currentResponse.GetSpecialSymbolsByMarker("PrizeValue")
+                GetSpecialSymbolsByMarker(currentResponse, "PrizeValue")
                     ?.FirstOrDefault();
 
             // A cherry win arrives as a win position, not a line. It is copied into WinLines as
@@ -78,10 +79,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             for (int r = 0; r < currentResponse.ViewReels.Count; r++)
             {
-                // A reel that shows any blank icon is marked Hidden, and any other reel is reset
+                // A reel that shows any blank icon is marked PartiallyVisible, and any other reel is reset
                 // to FullyVisible. This check must run before the blanks are replaced below.
                 ReelVisibility[r] = currentResponse.ViewReels[r].Any(icon => icon == BLANK_ICON)
-                    ? Game157ReelVisibility.Hidden
+                    ? Game157ReelVisibility.PartiallyVisible
                     : Game157ReelVisibility.FullyVisible;
             }
 
@@ -120,11 +121,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // replacement symbols match the reels of that mode.
                         if (currentResponse.IsFreeSpins)
                         {
-                            newSymbolId = _gameConfig.GetNamedConfig(currentResponse.FreeSpinsInfo.Name).SpinedReels[r].Randomize().FirstOrDefault();
+                            newSymbolId = _gameConfig.GetNamedConfig(currentResponse.FreeSpinsInfo.Name).SpinedReels[r].ToArray().ShuffleArray().FirstOrDefault();
                         }
                         else
                         {
-                            newSymbolId = _gameConfig.StaticConfig.SpinedReels[r].Randomize().FirstOrDefault();
+                            newSymbolId = _gameConfig.StaticConfig.SpinedReels[r].ToArray().ShuffleArray().FirstOrDefault();
                         }
                     } while (newSymbolId == symbolId);
 
@@ -139,13 +140,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             this.ThreeOfAKindWin = Game157Constants.IsWinPossible(currentResponse, 2, true, false);
             this.IsLastReelShouldBeUnfrozen = ThreeOfAKindWin;
             // The prize type is Multiplier only when SubType is exactly the enum name, and
-            // anything else counts as Money. A missing position falls back to 0.
+            // anything else counts as Wheel. A missing position falls back to 0.
             this.PossiblePrizeWin = this.IsLastReelShouldBeUnfrozen && prizeSpecial != null
                 ? new Game157PrizeFeatures(
                     prizeSpecial.Positions.FirstOrDefault().GetValueOrDefault(),
                     prizeSpecial.SubType == Game157PrizeType.Multiplier.ToString()
                         ? Game157PrizeType.Multiplier
-                        : Game157PrizeType.Money,
+                        : Game157PrizeType.Wheel,
                     prizeSpecial.CollectCount,
                     prizeSpecial.TotalJackPotWin
                 )

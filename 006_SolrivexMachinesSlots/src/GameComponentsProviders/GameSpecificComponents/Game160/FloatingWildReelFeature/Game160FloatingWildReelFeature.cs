@@ -20,6 +20,7 @@ using ReelEngine.DefaultGame.GameComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game160.FloatingWildReelFeature
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Holds one wild reel node that is created lazily, moved across reels 1 to 4 before a stop,
     /// and turned into prize icons on the stopped reel.

@@ -22,6 +22,7 @@ using ReelEngine.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game160.JackpotPopup
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Jackpot popup for this game: plays the draw-14 sound, animates every stopped symbol in
     /// parallel, then shows the popup with its win animation.

@@ -36,7 +36,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
-                        FluentTotalWinController.ShowTotalWin(internalRespinSpecGr.FirstWin, 600);
+                        _totalWinController.ShowTotalWin(internalRespinSpecGr.FirstWin, 600);
                     }
                     else
                     {
@@ -44,14 +44,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // RespinCounter on, gives a starting figure of 380, and FirstWin is added
                         // to it.
                         var prevWin = current.FreeSpinsInfo.TotalWin.Value - internalRespinSpecGr.Groups.Skip(internalRespinSpecGr.RespinCounter).Sum(round => round.RoundWin);
-                        FluentTotalWinController.AddTotalWin(prevWin, internalRespinSpecGr.FirstWin, 600);
+                        _totalWinController.AddTotalWin(prevWin, internalRespinSpecGr.FirstWin, 600);
                     }
                 }
                 else if (internalRespinSpecGr.RespinCounter < internalRespinSpecGr.Groups.Count)
                 {
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
-                        FluentTotalWinController.ShowTotalWin(internalRespinSpecGr.CurrentRound.RoundWin, 600);
+                        _totalWinController.ShowTotalWin(internalRespinSpecGr.CurrentRound.RoundWin, 600);
                     }
                 }
             }
@@ -64,14 +64,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
-                        FluentTotalWinController.ShowTotalWin(current.TotalWin, 600);
+                        _totalWinController.ShowTotalWin(current.TotalWin, 600);
                     }
                 }
                 else
                 {
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
-                        FluentTotalWinController.ShowTotalWin(collapsingSpecGr.CurrentRound.RoundWin, 600);
+                        _totalWinController.ShowTotalWin(collapsingSpecGr.CurrentRound.RoundWin, 600);
                     }
                 }
             }
@@ -84,7 +84,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     {
                         // For a respin inside free spins, FirstWin was already added earlier, so
                         // only the rest of the spin win is added.
-                        FluentTotalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value,
+                        _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value,
                             current.TotalWin - internalRespinSpecGr.FirstWin, 600);
                     }
                     else
@@ -93,12 +93,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // group switch, or for the "freeRespin" group switch spin.
                         if ((current.FreeSpinsInfo.Name == "free" && current.FreeSpinsInfo.Event != "groupSwitched") ||
                             (current.FreeSpinsInfo.Name == "freeRespin" && current.FreeSpinsInfo.Event == "groupSwitched"))
-                            FluentTotalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin, 600);
+                            _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin, 600);
                     }
                 }
                 else
                 {
-                        FluentTotalWinController.ShowTotalWin(current.TotalWin, 600);
+                        _totalWinController.ShowTotalWin(current.TotalWin, 600);
                 }
             }
         }

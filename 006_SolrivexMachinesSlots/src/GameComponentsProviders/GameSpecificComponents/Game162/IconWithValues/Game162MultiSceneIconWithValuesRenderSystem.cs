@@ -4,6 +4,7 @@ using System.Linq;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 using Pulse.Events;
 using Pulse.Scene;
 using Solrivex.Common;

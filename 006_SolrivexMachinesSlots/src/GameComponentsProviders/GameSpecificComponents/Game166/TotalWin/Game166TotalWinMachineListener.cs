@@ -81,7 +81,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // total.
                         if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                         {
-                            Totalwin.ShowTotalWin(respinSpec.FirstWin - _featureWinHolder.GetCurrentFeatureWin(), 600);
+                            _totalWinController.ShowTotalWin(respinSpec.FirstWin - _featureWinHolder.GetCurrentFeatureWin(), 600);
                         }
                         else
                         {
@@ -91,7 +91,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             var respinWin = GetFsTotalWin(current)
                                 - respinSpec.Groups.Skip(respinSpec.RespinCounter).Sum(round => round.RoundWin)
                                 - _featureWinHolder.GetCurrentFeatureWin();
-                            Totalwin.AddTotalWin(respinWin, respinSpec.FirstWin - _featureWinHolder.GetCurrentFeatureWin(), 600);
+                            _totalWinController.AddTotalWin(respinWin, respinSpec.FirstWin - _featureWinHolder.GetCurrentFeatureWin(), 600);
                         }
                     }
                     else
@@ -100,7 +100,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         {
                             if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                             {
-                                Totalwin.ShowTotalWin(
+                                _totalWinController.ShowTotalWin(
                                     respinSpec.CurrentRound.RoundWin - _featureWinHolder.GetCurrentFeatureWin(), 600);
                             }
                         }
@@ -116,14 +116,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
-                        Totalwin.ShowTotalWin(multiSpinGroup.FirstWin - _featureWinHolder.GetCurrentFeatureWin(), 600);
+                        _totalWinController.ShowTotalWin(multiSpinGroup.FirstWin - _featureWinHolder.GetCurrentFeatureWin(), 600);
                     }
                     else
                     {
                         var multispinWin = GetFsTotalWin(current)
                                        - multiSpinGroup.Groups.Skip(multiSpinGroup.SpinCounter).Sum(round => round.TotalWin)
                                        - _featureWinHolder.GetCurrentFeatureWin();
-                        Totalwin.AddCurrentWin(multispinWin, multiSpinGroup.FirstWin - _featureWinHolder.GetCurrentFeatureWin(), 600);
+                        _totalWinController.AddCurrentWin(multispinWin, multiSpinGroup.FirstWin - _featureWinHolder.GetCurrentFeatureWin(), 600);
                     }
                 }
                 else
@@ -136,7 +136,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         {
                             // Shows the whole spin win and adds what the spins won beyond the
                             // first win.
-                            Totalwin.AddTotalWin(
+                            _totalWinController.AddTotalWin(
                                 current.TotalWin - _featureWinHolder.GetCurrentFeatureWin(),
                                 current.TotalWin - _featureWinHolder.GetCurrentFeatureWin() - multiSpinGroup.FirstWin, 600);
                         }
@@ -149,7 +149,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             {
                                 multispinWin += multiSpinGroup.Groups[i].TotalWin;
                             }
-                            Totalwin.AddCurrentWin(multispinWin,
+                            _totalWinController.AddCurrentWin(multispinWin,
                                 current.TotalWin - _featureWinHolder.GetCurrentFeatureWin(), 600);
                         }
                     }
@@ -163,14 +163,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
-	                    Totalwin.ShowTotalWin(CurrentAvailableWin(current), 600);
+	                    _totalWinController.ShowTotalWin(CurrentAvailableWin(current), 600);
                     }
                 }
                 else
                 {
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
-                        Totalwin.ShowTotalWin(collapsingSpecGroup.CurrentRound.RoundWin, 600);
+                        _totalWinController.ShowTotalWin(collapsingSpecGroup.CurrentRound.RoundWin, 600);
                     }
                 }
             }
@@ -192,13 +192,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         if (_featureWinHolder.HasFeatureWin)
                         {
                             double currentFeatureWin = _featureWinHolder.GetCurrentFeatureWin();
-                            Totalwin.AddCurrentWin(
+                            _totalWinController.AddCurrentWin(
                                 GetFsTotalWin(current) - current.TotalWin,
                                 current.TotalWin - currentFeatureWin, 600);
                         }
                         else
                         {
-                            Totalwin.AddTotalWin(GetFsTotalWin(current), current.TotalWin, 600);
+                            _totalWinController.AddTotalWin(GetFsTotalWin(current), current.TotalWin, 600);
                         }
                     }
                     else
@@ -206,11 +206,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         if (_featureWinHolder.HasFeatureWin)
                         {
                             double currentFeatureWin = _featureWinHolder.GetCurrentFeatureWin();
-                            Totalwin.ShowTotalWin(current.TotalWin - currentFeatureWin, 600);
+                            _totalWinController.ShowTotalWin(current.TotalWin - currentFeatureWin, 600);
                         }
                         else
                         {
-                            Totalwin.ShowTotalWin(current.TotalWin, 600);
+                            _totalWinController.ShowTotalWin(current.TotalWin, 600);
                         }
                     }
                 }
@@ -224,17 +224,17 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         public override void OnWaitAccelerationCompleteExited(ISpinResponse current, ISpinResponse previous)
         {
-            Totalwin.StopActionsOnAccelerate();
+            _totalWinController.StopActionsOnAccelerate();
             if (!current.IsRespin && (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started"))
             {
-                Totalwin.HideView();
+                _totalWinController.HideView();
             }
             else
             {
                 if (!(StateMachine.CurrentResponse.AdditionalData is InternalMultiSpinGroup multiSpinGroup)
                     || multiSpinGroup.Groups == null || !multiSpinGroup.SpinsStarted)
                 {
-                    Totalwin.ResetWinState();
+                    _totalWinController.ResetWinState();
                 }
             }
         }
@@ -254,9 +254,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 // A group switch starts the new group's display at zero.
                 if(current.FreeSpinsInfo.Event == "groupSwitched")
-                    Totalwin.ShowTotalWin(0, 600);
+                    _totalWinController.ShowTotalWin(0, 600);
                 else
-                Totalwin.AddTotalWin(GetCurrentAvaliableFSTotalWin(current), CurrentAvailableWin(current), 600);
+                _totalWinController.AddTotalWin(GetCurrentAvaliableFSTotalWin(current), CurrentAvailableWin(current), 600);
 
             }
             else
@@ -264,11 +264,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // The spin that starts free spins hides the footer.
                 if (current.IsFreeSpins && current.FreeSpinsInfo.Event == "started")
                 {
-                    Totalwin.HideView();
+                    _totalWinController.HideView();
                 }
                 else
                 {
-                    Totalwin.ShowTotalWin(CurrentAvailableWin(current), 600);
+                    _totalWinController.ShowTotalWin(CurrentAvailableWin(current), 600);
                 }
             }
         }
@@ -278,19 +278,19 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         public override void OnFreeSpinRecoveryEntered(ISpinResponse current, ISpinResponse previous)
         {
-            Totalwin.ShowTotalWin(GetCurrentAvaliableFSTotalWin(current), 600);
-            Totalwin.StopActionsOnAccelerate();
+            _totalWinController.ShowTotalWin(GetCurrentAvaliableFSTotalWin(current), 600);
+            _totalWinController.StopActionsOnAccelerate();
         }
 
         public override void OnBeginBonusEntered(ISpinResponse current, ISpinResponse previous)
         {
             if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started")
             {
-                Totalwin.AddTotalWin(GetCurrentAvaliableFSTotalWin(current), CurrentAvailableWin(current), 600);
+                _totalWinController.AddTotalWin(GetCurrentAvaliableFSTotalWin(current), CurrentAvailableWin(current), 600);
             }
             else
             {
-                Totalwin.ShowTotalWin(CurrentAvailableWin(current), 600);
+                _totalWinController.ShowTotalWin(CurrentAvailableWin(current), 600);
             }
         }
 
@@ -298,11 +298,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started")
             {
-                Totalwin.AddTotalWin(GetCurrentAvaliableFSTotalWin(current), CurrentAvailableWin(current), 600);
+                _totalWinController.AddTotalWin(GetCurrentAvaliableFSTotalWin(current), CurrentAvailableWin(current), 600);
             }
             else
             {
-                Totalwin.ShowTotalWin(CurrentAvailableWin(current), 600);
+                _totalWinController.ShowTotalWin(CurrentAvailableWin(current), 600);
             }
         }
 
@@ -313,7 +313,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 	    {
 	        if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started")
 	        {
-	            Totalwin.ShowTotalWin(GetCurrentAvaliableFSTotalWin(current), 600);
+	            _totalWinController.ShowTotalWin(GetCurrentAvaliableFSTotalWin(current), 600);
 	        }
 	    }
 
@@ -321,11 +321,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 		{
             if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started")
             {
-                Totalwin.AddTotalWin(GetCurrentAvaliableFSTotalWin(current), CurrentAvailableWin(current), 600);
+                _totalWinController.AddTotalWin(GetCurrentAvaliableFSTotalWin(current), CurrentAvailableWin(current), 600);
             }
             else
             {
-                Totalwin.ShowTotalWin(CurrentAvailableWin(current), 600);
+                _totalWinController.ShowTotalWin(CurrentAvailableWin(current), 600);
             }
 		}
 
@@ -339,8 +339,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                  !StateMachine.PreviousResponse.IsFreeSpins || 
                  StateMachine.PreviousResponse.FreeSpinsInfo.Event == "finished"))
             {
-                Totalwin.StopActionsOnAccelerate();
-                Totalwin.HideView();
+                _totalWinController.StopActionsOnAccelerate();
+                _totalWinController.HideView();
             }
             // The jackpot group is found by its type string, and its win is added to the free
             // spins total.
@@ -351,13 +351,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 StateMachine.CurrentResponse.FreeSpinsInfo.Event != "started" &&
                 jackpot != null)
             {
-                Totalwin.AddTotalWin(GetCurrentAvaliableFSTotalWin(current), jackpot.TotalJackPotWin.GetValueOrDefault(), 600);
+                _totalWinController.AddTotalWin(GetCurrentAvaliableFSTotalWin(current), jackpot.TotalJackPotWin.GetValueOrDefault(), 600);
             }
         }
 
         public override void OnAccelerateExited(ISpinResponse currentResponse, ISpinResponse previousResponse)
         {
-            Totalwin.StopActionsOnAccelerate();
+            _totalWinController.StopActionsOnAccelerate();
         }
 
         /// <summary>
@@ -367,7 +367,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             if (!current.IsFreeSpins)
             {
-                Totalwin.ShowTotalWin(current.TotalWin, 600);
+                _totalWinController.ShowTotalWin(current.TotalWin, 600);
             }
         }
 
@@ -384,7 +384,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             if (currentResponse.FreeSpinsInfo != null && currentResponse.FreeSpinsInfo.Event == "groupSwitched")
             {
-                Totalwin.AddTotalWin(currentResponse.FreeSpinsInfo.TotalWin.GetValueOrDefault(),
+                _totalWinController.AddTotalWin(currentResponse.FreeSpinsInfo.TotalWin.GetValueOrDefault(),
                     currentResponse.FreeSpinsInfo.FreeSpinGroups.FirstOrDefault(x => x.Name != currentResponse.FreeSpinsInfo.Name).Win.GetValueOrDefault(),600);
             }
         }
@@ -397,11 +397,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             if (current.IsFreeSpins && !current.IsRespin && current.FreeSpinsInfo.Event == "finished")
             {
-                Totalwin.HideView();
+                _totalWinController.HideView();
             }
             else if (!current.IsRespin && current.IsFreeSpins && current.FreeSpinsInfo.Event != "finished" && current.FreeSpinsInfo.Event != "groupSwitched")
             {
-                Totalwin.ResetWinState();
+                _totalWinController.ResetWinState();
             }
         }
 
@@ -412,8 +412,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             if (currentResponse.IsFreeSpins && currentResponse.FreeSpinsInfo.Event == "started")
             {
-                Totalwin.HideView();
-                Totalwin.ResetWinState();
+                _totalWinController.HideView();
+                _totalWinController.ResetWinState();
             }
         }
         /// <summary>
@@ -424,8 +424,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             if (StateMachine.CurrentResponse.IsFreeSpins)
             {
-                Totalwin.ShowTotalWin(current.FreeSpinsInfo.CurrentFreeSpinsGroup.Win.GetValueOrDefault(), 600);
-                Totalwin.StopActionsOnAccelerate();
+                _totalWinController.ShowTotalWin(current.FreeSpinsInfo.CurrentFreeSpinsGroup.Win.GetValueOrDefault(), 600);
+                _totalWinController.StopActionsOnAccelerate();
             }
         }
     }

@@ -56,8 +56,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 _reelsEngine.EntityEngine, 
                 _reelsEngine.EntityCacheHolder, 
                 new[]{_reelsEngine.EntityEngine.GetComponentIndex("NeedUpdate")},
-                UpdateEntityCacheMode.OnComponentAddingAndRemoving,
-                UpdateEntityCacheMode.OnComponentAddingAndRemoving)
+                UpdateEntityCacheMode.AddAsEquitable,
+                UpdateEntityCacheMode.AddAsEquitable)
             {
                 // The cache system refreshes entities when the NeedUpdate component is added or
                 // removed; sticky wild entities carry that component.

@@ -22,6 +22,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game170.Respins
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Drives the respin bonus view. It resizes the reel area to the rocket level, keeps one
     /// counter per rocket and, once every counter is zero, flies each prize into the total win and

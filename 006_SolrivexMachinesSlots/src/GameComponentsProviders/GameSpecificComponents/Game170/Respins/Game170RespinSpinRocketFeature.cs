@@ -72,7 +72,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // panel unchanged.
             if (response.FreeSpinsInfo?.CurrentFreeSpinsGroup?.Name != "freeRespin") return new EmptyIntervalAction();
 
-            var group = response.GetFeatureActiveGroup();
+            var group = Game170ResponseHelper.GetFeatureActiveGroup(response);
 
             var red = group.GetRedRocketFeatureType();
             var blue = group.GetBlueRocketFeatureType();
@@ -121,7 +121,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // The same "freeRespin" check as SwitchToRespin, so rockets fly only in that group.
             if (response.FreeSpinsInfo?.CurrentFreeSpinsGroup?.Name != "freeRespin") return new EmptyIntervalAction();
 
-            var group = response.GetFeatureActiveGroup();
+            var group = Game170ResponseHelper.GetFeatureActiveGroup(response);
 
             var red = group.GetRedRocketFeatureType();
             var blue = group.GetBlueRocketFeatureType();
@@ -506,7 +506,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var nodeEntity = _reelsEngine.IconAnimationHelper.GetEntities(pos).FirstOrDefault();
             var node = nodeEntity.Get<Node>(booster);
 
-            var originalDesc = _gameStateMachine.CurrentResponse.BuildIconDescription(pos, true);
+            var originalDesc = Game170ResponseHelper.BuildIconDescription(_gameStateMachine.CurrentResponse, pos, true);
             var startChange = new FuncIntervalAction(() => node.StateMachine.SwitchToState("rotation"));
             var endGame = new FuncIntervalAction(() => node.StateMachine.SwitchToState("default"));
 
@@ -522,7 +522,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             double? newValue = originalDesc.NumberValue + addCoins;
             if (originalDesc.State != "coins")
             {
-                var prizeDescription = _gameStateMachine.CurrentResponse.GetPrizeDescription(pos);
+                var prizeDescription = Game170ResponseHelper.GetPrizeDescription(_gameStateMachine.CurrentResponse, pos);
                 if (prizeDescription.PositionsWin?.Count > 1)
                 {
                     newValue = prizeDescription.PositionsWin.Last() + addCoins;

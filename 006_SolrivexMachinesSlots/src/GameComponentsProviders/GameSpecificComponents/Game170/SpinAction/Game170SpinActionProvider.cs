@@ -10,6 +10,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game170.SpinAction
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     internal class Game170SpinActionProvider : ISpinActionProvider
     {
         private readonly ServiceContainer _container;

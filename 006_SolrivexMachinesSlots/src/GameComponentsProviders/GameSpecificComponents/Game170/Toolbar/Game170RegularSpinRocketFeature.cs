@@ -15,6 +15,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game170.Toolbar
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     internal class Game170RegularSpinRocketFeature
     {
         private const int RED_ROCKET_PROGRESS_SYMBOL_ID = 17;

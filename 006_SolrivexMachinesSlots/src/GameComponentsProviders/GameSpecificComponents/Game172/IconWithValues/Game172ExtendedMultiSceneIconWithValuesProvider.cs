@@ -4,6 +4,7 @@ using System.Linq;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
 using Pulse;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 using Pulse.Fsm;
 using ReelEngine.NetAPI;
 

@@ -29,7 +29,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         public override void OnEndOfFreeSpinsEntered(ISpinResponse currentResponse, ISpinResponse previousResponse)
         {
-            TotalWinController.ShowTotalWin(currentResponse.FreeSpinsInfo.TotalWin.GetValueOrDefault(), 600);
+            _totalWinController.ShowTotalWin(currentResponse.FreeSpinsInfo.TotalWin.GetValueOrDefault(), 600);
         }
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // Counter 1 means no earlier round is completed, so only the initial win is shown.
                 if (group.CollapsingCounter == 1)
                 {
-                    TotalWinController.ShowTotalWin(initialWin, 600);
+                    _totalWinController.ShowTotalWin(initialWin, 600);
                     return;
                 }
 
@@ -60,7 +60,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 var previousRoundsWin = group.Groups.Take(group.CollapsingCounter - 1).Sum(round => round.RoundWin);
                 var totalWin = initialWin + previousRoundsWin;
 
-                TotalWinController.ShowTotalWin(totalWin, 600);
+                _totalWinController.ShowTotalWin(totalWin, 600);
             }
         }
 
@@ -77,7 +77,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             if (totalWinDelta > 0.1)
             {
-                TotalWinController.ShowTotalWin(totalWinDelta, 600);
+                _totalWinController.ShowTotalWin(totalWinDelta, 600);
             }
         }
 
@@ -123,7 +123,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 if (group.CollapsingCounter == 0)
                 {
                     var testWin = initialWin;
-                    TotalWinController.ShowTotalWin(testWin, 600);
+                    _totalWinController.ShowTotalWin(testWin, 600);
                 }
                 else
                 {
@@ -134,7 +134,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         .Sum(round => round.RoundWin);
                     var testWin = initialWin + previousRoundsWin;
                     var currentRoundWin = group.Groups[group.CollapsingCounter - 1].RoundWin;
-                    TotalWinController.AddCurrentWin(testWin, currentRoundWin, 600);
+                    _totalWinController.AddCurrentWin(testWin, currentRoundWin, 600);
                 }
             }
             else
@@ -149,7 +149,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     
                     if (IsFirstCollapseWithWin(group))
                     {
-                        TotalWinController.ShowTotalWin(featureWin, 600);
+                        _totalWinController.ShowTotalWin(featureWin, 600);
                     }
                     else
                     {
@@ -161,7 +161,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                                 + group.InitialWin.GetValueOrDefault()
                                                 - Game176CollapseRoundHelper.GetFirstWin(group);
 
-                        TotalWinController.AddCurrentWin(featureWin, previousRoundsWin, 600);
+                        _totalWinController.AddCurrentWin(featureWin, previousRoundsWin, 600);
                     }
                 }
                 else
@@ -175,7 +175,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     
                     var featureWin = totalWinDelta;
 
-                    TotalWinController.AddCurrentWin(featureWin, previousRoundsWin, 600);
+                    _totalWinController.AddCurrentWin(featureWin, previousRoundsWin, 600);
                 }
             }
         }

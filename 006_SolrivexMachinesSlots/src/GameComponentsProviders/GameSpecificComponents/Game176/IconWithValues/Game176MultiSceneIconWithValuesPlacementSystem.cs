@@ -2,6 +2,7 @@ using System;
 using Pulse;
 using Pulse.API.RBC.CoinIn;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 using Pulse.Scene;
 using reelengine.GameComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;

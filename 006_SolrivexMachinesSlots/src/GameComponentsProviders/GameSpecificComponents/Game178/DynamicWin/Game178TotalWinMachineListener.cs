@@ -26,7 +26,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         public override void OnEndOfFreeSpinsEntered(ISpinResponse currentResponse, ISpinResponse previousResponse)
         {
             // A missing free-spin total shows as 0.
-            TotalWinController.ShowTotalWin(currentResponse.FreeSpinsInfo.TotalWin.GetValueOrDefault(), 600);
+            _totalWinController.ShowTotalWin(currentResponse.FreeSpinsInfo.TotalWin.GetValueOrDefault(), 600);
         }
 
         public override void OnAccelerateEntered(ISpinResponse current, ISpinResponse previous)
@@ -58,7 +58,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Values of 0.1 or less are ignored to avoid showing float remainders.
             if (currentFreeSpinWin > 0.1)
             {
-                TotalWinController.ShowTotalWin(currentFreeSpinWin, 600);
+                _totalWinController.ShowTotalWin(currentFreeSpinWin, 600);
             }
         }
 

@@ -21,6 +21,7 @@ using ReelEngine.GameComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game178.IconWithValues
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Attaches the IconValue component to symbol entities so the render system can draw credit or
     /// multiplier text on them.

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game180.NearMiss;
 using Pulse;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 using ReelEngine.EntitySystems;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 using Pulse.Events;
 using Pulse.Scene;
 using reelengine.pcl;

@@ -6,6 +6,7 @@ using ReelEngine.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game180.NearMiss
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     using System.Linq;
     using Pulse;
     using Pulse.Actions;

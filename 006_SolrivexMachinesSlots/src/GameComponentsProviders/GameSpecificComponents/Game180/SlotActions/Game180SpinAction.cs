@@ -6,6 +6,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game180.SlotActions
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     using System.Collections.Generic;
     using Pulse;
     using Pulse.Actions.Interval;

@@ -7,6 +7,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game180.SlotActions
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     using System.Collections.Generic;
     using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game180.Constants;
     using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game94;

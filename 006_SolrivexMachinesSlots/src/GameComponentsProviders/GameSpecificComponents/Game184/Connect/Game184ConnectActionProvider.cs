@@ -5,6 +5,7 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
+using Index = Pulse.Entities.Index;
 using Pulse.Scene;
 using ReelEngine.Actions;
 using ReelEngine.GameComponents;

@@ -15,7 +15,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             : base(
                 gameStateMachine,
                 response =>
-                    response.GetSpecialSymbolsByMarker(marker).FirstOrDefault())
+                    ExtendedSlotGameComponentProvider.GetSpecialSymbolsByMarker(response, marker).FirstOrDefault())
         { }
     }
 }

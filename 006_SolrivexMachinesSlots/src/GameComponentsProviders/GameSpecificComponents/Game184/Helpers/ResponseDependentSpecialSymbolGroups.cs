@@ -14,7 +14,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     {
         public ResponseDependentSpecialSymbolGroups(GameStateMachine<ISpinResponse> gameStateMachine, string marker, System.Func<IEnumerable<SpecialSymbolGroup>, IEnumerable<SpecialSymbolGroup>> additionalMapping = null) : base(
             gameStateMachine,
-            response => additionalMapping == null ? response.GetSpecialSymbolsByMarker(marker).ToList() : additionalMapping(response.GetSpecialSymbolsByMarker(marker)).ToList()) { }
+            response => additionalMapping == null ? ExtendedSlotGameComponentProvider.GetSpecialSymbolsByMarker(response, marker).ToList() : additionalMapping(ExtendedSlotGameComponentProvider.GetSpecialSymbolsByMarker(response, marker)).ToList()) { }
 
         /// <summary>
         /// An empty list counts as no value here, unlike the base check, which only tests for null.

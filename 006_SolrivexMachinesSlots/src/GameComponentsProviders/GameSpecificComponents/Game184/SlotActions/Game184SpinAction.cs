@@ -7,6 +7,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game184.SlotActions
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Regular spin action where partial reels spin at the respin speed and the other reels at the
     /// regular speed.

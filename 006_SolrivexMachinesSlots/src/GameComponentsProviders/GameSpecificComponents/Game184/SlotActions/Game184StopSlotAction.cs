@@ -7,6 +7,7 @@ using Pulse;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game184.SlotActions
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Stop action that sets this game's order for stopping the reels, each optionally preceded by
     /// its anticipation.

@@ -10,6 +10,7 @@ using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Gam
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game184.SlotActions
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Builds stop actions with a separate stop delay for each reel, scaled from the regular spin
     /// config.

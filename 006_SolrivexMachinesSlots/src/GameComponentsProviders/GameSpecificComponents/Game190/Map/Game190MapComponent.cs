@@ -20,6 +20,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game190.Map
 {
+  using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
   /// <summary>
   /// Drives the quest map overlay, the map scroll bar, and the collect bar that fills as prize
   /// symbols fly into the "Collect_holder".

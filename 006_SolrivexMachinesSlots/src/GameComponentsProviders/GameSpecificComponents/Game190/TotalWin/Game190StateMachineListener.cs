@@ -28,8 +28,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         public override void OnShortWinLinesEntered(ISpinResponse current, ISpinResponse previous)
         {
-            if (!current.IsFreeSpins || current
-                    .GetSpecialSymbolsByMarker("SymbolPrice")
+            if (!current.IsFreeSpins || ExtendedSlotGameComponentProvider
+                    .GetSpecialSymbolsByMarker(current, "SymbolPrice")
                     .All(group => @group.PositionsWin == null))
             {
                 if (!current.IsFreeSpins)

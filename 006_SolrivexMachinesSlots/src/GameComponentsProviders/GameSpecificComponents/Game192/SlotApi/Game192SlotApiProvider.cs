@@ -9,6 +9,7 @@ using GameEngine = ReelEngine.GameComponents.ReelsEngine;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game192.SlotApi
 {
+    using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
     /// <summary>
     /// Builds transform and sticky-wild descriptions for animations from the special symbol groups
     /// of CurrentResponse. Each list is rebuilt on every call.
