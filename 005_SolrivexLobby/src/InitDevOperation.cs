@@ -1,25 +1,12 @@
 using System.Threading.Tasks;
-using Solrivex.Common.EventDispatch;
 using Solrivex.Common.GlobalProperties;
-using Solrivex.Common.Localization;
-using Solrivex.Common.Localization.Services;
-using Solrivex.Common.Localization.Services.LocalizationServices;
 using Solrivex.Common.Logging;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
-using Solrivex.Common.Setup;
 using Solrivex.Common.Util;
-using Solrivex.Dev.Services;
-using Solrivex.Dev.Services.GlobalProperties;
-using Solrivex.Lobby.CarouselScene;
 using Solrivex.Lobby.Services;
-using Solrivex.Lobby.Services.BootstrapServices;
 using Solrivex.Network.Api;
-using Solrivex.Pulse;
 using Solrivex.Shared.Constants;
-using Solrivex.Shared.Services;
-using Solrivex.Shared.Startup.Services;
-using Solrivex.Shared.Startup.Util;
 using Pulse;
 using Pulse.Content;
 

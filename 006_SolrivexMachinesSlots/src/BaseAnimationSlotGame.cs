@@ -17,10 +17,6 @@ using reelengine.pcl.src.DefaultGame.GameComponentsProviders.SlotAnimation;
 using Solrivex.Machines.Slots.AnimationBasedGameEngine.GameComponentProviders;
 using System.Linq;
 using Solrivex.Machines.Slots.GameComponentsProviders.ReelNetApi;
-using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ReelNetApi;
-using Solrivex.PopupBlocking.Panel;
-using Solrivex.Host;
-using ReelEngine.LoadState;
 
 namespace Solrivex.Machines.Slots
 {

@@ -1,6 +1,5 @@
 using Solrivex.Common.Services;
 using JetBrains.Annotations;
-using LobbyFeatures.MainApp;
 using Pulse;
 using Pulse.Scene;
 using ReelEngine.GameComponentsProviders;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Network.Api.Slots.Dto;
-using ReelEngine.Common;
 using ReelEngine.NetAPI;
 using Solrivex.Machines.Slots.GameComponentsProviders.ReelNetApi.ResponseConverters;
 

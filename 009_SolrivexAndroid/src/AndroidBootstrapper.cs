@@ -1,12 +1,9 @@
 using Autofac;
 using Solrivex.Android.Common;
-using Solrivex.Android.Common.Services;
 using Solrivex.Common;
 using Solrivex.Common.Analytics;
 using Solrivex.Common.Attribution;
-using Solrivex.Common.Constants;
 using Solrivex.Common.FileSystem;
-using Solrivex.Common.IoC;
 using Solrivex.Common.Payments.PriceFormatting;
 using Solrivex.Common.Notifications;
 using Solrivex.Common.Payments;

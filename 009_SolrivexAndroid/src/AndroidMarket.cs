@@ -6,9 +6,6 @@ using Android.Content;
 using Android.Net;
 using Solrivex.Common.Analytics;
 using Solrivex.Common.Services;
-using Java.Security;
-using Solrivex.Android.Common.BroadcastReceivers;
-using Solrivex.Android.Common.Services;
 using Uri = Android.Net.Uri;
 
 namespace Solrivex.Android

@@ -3,7 +3,6 @@ using Android.BillingClient.Api;
 using Android.Content;
 using Solrivex.Android.Common.Payments;
 using Solrivex.Common;
-using Solrivex.Common.Enums;
 using Solrivex.Common.Services;
 using MetroLog;
 using System;

@@ -8,7 +8,6 @@ using Solrivex.Android.Common;
 using Solrivex.Common;
 using Solrivex.Common.Attribution;
 using Solrivex.Common.Services;
-using Java.Util.Concurrent;
 using Uri = Android.Net.Uri;
 
 namespace Solrivex.Android

@@ -9,7 +9,6 @@ using Android.OS;
 using Android.Provider;
 using Android.Runtime;
 using Solrivex.Common.Dev;
-using Solrivex.Common.Devices.Dto;
 using Solrivex.Common.Services;
 using HockeyApp;
 using MetroLog;

@@ -2,14 +2,11 @@ using System;
 using Android.App;
 using Android.Content;
 using Android.Graphics;
-using Android.Graphics.Drawables;
 using Android.OS;
 using Android.Widget;
 using OpenTK.Graphics.ES20;
 using Pulse;
 using Pulse.Graphics;
-using Pulse.Graphics.OpenGLES.Device;
-using Pulse.GUI.Rendering;
 using SlotTestEngine;
 
 namespace SlotSimulator.Android

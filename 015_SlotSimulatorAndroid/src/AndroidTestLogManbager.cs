@@ -3,7 +3,6 @@ using System.IO;
 using Android.App;
 using Android.Content;
 using Android.Graphics;
-using Android.Graphics.Drawables;
 using Android.OS;
 using Android.Widget;
 using Solrivex.Common.FileSystem;
@@ -11,8 +10,6 @@ using Solrivex.Common.Services;
 using OpenTK.Graphics.ES20;
 using Pulse;
 using Pulse.Graphics;
-using Pulse.Graphics.OpenGLES.Device;
-using Pulse.GUI.Rendering;
 using SlotTestEngine;
 using Solrivex.Common.Dev;
 

@@ -1,6 +1,4 @@
 using Pulse;
-using Solrivex.Common.Experiments;
-using Solrivex.Features.Experiments;
 
 namespace SlotTestEngine
 {

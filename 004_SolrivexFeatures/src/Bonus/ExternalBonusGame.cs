@@ -1,5 +1,3 @@
-using Solrivex.Features.Bonus.Miniwins;
-using Solrivex.Network.Api.BonusStrip;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Shared.Utils;
 using MinigameEngine.Interface;

@@ -1,8 +1,6 @@
 using System;
-using Solrivex.BaseViews.Bet;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
-using Solrivex.Common.Report;
 using Solrivex.Common.Services;
 using Solrivex.Features.BuzzerBooster.UI;
 using Pulse;

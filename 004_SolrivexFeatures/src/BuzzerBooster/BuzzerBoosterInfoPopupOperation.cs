@@ -1,7 +1,5 @@
-using Solrivex.BaseViews.Bet;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
-using Solrivex.Common.Report;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
 using Solrivex.Features.BuzzerBooster.UI;

@@ -1,4 +1,3 @@
-using Solrivex.Common.MachineCommands.Latch;
 
 namespace Solrivex.Features.Challenges
 {

@@ -1,7 +1,6 @@
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
 using Solrivex.Features.Compensations.ClientEvents;
-using Solrivex.Features.Common.Games;
 
 namespace Solrivex.Features.ChooseFreeSpins
 {

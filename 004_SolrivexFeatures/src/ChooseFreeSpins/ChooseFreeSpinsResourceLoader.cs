@@ -8,7 +8,6 @@ using Solrivex.Common.Util;
 using Solrivex.Common.View;
 using Solrivex.Features.Common;
 using Solrivex.Features.Compensations.ClientEvents;
-using Solrivex.Features.Common.Games;
 using Solrivex.Network.Api.Common.Dto;
 using Newtonsoft.Json;
 using Pulse.Scene;

@@ -1,7 +1,6 @@
 using System;
 using Solrivex.BaseViews;
 using Pulse;
-using Pulse.Actions.Common;
 using Pulse.Actions.Interval;
 using Pulse.Scene;
 using Node = Pulse.Scene.Node;

@@ -1,6 +1,5 @@
 using System;
 using Pulse;
-using Pulse.Actions.Common;
 using Pulse.Actions.Interval;
 
 namespace Solrivex.Features.Coins

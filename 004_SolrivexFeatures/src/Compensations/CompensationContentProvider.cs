@@ -3,7 +3,6 @@ using Solrivex.Common.Logging;
 using Solrivex.Features.Common.BundleItems;
 using Solrivex.Features.Compensations.UI;
 using Solrivex.Network.Api.Common.Dto;
-using Solrivex.Shared.Localization;
 using Solrivex.Shared.Utils;
 using Pulse.Scene;
 using MetroLog;

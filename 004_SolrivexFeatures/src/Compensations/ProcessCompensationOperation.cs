@@ -1,16 +1,12 @@
 using System;
 using System.Threading.Tasks;
 using MetroLog;
-using Solrivex.Common.Network.Api;
 using Solrivex.Common.Network.Exceptions;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
-using Solrivex.Common.Web;
-using Solrivex.Common.Helpers;
 using Solrivex.Features.ChooseFreeSpins;
 using Solrivex.Features.Compensations.Services;
-using Solrivex.Features.Popups.Operations;
 using Solrivex.BaseViews.Popups;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Features.Compensations.UI;

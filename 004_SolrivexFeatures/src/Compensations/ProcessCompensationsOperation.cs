@@ -6,9 +6,6 @@ using Solrivex.Common.Util;
 using Solrivex.Features.ChooseFreeSpins;
 using Solrivex.Features.Compensations.Services;
 using Solrivex.Features.Inapps.Services;
-using Solrivex.Features.Popups.Operations;
-using Solrivex.Features.SliderPopupTriggering;
-using PopupFramework.Core.Managers;
 using Solrivex.Features.Compensations.UI;
 
 namespace Solrivex.Features.Compensations

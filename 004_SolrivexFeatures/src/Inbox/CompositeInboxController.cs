@@ -15,7 +15,6 @@ using Solrivex.Features.Inapps.ClientEvents;
 using Solrivex.Features.Inapps.Toasts;
 using Solrivex.Features.Inbox.UI.Controllers.Intercom;
 using Solrivex.Features.Toasts;
-using InboxController.SupportOptions;
 using Pulse.Components;
 
 namespace Solrivex.Features.Inbox

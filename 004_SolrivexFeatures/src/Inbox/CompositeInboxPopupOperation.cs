@@ -1,14 +1,11 @@
 using System.Collections.Generic;
 using Solrivex.Common.Controllers;
-using Solrivex.Common.CrossSlotBonus.Services;
-using Solrivex.Common.Events;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
 using Solrivex.Common.UI;
 using Solrivex.Common.View;
 using Solrivex.Features.Inapps.UI;
-using UIManager;
 
 namespace Solrivex.Features.Inbox
 {

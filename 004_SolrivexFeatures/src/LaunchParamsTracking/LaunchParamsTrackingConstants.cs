@@ -1,8 +1,5 @@
 using Solrivex.Common;
-using Solrivex.Features.ClientAction;
 using Solrivex.Network.Api;
-using Solrivex.Network.Api.Clientaction.Dto;
-using Solrivex.Network.Api.Configs;
 
 namespace Solrivex.Features.LaunchParamsTracking
 {

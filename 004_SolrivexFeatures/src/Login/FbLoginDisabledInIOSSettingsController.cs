@@ -1,8 +1,6 @@
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
-using Solrivex.Common.Overlay;
 using Solrivex.Common.Util;
-using Solrivex.Features.Popups.Common;
 using MetroLog;
 
 namespace Solrivex.Features.Login

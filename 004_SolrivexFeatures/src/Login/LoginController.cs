@@ -3,18 +3,14 @@ using System.Threading.Tasks;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Network;
-using Solrivex.Common.Sound;
 using Solrivex.Shared.Utils;
-using Solrivex.Common.Navigation;
 using Solrivex.Common.Settings;
 using Pulse.Scene;
 using Solrivex.Common.DownloadableResources;
 using Solrivex.Features.Login.Initialization;
 using Solrivex.Common;
 using Solrivex.Features.Common;
-using Solrivex.Shared.Operations;
 using Solrivex.Common.Util;
-using Solrivex.Common.Controllers.Popup;
 using Pulse;
 using Solrivex.Features.Avatars;
 using Solrivex.Network.Api.Authorization.Dto;
@@ -26,7 +22,6 @@ using Solrivex.Common.Analytics;
 using Solrivex.Common.Analytics.ClientEventsTracking;
 using Solrivex.Common.Services;
 using Solrivex.Features.Privacy.Services;
-using Solrivex.Common.IAP;
 
 namespace Solrivex.Features.Login
 {

@@ -7,7 +7,6 @@ namespace Solrivex.Features.Login
     using Solrivex.Common;
     using Solrivex.Common.Analytics;
     using Solrivex.Common.Analytics.AppsFlyerEvents;
-    using Solrivex.Common.Analytics.BaseEventModels;
     using Solrivex.Common.Analytics.ClientEventsTracking;
     using Solrivex.Common.Operations;
     using Solrivex.Common.Services;

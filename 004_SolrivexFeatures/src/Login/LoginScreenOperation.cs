@@ -6,7 +6,6 @@ namespace Solrivex.Features.Login
 { 
     using System.Threading.Tasks;
     using Solrivex.Common.Controllers;
-    using Solrivex.Common.View.Spinner;
     using Solrivex.Common;
     using Solrivex.Common.View.Animations;
 

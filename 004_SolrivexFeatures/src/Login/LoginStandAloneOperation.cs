@@ -9,7 +9,6 @@ using Solrivex.Common.Network.Exceptions;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
 using Solrivex.Common.Settings;
-using Solrivex.Common.Sound;
 using Solrivex.Common.Util;
 using Solrivex.Features.Avatars;
 using Solrivex.Features.Common;
@@ -19,14 +18,8 @@ using Solrivex.Features.Login;
 using Solrivex.Features.Login.Initialization;
 using Solrivex.Features.Patches;
 using Solrivex.Features.Privacy.Services;
-using Solrivex.Features.Promotions.Builders;
-using Solrivex.Features.PushNotifications;
-using Solrivex.Network.Api.Authorization.Responses;
 using Solrivex.Network.Api.Batching.Dto;
-using Solrivex.Network.Api.Commands.Entities;
 using Solrivex.Network.Api.Common.Dto;
-using Solrivex.Network.Api.Promo.Responses;
-using Solrivex.Shared.Operations;
 
 namespace Solrivex.Features.Login
 {

@@ -2,7 +2,6 @@ using Solrivex.Common.Flows;
 using Solrivex.Network.Api.Bonus.Dto;
 using Pulse.Scene;
 using Solrivex.Network.Api.Common.Dto;
-using Pulse.Sprites;
 using Solrivex.Common.Services;
 using Solrivex.Features.PiggyBank.Services;
 using Solrivex.Features.Common.BundleItems;

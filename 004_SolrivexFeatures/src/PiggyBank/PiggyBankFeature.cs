@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Solrivex.Features.RoyalPass;
 using Solrivex.Features.Common;
 using Solrivex.Features.Common.MarketingResources;
 using Solrivex.Features.Compensations;

@@ -1,4 +1,3 @@
-using Solrivex.Network.Api.Subscriptions.Dto;
 using Solrivex.Shared.Utils;
 
 namespace Solrivex.Features.Shop

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using Solrivex.Common.Analytics;
-using Solrivex.Common.Flow.Events.Entities.Groups;
 using Solrivex.Features.Common;
-using Solrivex.Features.Contest;
-using Solrivex.Features.Contest.UI;
 using Pulse;
 using Pulse.MVC;
 using Pulse.Scene;

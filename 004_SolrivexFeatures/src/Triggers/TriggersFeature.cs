@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Autofac;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Services;
-using Solrivex.Common.Services.Batch;
 using Solrivex.Features.FeatureSystem;
 using Solrivex.Features.Inapps;
 using Solrivex.Features.Inapps.Actions;

@@ -14,7 +14,6 @@ using Solrivex.Common.View;
 using Solrivex.Features.VideoAds.ClientEvents;
 using Solrivex.Network.Api;
 using Solrivex.Network.Api.Inapp.Dto;
-using Solrivex.Shared.Logging;
 using Solrivex.Shared.Utils;
 using MetroLog;
 using Pulse;

@@ -1,7 +1,6 @@
 using Solrivex.Common.Analytics;
 using Solrivex.Common.Analytics.ClientEventsTracking;
 using Solrivex.Common.Controllers;
-using Solrivex.Common.Extensions;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;

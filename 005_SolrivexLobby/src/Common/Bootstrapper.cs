@@ -80,7 +80,6 @@ namespace Solrivex.Lobby.Common
     using Solrivex.Features.Gifts.Services;
     using Solrivex.Features.GWheels.ClientEvents;
     using Solrivex.Features.HighestWin.Services;
-    using Solrivex.Features.HighestWin.UI;
     using Solrivex.Features.HighRollerRoom.ClientEvents;
     using Solrivex.Features.HighRollerRoom.Services;
     using Solrivex.Features.HighRollerRoom.UI;

@@ -10,7 +10,6 @@ using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
 using Solrivex.Common.Settings;
 using Solrivex.Features.AgeVerification.UI;
-using Solrivex.Features.Background;
 using Solrivex.Features.Common;
 using Solrivex.Features.IndicatorsPositions.Initialization;
 using Solrivex.Features.Login;

@@ -3,12 +3,10 @@ using System.Linq;
 using Solrivex.Common.Dev;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Services;
-using Solrivex.Features.MiniGameCampaign.Services;
 using static Solrivex.Features.PersonalOffers.PoConstants.SubTypes;
 using Solrivex.Features.PersonalOffers.Services;
 using Solrivex.Features.Triggers;
 using Solrivex.Features.Triggers.Services;
-using Solrivex.Features.Tutorial.Services;
 using Solrivex.Shared.Constants;
 using Solrivex.Shared.Utils;
 

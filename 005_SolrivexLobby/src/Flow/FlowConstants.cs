@@ -1,4 +1,3 @@
-using Solrivex.Network.Api.Payment.Client;
 using Solrivex.Lobby.Services;
 
 namespace Solrivex.Lobby.Flow

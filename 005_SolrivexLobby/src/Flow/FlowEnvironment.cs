@@ -3,11 +3,7 @@ using System.Threading.Tasks;
 using Autofac;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Operations;
-using Solrivex.Common.Services.UserData;
-using Solrivex.Common.Trigger.Triggers;
-using Solrivex.Common.Utils;
 using Solrivex.Lobby.Services;
-using Solrivex.Shared.Data.Model;
 
 namespace Solrivex.Lobby.Flow
 {

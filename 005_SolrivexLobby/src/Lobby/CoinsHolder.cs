@@ -7,11 +7,9 @@ using MetroLog;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.Common.Util;
 using Pulse.Components;
 using Pulse.Content;
 using Pulse.Fsm;
-using Pulse.Primitives;
 using Pulse.Scene;
 using Solrivex.BaseViews;
 using Solrivex.Common.Resources;
@@ -20,12 +18,8 @@ using Solrivex.Common.Util;
 using Solrivex.Common.View;
 using Solrivex.Features.Bonus;
 using Solrivex.Features.Coins;
-using Solrivex.Features.Coins.ClientEvents;
 using Solrivex.Features.Common;
-using Solrivex.Features.Common.ClientEvents;
 using Solrivex.Shared;
-using Solrivex.Shared.Fsm;
-using Solrivex.Shared.UI;
 
 namespace Solrivex.Lobby.Lobby
 {

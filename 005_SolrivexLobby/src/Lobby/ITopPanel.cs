@@ -1,8 +1,5 @@
 using Solrivex.Common.Services;
 using Solrivex.Common.View;
-using Solrivex.Features.Common.UI.Panels;
-using Solrivex.Lobby.Lobby.SkillProgress;
-using Solrivex.Lobby.Lobby.TopPanelMenuItems;
 using Pulse.Scene;
 using System;
 

@@ -20,7 +20,6 @@ using Solrivex.Features.Avatars;
 using Solrivex.Features.Common;
 using Solrivex.Features.Common.UI;
 using Solrivex.FeaturePlugins.EndlessOffer.Services;
-using Solrivex.Features.Common.UI.Fonts;
 using Solrivex.FeaturePlugins.EndlessOffer.UI;
 using Solrivex.Features.DoubleXP;
 using Solrivex.Features.Inbox.UI.Services;

@@ -10,7 +10,6 @@ using Solrivex.Features.PiggyBank.Services;
 using Solrivex.Network.Api.Bonus.Dto;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Common.Util;
-using Solrivex.Network.Api.Common.Requests;
 using Solrivex.Common.View;
 using Pulse;
 using Pulse.Actions;
@@ -18,9 +17,6 @@ using Pulse.Actions.Interval;
 using Pulse.Events;
 using Pulse.Fsm;
 using MetroLog;
-using Solrivex.Common.Services.Feature;
-using Solrivex.Features.PremiumProfile.Commands;
-using Pulse.Actions.Common;
 using Pulse.Scene;
 
 namespace Solrivex.Lobby.Lobby {

@@ -7,7 +7,6 @@ namespace Solrivex.Lobby.Lobby
     using Solrivex.Common.Services;
     using Solrivex.Common.Util;
     using Solrivex.Common.View;
-    using Solrivex.Machines.Dialogs.Icons.Normal;
     using Solrivex.Shared;
     using MetroLog;
     using Pulse;

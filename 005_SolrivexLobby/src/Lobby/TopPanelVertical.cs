@@ -6,12 +6,6 @@ namespace Solrivex.Lobby.Lobby
     using Solrivex.Common.Services;
     using Solrivex.Common.Util;
     using Solrivex.Common.View;
-    using Solrivex.Machines.Dialogs.Icons.Inbox;
-    using Solrivex.Machines.Dialogs.Icons.Jackpot;
-    using Solrivex.Machines.Dialogs.Icons.Light;
-    using Solrivex.Machines.Dialogs.Icons.Normal;
-    using Solrivex.Machines.Dialogs.Icons.Progress;
-    using Solrivex.Network.ClientRequests.Profile;
     using Solrivex.Shared;
     using MetroLog;
     using Pulse;

@@ -11,10 +11,6 @@ namespace Solrivex.Lobby.Lobby
     using Solrivex.Common.View;
     using Solrivex.Features.PiggyBank.ClientEvents;
     using Solrivex.Features.ShareSheet.Services;
-    using Solrivex.Machines.Dialogs.Icons.Light;
-    using Solrivex.Machines.Dialogs.Icons.Normal;
-    using Solrivex.Machines.Dialogs.Icons.Progress;
-    using Solrivex.Network.ClientRequests.Profile;
     using Solrivex.Shared;
     using MetroLog;
     using Pulse;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using CommonClient;
 using Solrivex.BaseViews;
 using Pulse.Scene;
 

@@ -12,7 +12,6 @@
  using Solrivex.Features.MachineVideo.ClientEvents;
  using Solrivex.Lobby.Lobby;
  using Solrivex.Network.Api.Game.Dto;
- using Solrivex.Shared.Extensions;
  using MetroLog;
  using Pulse;
  using Pulse.Scene;

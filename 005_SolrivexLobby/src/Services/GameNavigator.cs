@@ -18,7 +18,6 @@ using Solrivex.Machines.Slots;
 using Solrivex.Network.Api.Game.Dto;
 using MetroLog;
 using Pulse;
-using Pulse.Core;
 using Pulse.Scene;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;

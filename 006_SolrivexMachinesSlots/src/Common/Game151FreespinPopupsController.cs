@@ -5,7 +5,6 @@ using Pulse;
 using Pulse.Events;
 using Pulse.Fsm;
 using Pulse.Scene;
-using ReelEngine.DefaultGame.GameStateMachine;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;

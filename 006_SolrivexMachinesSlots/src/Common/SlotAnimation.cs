@@ -1,11 +1,9 @@
-using ReelEngine.DefaultGame.States.SpinResponse;
 using ReelEngine.GameComponents;
 using ReelEngine.GameStateMachine.States;
 using ReelEngine.NetAPI;
 using Pulse;
 using Pulse.Actions;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.Sounds;
 using Solrivex.Machines.Slots.GameComponentsProviders;
 using Pulse.Events;
 using Solrivex.Machines.Helpers;

@@ -7,12 +7,10 @@ using Pulse.Events;
 using Pulse.Fsm;
 using Pulse.Scene;
 using reelengine.pcl;
-using reelengine.pcl.GameComponentsProviders;
 using Solrivex.Machines.Slots.Common.Popups;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
-using ReelEngine.PCL.GameComponents.Reels;
 
 namespace Solrivex.Machines.Slots.Common
 {

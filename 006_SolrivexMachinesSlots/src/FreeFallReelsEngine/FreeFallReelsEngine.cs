@@ -2,8 +2,6 @@ using ReelEngine.EntityComponents;
 using ReelEngine.GameComponents;
 using Pulse;
 using Pulse.Entities;
-using Pulse.Actions.Progression;
-using Pulse.Services;
 using Solrivex.Machines.Slots.FreeFallReelsEngine.Systems;
 using reelengine.pcl.src.GameComponents;
 using reelengine.pcl.src.GameComponentsProviders;

@@ -2,8 +2,6 @@ using ReelEngine.EntityComponents;
 using ReelEngine.GameComponents;
 using Pulse;
 using Pulse.Entities;
-using Pulse.Actions.Progression;
-using Pulse.Services;
 using System.Collections.Generic;
 using reelengine.pcl.src.GameComponentsProviders;
 using Solrivex.Machines.Slots.Common.CollapseReelEngine;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Solrivex.Machines.Slots.Utility;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Events;

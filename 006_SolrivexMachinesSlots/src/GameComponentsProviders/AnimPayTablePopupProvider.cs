@@ -1,4 +1,3 @@
-using Solrivex.Machines.Slots.Common.Features.Controllers;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using Pulse;

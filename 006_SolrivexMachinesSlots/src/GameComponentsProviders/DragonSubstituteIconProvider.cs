@@ -1,5 +1,3 @@
-using Solrivex.Machines.Slots.Common.GameComponents.Animations.Iconic;
-using Solrivex.Machines.Slots.Common.GameComponents.SubstituteIcon;
 using Solrivex.Machines.Slots.GameComponents;
 using Pulse;
 using Pulse.Actions;

@@ -1,5 +1,4 @@
 using Solrivex.Common.Payments.PriceFormatting;
-using Solrivex.Features.Model;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using Pulse;

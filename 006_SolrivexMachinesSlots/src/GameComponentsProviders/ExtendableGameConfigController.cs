@@ -1,7 +1,6 @@
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {
 	using ReelEngine.GameConfig;
-	using ReelEngine.Pulse;
 	using System.Linq;
 
 	/// <summary>

@@ -1,7 +1,6 @@
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using Solrivex.Machines.Slots.Common.Services;
 using Solrivex.Machines.Slots.Common;
 using Pulse;
 

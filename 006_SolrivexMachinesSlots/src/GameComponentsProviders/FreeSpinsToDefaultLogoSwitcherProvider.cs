@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.GameData;
 using Solrivex.Machines.Slots.GameComponentsProviders.TouchProgressiveBraker;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
@@ -10,7 +9,6 @@ using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using reelengine.pcl;
-using reelengine.pcl.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders

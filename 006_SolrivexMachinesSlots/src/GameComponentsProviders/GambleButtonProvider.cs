@@ -1,11 +1,8 @@
 using Autofac;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.Common.StateControllers;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.Common.Footer.Views;
-using ReelEngine.CommonProviders;
 using Pulse.Content;
-using ReelEngine.AutofacComponents;
 using ReelEngine.GameComponentsProviders;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using ReelEngine.DefaultGame.GameComponentsProviders;

@@ -3,14 +3,11 @@ using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using Pulse;
-using Pulse.Animations;
 using Pulse.Content;
 using Pulse.Scene;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.src.GameComponentsProviders;
 using Solrivex.Common.Payments.PriceFormatting;
-using Solrivex.Common.Localization;
-using Solrivex.Common.View.Views;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 

@@ -3,14 +3,12 @@ using System.Linq;
 using System.Collections.Generic;
 
 using reelengine.pcl;
-using ReelEngine.Mathematic;
 using ReelEngine.NetAPI;
 using ReelEngine.GameStateMachine;
 
 using Pulse;
 using Solrivex.Machines.Slots.GameComponentsProviders;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
-using Solrivex.Machines.Components.Sounds;
 using Pulse.Actions;
 using Pulse.Content;
 using Pulse.Scene;

@@ -1,6 +1,4 @@
-using Solrivex.Common.Localization;
 using Solrivex.Common.Payments.PriceFormatting;
-using Solrivex.Common.Sound.Models;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
 using Solrivex.Machines.Slots.Common.Popups.Views;
@@ -9,11 +7,6 @@ using Pulse.Content;
 using Pulse.Events;
 using Pulse.Input;
 using Pulse.Scene;
-using reelengine.net.NetAPI;
-using reelengine.net.NetAPI.Controllers;
-using reelengine.net.NetAPI.Models;
-using reelengine.net.NetAPI.Models.Actions;
-using reelengine.net.NetAPI.NetworkActions;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {

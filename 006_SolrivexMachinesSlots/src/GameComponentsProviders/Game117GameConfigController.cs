@@ -1,10 +1,8 @@
 using System;
-using ReelEngine.Common;
 using ReelEngine.GameComponents;
 using ReelEngine.NetAPI;
 using Pulse;
 using Pulse.Actions;
-using ReelEngine.DefaultGame.GameComponentsProviders.WinLines;
 using ReelEngine.Actions.Infra;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 using Solrivex.Machines.Slots.Common;

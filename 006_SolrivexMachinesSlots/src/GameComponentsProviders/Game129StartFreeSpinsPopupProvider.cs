@@ -1,12 +1,10 @@
 using Solrivex.Common.View;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
 using Solrivex.Machines.Slots.Common.Popups.Views;
-using Solrivex.Machines.Slots.GameConfig.VirtualOperators;
 using Pulse;
 using Pulse.Content;
 using Pulse.Scene;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.Services;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {

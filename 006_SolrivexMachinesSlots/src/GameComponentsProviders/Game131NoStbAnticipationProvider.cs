@@ -7,12 +7,9 @@ using Pulse.Actions.Interval;
 using Pulse.Content;
 using Pulse.Scene;
 using ReelEngine.GameConfig;
-using Solrivex.Machines.Slots.GameComponents.Stb;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
-using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.Highlight;
 using ReelEngine.NetAPI;
 using Pulse.Components;
-using ReelEngine.CommonReel;
 using Pulse.Events;
 using Pulse;
 

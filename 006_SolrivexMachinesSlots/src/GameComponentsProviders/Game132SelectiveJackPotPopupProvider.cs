@@ -6,7 +6,6 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Content;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.NetAPI.VirtualOperators.Response;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {

@@ -1,17 +1,12 @@
-using Solrivex.Common.Sound.Models;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game142;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Content;
-using Pulse.Content.Sound.Controller;
 using ReelEngine.GameComponentsProviders;
-using reelengine.net.GameInterface.GameComponents.Common.Actions.ActionProviders;
 using reelengine.pcl.DefaultGame.GameComponentsProviders;
 using Pulse.Actions.Interval;
 using Pulse.Scene;
-using reelengine.net.GameInterface.GameComponents.Common.SlotController;
-using Microsoft.Xna.Framework;
 using Pulse.Events;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders

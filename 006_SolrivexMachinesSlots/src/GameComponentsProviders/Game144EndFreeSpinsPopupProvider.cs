@@ -1,4 +1,3 @@
-using Solrivex.Common.PopupsManager;
 using Solrivex.Common.Services;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;

@@ -3,7 +3,6 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Content;
-using Pulse.Content.Sound.Controller;
 using ReelEngine.Actions;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Solrivex.Features.Slot.Actions;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game150;
 using Pulse;
 using Pulse.Actions.Interval;

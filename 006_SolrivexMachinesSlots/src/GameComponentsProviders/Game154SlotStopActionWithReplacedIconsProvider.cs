@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Solrivex.Features.Slot.Actions;
 using Pulse;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;

@@ -1,5 +1,3 @@
-using com.ootii.Messages;
-using Solrivex.Machines.Slots.SolrivexGameStates.InfraGameStates;
 using MetroLog;
 using Pulse;
 using Pulse.Actions;
@@ -7,40 +5,23 @@ using Pulse.Actions.Interval;
 using Pulse.Entities;
 using Pulse.Events;
 using Pulse.Fsm;
-using Pulse.Fsm.SM;
-using Pulse.Systems;
-using MonoGame.Extended;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Common.Util;
-using Solrivex.Machines.Extensions;
-using Solrivex.Machines.GameComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders;
-using Solrivex.Machines.UI;
-using Solrivex.Machines.Util;
-using Plugin.SimpleAudioPlayer;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
-using ReelEngine.GameComponents.Sound;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
-using ReelEngine.GameStateMachine.GameStates;
-using ReelEngine.GameStateMachine.GameStates.Base;
-using ReelEngine.GameStateMachine.GameStates.BaseGameStates;
 using ReelEngine.NetAPI;
-using ReelEngine.Util;
 using ReelEngine.Utils;
 using TileEntity = ReelEngine.GameComponents.TileEntity;
-using ReelEngine.Entities;
 using reelengine.pcl.src.GameComponentsProviders;
-using reelengine.pcl.src.Interfaces;
 using Pulse.Scene;
 using ReelEngine.Actions.Infra;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.SolrivexGameStates;
-using ReelEngine.GameStateMachine.LinesAnimations;
 
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders {

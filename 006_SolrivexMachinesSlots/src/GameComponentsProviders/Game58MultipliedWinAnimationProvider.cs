@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using Solrivex.Common.Util;
 using Solrivex.Machines.Slots.Common.Analytics;
-using Solrivex.Machines.Slots.Common.Features.Controllers;
-using Solrivex.Machines.Slots.Common.Reels.Controllers;
 using Solrivex.Machines.Slots.GameComponentsProviders.CharacterController;
 using Solrivex.Machines.Slots.GameComponentsProviders.CharacterController.CharacterActions;
 using Pulse;

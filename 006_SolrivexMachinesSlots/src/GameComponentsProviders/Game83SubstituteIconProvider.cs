@@ -5,7 +5,6 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Events;
-using Ninject.Infra;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponentsProviders;

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using Solrivex.Machines.Slots.AnimationBasedGameEngine;
 using Solrivex.Machines.Slots.AnimationBasedGameEngine.Utils;
-using Solrivex.Machines.Slots.GameComponents.SpecialSymbols.Actions;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;

@@ -1,34 +1,22 @@
 using System;
-using Solrivex.BaseViews.Content;
-using Solrivex.Common.Advertisements.Controllers;
-using Solrivex.Common.Advertisements.Views;
-using Solrivex.Common.Popups;
-using Solrivex.Common.SharedViews;
-using Solrivex.Common.Startup.GameCoordinator;
 using Solrivex.Common.View;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.Common.Popups;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
 using Solrivex.Machines.Slots.Common.Popups.Views;
-using Solrivex.Machines.Slots.GameComponents.SpecialSymbols.Actions;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Content;
 using Pulse.Events;
 using Pulse.Fsm;
 using Pulse.Scene;
-using Pulse.Sound;
 using ReelEngine.Actions;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.GameModule;
 using ReelEngine.GameStateMachine;
-using ReelEngine.Popups;
 using reelengine.pcl;
-using ReelEngine.NetAPI.Variations;
 using ReelEngine.NetAPI;
-using Solrivex.Machines.Generic.InfoButton;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {

@@ -1,6 +1,5 @@
 using Solrivex.Common.View;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
-using Solrivex.Machines.Slots.Common.Popups.GameComponentsProviders;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using Pulse;
 using Pulse.Content;

@@ -13,7 +13,6 @@ using Pulse.Fsm;
 using Pulse.Scene;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Model;
 using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders

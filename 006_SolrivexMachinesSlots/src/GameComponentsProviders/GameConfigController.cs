@@ -7,29 +7,17 @@ using Solrivex.Machines.Slots.Common.Popups.Views;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.Common.Footer.Views;
 using Solrivex.Common.View;
-using Solrivex.Machines.Slots.Common.Mediators;
 using Solrivex.Features.Toasts;
-using Solrivex.Machines.Slots.Common.ButtonPanel.Commands;
-using Solrivex.Machines.Slots.Common.ButtonPanel.Controllers;
-using Solrivex.Machines.Slots.Common.ButtonPanel.Views;
-using Solrivex.Machines.Slots.Common.StateControllers.Commands;
 using Solrivex.Machines.Slots.GameComponentsProviders;
-using Solrivex.Machines.Slots.Common.StateControllers.Commands.BetPanel;
 using Autofac;
 using Pulse;
 using Pulse.Actions;
-using Solrivex.Machines.Slots.Common.StateControllers;
-using Solrivex.Machines.Slots.Common.Popups.Presenters;
-using Solrivex.Machines.Slots.Common.Services;
-using ReelEngine.Other;
 using Solrivex.Machines.Slots.Config;
 using ReelEngine.GameConfig;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
 using ReelEngine.DefaultGame.GameComponents;
-using Solrivex.Machines.Slots.Common.SlotSoundComponents.CustomComponents;
-using Solrivex.Machines.Slots.Common.SlotSoundComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {

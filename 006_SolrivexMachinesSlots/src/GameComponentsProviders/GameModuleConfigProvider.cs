@@ -1,10 +1,7 @@
 using Pulse;
-using ReelEngine.CommonProviders;
-using ReelEngine.GameConfigProviders;
 using ReelEngine.GameConfig;
 using Pulse.Json;
 using System.Collections.Generic;
-using Solrivex.Machines.Slots.Common.Services;
 using Solrivex.Machines.Slots.Common;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using Solrivex.Machines.Slots.Config;

@@ -8,7 +8,6 @@ using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Content;
 using Pulse.Entities;
-using Pulse.Entities.ComponentsTable;
 using Pulse.Events;
 using Pulse.Scene;
 using reelengine.pcl.EntitySystems;
@@ -23,7 +22,6 @@ using ReelEngine.NetAPI;
 using ReelEngine.Utils;
 using reelengine.pcl.src.GameComponentsProviders;
 using Solrivex.Machines.Slots.Common;
-using Facebook.Core.Service;
 using Autofac;
 using Index = Pulse.Entities.Index;
 

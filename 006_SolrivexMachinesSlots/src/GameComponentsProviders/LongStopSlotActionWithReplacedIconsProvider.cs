@@ -4,7 +4,6 @@ using reelengine.pcl.src.Actions;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
 using System.Collections.Generic;
-using reelengine.pcl.DefaultGame.Utils;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {

@@ -8,7 +8,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
     using Pulse.Entities;
     using Pulse.Actions;
     using Pulse.Fsm;
-    using ReelEngine.Mathematic;
     using ReelEngine.GameStateMachine;
     using ReelEngine.GameComponents;
     using ReelEngine.NetAPI;

@@ -1,5 +1,4 @@
 using Pulse;
-using ReelEngine.AutofacComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;

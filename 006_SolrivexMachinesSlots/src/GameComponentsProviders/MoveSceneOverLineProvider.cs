@@ -6,14 +6,12 @@ using Pulse.Actions.Interval;
 using Pulse.Events;
 using Pulse.Fsm;
 using Pulse.Scene;
-using ReelEngine.AutofacComponents;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using Solrivex.Machines.Slots.GameComponents;
-using reelengine.ext;
 using reelengine.pcl;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders

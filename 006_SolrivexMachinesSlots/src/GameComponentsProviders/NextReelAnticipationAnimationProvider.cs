@@ -1,4 +1,3 @@
-using ExtraFuncs;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 using System;
 using System.Collections.Generic;
@@ -13,7 +12,6 @@ using ReelEngine;
 using ReelEngine.Actions;
 using ReelEngine.NetAPI;
 using Pulse.Events;
-using ReelEngine.Display;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Facebook.Common.ApplicationConfig;
 using Pulse;
 using Pulse.Actions;
-using Pulse.Actions.Effects;
 using Pulse.Actions.Interval;
 using Pulse.Components;
 using Pulse.Content;
@@ -14,9 +12,7 @@ using Pulse.Scene;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
 using ReelEngine.NetAPI;
-using ReelEngine.Sound;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
-using ReelEngine.Converters;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {

@@ -10,7 +10,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 	using Pulse.Content;
 	using Pulse.Events;
 	using Pulse.Scene;
-	using Pulse.Sound.Components;
 	using ReelEngine.Actions;
 	using ReelEngine.GameConfig;
 	using ReelEngine.NetAPI;

@@ -6,7 +6,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
     using Pulse;
     using Pulse.Entities;
     using Pulse.Input;
-    using Pulse.Extensions;
 
     using ReelEngine.EntityComponents;
     using ReelEngine.GameComponents;

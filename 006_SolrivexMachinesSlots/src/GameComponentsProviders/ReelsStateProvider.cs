@@ -2,7 +2,6 @@ using Pulse;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.AutofacComponents;
 using ReelEngine.GameComponentsProviders;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 

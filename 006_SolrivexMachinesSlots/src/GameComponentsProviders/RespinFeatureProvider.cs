@@ -5,8 +5,6 @@ using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.GameStateMachine.States;
-using ReelEngine.Json;
-using ReelEngine.Json.Attributes;
 using ReelEngine.NetAPI;
 using Solrivex.Machines.Slots.ReelsEngine;
 

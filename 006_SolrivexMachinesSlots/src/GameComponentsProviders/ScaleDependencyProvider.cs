@@ -1,7 +1,6 @@
 using Pulse;
 using Pulse.Scene;
 using reelengine.pcl;
-using ReelEngine.AutofacComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {

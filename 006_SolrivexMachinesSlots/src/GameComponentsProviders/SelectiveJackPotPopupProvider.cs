@@ -1,15 +1,10 @@
 using Autofac;
 using Pulse;
-using ReelEngine.AutofacComponents;
 using Pulse.Content;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
-using Solrivex.Machines.Slots.Common.Popups.Presenters;
-using Solrivex.Machines.Slots.Common.Reels.Controllers;
 using Pulse.Scene;
-using Pulse.Math;
 using Solrivex.Machines.Slots.Config;
-using ReelEngine.Latency;
 using Solrivex.Common.View;
 using System.Collections.Generic;
 

@@ -1,10 +1,6 @@
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.Logger;
 using Pulse.Scene;
-using reelengine.net.GameInterface.GameComponents.Common;
-using reelengine.net.Models.NetAPI.Response;
-using reelengine.pcl.src.Models.Common;
 using Pulse;
 using reelengine.pcl;
 using reelengine.pcl.DefaultGame.GameComponentsProviders.SlotAnimation;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Solrivex.Features.Slot.Actions;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
@@ -10,7 +9,6 @@ using ReelEngine.GameConfig;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using reelengine.pcl.src.GameComponents;
-using reelengine.pcl.src.GameComponents.Core;
 using reelengine.pcl.src.GameComponentsProviders;
 using System.Linq;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.ReelsActions;

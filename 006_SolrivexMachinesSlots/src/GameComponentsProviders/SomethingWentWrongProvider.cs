@@ -1,7 +1,6 @@
 using Solrivex.Features.Common;
 using Solrivex.Features.Toasts;
 using Solrivex.Common;
-using Solrivex.Machines.Slots.Common.Services;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;

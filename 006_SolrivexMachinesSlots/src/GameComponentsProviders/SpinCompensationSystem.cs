@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.SlotGame.GameComponents;
 using reelengine.pcl;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using System.Linq;
 using Pulse;
-using Solrivex.Machines.Slots.States;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {

@@ -1,6 +1,4 @@
-using Solrivex.Features.Triggers.Actions;
 using Solrivex.Features.Triggers.Services;
-using Solrivex.Machines.Infrastructure;
 using JetBrains.Annotations;
 using Pulse;
 using Pulse.Actions;

@@ -13,7 +13,6 @@ using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
-using ReelEngine.GameStateMachine.Actions;
 using ReelEngine.GameStateMachine.States;
 using ReelEngine.NetAPI;
 using ReelEngine.Utils;

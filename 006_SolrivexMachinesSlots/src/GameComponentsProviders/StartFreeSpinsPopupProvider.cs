@@ -6,7 +6,6 @@ using Pulse.Content;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {
-    using Common.Popups.Models;
     using Solrivex.Common.View;
 
     /// <summary>

@@ -10,7 +10,6 @@ using Solrivex.Network.Api;
 using Solrivex.Network.Api.Slots.Dto;
 using reelengine.pcl.src.GameComponents;
 using System;
-using Solrivex.Machines.Slots.GameComponentsProviders.FloatingWinProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {

@@ -1,6 +1,5 @@
 using Pulse;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
-using Solrivex.Machines.Slots.Common.Footer.Providers;
 using Solrivex.Machines.Slots.Common.Footer.Views;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders

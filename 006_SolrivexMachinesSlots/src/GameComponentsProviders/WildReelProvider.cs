@@ -11,7 +11,6 @@ using ReelEngine.GameStateMachine;
 using ReelEngine.GameStateMachine.States;
 using ReelEngine.NetAPI;
 using ReelEngine.Utils;
-using ReelEngine.Utils.Fsm;
 using Pulse;
 using Pulse.Content;
 using Pulse.Scene;

@@ -7,18 +7,14 @@ namespace Solrivex.Machines.Slots.ReelsEngine {
     using Pulse.Actions;
     using Pulse.Actions.Interval;
     using Pulse.Entities;
-    using Pulse.Fsm.SafeEvents;
     using Pulse.Scene;
-    using Pulse.Settings;
 
     using reelengine.GameComponents;
     using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 
     using ReelEngine.DefaultGame.GameComponents;
-    using ReelEngine.EntitySystems.Primitives;
     using ReelEngine.GameComponents;
     using ReelEngine.GameStateMachine;
-    using ReelEngine.GameStateMachine.EntitySystems;
     using ReelEngine.NetAPI;
     using ReelEngine.Utils;
 

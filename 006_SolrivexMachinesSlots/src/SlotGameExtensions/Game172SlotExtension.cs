@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ReelEngine.LobbyGameInteraction.Utils;
 using ReelEngine.NetAPI;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.GameComponentsProviders.BuyFeature;

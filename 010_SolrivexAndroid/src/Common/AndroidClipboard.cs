@@ -1,5 +1,4 @@
 using Android.Content;
-using Android.Text;
 using Solrivex.Common.Services;
 
 namespace Solrivex.Android.Common

@@ -9,7 +9,6 @@ using Solrivex.Common.Util;
 using Solrivex.FeaturePlugins.CandylandMagic.Inapps;
 using Solrivex.FeaturePlugins.CandylandMagic.Inbox;
 using Solrivex.FeaturePlugins.CandylandMagic.Initialization;
-using Solrivex.FeaturePlugins.CandylandMagic.Observers;
 using Solrivex.FeaturePlugins.CandylandMagic.Services;
 using Solrivex.FeaturePlugins.CandylandMagic.Slots;
 using Solrivex.FeaturePlugins.CandylandMagic.UI;

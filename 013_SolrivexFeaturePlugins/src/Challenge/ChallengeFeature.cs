@@ -6,7 +6,6 @@ using Solrivex.Features.Challenges;
 using Solrivex.Features.Common.MarketingResources;
 using Solrivex.Features.Common.Services;
 using Solrivex.Features.FeatureSystem;
-using Solrivex.Features.SceneNode;
 using Solrivex.FeaturePlugins.Challenge.Initialization;
 using Solrivex.FeaturePlugins.Challenge.UI;
 using Solrivex.Machines;

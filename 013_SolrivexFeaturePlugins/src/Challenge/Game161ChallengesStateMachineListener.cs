@@ -1,7 +1,6 @@
 using Solrivex.Features.Challenges.Services;
 using Pulse;
 using ReelEngine.NetAPI;
-using Solrivex.Common.ReelEngine.Services;
 
 namespace Solrivex.FeaturePlugins.Challenge
 {

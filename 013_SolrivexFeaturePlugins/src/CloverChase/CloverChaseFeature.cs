@@ -11,7 +11,6 @@ using Solrivex.Features.FeatureSystem;
 using Solrivex.Machines;
 using Pulse;
 using Pulse.Scene;
-using Solrivex.Common.SoundPresets;
 using Solrivex.FeaturePlugins.CloverChase.Initialization;
 using Solrivex.FeaturePlugins.CloverChase.Inbox;
 using Solrivex.FeaturePlugins.CloverChase.Slots;

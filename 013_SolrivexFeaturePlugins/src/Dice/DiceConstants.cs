@@ -1,4 +1,3 @@
-using Solrivex.FeaturePlugins.BaseFeature;
 
 namespace Solrivex.FeaturePlugins.Dice
 {

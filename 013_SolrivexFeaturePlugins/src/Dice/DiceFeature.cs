@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Autofac;
 using Solrivex.Common.DownloadableResources;
 using Solrivex.Common.Services;
-using Solrivex.FeaturePlugins.BaseFeature;
 using Solrivex.FeaturePlugins.Dice.ClientEvents;
 using Solrivex.FeaturePlugins.Dice.InApps;
 using Solrivex.FeaturePlugins.Dice.Initialization;

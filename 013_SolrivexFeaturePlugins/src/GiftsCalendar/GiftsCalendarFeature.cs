@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Autofac;
-using Solrivex.Common.UIManagers;
 using Solrivex.Features.Common.Services;
 using Solrivex.Features.FeatureSystem;
-using Solrivex.Features.SceneManagement.Services;
 using Solrivex.Network.Api.GiftsCalendar;
 using Solrivex.FeaturePlugins.GiftsCalendar.ClientEvents;
 using Solrivex.FeaturePlugins.GiftsCalendar.Actions;

@@ -2,7 +2,6 @@ using System.Xml.Serialization;
 using Solrivex.Common;
 using Solrivex.Common.Analytics;
 using Solrivex.Common.Controllers;
-using Solrivex.Common.Database.Repository;
 using Solrivex.Common.Downloading;
 using Solrivex.Common.Downloading.Icons;
 using Solrivex.Common.Services;
@@ -10,7 +9,6 @@ using Solrivex.Common.Util;
 using Solrivex.Common.View;
 using Solrivex.FeaturePlugins.HeadlinePiggy.Interfaces;
 using Solrivex.Features.Common;
-using Solrivex.Network.Api.Database.Dto;
 using Pulse.Scene;
 
 namespace Solrivex.FeaturePlugins.HeadlinePiggy

@@ -1,7 +1,5 @@
 using Solrivex.FeaturePlugins.HeadlinePiggy.Interfaces;
 using Solrivex.Features.Common;
-using Solrivex.Shared.Protocol;
-using Solrivex.Shared.Protocol.Actions;
 using MetroLog;
 using Newtonsoft.Json.Linq;
 

@@ -11,7 +11,6 @@ using Solrivex.Features.Common.MarketingResources;
 using Solrivex.Features.Common.Services;
 using Solrivex.Features.Compensations;
 using Solrivex.Features.FeatureSystem;
-using Solrivex.Features.Inbox.Services;
 using Solrivex.FeaturePlugins.HotReels.ClientEvents;
 using Solrivex.FeaturePlugins.HotReels.Inapps;
 using Solrivex.FeaturePlugins.HotReels.Inbox;
@@ -20,8 +19,6 @@ using Solrivex.FeaturePlugins.HotReels.Services;
 using Solrivex.FeaturePlugins.HotReels.Slots;
 using Solrivex.FeaturePlugins.HotReels.UI;
 using Solrivex.Machines;
-using Solrivex.Network.Connection.Handlers.Request;
-using Solrivex.Shared.Network;
 using Solrivex.Shared.Utils;
 
 namespace Solrivex.FeaturePlugins.HotReels

@@ -1,7 +1,5 @@
 using System;
 using Autofac;
-using Solrivex.FeaturePlugins.Common.Events;
-using Solrivex.FeaturePlugins.Extensions;
 using Solrivex.Shared.Utils;
 using MetroLog;
 

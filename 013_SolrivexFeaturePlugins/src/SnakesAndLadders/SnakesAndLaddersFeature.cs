@@ -12,7 +12,6 @@ using Solrivex.FeaturePlugins.SnakesAndLadders.Initialization;
 using Solrivex.FeaturePlugins.SnakesAndLadders.Inapps;
 using Solrivex.FeaturePlugins.SnakesAndLadders.Inbox;
 using Solrivex.FeaturePlugins.SnakesAndLadders.Services;
-using Solrivex.FeaturePlugins.SnakesAndLadders.Slots;
 using Solrivex.FeaturePlugins.SnakesAndLadders.UI;
 using Solrivex.Machines;
 using Solrivex.Network.Api.SnakesAndLadders;

@@ -11,7 +11,6 @@ using Solrivex.Features.Common.Services;
 using Solrivex.Features.FeatureSystem;
 using Solrivex.Machines;
 using Solrivex.Network.Api.Spinroyal;
-using Solrivex.Resources;
 using Pulse.Scene;
 
 namespace Solrivex.FeaturePlugins.SpinRoyale

@@ -7,7 +7,6 @@ using Solrivex.FeaturePlugins.SpinnerWinner.Inbox;
 using Solrivex.FeaturePlugins.SpinnerWinner.Inapps;
 using Solrivex.FeaturePlugins.SpinnerWinner.Initialization;
 using Solrivex.FeaturePlugins.SpinnerWinner.Services;
-using Solrivex.FeaturePlugins.SpinnerWinner.Slots;
 using Solrivex.FeaturePlugins.SpinnerWinner.UI;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.DownloadableResources;

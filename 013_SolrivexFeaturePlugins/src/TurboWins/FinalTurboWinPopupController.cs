@@ -35,8 +35,8 @@ namespace Solrivex.FeaturePlugins.TurboWins
         {
             base.OnInitialize();
         
-            SetupActionEventHandler(act => View.PlayBtnClicked += act, act => View.PlayBtnClicked -= act, OnCloseBtnClicked, workWhileModalDialog: false);
-            SetupActionEventHandler(act => View.CloseBtnClicked += act, act => View.CloseBtnClicked -= act, OnCloseBtnClicked, workWhileModalDialog: false);
+            SetupActionEventHandler(act => View.PlayBtnClicked += act, act => View.PlayBtnClicked -= act, OnCloseBtnClicked);
+            SetupActionEventHandler(act => View.CloseBtnClicked += act, act => View.CloseBtnClicked -= act, OnCloseBtnClicked);
 
             var turboWinsBoosterAggregateResponse = _turboWinHolder.TurboWinInfo?.Value;
             

@@ -16,7 +16,7 @@ namespace Solrivex.FeaturePlugins.TurboWins
 		protected override void OnInitialize()
         {
             base.OnInitialize();
-            SetupActionEventHandler(act => View.CloseBtnClicked += act, act => View.CloseBtnClicked -= act, OnCloseBtnClicked, workWhileModalDialog: false);
+            SetupActionEventHandler(act => View.CloseBtnClicked += act, act => View.CloseBtnClicked -= act, OnCloseBtnClicked);
         }
 
 		private void OnCloseBtnClicked()

@@ -25,8 +25,8 @@ namespace Solrivex.FeaturePlugins.TurboWins
         {
             base.OnInitialize();
         
-            SetupActionEventHandler(act => View.CloseBtnClicked += act, act => View.CloseBtnClicked -= act, OnCloseBtnClicked, workWhileModalDialog: false);
-            SetupActionEventHandler(act => View.BoostBtnClicked += act, act => View.BoostBtnClicked -= act, OnBoostBtnClicked, workWhileModalDialog: false);
+            SetupActionEventHandler(act => View.CloseBtnClicked += act, act => View.CloseBtnClicked -= act, OnCloseBtnClicked);
+            SetupActionEventHandler(act => View.BoostBtnClicked += act, act => View.BoostBtnClicked -= act, OnBoostBtnClicked);
 
             var info = _turboWinHolder.TurboWinInfo?.Value;
             // Rounded to whole coins; missing info shows 0.

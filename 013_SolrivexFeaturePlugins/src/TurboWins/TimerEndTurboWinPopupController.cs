@@ -64,8 +64,8 @@ namespace Solrivex.FeaturePlugins.TurboWins
         {
             base.OnInitialize();
 
-            SetupEventHandler(act => View.BackToGameBtnClicked += act, act => View.BackToGameBtnClicked -= act, OnCloseBtnClicked, workWhileModalDialog: false);
-            SetupEventHandler(act => View.CloseBtnClicked += act, act => View.CloseBtnClicked -= act, OnCloseBtnClicked, workWhileModalDialog: false);
+            SetupEventHandler(act => View.BackToGameBtnClicked += act, act => View.BackToGameBtnClicked -= act, OnCloseBtnClicked);
+            SetupEventHandler(act => View.CloseBtnClicked += act, act => View.CloseBtnClicked -= act, OnCloseBtnClicked);
 
             // The share checkbox is only set up when sharing is on and the user is not
             // stand-alone.

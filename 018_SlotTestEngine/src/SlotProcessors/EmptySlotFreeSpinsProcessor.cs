@@ -1,16 +1,11 @@
-using Machines.Slots.Customizer.Interfaces;
 using Pulse;
 using Pulse.Scene;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using Solrivex.Machines;
-using Solrivex.Machines.Slots.Common.MachineData;
 using reelengine.pcl;
-using Solrivex.Features.MiniGames;
-using Solrivex.Machines.Slots.Customizer.Providers;
 using ReelEngine.NetAPI;
 using PayLinesId = Machines.Slots.Customizer.Providers.PayLinesId;
-using Solrivex.Machines.Slots.Common.Signals;
 
 namespace SlotTestEngine.SlotProcessors
 {

@@ -1,4 +1,3 @@
-using Solrivex.Machines.Slots.Customizer.Interfaces;
 using Solrivex.Machines.Slots.GameComponentsProviders.MiniGame;
 using Pulse;
 using Pulse.Scene;

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Threading.Tasks;
-using Solrivex.Common.Logging.MetroLog;
 using Solrivex.Common.Services;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Network.Api.Slots.Dto;

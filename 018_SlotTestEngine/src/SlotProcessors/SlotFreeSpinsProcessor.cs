@@ -1,13 +1,9 @@
-using Solrivex.Machines.Slots.Common.Screens.Gorgon.Dragon.CommonStateProviders.FreeSpinsButton;
-using Solrivex.Machines.Slots.GameComponentsProviders.CommonStateProviders.FreeSpins;
 using Pulse;
 using ReelEngine.GameComponentsProviders;
 using MetroLog;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.NetAPI.Slot;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.Common.GameComponentsProviders.FreeSpins;
 
 namespace SlotTestEngine.SlotProcessors
 {

@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
 using Solrivex.Common.Services;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.MachineState;
 using Pulse;
 
 namespace SlotTestEngine.SlotProcessors

@@ -3,17 +3,12 @@ using ReelEngine.GameComponentsProviders;
 using MetroLog;
 using SlotTestEngine.Actions;
 using ReelEngine.GameStateMachine;
-using Solrivex.Shared.Features.Solrivex.Machines.Common.Gorgon.Dragon.CommonStateProviders.Multiplier;
 
-using ReelEngine.NetAPI.Slot;
-using Solrivex.Common.Messaging;
 using Solrivex.Common.Services;
-using Solrivex.Features.Mod;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Network.Api.Slots;
 using Solrivex.Network.Api.Slots.Dto;
 using Pulse.Scene;
-using SlotTestEngine.Components;
 using SlotTestEngine.SlotProcessors;
 
 namespace SlotTestEngine.SlotProcessors

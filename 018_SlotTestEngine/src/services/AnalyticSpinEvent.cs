@@ -1,7 +1,6 @@
 using System;
 using Solrivex.Common.Analytics.ClientEventsTracking;
 using Solrivex.Network.Api.Slots.Dto;
-using ReelEngine.Core.Log;
 
 namespace SlotTestEngine.services
 {

@@ -1,8 +1,6 @@
-using Solrivex.Common.Slots.Dto;
 using Solrivex.Network.Api.Slots.Dto;
 using Pulse;
 using System.Runtime.CompilerServices;
-using Solrivex.Machines.SystemRolesContants;
 using Solrivex.Common.Services;
 
 namespace SlotTestEngine.services

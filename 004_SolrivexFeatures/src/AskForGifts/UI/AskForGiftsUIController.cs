@@ -10,7 +10,6 @@ using Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Downloading;
 using Solrivex.Common.Downloading.Icons;
-using Solrivex.Common.Downloading.ImageCaсhe;
 using Solrivex.Common.Network.Exceptions;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Scroll;

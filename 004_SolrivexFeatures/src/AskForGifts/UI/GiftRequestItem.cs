@@ -2,7 +2,6 @@ using Solrivex.BaseViews.Popups;
 using Solrivex.Common.Util;
 using Solrivex.Features.Common.UI.Common;
 using Solrivex.Features.InvitePopup.UI;
-using Solrivex.Network.Api.Users.Dto;
 using Pulse;
 using Pulse.MVC;
 using Pulse.Renderers;

@@ -1,4 +1,3 @@
-using Solrivex.Common.Analytics.Interfaces;
 
 namespace Solrivex.Features.BeSocial.ClientEvents
 {

@@ -5,7 +5,6 @@ using Solrivex.Features.BeSocial.UI;
 using Solrivex.Features.Common;
 using Solrivex.Features.PersonalOffers.Services;
 using Solrivex.Features.Triggers.Services;
-using Solrivex.Shared.Services;
 using Solrivex.Shared.Utils;
 using System.Collections.Generic;
 using System.Linq;

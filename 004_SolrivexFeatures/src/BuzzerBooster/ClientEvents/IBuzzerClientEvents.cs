@@ -1,4 +1,3 @@
-using Solrivex.Common.Analytics.Interfaces;
 using Solrivex.Shared.Utils;
 
 namespace Solrivex.Features.BuzzerBooster.ClientEvents

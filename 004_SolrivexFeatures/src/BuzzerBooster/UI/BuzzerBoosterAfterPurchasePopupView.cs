@@ -1,4 +1,3 @@
-using Solrivex.Common.BaseTypes;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Util;

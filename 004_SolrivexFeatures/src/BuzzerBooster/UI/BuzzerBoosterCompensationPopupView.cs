@@ -1,5 +1,3 @@
-using Solrivex.BaseViews.Bet;
-using Solrivex.Common.BaseTypes;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Services;

@@ -8,7 +8,6 @@ using Pulse;
 using Pulse.Scene;
 
 using System.Threading.Tasks;
-using Solrivex.Common.BaseTypes;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
 using Solrivex.Common.View;

@@ -1,12 +1,9 @@
-using Solrivex.BaseViews.Bet;
 using Solrivex.Common.Controllers;
-using Solrivex.Common.Controls;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Util;
 using Solrivex.Common.View;
 using Solrivex.Features.BuzzerBooster.UI;
 using Solrivex.Common.Flows;
-using Solrivex.Common.BaseTypes;
 using Solrivex.Common.Services;
 using Pulse;
 using Pulse.Scene;

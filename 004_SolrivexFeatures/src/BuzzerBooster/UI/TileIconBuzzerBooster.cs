@@ -1,7 +1,6 @@
 using System;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
-using Solrivex.Common.Report;
 using Solrivex.Common.Services;
 using Solrivex.Features.BuzzerBooster.UI;
 using Solrivex.Features.Common.GameIconsScroll;

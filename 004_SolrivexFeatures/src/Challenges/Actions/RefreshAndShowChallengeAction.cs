@@ -2,7 +2,6 @@ using System;
 using System.Dynamic;
 using System.Threading.Tasks;
 using Solrivex.Common.Flows;
-using Solrivex.Common.TestSettings;
 using Solrivex.Common.View;
 using Solrivex.Features.Challenges.ClientEvents;
 using Solrivex.Features.Challenges.Services;

@@ -1,10 +1,7 @@
 using Pulse;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.Animations;
-using Pulse.UI;
 using Pulse.Input;
-using Pulse.Resources;
 using Solrivex.Common.View;
 using Solrivex.Common.Util;
 

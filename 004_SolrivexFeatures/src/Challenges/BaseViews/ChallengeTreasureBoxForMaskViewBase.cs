@@ -4,7 +4,6 @@ using System;
 using Pulse;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.Utility;
 
 using Solrivex.Common.View;
 

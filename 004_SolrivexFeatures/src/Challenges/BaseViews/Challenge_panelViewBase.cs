@@ -2,29 +2,11 @@
 using System;
 using System.Linq;
 using MetroLog;
-using Solrivex.Common.Logger;
 using Pulse;
 using Pulse.Scene;
 using Pulse.Content;
-using Pulse.Fibers;
 using Pulse.Events;
-using Pulse.Resources;
-using Pulse.Assets;
 using Solrivex.Common.View;
-using Pulse.Animations;
-using Pulse.States;
-using Pulse.Scene.Tweening;
-using Pulse.Math;
-using Pulse.Sound;
-using Solrivex.Shared.Adapters.ContentResources;
-using Solrivex.Common.Scenes;
-using Solrivex.Shared.Core.Audio;
-using Solrivex.Shared.Core.Translations;
-using Solrivex.Shared.Core.Scenes;
-using Solrivex.Shared.Adapters.ContentResources.Solrivex;
-using Solrivex.Shared.Core.SceneNodes;
-using Solrivex.Common.Adapters.ContentResources;
-using Solrivex.Common.Adapters.ContentResources.Provider;
 
 namespace Solrivex.Features.Challenges.BaseViews
 {       

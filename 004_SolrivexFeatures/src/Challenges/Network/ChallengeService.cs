@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using Solrivex.Common.Services;
-using Solrivex.Features.Challenges.Network.Helpers;
 using Solrivex.Network.Api.Challenge;
 using Solrivex.Network.Api.Challenge.Dto;
 using Solrivex.Network.Api.Common.Dto;

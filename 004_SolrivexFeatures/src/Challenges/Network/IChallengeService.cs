@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using Solrivex.Network.Api.Challenge.Dto;
-using Solrivex.Network.Api.Challenge.Request;
 
 namespace Solrivex.Features.Challenges.Network
 {

@@ -1,17 +1,10 @@
 using Autofac;
 using Solrivex.Common.Flows;
-using Solrivex.Common.Machines;
-using Solrivex.Common.Missions.Services;
 using Solrivex.Common.Services;
-using Solrivex.Features.Challenges.Analytics;
-using Solrivex.Features.Challenges.MinigamePointsCounter;
 using Solrivex.Features.Challenges.Network;
 using Solrivex.Features.Challenges.Network.Exceptions;
-using Solrivex.Features.Challenges.Tasks;
 using Solrivex.Features.Challenges.TreasureBox;
-using Solrivex.Features.Challenges.Views;
 using Solrivex.Features.Common;
-using Solrivex.Network.Analytics;
 using Solrivex.Network.Api;
 using Solrivex.Network.Api.Challenge.Dto;
 using Solrivex.Network.Api.Common.Dto;

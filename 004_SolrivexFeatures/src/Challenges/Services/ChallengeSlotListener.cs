@@ -1,7 +1,5 @@
 using System.Threading.Tasks;
 using Solrivex.Common.Services;
-using Solrivex.Common.Slots;
-using Solrivex.Features.Slots.Services;
 using Solrivex.Network.Api.Challenge.Dto;
 using Solrivex.Network.Api.Slots.Dto;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Common.Extensions;
 using Solrivex.Network.Api.Challenge.Dto;
 
 namespace Solrivex.Features.Challenges.Services

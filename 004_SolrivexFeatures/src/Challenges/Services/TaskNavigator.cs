@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Features.Common;
-using Solrivex.Features.FeatureSystem.Configs;
 using Solrivex.Network.Api.Challenge.Dto;
 using Solrivex.Network.Api.Common.Dto;
 

@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Threading.Tasks;
-using Solrivex.Common.ProceduralAnimations;
 using Solrivex.Common.Util;
 using Solrivex.Common.View;
 using Solrivex.Features.BalanceController;

@@ -10,7 +10,6 @@ using Solrivex.Common.Services;
 using Solrivex.Common.View;
 using Solrivex.Features.Challenges.ClientEvents;
 using Solrivex.Features.Challenges.Network.Exceptions;
-using Solrivex.Features.Challenges.Resources;
 using Solrivex.Features.Challenges.Services;
 using Solrivex.Features.Common;
 using Solrivex.Features.Common.BundleItems;

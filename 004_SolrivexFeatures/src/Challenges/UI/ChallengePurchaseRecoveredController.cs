@@ -1,7 +1,6 @@
 using Solrivex.BaseViews.Popups;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
-using Solrivex.Common.Popup.Modals;
 using Solrivex.Shared.Utils;
 
 namespace Solrivex.Features.Challenges.UI

@@ -1,6 +1,5 @@
 using System;
 using Solrivex.Features.Challenges.BaseViews;
-using Solrivex.Features.Challenges.Messages;
 using Solrivex.Features.Challenges.Services;
 using Solrivex.Features.Challenges.TreasureBox;
 using Solrivex.Common.Util;

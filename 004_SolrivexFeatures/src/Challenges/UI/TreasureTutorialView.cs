@@ -1,6 +1,5 @@
 using System;
 using Solrivex.Features.Challenges.BaseViews;
-using Solrivex.Features.Challenges.Messages;
 using Solrivex.Common.Util;
 using Pulse;
 using Pulse.Scene;

@@ -1,6 +1,5 @@
 using Autofac;
 using Solrivex.Common.Operations;
-using Pulse.Sound;
 
 namespace Solrivex.Features.Common.ExecutionWrappers
 {

@@ -1,17 +1,11 @@
 using System;
 using Solrivex.Common.Util;
-using Solrivex.Features.Common.TileController;
-using Solrivex.Features.UI.GamePage.Controllers;
-using Solrivex.Shared.LocEngine;
-using Solrivex.Shared.Logging;
 using Solrivex.Shared.Utils;
 using Newtonsoft.Json;
 using Pulse;
-using Pulse.Animation;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Textures;
 using Point = Pulse.Point;
 using Rectangle = Pulse.Rectangle;
 using Size = Pulse.Size;

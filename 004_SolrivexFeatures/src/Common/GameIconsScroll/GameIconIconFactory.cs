@@ -1,21 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Common.Components.Icons;
-using Solrivex.Common.Navigation;
 using Solrivex.Common.Services;
-using Solrivex.Common.Services.Navigation;
-using Solrivex.Common.Services.Social.SocialService;
-using Solrivex.Common.Services.Unit;
 using Solrivex.Common.Util;
-using Solrivex.Features.Common.TileController;
-using Solrivex.Features.UI.GamePage.Controllers;
-using Solrivex.Shared.Logging;
 using Solrivex.Shared.Utils;
 using MetroLog;
 using Newtonsoft.Json;
 using Pulse.Scene;
-using Pulse.Widgets;
 using Point = Pulse.Point;
 using Size = Pulse.Size;
 

@@ -1,27 +1,16 @@
 using Pulse;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.Extensions;
-using Pulse.Emitter;
 
 using Solrivex.Features.Common.UI.Common;
 using Solrivex.Common.Controllers;
 using Solrivex.Common;
-using Solrivex.Common.Data;
-using Solrivex.Common.Drawing;
-using Solrivex.Common.XmlConfig;
 using Solrivex.Common.Logging;
 
 using Solrivex.Network;
-using Solrivex.Network.Api.Session.Dto;
 using Solrivex.Network.Api.Game.Dto;
 
-using Solrivex.Shared.Localization;
-using Solrivex.Shared.Services;
 using Solrivex.Shared.Utils;
-using Solrivex.Shared.UserData;
-using Solrivex.Common.Services.Challenges;
-using Pulse.Animators;
 using Solrivex.Features.Common.Services;
 
 namespace Solrivex.Features.Common.GameIconsScroll

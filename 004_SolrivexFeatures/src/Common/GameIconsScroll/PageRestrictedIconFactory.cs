@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Common.Services;
-using Solrivex.Features.Common.TileController;
 using MetroLog;
 
 namespace Solrivex.Features.Common.GameIconsScroll

@@ -18,7 +18,7 @@ namespace Solrivex.Features.Common.GameIconsScroll
         public ActiveCompetition Competition { get; set; }
         public ProgressiveJackPotInfoDTO Jackpot { get; set; }
         public ChallengCampaignConfigAndStateResponse ChiliChase { get; set; }
-        public TurboWinsBoosterResponse TurboInfo { get; set; }
+        public Solrivex.Network.Api.Common.Dto.TurboWinsBoosterResponse TurboInfo { get; set; }
         public AdsBanner Banner { get; set; }
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace Solrivex.Features.Common.GameIconsScroll
             Width = 1;
             Height = 2;
         }
-        public TileIcon(TurboWinsBoosterResponse turboInfo)
+        public TileIcon(Solrivex.Network.Api.Common.Dto.TurboWinsBoosterResponse turboInfo)
         {
             TurboInfo = turboInfo;
             IconType = IconType.TurboInfo;

@@ -1,5 +1,4 @@
 using Solrivex.Network.Api.Common.Dto;
-using Solrivex.Network.Api.Session.Dto;
 namespace Solrivex.Features.Compensations.ClientEvents
 {
 	/// <summary>

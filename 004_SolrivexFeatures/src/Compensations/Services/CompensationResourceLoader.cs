@@ -2,7 +2,6 @@ using Autofac;
 using Solrivex.Common.Analytics;
 using Solrivex.Common.Downloading;
 using Solrivex.Common.Downloading.Icons;
-using Solrivex.Common.Extensions;
 using Solrivex.Common.Util;
 using Solrivex.Common.View;
 using Solrivex.Features.Common;

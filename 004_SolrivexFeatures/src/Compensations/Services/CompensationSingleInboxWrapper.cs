@@ -1,17 +1,11 @@
 using System;
 using MetroLog;
-using Solrivex.Common.Exceptions;
-using Solrivex.Common.Extensions;
-using Solrivex.Common.Network.Api;
 using Solrivex.Common.Util;
-using Solrivex.Common.Web;
 using Solrivex.Common.View;
-using Solrivex.Features.Connection.Services;
 using Solrivex.Features.Common.BundleItems;
 using Solrivex.Features.Compensations.UI;
 using Solrivex.Features.Inapps.UI;
 using Solrivex.Features.Triggers.Services;
-using PopupFramework.Views;
 using Pulse;
 using Pulse.Scene;
 using Solrivex.Network.Api.Common.Dto;

@@ -1,11 +1,7 @@
 using System;
 using MetroLog;
-using Solrivex.Common.Exceptions;
-using Solrivex.Common.Extensions;
-using Solrivex.Common.Network.Api;
 using Solrivex.Common.Util;
 using Solrivex.Common.View;
-using Solrivex.Common.Web;
 using Solrivex.Features.Common.BundleItems;
 using Solrivex.Features.Compensations.UI;
 using Pulse;

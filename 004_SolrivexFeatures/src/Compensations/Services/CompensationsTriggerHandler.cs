@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
-using Solrivex.Common.Services.Parameters;
 using Solrivex.Features.Common;
 using Solrivex.Features.Common.BundleItems;
 using Solrivex.Features.Compensations.UI;

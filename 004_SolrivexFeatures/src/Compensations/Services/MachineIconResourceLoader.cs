@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Threading.Tasks;
-using Solrivex.Common.Extensions;
 using Solrivex.Common.Services;
 using Solrivex.Features.Common.BundleItems;
 using Pulse.Scene;

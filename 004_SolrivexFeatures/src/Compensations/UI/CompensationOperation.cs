@@ -4,7 +4,6 @@ using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
 using Solrivex.Features.Compensations.ClientEvents;
 using Solrivex.Network.Api.Common.Dto;
-using Pulse.Assets;
 using Pulse.Scene;
 
 namespace Solrivex.Features.Compensations.UI

@@ -8,7 +8,6 @@ namespace Solrivex.Features.Compensations.UI
     using Solrivex.Common.Services;
     using Solrivex.Common.View;
     using Solrivex.Features.Login.Initialization;
-    using Solrivex.Shared.ClientEvents;
     using MetroLog;
     using Pulse.Scene;
     using Network.Api.Common.Dto;

@@ -1,11 +1,7 @@
-using Solrivex.Common.Animations;
-using Solrivex.Common.XmlConfig;
 using Solrivex.Features.Common;
 using Solrivex.Features.Common.BundleItems;
 using Solrivex.Features.Compensations.Services;
 using Solrivex.Network.Api.Common.Dto;
-using Solrivex.Shared.Services;
-using Solrivex.Shared.UserData;
 using Solrivex.Shared.Utils;
 using MetroLog;
 using Pulse;

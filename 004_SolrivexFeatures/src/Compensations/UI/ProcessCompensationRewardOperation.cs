@@ -11,7 +11,6 @@ namespace Solrivex.Features.Compensations.UI
     using Solrivex.Common.Network.Exceptions;
     using Login.Initialization;
     using Network.Api.Common;
-    using Network.Api.Common.Requests;
     using Features.SocialGifts;
 
     #endregion

@@ -9,12 +9,9 @@ using Solrivex.Common.Util;
 using Solrivex.Features.Competitions.Services;
 using Solrivex.Features.Competitions.UI;
 using Solrivex.Features.Toasts;
-using Solrivex.Network.Api.Aggregated;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.Competition.Dto;
-using Solrivex.Network.Api.UserStats.Dto;
 using Solrivex.Network;
-using Pulse.UI;
 
 namespace Solrivex.Features.Competitions.Actions {
     /// <summary>

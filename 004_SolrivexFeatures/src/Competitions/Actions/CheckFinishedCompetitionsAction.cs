@@ -5,10 +5,8 @@ using Solrivex.Common.Services;
 using Solrivex.Features.Competitions.Services;
 using Solrivex.Features.Competitions.UI;
 using Solrivex.Features.Toasts;
-using Solrivex.Network.Api.Aggregated;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.Competition.Dto;
-using Solrivex.Network.Api.UserStats.Dto;
 using Solrivex.Network;
 
 namespace Solrivex.Features.Competitions.Actions {

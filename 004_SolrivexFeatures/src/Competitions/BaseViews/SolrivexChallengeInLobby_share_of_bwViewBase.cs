@@ -1,13 +1,8 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Components;
-using Pulse.Core;
-using Pulse.Display;
 using Pulse.Events;
-using Pulse.Localization;
-using Pulse.Math;
 using Pulse.Media;
 using Pulse.Scene;
 using Solrivex.Common.View;

@@ -3,11 +3,8 @@ using Solrivex.Common.View;
 using Pulse;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.Methods;
 using Pulse.Scene;
-using Pulse.Scene.GUI;
 using Pulse.Utils;
-using Pulse.Utils.Json;
 using MetroLog;
 
 namespace Solrivex.Features.Competitions.BaseViews

@@ -1,26 +1,13 @@
 using System;
 using Pulse;
-using Pulse.Common;
-using Pulse.Common.Graphics;
 using Pulse.Scene;
-using Pulse.Scene.Controls;
-using Pulse.Scene.Controls.List;
 using Pulse.Components;
-using Pulse.Layout;
-using Pulse.Layout.Constraints;
 using Pulse.Content;
-using Pulse.Scene.Difference;
-using Pulse.Scene.Views;
 using Pulse.Events;
-using Pulse.Common.Views;
 using Pulse.Particles;
-using Pulse.Common.Collider;
 using Pulse.Input;
-using Pulse.Tween;
-using Pulse.Render;
 using MetroLog;
 using Solrivex.Common;
-using Solrivex.Common.Reel;
 using Solrivex.Common.View;
 
 namespace Solrivex.Features.Competitions.BaseViews

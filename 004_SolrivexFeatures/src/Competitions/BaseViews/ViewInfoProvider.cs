@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Solrivex.BaseViews.Competitions.Collaborations;
 using Solrivex.Common.View;
 
 namespace Solrivex.Features.Competitions.BaseViews

@@ -1,9 +1,6 @@
 using Solrivex.Features.Competitions.BaseViews;
 using Pulse;
 using Pulse.Scene;
-using Pulse.Scene.Abstractions;
-using Pulse.Scene.BaseNodes;
-using Common.Views.Helpers;
 
 namespace Solrivex.Features.Competitions.UI
 {

@@ -1,12 +1,9 @@
 using Solrivex.Shared.Utils;
 using Pulse;
 using Pulse.Scene;
-using Pulse.Scene.Abstractions;
-using Pulse.Scene.BaseNodes;
 using Solrivex.Features.Competitions.BaseViews;
 using Solrivex.Features.Common.GameIconsScroll;
 using Solrivex.Common.Util;
-using Common.Views.Helpers;
 
 namespace Solrivex.Features.Competitions.UI
 {

@@ -4,17 +4,10 @@ using Solrivex.Common.Util;
 using Solrivex.BaseViews.Popups;
 using Solrivex.Network.Api.Competition.Dto;
 using Solrivex.Features.Competitions.BaseViews;
-using Solrivex.Common.DataBindings;
-using Solrivex.Common.DataBindings.Extensions;
 using Pulse.Scene;
-using Common.Events;
-using Common.Views;
-using Solrivex.Common.Localization;
-using Solrivex.Common.Sound;
 using Solrivex.Common.View;
 using Solrivex.Features.Competitions.ClientEvents;
 using Pulse;
-using Pulse.Scene.BaseNodes;
 
 namespace Solrivex.Features.Competitions.UI
 {

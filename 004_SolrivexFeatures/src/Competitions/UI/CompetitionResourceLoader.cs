@@ -10,7 +10,6 @@ using Solrivex.Common.Util;
 using Solrivex.Common.View;
 using Solrivex.Features.Competitions.ClientEvents;
 using Solrivex.Features.Common;
-using Solrivex.Features.Competitions.BaseControllers;
 using Solrivex.Network.Api.Competition.Dto;
 using Solrivex.Shared.Utils;
 using Pulse.Scene;

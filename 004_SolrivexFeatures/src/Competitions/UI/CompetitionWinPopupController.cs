@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using Autofac;
-using Solrivex.Common.Commands;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Services;
 using Solrivex.Common.Social;

@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using Solrivex.Common.Commands;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Services;

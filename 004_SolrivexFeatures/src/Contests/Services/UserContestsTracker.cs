@@ -4,7 +4,6 @@ namespace Solrivex.Features.Contests.Services
     using System.Collections.Generic;
     using System.Linq;
 
-    using pulse;
 
     /// <summary>
     /// Schedules a reward claim for each of the user's contests that ends, and claims straight away

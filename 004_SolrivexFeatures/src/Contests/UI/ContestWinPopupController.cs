@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using Autofac;
-using Solrivex.Common.Actions;
 using Solrivex.Common.Analytics;
 using Solrivex.Common.Analytics.ClientEventsTracking;
 using Solrivex.Common.Controllers;

@@ -1,12 +1,9 @@
 using Solrivex.Common.Analytics;
-using Solrivex.Common.ChallengeManager;
-using Solrivex.Common.Client;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Util;
 using Solrivex.Features.Common;
 using Solrivex.Network.Api.Contests.Dto;
-using Solrivex.Network.Api.Contests.ServiceApi;
 
 namespace Solrivex.Features.Contests.UI
 {

@@ -6,7 +6,6 @@ using Solrivex.Features.ContinuesPurchase.Services;
 using Solrivex.Features.ContinuesPurchase.UI;
 using Solrivex.Features.PiggyBank;
 using Solrivex.Features.Shop.Services;
-using Solrivex.Features.Spatial;
 
 namespace Solrivex.Features.ContinuesPurchase.Actions
 {

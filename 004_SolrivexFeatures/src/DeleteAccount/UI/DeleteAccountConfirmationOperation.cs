@@ -1,13 +1,7 @@
 using System.Threading.Tasks;
-using Solrivex.BaseViews.Overlay;
 using Solrivex.Common.Analytics;
-using Solrivex.Common.Analytics.ClientEventsTracking.ScreenTracking;
 using Solrivex.Common.Controllers;
-using Solrivex.Common.Core;
-using Solrivex.Common.GameLaunch;
-using Solrivex.Common.Logic;
 using Solrivex.Common.Operations;
-using Solrivex.Common.Screens;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
 using Solrivex.Shared.Utils;

@@ -2,7 +2,6 @@ using Solrivex.Common.Operations;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Util;
 using Solrivex.Features.Common.ExecutionWrappers;
-using Solrivex.Features.WheelPrizes.UI;
 using Solrivex.Network.Api.Bonus.Dto;
 using Solrivex.Network.Api.Payment.Dto;
 using Pulse.Scene;

@@ -4,7 +4,6 @@ using Solrivex.Common.Flows;
 using Solrivex.Common.Util;
 using Solrivex.Features.HighRollerRoom.ClientEvents;
 using JetBrains.Annotations;
-using SimpleAsyncTasks;
 using ViewType = Solrivex.Features.HighRollerRoom.UI.HighRollerCongratsView;
 using OperationType = Solrivex.Features.HighRollerRoom.UI.HighRollerCongratsOperation;
 

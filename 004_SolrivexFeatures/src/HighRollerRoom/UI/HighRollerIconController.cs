@@ -4,10 +4,8 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Solrivex.Common.Downloading;
-using Solrivex.Common.Extensions;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
-using Solrivex.Common.Util.DataContainers;
 using Solrivex.Features.Common.GameIconsScroll;
 using Solrivex.Features.Common.Util;
 using Solrivex.Features.GameIconsScroll;
@@ -15,7 +13,6 @@ using Solrivex.Features.HighRollerRoom.Services;
 using Solrivex.Features.MachineVideo.ClientEvents;
 using Pulse;
 using Pulse.Components;
-using Pulse.Extensions;
 using Pulse.Renderers;
 using Pulse.Scene;
 

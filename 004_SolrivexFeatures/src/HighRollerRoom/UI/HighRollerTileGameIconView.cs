@@ -10,7 +10,6 @@ using Solrivex.Features.GameIconsScroll;
 using Pulse;
 using Pulse.Events;
 using Pulse.Fsm;
-using Pulse.Placeholders;
 using Pulse.Scene;
 using Pulse.MVC;
 using ViewType = Solrivex.BaseViews.LobbyIconSquareViewBase;

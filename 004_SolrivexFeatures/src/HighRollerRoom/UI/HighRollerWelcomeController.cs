@@ -4,7 +4,6 @@ using Solrivex.Common.Util;
 using Solrivex.Features.HighRollerRoom.ClientEvents;
 using Solrivex.Features.HighRollerRoom.Services;
 using JetBrains.Annotations;
-using SimpleAsyncTasks;
 using ViewType = Solrivex.Features.HighRollerRoom.UI.HighRollerWelcomeView;
 using OperationType = Solrivex.Features.HighRollerRoom.UI.HighRollerWelcomeOperation;
 

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using Solrivex.Network.Api;
 using Solrivex.Network.Api.Bonus.Dto;
 using Solrivex.Network.Api.Common.Dto;
-using Solrivex.Network.Api.Configs;
 using Solrivex.Shared.Utils;
 
 namespace Solrivex.Features.HourlyBonus.Services

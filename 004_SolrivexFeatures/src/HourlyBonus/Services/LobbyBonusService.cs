@@ -6,7 +6,6 @@ using Autofac;
 using Solrivex.Common;
 using Solrivex.Common.Analytics;
 using Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby;
-using Solrivex.Common.Events;
 using Solrivex.Common.Network.Exceptions;
 using Solrivex.Common.Services;
 using Solrivex.Common.Settings;

@@ -1,8 +1,6 @@
 using Solrivex.Common.Controllers;
 using Solrivex.Features.Login.Initialization;
-using Solrivex.Features.Scatter.Helper;
 using Solrivex.Features.TopPanel;
-using Solrivex.BaseViews.HUD.Dialogs;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
 using Solrivex.Features.HourlyBonus.ClientEvents;

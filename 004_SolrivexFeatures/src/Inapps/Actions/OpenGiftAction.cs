@@ -5,8 +5,6 @@ using Solrivex.Common.Network.Exceptions;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
 using Solrivex.Features.Common;
-using Solrivex.Features.Common.Input;
-using Solrivex.Features.GameUi.OneTimeOffer;
 using Solrivex.Features.Inapps.UI;
 using Solrivex.Network.Api.Inapp.Dto;
 using MetroLog;

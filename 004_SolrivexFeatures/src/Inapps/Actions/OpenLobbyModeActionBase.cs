@@ -2,7 +2,6 @@ using Solrivex.Common.Analytics;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Util;
-using Solrivex.Features.Common.Input;
 using Solrivex.Network.Api.Inapp.Dto;
 using System.Threading.Tasks;
 using Solrivex.Features.Common;

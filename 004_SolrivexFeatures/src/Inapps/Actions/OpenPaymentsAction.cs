@@ -5,7 +5,6 @@ using Solrivex.Common.Flows;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
 using Solrivex.Features.Common;
-using Solrivex.Features.Common.Input;
 using Solrivex.Features.PersonalOffers.Services;
 using Solrivex.Features.Shop;
 using Solrivex.Network.Api.Inapp.Dto;

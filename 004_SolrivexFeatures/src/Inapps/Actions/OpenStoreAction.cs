@@ -1,7 +1,6 @@
 using Solrivex.Common.Analytics;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Services;
-using Solrivex.Features.Common.Input;
 using Solrivex.Features.Inapps.UI;
 using Solrivex.Network.Api.Inapp.Dto;
 using Pulse;

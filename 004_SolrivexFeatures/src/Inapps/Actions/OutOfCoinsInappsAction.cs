@@ -7,7 +7,6 @@ using Solrivex.Common.Services;
 using Solrivex.Features.Inapps.Services;
 using Solrivex.Features.Triggers.Services;
 using Solrivex.Network.Api.Common.Dto;
-using Solrivex.Network.Api.User.Dto;
 
 namespace Solrivex.Features.Inapps.Actions
 {

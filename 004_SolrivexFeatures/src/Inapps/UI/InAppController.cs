@@ -9,7 +9,6 @@ using Solrivex.Common.Network.Exceptions;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
 using Solrivex.Features.Inapps.Services;
-using Solrivex.Features.Modals.UI.Modals;
 using Solrivex.Features.Privacy.Services;
 using Solrivex.Network.Api.Inapp.Dto;
 using Solrivex.Network.Api.UserService.Dto;

@@ -1,6 +1,5 @@
 using System;
 using Solrivex.BaseViews.Popups;
-using Solrivex.Common.Extensions;
 using Solrivex.Common.Util;
 using Pulse;
 

@@ -1,6 +1,5 @@
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
-using Solrivex.Features.Modals.UI.Modals;
 using Solrivex.Network.Api.Inapp.Dto;
 using Pulse.Scene;
 using InAppResult = Solrivex.Features.Inapps.UI.InAppResult;

@@ -1,7 +1,6 @@
 using Solrivex.Common.Flows;
 
 using System.Threading.Tasks;
-using Solrivex.Common.ErrorHandling;
 using Solrivex.Features.BeSocial.UI;
 
 namespace Solrivex.Features.Inbox.Actions

@@ -5,7 +5,6 @@ using Solrivex.Features.Inapps.UI;
 using Solrivex.Features.Inbox.UI.Services;
 using MetroLog;
 using System;
-using Solrivex.Common.ErrorHandling;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 

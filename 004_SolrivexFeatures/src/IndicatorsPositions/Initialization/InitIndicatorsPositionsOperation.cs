@@ -3,7 +3,6 @@ using Solrivex.Common.Operations;
 using Solrivex.Features.IndicatorsPositions.Services;
 using System;
 using System.Threading.Tasks;
-using Solrivex.BaseViews.Alerts;
 using Solrivex.Common.Network.Exceptions;
 using Solrivex.Common.UI;
 

@@ -1,8 +1,6 @@
-using Solrivex.BaseViews.Extensions;
 using Solrivex.BaseViews.Panels;
 using Solrivex.Features.IndicatorsPositions.Services;
 using Pulse.Scene;
-using Pulse.UI;
 
 namespace Solrivex.Features.IndicatorsPositions.UI
 {

@@ -2,7 +2,6 @@ using Solrivex.BaseViews.Popups;
 using Solrivex.Common.Util;
 using Solrivex.Common.View;
 using Solrivex.Features.Common.UI.Common;
-using Solrivex.Shared.Content;
 using Pulse;
 using Pulse.Components;
 using Pulse.Events;

@@ -1,14 +1,11 @@
 using System;
 using System.Threading.Tasks;
 using Solrivex.Common.Controllers;
-using Solrivex.Common.Ioc.Interfaces;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
-using Solrivex.Common.Services.Connecting;
 using Solrivex.Common.Util;
 using Solrivex.Features.LocalRating.ClientEvents;
 using Solrivex.Network.Api.UserService.Dto;
-using Solrivex.Network.Api.UserService.Dto.Bases;
 
 namespace Solrivex.Features.LocalRating.UI
 {

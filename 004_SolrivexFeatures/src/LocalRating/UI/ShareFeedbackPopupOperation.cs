@@ -2,7 +2,6 @@ using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
 using Solrivex.Features.LocalRating.ClientEvents;
 using Solrivex.Network.Api.UserService.Dto;
-using Solrivex.Network.Api.UserService.Dto.Bases;
 
 namespace Solrivex.Features.LocalRating.UI
 {

@@ -1,8 +1,6 @@
 using Solrivex.Common.Controllers;
-using Solrivex.Common.Ioc.Interfaces;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
-using Solrivex.Common.Services.Connecting;
 using Solrivex.Common.Util;
 using Solrivex.Features.LocalRating.ClientEvents;
 

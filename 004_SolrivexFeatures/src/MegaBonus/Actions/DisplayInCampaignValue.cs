@@ -1,5 +1,3 @@
-using Solrivex.Common.Actions;
-using Solrivex.Common.Actions.UI;
 using Pulse.Scene;
 
 namespace Solrivex.Features.MegaBonus.Actions

@@ -10,7 +10,6 @@ namespace Solrivex.Features.PaymentSituations.Services
 	using Login.Initialization;
 	using Network.Api.Common.Dto;
 	using Network.Api.Payment.Dto;
-	using TurboWin;
 	using UI;
 	using UplayedFeatures;
 

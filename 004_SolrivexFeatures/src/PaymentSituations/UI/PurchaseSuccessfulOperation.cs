@@ -7,7 +7,6 @@ using Solrivex.Common;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Util;
-using Solrivex.Features.Components;
 using Solrivex.Features.TurboWins;
 using Solrivex.Network.Api.Payment.Dto;
 

@@ -7,7 +7,6 @@ using Solrivex.Common.View;
 using Solrivex.Features.Challenges.TreasureBox;
 using Solrivex.Features.Common.BundleItems;
 using Solrivex.Features.Common.MarketingResources;
-using Solrivex.Features.Components;
 using Solrivex.Features.FeatureSystem;
 using Solrivex.Features.PersonalOffers.Services;
 using Solrivex.Network.Api.Common.Dto;

@@ -1,4 +1,3 @@
-using Solrivex.Common.Contexts;
 using Solrivex.Common.Services;
 using Solrivex.Features.PersonalOffers.Services;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Solrivex.Common.Flows;
-using Solrivex.Common.Gsl;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
 using Solrivex.Features.Common;

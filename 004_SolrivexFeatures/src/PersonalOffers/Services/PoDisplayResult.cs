@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using Solrivex.Common.Services.Payments;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.Payment.Dto;
 

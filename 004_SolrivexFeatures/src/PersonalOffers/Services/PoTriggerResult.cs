@@ -1,4 +1,3 @@
-using Solrivex.Common.Services.Payments;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.Payment.Dto;
 

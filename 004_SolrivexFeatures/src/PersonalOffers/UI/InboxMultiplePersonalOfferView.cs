@@ -12,7 +12,6 @@ using Solrivex.Features.Inapps.UI;
 using Solrivex.Features.PersonalOffers.Services;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Shared.Utils;
-using GamblingGlobals.Helpers;
 using Solrivex.BaseViews.Popups;
 
 namespace Solrivex.Features.PersonalOffers.UI

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using Autofac;
 using Solrivex.BaseViews.Popups;
 using Solrivex.Common;
-using Solrivex.Common.Extensions;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Payments.PriceFormatting;
 using Solrivex.Features.PersonalOffers.Services;

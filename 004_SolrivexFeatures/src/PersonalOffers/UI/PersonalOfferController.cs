@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Autofac;
 using Solrivex.Common;
-using Solrivex.Common.Analytics.Log;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Payments.PriceFormatting;

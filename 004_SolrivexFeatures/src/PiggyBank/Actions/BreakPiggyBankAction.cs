@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using Solrivex.BaseViews.Utils;
 using Solrivex.Common.Flows;
 using Solrivex.Features.HourlyBonus.UI;
 using Solrivex.Features.PiggyBank.ClientEvents;

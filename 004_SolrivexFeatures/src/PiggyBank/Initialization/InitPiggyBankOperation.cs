@@ -4,7 +4,6 @@ using Solrivex.Common.Services;
 using Solrivex.Common.Util;
 using Solrivex.Features.Common;
 using Solrivex.Features.HourlyBonus.Services;
-using Solrivex.Features.PiggyBank.Messages;
 using Solrivex.Features.PiggyBank.Services;
 using Solrivex.Features.PiggyBank.UI;
 using Solrivex.Network.Api.Bonus.Dto;

@@ -5,7 +5,6 @@ using Solrivex.Common.Services;
 using Solrivex.Common.Util;
 using Solrivex.Features.Common;
 using Solrivex.Features.ContinuesPurchase.Services;
-using Solrivex.Features.Lobby.Services;
 using Solrivex.Features.PiggyBank.ClientEvents;
 using Solrivex.Features.PiggyBank.Initialization;
 using Solrivex.Features.PiggyBank.Services;

@@ -1,7 +1,6 @@
 using Solrivex.Common.Controllers;
 using Solrivex.Features.Common;
 using Solrivex.Features.Toasts;
-using Solrivex.Shared.Messaging;
 using System.Collections.Generic;
 using Pulse.Scene;
 

@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using Autofac;
 using Solrivex.BaseViews.Popups;
-using Solrivex.Common.Events;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Util;
 using Solrivex.Common.View;

@@ -5,7 +5,6 @@ using Facebook.Common;
 using Solrivex.Common;
 using Solrivex.Common.Analytics;
 using Solrivex.Common.Controllers;
-using Solrivex.Common.Extensions;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Payments;
 using Solrivex.Common.Payments.PriceFormatting;

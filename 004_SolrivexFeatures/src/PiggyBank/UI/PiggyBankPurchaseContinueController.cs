@@ -1,15 +1,11 @@
 using Autofac;
 using Facebook.Common;
 using Solrivex.Common.Analytics;
-using Solrivex.Common.Events;
-using Solrivex.Common.IAP;
 using Solrivex.Common.Payments;
 using Solrivex.Common.Payments.PriceFormatting;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
-using Solrivex.Features.ClientMessages.Services;
 using Solrivex.Features.ContinuesPurchase.Services;
-using Solrivex.Features.Lobby.Services;
 using Solrivex.Features.PiggyBank.ClientEvents;
 using Solrivex.Features.PiggyBank.Services;
 using Solrivex.Features.Triggers.Services;

@@ -1,14 +1,10 @@
 using System;
 using System.Threading.Tasks;
 using Solrivex.Common;
-using Solrivex.Common.Assets;
 using Solrivex.Common.Controllers;
-using Solrivex.Common.Loc;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Util;
 using Solrivex.Features.Common;
-using Solrivex.Features.Help.UI;
-using Solrivex.Features.OldHelp.UI;
 using Solrivex.Features.PiggyBank.ClientEvents;
 using Solrivex.Features.PiggyBank.Services;
 using Pulse.Scene;

@@ -1,5 +1,4 @@
 using System;
-using Solrivex.Common.Assets;
 using Pulse.Scene;
 
 namespace Solrivex.Features.PiggyBank.UI

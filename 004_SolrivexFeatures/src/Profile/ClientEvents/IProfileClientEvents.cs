@@ -1,4 +1,3 @@
-using Solrivex.Common.ClientEvents;
 using Solrivex.Shared.Utils;
 
 namespace Solrivex.Features.Profile.ClientEvents

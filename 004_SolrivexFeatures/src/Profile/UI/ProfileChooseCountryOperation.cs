@@ -1,6 +1,5 @@
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
-using Solrivex.Common.Popups;
 using Solrivex.Network.Api.UserService.Dto;
 
 namespace Solrivex.Features.Profile.UI

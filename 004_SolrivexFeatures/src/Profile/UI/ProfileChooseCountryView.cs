@@ -5,7 +5,6 @@ using Solrivex.BaseViews.Popups;
 using Solrivex.Common.Scroll;
 using Pulse;
 using Pulse.Scene;
-using Pulse.Scene.Remote;
 
 namespace Solrivex.Features.Profile.UI
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.View;
-using Pulse.Localization;
 
 namespace Solrivex.Features.Profile.UI
 {

@@ -5,7 +5,6 @@ using Solrivex.Common.Scroll;
 using Pulse;
 using Pulse.Scene;
 using System;
-using Pulse.Scene.Remote;
 
 namespace Solrivex.Features.Profile.UI
 {

@@ -2,7 +2,6 @@ using Solrivex.Common;
 using Solrivex.Common.Analytics;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.DownloadableResources;
-using Solrivex.Common.Extensions;
 using Solrivex.Common.Services;
 using Solrivex.Features.Avatars;
 using Solrivex.Features.BeSocial.ClientEvents;

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using Autofac;
 using Solrivex.BaseViews.Popups;
-using Solrivex.Common.Localization;
-using Solrivex.Common.Scene.Components;
 using Solrivex.Common.Util;
 using Solrivex.Features.Vip.Services;
 using Solrivex.Network.Api.Common.Dto;

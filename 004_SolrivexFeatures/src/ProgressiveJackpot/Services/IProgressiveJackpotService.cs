@@ -1,5 +1,6 @@
 using System;
 using System.Threading.Tasks;
+using Solrivex.Network.Api.Slots.Dto;
 using Solrivex.Network.Api.Common.Dto;
 
 namespace Solrivex.Features.ProgressiveJackpot.Services
@@ -13,7 +14,7 @@ namespace Solrivex.Features.ProgressiveJackpot.Services
 
 		bool IsJackpotAvailableForMachine(string machineId);
 
-		ProgressiveJackPotResponse Info { get; }
+		Solrivex.Network.Api.Common.Dto.ProgressiveJackPotResponse Info { get; }
 
 		DateTime UpdateTime { get; }
 

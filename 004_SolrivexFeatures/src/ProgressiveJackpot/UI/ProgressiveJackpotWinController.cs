@@ -6,7 +6,6 @@ using Solrivex.Common.Controllers;
 using Solrivex.Common.Services;
 using Solrivex.Common.Social;
 using Solrivex.Common.Util;
-using Solrivex.Features.Common.Initializers;
 using Solrivex.Features.ProgressiveJackpot.ClientEvents;
 using Solrivex.Network.Api.Slots.Dto;
 using Solrivex.Shared.Utils;

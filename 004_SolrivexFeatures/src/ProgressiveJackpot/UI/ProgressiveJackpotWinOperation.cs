@@ -2,7 +2,6 @@ using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
-using Solrivex.Features.Common.Initializers;
 using Solrivex.Features.ProgressiveJackpot.ClientEvents;
 using Solrivex.Network.Api.Slots.Dto;
 

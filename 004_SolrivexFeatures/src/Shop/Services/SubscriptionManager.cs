@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using Facebook.Common;
 using Solrivex.Common;
 using Solrivex.Common.Analytics;
-using Solrivex.Common.Exceptions;
 using Solrivex.Common.Network.Exceptions;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Services;

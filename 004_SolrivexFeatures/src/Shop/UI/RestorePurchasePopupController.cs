@@ -1,4 +1,3 @@
-using Solrivex.Client.Common.Config;
 using Solrivex.BaseViews.Popups;
 using Solrivex.Common;
 using Solrivex.Common.Controllers;

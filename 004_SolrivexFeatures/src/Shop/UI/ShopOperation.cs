@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Flows;
-using Solrivex.Common.InAppBrowser;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
 using Solrivex.Features.Common.ExecutionWrappers;

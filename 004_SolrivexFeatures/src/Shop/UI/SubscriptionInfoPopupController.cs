@@ -1,4 +1,3 @@
-using Solrivex.Client.Common.Config;
 using System.Threading.Tasks;
 using Solrivex.BaseViews.Popups;
 using Solrivex.Common.Controllers;

@@ -4,7 +4,6 @@ using Solrivex.Common.Services;
 using Solrivex.Features.Inapps.UI;
 using Solrivex.Network.Api.Game.Dto;
 using Pulse;
-using Pulse.Common;
 using Pulse.Components;
 using Pulse.Scene;
 

@@ -4,7 +4,6 @@ using Solrivex.Common.Analytics;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
 using Solrivex.Features.Inapps.Services;
-using Solrivex.Shared.Logging;
 using MetroLog;
 
 namespace Solrivex.Features.VideoAds.Initialization

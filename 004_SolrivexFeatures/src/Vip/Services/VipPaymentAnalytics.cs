@@ -2,7 +2,6 @@ using Facebook.Common;
 using Solrivex.Common;
 using Solrivex.Common.Analytics;
 using Solrivex.Common.Analytics.ClientEventsTracking;
-using Solrivex.Common.Analytics.DynamoIO;
 using Solrivex.Network.Api.Contribution.Dto;
 using Solrivex.Network.Api.Payment.Dto;
 using Solrivex.Shared.Utils;

@@ -9,7 +9,6 @@ using Solrivex.Common.Downloading.Icons;
 using Solrivex.Common.FileSystem;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
-using Solrivex.Features.Profile.Contexts;
 using Solrivex.Features.Vip.ClientEvents;
 using Solrivex.Network;
 using MetroLog;

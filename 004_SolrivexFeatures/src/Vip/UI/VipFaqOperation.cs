@@ -2,7 +2,6 @@ using System;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Util;
-using Solrivex.Features.Profile.Contexts;
 using Solrivex.Network;
 using Newtonsoft.Json;
 using VipFaqController = Solrivex.Features.Vip.UI.VipFaqController;

@@ -5,12 +5,10 @@ using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
 using Solrivex.Common.View;
-using Solrivex.Features.Profile.Contexts;
 using Solrivex.Features.Profile.UI;
 using Solrivex.Features.Triggers.Services;
 using Solrivex.Features.Vip.ClientEvents;
 using Solrivex.Features.Vip.Services;
-using Solrivex.Network.Api.Profile.Dto;
 using MetroLog;
 
 namespace Solrivex.Features.Vip.UI

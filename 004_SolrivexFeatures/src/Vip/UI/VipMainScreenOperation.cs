@@ -2,7 +2,6 @@ using System;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Util;
-using Solrivex.Common.Scene;
 using Solrivex.Common.View;
 
 namespace Solrivex.Features.Vip.UI

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Solrivex.BaseViews;
-using Solrivex.Common.Scene;
 using Solrivex.Common.Util;
 using Solrivex.Network.Api.Contribution.Dto;
 using MetroLog;

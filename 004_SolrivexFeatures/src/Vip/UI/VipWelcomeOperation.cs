@@ -1,9 +1,7 @@
-using Solrivex.BaseViews.DI;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Util;
 using Solrivex.Common.View;
-using Solrivex.ReelEngine.Interfaces;
 
 namespace Solrivex.Features.Vip.UI
 {

@@ -1,23 +1,14 @@
 using System.Threading.Tasks;
 using Solrivex.Common.Flows;
 using Solrivex.Common.View;
-using Solrivex.Features.Triggers.Events;
 using Solrivex.Features.Triggers.Services;
 using Solrivex.Lobby.Common;
 using Solrivex.Lobby.Services;
-using Solrivex.Network.Api.Common.Client;
-using Solrivex.Network.Api.Config.Client;
-using Solrivex.Lobby.Store;
 using Solrivex.Common.Services;
 using Solrivex.Lobby.Flow;
 using Solrivex.Lobby.Lobby;
-using Solrivex.Lobby.Events;
-using Solrivex.Shared.Utils.Extensions;
 using Solrivex.Common.Notifications;
 using Solrivex.Shared.Utils;
-using Solrivex.Common.UserJourney;
-using Solrivex.Network.Api.UserJourney.Client;
-using Solrivex.Features.Campaign.Services;
 
 namespace Solrivex.Lobby.Flow.Actions
 {

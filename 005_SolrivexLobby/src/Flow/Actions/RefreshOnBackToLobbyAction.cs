@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using Solrivex.Common;
 using Solrivex.Common.Flows;
-using Solrivex.Common.Lobby;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
 using Solrivex.Features.Common.Services;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Solrivex.Common;
 using Solrivex.Common.Flows;
-using Solrivex.Common.Lobby;
 using Solrivex.Common.Services;
 using Solrivex.Features.Common.Services;
 

@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using Solrivex.Common.Flows;
-using Solrivex.Common.Lobby;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
 using Solrivex.Features.Common.Services;

@@ -4,16 +4,12 @@ using Pulse.Scene;
 using System.Collections.Generic;
 using System.Linq;
 using System;
-using Solrivex.Common.Base.Controller;
 using Solrivex.Common.Services;
-using Solrivex.Features.Advertising;
 using Solrivex.Features.GameIconsScroll;
-using Solrivex.Features.OneTimeEntry;
 using Solrivex.Lobby.Lobby.GameIconsScroll;
 using Solrivex.Network.Api.Game.Dto;
 using Pulse;
 using Pulse.Events;
-using Slot.Resources;
 
 namespace Solrivex.Lobby.Lobby.Carousel
 {

@@ -7,7 +7,6 @@ using Pulse.Content;
 using Pulse.Events;
 using Pulse.Scene;
 using Solrivex.Common.Util;
-using Pulse.Logging;
 
 namespace Solrivex.Lobby.Lobby.Carousel
 {

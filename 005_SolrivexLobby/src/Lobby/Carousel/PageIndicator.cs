@@ -1,5 +1,4 @@
 using Solrivex.BaseViews;
-using Solrivex.Common.Base.Controller;
 using Solrivex.Common.Util;
 using Solrivex.Common.View;
 using Solrivex.Features.Common.GameIconsScroll;
@@ -8,7 +7,6 @@ using Pulse.Events;
 using Pulse.MVC;
 using Pulse.Scene;
 using System.Linq;
-using Solrivex.Features.Theming.Theme;
 
 namespace Solrivex.Lobby.Lobby.Carousel
 {

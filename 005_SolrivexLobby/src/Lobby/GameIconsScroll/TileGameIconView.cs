@@ -1,15 +1,10 @@
 using Autofac;
-using Solrivex.Common.Base;
-using Solrivex.Common.Base.Controller;
 using Solrivex.Common.Util;
-using Solrivex.EngineExtensions.Camera;
 using Solrivex.Features.Challenges.TreasureBox;
 using Solrivex.Features.Common.GameIconsScroll;
 using Solrivex.Features.GameIconsScroll;
-using Solrivex.Machines.Migration.States.Icon;
 using Solrivex.Lobby.Lobby.Carousel;
 using Solrivex.Network.Api.Game.Dto;
-using Solrivex.RenderUtil.Common.MachineIconsForOverlay;
 using Pulse;
 using Pulse.Events;
 using Pulse.Fsm;
@@ -19,13 +14,7 @@ using Pulse.Scene;
 using System;
 using System.Collections.Generic;
 using Pulse.Audio;
-using Solrivex.Common.Util.Context;
 using Solrivex.Common.View;
-using Solrivex.Features.Advertising;
-using Solrivex.Audio.Machines.Common;
-using Solrivex.Audio.Sforza.States;
-using Solrivex.Audio.Common.States;
-using Solrivex.Gray.Common;
 
 namespace Solrivex.Lobby.Lobby.GameIconsScroll
 {

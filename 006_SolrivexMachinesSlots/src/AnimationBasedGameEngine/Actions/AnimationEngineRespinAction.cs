@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Machines.Slots.NetAPI;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
@@ -10,7 +9,6 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Scene;
-using ReelEngine.NetAPI.Helpers;
 
 namespace Solrivex.Machines.Slots.AnimationBasedGameEngine.Actions
 {

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Machines.Slots.NetAPI.SpinComponents;
-using ReelEngine.NetAPI.Helpers;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponentsProviders;

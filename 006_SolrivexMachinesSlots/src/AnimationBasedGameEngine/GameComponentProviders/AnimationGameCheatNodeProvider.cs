@@ -4,8 +4,6 @@ using Solrivex.Machines.Slots.AnimationBasedGameEngine.GameComponents;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponents;
 using reelengine.pcl.src.GameComponentsProviders;
-using reelengine.pcl.src.NetAPI.SpinResponses;
-using reelengine.pcl.src.Reel;
 using Solrivex.Machines.Slots.GameComponentsProviders;
 using Pulse;
 using Pulse.Scene;

@@ -3,7 +3,6 @@ using System.Linq;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Network.Api.Slots.Dto;
 using ReelEngine.NetAPI;
-using ReelEngine.Services;
 using Symbol = Solrivex.Network.Api.Slots.Dto.Symbol;
 
 namespace Solrivex.Machines.Slots.Cheat.Calculators

@@ -6,15 +6,12 @@ using Solrivex.Features.Bonus;
 using Solrivex.Machines.Slots.Cheat.Calculators.CalculationServices;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.GameComponents;
-using Solrivex.Machines.Slots.GameComponents.Results;
-using Solrivex.Machines.Slots.GameComponents.View;
 using Solrivex.Machines.Slots.GameComponentsProviders.MiniGame;
 using Pulse;
 using Pulse.Fsm;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.Services;
 
 namespace Solrivex.Machines.Slots.Cheat.Calculators
 {

@@ -1,7 +1,6 @@
 using System.Linq;
 using Solrivex.Machines.Slots.Cheat.Calculators.CalculationServices;
 using ReelEngine.NetAPI;
-using ReelEngine.Services;
 
 namespace Solrivex.Machines.Slots.Cheat.Calculators;
 

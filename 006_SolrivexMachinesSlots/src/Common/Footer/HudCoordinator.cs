@@ -5,7 +5,6 @@ using Solrivex.Machines.Slots.Common.Popups;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.PlayerAPI;
 using Pulse;
 
 namespace Solrivex.Machines.Slots.Common.Footer

@@ -7,8 +7,6 @@ using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponents;
 using ReelEngine.GameConfig;
-using ReelEngine.ServiceProvider;
-using ReelEngine.Services;
 
 namespace Solrivex.Machines.Slots.FreeFallReelsEngine.Actions
 {

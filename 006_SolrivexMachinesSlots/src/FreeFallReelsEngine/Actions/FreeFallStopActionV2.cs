@@ -6,8 +6,6 @@ using Pulse.Actions.Interval;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponents;
-using ReelEngine.ServiceProvider;
-using ReelEngine.Services;
 
 namespace Solrivex.Machines.Slots.FreeFallReelsEngine.Actions
 {    

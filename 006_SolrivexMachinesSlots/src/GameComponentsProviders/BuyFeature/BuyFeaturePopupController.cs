@@ -1,4 +1,3 @@
-using Solrivex.BaseViews.GameComponentProviders;
 using Solrivex.Common;
 using Solrivex.Common.Network.Exceptions;
 using Solrivex.Common.Payments.PriceFormatting;
@@ -10,8 +9,6 @@ using Solrivex.Network.Api;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.Payment.Dto;
 using Solrivex.Network.Api.Slots.Dto;
-using Solrivex.Shared.Operations;
-using MinigameEngine.Machine.Common;
 using Pulse;
 using Pulse.Content;
 using Pulse.Events;

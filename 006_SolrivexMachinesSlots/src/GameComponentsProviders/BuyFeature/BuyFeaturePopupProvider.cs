@@ -1,7 +1,5 @@
 using Autofac;
-using Solrivex.Common.Operations.ExtraParams;
 using Solrivex.Common.Services;
-using Solrivex.Machines.Slots.GameComponentsProviders.SlotSound;
 using Pulse;
 using Pulse.Content;
 using Pulse.Scene;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.Common.Infra.BaseNodeExtensions;
 using Solrivex.Machines.Slots.GameComponentsProviders.CharacterController.CharacterActions;
 using Solrivex.Machines.Slots.GameComponentsProviders.DynamicDrawOrdersProvider;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineActions;

@@ -1,14 +1,10 @@
-using Solrivex.Machines.Slots.Common.Helpers;
-using Solrivex.Machines.Slots.Common.Popups.Common;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using Solrivex.Machines.Slots.GameComponentsProviders.CharacterController.CharacterActions;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
-using Solrivex.Machines.Slots.Infra;
 using Pulse.Actions.Interval;
 using Pulse.Events;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Sound;
 namespace Solrivex.Machines.Slots.GameComponentsProviders.CharacterController
 {
     using Pulse;

@@ -12,7 +12,6 @@ using Pulse.Content;
 using Pulse.Events;
 using Pulse.Scene;
 using reelengine.pcl.src.GameComponentsProviders;
-using ReelEngine.Actions.Color;
 using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;

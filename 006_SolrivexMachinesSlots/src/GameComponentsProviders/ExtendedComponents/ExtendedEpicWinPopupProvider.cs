@@ -1,22 +1,16 @@
 using System.Collections.Generic;
-using Solrivex.Common.UrlLoader;
 using Solrivex.Features.Triggers.Services;
 using Solrivex.Machines.Slots.Common.Analytics;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using Solrivex.Machines.Slots.GameComponentsProviders.EpicWin;
 using Pulse;
 using Pulse.Actions;
-using Pulse.Actions.Instant;
 using Pulse.Content;
 using Pulse.Scene;
-using Pulse.Services.Configuration;
-using ReelEngine.ComponentConfigurations;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;
-using ReelEngine.GameConfig.Providers;
 using ReelEngine.GameStateMachine.States;
-using ReelEngine.Network.ResponseActions;
 using Scene = Pulse.Scene.Scene;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents

@@ -5,7 +5,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
 using Pulse.Content;
 using Pulse.Entities;
 using Pulse.Scene;
-using Pulse.Scene.Editables;
 using ReelEngine.GameConfig;
 using ReelEngine.NetAPI;
 

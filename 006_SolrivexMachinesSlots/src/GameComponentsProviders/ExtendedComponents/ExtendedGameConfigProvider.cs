@@ -2,7 +2,6 @@
 
 using System.Collections.Generic;
 
-using Solrivex.Common.Json;
 
 using Pulse;
 

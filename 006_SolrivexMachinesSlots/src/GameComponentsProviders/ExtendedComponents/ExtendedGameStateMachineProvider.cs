@@ -1,15 +1,11 @@
 using System.Collections.Generic;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.Controllers;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 using Pulse;
 using Pulse.Content;
 using Pulse.Scene;
-using ReelEngine.ComponentConfigurations;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.GameModes;
-using ReelEngine.GameModes.Addition;
 using ReelEngine.GameStateMachine;
 using ReelEngine.GameStateMachine.States;
 using ReelEngine.NetAPI;

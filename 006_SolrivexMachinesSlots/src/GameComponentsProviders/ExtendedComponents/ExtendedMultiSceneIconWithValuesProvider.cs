@@ -3,7 +3,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
 using Pulse;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;
-using ReelEngine.GameConfig.Providers;
 using ReelEngine.NetAPI;
 using System;
 using System.Collections.Generic;

@@ -6,7 +6,6 @@ using ReelEngine.NetAPI;
 using Pulse;
 using Pulse.Events;
 using Pulse.Fsm;
-using Pulse.Threading;
 using ReelEngine.Utils;
 using System.Threading.Tasks;
 using Solrivex.Common.View;

@@ -1,5 +1,4 @@
 using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins;
-using Solrivex.Machines.Slots.StateMachineListenerControllers;
 using ReelEngine.NetAPI;
 using Pulse;
 using Pulse.Content;

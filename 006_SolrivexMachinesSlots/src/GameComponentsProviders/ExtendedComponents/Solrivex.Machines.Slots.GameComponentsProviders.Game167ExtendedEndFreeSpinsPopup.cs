@@ -8,7 +8,6 @@ using Solrivex.Common.Services;
 using Solrivex.Common.Util;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
-using Solrivex.Machines.Slots.Common.Popups.Interpolation.EndRound;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;

@@ -1,5 +1,4 @@
 using ReelEngine.Actions;
-using ReelEngine.Actions.Various;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
 using Pulse;

@@ -4,7 +4,6 @@ using Solrivex.Machines.Slots.FreeFallReelsEngine.Actions;
 using Pulse;
 using Pulse.Actions;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.DefaultGame.GameStateMachine.States;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;

@@ -4,7 +4,6 @@ using Pulse.Actions.Interval;
 using Pulse.Events;
 using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.DefaultGame.GameStateMachine.States;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine.States;
 using ReelEngine.NetAPI;

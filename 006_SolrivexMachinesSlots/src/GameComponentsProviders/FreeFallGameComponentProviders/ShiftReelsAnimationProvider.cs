@@ -8,7 +8,6 @@ using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
 using Pulse.Events;
-using Pulse.Support;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponents;

@@ -1,7 +1,6 @@
 using Solrivex.Machines.Slots.Common.Footer.Views;
 using Pulse;
-using ReelEngine.Slot;
-using ReelEngine.SoundController;
+using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game130;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 {

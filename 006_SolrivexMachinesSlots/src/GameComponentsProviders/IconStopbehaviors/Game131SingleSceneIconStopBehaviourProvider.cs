@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game131;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game040;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
@@ -12,13 +11,9 @@ using Pulse.Scene;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.GameComponentsProviders.Factories;
 using ReelEngine.GameConfig;
-using ReelEngine.PulseAdditions.Actions;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.NetAPI.ClientServerInteractionComponent.GameEvents;
 using ReelEngine.Actions;
-using ReelEngine.PulseAdditions.EntityFactory;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors
 {

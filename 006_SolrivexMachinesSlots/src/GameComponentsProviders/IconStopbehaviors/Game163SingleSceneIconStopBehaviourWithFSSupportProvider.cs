@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game131;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game040;
 using MetroLog;
 using Pulse;
 using Pulse.Actions;
@@ -13,11 +12,7 @@ using Pulse.Scene;
 using ReelEngine.Actions;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.GameComponentsProviders.Factories;
 using ReelEngine.GameConfig;
-using ReelEngine.NetAPI.RequestParameters;
-using ReelEngine.NetAPI.RequestParameters.Multipliers;
-using ReelEngine.WinConditions;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems;
-using Solrivex.Machines.Slots.Systems;
 using ReelEngine.GameComponents;
 using ReelEngine.NetAPI;
 using Pulse;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.Systems;
 using ReelEngine.NetAPI;
 using Pulse;
 using Pulse.Actions;

@@ -5,12 +5,9 @@ using Pulse.Scene;
 using reelengine.pcl;
 using reelengine.pcl.src;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
-using reelengine.pcl.src.DefaultGame.GameComponentsProviders.Icons;
-using reelengine.pcl.src.GameComponentsProviders.Icons;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
-using ReelEngine.NetAPI.ToBeRemoved;
 using System.Collections.Generic;
 using System.Linq;
 

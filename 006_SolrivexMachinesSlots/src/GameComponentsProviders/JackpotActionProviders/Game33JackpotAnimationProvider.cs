@@ -1,6 +1,5 @@
 using System;
 using Solrivex.Machines.Slots.AnimationBasedGameEngine;
-using Solrivex.Common.Extensions;
 using Solrivex.Common.Util;
 using Pulse;
 using ReelEngine.Actions;

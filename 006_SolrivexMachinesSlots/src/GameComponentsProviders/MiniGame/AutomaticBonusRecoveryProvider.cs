@@ -1,5 +1,4 @@
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.GameComponentsProviders.StateMachines;
 using Pulse;
 using ReelEngine.NetAPI;
 

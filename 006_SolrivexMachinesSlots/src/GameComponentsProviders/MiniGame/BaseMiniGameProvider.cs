@@ -6,7 +6,6 @@ using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.GameComponentsProviders.ClientRepository;
 using MinigameEngine.Configuration;
 using MinigameEngine.Configuration.Elements;
-using MinigameEngine.Execute.BonusCloseEvent;
 using MinigameEngine.Execute.Utils;
 using MinigameEngine.Interface;
 using MinigameEngine.Messaging;

@@ -4,21 +4,18 @@ using MinigameEngine.Messaging;
 using System.Linq;
 using System.Threading.Tasks;
 using Solrivex.Machines.Slots.GameComponentsProviders.ClientRepository;
-using Solrivex.Machines.Slots.GameComponentsProviders.StateMachines;
 
 using MinigameEngine;
 
 using Pulse;
 using Pulse.Content;
 using Pulse.Scene;
-using Pulse.Scene.Common;
 using Solrivex.Features.Bonus;
 using Solrivex.Features.Bonus.Interface;
 using System;
 using System.Collections.Generic;
 using Solrivex.Features.Bonus.Wrappers;
 using MinigameEngine.Resources;
-using Solrivex.Machines.Slots.GameComponentsProviders.Common;
 using MinigameEngine.Execute.Utils;
 using MinigameEngine.Components;
 

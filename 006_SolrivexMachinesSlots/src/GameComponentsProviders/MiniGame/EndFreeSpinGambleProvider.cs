@@ -1,7 +1,4 @@
-using Solrivex.Features.Gamble;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.GameComponentsProviders.Common;
-using Solrivex.Machines.Slots.GameComponentsProviders.StateMachines;
 using Pulse;
 using ReelEngine.NetAPI;
 using Solrivex.Common.Logging;

@@ -19,7 +19,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.MiniGame
     using Pulse.Scene;
     using ReelEngine.DefaultGame.GameComponentsProviders;
     using ReelEngine.NetAPI;
-    using ReelEngine.Popups.Core;
 
     /// <summary>
     /// A scatter variant that, on finish, only adds client-built free-spin info. It does not copy

@@ -18,7 +18,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.MiniGame
     using MinigameEngine;
     using MinigameEngine.Components;
     using ReelEngine.DefaultGame.GameComponentsProviders;
-    using ReelEngine.Popups.Core;
 
     /// <summary>
     /// Bonus provider that loads resources from the per-bonus content manager rather than a shared

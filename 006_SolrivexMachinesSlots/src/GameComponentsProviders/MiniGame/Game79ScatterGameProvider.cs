@@ -1,8 +1,6 @@
 using Solrivex.Common.Services;
-using Solrivex.Common.Services.Interface;
 using Solrivex.Features.Bonus.Interface;
 using Solrivex.Features.NotEnoughBalance.Services;
-using Solrivex.Machines.Common.GameComponentsProviders;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game59;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game79;
 using Solrivex.Network.Services;

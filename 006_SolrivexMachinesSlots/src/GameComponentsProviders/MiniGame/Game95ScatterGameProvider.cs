@@ -1,5 +1,4 @@
 using Solrivex.Common.Services;
-using Solrivex.Common.Services.Interface;
 using Solrivex.Features.Bonus.Interface;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game79;
 using Solrivex.Network.Services;

@@ -6,12 +6,10 @@ using MinigameEngine.Messaging;
 using System.Linq;
 using System.Threading.Tasks;
 using Solrivex.Machines.Slots.GameComponentsProviders.ClientRepository;
-using Solrivex.Machines.Slots.GameComponentsProviders.StateMachines;
 
 using Pulse;
 using Pulse.Content;
 using Pulse.Scene;
-using Pulse.Scene.Common;
 using Solrivex.Features.Bonus;
 using Solrivex.Features.Bonus.Interface;
 using MinigameEngine;
@@ -24,7 +22,6 @@ using Autofac;
 using MinigameEngine.Execute.Utils;
 using MinigameEngine.Components;
 using MinigameEngine.Configuration.Elements;
-using Solrivex.Machines.Slots.GameComponentsProviders.Common;
 using ReelEngine.NetAPI;
 
 

@@ -6,7 +6,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.MiniGame
     using Solrivex.Features.Bonus;
     using Solrivex.Features.Bonus.Interface;
     using Solrivex.Features.Bonus.Wrappers;
-    using Solrivex.Machines.Slots.GameComponentsProviders.ContentFilters;
     using Solrivex.Machines.Slots.GameComponentsProviders.ClientRepository;
     using Solrivex.Common.Services;
     using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins;
@@ -18,18 +17,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.MiniGame
     using Pulse;
     using Pulse.Components;
     using Pulse.Content;
-    using Pulse.Executors;
     using Pulse.Scene;
     using ReelEngine.Actions.Infra;
     using ReelEngine.DefaultGame.GameComponentsProviders;
     using ReelEngine.NetAPI;
-    using ReelEngine.Popups.Core;
-    using Features.Config.NetworkManagers;
     using Network.Services;
     using Pulse.Actions;
-    using Pulse.Resources;
-    using ReelEngine.Popups.Animations;
-    using Common.View;
     using Common;
 
     /// <summary>

@@ -9,7 +9,6 @@ using static ReelEngine.NetAPI.IRound;
 using Pulse.Scene;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Solrivex.Common.Contracts.Providers;
 using Solrivex.Common.Util;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.PersonalJackpot

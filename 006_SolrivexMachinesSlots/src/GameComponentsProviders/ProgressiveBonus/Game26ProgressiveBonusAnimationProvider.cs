@@ -4,15 +4,10 @@ using Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus;
 
 using Pulse;
 using Pulse.Events;
-using Pulse.Vector;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.GameEngine.NodeEngine;
 
 
-using ReelEngine.Notifications;
-using ReelEngine.Indicators;
-using ReelEngine.Shared.Json.Rtp;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
 {

@@ -8,7 +8,6 @@ using Pulse.Components;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.DefaultGame.GameController.Control;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
 using System;

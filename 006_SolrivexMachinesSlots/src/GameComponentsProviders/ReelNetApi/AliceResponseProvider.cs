@@ -2,7 +2,6 @@ using Solrivex.Common.Services;
 using Solrivex.Network.Api.Slots.Dto;
 using Pulse;
 using ReelEngine.DefaultGame.GameComponents;
-using ReelEngine.DefaultGame.GameComponentsProviders.ReelNetApi;
 using ReelEngine.NetAPI;
 using reelengine.pcl.src.GameComponents;
 using System.Linq;

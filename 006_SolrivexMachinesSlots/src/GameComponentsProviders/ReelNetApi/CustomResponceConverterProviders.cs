@@ -2,12 +2,9 @@ using Solrivex.Common.Services;
 using Solrivex.Machines.Slots.GameComponentsProviders.ReelNetApi.ResponseConverters;
 using Solrivex.Network;
 using Solrivex.Network.Api.Slots.Dto;
-using LogM;
 using Pulse;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.DefaultGame.GameComponentsProviders.ReelNetApi;
-using ReelEngine.DefaultGame.GameComponentsProviders.ReelNetApi.ResponseConverters;
 using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.ReelNetApi

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Common.Services;
 using Solrivex.Machines.Slots.Common;
-using LogM;
 using Pulse;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.NetAPI;

@@ -4,7 +4,6 @@ using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.GameComponents;
 using Pulse;
 using Pulse.Actions;
-using Pulse.Actions.Ease;
 using Pulse.Actions.Interval;
 using Pulse.Events;
 using Pulse.Fsm;

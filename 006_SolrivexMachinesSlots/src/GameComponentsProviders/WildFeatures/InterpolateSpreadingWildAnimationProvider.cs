@@ -14,7 +14,6 @@ using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.Loader.Json.Config;
 using ReelEngine.NetAPI;
 using ReelEngine.Utils;
 

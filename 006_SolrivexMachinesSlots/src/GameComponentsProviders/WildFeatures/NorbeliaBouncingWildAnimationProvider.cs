@@ -1,5 +1,4 @@
 using NetAPI = ReelEngine.NetAPI;
-using ReelEngine.Actions.Interval;
 using ReelEngine.Actions.Infra;
 using System;
 using System.Collections.Generic;

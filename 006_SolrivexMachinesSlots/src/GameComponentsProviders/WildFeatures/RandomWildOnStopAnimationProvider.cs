@@ -16,7 +16,6 @@ using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
-using ReelEngine.API;
 using ReelEngine.DefaultGame;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;

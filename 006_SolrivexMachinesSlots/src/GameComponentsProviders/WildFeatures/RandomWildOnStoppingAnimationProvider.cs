@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Machines.Shared;
-using Solrivex.Machines.Shared.ReelsEngine;
 using Solrivex.Machines.Slots.ReelsEngine;
 using Pulse;
 using Pulse.Actions;
@@ -9,9 +7,7 @@ using Pulse.Actions.Interval;
 using Pulse.Components;
 using Pulse.Entities;
 using Pulse.Events;
-using Pulse.Extensions;
 using Pulse.Fsm;
-using Pulse.Helpers;
 using Pulse.Scene;
 using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponents;

@@ -1,7 +1,4 @@
-using ReelEngine.Actions.Interval;
-using ReelEngine.AnticipationSystem.Configurations;
 using ReelEngine.Utils;
-using ReelEngine.Utils.Enumerations;
 using Pulse.Actions;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures

@@ -1,9 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Machines.GenericSpin.NetDataResponses;
-using Solrivex.Machines.Slots.GameStateMachines.GamePlayState;
-using Solrivex.Machines.Utils;
-using Solrivex.Shared.Rx;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
 using Pulse.Events;

@@ -8,8 +8,6 @@ using Pulse.Events;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Actions.Symbols;
-using ReelEngine.Actions.Winlines;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;

@@ -4,19 +4,14 @@ using System.Linq;
 
 using Autofac;
 
-using Solrivex.Machines.Providers;
 
 using Pulse;
 using Pulse.Actions;
-using Pulse.Actions.Infra;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
 using Pulse.Events;
-using Pulse.Infra;
 
 using ReelEngine.Actions.Infra;
-using ReelEngine.Actions.Interval;
-using ReelEngine.Core;
 using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines

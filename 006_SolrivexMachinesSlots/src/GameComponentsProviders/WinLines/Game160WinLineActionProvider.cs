@@ -15,7 +15,6 @@ using ReelEngine.NetAPI;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using System;
-using Solrivex.Common.Services.Network.Responses.Slots.Spin;
 using ReelEngine.Utils;
 using Pulse.Scene;
 using Index = Pulse.Entities.Index;

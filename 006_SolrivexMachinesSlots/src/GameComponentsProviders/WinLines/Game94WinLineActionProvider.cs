@@ -8,7 +8,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
 	using Pulse.Events;
 	using Pulse.Scene;
 	using ReelEngine.Actions.Infra;
-	using ReelEngine.Actions.Specific;
 	using ReelEngine.NetAPI;
 	using ReelEngine.Utils;
 	using System;

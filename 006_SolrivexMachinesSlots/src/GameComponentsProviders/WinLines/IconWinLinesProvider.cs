@@ -1,7 +1,6 @@
 using Solrivex.Machines.Slots.Common;
 using Pulse;
 using Pulse.Json;
-using Pulse.Sound;
 using reelengine.pcl.src.Utils;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;

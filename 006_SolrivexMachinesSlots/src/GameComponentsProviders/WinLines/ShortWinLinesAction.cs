@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineActions;
-using Solrivex.Shared.Machines;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;

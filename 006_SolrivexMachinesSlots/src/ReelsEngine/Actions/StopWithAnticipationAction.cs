@@ -3,17 +3,14 @@ using System.Linq;
 using Solrivex.Machines.Slots.GameComponentsProviders;
 using Pulse;
 using Pulse.Actions;
-using Pulse.Actions.Infinity;
 using Pulse.Actions.Interval;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Common;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.Providers.Interfaces;
 
 namespace Solrivex.Machines.Slots.ReelsEngine.Actions
 {

@@ -13,9 +13,7 @@ using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using Pulse;
 using Pulse.Actions;
-using Pulse.Actions.Infinity;
 using Pulse.Actions.Interval;
-using Pulse.Actions.Wrappers;
 using Pulse.Entities;
 
 namespace Solrivex.Machines.Slots.ReelsEngine.Actions

@@ -2,14 +2,10 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
-using Pulse.Fsm.SafeEvents;
-using Pulse.Settings;
 
 using reelengine.GameComponents;
-using ReelEngine.EntitySystems.Primitives;
 using ReelEngine.GameComponents;
 using ReelEngine.GameStateMachine;
-using ReelEngine.GameStateMachine.EntitySystems;
 using ReelEngine.Utils;
 using System;
 using System.Collections.Generic;

@@ -4,7 +4,6 @@ using System.Linq;
 using Solrivex.Machines.Slots.GameComponentsProviders;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game158.Common;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game58;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;

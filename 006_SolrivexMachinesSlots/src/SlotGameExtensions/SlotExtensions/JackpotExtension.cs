@@ -11,7 +11,6 @@ using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.NetAPI;
 using reelengine.pcl.src.GameComponents;
 using ReelEngine.GameStateMachine;
-using Solrivex.Shared.Extensions;
 
 namespace Solrivex.Machines.Slots.SlotGameExtensions.SlotExtensions
 {

@@ -2,7 +2,6 @@ using System;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.Common.Services;
 using ReelEngine.DefaultGame.GameComponents;
 using Solrivex.Network.Api.Slots.Dto;
 using Solrivex.Machines.Slots.GameComponents;

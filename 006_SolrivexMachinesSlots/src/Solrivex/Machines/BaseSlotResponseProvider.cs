@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Common.Services;
-using Solrivex.Features.MaxBet.ApplyBet;
-using Solrivex.Features.MaxBet.Interface;
 using Solrivex.Machines.Slots.Common.Footer;
 using Solrivex.Network.Api.Slots.Dto;
 using Pulse;
 using ReelEngine.NetAPI;
-using ReelEngine.Default.Provider;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 
 namespace Solrivex.Machines

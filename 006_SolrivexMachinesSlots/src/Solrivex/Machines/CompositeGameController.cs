@@ -5,26 +5,18 @@ using System.Threading.Tasks;
 
 using Autofac;
 
-using Facebook.CoreBridge.Desktop;
 
-using Solrivex.Bots;
 using Solrivex.Common;
-using Solrivex.Common.Attributes;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.DownloadableResources;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
-using Solrivex.Features.Challenges.Contracts;
 using Solrivex.Features.Challenges.TreasureBox;
 using Solrivex.Features.Common.UI;
-using Solrivex.Features.Common.UI.Controllers;
 using Solrivex.Features.FeatureSystem;
 using Solrivex.Features.IndicatorsPositions.Services;
 using Solrivex.Features.Tutorial;
-using Solrivex.Features.Tutorial.Triggers;
 using Solrivex.Machines.Contests.Controllers;
-using Solrivex.Machines.Wrappers;
-using Solrivex.Shared.Reporting.Helpers;
 using Solrivex.Shared.Utils;
 using JetBrains.Annotations;
 

@@ -2,7 +2,6 @@ using Solrivex.BaseViews.Popups;
 using Solrivex.Common.Util;
 using Pulse;
 using Pulse.Scene;
-using ReelEngine.Animation.Scene;
 
 namespace Solrivex.Machines
 {

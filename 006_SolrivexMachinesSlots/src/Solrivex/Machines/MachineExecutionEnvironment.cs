@@ -2,7 +2,6 @@ using Solrivex.Common.Flows;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Util;
 using Solrivex.Features.Common.UI;
-using Solrivex.Features.MaxBet.UI.Actions;
 
 namespace Solrivex.Machines
 {

@@ -1,7 +1,6 @@
 using Solrivex.BaseViews.Popups;
 using Pulse;
 using Pulse.Scene;
-using ReelEngine.Animation.Scene;
 
 namespace Solrivex.Machines
 {

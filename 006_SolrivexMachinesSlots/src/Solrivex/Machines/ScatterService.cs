@@ -11,7 +11,6 @@ using Pulse;
 using ReelEngine.NetAPI;
 using System;
 using System.Diagnostics;
-using ReelEngine.Default.Provider.Api;
 
 namespace Solrivex.Machines
 {

@@ -1,6 +1,5 @@
 using ReelEngine.Actions.Infra;
 using ReelEngine.NetAPI;
-using ReelEngine.GameActions;
 using ReelEngine.GameComponents;
 using ReelEngine.GameConfig;
 using ReelEngine.GameStateMachine;

@@ -4,12 +4,10 @@ using Pulse.Actions.Interval;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
 using ReelEngine.NetAPI;
-using ReelEngine.GameActions;
 using ReelEngine.GameComponents;
 using ReelEngine.GameConfig;
 using ReelEngine.GameStateMachine;
 using System.Collections.Generic;
-using ReelEngine.Tween;
 using MetroLog;
 
 namespace ReelEngine.Actions

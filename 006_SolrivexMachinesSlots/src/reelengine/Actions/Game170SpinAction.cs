@@ -3,13 +3,11 @@ using Pulse.Actions;
 using Pulse.Actions.Interval;
 using ReelEngine.Actions;
 using ReelEngine.NetAPI;
-using ReelEngine.GameActions;
 using ReelEngine.GameComponents;
 using ReelEngine.GameConfig;
 using ReelEngine.GameStateMachine;
 using System.Collections.Generic;
 using System.Linq;
-using ReelEngine.Tween;
 using System;
 
 namespace ReelEngine.Actions

@@ -8,7 +8,6 @@ using ReelEngine.GameComponents;
 using ReelEngine.GameConfig;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.GameUtils;
 
 namespace ReelEngine.Actions
 {

@@ -7,7 +7,6 @@ using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponents;
 using ReelEngine.GameConfig;
 using ReelEngine.GameStateMachine;
-using ReelEngine.LogUtils;
 using ReelEngine.NetAPI;
 using System.Linq;
 

@@ -6,7 +6,6 @@ using Pulse.Actions;
 using ReelEngine.GameComponents;
 using ReelEngine.DefaultGame.GameComponents;
 using reelengine.GameComponents;
-using ReelEngine.DefaultReelEngine.EntitySystems;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;

@@ -6,8 +6,6 @@ using ReelEngine.GameComponents;
 using reelengine.GameComponents;
 using Pulse.Actions;
 using reelengine.pcl;
-using Pulse.DefaultImplementation.Default.Data.Tables;
-using ReelEngine.DefaultGame.ReelEngineImpl;
 
 namespace ReelEngine.EntitySystems
 {

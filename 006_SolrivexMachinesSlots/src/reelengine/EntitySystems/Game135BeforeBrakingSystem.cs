@@ -4,7 +4,6 @@ using reelengine.GameComponents;
 using ReelEngine.EntityComponents;
 using ReelEngine.GameComponents;
 using Pulse.Scene;
-using Pulse.DefaultImplementation.Default.Data.Tables;
 using System;
 using ReelEngine.GameComponentsProviders;
 

@@ -6,11 +6,7 @@ using Solrivex.Machines.Slots.FreeFallReelsEngine.Systems;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Entities;
-using Pulse.Entities.Functions;
-using Pulse.NamedClasses;
 using ReelEngine.EntityComponents;
-using ReelEngine.EntityComponents.IconEntity;
-using ReelEngine.EntityComponents.SpinningIcon;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using Index = Pulse.Entities.Index;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Pulse;
 using Pulse.Entities;
-using Pulse.NamedClasses;
 using ReelEngine.EntityComponents;
 
 namespace ReelEngine.GameComponents

@@ -1,4 +1,3 @@
-using ReelEngine.GameStateMachine.SpecialFeatures;
 using ReelEngine.GameStateMachine.States;
 using ReelEngine.NetAPI;
 using ReelEngine.GameStateMachine.Transitions;

@@ -1,11 +1,8 @@
 using System;
 
 using Pulse;
-using Pulse.Xml;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.Scene.Events;
-using Pulse.UIControls;
 
 using Solrivex.Common.View;
 using Wms = Pulse.Scene.VisualWithMaterialStateNode;
@@ -14,8 +11,6 @@ using MetroLog;
 
 
 using Solrivex.Features;
-using Solrivex.FeaturePlugins.Common.NewEventParams;
-using Pulse.ScreenResolution;
 
 namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 {

@@ -1,10 +1,7 @@
 using Pulse;
-using Pulse.Core;
-using Pulse.Managers;
 using Pulse.Scene;
 using Pulse.Components;
 using Pulse.Events;
-using Microsoft.Xna.Framework;
 using MetroLog;
 using Solrivex.Common.View;
 

@@ -1,9 +1,6 @@
 using MetroLog;
 using Pulse;
-using Pulse.FP;
-using Solrivex.Common.Attributes;
 using Solrivex.Common.View;
-using Facebook.Reel.Modules.Pulse;
 using Autofac;
 
 namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews

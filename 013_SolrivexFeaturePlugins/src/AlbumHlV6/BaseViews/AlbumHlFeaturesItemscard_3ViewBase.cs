@@ -4,10 +4,7 @@ using Pulse;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Tween;
-using Pulse.StateMachine;
 using Pulse.Video;
-using Pulse.Lottie;
 
 namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
  {

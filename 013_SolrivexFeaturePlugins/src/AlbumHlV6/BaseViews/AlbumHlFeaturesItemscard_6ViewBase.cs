@@ -1,34 +1,10 @@
 using Pulse;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.Collections;
-using Pulse.Math;
-using Pulse.Drawing;
-using Pulse.Tweening;
-using Pulse.Resources;
 using Pulse.Input;
-using Pulse.Geometry;
-using Pulse.Rendering;
-using Pulse.Extensions;
-using Pulse.Experiments;
-using Pulse.Tweening.Actions;
 using ReelEngine;
-using ReelEngine.Enums;
-using ReelEngine.Geometry;
-using ReelEngine.Graphics;
-using ReelEngine.Assets;
-using ReelEngine.Collections;
-using ReelEngine.Controls;
-using Solrivex.Common.View.Bindings;
 using Solrivex.Common.View;
-using Solrivex.Common.View.ActionHandlers;
-using Solrivex.Common.Bindings;
-using Solrivex.Common.Binding.Presenter;
-using Solrivex.Common.Binding.ViewModel;
 
-using Solrivex.Common.Binding.View;
-using Solrivex.Network.Lib.Partial.V6;
-using Solrivex.Network.Message.Application.Response;
 
 namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews 
 {

@@ -4,9 +4,6 @@ using BaseNode = Pulse.Scene.BaseNode;
 using Node = Pulse.Scene.Node;
 using Solrivex.Common.View;
 using Pulse;
-using Solrivex.GuiFramework;
-using Solrivex.GuiFramework.CommandSupport;
-using xFx;
 namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews {
   /// <summary>
   /// Wraps one card scene and gives it named actions. Each action sends a fixed string event to the

@@ -1,7 +1,5 @@
-using Solrivex.Common.DI;
 using Solrivex.Common.View;
 using pulse = Pulse.Scene;
-using Solrivex.Common.Machines;
 using ISEvent = Pulse.Events.Event;
 using ISStateMachine = Pulse.Events.StateMachine;
 using MetroLog;

@@ -1,12 +1,9 @@
 using Autofac;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.Math;
 using Pulse.Scene;
 using Solrivex.Common;
-using Solrivex.Common.Container;
 using Solrivex.Common.View;
 using Solrivex.Machines;
 using MetroLog;

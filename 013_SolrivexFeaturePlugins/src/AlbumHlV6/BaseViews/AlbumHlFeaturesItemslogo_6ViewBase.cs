@@ -1,24 +1,9 @@
 using System.Linq;
 using Pulse;
 using Pulse.Scene;
-using Pulse.Assets;
-using Pulse.Effects;
-using Pulse.FX;
 using Pulse.Input;
-using Pulse.Motion;
-using Pulse.Tiles;
 using Pulse.Rules;
 using Pulse.Events;
-using Pulse.Resources;
-using Pulse.Streams;
-using Pulse.Xml;
-using Pulse.UI;
-using Pulse.Presentation;
-using Pulse.Presentation.Actions;
-using Pulse.Presentation.Media;
-using Pulse.Presentation.Shapes;
-using Pulse.Presentation.Text;
-using Pulse.Presentation.Triggers;
 using MetroLog;
 
 namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews

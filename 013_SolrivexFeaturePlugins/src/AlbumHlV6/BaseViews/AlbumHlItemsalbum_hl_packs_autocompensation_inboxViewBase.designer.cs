@@ -1,17 +1,11 @@
 namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews {
     using System; 
     using Pulse; 
-    using MetroLog.Instrumentation; 
     using MetroLog; 
-    using Solrivex.Common.UnitComponent.Objects; 
     using Pulse.Scene; 
     using Pulse.Events;
     using Solrivex.Common; 
-    using Solrivex.Common.GraphModule; 
     using Pulse.Graphics; 
-    using Pulse.Forms; 
-    using Pulse.Plugins; 
-    using Pulse.Common; 
     using Pulse.Content; 
     using Solrivex.Common.View; 
 

@@ -5,10 +5,6 @@ using MetroLog;
 using Pulse.Scene;
 using Pulse.Graphics;
 using Pulse.Events;
-using Pulse.Commands;
-using Pulse.Expressions;
-using Pulse.Transitions;
-using Pulse.Geometry;
 
 namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 {

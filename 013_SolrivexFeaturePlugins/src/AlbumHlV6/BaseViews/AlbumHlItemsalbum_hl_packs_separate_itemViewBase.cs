@@ -1,16 +1,7 @@
 using System;
-using Pulse.Core;
-using Pulse.Xml;
 using Pulse.Scene;
-using Pulse.Script;
-using Pulse.Logging;
 using Pulse.Components;
 using Pulse.Audio;
-using Pulse.Managers;
-using Pulse.Modules;
-using Pulse.Nodes;
-using Pulse.State;
-using Pulse.States;
 using Pulse.Events;
 using Pulse.Input;
 using Pulse.Platform;
@@ -18,7 +9,6 @@ using Solrivex.Common;
 using Solrivex.Common.View;
 using Solrivex.Features;
 using Pulse;
-using Pulse.Controls;
 using Autofac;
 using MetroLog;
 

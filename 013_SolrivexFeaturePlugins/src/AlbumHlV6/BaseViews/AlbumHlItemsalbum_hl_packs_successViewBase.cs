@@ -1,22 +1,11 @@
 using System;
-using FlatRedBall.Glue.StateInterpolation;
-using FlatRedBall.Graphics.Animation;
-using FlatRedBall.Graphics.Particle;
-using FlatRedBall.Math;
-using FlatRedBall.Math.Geometry;
 using Pulse;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Graphics;
-using Pulse.Graphics.Text;
 using Pulse.Input;
-using Pulse.Math.Collision;
-using Pulse.Resources;
 using Pulse.Scene;
-using Pulse.Scene.Camera;
-using FlatRedBall.Design.Command;
 
-using Microsoft.Xna.Framework;
 using Vector2 = Microsoft.Xna.Framework.Vector2;
 using Vector3 = Microsoft.Xna.Framework.Vector3;
 using Vector4 = Microsoft.Xna.Framework.Vector4;

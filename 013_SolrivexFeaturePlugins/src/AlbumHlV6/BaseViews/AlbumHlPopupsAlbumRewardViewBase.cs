@@ -1,17 +1,8 @@
 using System;
-using ReelEngine.Api.View;
-using ReelEngine.Api.Data;
-using ReelEngine.Api.Core;
 
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Scene.Punch;
-using Pulse.Scene.StateMachine;
-using Pulse.Scene.Tweening;
-using Pulse.Scene.Tweening.Animations;
-using Pulse.Scene.Tweening.Easing;
-using Pulse.Scene.Schedule;
 using Pulse.Input;
 
 using Solrivex.Common.View;

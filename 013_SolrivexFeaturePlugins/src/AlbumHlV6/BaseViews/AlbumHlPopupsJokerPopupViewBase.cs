@@ -1,14 +1,10 @@
 using System;
 using Autofac;
-using Solrivex.Common.Model;
-using Solrivex.Core;
-using Solrivex.Common.Views;
 using Pulse;
 using Pulse.Components;
 using Pulse.Content;
 using Pulse.Input;
 using Pulse.Scene;
-using Solrivex.Common.Controls;
 using Solrivex.Common.View;
 using Pulse.Events;
 

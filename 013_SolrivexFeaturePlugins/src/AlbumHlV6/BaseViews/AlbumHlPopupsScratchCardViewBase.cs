@@ -1,6 +1,5 @@
 using System;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Scene;
 using Solrivex.Common.View;
 using Pulse.Events;

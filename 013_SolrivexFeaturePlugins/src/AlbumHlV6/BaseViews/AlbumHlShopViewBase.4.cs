@@ -1,5 +1,4 @@
 using Pulse;
-using Pulse.Assets;
 using Pulse.Events;
 using Pulse.Scene;
 using MetroLog;

@@ -1,8 +1,6 @@
-using Solrivex.Shared.Core;
 using Pulse.Components;
 using Pulse.Scene;
 using Pulse.Content;
-using Pulse.Effects;
 using MetroLog;
 
 namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews

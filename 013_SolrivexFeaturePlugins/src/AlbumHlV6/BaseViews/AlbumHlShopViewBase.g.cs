@@ -1,9 +1,5 @@
 using System;
-using Facebook.MiniJSON;
 using Pulse.Scene;
-using Pulse.Extensions;
-using Pulse.Localisation;
-using Pulse.Resources;
 using Pulse.Events;
 using Pulse.Audio;
 using Float4 = ReelEngine.PCL.Float4;

@@ -1,20 +1,9 @@
 using MetroLog;
 using Pulse;
-using Pulse.Core;
 using Pulse.Scene;
-using Pulse.Animation;
 using Pulse.Events;
-using Pulse.UI;
 using Solrivex.Common.View;
-using ReelEngine.PCL.Common;
-using ReelEngine.PCL.LobbyScene;
-using ReelEngine.PCL.GameModel;
-using ReelEngine.PCL.GameView.SlotLine;
-using Pulse.Radiance;
-using ReelEngine.PCL.GameView;
 using Solrivex.Network;
-using Pulse.Gfx;
-using Solrivex.Common.Displayable.DisplayableBase.Displayable;
 			
 namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 {

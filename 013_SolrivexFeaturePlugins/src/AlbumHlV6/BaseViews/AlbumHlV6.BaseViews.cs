@@ -1,11 +1,7 @@
-using DevPulse;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Particles;
 using Pulse.Scene;
-using Pulse.Splines;
-using Pulse.States;
-using Pulse.Tweens;
 
 namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 {

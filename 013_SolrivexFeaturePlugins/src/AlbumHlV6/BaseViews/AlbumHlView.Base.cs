@@ -4,12 +4,8 @@ using MetroLog;
 using Pulse.Scene;
 using Solrivex.BaseViews;
 using Solrivex.Shared;
-using Solrivex.FeaturePlugins.AlbumHlV6.ViewModels;
 using Autofac;
-using Solrivex.FeaturePlugins.Shared;
 using Solrivex.Network;
-using Solrivex.FeaturePlugins.Shared.Views.Widgets;
-using Solrivex.FeaturePlugins.Shared.ViewModels;
 
 namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 {

@@ -1,13 +1,7 @@
-using Solrivex.BaseViews.AlbumModule;
-using Solrivex.Features.AlbumHlV6;
-using Solrivex.Features.AlbumHlV6.Group;
 using Solrivex.Shared;
 using MetroLog;
 using Pulse;
-using Pulse.Animations;
-using Pulse.Loaders;
 using Pulse.Scene;
-using Pulse.Util;
 
 namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 {

@@ -1,18 +1,8 @@
 using Pulse.Scene;
-using Pulse.Scene.State;
-using Pulse.StateSequences;
-using Pulse.StateSequences.SkipBehaviors;
 using Pulse.Events;
-using Pulse.Sound;
 using Pulse;
 using MetroLog;
 using MetroLog.Targets;
-using Pulse.Machines;
-using Solrivex.Shared.Coins;
-using Solrivex.Common.State;
-using Pulse.Components.Buttons;
-using Solrivex.Coins.Core.Model;
-using Solrivex.Features.Promotion;
 
 namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 {

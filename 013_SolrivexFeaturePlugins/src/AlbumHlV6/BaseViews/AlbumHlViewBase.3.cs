@@ -1,31 +1,12 @@
-using FeaturePooled.Albumhl;
-using Solrivex.FeaturesV2;
-using Solrivex.FeaturesV2.HoldAndSpin;
 using Solrivex.Machines;
-using Solrivex.OriginalGame.Timeline;
-using Solrivex.ReelEngine;
 using MetroLog;
 using Point = Pulse.Point;
 using SMPoint = StateMachine.Point;
 using Pulse;
-using Pulse.Render;
 using Pulse.Scene;
-using StateMachine.Actions;
-using StateMachine.Events;
-using StateMachine;
-using StateMachine.Transitions;
-using Solrivex.Pooled.Musetta;
 using Solrivex.Features;
-using Solrivex.Features.Services;
-using Facebook.Nexus.Api;
-using Solrivex.FeaturePlugins.Utilities;
 using Autofac;
-using Solrivex.Features.Services.Freeze;
-using Solrivex.Pooled;
-using Solrivex.Util;
 using Address = Pulse.Scene.Address;
-using Solrivex.FeaturesV2.Empyrean;
-using Pulse.Animation;
 
 namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 {

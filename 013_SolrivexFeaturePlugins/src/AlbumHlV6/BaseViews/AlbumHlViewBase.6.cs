@@ -1,25 +1,10 @@
 using Pulse;
 using Pulse.Scene;
-using Pulse.StateMachine;
 using Pulse.Events;
-using Pulse.Motion;
-using Pulse.Math;
-using Pulse.Time;
-using Pulse.Tween;
-using Pulse.FX;
 
 using Solrivex.Common;
-using Pulse.Rng;
-using Solrivex.Machines.Workflow;
-using Solrivex.Machines.ScatterAndWildEngine;
-using Solrivex.Machines.FeaturePicker.Logic;
-using Solrivex.Machines.FeaturePicker.Events;
-using Solrivex.Machines.FeaturePicker;
-using Solrivex.Machines.Communication;
-using Solrivex.Display.Containers;
 
 using Solrivex.BaseViews;
-using Solrivex.Lib.Components;
 
 using MetroLog;
 

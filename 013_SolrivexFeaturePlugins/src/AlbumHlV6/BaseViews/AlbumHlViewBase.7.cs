@@ -1,16 +1,9 @@
 using Pulse.Scene;
-using Pulse.Lottie;
-using Pulse.Network.Sfs;
 using Pulse.Utils;
-using Pulse.Views;
 using Pulse.Events;
 using Pulse.Fsm;
 using Pulse;
-using Pulse.Runtime;
 using MetroLog;
-using Pulse.Localization;
-using Pulse.RPCs;
-using Pulse.Network;
 namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 {
 	public partial class AlbumHlViewBase : Node

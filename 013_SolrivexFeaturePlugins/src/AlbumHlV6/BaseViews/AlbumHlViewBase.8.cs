@@ -1,34 +1,13 @@
 using Pulse.Scene;
-using Pulse.Assets;
-using Pulse.Motion;
-using Pulse.Renderer;
-using Solrivex.Library.Models;
-using Solrivex.MachineSetProcotol.Models;
-using Pulse.Prototypes;
 using Pulse.Events;
-using Pulse.Sound;
-using System.Reactive.Disposables;
-using Pulse.Coroutines;
 using Solrivex.Features;
-using Pulse.UI;
-using Pulse.UniStorage;
 using Solrivex.BaseViews;
-using Pulse.Assets.DataSerializer;
 using Solrivex.Machines;
 using Solrivex.Network;
-using Solrivex.Network.Models;
 
 using Pulse;
-using Pulse.Backend.Services;
 using Autofac;
-using Pulse.Scene.DataNodes;
-using Pulse.OpenGraph;
-using Solrivex.Common.Events;
 using MetroLog;
-using Pulse.Scene.Motion;
-using Pulse.Scene.StateMachine;
-using Pulse.Scene.Events;
-using Game.Assets.Scripts.AlbumHlV6.BaseViews;
 
 #pragma warning disable
 

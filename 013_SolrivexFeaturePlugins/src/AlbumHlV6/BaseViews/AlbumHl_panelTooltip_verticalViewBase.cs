@@ -1,6 +1,5 @@
 namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 {
-	using Solrivex.Common.Helper;
 	using Solrivex.Common.UI;
 	using Solrivex.Common.View;
 

@@ -1,14 +1,10 @@
 using System.Linq;
 
 using Pulse.Components;
-using Pulse.Extensions.Generic;
 using Pulse.Events;
 using Pulse.Scene;
 using Pulse.Utils;
 using MetroLog;
-using Pulse.Scene.Factory.BoundingRect;
-using Pulse.Accessibility;
-using Pulse.Scene.Animation;
 using Pulse.Text;
 
 using Solrivex.Common.View;

@@ -4,23 +4,11 @@ using Pulse;
 using Pulse.Scene;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.Utils.Input;
-using Pulse.Utils.Input.Gestures;
-using Pulse.Xml;
-using Pulse.Drawing;
-using Pulse.Animation;
-using Pulse.Media.Uap;
 
-using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Graphics;
 
 using Solrivex.FeaturePlugins.AlbumHlV6;
-using Solrivex.FeaturePlugins.AlbumHlV6.Data;
 using Solrivex.Common;
-using Solrivex.Common.ViewManager;
 using Solrivex.Common.View;
-using Solrivex.Common.Loader;
-using Solrivex.Common.Feature;
 using Solrivex.FeaturePlugins.AlbumHlV6.BaseViews;
 
 using Newtonsoft.Json.Linq;

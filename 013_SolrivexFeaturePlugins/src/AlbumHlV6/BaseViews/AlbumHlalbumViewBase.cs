@@ -2,11 +2,9 @@ using System;
 using Pulse;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.Services;
 using Pulse.Scene;
 using MetroLog;
 using Solrivex.Common.View;
-using Solrivex.Common.Feature;
 
 namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 {

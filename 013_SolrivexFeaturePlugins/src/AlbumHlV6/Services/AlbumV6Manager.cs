@@ -9,7 +9,6 @@ using Solrivex.Common.Network.Exceptions;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
 using Solrivex.FeaturePlugins.AlbumHl;
-using Solrivex.Features.Blackjack.Services;
 using Solrivex.Features.Common;
 using Solrivex.Features.Compensations.Services;
 using Solrivex.Network;

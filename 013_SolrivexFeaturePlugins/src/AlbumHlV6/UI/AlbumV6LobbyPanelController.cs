@@ -3,7 +3,6 @@ using Solrivex.Common.Operations;
 using Solrivex.Common.Util;
 using Solrivex.FeaturePlugins.AlbumHl;
 using Solrivex.FeaturePlugins.AlbumHlV6.Services;
-using Solrivex.FeaturePlugins.AlbumHlV6.ViewFactory;
 using System.Collections.Generic;
 
 namespace Solrivex.FeaturePlugins.AlbumHlV6.UI

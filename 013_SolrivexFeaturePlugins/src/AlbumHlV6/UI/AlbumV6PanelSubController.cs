@@ -8,7 +8,6 @@ using Solrivex.Common.View;
 using Solrivex.FeaturePlugins.AlbumHlV6.Actions;
 using Solrivex.FeaturePlugins.AlbumHlV6.BaseViews;
 using Solrivex.FeaturePlugins.AlbumHlV6.ClientEvents;
-using Solrivex.FeaturePlugins.AlbumHlV6.DownloadableResources;
 using Solrivex.FeaturePlugins.AlbumHlV6.Services;
 using Solrivex.Features.Common;
 using Pulse;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
-using Solrivex.Features.Common.InputHandling;
 using Solrivex.FeaturePlugins.AlbumHl;
 using Solrivex.FeaturePlugins.AlbumHlV6.BaseViews;
 using Solrivex.FeaturePlugins.AlbumHlV6.Services;

@@ -8,26 +8,21 @@ using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
 using System.Net.Http;
 using Solrivex.Common.Util;
-using Solrivex.Common.Util.UI;
 using Solrivex.FeaturePlugins.AlbumHl;
 using Solrivex.FeaturePlugins.AlbumHlV6.ClientEvents;
 using Solrivex.FeaturePlugins.AlbumHlV6.Services;
 using Solrivex.FeaturePlugins.AlbumHlV6.UI;
-using Solrivex.FeaturePlugins.AlbumHlV6.Uow;
 using Solrivex.Features;
 using Solrivex.Features.TopPanel;
 using Solrivex.Network;
 using Solrivex.Network.Api.Album;
 using Solrivex.Network.Api.Album.Dto;
-using Solrivex.Network.Api.Board;
 using Solrivex.Network.Api.Common.Dto;
-using Solrivex.Network.Api.Lobbies;
 using Solrivex.Shared.Utils;
 using MetroLog;
 using Newtonsoft.Json;
 using Pulse;
 using Pulse.Components;
-using Pulse.Controls;
 using Pulse.Scene;
 
 namespace Solrivex.FeaturePlugins.AlbumHlV6.UI

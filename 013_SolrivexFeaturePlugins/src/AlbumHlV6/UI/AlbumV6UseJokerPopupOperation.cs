@@ -1,6 +1,5 @@
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
-using Solrivex.FeaturePlugins.AlbumHlV6.Uow;
 using Solrivex.Common.Util;
 
 namespace Solrivex.FeaturePlugins.AlbumHlV6.UI

@@ -3,7 +3,6 @@ using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Util;
 using Solrivex.FeaturePlugins.AlbumHlV6.ClientEvents;
-using Solrivex.FeaturePlugins.AlbumHlV6.Uow;
 using Solrivex.Network.Api.Album.Dto;
 using Solrivex.Common.Services;
 

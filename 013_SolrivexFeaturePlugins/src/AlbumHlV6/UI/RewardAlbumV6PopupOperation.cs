@@ -1,6 +1,5 @@
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
-using Solrivex.FeaturePlugins.AlbumHlV6.Uow;
 using Solrivex.Common.Util;
 using Solrivex.Network.Api.Album.Dto;
 using Solrivex.Common.Services;

@@ -18,7 +18,6 @@ using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using Solrivex.Features.Common.Services;
 using Solrivex.Machines.Contests.Controllers;
-using Solrivex.Machines.Slots.Common.PopupView;
 using Pulse.Fsm;
 using ReelEngine.NetAPI;
 

@@ -2,14 +2,7 @@ using MetroLog;
 using Pulse;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.Common;
 using Solrivex.Common.View;
-using Solrivex.Common.Reel;
-using Solrivex.Common.QueueTask;
-using Solrivex.Common.Utilities;
-using Solrivex.BaseViews.BitmapText;
-using Solrivex.BaseViews.Extenders;
-using Solrivex.Common.Behaviors;
 
 namespace Solrivex.FeaturePlugins.CandylandMagic.BaseViews {
 /// <summary>

@@ -3,7 +3,6 @@ using Pulse;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.State;
 
 namespace Solrivex.FeaturePlugins.CandylandMagic.BaseViews {
     /// <summary>

@@ -1,8 +1,6 @@
 using Pulse;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.InputDevices;
-using Graphs;
 
 namespace Solrivex.FeaturePlugins.CandylandMagic.BaseViews
 {

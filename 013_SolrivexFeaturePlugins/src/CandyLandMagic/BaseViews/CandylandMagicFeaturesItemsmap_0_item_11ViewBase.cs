@@ -1,7 +1,5 @@
 using Pulse;
 using Pulse.Scene;
-using Pulse.InputDevices;
-using Graphs;
 
 namespace Solrivex.FeaturePlugins.CandylandMagic.BaseViews
 {

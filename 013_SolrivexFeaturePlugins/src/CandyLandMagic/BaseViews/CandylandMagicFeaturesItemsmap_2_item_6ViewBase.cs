@@ -1,8 +1,6 @@
 using Solrivex.Common.View;
 using MetroLog;
-using Pulse.Providers;
 using Pulse.Scene;
-using Pulse.Services;
 
 namespace Solrivex.FeaturePlugins.CandylandMagic.BaseViews
 {

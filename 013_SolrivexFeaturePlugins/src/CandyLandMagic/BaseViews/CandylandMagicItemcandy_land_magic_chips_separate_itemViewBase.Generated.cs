@@ -1,11 +1,8 @@
 using Pulse.Components;
 using Pulse.Content;
-using Pulse.Core;
 using Pulse.Events;
 using Pulse.Graphics;
 using Pulse.Scene;
-using Pulse.StateMachine;
-using Pulse.Transition;
 using MetroLog;
 using Solrivex.Common.View;
 namespace Solrivex.FeaturePlugins.CandylandMagic.BaseViews

@@ -2,10 +2,8 @@ using MetroLog;
 using Pulse;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.Runnables;
 using Pulse.Scene;
 using Pulse.Utils;
-using Solrivex.Common.Service;
 using Solrivex.Common.Logging;
 using Solrivex.Common.View;
 

@@ -4,9 +4,7 @@ using MetroLog;
 using Pulse;
 using Pulse.Components;
 using Pulse.Content;
-using Pulse.Content.Managers;
 using Pulse.Events;
-using Pulse.Math;
 using Pulse.Platform;
 using Pulse.Scene;
 

@@ -1,16 +1,9 @@
 using System;
 using System.Collections.Concurrent;
 using Pulse;
-using Pulse.Common;
 using Pulse.Components;
 using Pulse.Scene;
-using Pulse.Scene.V2.Text;
-using Pulse.Scene.V2.Text.Markup;
-using Pulse.Scene.V2.Text.Cursor;
 using Solrivex.Common.View;
-using Solrivex.Common.Assets;
-using Solrivex.Common.Components;
-using Solrivex.Common.Visual;
 using Pulse.Events;
 using MetroLog;
 

@@ -1,24 +1,9 @@
-using Solrivex.Common.Utility;
 using Solrivex.Common.View;
-using Solrivex.Features.View.Models;
-using Solrivex.Features.View.Nodes;
-using Solrivex.Features.View.Nodes.Arithmetic;
-using Solrivex.Features.View.Nodes.Binding;
-using Solrivex.Features.View.Nodes.Casting;
-using Solrivex.Features.View.Nodes.Factories;
-using Solrivex.Features.View.Nodes.Functions;
-using Solrivex.Features.View.Nodes.Material;
-using Solrivex.Features.View.Nodes.Parser;
-using Solrivex.Features.View.Nodes.Parser.API.Nodes;
-using Solrivex.Features.View.Nodes.ValueComponents;
-using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Graphics;
 using MetroLog;
 using Pulse;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.StateMachine;
 
 namespace Solrivex.FeaturePlugins.CandylandMagic.BaseViews
 {

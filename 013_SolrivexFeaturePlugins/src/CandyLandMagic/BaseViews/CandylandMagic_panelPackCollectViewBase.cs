@@ -3,7 +3,6 @@ using Autofac;
 
 using Facebook.Common;
 using Solrivex.Network;
-using Solrivex.Common.ReelEngine;
 using Solrivex.Common.View;
 
 using MetroLog;

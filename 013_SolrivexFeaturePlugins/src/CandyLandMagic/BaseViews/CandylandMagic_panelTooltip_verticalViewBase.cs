@@ -1,20 +1,9 @@
 using MetroLog;
 using Pulse;
 using Pulse.Scene;
-using pulse.ui.common;
-using pulse.ui.common.nodes;
-using pulse.ui.common.utils;
-using Pulse.Animation;
-using Pulse.Fonts;
-using Pulse.Font;
-using Pulse.Resources;
 using Pulse.Input;
-using Pulse.Assets;
-using Pulse.Scene.Layout;
 using Pulse.Particles;
-using Pulse.Textures;
 using Pulse.Text;
-using Pulse.FP;
 using Pulse.Media;
 namespace Solrivex.FeaturePlugins.CandylandMagic.BaseViews {
     /// <summary>

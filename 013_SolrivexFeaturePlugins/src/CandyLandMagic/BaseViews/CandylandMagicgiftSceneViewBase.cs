@@ -2,9 +2,7 @@ using Solrivex.Common.View;
 using MetroLog;
 using Pulse;
 using Pulse.Events;
-using Pulse.Providers;
 using Pulse.Scene;
-using Pulse.Services;
 
 namespace Solrivex.FeaturePlugins.CandylandMagic.BaseViews
 {

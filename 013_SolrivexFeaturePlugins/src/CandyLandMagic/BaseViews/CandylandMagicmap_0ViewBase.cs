@@ -2,13 +2,10 @@ using System;
 using MetroLog;
 
 using Pulse;
-using Pulse.Assets;
 using Pulse.Scene;
 using Pulse.Events;
 
 using Solrivex.Common.View;
-using Solrivex.Common.Sound;
-using Pulse.Scene.Interfaces.Mouse;
 using Pulse.Components;
 
 using _int2 = System.ValueTuple<int, int>;

@@ -1,24 +1,12 @@
-using Solrivex.Shared.Server.MetroLogIntegration;
 using MetroLog;
 using Pulse.Components;
-using Pulse.Compositing;
 using Pulse.Scene;
-using Pulse.Content.Images;
-using Pulse.Fonts;
 using Pulse.Input;
 using Autofac;
 using Solrivex.Features;
-using Solrivex.Network.Client;
-using Solrivex.Shared.Common;
-using Pulse.Features;
 using Newtonsoft.Json.Linq;
 using Solrivex.Machines;
-using Microsoft.Xna.Framework;
-using Pulse.Scene.Solvers;
-using Pulse.Themes;
 using System.Runtime.CompilerServices;
-using Pulse.Controls.Primitives;
-using Pulse.Controls;
 
 namespace Solrivex.FeaturePlugins.CandylandMagic.BaseViews
 {

@@ -4,7 +4,6 @@ using Solrivex.FeaturePlugins.CandylandMagic.ClientEvents;
 using Solrivex.FeaturePlugins.CandylandMagic.UI;
 using Pulse;
 using Pulse.Scene;
-using Pulse.Tween;
 
 namespace Solrivex.FeaturePlugins.CandylandMagic.Slots
 {

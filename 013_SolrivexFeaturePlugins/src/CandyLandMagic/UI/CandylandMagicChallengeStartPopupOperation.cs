@@ -8,7 +8,6 @@ using Solrivex.Network.Api.CandyLandMagic.Dto;
 using Pulse;
 using Pulse.Content;
 using Pulse.Scene;
-using Pulse.Timers;
 
 namespace Solrivex.FeaturePlugins.CandylandMagic.UI
 {

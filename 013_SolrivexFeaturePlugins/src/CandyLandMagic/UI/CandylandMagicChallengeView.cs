@@ -5,13 +5,10 @@ using Solrivex.FeaturePlugins.CandylandMagic.BaseViews;
 using Solrivex.FeaturePlugins.CandylandMagic.ClientEvents;
 using Solrivex.FeaturePlugins.CandylandMagic.UI.Maps;
 using Pulse.Scene;
-using Solrivex.Client.UI.Slot;
-using Solrivex.Common.Features;
 using Solrivex.FeaturePlugins.CandylandMagic.Inapps;
 using Solrivex.FeaturePlugins.CandylandMagic.Services;
 using Solrivex.Machines;
 using Pulse;
-using Pulse.Reactive.ContinuationModels;
 
 namespace Solrivex.FeaturePlugins.CandylandMagic.UI
 {

@@ -6,7 +6,6 @@ using Solrivex.FeaturePlugins.CandylandMagic.BaseViews;
 using Solrivex.FeaturePlugins.CandylandMagic.ClientEvents;
 using Pulse;
 using Pulse.Scene;
-using Pulse.Timers;
 
 namespace Solrivex.FeaturePlugins.CandylandMagic.UI
 {

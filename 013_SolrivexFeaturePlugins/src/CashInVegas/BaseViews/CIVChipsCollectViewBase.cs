@@ -2,11 +2,8 @@ using Solrivex.Common.View;
 using MetroLog;
 using Pulse;
 using Pulse.Components;
-using Pulse.Elements;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Common.Logging;
-using Solrivex.Common.Sound;
 using Solrivex.Common.View.Animations;
 
 namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews

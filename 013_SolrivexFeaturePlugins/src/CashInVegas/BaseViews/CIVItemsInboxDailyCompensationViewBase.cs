@@ -3,11 +3,9 @@ using System;
 using Solrivex.Common.View;
 using MetroLog;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.UI.Views;
 
 namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
 {

@@ -1,5 +1,4 @@
 using Pulse.Scene;
-using Pulse.Media.Controls;
 #pragma warning disable CS0108, CS0162
 
 namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews

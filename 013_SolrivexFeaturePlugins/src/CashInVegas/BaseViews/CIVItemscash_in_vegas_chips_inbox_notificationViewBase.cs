@@ -3,9 +3,6 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
     using Solrivex.Common.View;  
     using Pulse.Scene;
     using Pulse.Components;
-    using Pulse.Animations;
-    using Pulse.Cameras;
-    using Pulse.StateMachines;
     using Pulse.Events;
     using Pulse;
 

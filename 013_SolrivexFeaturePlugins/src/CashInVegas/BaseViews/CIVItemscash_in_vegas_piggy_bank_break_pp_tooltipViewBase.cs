@@ -1,11 +1,9 @@
 using Solrivex.Common.View;
 using MetroLog;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.UI.Views;
 
 namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
 {

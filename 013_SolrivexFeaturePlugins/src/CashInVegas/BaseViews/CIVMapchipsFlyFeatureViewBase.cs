@@ -4,7 +4,6 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
     using Pulse.Scene;
     using Pulse.Events;
     using Pulse.Components;
-    using Pulse.Foundation;
 
     using Solrivex.Common.View;
 

@@ -1,22 +1,11 @@
 using Autofac;
 using System.Runtime.CompilerServices;
 using Solrivex.Common;
-using Solrivex.Common.Platform;
 using Solrivex.Common.View;
 using Pulse;
-using Pulse.Behavior;
-using Pulse.Config;
-using Pulse.Drawing;
-using Pulse.Emitters;
 using Pulse.Events;
 using Pulse.Input;
 using Pulse.Scene;
-using Pulse.Scene.ObjectPooling;
-using Pulse.Scene.Particles;
-using Pulse.Util;
-using Pulse.Util.Statistics;
-using Pulse.Xml;
-using RsgEngine.FlashParser;
 using ReelEngine;
 using Pulse.Json;
 

@@ -1,17 +1,10 @@
 namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
 {
-    using Solrivex.Features.ViewBase;
-    using Solrivex.Machines.Scope._SceneBridges;
     using global::Autofac;
     using Pulse;
-    using Pulse.Assets;
     using Pulse.Events;
     using Pulse.Resource;
     using Pulse.Scene;
-    using Pulse.Services.Attribute;
-    using Pulse.Services.Repository;
-    using Pulse.Services.Settings;
-    using global::Facebook.CSharpSDK;
     using global::MetroLog;
 
     public partial class CIVMapmap_0ViewBase : Node

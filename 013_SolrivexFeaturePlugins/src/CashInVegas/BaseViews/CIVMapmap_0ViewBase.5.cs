@@ -1,15 +1,8 @@
 using System.Diagnostics.CodeAnalysis;
 using Pulse.Scene;
-using Pulse.Scene.Library;
-using Pulse.Assets;
-using Pulse.Assets.Library;
 using Pulse.Audio;
 using Pulse.Input;
-using Pulse.Math;
 using Pulse.Events;
-using Pulse.Reels.Strips;
-using Pulse.Reels.Library;
-using Pulse.UI.Button;
 using Pulse.Rules;
 using System.ComponentModel.DataAnnotations;
 

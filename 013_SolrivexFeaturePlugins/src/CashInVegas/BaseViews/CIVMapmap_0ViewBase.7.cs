@@ -1,10 +1,6 @@
 using System.Xml.Serialization;
 using Pulse.Scene;
-using Pulse.Animation;
-using Pulse.Types;
 using Pulse.Events;
-using Pulse.Resources;
-using Pulse.InputEvent;
 
 namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
 {

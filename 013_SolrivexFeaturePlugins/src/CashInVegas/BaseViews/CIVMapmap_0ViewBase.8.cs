@@ -1,4 +1,3 @@
-using Solrivex.Shared.Logging;
 namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews {
 	public partial class CIVMapmap_0ViewBase : Pulse.Scene.Node {
 		/// <summary>

@@ -1,16 +1,9 @@
 using System;
 using Pulse;
 using Pulse.Scene;
-using Pulse.Assets;
-using Pulse.Extensions;
 using MetroLog;
 using Autofac;
-using Pulse.Animation;
 using Solrivex.Common;
-using Solrivex.Gaming.Common;
-using Solrivex.Gaming.Common.ExtensionMethods;
-using Solrivex.FeaturePlugins.CashInVegas.Resources;
-using Solrivex.FeaturePlugins.CashInVegas.ViewModel;
 using Pulse.Input;
 
 namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews {

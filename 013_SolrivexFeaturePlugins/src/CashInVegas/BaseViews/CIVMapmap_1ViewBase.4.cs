@@ -1,20 +1,6 @@
-using Pulse.Extensions;
 using Pulse.Scene;
 using MetroLog;
-using Solrivex.FeaturePlugins.CashInVegas.Controllers;
-using Solrivex.Features.Config;
-using Solrivex.Features.Logic;
-using Solrivex.Features.Log;
-using Solrivex.Features.Utils;
-using Solrivex.Features.Reel;
-using Solrivex.Features.Base;
-using Solrivex.Features.Jackpots;
-using Solrivex.Features.Mechanical;
-using Solrivex.Features.UI;
-using Solrivex.Features.Series;
 using PulseReel = Pulse.Reel.ReelEngine.Reel;
-using Solrivex.Pulse;
-using Solrivex.Features.Controllers;
 using Pulse.Events;
 
 namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews

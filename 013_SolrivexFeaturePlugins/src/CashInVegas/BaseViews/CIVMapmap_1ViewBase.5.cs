@@ -3,7 +3,6 @@ using Pulse.Scene;
 using MetroLog;
 using Pulse;
 using Pulse.Events;
-using Pulse.FSM;
 
 namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
 {

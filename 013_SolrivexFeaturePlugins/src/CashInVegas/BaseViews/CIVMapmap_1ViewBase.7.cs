@@ -1,9 +1,6 @@
 using Pulse;
 using Pulse.Scene;
 using Pulse.Input;
-using Pulse.Math;
-using Pulse.Resources;
-using Pulse.UI;
 
 using MetroLog;
 

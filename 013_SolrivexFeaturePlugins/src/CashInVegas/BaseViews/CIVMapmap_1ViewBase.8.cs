@@ -4,43 +4,16 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
 
 	using Solrivex.BaseViews;
 	using Solrivex.Common;
-	using Solrivex.Common.Hosting;
-	using Solrivex.Data;
-	using Solrivex.Data.AssetVariants;
-	using Solrivex.Data.Models;
 	using Solrivex.Features;
 	using Solrivex.Features.Common;
-	using Solrivex.Features.HelpAndSettings.Common;
-	using Solrivex.Features.Lobby;
-	using Solrivex.Framework.AssetManagement;
-	using Solrivex.Framework.Assets;
-	using Solrivex.Framework.Constants;
-	using Solrivex.Framework.Data;
-	using Solrivex.Framework.Hosting;
-	using Solrivex.Framework.Logging;
-	using Solrivex.Mints;
-	using Solrivex.Mints.Sliders;
-	using Solrivex.MintsObjects;
-	using Solrivex.Net;
 	using Solrivex.Network;
-	using Solrivex.ReelEngine;
-	using Solrivex.Reflection;
-	using Solrivex.Resources;
-	using Solrivex.Types;
 	using MetroLog;
 	using Newtonsoft.Json;
 	using Pulse;
-	using Pulse.Assets;
-	using Pulse.Display;
 	using Pulse.Events;
-	using Pulse.Framework;
 	using Pulse.Input;
-	using Pulse.Math;
-	using Pulse.Multitouch;
 	using Pulse.Particles;
-	using Pulse.Physics;
 	using Pulse.Scene;
-	using Pulse.UI;
 	
 	public partial class CIVMapmap_1ViewBase
 		: global::Pulse.Scene.Node

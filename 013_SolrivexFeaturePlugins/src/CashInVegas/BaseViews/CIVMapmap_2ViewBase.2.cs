@@ -5,15 +5,7 @@ using MetroLog;
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Loading;
-using Pulse.Serializers;
-using Pulse.Services.Atlas;
-using Pulse.Services.ModuleLoader;
 
-using Solrivex.Common.Utils.Animator;
-using Solrivex.Common.Data.Animation;
-using Solrivex.Common.Fonts;
-using Solrivex.Common.Utils;
 using Solrivex.Common.View;
 
 namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews

@@ -1,16 +1,10 @@
 namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
 {
 	using Solrivex.Common;
-	using Solrivex.Features.Base;
-	using Solrivex.Features.Base.Factories;
 	using MetroLog;
 	using Pulse;
-	using Pulse.Assets;
 	using Pulse.Events;
-	using Pulse.ObjectModel;
 	using Pulse.Scene;
-	using Pulse.Scene.Elements;
-	using Pulse.ViewSystem;
 	
 	public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
 	{

@@ -1,11 +1,9 @@
 namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
 {
 	using Autofac;
-	using Facebook.Unity;
 	using Solrivex.BaseViews;
 	using Solrivex.Common.Services;
 	using Pulse;
-	using Pulse.Assets;
 	using Pulse.Audio;
 	using Pulse.Components;
 	using Pulse.Events;

@@ -1,19 +1,9 @@
-using Pulse.Bindings;
-using Pulse.Common;
-using Pulse.i18n;
-using Pulse.Primitives;
-using Pulse.Assets;
-using Pulse.Gidi;
 using Pulse.Events;
-using Pulse.Extensions;
 using Pulse.Scene;
-using Pulse.Scene.Animations;
 
-using ReelEngine.Presentation;
 
 using Solrivex.Shared;
 using Solrivex.Common;
-using Solrivex.Gidi;
 
 namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews {
 	/*

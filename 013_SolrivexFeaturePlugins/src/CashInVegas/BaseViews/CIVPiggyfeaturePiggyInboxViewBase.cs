@@ -3,15 +3,9 @@ using System.Linq;
 using MetroLog;
 using Pulse;
 using Pulse.Scene;
-using Pulse.Extensions;
-using Pulse.Assets;
 using Pulse.Input;
-using Pulse.Logic;
-using Pulse.Scene.Attributes;
 using Pulse.Events;
 using Pulse.Components;
-using Pulse.Sound;
-using Pulse.Effects;
 using Solrivex.Common.View;
 
 namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews

@@ -7,9 +7,7 @@ using MetroLog;
 using Core = Microsoft.Xna.Framework;
 using Gge = Pulse.Components;
 using Solrivex.Common.View;
-using Solrivex.Common.Utils;
 using Solrivex.Machines;
-using Solrivex.Features.FeaturesCore;
 
 namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
 {

@@ -1,10 +1,7 @@
 using System;
 using MetroLog;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Scene;
-using Pulse.Reactions;
-using Pulse.Tools;
 using Pulse.Events;
 using Pulse.Components;
 using System.Xml.Serialization;

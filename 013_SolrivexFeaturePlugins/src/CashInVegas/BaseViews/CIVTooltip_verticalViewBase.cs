@@ -3,7 +3,6 @@ using Pulse;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Scene.Effects;
 using Solrivex.Common.View;
 using ViewEvent = Pulse.Events.ParamEvent<string>;
 

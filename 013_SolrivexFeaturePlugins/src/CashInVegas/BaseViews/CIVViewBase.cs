@@ -1,14 +1,11 @@
 using System;
 
 using Solrivex.Common.View;
-using Solrivex.Export;
 using Pulse.Scene;
-using Pulse.Services;
 using Pulse.Events;
 using MetroLog;
 using Pulse.Components;
 using Pulse;
-using Solrivex.Features.Interfaces;
 
 
 namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews {

@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using Autofac;
-using Solrivex.Common.MachineAPI;
 using Solrivex.Common.Util;
 using Solrivex.Common.View;
 using Solrivex.FeaturePlugins.CashInVegas.Services;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Solrivex.FeaturePlugins.CashInVegas.BaseViews;
 using Solrivex.FeaturePlugins.CashInVegas.Services;
 using Solrivex.FeaturePlugins.HeadlinePiggy.Views;
-using Solrivex.Shared.ObjectModel;
 using Solrivex.Common.Payments.PriceFormatting;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Features.Common.MarketingResources;

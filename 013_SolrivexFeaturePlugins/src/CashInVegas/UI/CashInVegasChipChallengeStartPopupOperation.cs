@@ -2,7 +2,6 @@ using Solrivex.Common.Operations;
 using Solrivex.Common.Util;
 using Solrivex.Common.Controllers;
 using Solrivex.Network.Api.Cashinvegas.Dto;
-using Solrivex.Common.Util.Animation;
 
 namespace Solrivex.FeaturePlugins.CashInVegas.UI
 {

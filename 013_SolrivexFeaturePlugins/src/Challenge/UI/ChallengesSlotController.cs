@@ -8,11 +8,9 @@ using Solrivex.Features.Challenges.Services;
 using Solrivex.Features.Common;
 using Solrivex.Features.TooltipQueue;
 using Solrivex.Machines;
-using Solrivex.Machines.GameWaiter;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Network.Api.Challenge.Dto;
-using Solrivex.Network.Api.Common.Types;
 using ReelEngine;
 using ReelEngine.NetAPI;
 

@@ -3,7 +3,6 @@ using Autofac;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
-using Solrivex.Common.View.Sound;
 using Solrivex.FeaturePlugins.CloverChase.ClientEvents;
 using Solrivex.FeaturePlugins.CloverChase.Services;
 using Solrivex.Features.SkipAutoSpins;

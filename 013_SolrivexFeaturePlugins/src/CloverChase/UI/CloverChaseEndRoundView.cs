@@ -3,7 +3,6 @@ using Solrivex.FeaturePlugins.CloverChase.BaseViews;
 using Solrivex.Features.SkipAutoSpins;
 using Pulse;
 using Pulse.Scene;
-using Pulse.UI;
 
 namespace Solrivex.FeaturePlugins.CloverChase.UI
 {

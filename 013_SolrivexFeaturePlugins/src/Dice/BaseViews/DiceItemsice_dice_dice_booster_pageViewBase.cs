@@ -1,12 +1,10 @@
 using System.Diagnostics;
 using MetroLog;
 using Pulse;
-using Pulse.AssetLoaders;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Scene;
 using Pulse.Utils;
-using Pulse.Utils.Image;
 using Pulse.Input;
 using Solrivex.Common.View;
 

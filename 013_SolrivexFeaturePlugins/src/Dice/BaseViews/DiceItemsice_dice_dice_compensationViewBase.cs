@@ -2,12 +2,10 @@ using System;
 using System.Diagnostics;
 using MetroLog;
 using Pulse;
-using Pulse.AssetLoaders;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Scene;
 using Pulse.Utils;
-using Pulse.Utils.Image;
 using Pulse.Input;
 using Solrivex.Common.View;
 

@@ -1,12 +1,7 @@
 using Pulse;
 using Pulse.Components;
-using Pulse.Effects;
 using Pulse.Events;
-using Pulse.Render;
-using Pulse.Resources;
 using Pulse.Scene;
-using Pulse.Scene.Input;
-using Pulse.Scene.States;
 
 using Solrivex.Common.View;
 

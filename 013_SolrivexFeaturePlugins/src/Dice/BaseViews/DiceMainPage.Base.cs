@@ -1,8 +1,6 @@
 using Pulse;
-using Pulse.Assets;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.FSM;
 
 using MetroLog;
 

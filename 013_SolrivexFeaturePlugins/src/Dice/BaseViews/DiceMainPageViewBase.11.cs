@@ -1,5 +1,4 @@
 using Autofac;
-using Solrivex.Shared.Game;
 using MetroLog;
 using Pulse;
 using Pulse.Events;

@@ -1,8 +1,5 @@
 using Pulse;
 using Pulse.Scene;
-using Pulse.Custom;
-using Pulse.Core;
-using Pulse.Actions.Diff;
 using Pulse.Actions;
 using MetroLog;
 namespace Solrivex.FeaturePlugins.Dice.BaseViews {

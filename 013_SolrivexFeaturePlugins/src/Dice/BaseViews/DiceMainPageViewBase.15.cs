@@ -1,14 +1,9 @@
 using Autofac;
-using Solrivex.Features.UI;
 using MetroLog;
 using Pulse.Scene;
 using Pulse;
-using Pulse.Assets;
-using Solrivex.Common.Events;
 using Pulse.Events;
 using Pulse.Input;
-using Pulse.UI;
-using Solrivex.Features.Messages;
 
 namespace Solrivex.FeaturePlugins.Dice.BaseViews
 {

@@ -1,8 +1,6 @@
 using MetroLog;
 using Pulse;
 using Pulse.Scene;
-using Pulse.FSM;
-using Pulse.Common;
 using Pulse.Events;
 
 namespace Solrivex.FeaturePlugins.Dice.BaseViews

@@ -1,7 +1,5 @@
 using Pulse.Scene;
 using Pulse;
-using Pulse.Tweener;
-using Pulse.Sounds;
 using Pulse.Events;
 
 namespace Solrivex.FeaturePlugins.Dice.BaseViews

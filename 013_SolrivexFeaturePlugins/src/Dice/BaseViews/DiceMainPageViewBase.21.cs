@@ -1,6 +1,5 @@
 using System;
 using Pulse.Scene;
-using Pulse.Sound;
 
 namespace Solrivex.FeaturePlugins.Dice.BaseViews
 {

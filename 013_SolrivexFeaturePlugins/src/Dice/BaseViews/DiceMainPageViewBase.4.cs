@@ -2,7 +2,6 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
 {
     using global::Pulse.Scene;
     using Solrivex.Common.View;
-    using global::Pulse.Scene.Effect;
     
     
     public partial class DiceMainPageViewBase : Node

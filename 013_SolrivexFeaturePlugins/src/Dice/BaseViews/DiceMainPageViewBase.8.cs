@@ -1,19 +1,9 @@
 using Pulse.Scene;
-using Pulse.Scene.Controls;
-using Pulse.Scene.States;
-using Pulse.Scene.Executors;
-using Pulse.Assets;
-using Pulse.Math;
-using Pulse.Time;
 using Pulse.Events;
-using pulse.input;
 using Pulse.Game.Localization;
 using MetroLog;
-using Pulse.UI;
 using Solrivex.BaseViews;
-using Pulse.Sound;
 using Pulse.Json;
-using Pulse.Services;
 namespace Solrivex.FeaturePlugins.Dice.BaseViews
 {
 	public partial class DiceMainPageViewBase: Node

@@ -1,8 +1,5 @@
-using Solrivex.Shared.VideoMachine.Machines;
-using Solrivex.BaseViews.Views;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.State;
 using Pulse;
 using MetroLog;
 

@@ -4,16 +4,8 @@ using Solrivex.Common.View;
 using Autofac;
 using Pulse;
 using Pulse.Scene;
-using Pulse.Sound;
-using Pulse.Assets;
-using Pulse.Core;
 using Pulse.Components;
-using Pulse.Configurations;
 using Pulse.Events;
-using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.Graphics;
-using Microsoft.Xna.Framework.Input;
 namespace Solrivex.FeaturePlugins.Dice.BaseViews
 {
     /// <summary>

@@ -4,7 +4,6 @@ using System;
 
 using MetroLog;
 using Solrivex.Common.View;
-using Solrivex.Features.Render;
 using Pulse;
 using Pulse.Scene;
 using Pulse.Events;

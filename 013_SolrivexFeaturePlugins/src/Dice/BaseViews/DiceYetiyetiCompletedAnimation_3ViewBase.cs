@@ -1,21 +1,17 @@
 namespace Solrivex.FeaturePlugins.Dice.BaseViews
 {
-    using Solrivex.Common.Extensions;
     using Solrivex.Common.View;
 
-    using Microsoft.Xna.Framework;
 
     using Newtonsoft.Json;
 
     using Pulse;
     using Pulse.Scene;
     using Pulse.Events;
-    using Pulse.Utility.Extensions;
 
     using Events = Pulse.Events;
     using EventManager = Solrivex.Common.Events.EventManager;
 
-    using WindowsPhone.Inspectable.Attributes;
 
     using MetroLog;
 

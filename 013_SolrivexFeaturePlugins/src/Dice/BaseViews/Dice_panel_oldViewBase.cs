@@ -2,7 +2,6 @@ using System;
 using MetroLog;
 using Pulse.Scene;
 using Solrivex.Common.View;
-using Solrivex.Common.View.Transformers;
 namespace Solrivex.FeaturePlugins.Dice.BaseViews
 {
     public class Dice_panel_oldViewBase: Node

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Solrivex.Common.Data.Predefined;
 using Solrivex.Common.View;
 
 namespace Solrivex.FeaturePlugins.Dice.BaseViews

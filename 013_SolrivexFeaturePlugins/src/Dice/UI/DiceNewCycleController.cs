@@ -40,7 +40,7 @@ namespace Solrivex.FeaturePlugins.Dice.UI
         /// <summary>
         /// The logger is created under the DicePopupController type name.
         /// </summary>
-        private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger<DicePopupController>();
+        private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("DicePopupController");
 
         private readonly IDiceClientEvents _featureClientEvents;
 

@@ -1,5 +1,4 @@
 using System;
-using Solrivex.Shared.Views;
 using MetroLog;
 using Pulse;
 using Pulse.Scene;

@@ -1,6 +1,5 @@
 using Autofac;
 using Solrivex.Common.Controllers;
-using Solrivex.Common.Effects;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Util;
 using Solrivex.Common.View;

@@ -7,7 +7,6 @@ using Pulse;
 using Pulse.Scene;
 using Solrivex.Common.View;
 using Solrivex.FeaturePlugins.EndlessOffer.Services;
-using Solrivex.Shared.GameEvents;
 
 namespace Solrivex.FeaturePlugins.EndlessOffer.UI
 {

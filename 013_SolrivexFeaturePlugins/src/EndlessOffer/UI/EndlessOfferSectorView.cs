@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Solrivex.Common.Util;
 using Solrivex.FeaturePlugins.EndlessOffer.BaseViews;
-using Solrivex.Shared.GameEvents;
-using Solrivex.Shared.GameEvents.CommonEvents;
 using Pulse;
 using Pulse.Scene;
 

@@ -1,4 +1,3 @@
-using Solrivex.Client.Scene.Content.Router;
 using Solrivex.Common.View;
 using MetroLog;
 using Pulse;

@@ -1,24 +1,11 @@
 using Solrivex.Common.View;
 using MetroLog;
 using Pulse;
-using Pulse.Asset;
-using Pulse.Assets;
 using Pulse.Components;
-using Pulse.Effects;
-using Pulse.Effects.Particles.Modifiers;
 using Pulse.Events;
 using Pulse.Scene;
 using Pulse.Utils;
 using reelengine;
-using reelengine.animations;
-using reelengine.animations.director;
-using reelengine.audio;
-using reelengine.iterators;
-using reelengine.machine;
-using reelengine.machine.basic;
-using reelengine.physics;
-using reelengine.service;
-using reelengine.unit;
 
 namespace Solrivex.FeaturePlugins.FantasticRace.BaseViews
 {

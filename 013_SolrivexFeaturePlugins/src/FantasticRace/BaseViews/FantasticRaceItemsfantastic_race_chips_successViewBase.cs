@@ -1,17 +1,10 @@
 using Pulse;
-using Pulse.Common;
-using Pulse.Animations;
-using Pulse.Assets;
-using Pulse.Common.Graphics;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Input;
 using Pulse.Scene;
 
-using Solrivex.Common.Config;
-using Solrivex.Common.Config.FantasticRace;
 using Solrivex.Common.View;
-using Solrivex.Features.Interactions;
 
 using MetroLog;
 

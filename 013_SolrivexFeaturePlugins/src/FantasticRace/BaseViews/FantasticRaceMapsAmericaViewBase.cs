@@ -1,12 +1,9 @@
 using Pulse;
 using Pulse.Components;
 using Pulse.Content;
-using Pulse.Drawing;
-using Pulse.Emitters;
 using Pulse.Events;
 using Pulse.Input;
 using Pulse.Scene;
-using Pulse.States;
 using Solrivex.Common;
 using Solrivex.Common.View;
 using MetroLog;

@@ -1,12 +1,8 @@
 using Solrivex.Common.View;
 using Pulse;
 using Pulse.Scene;
-using Pulse.Rendering;
-using Pulse.Input.Gestures;
 using Pulse.Events;
 using Pulse.Actions;
-using Pulse.Movie;
-using Pulse.Utility;
 
 namespace Solrivex.FeaturePlugins.FantasticRace.BaseViews
 {

@@ -1,17 +1,10 @@
-using Solrivex.Common.AssetLoading;
 using Solrivex.Common.View;
-using Solrivex.Common.View.Overlays;
 using Solrivex.Features;
 using Solrivex.Network;
 using Pulse;
 using Pulse.Input;
 using Pulse.Scene;
-using Pulse.Projection;
 using Pulse.Events;
-using Pulse.Scene.HSM;
-using Pulse.Collections;
-using Pulse.Types;
-using Pulse.Rendering;
 
 namespace Solrivex.FeaturePlugins.FantasticRace.BaseViews {
     /// <summary>

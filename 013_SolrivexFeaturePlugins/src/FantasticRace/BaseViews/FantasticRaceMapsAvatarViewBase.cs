@@ -5,7 +5,6 @@ using Solrivex.Machines.Common;
 using MetroLog;
 using Pulse;
 using Pulse.Events;
-using Pulse.Math;
 using Pulse.Scene;
 
 /// <summary>

@@ -11,7 +11,6 @@ using Solrivex.Common.View;
 using MetroLog;
 using Pulse;
 using Pulse.Components;
-using Pulse.ContextPools;
 using Pulse.Events;
 using Pulse.Scene;
 

@@ -1,9 +1,7 @@
 using System;
 using Pulse;
 using Pulse.Scene;
-using Pulse.Bitmap;
 using Pulse.Audio;
-using Pulse.Assets;
 using Pulse.Events;
 using MetroLog;
 using Solrivex.Common.View;

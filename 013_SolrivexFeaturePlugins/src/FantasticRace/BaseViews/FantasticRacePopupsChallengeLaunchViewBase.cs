@@ -1,11 +1,8 @@
 using System;
 using Solrivex.Common.View;
-using Solrivex.Features.Machines;
 using Pulse;
 using Pulse.Components;
-using Pulse.ContentManagement;
 using Pulse.Events;
-using Pulse.Render;
 using Pulse.Scene;
 using MetroLog;
 

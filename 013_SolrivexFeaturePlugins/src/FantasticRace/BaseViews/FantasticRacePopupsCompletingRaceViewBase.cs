@@ -5,18 +5,8 @@ using Pulse.Scene;
 using Pulse.Input;
 using Pulse.Events;
 using Pulse.Content;
-using Pulse.Resources;
 using Pulse.Components;
 using Solrivex.Common.View;
-using Solrivex.Common.Events;
-using Solrivex.Common.Window;
-using Solrivex.Common.Widgets;
-using Solrivex.Common.Utilities;
-using Solrivex.Common.Animation;
-using Pulse.Scene.Components;
-using Solrivex.Common.Tournament;
-using Solrivex.Common.Components;
-using Solrivex.Common.Components.Core;
 
 namespace Solrivex.FeaturePlugins.FantasticRace.BaseViews
 {

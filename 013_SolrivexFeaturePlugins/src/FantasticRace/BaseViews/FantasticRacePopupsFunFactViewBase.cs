@@ -1,13 +1,8 @@
 using System;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Scene.Animations;
-using Pulse.Scene.Animation;
-using Pulse.Scene.Attributes;
-using Pulse.Scene.Camera;
 using Solrivex.Common.View;
 using MetroLog;
 

@@ -4,7 +4,6 @@ using Pulse;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.State;
 
 namespace Solrivex.FeaturePlugins.FantasticRace.BaseViews
 {

@@ -2,30 +2,16 @@ using System;
 
 
 using Solrivex.Common.View;
-using Solrivex.Common.Resource;
-using Solrivex.Common.Resource.Resources;
 using Solrivex.Common;
 using Solrivex.Common.Util;
-using Solrivex.Common.Context;
-using Solrivex.Common.Components;
-using Solrivex.Common.Interface;
-using Solrivex.Common.Interface.Tutorial;
-using Solrivex.Common.Interface.Feature;
-using Solrivex.Common.Plugins.Net;
-using Solrivex.Common.AssetManagement;
 
 using Pulse;
-using Pulse.Assets;
 using Pulse.Scene;
 using Pulse.Audio;
-using Pulse.Util;
 using Pulse.Graphics.Effect;
 using Pulse.Events;
 using Pulse.Components;
 using Pulse.Input;
-using Pulse.ReelEngine;
-using Pulse.ReelEngine.BitmapText;
-using Pulse.Machines;
 
 namespace Solrivex.FeaturePlugins.FantasticRace.BaseViews
 {

@@ -1,7 +1,5 @@
 using Pulse;
 using Pulse.Scene;
-using Pulse.Scene.Camera;
-using Pulse.StateMachines;
 using Pulse.Events;
 using Pulse.Input;
 using Pulse.Components;

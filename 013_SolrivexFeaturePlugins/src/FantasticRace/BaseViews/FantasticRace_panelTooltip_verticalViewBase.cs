@@ -1,11 +1,9 @@
 using Solrivex.Common;
-using Solrivex.Common.Plugin;
 using Solrivex.Common.View;
 using Solrivex.FeaturePlugins.FantasticRace;
 using Solrivex.Shared;
 using MetroLog;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Events;
 using Pulse.Scene;
 using Pulse.Input;

@@ -5,15 +5,9 @@ using System.Xml.Serialization;
 using Solrivex.Common.View;
 using Pulse;
 using Pulse.Events;
-using Pulse.Events.StateMachines;
 using Pulse.Scene;
 using Pulse.Game;
-using Pulse.Intercom;
-using Pulse.Meters;
-using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Graphics;
 using ReelEngine;
-using ReelEngine.Effects;
 using IocContainer = Solrivex.Common.IocContainer;
 
 namespace Solrivex.FeaturePlugins.FantasticRace.BaseViews {

@@ -2,7 +2,6 @@ using System.Threading.Tasks;
 using Solrivex.Features.Inapps.UI;
 using Solrivex.Features.Inbox.UI.Controllers;
 using Solrivex.Features.PersonalOffers.UI;
-using Solrivex.FeaturePlugins.FantasticRace.PresentReceivedPopup.UI;
 using Solrivex.FeaturePlugins.FantasticRace.Services;
 
 namespace Solrivex.FeaturePlugins.FantasticRace.Inbox

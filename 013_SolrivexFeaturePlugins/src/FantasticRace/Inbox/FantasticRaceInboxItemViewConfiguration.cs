@@ -7,7 +7,6 @@ using Solrivex.Features.Common.MarketingResources;
 using Solrivex.Features.Compensations;
 using Solrivex.Features.Compensations.Services;
 using Solrivex.Features.Compensations.UI;
-using Solrivex.Features.Economy;
 using Solrivex.Features.FeatureSystem;
 using Solrivex.Features.Inapps.UI;
 using Solrivex.Common.Util;

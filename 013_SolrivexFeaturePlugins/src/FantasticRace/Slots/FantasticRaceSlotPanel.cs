@@ -1,15 +1,11 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
-using Solrivex.Common.Extensions;
-using Solrivex.Common.Interfaces;
-using Solrivex.Common.Services.Server;
 using Solrivex.Common.Util;
 using Solrivex.FeaturePlugins.FantasticRace.BaseViews;
 using Solrivex.FeaturePlugins.FantasticRace.ClientEvents;
 using Solrivex.FeaturePlugins.FantasticRace.UI;
 using Pulse;
 using Pulse.Scene;
-using Pulse.Tweening;
 
 namespace Solrivex.FeaturePlugins.FantasticRace.Slots
 {

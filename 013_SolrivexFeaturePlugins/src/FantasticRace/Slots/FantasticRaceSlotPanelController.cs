@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Solrivex.Common.Actions;
 using Solrivex.Common.Controllers;
-using Solrivex.Common.Controls;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Payments;
 using Solrivex.Common.Services;

@@ -1,6 +1,5 @@
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
-using Solrivex.Common.Operations.OperationExtensions;
 using Solrivex.Common.Util;
 
 namespace Solrivex.FeaturePlugins.FantasticRace.UI

@@ -5,7 +5,6 @@ using Solrivex.Common.Flows;
 using Solrivex.Common.Operations;
 using Solrivex.FeaturePlugins.FantasticRace.ClientEvents;
 using Solrivex.FeaturePlugins.FantasticRace.Services;
-using Solrivex.Shared.Controllers;
 
 namespace Solrivex.FeaturePlugins.FantasticRace.UI
 {

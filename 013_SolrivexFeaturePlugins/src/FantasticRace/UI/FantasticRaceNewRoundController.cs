@@ -2,7 +2,6 @@ using Solrivex.Common.Controllers;
 using Solrivex.Common.Util;
 using Solrivex.FeaturePlugins.FantasticRace.ClientEvents;
 using Solrivex.FeaturePlugins.FantasticRace.Services;
-using Solrivex.Shared.Controllers;
 using System.Threading.Tasks;
 
 namespace Solrivex.FeaturePlugins.FantasticRace.UI

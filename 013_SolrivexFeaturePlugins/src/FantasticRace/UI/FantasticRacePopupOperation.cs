@@ -2,7 +2,6 @@ using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Util;
 
-using Solrivex.Features.Apps.UI.LifecycleRouting;
 using Solrivex.Features.Common.ExecutionWrappers;
 
 using Pulse.Scene;

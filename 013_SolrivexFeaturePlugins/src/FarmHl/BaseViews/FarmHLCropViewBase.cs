@@ -1,12 +1,9 @@
 using System;
 
 using Pulse.Scene;
-using Pulse.Scene.Dom;
-using Pulse.Core.Asset;
 using Pulse.Components;
 		
 
-using Solrivex.Features.Core;
 using Solrivex.Common.View;
 
 namespace Solrivex.FeaturePlugins.FarmHl.BaseViews {

@@ -1,11 +1,8 @@
 using System;
 using Pulse;
-using Pulse.Attributes;
 using Pulse.Content;
 using Pulse.Events;
-using Pulse.Logger;
 using Pulse.Scene;
-using Pulse.UI;
 using Solrivex.Common.View;
 using MetroLog;
 using Newtonsoft.Json;

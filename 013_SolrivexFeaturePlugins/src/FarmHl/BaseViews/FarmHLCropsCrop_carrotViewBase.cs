@@ -3,8 +3,6 @@ using Pulse;
 using Pulse.Scene;
 using Solrivex.Common.View;
 using Pulse.Events;
-using Solrivex.Common.Scene;
-using Pulse.Assets;
 namespace Solrivex.FeaturePlugins.FarmHl.BaseViews
 {
     /// <summary>

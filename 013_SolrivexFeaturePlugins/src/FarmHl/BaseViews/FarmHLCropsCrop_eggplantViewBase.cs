@@ -2,18 +2,9 @@ using Pulse.Scene;
 using Pulse.Events;
 using Pulse;
 using MetroLog;
-using Solrivex.Common.Scene;
-using Solrivex.Common.Xml;
-using Solrivex.Common.Features;
-using Solrivex.Common.Animation;
 using Solrivex.Common.Network;
-using Solrivex.Common.AnimationComponents;
-using Solrivex.Common.View.NodeExtenders;
-using Solrivex.Common.Host;
-using Solrivex.Common.Localization;
 using Solrivex.Common;
 using Solrivex.Common.View;
-using Solrivex.Common.Scene.NodeExtenders;
 
 namespace Solrivex.FeaturePlugins.FarmHl.BaseViews
 {

@@ -1,17 +1,10 @@
-using Microsoft.Xna.Framework;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Content;
-using Pulse.Display;
 using Pulse.Events;
 using Pulse.Input;
-using Pulse.Localization;
 using Pulse.Scene;
-using Pulse.Sound;
-using Pulse.UI;
 using Solrivex.Common;
 using Solrivex.Common.View;
-using Solrivex.Common.Keyboard;
 using MetroLog;
 using MetroLog.Targets;
 

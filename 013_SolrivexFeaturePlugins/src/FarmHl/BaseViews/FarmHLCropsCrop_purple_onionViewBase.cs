@@ -1,19 +1,10 @@
 using Pulse;
-using Pulse.Assets;
 using Pulse.Scene;
-using Pulse.TweenEngine;
-using Pulse.Core.Controller;
-using Pulse.FX;
 using Pulse.Events;
 using MetroLog;
 using PulsePhysics = Pulse.Physics;
 using Solrivex.Common;
-using Solrivex.Common.Scene;
-using Solrivex.Common.StateMachines;
-using Solrivex.Common.State;
 using Solrivex.Common.View;
-using Solrivex.Common.View.Actions;
-using Solrivex.Common.Utils;
 
 
 namespace Solrivex.FeaturePlugins.FarmHl.BaseViews

@@ -1,15 +1,8 @@
 using Pulse.Scene;
-using Pulse.Assets;
-using Pulse.FX;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.Tweening;
-using Pulse.UI;
 using Solrivex.Common;
 using Solrivex.Common.View;
-using Solrivex.ApplicationSupport;
-using Solrivex.GameSupport;
-using Solrivex.Scene.Components;
 using Solrivex.Shared;
 
 namespace Solrivex.FeaturePlugins.FarmHl.BaseViews

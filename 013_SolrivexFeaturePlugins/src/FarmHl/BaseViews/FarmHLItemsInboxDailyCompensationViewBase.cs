@@ -1,24 +1,13 @@
 using System;
 using Solrivex.Common;
-using Solrivex.Features.MVVM.Bindings;
 using Solrivex.Common.View;
 using Pulse.Events;
 using Pulse.Scene;
 using Pulse;
 using MetroLog;
-using Solrivex.FeaturePlugins.FarmHl.Popups;
-using Solrivex.FeaturePlugins.FarmHl.BaseViewModels;
 using Solrivex.Features;
-using Solrivex.FeaturePlugins.FarmHl.PresentationElements;
 using Autofac;
-using ReelEngine.Common.Preload;
-using ReelEngine.Common.View;
-using ReelEngine.Common.Utilities;
-using Solrivex.FeaturePlugins.FarmHl.Controllers;
 using Solrivex.BaseViews;
-using Solrivex.FeaturePlugins.FarmHl.BinderVMViews;
-using Solrivex.FeaturePlugins.FarmHl.BinderVMViews.Components;
-using Solrivex.FeaturePlugins.FarmHl.Subfeatures;
 namespace Solrivex.FeaturePlugins.FarmHl.BaseViews
 {
     /// <summary>

@@ -4,8 +4,6 @@ using Pulse;
 using Pulse.Scene;
 using Pulse.Events;
 using Pulse.Components;
-using Pulse.Properties;
-using Pulse.Scene.Bindings;
 namespace Solrivex.FeaturePlugins.FarmHl.BaseViews
 {
 	/// <summary>

@@ -4,9 +4,6 @@ using Pulse;
 using Pulse.Scene;
 using Pulse.Events;
 using Pulse.Components;
-using Pulse.Properties;
-using Pulse.Scene.Bindings;
-using Pulse.Events.Constraints;
 namespace Solrivex.FeaturePlugins.FarmHl.BaseViews
 {
 	/// <summary>

@@ -1,26 +1,12 @@
-using Solrivex.Client.BaseView;
-using Solrivex.Common.Extensions;
 using Solrivex.Common.View;
-using Solrivex.Features.Common.ViewComponents;
-using Solrivex.FeaturePlugins.FarmHl.Features;
-using Solrivex.Machines.Animation;
 using Solrivex.Machines.Common;
-using Solrivex.Machines.Common.Events;
-using Solrivex.Machines.FarmHl.Features;
 using Pulse;
 using Pulse.Components;
-using Pulse.ReelEngine.Helpers;
 using Pulse.Scene;
-using Pulse.Scene.Actions.Pl;
-using Pulse.Scene.Transformers;
 using System;
 using System.Diagnostics;
-using Solrivex.Client.ApplicationCore;
-using Solrivex.Features.Features;
 using MetroLog;
-using Pulse.AssetManager;
 using Pulse.Events;
-using Pulse.Localization;
 
 namespace Solrivex.FeaturePlugins.FarmHl.BaseViews
 {

@@ -2,7 +2,6 @@ using Solrivex.Common.View;
 using MetroLog;
 using Pulse;
 using Pulse.Scene;
-using Pulse.View;
 
 namespace Solrivex.FeaturePlugins.FarmHl.BaseViews
 {

@@ -1,11 +1,9 @@
 using JetBrains.Annotations;
 using MetroLog;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Content;
 using Pulse.Events;
 using Pulse.Scene;
-using Solrivex.Common.Machines;
 using Solrivex.Machines;
 using Solrivex.Common.View;
 

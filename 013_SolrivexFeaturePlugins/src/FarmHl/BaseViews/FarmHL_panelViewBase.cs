@@ -3,24 +3,17 @@ using System.Linq;
 
 // packages
 using Autofac;
-using Facebook.CoreKit;
 using MetroLog;
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
 
 // global
-using Solrivex.Common.Utils;
 using Solrivex.Common.Settings;
-using Solrivex.Common.Network.Messaging;
-using Solrivex.Common.Audio;
-using Solrivex.Common.Controls;
-using Solrivex.Common.Display.HUD;
 using Solrivex.Common.Analytics;
 
 // project
 using Solrivex.Common.View;
-using Solrivex.FeaturePlugins.FarmHl.Messages.Requests;
 using Autofac.Core.Lifetime;
 
 namespace Solrivex.FeaturePlugins.FarmHl.BaseViews

@@ -1,18 +1,11 @@
 using Solrivex.Common.View;
 using MetroLog;
 using Pulse;
-using Pulse.Animation;
 using Pulse.Components;
 using Pulse.Content;
 using Pulse.Events;
 using Pulse.Input;
-using Pulse.Math;
-using Pulse.Presentation;
-using Pulse.Renderer;
 using Pulse.Scene;
-using Pulse.TimeDistortions;
-using Pulse.Utilities;
-using Pulse.ValueInterpolators;
 using System;
 
 namespace Solrivex.FeaturePlugins.Fishing.BaseViews

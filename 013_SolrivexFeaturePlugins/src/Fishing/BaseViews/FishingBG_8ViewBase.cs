@@ -1,12 +1,9 @@
-using Solrivex.Common.Input;
 
-using Solrivex.Common.Scene;
 using Solrivex.Common.View;
 using MetroLog;
 using Pulse;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.Hooks;
 using Pulse.Input;
 using Pulse.Scene;
 

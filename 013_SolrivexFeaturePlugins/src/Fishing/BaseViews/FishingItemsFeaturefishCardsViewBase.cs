@@ -1,20 +1,10 @@
 using Pulse;
 using Pulse.Content;
-using Pulse.Content.Assets;
-using Pulse.Content.Assets.Texture;
-using Pulse.Content.Assets.Variant;
 using Pulse.Scene;
-using Pulse.Componentization;
 using Pulse.Components;
-using Pulse.Components.Rendering;
-using Pulse.Computations;
-using Pulse.Animation;
-using Pulse.Animation.Specialized;
 using Pulse.Events;
 using Pulse.Input;
 using Pulse.Input.Touch;
-using Pulse.Input.Motion;
-using Pulse.Geometry;
 using Solrivex.Common.View;
 using MetroLog;
 

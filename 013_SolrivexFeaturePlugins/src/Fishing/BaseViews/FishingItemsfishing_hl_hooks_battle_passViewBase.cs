@@ -1,44 +1,12 @@
 using Solrivex.Common;
 using Solrivex.Common.View;
-using Solrivex.Features.UI;
-using Solrivex.Features.UI.Definitions;
-using Solrivex.Features.DynamicNodes;
-using Solrivex.Common.Fonts;
-using Solrivex.Features.LiveOps;
-using Solrivex.Features.EntityLimits;
-using Solrivex.Features.EntityUses;
-using Solrivex.Common.VariablesHolders;
 using Solrivex.Features.Common;
 using Solrivex.Features;
-using Solrivex.Features.Collections;
-using Solrivex.Features.Cooldowns;
-using Solrivex.Features.Crates;
-using Solrivex.Features.DailyVisitsProgress;
-using Solrivex.Features.DebugMenu;
-using Solrivex.Features.Drops;
-using Solrivex.Features.Internal;
-using Solrivex.Features.Ironsource;
-using Solrivex.Features.Misc;
-using Solrivex.Features.Particles;
-using Solrivex.Features.Promo;
-using Solrivex.Features.Quests;
-using Solrivex.Features.Session;
-using Solrivex.Features.Skins;
-using Solrivex.Features.Social;
-using Solrivex.Features.StateMachines;
-using Solrivex.Features.Store;
-using Solrivex.Features.Tutorials;
-using Solrivex.Features.Userdata;
-using Solrivex.Machines.Scene;
 using Pulse;
 using Pulse.Scene;
-using Pulse.Assets;
 using Pulse.Input;
 using Pulse.Events;
-using Pulse.Common;
 
-using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Graphics;
 
 
 namespace Solrivex.FeaturePlugins.Fishing.BaseViews

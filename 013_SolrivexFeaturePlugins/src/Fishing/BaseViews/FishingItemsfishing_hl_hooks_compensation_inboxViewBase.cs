@@ -4,10 +4,8 @@ using Pulse.Components;
 using Solrivex.Common;
 using Solrivex.Network;
 using Solrivex.Machines;
-using Solrivex.Common.Collections;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Lua;
 using Solrivex.Common.Util;
 using System;
 

@@ -4,7 +4,6 @@ using MetroLog;
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.StateMachines;
 
 namespace Solrivex.FeaturePlugins.Fishing.BaseViews
 {

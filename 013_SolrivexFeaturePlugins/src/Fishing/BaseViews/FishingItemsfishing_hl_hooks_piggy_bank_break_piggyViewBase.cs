@@ -1,32 +1,15 @@
 using System.Collections.Concurrent;
 
-using Pulse.Assets;
-using Pulse.Assets.Svg;
 using Pulse.Components;
-using Pulse.Effects;
 using Pulse.Events;
-using Pulse.Fonts;
 using Pulse.Scene;
-using Pulse.Scene.Animations;
-using Pulse.Scene.Text;
-using Pulse.Scene.Particles;
-using Pulse.Scene.Sprites;
-using Pulse.Scene.Vector;
-using Pulse.Time;
 
 using Solrivex.Common;
 using Solrivex.Common.View;
 using Solrivex.Features;
 using MetroLog;
 using Pulse;
-using Solrivex.Machines.StateMachines.Fishing.Machine;
-using Solrivex.Common.Interfaces;
-using Microsoft.Xna.Framework;
-using NetBase.Event;
-using NetBase.Event.Commands;
-using NetBase.Protocol;
 using Solrivex.Machines;
-using Solrivex.Common.Extensions;
 
 namespace Solrivex.FeaturePlugins.Fishing.BaseViews
 {

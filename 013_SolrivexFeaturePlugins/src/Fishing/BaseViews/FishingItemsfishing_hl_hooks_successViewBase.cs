@@ -3,7 +3,6 @@ using Pulse.Scene;
 using Pulse.Events;
 using Solrivex.Common;
 using Solrivex.Common.View;
-using Solrivex.Common.Localization;
 using MetroLog;
 
 namespace Solrivex.FeaturePlugins.Fishing.BaseViews

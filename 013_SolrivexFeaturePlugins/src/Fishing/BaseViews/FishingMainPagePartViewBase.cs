@@ -2,11 +2,9 @@ using Pulse;
 
 using MetroLog;
 
-using Solrivex.Common.Features;
 using Solrivex.Common;
 using Pulse.Scene;
 using Solrivex.Common.View;
-using Microsoft.Xna.Framework;
 
 namespace Solrivex.FeaturePlugins.Fishing.BaseViews
 {

@@ -1,9 +1,7 @@
 using Solrivex.Common.View;
 using Pulse;
 using Pulse.Components;
-using Pulse.Core;
 using Pulse.Events;
-using Pulse.FSM;
 using Pulse.Scene;
 using MetroLog;
 using System;

@@ -1,8 +1,6 @@
 using Pulse;
-using Pulse.Data;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Translation;
 using MetroLog;
 using MetroLog.Layouts;
 using MetroLog.Targets;

@@ -2,17 +2,11 @@ namespace Solrivex.FeaturePlugins.Fishing.BaseViews {
 	#region Using section
 	using Solrivex.Common.View;
 	using Pulse;
-	using Pulse.Assets;
 	using Pulse.Components;
 	using Pulse.Content;
 	using Pulse.Events;
-	using Pulse.Extensions;
-	using Pulse.Footprints;
 	using Pulse.Input;
-	using Pulse.Logging;
-	using Pulse.Processes;
 	using Pulse.Scene;
-	using Pulse.Sound;
 	using MetroLog;
 	#endregion
 

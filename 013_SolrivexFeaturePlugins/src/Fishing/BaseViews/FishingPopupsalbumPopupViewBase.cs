@@ -1,5 +1,4 @@
 using Solrivex.BaseViews;
-using Solrivex.Common.Extensions;
 using Solrivex.Common.View;
 using Pulse;
 using Pulse.Events;

@@ -1,32 +1,8 @@
-using Solrivex.Common.Extensions;
-using Solrivex.Common.Resources.Loaders;
-using Solrivex.Common.Services.Analytics;
-using Solrivex.Common.State;
-using Solrivex.Common.Tasks;
 using Solrivex.Common.View;
-using Solrivex.Common.View.Commands;
-using Solrivex.Features.Audio.Services;
-using Solrivex.Features.Dialog.Services;
-using Solrivex.Features.Fishing.Extensions;
-using Solrivex.Features.Fishing.Services;
-using Solrivex.Features.Jjett.Data.Model;
-using Solrivex.Features.Overlay.Services;
-using Solrivex.Features.Overlay.StateMachineParticipant;
-using Solrivex.Features.Settings.Services;
-using Solrivex.Features.State;
-using Solrivex.Features.Tint;
 using Pulse;
 using Pulse.Components;
-using Pulse.Core.Services;
 using Pulse.Events;
-using Pulse.Resources.Loaders;
 using Pulse.Scene;
-using Pulse.Scene.Content;
-using Pulse.Scene.Particles.Modifiers;
-using Pulse.Scene.Renderers;
-using Pulse.Tweens;
-using Pulse.Tweens.Easings;
-using Pulse.Tweens.Extensions;
 
 namespace Solrivex.FeaturePlugins.Fishing.BaseViews
 {

@@ -1,10 +1,7 @@
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Motion;
 using Pulse;
 using Solrivex.Common.View;
-using Pulse.Scene.Components.Primitives;
-using Pulse.Resources;
 
 using MetroLog;
 

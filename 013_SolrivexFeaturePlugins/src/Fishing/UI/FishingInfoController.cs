@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using Solrivex.Basics.Tools;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Services;
@@ -9,8 +8,6 @@ using Solrivex.FeaturePlugins.Fishing.Operations;
 using Solrivex.FeaturePlugins.Fishing.Services;
 using Solrivex.Machines.Common;
 using Solrivex.Network.Api.Fishing.Dto;
-using Solrivex.Network.Api.wallet.Dto;
-using Pulse.GameMath;
 
 namespace Solrivex.FeaturePlugins.Fishing.UI
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using Solrivex.Basics.Tools;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Operations;

@@ -1,11 +1,9 @@
 using System.Threading.Tasks;
-using Solrivex.Basics.Tools;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
 using Solrivex.Features.Common;
 using Solrivex.Features.FeatureSystem;
-using Solrivex.Features.FeatureSystem.Features.Zoom;
 using Solrivex.Features.IndicatorsPositions.Services;
 using Solrivex.FeaturePlugins.Fishing.Services;
 using Solrivex.Machines.Common;

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using Solrivex.Common.Services;
-using Solrivex.Common.StatesEx;
 using Solrivex.Common.Util;
 using Solrivex.Common.View;
 using Solrivex.FeaturePlugins.Fishing.BaseViews;

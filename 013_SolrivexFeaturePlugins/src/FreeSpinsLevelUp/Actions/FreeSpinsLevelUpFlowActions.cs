@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Threading.Tasks;
 using Solrivex.Common.Flows;
-using Solrivex.Common.ViewStackSystem.Operation;
 using Solrivex.Common.Services;
 using Solrivex.FeaturePlugins.FreeSpinsLevelUp.Services;
 using Solrivex.FeaturePlugins.FreeSpinsLevelUp.UI;

@@ -1,7 +1,6 @@
 using Autofac;
 using Solrivex.Common.Analytics;
 using Solrivex.Common.Analytics.ClientEventsTracking;
-using Solrivex.Common.Msg;
 using Solrivex.Shared.Utils;
 
 namespace Solrivex.FeaturePlugins.GabyTutorial.ClientEvents

@@ -3,10 +3,8 @@ using System.Threading.Tasks;
 using Autofac;
 using Solrivex.Common.Services;
 using Solrivex.Common.View;
-using Solrivex.Common.State;
 using Solrivex.Features.Common;
 using Solrivex.Features.Inbox.UI.Services;
-using Solrivex.Features.Lobby.Msg;
 using Solrivex.Common.Intercom;
 
 namespace Solrivex.FeaturePlugins.GabyTutorial.EventHandlers

@@ -5,7 +5,6 @@ using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
 using Solrivex.Common.View;
 using Solrivex.Features.Common;
-using Solrivex.Features.Lobby.Msg;
 using Solrivex.FeaturePlugins.GabyTutorial.ClientEvents;
 using Solrivex.FeaturePlugins.GabyTutorial.Slots;
 

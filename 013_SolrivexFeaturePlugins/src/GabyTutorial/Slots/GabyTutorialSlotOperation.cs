@@ -1,9 +1,7 @@
 using Solrivex.Common.Controllers;
-using Solrivex.Common.GameNode;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Util;
 using Solrivex.Common.View;
-using Solrivex.Features.Common.PopupSupport.UI;
 using Pulse;
 using Pulse.Content;
 using Pulse.Events;

@@ -5,16 +5,13 @@ using System.Threading.Tasks;
 using MetroLog;
 using Solrivex.Features.Common.Util;
 using System.Linq;
-using Solrivex.Common.Commands.Flows;
 using Solrivex.Common.Flows;
 using Solrivex.FeaturePlugins.GabyTutorial.ClientEvents;
 using Solrivex.Network.Api.Game.Dto;
 using Pulse;
 using Pulse.Input;
 using Solrivex.Common.Util;
-using Pulse.Tools;
 using Pulse.Scene;
-using Solrivex.Common.Views.ViewNodes;
 using Pulse.Content;
 
 namespace Solrivex.FeaturePlugins.GabyTutorial.UI

@@ -7,12 +7,10 @@ using Solrivex.Common.Services;
 using Pulse.Scene;
 using System.Collections.Generic;
 using Pulse.Events;
-using Solrivex.Common.Commands.Flows;
 using Solrivex.Common.Flows;
 using MetroLog;
 using Pulse.Input;
 using Solrivex.Common.Util;
-using Solrivex.Common.Views.ViewNodes;
 using Solrivex.Features.Common.ExecutionWrappers;
 
 namespace Solrivex.FeaturePlugins.GabyTutorial.UI

@@ -1,4 +1,3 @@
-using Solrivex.Common.Views.ViewNodes;
 using Solrivex.FeaturePlugins.GabyTutorial.BaseViews;
 using Pulse.Scene;
 

@@ -6,7 +6,6 @@ using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
 using Pulse.Components;
-using Pulse.UndoRedo;
 using MetroLog;
 
 namespace Solrivex.FeaturePlugins.Galactic.BaseViews

@@ -1,11 +1,9 @@
 using Pulse;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.Properties;
 using Pulse.Input;
 using Pulse.Components;
 using Pulse.Utils;
-using Pulse.Managers;
 using MetroLog;
 using Solrivex.Common.View;
 

@@ -2,15 +2,10 @@ using MetroLog;
 using Autofac;
 using Solrivex.Common.View;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Components;
-using Pulse.Font;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.Localization;
-using Pulse.Shader;
 using System.Runtime.CompilerServices;
-using Pulse.Math;
 
 namespace Solrivex.FeaturePlugins.Galactic.BaseViews { 
 // IMPORTANT: This file has been generated. If you edit it your changes

@@ -2,7 +2,6 @@ using System;
 using Pulse.Scene;
 using Pulse;
 using Solrivex.Common.View;
-using Pulse.Scene.Composite;
 
 namespace Solrivex.FeaturePlugins.Galactic.BaseViews {
     /// <summary>

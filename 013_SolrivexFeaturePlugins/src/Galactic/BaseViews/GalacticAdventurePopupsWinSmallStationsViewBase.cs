@@ -1,16 +1,8 @@
 using System;
 using Solrivex.Common.View;
-using Solrivex.Features.Base.View;
-using Solrivex.Features.Base.Controller;
-using Solrivex.Features.Base.Service;
-using Solrivex.Features.Base.Model;
-using Solrivex.Features.Base.Property;
-using Solrivex.Features.Base.Network;
-using Solrivex.Features.Base.Platform;
 using Solrivex.Shared;
 using Pulse;
 using Pulse.Scene;
-using Pulse.Assets;
 using Pulse.Events;
 using Pulse.Components;
 using MetroLog;

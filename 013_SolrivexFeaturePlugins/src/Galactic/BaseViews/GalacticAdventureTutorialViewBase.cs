@@ -2,16 +2,8 @@ using Solrivex.Common.View;
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Scene.Fsm;
-using Pulse.Scene.Fsm.Support;
 using MetroLog;
-using Pulse.Diagnostics;
-using Pulse.Visualization;
 using Pulse.Content;
-using Pulse.Debug;
-using Pulse.Animations;
-using Pulse.Components.UIComponents;
-using Pulse.Scene.Sprite;
 using Pulse.Components;
 
 

@@ -5,8 +5,6 @@ using Pulse.Components;
 using Pulse;
 using MetroLog;
 using Solrivex.Common.View;
-using Solrivex.Common.Session;
-using Solrivex.Common.Utils;
 
 namespace Solrivex.FeaturePlugins.Galactic.BaseViews
 {

@@ -10,14 +10,8 @@ namespace Solrivex.FeaturePlugins.Galactic.BaseViews
 
 	using Pulse;
 	using Pulse.Components;
-	using Pulse.Contexts;
 	using Pulse.Events;
-	using Pulse.LaunchArguments;
-	using Pulse.Notifications;
-	using Pulse.Resources;
 	using Pulse.Scene;
-	using Pulse.Scrolling;
-	using Pulse.Utilities;
 
 	using System.Diagnostics;
 

@@ -4,9 +4,6 @@ using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
 using Pulse.Components;
-using Pulse.Xna;
-using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Graphics;
 using Solrivex.Common.View;
 
 

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Solrivex.Common.Flows;
 using Solrivex.Common.Operations;
 using Solrivex.Features.Common;
 using Solrivex.Features.Compensations;

@@ -4,7 +4,6 @@ using Solrivex.Common.Util;
 using Solrivex.FeaturePlugins.Galactic.ClientEvents;
 using Solrivex.Common.Services;
 using Solrivex.FeaturePlugins.Galactic.Services;
-using Solrivex.BaseViews.BaseViews;
 
 namespace Solrivex.FeaturePlugins.Galactic.UI
 {

@@ -1,4 +1,3 @@
-using EngineLogging;
 using Solrivex.FeaturePlugins.Galactic.BaseViews;
 using Pulse.Scene;
 

@@ -1,6 +1,5 @@
 using System;
 using Solrivex.FeaturePlugins.Galactic.Services;
-using Solrivex.FeaturePlugins.Galactic.Enums;
 using Solrivex.Common.Services;
 using Solrivex.Common.Controllers;
 using System.Threading.Tasks;
@@ -12,7 +11,6 @@ using Solrivex.FeaturePlugins.Galactic.ClientEvents;
 using Solrivex.Features.TopPanel;
 using Solrivex.Features.CelebrateWithFriends;
 using Pulse.Scene;
-using Solrivex.BaseViews.BaseViews;
 
 namespace Solrivex.FeaturePlugins.Galactic.UI
 {

@@ -1,4 +1,3 @@
-using EngineLogging;
 using Solrivex.Common.Util;
 using Solrivex.FeaturePlugins.Galactic.BaseViews;
 using Pulse;

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using Solrivex.Features.Inapps.UI;
-using Solrivex.Network.ServerApiAccess;
 using Solrivex.Features.Inbox.UI.Controllers;
 using Solrivex.Common.Services;
 using Solrivex.Features.PersonalOffers.UI;

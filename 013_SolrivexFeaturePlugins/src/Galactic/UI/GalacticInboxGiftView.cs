@@ -1,5 +1,4 @@
 using System;
-using EngineLogging;
 using Solrivex.FeaturePlugins.Galactic.BaseViews;
 using Pulse.Scene;
 

@@ -1,13 +1,9 @@
 using Solrivex.Common.Controllers;
-using Pulse.Prefabs;
-using Solrivex.Common.Loading;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
 using Solrivex.Common.Social;
 using Solrivex.FeaturePlugins.Galactic.ClientEvents;
-using Solrivex.FeaturePlugins.Galactic.Enums;
 using Solrivex.FeaturePlugins.Galactic.Services;
-using Solrivex.BaseViews.BaseViews;
 
 namespace Solrivex.FeaturePlugins.Galactic.UI
 {

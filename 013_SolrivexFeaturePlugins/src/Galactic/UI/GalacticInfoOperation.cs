@@ -3,7 +3,6 @@ using Solrivex.Common.Controllers;
 using Solrivex.Common.Util;
 using Solrivex.FeaturePlugins.Galactic.ClientEvents;
 using Solrivex.Common.Services;
-using Solrivex.BaseViews.BaseViews;
 
 namespace Solrivex.FeaturePlugins.Galactic.UI
 {

@@ -1,8 +1,6 @@
-using EngineLogging;
 using Pulse.Scene;
 using System;
 using Solrivex.Common.Util;
-using Pulse.Tweening;
 using Solrivex.FeaturePlugins.Galactic.BaseViews;
 using Pulse;
 

@@ -1,7 +1,6 @@
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
-using Solrivex.Common.Sounds;
 using Solrivex.Common.Util;
 using Solrivex.Features.CelebrateWithFriends;
 using Solrivex.Features.TopPanel;

@@ -2,9 +2,7 @@ using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Util;
 using Solrivex.Features.CelebrateWithFriends;
-using Solrivex.Features.Gifting;
 using Solrivex.Network.Api.GalacticAdventure.Dto;
-using Solrivex.Network.Api.User.Dto;
 using Pulse;
 
 namespace Solrivex.FeaturePlugins.Galactic.UI

@@ -5,8 +5,6 @@ using Solrivex.Common.View;
 using System;
 using Pulse;
 using Pulse.Events;
-using Pulse.Animations;
-using Pulse.States;
 using Solrivex.Common;
 
 namespace Solrivex.FeaturePlugins.GiftsCalendar.BaseViews

@@ -3,10 +3,7 @@ using Autofac;
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.StateMachines;
-using Pulse.Modals;
 using Pulse.Utils;
-using Pulse.Effects.Scene;
 using MetroLog;
 using Event = Pulse.Events.Event;
 namespace Solrivex.FeaturePlugins.GiftsCalendar.BaseViews

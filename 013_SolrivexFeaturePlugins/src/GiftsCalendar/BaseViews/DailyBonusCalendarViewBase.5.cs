@@ -2,11 +2,7 @@ namespace Solrivex.FeaturePlugins.GiftsCalendar.BaseViews
 {
     using MetroLog;
     using Pulse;
-    using Pulse.Effects;
     using Pulse.Scene;
-    using Pulse.State;
-    using ReelEngine.Animation;
-    using ReelEngine.Container;
     using System;
     public partial class DailyBonusCalendarViewBase : Node
     {

@@ -1,4 +1,3 @@
-using Solrivex.Common.Utils;
 using Pulse.Scene;
 using Pulse;
 using Pulse.Events;

@@ -2,7 +2,6 @@ using Autofac;
 
 using MetroLog;
 
-using Solrivex.Features.Features.Main;
 using Solrivex.Features.Common;
 
 namespace Solrivex.FeaturePlugins.GiftsCalendar.BaseViews

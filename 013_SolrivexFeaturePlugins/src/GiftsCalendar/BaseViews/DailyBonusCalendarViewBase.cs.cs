@@ -4,13 +4,9 @@ namespace Solrivex.FeaturePlugins.GiftsCalendar.BaseViews
 	using Solrivex.Common;
 	using Solrivex.Common.Util;
 	using Solrivex.Common.View;
-	using Solrivex.Common.View.Decorators;
 	using Solrivex.Features;
-	using Solrivex.Network.Responder;
 	using Pulse;
-	using Pulse.Develop;
 	using Pulse.Events;
-	using Pulse.ReelEngine;
 	using Pulse.Scene;
 	
 	public partial class DailyBonusCalendarViewBase : Node

@@ -6,13 +6,10 @@ namespace Solrivex.FeaturePlugins.GoldAdventureGame.BaseViews
 
     using Pulse;
     using Pulse.Events;
-    using Pulse.Assets;
-    using Pulse.FSM;
     using Pulse.Scene;
 
     using Solrivex.Shared;
     using Solrivex.BaseViews;
-    using Solrivex.Network.EGM.Events;
     
     
     public partial class BoardGameBoardGameViewBase : Pulse.Scene.Node

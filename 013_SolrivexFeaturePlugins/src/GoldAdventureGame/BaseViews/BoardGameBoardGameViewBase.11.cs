@@ -2,7 +2,6 @@ using Autofac;
 using Solrivex.Common;
 using Solrivex.Features;
 using Solrivex.Machines;
-using Solrivex.Shared.Providers;
 using MetroLog;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

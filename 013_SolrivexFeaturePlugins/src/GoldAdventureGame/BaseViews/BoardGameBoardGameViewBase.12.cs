@@ -1,14 +1,7 @@
-using Solrivex.Lib.Plugins.BaseViews;
 using MetroLog;
 using Pulse;
-using Pulse.Action;
-using Pulse.ActionSequence;
-using Pulse.Assets;
-using Pulse.Data;
 using Pulse.Events;
 using Pulse.Input;
-using Pulse.Leaderboards;
-using Pulse.Lobby;
 using Pulse.Scene;
 using Pulse.Text;
 

@@ -1,22 +1,8 @@
-using ReelEngine.PCL.Infrastructure;
 using Pulse.Scene;
-using Pulse.Animators;
 using Pulse;
-using Pulse.Math;
-using Pulse.Configuration;
-using Pulse.Serialization;
-using Pulse.Tweening;
 using Pulse.Events;
-using Pulse.ParticleEmitter;
 using Solrivex.Common;
-using Solrivex.Common.Animators;
-using Solrivex.Common.Events;
-using Solrivex.Features.Synchronization;
-using Solrivex.Shared.Events;
-using Solrivex.Shared.Synchronization.Module;
-using Solrivex.Shared.Views;
 using MetroLog;
-using Pulse.InterpolatedProperty;
 
 namespace Solrivex.FeaturePlugins.GoldAdventureGame.BaseViews
 {

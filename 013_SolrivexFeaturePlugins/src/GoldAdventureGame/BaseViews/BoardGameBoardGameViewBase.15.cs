@@ -1,13 +1,7 @@
 using MetroLog;
 using Pulse;
 using Pulse.Events;
-using Pulse.Math;
-using Pulse.Physics;
 using Pulse.Scene;
-using Pulse.Serialization;
-using Pulse.Signals;
-using Pulse.Render;
-using Pulse.StateMachines;
 
 namespace Solrivex.FeaturePlugins.GoldAdventureGame.BaseViews
 {

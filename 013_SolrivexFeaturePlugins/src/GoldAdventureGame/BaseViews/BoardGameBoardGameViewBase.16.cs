@@ -1,18 +1,7 @@
-using Solrivex.Common.Controls.Packages;
-using Solrivex.Common.Plugins;
-using Solrivex.Machines.Extensions;
 using Pulse;
-using Pulse.CrossPlatformXml;
-using Pulse.DAL;
 using Pulse.Events;
-using Pulse.Logging;
-using Pulse.Map;
 using Pulse.Scene;
-using Pulse.StateMachine;
-using Solrivex.Common.Registry.Constants;
 using Solrivex.Machines;
-using Pulse.Scene.Rasterizers;
-using Solrivex.Common.Assets;
 
 namespace Solrivex.FeaturePlugins.GoldAdventureGame.BaseViews
 {

@@ -1,16 +1,8 @@
 using Pulse;
 using Pulse.Scene;
-using Pulse.xml;
-using Pulse.FindNode;
-using Pulse.FindNode.XPath;
 using Pulse.Events;
 
-using Pulse.Scene.Controllers;
-using Pulse.Scene.Objects.CustomProperties;
 using MetroLog;
-using Pulse.BaseViews.Com.Pulse.BaseViews;
-using Solrivex.Features.Standard;
-using Pulse.BaseViews.AbstractViews;
 
 
 namespace Solrivex.FeaturePlugins.GoldAdventureGame.BaseViews

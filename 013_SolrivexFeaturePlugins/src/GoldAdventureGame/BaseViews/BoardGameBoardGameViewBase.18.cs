@@ -1,16 +1,8 @@
 using MetroLog;
 using Pulse;
-using Pulse.Assets;
-using Pulse.Assets.Atlas;
 using Pulse.Audio;
 using Pulse.Events;
-using Pulse.FSharp;
-using Pulse.Localisation;
-using Pulse.Localisation.FSharp;
-using Pulse.Prefabs;
 using Pulse.Scene;
-using Pulse.Scene.BaseNodes;
-using Pulse.Scene.State;
 
 namespace Solrivex.FeaturePlugins.GoldAdventureGame.BaseViews
 {

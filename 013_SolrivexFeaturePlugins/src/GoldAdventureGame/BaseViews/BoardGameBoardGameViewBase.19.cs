@@ -1,22 +1,7 @@
-using Solrivex.Common.Utility;
-using Solrivex.Features.GameCore;
-using Solrivex.Features.GameCore.Assets;
-using Solrivex.Features.GameCore.Helpers;
-using Solrivex.Features.GameCore.Machines;
-using Solrivex.Features.GameCore.States;
-using Solrivex.Features.GameCore.Events;
-using Solrivex.Network.Messages;
-using Solrivex.Network.Primitives;
 using Pulse.Scene;
-using Solrivex.Features.GameCore.Xml;
-using Solrivex.Features.NodeNames;
-using Solrivex.Machines.Internal;
-using Pulse.Sound;
 using Pulse;
-using Pulse.Maths;
 using reelengine;
 using Solrivex.Shared;
-using Solrivex.Features.GameCore.BaseComponents;
 
 namespace Solrivex.FeaturePlugins.GoldAdventureGame.BaseViews
 {

@@ -1,13 +1,9 @@
 using System;
 
 using Pulse.Scene;
-using Pulse.Tween;
 
 using MetroLog;
-using Solrivex.Common.Extensions;
-using Solrivex.Features.GameScreen.Utils;
 using Pulse.Input;
-using Microsoft.Xna.Framework;
 
 namespace Solrivex.FeaturePlugins.GoldAdventureGame.BaseViews
 {

@@ -1,16 +1,10 @@
 using System;
 using Pulse;
 using Pulse.Scene;
-using Pulse.Geometry;
-using Pulse.Utilities;
-using Pulse.Packages;
-using Pulse.Tweening;
 using Pulse.Events;
 using Pulse.Particles;
-using Pulse.States;
 using Pulse.Graphics;
 using Pulse.Input;
-using Pulse.Collision;
 
 namespace Solrivex.FeaturePlugins.GoldAdventureGame.BaseViews
 {    

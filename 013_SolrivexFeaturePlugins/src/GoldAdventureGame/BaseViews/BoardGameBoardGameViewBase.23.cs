@@ -1,15 +1,10 @@
 using Pulse;
 using Pulse.Scene;
-using Pulse.Controls;
 using Solrivex.Common.Logging;
-using Pulse.DataStructs;
 using Solrivex.Common;
-using Solrivex.Common.Scene.Animations;
 using Facebook;
-using Solrivex.Shared.Entities;
 using Solrivex.Shared;
 using Solrivex.Network;
-using Solrivex.Common.Audio.Scene;
 using Pulse.Events;
 using Solrivex.Machines;
 using MetroLog;

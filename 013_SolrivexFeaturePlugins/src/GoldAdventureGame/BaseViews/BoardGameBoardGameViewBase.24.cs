@@ -1,11 +1,5 @@
 using System.Linq;
-using ReelEngine.PCL.Nodes;
-using ReelEngine.PCL.Nodes.Base;
-using ReelEngine.PCL.Nodes.BitmapNodes;
-using ReelEngine.PCL.Nodes.Audio;
-using Pulse.Resources;
 using Pulse.Scene;
-using Pulse.Configuration;
 using Pulse.Events;
 using Pulse;
 using MetroLog;

@@ -1,7 +1,5 @@
-using Solrivex.Features.Main;
 using Solrivex.BaseViews;
 using Solrivex.Shared;
-using Pulse.StateMachines;
 
 using Pulse.Scene;
 

@@ -4,8 +4,6 @@ using Pulse.Scene;
 using MetroLog;
 using Solrivex;
 using Solrivex.Shared;
-using Solrivex.Shared.Resources;
-using Solrivex.Shared.Events;
 using Newtonsoft.Json;
 
 namespace Solrivex.FeaturePlugins.GoldAdventureGame.BaseViews

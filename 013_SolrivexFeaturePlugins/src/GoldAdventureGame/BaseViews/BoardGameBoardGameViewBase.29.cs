@@ -1,7 +1,5 @@
 using Autofac;
 
-using BoardGamebackend.Services;
-using BoardGamefeature.State;
 
 using Solrivex.BaseViews;
 

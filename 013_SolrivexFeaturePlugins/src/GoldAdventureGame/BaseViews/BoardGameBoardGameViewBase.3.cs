@@ -1,8 +1,6 @@
 using Autofac;
 using Solrivex.Common;
-using Solrivex.Common.Interfaces;
 using Solrivex.Common.View;
-using Solrivex.FeaturePlugins.GoldAdventureGame.Machines;
 using Pulse.Scene;
 
 

@@ -1,16 +1,12 @@
 using Solrivex.Common;
 using Solrivex.Common.View;
-using Solrivex.Features.Enums;
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
-using Solrivex.Features.Containers;
 using Pulse.Components;
 using Newtonsoft.Json;
 using Machines = Solrivex.Machines;
-using Solrivex.Features.Objects;
 using Autofac;
-using Pulse.Assets;
 using Solrivex.Features;
 
 namespace Solrivex.FeaturePlugins.GoldAdventureGame.BaseViews

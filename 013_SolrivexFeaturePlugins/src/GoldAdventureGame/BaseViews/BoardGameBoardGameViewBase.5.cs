@@ -1,21 +1,9 @@
 using Autofac;
-using Solrivex.Common.Assets;
-using Solrivex.Common.Reactables.Actions;
 using Solrivex.Machines;
-using Solrivex.Network.BusinessRules;
-using Solrivex.Shared.Views.Controllers;
-using Solrivex.Shared.Views.Controllers.AnimationControllers;
-using Solrivex.Shared.Views.Controllers.ButtonControllers;
-using Solrivex.Shared.Views.Controllers.CounterControllers;
-using Solrivex.Shared.Views.Controllers.PaytableMenuControllers;
-using Solrivex.Shared.Views.Controllers.SoundControllers;
-using Solrivex.Shared.Views.GameView;
-using Solrivex.Shared.Views.GameView.Definitions;
 using MetroLog;
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
-using reelengine.pcl.MachineFactories;
 using Solrivex.BaseViews;
 
 namespace Solrivex.FeaturePlugins.GoldAdventureGame.BaseViews

@@ -1,36 +1,8 @@
 using Autofac;
 using MetroLog;
-using Solrivex.Sessions;
-using Solrivex.Common.Utils;
-using Solrivex.Inputs;
-using Solrivex.Models;
-using Solrivex.Network.Cluster;
-using Solrivex.Fortune.Executor.MultilevelFortune;
-using Solrivex.Assets;
-using Solrivex.Shared.Common.Containers;
-using Solrivex.Common.Controls;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Audio;
-using Pulse.Assets.Fonts;
-using Pulse.Assets.Images;
 using Pulse.Scene;
-using Pulse.Scene.Nodes;
-using Pulse.Scene.Nodes.Script;
-using Pulse.Scene.Nodes.Shapes;
-using Pulse.Graphics.Models;
-using Pulse.Assets.Layout;
-using Pulse.Assets.Scripting;
-using Pulse.Assets.Scripting.Python;
-using Pulse.Graphics.Particle;
-using Pulse.Graphics.Text.Styles;
-using Pulse.Scene.Nodes.Audio;
-using Pulse.Scene.Nodes.Pinwheel;
-using Pulse.Scene.Nodes.Spine;
-using Reelengine.Pcl;
-using Pulse.Localization;
-using Pulse.Time;
-using Pulse.Scene.Containers;
 
 namespace Solrivex.FeaturePlugins.GoldAdventureGame.BaseViews
 {

@@ -6,19 +6,12 @@ using Autofac;
 using System.Xml.Serialization;
 
 using Pulse;
-using Pulse.Assets;
 using Pulse.Events;
-using Pulse.Math;
-using Pulse.Messages;
-using Solrivex.Network.Messages.Client;
-using Solrivex.Network.Messages.Server;
 using Pulse.Scene;
 using MetroLog;
 using Newtonsoft.Json;
 using Pulse.Json;
 
-using Solrivex.Machines.Pandas.StateMachine.States;
-using Solrivex.Features.Base;
 
 namespace Solrivex.FeaturePlugins.GoldAdventureGame.BaseViews
 {

@@ -1,15 +1,9 @@
 using Pulse;
 using Pulse.Scene;
 using Pulse.Input;
-using Pulse.Assets;
 using Pulse.Particles;
 using Pulse.Utils;
-using Pulse.Managers;
-using Pulse.Misc;
 using Pulse.Events;
-using Pulse.Journal;
-using Pulse.Input.StateMachine;
-using Solrivex.Reels;
 using Solrivex.FeaturePlugins.GoldAdventureGame;
 using MetroLog;
 

@@ -1,11 +1,9 @@
 using MetroLog;
-using Microsoft.Xna.Framework;
 using Solrivex.Common;
 using Solrivex.Common.View;
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Sound;
 
 namespace Solrivex.FeaturePlugins.GoldAdventureGame.BaseViews
 {

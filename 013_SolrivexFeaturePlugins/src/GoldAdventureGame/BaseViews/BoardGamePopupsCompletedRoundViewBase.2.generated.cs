@@ -1,10 +1,7 @@
 using MetroLog;
 using Pulse;
 using Pulse.Events;
-using Pulse.Machines;
 using Pulse.Scene;
-using Pulse.Session;
-using Pulse.Support;
 
 namespace Solrivex.FeaturePlugins.GoldAdventureGame.BaseViews
 {

@@ -1,11 +1,8 @@
 using Pulse;
-using Pulse.Node;
 using Pulse.Scene;
 using Pulse.Events;
 using System;
 using Solrivex.Common.Util;
-using Solrivex.Common.FeaturePlugins.PopupMessageWindow;
-using Solrivex.Common.BaseViews;
 
 namespace Solrivex.FeaturePlugins.GoldAdventureGame.BaseViews
 {

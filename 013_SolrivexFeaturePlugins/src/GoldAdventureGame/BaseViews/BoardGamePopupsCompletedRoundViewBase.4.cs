@@ -1,9 +1,5 @@
 using Solrivex.FeaturePlugins.GoldAdventureGame;
 using Pulse.Scene;
-using Pulse.Extensions;
-using Pulse.BaseView;
-using Pulse.Adapters;
-using Pulse.Animations;
 using Pulse.Audio;
 using Pulse.Events;
 using MetroLog;

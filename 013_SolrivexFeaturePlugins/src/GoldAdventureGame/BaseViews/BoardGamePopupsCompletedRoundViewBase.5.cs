@@ -1,19 +1,12 @@
 using Pulse;
 using Pulse.Events;
-using Pulse.Extensions;
 using Pulse.Scene;
 using Autofac;
 using Solrivex.Machines;
 using Solrivex.Network;
 using Solrivex.Shared;
 using Solrivex.Features;
-using Solrivex.BaseViews.Animations;
-using Solrivex.BaseViews.HomeStretchAnnouncer;
-using Solrivex.FeaturePlugins.DestinationZero.BaseViews;
 using MetroLog;
-using Solrivex.BaseViews.ExpandingWilds.BaseViews;
-using Solrivex.FeaturePlugins.GoldAdventureGame.Base.BaseViews.BonusPrize;
-using Solrivex.BaseViews.Utils;
 
 namespace Solrivex.FeaturePlugins.GoldAdventureGame.BaseViews
 {

@@ -1,12 +1,8 @@
 using Pulse;
 using Pulse.Audio;
 using Pulse.Internal;
-using Pulse.msm;
 using Pulse.Events;
-using Pulse.Macros;
 using Pulse.Scene;
-using Pulse.Text.TextMesh;
-using Pulse.UI;
 
 using MetroLog;
 using Newtonsoft.Json;

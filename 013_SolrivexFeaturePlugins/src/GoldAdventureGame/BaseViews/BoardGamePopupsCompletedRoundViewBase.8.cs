@@ -1,13 +1,6 @@
 using Pulse;
-using Pulse.Math;
 using Pulse.Events;
-using Pulse.Resources;
 using Pulse.Scene;
-using Pulse.Assets;
-using Pulse.Core;
-using Pulse.FSM;
-using Pulse.Reels;
-using Pulse.Unity;
 using MetroLog;
 
 namespace Solrivex.FeaturePlugins.GoldAdventureGame.BaseViews

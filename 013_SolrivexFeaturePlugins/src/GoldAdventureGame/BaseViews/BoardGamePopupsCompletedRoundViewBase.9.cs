@@ -1,5 +1,4 @@
 using Pulse;
-using Pulse.XDebugger;
 using Pulse.Scene;
 using Pulse.Events;
 using Autofac;

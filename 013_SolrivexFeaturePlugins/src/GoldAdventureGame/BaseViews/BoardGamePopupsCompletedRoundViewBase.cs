@@ -1,4 +1,3 @@
-using Microsoft.Xna.Framework;
 using Pulse;
 using Pulse.Scene;
 using System;

@@ -9,21 +9,11 @@ namespace Solrivex.FeaturePlugins.GoldAdventureGame.BaseViews
     using global::Autofac.Features.Indexed;
     
     using global::Solrivex.Features;
-    using global::Solrivex.Features.Instantiation;
     
     using global::Pulse;
     using global::Pulse.Scene;
-    using global::Pulse.Scene.Components;
-    using global::Pulse.Scene.Components.Assets;
-    using global::Pulse.Scene.Instances;
-    using global::Pulse.Scene.Renderers;
-    using global::Pulse.Scene.Renderers.Interpolation;
-    using global::Pulse.Scene.Representations;
-    using global::Pulse.Scene.Rendering;
-    using global::Pulse.Scene.States;
     using global::Pulse.Events;
     
-    using global::Pulse.StateMachine;
     
     using global::MetroLog;
     

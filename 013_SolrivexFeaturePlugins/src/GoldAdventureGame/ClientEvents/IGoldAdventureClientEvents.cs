@@ -1,6 +1,5 @@
 using Solrivex.FeaturePlugins.CashInVegas.ClientEvents;
 using Solrivex.FeaturePlugins.CashInVegas.Services;
-using Solrivex.Shared.Protocol.Actions;
 using Solrivex.Shared.Utils;
 using Newtonsoft.Json.Linq;
 

@@ -9,7 +9,6 @@ using Solrivex.Common.Services;
 using Solrivex.Features.Banners.Services;
 using Solrivex.Features.Common;
 using Solrivex.Features.Compensations.Initialization;
-using Solrivex.FeaturePlugins.GoldAdventureGame.GoldAdventureScene;
 using Solrivex.Network;
 using Solrivex.Network.Api;
 using Solrivex.Network.Api.BoardGame;
@@ -17,9 +16,7 @@ using Solrivex.Network.Api.BoardGame.Dto;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.Slots.Dto;
 using Solrivex.Network.Services;
-using Solrivex.Shared.EventBus;
 using Solrivex.Shared.Utils;
-using Solrivex.UI.Common.BaseScreens;
 using MetroLog;
 using Newtonsoft.Json.Linq;
 

@@ -1,6 +1,5 @@
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Util;
-using Solrivex.Features.Common.ExclusiveDisplays.Operations;
 using Solrivex.FeaturePlugins.GoldAdventureGame.ClientEvents;
 
 namespace Solrivex.FeaturePlugins.GoldAdventureGame.UI

@@ -1,8 +1,5 @@
 using Pulse;
-using Pulse.Animation;
-using Pulse.Runtime;
 using Pulse.Scene;
-using Pulse.Sound;
 using Pulse.Input;
 using Solrivex.Shared.Utils;
 using Newtonsoft.Json;

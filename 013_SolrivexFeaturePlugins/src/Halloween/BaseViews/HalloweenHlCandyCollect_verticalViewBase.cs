@@ -1,5 +1,4 @@
   using Pulse.Scene;
-  using Pulse.Events.Node;
   using Solrivex.Common.View;
   using MetroLog;
   

@@ -2,18 +2,10 @@
 namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 {
     using Pulse;
-    using Pulse.Assets;
-    using Pulse.Debug;
     using Pulse.Input;
-    using Pulse.Logging;
     using Pulse.Particles;
     using Pulse.Scene;
-    using Pulse.Tweening;
-    using Pulse.Ui.Components;
-    using Pulse.Utility;
-    using Pulse.Utility.Extensions;
     using MetroLog;
-    using Pulse.Scene.Animation;
     using Solrivex.Common.View;
 
     /// <summary>

@@ -1,9 +1,7 @@
 using Solrivex.Common.View;
 using MetroLog;
 using Pulse;
-using Pulse.Components.StateMachine;
 using Pulse.Events;
-using Pulse.Randomization;
 using Pulse.Scene;
 
 

@@ -1,17 +1,10 @@
 namespace Solrivex.FeaturePlugins.Halloween.BaseViews {
   using Solrivex.Common;
-  using Solrivex.Network.RPC;
   using Solrivex.Shared;
   using Pulse;
-  using Pulse.Config;
-  using Pulse.Core;
-  using Pulse.Device;
   using Pulse.Events;
   using MetroLog;
   using Pulse.Scene;
-  using Pulse.Commands;
-  using Pulse.Render;
-  using Pulse.ReelEngine;
   public partial class HalloweenHlMapmap_0ViewBase : Node {
 
     // Events

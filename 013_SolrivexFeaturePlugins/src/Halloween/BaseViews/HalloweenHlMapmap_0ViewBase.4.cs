@@ -1,13 +1,7 @@
-using Solrivex.Core.Model;
-using Solrivex.Core.Feature;
-using Solrivex.BaseView;
-using Solrivex.Core.FeaturePlugin;
 using Pulse;
 using Pulse.Scene;
-using Pulse.StateMachine;
 using Pulse.Events;
 using MetroLog;
-using Solrivex.Core;
 
 namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 {

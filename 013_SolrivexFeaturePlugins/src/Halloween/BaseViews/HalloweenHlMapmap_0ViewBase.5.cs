@@ -1,21 +1,9 @@
 using Pulse;
-using Pulse.Extras.Physics;
 using Pulse.Events;
-using Pulse.Assets;
-using Pulse.Extras.StateMachines;
-using Pulse.Extras.Map;
-using Pulse.Extras.Animations;
-using Pulse.Extras.Machinations;
-using Pulse.Animation.Brain;
-using Pulse.Animation;
-using Pulse.Log;
 using Pulse.Graphics;
-using Pulse.Scripting;
 using Solrivex.Machines;
 using Solrivex.Features;
 using Pulse.Scene;
-using Solrivex.Machines.Interfaces;
-using Pulse.Scripting.Python;
 
 namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 {

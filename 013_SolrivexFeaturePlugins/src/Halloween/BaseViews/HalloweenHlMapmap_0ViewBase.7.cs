@@ -1,13 +1,8 @@
 using Pulse;
-using Pulse.SceneGraph;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.Messaging;
 using Pulse.Utils;
-using Pulse.FSM;
 using ReelEngine;
-using ReelEngine.Common;
-using Pulse.Assets;
 
 using MetroLog;
 

@@ -2,7 +2,6 @@ using System;
 using Pulse.Components;
 using Pulse.Content;
 using Pulse.Scene;
-using Solrivex.Content;
 using Solrivex.Shared;
 using Solrivex.Features;
 using Pulse.Input;

@@ -1,24 +1,12 @@
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using Pulse;
-using Pulse.Core;
-using Pulse.Maths;
 using Pulse.Scene;
 using Pulse.Utils;
 using Pulse.Content;
-using Pulse.Presentation;
-using Pulse.Economy;
 using Pulse.Input;
-using Pulse.Effects;
-using Pulse.Effects.Amplifiers;
-using Pulse.TweenEngine;
-using Pulse.Debug;
-using Pulse.Import.Fla;
-using Pulse.Import;
-using Pulse.Initialization;
 using MetroLog;
 using Pulse.Events;
-using Pulse.Import.States;
 
 #pragma warning disable 1591
 

@@ -1,7 +1,4 @@
-using Solrivex.Common.Interaction;
 using Solrivex.Common.View;
-using Solrivex.Common.View.Extensions;
-using Solrivex.Common.Commands;
 using Pulse.Scene;
 
 namespace Solrivex.FeaturePlugins.Halloween.BaseViews

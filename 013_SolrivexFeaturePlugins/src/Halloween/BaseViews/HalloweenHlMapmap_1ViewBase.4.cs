@@ -1,12 +1,8 @@
 using MetroLog;
 
 using Pulse;
-using Pulse.Controllers;
 using Pulse.Events;
-using Pulse.Messages;
-using Pulse.Reels;
 using Pulse.Scene;
-using Pulse.State;
 
 using ReelEngine;
 

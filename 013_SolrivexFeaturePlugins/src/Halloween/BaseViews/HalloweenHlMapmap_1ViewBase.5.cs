@@ -1,35 +1,9 @@
 using Pulse;
-using Pulse.Animations;
-using Pulse.Assets;
-using Pulse.Core;
-using Pulse.Data;
 using Pulse.Events;
-using Pulse.Helpers;
-using Pulse.Logging;
 using Pulse.Particles;
 using Pulse.Platform;
-using Pulse.Platform.ReelEngineSharp;
 using Pulse.Scene;
-using Pulse.Scene.Components;
-using Pulse.Scene.Components.Camera;
-using Pulse.Scene.Components.Particle;
-using Pulse.Scene.Components.UI;
-using Pulse.Scene.Events;
-using Pulse.Scene.Events.Particle;
-using Pulse.Scene.Events.UI;
-using Pulse.Scene.Events.UI.Base;
-using Pulse.Scene.States;
-using Pulse.Scene.States.Transitions;
-using Pulse.Scene.StateMachines;
-using Pulse.Scene.StateMachines.Transitions;
-using Pulse.StateMachine;
 using MetroLog;
-using Solrivex.Common.Core;
-using Solrivex.Common.Interface;
-using Solrivex.Common.Model.Config;
-using Solrivex.Shared.Model.Command;
-using Solrivex.Common.Interface.ReelEngine;
-using Solrivex.Common.Interface.Patterns;
 
 namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 {

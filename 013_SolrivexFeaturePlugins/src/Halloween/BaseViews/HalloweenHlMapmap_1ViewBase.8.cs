@@ -1,21 +1,9 @@
 #pragma warning disable
 using Pulse;
-using Pulse.DependencyInjection;
 using Pulse.Events;
-using Pulse.FSM;
-using Pulse.Logging;
-using Pulse.Resources;
 using Pulse.Scene;
-using Pulse.Sound;
-using Pulse.UI;
-using Pulse.Scripting;
-using Pulse.State;
 using Pulse.Text;
-using Pulse.ViewStates;
-using Pulse.Serialisation;
 using Solrivex.Common;
-using Solrivex.UI;
-using Solrivex.Services;
 using Solrivex.Features;
 using Solrivex.Machines;
 using Solrivex.Shared;

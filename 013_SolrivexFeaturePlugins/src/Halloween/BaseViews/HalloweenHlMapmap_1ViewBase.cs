@@ -2,11 +2,8 @@ using System;
 using Autofac;
 using Solrivex.Common;
 using Pulse.Components;
-using Pulse.Coordinates;
-using Pulse.Painters;
 using Pulse.Scene;
 using MetroLog;
-using Pulse.Math;
 
 namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 {

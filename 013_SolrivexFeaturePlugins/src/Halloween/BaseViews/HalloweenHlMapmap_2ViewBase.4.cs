@@ -1,19 +1,10 @@
 using Pulse.Input;
-using Pulse.UI;
 using Pulse.Resource;
 using Pulse.Scene;
-using Pulse.Math;
-using Pulse.View;
-using Pulse.Localization;
 using Pulse;
-using Pulse.Managers.Forms;
-using Pulse.Management;
-using Pulse.Tasks;
 using Pulse.Events;
 
 using Pulse.Events;
-using Pulse.Managers.Forms;
-using Pulse.Management;
 using MetroLog;
 	
 namespace Solrivex.FeaturePlugins.Halloween.BaseViews

@@ -1,7 +1,5 @@
 using Pulse;
 using Pulse.Scene;
-using Pulse.Util;
-using Pulse.Layout;
 using Pulse.Input;
 using Solrivex.Common.View;
 

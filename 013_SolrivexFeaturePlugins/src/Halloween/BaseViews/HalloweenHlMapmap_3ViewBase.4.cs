@@ -3,8 +3,6 @@ using MetroLog;
 using Pulse.Scene;
 using Pulse.Utils;
 using Pulse.Events;
-using Pulse.Animation;
-using Pulse.Resources;
 
 namespace Solrivex.FeaturePlugins.Halloween.BaseViews {
 	public partial class HalloweenHlMapmap_3ViewBase : Node {

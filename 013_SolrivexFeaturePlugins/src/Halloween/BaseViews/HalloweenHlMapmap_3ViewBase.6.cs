@@ -1,13 +1,9 @@
 using System.Runtime.CompilerServices;
 using Pulse;
-using Pulse.Assets;
-using Pulse.FX;
 using Pulse.Scene;
-using Pulse.Motion.Actions;
 using Pulse.Text;
 using Pulse.Events;
 using MetroLog;
-using Solrivex.Shared.Managers.Features;
 
 namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 {

@@ -1,31 +1,15 @@
 #pragma warning disable 105
 
 using System.Linq;
-using Facebook.Unity;
 using Solrivex.Shared;
-using Pulse.Animation;
-using Pulse.TickedPath;
-using Pulse.Timers;
 using Pulse.Scene;
 using Game = Pulse.Game;
 using Pulse;
 using Pulse.Events;
-using Pulse.State;
 using Pulse.Input;
-using Solrivex.Shared.Statemachines;
-using Solrivex.Shared.Views;
-using Pulse.Types;
-using Reaper.Common.PulseExtensions;
-using Solrivex.Shared.Logging;
 using MetroLog;
 using ViewBase = Pulse.Scene.Node;
 using Pulse.Actions;
-using Solrivex.Shared.Extensions;
-using Solrivex.Shared.Features;
-using Reaper.Common.Plugin;
-using Solrivex.Shared.EventsExtensions;
-using Solrivex.Shared.ActionExtensions;
-using Solrivex.Common.StateMachines;
 using Solrivex.Common;
 
 /// <summary> Implements the HalloweenHlMapmap_3View_Base node. </summary>

@@ -1,35 +1,17 @@
 using System;
 using Pulse;
-using Pulse.Assets;
-using Pulse.Localisation;
 using Pulse.Input;
-using Pulse.Config;
 using Pulse.Utils;
 using Pulse.Audio;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Scene.Components;
-using Pulse.Scene.Animations;
-using Pulse.Scene.Primitives;
 using Pulse.Particles;
-using Pulse.Physics;
-using Pulse.Maths;
-using Pulse.UI;
-using Pulse.UI.Forms;
 using Pulse.Video;
 using MetroLog;
-using Solrivex.Shared.Interfaces;
 using Solrivex.Shared;
-using Solrivex.Shared.Global;
-using Solrivex.Shared.Communication;
-using Solrivex.Shared.Localisation;
 using Solrivex.Machines;
-using Solrivex.Shared.Events;
-using Solrivex.Shared.Localisation.Infrastructure;
 using Solrivex.Common;
-using Solrivex.Common.Utils;
 using Solrivex.FeaturePlugins.Halloween;
-using Solrivex.FeaturePlugins.Halloween.Infrastructure;
 
 namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 {

@@ -1,19 +1,9 @@
-using Microsoft.Xna.Framework;
 using System;
 using Pulse.Scene;
-using Pulse.Scene.Tween;
-using Pulse.Scene.Fx;
-using Pulse.Animation.StateMachine;
 using Pulse;
 using Pulse.Events;
-using Pulse.Logging;
-using Pulse.Diagnostics;
 using Solrivex.Common;
-using Solrivex.Common.Networking;
 using Solrivex.Common.View;
-using Solrivex.Common.Assets;
-using Solrivex.Common.Extensions;
-using Solrivex.Common.Pm.Views;
 
 namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 {

@@ -3,12 +3,9 @@ using MetroLog;
 using Solrivex.Common.View;
 using Pulse;
 using Pulse.Components;
-using Pulse.Components.Animation;
-using Pulse.Components.Collect;
 using Pulse.Scene;
 using Pulse.Resource;
 using Pulse.Events;
-using Pulse.Awards;
 
 namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 {

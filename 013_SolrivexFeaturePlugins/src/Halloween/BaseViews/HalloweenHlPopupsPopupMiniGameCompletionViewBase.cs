@@ -3,18 +3,8 @@ using MetroLog;
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Xna.Engine.Utils;
-using Pulse.Scene.Pool;
-using Pulse.Scene.Trail;
 using Pulse.Components;
-using Pulse.Xna.Scenes;
-using Pulse.Scene.Sequence;
-using Pulse.Scene.Animation;
-using Pulse.Scene.Anchors;
 using Solrivex.Common.View;
-using Solrivex.Network.Messages.ServerToClient;
-using Solrivex.Network.Messages.ServerToClient.PopupMessages;
-using Solrivex.Shared.MachineState.Popups;
 
 
 namespace Solrivex.FeaturePlugins.Halloween.BaseViews

@@ -6,7 +6,6 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
     using Solrivex.Common.View;
     using Pulse;
     using Pulse.Scene;
-    using Pulse.Scene.StateMachine;
 
     using Event = Pulse.Events.Event;
 

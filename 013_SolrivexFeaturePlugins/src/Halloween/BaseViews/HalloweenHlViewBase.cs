@@ -3,17 +3,10 @@ using System.Xml.Serialization;
 using Solrivex.Common.View;
 using Pulse;
 using Pulse.Content;
-using Pulse.Data;
-using Pulse.Debug;
 using Pulse.Events;
 using Pulse.Graphics;
 using Pulse.Input;
-using Pulse.Math;
-using Pulse.Sound;
 using Pulse.Scene;
-using Pulse.Scene.Layout;
-using Pulse.Utility;
-using Pulse.Scene.Properties;
 
 namespace Solrivex.FeaturePlugins.Halloween.BaseViews {
     public class HalloweenHlViewBase : Node {

@@ -2,7 +2,6 @@ using Solrivex.Common.View;
 using MetroLog;
 using Pulse;
 using Pulse.Events;
-using Pulse.Logging;
 using Pulse.Scene;
 
 namespace Solrivex.FeaturePlugins.Halloween.BaseViews

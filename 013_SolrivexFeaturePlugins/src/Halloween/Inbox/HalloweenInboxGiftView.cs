@@ -1,15 +1,11 @@
 using System;
-using Solrivex.Common.Pop;
 using Solrivex.Common.Util;
 using Solrivex.FeaturePlugins.Halloween.BaseViews;
 using Solrivex.Features.Common.MarketingResources;
 using Solrivex.Features.Inapps.UI;
 using Pulse.Scene;
-using Pulse.Tweener;
 using Solrivex.FeaturePlugins.Halloween.Services;
-using Solrivex.Features.Common.ShowWithDelegate;
 using System;
-using Solrivex.Common.Containers;
 
 namespace Solrivex.FeaturePlugins.Halloween.Inbox
 {

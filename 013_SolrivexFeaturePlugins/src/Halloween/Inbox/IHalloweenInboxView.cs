@@ -1,5 +1,4 @@
 using Solrivex.Features.Inapps.UI;
-using Solrivex.Shared.Logging;
 using Pulse.Scene;
 
 namespace Solrivex.FeaturePlugins.Halloween.Inbox

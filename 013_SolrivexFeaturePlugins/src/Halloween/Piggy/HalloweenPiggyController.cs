@@ -6,8 +6,6 @@ using Solrivex.Common.Operations;
 using Solrivex.Common.Payments.PriceFormatting;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
-using Solrivex.Common.ViewObjectManagement;
-using Solrivex.Common.ViewObjectManagement.ViewObjects.Spritesheets;
 using Solrivex.FeaturePlugins.CashInVegas.Services;
 using Solrivex.FeaturePlugins.Halloween.ClientEvents;
 using Solrivex.Common.Analytics;

@@ -1,5 +1,4 @@
 using System.Linq;
-using Solrivex.Network.Api.Telverio.Dto;
 using Solrivex.Network.Api.Common.Dto;
 
 namespace Solrivex.FeaturePlugins.Halloween.Piggy

@@ -1,8 +1,6 @@
 using Solrivex.Common;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Services;
-using Solrivex.Common.ViewObjectManagement;
-using Solrivex.Common.ViewObjectManagement.ViewObjects.Spritesheets;
 using Solrivex.Common.Util;
 using Solrivex.FeaturePlugins.CashInVegas.Services;
 using MetroLog;

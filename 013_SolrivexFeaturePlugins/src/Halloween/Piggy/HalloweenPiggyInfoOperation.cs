@@ -6,7 +6,6 @@ using Solrivex.FeaturePlugins.Halloween.ClientEvents;
 using System.Threading.Tasks;
 using Solrivex.Common.Payments;
 using Solrivex.Common.DownloadableResources;
-using Solrivex.Common.ViewObjectManagement;
 
 namespace Solrivex.FeaturePlugins.Halloween.Piggy
 {

@@ -1,6 +1,4 @@
 using Solrivex.Common.Util;
-using Solrivex.Common.ViewObjectManagement;
-using Solrivex.Common.ViewObjectManagement.ViewObjects.Spritesheets;
 using Solrivex.FeaturePlugins.Halloween.BaseViews;
 using Pulse;
 using Pulse.Scene;

@@ -2,7 +2,6 @@ namespace Solrivex.FeaturePlugins.Halloween.Piggy
 {
     using BaseViews;
     using Pulse.Scene;
-    using Pulse.Time;
 
     public class HalloweenPiggyTutorialView : HalloweenHlPiggytutorialPopupViewBase
     {

@@ -8,7 +8,6 @@ namespace Solrivex.FeaturePlugins.Halloween.Piggy
     using FeaturePlugins.HeadlinePiggy;
     using Network.Api.Common.Dto;
     using Pulse;
-    using Pulse.Time;
     using System;
     using System.Collections.Generic;
     using System.Linq;

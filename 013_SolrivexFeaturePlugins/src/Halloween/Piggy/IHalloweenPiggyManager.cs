@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Solrivex.Features.Common;
 using Solrivex.Network.Api.Common.Dto;
-using Solrivex.Network.Api.Inapps.Dto;
-using Solrivex.FeaturePlugins.Common.Config;
 using Solrivex.FeaturePlugins.Halloween.Services;
 
 namespace Solrivex.FeaturePlugins.Halloween.Piggy

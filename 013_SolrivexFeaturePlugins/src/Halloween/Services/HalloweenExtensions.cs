@@ -1,7 +1,6 @@
 using Solrivex.Common.Analytics.ClientEventsTracking;
 using Solrivex.Common.Flows;
 using Solrivex.FeaturePlugins.CashInVegas;
-using Solrivex.FeaturePlugins.CashInVegas.Dto;
 using Solrivex.Network.Api.Cashinvegas.Dto;
 using Solrivex.Shared.Utils;
 using System.Collections.Generic;

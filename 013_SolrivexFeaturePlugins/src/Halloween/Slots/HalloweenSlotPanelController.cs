@@ -21,7 +21,6 @@ using Solrivex.Machines.Common;
 using Solrivex.Machines.Slots;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
-using Solrivex.Machines.Slots.Common.Result.Processors;
 using Solrivex.Network.Api.Cashinvegas.Dto;
 using Solrivex.Network.Api.Common.Dto;
 using Pulse;

@@ -1,6 +1,5 @@
 using Solrivex.FeaturePlugins.Halloween.BaseViews;
 using Pulse;
-using Pulse.Math;
 using Pulse.Scene;
 using System;
 

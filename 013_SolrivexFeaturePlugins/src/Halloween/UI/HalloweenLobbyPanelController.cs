@@ -2,7 +2,6 @@ using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
 using Solrivex.FeaturePlugins.CashInVegas.Services;
 using Solrivex.FeaturePlugins.Halloween.Services;
-using Pulse.Diagnostics.Logging;
 using System.Collections.Generic;
 
 namespace Solrivex.FeaturePlugins.Halloween.UI

@@ -4,8 +4,6 @@ using Pulse;
 using Pulse.Scene;
 using Pulse.Input;
 using Pulse.Utils;
-using Pulse.Runtime;
-using Pulse.Animation;
 
 namespace Solrivex.FeaturePlugins.Halloween.UI
 {

@@ -2,7 +2,6 @@ using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
-using Solrivex.Common.VegasLand;
 using Solrivex.Network.Api.Cashinvegas.Dto;
 using Solrivex.FeaturePlugins.Halloween.ClientEvents;
 

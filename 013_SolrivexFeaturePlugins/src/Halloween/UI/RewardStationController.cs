@@ -5,7 +5,6 @@ using Solrivex.Common.Services;
 using Solrivex.Common.Social;
 using Solrivex.Common.Util;
 using Solrivex.FeaturePlugins.Halloween.ClientEvents;
-using Solrivex.FeaturePlugins.Halloween.Runtime;
 using Solrivex.Network.Api.Cashinvegas.Dto;
 
 namespace Solrivex.FeaturePlugins.Halloween.UI

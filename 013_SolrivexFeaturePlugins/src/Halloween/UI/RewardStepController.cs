@@ -6,7 +6,6 @@ using Solrivex.Common.Util;
 using Solrivex.Features.Compensations;
 using Solrivex.Features.Contests.Services;
 using Solrivex.FeaturePlugins.Halloween.ClientEvents;
-using Solrivex.FeaturePlugins.Halloween.Runtime;
 using Solrivex.Features.UplayedFeatures;
 using Solrivex.Network.Api.Cashinvegas.Dto;
 using Solrivex.Shared.Utils;

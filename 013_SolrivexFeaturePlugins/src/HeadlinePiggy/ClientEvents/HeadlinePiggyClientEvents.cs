@@ -1,6 +1,5 @@
 using Solrivex.Common.Analytics;
 using Solrivex.Common.Analytics.ClientEventsTracking;
-using Solrivex.FeaturePlugins.HeadlinePiggy.Models;
 using Solrivex.Shared.Utils;
 
 namespace Solrivex.FeaturePlugins.HeadlinePiggy.ClientEvents

@@ -1,27 +1,18 @@
 using System.Collections.Generic;
 using Autofac.Features.AttributeFilters;
 using Solrivex.Common.Controllers;
-using Solrivex.Common.Navigation;
 using Solrivex.Common.Operations;
 using Solrivex.Features;
 using Solrivex.Features.Common.ExecutionWrappers;
 using Solrivex.Features.PersonalOffers.UI;
-using Solrivex.Features.PersonalOffers.ViewModels;
-using Solrivex.Features.Piggy.Model;
-using Solrivex.Features.Piggy.Views;
-using Solrivex.FeaturePlugins.HeadlinePiggy.Config;
 using Solrivex.FeaturePlugins.HeadlinePiggy.Interfaces;
 using Solrivex.Shared;
-using Solrivex.Subscriptions.Validation;
 using Pulse.Components;
 using Solrivex.Common.Util;
 using Solrivex.Common.View;
-using Solrivex.Features.Commands;
 using Solrivex.Features.Common.UI;
 using Solrivex.Features.Inapps.UI;
 using Solrivex.Network.Api.Common.Dto;
-using Solrivex.Network.Common;
-using Solrivex.Util;
 using Pulse.Scene;
 
 namespace Solrivex.FeaturePlugins.HeadlinePiggy.Inbox

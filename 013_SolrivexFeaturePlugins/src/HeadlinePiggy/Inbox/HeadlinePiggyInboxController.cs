@@ -3,23 +3,14 @@ using System.Threading.Tasks;
 using Solrivex.Common.Intercom;
 using Solrivex.Features.Inapps.UI;
 using Solrivex.Features.PersonalOffers.UI;
-using Solrivex.Features.PersonalOffers.ViewModels;
 using Solrivex.Features;
-using Solrivex.Shared.Threading;
 using MetroLog;
 using Pulse.Components;
-using Solrivex.Common.Navigation;
 using Solrivex.Common.Services;
-using Solrivex.Common.Shell.Services;
-using Solrivex.Features.Common.Validation;
 using Solrivex.Features.Inbox.UI.Controllers;
-using Solrivex.Features.PersonalOffers.Parameters;
 using Solrivex.FeaturePlugins.HeadlinePiggy.ClientEvents;
 using Solrivex.FeaturePlugins.HeadlinePiggy.Interfaces;
-using Solrivex.FeaturePlugins.HeadlinePiggy.Models;
 using Solrivex.Features.PersonalOffers;
-using Solrivex.Network.Base.Util;
-using Pulse.Forms.UiNode;
 using Pulse.Scene;
 
 namespace Solrivex.FeaturePlugins.HeadlinePiggy.Inbox

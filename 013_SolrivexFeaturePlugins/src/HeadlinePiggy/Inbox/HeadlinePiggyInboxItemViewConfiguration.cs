@@ -5,7 +5,6 @@ using Solrivex.Common.View;
 using Solrivex.FeaturePlugins.HeadlinePiggy.Interfaces;
 using Solrivex.Features.FeatureSystem;
 using Solrivex.Features.Inapps.UI;
-using Solrivex.FeaturePlugins.HeadlinePiggy.Resources;
 using Solrivex.FeaturePlugins.HeadlinePiggy.Views;
 using Pulse.Scene;
 

@@ -1,10 +1,6 @@
 using Autofac;
 using Autofac.Features.Indexed;
-using Solrivex.Analytics.Forms.propclickparameters;
-using Solrivex.BaseViews.Forms;
-using Solrivex.Common.Navigation;
 using Solrivex.Common.Services;
-using Solrivex.Common.Util.FormManager;
 using Solrivex.Features;
 using Solrivex.Features.FeatureSystem;
 using Solrivex.Features.Inapps.UI;
@@ -13,7 +9,6 @@ using Solrivex.Features.Inbox.UI.Controllers;
 using Solrivex.FeaturePlugins.HeadlinePiggy.Interfaces;
 using Solrivex.FeaturePlugins.HeadlinePiggy.Views;
 using Solrivex.Features.PersonalOffers.UI;
-using Solrivex.Features.PersonalOffers.ViewModels;
 using Solrivex.Shared;
 using Solrivex.Shared.Utils;
 using Pulse.Scene;

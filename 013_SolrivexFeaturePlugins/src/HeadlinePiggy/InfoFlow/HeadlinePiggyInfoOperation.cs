@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using Solrivex.Common.Controllers;
-using Solrivex.Common.ExecutionResults;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Util;
 using Solrivex.FeaturePlugins.HeadlinePiggy.ClientEvents;

@@ -1,8 +1,6 @@
 using System.Threading.Tasks;
 using Solrivex.Features.Inapps.UI;
 using Solrivex.Network.Api.Common.Dto;
-using Solrivex.Network.Api.Inapps.Dto;
-using Solrivex.Shared.Logging;
 using Pulse.Scene;
 
 namespace Solrivex.FeaturePlugins.HeadlinePiggy.Views

@@ -1,6 +1,5 @@
 using System;
 using Solrivex.Network.Api.Common.Dto;
-using Solrivex.Network.Api.Inapps.Dto;
 using Pulse;
 using Pulse.Scene;
 

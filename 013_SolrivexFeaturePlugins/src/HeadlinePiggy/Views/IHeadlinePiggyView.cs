@@ -1,7 +1,5 @@
 using System;
 using Solrivex.Network.Api.Common.Dto;
-using Solrivex.Network.Api.Inapps.Dto;
-using Solrivex.Shared.Logging;
 using Pulse;
 using Pulse.Scene;
 

@@ -2,8 +2,6 @@ using System;
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.NiceBlend;
-using Pulse.XmlResource;
 using MetroLog;
 using Solrivex.Common.View;
 

@@ -1,8 +1,6 @@
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.NiceBlend;
-using Pulse.XmlResource;
 using MetroLog;
 using Solrivex.Common.View;
 

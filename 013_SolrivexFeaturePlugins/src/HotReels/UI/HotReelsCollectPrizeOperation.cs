@@ -1,5 +1,4 @@
 using Solrivex.Common.Controllers;
-using Solrivex.Common.ExecutionResult;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Util;
 using Solrivex.Features.Common.BundleItems;

@@ -3,10 +3,8 @@ using System.IO;
 using Solrivex.Common.Analytics;
 using Solrivex.Common.Downloading;
 using Solrivex.Common.View;
-using Solrivex.Common.Utils.Extensions;
 using Solrivex.Common.Downloading.Icons;
 using Solrivex.FeaturePlugins.HotReels.ClientEvents;
-using Solrivex.FeaturePlugins.HotReels.ServiceFacades;
 using Solrivex.Features.Common;
 using Solrivex.Network.Api.CrmCampaign.Dto;
 

@@ -1,13 +1,10 @@
 using Solrivex.Common.View;
 using MetroLog;
-using Pulse.ContentManagement;
 using Pulse.Components;
-using Pulse.Core;
 using Pulse.Scene;
 using Pulse.Input;
 using Pulse.Events;
 using Pulse;
-using Solrivex.Shared.Views;
 
 namespace Solrivex.FeaturePlugins.LevelMap.BaseViews
 {

@@ -7,13 +7,8 @@ using Pulse.Graphics;
 using Pulse.Scene;
 using Pulse.Components;
 using MetroLog;
-using Solrivex.Features.Services;
-using Solrivex.Network.Event;
 using Solrivex.Common.View;
 using System.Reflection.Emit;
-using Solrivex.Common.Container;
-using Solrivex.Common.Manager;
-using Solrivex.Common.Bridge;
 
 namespace Solrivex.FeaturePlugins.LevelMap.BaseViews
 {

@@ -1,4 +1,3 @@
-using ReelEngine.ReelAnalysis.Conditions;
 
 
 using Solrivex.Common.View;

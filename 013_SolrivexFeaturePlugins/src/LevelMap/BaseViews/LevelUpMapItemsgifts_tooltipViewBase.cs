@@ -1,7 +1,6 @@
 using MetroLog;
 using Pulse;
 using Solrivex.Common;
-using Solrivex.Common.Content;
 using Solrivex.Common.View;
 using Pulse.Events;
 using Pulse.Scene;

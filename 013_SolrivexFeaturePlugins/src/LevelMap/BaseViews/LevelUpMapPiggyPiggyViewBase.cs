@@ -1,28 +1,12 @@
 using Solrivex.Common;
-using Solrivex.Common.Sound;
 using Solrivex.Common.View;
 using Pulse.Scene;
-using Pulse.Scene.Text;
-using Pulse.Scene.Text.Fonts;
-using Pulse.Tweening;
 
 
-using Pulse.Scene.Transitions;
-using Pulse.Shaders;
 using Pulse;
 using Pulse.Components;
-using Pulse.Animation;
-using Pulse.TextureAtlases;
-using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Input;
-using Solrivex.Common.Animation;
 using Autofac;
-using Solrivex.Common.Localization;
 using Solrivex.Shared;
-using Solrivex.Common.Views;
-using Solrivex.Common.Scene;
-using Solrivex.Common.Scene;
-using Solrivex.Common.Purchase;
 using Solrivex.Common.View;
 
 namespace Solrivex.FeaturePlugins.LevelMap.BaseViews

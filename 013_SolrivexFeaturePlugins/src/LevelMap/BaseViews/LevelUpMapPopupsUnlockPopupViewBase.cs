@@ -1,6 +1,5 @@
 using System;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Events;
 using Pulse.Input;
 using Pulse.Components;
@@ -8,8 +7,6 @@ using Pulse.Scene;
 using Pulse.Utils;
 using Solrivex.Machines;
 using Solrivex.Common.View;
-using Pulse.StateMachine;
-using Pulse.StateMachine.PulseActions;
 using Solrivex.Shared;
 
 namespace Solrivex.FeaturePlugins.LevelMap.BaseViews

@@ -1,14 +1,9 @@
 using System.Linq;
 
 using Pulse.Events;
-using Pulse.Scene.Animation;
-using Pulse.Tween;
-using Pulse.Tween.Animations;
 using Solrivex.Common.View;
-using Solrivex.Common.Network.Response;
 
 
-using Solrivex.Common.AssetLoader;
 
 
 namespace Solrivex.FeaturePlugins.LevelMap.BaseViews {

@@ -5,7 +5,6 @@ using Pulse.Scene;
 using MetroLog;
 using Solrivex.Common.View;
 using Pulse;
-using Pulse.Tween;
 
 namespace Solrivex.FeaturePlugins.LevelMap.BaseViews
 {

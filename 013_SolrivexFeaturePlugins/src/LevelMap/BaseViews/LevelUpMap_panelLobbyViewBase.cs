@@ -1,31 +1,16 @@
 using Pulse;
-using Pulse.Animations;
-using Pulse.Animations.Updates;
 using Pulse.Audio;
-using Pulse.Camera;
 using Pulse.Components;
-using Pulse.Controls;
 using Pulse.Content;
-using Pulse.Controls.Points;
 using Pulse.Graphics;
-using Pulse.MainLoop;
 using Pulse.Particles;
 using Pulse.Scene;
-using Pulse.States;
-using Pulse.Types;
-using Pulse.Ui;
 using Pulse.Utils;
 using Pulse.Events;
-using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Graphics;
 using System;
 using MetroLog;
-using Microsoft.Xna.Framework.Input.Touch;
 using Solrivex.Common.View;
-using Solrivex.Common.Time;
-using Solrivex.Services.ReelEngine.GesturesWrap;
 using reelengine;
-using Solrivex.Common.InputAction;
 
 
 namespace Solrivex.FeaturePlugins.LevelMap.BaseViews

@@ -1,7 +1,6 @@
 using System;
 using Solrivex.Common.View;
 using Pulse;
-using Pulse.State;
 using Pulse.Scene;
 using Pulse.Platform;
 using Pulse.Content;

@@ -1,6 +1,4 @@
 using Autofac;
-using Solrivex.FeaturePlugins.Common.Events;
-using Solrivex.FeaturePlugins.Extensions;
 using Solrivex.Shared.Utils;
 using MetroLog;
 

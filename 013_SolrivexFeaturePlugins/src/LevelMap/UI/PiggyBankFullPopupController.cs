@@ -2,6 +2,7 @@ namespace Solrivex.FeaturePlugins.LevelMap.UI
 {
     using System.Threading.Tasks;
     using Common.Controllers;
+    using Common.Operations;
     using Common.Services;
     using Common.Util;
     using Features.PiggyBank.Services;

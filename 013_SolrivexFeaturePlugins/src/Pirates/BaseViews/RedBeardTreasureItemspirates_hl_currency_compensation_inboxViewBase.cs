@@ -1,46 +1,21 @@
 using System;
 
 using Solrivex.Common;
-using Solrivex.Common.Controller;
-using Solrivex.Common.Handlers;
 using Solrivex.Common.View;
-using Solrivex.Common.Graphics;
-using Solrivex.Common.States;
 
-using Solrivex.Common.Sounds;
 
-using Solrivex.Main.Offerwalls;
 
-using Solrivex.Main.PickerPopups;
 
-using Solrivex.Main.Renderables;
 
-using Solrivex.Main.Sprites;
 
-using Solrivex.Main.Sync;
-using Solrivex.Main.Sync.Batches.BaseActions;
-using Solrivex.Main.Sync.Features;
 using Pulse;
 using Pulse.Input;
 using Pulse.Scene;
-using Pulse.Input.Mapping;
-using Pulse.Input.Gestures;
 using Pulse.Events;
-using Pulse.Events.Handlers;
-using Pulse.Events.StateMachine;
-using Pulse.Flow;
-using Pulse.Flow.Activities;
-using Pulse.Flow.Activities.Events;
-using Pulse.Rendering;
-using Pulse.Rendering.Cameras;
-using Pulse.Resources;
 using Pulse.Storage;
-using Pulse.Tween;
-using Pulse.Util.Garbage;
 
 using MetroLog;
 
-using Solrivex.Common.Play.Match.Board.Double;
 
 using Pulse.Utils;
 using Pulse.Components;

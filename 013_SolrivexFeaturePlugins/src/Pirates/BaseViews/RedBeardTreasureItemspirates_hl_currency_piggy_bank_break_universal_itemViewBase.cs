@@ -1,5 +1,4 @@
 using Solrivex.Features;
-using Solrivex.Features.State;
 using Solrivex.Machines;
 using MetroLog;
 using Pulse;

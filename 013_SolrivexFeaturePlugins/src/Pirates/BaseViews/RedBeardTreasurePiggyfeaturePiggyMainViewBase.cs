@@ -1,10 +1,7 @@
 using System;
 using Pulse;
 using Pulse.Events;
-using Pulse.Ext;
 using Pulse.Scene;
-using Pulse.Theme;
-using Pulse.Components.Animation;
 
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews
 {

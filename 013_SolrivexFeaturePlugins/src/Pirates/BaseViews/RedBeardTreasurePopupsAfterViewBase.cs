@@ -1,9 +1,7 @@
 using System;
 using Pulse;
 using Pulse.Scene;
-using Pulse.Assets;
 using Pulse.Events;
-using Pulse.Scene.PackedVector;
 using MetroLog;
 using Solrivex.Common.View;
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews

@@ -7,7 +7,6 @@ using Pulse.Events;
 using Pulse.Scene;
 using System;
 using Solrivex.Common.View;
-using PulseFramework.SoundSystem;
 
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews
 {

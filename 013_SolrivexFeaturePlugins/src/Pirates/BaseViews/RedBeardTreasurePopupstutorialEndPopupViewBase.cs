@@ -4,8 +4,6 @@ using Solrivex.Common.View;
 using Pulse;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.Scene.Text;
-using Pulse.Components.SlotReel;
 using MetroLog;
 
 

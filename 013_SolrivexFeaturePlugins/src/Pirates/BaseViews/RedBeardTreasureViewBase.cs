@@ -6,15 +6,9 @@ using Pulse;
 using Pulse.Scene;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.Animation;
-using Pulse.Reattach;
 
 using Solrivex.Common.View;
-using Solrivex.Common.Scene;
 using Solrivex.Common;
-using Solrivex.Common.Factories;
-using Solrivex.Common.Localization;
-using Solrivex.FeaturePlugins.Pirates.Core;
 
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
     /// <summary>

@@ -1,12 +1,9 @@
 using Pulse.Scene;
 using Solrivex.Common.View;
 using Pulse.Events;
-using Pulse.Tweening;
 using Pulse;
 using Solrivex.BaseViews;
-using FMOD;
 using System.Runtime.InteropServices;
-using Subgame.Views.Base;
 using Solrivex.Shared;
 
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews {

@@ -1,6 +1,5 @@
 using Pulse.Scene;
 using Pulse;
-using Pulse.Core;
 
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews
 {

@@ -3,16 +3,12 @@ using Pulse.Content;
 using Pulse.Events;
 using Solrivex.Common.View;
 using Pulse.Scene;
-using Pulse.StateMachine;
 using System;
 using Solrivex.Network;
-using Solrivex.Network.Messages;
 using Solrivex.Features;
-using Pulse.Animation;
 using Solrivex.Machines;
 using Solrivex.Shared;
 using Newtonsoft.Json;
-using Pulse.Edit;
 
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews
 {

@@ -3,13 +3,10 @@ using System;
 using Solrivex.Common.View;
 using Pulse;
 using Pulse.Components;
-using Pulse.Tasks;
 using Pulse.Scene;
 
 using Facebook.Common;
-using Facebook.Fusion.BaseViews;
 using Solrivex.BaseViews;
-using Facebook.Common.Machines;
 using Pulse.Events;
 
 using MetroLog;

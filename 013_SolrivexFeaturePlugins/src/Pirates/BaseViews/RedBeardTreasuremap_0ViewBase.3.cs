@@ -1,7 +1,6 @@
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Extensions;
 
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 	public partial class RedBeardTreasuremap_0ViewBase : Node {

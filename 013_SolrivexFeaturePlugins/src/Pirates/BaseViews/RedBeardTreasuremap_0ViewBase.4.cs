@@ -1,11 +1,7 @@
-using Pulse.Assets;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Scene;
 using Pulse;
-using Pulse.FSM;
-using Solrivex.FeaturePlugins.Pirates.Views;
-using Solrivex.FeaturePlugins.Pirates.Controllers;
 using MetroLog;
 
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews

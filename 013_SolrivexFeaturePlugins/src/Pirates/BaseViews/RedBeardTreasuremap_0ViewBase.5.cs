@@ -1,8 +1,5 @@
 using Solrivex.Machines.Common;
-using Solrivex.Machines.Messages;
-using Solrivex.Machines.StateMachines;
 using Solrivex.Common;
-using Solrivex.Logging;
 using MetroLog;
 using Pulse.Events;
 using Pulse.Scene;

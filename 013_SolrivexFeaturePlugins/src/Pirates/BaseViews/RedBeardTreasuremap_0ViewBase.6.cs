@@ -1,9 +1,5 @@
 using Pulse;
-using Pulse.Assemblies;
-using Pulse.Features;
 using Pulse.Scene;
-using Pulse.Tasks;
-using Pulse.Scripts;
 using Pulse.Events;
 using Solrivex.FeaturePlugins;
 using Solrivex.FeaturePlugins.Pirates.BaseViews;
@@ -11,8 +7,6 @@ using Solrivex.Shared;
 using Solrivex.Features;
 using Solrivex.Machines;
 using Solrivex.Common;
-using Solrivex.Logic.Common;
-using Solrivex.ScriptActions;
 using MetroLog;
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews
 {

@@ -1,17 +1,8 @@
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews
 {
 using Pulse;
-using Pulse.Assets;
 using Pulse.Scene;
-using Pulse.Scene.Components;
-using Pulse.Scene.State;
-using Pulse.Scene.Behaviors;
 using Pulse.Events;
-using Pulse.Minis;
-using Pulse.Motion;
-using Pulse.UI;
-    using Pulse.Time;
-using Pulse.Time.Timeline;
 using MetroLog;
 
 

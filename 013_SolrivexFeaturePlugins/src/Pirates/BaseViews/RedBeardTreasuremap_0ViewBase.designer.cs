@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using Pulse.Events;
 using Pulse.Scene;
 using Solrivex.Common;
-using Solrivex.View;
 
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews
 {

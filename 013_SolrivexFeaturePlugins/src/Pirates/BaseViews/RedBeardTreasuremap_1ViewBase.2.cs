@@ -1,17 +1,11 @@
 using Pulse;
 using Pulse.Scene;
-using Pulse.Scene.State;
 
-using Pulse.Assets;
-using Pulse.Unity;
 
-using Pulse.Display.Filters;
 
 using Pulse.Events;
 
-using Pulse.Collections;
 
-using Pulse.Timers;
 using MetroLog;
 
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews

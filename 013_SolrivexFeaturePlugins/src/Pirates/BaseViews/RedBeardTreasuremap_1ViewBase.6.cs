@@ -1,12 +1,9 @@
 using System.Xml.Schema;
-using Facebook.Common.Throttling;
 using Solrivex.Common;
 using Solrivex.Shared;
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Time;
-using ReelEngine.Common;
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews
 {
     public partial class RedBeardTreasuremap_1ViewBase : Node

@@ -2,7 +2,6 @@ using Solrivex.Features;
 using MetroLog;
 using Pulse.Events;
 using Pulse.Scene;
-using ReelEngine.Presenters;
 
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews
 {

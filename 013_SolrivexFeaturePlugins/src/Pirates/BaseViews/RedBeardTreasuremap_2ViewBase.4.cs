@@ -1,21 +1,7 @@
 using Pulse.Scene;
-using Pulse.Motion;
 using Pulse;
-using Pulse.Motion.Modifiers;
-using Pulse.Motion.Easings;
-using Pulse.Resources;
-using Pulse.Time;
-using Pulse.Motion.Physics;
-using Pulse.Motion.Dynamics;
-using Pulse.Drawing;
 using MetroLog;
-using Pulse.ShaderFx.NodeTypes;
-using Solrivex.Common.Audio.Events;
-using Solrivex.Common.Audio;
-using Solrivex.Common.Features;
-using Solrivex.Features.Scenes;
 using Pulse.Events;
-using Solrivex.Features.Services;
 
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews
 {

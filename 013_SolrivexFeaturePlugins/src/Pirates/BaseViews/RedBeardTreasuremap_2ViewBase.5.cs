@@ -1,14 +1,8 @@
 using Pulse;
 using Pulse.Scene;
-using Pulse.Animations;
-using Pulse.Coroutines;
 using Pulse.Events;
-using Pulse.Misc;
-using Pulse.Tweens;
-using Pulse.VideoPlayer;
 using System;
 using MetroLog;
-using Solrivex.Utility;
 
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews
 {

@@ -1,15 +1,9 @@
-using Solrivex.BaseViews.Filters;
 using Solrivex.Common;
-using Solrivex.Common.Animation;
-using Solrivex.Common.HitAreas.BaseViews;
-using Solrivex.Common.Tests;
 using MetroLog;
 using Pulse;
 using Pulse.Events;
-using Pulse.Render;
 using Pulse.Scene;
 using Pulse.Utils;
-using Pulse.Scene.Controls.Particles;
 
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews
 {

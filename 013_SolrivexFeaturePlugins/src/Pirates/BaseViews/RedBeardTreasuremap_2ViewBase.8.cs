@@ -1,13 +1,8 @@
 using Pulse;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.Assets;
 using Pulse.Text;
-using Pulse.FSM;
 using MetroLog;
-using Pulse.Debug;
-using Pulse.Time;
-using Pulse.Extra.HeartBeat;
 
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 	public partial class RedBeardTreasuremap_2ViewBase : Node {

@@ -1,10 +1,8 @@
-using ReelEngine.Common.Graph;
 using Pulse.Scene;
 using Pulse;
 using Pulse.Events;
 using Solrivex.Common;
 using MetroLog;
-using ReelEngine.Common;
 
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews
 {

@@ -1,5 +1,4 @@
 using MetroLog;
-using Pulse.Math;
 using Pulse.Scene;
 
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews

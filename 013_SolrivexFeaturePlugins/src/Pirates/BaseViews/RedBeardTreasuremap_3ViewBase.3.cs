@@ -3,23 +3,14 @@
 using Autofac;
 using MetroLog;
 using Pulse;
-using Pulse.Animations;
 using Pulse.Events;
 using Pulse.Input;
-using Pulse.Logging;
 using Pulse.Scene;
 using Pulse.Utils;
 using Solrivex.Features;
 using Solrivex.Common;
-using Solrivex.Common.Config;
-using Solrivex.Common.Generator;
 using Solrivex.Common.Services;
-using Solrivex.Common.Slot;
 using Solrivex.Common.View;
-using Solrivex.Features.SlotConfig;
-using Solrivex.Features.Audio;
-using Solrivex.Features.Network;
-using Solrivex.Features.Logging;
 
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews
 {

@@ -2,15 +2,10 @@
 // Auto-generated code by ReelEngine Code generator
 //--------------------------------------------------
 using Pulse;
-using Pulse.Scene.Sprites;
 using Pulse.Events;
-using Pulse.Timeline;
 using Pulse.Content;
-using Pulse.Extensions;
 using Pulse.Scene;
-using Solrivex.Common.Extensions;
 using Solrivex.Features.Common;
-using Solrivex.Features.Common.Net;
 
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews
 {

@@ -2,17 +2,9 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews
 {
     using MetroLog;
     using Pulse;
-    using Pulse.Assets;
     using Pulse.Events;
     using Pulse.Resource;
     using Pulse.Scene;
-    using Pulse.Scene.Controls;
-    using Pulse.Scene.Controls.Flow;
-    using Pulse.Scene.Controls.Flow.Animation;
-    using Pulse.Scene.Controls.Swf;
-    using Pulse.Scene.Controls.Tutorial;
-    using Pulse.Scene.Controls.Visual;
-    using Pulse.Scene.Layout;
     
     
     public partial class RedBeardTreasuremap_3ViewBase : Node

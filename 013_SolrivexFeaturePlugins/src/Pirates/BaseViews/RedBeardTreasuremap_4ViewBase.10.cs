@@ -1,13 +1,8 @@
-using Solrivex.Common.Audio;
-using Solrivex.Common.Audio.Control;
 using Solrivex.Common.View;
-using Solrivex.Common.View.Iterators;
-using Solrivex.Features.Pirates.Views;
 using MetroLog;
 using Pulse.Events;
 using System;
 using Pulse.Components;
-using Pulse.Scene.Controls;
 using Pulse.Scene;
 
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews

@@ -2,7 +2,6 @@ using System;
 using Pulse;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.Assets;
 
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
     public partial class RedBeardTreasuremap_4ViewBase : Node {          

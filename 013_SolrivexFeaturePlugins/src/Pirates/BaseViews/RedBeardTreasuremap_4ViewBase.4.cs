@@ -1,14 +1,7 @@
 using Pulse;
-using Pulse.Core;
-using Pulse.Assets;
-using Pulse.Face;
-using Pulse.FXP;
 using Pulse.Input;
 using Pulse.Scene;
 using Pulse.Utils;
-using Pulse.Debug;
-using Pulse.Tasks;
-using Pulse.Serialize;
 using Pulse.Events;
 using MetroLog;
 

@@ -1,31 +1,7 @@
 using Pulse.Scene;
 using Pulse;
 using Pulse.Events;
-using Pulse.Runtime;
-using Plugin;
-using Plugin.Data;
-using Pulse.Resources;
-using Pulse.Config;
-using Pulse.Plugins;
-using Pulse.Config.JsonSettings;
-using Plugin.Tween;
-using Pulse.Plugins.Inapps;
-using Plugin.Managers;
-using Plugin.Tween.Core;
-using Pulse.Dynamics;
 using MetroLog;
-using Plugin.Components;
-using Plugin.Features;
-using SelnoRa.FirebaseComponent;
-using Pulse.Scene.Objects;
-using SelnoRa.Storage.Common;
-using SelnoRa.Storage.Attributes;
-using Solrivex.FeaturePlugins.Shared.Features;
-using Solrivex.FeaturePlugins.Shared.Features.Components.Components;
-using Solrivex.FeaturePlugins.Pirates.Features;
-using Solrivex.FeaturePlugins.MachineState.Base;
-using Solrivex.FeaturePlugins.Shared.Features.Components;
-using Solrivex.FeaturePlugins.Pirates.Features.RedBeardTreasureMap;
 
 
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews

@@ -1,18 +1,9 @@
-using Solrivex.Game;
 using Solrivex.Common;
 using Solrivex.Network;
 using Solrivex.Shared;
-using Solrivex.Shared.Responses;
 using Pulse;
-using Pulse.Extensions;
 using Pulse.Scene;
-using Pulse.Scene.Components;
-using Pulse.Scene.Components.Graphic;
-using Pulse.Scene.Components.Graphic.Animation;
-using Pulse.Scene.Components.Graphic.BitmapFont;
-using Pulse.Scene.Components.Graphic.ParticleSystem;
 using Pulse.Events;
-using Pulse.Math;
 
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
     public partial class RedBeardTreasuremap_4ViewBase : Node {

@@ -1,24 +1,15 @@
 using MetroLog;
 
 using Pulse;
-using Pulse.Log;
 using Pulse.Utils;
 using Pulse.Scene;
 using Pulse.Images;
-using Pulse.Cameras;
 using Pulse.Events;
-using Pulse.Sound2;
 using Pulse.Particles;
-using Pulse.Resources;
-using Pulse.StateMachines;
 
 
 
 using Solrivex.Features;
-using Solrivex.Features.Text;
-using Solrivex.Features.Loader;
-using Solrivex.Features.Marshaller;
-using Solrivex.Features.Exceptions;
 
 
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews

@@ -1,13 +1,10 @@
 using System;
 using Autofac;
 using Solrivex.Common.View;
-using Solrivex.Features.Services;
 using Solrivex.Network;
 using Pulse.Content;
 using Pulse.Scene;
 using Pulse.Events;
-using Solrivex.Features.Services;
-using Solrivex.Features.Network;
 using Solrivex.Network;
 using MetroLog;
 using Pulse.Utils;

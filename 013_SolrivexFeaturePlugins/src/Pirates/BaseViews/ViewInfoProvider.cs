@@ -1,11 +1,7 @@
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews
 {
     using Common.Analytics;
-    using Common.Assets;
-    using Common.UIEngine;
     using Common.View;
-    using Common.Zip;
-    using Logging;
 
     public class ViewInfoProvider : IViewInfoProvider
     {

@@ -4,7 +4,6 @@ using Solrivex.FeaturePlugins.HeadlinePiggy.Interfaces;
 using Solrivex.Features.Common;
 using Solrivex.Network.Api.Pirates.Dto;
 using Solrivex.Network.Api.Slots.Dto;
-using PiratePirateBonus;
 
 namespace Solrivex.FeaturePlugins.Pirates.Services
 {

@@ -1,6 +1,5 @@
 using Pulse.Scene;
 using Solrivex.Common.View;
-using Solrivex.Common.Localization;
 using System;
 using Pulse;
 using MetroLog;

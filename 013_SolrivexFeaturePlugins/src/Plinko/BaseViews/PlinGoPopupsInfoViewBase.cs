@@ -3,19 +3,12 @@ using MetroLog;
 using Solrivex.Common;
 using Solrivex.Common.View;
 using Solrivex.Common.Util;
-using Solrivex.Common.InjectServices;
-using Solrivex.Common.UserConfig;
 using Autofac;
 using Newtonsoft.Json.Linq;
 using Pulse;
 using Pulse.Components;
-using Pulse.Assets;
 using Pulse.Scene;
-using Pulse.Geometry;
-using Pulse.Sound;
-using Pulse.State;
 using Pulse.Events;
-using Pulse.Meta.Procedure;
 
 namespace Solrivex.FeaturePlugins.Plinko.BaseViews
 { 

@@ -1,20 +1,11 @@
 using System;
 using System.Runtime.CompilerServices;
 using MetroLog;
-using Microsoft.Xna.Framework;
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
 using Pulse.Components;
-using ReelEngine.PCL.Events;
-using ReelEngine.PCL.Scene.Nodes;
-using ReelEngine.PCL.Services;
-using ReelEngine.PCL.StateMachine;
 using Solrivex.Common.View;
-using Solrivex.Features.Client;
-using Solrivex.Features.Client.GameNode;
-using Solrivex.Features.Common.Messages;
-using Solrivex.Features.Common.Messages.Ales;
 
 // Part of BaseViews
 

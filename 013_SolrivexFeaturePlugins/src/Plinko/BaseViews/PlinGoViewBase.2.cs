@@ -3,8 +3,6 @@ using MetroLog;
 using Pulse;
 using Pulse.Components;
 using Pulse.Scene;
-using Pulse.Sound;
-using Pulse.Utility;
 using Sce = Pulse.Scene;
 namespace Solrivex.FeaturePlugins.Plinko.BaseViews
 {

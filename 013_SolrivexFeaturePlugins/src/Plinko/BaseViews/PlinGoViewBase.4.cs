@@ -1,19 +1,12 @@
 using Solrivex.Features;
-using Solrivex.Features.Utilities;
-using Solrivex.PlayResult;
 
 using MetroLog;
 
 using Pulse;
-using Pulse.Collections.Generic;
 using Pulse.Events;
-using Pulse.Networking.Network;
 using Pulse.Scene;
 
 
-using Pulse.Scene.ReelEngine;
-using Pulse.Tween;
-using Pulse.Utilities;
 
 namespace Solrivex.FeaturePlugins.Plinko.BaseViews
 {

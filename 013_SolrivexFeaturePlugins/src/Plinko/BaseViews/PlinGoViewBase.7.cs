@@ -1,12 +1,7 @@
 using Pulse;
 using Pulse.Scene;
-using Pulse.Context;
-using Pulse.Concurrency;
-using Pulse.Controls;
 using Pulse.Events;
 using Pulse.Video;
-using Pulse.StateMachines;
-using Pulse.Animations;
 using MetroLog;
 
 namespace Solrivex.FeaturePlugins.Plinko.BaseViews

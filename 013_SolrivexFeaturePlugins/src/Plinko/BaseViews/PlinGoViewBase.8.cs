@@ -1,18 +1,10 @@
-using Solrivex.Features.GameState;
 using Pulse;
-using Pulse.Communication;
-using Pulse.Dependency;
-using Pulse.Prop;
 using Pulse.Scene;
 using System;
 using Pulse.Particles;
 using Solrivex.Shared;
-using Pulse.Loaders;
-using Solrivex.Features.Ticket;
 using Solrivex.Network;
-using Pulse.Tweening;
 using Solrivex.Features;
-using Pulse.StateMachines;
 using Pulse.Events;
 using MetroLog;
 

@@ -1,8 +1,4 @@
 using Pulse.Scene;
-using Pulse.Math;
-using Pulse.Scene.Animation;
-using Pulse.Scene.Animation.Keyframe;
-using Pulse.Scene.Effects.Particles;
 
 namespace Solrivex.FeaturePlugins.Plinko.BaseViews {
 	public partial class PlinGoViewBase : Node {

@@ -1,7 +1,6 @@
 using Solrivex.Common.View;
 using Pulse;
 using Pulse.Events;
-using Pulse.FSM;
 using Pulse.Scene;
 
 using MetroLog;

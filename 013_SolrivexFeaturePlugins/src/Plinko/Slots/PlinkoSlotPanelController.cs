@@ -12,7 +12,6 @@ using Solrivex.Common.Util;
 using Solrivex.Common.View;
 using Solrivex.FeaturePlugins.Plinko.BaseViews;
 using Solrivex.FeaturePlugins.Plinko.ClientEvents;
-using Solrivex.FeaturePlugins.Plinko.Plugin;
 using Solrivex.FeaturePlugins.Plinko.Services;
 using Solrivex.Features.Banners.Services;
 using Solrivex.Features.Common;
@@ -29,7 +28,6 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Scene;
-using Pulse.Util.Extensions;
 using ReelEngine.GameComponentsProviders;
 
 namespace Solrivex.FeaturePlugins.Plinko.Slots

@@ -14,7 +14,6 @@ using Solrivex.Features.FeatureSystem;
 using Facebook.Common;
 using MetroLog;
 using Solrivex.Common;
-using Solrivex.Common.Payments.Components;
 using Solrivex.Features.Contests.UI;
 
 namespace Solrivex.FeaturePlugins.Plinko.UI

@@ -5,10 +5,7 @@ using MetroLog.Targets;
 using Pulse;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.Logger;
 using Pulse.Scene;
-using Pulse.Scene.Layout;
-using Pulse.Tools;
 
 
 namespace Solrivex.FeaturePlugins.PuzzleHl.BaseViews {

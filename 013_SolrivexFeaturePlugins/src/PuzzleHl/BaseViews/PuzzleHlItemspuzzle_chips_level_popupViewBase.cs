@@ -1,30 +1,11 @@
 using Autofac;
-using Solrivex.Common.Localization;
-using Solrivex.Common.Scene;
-using Solrivex.Common.Screen;
 using Solrivex.Common.View;
-using Solrivex.Common.View.Bound;
-using Solrivex.Common.View.Control;
-using Solrivex.Common.View.Navigation;
-using Solrivex.Common.Workspace;
-using Solrivex.EImages;
 using Solrivex.Features;
-using Solrivex.Resources;
-using Solrivex.ScenarioMachine;
-using Solrivex.Scenes;
-using Solrivex.Shapes;
-using Solrivex.Workspace;
 using MetroLog;
 using Pulse;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.Scenario;
 using Pulse.Scene;
-using Pulse.Scene.Fonts;
-using Pulse.Scene.Images;
-using Pulse.Screen;
-using Pulse.Screens;
-using Pulse.Time;
 
 namespace Solrivex.FeaturePlugins.PuzzleHl.BaseViews
 {

@@ -1,13 +1,9 @@
-using FarseerPhysics.Interfaces;
 using Solrivex.Common.View;
-using Solrivex.Common.View.Nodes;
 using Solrivex.Features;
 using Solrivex.Shared;
-using Microsoft.Xna.Framework;
 using Pulse;
 using Pulse.Scene;
 using MetroLog;
-using Pulse.Core;
 
 namespace Solrivex.FeaturePlugins.PuzzleHl.BaseViews
 {

@@ -1,16 +1,12 @@
-using Solrivex.Features.Services.MetaGame;
-using Solrivex.Features.Services.PuzzleHl;
 using Solrivex.Common;
 using Autofac;
 using Solrivex.Features;
 using Solrivex.Shared;
-using Solrivex.Shared.MetaGame;
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
 using MetroLog;
 using Events = Pulse.Events;
-using Solrivex.Shared.PuzzleHl;
 namespace Solrivex.FeaturePlugins.PuzzleHl.BaseViews {
 	public partial class PuzzleHlViewBase : Node {
 		/// <summary>

@@ -1,20 +1,12 @@
 using Autofac;
 
 using Pulse;
-using Pulse.Common;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Scene.Animations;
-using Pulse.States;
 using Pulse.Actions;
-using Pulse.Visuals;
-using Pulse.Effects;
 using Pulse.Utils;
-using Pulse.ReelEngine;
 
 using Solrivex.Common;
-using Solrivex.Common.Cheats;
-using Solrivex.Common.Scene;
 using Solrivex.Common.View;
 
 using MetroLog;

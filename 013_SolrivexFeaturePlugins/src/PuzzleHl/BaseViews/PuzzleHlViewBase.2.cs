@@ -1,4 +1,3 @@
-using Solrivex.Features.PuzzleHl;
 using MetroLog;
 using Pulse;
 using Pulse.Scene;

@@ -1,17 +1,10 @@
 using Pulse;
-using Pulse.Collider;
 using Pulse.Events;
-using Pulse.Physics;
 using Pulse.Scene;
-using Pulse.StateMachine;
 using Newtonsoft.Json.Linq;
 using MetroLog;
 
-using Solrivex.FeaturePlugins.Common;
-using Solrivex.FeaturePlugins.LoadingSplash;
-using Solrivex.FeaturePlugins.OverlayMain;
 using Solrivex.FeaturePlugins.PuzzleHl;
-using Solrivex.FeaturePlugins.ThemeLoader;
 
 namespace Solrivex.FeaturePlugins.PuzzleHl.BaseViews
 {

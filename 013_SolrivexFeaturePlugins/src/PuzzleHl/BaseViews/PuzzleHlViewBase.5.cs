@@ -1,15 +1,5 @@
 using Solrivex.Common;
-using Solrivex.Common.Sounds;
 using Solrivex.Common.Util;
-using Solrivex.Features.BonusPromos;
-using Solrivex.Features.Lobbies;
-using Solrivex.Shared.Logic.Machines.Cruise;
-using Solrivex.Shared.Logic.Machines.Reel.Rectangular;
-using Solrivex.Shared.Sounds;
-using Solrivex.Shared.Visualization;
-using Solrivex.Shared.Visualization.Win;
-using Solrivex.UI.Common;
-using Solrivex.Common.Money;
 using Pulse;
 using Pulse.Scene;
 using MetroLog;

@@ -1,32 +1,7 @@
-using Solrivex.Common.Config;
-using Solrivex.FeaturePlugins.Common.Audio;
-using Solrivex.FeaturePlugins.Common.Commands;
-using Solrivex.FeaturePlugins.Common.CurrencyValue;
-using Solrivex.FeaturePlugins.Common.DisplayText;
-using Solrivex.FeaturePlugins.Common.DomainEvent;
-using Solrivex.FeaturePlugins.Common.Overlay;
-using Solrivex.FeaturePlugins.Common.Overlay.SystemOverlayProvided;
-using Solrivex.FeaturePlugins.Common.Persistence;
-using Solrivex.FeaturePlugins.Common.UserProfile;
-using Solrivex.Features.Reel.Machine;
-using Solrivex.Machines.SingleBet.States;
 using MetroLog;
-using Pulse.Common.States.Machines;
-using Pulse.Common.States;
-using Pulse.Tweening.Effects;
-using Pulse.Tweening.Paths;
-using Pulse.Assets;
-using Pulse.Common.States.Transitions;
-using Pulse.Common.States.Transitions.TransitionSystem;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Math;
-using Solrivex.FeaturePlugins.Common.Command;
 using Solrivex.Common;
-using Solrivex.FeaturePlugins.Common;
-using Solrivex.FeaturePlugins.PuzzleHl.CustomViews;
-using Solrivex.FeaturePlugins.PuzzleHl.CustomViews.HierarchyViews;
-using Solrivex.FeaturePlugins.PuzzleHl.Model;
 
 
 namespace Solrivex.FeaturePlugins.PuzzleHl.BaseViews

@@ -7,8 +7,6 @@ using Pulse.Events;
 using Solrivex.Machines;
 using Solrivex.Common.View;
 using Solrivex.Common.FileSystem;
-using Solrivex.Common.Machines;
-using Solrivex.Common.History;
 using MetroLog;
 
 namespace Solrivex.FeaturePlugins.PuzzleHl.BaseViews

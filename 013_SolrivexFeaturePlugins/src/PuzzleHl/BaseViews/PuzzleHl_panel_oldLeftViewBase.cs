@@ -3,7 +3,6 @@ using System;
 using MetroLog;
 using Pulse;
 using Pulse.Components;
-using Pulse.Views;
 using Pulse.Content;
 using Pulse.Events;
 using Pulse.Scene;

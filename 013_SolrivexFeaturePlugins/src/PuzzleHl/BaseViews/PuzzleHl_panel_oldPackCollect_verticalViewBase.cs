@@ -3,22 +3,12 @@
 namespace Solrivex.FeaturePlugins.PuzzleHl.BaseViews
 {
     using Autofac;
-    using Solrivex.Common.Extensions;
-    using Solrivex.Common.Features.Factory;
     using Solrivex.Common.View;
-    using Solrivex.FeaturePlugins.PuzzleHl.Views;
     using MetroLog;
     using Pulse;
     using Pulse.Scene;
-    using Pulse.Content.Extensions;
     using Pulse.Components;
     using Pulse.Events;
-    using Microsoft.Xna.Framework.Graphics;
-    using Pulse.Scene.Preview;
-    using Pulse.Factories;
-    using Pulse.Exceptions;
-    using Pulse.Diagnostics;
-    using Microsoft.Xna.Framework;
     ///<summary>
     ///GENERATED FROM PreviewID=FeaturePlugins.PuzzleHl.BaseViews.PuzzleHl_panel_oldPackCollect_verticalViewBaseCS
     ///</summary>

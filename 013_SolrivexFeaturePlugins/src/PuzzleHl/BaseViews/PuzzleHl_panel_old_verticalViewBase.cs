@@ -5,7 +5,6 @@ using MetroLog;
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Timer;
 
 namespace Solrivex.FeaturePlugins.PuzzleHl.BaseViews
 {

@@ -1,4 +1,3 @@
-using Pulse.Factories;
 using Solrivex.Common.View;
 
 using Autofac;

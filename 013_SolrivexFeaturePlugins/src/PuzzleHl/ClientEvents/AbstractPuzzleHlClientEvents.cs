@@ -1,5 +1,4 @@
 using Autofac;
-using Solrivex.FeaturePlugins.Common.Events;
 using Solrivex.Shared.Utils;
 using MetroLog;
 

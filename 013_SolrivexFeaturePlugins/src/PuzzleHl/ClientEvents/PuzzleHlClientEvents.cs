@@ -1,6 +1,5 @@
 using Solrivex.Common.Analytics;
 using Solrivex.Common.Analytics.ClientEventsTracking;
-using Solrivex.Shared.DataModel;
 using Solrivex.Shared.Utils;
 
 namespace Solrivex.FeaturePlugins.PuzzleHl.ClientEvents

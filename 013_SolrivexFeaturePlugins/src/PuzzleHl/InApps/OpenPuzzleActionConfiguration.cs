@@ -1,7 +1,6 @@
 using Solrivex.FeaturePlugins.PuzzleHl.Actions;
 using Solrivex.FeaturePlugins.PuzzleHl.Services;
 using Solrivex.Features.Inapps.Services;
-using Solrivex.Features.Inbox.UI.Popups;
 using Solrivex.Network.Api.Inapp.Dto;
 using System;
 

@@ -7,7 +7,6 @@ using Solrivex.Features.FeatureSystem;
 using Solrivex.Features.Inapps.UI;
 using Solrivex.FeaturePlugins.PuzzleHl.Services;
 using Solrivex.FeaturePlugins.PuzzleHl.UI;
-using Solrivex.Machines.UI;
 using Pulse;
 
 namespace Solrivex.FeaturePlugins.PuzzleHl.Inbox

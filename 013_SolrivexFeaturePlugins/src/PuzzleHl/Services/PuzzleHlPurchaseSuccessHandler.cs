@@ -3,7 +3,6 @@ using Solrivex.Common.Operations;
 using Solrivex.Features.Common;
 using Solrivex.Features.PaymentSituations.Services;
 using Solrivex.Network.Api.Payment.Dto;
-using Pulse.Util;
 
 namespace Solrivex.FeaturePlugins.PuzzleHl.Services
 {

@@ -5,21 +5,13 @@ using Solrivex.Common.View;
 using Solrivex.Features.Common;
 using Solrivex.FeaturePlugins.PuzzleHl.BaseViews;
 using Solrivex.FeaturePlugins.PuzzleHl.ClientEvents;
-using Solrivex.FeaturePlugins.PuzzleHl.Gameplay.Partial;
-using Solrivex.FeaturePlugins.PuzzleHl.Machines;
-using Solrivex.FeaturePlugins.PuzzleHl.Main.Partial;
 using Solrivex.FeaturePlugins.PuzzleHl.Services;
 using Solrivex.FeaturePlugins.PuzzleHl.UI;
 using Solrivex.Machines;
 using Solrivex.Machines.Common;
-using Solrivex.Resources.Shared.UI;
 using Pulse;
-using Pulse.CommandInput;
-using Pulse.Drawables;
 using Pulse.Input;
-using Pulse.Models;
 using Pulse.Scene;
-using Pulse.Util;
 
 namespace Solrivex.FeaturePlugins.PuzzleHl.Slots
 {

@@ -2,27 +2,17 @@ using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
 using Solrivex.Common.View;
-using Solrivex.Common.View.Config;
 using Solrivex.Features.Common;
 using Solrivex.Features.FeatureSystem;
-using Solrivex.Features.Levels.Indicators;
 using Solrivex.Machines;
 using Solrivex.Machines.Common;
-using Solrivex.Machines.FeatureComponents;
 using Solrivex.Network.Api.Inapp.Dto;
-using Pulse.CommandInput;
 using Pulse.Input;
-using Pulse.Util;
 using Autofac;
 using Solrivex.FeaturePlugins.PuzzleHl.Actions;
-using Solrivex.FeaturePlugins.PuzzleHl.Android.Views;
 using Solrivex.FeaturePlugins.PuzzleHl.ClientEvents;
-using Solrivex.FeaturePlugins.PuzzleHl.Gameplay.Partial;
-using Solrivex.FeaturePlugins.PuzzleHl.Machines;
-using Solrivex.FeaturePlugins.PuzzleHl.Main.Partial;
 using Solrivex.FeaturePlugins.PuzzleHl.Services;
 using Solrivex.FeaturePlugins.PuzzleHl.UI;
-using Solrivex.Telemetry.Api;
 
 namespace Solrivex.FeaturePlugins.PuzzleHl.Slots
 {

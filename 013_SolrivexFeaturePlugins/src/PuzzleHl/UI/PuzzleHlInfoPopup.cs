@@ -2,7 +2,6 @@ using Solrivex.FeaturePlugins.PuzzleHl.BaseViews;
 using Solrivex.FeaturePlugins.PuzzleHl.ClientEvents;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
-using Solrivex.Common.Query;
 using Solrivex.Common.Util;
 using Pulse;
 using Pulse.Components;

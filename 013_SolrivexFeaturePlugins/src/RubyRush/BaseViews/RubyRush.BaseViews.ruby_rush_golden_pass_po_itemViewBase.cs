@@ -1,11 +1,9 @@
 #pragma warning disable 169
 using Pulse.Scene;
-using Pulse.FSM;
 using Solrivex.Common.View;
 using Solrivex.Common;
 using Autofac;
 using Pulse;
-using Pulse.Assets;
 
 namespace Solrivex.FeaturePlugins.RubyRush.BaseViews
 {	

@@ -1,12 +1,10 @@
 #pragma warning disable 169
 using System;
 using Pulse.Scene;
-using Pulse.FSM;
 using Solrivex.Common.View;
 using Solrivex.Common;
 using Autofac;
 using Pulse;
-using Pulse.Assets;
 
 namespace Solrivex.FeaturePlugins.RubyRush.BaseViews
 {	

@@ -6,13 +6,7 @@ using Pulse.Events;
 using Solrivex.Shared;
 using Pulse;
 using Pulse.Graphics;
-using Pulse.Services;
-using Pulse.ParticleSystem;
-using Pulse.Sound;
 using Pulse.Video;
-using Pulse.Graphics.Water;
-using Pulse.Animation;
-using Pulse.Tween;
 namespace Solrivex.FeaturePlugins.RubyRush.BaseViews {
 /// <summary>
 /// Single-holder counterpart of the big background view; it resolves one "itemHolder" under "Modes"

@@ -6,13 +6,7 @@ using Pulse.Events;
 using Solrivex.Shared;
 using Pulse;
 using Pulse.Graphics;
-using Pulse.Services;
-using Pulse.ParticleSystem;
-using Pulse.Sound;
 using Pulse.Video;
-using Pulse.Graphics.Water;
-using Pulse.Animation;
-using Pulse.Tween;
 namespace Solrivex.FeaturePlugins.RubyRush.BaseViews {
 /// <summary>
 /// Like the free big background view, but it also resolves "lockStates", a second state machine

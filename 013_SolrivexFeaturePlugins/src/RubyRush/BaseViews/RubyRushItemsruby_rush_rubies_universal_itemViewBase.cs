@@ -1,16 +1,11 @@
 using System.Diagnostics;
 using Solrivex.Common.View;
-using Solrivex.Event;
 using MetroLog;
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
 using Pulse.Components;
-using Pulse.Services;
-using Pulse.ResMngr;
-using Solrivex.Common.Decorators;
 using Solrivex.Common;
-using Pulse.Transitions;
 
 namespace Solrivex.FeaturePlugins.RubyRush.BaseViews
 {

@@ -1,5 +1,4 @@
 using System;
-using Microsoft.Xna.Framework;
 using MetroLog;
 
 using Solrivex.Common.View;

@@ -3,7 +3,6 @@ using Solrivex.Common.View;
 using Pulse;
 using Pulse.Scene;
 using Pulse.Components;
-using Pulse.Assets;
 using Pulse.Content;
 using MetroLog;
 using Pulse.Events;

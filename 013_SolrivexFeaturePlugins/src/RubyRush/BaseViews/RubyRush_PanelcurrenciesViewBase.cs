@@ -1,7 +1,6 @@
 using Solrivex.Common.View;
 using Pulse.Scene;
 using Pulse.Components;
-using Microsoft.Xna.Framework;
 
 namespace Solrivex.FeaturePlugins.RubyRush.BaseViews
 {

@@ -7,9 +7,7 @@ using Solrivex.Common.View;
 using Pulse;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.Geometry;
 using Pulse.Input;
-using Pulse.Animation;
 using Pulse.Particles;
 
 using MetroLog;

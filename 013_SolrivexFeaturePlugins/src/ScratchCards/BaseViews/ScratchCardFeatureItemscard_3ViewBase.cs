@@ -1,9 +1,7 @@
 using MetroLog;
 using Pulse;
 using Pulse.Scene;
-using Pulse.Effects;
 using Pulse.Events;
-using Pulse.Resources;
 using Solrivex.Common.View;
 
 namespace Solrivex.FeaturePlugins.ScratchCards.BaseViews

@@ -3,14 +3,9 @@ using MetroLog;
 using Pulse;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.Scene.Resources;
 using Pulse.Scene;
-using Solrivex.BaseViews.TransitionView;
 using System.Diagnostics.CodeAnalysis;
-using Pulse.Scene.Interaction;
-using Pulse.Scene.Transformers;
 using Pulse.Utils;
-using Pulse.Utils.Animation;
 namespace Solrivex.FeaturePlugins.ScratchCards.BaseViews
 {
     /// <summary>

@@ -4,16 +4,10 @@
 using Solrivex.Common.View;
 using MetroLog;
 using Pulse;
-using Pulse.Animation;
 using Pulse.Audio;
 using Pulse.Events;
 using Pulse.Input;
-using Pulse.Network;
-using Pulse.Presenter;
-using Pulse.Resources.XPackage;
 using Pulse.Scene;
-using Pulse.Threading;
-using Pulse.UI;
 using Pulse.Utils;
 using System;
 

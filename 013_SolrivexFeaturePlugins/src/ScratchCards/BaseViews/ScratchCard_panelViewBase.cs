@@ -8,11 +8,8 @@ using Pulse;
 using Solrivex.Common;
 using Pulse.Components;
 using Pulse.Input;
-using Pulse.State;
 using Pulse.Events;
-using Pulse.Xml;
 using Pulse.Utils;
-using Pulse.Scene.Resources;
 
 namespace Solrivex.FeaturePlugins.ScratchCards.BaseViews
 {

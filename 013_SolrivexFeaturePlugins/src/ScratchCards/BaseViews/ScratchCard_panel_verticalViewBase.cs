@@ -1,6 +1,5 @@
 using System;
 using Solrivex.Common;
-using Solrivex.Common.Configuration;
 using Solrivex.Common.View;
 using Pulse;
 using Pulse.Events;

@@ -2,9 +2,6 @@ using System;
 using Pulse;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.Util;
-using Pulse.Drawing;
-using Pulse.Timers;
 using Pulse.Input;
 using Solrivex.Common.View;
 

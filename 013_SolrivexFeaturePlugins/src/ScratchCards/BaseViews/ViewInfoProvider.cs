@@ -1,9 +1,7 @@
 #pragma warning disable 1591
 using System;
 using System.Collections.Generic;
-using Solrivex.Common.General;
 using Solrivex.Common.View;
-using UIInfo;
 
 namespace Solrivex.FeaturePlugins.ScratchCards.BaseViews
 {

@@ -1,10 +1,5 @@
 using Solrivex.Common.Logging;
-using Solrivex.Common.Metrics;
-using Solrivex.Common.Utils;
 using Solrivex.Features;
-using Solrivex.Features.ClientEvents;
-using Solrivex.Services.Inapps.ClientProperties;
-using Solrivex.Services.Inapps.Triggering;
 using Solrivex.FeaturePlugins.ScratchCards.Services;
 using Solrivex.Shared.Utils;
 

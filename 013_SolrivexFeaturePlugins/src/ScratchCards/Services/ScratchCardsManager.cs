@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Solrivex.Common.Constants;
 using Solrivex.Common.DownloadableResources;
 using Solrivex.Common.Network.Exceptions;
 using Solrivex.Common.Services;
@@ -13,7 +12,6 @@ using Solrivex.FeaturePlugins.ScratchCards.Exceptions;
 using Solrivex.FeaturePlugins.ScratchCards.UI;
 using Solrivex.Network.Api;
 using Solrivex.Network.Api.Common.Dto;
-using Solrivex.Network.Api.ReplaySpin.Dto;
 using Solrivex.Network.Api.ScratchCards;
 using Solrivex.Network.Api.ScratchCards.Dto;
 using Solrivex.Network.Api.Slots.Dto;

@@ -1,4 +1,3 @@
-using Solrivex.CommonUI.BaseViews.PulseViews;
 using Pulse.Scene;
 using Solrivex.FeaturePlugins.ScratchCards.BaseViews;
 

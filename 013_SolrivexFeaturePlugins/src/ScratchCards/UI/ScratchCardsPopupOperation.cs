@@ -1,7 +1,6 @@
 namespace Solrivex.FeaturePlugins.ScratchCards.UI
 {
     using Common.Controllers;
-    using Common.Models;
     using Common.Operations;
     using Common.Util;
     using Features.Common.ExecutionWrappers;

@@ -11,7 +11,6 @@ namespace Solrivex.FeaturePlugins.ScratchCards.UI
     using System.Threading.Tasks;
     using BaseViews;
     using MetroLog;
-    using UI.Rounds;
     using ViewFactory;
 
     /// <summary>

@@ -1,4 +1,3 @@
-using Solrivex.FeaturePlugins.ScratchCards.UI.Rounds;
 using Solrivex.FeaturePlugins.ScratchCards.ViewFactory;
 using Pulse.Scene;
 

@@ -1,12 +1,6 @@
 using Pulse.Scene;
-using Microsoft.Xna.Framework.Graphics;
-using Pulse.Animation;
-using Pulse.Assets;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.Tweens;
-using Pulse.Storyboards;
-using Pulse.Sound;
 using Solrivex.Common.View;
 using Pulse;
 using _System = System;

@@ -17,49 +17,49 @@ namespace Solrivex.FeaturePlugins.SideBet.BaseViews
 
 			result.Add(new Tuple<Type, ViewInfo>(typeof(SideBet_panelViewBase), 
 			new ViewInfo("Features/SideBet/SideBet_panel.zip", "scene"
-			,new [] { AspectType.Common }
+			,new [] { AspectType.Undefined }
 			)));
 
 			// Same archive as the entry above, under a different scene name for the left-side
 			// panel.
 			result.Add(new Tuple<Type, ViewInfo>(typeof(SideBet_panelLeftViewBase), 
 			new ViewInfo("Features/SideBet/SideBet_panel.zip", "sceneLeft"
-			,new [] { AspectType.Common }
+			,new [] { AspectType.Undefined }
 			)));
 
 			result.Add(new Tuple<Type, ViewInfo>(typeof(SideBetItemsfinishUpChallengeInboxViewBase), 
 			new ViewInfo("Features/SideBet/SideBetItems.zip", "finishUpChallengeInbox"
-			,new [] { AspectType.Common }
+			,new [] { AspectType.Undefined }
 			)));
 
 			result.Add(new Tuple<Type, ViewInfo>(typeof(SideBetItemsside_bets_currency_lobby_badgeViewBase), 
 			new ViewInfo("Features/SideBet/SideBetItems.zip", "side_bets_currency_lobby_badge"
-			,new [] { AspectType.Common }
+			,new [] { AspectType.Undefined }
 			)));
 
 			result.Add(new Tuple<Type, ViewInfo>(typeof(SideBetItemsside_bets_currency_successViewBase), 
 			new ViewInfo("Features/SideBet/SideBetItems.zip", "side_bets_currency_success"
-			,new [] { AspectType.Common }
+			,new [] { AspectType.Undefined }
 			)));
 
 			result.Add(new Tuple<Type, ViewInfo>(typeof(SideBetPopupsViewBase), 
 			new ViewInfo("Features/SideBet/SideBetPopups.zip", "scene"
-			,new [] { AspectType.Common }
+			,new [] { AspectType.Undefined }
 			)));
 
 			result.Add(new Tuple<Type, ViewInfo>(typeof(SideBetPopupsCompletedPopupViewBase), 
 			new ViewInfo("Features/SideBet/SideBetPopups.zip", "sceneCompletedPopup"
-			,new [] { AspectType.Common }
+			,new [] { AspectType.Undefined }
 			)));
 
 			result.Add(new Tuple<Type, ViewInfo>(typeof(SideBetPopupsFailedPopupViewBase), 
 			new ViewInfo("Features/SideBet/SideBetPopups.zip", "sceneFailedPopup"
-			,new [] { AspectType.Common }
+			,new [] { AspectType.Undefined }
 			)));
 
 			result.Add(new Tuple<Type, ViewInfo>(typeof(SideBetPopupstaskSceneViewBase), 
 			new ViewInfo("Features/SideBet/SideBetPopups.zip", "taskScene"
-			,new [] { AspectType.Common }
+			,new [] { AspectType.Undefined }
 			)));
 
 			return result;

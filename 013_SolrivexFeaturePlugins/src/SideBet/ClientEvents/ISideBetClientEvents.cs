@@ -1,4 +1,3 @@
-using Solrivex.Features.ClientEvents;
 using Solrivex.Shared.Utils;
 
 namespace Solrivex.FeaturePlugins.SideBet.ClientEvents

@@ -3,7 +3,6 @@ using Solrivex.Common.Services;
 using Solrivex.Features.FeatureSystem;
 using Solrivex.Features.Inapps.UI;
 using Solrivex.Features.Inbox.UI.Controllers;
-using Solrivex.Features.PersonalOffers.UI.InAppViews;
 
 namespace Solrivex.FeaturePlugins.SideBet.Inbox
 {

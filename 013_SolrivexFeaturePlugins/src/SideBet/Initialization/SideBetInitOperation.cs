@@ -1,6 +1,4 @@
 using Solrivex.Common.Analytics;
-using Solrivex.Common.Extensions;
-using Solrivex.Common.Logger;
 using Solrivex.Common.Operations;
 using Solrivex.FeaturePlugins.SideBet.Services;
 using System.Threading.Tasks;

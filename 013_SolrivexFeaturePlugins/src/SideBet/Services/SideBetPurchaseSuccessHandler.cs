@@ -6,7 +6,6 @@ using Solrivex.Features.PaymentSituations.Services;
 using Solrivex.Features.PaymentSituations.UI;
 using Solrivex.FeaturePlugins.SideBet.Initialization;
 using Solrivex.Network.Api.Payment.Dto;
-using Pulse.Threading;
 
 namespace Solrivex.FeaturePlugins.SideBet.Services
 {

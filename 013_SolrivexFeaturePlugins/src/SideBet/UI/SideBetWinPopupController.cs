@@ -1,5 +1,4 @@
 using Solrivex.Common.Controllers;
-using Solrivex.Common.Operations.Presenters;
 using Solrivex.Common.Services;
 using Solrivex.Common.Social;
 using Solrivex.Common.Util;

@@ -1,6 +1,5 @@
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
-using Solrivex.Common.Operations.Presenters;
 using Solrivex.Common.Util;
 using Solrivex.Features.Common.ExecutionWrappers;
 using Solrivex.Network.Api.SideBets.Dto;

@@ -2,27 +2,11 @@ using System;
 using Pulse;
 using Pulse.Utils;
 using Pulse.Components;
-using Pulse.Timeline.Effects;
-using Pulse.Timeline.Interpolation;
-using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Graphics;
 using Pulse.Events;
-using Pulse.Timeline.CustomInterpolation;
-using Windows.System;
-using Pulse.Timeline;
-using Windows.UI.Input;
-using Windows.System.Display;
-using Windows.Graphics.Display;
 using Pulse.Input;
-using Pulse.Scene.Serializable;
 using Pulse.Scene;
-using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Input.Touch;
-using Pulse.Scene.Emitter.ParticleCells;
 using Solrivex.Common.View;
-using Solrivex.Common.Perfomance;
 using MetroLog;
-using Solrivex.Common.Assets;
 
 namespace Solrivex.FeaturePlugins.SnakesAndLadders.BaseViews
 {

@@ -1,17 +1,13 @@
 using Solrivex.Common;
 using Solrivex.Common.View;
 using Pulse;
-using Pulse.Animations;
 using Pulse.Audio;
 using Pulse.Components;
 using Pulse.Content;
-using Pulse.Data;
 using Pulse.Events;
 using Pulse.Graphics;
 using Pulse.Input;
 using Pulse.Scene;
-using Pulse.Timers;
-using Pulse.Triggers;
 using ReelEngine;
 
 namespace Solrivex.FeaturePlugins.SnakesAndLadders.BaseViews

@@ -1,8 +1,6 @@
-using Solrivex.Common.Common;
 using Solrivex.Common.View;
 using MetroLog;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Input;

@@ -3,7 +3,6 @@ using Solrivex.Common;
 using Solrivex.Common.View;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.ReelPresentation;
 using Pulse.Components;
 namespace Solrivex.FeaturePlugins.SnakesAndLadders.BaseViews
 {

@@ -4,10 +4,8 @@ namespace Solrivex.FeaturePlugins.SnakesAndLadders.BaseViews
     using Pulse.Components;
     using Pulse.Scene;
     using MetroLog;
-    using Pulse.Assets;
     using Pulse;
     using Pulse.Events;
-    using Pulse.Renderer;
     using Solrivex.Common.View;
     
     /// <summary>

@@ -4,10 +4,8 @@ using Solrivex.BaseViews;
 
 using Pulse;
 using Pulse.Images;
-using Pulse.Animation;
 using Pulse.Components;
 using Pulse.Scene;
-using Pulse.Math;
 using Pulse.Audio;
 using MetroLog;
 using Pulse.Events;

@@ -4,12 +4,8 @@ using Pulse;
 using Pulse.Scene;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.Session;
-using Pulse.Assets;
-using Solrivex.Common.Utilities;
 using Solrivex.Common.View;
 using Solrivex.Shared;
-using Solrivex.Shared.Utilities;
 
 using Solrivex.Features;
 

@@ -1,17 +1,11 @@
 using System;
 using Solrivex.Common.View;
 using MetroLog;
-using Pulse.Attributes;
 using Pulse;
 using Pulse.Components;
-using Pulse.Context;
 using Pulse.Events;
 using Pulse.Input;
-using Pulse.Media.Font;
 using Pulse.Scene;
-using Pulse.Scene.Animations;
-using Pulse.Scene.StateMachine;
-using Pulse.Util;
 
 
 namespace Solrivex.FeaturePlugins.SnakesAndLadders.BaseViews

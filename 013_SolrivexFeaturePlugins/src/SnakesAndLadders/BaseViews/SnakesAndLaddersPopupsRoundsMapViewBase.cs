@@ -5,10 +5,7 @@ namespace Solrivex.FeaturePlugins.SnakesAndLadders.BaseViews
     using Pulse;
     using Pulse.Components;
     using Pulse.Events;
-    using Pulse.InputEvents;
-    using Pulse.MathStructures;
     using Pulse.Scene;
-    using Pulse.StateMachines;
     using System;
 
 public class SnakesAndLaddersPopupsRoundsMapViewBase : Node

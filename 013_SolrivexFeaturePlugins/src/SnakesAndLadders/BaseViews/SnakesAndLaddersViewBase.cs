@@ -1,17 +1,12 @@
 using System;
 using Solrivex.Common.Logging;
 using Solrivex.Common.View;
-using Solrivex.Common.Views;
 using MetroLog;
 using Pulse;
 using Pulse.Components;
-using Pulse.Engine;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Sound;
 using SceneNode = Pulse.Scene.Node;
-using Pulse.StateMachine;
-using Pulse.Tweening;
 using Pulse.Utils;
 
 namespace Solrivex.FeaturePlugins.SnakesAndLadders.BaseViews

@@ -1,5 +1,4 @@
 using Pulse.Scene;
-using Pulse.Scene.Selectors;
 
 using Solrivex.Common.View;
 

@@ -3,16 +3,11 @@ namespace Solrivex.FeaturePlugins.SpinRoyale.BaseViews
     using System;
     using Pulse;
     using Pulse.Components;
-    using Pulse.Components.Gui;
     using Pulse.Scene;
     using Pulse.Events;
-    using Pulse.Core.StateMachine;
     using Solrivex.Common.View;
     using MetroLog;
     using Solrivex.Common;
-    using Solrivex.Common.Components;
-    using Solrivex.Features.RoomFeature.Utils;
-    using Solrivex.Shared.LocText;
     using Solrivex.Machines;
     using Facebook;
 

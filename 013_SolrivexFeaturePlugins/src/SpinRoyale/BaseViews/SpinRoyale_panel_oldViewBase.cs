@@ -5,7 +5,6 @@ using Pulse;
 using Pulse.Scene;
 using Pulse.Events;
 using Pulse.Input;
-using Pulse.Input.Sensors;
 
 
 using Solrivex.Common;

@@ -2,7 +2,6 @@
 
 using System.Threading.Tasks;
 using Solrivex.Common.Operations;
-using Solrivex.Common.Registrations;
 using Solrivex.Common.Services;
 using Solrivex.FeaturePlugins.SpinRoyale.Services;
 

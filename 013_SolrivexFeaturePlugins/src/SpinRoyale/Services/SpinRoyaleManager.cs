@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using Autofac;
 using Solrivex.Common.DownloadableResources;
 using Solrivex.Common.Network.Exceptions;
-using Solrivex.Common.Registrations;
 using Solrivex.Common.Services;
 using Solrivex.Features.Common;
 using Solrivex.Features.Compensations.Initialization;

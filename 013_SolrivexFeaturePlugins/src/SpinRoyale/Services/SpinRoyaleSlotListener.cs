@@ -2,7 +2,6 @@
 
 using System.Threading.Tasks;
 using Autofac;
-using Solrivex.Common.Registrations;
 using Solrivex.Common.Services;
 using Solrivex.Network.Api.Slots.Dto;
 

@@ -4,11 +4,9 @@ using System.Threading.Tasks;
 using Solrivex.Common.Util;
 using Solrivex.FeaturePlugins.SpinRoyale.ClientEvents;
 using Solrivex.Features.TooltipQueue;
-using Solrivex.Shared.Views.Models.TooltipQueue;
 using Pulse;
 using Pulse.Scene;
 using Pulse.Fsm;
-using ReelEngine.Operations.FreeSpins;
 
 namespace Solrivex.FeaturePlugins.SpinRoyale.Slots
 {

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using System.Linq;
 using Solrivex.Network.Api.SpinnerWinner.Dto;
 using Solrivex.Common.Flows;
-using Solrivex.Features.CelebrateWithFriends.UI;
 using Solrivex.FeaturePlugins.SpinnerWinner.Services;
 using Solrivex.FeaturePlugins.SpinnerWinner.UI;
 

@@ -7,7 +7,6 @@ using Solrivex.Common.Analytics;
 using Solrivex.Common.Services;
 using Solrivex.FeaturePlugins.SpinnerWinner.Inbox;
 using Solrivex.FeaturePlugins.SpinnerWinner.Services;
-using Solrivex.Features.Inapps.Managers;
 using Solrivex.Features.InboxReward;
 using Solrivex.Network.Api.Slots.Dto;
 using Solrivex.Shared.Utils;

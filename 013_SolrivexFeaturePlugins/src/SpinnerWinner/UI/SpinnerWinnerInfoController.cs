@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Util;
 using Solrivex.Features.Common.BundleItems;
-using Solrivex.Features.CommonAdapter;
 using Solrivex.Features.Compensations;
 using Solrivex.Features.FeatureSystem;
 using Solrivex.Features.Common.MarketingResources;

@@ -2,8 +2,6 @@ using System;
 using Pulse;
 using Pulse.Scene;
 using Pulse.Graphics;
-using Pulse.World;
-using Pulse.Physics;
 using Solrivex.Common.View;
 using Pulse.Utils;
 using MetroLog;

@@ -6,24 +6,12 @@ using System;
 using System.Diagnostics;
 using System.Diagnostics.Contracts;
 using Pulse;
-using Pulse.FP;
-using Pulse.Motion;
-using Pulse.Localization;
 using Pulse.Scene;
 using Pulse.Input;
-using Pulse.Assets;
-using Pulse.Sound;
-using Pulse.Scene.Atlas;
-using Pulse.Scene.Tiled;
 using Pulse.Particles;
-using Pulse.Scene.Spine;
-using Pulse.Scene.Video;
-using Pulse.Scene.Live2d;
 using Pulse.Events;
 using Pulse.Components;
-using Pulse.Scene.Text;
 using Solrivex.Common.View;
-using Solrivex.Common.Attributes;
 
 namespace Solrivex.FeaturePlugins.Tournaments.BaseViews
 {

@@ -1,4 +1,3 @@
-using Solrivex.Services.Inapps.Triggering;
 using Solrivex.Shared.Utils;
 
 namespace Solrivex.FeaturePlugins.Tournaments.ClientEvents

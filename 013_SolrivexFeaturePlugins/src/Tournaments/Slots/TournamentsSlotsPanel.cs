@@ -1,21 +1,14 @@
 using System.Collections.Generic;
 using Pulse.Scene;
-using Pulse.Sound;
-using Pulse.UnityAssetBundles;
-using Pulse.UI;
 using MetroLog;
 using Pulse;
 using Pulse.Fsm;
-using Pulse.Fsm.Actions;
-using Pulse.Timer.Animation;
 using Solrivex.Common;
 using Solrivex.Features.TooltipQueue;
 using Solrivex.BaseViews;
-using Solrivex.BaseViews.MaterialTabControl;
 using Solrivex.Network;
 using Solrivex.FeaturePlugins.Tournaments.UI;
 using Autofac;
-using Solrivex.Features.FacebookAuth;
 using Solrivex.Features;
 
 namespace Solrivex.FeaturePlugins.Tournaments.Slots

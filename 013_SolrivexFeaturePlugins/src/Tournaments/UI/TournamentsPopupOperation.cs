@@ -1,7 +1,6 @@
 using MetroLog;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
-using Solrivex.Common.Operations.Misc;
 using Solrivex.Common.Util;
 using Solrivex.Features.Common.ExecutionWrappers;
 

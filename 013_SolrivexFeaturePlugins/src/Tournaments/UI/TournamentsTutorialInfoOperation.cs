@@ -1,6 +1,5 @@
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
-using Solrivex.Common.Operations.Misc;
 using Solrivex.Common.Util;
 using Solrivex.FeaturePlugins.Tournaments.Services;
 using Solrivex.Network.Api.Tournament.Dto;

@@ -2,12 +2,10 @@ using System;
 using Autofac;
 using MetroLog;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Components;
 using Pulse.Scene;
 using Pulse.Input;
 using Pulse.Events;
-using Pulse.Properties;
 using Solrivex.Common.View;
 using Solrivex.Common.Operations;
 

@@ -5,9 +5,6 @@ namespace Solrivex.FeaturePlugins.TurboWins.BaseViews
     using Pulse;
     using Pulse.Components;
     using Pulse.Events;
-    using Pulse.Logging;
-    using Pulse.Logging.Config;
-    using Pulse.Resources;
     using Pulse.Scene;
     using System;
     

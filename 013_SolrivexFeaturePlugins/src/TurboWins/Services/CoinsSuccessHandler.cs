@@ -12,7 +12,6 @@ using Solrivex.Network.Api.Payment.Dto;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using Solrivex.Network.Api.Payment.Services;
 
 namespace Solrivex.FeaturePlugins.TurboWins.Services
 {

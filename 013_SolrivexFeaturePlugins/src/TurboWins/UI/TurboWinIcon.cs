@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
 using Solrivex.Common;
 using Solrivex.Common.Analytics.ClientEventsTracking;
-using Solrivex.Common.Events;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
@@ -11,7 +10,6 @@ using Solrivex.Features.Shop.UI;
 using Solrivex.Features.TurboWins;
 using Solrivex.Features.TurboWins.Actions;
 using Solrivex.FeaturePlugins.TurboWins.BaseViews;
-using Solrivex.Network.Api.Common.Constants;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Shared.Utils;
 using Pulse.Scene;

@@ -1,6 +1,5 @@
 using Autofac;
 using MetroLog;
-using Pulse.Draw;
 using Pulse.Scene;
 using Pulse.Events;
 using Pulse;

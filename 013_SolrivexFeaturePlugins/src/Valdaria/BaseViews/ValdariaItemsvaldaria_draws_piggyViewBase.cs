@@ -2,12 +2,9 @@
 using MetroLog;
 using Pulse;
 using Pulse.Scene;
-using Pulse.Scene.Controls;
 using Solrivex.Common.View;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.Properties;
-using Pulse.Assets;
 using System.Diagnostics.CodeAnalysis;
 
 namespace Solrivex.FeaturePlugins.Valdaria.BaseViews

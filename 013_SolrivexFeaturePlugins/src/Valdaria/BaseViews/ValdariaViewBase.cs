@@ -1,19 +1,12 @@
 //  This file is auto-generated, do not edit manually
 using Pulse;
-using Pulse.Animation;
 using Pulse.Audio;
 using Pulse.Components;
 using Pulse.Content;
-using Pulse.ContextTasks;
 using Pulse.Events;
 using Pulse.Graphics;
-using Pulse.IoC;
 using Pulse.Scene;
 using System;
-using Microsoft.Xna.Framework.Audio;
-using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Graphics;
 
 namespace Solrivex.FeaturePlugins.Valdaria.BaseViews {
     public class ValdariaViewBase : Node {

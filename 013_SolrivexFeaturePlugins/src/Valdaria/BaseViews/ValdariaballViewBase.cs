@@ -1,11 +1,8 @@
 using Pulse.Scene;
 using Pulse.Components;
 using Pulse.Actions;
-using Pulse.Animations;
-using Pulse.Components.Physics;
 using Pulse.Events;
 using Pulse.Text;
-using Pulse.MachinesIntegration;
 using Solrivex.Common.View;
 using MetroLog;
 

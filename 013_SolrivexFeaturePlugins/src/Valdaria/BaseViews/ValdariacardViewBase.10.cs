@@ -2,12 +2,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 {
 	using System;
 	using Pulse.Scene;
-	using Pulse.Math;
-	using Pulse.Scene.Models;
-	using Pulse.Scene.Animation;
-	using Pulse.Resources;
 	using Pulse;
-	using Pulse.Logging;
 	using Pulse.Events;
 	using MetroLog;
 

@@ -1,18 +1,8 @@
 using Solrivex.Common;
 using Solrivex.Common.View;
-using Solrivex.Features.BaseFeature.Plugin;
-using Solrivex.FeaturePluginsImpl.cloth_effect;
-using Solrivex.FeaturePluginsImpl.Core;
-using Solrivex.FeaturePluginsImpl.ValdariaUtil;
-using Solrivex.Machines.PlayerMachine;
-using Solrivex.Shared.Model.Spin;
-using Solrivex.Shared.Model.Spin.Results.PaylineResult;
 using MetroLog;
-using Pulse.Animation;
 using Pulse.Scene;
-using Pulse.Scene.Parser.Eff;
 using Pulse.Events;
-using cloth;
 namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 {
 	public partial class ValdariacardViewBase : Node

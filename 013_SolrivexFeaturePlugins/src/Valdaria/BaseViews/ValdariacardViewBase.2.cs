@@ -1,14 +1,8 @@
 #pragma warning disable
 using System.Xml.Serialization;
 using Pulse;
-using Pulse.Pmath;
-using Pulse.IO;
 using Pulse.Text;
-using Pulse.Image;
 using Pulse.Scene;
-using Pulse.Scene.Animation;
-using Pulse.Scene.Emitter;
-using Pulse.Scene.Audio;
 
 #pragma warning restore
 namespace Solrivex.FeaturePlugins.Valdaria.BaseViews {

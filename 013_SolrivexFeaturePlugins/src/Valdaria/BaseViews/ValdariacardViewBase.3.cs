@@ -2,13 +2,6 @@ using System;
 using Pulse;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.State;
-using Pulse.Display;
-using Pulse.Assets;
-using Pulse.Helpers;
-using Pulse.RenderErrors;
-using ReelEngine.Renderer.Implementation;
-using Pulse.Animation.Easing;
 using MetroLog;
 
 

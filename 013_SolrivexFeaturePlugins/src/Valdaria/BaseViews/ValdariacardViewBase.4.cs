@@ -2,13 +2,9 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 {
 	using System.Collections.Generic;
 	using Pulse;
-	using Pulse.Async;
-	using Pulse.Core;
 	using Pulse.Scene;
 	using Pulse.Events;
-	using IoC;
 	using UI;
-	using Pulse.Assets;
 	using Solrivex.Shared;
 	using Solrivex.Features;
 	using Solrivex.Common;

@@ -1,26 +1,7 @@
 using Pulse;
-using Pulse.Properties;
-using Pulse.Elements;
 using Pulse.Scene;
-using Pulse.Timers;
-using Pulse.Coroutines;
-using Pulse.Assets;
-using Pulse.Physics;
-using Pulse.Machines;
-using Pulse.States;
 using Pulse.Events;
-using Pulse.IO;
 using ReelEngine;
-using Solrivex.Shared.Slots.Valdaria;
-using Solrivex.Shared.Features;
-using Pulse.Bootstrap.Common;
-using Pulse.Gestures;
-using Pulse.Mathematics;
-using Solrivex.BaseViews.Rail;
-using D3.Slots.Basic;
-using Pulse.Sound;
-using Pulse.Cameras;
-using Pulse.Accumulators;
 namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 {
 	public partial class ValdariacardViewBase 

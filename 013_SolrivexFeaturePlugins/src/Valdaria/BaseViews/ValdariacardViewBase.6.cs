@@ -1,9 +1,7 @@
 using System.Xml.Serialization;
 
 using Pulse.Scene;
-using Pulse.Tools;
 using Pulse;
-using Pulse.FSM;
 using Pulse.Events;
 
 using MetroLog;

@@ -1,24 +1,10 @@
-using Pulse.Collections;
 using Pulse.Events;
 using Pulse.Scene;
 using MetroLog;
-using Reel.Config.Enums;
 using Autofac;
-using Solrivex.Common.Audio;
-using Solrivex.Common.Game;
 using Pulse;
 using Solrivex.Common;
 using Solrivex.Common.Network;
-using Solrivex.Common.Utility;
-using Solrivex.Shared.Phone.ENUM;
-using SolrivexCore.ENUM;
-using Solrivex.Machines.States;
-using Solrivex.Shared.Phone.Types;
-using Shared.Phone.ENUM;
-using Solrivex.Shared.Refill;
-using Solrivex.Common.Configuration;
-using Solrivex.Shared.GameElement;
-using Solrivex.Shared.Phone.Notification;
 
 namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Solrivex.Common.Controllers;
-using Solrivex.Common.Events;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;

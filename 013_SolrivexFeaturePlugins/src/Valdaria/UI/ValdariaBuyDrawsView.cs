@@ -1,6 +1,5 @@
 using Solrivex.FeaturePlugins.Valdaria.BaseViews;
 using Pulse.Scene;
-using Pulse.Tweening;
 
 namespace Solrivex.FeaturePlugins.Valdaria.UI
 {

@@ -12,7 +12,6 @@ using Solrivex.FeaturePlugins.Valdaria.ClientEvents;
 using Solrivex.FeaturePlugins.Valdaria.Services;
 using Solrivex.Features.Vip.UI;
 using Solrivex.Network.Api.Common.Dto;
-using Solrivex.Wallet.Payments;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Pulse.Scene;

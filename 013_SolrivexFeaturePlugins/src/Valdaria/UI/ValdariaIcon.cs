@@ -7,7 +7,6 @@ using Solrivex.Features.Common.GameIconsScroll;
 using Solrivex.Network.Api.ValdaRia.Dto;
 using Pulse;
 using Pulse.Scene;
-using Pulse.StateMachine;
 
 namespace Solrivex.FeaturePlugins.Valdaria.UI
 {

@@ -1,6 +1,5 @@
 using Solrivex.Common.Controllers;
 using System.Threading.Tasks;
-using Solrivex.Common.Props;
 using Solrivex.Common.Services;
 using Solrivex.Common.Social;
 using Solrivex.Common.Util;
@@ -9,7 +8,6 @@ using Solrivex.Features.Common.BundleItems;
 using Solrivex.Features.Common.MarketingResources;
 using Solrivex.Features.FeatureSystem;
 using Solrivex.Features.TopPanel;
-using Solrivex.Shared.Controllers;
 using MetroLog;
 using Newtonsoft.Json;
 using Pulse;

@@ -6,7 +6,6 @@ using Solrivex.Features.Common.BundleItems;
 using Solrivex.Features.Common.MarketingResources;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.ValdaRia.Dto;
-using Solrivex.Shared.Controllers;
 using Pulse;
 using Pulse.Scene;
 

@@ -1,13 +1,9 @@
 using Pulse;
 using Pulse.Scene;
 using Solrivex.Common;
-using Pulse.Texture;
-using Pulse.Sound;
-using Pulse.Feedback;
 using Pulse.Events;
 using MetroLog;
 using Solrivex.BaseViews;
-using ReelEngine.Common;
 using Solrivex.Shared;
 
 

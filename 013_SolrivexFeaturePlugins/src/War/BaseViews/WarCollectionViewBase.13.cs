@@ -1,33 +1,12 @@
 namespace Solrivex.FeaturePlugins.War.BaseViews 
 {
-	using Pulse.Reflection;
 	using Pulse;
 	using Pulse.Scene;
-	using Pulse.Scene.Views;
-	using Pulse.Scene.ParticleFX;
 	using Solrivex.Common;
 	using Solrivex.Common.Services;
-	using Solrivex.Common.Service.Engine;
-	using Solrivex.Common.Node;
-	using Solrivex.Common.Pop;
-	using Solrivex.Common.Pop.Clr;
-	using Solrivex.Common.Math;
 	
-	using Solrivex.Features.Base;
-	using Pulse.Scene.Primitives;
-	using Pulse.Localization;
-	using Pulse.Scene.Z;
 	using Pulse.Events;
-	using Solrivex.Common.ParticleFX;
-	using Solrivex.Common.Audio;
-	using Solrivex.Common.Metrics;
-	using Solrivex.Common.Clr;
 	using MetroLog;
-	using Pulse.StateMachines;
-	using Solrivex.Common.Game.CharacterCreation;
-	using Player.Collections.DigisquaresCollection_59.Clr;
-	using Player.Friends.GetFriends_386.Clr;
-	using Solrivex.Game.Slots.Wlc;
 
 	public partial class WarCollectionViewBase : Pulse.Scene.Node 
 	{

@@ -1,23 +1,9 @@
 using Solrivex.Common;
 using Solrivex.Common.Logging;
-using Solrivex.Common.Native;
-using Solrivex.Common.StateMachines;
 using Solrivex.Common.View;
-using Solrivex.Features.Gameplay.ViewModels;
-using Solrivex.Features.Jackpot.BroadcastEvents;
-using Solrivex.Features.Loading.Events;
-using Solrivex.Features.Loading.ViewModels;
-using Solrivex.Features.Loading.Views;
-using Solrivex.ViewInterfaces.Gameplay;
-using Solrivex.ViewInterfaces.Jackpot;
-using Solrivex.ViewInterfaces.Loading;
 using Pulse;
-using Pulse.Debug;
 using Pulse.Events;
-using Pulse.Mathematics;
-using Pulse.Misc;
 using Pulse.Scene;
-using Pulse.Scripts;
 
 namespace Solrivex.FeaturePlugins.War.BaseViews
 {

@@ -1,11 +1,5 @@
 using Pulse;
 using Pulse.Scene;
-using Pulse.UI;
-using Pulse.Assets;
-using Pulse.Motion;
-using Pulse.FX;
-using Pulse.FX.Filters;
-using Pulse.Utils.Easing;
 using MetroLog;
 using Pulse.Events;
 

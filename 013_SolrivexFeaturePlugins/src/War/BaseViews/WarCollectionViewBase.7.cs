@@ -1,20 +1,7 @@
 using Pulse.Scene;
-using Pulse.Unity.Services;
-using Pulse.Resources;
-using Pulse.Loc;
-using Pulse.Script;
-using Pulse.Assets;
-using Pulse.Spawn;
 using Pulse;
 using Pulse.Events;
-using Pulse.Tools;
-using Pulse.Scene.Components;
 using Newtonsoft.Json.Linq;
-using Pulse.Tutorials;
-using Pulse.Math;
-using Pulse.Debugging;
-using Pulse.Debugging.Commands;
-using Pulse.Properties;
 using MetroLog;
 using Solrivex.FeaturePlugins.War.BaseViews;
 

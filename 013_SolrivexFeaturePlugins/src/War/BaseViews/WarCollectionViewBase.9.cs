@@ -2,10 +2,6 @@ using MetroLog;
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Drawing;
-using Pulse.Assets;
-using Pulse.Tweening;
-using Pulse.Math;
 
 namespace Solrivex.FeaturePlugins.War.BaseViews
 {

@@ -2,7 +2,6 @@ using System;
 using Pulse.Scene;
 using Pulse.Components;
 using MetroLog;
-using Pulse.Scene.Controllers.Buttons;
 using Pulse.Input;
 namespace Solrivex.FeaturePlugins.War.BaseViews
 {

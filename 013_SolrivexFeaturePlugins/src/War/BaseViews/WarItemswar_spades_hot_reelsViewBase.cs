@@ -1,7 +1,5 @@
 using Solrivex.Shared.Utils;
-using Solrivex.Addons;
 using Solrivex.BaseViews;
-using Solrivex.Win;
 using Solrivex.Common;
 using Solrivex.Common.View;
 using Autofac;
@@ -11,9 +9,6 @@ using Pulse.Components;
 using Pulse.Events;
 using Pulse.Scene;
 using Facebook;
-using Solrivex.Common.ViewModel.Binding;
-using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Graphics;
 using Newtonsoft.Json.Linq;
 
 namespace Solrivex.FeaturePlugins.War.BaseViews

@@ -2,7 +2,6 @@ using Solrivex.Common.View;
 using MetroLog;
 using Pulse;
 using Pulse.Components;
-using Pulse.Drawing;
 using Pulse.Events;
 using Pulse.Input;
 using Pulse.Scene;

@@ -10,11 +10,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
     using Pulse.Content;
     using Pulse.Events;
     using Pulse.Input;
-    using Pulse.Raster;
     using Pulse.Scene;
-    using Pulse.Sound;
-    using Pulse.StateMachines;
-    using Pulse.View;
 
     public class WarPopupsPopupEndViewBase : Pulse.Scene.Node
     {

@@ -4,24 +4,12 @@
 using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using Solrivex.Common.Collection;
 using Solrivex.Common.View;
-using Solrivex.Features.Core.Controller;
-using Solrivex.Features.Core.View.Graph;
-using Solrivex.Features.Core.Localization;
 using MetroLog;
-using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Graphics;
-using Microsoft.Xna.Framework.Input;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.Graphs;
 using Pulse.Scene;
-using Pulse.Sound;
-using Pulse.StateMachine;
-using Pulse.Utils.Input;
 
 #endregion // Using
 

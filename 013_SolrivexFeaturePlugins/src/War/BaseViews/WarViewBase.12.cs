@@ -4,7 +4,6 @@ using Pulse.Scene;
 using Pulse.Events;
 
 using Solrivex.FeaturePlugins.War;
-using Pulse.State;
 
 
 namespace Solrivex.FeaturePlugins.War.BaseViews

@@ -3,7 +3,6 @@ using MetroLog;
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Utilities;
 using System;
 
 namespace Solrivex.FeaturePlugins.War.BaseViews

@@ -1,27 +1,9 @@
 using MetroLog;
 using Pulse;
-using Pulse.Assets;
-using Pulse.Drawing;
 using Pulse.Input;
-using Pulse.Network;
 using Pulse.Scene;
-using Pulse.Scene.Animation;
-using Pulse.Scene.Controls;
-using Pulse.Scene.Shapes;
-using Pulse.Time;
-using Pulse.Resources;
 using Autofac;
 using Solrivex.Common;
-using Solrivex.Common.Attributes;
-using Solrivex.Common.Models;
-using Solrivex.Common.Scene;
-using Solrivex.Features.Scene;
-using Solrivex.Common.Scene.Providers;
-using Solrivex.Common.Scene.Controls;
-using Solrivex.Common.Scene.Transitions;
-using Solrivex.Common.Scene.Controls.Drawers;
-using Solrivex.Common.Helpers;
-using Solrivex.FeaturePlugins.War.Views;
 
 namespace Solrivex.FeaturePlugins.War.BaseViews
 {

@@ -1,12 +1,7 @@
 using Pulse.Scene;
 
 using Solrivex.Common.View;
-using Solrivex.Features.ModalTooltips;
-using Solrivex.Features.InfoDialog;
-using Solrivex.Features.Experimental;
-using Solrivex.Features.InfiniteQueue;
 using Solrivex.Common;
-using Solrivex.Features.BaseTutorials;
 
 namespace Solrivex.FeaturePlugins.War.BaseViews
 {

@@ -2,25 +2,8 @@ using MetroLog;
 
 using Pulse;
 using Pulse.Scene;
-using Pulse.ScreenControl;
-using Pulse.ContextResolving;
-using Pulse.Resources;
-using Pulse.Console;
-using Pulse.Extra.Events;
-using Pulse.Extra.UI;
-using Pulse.Crypto;
-using Pulse.Net;
 using Pulse.Events;
-using Pulse.Render;
-using Pulse.Sound;
-using Pulse.Collision;
-using Pulse.Logic.AI;
-using Pulse.Logic.Physics;
-using Pulse.Logic.FSM;
 
-using Solrivex.Shared.Common;
-using Solrivex.Shared.BaseViews;
-using Solrivex.Shared.EngineManagement;
 
 namespace Solrivex.FeaturePlugins.War.BaseViews
 {
@@ -38,7 +21,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
             // The lambda captures this instance, so _modes is read when the Game context runs the
             // call, not when this method is entered. If _modes is swapped or set to null in
             // between, the event goes to whatever the field holds at run time.
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("hide")));
+            ContextMarshaller.MarshalAsync(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("hide")));
         }
         /// <summary>
         /// Blocking variant. With marshal true, Marshal runs the send on the Game context, unlike
@@ -53,7 +36,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event Modes hide", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("hide")));
+                ContextMarshaller.Marshal(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("hide")));
             }
             else _modes.StateMachine.SendEvent(new ParamEvent<string>("hide"));
         }
@@ -65,7 +48,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void Modes_show()
         {
             Log.Info("Sending event Modes show", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("show")));
+            ContextMarshaller.MarshalAsync(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("show")));
         }
         /// <summary>
         /// With marshal false, the send skips both the log and the context switch. Pass false only
@@ -76,7 +59,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event Modes show", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("show")));
+                ContextMarshaller.Marshal(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("show")));
             }
             else _modes.StateMachine.SendEvent(new ParamEvent<string>("show"));
         }
@@ -91,7 +74,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void tutorial_tutorial_5_end()
         {
             Log.Info("Sending event tutorial tutorial_5_end", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_5_end")));
+            ContextMarshaller.MarshalAsync(Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_5_end")));
         }
         /// <summary>
         /// The Sync pairs in this file all share one contract. The default marshal=true blocks on
@@ -103,7 +86,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event tutorial tutorial_5_end", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_5_end")));
+                ContextMarshaller.Marshal(Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_5_end")));
             }
             else _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_5_end"));
         }
@@ -116,14 +99,14 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void tutorial_tutorial_5()
         {
             Log.Info("Sending event tutorial tutorial_5", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_5")));
+            ContextMarshaller.MarshalAsync(Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_5")));
         }
         public void tutorial_tutorial_5_Sync(bool marshal=true)
         {
             if (marshal)
             {
                 Log.Info("Sending event tutorial tutorial_5", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_5")));
+                ContextMarshaller.Marshal(Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_5")));
             }
             else _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_5"));
         }
@@ -131,14 +114,14 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void tutorial_tutorial_4()
         {
             Log.Info("Sending event tutorial tutorial_4", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_4")));
+            ContextMarshaller.MarshalAsync(Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_4")));
         }
         public void tutorial_tutorial_4_Sync(bool marshal=true)
         {
             if (marshal)
             {
                 Log.Info("Sending event tutorial tutorial_4", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_4")));
+                ContextMarshaller.Marshal(Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_4")));
             }
             else _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_4"));
         }
@@ -151,14 +134,14 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void tutorial_tutorial_12()
         {
             Log.Info("Sending event tutorial tutorial_12", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_12")));
+            ContextMarshaller.MarshalAsync(Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_12")));
         }
         public void tutorial_tutorial_12_Sync(bool marshal=true)
         {
             if (marshal)
             {
                 Log.Info("Sending event tutorial tutorial_12", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_12")));
+                ContextMarshaller.Marshal(Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_12")));
             }
             else _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_12"));
         }
@@ -170,14 +153,14 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void tutorial_tutorial_1()
         {
             Log.Info("Sending event tutorial tutorial_1", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_1")));
+            ContextMarshaller.MarshalAsync(Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_1")));
         }
         public void tutorial_tutorial_1_Sync(bool marshal=true)
         {
             if (marshal)
             {
                 Log.Info("Sending event tutorial tutorial_1", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_1")));
+                ContextMarshaller.Marshal(Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_1")));
             }
             else _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_1"));
         }
@@ -189,14 +172,14 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void tutorial_tutorial_0()
         {
             Log.Info("Sending event tutorial tutorial_0", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_0")));
+            ContextMarshaller.MarshalAsync(Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_0")));
         }
         public void tutorial_tutorial_0_Sync(bool marshal=true)
         {
             if (marshal)
             {
                 Log.Info("Sending event tutorial tutorial_0", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_0")));
+                ContextMarshaller.Marshal(Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_0")));
             }
             else _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_0"));
         }
@@ -204,14 +187,14 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void tutorial_tutorial_3()
         {
             Log.Info("Sending event tutorial tutorial_3", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_3")));
+            ContextMarshaller.MarshalAsync(Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_3")));
         }
         public void tutorial_tutorial_3_Sync(bool marshal=true)
         {
             if (marshal)
             {
                 Log.Info("Sending event tutorial tutorial_3", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_3")));
+                ContextMarshaller.Marshal(Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_3")));
             }
             else _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_3"));
         }
@@ -219,14 +202,14 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void tutorial_tutorial_2()
         {
             Log.Info("Sending event tutorial tutorial_2", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_2")));
+            ContextMarshaller.MarshalAsync(Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_2")));
         }
         public void tutorial_tutorial_2_Sync(bool marshal=true)
         {
             if (marshal)
             {
                 Log.Info("Sending event tutorial tutorial_2", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_2")));
+                ContextMarshaller.Marshal(Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_2")));
             }
             else _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_2"));
         }
@@ -238,14 +221,14 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void tutorial_tutorial_11()
         {
             Log.Info("Sending event tutorial tutorial_11", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_11")));
+            ContextMarshaller.MarshalAsync(Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_11")));
         }
         public void tutorial_tutorial_11_Sync(bool marshal=true)
         {
             if (marshal)
             {
                 Log.Info("Sending event tutorial tutorial_11", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_11")));
+                ContextMarshaller.Marshal(Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_11")));
             }
             else _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_11"));
         }
@@ -257,14 +240,14 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void tutorial_tutorial_0_end()
         {
             Log.Info("Sending event tutorial tutorial_0_end", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_0_end")));
+            ContextMarshaller.MarshalAsync(Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_0_end")));
         }
         public void tutorial_tutorial_0_end_Sync(bool marshal=true)
         {
             if (marshal)
             {
                 Log.Info("Sending event tutorial tutorial_0_end", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_0_end")));
+                ContextMarshaller.Marshal(Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_0_end")));
             }
             else _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_0_end"));
         }
@@ -272,14 +255,14 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void tutorial_tutorial_2_end()
         {
             Log.Info("Sending event tutorial tutorial_2_end", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_2_end")));
+            ContextMarshaller.MarshalAsync(Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_2_end")));
         }
         public void tutorial_tutorial_2_end_Sync(bool marshal=true)
         {
             if (marshal)
             {
                 Log.Info("Sending event tutorial tutorial_2_end", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_2_end")));
+                ContextMarshaller.Marshal(Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_2_end")));
             }
             else _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_2_end"));
         }
@@ -287,14 +270,14 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void tutorial_tutorial_11_end()
         {
             Log.Info("Sending event tutorial tutorial_11_end", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_11_end")));
+            ContextMarshaller.MarshalAsync(Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_11_end")));
         }
         public void tutorial_tutorial_11_end_Sync(bool marshal=true)
         {
             if (marshal)
             {
                 Log.Info("Sending event tutorial tutorial_11_end", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_11_end")));
+                ContextMarshaller.Marshal(Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_11_end")));
             }
             else _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_11_end"));
         }
@@ -302,14 +285,14 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void tutorial_tutorial_12_end()
         {
             Log.Info("Sending event tutorial tutorial_12_end", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_12_end")));
+            ContextMarshaller.MarshalAsync(Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_12_end")));
         }
         public void tutorial_tutorial_12_end_Sync(bool marshal=true)
         {
             if (marshal)
             {
                 Log.Info("Sending event tutorial tutorial_12_end", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_12_end")));
+                ContextMarshaller.Marshal(Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_12_end")));
             }
             else _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_12_end"));
         }
@@ -321,14 +304,14 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void tutorial_tutorial_empty()
         {
             Log.Info("Sending event tutorial tutorial_empty", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_empty")));
+            ContextMarshaller.MarshalAsync(Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_empty")));
         }
         public void tutorial_tutorial_empty_Sync(bool marshal=true)
         {
             if (marshal)
             {
                 Log.Info("Sending event tutorial tutorial_empty", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_empty")));
+                ContextMarshaller.Marshal(Game, () => _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_empty")));
             }
             else _tutorial.StateMachine.SendEvent(new ParamEvent<string>("tutorial_empty"));
         }
@@ -341,7 +324,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void bgSound_bgSound_stop()
         {
             Log.Info("Sending event bgSound bgSound_stop", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _bgSound.StateMachine.SendEvent(new ParamEvent<string>("bgSound_stop")));
+            ContextMarshaller.MarshalAsync(Game, () => _bgSound.StateMachine.SendEvent(new ParamEvent<string>("bgSound_stop")));
         }
         /// <summary>
         /// A Sync stop with marshal true waits until the Game context has handled the event. This
@@ -353,7 +336,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event bgSound bgSound_stop", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _bgSound.StateMachine.SendEvent(new ParamEvent<string>("bgSound_stop")));
+                ContextMarshaller.Marshal(Game, () => _bgSound.StateMachine.SendEvent(new ParamEvent<string>("bgSound_stop")));
             }
             else _bgSound.StateMachine.SendEvent(new ParamEvent<string>("bgSound_stop"));
         }
@@ -365,14 +348,14 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void bgSound_bgSound_play()
         {
             Log.Info("Sending event bgSound bgSound_play", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _bgSound.StateMachine.SendEvent(new ParamEvent<string>("bgSound_play")));
+            ContextMarshaller.MarshalAsync(Game, () => _bgSound.StateMachine.SendEvent(new ParamEvent<string>("bgSound_play")));
         }
         public void bgSound_bgSound_play_Sync(bool marshal=true)
         {
             if (marshal)
             {
                 Log.Info("Sending event bgSound bgSound_play", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _bgSound.StateMachine.SendEvent(new ParamEvent<string>("bgSound_play")));
+                ContextMarshaller.Marshal(Game, () => _bgSound.StateMachine.SendEvent(new ParamEvent<string>("bgSound_play")));
             }
             else _bgSound.StateMachine.SendEvent(new ParamEvent<string>("bgSound_play"));
         }
@@ -385,7 +368,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void animationsController_animationsController_deal_third_win()
         {
             Log.Info("Sending event animationsController animationsController_deal_third_win", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_third_win")));
+            ContextMarshaller.MarshalAsync(Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_third_win")));
         }
         /// <summary>
         /// The animationsController events carry the node name again as a prefix, unlike the Modes
@@ -396,7 +379,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event animationsController animationsController_deal_third_win", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_third_win")));
+                ContextMarshaller.Marshal(Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_third_win")));
             }
             else _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_third_win"));
         }
@@ -408,14 +391,14 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void animationsController_animationsController_deal_fourth()
         {
             Log.Info("Sending event animationsController animationsController_deal_fourth", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_fourth")));
+            ContextMarshaller.MarshalAsync(Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_fourth")));
         }
         public void animationsController_animationsController_deal_fourth_Sync(bool marshal=true)
         {
             if (marshal)
             {
                 Log.Info("Sending event animationsController animationsController_deal_fourth", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_fourth")));
+                ContextMarshaller.Marshal(Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_fourth")));
             }
             else _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_fourth"));
         }
@@ -423,14 +406,14 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void animationsController_animationsController_deal_fourth_lose()
         {
             Log.Info("Sending event animationsController animationsController_deal_fourth_lose", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_fourth_lose")));
+            ContextMarshaller.MarshalAsync(Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_fourth_lose")));
         }
         public void animationsController_animationsController_deal_fourth_lose_Sync(bool marshal=true)
         {
             if (marshal)
             {
                 Log.Info("Sending event animationsController animationsController_deal_fourth_lose", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_fourth_lose")));
+                ContextMarshaller.Marshal(Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_fourth_lose")));
             }
             else _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_fourth_lose"));
         }
@@ -441,14 +424,14 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void animationsController_animationsController_deal()
         {
             Log.Info("Sending event animationsController animationsController_deal", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal")));
+            ContextMarshaller.MarshalAsync(Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal")));
         }
         public void animationsController_animationsController_deal_Sync(bool marshal=true)
         {
             if (marshal)
             {
                 Log.Info("Sending event animationsController animationsController_deal", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal")));
+                ContextMarshaller.Marshal(Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal")));
             }
             else _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal"));
         }
@@ -456,14 +439,14 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void animationsController_animationsController_deal_third()
         {
             Log.Info("Sending event animationsController animationsController_deal_third", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_third")));
+            ContextMarshaller.MarshalAsync(Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_third")));
         }
         public void animationsController_animationsController_deal_third_Sync(bool marshal=true)
         {
             if (marshal)
             {
                 Log.Info("Sending event animationsController animationsController_deal_third", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_third")));
+                ContextMarshaller.Marshal(Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_third")));
             }
             else _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_third"));
         }
@@ -471,14 +454,14 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void animationsController_animationsController_deal_third_lose()
         {
             Log.Info("Sending event animationsController animationsController_deal_third_lose", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_third_lose")));
+            ContextMarshaller.MarshalAsync(Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_third_lose")));
         }
         public void animationsController_animationsController_deal_third_lose_Sync(bool marshal=true)
         {
             if (marshal)
             {
                 Log.Info("Sending event animationsController animationsController_deal_third_lose", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_third_lose")));
+                ContextMarshaller.Marshal(Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_third_lose")));
             }
             else _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_third_lose"));
         }
@@ -486,14 +469,14 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void animationsController_animationsController_deal_second_win()
         {
             Log.Info("Sending event animationsController animationsController_deal_second_win", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_second_win")));
+            ContextMarshaller.MarshalAsync(Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_second_win")));
         }
         public void animationsController_animationsController_deal_second_win_Sync(bool marshal=true)
         {
             if (marshal)
             {
                 Log.Info("Sending event animationsController animationsController_deal_second_win", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_second_win")));
+                ContextMarshaller.Marshal(Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_second_win")));
             }
             else _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_second_win"));
         }
@@ -501,14 +484,14 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void animationsController_animationsController_deal_win()
         {
             Log.Info("Sending event animationsController animationsController_deal_win", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_win")));
+            ContextMarshaller.MarshalAsync(Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_win")));
         }
         public void animationsController_animationsController_deal_win_Sync(bool marshal=true)
         {
             if (marshal)
             {
                 Log.Info("Sending event animationsController animationsController_deal_win", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_win")));
+                ContextMarshaller.Marshal(Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_win")));
             }
             else _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_win"));
         }
@@ -516,14 +499,14 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void animationsController_animationsController_deal_fourth_win()
         {
             Log.Info("Sending event animationsController animationsController_deal_fourth_win", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_fourth_win")));
+            ContextMarshaller.MarshalAsync(Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_fourth_win")));
         }
         public void animationsController_animationsController_deal_fourth_win_Sync(bool marshal=true)
         {
             if (marshal)
             {
                 Log.Info("Sending event animationsController animationsController_deal_fourth_win", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_fourth_win")));
+                ContextMarshaller.Marshal(Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_fourth_win")));
             }
             else _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_fourth_win"));
         }
@@ -531,14 +514,14 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void animationsController_animationsController_deal_lose()
         {
             Log.Info("Sending event animationsController animationsController_deal_lose", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_lose")));
+            ContextMarshaller.MarshalAsync(Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_lose")));
         }
         public void animationsController_animationsController_deal_lose_Sync(bool marshal=true)
         {
             if (marshal)
             {
                 Log.Info("Sending event animationsController animationsController_deal_lose", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_lose")));
+                ContextMarshaller.Marshal(Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_lose")));
             }
             else _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_lose"));
         }
@@ -546,14 +529,14 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void animationsController_animationsController_deal_second()
         {
             Log.Info("Sending event animationsController animationsController_deal_second", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_second")));
+            ContextMarshaller.MarshalAsync(Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_second")));
         }
         public void animationsController_animationsController_deal_second_Sync(bool marshal=true)
         {
             if (marshal)
             {
                 Log.Info("Sending event animationsController animationsController_deal_second", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_second")));
+                ContextMarshaller.Marshal(Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_second")));
             }
             else _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_second"));
         }
@@ -561,14 +544,14 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void animationsController_animationsController_deal_second_lose()
         {
             Log.Info("Sending event animationsController animationsController_deal_second_lose", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_second_lose")));
+            ContextMarshaller.MarshalAsync(Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_second_lose")));
         }
         public void animationsController_animationsController_deal_second_lose_Sync(bool marshal=true)
         {
             if (marshal)
             {
                 Log.Info("Sending event animationsController animationsController_deal_second_lose", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_second_lose")));
+                ContextMarshaller.Marshal(Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_second_lose")));
             }
             else _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_deal_second_lose"));
         }
@@ -580,14 +563,14 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void animationsController_animationsController_default()
         {
             Log.Info("Sending event animationsController animationsController_default", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_default")));
+            ContextMarshaller.MarshalAsync(Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_default")));
         }
         public void animationsController_animationsController_default_Sync(bool marshal=true)
         {
             if (marshal)
             {
                 Log.Info("Sending event animationsController animationsController_default", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_default")));
+                ContextMarshaller.Marshal(Game, () => _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_default")));
             }
             else _animationsController.StateMachine.SendEvent(new ParamEvent<string>("animationsController_default"));
         }
@@ -600,7 +583,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void tooltips_tooltips_playerStack()
         {
             Log.Info("Sending event tooltips tooltips_playerStack", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _tooltips.StateMachine.SendEvent(new ParamEvent<string>("tooltips_playerStack")));
+            ContextMarshaller.MarshalAsync(Game, () => _tooltips.StateMachine.SendEvent(new ParamEvent<string>("tooltips_playerStack")));
         }
         /// <summary>
         /// With marshal false, the tooltip event is sent from the calling thread with no log line.
@@ -611,7 +594,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event tooltips tooltips_playerStack", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _tooltips.StateMachine.SendEvent(new ParamEvent<string>("tooltips_playerStack")));
+                ContextMarshaller.Marshal(Game, () => _tooltips.StateMachine.SendEvent(new ParamEvent<string>("tooltips_playerStack")));
             }
             else _tooltips.StateMachine.SendEvent(new ParamEvent<string>("tooltips_playerStack"));
         }
@@ -619,14 +602,14 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void tooltips_tooltips_earnSpades()
         {
             Log.Info("Sending event tooltips tooltips_earnSpades", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _tooltips.StateMachine.SendEvent(new ParamEvent<string>("tooltips_earnSpades")));
+            ContextMarshaller.MarshalAsync(Game, () => _tooltips.StateMachine.SendEvent(new ParamEvent<string>("tooltips_earnSpades")));
         }
         public void tooltips_tooltips_earnSpades_Sync(bool marshal=true)
         {
             if (marshal)
             {
                 Log.Info("Sending event tooltips tooltips_earnSpades", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _tooltips.StateMachine.SendEvent(new ParamEvent<string>("tooltips_earnSpades")));
+                ContextMarshaller.Marshal(Game, () => _tooltips.StateMachine.SendEvent(new ParamEvent<string>("tooltips_earnSpades")));
             }
             else _tooltips.StateMachine.SendEvent(new ParamEvent<string>("tooltips_earnSpades"));
         }
@@ -638,14 +621,14 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
         public void tooltips_tooltips_houseStack()
         {
             Log.Info("Sending event tooltips tooltips_houseStack", null);
-            ContextMarshaller.MarshalAsync(Pulse.Context.Game, () => _tooltips.StateMachine.SendEvent(new ParamEvent<string>("tooltips_houseStack")));
+            ContextMarshaller.MarshalAsync(Game, () => _tooltips.StateMachine.SendEvent(new ParamEvent<string>("tooltips_houseStack")));
         }
         public void tooltips_tooltips_houseStack_Sync(bool marshal=true)
         {
             if (marshal)
             {
                 Log.Info("Sending event tooltips tooltips_houseStack", null);
-                ContextMarshaller.Marshal(Pulse.Context.Game, () => _tooltips.StateMachine.SendEvent(new ParamEvent<string>("tooltips_houseStack")));
+                ContextMarshaller.Marshal(Game, () => _tooltips.StateMachine.SendEvent(new ParamEvent<string>("tooltips_houseStack")));
             }
             else _tooltips.StateMachine.SendEvent(new ParamEvent<string>("tooltips_houseStack"));
         }

@@ -6,15 +6,7 @@ using Pulse.Scene;
 
 using MetroLog;
 using Pulse.Events;
-using Pulse.Assets;
-using Pulse.Management;
-using Pulse.Tween;
-using Pulse.Utility;
 using Solrivex.BaseViews;
-using Pulse.Fonts;
-using Pulse.Sound;
-using Pulse.Network;
-using Microsoft.Xna.Framework.Input.Touch;
 
 #endregion
 namespace Solrivex.FeaturePlugins.War.BaseViews

@@ -2,9 +2,7 @@ using Pulse.Scene;
 using Newtonsoft.Json;
 using Pulse.Events;
 using MetroLog;
-using Pulse.StateMachines;
 using Pulse;
-using Solrivex.FeaturePlugins.Base.BaseViews;
 using Solrivex.Features;
 
 namespace Solrivex.FeaturePlugins.War.BaseViews

@@ -1,16 +1,10 @@
 using Pulse;
-using Pulse.Assets;
 using Pulse.Scene;
-using Pulse.Resources;
-using Pulse.Core;
 using Pulse.Content;
 using Pulse.Graphics;
-using Pulse.Math;
 
 
-using Pulse.Xml;
 
-using Microsoft.Xna.Framework;
 
 namespace Solrivex.FeaturePlugins.War.BaseViews
 {

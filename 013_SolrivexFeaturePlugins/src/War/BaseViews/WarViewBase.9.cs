@@ -2,9 +2,7 @@ using System.Collections.Concurrent;
 using System.Runtime.CompilerServices;
 
 using Pulse;
-using Pulse.State;
 using Pulse.Scene;
-using Pulse.Scene.Models;
 using Pulse.Events;
 using Solrivex.Machines;
 

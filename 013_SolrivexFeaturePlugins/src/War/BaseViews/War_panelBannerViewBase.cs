@@ -2,20 +2,14 @@ using System;
 using MetroLog;
 using Solrivex.Common.View;
 using Pulse;
-using Pulse.Distributed.Request;
-using Pulse.Common;
 using Pulse.Events;
 using Pulse.Components;
 using Pulse.Scene;
 using Pulse.Media;
 using Pulse.Particles;
-using Pulse.Assets;
 using Solrivex.Machines;
 using Solrivex.Network;
 using Solrivex.Common;
-using Solrivex.Shared.Data;
-using Solrivex.Shared.Events;
-using Solrivex.Shared.Requests;
 using Solrivex.BaseViews;
 
 namespace Solrivex.FeaturePlugins.War.BaseViews

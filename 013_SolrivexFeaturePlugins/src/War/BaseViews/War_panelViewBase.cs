@@ -1,15 +1,8 @@
 using System;
-using Solrivex.Shared.Pipeline;
-using Solrivex.FeaturePlugins.War.Events;
-using Solrivex.Shared.Models.WarFeature;
 using Pulse;
 using Pulse.Scene;
-using Solrivex.Shared.Pipeline.Mocks;
-using Solrivex.FeaturePlugins.War.Models;
-using Solrivex.Shared.Pipeline.Custom.Logic;
 
 using MetroLog;
-using MetroLog.Internal;
 using Pulse.Events;
 using Solrivex.Common.View;
 

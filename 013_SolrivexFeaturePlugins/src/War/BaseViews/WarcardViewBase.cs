@@ -1,16 +1,7 @@
 using Pulse;
 using MetroLog;
 using Pulse.Scene;
-using Pulse.Assets;
-using Pulse.Diagnostics;
 using Pulse.Events;
-using Pulse.FX;
-using Pulse.StateMachines;
-using Pulse.Extensions;
-using Pulse.Scene.Fonts;
-using Pulse.Scene.Particles;
-using Pulse.Assets.Fonts;
-using Pulse.FX.Controls;
 using Solrivex.Common.View;
 
 namespace Solrivex.FeaturePlugins.War.BaseViews

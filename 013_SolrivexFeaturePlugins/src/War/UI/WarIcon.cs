@@ -1,21 +1,16 @@
 using System;
 using System.Threading.Tasks;
 using Solrivex.Common.View;
-using Solrivex.FeaturePlugins.Banners.BaseViews;
 using Solrivex.FeaturePlugins.War.BaseViews;
 using Solrivex.FeaturePlugins.War.ClientEvents;
 using Solrivex.FeaturePlugins.War.Services;
-using Solrivex.Network.Api.War.Controllers;
 using Solrivex.Network.Api.War.Dto;
 using Pulse;
 using Solrivex.Common.Util;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Services;
-using Solrivex.Features.Banners.Dto;
 using Solrivex.Features.Banners.Services;
-using Solrivex.Features.CommonViews;
 using Solrivex.Features.Common.GameIconsScroll;
-using Pulse.Math;
 using Pulse.Scene;
 
 namespace Solrivex.FeaturePlugins.War.UI

@@ -3,7 +3,6 @@ using Solrivex.Common.Util;
 using Solrivex.FeaturePlugins.War.BaseViews;
 using Solrivex.FeaturePlugins.War.ClientEvents;
 using Solrivex.FeaturePlugins.War.Services;
-using Solrivex.Shared.Util;
 using System.Threading.Tasks;
 
 namespace Solrivex.FeaturePlugins.War.UI

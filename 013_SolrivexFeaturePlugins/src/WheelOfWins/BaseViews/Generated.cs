@@ -1,25 +1,14 @@
 using Pulse;
-using Pulse.Assets;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Render;
-using Pulse.Services;
 
-using Pulse.ReelEngine;
 
-using Microsoft.Xna.Framework;
 
-using Pulse.Input.InputEvents;
-using Pulse.Input.GameActions;
 
 using MetroLog;
 
-using Solrivex.Shared.Services.Messaging;
 using Solrivex.Common.View;
-using Solrivex.Common.AssetWrappers.Interfaces;
-using Solrivex.Common.Events;
-using Solrivex.Common.Services.State;
 
 namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
 {

@@ -5,7 +5,6 @@ using Pulse.Components;
 using Pulse.Graphics;
 using Pulse.Scene;
 using System;
-using Pulse.PhoenixMessages;
 using Solrivex.Machines;
 
 namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews

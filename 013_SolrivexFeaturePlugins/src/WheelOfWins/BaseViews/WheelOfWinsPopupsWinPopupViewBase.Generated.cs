@@ -9,8 +9,6 @@ using Pulse.Components;
 using Pulse.Content;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Tween;
-using Solrivex.Common.FSM;
 using Solrivex.Common.View;
 namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
 {

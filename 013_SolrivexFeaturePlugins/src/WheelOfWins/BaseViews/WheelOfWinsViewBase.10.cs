@@ -1,12 +1,7 @@
 using Solrivex.Common;
-using Solrivex.Features.WheelOfWins;
 using Pulse;
 using Pulse.Events;
-using Pulse.Localization;
 using Pulse.Scene;
-using Pulse.UI;
-using Pulse.Scene.Editor;
-using Pulse.Tween;
 
 namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
 {

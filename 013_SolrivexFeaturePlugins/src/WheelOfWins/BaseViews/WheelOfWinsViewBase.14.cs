@@ -1,12 +1,6 @@
 using Pulse.Scene;
-using Pulse.Sound;
 using Pulse.Events;
-using Pulse.Logging;
-using Pulse.FSM;
 using Pulse.Input;
-using Pulse.Core;
-using Pulse.Resources;
-using Pulse.Rendering.Cameras;
 
 
 using Solrivex.Common;

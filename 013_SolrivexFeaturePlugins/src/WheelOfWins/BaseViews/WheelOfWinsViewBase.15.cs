@@ -1,12 +1,7 @@
 using MetroLog;
 using Pulse;
 using Pulse.Events;
-using Pulse.Events.StateAction;
-using Pulse.Events.StateConditional;
 using Pulse.Scene;
-using Pulse.StateMachine;
-using Pulse.FSM;
-using Solrivex.Network.Messages;
 using Pulse.Input;
 
 

@@ -1,19 +1,11 @@
 using Solrivex.Common;
-using Solrivex.Common.ViewModels;
-using Solrivex.Features.Wheel;
 using Autofac;
-using Solrivex.Network.Util;
 using Pulse;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.View;
 using reelengine;
-using Pulse.Machine;
 using MetroLog;
-using Pulse.ajf;
 using PEvent = Pulse.Events.Event;
-using Pulse.Machine.Builder;
-using Solrivex.Machines.WheelOfWins.Const;
 namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews{
 	public partial class WheelOfWinsViewBase : Pulse.Scene.Node{
 

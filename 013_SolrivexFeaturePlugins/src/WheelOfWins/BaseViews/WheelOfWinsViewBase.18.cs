@@ -1,7 +1,5 @@
-using Pulse.Core;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.SpinePRO;
 
 using Solrivex.Common;
 

@@ -2,8 +2,6 @@ using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
 using Pulse.Audio;
-using Reelteam;
-using Reelteam.StateMachine.Generic;
 
 namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
 {

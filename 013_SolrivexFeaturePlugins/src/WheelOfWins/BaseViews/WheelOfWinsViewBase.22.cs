@@ -1,12 +1,8 @@
 using Solrivex.Network;
 using Pulse;
-using Pulse.Tweening;
 using Pulse.Scene;
-using Pulse.Core;
-using Pulse.Core.Input;
 using Pulse.Events;
 using Solrivex.Shared;
-using Solrivex.Features.WheelOfWins;
 
 namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
 {

@@ -1,13 +1,9 @@
 using Pulse.Scene;
-using Pulse.StateMachines;
 using Pulse;
 using Pulse.Events;
 using Solrivex.Common;
-using Solrivex.Widgets;
 using Solrivex.Machines;
-using Pulse.Playa;
 using Newtonsoft.Json.Linq;
-using Solrivex.Network.Client;
 using Solrivex.Features;
 using MetroLog;
 

@@ -1,8 +1,6 @@
 #pragma warning disable 109,1591
 
 using Pulse.Events;
-using Pulse.Fb;
-using Pulse.Sm;
 
 namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
 {

@@ -1,12 +1,6 @@
 using Pulse;
-using Pulse.Math;
 using Pulse.Scene;
-using Pulse.Resources;
 using Pulse.Events;
-using Pulse.Reel;
-using Pulse.Sound;
-using Pulse.UI;
-using Pulse.Tweens;
 using Pulse.Video;
 using MetroLog;
 using Solrivex.Common;

@@ -7,7 +7,6 @@ using MetroLog;
 
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Tween;
 using Pulse;
 using Solrivex.Features;
 using Solrivex.FeaturePlugins;

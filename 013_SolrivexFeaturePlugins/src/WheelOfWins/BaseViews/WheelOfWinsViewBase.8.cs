@@ -1,34 +1,14 @@
 #region
 
 using Pulse;
-using Pulse.Cast3;
-using Pulse.Collections;
 using Pulse.Events;
-using Pulse.Math;
 using Pulse.Scene;
 using Pulse.Video;
-using Pulse.InputOutput;
-using Solrivex.Features.Common.MessageHub;
 using Solrivex.Common;
-using Solrivex.Features.MachineLifeCycle;
-using Solrivex.Features.Common.Models;
-using Solrivex.Features.Pointers;
 using Solrivex.Features;
-using Solrivex.Custodians;
 using Solrivex.Machines;
 using Solrivex.FeaturePlugins.WheelOfWins;
 using MetroLog;
-using Pulse.Assets;
-using Pulse.Effects;
-using Pulse.Timing;
-using Pulse.XImage;
-using Pulse.Scene.States;
-using Pulse.Extensions;
-using Pulse.ReelEngine;
-using Pulse.Events.Physical;
-using Pulse.Layout;
-using Pulse.ReelEngine.SpinStates;
-using Pulse.Fonts;
 
 #endregion
 

@@ -1,22 +1,10 @@
 using Pulse;
 
 using Pulse.Scene;
-using Pulse.Scene.Fsm;
-using Pulse.Scene.Timeline;
-using Pulse.Scene.Animated;
-using Pulse.Assets;
 using Pulse.Events;
-using Pulse.Math;
-using Pulse.Reels;
 
-using Solrivex.Flow.Events;
-using Solrivex.Core.Events;
-using Solrivex.Core;
-using Solrivex.Library;
 using Pulse.Audio;
 using System.Resources;
-using Pulse.Scene.Particles;
-using Solrivex.Core.Views;
 
 namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
 {

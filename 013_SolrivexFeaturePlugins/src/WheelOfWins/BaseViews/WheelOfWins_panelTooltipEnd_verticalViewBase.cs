@@ -2,7 +2,6 @@ using MetroLog;
 using Pulse;
 using Pulse.Scene;
 using System.Diagnostics.CodeAnalysis;
-using Pulse.Rendering;
 using Solrivex.Common.View;
 using Event = Pulse.Events.Event;
 using ParamEvent_t = Pulse.Events.ParamEvent<string>;

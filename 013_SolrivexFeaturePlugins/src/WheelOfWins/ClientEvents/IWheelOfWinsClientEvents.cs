@@ -1,5 +1,4 @@
 using System;
-using Solrivex.Services.Localization;
 using Solrivex.Shared.Utils;
 
 namespace Solrivex.FeaturePlugins.WheelOfWins.ClientEvents

@@ -1,22 +1,10 @@
 using System;
-using Solrivex.Inventory;
-using Solrivex.Services.Storage;
-using Solrivex.Services.Tunables;
-using Solrivex.Shared.Features.WheelOfWins;
 using System.Threading.Tasks;
-using Solrivex.Services.Inapps.ClientProperties;
 using Solrivex.Features;
-using Solrivex.Cashout;
-using Solrivex.Services.Localization.Balance;
 using Solrivex.Common.Logging;
-using Solrivex.Services.Panels;
 using Solrivex.Network.Api.Common.Dto;
-using Solrivex.Shared.Model.RewardParts;
-using Solrivex.Shared.Utils.Extensions;
 using static Solrivex.FeaturePlugins.WheelOfWins.ClientEvents.WheelOfWinsPanelEventValue;
 using static Solrivex.FeaturePlugins.WheelOfWins.WheelOfWinsConstants.ClientProperties;
-using Solrivex.Services.Inapps.Triggering;
-using Solrivex.Shared.Inapp.Triggering.Dto;
 using Solrivex.Shared.Utils;
 using Solrivex.FeaturePlugins.WheelOfWins.ClientEvents;
 

@@ -11,8 +11,6 @@ using Solrivex.FeaturePlugins.WheelOfWins.Services;
 using Solrivex.Common.Analytics;
 using Solrivex.Common.Services;
 using Solrivex.Common.View;
-using Solrivex.Features.Contest.Controller;
-using Solrivex.Features.Contest.Services;
 using Solrivex.Common.Flows;
 using Solrivex.Features.IndicatorsPositions.Services;
 

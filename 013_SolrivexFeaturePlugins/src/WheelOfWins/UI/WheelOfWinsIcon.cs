@@ -1,22 +1,16 @@
 using System;
 using System.Linq;
 using Solrivex.Common.Flows;
-using Solrivex.Common.Localization;
-using Solrivex.Common.Localization.Views;
-using Solrivex.Common.Modes;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
 using Solrivex.Common.View;
 using Solrivex.Features.Common.GameIconsScroll;
 using Solrivex.FeaturePlugins.WheelOfWins.BaseViews;
 using Solrivex.FeaturePlugins.WheelOfWins.ClientEvents;
-using Solrivex.FeaturePlugins.WheelOfWins.Flows;
 using Solrivex.FeaturePlugins.WheelOfWins.Services;
 using Solrivex.Features.Banners.Services;
 using Pulse;
-using Pulse.Collections;
 using Pulse.Scene;
-using Pulse.Scene.Loading;
 
 namespace Solrivex.FeaturePlugins.WheelOfWins.UI
 {

@@ -1,17 +1,11 @@
 using Autofac;
-using Solrivex.Common.Audio;
 using Solrivex.Common.Controllers;
-using Solrivex.Common.Localization;
-using Solrivex.Common.Popup;
-using Solrivex.Common.PopupQueue;
 using Solrivex.Common.Services;
-using Solrivex.Common.UI.IconsQueues;
 using Solrivex.Common.View;
 using Solrivex.Features.Common.GameIconsScroll;
 using Solrivex.Features.Common.Services;
 using Solrivex.FeaturePlugins.WheelOfWins.BaseViews;
 using Solrivex.FeaturePlugins.WheelOfWins.ClientEvents;
-using Solrivex.FeaturePlugins.WheelOfWins.Flows;
 using Solrivex.FeaturePlugins.WheelOfWins.Services;
 using Pulse.Scene;
 

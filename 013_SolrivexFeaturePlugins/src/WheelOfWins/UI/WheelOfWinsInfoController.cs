@@ -4,7 +4,6 @@ using Solrivex.Common.Operations;
 using Solrivex.Common.Util;
 using Solrivex.Features.Banners.Services;
 using Solrivex.FeaturePlugins.WheelOfWins.ClientEvents;
-using Solrivex.FeaturePlugins.WheelOfWins.Flows;
 using Solrivex.FeaturePlugins.WheelOfWins.Services;
 
 namespace Solrivex.FeaturePlugins.WheelOfWins.UI

@@ -1,6 +1,5 @@
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
-using Solrivex.Common.PopupQueue;
 using Solrivex.Common.Util;
 
 namespace Solrivex.FeaturePlugins.WheelOfWins.UI

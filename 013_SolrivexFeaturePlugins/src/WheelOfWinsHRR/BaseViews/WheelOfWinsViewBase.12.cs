@@ -8,29 +8,10 @@ using Newtonsoft.Json;
 using Autofac;
 using MetroLog;
 using Pulse;
-using Pulse.Features;
-using Pulse.Features.Settings;
 using Pulse.Scene;
-using Pulse.Scene.Systems;
-using Pulse.Scene.Diagnostics;
 using Pulse.Events;
-using AssetManagementBase;
 using Solrivex.Common;
 using Solrivex.Machines;
-using WheelOfWins;
-using Pulse.PointF;
-using Pulse.FX;
-using Pulse.RNG.GlobalSequenceGenerator;
-using Pulse.Tween;
-using Pulse.EffectCurves;
-using Pulse.Machines;
-using Pulse.GameTweens;
-using Pulse.Localization;
-using Pulse.Debug;
-using Pulse.Metrics;
-using Pulse.Machines.TouchableButton;
-using Pulse.Scene.Audio;
-using Pulse.RectT;
 namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 {
     public partial class WheelOfWinsViewBase : Node

@@ -2,11 +2,8 @@ using Pulse.Events;
 using Pulse.Scene;
 using Pulse;
 using Solrivex.Common;
-using Solrivex.Common.Interfaces;
-using Solrivex.Common.State;
 using MetroLog;
 using System.Runtime.CompilerServices;
-using Solrivex.FeaturePlugins.WheelOfWinsHRR.Features;
 using Solrivex.Shared;
 namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews {
 	public partial class WheelOfWinsViewBase : Node {

@@ -1,18 +1,8 @@
 using System.Xml.Serialization;
-using Pulse.Assets;
-using Pulse.Math;
 using Pulse.Scene;
-using Pulse.Serialization;
-using Pulse.Services;
-using Pulse.Systems;
-using Pulse.Tweens;
 using MetroLog;
 using Solrivex.Features;
-using Solrivex.Features.GameService;
-using Solrivex.Features.GameService.Machines;
-using Solrivex.Features.GameService.Network;
 using Solrivex.Network;
-using Solrivex.Models;
 using Solrivex.FeaturePlugins;
 
 namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews

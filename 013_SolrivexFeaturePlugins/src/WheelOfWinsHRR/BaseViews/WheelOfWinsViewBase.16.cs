@@ -1,19 +1,7 @@
 using System;
-using Pulse.Assets;
-using Pulse.Framework.Extension;
-using Pulse.Unity.Particle;
-using Pulse.Unity.Scene;
-using Pulse.Unity.Shapes;
-using Pulse.Unity.Sprites;
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Signals;
-using Pulse.Presenters.Scene.Button;
-using Pulse.Presenters.Views.SlotMachine;
-using Pulse.Unity.Animation;
-using Pulse.Unity.Sound;
-using Pulse.Unity.Texts;
 using Newtonsoft.Json;
 namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 {

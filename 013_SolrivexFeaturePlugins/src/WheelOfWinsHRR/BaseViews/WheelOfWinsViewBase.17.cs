@@ -2,23 +2,12 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 {
    using Pulse;
    using Pulse.Audio;
-   using Pulse.Container;
    using Pulse.Events;
-   using Pulse.Experiment;
-   using Pulse.Gestures;
-   using Pulse.Math;
    using Pulse.Platform;
    using Pulse.Scene;
-   using Pulse.State;
    using MetroLog;
-   using Solrivex.Common.Properties;
    using Autofac;
-   using Solrivex.Machines.EgmBehavior.Interfaces;
-   using Solrivex.Shared.ViewModels;
-   using Pulse.Scene.Transitions;
-   using Pulse.Services.Interfaces;
    using Solrivex.Common.Settings;
-   using Solrivex.Common.Settings.Interfaces;
    using Newtonsoft.Json;
 
     public partial class WheelOfWinsViewBase : Node

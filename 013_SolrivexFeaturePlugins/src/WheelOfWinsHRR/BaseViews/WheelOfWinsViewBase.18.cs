@@ -1,21 +1,8 @@
-using Solrivex.Common.Models;
 using MetroLog;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.Pooling;
-using Pulse.AssetManagement;
 using Pulse;
-using Pulse.UI;
 using Pulse.Audio;
-using Pulse.UI.Spine;
-using Pulse.Animations;
-using Pulse.Animations.Command;
-using Solrivex.Common.Network.Messages;
-using Solrivex.Common.Communication;
-using Solrivex.Common.Utilities;
-using Solrivex.Common.Models.Engine;
-using Pulse.Scene.Nodes;
-using reelengine.Engine.Executing.Bonus.Wheel_Of_Wins_HRR;
 using Solrivex.FeaturePlugins.WheelOfWinsHRR;
 
 namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews 

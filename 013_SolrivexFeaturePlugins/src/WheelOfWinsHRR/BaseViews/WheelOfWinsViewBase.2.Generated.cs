@@ -3,25 +3,17 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 	using System;
 		
 	using Pulse;
-	using Pulse.Assets;
 	using Pulse.Input;
 	using Pulse.Scene;
-	using Pulse.Triggers;
 	using Pulse.Events;
-	using Pulse.FSharp;
 	using Pulse.Utils;
-	using Pulse.Scene.Sequences;
 	
-	using Solrivex.FeaturePlugins.WheelOfWinsHRR.Machines;
 	using Solrivex.Shared;
 	
-	using Pulse.Binding;
 	using System;
 		
 	using MetroLog;
 	using Autofac;
-	using Pulse.Threading;
-	using Pulse.Scene.EditorHelpers;
 	public partial class WheelOfWinsViewBase	: Node
 	{
 		/// <summary>

@@ -1,15 +1,7 @@
 using Solrivex.Features;
-using Solrivex.Features.Presentation;
-using Solrivex.PanelGame.BaseViews;
-using Solrivex.PanelGame.Bingo.BaseViews;
-using Solrivex.PanelGame.Bingo.Features;
 using MetroLog;
 using Pulse;
-using Pulse.Messaging.Services;
 using Pulse.Events;
-using Pulse.StateMachines;
-using Pulse.StateMachines.Events;
-using Pulse.Time;
 using Pulse.Utils;
 namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 {

@@ -1,11 +1,6 @@
 using Pulse;
-using Pulse.Assets;
-using Pulse.Drawing;
 using Pulse.Events;
-using Pulse.Forms;
-using Pulse.Localization;
 using Pulse.Scene;
-using Pulse.Sound;
 using Pulse.Utils;
 using Pulse.Video;
 using MetroLog;

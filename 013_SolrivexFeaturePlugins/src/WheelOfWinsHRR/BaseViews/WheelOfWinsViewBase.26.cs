@@ -2,28 +2,10 @@ using Newtonsoft.Json;
 using MetroLog;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Xml;
-using Pulse.Xml.PSD;
-using Solrivex.Utils;
 using Pulse;
 using Solrivex.Machines;
-using Solrivex.View.PSD;
 using Solrivex.Common;
-using Solrivex.BaseViews.Reels;
-using Solrivex.Machines.MockOverrides;
-using Solrivex.Network.Requests;
-using Solrivex.Shared.API.Responses;
-using Solrivex.View.CSSI;
-using Solrivex.Common.Config;
-using Solrivex.Network.API.Responses;
-using Solrivex.Common.UserSettings;
 using ReelEngine;
-using Pulse.Common;
-using Solrivex.Machines.States;
-using Pulse.FSM;
-using Solrivex.Network.API.Requests;
-using Solrivex.Shared.API.UserSettings;
-using Solrivex.Network.API;
 namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 {
     public partial class WheelOfWinsViewBase : Node

@@ -4,7 +4,6 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
     using MetroLog;
     using Pulse;
     using Pulse.Events;
-    using Pulse.Resources;
     using Pulse.Scene;
     
     

@@ -1,5 +1,4 @@
 using Solrivex.Common.View;
-using Solrivex.Shared.EventBus;
 using Pulse.Scene;
 
 namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews

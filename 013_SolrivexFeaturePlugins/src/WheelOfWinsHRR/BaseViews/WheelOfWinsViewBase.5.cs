@@ -7,17 +7,10 @@
 
 #endregion auto-generated
 
-using Solrivex.Features.Globalisation;
-using Solrivex.Features.Resources;
-using Solrivex.Features.Screens;
 using MetroLog;
 using Pulse;
-using Pulse.Cameras;
 using Pulse.Events;
-using Pulse.Lights;
-using Pulse.Resources.ReelEngine;
 using Pulse.Scene;
-using Pulse.Tweens;
 
 namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 {

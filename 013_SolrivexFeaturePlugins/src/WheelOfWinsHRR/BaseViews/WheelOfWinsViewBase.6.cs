@@ -1,5 +1,4 @@
 using Solrivex.Features;
-using Solrivex.Features.Core;
 using Solrivex.Common;
 using Solrivex.Machines;
 using MetroLog;

@@ -1,14 +1,8 @@
 using Newtonsoft.Json;
 using Pulse.Scene;
-using Pulse.Scene.StateMachine;
 using Pulse.Events;
-using Pulse.Unity;
-using RCL.SharedModels;
 using Pulse;
 using MetroLog;
-using UnityPlus;
-using UnityEngine;
-using UnityPlus.AssetManagement;
 
 
 namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews

@@ -1,12 +1,5 @@
 using Pulse.Scene;
-using Pulse.Scene.View;
-using Solrivex.Features.Scenes;
-using Solrivex.Features.Audio;
-using Solrivex.Features.Services.BSBFeaturesService;
-using Solrivex.Features.Audio.Common;
 using Solrivex.Features;
-using Solrivex.Features.Feature;
-using Solrivex.FeaturePlugins.WheelOfWinsHRR.Scripts.Models;
 namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 {
     public partial class WheelOfWinsViewBase : Node

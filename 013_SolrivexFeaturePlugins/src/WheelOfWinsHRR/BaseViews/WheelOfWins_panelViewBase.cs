@@ -1,21 +1,14 @@
 using System;
 using Pulse.Scene;
 using Pulse.Audio;
-using Solrivex.Network.Cashier;
 using Pulse;
 using Pulse.Events;
-using Pulse.Core;
 using Pulse.Resource;
 using Solrivex.Common.View;
 using Solrivex.Common;
-using Solrivex.Common.Unit;
 using MetroLog;
 using System.Diagnostics;
 using Solrivex.Features;
-using Solrivex.Common.Unit.MXSlotv2.FIS;
-using Solrivex.Common.Unit.MXLLSlot.Math;
-using Pulse.Scene.StateMachines;
-using Pulse.Scene.Logic;
 
 
 namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews

@@ -4,7 +4,6 @@ using Solrivex.Common.Flows;
 using Solrivex.Common.Services;
 using Solrivex.Features.Common;
 using Solrivex.Features.Common.Services;
-using Solrivex.Features.FeatureSystem.Services;
 using Solrivex.FeaturePlugins.WheelOfWins.Services;
 using Solrivex.FeaturePlugins.WheelOfWinsHrr.ClientEvents;
 using static Solrivex.FeaturePlugins.WheelOfWinsHrr.WheelOfWinsHrrConstants;

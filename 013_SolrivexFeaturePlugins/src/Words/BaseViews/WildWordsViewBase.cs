@@ -4,9 +4,6 @@ using Pulse.Events;
 using System;
 using MetroLog;
 using Solrivex.Common.View;
-using Pulse.Assets;
-using Pulse.Resources;
-using Pulse.ExtensionMethods;
 using Pulse.Components;
 
 

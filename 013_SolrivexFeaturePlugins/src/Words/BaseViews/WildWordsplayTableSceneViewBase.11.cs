@@ -1,11 +1,7 @@
 using Pulse;
 using Pulse.Scene;
-using Pulse.Common.Operations;
 using Pulse.Utils;
 using Pulse.Events;
-using Pulse.Events.Tweeners.Data;
-using Pulse.Serialization.KeyBindings;
-using Pulse.Services.Input;
 
 namespace Solrivex.FeaturePlugins.Words.BaseViews {
 public partial class WildWordsplayTableSceneViewBase : Node {

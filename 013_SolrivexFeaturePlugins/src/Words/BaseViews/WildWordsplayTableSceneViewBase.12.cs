@@ -2,7 +2,6 @@
 #pragma warning disable 219 // prefix, but never assigned
 #pragma warning disable 414 // unused but assigned
 #pragma warning disable 168 // caught, but unused
-using Pulse.Logic;
 
 namespace Solrivex.FeaturePlugins.Words.BaseViews
 {

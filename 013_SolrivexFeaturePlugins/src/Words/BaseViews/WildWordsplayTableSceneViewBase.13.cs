@@ -2,62 +2,14 @@
 
 using System.Collections.Concurrent;
 using Pulse;
-using Pulse.Async;
 using Pulse.Scene;
-using Pulse.Assets;
-using Pulse.Binding;
-using Pulse.Achievement;
-using Pulse.Messaging;
-using Pulse.Scene.Timorous;
-using Pulse.Scene.Attributes;
-using Pulse.Styles;
 using Pulse.Text;
-using Pulse.Text.Chat;
-using Pulse.Text.Format;
-using Pulse.Tracking;
 using Pulse.Events;
-using Pulse.Extensions;
-using Pulse.FSM;
 using Pulse.Input;
-using Pulse.Math;
-using Pulse.Net;
-using Pulse.Time;
-using Pulse.Scene.Timorous;
-using Pulse.Utility;
-using Pulse.Numerics;
-using Solrivex.Features.Achievement;
-using Solrivex.Features.Audio;
-using Solrivex.Features.Assets;
-using Solrivex.Features.Attributes;
-using Solrivex.Features.Chat;
-using Solrivex.Features.Events.Desktop;
-using Solrivex.Features.Holidays;
-using Solrivex.Features.Player;
 using Solrivex.Features.Profile;
-using Solrivex.Features.Progression;
-using Solrivex.Features.Sessions;
-using Solrivex.Features.Slot;
-using Solrivex.Features.Slot.Events;
-using Solrivex.Features.Sections;
-using Solrivex.Features.Store;
-using Solrivex.Features.Timer;
-using Solrivex.Features.Tournaments;
-using Solrivex.Features.Tutorials;
-using Solrivex.Features.Customization;
-using Solrivex.Features.Inventory;
-using Solrivex.Features.Events;
-using Solrivex.Features.Monetization;
-using Solrivex.Network.Operations.Attributes;
 using Solrivex.Machines;
-using Solrivex.Features.Machines;
-using Solrivex.Features.VanityUrls;
-using Solrivex.Features.Specials;
-using Solrivex.Features.Shop3.Inventory;
-using Solrivex.Features.Shop3;
-using Solrivex.Features.Machines.Dispensers;
 using MetroLog;
 
-using Pulse.FSM.Signals;
 
 namespace Solrivex.FeaturePlugins.Words.BaseViews {
 public partial class WildWordsplayTableSceneViewBase : Pulse.Scene.Node {

@@ -1,29 +1,12 @@
 using Pulse.Scene;
-using Pulse.Service;
-using Solrivex.FeaturePlugins.Words.Misc;
 using Pulse.Events;
-using Pulse.Network;
 using Newtonsoft.Json;
 using System;
 using Pulse;
 using Newtonsoft.Json.Linq;
-using Solrivex.Features.SolrivexFramework;
-using Pulse.ReelEngine;
-using Pulse.Srv.CDN.Data;
 using Solrivex.Machines;
 using Solrivex.FeaturePlugins.Words;
-using Solrivex.FeaturePlugins.Misc;
-using Solrivex.FeaturePlugins.LuckyWheelBonus;
 using Pulse.Components;
-using Pulse.Service.Timers;
-using Pulse.GameCatalog;
-using Pulse.Service.Analytics;
-using Pulse.Display;
-using Pulse.Assets;
-using Pulse.Dependencies;
-using Pulse.Features.Achievements;
-using Pulse.Service.Config;
-using Solrivex.FeaturePlugins.JackpotPopup;
 
 namespace Solrivex.FeaturePlugins.Words.BaseViews
 {

@@ -1,23 +1,12 @@
 namespace Solrivex.FeaturePlugins.Words.BaseViews
 {
     using Pulse;
-    using Pulse.Assets;
     using Pulse.Events;
-    using Pulse.Patterns;
     using Pulse.Scene;
-    using Pulse.Tweening;
-    using Pulse.Common;
-    using Pulse.Scene.Components;
-    using Pulse.Scene.Components.Rendering;
-    using Pulse.Controls.Sprites;
     using Pulse.Utils;
     using Pulse.Media;
-    using Pulse.Controls.Gui;
-    using Pulse.Controls.Gui.Buttons;
-    using Pulse.Controls.Gui.Captions;
 
 
-    using Engine;
 
     using MetroLog;
 

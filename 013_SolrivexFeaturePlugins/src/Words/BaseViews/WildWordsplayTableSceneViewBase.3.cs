@@ -1,9 +1,6 @@
 using Solrivex.Common.View;
-using Solrivex.Common.Validation;
-using Solrivex.Common.Location;
 using Pulse.Scene;
 using Pulse.Text;
-using Pulse.Math;
 
 namespace Solrivex.FeaturePlugins.Words.BaseViews
 {

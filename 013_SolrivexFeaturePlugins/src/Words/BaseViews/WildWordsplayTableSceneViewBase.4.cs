@@ -1,4 +1,3 @@
-using Solrivex.Shared.Scene;
 using Pulse.Events;
 using MetroLog;
 using Pulse;

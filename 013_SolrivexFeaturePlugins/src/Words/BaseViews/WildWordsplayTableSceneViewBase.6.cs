@@ -1,9 +1,7 @@
 using Pulse.Events;
 using Newtonsoft.Json.Linq;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Scene;
-using Pulse.FShare;
 using MetroLog;
 using ReelEngine;
 

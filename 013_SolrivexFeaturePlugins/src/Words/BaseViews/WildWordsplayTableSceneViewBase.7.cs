@@ -1,5 +1,4 @@
 using Pulse.Events;
-using Pulse.Data;
 using Autofac;
 
 namespace Solrivex.FeaturePlugins.Words.BaseViews

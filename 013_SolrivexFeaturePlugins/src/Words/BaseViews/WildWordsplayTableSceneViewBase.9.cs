@@ -1,22 +1,10 @@
 using Debug = System.Diagnostics.Debug;
-using Pulse.Assets;
 using System;
 using System.Xml.Serialization;
 using Pulse;
-using Pulse.Assets.Attributes;
-using Pulse.Animations;
 using Pulse.Scene;
-using Pulse.Scene.Attributes;
-using Solrivex.Features.Core.BaseViews;
-using Solrivex.Features.Core.Features;
 using MetroLog;
-using Solrivex.Features.Core.Behaviours;
-using Pulse.Scene.Interfaces;
-using Microsoft.Xna.Framework;
-using Pulse.Animations.Toucan;
-using Solrivex.Features.Core;
 using Pulse.Events;
-using Pulse.Scene.States;
 
 namespace Solrivex.FeaturePlugins.Words.BaseViews
 {

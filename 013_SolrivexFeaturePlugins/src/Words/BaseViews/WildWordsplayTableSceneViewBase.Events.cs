@@ -1,14 +1,6 @@
-using EventPump;
 using MetroLog;
 using Pulse;
-using Pulse.Common;
-using Pulse.Common.Components;
-using Pulse.Engine;
 using Pulse.Events;
-using Pulse.Math;
-using Pulse.Math.Shapes;
-using Pulse.Peripherals;
-using Pulse.Render;
 using Pulse.Scene;
 using Pulse.Text;
 using Pulse.Utils;

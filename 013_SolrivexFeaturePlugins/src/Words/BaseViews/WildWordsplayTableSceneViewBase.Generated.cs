@@ -1,14 +1,8 @@
 using Pulse;
-using Pulse.StateMachines;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Assets;
-using Pulse.Scene.ReelEngine;
-using Solrivex.Scenes.Machines;
-using Solrivex.Scenes.Machines.Configs;
 using MetroLog;
 using Solrivex.Features;
-using Solrivex.Features.Words;
 
 namespace Solrivex.FeaturePlugins.Words.BaseViews
 {

@@ -3,8 +3,6 @@ using MetroLog;
 using Pulse;
 using Pulse.Components;
 using Pulse.Scene;
-using Pulse.View;
-using Pulse.Xna;
 using System;
 
 namespace Solrivex.FeaturePlugins.Words.BaseViews

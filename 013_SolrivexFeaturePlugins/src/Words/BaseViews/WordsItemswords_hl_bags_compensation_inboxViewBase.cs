@@ -3,27 +3,9 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
 	using System;
 	using Solrivex.Common;
 	using Solrivex.Common.View;
-	using Pulse.Assets;
-	using Pulse.Content.Scaling;
-	using Pulse.Controls;
 	using Pulse.Events;
-	using Pulse.GamepadUI;
-	using Pulse.GamepadUI.Constraints;
-	using Pulse.GamepadUI.Converters;
-	using Pulse.GamepadUI.Layouts;
-	using Pulse.Misc;
 	using Pulse.Scene;
-	using Pulse.Scene.Layers;
-	using Pulse.Scene.Parts;
-	using Pulse.Scene.Particle2D;
-	using Pulse.Scoring;
-	using Pulse.Scripting;
-	using Pulse.States;
-	using Pulse.Tweening;
-	using Pulse.Time;
-	using Pulse.UI.Effects;
 	using Pulse.Utils;
-	using Pulse.Value;
 
 	/// <summary>
 	/// Inbox variant of the bags compensation view: the same bag count, rank, OK and close nodes,

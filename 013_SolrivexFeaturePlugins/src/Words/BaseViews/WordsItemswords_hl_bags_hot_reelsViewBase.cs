@@ -1,14 +1,9 @@
-using Solrivex.Common.Feature;
 using Solrivex.Common.View;
-using Solrivex.Common.XPromo;
 using Solrivex.Features;
 using Solrivex.Shared;
-using Solrivex.Shared.Core.Singleton;
-using Solrivex.Shared.DataStorage;
 using MetroLog;
 using Newtonsoft.Json;
 using Pulse;
-using Pulse.Preferences;
 using Pulse.Scene;
 using Pulse.Events;
 namespace Solrivex.FeaturePlugins.Words.BaseViews

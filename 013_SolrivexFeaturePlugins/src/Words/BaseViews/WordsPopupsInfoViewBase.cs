@@ -4,11 +4,7 @@ using MetroLog;
 using Pulse;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.Extensions;
 using Pulse.Scene;
-using Pulse.Sound;
-using Pulse.Transition;
-using Solrivex.Common.Assets;
 
 namespace Solrivex.FeaturePlugins.Words.BaseViews
 {

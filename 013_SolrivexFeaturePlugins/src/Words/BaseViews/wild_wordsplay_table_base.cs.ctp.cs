@@ -1,25 +1,7 @@
 using Pulse;
-using Pulse.Assets;
-using Pulse.Unity;
-using Pulse.Animation;
-using Pulse.Extensions;
 using Pulse.Scene;
-using Pulse.Random;
-using Pulse.FSM;
 using Pulse.Events;
 using Event = Pulse.Events.Event;
-using Pulse.Effects;
-using Pulse.Shading;
-using Pulse.Localization;
-using Solrivex.Platform;
-using Solrivex.CommonServices;
-using Solrivex.Sound;
-using Pulse.Sound;
-using Pulse.Common.Sound;
-using Pulse.Sound.Sourced;
-using Pulse.Sound.Sourced.Names;
-using Pulse.Font;
-using Pulse.UI.Ext;
 using Solrivex.Features;
 
 namespace Solrivex.FeaturePlugins.Words.BaseViews {

@@ -3,8 +3,6 @@ using System;
 namespace Solrivex.FeaturePlugins.Words.ClientEvents
 {
     using Machines;
-    using Shared.MrBlaster;
-    using Shared.Types;
     using Shared.Utils;
 
     /// <summary>

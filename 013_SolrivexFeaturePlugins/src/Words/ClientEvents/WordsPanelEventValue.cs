@@ -1,7 +1,5 @@
 namespace Solrivex.FeaturePlugins.Words.ClientEvents
 {
-    using Shared.MrBlaster;
-    using Shared.Types;
     using Shared.Utils;
 
     /// <summary>

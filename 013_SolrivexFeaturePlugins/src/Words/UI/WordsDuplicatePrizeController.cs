@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
-using Solrivex.Common.Helpers;
 using Solrivex.Common.Services;
 using Solrivex.Common.Social;
 using Solrivex.Common.Util;

@@ -1,6 +1,4 @@
 using Solrivex.Common.Util;
-using Solrivex.Common.Util.Animation;
-using Solrivex.Common.Util.Animation.Motion;
 using Solrivex.Common.View;
 using Pulse.Components;
 using Pulse.Scene;

@@ -1,10 +1,7 @@
 using Solrivex.Common.Util;
-using Solrivex.Common.Util.Animation;
-using Solrivex.Common.Util.Animation.Motion;
 using Solrivex.Common.View;
 using Pulse.Components;
 using Pulse.Scene;
-using Pulse.Animation;
 using Solrivex.Common.Services;
 using Solrivex.FeaturePlugins.Words.BaseViews;
 

@@ -1,9 +1,6 @@
-using Solrivex.Common.Util.Animation;
-using Solrivex.Common.Util.Animation.Motion;
 using Solrivex.Common.View;
 using Pulse.Components;
 using Pulse.Scene;
-using Pulse.Animation;
 using Solrivex.FeaturePlugins.Words.BaseViews;
 
 namespace Solrivex.FeaturePlugins.Words.UI

@@ -3,7 +3,6 @@ using Solrivex.Common.Flows;
 using Solrivex.Common.Operations;
 using Solrivex.Features.Common;
 using Solrivex.FeaturePlugins.Words.ClientEvents;
-using Solrivex.FeaturePlugins.Words.WordsFlows.Flows;
 using Solrivex.FeaturePlugins.Words.Services;
 using System;
 using System.Linq;
@@ -11,13 +10,8 @@ using System.Threading.Tasks;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
 using Pulse.Components;
-using Pulse.Math;
-using Pulse.Runners;
 using Pulse.Scene;
-using Pulse.Services;
-using Solrivex.Features.BaseViews.Popups;
 using Solrivex.Network.Api.Common.Dto;
-using Pulse.MegaMenuService;
 
 namespace Solrivex.FeaturePlugins.Words.UI
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Solrivex.Common.Controllers;
-using Solrivex.Common.Operations.StandardOperations;
 using Solrivex.Common.Services;
 using Solrivex.Common.Social;
 using Solrivex.Common.Util;

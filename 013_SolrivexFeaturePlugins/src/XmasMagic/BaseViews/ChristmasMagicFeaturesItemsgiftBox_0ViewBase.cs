@@ -6,7 +6,6 @@ namespace Solrivex.FeaturePlugins.XmasMagic.BaseViews
     using Pulse;
     using Pulse.Events;
     using Pulse.Scene;
-    using Pulse.Windows;
 
     /// <summary>
     /// Gift box item view; its state events go straight to the root, which needs no child lookups

@@ -6,7 +6,6 @@ namespace Solrivex.FeaturePlugins.XmasMagic.BaseViews
     using Pulse;
     using Pulse.Events;
     using Pulse.Scene;
-    using Pulse.Windows;
 
     /// <summary>
     /// Same contract as the other gift box view; only the scene it wraps differs.

@@ -1,20 +1,9 @@
 using Pulse;
-using Pulse.Assets;
 using Pulse.Scene;
-using Pulse.Scene.Controls;
 using Pulse.Events;
-using Pulse.Time;
 using Pulse.Input;
-using Pulse.UI.Elements;
-using Pulse.UI.Report;
-using Pulse.UI.Events;
-using Pulse.UI.Animation;
 using Pulse.Content;
-using Pulse.Caching;
-using Pulse.Sound;
-using Pulse.Time;
 using MetroLog;
-using Solrivex.Shell;
 
 namespace Solrivex.FeaturePlugins.XmasMagic.BaseViews
 {

@@ -1,23 +1,12 @@
 using System;
 using System.Collections.Generic;
-using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Audio;
-using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
-using Microsoft.Xna.Framework.Graphics;
-using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Media;
 using Comparer = System.Collections.Generic.Comparer<System.String>;
 
 using Pulse;
-using Pulse.Compat;
 using Pulse.Scene;
-using Pulse.ReelEngine;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.Sprites;
 using MetroLog;
-using Pulse.Fonts;
 
 namespace Solrivex.FeaturePlugins.XmasMagic.BaseViews
 {

@@ -1,9 +1,7 @@
-using Comora;
 using Solrivex.Common;
 using Solrivex.Common.View;
 using MetroLog;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Content;
 using Pulse.Events;
 using Pulse.Scene;

@@ -5,7 +5,6 @@ using Pulse.Components;
 using Pulse.Events;
 using Pulse.Scene;
 
-using Assets;
 
 using Solrivex.Common.View;
 

@@ -1,18 +1,11 @@
 using System;
-using Solrivex.Common.Controls;
-using Solrivex.Common.Controls.LocalizedTexts;
-using Solrivex.Common.Controls.LocalizedTexts.Formatters;
 using Solrivex.Common.View;
 using Solrivex.Shared;
 using Pulse;
-using Pulse.Animations;
 using Pulse.Components;
 using Pulse.Content;
 using Pulse.Events;
-using Pulse.Math;
-using Pulse.Rendering;
 using Pulse.Scene;
-using Pulse.Sound;
 using Pulse.Text;
 using Array = System.Array;
 

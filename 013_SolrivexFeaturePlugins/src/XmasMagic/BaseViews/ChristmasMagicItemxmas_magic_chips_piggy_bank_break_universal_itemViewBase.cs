@@ -1,25 +1,14 @@
 using Pulse;
 using Pulse.Scene;
-using Pulse.Resources;
 using Pulse.Input;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.Lifetime;
-using Lime;
 
-using Solrivex.ErrorTracking;
 using Solrivex.Machines;
-using Solrivex.Machines.SceneBuilding;
 using Solrivex.Common;
 using Solrivex.Common.View;
 using Solrivex.Shared;
-using Solrivex.Shared.Scene;
 using Solrivex.Network;
-using Solrivex.Features.ChristmasMagic;
-using Solrivex.Features.ChristmasMagic.Events;
-using Solrivex.Features.ChristmasMagic.InternalEvents;
-using Solrivex.Features.ChristmasMagic.Notifications;
-using Solrivex.Features.ChristmasMagic.Commands;
 using MetroLog;
 
 

@@ -6,7 +6,6 @@ using Pulse;
 using Pulse.Scene;
 using Pulse.Events;
 using Pulse.Components;
-using Pulse.UI.States;
 
 using Color = Pulse.Color;
 using Point = Pulse.Point;

@@ -1,10 +1,6 @@
 using Pulse;
-using Pulse.Animations;
-using Pulse.Configuration;
 using Pulse.Events;
-using Pulse.Resources;
 using Pulse.Scene;
-using Pulse.States;
 using Pulse.Components;
 using MetroLog;
 using Solrivex.Common.View;

@@ -3,28 +3,9 @@ using System.Linq;
 using Pulse;
 using Pulse.Content;
 using Pulse.Scene;
-using Pulse.View;
 using Pulse.Events;
-using Pulse.String;
-using Pulse.Resolution;
-using Pulse.Shapes;
-using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Graphics;
-using Microsoft.Xna.Framework.Input;
-using Pulse.View.Input;
-using FysicsDemo.GamePlatforms;
 
-using Solrivex.Common.Config;
-using Solrivex.Common.Tools;
-using Solrivex.Common.Nodes;
 using Solrivex.Common.View;
-using Solrivex.Common.View.Input;
-using Solrivex.Common.View.Core;
-using Solrivex.Common.View.Transitions;
-using Solrivex.Common.Content;
-using Solrivex.Common.Content.Services;
-using Solrivex.Common.ServiceManagers;
-using Solrivex.Common.BaseViews;
 
 
 

@@ -3,14 +3,10 @@ using System;
 using Pulse;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.States;
 using Pulse.Scene;
-using Pulse.Common;
-using Pulse.Common.Switch;
 
 using MetroLog;
 
-using Solrivex.Common.Extension;
 using Solrivex.Common.View;
 
 namespace Solrivex.FeaturePlugins.XmasMagic.BaseViews

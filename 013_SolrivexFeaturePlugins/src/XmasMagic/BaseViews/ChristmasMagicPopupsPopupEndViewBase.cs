@@ -1,9 +1,6 @@
 using System;
-using Solrivex.Common.Locale;
 using Solrivex.Common.View;
-using Solrivex.FeaturePlugins.Base.Loc;
 using MetroLog;
-using Pulse.Assets;
 using Pulse.Events;
 using Pulse.Scene;
 

@@ -3,7 +3,6 @@ using Pulse.Scene;
 using Pulse.Events;
 using Solrivex.Common.View;
 using MetroLog;
-using Microsoft.Xna.Framework;
 
 namespace Solrivex.FeaturePlugins.XmasMagic.BaseViews
 {

@@ -1,21 +1,11 @@
 using Solrivex.Common.View;
-using Solrivex.Common.Commands;
 using Solrivex.Common.View;
-using Solrivex.Common.View.Shake;
 using Pulse;
-using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Input;
 using Pulse.Actions;
-using Pulse.Assets;
-using Pulse.Controls;
 using Pulse.Components;
-using Pulse.Containers;
-using Pulse.Debug;
 using Pulse.Events;
 using Pulse.Graphics;
 using Pulse.Scene;
-using Pulse.Shaders;
-using Pulse.StateMachine;
 
 namespace Solrivex.FeaturePlugins.XmasMagic.BaseViews
 {

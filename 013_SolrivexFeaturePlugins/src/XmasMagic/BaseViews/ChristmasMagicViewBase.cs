@@ -3,9 +3,7 @@ using Solrivex.Common.View;
 using MetroLog;
 using Pulse;
 using Pulse.Components;
-using Pulse.Contexts;
 using Pulse.Events;
-using Pulse.ReelEngine;
 using Pulse.Scene;
 
 

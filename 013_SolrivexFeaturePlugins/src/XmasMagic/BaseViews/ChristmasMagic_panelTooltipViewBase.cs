@@ -4,10 +4,7 @@ using Pulse;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Universal;
-using Pulse.Universal.Interface;
 using Pulse.Utils;
-using Pulse.Scene.Interface;
 
 namespace Solrivex.FeaturePlugins.XmasMagic.BaseViews
 {

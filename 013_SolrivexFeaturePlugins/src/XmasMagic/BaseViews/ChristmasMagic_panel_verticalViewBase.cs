@@ -3,17 +3,11 @@ using Pulse;
 using Pulse.Scene;
 using Pulse.Components;
 using Pulse.Content;
-using Pulse.Tweener;
-using Pulse.Tweener.Node;
 using Pulse.Events;
-using Pulse.Prefabs;
-using Pulse.Prefabs.Spine;
 using System;
 using System.Xml.Serialization;
-using Microsoft.Xna.Framework;
 using MetroLog;
 using Solrivex.Common.View;
-using Solrivex.Common.Layout;
 
 namespace Solrivex.FeaturePlugins.XmasMagic.BaseViews
 {

@@ -8,7 +8,6 @@ namespace Solrivex.FeaturePlugins.XmasMagic.BaseViews
     using Pulse;
     using Pulse.Events;
     using Pulse.Scene;
-    using Pulse.Windows;
 
     /// <summary>
     /// Wraps a loaded scene node, finds the named child elements it needs and exposes methods that

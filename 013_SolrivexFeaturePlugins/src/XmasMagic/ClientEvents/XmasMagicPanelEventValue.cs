@@ -1,7 +1,5 @@
 namespace Solrivex.FeaturePlugins.XmasMagic.ClientEvents
 {
-    using Shared.MrBlaster;
-    using Shared.Types;
     using Shared.Utils;
 
     /// <summary>

@@ -3,8 +3,6 @@ using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
 using Solrivex.FeaturePlugins.XmasMagic.Piggy;
 using Solrivex.FeaturePlugins.XmasMagic.Services;
-using Solrivex.Network.Api.Common.RawResponse;
-using Solrivex.Network.Api.XmasMagic.Requests;
 
 namespace Solrivex.FeaturePlugins.XmasMagic.Initialization
 {

@@ -4,7 +4,6 @@ using Solrivex.Common.Analytics.ClientEventsTracking;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.Payment.Dto;
 using Solrivex.Shared.Utils;
-using Solrivex.FeaturePlugins.PiggyBank;
 
 namespace Solrivex.FeaturePlugins.XmasMagic.Piggy
 {

@@ -5,20 +5,16 @@ using Solrivex.Common.Util;
 using Solrivex.Common.View;
 using Solrivex.Features.Common.ExecutionWrappers;
 using Solrivex.Features.Vip.UI;
-using Solrivex.FeaturePlugins.XmasMagic.Client.Configuration.Promotions;
 using Solrivex.FeaturePlugins.XmasMagic.ClientEvents;
 using Solrivex.FeaturePlugins.XmasMagic.Piggy.Inbox;
 using Solrivex.FeaturePlugins.XmasMagic.Services;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Payments.PriceFormatting;
-using Solrivex.Common.Util.ReelSliderInstance;
 using Solrivex.FeaturePlugins.XmasMagic.BaseViews;
-using Solrivex.FeaturePlugins.XmasMagic.ReelSlider;
 using Pulse;
 using Pulse.Components;
 using Pulse.Scene;
 using Solrivex.BaseViews;
-using Solrivex.Common.Animation;
 
 namespace Solrivex.FeaturePlugins.XmasMagic.Piggy
 {

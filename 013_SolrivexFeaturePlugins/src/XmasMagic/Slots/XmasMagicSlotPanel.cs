@@ -1,7 +1,6 @@
 using Solrivex.FeaturePlugins.XmasMagic.BaseViews;
 using Solrivex.FeaturePlugins.XmasMagic.ClientEvents;
 using Solrivex.FeaturePlugins.XmasMagic.UI;
-using Solrivex.FeaturePlugins.XmasMagic.UI.Panels;
 using System;
 using Pulse;
 using Pulse.Scene;

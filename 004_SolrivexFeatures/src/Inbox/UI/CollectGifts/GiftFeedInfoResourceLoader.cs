@@ -4,7 +4,6 @@ using Solrivex.Common.Analytics;
 using System;
 using Solrivex.Common.Downloading;
 using Solrivex.Common.Downloading.Icons;
-using Solrivex.Common.Extensions;
 using Solrivex.Common.View;
 using Solrivex.Features.Common;
 using Solrivex.Features.Inbox.UI.Views.CollectGifts;

@@ -1,5 +1,4 @@
 using System;
-using Pulse.TextureAtlases;
 using Pulse;
 using Pulse.Scene;
 using Pulse.MVC;

@@ -7,7 +7,6 @@ using Solrivex.Common.Controllers;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Intercom;
 using Solrivex.Common.Operations;
-using Solrivex.Common.Sound;
 using Solrivex.Common.Util;
 using Solrivex.Features.Common;
 using Solrivex.Features.FeatureSystem;
@@ -27,7 +26,6 @@ using Solrivex.Features.Compensations.Services;
 using Solrivex.Features.Compensations.UI;
 using Solrivex.Features.Compensations;
 using Solrivex.Network.Api.Payment.Dto;
-using Solrivex.Network.Api.Payment.Requests;
 using MetroLog;
 
 namespace Solrivex.Features.Inbox.UI.Controllers

@@ -29,7 +29,6 @@ using Solrivex.Features.Inbox.UI.Controllers.Common;
 using Solrivex.Features.Inbox.UI.SendGifts;
 using Solrivex.Features.Inbox.UI.Toasts;
 using Solrivex.Features.InvitePopup.UI;
-using Solrivex.Features.Left;
 using Solrivex.Features.Login;
 using Solrivex.Features.Login.Initialization;
 using Solrivex.Features.Profile.UI.ChooseAvatar;

@@ -1,4 +1,3 @@
-using Pulse.TextureAtlases;
 using Solrivex.Common.Scroll;
 using Solrivex.Features.Common.UI.Common;
 using Pulse;

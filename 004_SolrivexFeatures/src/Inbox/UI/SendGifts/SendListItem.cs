@@ -1,7 +1,5 @@
 using Pulse;
-using Pulse.Tweening;
 using Pulse.Scene;
-using Pulse.TextureAtlases;
 using System;
 using Pulse.MVC;
 using System.Collections.Generic;

@@ -21,7 +21,6 @@ using Solrivex.Features.PersonalOffers.UI;
 using Solrivex.Features.PiggyBank.Services;
 using Solrivex.Features.UplayedFeatures.UI;
 using Solrivex.Features.VideoAds;
-using Solrivex.Features.VoidPiggyBank;
 using Solrivex.Network;
 using Solrivex.Network.Api;
 using Solrivex.Network.Api.Bonus.Dto;

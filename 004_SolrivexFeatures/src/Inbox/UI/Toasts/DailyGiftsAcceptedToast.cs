@@ -1,7 +1,6 @@
 using Solrivex.Features.Toasts;
 using System;
 using MetroLog;
-using Solrivex.Common.ExecutionQueues;
 
 namespace Solrivex.Features.Inbox.UI.Toasts
 {

@@ -1,6 +1,5 @@
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
-using Pulse.Sound;
 
 namespace Solrivex.Features.Profile.UI.ChooseAvatar
 {

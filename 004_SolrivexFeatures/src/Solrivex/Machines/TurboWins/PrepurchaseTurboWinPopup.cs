@@ -3,9 +3,7 @@ using Solrivex.Common.Controllers;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Util;
-using Solrivex.Common.Views;
 using Solrivex.Features.Jackpot;
-using Solrivex.Features.TurboWin;
 using Pulse.Scene;
 
 namespace Solrivex.Machines.TurboWins

@@ -4,7 +4,6 @@ using Facebook.Common;
 using Solrivex.Common;
 using Solrivex.Common.Analytics;
 using Solrivex.Common.Controllers;
-using Solrivex.Common.Metrics;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;

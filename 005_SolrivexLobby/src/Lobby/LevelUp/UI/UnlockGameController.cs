@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using Solrivex.Common;
 using Solrivex.Common.Analytics;
 using Solrivex.Common.Controllers;
-using Solrivex.Common.Infrastructure;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
 using Solrivex.Common.Social;

@@ -2,10 +2,8 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Services;
-using Solrivex.Common.Services.Network;
 using Solrivex.Features.Toasts;
 using Solrivex.Features.Triggers.Services;
-using Solrivex.Features.Triggers.Services.TriggerGears;
 using Solrivex.Network.Api.Contests.Dto;
 using Pulse;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Solrivex.Features.Common.UI.Common;
 using Solrivex.Features.FeatureSystem;
 using Solrivex.Features.Triggers.Services;
-using Solrivex.Features.Triggers.Services.TriggerGears;
 using Pulse;
 using Pulse.Scene;
 

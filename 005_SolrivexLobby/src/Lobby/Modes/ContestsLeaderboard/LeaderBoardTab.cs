@@ -1,5 +1,4 @@
 using Solrivex.Lobby.Common;
-using ReelEngine.Scene;
 
 namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
 {

@@ -4,7 +4,6 @@ using Solrivex.Common.Services;
 using Solrivex.Common.Util;
 using Solrivex.Features.Common.Services;
 using Solrivex.Features.Common.UI.Common;
-using Solrivex.Lobby.Lobby.Components;
 using Pulse;
 using Pulse.Events;
 using Pulse.MVC;

@@ -1,5 +1,4 @@
 using Solrivex.Common.Services;
-using Solrivex.Features.Common.UI.Panels;
 using Solrivex.Lobby.Services;
 using MetroLog;
 using Newtonsoft.Json;

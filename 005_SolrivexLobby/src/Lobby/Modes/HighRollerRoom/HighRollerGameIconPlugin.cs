@@ -4,7 +4,6 @@ using Solrivex.Common.Services;
 using Solrivex.Common.View;
 using Solrivex.Features.Common.GameIconsScroll;
 using Solrivex.Features.HighRollerRoom.Services;
-using Solrivex.Features.HighRollerRoom.Services.HrrNavigation.Entities;
 using Solrivex.Features.HighRollerRoom.UI;
 using Solrivex.Lobby.Lobby.Carousel;
 using Solrivex.Network.Api.Game.Dto;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Flows;
-using Solrivex.Common.Flows.FlowActions;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
 using Solrivex.Features.BiggestWins.Services;

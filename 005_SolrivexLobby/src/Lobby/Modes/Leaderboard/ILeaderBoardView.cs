@@ -1,4 +1,3 @@
-using Solrivex.Features.Common.GameIconsScroll.Loading;
 using Pulse;
 using Pulse.MVC;
 using Pulse.Scene;

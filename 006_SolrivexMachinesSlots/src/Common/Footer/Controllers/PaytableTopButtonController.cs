@@ -1,6 +1,5 @@
 using System;
 using Solrivex.Common;
-using Solrivex.Common.Components;
 using Solrivex.Machines.Slots.Common.Footer.Listeners;
 using Solrivex.Machines.Slots.Common.Footer.Views;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;

@@ -1,13 +1,10 @@
 using System;
 using Solrivex.Machines.Slots.Common.Footer.Listeners;
-using Solrivex.Machines.Slots.Common.Footer.Presenters;
 using Solrivex.Machines.Slots.GameComponentsProviders;
 using Pulse;
 using reelengine.pcl;
 using Solrivex.Machines.Slots.Common.Footer.Views;
 using Autofac;
-using Solrivex.Common.Synchronization;
-using Solrivex.Machines.Listeners;
 
 namespace Solrivex.Machines.Slots.Common.Footer.Controllers
 {

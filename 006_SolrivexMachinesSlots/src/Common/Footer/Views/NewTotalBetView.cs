@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Solrivex.Common.Util;
 using Solrivex.Common.View;
-using Solrivex.Common.View.Panels.Slots;
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;

@@ -1,4 +1,3 @@
-using Solrivex.Common.IApp;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using Solrivex.Machines.Slots.GameComponentsProviders.MiniGame;
 using Pulse;

@@ -4,8 +4,6 @@ using System.Threading.Tasks;
 using Solrivex.Common;
 using Solrivex.Common.Payments.PriceFormatting;
 using Solrivex.Common.Services;
-using Solrivex.Machines.Logic;
-using Solrivex.Machines.Slots.Common.Layouts;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins;
 using Pulse;

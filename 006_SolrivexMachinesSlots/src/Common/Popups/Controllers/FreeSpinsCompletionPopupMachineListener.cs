@@ -1,7 +1,5 @@
-using Solrivex.Common.Core;
 using Solrivex.Common.View;
 using Solrivex.Machines.Slots.Common.Popups.Views;
-using Solrivex.Machines.Slots.GameComponentsProviders.KazinoTheme;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;
 using ReelEngine.GameStateMachine;

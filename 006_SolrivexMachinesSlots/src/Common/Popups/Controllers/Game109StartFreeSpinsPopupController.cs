@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Common.View;
 using Solrivex.Common.Services;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins;

@@ -1,11 +1,8 @@
 using System;
 using System.Linq;
-using Common.View;
 using Solrivex.Common;
 using Solrivex.Common.Payments.PriceFormatting;
-using Solrivex.Common.Protocol.FundsRelocation;
 using Solrivex.Common.Services;
-using Solrivex.Features.Payments;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game109;

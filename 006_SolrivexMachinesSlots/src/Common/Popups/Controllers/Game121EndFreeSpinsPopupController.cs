@@ -6,7 +6,6 @@ using Solrivex.Common;
 using Solrivex.Common.Payments;
 using Solrivex.Common.Payments.PriceFormatting;
 using Solrivex.Common.Services;
-using Solrivex.Machines.Slots.Common.Popups.Utils;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins;
 using Pulse;

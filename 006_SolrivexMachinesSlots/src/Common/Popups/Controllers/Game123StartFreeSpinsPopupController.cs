@@ -3,7 +3,6 @@ using Pulse;
 using Pulse.Events;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins;
-using Solrivex.Features.Slots.UIPopup.Views;
 using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.Common.Popups.Controllers

@@ -8,16 +8,12 @@ using Solrivex.Machines.Slots.Common.Popups.Views;
 using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins;
 
 using Pulse;
-using Pulse.Baker;
 using Pulse.Events;
 
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.Baker;
 using ReelEngine.NetAPI;
 
-using Solrivex.Machines.Slots.Baker;
 using Solrivex.Common.Network;
-using Solrivex.Machines.Slots.Providers;
 using Solrivex.Common;
 using Solrivex.Common.Payments;
 using Solrivex.Common.Payments.PriceFormatting;

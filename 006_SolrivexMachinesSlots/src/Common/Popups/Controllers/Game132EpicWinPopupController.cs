@@ -14,7 +14,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders;
 using Solrivex.Machines.Slots.GameComponentsProviders.EpicWin;
 using Solrivex.Machines.Slots.GameComponentsProviders.PersonalJackpot;
 using ReelEngine.NetAPI;
-using ReelEngine.Slot.GameComponents;
 
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;

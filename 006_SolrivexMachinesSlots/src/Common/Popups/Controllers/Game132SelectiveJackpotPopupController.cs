@@ -11,8 +11,6 @@ using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.Slot.GameComponents;
-using Solrivex.Machines.Slots.Common.Popups.Controllers.Common;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using Solrivex.Machines.Slots.GameComponentsProviders;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
@@ -20,8 +18,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.PersonalJackpot;
 using ReelEngine.Actions.Infra;
 using Solrivex.Common;
 using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins;
-using Solrivex.Machines.Slots.Providers;
-using ReelEngine.Common;
 using Pulse.Events;
 
 namespace Solrivex.Machines.Slots.Common.Popups.Controllers

@@ -3,7 +3,6 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
     using System.Collections.Generic;
     using System.Linq;
     using Solrivex.Common.Services;
-    using Solrivex.Features.Settings.Services;
     using Solrivex.Features.Triggers.Services;
     using Solrivex.Machines.Slots.Common.Popups.Views;
     using Solrivex.Machines.Slots.GameComponentsProviders.EpicWin;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Solrivex.Common.Services;
-using Solrivex.Features.Settings.Services;
 using Solrivex.Features.Triggers.Services;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using Solrivex.Machines.Slots.GameComponentsProviders.EpicWin;

@@ -1,13 +1,10 @@
 using Solrivex.Common;
 using Solrivex.Common.Payments.PriceFormatting;
 using Solrivex.Common.Services;
-using Solrivex.Common.UserActions;
 using Solrivex.Common.View;
-using Solrivex.Common.Windows;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using Solrivex.Machines.Slots.GameComponentsProviders;
 using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameMessages;
 using JetBrains.Annotations;
 using Pulse;
 using Pulse.Events;

@@ -4,7 +4,6 @@ using Autofac;
 using Solrivex.Common.Services;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using Solrivex.Machines.Slots.GameComponentsProviders;
-using Solrivex.Machines.Slots.GameComponentsProviders.Services;
 using Solrivex.Machines.Slots.GameComponentsProviders.PersonalJackpot;
 using Pulse;
 using Pulse.Actions;

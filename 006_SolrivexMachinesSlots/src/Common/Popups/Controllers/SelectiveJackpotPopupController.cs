@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Common.Services;
-using Solrivex.Common.UserActions;
-using Solrivex.Features.JackpotWinPopup;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using Solrivex.Machines.Slots.GameComponentsProviders;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;

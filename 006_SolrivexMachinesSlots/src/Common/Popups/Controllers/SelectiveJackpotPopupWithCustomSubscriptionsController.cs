@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Common.Core;
 using Solrivex.Common.Services;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using Solrivex.Machines.Slots.GameComponentsProviders;

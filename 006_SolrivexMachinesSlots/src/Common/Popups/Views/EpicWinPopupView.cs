@@ -13,9 +13,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
 	using Pulse;
 	using Pulse.Actions;
 	using Pulse.Events;
-	using Pulse.Events.Actions;
 	using Pulse.Scene;
-	using Solrivex.Machines.Slots.GameComponentsProviders.SplitReel;
 	using Pulse.Actions.Interval;
 	using Pulse.Components;
 	using Solrivex.Features.Bonus.Wrappers;

@@ -6,7 +6,6 @@ using Pulse.Events;
 using Solrivex.Common.Util;
 using Solrivex.Common.Payments.PriceFormatting;
 
-using Solrivex.Machines.Slots.Common.ReelsEngine;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
 

@@ -5,7 +5,6 @@ using Solrivex.Machines.Slots.Common.Popups.Controllers;
 using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins;
 using Pulse;
 using Pulse.Components;
-using Pulse.Components.UI;
 using Pulse.Events;
 using Pulse.Fsm;
 using Pulse.Scene;

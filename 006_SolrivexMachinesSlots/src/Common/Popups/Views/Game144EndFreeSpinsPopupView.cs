@@ -2,18 +2,15 @@ using System;
 using System.Collections.Generic;
 using Solrivex.Common.Payments.PriceFormatting;
 using Solrivex.Common.Util;
-using Solrivex.Features.Payments.Controllers;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Components;
-using Pulse.Components.UI;
 using Pulse.Events;
 using Pulse.Fsm;
 using Pulse.Scene;
 using ReelEngine.NetAPI;
-using ReelEngine.NetAPI.Definition;
 
 namespace Solrivex.Machines.Slots.Common.Popups.Views
 {

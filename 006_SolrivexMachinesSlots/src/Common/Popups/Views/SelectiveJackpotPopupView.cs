@@ -1,4 +1,3 @@
-using Solrivex.Features.JackPotStore;
 using Pulse;
 using Pulse.Fsm;
 using Pulse.Scene;

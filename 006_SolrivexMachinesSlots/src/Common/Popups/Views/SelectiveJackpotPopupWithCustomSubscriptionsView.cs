@@ -4,22 +4,16 @@ using Pulse;
 using Pulse.Fsm;
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.Polyfill;
 using Pulse.Actions;
 using Pulse.Components;
 using Pulse.Actions.Interval;
 
 using Solrivex.Common.Util;
-using Solrivex.Common.Metrics;
 
-using ReelEngine.Metrics;
 using ReelEngine.NetAPI;
-using ReelEngine.Animations;
 using ReelEngine.GameStateMachine;
-using ReelEngine.Interfaces.Game;
 using ReelEngine.GameComponentsProviders;
 
-using Solrivex.Machines.Slots.Common.ReelsEngine;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
 

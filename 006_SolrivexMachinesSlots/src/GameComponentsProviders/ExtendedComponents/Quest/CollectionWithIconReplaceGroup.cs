@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ReelEngine.SlotSymbols;
 
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Quest

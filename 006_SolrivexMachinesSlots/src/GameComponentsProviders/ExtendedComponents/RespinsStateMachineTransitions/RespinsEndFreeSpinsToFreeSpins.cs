@@ -1,8 +1,6 @@
 using System.Collections.Generic;
-using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.FreeSpins;
 using Pulse.Fsm;
 using ReelEngine.GameStateMachine;
-using ReelEngine.GameStateMachine.Common;
 using ReelEngine.GameStateMachine.Transitions.Infra;
 using ReelEngine.NetAPI;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.FreeSpins;
 using Pulse.Fsm;
 using ReelEngine.GameStateMachine;
 using ReelEngine.GameStateMachine.Transitions.Infra;

@@ -7,7 +7,6 @@ using Solrivex.Machines.Slots.Common;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.Core;
 using Pulse.Events;
 using Pulse.Scene;
 using ReelEngine.Actions.Infra;

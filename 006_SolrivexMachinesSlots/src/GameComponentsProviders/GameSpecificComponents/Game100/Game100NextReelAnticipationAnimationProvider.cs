@@ -7,7 +7,6 @@ using Pulse.Actions.Interval;
 using Pulse.Components;
 using Pulse.Content;
 using Pulse.Entities;
-using Pulse.Entities.Effects;
 using Pulse.Fsm;
 using Pulse.Scene;
 using ReelEngine.Actions;

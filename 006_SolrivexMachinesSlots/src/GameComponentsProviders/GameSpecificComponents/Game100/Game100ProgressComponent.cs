@@ -9,7 +9,6 @@ using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Components;
 using Pulse.Content;
-using Pulse.Core;
 using Pulse.Entities;
 using Pulse.Events;
 using Pulse.Fsm;
@@ -204,7 +203,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			Node contestNode;
 			// Only the 4:3 aspect uses its own bar scene; every other aspect uses the default
 			// layout.
-			if (aspect == AspectType.Aspect4X3)
+			if (aspect == AspectType.Ratio4X3)
 			{
 				contestNode = contentProvider.GetSlotContentManager().Load<Node>("progressive_bar_mobile4x3.scene");
 			}

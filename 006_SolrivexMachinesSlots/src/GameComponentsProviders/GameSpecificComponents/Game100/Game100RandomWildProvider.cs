@@ -6,7 +6,6 @@ using Pulse.Actions.Interval;
 using Pulse.Entities;
 using Pulse.Events;
 using Pulse.Utils;
-using ReelEngine.Actions.Animation.Interpolation;
 using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
@@ -15,10 +14,7 @@ using ReelEngine.GameStateMachine;
 using ReelEngine.GameStateMachine.States;
 using ReelEngine.NetAPI;
 using Solrivex.Machines.Slots.ReelsEngine;
-using Solrivex.Machines.Slots.SpinPresentations.Helpers;
 using reelengine.pcl.EntitySystems;
-using reelengine.pcl.Extensions;
-using reelengine.pcl.src.Extensions;
 using reelengine.pcl.src.GameComponentsProviders;
 using Node = Pulse.Scene.Node;
 

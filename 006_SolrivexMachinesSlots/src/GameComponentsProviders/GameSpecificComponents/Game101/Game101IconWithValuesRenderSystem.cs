@@ -1,13 +1,9 @@
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
-using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Components;
-using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Cpp;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Entities;
 using Pulse.Scene;
-using reelengine.pcl.src.Components;
-using reelengine.pcl.src.GameComponents.AdditionalComponents;
 using ReelEngine.GameComponents;
 
 

@@ -2,13 +2,10 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Events;
 using Pulse.Scene;
-using ReelEngine.GameComponents.SystemComponents.GameResourceProviders;
 using System.Collections.Generic;
-using ReelEngine.Fsm.GameEngineStrategy;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using Pulse.Actions.Interval;
-using ReelEngine.Actions.TransformAction;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
 
@@ -40,7 +37,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // The icon is taken off its current parent with UnRegister before it is reused, so the
             // same node is never attached twice.
             if (icon.Parent != null) {
-                icon.Parent.RemoveChild(icon, ComponentRemoveMode.UnRegister);
+                icon.Parent.RemoveChild(icon, ComponentRemoveMode.Dispose);
             }
             icon.StateMachine.SendEvent(new ParamEvent<string>("pick_" + length));
             iconsInfo.Position = new Vector2D(icon.TransformModel.Position.X, entityPositionY + _offset.Y);

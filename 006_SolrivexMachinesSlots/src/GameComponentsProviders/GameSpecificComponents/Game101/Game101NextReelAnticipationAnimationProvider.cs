@@ -13,8 +13,6 @@ using Pulse.Fsm;
 using Pulse.Scene;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Configs;
-using ReelEngine.Modules;
 using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game101

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Solrivex.Features.Bonus;
 using Solrivex.Machines.Slots.GameComponentsProviders.PersonalJackpot;
-using Solrivex.Shared.ActionsExtensions;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
@@ -9,7 +8,6 @@ using Pulse.Events;
 using Pulse.Scene;
 using ReelEngine.GameComponents;
 using ReelEngine.NetAPI;
-using ReelEngine.Settings;
 using reelengine.pcl;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game101

@@ -12,22 +12,15 @@ using Pulse.Events;
 using Pulse.Fsm;
 using Pulse.Scene;
 using ReelEngine.Actions.Infra;
-using ReelEngine.ActivityAPI;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.GameStates;
-using ReelEngine.GameStates.Base;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.VisualStateMachine;
-using ReelEngine.VisualStateMachine.Events;
 using reelengine.pcl;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.src.GameComponentsProviders;
-using ReelEngine.GameComponents.Common;
-using ReelEngine.GameComponents.Common.Compositions;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game101
 {

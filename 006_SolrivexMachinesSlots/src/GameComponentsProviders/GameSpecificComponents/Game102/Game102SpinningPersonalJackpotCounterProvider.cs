@@ -10,9 +10,6 @@ using reelengine.pcl;
 
 
 using Solrivex.Features.Bonus;
-using ReelEngine.Data;
-using Pulse.States;
-using ReelEngine.EventArgsClasses.Data;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game102
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems;
-using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Actions;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
@@ -12,20 +11,13 @@ using Pulse.Fsm;
 using Pulse.Utils;
 using ReelEngine.GameComponents;
 using ReelEngine.NetAPI;
-using ReelEngine.Actions.Logging;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Actions.Screen.SceneGraph;
-using ReelEngine.GameComponents.Sound;
 using ReelEngine.GameStateMachine;
-using ReelEngine.GameStateMachine.Responses;
-using ReelEngine.GameStateMachine.Responses.PremiumAction;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.Utils;
 using ReelEngine.GameConfig;
 using reelengine.pcl.src.GameComponentsProviders;
 using MultipleNamedParamsEvent = Pulse.Events.ParamEvent<System.Collections.Generic.KeyValuePair<string, object>[]>;
-using ReelEngine.Actions.Screen.Filters;
-using ReelEngine.Actions.Infra.EntityComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game102
 {

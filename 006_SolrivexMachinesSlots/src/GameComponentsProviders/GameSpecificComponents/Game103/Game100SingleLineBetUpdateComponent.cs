@@ -1,9 +1,5 @@
-using Solrivex.Slots.GameClient.Behaviour.Infra;
-using Solrivex.Slots.GameClient.Realm.Game103.Common.Component;
 using ReelEngine.GameComponentsProviders;
-using Solrivex.Machines.Slots.Shared.GameComponentsProviders;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.Slot5Line.Stages.Views.Components;
 using Pulse.Content;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game103

@@ -1,6 +1,5 @@
 using Solrivex.BaseViews;
 using Solrivex.Common;
-using Solrivex.Common.Exceptions;
 using Solrivex.Common.Payments.PriceFormatting;
 using Solrivex.Common.Services;
 using Solrivex.Common.View;
@@ -12,13 +11,10 @@ using Pulse.Events;
 using Pulse.Scene;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
-using ReelEngine.GameStateMachine.StateImplementations;
 using ReelEngine.NetAPI;
-using ReelEngine.Reel;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using Solrivex.Machines.Slots.Common.Sound;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game103
 {
@@ -262,9 +258,9 @@ private void OnClosePopup()
                                                     gameStateMachine.CurrentResponse.FreeSpinReBuyInfo.PaymentOption.Price.Value,
                                                     Container, gameStateMachine.CurrentResponse);
 
-                // Created and Default keep the popup open; any other status closes it, which runs
-                // the close handling above.
-                if (status != PaymentStatus.Created && status != PaymentStatus.Default)
+                // A completed or probably completed payment keeps the popup open; any other status
+                // closes it.
+                if (status != PaymentStatus.Completed && status != PaymentStatus.ProbablyCompleted)
                 {
                     View.Close();
                 }

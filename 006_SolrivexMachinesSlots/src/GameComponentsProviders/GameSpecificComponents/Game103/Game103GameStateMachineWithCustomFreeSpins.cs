@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Solrivex.Machines.Slots.Common;
 using Pulse;
 using Pulse.Actions;
-using Pulse.Actions.Curved;
 using Pulse.Actions.Interval;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.GameComponents;

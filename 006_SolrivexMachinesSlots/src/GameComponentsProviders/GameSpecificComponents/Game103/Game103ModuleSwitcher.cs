@@ -6,16 +6,8 @@ using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Events;
 using Pulse.Scene;
-using ReelEngine.Actions.Animation;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Animation.Serialization;
-using ReelEngine.GameSceneComposites;
-using ReelEngine.Utility;
-using Pulse.Utility;
 using reelengine.pcl;
-using ReelEngine.AdvancedAnimation.ShaderModels.GameComponents;
-using ReelEngine.AdvancedAnimation.ShaderModels.Serialization;
-using ReelEngine.ScriptEngine.NuGet.Ann;
 using ReelEngine.NetAPI;
 using ReelEngine.GameComponentsProviders;
 

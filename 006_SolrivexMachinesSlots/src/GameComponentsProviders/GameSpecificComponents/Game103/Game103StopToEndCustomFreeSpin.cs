@@ -32,7 +32,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				&& (re.Response.IsFakeResponse == false)
 				&&
 				(((ResponseHolder.PreviousResponse.IsFreeSpins && ResponseHolder.PreviousResponse.FreeSpinsInfo.Event != "finished") && (re.Response.IsFreeSpins == false) && ((re.Response.FreeSpinsInfo == null) || (re.Response.FreeSpinsInfo.Event != "finished")))
-				 || ((re.Response.FreeSpinsInfo != null) && (re.Response.FreeSpinsInfo.Event == "groupSwitched") && (re.Response.FreeSpinsInfo.Name.Contains("Game") && ResponseHolder.PreviousResponse.FreeSpinsInfo.Name.Contains("hot") && re.Response.ErrorLevel != ErrorLevel.Error))
+				 || ((re.Response.FreeSpinsInfo != null) && (re.Response.FreeSpinsInfo.Event == "groupSwitched") && (re.Response.FreeSpinsInfo.Name.Contains("Game") && ResponseHolder.PreviousResponse.FreeSpinsInfo.Name.Contains("hot") && re.Response.ErrorLevel != ErrorLevel.Critical))
 				);
 		}
 	}

@@ -2,7 +2,6 @@ using Solrivex.Common.View;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
 using Solrivex.Machines.Slots.Common.Popups.Views;
-using Solrivex.Machines.Slots.Shared.GameComponentsProviders;
 using Pulse;
 using Pulse.Content;
 

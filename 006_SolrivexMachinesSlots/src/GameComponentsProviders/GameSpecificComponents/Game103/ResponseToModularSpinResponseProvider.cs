@@ -180,30 +180,30 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             }
             catch (SpinPerMinuteLimitExceededException e)
             {
-                return InitialResponse(ErrorLevel.Warning);
+                return InitialResponse(ErrorLevel.Critical);
             }
             catch (NotActiveSessionException e)
             {
-                return InitialResponse(ErrorLevel.ShowLobby);
+                return InitialResponse(ErrorLevel.NotActiveSession);
             }
             catch (NoInternetException e)
             {
                 _slotAnalytics.Track("LostConnection", 1);
                 
                 
-                return InitialResponse(ErrorLevel.OfferReboot);
+                return InitialResponse(ErrorLevel.Critical);
             }
             catch (RestartInitiatedException e)
             {
                 // Only these two cases complete the game operation with the error before asking to
                 // kill the game.
                 Container.GetService<GameOperation>().CompleteWithError(e);
-                return InitialResponse(ErrorLevel.KillGame);
+                return InitialResponse(ErrorLevel.Critical);
             }
             catch (AuthorizationKeyNotFoundException e)
             {
                 Container.GetService<GameOperation>().CompleteWithError(e);
-                return InitialResponse(ErrorLevel.KillGame);
+                return InitialResponse(ErrorLevel.Critical);
             }
             catch (ServerException e)
             {
@@ -218,12 +218,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
                 else
                 {
-                    return InitialResponse(ErrorLevel.OfferReboot);
+                    return InitialResponse(ErrorLevel.Critical);
                 }
             }
             catch (ParseException e)
             {
-                return InitialResponse(ErrorLevel.KillGame);
+                return InitialResponse(ErrorLevel.Critical);
             }
             catch (NotEnoughBalanceException e)
             {
@@ -234,7 +234,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             }
             catch (InvalidSequenceNumberException e)
             {
-                return InitialResponse(ErrorLevel.OfferReboot);
+                return InitialResponse(ErrorLevel.Critical);
             }
 
             if (error != null)
@@ -247,7 +247,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
                 catch (Exception e) { }
 
-                var response = InitialResponse(ErrorLevel.OfferReboot);
+                var response = InitialResponse(ErrorLevel.Critical);
                 // The placeholder reels are still returned, but IsFakeResponse is set to false,
                 // unlike every other error path.
                 response.IsFakeResponse = false;

@@ -5,20 +5,14 @@ using Pulse;
 using Pulse.Actions.Interval;
 using Pulse.Events;
 using Pulse.Entities;
-using ReelEngine.GameComponents.Sound;
-using ReelEngine.GameComponents.WinLines;
 using ReelEngine.GameStateMachine;
-using ReelEngine.GameStateMachine.Responses;
 using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.GameEffects;
 using ReelEngine.NetAPI;
 using ReelEngine.Utils;
 using reelengine.pcl.src.GameComponentsProviders;
-using ReelEngine.Actions.ReelsEngineActions;
-using ReelEngine.Actions.Screen.Sound;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game104

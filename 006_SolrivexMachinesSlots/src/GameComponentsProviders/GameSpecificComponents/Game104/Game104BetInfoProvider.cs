@@ -1,6 +1,5 @@
 using System;
 
-using Solrivex.Autofac;
 using Solrivex.Machines.Contests.Controllers;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.GameComponentsProviders.BuyFeature;
@@ -17,7 +16,6 @@ using Pulse.Scene;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.GameConfig.GameMachineConditions;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 

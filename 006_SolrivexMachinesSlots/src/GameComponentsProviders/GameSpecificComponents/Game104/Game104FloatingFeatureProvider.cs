@@ -4,11 +4,8 @@ using System.Linq;
 using Autofac;
 using Facebook.Common;
 using Solrivex.Common.Util;
-using Solrivex.Device;
-using Solrivex.ExceptionHandler.Exceptions;
 using Solrivex.Features.Common;
 using MetroLog;
-using MinigameEngine.BaseComponents;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
@@ -25,7 +22,6 @@ using ReelEngine.NetAPI;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Shared.Machines.Games.GG;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game104
 {

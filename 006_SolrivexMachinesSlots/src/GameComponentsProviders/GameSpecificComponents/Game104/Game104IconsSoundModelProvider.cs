@@ -1,10 +1,7 @@
-using ReelEngine.GameComponents.WinLines;
 using ReelEngine.Utils;
-using ReelEngine.Actions.Screen.Sound;
 using Pulse.Scene;
 using ReelEngine.DefaultGame;
 using ReelEngine.DefaultGame.GameComponents;
-using ReelEngine.GameComponents.Sound;
 using ReelEngine.GameConfig;
 using Pulse;
 using ReelEngine.GameComponents;

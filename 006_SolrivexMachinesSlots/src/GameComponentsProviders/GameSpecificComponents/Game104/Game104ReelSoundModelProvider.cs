@@ -6,7 +6,6 @@ using Pulse.Scene;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.GameRules;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game104
 {

@@ -1,5 +1,4 @@
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
-using Solrivex.Machines.Slots.Common.Footer.Providers;
 using Solrivex.Machines.Slots.Common.Footer.Views;
 using Pulse;
 

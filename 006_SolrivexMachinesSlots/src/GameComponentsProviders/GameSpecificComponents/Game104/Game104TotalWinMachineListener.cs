@@ -1,7 +1,6 @@
 using System.Linq;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.Common.Footer.Listeners;
-using Solrivex.Machines.Slots.Common.Footer.Machines;
 using Pulse;
 using Pulse.Fsm;
 using Pulse.Scene;

@@ -1,7 +1,5 @@
 using Pulse;
 using Pulse.Actions;
-using reelengine.standard.AssetsModels;
-using ReelEngine.Actions.InternalMessageActions;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;

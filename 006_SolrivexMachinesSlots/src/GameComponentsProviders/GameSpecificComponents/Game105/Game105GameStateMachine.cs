@@ -1,9 +1,6 @@
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game7577;
-using Solrivex.Machines.Slots.Model.Infra;
 using reelengine.pcl.src.GameComponents;
 using reelengine.pcl.src.GameStateMachine.Transitions;
 using ReelEngine.GameStateMachine;
-using ReelEngine.GameStateMachine.CustomStates;
 using ReelEngine.GameStateMachine.Transitions;
 using ReelEngine.GameStateMachine.Transitions.Infra;
 using ReelEngine.NetAPI;

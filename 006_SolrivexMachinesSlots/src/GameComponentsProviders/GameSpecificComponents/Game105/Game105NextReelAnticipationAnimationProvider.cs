@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Machines.Slots.AgregatedAPI;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
-using Solrivex.Machines.Slots.ResourceProviders;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Content;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Common.Services;
 using Solrivex.Common.View;
-using Solrivex.Game.API;
-using Solrivex.Machines.Services.Localization;
 using Solrivex.Shared;
 using MetroLog;
 using Pulse;
@@ -16,40 +14,19 @@ using Pulse.Events;
 using Pulse.Fsm;
 using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponents;
-using ReelEngine.DefaultGame.GameComponents.UI;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.DefaultGame.GameConfigs;
-using ReelEngine.DefaultGame.Layout;
-using ReelEngine.PowerLinesBase.GameComponentsProviders;
-using ReelEngine.ReelClash.Core.Actions;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.GameResult;
 using ReelEngine.GameStateMachine;
-using ReelEngine.IniParser.Parser;
 using ReelEngine.NetAPI;
-using ReelEngine.ReelClash.Core.GameComponents;
-using ReelEngine.ReelClash.Core.GameComponentsProviders;
-using ReelEngine.ReelClash.Core.GameConfigs;
-using ReelEngine.ReelClash.Core.NetAPI;
-using ReelEngine.ReelClash.Slot.GameComponentsProviders;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
-using ReelEngine.DefaultGame.NetAPI;
-using ReelEngine.ClassicSlots.GameComponents.Actions;
-using ReelEngine.ClassicSlots.GameComponents.Actions.PowerLines;
 using Pulse.Entities;
-using ReelEngine.GameWonSymbolsManager;
-using ReelEngine.NetworkCommunication;
-using ReelEngine.DefaultGame.Actions;
-using ReelEngine.ClassicSlots.GameComponentsProviders.Actions.PowerLines;
 using Pulse.Scene;
 using Pulse.Utils;
-using ReelEngine.ClassicSlots.GameComponents;
-using ReelEngine.ClassicSlots.GameComponents.WildCardCombos;
-using ReelEngine.GameComponents.WinAnimation;
 using Math = System.Math;
 using RVector2 = Pulse.Vector2D;
+using ReelEngine.EntityComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game105
 {
@@ -412,7 +389,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             int positionX = positionOnReels % (int) _reelEngine.ReelConfig.ReelCount;
             int positionY = positionOnReels / (int) _reelEngine.ReelConfig.ReelCount;
             
-            Pulse.Entities.Index indexPosition = _reelEngine.EntityEngine.GetComponentIndex(nameof(Pulse.Components.Position));
+            Pulse.Entities.Index indexPosition = _reelEngine.EntityEngine.GetComponentIndex(ComponentNames.Position);
             Entity iconOnReel = _reelEngine.GetReelStopedEntities(positionX, positionY).FirstOrDefault();
             Vector2D position = iconOnReel.Get<Vector2D>(indexPosition);
 
@@ -540,7 +517,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             Node progress;
             // The 0.75 aspect (portrait 3:4) uses its own bar layout. Every other aspect uses the
             // default mobile scene.
-            if (aspect == AspectType._0_750)
+            if (aspect == AspectType.Ratio4X3)
             {
                 progress = smProvider.GetSlotContentManager().Load<Node>("progressive_bar_mobile4x3.scene");
             }

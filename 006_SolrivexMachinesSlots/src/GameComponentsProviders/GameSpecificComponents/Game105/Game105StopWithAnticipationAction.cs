@@ -9,14 +9,12 @@ using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Actions.Sound;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;
 using ReelEngine.GameStateMachine;
 using ReelEngine.GameStateMachine.States;
 using ReelEngine.NetAPI;
-using Solrivex.Machines.Slots.GameComponentsProviders.Facades.IconWithValues;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game105;
 

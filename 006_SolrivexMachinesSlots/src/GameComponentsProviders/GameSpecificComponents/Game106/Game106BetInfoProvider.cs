@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.BaseViews.ContentProviders;
 using Solrivex.Features.Common;
 using Solrivex.Features.Contests.Services;
 using Solrivex.Machines.Contests.Controllers;
@@ -12,14 +11,12 @@ using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Events;
 using Pulse.Scene;
-using ReelEngine.Common;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using Vector2D = Pulse.Vector2D;
-using ReelEngine.Abstract;
 using ReelEngine.Actions.Infra;
 using reelengine.pcl;
 

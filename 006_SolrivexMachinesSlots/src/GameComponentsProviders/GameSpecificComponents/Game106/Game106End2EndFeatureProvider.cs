@@ -16,7 +16,6 @@ using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
-using ReelEngine.AnimationActions;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game106
 {

@@ -13,6 +13,7 @@ using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
 using System.Linq;
 using Pulse.Events;
+using Pulse.Scene;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game106
 {

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.Common.Extentions;
-using ReelEngine.DefaultGame.Common;
 using ReelEngine.GameComponents;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
@@ -11,14 +9,9 @@ using Pulse.Scene;
 using System;
 using Pulse;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Common;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems;
-using ReelEngine.GameComponents.Reels.Drawable;
-using reelengine.pcl.Common;
-using ReelEngine.Abstract;
 using reelengine.GameComponents;
 using reelengine.pcl.src.GameComponentsProviders;
-using ReelEngine.GameComponents.Reels.Entities.ControlComponents.Values;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game106
 {

@@ -3,7 +3,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems;
 using Pulse.Entities;
 using Pulse.Scene;
-using ReelEngine.DefaultSlots.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using System;
 

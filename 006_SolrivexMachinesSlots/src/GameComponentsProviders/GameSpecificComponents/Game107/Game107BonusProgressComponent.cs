@@ -1,45 +1,26 @@
 using Pulse;
 using System;
-using Pulse.Math;
 using ReelEngine.NetAPI;
 using ReelEngine.GameStateMachine;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.GameComponents.Buttons;
-using ReelEngine.EntityInfo;
 using ReelEngine.Actions.Infra;
 using Pulse.Actions;
-using Pulse.Actions.Variable.Int;
-using Pulse.Actions.Interval.Common;
 using Pulse.Actions.Interval;
 using Pulse.Fsm;
-using ReelEngine.Actions.Visibility;
-using ReelEngine.GameComponents.Buttons.Actions;
 using System.Collections.Generic;
 using Pulse.Scene;
-using Pulse.Scene.Components;
-using ReelEngine.StateMachines;
 using System.Linq;
 using Solrivex.Common.Services;
-using reelengine.pcl.Common.Util;
-using Pulse.Actions.Variable.Float;
-using reelengine.pcl.Values.VariableValue;
 using Solrivex.Common.Payments.PriceFormatting;
 using reelengine.pcl.src.GameComponents;
 using reelengine.pcl.src.GameComponentsProviders;
 using Solrivex.Common.View;
 using Pulse.Content;
-using reelengine.pcl.Entities;
-using ReelEngine.EntityInfo.Components;
 using Pulse.Events;
-using Solrivex.Common.Items;
-using Pulse.Actions.Variable.String;
-using reelengine.pcl.Menu;
-using reelengine.pcl.ItemsData;
 using Autofac;
 using reelengine.pcl.DefaultGame.GameComponents;
-using reelengine.pcl.src.GameComponents.Buttons.Interfaces;
 using ReelEngine.DefaultGame;
 
 
@@ -78,9 +59,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     IDisplayConfiguration dispInfo = _container.GetService<IDisplayConfigurationGame>().DisplayConfiguration;
                     AspectType nearAspect = dispInfo.GetNearestAspect();
                     Node node;
-                    // The Mobile aspect gets the 4:3 scene and every other aspect gets the other
+                    // The 4:3 aspect gets the 4:3 scene and every other aspect gets the other
                     // one.
-                    if (nearAspect == AspectType.Mobile)
+                    if (nearAspect == AspectType.Ratio4X3)
                     {
                         node = contentManagerProvider.GetSlotContentManager().Load<Node>("progressive_bar_mobile4x3.scene", null);
                     }

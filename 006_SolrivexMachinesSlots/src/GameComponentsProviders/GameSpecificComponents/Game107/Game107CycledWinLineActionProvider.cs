@@ -11,8 +11,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineAct
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineActionProviders;
 using Pulse;
 using Pulse.Actions.Interval;
-using Solrivex.Common.Facilities;
-using Solrivex.Core;
 using ReelEngine;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game107

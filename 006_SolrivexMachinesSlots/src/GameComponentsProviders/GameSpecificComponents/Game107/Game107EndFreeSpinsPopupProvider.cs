@@ -14,9 +14,6 @@ using ReelEngine.NetAPI;
 using ReelEngine.GameComponentsProviders;
 using Solrivex.Common.Payments.PriceFormatting;
 using Solrivex.Common.Services;
-using ReelEngine.Configuration.Bonus;
-using Solrivex.UI;
-using Solrivex.UI.Buttons;
 using System.Linq;
 using System.Threading.Tasks;
 

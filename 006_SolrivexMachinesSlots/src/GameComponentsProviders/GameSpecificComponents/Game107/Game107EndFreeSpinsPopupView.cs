@@ -8,13 +8,11 @@ using Pulse.Fsm;
 using Pulse.Scene;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
-using Solrivex.GameEngineCommon.Service.SpecialPopups;
 using Solrivex.Machines.Slots.Common;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Content;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using Solrivex.Machines.Core.GameComponents.GameServices;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game107
 {
@@ -50,7 +48,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _closeOnAnimFinished = closeOnAnimFinished;
 
             // _page may be null; every use of it checks first and falls back to closing at once.
-            _page = gameNode.FindById<Node>("page");
+            _page = _view.FindById<Node>("page");
 
             var closeButtons = view.FindAllById<AbstractButtonNode>("back_to_game");
             var rebuyButton = view.FindById<AbstractButtonNode>("rebuy_btn");
@@ -144,9 +142,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         public void SetRebuyState(bool isRebuy, PaymentOption option)
         {
-            var buttonStatesNode = gameNode.FindById<Node>("ButtonStates");
+            var buttonStatesNode = _view.FindById<Node>("ButtonStates");
 
-            var priceText = gameNode.FindById<BitmapTextNode>("RebuyPrice");
+            var priceText = _view.FindById<BitmapTextNode>("RebuyPrice");
 
             if (buttonStatesNode != null && priceText != null)
             {
@@ -194,7 +192,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         public void SetMode(string modePickerId, string mode)
         {
-            var carTypes = gameNode.FindAllById<Node>(modePickerId);
+            var carTypes = _view.FindAllById<Node>(modePickerId);
             foreach (var carType in carTypes)
             {
                 if (carType.StateMachine != null)
@@ -206,7 +204,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         private void SetTextById(string name, double value)
         {
-            List<BitmapTextNode> texts = gameNode.FindAllById<BitmapTextNode>(name);
+            List<BitmapTextNode> texts = _view.FindAllById<BitmapTextNode>(name);
             if (texts != null)
             {
                 foreach (BitmapTextNode text in texts)
@@ -219,7 +217,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         private void SetTextByIdWithAnim(string name, double value)
         {
-            List<BitmapTextNode> texts = gameNode.FindAllById<BitmapTextNode>(name);
+            List<BitmapTextNode> texts = _view.FindAllById<BitmapTextNode>(name);
 
             // The texts are reset to zero right away so the old total never shows during the 300
             // ms delay.

@@ -9,7 +9,6 @@ using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
 using System.Collections.Generic;
 using System.Linq;
-using reelengine.pcl.src.Utilities.States;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game107
 {

@@ -1,15 +1,12 @@
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Machines.Slots.GameComponentsProviders.Bonuses;
 using Solrivex.Machines.Slots.ReelsEngine.Systems;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.DefaultGame.GameStates;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.GameStateMachine.GameStates;
 using ReelEngine.NetAPI;
 using ReelEngine.Utils;
 using Pulse;
@@ -19,8 +16,6 @@ using Pulse.Entities;
 using Pulse.Events;
 using Pulse.Scene;
 using reelengine.pcl.EntitySystems;
-using reelengine.pcl.src.DefaultGame.Actions.ReelActions;
-using reelengine.pcl.src.DefaultGame.GameComponents.Icons;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.src.GameComponentsProviders;
 using IGameStateMachine = ReelEngine.GameComponentsProviders.IGameStateMachine;
@@ -168,8 +163,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     _reelEngine.EntityEngine,
                     _reelEngine.EntityCacheHolder,
                     new Index[] { _reelEngine.EntityEngine.GetComponentIndex("NudgingEntity")},
-                    UpdateEntityCacheMode.DELETE,
-                    UpdateEntityCacheMode.DELETE)
+                    UpdateEntityCacheMode.Skip,
+                    UpdateEntityCacheMode.Skip)
                 { UpdateOrder = 502 }.Register();
         }
 

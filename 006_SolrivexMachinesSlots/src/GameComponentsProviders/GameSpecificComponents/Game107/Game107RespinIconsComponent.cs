@@ -227,8 +227,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                     }, true),
                                     
                                     new UpdateEntityCacheAction(_container, respin,
-                                        reelengine.pcl.EntitySystems.UpdateEntityCacheMode.Add,
-                                        reelengine.pcl.EntitySystems.UpdateEntityCacheMode.Add)
+                                        reelengine.pcl.EntitySystems.UpdateEntityCacheMode.AddAsEquitable,
+                                        reelengine.pcl.EntitySystems.UpdateEntityCacheMode.AddAsEquitable)
                                 ),
                                 new SequenceAction(
                                     new FuncIntervalAction(() => respin.Register(), true),

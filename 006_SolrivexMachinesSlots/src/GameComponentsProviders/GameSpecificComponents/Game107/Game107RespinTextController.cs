@@ -253,7 +253,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // dropped from the list.
                         if (anitmeScene.Parent != null)
                         {
-                            anitmeScene.Parent.RemoveChild(anitmeScene, ComponentRemoveMode.JustRemoveFromParent);
+                            anitmeScene.Parent.RemoveChild(anitmeScene, ComponentRemoveMode.Remove);
                             anitmeScene.Dispose();
                         }
                     }
@@ -308,8 +308,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                     foreach (var entity0 in entities)
                                         entity0.Unregister();
                                 }),
-                                new UpdateEntityCacheAction(_container, entity, UpdateEntityCacheMode.Cache,
-                                    UpdateEntityCacheMode.Cache)),
+                                new UpdateEntityCacheAction(_container, entity, UpdateEntityCacheMode.AddAsEquitable,
+                                    UpdateEntityCacheMode.AddAsEquitable)),
                             new SequenceAction(
                                 new FuncIntervalAction(() => entity.Register()),
                                 new SequenceAction(

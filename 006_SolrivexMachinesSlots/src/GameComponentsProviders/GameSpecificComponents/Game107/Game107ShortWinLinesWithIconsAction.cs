@@ -8,12 +8,10 @@ using Pulse.Actions.Interval;
 using Pulse.Events;
 using ReelEngine;
 using ReelEngine.Actions.Infra;
-using ReelEngine.DefaultGame.Actions;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameConfig;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.Observable;
 using ReelEngine.Utils;
 using reelengine.pcl.src.GameComponentsProviders;
 

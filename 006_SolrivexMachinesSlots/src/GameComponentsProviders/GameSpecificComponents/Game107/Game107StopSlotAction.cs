@@ -9,7 +9,6 @@ using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.Reel.GameComponents;
 using reelengine.pcl.src.GameComponentsProviders;
 
 

@@ -4,12 +4,10 @@ using System.Linq;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.Animation;
 using Pulse.Entities;
 using Pulse.Fsm;
 
 using ReelEngine.Actions.Infra;
-using ReelEngine.Animation;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;

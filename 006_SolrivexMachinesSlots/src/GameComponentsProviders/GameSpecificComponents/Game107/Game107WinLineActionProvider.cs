@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Machines.Slots.GameComponentsProviders.RunOutcomePreparationComponents.SpecialSymbols;
-using Solrivex.Machines.Slots.GameComponentsProviders.RunOutcomePreparationComponents.SpecialSymbols.Commands;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
-using Solrivex.Machines.Slots.ViewsComponentsProviders.SpecialSymbols.WinMoviescenes;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
@@ -14,7 +11,6 @@ using ReelEngine.NetAPI;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using Pulse.Scene;
-using ReelEngine.Services.Containers;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game107
 {

@@ -1,33 +1,21 @@
 using System.Collections.Generic;
-using Solrivex.Shared.Helpers.Json;
 using Pulse;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
-using ReelEngine.Actions.TransformAction;
-using ReelEngine.DefaultGame.Actions.Interval;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.Fsm.GameEngineStrategy;
 using Solrivex.Machines.Slots.Common;
-using ReelEngine.GameComponents.SystemComponents.CommonComponents;
-using ReelEngine.GameComponents.SystemComponents.ManagersComponents.EntityManager;
 using ReelEngine.GameConfig;
-using ReelEngine.GameConfig.ConfigProvider;
 using System.Linq;
 using System;
-using ReelEngine.GameComponents.SystemComponents.ManagersComponents.ComponentManager;
-using ReelEngine.GameComponents.SystemComponents.ManagersComponents.ProductProperty;
-using ReelEngine.GameConfig.GameProducts.EuroSlots.ReelsConfig;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.GameConfig.GameProducts.EuroSlots;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors.Systems;
 using Pulse.Scene;
-using Solrivex.Shared.Support;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game108 {
     using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;

@@ -9,7 +9,6 @@ using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.Wins;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Pulse;
-using Pulse.Logger.Log;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;

@@ -101,7 +101,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // applied to the entity cache.
             var updateEntityCacheSystem = new UpdateEntityCacheSystem(
                 _reelEngine.EntityEngine, _reelEngine.EntityCacheHolder, _reelEngine.EntityEngine.GetComponentIndex(marker),
-                UpdateEntityCacheMode.Apply, UpdateEntityCacheMode.Apply) { UpdateOrder = 501 };
+                UpdateEntityCacheMode.Replace, UpdateEntityCacheMode.Replace) { UpdateOrder = 501 };
             updateEntityCacheSystem.Register();
         }
 

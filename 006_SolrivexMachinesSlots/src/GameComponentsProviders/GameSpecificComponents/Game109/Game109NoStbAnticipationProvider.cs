@@ -1,10 +1,7 @@
-using Solrivex.Machines.Slots.GameComponentsProviders.Anticipation;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Content;
-using Pulse.Coroutines;
-using Pulse.Entities.Systems;
 using Pulse.Events;
 using Pulse.Scene;
 using System.Collections.Generic;
@@ -14,6 +11,7 @@ using ReelEngine.GameComponents;
 using ReelEngine.GameConfig;
 using ReelEngine.NetAPI;
 using System;
+using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game109
 {

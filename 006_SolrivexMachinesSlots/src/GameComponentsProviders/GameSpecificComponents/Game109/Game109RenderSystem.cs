@@ -5,10 +5,8 @@ using Pulse.Entities;
 using Pulse.Scene;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.EntitySystems;
-using ReelEngine.Extensions;
 using ReelEngine.GameComponents;
 using reelengine.GameComponents;
-using ReelEngine.GameComponents.Animations;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game109

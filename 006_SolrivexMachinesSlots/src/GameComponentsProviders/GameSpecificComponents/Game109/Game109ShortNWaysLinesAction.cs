@@ -4,10 +4,7 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Actions.WinLines;
 using ReelEngine.GameConfig;
-using ReelEngine.GameManager;
-using ReelEngine.GameModel.WinLines;
 using ReelEngine.NetAPI;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineActions;
 

@@ -3,10 +3,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using System;
     using Pulse.Actions.Interval;
     using System.Collections.Generic;
-    using ReelEngine.GameActors.Controllers;
     using ReelEngine.GameComponents;
     using ReelEngine.GameComponentsProviders;
-    using ReelEngine.GameSpecificComponents;
     using ReelEngine.NetAPI;
     using ReelEngine.Actions.Infra;
     using Pulse.Events;

@@ -5,7 +5,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using global::ReelEngine.GameComponents;
     using global::ReelEngine.GameComponentsProviders;
     using global::ReelEngine.GameConfig;
-    using global::ReelEngine.Utilities;
     using Pulse;
     using reelengine.pcl.src.GameComponentsProviders;
     using Solrivex.Machines.Slots.Common;

@@ -4,8 +4,6 @@ using System.Linq;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineActionProviders;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineActions;
-using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.DefaultLineActions;
-using Solrivex.Shared.ActionsExtensions;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;

@@ -2,24 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
-using Solrivex.Shared.ActionsExtensions;
 using Pulse;
-using Pulse.Acoustic;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Components;
 using Pulse.Content;
-using Pulse.Content.Manager;
 using Pulse.Events;
 using ReelEngine.Actions;
 using ReelEngine.GameConfig;
-using ReelEngine.GameConfig.Manager;
 using ReelEngine.NetAPI;
-using ReelEngine.Settings;
 using Pulse.Scene;
-using Pulse.Diagnostics;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineActions;
-using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.DefaultLineActions;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game110
 {
@@ -313,7 +306,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // Children are copied before detaching so each one can still be disposed after
                 // removal.
                 var children = new List<BaseNode>(animNode.Children);
-                animNode.RemoveAllChildren(ComponentRemoveMode.DISPOSE);
+                animNode.RemoveAllChildren(ComponentRemoveMode.Remove);
 
                 foreach (var c in children)
                 {
@@ -323,7 +316,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 if(animationBgNode != null)
                 {
                     var children1 = new List<BaseNode>(animationBgNode.Children);
-                    animationBgNode.RemoveAllChildren(ComponentRemoveMode.DISPOSE);
+                    animationBgNode.RemoveAllChildren(ComponentRemoveMode.Remove);
 
                     foreach (var c in children1)
                     {
@@ -372,7 +365,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 var animationBgNode = _gameResourceProvider.SlotNode
                     .FindById<Node>($"anticipation_bg_{symbolId}_{i}");
                 var children = new List<BaseNode>(animNode.Children);
-                animNode.RemoveAllChildren(ComponentRemoveMode.DISPOSE);
+                animNode.RemoveAllChildren(ComponentRemoveMode.Remove);
 
                 foreach (var c in children)
                 {
@@ -382,7 +375,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 if(animationBgNode != null)
                 {
                     var children1 = new List<BaseNode>(animationBgNode.Children);
-                    animationBgNode.RemoveAllChildren(ComponentRemoveMode.DISPOSE);
+                    animationBgNode.RemoveAllChildren(ComponentRemoveMode.Remove);
 
                     foreach (var c in children1)
                     {

@@ -310,7 +310,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 											if (cannonBall.Parent != null)
 											{
 												// restore starting data. where we can modify transform model on next animation
-												cannonBall.Parent.RemoveChild(cannonBall, ComponentRemoveMode.DISPOSE_AFTER_REMOVE);
+												cannonBall.Parent.RemoveChild(cannonBall, ComponentRemoveMode.Dispose);
 											}
 											cannonBall.Dispose();
 										}, true)
@@ -365,7 +365,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             if (cannonBall.Parent != null)
                             {
                                 // restore starting data. where we can modify transform model on next animation
-                                cannonBall.Parent.RemoveChild(cannonBall, ComponentRemoveMode.DISPOSE_AFTER_REMOVE);
+                                cannonBall.Parent.RemoveChild(cannonBall, ComponentRemoveMode.Dispose);
                             }
                             cannonBall.Dispose();
                         }, true)
@@ -536,7 +536,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     if (wheelScene.Parent != null)
                     {
                         // restore starting data. where we can modify transform model on next animation
-                        wheelScene.Parent.RemoveChild(wheelScene, ComponentRemoveMode.DISPOSE_AFTER_REMOVE);
+                        wheelScene.Parent.RemoveChild(wheelScene, ComponentRemoveMode.Dispose);
                     }
                     wheelScene.Dispose();
                 }, true

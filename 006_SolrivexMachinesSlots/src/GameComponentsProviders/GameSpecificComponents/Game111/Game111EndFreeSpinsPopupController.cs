@@ -1,6 +1,4 @@
 using Solrivex.Common;
-using Solrivex.Common.Payments.ExceptionHandling;
-using Solrivex.Common.Popups;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
 using Solrivex.Machines.Slots.Common;
@@ -286,9 +284,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // The payment reads SpinCount and Price with .Value, so both must be set whenever
                 // FreeSpinReBuyInfo is present.
                 var status = await reBuyFreeSpinsHandeler.StartPaymentOperation(gameStateMachine.CurrentResponse.FreeSpinReBuyInfo.SpinCount.Value, gameStateMachine.CurrentResponse.FreeSpinReBuyInfo.PaymentOption.Price.Value, Container, gameStateMachine.CurrentResponse);
-                // The popup closes on any result other than InProgress or Success, so a failed or
-                // cancelled payment returns to the game.
-                if (status != PaymentStatus.InProgress && status != PaymentStatus.Success)
+                // A completed or probably completed payment keeps the popup open; any other status
+                // closes it.
+                if (status != PaymentStatus.Completed && status != PaymentStatus.ProbablyCompleted)
                 {
                     View.Close();
                 }

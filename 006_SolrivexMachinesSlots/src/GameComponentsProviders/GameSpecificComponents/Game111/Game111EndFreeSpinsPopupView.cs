@@ -30,7 +30,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             _priceFormatter = priceFormatter;
             _closeOnAnimFinished = closeOnAnimFinished;
-            _page = FindById<Node>("page");
+            _page = _view.FindById<Node>("page");
 
             var backToGameButtons = view.FindAllById<AbstractButtonNode>("back_to_game");
             var rebuyButtons = view.FindAllById<AbstractButtonNode>("rebuy_btn");
@@ -113,8 +113,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         public void SetRebuyState(bool isRebuy, PaymentOption option)
         {
-            var buttonStates = FindAllById<Node>("ButtonStates");
-            var priceNodes = FindAllById<BitmapTextNode>("RebuyPrice");
+            var buttonStates = _view.FindAllById<Node>("ButtonStates");
+            var priceNodes = _view.FindAllById<BitmapTextNode>("RebuyPrice");
 
             if (buttonStates.Count != 0 && priceNodes.Count != 0)
             {
@@ -186,7 +186,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         public void SetMode(string modePickerId, string mode)
         {
-            List<Node> buttonStates = FindAllById<Node>(modePickerId);
+            List<Node> buttonStates = _view.FindAllById<Node>(modePickerId);
             foreach (var state in buttonStates)
             {
                 if (state.StateMachine != null)
@@ -205,7 +205,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         public void SetTextById(string name, double value)
         {
-            List<BitmapTextNode> labels = FindAllById<BitmapTextNode>(name);
+            List<BitmapTextNode> labels = _view.FindAllById<BitmapTextNode>(name);
             if (labels != null)
             {
                 foreach (BitmapTextNode node in labels)

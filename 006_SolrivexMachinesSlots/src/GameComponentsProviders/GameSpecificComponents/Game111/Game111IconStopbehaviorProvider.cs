@@ -1,15 +1,10 @@
-using Solrivex.Machines.Slots.CenterFallAnimation.Controllers;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.Common.CenterFallAnimation;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors.Systems;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game109;
-using Solrivex.Machines.Slots.GameStates;
 using MetroLog;
 using Pulse;
 using reelengine.pcl.src.GameComponentsProviders;
-using reelengine.pcl.src.GameComponentsProviders.IconsProviders;
-using reelengine.pcl.src.GameComponentsProviders.ReelSetsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;

@@ -1,5 +1,4 @@
 using System.Linq;
-using Solrivex.BaseViews.Views.Animations.Presets;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins;
 using MetroLog;

@@ -1,7 +1,6 @@
 using Solrivex.Machines.Slots.Common.Footer;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.Common.Footer.Views;
-using ReelEngine.DefaultGame.GameComponents.BaseSlotGame.SlotFooter;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Events;
@@ -11,7 +10,6 @@ using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
-using ReelEngine.Model;
 using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game111

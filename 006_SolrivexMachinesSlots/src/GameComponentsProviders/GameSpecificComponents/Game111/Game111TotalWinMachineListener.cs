@@ -1,9 +1,5 @@
 using System.Linq;
-using Solrivex.Common.Controllers.View;
-using Solrivex.Machines.Common.Footer;
 using Solrivex.Machines.Slots.Common.Footer.Listeners;
-using Solrivex.Machines.Slots.ModelUtilities;
-using Solrivex.Machines.Slots.Views.Win;
 using Pulse;
 using ReelEngine.NetAPI;
 

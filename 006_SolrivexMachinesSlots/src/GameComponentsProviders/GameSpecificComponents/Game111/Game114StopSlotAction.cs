@@ -13,7 +13,6 @@ using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using Pulse.Content;
 using MetroLog;
-using Solrivex.Machines.Slots.GameConfig;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game111
 {

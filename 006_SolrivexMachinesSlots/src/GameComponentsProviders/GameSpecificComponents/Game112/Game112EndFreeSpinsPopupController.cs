@@ -241,9 +241,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     gameStateMachine.CurrentResponse.FreeSpinReBuyInfo.SpinCount.Value,
                     gameStateMachine.CurrentResponse.FreeSpinReBuyInfo.PaymentOption.Price.Value,
                     Container, gameStateMachine.CurrentResponse);
-                // On Cancelled or Unknown the popup stays open, so the player can try again or
-                // leave.
-                if (status != PaymentStatus.Cancelled && status != PaymentStatus.Unknown)
+                // A completed or probably completed payment keeps the popup open; any other status
+                // closes it.
+                if (status != PaymentStatus.Completed && status != PaymentStatus.ProbablyCompleted)
                 {
                     View.Close();
                 }

@@ -34,7 +34,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             _priceFormatter = priceFormatter;
             _closeOnAnimFinished = closeOnAnimFinished;
-            _pages = ViewNode.FindAllById<Node>("page");
+            _pages = _view.FindAllById<Node>("page");
             List<AbstractButtonNode> backToGameButtons = view.FindAllById<AbstractButtonNode>("back_to_game");
             List<AbstractButtonNode> rebuyButtons = view.FindAllById<AbstractButtonNode>("rebuy_btn");
             if (rebuyButtons != null && rebuyButtons.Any())
@@ -91,8 +91,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         public void SetRebuyState(bool isRebuy, PaymentOption option)
         {
-            List<Node> buttonStates = ViewNode.FindAllById<Node>("ButtonStates");
-            List<BitmapTextNode> rebuyPrices = ViewNode.FindAllById<BitmapTextNode>("RebuyPrice");
+            List<Node> buttonStates = _view.FindAllById<Node>("ButtonStates");
+            List<BitmapTextNode> rebuyPrices = _view.FindAllById<BitmapTextNode>("RebuyPrice");
             // Does nothing unless both the button state nodes and the price nodes exist.
             if (buttonStates != null && rebuyPrices != null && buttonStates.Any() && rebuyPrices.Any())
             {
@@ -161,13 +161,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         public void SetMode(string modePickerId, string mode)
         {
-            if (ViewNode.StateMachine != null)
-                ViewNode.StateMachine.SendEvent(new ParamEvent<string>(mode));
+            if (_view.StateMachine != null)
+                _view.StateMachine.SendEvent(new ParamEvent<string>(mode));
         }
 
         private void SetTextById(string name, double value)
         {
-            var valueNodes = ViewNode.FindAllById<BitmapTextNode>(name);
+            var valueNodes = _view.FindAllById<BitmapTextNode>(name);
             if (valueNodes != null)
             {
                 foreach (var valueNode in valueNodes)

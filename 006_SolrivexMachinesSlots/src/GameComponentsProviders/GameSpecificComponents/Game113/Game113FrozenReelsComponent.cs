@@ -17,6 +17,7 @@ using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using Solrivex.Machines.Slots.ReelsEngine;
 using Solrivex.Common.Util;
+using reelengine.pcl.EntitySystems;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game113
 {
@@ -283,7 +284,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                     // The entity cache is refreshed after registration, so the new entity is
                     // included in later lookups.
-                    actions.Add(new UpdateEntityCacheAction(_container, entity));
+                    actions.Add(new UpdateEntityCacheAction(_container, entity, UpdateEntityCacheMode.Replace, UpdateEntityCacheMode.Replace));
                 }
             }
             else
@@ -328,7 +329,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         entity.AddComponent<bool>("Visible", true);
                     }));
 
-                    actions.Add(new UpdateEntityCacheAction(_container, entity));
+                    actions.Add(new UpdateEntityCacheAction(_container, entity, UpdateEntityCacheMode.Replace, UpdateEntityCacheMode.Replace));
                 }
             }
 

@@ -1,5 +1,4 @@
 using Solrivex.Common;
-using Solrivex.Common.Store;
 using Solrivex.Machines.Slots.ReelsEngine;
 using Pulse;
 using Pulse.Actions;
@@ -11,8 +10,6 @@ using Pulse.Scene;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ReelEngine.Common;
-using ReelEngine.Common.Reels;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
@@ -21,7 +18,6 @@ using ReelEngine.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.NetAPI;
-using ReelEngine.FSM.GameStateMachine;
 using Pulse.Fsm;
 
 

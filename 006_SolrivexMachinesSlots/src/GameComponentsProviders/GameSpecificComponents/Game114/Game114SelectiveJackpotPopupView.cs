@@ -10,7 +10,6 @@ using Pulse.Events;
 using Pulse.Fsm;
 using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.GameComponentsProviders.GameProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game114
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using Pulse;
 using System.Collections.Generic;
 using ReelEngine.GameComponents;
-using ReelEngine.GameComponents.Entities;
 using ReelEngine.NetAPI;
 using Pulse.Actions;
 using Pulse.Actions.Interval;

@@ -1,10 +1,7 @@
-using ReelEngine.GameComponents.GameStateMachine;
 using Pulse;
 using ReelEngine.NetAPI;
 using reelengine.pcl;
 using reelengine.pcl.src.ReelNetApi;
-using ReelEngine.DefaultGame.GameComponents.GameComponents;
-using reelengine.pcl.src.Extensions;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game115
 {

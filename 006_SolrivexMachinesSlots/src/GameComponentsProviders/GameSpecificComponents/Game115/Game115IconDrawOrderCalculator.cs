@@ -1,6 +1,5 @@
 using Pulse.Scene;
 using Pulse.Components;
-using ReelEngine.GameComponents.BaseComponents;
 using ReelEngine.GameComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game115

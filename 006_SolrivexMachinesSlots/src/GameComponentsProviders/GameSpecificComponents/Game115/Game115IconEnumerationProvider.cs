@@ -1,6 +1,5 @@
 using Pulse;
 using ReelEngine.DefaultGame.GameComponents;
-using ReelEngine.DefaultGame.GameComponents.GameComponents;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using reelengine.pcl;

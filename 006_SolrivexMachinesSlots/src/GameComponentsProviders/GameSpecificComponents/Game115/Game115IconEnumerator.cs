@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Common.Extensions;
 using MetroLog;
-using MetroLog.Maintenance;
 using Pulse;
 using Pulse.Scene;
 using Pulse.Content;
@@ -18,7 +16,6 @@ using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.NetworkEngine.PulseService;
 using Solrivex.Common.Services;
 using Autofac;
 using Solrivex.Common.Util;

@@ -6,15 +6,9 @@ using Pulse.Actions.Interval;
 using Pulse.Events;
 using Pulse.Fsm;
 using Pulse.Scene;
-using Pulse.Scene.Input;
-using Pulse.Scene.Input.Panel;
-using Pulse.Scene.Particles;
-using Pulse.Scene.TimeAcceleration;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
 using Solrivex.Machines.Slots.Common;
-using ReelEngine.DefaultGame.Actions;
-using ReelEngine.Controllers;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
@@ -101,7 +95,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				for (var i = 0; i < winInfo.JackPotValues.Count; i++)
 				{
 					var stateId = String.Format(SelectJackpotStateFormat, i);
-					var animationState = PopupNode.StateMachine?.FindStateById<BaseState>(stateId);
+					var animationState = _view.StateMachine?.FindStateById<BaseState>(stateId);
 
 					if (animationState != null)
 					{
@@ -115,17 +109,17 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 		protected virtual void SubscribeToTouchEvents()
 		{
-			PopupNode.IsTouchable = true;
+			_view.IsTouchable = true;
 			// A touchable area of Int32.MaxValue in both directions makes any tap on the screen
 			// count.
-			PopupNode.TouchableArea = new Rectangle(0, 0, Int32.MaxValue, Int32.MaxValue);
+			_view.TouchableArea = new Rectangle(0, 0, Int32.MaxValue, Int32.MaxValue);
 
-			PopupNode.TouchEvent += (sender, e) =>
+			_view.TouchEvent += (sender, e) =>
 			{
 				if (e is TouchEvent)
 				{
 					// Tapping returns the scene to the default state and cuts the counting short.
-					PopupNode.StateMachine.SendEvent(new ParamEvent<string>("default"));
+					_view.StateMachine.SendEvent(new ParamEvent<string>("default"));
 					if (_popupAnimationAction != null)
 					{
 						_popupAnimationAction.End();
@@ -137,7 +131,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 		public void SetTotalWin(double totalWin)
 		{
-			var list = PopupNode.FindAllById<BitmapTextNode>("total_win_text");
+			var list = _view.FindAllById<BitmapTextNode>("total_win_text");
 			foreach (var bitmapTextNode in list)
 			{
 				// Shows two decimals, and every text node with this id gets the same value.
@@ -159,7 +153,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 			animAction.ValueChange += (value) => SetTotalWin(Math.Round(value));
 
-			var textAnimNode = PopupNode.FindById("text");
+			var textAnimNode = _view.FindById("text");
 
 			_popupAnimationAction = new ParallelAction(
 				new FuncIntervalAction(() =>

@@ -7,7 +7,6 @@ using MetroLog;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.Common.GeneralAnimations;
 using Pulse.Components;
 using Pulse.Content;
 using Pulse.Events;
@@ -523,7 +522,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
 
                 model.ShapeNode.DrawOrder = 1000;
-                sequenceActions.Add(new FuncIntervalAction(() => model.ShapeNode?.Parent?.RemoveChild(model.ShapeNode, ComponentRemoveMode.ClearAndDispose)));
+                sequenceActions.Add(new FuncIntervalAction(() => model.ShapeNode?.Parent?.RemoveChild(model.ShapeNode, ComponentRemoveMode.Dispose)));
                 sequenceActions.Add(new FuncIntervalAction(() => model.ShapeNode?.Dispose()));
                 return new SequenceAction(sequenceActions);
             }

@@ -115,8 +115,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                         _slotSoundController.PlayBackgroundSound();
                                     }
                                 }, true),
-                                new reelengine.pcl.src.Actions.UpdateEntityCacheAction(Container, entity, reelengine.pcl.EntitySystems.UpdateEntityCacheMode.Static,
-                                    reelengine.pcl.EntitySystems.UpdateEntityCacheMode.Static)));
+                                new reelengine.pcl.src.Actions.UpdateEntityCacheAction(Container, entity, reelengine.pcl.EntitySystems.UpdateEntityCacheMode.Replace,
+                                    reelengine.pcl.EntitySystems.UpdateEntityCacheMode.Replace)));
                         }
                     }
                 }

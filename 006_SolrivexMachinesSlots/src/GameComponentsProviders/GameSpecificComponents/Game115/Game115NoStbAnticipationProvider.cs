@@ -1,10 +1,8 @@
 using System.Linq;
-using Solrivex.Machines.Slots.Anticipation.Abstract;
 using Pulse;
 using Pulse.Actions.Interval;
 using Pulse.Content;
 using ReelEngine;
-using ReelEngine.DrawableComponents.Abstract;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game115
 {

@@ -5,7 +5,6 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using ReelEngine.Actions;
-using ReelEngine.ConfigProvider;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;

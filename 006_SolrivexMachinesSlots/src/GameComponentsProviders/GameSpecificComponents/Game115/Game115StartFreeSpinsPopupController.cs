@@ -1,16 +1,12 @@
 using Solrivex.Common.View;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.Common.Coordinators;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
 using Solrivex.Machines.Slots.GameComponentsProviders;
 using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
-using Solrivex.Machines.Slots.Resource.Slot;
-using Solrivex.Machines.Slots.Resource.Slot.Animations;
 using Pulse;
 using Pulse.Events;
 using Pulse.Fsm;
-using Pulse.Input.Controllers;
 using Pulse.Scene;
 using ReelEngine.NetAPI;
 

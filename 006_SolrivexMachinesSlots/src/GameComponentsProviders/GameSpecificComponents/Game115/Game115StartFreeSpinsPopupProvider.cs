@@ -2,17 +2,10 @@ using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using Solrivex.Machines.Slots.GameComponentsProviders;
-using Solrivex.Machines.Slots.Resource.Slot;
-using Solrivex.Machines.Slots.Resource.Slot.Animations;
 using Pulse;
 using Pulse.Content;
-using Pulse.Input.Controllers;
-using Pulse.Input.Listeners;
 using Pulse.Scene;
-using Pulse.Sound;
 using ReelEngine.Utils;
-using Tools;
-using Solrivex.Machines.Slots.Resource.Slot.LoadingScene;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game115
 {

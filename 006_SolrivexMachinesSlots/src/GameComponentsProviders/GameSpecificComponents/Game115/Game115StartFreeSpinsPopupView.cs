@@ -1,8 +1,6 @@
 using System;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.Resource.Slot.Animations;
 using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins;
-using Solrivex.Machines.Slots.Resource.Shared;
 using Pulse;
 using Pulse.Events;
 using Pulse.Fsm;
@@ -10,7 +8,6 @@ using Pulse.Scene;
 using System.Linq;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
 using ReelEngine.Utils;
-using Tools;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game115
 {

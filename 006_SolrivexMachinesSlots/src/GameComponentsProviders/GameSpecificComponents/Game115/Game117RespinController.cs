@@ -18,7 +18,6 @@ using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine.Events;
 using ReelEngine.GameStateMachine.Transitions;
 using ReelEngine.NetAPI;
-using ReelEngine.Renderers;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game115
 {

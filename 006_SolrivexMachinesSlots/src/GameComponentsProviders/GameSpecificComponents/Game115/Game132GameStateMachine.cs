@@ -9,12 +9,10 @@ using ReelEngine.GameStateMachine.Transitions;
 using ReelEngine.GameStateMachine.Transitions.Infra;
 using ReelEngine.NetAPI;
 using reelengine.pcl.src.GameComponents;
-using reelengine.pcl.src.GameStateMachine.Student;
 using reelengine.pcl.src.GameStateMachine.Transitions;
 using reelengine.pcl.src.ReelNetApi;
 using Pulse.Fsm;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game115.Transitions;
-using ReelEngine.GameComponents.Log;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game115
 {

@@ -3,6 +3,7 @@ using reelengine.pcl.src.ReelNetApi;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
+using ReelEngine.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game115
 {

@@ -4,22 +4,16 @@ using System.Linq;
 using reelengine.pcl;
 using reelengine.pcl.EntitySystems;
 using reelengine.pcl.src.GameComponentsProviders;
-using ReelEngine.Actions.Interval;
-using ReelEngine.Components.Drawable;
 using ReelEngine.DefaultGame;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
-using ReelEngine.GameComponents.GameState;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.Utils.VectorExtensions;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.Assets;
-using Pulse.Components.Bindable;
 using Pulse.Entities;
 using Pulse.Events;
 using Pulse.Fsm;
@@ -29,8 +23,6 @@ using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game104;
 using ReelEngine.Actions.Infra;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
-using Pulse.Components.Transform;
-using Pulse.Madd;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game116
 {
@@ -154,8 +146,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new[]
                 {
                     ReelEngine.EntityEngine.GetComponentIndex("StickyWild")
-                }, UpdateEntityCacheMode.ADD,
-                UpdateEntityCacheMode.ADD)
+                }, UpdateEntityCacheMode.AddAsEquitable,
+                UpdateEntityCacheMode.AddAsEquitable)
             {
                 UpdateOrder = 501
             }.Register();

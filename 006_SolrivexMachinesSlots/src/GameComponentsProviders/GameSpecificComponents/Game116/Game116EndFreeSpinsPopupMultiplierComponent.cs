@@ -2,7 +2,6 @@ using ReelEngine.GameComponents;
 using Solrivex.Machines.Slots.Common;
 using Pulse.Scene;
 using ReelEngine.NetAPI;
-using ReelEngine.GameSpecificComponents;
 using System.Linq;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game116

@@ -7,23 +7,17 @@ using MetroLog;
 using Pulse;
 using Pulse.Actions.Interval;
 using Pulse.Components;
-using Pulse.Data;
 using Pulse.Entities;
 using Pulse.Events;
-using Pulse.Extensions;
 using Pulse.Fsm;
 using Pulse.Scene;
 using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.Game;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
 using reelengine.pcl;
-using ReelEngine.Actions.Common;
 using Solrivex.Common.Util;
-using Solrivex.Machines.Slots.Clean;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game104;
-using Solrivex.Features.Fast;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game116
 {

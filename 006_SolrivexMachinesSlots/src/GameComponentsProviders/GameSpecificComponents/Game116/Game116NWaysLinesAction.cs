@@ -12,7 +12,6 @@ using Solrivex.Machines.Slots.GameComponents;
 using Pulse.Events;
 using Pulse.Scene;
 using ReelEngine.Actions.Infra;
-using Pulse.Animations;
 using Pulse.Graphics;
 using System;
 

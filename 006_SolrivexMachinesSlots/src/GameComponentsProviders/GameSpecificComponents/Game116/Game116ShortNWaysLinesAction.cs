@@ -10,7 +10,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineAct
 using ReelEngine.Actions.Infra;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game104;
 using Solrivex.Machines.Slots.GameComponents;
-using Pulse.Animations;
 using Pulse.Graphics;
 using System;
 using Pulse.Scene;

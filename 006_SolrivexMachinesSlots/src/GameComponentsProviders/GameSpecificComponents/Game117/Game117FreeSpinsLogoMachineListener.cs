@@ -3,6 +3,7 @@ using MetroLog;
 using Pulse;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
+using ReelEngine.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game117
 {

@@ -24,7 +24,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         
         public void SetOneProgressStep(int step, string color)
         {
-            var coins = bfbd.FindAllById<Node>("coin_" + step);
+            var coins = _view.FindAllById<Node>("coin_" + step);
             foreach (var coin in coins)
             {
                 coin.StateMachine.SendEvent(new ParamEvent<string>(color));
@@ -33,12 +33,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         
         public void ShowTable()
         {
-            bfbd.FindById("table").StateMachine.SendEvent(new ParamEvent<string>("fs"));
+            _view.FindById("table").StateMachine.SendEvent(new ParamEvent<string>("fs"));
         }
         
         public void HideTable()
         {
-            bfbd.FindById("table").StateMachine.SendEvent(new ParamEvent<string>("default"));
+            _view.FindById("table").StateMachine.SendEvent(new ParamEvent<string>("default"));
             _oldValue = 0;
         }
 
@@ -77,7 +77,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 _activator.Stop();
                 _oldValue = value;
             }
-            var textWin = bfbd.FindAllById<BitmapTextNode>(color);
+            var textWin = _view.FindAllById<BitmapTextNode>(color);
             foreach (var goldValue in textWin)
             {
                 goldValue.Text = NumberFormatter.FormatValueShort(value, 9, false);
@@ -89,7 +89,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Coins are numbered 1 to 15.
             for (int i = 1; i < 16; i++)
             {
-                var coins = bfbd.FindAllById<Node>("coin_" + i);
+                var coins = _view.FindAllById<Node>("coin_" + i);
                 foreach (var coin in coins)
                 {
                     coin.StateMachine.SendEvent(new ParamEvent<string>("default"));

@@ -1,4 +1,3 @@
-using Solrivex.Machines.Slots.Common.ComponentProvider.Slot;
 using ReelEngine.Utils;
 using Pulse.Entities;
 using ReelEngine.GameComponentsProviders;

@@ -1,5 +1,4 @@
 using Solrivex.Common.View;
-using Solrivex.Machines.Slots.Common.Popups.Providers;
 using Pulse;
 using Pulse.Content;
 

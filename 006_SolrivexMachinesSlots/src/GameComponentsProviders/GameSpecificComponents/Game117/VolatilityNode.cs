@@ -8,7 +8,6 @@ using Pulse.Actions.Interval;
 using Pulse.Events;
 using Pulse.Scene;
 using ReelEngine.GameComponents;
-using ReelEngine.GameStateMachine.Logic;
 using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game117

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
-using Solrivex.Machines.Slots.GameComponentsProviders.RegularStateGameSpecificComponents;
 using Solrivex.Machines.Slots.ReelsEngine;
 using Pulse;
 using Pulse.Actions;
@@ -15,7 +14,6 @@ using Pulse.Scene;
 using reelengine.pcl;
 using reelengine.pcl.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.EntitySystems;
-using reelengine.pcl.GameComponentsProviders;
 using reelengine.pcl.src.Actions;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using ReelEngine.Actions.Infra;
@@ -25,6 +23,7 @@ using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
+using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game118
 {
@@ -569,7 +568,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                     // The entity cache is refreshed after the drawable change so later win-line
                     // processing reads the new symbol.
-                    entityProcessingActions.Add(new UpdateEntityCacheAction(_container, entity, UpdateEntityCacheMode.ALL, UpdateEntityCacheMode.ALL));
+                    entityProcessingActions.Add(new UpdateEntityCacheAction(_container, entity, UpdateEntityCacheMode.Replace, UpdateEntityCacheMode.Replace));
 
                     // Extra wilds are grouped by reel - 1, so wild positions are expected only on
                     // reels 1 to EXTRA_WILD_REELS; a wild on reel 0 or on a reel past the fourth

@@ -1,18 +1,11 @@
-using Solrivex.Machines.Core;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents;
 using Pulse;
 using Pulse.Scene;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.GameComponentsProviders.GameSpecificComponents;
 using ReelEngine.GameStateMachine;
-using ReelEngine.ModApi;
 using ReelEngine.NetAPI;
-using ReelEngine.SoundSystem;
-using ReelEngine.WinSymbols;
-using ReelNetApi;
 using reelengine.pcl;
-using reelengine.pcl.src.GameComponents.GameLayout.GameSpecific.Game118;
 using reelengine.pcl.src.ReelNetApi;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game118

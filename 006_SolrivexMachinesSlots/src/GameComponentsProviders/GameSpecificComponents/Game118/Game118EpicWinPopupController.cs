@@ -1,12 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Common.Audio.GameSounds;
 using Solrivex.Features.Triggers.Services;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
 using Solrivex.Machines.Slots.Common.Popups.Views;
-using Solrivex.Machines.Slots.Common.Services;
-using Solrivex.Machines.Slots.Common.SoundEngine;
 using Solrivex.Machines.Slots.GameComponentsProviders.EpicWin;
 using Pulse;
 using Pulse.Actions;

@@ -16,7 +16,6 @@ using MinigameEngine.Messaging;
 using MinigameEngine.Resources;
 using Pulse;
 using Pulse.Content;
-using Pulse.Content.Components;
 using Pulse.Scene;
 using ReelEngine.NetAPI;
 using ReelEngine.GameComponentsProviders;

@@ -1,5 +1,4 @@
 using Solrivex.Features.Bonus.Resolvers;
-using Solrivex.Machines.Slots.GameComponentsProviders.Controllers;
 using MinigameEngine.Configuration.Elements;
 using MinigameEngine.Messaging;
 using ReelEngine.GameComponents;

@@ -206,7 +206,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             Node progressBarNode;
             // The 4:3 aspect uses its own bar layout, and every other aspect uses the mobile
             // layout.
-            if (aspect == AspectType.Origin43)
+            if (aspect == AspectType.Ratio4X3)
                 progressBarNode = contentManager.GetSlotContentManager().Load<Node>("progressive_bar_mobile4x3.scene");
             else
                 progressBarNode = contentManager.GetSlotContentManager().Load<Node>("progressive_bar_mobile.scene");

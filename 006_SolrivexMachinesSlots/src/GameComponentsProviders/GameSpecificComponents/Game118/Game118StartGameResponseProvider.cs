@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Solrivex.Machines.Slots.Common.InitialConfiguration;
 using Solrivex.Machines.Slots.GameComponentsProviders.ReelNetApi;
 using Solrivex.Network.Api.Slots.Dto;
 using reelengine.pcl.src.GameComponents;

@@ -2,14 +2,12 @@ using System;
 
 using Solrivex.Common.Util;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Shared.CommonGUI;
 
 using Pulse.Scene;
 
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
 
-using Scene.Pulse.GUI.Animation;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game119
 {

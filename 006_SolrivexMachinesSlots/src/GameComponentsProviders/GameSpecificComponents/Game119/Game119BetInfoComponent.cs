@@ -1,38 +1,25 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ReelEngine.Asset;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
 using Solrivex.Common.Util;
-using Solrivex.Features.Bets;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Network.NetAPI;
-using Solrivex.Shared.Input.EventsCleaner;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.Actions.List;
 using Pulse.Audio;
-using Pulse.Bitmaps;
 using Pulse.Events;
-using Pulse.GameStateMachine;
-using Pulse.GameStateMachine.States;
 using Pulse.Input;
 using Pulse.Scene;
-using Pulse.Touch;
-using Pulse.Tweening;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Asset;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using reelengine.pcl;
-using reelengine.pcl.src.Chips;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using Solrivex.Machines.Slots.Common.Footer;
 using Symbol = ReelEngine.NetAPI.Symbol;
-using Platform.Iface;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game119
 {

@@ -249,7 +249,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			removeFSSystem.Register();
 
 			var updateEntityCacheToUpdateSystem = new UpdateEntityCacheSystem(ReelEngine.EntityEngine, ReelEngine.EntityCacheHolder, new[] {ReelEngine.EntityEngine.GetComponentIndex("ToUpdate")}, 
-				UpdateEntityCacheMode.Reload, UpdateEntityCacheMode.Reload)
+				UpdateEntityCacheMode.Replace, UpdateEntityCacheMode.Replace)
 			{
 				UpdateOrder = 502
 			};
@@ -610,11 +610,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					// other symbol is replaced in the cache and its icon swapped for "icon_40".
 					if (drawableId == 200)
 					{
-						acts2.Add(new UpdateEntityCacheAction(_container, entity, UpdateEntityCacheMode.Reload, UpdateEntityCacheMode.Reload));
+						acts2.Add(new UpdateEntityCacheAction(_container, entity, UpdateEntityCacheMode.Replace, UpdateEntityCacheMode.Replace));
 					}
 					else
 					{
-						acts2.Add(new UpdateEntityCacheAction(_container, entity, UpdateEntityCacheMode.ReplaceOld, UpdateEntityCacheMode.ReplaceOld));
+						acts2.Add(new UpdateEntityCacheAction(_container, entity, UpdateEntityCacheMode.Replace, UpdateEntityCacheMode.Replace));
 						acts2.Add(new FuncIntervalAction(() =>
 						{
 							// On first swap the entity is flagged to load and unload its own
@@ -959,7 +959,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					));
 					// This cache reload is not inside the sequence above, so in the parallel
 					// action it can start before the entity is registered.
-					acts.Add(new UpdateEntityCacheAction(_container, newEntity, UpdateEntityCacheMode.Reload, UpdateEntityCacheMode.Reload));
+					acts.Add(new UpdateEntityCacheAction(_container, newEntity, UpdateEntityCacheMode.Replace, UpdateEntityCacheMode.Replace));
 				}
 			}
 

@@ -1,4 +1,3 @@
-using Solrivex.Machines.Slots.SlotGameEngine;
 
 using Pulse;
 

@@ -1,5 +1,4 @@
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
-using Solrivex.Machines.Slots.ResourceHelper.Transform;
 using MinigameEngine.Resources;
 using Pulse;
 using Pulse.Actions.Interval;
@@ -20,8 +19,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Common;
-using Solrivex.Features.Bonus.NeonReels;
 using Solrivex.Features.Bonus.Wrappers;
 using Pulse.Actions;
 using Pulse.Entities;

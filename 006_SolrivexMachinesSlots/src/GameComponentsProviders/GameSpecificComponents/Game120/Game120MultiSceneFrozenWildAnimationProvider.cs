@@ -12,17 +12,12 @@ using reelengine.pcl;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using Solrivex.Machines.Slots.ReelsEngine;
 using Solrivex.Machines.Slots;
-using Lilium.Slots.Common.Contracts;
 using Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures.FrozenWild;
 using Solrivex.Machines.Slots.GameComponentsProviders;
-using Lilium.Slots.Common.Tools.Iph;
 using ReelEngine.GameComponents;
-using Solrivex.Features.SlotMachine;
 using ReelEngine.NetAPI;
 using System.Numerics;
-using Solrivex.Machines.Slots.GameComponentsProviders.Funfair;
 using ReelEngine.GameComponentsProviders;
-using Lilium.Slots.Common.Tools.Sound;
 using reelengine.pcl.src.Actions;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.Actions.Infra;
@@ -469,7 +464,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 								if(entity != null)
 								{
-									itemActions.Add(new UpdateEntityCacheAction(Container, entity, UpdateEntityCacheMode.Background, UpdateEntityCacheMode.Background));
+									itemActions.Add(new UpdateEntityCacheAction(Container, entity, UpdateEntityCacheMode.AddAsEquitable, UpdateEntityCacheMode.AddAsEquitable));
 								}
 
 								freezingActions.Add(new SequenceAction(itemActions));

@@ -1,4 +1,3 @@
-using Solrivex.Machines.Slots.EntitySystems;
 using Pulse;
 using Pulse.Entities;
 using ReelEngine.EntitySystems;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Facebook.CoreKit;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
@@ -13,7 +12,6 @@ using Pulse.Scene;
 using reelengine.pcl;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Constants;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
@@ -31,7 +29,6 @@ using Solrivex.Features.Bonus.Wrappers;
 using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins;
 using MinigameEngine.Resources;
 using Pulse.Fsm;
-using Solrivex.Machines.Slots.UI.Components;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game120
 {

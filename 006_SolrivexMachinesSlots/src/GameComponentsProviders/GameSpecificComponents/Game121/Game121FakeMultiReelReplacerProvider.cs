@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Pulse;
-using reelengine.pcl.src.Common.Connectors;
-using ReelEngine.DefaultGame.ConnectorRequestHandlers.Infra;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
 

@@ -7,12 +7,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using System.Linq;
     using ReelEngine.Actions;
     using ReelEngine.Actions.Infra;
-    using ReelEngine.Actions.Interval;
     using System.Collections.Generic;
     using Pulse.Entities;
     using Pulse.Actions;
     using Pulse.Actions.Interval;
-    using Pulse.DataTypes;
     using metrolog = MetroLog;
     using ReelEngine.GameComponents;
     using ReelEngine.GameComponentsProviders;
@@ -21,9 +19,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using ReelEngine.GameStateMachine;
     using ReelEngine.NetAPI;
     using MetroLog;
-    using Solrivex.Machines.Slots.Behaviors;
     using System.Numerics;
-    using Solrivex.Features.Machines.Animation;
 
     /// <summary>
     /// Hooks into game state transitions so respin rounds redraw the reels with blank and filler

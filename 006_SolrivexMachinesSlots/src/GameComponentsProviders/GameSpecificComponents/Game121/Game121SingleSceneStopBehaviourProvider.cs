@@ -3,17 +3,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using Behaviors;
     using Pulse;
     using metrolog = MetroLog;
     using MetroLog;
-    using ReelEngine.DefaultGame.Components;
     using ReelEngine.Actions;
     using ReelEngine.GameComponents;
     using Pulse.Actions;
-    using FeatureToggle.Utils;
     using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
-    using Pulse.DataTypes;
     using Pulse.Actions.Interval;
     using Pulse.Entities;
     using StopBehaviorReels = System.Collections.Generic.List<int>;

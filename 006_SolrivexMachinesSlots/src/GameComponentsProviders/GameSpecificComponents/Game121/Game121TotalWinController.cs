@@ -7,14 +7,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 {
     using Solrivex.Machines.Slots.Common.Footer.Listeners;
 
-    /// <summary>
-    /// Counter starts at 0, shows the first win of a cycle, and keeps the total between spins.
-    /// </summary>
     class Game121TotalWinController : TotalWinController
     {
         public Game121TotalWinController(ITotalWinView buttonView, 
             ServiceContainer container)
-            : base(buttonView, container, startcount: 0, showHistoryState: false, showFirstWinOfCycle: true, storeTotalWin: true)
+            : base(buttonView, container)
         {
 
         }
@@ -48,11 +45,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             if (current.FreeSpinsInfo.Name == ("freeRespin"))
             {
-                TotalWinControllerHolder.ResetWinState();
+                _totalWinController.ResetWinState();
                 // A started respin carrying rebuy info hides the counter after the reset.
                 if (current.IsFreeSpins && current.FreeSpinsInfo.Event == "started" && current.FreeSpinReBuyInfo != null)
                 {
-                    TotalWinControllerHolder.HideView();
+                    _totalWinController.HideView();
                 }
             }
             else
@@ -68,7 +65,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 base.OnFreeSpinRecoveryEntered(current, previous);
                 // The reset runs after base recovery, so respin recovery never restores an earlier
                 // total.
-                TotalWinControllerHolder.ResetWinState();
+                _totalWinController.ResetWinState();
             }
             else
             {

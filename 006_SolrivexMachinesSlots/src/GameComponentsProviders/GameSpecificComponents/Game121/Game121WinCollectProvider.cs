@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Common.Util;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.DefaultGame.ViewManaging.Win.ActionOnWin;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game97;
 using MetroLog;
 using Pulse;

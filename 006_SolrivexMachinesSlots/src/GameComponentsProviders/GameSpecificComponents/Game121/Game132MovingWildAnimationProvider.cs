@@ -1,4 +1,3 @@
-using Solrivex.Machines.Slots.Extensions;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game107;
 using Pulse;
 using Pulse.Actions;

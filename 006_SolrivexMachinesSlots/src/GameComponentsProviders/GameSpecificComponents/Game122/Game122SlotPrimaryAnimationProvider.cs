@@ -1,15 +1,12 @@
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders.SlotAnimation;
 using Pulse;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Drawable.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using Pulse.Actions;
 using Pulse.Fsm;
 using ReelEngine.GameComponents;
 using ReelEngine.GameConfig;
-using ReelEngine.Extentions;
-using ReelEngine.FreeSpins.GameComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game122
 {

@@ -11,11 +11,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using Pulse.Actions.Interval;
     using Pulse.Events;
     using Pulse.Scene;
-    using Pulse.Slots.Actions.Interval;
 
     using ReelEngine.Actions;
     using ReelEngine.GameComponentsProviders;
-    using ReelEngine.GameFlow.ClientBonus.Transfomers;
     using ReelEngine.GameStateMachine;
     using ReelEngine.NetAPI;
 

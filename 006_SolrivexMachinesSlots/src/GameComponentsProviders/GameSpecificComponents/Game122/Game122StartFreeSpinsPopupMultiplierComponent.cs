@@ -13,7 +13,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
     using reelengine.pcl;
 
-    using View;
     using ReelEngine.GameStateMachine;
 
 

@@ -26,6 +26,7 @@ using reelengine.pcl.src.Actions;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.src.GameComponentsProviders;
 using GameResourcesProvider = ReelEngine.DefaultGame.GameComponentsProviders.GameResourcesProvider;
+using reelengine.pcl.EntitySystems;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game122
 {
@@ -383,7 +384,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         _iconSoundModel.GetIconSound(3).Play("");
                         newEntity.AddComponent("Visible", true);
                     }));
-                    actionList.Add(new UpdateEntityCacheAction(_container, newEntity));
+                    actionList.Add(new UpdateEntityCacheAction(_container, newEntity, UpdateEntityCacheMode.AddAsEquitable, UpdateEntityCacheMode.AddAsEquitable));
                     actionList.Add(new EmptyIntervalAction(1000));
                     // One second into the show animation, the stopped icon underneath gets a
                     // DrawableIndex of -1 so the new symbol replaces it.

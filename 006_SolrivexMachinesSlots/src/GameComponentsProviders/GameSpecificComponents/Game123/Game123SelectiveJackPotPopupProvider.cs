@@ -2,7 +2,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 {
     using Pulse.Events;
     using ReelEngine.GameComponentsProviders;
-    using ReelEngine.GameSpecificComponents;
     using Pulse;
 
     /// <summary>

@@ -1,30 +1,20 @@
-using Solrivex.Features.Paytable;
-using Solrivex.Features.WheelCamel;
 using Solrivex.Machines.Slots.GameComponentsProviders;
-using Solrivex.Machines.Slots.GameComponentsProviders.Features;
-using Solrivex.Machines.Slots.GameComponentsProviders.Themes;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
-using SolrivexApi;
-using SolrivexServer;
 using MetroLog;
 using Pulse;
 using Pulse.Fsm;
 using reelengine.pcl;
 using reelengine.pcl.GameStateMachine;
 using reelengine.pcl.src.GameComponentsProviders;
-using reelengine.pcl.src.GameNetApi;
 using reelengine.pcl.src.ReelNetApi;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Common;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;
-using ReelEngine.GameNetAPI.JSONObjects;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using System;
-using WheelCamel.StateMachines.ViewModels;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game124
 {

@@ -14,8 +14,6 @@ using Pulse.Scene;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
 using ReelEngine.NetAPI;
-using ReelEngine.SlotGame;
-using ReelEngine.Util;
 
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game124

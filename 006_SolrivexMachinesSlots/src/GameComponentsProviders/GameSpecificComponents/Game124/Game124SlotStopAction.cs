@@ -1,7 +1,5 @@
 using Solrivex.Machines.Slots.GameComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders;
-using Solrivex.Machines.Slots.GameComponentsProviders.Footer;
-using Solrivex.Machines.Slots.GameComponentsProviders.WinTable;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;

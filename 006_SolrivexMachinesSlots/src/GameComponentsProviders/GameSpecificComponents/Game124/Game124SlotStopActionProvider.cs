@@ -1,6 +1,4 @@
 using Solrivex.Machines.Slots.GameComponentsProviders;
-using Solrivex.Machines.Slots.GameComponentsProviders.Footer;
-using Solrivex.Machines.Slots.GameComponentsProviders.WinTable;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;

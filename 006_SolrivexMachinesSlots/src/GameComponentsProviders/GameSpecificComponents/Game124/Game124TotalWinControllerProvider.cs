@@ -1,8 +1,6 @@
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.Common.Footer.Views;
 using Solrivex.Machines.Slots.GameComponentsProviders;
-using Solrivex.Machines.Slots.GameComponentsProviders.Footer;
-using Solrivex.Machines.Slots.View;
 using Pulse;
 using Pulse.Scene;
 using ReelEngine.NetAPI;

@@ -1,8 +1,6 @@
 using System.Linq;
-using ReelEngine.TotalWinComponents;
 using Pulse;
 using ReelEngine.NetAPI;
-using ReelEngine.TotalWinComponents.Listeners;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.Common.Footer.Listeners;
 using Solrivex.Machines.Slots.Common.Footer.Views;

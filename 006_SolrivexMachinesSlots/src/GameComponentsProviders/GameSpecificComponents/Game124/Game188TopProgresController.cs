@@ -6,7 +6,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Gam
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game188.Bonus;
 using Solrivex.Machines.Slots.GameComponentsProviders.MiniGame;
 using Solrivex.Machines.Slots.ReelsEngine.Actions.NodeActions;
-using Solrivex.Machines.Slots.ReelsEngine.Actions.Providers;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Pulse;
-using Solrivex.Machines.Slots.CommonComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.GameComponents;

@@ -431,7 +431,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         nentity.AddComponent("Visible", true);
                     }));
 
-                    cntActions.Add(new UpdateEntityCacheAction(_container, nentity, UpdateEntityCacheMode.Add, UpdateEntityCacheMode.Add));
+                    cntActions.Add(new UpdateEntityCacheAction(_container, nentity, UpdateEntityCacheMode.AddAsEquitable, UpdateEntityCacheMode.AddAsEquitable));
                 }
                 else
                 {

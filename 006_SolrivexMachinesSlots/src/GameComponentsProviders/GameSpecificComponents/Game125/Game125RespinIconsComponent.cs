@@ -15,22 +15,14 @@ using Solrivex.BaseViews;
 using reelengine.pcl.src;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.NetAPI;
-using Solrivex.Foundation;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
-using ReelEngine.AssetApi;
-using ReelEngine.Animation;
-using ReelEngine.GameViews;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
-using reelengine.pcl.src.Infra;
-using ReelEngine.DefaultGame.GameViews;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 
-using reelengine.pcl.src.Entities;
 using ReelEngine.GameStateMachine;
 using Pulse.Entities;
-using ReelEngine.DefaultGame.GameComponentsProviders.Components;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game125
 {
@@ -418,7 +410,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 {
                                     // GetStopedEntities is called without the third argument,
                                     // unlike in ReplaceIconsOnRespins.
-                                    var entities = _reelEngine.GetStopedEntities(reel, line - _reelEngine.InternalConfig.AdditionalUpLines);
+                                    var entities = _reelEngine.GetStopedEntities(reel, (int)(line - _reelEngine.InternalConfig.AdditionalUpLines));
 
                                     foreach (Entity entity in entities)
                                     {

@@ -1,8 +1,6 @@
 using Solrivex.Machines.Slots;
-using Solrivex.Machines.Slots.Bonus;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.Common.Footer.Views;
-using Solrivex.Machines.Slots.GameStateMachine;
 using Pulse;
 using Pulse.Entities;
 using Pulse.Fsm;

@@ -1,4 +1,3 @@
-using Solrivex.Machines.Slots.Bonus;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.Common.Footer.Views;
 using Pulse;

@@ -2,7 +2,6 @@ using System;
 using Solrivex.Common;
 using Solrivex.Machines.Slots.Common.Footer.Listeners;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
-using Solrivex.Machines.Slots.CommonComponents;
 using ReelEngine.NetAPI;
 using Pulse;
 using Solrivex.Machines.Slots.Common;

@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Facebook.Common.Autofac;
 using Solrivex.Common.Util;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.GameComponentsProviders.PersonalJackpot;
-using Solrivex.Networking;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
@@ -24,7 +22,6 @@ using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.StateMachine;
 using ReelEngine.Utils;
 
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.AssetService;
 using Pulse.Actions.Interval;
 using Pulse.Components;
 using Pulse.Fsm;
@@ -12,13 +11,10 @@ using ReelEngine.NetAPI;
 using Pulse.Scene;
 using Pulse.Actions;
 using Pulse.Content;
-using Pulse.Fsm.Xml;
 using Pulse.Events;
 using Pulse.Tweeners;
-using Pulse.Events.Handler;
 using ReelEngine.Actions.Infra;
 using MinigameEngine.Utils;
-using Pulse.Entities.Config;
 using System.Xml.Schema;
 using ReelEngine.DefaultGame.GameComponents;
 using Pulse;
@@ -26,7 +22,6 @@ using Solrivex.Common.Util;
 using Pulse.Entities;
 using Solrivex.Machines.Slots.Common;
 
-using reelengine.pcl.src.Data;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 
 

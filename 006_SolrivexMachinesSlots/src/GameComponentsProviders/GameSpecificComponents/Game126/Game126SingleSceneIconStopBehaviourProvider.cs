@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Common.Logging;
-using Solrivex.Features.Machines.Slots.Configuration.Structure;
 using Solrivex.Machines.Slots.GameComponentsProviders;
 using MetroLog;
 using Pulse;
@@ -10,12 +9,10 @@ using Pulse.Actions.Interval;
 using Pulse.Entities;
 using Pulse.Scene;
 using ReelEngine.Actions;
-using ReelEngine.BaseComponents.Actions;
 using ReelEngine.GameConfig;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.Skin.IconsOffsetsConfig;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game126
 {

@@ -29,7 +29,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // no price symbols.
             var spec = re.Response.SpecialSymbolGroups?.Where(arg => arg.Type == "SymbolPrice")?.ToList();
             var priceSpec = GetSpecGroupsOnSweetZone(spec);
-            return !re.Response.IsBonus && !re.Response.IsScatter && re.Response.FreeSpinsInfo == null && (priceSpec == null || !priceSpec.Any()) && re.Response.ErrorLevel != ErrorLevel.Warning;
+            return !re.Response.IsBonus && !re.Response.IsScatter && re.Response.FreeSpinsInfo == null && (priceSpec == null || !priceSpec.Any()) && re.Response.ErrorLevel != ErrorLevel.Critical;
         }
 
         private List<SpecialSymbolGroup> GetSpecGroupsOnSweetZone(List<SpecialSymbolGroup> specs)

@@ -1,4 +1,3 @@
-using Pulse.GameComponents;
 using Pulse.Scene;
 using ReelEngine.GameComponents;
 

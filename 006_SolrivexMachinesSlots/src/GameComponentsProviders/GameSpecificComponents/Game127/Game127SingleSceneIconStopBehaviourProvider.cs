@@ -8,7 +8,6 @@ using Pulse.Events;
 using Pulse.Fsm;
 using Pulse.Scene;
 using ReelEngine.Actions;
-using ReelEngine.Components;
 using System.Collections.Generic;
 using System.Linq;
 using ReelEngine.NetAPI;

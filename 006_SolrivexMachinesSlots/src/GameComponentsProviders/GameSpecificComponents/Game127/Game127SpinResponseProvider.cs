@@ -1,7 +1,6 @@
 using Solrivex.Common.Services;
 using Solrivex.Machines.Slots.GameComponentsProviders.ReelNetApi;
 using Solrivex.Network.Api.Slots.Dto;
-using Solrivex.Network.Api.Slots.Dto.Spin;
 using Pulse;
 using ReelEngine;
 using ReelEngine.DefaultGame.GameComponentsProviders;

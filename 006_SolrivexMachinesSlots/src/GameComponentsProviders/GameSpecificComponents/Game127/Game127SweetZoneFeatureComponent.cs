@@ -3,11 +3,8 @@ using System.Linq;
 using System.Collections.Generic;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
-using ReelEngine.GameComponents.SceneEngineAddons;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
-using ReelEngine.NetAPI.FreeSpins;
-using ReelEngine.Services;
 using ReelEngine.Utils;
 using ReelEngine.Actions;
 using ReelEngine.DefaultGame.GameComponents;
@@ -19,7 +16,6 @@ using Pulse.Scene;
 using Pulse.Entities;
 using Pulse.Events;
 using Pulse.Actions.Interval;
-using Pulse.Spine;
 
 using reelengine.pcl;
 using reelengine.pcl.EntitySystems;
@@ -588,7 +584,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
             }));
             actions.Add(new LazyAction(() => UpdateIconNode(reelIndex, symbolPrize, entity)));
-            actions.Add(new UpdateEntityCacheAction(Container, entity, UpdateEntityCacheMode.Add, UpdateEntityCacheMode.Add));
+            actions.Add(new UpdateEntityCacheAction(Container, entity, UpdateEntityCacheMode.AddAsEquitable, UpdateEntityCacheMode.AddAsEquitable));
             actions.Add(new FuncIntervalAction(() => UpdateEntityCache(expandingReels, entity, previousEntityOnThisPosition)));
             return new SequenceAction(actions);
         }

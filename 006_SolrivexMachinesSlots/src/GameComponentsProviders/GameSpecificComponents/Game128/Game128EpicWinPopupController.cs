@@ -5,7 +5,6 @@ using Solrivex.Features;
 using Solrivex.Features.Triggers.Services;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
 using Solrivex.Machines.Slots.Common.Popups.Views;
-using Solrivex.Machines.Slots.Common.States;
 using Solrivex.Machines.Slots.GameComponentsProviders.EpicWin;
 using Pulse;
 using Pulse.Actions;
@@ -14,7 +13,6 @@ using Pulse.Scene;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
 using ReelEngine.NetAPI;
-using ReelEngine.States;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game128
 {

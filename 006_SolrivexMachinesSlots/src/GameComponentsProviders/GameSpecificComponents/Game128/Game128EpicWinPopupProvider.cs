@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using Solrivex.Features.Triggers.Services;
-using Solrivex.Lobby.GameAPI.Models;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using Solrivex.Machines.Slots.GameComponentsProviders.EpicWin;
 using Pulse;
 using Pulse.Content;
-using Pulse.Display;
 using Pulse.Fsm;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game128

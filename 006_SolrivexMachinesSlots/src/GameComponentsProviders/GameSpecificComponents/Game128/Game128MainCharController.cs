@@ -5,30 +5,15 @@ using Pulse.Events;
 using Pulse.Fsm;
 using Pulse.Scene;
 using ReelEngine.Actions.Infra;
-using ReelEngine.ComponentProviders;
-using ReelEngine.ComponentProviders.Impl;
 using ReelEngine.GameComponents;
-using ReelEngine.GameComponents.Services;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
-using ReelEngine.GameStateMachine.Extensions;
 using ReelEngine.NetAPI;
-using ReelEngine.Utils.Extensions;
-using ReelEngine.ViewComponents;
-using ReelEngine.Views;
 using reelengine.pcl;
-using reelengine.pcl.src.Services;
-using reelengine.pcl.src.SpinData;
-using reelengine.pcl.src.SpinData.LineWins;
-using reelengine.pcl.src.SpinData.ReSpinData;
-using reelengine.pcl.src.SpinData.Table;
-using reelengine.pcl.src.SpinData.Table.Roller;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ReelEngine.GameComponents.Impl;
-using Machines_SingleLine5x3Slots_Models_WmZones;
-using Pulse.Scene.Components.String;
+using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game128
 {

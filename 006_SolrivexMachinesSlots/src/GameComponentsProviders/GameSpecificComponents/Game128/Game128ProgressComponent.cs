@@ -15,18 +15,14 @@ using Pulse.Actions.Interval;
 using reelengine.pcl;
 using Pulse.Components;
 using Pulse.Events;
-using ReelEngine.DefaultGame.SlotScenes;
 using Pulse.Fsm;
 using Pulse.Entities;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using Autofac;
-using Solrivex.Autofac;
 using Solrivex.Common.Services;
 using Solrivex.Common.View;
-using Solrivex.Common.Slots.View;
-using Solrivex.Machines.GGP;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game128
 {
@@ -288,7 +284,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             Node progressPanel;
             // The panel scene is chosen by the nearest display aspect. "feature_holder" inside it
             // is the point the fly icons travel to.
-            if (aspectType == AspectType.Wide)
+            if (aspectType == AspectType.Ratio4X3)
             {
                 progressPanel = manager.GetSlotContentManager().Load<Node>("progressive_bar_mobile4x3.scene");
             }
@@ -494,7 +490,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 lst.Add(new FuncIntervalAction(() =>
                 {
                     flyScene.Visible = false;
-                    flyScene.Parent.RemoveChild(flyScene, ComponentRemoveMode.DestroyRemove);
+                    flyScene.Parent.RemoveChild(flyScene, ComponentRemoveMode.Dispose);
                     flyScene.Dispose();
                 },true));
             }

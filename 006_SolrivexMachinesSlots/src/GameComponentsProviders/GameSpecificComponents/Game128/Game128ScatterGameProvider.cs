@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Solrivex.Machines.Slots.GameComponentsProviders.MiniGame;
-using Solrivex.Machines.Slots.GameComponentsProviders.MiniGame.Bonus;
 using Pulse;
 using Pulse.Actions;
 using ReelEngine;

@@ -1,13 +1,11 @@
 using Pulse;
 using Pulse.Actions;
-using Pulse.Common.GameComponentsProviders;
 using ReelEngine.Actions;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.Sound;
 using reelengine.pcl.Actions;
 using reelengine.pcl.src.GameComponentsProviders;
 

@@ -38,7 +38,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                                                    ResponseHolder.CurrentResponse.SpecialSymbolGroups ==
                                                                    null || ResponseHolder.CurrentResponse.SpecialSymbolGroups
                                                                        .Any(g => _groupNames.Contains(g.Type))) && re.Response.FreeSpinsInfo == null &&
-                re.Response.ErrorLevel != ErrorLevel.Error;
+                re.Response.ErrorLevel != ErrorLevel.Critical;
         }
     }
 }

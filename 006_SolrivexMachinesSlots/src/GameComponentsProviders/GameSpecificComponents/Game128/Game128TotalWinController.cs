@@ -1,4 +1,3 @@
-using Pulse.Display;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.Common.Footer.Views;
 using Pulse;

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Common.Util;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.Fsm;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game127;
 using Solrivex.Machines.Slots.ReelsEngine;
-using Solrivex.Shared.Platform;
 using MetroLog;
 using Pulse;
 using Pulse.Actions;
@@ -509,7 +507,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
               newEntity.AddComponent<bool>("Visible", true);
             }, true));
             // Refreshes the entity cache after the new entity is registered.
-            names.Add(new UpdateEntityCacheAction(this._container, newEntity));
+            names.Add(new UpdateEntityCacheAction(this._container, newEntity, UpdateEntityCacheMode.AddAsEquitable, UpdateEntityCacheMode.AddAsEquitable));
             // Moves the covered original entities to draw index 19 once the new symbol is showing.
             names.Add(new FuncIntervalAction(() => entities.ForEach(e => e.AddComponent<int>("DrawableIndex", 19)), true));
             names.Add(new EmptyIntervalAction(_reelsEngine.IconAnimationHelper.GetEntityAnimDuration(newEntity, "show")));

@@ -1,16 +1,11 @@
-using ReelEngine.AnimationComponents;
-using ReelEngine.AnimationComponents.Data;
 using Pulse;
 using Pulse.Actions;
-using ReelEngine.EntityComponents.Providers;
 using reelengine.pcl;
 using ReelEngine.GameComponents;
 using ReelEngine.NetAPI;
-using ReelEngine.DefaultGame.ViewComponents;
 using Solrivex.Machines.Slots.Common;
 using Pulse.Components;
 using MetroLog;
-using Solrivex.Machines.Slots.FSM.General;
 using Solrivex.Machines.Slots.GameComponentsProviders.AnticipationComponentProviders;
 using ReelEngine.GameComponentsProviders;
 

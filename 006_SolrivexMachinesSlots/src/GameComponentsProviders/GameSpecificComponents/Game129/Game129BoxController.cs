@@ -11,11 +11,9 @@ using Pulse.Scene;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.DefaultGame.GameComponentsProviders.ResponseListener;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
-using ReelEngine.StateMachine;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
 

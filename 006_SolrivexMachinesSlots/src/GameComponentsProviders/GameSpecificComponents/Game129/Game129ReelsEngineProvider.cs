@@ -7,7 +7,6 @@ using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.RenderComponents;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponents;
 using reelengine.pcl.src.GameComponentsProviders;

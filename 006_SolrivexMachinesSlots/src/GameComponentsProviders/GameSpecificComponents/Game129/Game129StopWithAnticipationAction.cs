@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game121;
 using Pulse;
-using Pulse.Sound.Actions;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using ReelEngine;

@@ -1,5 +1,3 @@
-using Solrivex.Machines.Slots.Common.Components;
-using Solrivex.Machines.Slots.Common.Services;
 using Solrivex.Machines.Slots.GameComponentsProviders.MiniGame;
 using Pulse;
 using Pulse.Scene;

@@ -1,15 +1,12 @@
 using Solrivex.Common.Services;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.Common.Animators;
 using Pulse;
 using Pulse.Actions.Interval;
-using Pulse.Actions.RotoTween;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.NetAPI.Models;
 using reelengine.pcl.src.GameComponentsProviders;
 using System;
 using System.Linq;

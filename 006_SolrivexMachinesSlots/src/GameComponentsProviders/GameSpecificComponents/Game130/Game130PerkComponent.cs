@@ -1,18 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Common.Features;
 using Solrivex.Common.Util;
-using Solrivex.Machines.Slots.FsmStates;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 using Solrivex.Machines.Slots.ReelsEngine;
-using Solrivex.NetApi;
 using Solrivex.Shared;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Components;
-using Pulse.Container;
 using Pulse.Content;
 using Pulse.Entities;
 using Pulse.Events;
@@ -705,8 +701,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     newEntity.Unregister();
                 }));
                 positionActions.Add(
-                    new UpdateEntityCacheAction(_container, entity, UpdateEntityCacheMode.Direct,
-                        UpdateEntityCacheMode.Direct));
+                    new UpdateEntityCacheAction(_container, entity, UpdateEntityCacheMode.Replace,
+                        UpdateEntityCacheMode.Replace));
 
                 positionActions.Add(new EmptyIntervalAction(150));
                 counter++;

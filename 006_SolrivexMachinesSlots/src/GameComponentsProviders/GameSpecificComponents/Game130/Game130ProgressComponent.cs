@@ -16,9 +16,9 @@ using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.NetAPI.Response;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
+using Pulse.Fsm;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game130
 {
@@ -290,7 +290,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var x = positionOnReels % _reelEngine.ReelConfig.ReelCount;
             var y = positionOnReels / _reelEngine.ReelConfig.ReelCount;
             var componentIndex = _reelEngine.EntityEngine.GetComponentIndex("Position");
-            var entity = _reelEngine.GetReelStopedEntities(x, y).FirstOrDefault();
+            var entity = _reelEngine.GetReelStopedEntities((int)x, (int)y).FirstOrDefault();
             var positionInReels = entity.Get<Vector2D>(componentIndex) + offset;
             var reelPosInScene =
                 ((BaseNode) _gameResourceProvider.AnimIconsHolder).TransformModel

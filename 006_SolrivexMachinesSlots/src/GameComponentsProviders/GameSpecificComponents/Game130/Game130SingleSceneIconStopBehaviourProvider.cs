@@ -1,19 +1,13 @@
 using System;
 using System.Linq;
-using Common.Consts;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
 using Pulse;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.LoadContent;
 using Pulse.Scene;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.GameComponentsProviders.ErrorController;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.NetworkApi;
-using ReelEngine.RulesConfigurationProvider;
-using ReelEngine.Slot;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game130
 {

@@ -8,7 +8,6 @@ using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.NetAPI.Models;
 using Pulse.Actions.Interval;
 using ReelEngine.GameConfig;
 using reelengine.pcl.src.GameComponentsProviders;

@@ -4,7 +4,6 @@ using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using ReelEngine.GameComponents;
-using ReelEngine.GameComponentsProviders.Provides;
 using ReelEngine.GameConfig;
 using reelengine.pcl.src.GameComponentsProviders;
 

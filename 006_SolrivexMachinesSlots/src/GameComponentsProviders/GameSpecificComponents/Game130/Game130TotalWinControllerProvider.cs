@@ -1,9 +1,7 @@
-using Solrivex.Common.Loggers;
 using Solrivex.Machines.Slots.Common.Footer;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.Common.Footer.Views;
 using Pulse;
-using ReelEngine.Models.DataAssets.Total;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game130
 {

@@ -1,15 +1,10 @@
 using Solrivex.Machines.Slots.Common.Footer.Listeners;
-using Solrivex.Machines.Slots.Core.Service.Core.Context;
-using Solrivex.Machines.Slots.Service.Core.Context;
 using Pulse;
 using Pulse.Scene;
 using ReelEngine.NetAPI;
 using System;
 using System.Linq;
-using Solrivex.Machines.Slots.Common.Components.Info;
-using Solrivex.Machines.Slots.Common.Services;
 using Pulse.Events;
-using Pulse.Xml;
 using ReelEngine;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game130

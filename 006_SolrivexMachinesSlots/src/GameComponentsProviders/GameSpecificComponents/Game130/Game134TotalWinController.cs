@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.Common.Components;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.Common.Footer.Views;
 using Pulse;
@@ -78,7 +77,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                            !(current.FreeSpinsInfo.Name != "freeRespin" &&
                                               current.FreeSpinsInfo.Event == "groupSwitched"))))
             {
-                TotalWinController.ShowTotalWin(current.FreeSpinsInfo.TotalWin.Value, 600);
+                _totalWinController.ShowTotalWin(current.FreeSpinsInfo.TotalWin.Value, 600);
             } 
         }
 
@@ -96,7 +95,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // footer counts up, e.g. 150 total and 30 this spin gives 120 then 30.
             if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started")
             {
-                TotalWinController.AddCurrentWin(
+                _totalWinController.AddCurrentWin(
                     current.FreeSpinsInfo.TotalWin.Value - current.TotalWin,current.TotalWin, 600);
             }
             else
@@ -105,11 +104,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // showing a total.
                 if (current.IsFreeSpins && current.FreeSpinsInfo.Event == "started" && current.FreeSpinReBuyInfo != null)
                 {
-                    TotalWinController.HideView();
+                    _totalWinController.HideView();
                 }
                 else
                 {
-                    TotalWinController.ShowTotalWin(current.TotalWin, 600);
+                    _totalWinController.ShowTotalWin(current.TotalWin, 600);
                 }
                
             }
@@ -130,11 +129,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started")
                 {
-                    TotalWinController.ShowTotalWin(current.FreeSpinsInfo.TotalWin.Value, 600);
+                    _totalWinController.ShowTotalWin(current.FreeSpinsInfo.TotalWin.Value, 600);
                 }
                 else
                 {
-                    TotalWinController.ShowTotalWin(current.TotalWin, 600);
+                    _totalWinController.ShowTotalWin(current.TotalWin, 600);
                 }
             }
         }
@@ -181,12 +180,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                     if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started")
                     {
-                        TotalWinController.AddCurrentWin(current.FreeSpinsInfo.TotalWin.Value - current.TotalWin,
+                        _totalWinController.AddCurrentWin(current.FreeSpinsInfo.TotalWin.Value - current.TotalWin,
                             val, 600);
                     }
                     else
                     {
-                        TotalWinController.ShowTotalWin(val, 600);
+                        _totalWinController.ShowTotalWin(val, 600);
                     }
                 }
                 else
@@ -196,12 +195,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started" &&
                         current.FreeSpinsInfo.Name != "freeRespin")
                     {
-                        TotalWinController.AddCurrentWin(current.FreeSpinsInfo.TotalWin.Value - current.TotalWin,
+                        _totalWinController.AddCurrentWin(current.FreeSpinsInfo.TotalWin.Value - current.TotalWin,
                             current.TotalWin, 600);
                     }
                     else
                     {
-                        TotalWinController.ShowTotalWin(current.TotalWin, 600);
+                        _totalWinController.ShowTotalWin(current.TotalWin, 600);
                     }
                 }
             }
@@ -221,12 +220,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             if (curResponse.IsFreeSpins && curResponse.FreeSpinsInfo.Event != "started")
             {
-                TotalWinController.AddCurrentWin(
+                _totalWinController.AddCurrentWin(
                     curResponse.FreeSpinsInfo.TotalWin.Value - curResponse.TotalWin, jackPotSum.Value, 600);
             }
             else
             {
-                TotalWinController.ShowTotalWin(jackPotSum.Value, 600);
+                _totalWinController.ShowTotalWin(jackPotSum.Value, 600);
             }
         }
     }

@@ -8,7 +8,6 @@ using Pulse.Actions.Interval;
 using Pulse.Entities;
 using Pulse.Scene;
 using ReelEngine;
-using ReelEngine.Actions.Icons;
 using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.NetAPI;
@@ -446,7 +445,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // above the visible area.
                         for (int j = 0; j <= _reelEngine.InternalConfig.LineCount; j++)
                         {
-                            List<Entity> ents = _reelEngine.GetStopedEntities(i, j - _reelEngine.InternalConfig.AdditionalUpLines);
+                            List<Entity> ents = _reelEngine.GetStopedEntities(i, (int)(j - _reelEngine.InternalConfig.AdditionalUpLines));
                             foreach (Entity entity in ents)
                             {
                                 if (entity.HasComponent<bool>(singleComponentIndex))

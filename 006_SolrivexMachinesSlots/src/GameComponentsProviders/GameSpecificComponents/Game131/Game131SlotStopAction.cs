@@ -9,6 +9,8 @@ using ReelEngine.NetAPI;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ReelEngine.GameConfig;
+using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game131
 {

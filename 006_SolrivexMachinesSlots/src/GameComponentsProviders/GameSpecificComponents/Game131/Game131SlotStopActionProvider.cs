@@ -6,6 +6,7 @@ using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
+using ReelEngine.GameConfig;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game131
 {

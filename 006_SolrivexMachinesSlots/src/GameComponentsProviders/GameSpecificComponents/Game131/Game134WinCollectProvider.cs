@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Common.BalanceController;
-using Solrivex.Common.GameSettingsOperator;
-using Solrivex.Common.ReelEngine;
-using Solrivex.Common.TotalWinController;
 using Solrivex.Common.Util;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.GameComponentsProviders;

@@ -4,11 +4,9 @@ using Pulse;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.NetAPI.Models;
 using Solrivex.Common.Services;
 using ReelEngine.GameComponents;
 using ReelEngine.GameConfig;
-using ReelEngine.NetAPI.Models.SpecialFeatureTypes;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game131
 {

@@ -1,6 +1,4 @@
 using Solrivex.Common.Services;
-using Solrivex.Machines.Modules;
-using Solrivex.Machines.Slots.Messages.Messages;
 using Solrivex.Machines.Slots.ReelsEngine;
 using Pulse;
 using Pulse.Actions;
@@ -20,7 +18,6 @@ using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.src.GameComponentsProviders;
 using System.Collections.Generic;
 using System.Linq;
-using reelengine.pcl.src.PCLTests;
 using System;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using ReelEngine.Actions.Infra;
@@ -284,7 +281,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 newEntity.AddComponent<bool>("Visible", false);
                                 newEntity.Unregister();
                             }),
-                            new UpdateEntityCacheAction(_container, entity, reelengine.pcl.EntitySystems.UpdateEntityCacheMode.Negative, reelengine.pcl.EntitySystems.UpdateEntityCacheMode.Negative)
+                            new UpdateEntityCacheAction(_container, entity, reelengine.pcl.EntitySystems.UpdateEntityCacheMode.Replace, reelengine.pcl.EntitySystems.UpdateEntityCacheMode.Replace)
                         ));
                     }
                     else if(spec.Positions.Any(p => p/5 == 0 && p % 5 == pos % 5) && 

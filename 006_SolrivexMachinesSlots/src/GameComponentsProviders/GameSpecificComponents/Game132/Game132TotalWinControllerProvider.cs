@@ -1,7 +1,6 @@
 using Pulse;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.Common.Footer.Views;
-using Solrivex.Machines.Slots.Common.Footer.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game132
 {

@@ -2,7 +2,6 @@ using System.Linq;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.Common.Footer.Listeners;
 using Pulse;
-using ReelEngine.DefaultGame.GameResultStateBehaviours;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
 

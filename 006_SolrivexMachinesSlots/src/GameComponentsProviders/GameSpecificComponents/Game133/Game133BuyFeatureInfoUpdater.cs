@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using Solrivex.Common.Flows;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.GameComponentsProviders.BaseFeatures;
 using Solrivex.Machines.Slots.GameComponentsProviders.BuyFeature;
-using Solrivex.Machines.Slots.GameComponentsProviders.MultiMachine;
 using Solrivex.Network.Api.Common.Dto;
 using Pulse;
 using Pulse.Events;
-using ReelEngine.Actions.MiniGameTriggerInfo;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game133
 {

@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
 using Pulse.Scene;
-using Pulse.Tween;
 using ReelEngine.NetAPI;
-using ReelEngine.NetAPI.Config;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game133
 {

@@ -1,17 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Machines.Slots.GameComponentsProviders.ReelSound;
-using Solrivex.Machines.Slots.GameComponentsProviders.StateMachineListeners;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
-using Solrivex.Machines.Slots.InputController;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Content;
 using Pulse.Events;
 using Pulse.Fsm;
-using Pulse.Interfaces;
 using Pulse.Scene;
 using ReelEngine.Actions;
 using ReelEngine.NetAPI;
@@ -334,7 +330,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // each node is disposed.
                     var children = new List<BaseNode>(parent.Children);
 
-                    parent.RemoveAllChildren(ComponentRemoveMode.DisposeDirectly);
+                    parent.RemoveAllChildren(ComponentRemoveMode.Remove);
 
                     foreach (var node in children)
                         node.Dispose();
@@ -344,7 +340,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     var children = new List<BaseNode>(parentBg.Children);
 
-                    parentBg.RemoveAllChildren(ComponentRemoveMode.DisposeDirectly);
+                    parentBg.RemoveAllChildren(ComponentRemoveMode.Remove);
 
                     foreach (var node in children)
                         node.Dispose();
@@ -368,7 +364,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     var children = new List<BaseNode>(parent.Children);
 
-                    parent.RemoveAllChildren(ComponentRemoveMode.DisposeDirectly);
+                    parent.RemoveAllChildren(ComponentRemoveMode.Remove);
 
                     foreach (var node in children)
                         node.Dispose();
@@ -378,7 +374,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     var children = new List<BaseNode>(parentBg.Children);
 
-                    parentBg.RemoveAllChildren(ComponentRemoveMode.DisposeDirectly);
+                    parentBg.RemoveAllChildren(ComponentRemoveMode.Remove);
 
                     foreach (var node in children)
                         node.Dispose();

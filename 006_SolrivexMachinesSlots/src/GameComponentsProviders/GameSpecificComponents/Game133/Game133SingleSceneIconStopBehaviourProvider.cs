@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
-using Solrivex.Machines.Slots.Graphics;
 using Pulse;
 using ReelEngine.NetAPI;
 

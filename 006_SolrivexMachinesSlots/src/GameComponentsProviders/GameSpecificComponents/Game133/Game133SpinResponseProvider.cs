@@ -4,7 +4,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.ReelNetApi;
 using Solrivex.Network.Api.Slots.Dto;
 using Pulse;
 using ReelEngine.GameComponents;
-using ReelEngine.GameComponents.Win;
 using ReelEngine.NetAPI;
 using reelengine.pcl.src.GameComponents;
 using reelengine.pcl.src.GameComponentsProviders;

@@ -2,7 +2,6 @@ using System.Threading.Tasks;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
 using Solrivex.Machines.Slots.GameComponents;
-using Solrivex.Machines.Slots.GameComponentsProviders.ButtonSoundHandler;
 using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins;
 using Pulse;
 using Pulse.Events;

@@ -7,12 +7,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 {
     internal class Game133TotalWinController : TotalWinController  
     {
-        /// <summary>
-        /// Shows totals without fade delay, keeps the view visible on start and sets credit
-        /// instantly.
-        /// </summary>
         public Game133TotalWinController(ITotalWinView buttonView, ServiceContainer container) : 
-            base(buttonView, container, totalWinFadeDelay: 0, hideOnStart: false, setCreditInstantly: true, animateClearIncrease: true)
+            base(buttonView, container)
         {
         }
 

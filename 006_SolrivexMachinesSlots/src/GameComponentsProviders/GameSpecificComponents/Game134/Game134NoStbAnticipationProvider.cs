@@ -10,13 +10,10 @@ using Pulse.Content;
 using Pulse.Events;
 using Pulse.Fsm;
 using Pulse.Scene;
-using Pulse.Sound;
 using ReelEngine.Actions;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
-using ReelEngine.RenderingSystem.RendererNode2D;
-using Solrivex.BaseViews.SlotMachine.Modular;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game134
@@ -342,7 +339,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // Copies the children first, because RemoveAllChildren changes the collection
                     // being read.
                     var childrenList = new List<BaseNode>(node.Children);
-                    node.RemoveAllChildren(ComponentRemoveMode.KeepReadyForCreation);
+                    node.RemoveAllChildren(ComponentRemoveMode.Remove);
 
                     foreach (BaseNode child in childrenList)
                     {
@@ -353,7 +350,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 if (bgNode != null)
                 {
                     var childrenListBg = new List<BaseNode>(bgNode.Children);
-                    bgNode.RemoveAllChildren(ComponentRemoveMode.KeepReadyForCreation);
+                    bgNode.RemoveAllChildren(ComponentRemoveMode.Remove);
 
                     foreach (BaseNode child in childrenListBg)
                     {
@@ -379,7 +376,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 if (node != null)
                 {
                     var childrenList = new List<BaseNode>(node.Children);
-                    node.RemoveAllChildren(ComponentRemoveMode.KeepReadyForCreation);
+                    node.RemoveAllChildren(ComponentRemoveMode.Remove);
 
                     foreach (BaseNode child in childrenList)
                     {
@@ -390,7 +387,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 if (bgNode != null)
                 {
                     var childrenListBg = new List<BaseNode>(bgNode.Children);
-                    bgNode.RemoveAllChildren(ComponentRemoveMode.KeepReadyForCreation);
+                    bgNode.RemoveAllChildren(ComponentRemoveMode.Remove);
 
                     foreach (BaseNode child in childrenListBg)
                     {

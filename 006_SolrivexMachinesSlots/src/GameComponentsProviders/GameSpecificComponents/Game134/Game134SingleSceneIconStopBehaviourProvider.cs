@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Machines.Slots.GameComponentsProviders.AnticipationEffect;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
 using Pulse;
 

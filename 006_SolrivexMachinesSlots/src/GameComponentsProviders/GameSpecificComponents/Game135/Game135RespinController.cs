@@ -1,15 +1,10 @@
 using Solrivex.Common.Util;
-using ReelEngine.DefaultGame.Actions;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.DefaultGame.GameComponentsProviders.GameSpecificComponentsProviders;
-using ReelEngine.DefaultGame.Utilityes;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.NetAPI.Emulators;
-using ReelEngine.Scripting;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,20 +15,11 @@ using Pulse.Actions.Interval;
 using Pulse.Entities;
 using Pulse.Events;
 using System.Numerics;
-using Facebook.Util.Extensions;
 using reelengine.pcl.src.GameComponentsProviders;
 using reelengine.pcl;
-using Solrivex.Machines.Slots.Behaviour.Reels.Game61.Actions;
-using Solrivex.Machines.Slots.Utilityes;
 using ReelEngine.Actions.Infra;
-using ReelEngine.DefaultGame.Actions.Infra;
-using Solrivex.Machines.ReelEngine.AnimatedIcons;
-using Solrivex.Machines.FreeSpinsPopup;
 using static Solrivex.Machines.Slots.Utilityes.CommonUtils;
 using static Solrivex.Machines.Slots.FsmEvents.CommonFsmEvents;
-using Facebook.Collections.Extensions;
-using Solrivex.Machines.Utility;
-using Solrivex.Machines.ReelEngine.Actions.CommonActions;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game135
 {

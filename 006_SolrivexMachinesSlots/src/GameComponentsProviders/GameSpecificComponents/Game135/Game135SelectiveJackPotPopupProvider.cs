@@ -17,13 +17,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
     using System.Linq;
     using Common;
-    using Common.Popups.Providers;
     using Common.Popups.Controllers;
 
     using System;
     using Pulse.Actions.Interval;
     using System.Collections.Generic;
-    using Solrivex.Machines.Slots.Source_Code.Base.Popups.Controllers;
     using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
     using Solrivex.Machines.Slots.GameComponentsProviders.PersonalJackpot;
     using Solrivex.Common.Services;

@@ -6,7 +6,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using Solrivex.Common.Util;
     using Solrivex.Machines.Slots.Common;
     using Solrivex.Machines.Slots.GameComponentsProviders.PersonalJackpot;
-    using Solrivex.Machines.Slots.Source_Code.GameComponents.Game135;
 
     using Pulse;
     using Pulse.Actions;
@@ -17,7 +16,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
     using ReelEngine.GameComponentsProviders;
     using ReelEngine.GameStateMachine;
-    using ReelEngine.Features.GameStateMachineComponent;
     using ReelEngine.NetAPI;
     using ReelEngine.DefaultGame.GameComponentsProviders;
 

@@ -11,14 +11,10 @@ using Solrivex.Machines.Slots.GameComponentsProviders;
 using Solrivex.Machines.Slots.GameComponentsProviders.MiniGame;
 using Solrivex.Machines.Slots.GameComponentsProviders.PersonalJackpot;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.GameComponentsProviders.SlotsFeaturesGameLogic;
-using Solrivex.Features.Bonus.BonusSelect.Models;
-using Solrivex.Machines.Slots.GameComponentsProviders.HotAndNewnewJackpot;
 using ReelEngine.GameStateMachine;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using Solrivex.Features.Bonus;
 using ReelEngine.GameComponents;
-using ReelEngine.NetAPI.State;
 using ReelEngine.NetAPI;
 using reelengine.pcl;
 

@@ -1,14 +1,11 @@
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
-using Solrivex.Machines.Slots.Common.Payline;
-using Solrivex.Machines.Slots.GameComponentsProviders.SlotsFeaturesGameLogic;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Events;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.NetAPI.State;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game135
 {

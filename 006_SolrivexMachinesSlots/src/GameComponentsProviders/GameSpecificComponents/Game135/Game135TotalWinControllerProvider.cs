@@ -1,7 +1,6 @@
 using Solrivex.Machines.Slots.Common;
 using Pulse;
 using Solrivex.Machines.Slots.GameComponentsProviders;
-using Solrivex.Machines.Slots.Common.Buttons.Controllers;
 using Solrivex.Machines.Slots.Common.Footer.Views;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 

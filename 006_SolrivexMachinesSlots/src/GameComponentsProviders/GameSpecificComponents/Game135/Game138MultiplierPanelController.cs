@@ -7,27 +7,21 @@ using Solrivex.Features;
 using Solrivex.Machines;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
 using Solrivex.Machines.Slots.GameComponentsProviders.EpicWin;
-using Solrivex.Machines.Slots.GameComponentsProviders.Menu;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.Actions.Views;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Scene;
 using reelengine.pcl;
 using reelengine.pcl.GameComponents;
-using reelengine.pcl.src.AbstractActions;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.GameConfigurations;
 using ReelEngine.GameStateMachine;
-using ReelEngine.GameStateMachine.Action.RegularSpins;
 using ReelEngine.NetAPI;
-using ReelEngine.NoMoneyDialog.GameComponentProvider;
 using AutoPick = ReelEngine.GameStateMachine.AutoPick;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game135

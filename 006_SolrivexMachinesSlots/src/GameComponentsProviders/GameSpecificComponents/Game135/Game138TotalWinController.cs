@@ -7,13 +7,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 {
     class Game138TotalWinController : TotalWinController
     {
-        /// <summary>
-        /// Credit multiplier is switched off and set to 0. The total is shown during free spins,
-        /// and respins use the win animation.
-        /// </summary>
         public Game138TotalWinController(ITotalWinView buttonView, ServiceContainer container) 
-            : base(buttonView, container, creditMultiplier: 0, useCreditMultiplier: false, 
-                showTotalWinForFreeSpins: true, useRespinShowWinAnimation: true)
+            : base(buttonView, container)
         {
         }
 

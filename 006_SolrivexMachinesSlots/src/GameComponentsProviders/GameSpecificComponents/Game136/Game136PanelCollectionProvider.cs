@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Machines.Messages.Response;
-using Solrivex.Machines.Slots.ReelGameEngine;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;

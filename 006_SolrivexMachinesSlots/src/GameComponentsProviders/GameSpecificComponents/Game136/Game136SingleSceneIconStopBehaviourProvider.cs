@@ -10,7 +10,6 @@ using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using Pulse.Actions.Interval;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
-using Solrivex.Machines.Slots.Source_Code.GameComponents.Game135;
 using Pulse.Scene;
 using Pulse.Entities;
 using ReelEngine.GameStateMachine;

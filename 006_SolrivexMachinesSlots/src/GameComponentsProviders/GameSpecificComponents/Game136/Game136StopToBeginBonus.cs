@@ -1,6 +1,5 @@
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.DefaultGame.GameComponents;
-using ReelEngine.Features.GameStateMachineComponent;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game136
 {
@@ -22,7 +21,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         protected override bool ResponseEventTest(ResponseEvent<TResponse> re)
         {
             // A response with a matrix-level error never starts the bonus.
-            return re.Response.IsBonus && (re.Response.IsFreeSpins==false || re.Response.FreeSpinsInfo.Event=="started") && re.Response.ErrorLevel != ErrorLevel.Matrix;
+            return re.Response.IsBonus && (re.Response.IsFreeSpins==false || re.Response.FreeSpinsInfo.Event=="started") && re.Response.ErrorLevel != ErrorLevel.Critical;
         }
     }
 }

@@ -4,7 +4,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 {
     using Features;
     using Common.Footer.Views;
-    using ReelEngine.Features.GameStateMachineComponent;
     using Pulse.Scene;
 
     using Solrivex.Machines.Slots.Common;
@@ -15,8 +14,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using ReelEngine.NetAPI;
     using Pulse.Actions;
     using Pulse.Events;
-    using ReelEngine.Common;
-    using Source_Code.GameComponents.Game135;
 
     class Game136TotalWinControllerProvider : ITotalWinControllerProvider
     {
@@ -83,7 +80,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             if (collapseSpec == null)
             {
-                TotalWinController.ShowTotalWin(current.FreeSpinsInfo.TotalWin.Value, 600);
+                _totalWinController.ShowTotalWin(current.FreeSpinsInfo.TotalWin.Value, 600);
             }
         }
         /// <summary>
@@ -94,7 +91,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started")
                 return;
-            TotalWinController.ShowTotalWin(current.TotalWin, 600);
+            _totalWinController.ShowTotalWin(current.TotalWin, 600);
         }
     }
 }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game128;
-using Solrivex.Machines.Slots.StateMachine.Transition;
 using Pulse;
 using Pulse.Fsm;
 using ReelEngine.GameStateMachine;

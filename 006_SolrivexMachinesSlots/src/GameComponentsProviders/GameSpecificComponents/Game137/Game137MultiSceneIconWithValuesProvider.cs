@@ -9,7 +9,6 @@ using Solrivex.Machines.Slots.ReelsEngine;
 using Pulse;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
-using Pulse.Enums;
 using Pulse.Events;
 using Pulse.Scene;
 using ReelEngine;

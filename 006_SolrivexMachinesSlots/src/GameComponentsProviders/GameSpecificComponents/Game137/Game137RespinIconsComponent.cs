@@ -11,14 +11,8 @@ using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
-using ReelEngine.GameComponents.Animations;
-using ReelEngine.GameComponents.IconDrawable;
-using ReelEngine.GameComponents.Iterators;
 using ReelEngine.GameStateMachine;
-using ReelEngine.GameStateMachine.FSM;
 using ReelEngine.NetAPI;
-using _1024;
-using Pulse.Actions.Queue;
 using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponentsProviders;
 
@@ -246,8 +240,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // The internal row is shifted so that the first visible row is 0; for example,
                     // with 1 extra row above, internal row 0 becomes -1.
                     var actualLine = line - _reelEngine.InternalConfig.AdditionalUpLines;
-                    var position = _reelEngine.GetPosition(reel, actualLine);
-                    var stoppedEntities = _reelEngine.GetStopedEntities(reel, actualLine, true);
+                    var position = _reelEngine.GetPosition(reel, (int)actualLine);
+                    var stoppedEntities = _reelEngine.GetStopedEntities(reel, (int)actualLine, true);
                     int replaceWith = _tripleBlank;
                     bool shouldHaveSingleSpinningIndex = true;
                     if (actualLine < 0 || (!( actualLine < _reelEngine.ReelConfig.LineCount)))

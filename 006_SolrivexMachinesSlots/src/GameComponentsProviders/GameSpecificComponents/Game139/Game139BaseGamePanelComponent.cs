@@ -15,7 +15,6 @@ using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using Pulse.Entities;
 using reelengine.pcl.src.GameComponentsProviders;
-using ReelEngine.DefaultGame.GameActions;
 using reelengine.pcl;
 using Solrivex.Common.Util;
 using Pulse.Components;
@@ -392,7 +391,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						action_list1.Add(new FuncIntervalAction(delegate
 						{
 							_scene.StateMachine.SwitchToState("default");
-							(_scene as BaseNode).Parent.RemoveChild(_scene, ComponentRemoveMode.DISPOSE);
+							(_scene as BaseNode).Parent.RemoveChild(_scene, ComponentRemoveMode.Dispose);
 							_scene.Dispose();
 							_scene = null;
 						}));
@@ -571,7 +570,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						action_list1.Add(new FuncIntervalAction(delegate
 						{
 							_scene.StateMachine.SwitchToState("default");
-							(_scene as BaseNode).Parent.RemoveChild(_scene, ComponentRemoveMode.DISPOSE);
+							(_scene as BaseNode).Parent.RemoveChild(_scene, ComponentRemoveMode.Dispose);
 							_scene.Dispose();
 							_scene = null;
 						}));

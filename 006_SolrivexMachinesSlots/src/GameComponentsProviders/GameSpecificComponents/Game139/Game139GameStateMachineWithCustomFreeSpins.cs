@@ -11,6 +11,7 @@ using ReelEngine.GameStateMachine.Transitions.Infra;
 using ReelEngine.NetAPI;
 using reelengine.pcl.src.GameComponentsProviders;
 using reelengine.pcl.src.ReelNetApi;
+using Pulse;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game139
 {

@@ -4,7 +4,6 @@ using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
 using ReelEngine.Actions;
-using ReelEngine.EntityConfigs;
 using System;
 using System.Collections.Generic;
 using System.Linq;

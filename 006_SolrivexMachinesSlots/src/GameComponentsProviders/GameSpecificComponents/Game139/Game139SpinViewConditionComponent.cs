@@ -1,6 +1,7 @@
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
+using Pulse;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game139
 {

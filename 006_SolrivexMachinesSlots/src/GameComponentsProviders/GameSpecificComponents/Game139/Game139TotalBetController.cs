@@ -1,8 +1,6 @@
-using Solrivex.Machines.Slots.Common.Footer.Configs;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.Common.Footer.Views;
 using Pulse;
-using ReelEngine.Configs.Footer;
 using ReelEngine.NetAPI;
 using System.Linq;
 
@@ -30,7 +28,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             (long)_gameStateMachine.CurrentResponse.FreeSpinsInfo?.CurrentFreeSpinsGroup.UsedCount.GetValueOrDefault(),
                             _slotSession.IsMaxBet,
                             _slotSession.IsXtremeBetNow,
-                            _slotSession.TotalBet,
+                            (long)_slotSession.TotalBet,
                             _slotSession.CurrentBet.CalculationType,
                             "free_spins",
                             true);
@@ -39,7 +37,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         public void DisableFsMode()
         {
-            View.DisableFreeSpinsMode(_slotSession.TotalBet,
+            View.DisableFreeSpinsMode((long)_slotSession.TotalBet,
                 _slotSession.IsMaxBet,
                 _slotSession.IsXtremeBetNow);
         }
@@ -65,7 +63,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                             _gameStateMachine.CurrentResponse.FreeSpinsInfo?.CurrentFreeSpinsGroup.UsedCount.GetValueOrDefault() ?? 0,
                                             _slotSession.IsMaxBet,
                                             _slotSession.IsXtremeBetNow,
-                                            _slotSession.TotalBet,
+                                            (long)_slotSession.TotalBet,
                                             _slotSession.CurrentBet.CalculationType,
                                             "free_spins",
                                             true);
@@ -94,7 +92,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             fsInfo.Count.GetValueOrDefault() + fsInfo.UsedCount.GetValueOrDefault(),
                             _slotSession.IsMaxBet,
                             _slotSession.IsXtremeBetNow,
-                            _slotSession.TotalBet,
+                            (long)_slotSession.TotalBet,
                             _slotSession.CurrentBet.CalculationType,
                             "free_spins",
                             true);
@@ -109,7 +107,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     View.SetRespinsMode(
                         _slotSession.IsMaxBet,
             _slotSession.IsXtremeBetNow,
-            _slotSession.TotalBet,
+            (long)_slotSession.TotalBet,
              _slotSession.CurrentBet.CalculationType);
                 }
             }
@@ -121,7 +119,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // for example moving on from respins; every other exit restores the normal footer.
             if (!(_gameStateMachine.CurrentResponse.FreeSpinsInfo?.Event == "groupSwitched" && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Name.Contains("Free")))
             {
-                View.DisableFreeSpinsMode(_slotSession.TotalBet,
+                View.DisableFreeSpinsMode((long)_slotSession.TotalBet,
                 _slotSession.IsMaxBet,
                 _slotSession.IsXtremeBetNow);
             }
@@ -140,7 +138,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     _gameStateMachine.CurrentResponse.FreeSpinsInfo?.CurrentFreeSpinsGroup.UsedCount.GetValueOrDefault() ?? 0,
                   _slotSession.IsMaxBet,
                   _slotSession.IsXtremeBetNow,
-                  _slotSession.TotalBet,
+                  (long)_slotSession.TotalBet,
                   _slotSession.CurrentBet.CalculationType,
                   "free_spins",
                   true);
@@ -153,7 +151,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 View.SetRespinsMode(
                                         _slotSession.IsMaxBet,
                     _slotSession.IsXtremeBetNow,
-                    _slotSession.TotalBet,
+                    (long)_slotSession.TotalBet,
                      _slotSession.CurrentBet.CalculationType);
             }
         }
@@ -175,7 +173,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         _gameStateMachine.CurrentResponse.FreeSpinsInfo?.CurrentFreeSpinsGroup.UsedCount.GetValueOrDefault() ?? 0,
                         _slotSession.IsMaxBet,
                       _slotSession.IsXtremeBetNow,
-                      _slotSession.TotalBet,
+                      (long)_slotSession.TotalBet,
                       _slotSession.CurrentBet.CalculationType,
                       "free_spins",
                       true);
@@ -197,7 +195,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         fsInfo.Count.GetValueOrDefault() + fsInfo.UsedCount.GetValueOrDefault(),
                         _slotSession.IsMaxBet,
                           _slotSession.IsXtremeBetNow,
-                          _slotSession.TotalBet,
+                          (long)_slotSession.TotalBet,
                           _slotSession.CurrentBet.CalculationType,
                           "free_spins",
                           true);
@@ -212,7 +210,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 View.SetRespinsMode(
                                         _slotSession.IsMaxBet,
                     _slotSession.IsXtremeBetNow,
-                    _slotSession.TotalBet,
+                    (long)_slotSession.TotalBet,
                      _slotSession.CurrentBet.CalculationType);
             }
         }

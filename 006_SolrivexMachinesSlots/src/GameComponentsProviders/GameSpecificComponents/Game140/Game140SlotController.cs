@@ -6,7 +6,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Gam
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game140.Overrides;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game140.Panel;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
-using Solrivex.Shared.Configuration;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
@@ -16,7 +15,6 @@ using ReelEngine.GameComponents;
 using ReelEngine.NetAPI;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
-using Spine;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game140
 {

@@ -175,9 +175,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 var status = await reBuyFreeSpinsHandeler.StartPaymentOperation(gameStateMachine.CurrentResponse.FreeSpinReBuyInfo.SpinCount.Value,
                     gameStateMachine.CurrentResponse.FreeSpinReBuyInfo.PaymentOption.Price.Value, Container, gameStateMachine.CurrentResponse);
                 
-                // The popup stays open only while payment is in progress or has succeeded; any
-                // other status closes it, which resumes the game.
-                if (status != PaymentStatus.PaymentInProgress && status != PaymentStatus.Success)
+                // A completed or probably completed payment keeps the popup open; any other status
+                // closes it.
+                if (status != PaymentStatus.Completed && status != PaymentStatus.ProbablyCompleted)
                 {
                     View.Close();
                 }

@@ -13,7 +13,6 @@ using Pulse.Entities;
 using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.Drawables;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
@@ -197,7 +196,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // not move them. The update orders place these systems relative to other registered
             // systems.
             new RemoveComponentsSystem(_reelEngine.EntityEngine, marker, "AccelerationInterpolate", "BrakingCalculationInfo") { UpdateOrder = 101 }.Register();
-            new UpdateEntityCacheSystem(_reelEngine.EntityEngine, _reelEngine.EntityCacheHolder, _reelEngine.EntityEngine.GetComponentIndex(marker), UpdateEntityCacheMode.Add, UpdateEntityCacheMode.Add) { UpdateOrder = 501 }.Register();
+            new UpdateEntityCacheSystem(_reelEngine.EntityEngine, _reelEngine.EntityCacheHolder, _reelEngine.EntityEngine.GetComponentIndex(marker), UpdateEntityCacheMode.AddAsEquitable, UpdateEntityCacheMode.AddAsEquitable) { UpdateOrder = 501 }.Register();
         }
 
         /// <summary>

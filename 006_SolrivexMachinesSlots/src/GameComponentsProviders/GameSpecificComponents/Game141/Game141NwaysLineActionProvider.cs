@@ -6,7 +6,6 @@ using Pulse.Actions;
 using ReelEngine.GameComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineActions;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineActionProviders;
-using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.WinLineActions;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game141
 {

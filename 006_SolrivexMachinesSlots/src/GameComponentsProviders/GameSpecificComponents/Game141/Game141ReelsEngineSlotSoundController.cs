@@ -1,14 +1,10 @@
 using Solrivex.Common;
 using Solrivex.Machines.Slots.GameComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders;
-using Solrivex.Machines.Slots.ReelsEngine.ButtonProvider;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Entities;
 using Pulse.Events;
-using Pulse.Resources;
-using Pulse.Util;
-using Pulse.Vfs;
 using reelengine.pcl;
 using reelengine.pcl.src.DefaultGame.GameComponents;
 using reelengine.pcl.src.GameComponentsProviders;

@@ -8,8 +8,6 @@ using Pulse.Events;
 using Pulse.Scene;
 using ReelEngine;
 using ReelEngine.Actions;
-using ReelEngine.ReelEngine.Common;
-using Solrivex.Machines.Slots.Common.IconsStopBehavior;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game141

@@ -6,7 +6,6 @@ using Pulse.Actions.Interval;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders.SlotAnimation;
-using reelengine.pcl.src.GameComponentsProviders.SlotAnimation;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game141
 {

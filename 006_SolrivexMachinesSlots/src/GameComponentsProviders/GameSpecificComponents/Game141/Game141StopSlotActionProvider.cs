@@ -1,10 +1,7 @@
 using Solrivex.Machines.Slots.ReelsEngine.Actions;
-using Solrivex.Machines.Slots.ReelsEngine.PrimaryAnimation.WildAnimation;
 using Pulse;
 using Pulse.Actions;
-using Pulse.Assets;
 using Pulse.Entities;
-using Pulse.Util;
 using reelengine.pcl;
 using reelengine.pcl.src.DefaultGame.GameComponents;
 using reelengine.pcl.src.GameComponentsProviders;

@@ -1,19 +1,11 @@
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.Common.Footer.Listeners;
 using Solrivex.Machines.Slots.Common.Footer.Views;
-using Solrivex.Machines.Slots.Common.Scenes;
-using Solrivex.Machines.Slots.FooterScene.FooterScene.Common;
-using Solrivex.Machines.Slots.FooterScene.FooterScene.Components.FooterCenterComponent;
-using Solrivex.Machines.Slots.FooterScene.FooterScene.Components.FooterCenterComponent.Controllers;
-using Solrivex.Machines.Slots.Game125;
-using Solrivex.Machines.Slots.Game125.TotalWinFooterFeature;
 using Pulse;
 using Pulse.Scene;
-using ReelEngine.Machine;
 using ReelEngine.NetAPI;
 using System;
 using System.Linq;
-using ReelEngine.ReelEngine.Common;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game141
 {
@@ -47,14 +39,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         }
     }
 
-    /// <summary>
-    /// Total-win controller set to count respins apart from free spins and to start counting over a
-    /// fixed time.
-    /// </summary>
     internal class Game141TotalWinController : TotalWinController
     {
         public Game141TotalWinController(ITotalWinView buttonView, ServiceContainer container)
-            : base(buttonView, container, 0, countRespinsAsFreeSpins: false, startCountFixedTime: true)
+            : base(buttonView, container, 0)
         {
         }
 
@@ -90,19 +78,19 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
-                        _totalWinView.ShowTotalWin(respinSpec.FirstWin, 600);
+                        _totalWinController.ShowTotalWin(respinSpec.FirstWin, 600);
                     }
                     else
                     {
                         var additionalWin = current.FreeSpinsInfo.TotalWin.Value - respinSpec.Groups.Skip(respinSpec.RespinCounter).Sum(round => round.RoundWin);
-                        _totalWinView.AddTotalWin(additionalWin, respinSpec.FirstWin, 600);
+                        _totalWinController.AddTotalWin(additionalWin, respinSpec.FirstWin, 600);
                     }
                 }
                 else if (respinSpec.RespinCounter < respinSpec.Groups.Count)
                 {
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
-                        _totalWinView.ShowTotalWin(respinSpec.CurrentRound.RoundWin, 600);
+                        _totalWinController.ShowTotalWin(respinSpec.CurrentRound.RoundWin, 600);
                     }
                 }
             }
@@ -116,14 +104,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
-                        _totalWinView.ShowTotalWin(current.TotalWin, 600);
+                        _totalWinController.ShowTotalWin(current.TotalWin, 600);
                     }
                 }
                 else
                 {
                     if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                     {
-                        _totalWinView.ShowTotalWin(collapsingSpec.CurrentRound.RoundWin, 600);
+                        _totalWinController.ShowTotalWin(collapsingSpec.CurrentRound.RoundWin, 600);
                     }
                 }
             }
@@ -134,7 +122,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     if (respinSpec != null)
                     {
-                        _totalWinView.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, (current.TotalWin - respinSpec.FirstWin), 600);
+                        _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, (current.TotalWin - respinSpec.FirstWin), 600);
                     }
                     else
                     {
@@ -145,7 +133,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         if (quickHitsR != null)
                             quickHitWin = quickHitsR.Sum(x => x.TotalJackPotWin) ?? 0.0;
                         if (current.TotalWin - quickHitWin != 0)
-                            _totalWinView.AddCurrentWin(current.FreeSpinsInfo.TotalWin.Value - quickHitWin,
+                            _totalWinController.AddCurrentWin(current.FreeSpinsInfo.TotalWin.Value - quickHitWin,
                                 (current.TotalWin - quickHitWin), 600);
                     }
                 }
@@ -156,7 +144,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     if (quickHitsR != null)
                         quickHitWin = quickHitsR.Sum(x => x.TotalJackPotWin) ?? 0.0;
                     if (current.TotalWin - quickHitWin != 0)
-                        _totalWinView.ShowTotalWin(current.TotalWin - quickHitWin, 600);
+                        _totalWinController.ShowTotalWin(current.TotalWin - quickHitWin, 600);
                 }
             }
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Machines.Slots.FeaturesContent.FreeSpins;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 using Pulse;
 using Pulse.Actions;
@@ -11,7 +10,6 @@ using Pulse.Events;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Config;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;

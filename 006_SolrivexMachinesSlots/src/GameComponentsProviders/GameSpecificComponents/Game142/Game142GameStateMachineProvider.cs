@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game142.GameStates;
 using ReelEngine;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;

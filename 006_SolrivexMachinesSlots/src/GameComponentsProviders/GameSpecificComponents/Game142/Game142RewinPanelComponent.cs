@@ -4,10 +4,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using System.Collections.Generic;
     using System.Linq;
     using Solrivex.BaseViews;
-    using Solrivex.Common.Interfaces;
-    using Solrivex.Common.Log;
     using Solrivex.Common.Services;
-    using Solrivex.Common.States;
     using Solrivex.Common.Util;
     using Solrivex.Machines.Slots.Common;
     using Pulse;
@@ -18,9 +15,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using Pulse.Entities;
     using Pulse.Fsm;
     using Pulse.Scene;
-    using Pulse.Util;
     using ReelEngine.Actions.Infra;
-    using ReelEngine.Components;
     using ReelEngine.GameComponents;
     using ReelEngine.GameComponentsProviders;
     using ReelEngine.NetAPI;
@@ -101,7 +96,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         continue;
                     }
 
-                    var iconOnLine = _reelEngine.GetReelStopedEntities(reel, ind, false);
+                    var iconOnLine = _reelEngine.GetReelStopedEntities(reel, (int)ind, false);
 
                     foreach (var entity in iconOnLine)
                     {

@@ -3,11 +3,8 @@ using ReelEngine.NetAPI;
 using System.Collections.Generic;
 using Pulse;
 using Pulse.Actions;
-using Pulse.Scene.Entities.ReelsEngine;
 using ReelEngine.Actions.Infra;
-using ReelEngine.NetAPI.DefaultGame;
 using reelengine.pcl.src.GameComponentsProviders;
-using reelengine.pcl.src.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game143
 {
@@ -47,7 +44,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 _isRespinSoundActive = false;
                 // After respins inside an unfinished free-spins session, free-spins music resumes;
                 // otherwise the regular background plays.
-                if (_reelEngine.CurrentResponse.IsFreeSpins && _reelEngine.CurrentResponse.FreeSpinsInfo.Event != "finished" && _reelSoundModel.FreeSpinsBackgroundSoundNode != null)
+                if (StateMachine.CurrentResponse.IsFreeSpins && StateMachine.CurrentResponse.FreeSpinsInfo.Event != "finished" && _reelSoundModel.FreeSpinsBackgroundSoundNode != null)
                 {
                     StopBackgroundSound();
                     _currentBackgroundSound = _reelSoundModel.FreeSpinsBackgroundSoundNode;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Pulse;
 using Pulse.Fsm;
 using reelengine.pcl.src.ReelNetApi;
-using ReelEngine.GameEngine;
 using ReelEngine.GameStateMachine;
 using ReelEngine.GameStateMachine.Transitions;
 using ReelEngine.GameStateMachine.Transitions.Infra;

@@ -4,7 +4,6 @@ using Pulse.Scene;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.GameStateMachine.TransitionCallbacks;
 using ReelEngine.NetAPI;
 using ReelEngine.GameStateMachine;
 using ReelEngine.GameComponentsProviders;

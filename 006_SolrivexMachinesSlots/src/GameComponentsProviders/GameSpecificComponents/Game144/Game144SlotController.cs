@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Features.AudioManager;
-using Solrivex.Features.Banner.View;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Common.GameTutorial.Actions.UserActions;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game144.Character;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game144.CollectFeature;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game144.FallingWIldsFeature;
@@ -16,24 +13,14 @@ using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins;
 using MetroLog;
 using Pulse;
 using Pulse.Actions;
-using Pulse.Actions.Infinity;
 using Pulse.Actions.Interval;
 using ReelEngine.Actions;
-using ReelEngine.Actions.Hud.SymbolCollector;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Actions.Spin.Winnings;
-using ReelEngine.Common.Animation.SceneObject;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.FreeSpins;
-using ReelEngine.Game;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;
-using ReelEngine.GameState;
-using ReelEngine.Helpers;
 using ReelEngine.NetAPI;
-using ReelEngine.Settings;
-using ReelEngine.SlotTutorial;
 using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game144

@@ -1,6 +1,5 @@
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.Common;
 using Pulse.Entities;
 using Pulse.Scene;
 using System;
@@ -17,7 +16,6 @@ using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using Solrivex.Machines.Slots.ReelsEngine;
 using reelengine.pcl.src.Actions;
-using reelengine.pcl.src.Model;
 using reelengine.pcl.EntitySystems;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game145
@@ -89,8 +87,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 _reelEngine.EntityEngine,
                 _reelEngine.EntityCacheHolder,
                 new[] { _reelEngine.EntityEngine.GetComponentIndex("ExtraIcon") },
-                UpdateEntityCacheMode.Notify,
-                UpdateEntityCacheMode.Notify
+                UpdateEntityCacheMode.Replace,
+                UpdateEntityCacheMode.Replace
                 )
             { UpdateOrder = 502 };
 
@@ -144,8 +142,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 actions.Add(new UpdateEntityCacheAction(
                     _container,
                     icon,
-                    UpdateEntityCacheMode.Notify,
-                    UpdateEntityCacheMode.Notify));
+                    UpdateEntityCacheMode.Replace,
+                    UpdateEntityCacheMode.Replace));
 
                 // Holds the sequence for the "show" length so the animation finishes before it is
                 // stopped and the next icon begins.

@@ -1,5 +1,3 @@
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game145.GameState.Commies;
-using Solrivex.Shared.Core;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Scene;

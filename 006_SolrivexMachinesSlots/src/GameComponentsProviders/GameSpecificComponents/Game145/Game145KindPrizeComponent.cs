@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Common.Model.Assets.Primitives;
 using Solrivex.Common.Util;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems;
@@ -354,7 +353,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     {
                         // Taking ownership on removal lets Dispose on the next line release the
                         // scene exactly once.
-                        _scene.Parent.RemoveChild(_scene, ComponentRemoveMode.TakeOwnership);
+                        _scene.Parent.RemoveChild(_scene, ComponentRemoveMode.Remove);
                     }
                     _scene.Dispose();
                     _scene = null;

@@ -11,7 +11,6 @@ using System.Linq;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
-using Solrivex.Machines.Slots.ReelsEngine.Calculations;
 using Pulse.Entities;
 using Solrivex.Machines.Slots.ReelsEngine.Systems;
 using reelengine.pcl.EntitySystems;
@@ -81,7 +80,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _positionInterpolateSystem.Register();
             // Both modes are WhenFalse, so entities that still carry NudgingEntity are left out of
             // the automatic cache refresh.
-            var updateEntityCacheSystem = new UpdateEntityCacheSystem(_reelEngine.EntityEngine, _reelEngine.EntityCacheHolder, new[] { _reelEngine.EntityEngine.GetComponentIndex("NudgingEntity") }, UpdateEntityCacheMode.WhenFalse, UpdateEntityCacheMode.WhenFalse) { UpdateOrder = 502 };
+            var updateEntityCacheSystem = new UpdateEntityCacheSystem(_reelEngine.EntityEngine, _reelEngine.EntityCacheHolder, new[] { _reelEngine.EntityEngine.GetComponentIndex("NudgingEntity") }, UpdateEntityCacheMode.Skip, UpdateEntityCacheMode.Skip) { UpdateOrder = 502 };
             updateEntityCacheSystem.Register();
         }
 

@@ -14,16 +14,9 @@ using Solrivex.Machines.Slots.Common;
 using Pulse.Actions;
 using Pulse.Graphics;
 using Pulse.Events;
-using Pulse.Scene.TransformManagers;
 using Pulse.Components;
-using ReelEngine.Actions.Interval;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Pogs2;
-using Solrivex.Machines.Slots.Constants;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameControllers;
 using System;
 using Pulse.Input;
-using Solrivex.Common.Math;
-using Solrivex.Machines.Core.Fsm;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using Solrivex.Common.Util;
 

@@ -14,10 +14,7 @@ using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Pulse.Actions;
 using Pulse.Events;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Pogs2;
-using Solrivex.Fsm.ExtendedFsm;
 using Solrivex.Common.Util;
-using Solrivex.Machines.Core.Fsm;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game145

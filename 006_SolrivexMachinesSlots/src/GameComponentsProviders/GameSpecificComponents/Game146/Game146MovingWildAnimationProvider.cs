@@ -1,6 +1,5 @@
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game107;
-using Solrivex.Machines.Slots.ReelsEngine.GameComponents;
 using Solrivex.Machines.Slots.ReelsEngine.Systems;
 using Pulse;
 using Pulse.Actions;
@@ -9,7 +8,6 @@ using Pulse.Content;
 using Pulse.Entities;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.XmlSerialization;
 using ReelEngine.Actions;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;

@@ -5,7 +5,6 @@ using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
 using Pulse;
 using Pulse.Scene;
-using Pulse.Tweening;
 using ReelEngine.NetAPI;
 using ReelEngine.GameComponents;
 using Pulse.Actions;

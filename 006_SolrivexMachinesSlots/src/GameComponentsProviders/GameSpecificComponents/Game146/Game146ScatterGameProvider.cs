@@ -10,7 +10,6 @@ using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponents;
-using ReelEngine.GameComponentsProviders.RoundButtons;
 using ReelEngine.NetAPI;
 using System;
 using System.Collections.Generic;

@@ -16,7 +16,6 @@ using ReelEngine.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.src.GameComponentsProviders;
 using Solrivex.Common.Util;
-using Solrivex.Machines.Slots.Common.Extension;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game146
 {

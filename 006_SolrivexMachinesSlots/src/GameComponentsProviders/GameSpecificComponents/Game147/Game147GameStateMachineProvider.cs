@@ -1,5 +1,3 @@
-using Solrivex.Features.Slots.Game.Game147.NetAPI;
-using Solrivex.Machines.Slots.GameStateMachines.Game147;
 using Solrivex.Network;
 using Pulse;
 using Pulse.Scene;

@@ -1,4 +1,3 @@
-using Solrivex.Machines.Slots.GameComponentsProviders.Anticipation;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 
 using Pulse;

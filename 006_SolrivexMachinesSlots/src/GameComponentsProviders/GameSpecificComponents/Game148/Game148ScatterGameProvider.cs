@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Solrivex.Features.Bonus;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.Common.NetAPI;
 using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins;
 using Solrivex.Machines.Slots.GameComponentsProviders.MiniGame;
 using Pulse;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Common.Logging;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
-using Solrivex.Machines.Slots.GameComponentsProviders.StopBehaviorSkipProviders;
 using MetroLog;
 using Pulse;
 using Pulse.Actions;

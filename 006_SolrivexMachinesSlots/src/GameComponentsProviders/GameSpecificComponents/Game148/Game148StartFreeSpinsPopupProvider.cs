@@ -1,5 +1,4 @@
 using Solrivex.Common.View;
-using Solrivex.Machines.Slots.Common.Popups.BaseProviders;
 using Pulse;
 using Pulse.Content;
 

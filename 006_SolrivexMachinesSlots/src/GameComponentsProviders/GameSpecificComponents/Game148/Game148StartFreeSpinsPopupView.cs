@@ -5,11 +5,9 @@ using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins;
 using ReelEngine.Actions;
 using ReelEngine.Utils;
 using Pulse;
-using Pulse.CompositeActions;
 using Pulse.Events;
 using Pulse.Fsm;
 using Pulse.Scene;
-using Pulse.Fsm.Actions;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game148
 {

@@ -17,7 +17,6 @@ using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.GameComponents;
 using ReelEngine.GameStateMachine;
 using ReelEngine.GameStateMachine.Events;
-using ReelEngine.MachineEvents;
 using ReelEngine.NetAPI;
 using Pulse.Events;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
@@ -107,7 +106,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     reelEngine.EntityEngine.GetComponentIndex(MarkerForWilds),
                 },
-                UpdateEntityCacheMode.Add, UpdateEntityCacheMode.Add)
+                UpdateEntityCacheMode.AddAsEquitable, UpdateEntityCacheMode.AddAsEquitable)
             {
                 UpdateOrder = 502
             };

@@ -1,7 +1,5 @@
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.Common.Footer.Views;
-using Solrivex.Machines.Slots.DefaultGame.Footer.TotalWins;
-using Solrivex.Machines.Slots.DefaultGame.Footer.TotalWins.Listeners;
 using Pulse;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game148

@@ -5,7 +5,6 @@ using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.NetAPI;
-using Solrivex.Machines.Slots.VisualEffects;
 using Solrivex.Machines.Slots.GameComponentsProviders.MiniGame;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game149

@@ -60,7 +60,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
             }
 
-			(_totalBetController.View as NewTotalBetView).DisableFreeSpinsMode(_slotSession.CurrentBet.Bet * _slotSession.CurrentLine, false, false);
+			(_totalBetController.View as NewTotalBetView).DisableFreeSpinsMode((long)(_slotSession.CurrentBet.Bet * _slotSession.CurrentLine), false, false);
 
 			// The total-bet view leaves free-spin mode before the base finishing logic runs.
 			await base.OnBonusFinishing();
@@ -72,7 +72,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			// type on the session bet.
 			if (BonusGame.BonusResponse?.result?.betCalculation == "AVERAGE")
 			{
-				(_totalBetController.View as NewTotalBetView).SetRespinsMode(false, false, _slotSession.CurrentBet.Bet * _slotSession.CurrentLine, ReelEngine.NetAPI.BetCalculationType.AVERAGE);
+				(_totalBetController.View as NewTotalBetView).SetRespinsMode(false, false, (long)(_slotSession.CurrentBet.Bet * _slotSession.CurrentLine), ReelEngine.NetAPI.BetCalculationType.AVERAGE);
 				_slotSession.CurrentBet.CalculationType = ReelEngine.NetAPI.BetCalculationType.AVERAGE;
 			}
 

@@ -35,7 +35,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _gameStateMachine.ReBuyFreeSpinsPopup.EnterAction = new SequenceAction(
                 _gameStateMachine.ReBuyFreeSpinsPopup.EnterAction,
                 new LazyAction(() => new FuncIntervalAction(ResetFsGroupsAfterRebuy, true)),
-                new EmptyIntervalAction(20f));
+                new EmptyIntervalAction(20));
         }
 
         protected virtual void ResetFsGroupsAfterRebuy()

@@ -10,7 +10,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Gam
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game150.HotZoneFeature;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game150.Utils;
 using Solrivex.Machines.Slots.GameComponentsProviders.PersonalJackpot;
-using Solrivex.Shared.Machines.Slots.Models.Game150;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;

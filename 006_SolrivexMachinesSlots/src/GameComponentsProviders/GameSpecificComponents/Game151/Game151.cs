@@ -4,13 +4,10 @@ using System.Collections.Generic;
 using Solrivex.Machines.Slots.Common;
 using Pulse;
 using Pulse.Json;
-using Pulse.Messaging;
 
 using System.Linq;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 using ReelEngine.NetAPI;
-using ReelEngine.Slots;
-using ReelEngine.Slots.Common;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game151
 {

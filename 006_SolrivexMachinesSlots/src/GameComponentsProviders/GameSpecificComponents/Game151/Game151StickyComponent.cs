@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
 using Solrivex.Machines.Slots.ReelsEngine;
 using Solrivex.Machines.Slots.ReelsEngine.Actions.EntityActions;
-using Solrivex.Machines.Slots.ReelsEngine.Scene;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;

@@ -14,7 +14,6 @@ using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
-using ReelEngine.Scene;
 using reelengine.pcl;
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game151
 {

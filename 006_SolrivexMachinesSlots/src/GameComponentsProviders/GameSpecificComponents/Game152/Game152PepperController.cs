@@ -1,11 +1,6 @@
-using Solrivex.Common.Game_ChipDenominations;
 using Solrivex.Common.Util;
-using Solrivex.Entities;
-using Solrivex.Entities.GameMath.NetAPI.Scene;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.EntityComponents.SpecialSymbolComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game141;
 using Solrivex.Network;
-using Solrivex.Network.Play.Outcome;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;

@@ -10,7 +10,6 @@ using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
-using ReelEngine.GameStateMachine.GameScene;
 using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game152

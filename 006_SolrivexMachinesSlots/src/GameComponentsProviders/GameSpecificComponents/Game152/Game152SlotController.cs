@@ -4,7 +4,6 @@ using System.Linq;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.Assets;
 using Pulse.Events;
 using Pulse.Fsm;
 using Pulse.Scene;

@@ -1,44 +1,26 @@
 using System;
 using System.Linq;
-using Solrivex.BaseViews.SceneView.Pages;
-using Solrivex.Common.Content.Assets;
-using Solrivex.Common.Enums;
 using Solrivex.Common.Util;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
-using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.BaseSpinOutcomes;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.MapComponent;
-using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.WinLines.SlotViewWinLines;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game153.Api;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game153.Collect;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game153.Progress;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game153.Wheel;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
-using Solrivex.Machines.Slots.GameComponentsProviders.Icons;
-using Solrivex.Machines.Slots.GameComponentsProviders.Managers;
-using Solrivex.Machines.Slots.GameComponentsProviders.Managers.SourceManagers;
-using Solrivex.Machines.Slots.GameComponentsProviders.Reels;
 using Solrivex.Machines.Slots.GameComponentsProviders.Respins;
 using Solrivex.Machines.Slots.SlotGameExtensions;
 using Pulse;
 using Pulse.Content;
 using Pulse.Fsm;
-using Pulse.Util;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
-using ReelEngine.GameUI.Popups.FreeSpins;
-using ReelEngine.GameUI.Reels.Animations.Common;
-using ReelEngine.GameUI.Utils;
-using ReelEngine.MinigameEngine.GameComponentsProviders.FeatureProviders;
 using ReelEngine.NetAPI;
-using ReelEngine.Popups.FreeSpins;
 using ObjectFactory = Solrivex.Machines.Slots.GameComponentsProviders.Mocks.ObjectFactory;
-using ReelEngine.DefaultGame.GameComponentsProviders.Factories;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.RespinsStateMachineTransitions;
 using ReelEngine.GameStateMachine.Transitions.Infra;
 using System.Collections.Generic;
 using ReelEngine.GameStateMachine.Transitions;
-using Solrivex.Machines.Slots.GameComponentsProviders.IconStreaming;
-using Solrivex.Machines.Slots.GameComponentsProviders.Providers.SourceProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game153
 {

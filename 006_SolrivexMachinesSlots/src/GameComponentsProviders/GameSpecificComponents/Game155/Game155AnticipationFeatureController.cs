@@ -10,20 +10,16 @@ using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;
 using Pulse;
 using Pulse.Actions.Interval;
-using Pulse.Collections;
 using Pulse.Components;
 using Pulse.Content;
 using Pulse.Events;
-using Pulse.FX;
 using Solrivex.Machines.Slots.ReelsEngine.Actions;
 using Pulse.Actions;
 using Pulse.Entities;
-using Pulse.Messaging;
 using Pulse.Scene;
 using reelengine.GameComponents;
 using reelengine.pcl.src.GameComponentsProviders;
 using ISlotGameEngineProvider = reelengine.pcl.src.GameComponentsProviders.ISlotGameEngineProvider;
-using Pulse.FX.Components;
 using SlotSoundAction = Solrivex.Machines.Slots.ReelsEngine.Actions.SlotSoundAction;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game155

@@ -7,7 +7,6 @@ using Solrivex.Machines.Slots.Common;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.Animations;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Fsm;

@@ -1,4 +1,3 @@
-using Solrivex.Machines.Slots.Common.Popups.Providers;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 using Pulse;
 using Pulse.Content;

@@ -4,7 +4,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.Animations;
 using Pulse.Entities;
 using Pulse.Fsm;
 using Pulse.Scene;

@@ -1,21 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Features.Target.Enumerators;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.Components.Action;
-using Solrivex.Machines.Slots.GameComponentsProviders.SpecificGameControllers;
-using Solrivex.Machines.Slots.GameComponentsProviders.SpecificGameControllers.InitView;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.Logger;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.NetAPI;
-using ReelEngine.Slot.Actions;
 using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game155 {

@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Machines.Slots.Common.GameModeProviders;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Events;
-using Pulse.Logging;
 using Pulse.Scene;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Common.Model.Infra;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
@@ -17,7 +14,6 @@ using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
-using Solrivex.Machines.Slots.Common.Footer.Model;
 using ComponentsIndex = ReelEngine.EntityComponents.ComponentNames;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game156

@@ -2,11 +2,9 @@ using System.Linq;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.Common.Footer.Listeners;
 using Pulse;
-using ReelEngine.Entities.EntitySelector;
 using ReelEngine.GameComponents;
 using ReelEngine.NetAPI;
 using reelengine.pcl;
-using Tools;
 using Solrivex.Machines.Slots.Common.Footer.Views;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game156

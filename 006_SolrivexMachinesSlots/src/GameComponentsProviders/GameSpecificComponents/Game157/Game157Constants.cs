@@ -7,15 +7,12 @@ using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
 using Pulse.Actions;
 using ReelEngine.Actions;
-using Solrivex.Common.ServiceContainer;
 using Pulse.Entities;
 using System;
 using static Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.BaseSlotConstants;
-using Solrivex.Features.ReelGameBonuses.Data;
 using reelengine.pcl;
 using reelengine.pcl.src.DefaultGame.GameComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.IconStopbehaviors;
 using Pulse.Scene;
 using ReelEngine.GameComponents;
 

@@ -14,7 +14,6 @@ using ReelEngine.Actions;
 using ReelEngine.GameComponents;
 using ReelEngine.GameConfig;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game157.API;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game158.API;
 using reelengine.pcl.src.ReelNetApi;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Solrivex.Features.Game.Data;
-using Solrivex.Features.ReelGameInfo;
 using Pulse;
 using reelengine.pcl.src.DefaultGame.GameComponents;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
-using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.ReelsPostactions;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game157.API;
 using Pulse;
 using Pulse.Actions;

@@ -18,7 +18,6 @@ using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;
 using ReelEngine.GameStateMachine.Transitions;
 using ReelEngine.NetAPI;
-using reelengine.pcl.GameComponentsProviders;
 using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game157

@@ -9,10 +9,8 @@ using ReelEngine.Actions;
 using ReelEngine.GameComponents;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.ReelConfig;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game157.API;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.ReelsActions;
-using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Anticipation;
 using ReelEngine.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game157

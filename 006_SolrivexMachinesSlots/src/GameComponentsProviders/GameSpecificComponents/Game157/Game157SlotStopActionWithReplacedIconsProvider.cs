@@ -2,8 +2,6 @@ using Pulse;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.Actions;
 using ReelEngine.GameComponentsProviders;
-using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.ExPackIconRain;
-using Pulse.Actions.Common;
 using System.Collections.Generic;
 using static Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.BaseSlotConstants;
 using ReelEngine.GameComponents;

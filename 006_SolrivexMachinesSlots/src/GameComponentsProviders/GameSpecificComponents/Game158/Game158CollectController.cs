@@ -8,10 +8,8 @@ using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Gam
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.Base;
 using Pulse.Entities;
 using Pulse.Events;
-using Pulse.Extensions;
 using Pulse.Scene;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
-using Solrivex.Machines.Slots.GameConfig;
 using Pulse;
 using Pulse.Entities;
 using reelengine.pcl.src.GameConfig;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game141;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
-using Solrivex.Machines.Slots.GameConfig;
 using Pulse;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.src.GameComponentsProviders;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.Fsm;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;

@@ -1,6 +1,5 @@
 using System.Linq;
 using Autofac;
-using Facebook.Common.Helpers.Extensions;
 using Pulse;
 using Pulse.Scene;
 using reelengine.pcl;

@@ -9,12 +9,9 @@ using Pulse.Scene;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.Fsm;
 using ReelEngine.GameComponents;
-using ReelEngine.GameComponents.Actions.Infra;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
-using ReelEngine.NetAPI.Utils;
 using StateMachine = ReelEngine.Fsm.StateMachine;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
 

@@ -3,7 +3,6 @@ using System.Linq;
 using Solrivex.Machines.Slots.Common;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.Fsm;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;

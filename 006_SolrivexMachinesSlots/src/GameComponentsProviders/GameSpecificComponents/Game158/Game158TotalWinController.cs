@@ -1,21 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Features.Bonuses.Domain.Contracts;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.Common.Footer.Listeners;
 using Solrivex.Machines.Slots.Common.Footer.Views;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameStateMachines;
-using Solrivex.Machines.Slots.GameConfig;
 using ReelEngine.GameStateMachine;
 using reelengine.pcl.src.GameComponentsProviders;
-using Solrivex.Machines.Slots.Common.TotalBetLabel;
 using Pulse;
-using Solrivex.Config.Domain.Contracts;
 using reelengine.pcl.src.GameConfig;
 using ReelEngine.GameConfig;
-using ReelEngine.GameStateMachine.State;
 using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game158

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using reelengine.pcl.src.SceneGraph;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.NetAPI;
 using Pulse.Actions;

@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using Solrivex.Machines.Slots.Common.CollapseReelsEngineWithMegaways;
-using Solrivex.Machines.Slots.GameComponentsProviders.CollapseReelsEngine.Reels;
-using Solrivex.Machines.Slots.GameComponentsProviders.CollapseReelsEngine.UtilComponents.FakeReelReplacer;
 using Pulse;
 using Pulse.Fsm;
-using ReelEngine.Services;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game159
 {

@@ -3,18 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using ReelEngine;
 using ReelEngine.Actions;
-using ReelEngine.Common;
 using Pulse;
 using Pulse.Scene;
-using Pulse.Enums;
 using Pulse.Content;
 using Pulse.Actions.Interval;
 using Pulse.Actions;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 using Pulse.Events;
-using Pulse.Sound;
 using Pulse.Fsm;
-using Solrivex.Machine.Features.Target;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game159
 {

@@ -12,12 +12,9 @@ using Pulse.Actions.Interval;
 using Pulse.Entities;
 using Pulse.Scene;
 using ReelEngine.Actions;
-using ReelEngine.Actions.ContinuousActions;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Fsm;
 using ReelEngine.GameComponents;
 using ReelEngine.NetAPI;
-using ReelEngine.SlotGame.Game159.GameComponentsProviders;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
 

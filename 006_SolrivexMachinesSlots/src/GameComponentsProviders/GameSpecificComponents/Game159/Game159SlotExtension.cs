@@ -2,16 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Facebook.Common;
-using Solrivex.Machines.Slots.Common.BaseCommonViews.InfoView;
-using Solrivex.Machines.Slots.Common.InfoView;
-using Solrivex.Machines.Slots.Common.SlotEngineWithCollapse;
 using Solrivex.Machines.Slots.Common.CollapseReelsEngineWithMegaways;
 using Solrivex.Machines.Slots.GameComponentsProviders.BuyFeature;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.DelayedActions;
 using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins;
-using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.SlotActions.AfterDelayActions;
-using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.TemplateActions;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
 using Solrivex.Machines.Slots.GameComponentsProviders.MiniGame;
 using Solrivex.Machines.Slots.GameComponentsProviders.ReelNetApi;
@@ -25,15 +20,11 @@ using Pulse.Actions.Interval;
 using Pulse.Content;
 using Pulse.Fsm;
 using Pulse.Scene;
-using Pulse.Scene.Filters;
-using Pulse.Unity.Modules.BuyFeature.PlayCheckGUI;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
-using reelengine.pcl.src.GameComponentsProviders.AfterStopActionComponents;
 using ReelEngine;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
-using ReelEngine.GameComponents.WinLines;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
@@ -224,7 +215,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new ReusableComponent(typeof(Game159CollapseAnimationProviderWithMegaways), c => new Game159CollapseAnimationProviderWithMegaways(c, playBangSound: true, playCollapseSound: true)),
                 new ReusableComponent(typeof(FakeReelReplacerProvider), c => new Game159FakeReelReplacerProvider(c)),
                 new ReusableComponent(typeof(SingleSceneIconStopBehaviourProvider), c => new Game159SingleSceneIconStopBehaviourWithFSSupportProvider(c)),
-                new ReusableComponent(typeof(AnticipationAnimationProvider), c => new Game159NoStbAnticipationProviderWithFSSupport(c,ContentExtensions.GetByPath(_contentManager, "slot/additional.zip"), stopPreviousAnticipationSound: true, stopSpinSound: true, skipAcceleration: false, iconMap: _anticipationMap)),
+                new ReusableComponent(typeof(AnticipationAnimationProvider), c => new Game159NoStbAnticipationProviderWithFSSupport(c,Solrivex.Common.Util.ContentExtensions.GetByPath(_contentManager, "slot/additional.zip"), stopPreviousAnticipationSound: true, stopSpinSound: true, skipAcceleration: false, iconMap: _anticipationMap)),
                 new ReusableComponent(typeof(ResponseConverterProvider), c => new CollapseResponseConverterProvider(c)),
             };
         }

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Machines.Slots.Game159;
-using Solrivex.Machines.Slots.Game159.Components.Interfaces;
-using Solrivex.Machines.Slots.Game159.Constants;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
@@ -12,7 +9,6 @@ using ReelEngine.Actions;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
-using ReelEngine.GameStateMachine.Attributes;
 using ReelEngine.NetAPI;
 using reelengine.pcl;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;

@@ -1,9 +1,7 @@
 using System.Linq;
 using Solrivex.Machines.Slots.Common.Footer.Listeners;
 using Pulse;
-using ReelEngine.Controllers;
 using ReelEngine.NetAPI;
-using Solrivex.Machines.Slots.GameComponentsProviders.CollapseReelsEngine.State.Transitions;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game159
 {

@@ -4,7 +4,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
  using Pulse;
  using Pulse.Events;
  using Pulse.Scene;
- using Pulse.Scene.Components;
 
  /// <summary>
  /// Keeps the progressive moving scene on screen permanently and resets it by state instead of

@@ -4,31 +4,20 @@ using System.Linq;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 using Pulse;
 using Pulse.Actions;
-using Pulse.Actions.Color;
 using Pulse.Actions.Interval;
-using Pulse.Actions.Scene;
-using Pulse.Actions.Sprite;
-using Pulse.Base;
 using Pulse.Components;
 using Pulse.Content;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Sound;
-using Pulse.Sprite;
 using ReelEngine.Actions;
-using ReelEngine.Actions.Content;
-using ReelEngine.Actions.SceneAction;
-using ReelEngine.Concrete.GameConfig.Anticipation;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;
-using ReelEngine.GameConfig.Anticipation;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Actions.Scene;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game160
 {

@@ -10,6 +10,7 @@ using Pulse.Scene;
 using ReelEngine.NetAPI;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.GameComponents;
+using ReelEngine.EntityComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game160
 {
@@ -144,8 +145,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             if (StateMachine.CurrentResponse.ViewReels[selectedButton.index][line] == _scatterId)
             {
                 var entity = _reelEngine.GetReelStopedEntities(selectedButton.index, line).FirstOrDefault();
-                var node = entity.Get<Node>(_reelEngine.EntityEngine.GetComponentIndex(MultiSceneReelEngine
-                    .DefaultIndexes.IconNode));
+                var node = entity.Get<Node>(_reelEngine.EntityEngine.GetComponentIndex(ComponentNames
+                    .IconNode));
 
                 var texts = node.FindAllById<BitmapTextNode>(selectedButton.view.Contains("Free")
                     ? "Free_txt"
@@ -199,8 +200,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                         var entity = _reelEngine.GetReelStopedEntities(reel, line).FirstOrDefault();
 
-                        var node = entity.Get<Node>(_reelEngine.EntityEngine.GetComponentIndex(MultiSceneReelEngine
-                            .DefaultIndexes.IconNode));
+                        var node = entity.Get<Node>(_reelEngine.EntityEngine.GetComponentIndex(ComponentNames
+                            .IconNode));
 
                         var texts = node.FindAllById<BitmapTextNode>(notSelectedButton.view.Contains("Free")
                             ? "Free_txt"

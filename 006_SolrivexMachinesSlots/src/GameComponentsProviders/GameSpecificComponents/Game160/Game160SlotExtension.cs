@@ -73,7 +73,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new ReusableComponent(typeof(IGame160FloatingWildReelFeature), c => new Game160FloatingWildReelFeature(c, _contentManager.GetByPath("slot/wild_reel.zip"))),
                 new ReusableComponent(typeof(IGame160CollectController), (c => new Game160CollectController(c))),
                 new ReusableComponent(typeof(SoundConfigurationProvider), (c => new SoundConfigurationProvider(false, false, false, false, true, false, 0, true))),
-                new ReusableComponent(typeof(Game160ScatterGameProvider), (c => new Game160ScatterGameProvider(c, stateName: "scatter", prepareForFreeSpins: false))),
+                new ReusableComponent(typeof(Game160ScatterGameProvider), (c => new Game160ScatterGameProvider(c))),
                 new ReusableComponent(typeof(Game160RespinPanelController), (c => new Game160RespinPanelController(c, "respin", "respin_text"))),
                 new ReusableComponent(typeof(ITotalWinControllerProvider), (c => new Game160TotalWinControllerProvider(c, 0))),
                 new ReusableComponent(typeof(AnticipationAnimationProvider), (c => new Game160NoStbAnticipationProviderWithFsSupport(c, _contentManager.GetByPath("slot/additional.zip"), true, true, false, null))),
@@ -142,7 +142,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         }
                     )
                 })),
-                new ReusableComponent(typeof(ISelectiveJackPotPopupProvider), (c => new Game160SelectiveJackPotPopupProvider(c, c.GetService<ISlotContentManagerProvider>().GetRootContentManager().GetById("slot").GetById("jackpot.zip"), "scene_mobile.scene", true, true, stateRollupEnd: new List<string> { "JackPotWin" }))),
+                new ReusableComponent(typeof(ISelectiveJackPotPopupProvider), (c => new Game160SelectiveJackPotPopupProvider(c, c.GetService<ISlotContentManagerProvider>().GetRootContentManager().GetById("slot").GetById("jackpot.zip"), "scene_mobile.scene", true, true, shortWinLineGroups: new List<string> { "JackPotWin" }))),
                 new ReusableComponent(typeof(Game160SlotController), c => new Game160SlotController(c))
             };
         }

@@ -3,14 +3,11 @@ using System.Linq;
 using Solrivex.Machines.Slots.Common.Popups;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game141;
-using Pulse.ParticleSystem.Calculator;
 using Pulse.Scene;
-using ReelEngine.Game.Models;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
 using reelengine.pcl;
-using reelengine.pcl.GameComponentsProviders;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.src.GameComponentsProviders;
 using System;
@@ -23,7 +20,6 @@ using Pulse.Events;
 using Pulse.Fsm;
 using ReelEngine.Actions.Infra;
 using ReelEngine.GameStateMachine;
-using ReelEngine.Network;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game161
 {

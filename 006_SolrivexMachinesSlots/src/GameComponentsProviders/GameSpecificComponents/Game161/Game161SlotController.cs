@@ -8,6 +8,7 @@ using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponents;
 using ReelEngine.NetAPI;
+using Pulse.Actions;
 
 // ReSharper disable PossiblyImpureMethodCallOnReadonlyVariable
 

@@ -18,7 +18,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 	using ReelEngine.DefaultGame.GameComponents;
 	using ReelEngine.DefaultGame.GameComponentsProviders;
 	using ReelEngine.GameComponentsProviders;
-	using ReelEngine.GameComponentsProviders.IconsNodeProviders;
 	using ReelEngine.GameStateMachine;
 	using ReelEngine.GameStateMachine.Transitions.Infra;
 	using ReelEngine.NetAPI;
@@ -72,7 +71,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			{
 				new ReusableComponent(typeof(EpicWinPopupProvider), c => new Game161EpicWinPopupProvider(c, c.GetService<ISlotContentManagerProvider>().GetContentManagerByPath("BigWin.zip"), _lobbyFacade.TriggerHandler, "scene_mobile.scene", "sound.scene", true, true, false)),
 				new ReusableComponent(typeof(IIconsNodeProvider), c => new ScissorIconsNodeProvider(c, null)),
-				new ReusableComponent(typeof(IRespinFeatureProvider), c => new MultiSpinFeatureProvider(c, enableSound: true, respinEvent: "respin", cyclesShowWildEvent: "show")),
+				new ReusableComponent(typeof(IRespinFeatureProvider), c => new MultiSpinFeatureProvider(c, true, "respin", "show")),
 				new ReusableComponent(typeof(IFreeSpinsPopupViewUpdater), c => new FreeSpinsPopupViewUpdater(c, UpdateFreeSpinsPopups, UpdateProgress)),
 				new ReusableComponent(typeof(IGame161SlotAPI), c => new Game161SlotAPI(c)),
 				new ReusableComponent(typeof(Game161SlotController), c => new Game161SlotController(c)),

@@ -6,7 +6,6 @@ using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Events;
 using Pulse.Fsm;
-using Pulse.Interpolator;
 using Pulse.Scene;
 using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponentsProviders;

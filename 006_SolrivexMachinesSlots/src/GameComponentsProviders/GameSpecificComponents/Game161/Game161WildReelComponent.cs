@@ -34,6 +34,7 @@ using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.src.GameComponentsProviders;
+using reelengine.pcl;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game161
 {
@@ -876,8 +877,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         public AbstractAction CollectFg(SpecialSymbolGroup fsInfo)
         {
-            var reels = fsInfo.Positions2d[SLOT_ARRAY_POS_KEY.REEL];
-            var positions = fsInfo.Positions2d[SLOT_ARRAY_POS_KEY.POS];
+            var reels = fsInfo.Positions2d[0];
+            var positions = fsInfo.Positions2d[1];
             var actions = new List<AbstractAction>();
             var parallelFsActions = new List<AbstractAction>();
 
@@ -885,7 +886,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var rand = new Random();
             var fgScales = new List<double>();
             var posToRemove = new List<int>();
-            for (int i = 0; i < fsInfo.Positions2d[SLOT_ARRAY_POS_KEY.REEL].Count(); i++)
+            for (int i = 0; i < fsInfo.Positions2d[0].Count(); i++)
             {
                 // Random time scales between 0.9 and 1.1, sorted in descending order. The fastest
                 // and slowest are then pinned to exactly 1.1 and 0.9, so the rolls finish at
@@ -897,7 +898,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             fgScales.Reverse();
 
             fgScales[0] = 1.1;
-            fgScales[fsInfo.Positions2d[SLOT_ARRAY_POS_KEY.REEL].Count() - 1] = 0.9;
+            fgScales[fsInfo.Positions2d[0].Count() - 1] = 0.9;
             
             for (var i = 0; i < reels.Count; i++)
             {

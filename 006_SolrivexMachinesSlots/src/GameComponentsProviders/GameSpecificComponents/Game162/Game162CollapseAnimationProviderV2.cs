@@ -18,7 +18,6 @@ using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using ReelEngine.Utils;
-using ReelEngine.Utils.AssetManager;
 using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game162

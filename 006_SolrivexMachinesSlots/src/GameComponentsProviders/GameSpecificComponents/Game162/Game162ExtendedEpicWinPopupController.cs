@@ -2,23 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ReelEngine.Actions;
-using ReelEngine.Actions.Animation;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Actions.Reels;
 using ReelEngine.NetAPI;
 using Solrivex.Features.Triggers.Services;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using Solrivex.Machines.Slots.GameComponentsProviders.EpicWin;
-using Solrivex.Machines.Slots.GameComponentsProviders.EpicWin.Events;
-using Solrivex.Machines.Slots.GameComponentsProviders.Modes;
 using Pulse;
 using Pulse.Actions.Interval;
 using Pulse.Actions;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.GameComponentsProviders.RespinControllers;
-using Solrivex.Features.Session.Services;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game162
 {
@@ -118,25 +112,25 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			var bigWinName = response.BigWinName;
 
 			// Order matters: the popup display is awaited before the turbo updaters run, and the
-			// rate-us trigger fires last.
+			// big win trigger fires last.
 			var action = new SequenceAction(new LazyAction(() => new AwaitableAction(View.Display())),
 				GetTurboWinUpdater(), GetPrepurchaseTurboWinPopup(),
 				new LazyAction(() =>
 				{
-					// Game id "10100" shows the popup but never fires the rate-us trigger.
+					// Game id "10100" shows the popup but never fires the big win trigger.
 					if (_slotSession.GameId == "10100")
 					{
 						return new EmptyIntervalAction(0);
 					}
 					
 					// Free spins and scatter wins count as a feature moment alongside bonus,
-					// choosing the second rate-us prompt; plain wins use the first.
+					// choosing the free-spins big win trigger; plain wins use the big win one.
 					bool isFreeSpin = _gameStateMachine.CurrentResponse.IsFreeSpins || 
 					                  _gameStateMachine.CurrentResponse.IsScatter;
 					bool isBonus = _gameStateMachine.CurrentResponse.IsBonus;
 					bool shouldSentRate = isFreeSpin || isBonus;
 					
-					return new AwaitableAction(_universalTriggerHandler.HandleTrigger(shouldSentRate ? Trigger.RATE_US_PROMPT_MOMENT_2 : Trigger.RATE_US_PROMPT_MOMENT_1, new Dictionary<string, object> {
+					return new AwaitableAction(_universalTriggerHandler.HandleTrigger(shouldSentRate ? Trigger.FreeSpinsBigWin : Trigger.BigWin, new Dictionary<string, object> {
 						{"big_win_name", GetTrigger(bigWinName)}
 					}, null));
 				})
@@ -190,7 +184,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					bool isBonus = _gameStateMachine.CurrentResponse.IsBonus;
 					bool shouldSentRate = isFreeSpin || isBonus;
 					
-					return new AwaitableAction(_universalTriggerHandler.HandleTrigger(shouldSentRate ? Trigger.RATE_US_PROMPT_MOMENT_2 : Trigger.RATE_US_PROMPT_MOMENT_1, new Dictionary<string, object> {
+					return new AwaitableAction(_universalTriggerHandler.HandleTrigger(shouldSentRate ? Trigger.FreeSpinsBigWin : Trigger.BigWin, new Dictionary<string, object> {
 						{"big_win_name", GetTrigger(bigWinName)}
 					}, null));
 				})
@@ -236,7 +230,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					bool isBonus = _gameStateMachine.CurrentResponse.IsBonus;
 					bool shouldSentRate = isFreeSpin || isBonus;
 					
-					return new AwaitableAction(_universalTriggerHandler.HandleTrigger(shouldSentRate ? Trigger.RATE_US_PROMPT_MOMENT_2 : Trigger.RATE_US_PROMPT_MOMENT_1, new Dictionary<string, object> {
+					return new AwaitableAction(_universalTriggerHandler.HandleTrigger(shouldSentRate ? Trigger.FreeSpinsBigWin : Trigger.BigWin, new Dictionary<string, object> {
 						{"big_win_name", GetTrigger(bigWinName)}
 					}, null));
 				})

@@ -16,20 +16,9 @@ using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.GameComponents.Sound;
-using ReelEngine.GameComponents.Animations;
-using ReelEngine.Components;
-using Solrivex.Machines.Slots.GameComponentsProviders.Multipliers;
-using ReelEngine.DefaultGame.GameComponents.Animation;
 using Pulse.Events;
-using Pulse.Components.Assets.Loaders;
-using Pulse.Scene.Components.Animation;
-using Solrivex.Machines.Slots.GameComponentsProviders.Animations;
 using ReelEngine.Actions;
-using Pulse.Scene.Components.Metadata;
-using Solrivex.Machines.Slots.GameComponentsProviders.MultiScene;
 using ReelEngine.Actions.Infra;
-using Pulse.Scene.Components.Interpolator;
 using ReelEngine.DefaultGame.GameComponents;
 
 

@@ -20,7 +20,6 @@ using Solrivex.Common.Util;
 using System;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
-using ReelEngine.DefaultGame.Engines.ApiVisualEngine;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game162
 {

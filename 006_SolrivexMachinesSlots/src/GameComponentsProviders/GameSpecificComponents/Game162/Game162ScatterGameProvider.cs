@@ -1,4 +1,5 @@
 using System.Linq;
+using Solrivex.Common.Util;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game162
 {
@@ -10,7 +11,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using ReelEngine.GameComponents;
     using ReelEngine.GameComponentsProviders;
     using ReelEngine.NetAPI;
-    using Common.Util;
     using Machines.Slots.GameComponentsProviders.MiniGame;
     using Machines.Slots.GameComponentsProviders.WinLines;
     using reelengine.pcl.src.GameComponentsProviders;

@@ -8,7 +8,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using Pulse.Actions.Interval;
     using ReelEngine.Actions;
     using ReelEngine.GameConfig;
-    using ReelEngine.GameConfig.Specification;
     using ReelEngine.NetAPI;
     using Machines.Slots.GameComponentsProviders.IconStopbehaviors;
     using IconStopBehaviourProvider = Machines.Slots.GameComponentsProviders.IconStopbehaviors.IconStopBehaviourProvider;

@@ -1,7 +1,6 @@
 using System.Runtime.InteropServices.ComTypes;
 using ReelEngine.NetAPI;
 using Pulse;
-using Solrivex.Common.UI.Wheel;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.Common.Footer.Views;
 

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Solrivex.Machines.Slots.Common.Footer.Listeners;
 using ReelEngine.NetAPI;
-using ReelEngine.Pursuit;
 using Pulse;
 using ISpinResponse = ReelEngine.NetAPI.ISpinResponse;
 

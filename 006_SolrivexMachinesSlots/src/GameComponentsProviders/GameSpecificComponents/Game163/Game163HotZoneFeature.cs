@@ -9,13 +9,11 @@ using Pulse.Actions.Interval;
 using Pulse.Content;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Settings;
 using ReelEngine;
 using ReelEngine.Actions;
 using ReelEngine.GameComponents;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.DefaultGame.GameComponentsProviders.Actions;
 using ReelEngine.GameComponentsProviders;
 using reelengine.pcl;
 using System;
@@ -122,7 +120,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // before it goes back to the pool, so the next GetHotZoneScene starts clean.
             actions.Add(new FuncIntervalAction(() =>
             {
-                _centralNode.RemoveChild(scene, ComponentRemoveMode.Promise);
+                _centralNode.RemoveChild(scene, ComponentRemoveMode.Remove);
                 scene.Visible = false;
                 scene.RestartStateMachine();
                 scene.TransformModel.Position = new Vector2D(0f, 0f);
@@ -203,7 +201,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             actions.Add(new FuncIntervalAction(() =>
             {
-                _centralNode.RemoveChild(scene, ComponentRemoveMode.Promise);
+                _centralNode.RemoveChild(scene, ComponentRemoveMode.Remove);
                 scene.Visible = false;
                 scene.RestartStateMachine();
                 scene.TransformModel.Position = new Vector2D(0f, 0f);
@@ -271,7 +269,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             actionsPostAnimation.Add(new EmptyIntervalAction(duration));
             actionsPostAnimation.Add(new FuncIntervalAction(() =>
             {
-                _centralNode.RemoveChild(scene, ComponentRemoveMode.Promise);
+                _centralNode.RemoveChild(scene, ComponentRemoveMode.Remove);
                 scene.Visible = false;
                 scene.RestartStateMachine();
                 scene.TransformModel.Position = new Vector2D(0f, 0f);

@@ -7,19 +7,16 @@ using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.Common.Analytics;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
 using Solrivex.Machines.Slots.Common.Popups.Views;
-using Solrivex.Machines.Slots.DlcRadio;
 using Solrivex.Machines.Slots.GameComponentsProviders.EpicWin;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 using ReelEngine.Actions;
-using Solrivex.Machines.Slots.GameComponentsProviders.Timers.Utils; 
-using Solrivex.Machines.Slots.Games.C090.Components; 
-using Solrivex.Machines.Slots.SharedModels.GameDescriptions; 
 using Pulse; 
 using Pulse.Actions; 
 using Pulse.Actions.Interval;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using IAction = System.Action;
+using ReelEngine.Actions.Infra;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game164
 {

@@ -2,7 +2,6 @@ using Solrivex.Features.Triggers.Services;
 using Solrivex.Machines.Slots.Common.Analytics;
 using Solrivex.Machines.Slots.GameComponentsProviders.EpicWin;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
-using Solrivex.Machines.Slots.Games.Utils;
 using Pulse;
 using Pulse.Content;
 using Pulse.Scene;

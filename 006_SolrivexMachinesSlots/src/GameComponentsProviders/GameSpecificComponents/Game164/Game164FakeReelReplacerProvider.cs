@@ -2,18 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Machines.Slots.Common.CollapseReelsEngineWithMegaways;
-using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.Services;
-using Solrivex.Machines.Slots.MinGameAssets.Utils;
-using Solrivex.Machines.Slots.SpecialSymbolResolve.Providers;
 using Pulse;
 using reelengine.pcl;
-using reelengine.pcl.src.ConfigAPI;
 using ReelEngine.Actions;
-using ReelEngine.Common.Services;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.GameComponents;
 using ReelEngine.NetAPI;
-using ReelEngine.SpecialSymbolResolve;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game164
 {

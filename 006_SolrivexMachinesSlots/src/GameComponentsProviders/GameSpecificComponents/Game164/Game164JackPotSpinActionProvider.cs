@@ -1,4 +1,3 @@
-using Solrivex.Machines.Slots.Common.PaytableLight.Components;
 using Solrivex.Machines.Slots.GameComponentsProviders.SpinningNumbersJackpotProvider;
 using Pulse;
 using Pulse.Scene;

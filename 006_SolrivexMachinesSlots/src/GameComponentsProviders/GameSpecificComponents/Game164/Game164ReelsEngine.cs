@@ -3,14 +3,9 @@ using Pulse.Entities;
 using Index = Pulse.Entities.Index;
 using ReelEngine.GameComponents;
 using System.Collections.Generic;
-using ReelEngine.Common;
 using MetroLog;
 using System.Linq;
 using System;
-using Solrivex.Slots.Core.FeatureComponents;
-using Slots.ReelEngine.FeatureComponents;
-using Slots.SpinData;
-using Slots.IconManager;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game164 {
     public class Game164ReelsEngine : MultiSceneReelsEngineV2 {

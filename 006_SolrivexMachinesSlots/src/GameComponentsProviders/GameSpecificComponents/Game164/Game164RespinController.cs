@@ -13,10 +13,10 @@ using Pulse.Scene;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
-using Facebook.Common.Helpers.SafeValues;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game140;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game141;
 using reelengine.pcl;
+using ReelEngine.GameComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game164 {
 	

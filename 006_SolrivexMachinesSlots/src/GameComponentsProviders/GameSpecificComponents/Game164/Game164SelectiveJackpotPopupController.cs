@@ -6,20 +6,17 @@ using Solrivex.Machines.Slots.Common.Popups.Controllers;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using Solrivex.Machines.Slots.GameComponentsProviders.PersonalJackpot;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
-using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.Services;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.Actions.Parallel;
 using Pulse.Events;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
-using ReelEngine.Common.Icons;
-using ReelEngine.Common.Window;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
+using Pulse.Scene;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game164
 {
@@ -176,10 +173,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             if (jackPotSymbol == null || jackPotSymbol.Positions == null || jackPotSymbol.Positions.Count == 0)
                 return new EmptyIntervalAction(0);
 
-            bool sgNewFastSpinLogicEnabled = _remoteConfig.Get<bool>("features.newFastSpinLogic.Enabled", false);
+            bool sgNewFastSpinLogicEnabled = _clientProperties.Get<bool>("features.newFastSpinLogic.Enabled", false);
             // With fast spins active during auto or free spins, the popup is skipped unless the
             // new fast-spin flag is on or the session is one of the listed game ids.
-            if (_gameSession.GameId != "48" && _gameSession.GameId != "53" && _gameSession.GameId != "58" && _gameSession.GameId != "61" && _gameSession.GameId != "88" && _fastSpinsModel.IsFastSpinsActive && !sgNewFastSpinLogicEnabled && (_spinStateMachine.IsAutoSpins || _spinStateMachine.CurrentResponse.IsFreeSpins))
+            if (_slotSession.GameId != "48" && _slotSession.GameId != "53" && _slotSession.GameId != "58" && _slotSession.GameId != "61" && _slotSession.GameId != "88" && _fastSpinsProvider.IsFastSpinsActive && !sgNewFastSpinLogicEnabled && (_gameStateMachine.IsAutoSpins || _gameStateMachine.CurrentResponse.IsFreeSpins))
                 return new EmptyIntervalAction(0);
 
             // The fade wraps the base popup so the reels are dimmed only while it is shown.

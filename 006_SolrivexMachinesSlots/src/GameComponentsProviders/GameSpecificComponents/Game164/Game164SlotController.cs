@@ -1,4 +1,3 @@
-using Solrivex.Machines.Slots.Common.GameStates;
 using Solrivex.Machines.Slots.GameComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game4;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game82;
@@ -6,10 +5,8 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Actions.Transform;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.DefaultGame.PoolManagers.Roots;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;

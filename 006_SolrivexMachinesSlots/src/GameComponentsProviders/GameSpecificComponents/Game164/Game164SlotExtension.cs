@@ -89,16 +89,16 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new ReusableComponent(
                     typeof(SingleSceneIconStopBehaviourProvider),
                     c => new Game164SingleSceneIconStopBehaviourWithFsSupportProvider(c,
-                        removeIconPremultipliersStateName: null,
-                        checkFsExistence: true)
+                        null,
+                        true)
                 ),
                 new ReusableComponent(
                     typeof(AnticipationAnimationProvider), 
                     c => new Game164NoStbAnticipationProviderWithFsSupport(
                         c,
                         _contentManager.GetByPath("slot/additional.zip"),
-                        showAnticipationInsteadOfSpin: true,
-                        checkFsExistence: true)),
+                        true,
+                        true)),
 
                 new ReusableComponent(
                     typeof(IGame164RespinController), 
@@ -118,9 +118,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         c, 
                         c.GetService<ISlotContentManagerProvider>().GetContentManagerByPath("BigWin.zip"),
                         _lobbyFacade.TriggerHandler,
-                        checkForMobileScene: true,
-                        epicWinLineThreshold : _slotGameParams.EpicWinAfterShortWinLines,
-                        specGroup : _slotGameParams.StateMachineSpecificSpecGroup)
+                        "scene_mobile.scene", "sound.scene",
+                        startAfterShortWinLines : _slotGameParams.EpicWinAfterShortWinLines,
+                        featureGroups : _slotGameParams.StateMachineSpecificSpecGroup)
                     ),
                 new ReusableComponent(
                     typeof(Game164WheelController), 
@@ -134,7 +134,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             new ElementControllingEntry(
                                 new List<string> {"accelerate" },
                                 new List<string> {"table", "reel_bg" },
-                                stateNameGetter : null,
+                                enteredStates : null,
                                 new List<string> {"regular", "default" },
                                 // ReSharper disable once ConvertClosureToMethodGroup
                                 () => {
@@ -150,7 +150,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             new ElementControllingEntry(
                                 new List<string> {"beginFreeSpinsPopup", "freeSpinRecovery", "freeSpin" },
                                 new List<string> {"table", "reel_bg" },
-                                stateNameGetter : null,
+                                enteredStates : null,
                                 new List<string> {"fs", },
                                 // ReSharper disable once ConvertClosureToMethodGroup
                                 () => {
@@ -165,7 +165,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             new ElementControllingEntry(
                                 new List<string> {"beginFreeSpinsPopup", "freeSpinRecovery", "freeSpin" },
                                 new List<string> {"table", "reel_bg" },
-                                stateNameGetter : null,
+                                enteredStates : null,
                                 new List<string> {"respin", },
                                 // ReSharper disable once ConvertClosureToMethodGroup
                                 () => {
@@ -175,7 +175,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             new ElementControllingEntry(
                                 new List<string> {"endFreeSpinsPopup" },
                                 new List<string> {"table", "reel_bg" },
-                                stateNameGetter : null,
+                                enteredStates : null,
                                 new List<string> {"default", },
                                 // ReSharper disable once ConvertClosureToMethodGroup
                                 () => {
@@ -189,7 +189,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             new ElementControllingEntry(
                                 new List<string> {"endFreeSpinsPopup" },
                                 new List<string> {"table", "reel_bg" },
-                                stateNameGetter : null,
+                                enteredStates : null,
                                 new List<string> {"fs", },
                                 // ReSharper disable once ConvertClosureToMethodGroup
                                 () => {
@@ -212,16 +212,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         "scene_mobile.scene",
                         true, 
                         true,
-                        specGroup :  _slotGameParams.ShortWinLinesSpecificSpecGroup
+                        shortWinLineGroups :  _slotGameParams.ShortWinLinesSpecificSpecGroup
                     )),
                 new ReusableComponent(
                     typeof(PersonalJackpotCounterProvider), 
                     c => new Game164SpinningPersonalJackpotCounterProvider(
                         c, 
-                        itemArithmeticBinaryExpression: "item_\\d+",
-                        applySpinningOnly: false, 
-                        // This custom JP is turned off for now.
-                        enabled: false)),
+                        "jackpot_val_{0}", "jackpot_icon_{0}", "item_\\d+", 10000)),
 
 
                 new ReusableComponent(

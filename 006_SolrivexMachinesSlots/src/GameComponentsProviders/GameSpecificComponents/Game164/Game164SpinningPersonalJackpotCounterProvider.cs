@@ -16,7 +16,6 @@ using Pulse.Components;
 using Pulse.Events;
 using Pulse.Scene;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Common;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;

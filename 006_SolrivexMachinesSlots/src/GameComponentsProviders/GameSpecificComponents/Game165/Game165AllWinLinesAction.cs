@@ -2,17 +2,14 @@ using System.Collections.Generic;
 using System.Linq;
 using Pulse;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Actions.Sound;
 using ReelEngine.NetAPI;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameStateMachine;
-using ReelEngine.DefaultGame.GameStateMachine;
 using Pulse.Actions.Interval;
 using Pulse.Actions;
-using ReelEngine.Actions.Animation;
 using ReelEngine.GameConfig;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineActions;
 

@@ -2,14 +2,10 @@ using Solrivex.Machines.Slots.ReelsEngine;
 using Pulse;
 using Pulse.Scene;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.DefaultGame.ReelsEngine;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
-using ReelEngine.GameStateMachine.Macros;
-using ReelEngine.GameStateMachine.Routine;
 using ReelEngine.NetAPI;
 using reelengine.pcl;
-using reelengine.pcl.src.DefaultGame.ReelEngine.EntityEngine.Task.Spin;
 using reelengine.pcl.src.ReelNetApi;
 using System.Collections.Generic;
 

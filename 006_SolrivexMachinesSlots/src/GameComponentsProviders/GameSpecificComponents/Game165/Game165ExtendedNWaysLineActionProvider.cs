@@ -11,9 +11,7 @@ using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
 using Pulse.Actions.Interval;
 using Pulse.Actions;
-using ReelEngine.Actions.Animation;
 using System;
-using Pulse.Actions.Rendering;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineActionProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game165

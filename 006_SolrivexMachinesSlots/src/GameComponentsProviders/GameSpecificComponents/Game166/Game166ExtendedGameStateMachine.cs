@@ -1,28 +1,15 @@
 using System.Collections.Generic;
-using Solrivex.Common.Mobile.Interfaces.Network;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
-using Solrivex.Machines.Slots.ServerValidation;
-using Solrivex.Shared.Mobile.Config.ClientSettings;
-using Solrivex.Shared.Mobile.Config.ExtendedClientStateMachine;
 using Pulse;
 using ReelEngine;
 using ReelEngine.GameStateMachine;
-using ReelEngine.GameStateMachine.Actions;
 using ReelEngine.GameStateMachine.States;
 using ReelEngine.GameStateMachine.Transitions;
-using ReelEngine.GameStateMachine.Transitions.CustomFreeSpins;
 using ReelEngine.GameStateMachine.Transitions.Infra;
 using ReelEngine.NetAPI;
-using ReelEngine.Util;
 using reelengine.pcl.src.GameComponents;
-using reelengine.pcl.src.GameStateMachine.Actions;
 using reelengine.pcl.src.GameStateMachine.Transitions;
-using Solrivex.Common.Mobile.Interfaces.Core;
-using Solrivex.Common.Mobile.Interfaces.Cashier;
-using Solrivex.Shared.Mobile.RootView.Views;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game147;
-using Solrivex.Common.Mobile.Interfaces.MinigameEngine;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game166.Model;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game166
 {

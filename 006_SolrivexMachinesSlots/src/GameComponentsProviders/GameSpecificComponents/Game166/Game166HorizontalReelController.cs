@@ -267,7 +267,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             return new SequenceAction(
                 new FuncIntervalAction(() => SetupIconsToHRReel(hrIconsGroups)),
                 new ChangeStateAndWaitDurationAction(_hrReel,
-                    "reel_in", duration: 1)
+                    "reel_in", multiplierDuration: 1)
                 );
         }
 
@@ -296,7 +296,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         public AbstractAction HRReelDisappearance()
         {
             return new SequenceAction(
-                new ChangeStateAndWaitDurationAction(_hrReel, "reel_out", duration: 1),
+                new ChangeStateAndWaitDurationAction(_hrReel, "reel_out", multiplierDuration: 1),
                 new FuncIntervalAction(UnistallIconsFromHRReel)
                 );
         }

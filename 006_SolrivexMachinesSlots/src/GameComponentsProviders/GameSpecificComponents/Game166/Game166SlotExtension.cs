@@ -13,26 +13,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using GameComponentsProviders.IconStopbehaviors;
     using GameComponentsProviders.MiniGame;
     using GameComponentsProviders.PersonalJackpot;
-    using GameComponentsProviders.SlotGameExtensions.GameSpecific;
-    using GameComponentsProviders.SpinningHorizontalReels;
     using ReelEngine.DefaultGame.GameComponentsProviders;
-    using GameStateMachine.Transitions.Infra;
-    using Common.Animations.PopUp.Provider;
-    using GameStateMachine.Transitions;
-    using NetAPI;
     using Pulse;
     using Pulse.Content;
     using Pulse.Fsm;
-    using Pulse.UnityHelpers;
     using ReelEngine;
-    using ReelEngine.DefaultGame.GameComponentsProviders.IconsHistoryProviders;
-    using ReelEngine.GameComponentsProviders.CascadeReelIconsAnimationStrategy;
-    using ReelEngine.GameComponentsProviders.FullscreenIconsHistoryProviders;
-    using ReelEngine.GameComponentsProviders.IconStopbehaviors;
-    using ReelEngine.GameComponentsProviders.LineHighlightControllers;
-    using ReelEngine.GameComponentsProviders.LineIconReactionControllerProviders;
-    using ReelEngine.GameComponentsProviders.MiniGame;
-    using ReelEngine.GameComponentsProviders.Spin;
     using ReelEngine.GameStateMachine;
     using ReelEngine.GameStateMachine.Transitions;
     using ReelEngine.NetAPI;
@@ -41,10 +26,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using Slots.Common;
     using GameComponentsProviders.ExtendedComponents.StateMachineTransition;
     using ReelEngine.GameComponentsProviders;
-    using ReelEngine.GameComponentsProviders.GameSpecificComponents.Game166.TotalWin;
-    using UnityEngine;
-    using GameStateMachine.Transitions.Transitions.Random;
-    using PopUp.LostSticker;
     using TotalWin;
     using SpinningPersonalJackpotCounterProvider =
         GameComponentsProviders.PersonalJackpot.SpinningPersonalJackpotCounterProvider;
@@ -97,8 +78,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     typeof(ISelectiveJackPotPopupProvider),
                     c => new Game166JackPotPopupProvider(c,
                         c.GetService<ISlotContentManagerProvider>().GetRootContentManager().GetById("slot")
-                            .GetById("jackpot.zip"), "scene_mobile.scene", isJackPotInHud: true,
-                        bFade: true, totalWinEmitDelay: 0, layer: 2000, sequentialLeftColumnIconsNumberToWin: 15)),
+                            .GetById("jackpot.zip"), "scene_mobile.scene", true,
+                        true, 0, 2000, 15)),
 
                 new ReusableComponent(
                     typeof(SingleSceneIconStopBehaviourProvider),
@@ -108,12 +89,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new ReusableComponent(
                     typeof(ISlotGameEngineProvider),
                     c => new MultiSceneReelsEngineProviderV2(c,
-                        isBonusScene0Canvased: true,
-                        sceneCanvasSettings: new Dictionary<int, int>
+                        true,
+                        new Dictionary<int, int>
                         {
                             { 1, 10 }
                         },
-                        canvasReelsPriorityMapping: new List<int> { 1 })),
+                        new List<int> { 1 })),
 
                 new ReusableComponent(
                     typeof(IMapFeatureComponent),
@@ -135,7 +116,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new ReusableComponent(
                     typeof(ScatterGameProvider),
                     c => new Game166NewScatterGameProvider(c,
-                        scatterCanvasNames: new List<string>
+                        new List<string>
                         {
                             "FG0", "FG1", "FG2", "FG01", "FG02", "FG12", "FG123"
                         }
@@ -148,7 +129,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new ReusableComponent(
                     typeof(SoundConfigurationProvider),
                     c => new SoundConfigurationProvider(true, false, true, false, false, false, 0,
-                        mergeSpinStartWithLineSound: true)
+                        playGeneralWinSound: true)
                 ),
                 new ReusableComponent(
                     typeof(ITotalWinControllerProvider),
@@ -160,7 +141,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 ),
                 new ReusableComponent(typeof(PersonalJackpotCounterProvider),
                     c => new Game166SpinningPersonalJackpotCounterProvider(c, "jackpot_val_{0}",
-                        "jackpot_icon_{0}", "item_\\d+", 10000, sequentialLeftColumnIconsNumberToWin:
+                        "jackpot_icon_{0}", "item_\\d+", 10000, spinningJackpotIndexes:
                         new List<int>
                         {
                             3, 4
@@ -169,11 +150,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     typeof(EndFreeSpinsPopupProvider),
                     c => new Game166EndFreeSpinsPopupProvider(c,
                         c.GetService<ISlotContentManagerProvider>().GetEndFreeSpinContentManager(),
-                        "scene_mobile.scene", bFade: true, isEndFreeSpinsInHud: true,
-                        wildWithOtherSymbolShouldProgress: false,
-                        canvasShouldProgress: new[] { "FG0", "FG1", "FG2", "FG01", "FG02", "FG12", "FG012" },
-                        stringsWhichDeactiveProgress: new[] { "free" },
-                        fBonusShouldProgress: false)),
+                        "scene_mobile.scene", true, true,
+                        false,
+                        new[] { "FG0", "FG1", "FG2", "FG01", "FG02", "FG12", "FG012" },
+                        new[] { "free" },
+                        false)),
                 new ReusableComponent(typeof(Game166HorizontalReelController),
                     c => new Game166HorizontalReelController(c, _contentManager.GetByPath("slot/hr_icons.zip"))
                 ),
@@ -189,7 +170,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         }, null, new List<string>
                         {
                             "regular", "default"
-                        }, stateChecker: () =>
+                        }, condition: () =>
                         {
                             // The response is fetched again on every check, so the result follows
                             // the latest spin rather than the one current when the entry was
@@ -210,7 +191,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         }, null, new List<string>
                         {
                             "fs"
-                        }, stateChecker: () =>
+                        }, condition: () =>
                         {
                             // Any free-spin info, whatever its group or event, switches the table
                             // and reel background to the "fs" look.
@@ -227,7 +208,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         }, null, new List<string>
                         {
                             "fs"
-                        }, stateChecker: () =>
+                        }, condition: () =>
                         {
                             // The top panel is split by group name. A group other than "free"
                             // shows "fs" here, and the "free" group is handled by the next entry,
@@ -246,7 +227,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         }, null, new List<string>
                         {
                             "default"
-                        }, stateChecker: () =>
+                        }, condition: () =>
                         {
                             // Complement of the previous entry: the "free" group keeps the top
                             // panel on "default" during free spins.
@@ -264,7 +245,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         }, null, new List<string>
                         {
                             "default"
-                        }, stateChecker: () =>
+                        }, condition: () =>
                         {
                             // When the end-of-free-spins popup appears, all three elements go back
                             // to "default", both when the round has finished and when it has
@@ -307,7 +288,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         stateMachine.RootState, r, new List<string>
                         {
                             "free"
-                        }, jackPotCheckRequired: true)),
+                        }, checkPreviousResponseFSName: true)),
                 new StateMachineTransition<ISpinResponse>(stateMachine.EndFreeSpinsPopup,
                     stateMachine.FreeSpins,
                     (s, r) => new RespinsEndFreeSpinsToFreeSpins<ISpinResponse>(s,

@@ -19,7 +19,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             string bonusSelectedViewRegex, int textIncrementDuration, bool loadScene = false,
             List<int> spinningJackpotIndexes = null, int maxDigitCount = 8, bool isNeedCentering = false)
             : base(container, jackpotValueNodeIdFormat, jackpotAnimNodeIdFormat,
-                   bonusSelectedViewRegex, textIncrementDuration, disableCounterGrouping: false, maxDigitCount: maxDigitCount, isNeedCentering: isNeedCentering)
+                   bonusSelectedViewRegex, textIncrementDuration, loadScene: false, maxDigitCount: maxDigitCount, isNeedCentering: isNeedCentering)
         {
             // May stay null; the base class decides what a null list of spinning jackpot indexes
             // means.
@@ -42,7 +42,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // In this branch each value is the response value plus the matching entry of
             // CurrentJackpots, so CurrentJackpots needs at least as many entries as the response
             // lists.
-            if (ypb != null && ypb.CurrentJackpots != null && !ypb.CurrentJackpots.Any(x => false))
+            if (_configuredJackpotsProvider != null && _configuredJackpotsProvider.CurrentJackpots != null && !_configuredJackpotsProvider.CurrentJackpots.Any(x => false))
             {
                 var response = new List<double>();
 
@@ -71,14 +71,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // stored plus 30 current shows 150.
                         if (spcGroup != null && spcGroup.All(x => x.SymbolId != i))
                         {
-                            response.Add(specGroup.JackPotValues[i] + ypb.CurrentJackpots[i]);
+                            response.Add(specGroup.JackPotValues[i] + _configuredJackpotsProvider.CurrentJackpots[i]);
                         }
                         else if (spcGroup != null && spcGroup.Any(x => x.SymbolId == i))
                         {
                             // A won jackpot shows its initial value, and the stored value is reset
                             // to that initial value so that later reads start from the reset
                             // amount.
-                            response.Add(specGroup.JackPotInitialValues[i] + ypb.CurrentJackpots[i]);
+                            response.Add(specGroup.JackPotInitialValues[i] + _configuredJackpotsProvider.CurrentJackpots[i]);
                             if (_gameStateMachine.CurrentResponse.AdditionalData as InternalJackpotsSpecGroup == null)
                             {
                                 if (_gameStateMachine.PreviousResponse.AdditionalData is InternalJackpotsSpecGroup)
@@ -90,7 +90,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         }
                         else
                         {
-                            response.Add(specGroup.JackPotInitialValues[i] + ypb.CurrentJackpots[i]);
+                            response.Add(specGroup.JackPotInitialValues[i] + _configuredJackpotsProvider.CurrentJackpots[i]);
                         }
                     }
                 }
@@ -98,7 +98,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     for (var i = 0; i < specGroup.JackPotValues.Count; i++)
                     {
-                        response.Add(specGroup.JackPotValues[i] + ypb.CurrentJackpots[i]);
+                        response.Add(specGroup.JackPotValues[i] + _configuredJackpotsProvider.CurrentJackpots[i]);
                     }
                 }
 

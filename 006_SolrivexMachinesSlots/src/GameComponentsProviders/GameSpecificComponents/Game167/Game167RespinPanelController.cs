@@ -6,7 +6,6 @@ using Pulse.Actions.Interval;
 using Pulse.Events;
 using ReelEngine.Actions.Infra;
 using ReelEngine.GameStateMachine;
-using ReelEngine.Tools;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game167
 {

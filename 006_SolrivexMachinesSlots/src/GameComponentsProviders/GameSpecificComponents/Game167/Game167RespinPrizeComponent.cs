@@ -177,8 +177,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 var startPos = GetStartMovingScenePosition(upgradeInfo.NewPrizePosition, GetIconCenterPossitionOffset());
                 var dest = GetDestinationMovingScenePosition(iconHolder) + GetIconCenterPossitionOffset();
 
-                // The curve radius grows with the Bezier path length, measured in symbol widths. A
-                // path one symbol wide gives 150.
                 var helperAngle =
                     getQuad(startPos, new Vector2D(_reelEngine.InternalConfig.SlotSize.X / 2.0f, 0.0f),dest);
                 var collectActions = CollectFromIconToMachineHolder(upgradeInfo.NewPrizePosition, 
@@ -188,9 +186,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 false,
                 "feature.scene",
                 "icon_txt",
-                "anim", 
-                useStencil: true
-                , curveR: (int) (150 * (helperAngle / _reelEngine.InternalConfig.SymbolSize.X))
+                "anim"
                 );
                         
                 actions.Add(collectActions.Item1);
@@ -396,11 +392,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 var startIconPosition = entity.Get<Vector2D>(_reelEngine.EntityEngine.GetComponentIndex("Position")) +
                                         new Vector2D(_reelEngine.ReelConfig.SymbolSize.X / 2,
                                             _reelEngine.ReelConfig.SymbolSize.Y / 2) +
-                                        vol.AnimIconsHolder.TransformModel.Position;
+                                        _resourcesProvider.AnimIconsHolder.TransformModel.Position;
                 // Converts the icon centre from reel space to scene space. It applies the scale of
                 // the slot's first child and then adds that child's offset.
                 startIconPosition = new Vector2D(startIconPosition.X * _slotNode.Children[0].TransformModel.Scale.X, 
-                    startIconPosition.Y * _slotNode.Children[0].TransformModel.Scale.Y) + vol.SlotNode.Children[0].TransformModel.Position;
+                    startIconPosition.Y * _slotNode.Children[0].TransformModel.Scale.Y) + _resourcesProvider.SlotNode.Children[0].TransformModel.Position;
                 
                 // Places the flying scene at the icon before the move starts. ValueChange shows it
                 // only once interpolation begins.

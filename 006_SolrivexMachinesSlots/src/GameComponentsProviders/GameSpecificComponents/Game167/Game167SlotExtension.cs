@@ -69,8 +69,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     typeof(ScatterGameProvider),
                     c => new ScatterGameProvider(
                         c,
-                        flowNames: new List<string>{ "free", "freeRespin" },
-                        scatterElementName: "scatter"
+                        freeSpinTypes: new List<string>{ "free", "freeRespin" }
                 )),
 
 				new ReusableComponent(typeof(EndFreeSpinsPopupProvider),
@@ -92,7 +91,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             new List<string>{"reel_bg"},
                             null,
                             new List<string>{"default"},
-                            isPositive: true,
                             condition: () =>
                             {
                                 // The background conditions read the state machine's response at
@@ -108,7 +106,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             new List<string>{"table", "reel_bg"}, 
                             null,
                             new List<string>{"fs"}, 
-                            isPositive: false, 
                             condition: () =>
                             {
                                 var resp = c.GetService<IGameStateMachineProvider>().GameStateMachine.CurrentResponse;
@@ -121,7 +118,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             new List<string>{"table", "reel_bg"}, 
                             null,
                             new List<string>{"respin_bg"}, 
-                            isPositive: false, 
                             condition: () =>
                             {
                                 var resp = c.GetService<IGameStateMachineProvider>().GameStateMachine.CurrentResponse;
@@ -134,7 +130,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             new List<string>{"table", "reel_bg"},
                             null,
                             new List<string>{"respin_fg"},
-                            isPositive: false,
                             condition: () =>
                             {
                                 var resp = c.GetService<IGameStateMachineProvider>().GameStateMachine.CurrentResponse;

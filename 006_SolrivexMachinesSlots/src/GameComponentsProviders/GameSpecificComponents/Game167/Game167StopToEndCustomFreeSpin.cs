@@ -36,7 +36,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				(re.Response.FreeSpinsInfo != null &&
 				 (re.Response.FreeSpinsInfo.Event == "finished"
 				  || (re.Response.FreeSpinsInfo.Event == "groupSwitched"
-					  && re.Response.FreeSpinsInfo.Name == "free")) && re.Response.ErrorLevel != ErrorLevel.minor);
+					  && re.Response.FreeSpinsInfo.Name == "free")) && re.Response.ErrorLevel != ErrorLevel.Critical);
 		}
 	}
 }

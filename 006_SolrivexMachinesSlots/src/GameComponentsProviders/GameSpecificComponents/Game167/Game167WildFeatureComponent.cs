@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
-using Solrivex.Machines.Slots.Configs.NetResponses.ExtendedGameResponses.Game167;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.DynamicWinComponent;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 using Solrivex.Machines.Slots.ReelsEngine;

@@ -1,8 +1,5 @@
 using Solrivex.Common;
-using Solrivex.Common.Localization;
 using Solrivex.Common.Services;
-using Solrivex.Common.Services.SoundSettings;
-using Solrivex.Common.Services.SoundSettings.BaseSoundSettings;
 using Solrivex.Common.Util;
 using Solrivex.Machines.Slots.GameComponentsProviders.MiniGame;
 using Solrivex.Machines.Slots.GameComponentsProviders.PersonalJackpot;
@@ -15,7 +12,6 @@ using Pulse.Fsm;
 using Pulse.Scene;
 using ReelEngine;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Components.Service.Communication;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;

@@ -1,22 +1,13 @@
-using Solrivex.Machines.Slots.GameComponentsProviders.Base;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game168.Api;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game168.Toolbar;
-using Solrivex.Shared.Auxiliary;
-using Solrivex.Shared.Auxiliary.Cvars;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.Body;
 using Pulse.Components;
 using Pulse.Content;
-using Pulse.Controllers;
-using Pulse.Device;
-using Pulse.Drawing;
 using Pulse.Entities;
 using Pulse.Events;
 using Pulse.Fsm;
-using Pulse.Interfaces;
-using Pulse.Profiles;
 using Pulse.Scene;
 using ReelEngine;
 using ReelEngine.Actions;
@@ -24,19 +15,13 @@ using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponents;
 using ReelEngine.GameConfig;
 using ReelEngine.NetAPI;
-using ReelEngine.Sound;
 using reelengine.pcl.src.GameComponentsProviders;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using Solrivex.Machines.GameMachines.Game168.ResourceProvider;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Cvar.MachineStateSetters;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Cvar.MachineStateSetters.Cvar;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game168.StickyWild;
-using Solrivex.Machines.Slots.GameComponentsProviders.MachineStateSetters;
-using Solrivex.Machines.Slots.GameComponentsProviders.MachineStateSetters.Cvars;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game168
 {
@@ -110,7 +95,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     foreach (var symbolInfo in _symbolsInfos.Values)
                     {
-                        _reelSoundModel.AnticipatorSound(symbolInfo.SymbolId).Stop("default");
+                        _reelSoundModel.AnticipatorSound(symbolInfo.SymbolId, 0).Stop("default");
                     }
                 }, true);
             }
@@ -334,7 +319,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         {
                             foreach (var symbolAnticipationInfo in _symbolsInfos)
                             {
-                                _reelSoundModel.AnticipatorSound(symbolAnticipationInfo.Key).Stop("default");
+                                _reelSoundModel.AnticipatorSound(symbolAnticipationInfo.Key, 0).Stop("default");
                             }
                         }, true));
 
@@ -403,7 +388,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // A symbol that can no longer anticipate has its sound stopped.
                 soundActions.Add(new FuncIntervalAction(() =>
                     {
-                        _reelSoundModel.AnticipatorSound(symbolInfo.SymbolId)
+                        _reelSoundModel.AnticipatorSound(symbolInfo.SymbolId, 0)
                             .Stop("default");
                     }
                     , true));

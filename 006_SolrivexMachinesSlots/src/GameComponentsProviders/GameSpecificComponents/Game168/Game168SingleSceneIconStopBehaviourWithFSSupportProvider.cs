@@ -1,6 +1,4 @@
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game168.Api;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game168.BonusGame;
-using Solrivex.Machines.GameMachines.Game168.ResourceProvider;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 using ReelEngine.GameConfig;
 using ReelEngine.NetAPI;
@@ -14,26 +12,14 @@ using ReelEngine.GameComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game168.StickyWild;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game168.Toolbar;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
-using Solrivex.Machines.Slots.GameComponentsProviders.MachineStateSetters;
-using Solrivex.Shared.Auxiliary;
-using Solrivex.Shared.Auxiliary.Cvars;
-using Solrivex.Shared.Auxiliary.Interfaces;
 using Pulse;
-using Pulse.Body;
 using Pulse.Components;
-using Pulse.Controllers;
-using Pulse.Device;
-using Pulse.Drawing;
 using Pulse.Entities;
 using Pulse.Fsm;
 using Pulse.Game;
-using Pulse.Interfaces;
-using Pulse.Profiles;
 using Pulse.Scene;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine;
-using ReelEngine.Sound;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game168.Cvars;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game168
 {

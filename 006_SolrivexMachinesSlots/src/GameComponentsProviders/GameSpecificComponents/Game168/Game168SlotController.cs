@@ -1,9 +1,6 @@
-using Solrivex.Machines.GameMachines.Game168.ResourceProvider;
-using Solrivex.Machines.Slots.GameComponentsProviders.Base;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game168.Api;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game168.Toolbar;
-using Solrivex.Machines.Slots.GameComponentsProviders.MachineStateSetters.Messaging;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;

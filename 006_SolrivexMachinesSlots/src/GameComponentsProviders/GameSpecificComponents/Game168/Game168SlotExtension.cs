@@ -1,7 +1,6 @@
 using Autofac;
 using System;
 using System.Collections.Generic;
-using Solrivex.Machines.Common.GameLauncher;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.GameComponentsProviders.BuyFeature;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
@@ -10,7 +9,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Gam
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game168.Toolbar;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
 using Solrivex.Machines.Slots.GameComponentsProviders.MiniGame;
-using Solrivex.Machines.Slots.GameConfig;
 using Solrivex.Machines.Slots.SlotGameExtensions;
 using Pulse;
 using Pulse.Content;
@@ -19,7 +17,6 @@ using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
-using reelengine.pcl.src.extension;
 using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game168

@@ -1,22 +1,11 @@
 using Autofac;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.Common.SlotSounds.Dispatchers;
 using ReelEngine.EntitySystems;
-using ReelEngine.EntitySystems.Effects;
-using ReelEngine.EntitySystems.SpinResultAnimation;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.GameComponentsProviders.SpinResponseParsers;
 using ReelEngine.GameConfig;
-using ReelEngine.SolrivexCommon;
 using ReelEngine.NetAPI;
-using ReelEngine.PlatformCore.RemoveReelAssets.SpinResponseParsers;
-using MinigameEngine.Arguments.BonusArguments;
-using MinigameEngine.BonusGame;
 using Pulse;
-using ReelEngine.Exceptions;
-using ReelEngine.GameComponentsProviders.GameProviders.CoreObjects;
-using ReelEngine.GameComponentsProviders.GameProviders.CoreObjects.Eligibility;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game169
 {

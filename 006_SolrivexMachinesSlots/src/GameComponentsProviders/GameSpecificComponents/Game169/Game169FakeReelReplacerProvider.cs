@@ -1,12 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
 using reelengine.GameComponents;
-using reelengine.GameComponentsProviders.GamePresentation;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.GameComponentsProviders.GamePresentation;
 using ReelEngine.GameConfig;
 using ReelEngine.NetAPI;
-using ReelEngine.PlatformCore.RemoveReelAssets.SpinResponseParsers;
 using Pulse;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game169

@@ -17,12 +17,10 @@ using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 using Solrivex.Machines.Slots.SlotGameExtensions;
 using Pulse;
 using Pulse.Content;
-using Pulse.Network;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
-using ReelEngine.GameStateMachine.Overway;
 using ReelEngine.GameStateMachine.Transitions;
 using ReelEngine.NetAPI;
 using BaseSlotSoundController = Solrivex.Machines.Slots.Common.BaseSlotSoundController;
@@ -116,14 +114,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new ReusableComponent(typeof(MegawaysPositionUpdaterComponent),
                     c => new MegawaysPositionUpdaterComponent(c,  new List<string>() {"StikyMovingWildMarker"})),
                 new ReusableComponent(typeof(IDelayedActionHolder),
-                    c => new DelayedActionsHolder(c, avoidHolding: false, forceStopCurrentAction: true,
-                        changePlayStatus: true)),
+                    c => new DelayedActionsHolder(c, false, true,
+                        true)),
                 new ReusableComponent(typeof(Game169SlotController), c => new Game169SlotController(c)),
                 new ReusableComponent(typeof(GameConfigController),
                     c => new Game169ExtendableGameConfigController(c, false)),
                 new ReusableComponent(typeof(IWinLineActionProvider), c =>
                     new WinLineActionProvider(c,
-                        lineIndexesByFirstReelIndex: new Dictionary<int, int>
+                        substituteAnimatedIcons: new Dictionary<int, int>
                         {
                             { 16, 1 },
                             { 17, 2 },

@@ -1,7 +1,6 @@
 using System;
 using Pulse;
 using Pulse.Scene;
-using Pulse.StateMachine;
 using reelengine.pcl;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game170

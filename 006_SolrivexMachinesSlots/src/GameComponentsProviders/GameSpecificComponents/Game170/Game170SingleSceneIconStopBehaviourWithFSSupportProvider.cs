@@ -1,14 +1,9 @@
 using System.Collections.Generic;
 using Solrivex.Common;
-using Solrivex.Machines.Slots.ExtraBets;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
-using Solrivex.Machines.Slots.GameComponentsProviders.SpinnigReels;
-using Solrivex.Machines.Slots.GameComponentsProviders.StateMachineListeners;
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Sound;
-using Pulse.StateMachine;
 using ReelEngine.NetAPI;
 using reelengine.pcl;
 using State = Pulse.StateMachine.State;

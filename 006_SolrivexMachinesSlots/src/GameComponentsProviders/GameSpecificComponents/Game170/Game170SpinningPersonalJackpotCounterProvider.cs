@@ -91,7 +91,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             // Any(x => false) is always false, so this branch runs whenever CurrentJackpots is not
             // null, and personal amounts are added per index.
-            if (_personalJackpotData?.CurrentJackpots != null && !_personalJackpotData.CurrentJackpots.Any(x => false))
+            if (_configuredJackpotsProvider?.CurrentJackpots != null && !_configuredJackpotsProvider.CurrentJackpots.Any(x => false))
             {
                 var jackpotValues = new List<double>();
                 if (group?.JackPotInitialValues!=null && group.JackPotInitialValues.Any())
@@ -116,7 +116,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // the personal amount.
                     for(int i =  0 ; i< group.JackPotInitialValues.Count;i++)
                     {
-                        jackpotValues.Add(group.JackPotInitialValues[i] + _personalJackpotData.CurrentJackpots[i]);
+                        jackpotValues.Add(group.JackPotInitialValues[i] + _configuredJackpotsProvider.CurrentJackpots[i]);
                     }
                     
                     
@@ -124,7 +124,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 else
                 {for (int i = 0; i < group.JackPotValues.Count; i++)
                 {
-                    jackpotValues.Add(group.JackPotValues[i] + _personalJackpotData.CurrentJackpots[i]);
+                    jackpotValues.Add(group.JackPotValues[i] + _configuredJackpotsProvider.CurrentJackpots[i]);
                 }}
                 
                 return jackpotValues;
@@ -195,7 +195,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 group = _gameStateMachine.PreviousResponse.AdditionalData as InternalJackpotsSpecGroup;
             }
 
-            if (_personalJackpotData?.CurrentJackpots != null && !_personalJackpotData.CurrentJackpots.Any(x=>false))
+            if (_configuredJackpotsProvider?.CurrentJackpots != null && !_configuredJackpotsProvider.CurrentJackpots.Any(x=>false))
             {
                 var jackpotValues = new List<double>();
                 if (group?.JackPotInitialValues!=null && group.JackPotInitialValues.Any())
@@ -220,11 +220,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // group names keeps its running value.
                         if (v!= null && v.All(x => x.CollectCount != i))
                         {
-                            jackpotValues.Add(group.JackPotValues[i] + _personalJackpotData.CurrentJackpots[i]);
+                            jackpotValues.Add(group.JackPotValues[i] + _configuredJackpotsProvider.CurrentJackpots[i]);
                         }
                         else if (v != null && v.Any(x => x.CollectCount == i))
                         {
-                            jackpotValues.Add(group.JackPotInitialValues[i] + _personalJackpotData.CurrentJackpots[i]);
+                            jackpotValues.Add(group.JackPotInitialValues[i] + _configuredJackpotsProvider.CurrentJackpots[i]);
                             if (!(_gameStateMachine.CurrentResponse.AdditionalData is InternalJackpotsSpecGroup))
                             {
                                 if (_gameStateMachine.PreviousResponse.AdditionalData is InternalJackpotsSpecGroup)
@@ -243,7 +243,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         {
                             // Reached only when there is no "JackPotWin" group, so every jackpot
                             // shows initial plus personal amount.
-                            jackpotValues.Add(group.JackPotInitialValues[i] + _personalJackpotData.CurrentJackpots[i]);
+                            jackpotValues.Add(group.JackPotInitialValues[i] + _configuredJackpotsProvider.CurrentJackpots[i]);
                         }
                     }
                     
@@ -252,7 +252,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 else
                 {for (int i = 0; i < group.JackPotValues.Count; i++)
                 {
-                    jackpotValues.Add(group.JackPotValues[i] + _personalJackpotData.CurrentJackpots[i]);
+                    jackpotValues.Add(group.JackPotValues[i] + _configuredJackpotsProvider.CurrentJackpots[i]);
                 }}
                 
                 return jackpotValues;

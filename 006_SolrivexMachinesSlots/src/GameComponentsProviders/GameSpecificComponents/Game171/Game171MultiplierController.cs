@@ -7,7 +7,6 @@ using Pulse.Fsm;
 using Pulse.Scene;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.Roller;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
 
@@ -40,7 +39,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 if (_totalWinController == null)
                 {
-                    _totalWinController = von.GetService<ITotalWinControllerProvider>().Controller;
+                    _totalWinController = _container.GetService<ITotalWinControllerProvider>().Controller;
                 }
                 return _totalWinController;
             }
@@ -87,7 +86,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // Only the added amount is flown: going from 3 to 5 flies 2, while from 0 or 1 the
                 // full value flies.
                 int needValue = ((_currentMult <= 1) ? mult.Value : (mult.Value - _currentMult));
-                Tuple<AbstractAction, AbstractAction> tuple = CollectFromHolderToMachineHolderWithMiddlePoint(startPos, _center_holder, _ui_mult, needValue, hasIcon: true, hasIconValue: true, "feature_mult.scene", "icon_txt", "text1", "text2", isHidden: true, isState: true, 4, 500, pausePart: false, reverseOrder: false);
+                Tuple<AbstractAction, AbstractAction> tuple = CollectFromHolderToMachineHolderWithMiddlePoint(startPos, _center_holder, _ui_mult, needValue, showValueOnScene: true, isMultiplier: true, "feature_mult.scene", "icon_txt", "text1", "text2", loadFromAdditional: true, isNeedToSwapNodeDrawOrder: true, 4, 500, fromSourceCenter: false, toTargetCenter: false);
                 // The fly and the state change happen only for an increase; a decrease just sets
                 // the new text.
                 if (_currentMult < mult.Value)
@@ -140,10 +139,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }));
             }
             List<AbstractAction> list = new List<AbstractAction>();
-            SolrivexGameResourcesProvider solrivexGameResourcesProvider = von.GetService<IGameResourcesProvider>() as SolrivexGameResourcesProvider;
+            SolrivexGameResourcesProvider solrivexGameResourcesProvider = _container.GetService<IGameResourcesProvider>() as SolrivexGameResourcesProvider;
             Node footer = solrivexGameResourcesProvider?.Footer;
             Node destinationPoint = footer?.FindById("TotalWinHolder");
-            Tuple<AbstractAction, AbstractAction> tuple = CollectFromHolderToMachineHolder(_ui_mult, destinationPoint, mult, hasIcon: true, hasIconValue: true, "feature_mult.scene", "icon_txt", "text2", isHidden: true, isState: true, 4, pausePart: false, reverseOrder: false);
+            Tuple<AbstractAction, AbstractAction> tuple = CollectFromHolderToMachineHolder(_ui_mult, destinationPoint, mult, showValueOnScene: true, isMultiplier: true, "feature_mult.scene", "icon_txt", "text2", loadFromAdditional: true, isNeedToSwapNodeDrawOrder: true, 4, fromSourceCenter: false, toTargetCenter: false);
             // Outside free spins the display resets before the fly, and _currentMult returns to 1.
             if (!isFreeSpins)
             {

@@ -148,7 +148,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 copyDictionary.Add(keys[i], values[i]);
             }
 
-            actions.Add(_multiplierController.SetMultiplier(copyDictionary, needAnim: true, sound: false));
+            actions.Add(_multiplierController.SetMultiplier(copyDictionary, needFlyAnim: true));
 
                
             // When the bar is full, the flag opens and the bar resets without clearing
@@ -230,7 +230,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     copyDictionary2.Add(keys2[i], values2[i]);
                 }
 
-                actions.Add(_multiplierController.SetMultiplier(copyDictionary2, needAnim: true, sound: false));
+                actions.Add(_multiplierController.SetMultiplier(copyDictionary2, needFlyAnim: true));
             }
 
 

@@ -2,7 +2,6 @@ using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.FreeFallReelsEngine;
 using Pulse;
 using Pulse.Actions;
-using Pulse.Actions.Common;
 using Pulse.Actions.Interval;
 using Pulse.Content;
 using Pulse.Entities;
@@ -44,7 +43,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 reelengine.pcl.src.DefaultGame.GameComponentsProviders.IMultiSceneIconResourceProvider;
 
 
-            _featureScene = ((IContentManager)vom.GetAdditionalContentManager()).Load<Node>("feature.scene");
+            _featureScene = ((IContentManager)_contentManagerProvider.GetAdditionalContentManager()).Load<Node>("feature.scene");
 
             // Flight paths bend through a control point at the horizontal centre of the slot at y
             // = 0.

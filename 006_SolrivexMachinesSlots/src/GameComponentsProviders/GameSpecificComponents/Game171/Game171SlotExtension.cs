@@ -3,14 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Autofac;
 using Solrivex.BaseViews;
-using Solrivex.Common.Components.Views.LoginPopupView;
 using Solrivex.Common.Services;
-using Solrivex.Common.States.Wager.SlotMachine;
-using Solrivex.Common.States.Wager.States.LoadSlotInfoStates;
-using Solrivex.Common.States.Wager.States.LoadSlotReelsStates;
-using Solrivex.Common.States.Wager.States.SpinSlotStates;
-using Solrivex.Common.States.Wager.States.UpdatingUsersBalanceStates;
-using Solrivex.Common.States.Wager.States.WinAmountStates;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.FreeFallReelsEngine;
 using Solrivex.Machines.Slots.GameComponentsProviders.BuyFeature;
@@ -20,27 +13,16 @@ using Solrivex.Machines.Slots.GameComponentsProviders.FreeFallGameComponentProvi
 using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game162;
 using Solrivex.Machines.Slots.GameComponentsProviders.ReelNetApi;
-using Solrivex.Machines.Slots.Gif;
 using Solrivex.Machines.Slots.SlotGameExtensions;
-using Solrivex.Machines.Slots.Sounds;
-using Solrivex.Machines.States;
 using Solrivex.Network.Api.Slots.Dto;
-using Solrivex.Shared.SolrivexPay.States;
 using MetroLog;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
-using ReelEngine.Popups.PopupComponents;
-using ReelEngine.Popups;
-using ReelEngine.Popups.PopupData;
-using ReelEngine.Util;
 using Pulse;
-using Pulse.Assets;
 using Pulse.Components;
 using Pulse.Scene;
-using Pulse.Sprites;
-using Pulse.StateExtensions;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game171
 {

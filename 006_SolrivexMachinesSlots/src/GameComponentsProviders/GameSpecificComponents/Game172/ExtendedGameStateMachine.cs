@@ -5,7 +5,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 using Pulse;
 using Pulse.Events;
 using ReelEngine.GameComponents;
-using ReelEngine.GameComponents.Spinning.ReelDirectionFactory;
 using ReelEngine.GameConfig;
 using ReelEngine.GameStateMachine.Events;
 using ReelEngine.NetAPI;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Machines.Foundation.Globals;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 using Pulse;
 using Pulse.Actions;

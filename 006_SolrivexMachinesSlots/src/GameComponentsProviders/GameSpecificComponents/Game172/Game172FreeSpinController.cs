@@ -12,8 +12,6 @@ using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.SlotGame.GameComponents;
-using ReelEngine.UICommon.InfrastructureEx;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game140;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game141;
 using Solrivex.Machines.Slots.ReelsEngine.Actions.SlotSoundAction;
@@ -21,7 +19,6 @@ using reelengine.pcl;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.src.GameComponents;
 using reelengine.pcl.src.GameComponentsProviders;
-using reelengine.pcl.src.InfrastructureEx;
 using static Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game172.Game172IconsInfo;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game172
@@ -225,7 +222,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // Meter holders are numbered from 1 while symbol ids start at 3, hence baseId
                     // - 2.
                     var animation = this.CollectFromIconToMachineHolderWithStartOffsetForScale(position.GetValueOrDefault(),
-                        Backend.GetService<ISlotGame>().GameNode.FindById("icon_item_holder_" + (baseId - 2)).TransformModel.Position, Vector2D.Zero,
+                        _container.GetService<ISlotGame>().GameNode.FindById("icon_item_holder_" + (baseId - 2)).TransformModel.Position, Vector2D.Zero,
                         0, false, textField: null);
                     
                     seq.Add(new EmptyIntervalAction(500 * offset));
@@ -285,11 +282,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         Game141HelperComponent.AddIconToEntity(_reelsEngine, _iconResourceProvider, oldEntity);
                     });
                     collectAnimations.Add(new SequenceAction(
-                        new StopSoundByNameAction(this.Backend, "transform"),
-                        new PlaySoundActionByName(this.Backend, "transform"),
+                        new StopSoundByNameAction(this._container, "transform"),
+                        new PlaySoundActionByName(this._container, "transform"),
                         switchStateAndWait,
                         funcAction,
-                        new StopSoundByNameAction(this.Backend, "transform")));
+                        new StopSoundByNameAction(this._container, "transform")));
                 }
             }
 
@@ -304,7 +301,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private AbstractAction SwapInnerIcons()
         {
             var response = _gameStateMachine.CurrentResponse;
-            if (response == null || response.ErrorLevel != ErrorLevel.Success ||
+            if (response == null || response.ErrorLevel != ErrorLevel.None ||
                 !_gameStateMachine.CurrentResponse.IsFreeSpins ||
                 response.ViewReels == null) return new EmptyIntervalAction(0);
 
@@ -411,7 +408,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     }
                 }
 
-                Backend.Instance.GameNode.FindById("machineNode").Parent.AddChild(prizeScene);
+                _slotNode.FindById("machineNode").Parent.AddChild(prizeScene);
 
                 prizeScene.Visible = true;
                 prizeScene.TransformModel.Position = position;
@@ -427,7 +424,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             destroyAnimationSeq.Add(RemoveCreatedSceneFromSlotAction(prizeScene as Node));
             destroyAnimationSeq.Add(new FuncIntervalAction(() =>
             {
-                Backend.Instance.GameNode.RemoveChild(prizeScene, ComponentRemoveMode.Delete);
+                _slotNode.RemoveChild(prizeScene, ComponentRemoveMode.Remove);
                 prizeScene.StateMachine.SendEvent(new ParamEvent<string>("default"));
                 prizeScene.TransformModel.Scale = new Vector2D(1, 1);
                 prizeScene.Visible = false;
@@ -458,8 +455,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 return Vector2D.Zero;
 
             var pos = firstEntity.Get<Vector2D>(posIndex) + offset;
-            var totalWorldPos = VisualHost.AnimIconsHolder.TransformModel.WorldPosition;
-            var currScale = VisualHost.SlotNode.Children[0].TransformModel.Scale;
+            var totalWorldPos = _resourcesProvider.AnimIconsHolder.TransformModel.WorldPosition;
+            var currScale = _resourcesProvider.SlotNode.Children[0].TransformModel.Scale;
             
             // Divides the holder's world position by the slot scale so it fits the unscaled entity
             // coordinates it is added to.

@@ -1,8 +1,6 @@
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.Fsm.ExtState;
 using Pulse.Scene;
-using ReelEngine.UICommon.InfrastructureEx;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game172
 {

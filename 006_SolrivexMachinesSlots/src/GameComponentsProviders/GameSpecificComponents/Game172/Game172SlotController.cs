@@ -1,6 +1,5 @@
 using Solrivex.Machines.Slots.Common;
 using Pulse;
-using ReelEngine.DefaultGame.NodeComponents;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.GameComponents;

@@ -114,7 +114,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 for (int j = 0; j < _reelsEngine.ReelConfig.LineCount; j++)
                 {
                     List<AbstractAction> anims = new List<AbstractAction>();
-                    var entity = _reelsEngine.GetReelStopedEntities(i, j, useCoverEntities: true).First();
+                    var entity = _reelsEngine.GetReelStopedEntities(i, j, topLayerOnly: true).First();
                     anims.Add(new FuncIntervalAction(() => _reelsEngine.StartAnimation(entity, "anim")));
                     anims.Add(new EmptyIntervalAction(_reelsEngine.IconAnimationHelper.GetEntityAnimDuration(entity, "anim")));
                     anims.Add(new FuncIntervalAction(() => _reelsEngine.StopAnimation(entity, "anim")));
@@ -181,7 +181,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                     actions1.Add(new FuncIntervalAction(() => {
 
-                        var entity = _reelsEngine.GetReelStopedEntities(poss, useCoverEntities: true).First();
+                        var entity = _reelsEngine.GetReelStopedEntities(poss, topLayerOnly: true).First();
 
                         var cur_type = entity.Get<int>(_reelsEngine.EntityEngine.GetComponentIndex("DrawableIndex"));
 
@@ -245,7 +245,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             foreach (var group in multInfos)
             {
-                var entity = _reelsEngine.GetReelStopedEntities(group.FirstPosition, useCoverEntities: true).First();
+                var entity = _reelsEngine.GetReelStopedEntities(group.FirstPosition, topLayerOnly: true).First();
 
                 var cur_type = entity.Get<int>(_reelsEngine.EntityEngine.GetComponentIndex("DrawableIndex"));
 
@@ -324,7 +324,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                     int reelByPosition = _reelsEngine.GetReelByPosition(position);
                     int lineByPosition = _reelsEngine.GetLineByPosition(position);
-                    var originalEntity = _reelsEngine.GetReelStopedEntities(reelByPosition, lineByPosition, useCoverEntities: true).FirstOrDefault();
+                    var originalEntity = _reelsEngine.GetReelStopedEntities(reelByPosition, lineByPosition, topLayerOnly: true).FirstOrDefault();
 
                     actionsWrapper.Add(new SequenceAction(new[] {
 

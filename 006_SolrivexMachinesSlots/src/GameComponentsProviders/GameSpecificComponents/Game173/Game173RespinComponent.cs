@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Autofac;
 using Solrivex.Common.Util;
-using Solrivex.Machines.Slots.Components;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;

@@ -1,7 +1,3 @@
-using Solrivex.Machines.FooterConfigurations;
-using Solrivex.Machines.JackpotPopup;
-using Solrivex.Machines.Slots.Common.Popups.Controllers.Jackpot;
-using Solrivex.Machines.Slots.Common.Popups.Views.Jackpot.Providers;
 using Solrivex.Machines.Slots.GameComponentsProviders.EpicWin;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game174.Api;

@@ -3,10 +3,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using Autofac;
     using Solrivex.BaseViews;
     using Solrivex.Common.Util;
-    using Solrivex.FeaturesLib;
-    using Solrivex.FeaturesLib.Entities;
     using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.DynamicWinComponent;
-    using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Base.SlotMachineFeatures;
     using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game141;
     using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
     using Solrivex.Shared;
@@ -62,7 +59,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 if (_totalWinController == null)
                 {
-                    _totalWinController = von.GetService<ITotalWinControllerProvider>().Controller;
+                    _totalWinController = _container.GetService<ITotalWinControllerProvider>().Controller;
                 }
                 return _totalWinController;
             }
@@ -81,7 +78,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _fs_panel = _gameNode.FindById("fs_panel");
             _waterfall = _gameNode.FindById("waterfall");
             _anim_length = _gameNode.FindById("anim_length");
-            _flyScene = vom.LoadNodeFromContentManagerByAspect(vom.GetAdditionalContentManager(), "feature.scene");
+            _flyScene = _contentManagerProvider.LoadNodeFromContentManagerByAspect(_contentManagerProvider.GetAdditionalContentManager(), "feature.scene");
         }
 
         public AbstractAction ShowFsPanel(int progressStep = 0)

@@ -128,7 +128,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // step trigger.
                     return new AwaitableAction(
                         _universalTriggerHandler.HandleTrigger(
-                        isBonusOrFreeSpins ? Trigger.BigWinEnd : Trigger.BigWinStep,
+                        isBonusOrFreeSpins ? Trigger.FreeSpinsBigWin : Trigger.BigWin,
                             new Dictionary<string, object> { { "big_win_name", GetTrigger(bigWinName) } }));
                 })
             );
@@ -173,7 +173,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     
                     return new AwaitableAction(
                         _universalTriggerHandler.HandleTrigger(
-                            isBonusOrFreeSpins ? Trigger.BigWinEnd : Trigger.BigWinStep,
+                            isBonusOrFreeSpins ? Trigger.FreeSpinsBigWin : Trigger.BigWin,
                             new Dictionary<string, object> { { "big_win_name", GetTrigger(bigWinName) } })
                     );
                 })

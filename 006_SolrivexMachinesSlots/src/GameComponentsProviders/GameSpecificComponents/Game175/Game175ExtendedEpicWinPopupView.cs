@@ -14,7 +14,6 @@ using MinigameEngine.Execute.Executors;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.Actions.Tweens;
 using Pulse.Events;
 using Pulse.Scene;
 
@@ -161,7 +160,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             // Awaits the popup's "listener"/"counter" states; because this is async void, callers
             // are not told when it completes.
-            var popupWaitTweenExecutor = new StateExecutor("popup", listenerStateName: "listener", counterStateName: "counter");
+            var popupWaitTweenExecutor = new StateExecutor("popup", null, "listener", "counter");
             await popupWaitTweenExecutor.Play(new MessageContext(), new ExecuteHelper(new NodeWrapper(_popupNode)));
         }
 

@@ -6,7 +6,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
 using Pulse;
 using Pulse.Entities;
 using reelengine.pcl;
-using ReelEngine.Content.AssetProviders;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;
 using ReelEngine.NetAPI;

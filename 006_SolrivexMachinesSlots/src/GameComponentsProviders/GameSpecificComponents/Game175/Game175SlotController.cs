@@ -8,9 +8,7 @@ using Pulse.Fsm;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponents;
-using ReelEngine.Models;
 using ReelEngine.NetAPI;
-using SlotsShared.Settings;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game175
 {

@@ -5,7 +5,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game100;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
-using Solrivex.Machines.Slots.GameComponentsProviders.ReelReplacers;
 using Solrivex.Machines.Slots.SlotGameExtensions;
 using Pulse;
 using Pulse.Actions;
@@ -14,9 +13,6 @@ using Pulse.Fsm;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.NetAPI;
-using ReelEngine.Serialization;
-using ReelEngine.Settings;
-using SlotsShared.Settings;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game175
 {

@@ -4,7 +4,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Scene;
-using ReelEngine.ComponentFactory;
 using ReelEngine.GameConfig;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176
@@ -66,15 +65,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				string state = "anticipation";
 				// zyg holds the reels that already played a build-up this spin, so the second icon
 				// landing on such a reel gets the second stage.
-				if (zyg.Count != 0)
+				if (_reelsWithStb.Count != 0)
 				{
-					if (zyg.Contains(reel) & isSecondPart)
+					if (_reelsWithStb.Contains(reel) & isSecondPart)
 						state = "anticipation2";
 					else
-						zyg.Add(reel);
+						_reelsWithStb.Add(reel);
 				}
 				else
-					zyg.Add(reel);
+					_reelsWithStb.Add(reel);
 
 				_reelsEngine.StartAnimation(entity, state);
 
@@ -97,7 +96,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 		protected override void CreateSubscriptions()
 		{
-			zyg = new List<int>();
+			_reelsWithStb = new List<int>();
 			// The stop waits for every animation before zyg is cleared, so the next spin starts
 			// with no reel marked.
 			_gameStateMachine.Stopping.EnterAction = new SequenceAction(
@@ -106,7 +105,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			);
 			_gameStateMachine.Stopping.EnterAction = new SequenceAction(
 			_gameStateMachine.Stopping.EnterAction,
-			new Pulse.Actions.Interval.FuncIntervalAction(() => zyg.Clear())
+			new Pulse.Actions.Interval.FuncIntervalAction(() => _reelsWithStb.Clear())
 			);
 			_gameStateMachine.ImmediatelyStop.EnterAction = new SequenceAction(
 			_gameStateMachine.ImmediatelyStop.EnterAction,

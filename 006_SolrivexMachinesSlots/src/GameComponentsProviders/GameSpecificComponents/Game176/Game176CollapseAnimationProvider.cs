@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using AssetsCore;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;

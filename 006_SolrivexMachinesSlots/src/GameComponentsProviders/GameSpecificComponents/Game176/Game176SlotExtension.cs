@@ -105,7 +105,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 ),
                 new ReusableComponent(
                     typeof(Game176CollapseAnimationProvider),
-                    (c => new Game176CollapseAnimationProvider(c))
+                    (c => new Game176CollapseAnimationProvider(c, true, true))
                 ),
                 new ReusableComponent(
                     typeof(IInitialReelsProvider),
@@ -113,7 +113,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 ),
                 new ReusableComponent(
                     typeof(ISlotGameEngineProvider),
-                    (c => new FreeFallReelEngineV2Provider(c, isCollapsing: true))
+                    (c => new FreeFallReelEngineV2Provider(c, true))
                 ),
                 new ReusableComponent(
                     typeof(IFallDelayLogicProvider),
@@ -161,10 +161,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new ReusableComponent(
                     typeof(SoundConfigurationProvider),
                     (c => new SoundConfigurationProvider(
-                        exactStopSoundEnabled: false,
-                        stepStopSoundEnabled: false,
-                        exactMatchCounterEnabled: true,
-                        hideOutstyleIcons: true, waysCountEnabled: true))
+                        false,
+                        false,
+                        true,
+                        true, true))
                 ),
                 new ReusableComponent(
                     typeof(ResponseConverterProvider),

@@ -10,7 +10,6 @@ using Solrivex.Common.Util;
 using Pulse.Actions;
 using Solrivex.Machines.Slots.GameComponentsProviders.MiniGame;
 using Solrivex.Machines.Slots.ReelsEngine.Actions.NodeActions;
-using Solrivex.Machines.Slots.ReelsEngine.Actions.NodeActions.StateMachine;
 using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.NetAPI;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
-using Solrivex.Machines.Slots.WinLines;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
@@ -12,7 +11,6 @@ using ReelEngine;
 using ReelEngine.Actions;
 using ReelEngine.GameConfig;
 using ReelEngine.NetAPI;
-using ReelEngine.Reels.ReelSoundModel;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game177
 {
@@ -160,7 +158,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 var retriggerScatterAction = _skipAcceleration ? (AbstractAction)new EmptyIntervalAction(0) : AccelerateAction(reel + 1);
 
                                 actions.Add(new SequenceAction(retriggerScatterAction));
-                                actions.Add(new SequenceAction(AnticipationSoundAction(symbol.Key)));
+                                actions.Add(new SequenceAction(AnticipationSoundAction(symbol.Key, 0)));
                             }
                             else
                             {

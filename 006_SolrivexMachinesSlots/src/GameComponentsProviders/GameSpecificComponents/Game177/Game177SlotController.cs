@@ -7,25 +7,14 @@ using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Audio;
-using Pulse.CoroutineManager;
-using Pulse.Effects;
-using Pulse.Extensions;
 using Pulse.Fsm;
 using Pulse.Game.Actions;
 using Pulse.Scene;
 using reelengine.pcl.src.GameComponentsProviders;
-using ReelEngine.Actions.GameActions;
-using ReelEngine.Actions.GameActions.ReelsEngineActions;
 using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.DefaultGame.GameComponentsProviders.Utils;
-using ReelEngine.DefaultGame.GameSpecific.NormalSpins.NormalSpinComponents.Game176;
 using ReelEngine.GameComponents;
-using ReelEngine.GameComponents.Reel;
-using ReelEngine.GameComponents.Reel.ReelActions;
-using ReelEngine.GameComponents.Reel.Specs;
 using ReelEngine.GameStateMachine.Transitions.Infra;
-using ReelEngine.GameStateMachine.Transitions.InitialTransitions;
 using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game177

@@ -6,7 +6,6 @@ using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Scene;
 using reelengine.pcl;
-using ReelEngine.DefaultGame.GameComponents.Presenters.Objects;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Common.Util;
-using Solrivex.Features.Games.KlondikeGoldGame.GameComponentsProviders;
 using Solrivex.Machines.Slots.Common.CollapseReelEngine;
 using Solrivex.Machines.Slots.ReelsEngine.Actions.NodeActions;
 using Pulse;

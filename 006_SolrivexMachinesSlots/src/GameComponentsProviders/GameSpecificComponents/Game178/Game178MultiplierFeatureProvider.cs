@@ -232,8 +232,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     new ParallelAction(
                         new ChangeStateAndWaitDurationAction(node, collectAudioName),
                         new SequenceAction(_flyActionProvider.CollectFromIconToMachineHolder(
-                            group.FirstPosition, globalCreditPos, creditValue, audio: false,
-                            scene: _sceneName, text: "icon_txt", stateText: $"text_{group.SymbolId}").ToSequenceWithMidAction(new SequenceAction(
+                            group.FirstPosition, globalCreditPos, creditValue, isMultiplier: false,
+                            featureSceneName: _sceneName, textField: "icon_txt", featureFlyState: $"text_{group.SymbolId}").ToSequenceWithMidAction(new SequenceAction(
                                 new FuncIntervalAction(()=> _tumbleWin.Value += creditValue),
                             _soundPlayer.Play("collect_toTumble")))
 
@@ -266,8 +266,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     new ParallelAction(
                         new ChangeStateAndWaitDurationAction(node, collectAudioName),
                         new SequenceAction(_flyActionProvider.CollectFromIconToMachineHolder(
-                            group.FirstPosition, targetPos, multValue, audio: true,
-                            scene: _sceneName, text: "icon_txt", stateText: $"text_{group.SymbolId}").ToSequenceWithMidAction(new SequenceAction(
+                            group.FirstPosition, targetPos, multValue, isMultiplier: true,
+                            featureSceneName: _sceneName, textField: "icon_txt", featureFlyState: $"text_{group.SymbolId}").ToSequenceWithMidAction(new SequenceAction(
                                 new FuncIntervalAction(()=> _tumbleWin.Mult += multValue),
                             _soundPlayer.Play("collect_toTumble")))
 

@@ -1,7 +1,6 @@
 using System.Linq;
 using Pulse;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using Pulse.Scene.Animations;
 using ReelEngine.GameComponents;
 using ReelEngine.NetAPI;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game162;

@@ -19,8 +19,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Gam
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game178.Constants;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game178.DynamicWin;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game178.IconWithValues;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game181.Scripts.PaylinesView;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game197.Scripts;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
 using Solrivex.Machines.Slots.ReelsEngine;
@@ -29,18 +27,14 @@ using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
 using Solrivex.Common.Services;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game172.Shark;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176;
-using Solrivex.Machines.Slots.HelperObjects;
 using Pulse.Actions;
 using Pulse.Content;
 using ReelEngine.GameStateMachine;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
-using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.ResponseInfo;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game178.Scripts;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game180;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game185.Scripts.Positive;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game178
 {
@@ -114,7 +108,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new ReusableComponent(typeof(ITotalWinHolderProvider), p => new TotalWinHolderProvider(p)),
                 new ReusableComponent(typeof(Game178SlotController), p => new Game178SlotController(p)),
                 new ReusableComponent(typeof(MultiSceneIconWithValuesProvider), p => new Game178ExtendedMultiSceneIconWithValuesProvider(p)),
-                new ReusableComponent(typeof(Game178CollapseAnimationProvider), p => new Game178CollapseAnimationProvider(p, true, supportWayPerPosition: true, increaseFirstWildMultiplierWithStackLoop: true)),
+                new ReusableComponent(typeof(Game178CollapseAnimationProvider), p => new Game178CollapseAnimationProvider(p, true, true, true)),
                 new ReusableComponent(typeof(IInitialReelsProvider), p => new ExtendedInitialResponseReelsProvider(p)),
                 new ReusableComponent(typeof(ISlotGameEngineProvider),
                     p => new FreeFallReelEngineV2Provider(p, true, new List<int>{13,14,15}, "default_2")),
@@ -171,7 +165,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                         // has just ended; a "finished" event still counts as a
                                         // free-spin response, hence the second check.
                                         return !response.IsFreeSpins || response.FreeSpinsInfo.Event == "finished";
-                                    }, true, delay: 1020),
+                                    }, true, delayBeforeState: 1020),
                                     new ElementControllingEntry(new List<string>{"beginFreeSpinsPopup"}, new List<string> { "table", "reel_bg" },
                                     new List<string> {"fs"},
                                     null,
@@ -181,7 +175,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                         // look only if the response really is in free spins.
                                         var response = c.GetService<IGameStateMachineProvider>().GameStateMachine.CurrentResponse;
                                         return response.IsFreeSpins;
-                                    }, showBehindPopupsWindow: false, delay: 685),
+                                    }, delayBeforeState: 685),
                                 new ElementControllingEntry(new List<string>{"freeSpinRecovery"}, new List<string> { "table", "reel_bg" },
                                     null,
                                     new List<string> {"fs"},

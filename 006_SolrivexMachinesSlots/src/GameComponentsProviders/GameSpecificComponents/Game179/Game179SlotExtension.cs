@@ -4,7 +4,6 @@ using ReelEngine.GameComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game179;
 using ReelEngine.GameComponentsProviders;
 using Pulse.Content;
-using ReelEngine.Platform;
 using Solrivex.Machines.Slots.GameComponentsProviders;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
 using ReelEngine.DefaultGame.GameComponentsProviders;

@@ -1,11 +1,8 @@
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.Tweening;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Actions.InternalActions;
-using ReelEngine.DefaultGame.CommonActions;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using System.Linq;
@@ -46,7 +43,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             // Every reel index is added to the shared dictionary exactly once, so the count must
             // match the number of win tapes.
-            for (int i = 0; i < vrb.InternalConfig.ReelCount; i++)
+            for (int i = 0; i < _reelsEngine.InternalConfig.ReelCount; i++)
             {
                 var specialIconOnReelActions = new List<AbstractAction>();
                 if (i > 0)
@@ -66,7 +63,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         }));
                         // Stacking must wait until the previous reel has fully stopped, since its
                         // icons are replaced in place.
-                        specialIconOnReelActions.Add(new ConditionAction(() => vrb.IsReelStoped(curReel - 1)));
+                        specialIconOnReelActions.Add(new ConditionAction(() => _reelsEngine.IsReelStoped(curReel - 1)));
                         // Lazy, so the stacking action is created only when reached, after the
                         // reel has stopped.
                         specialIconOnReelActions.Add(new LazyAction(() => _stackedIconsComponent.StackIconsAndSpinWheel(info)));
@@ -78,7 +75,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         specialIconOnReelActions.Add(new FuncIntervalAction(() => {
                             _stackedIconsComponent.AllFeaturesComplete = false;
                         }));
-                        specialIconOnReelActions.Add(new ConditionAction(() => vrb.IsReelStoped(curReel - 1)));
+                        specialIconOnReelActions.Add(new ConditionAction(() => _reelsEngine.IsReelStoped(curReel - 1)));
                         specialIconOnReelActions.Add(new LazyAction(() => _stackedIconsComponent.StackWilds(info)));
                     }
                     
@@ -87,21 +84,21 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     specialIconOnReelActions.Add(new EmptyIntervalAction(_spinStopDelay));
                 }
 
-                if (vrd != null)
+                if (_reelStopActionProvider != null)
                 {
-                    specialIconOnReelActions.Add(vrd.BeforeReelStopActions[i]);
+                    specialIconOnReelActions.Add(_reelStopActionProvider.BeforeReelStopActions[i]);
                 }
 
                 specialIconOnReelActions.Add(Stop(i, _winTapes[i]));
 
-                if (vrd != null)
+                if (_reelStopActionProvider != null)
                 {
-                    specialIconOnReelActions.Add(vrd.AfterReelStopActions[i]);
+                    specialIconOnReelActions.Add(_reelStopActionProvider.AfterReelStopActions[i]);
                 }
 
-                if (vra != null)
+                if (_anticipationAnimationProvider != null)
                 {
-                    specialIconOnReelActions.Add(vra.AnticipationAction(i));
+                    specialIconOnReelActions.Add(_anticipationAnimationProvider.AnticipationAction(i));
                 }
 
                 _stopActionsByReel.Add(i, new SequenceAction(specialIconOnReelActions));
@@ -111,16 +108,16 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             }
 
             // Anticipation sounds are stopped only after every reel has stopped.
-            actions.Add(new ConditionAction(() => vrb.IsSlotStoped));
+            actions.Add(new ConditionAction(() => _reelsEngine.IsSlotStoped));
 
             if (_useSounds)
             {
                 actions.Add(new FuncIntervalAction(() =>
                 {
-                    for (int i = 0; i < vrc.AnticipationIcons.Length; i++)
+                    for (int i = 0; i < _anticipationConfig.AnticipationIcons.Length; i++)
                     {
-                        var icon = vrc.AnticipationIcons[i];
-                        foreach (var reel in vrc.AnticipationReels[i])
+                        var icon = _anticipationConfig.AnticipationIcons[i];
+                        foreach (var reel in _anticipationConfig.AnticipationReels[i])
                         {
                             _reelSounds.AnticipatorSound(icon, reel).Stop();
                         }

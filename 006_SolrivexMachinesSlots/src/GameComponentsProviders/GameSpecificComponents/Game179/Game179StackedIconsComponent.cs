@@ -37,7 +37,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 if (_totalBetController == null)
                 {
                     // The controller is resolved on first use and then cached.
-                    _totalBetController = von.GetService<ITotalBetControllerProvider>().Controller;
+                    _totalBetController = _container.GetService<ITotalBetControllerProvider>().Controller;
                 }
 
                 return _totalBetController;
@@ -267,7 +267,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 // The children are copied out before removal so they can still be
                                 // disposed afterwards.
                                 var list = ((Node)_golden_cleo_stm.FindById($"random_icon_{i - 1}")).Children.ToList();
-                                ((Node)_golden_cleo_stm.FindById($"random_icon_{i - 1}")).RemoveAllChildren(ComponentRemoveMode.Recursive);
+                                ((Node)_golden_cleo_stm.FindById($"random_icon_{i - 1}")).RemoveAllChildren(ComponentRemoveMode.Remove);
                                 foreach (var child in list)
                                 {
                                     child.Dispose();
@@ -342,7 +342,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         cur.Set(_reelsEngine.EntityEngine.GetComponentIndex("DrawableIndex"),info.SymbolId+(i-info.FirstReel)*4+j);
                     }
                 }
-            }, freeze: true));
+            }, doActionOnEnd: true));
             parList.Add(new EmptyIntervalAction(10));
             parList.Add(new FuncIntervalAction(
                 () =>
@@ -369,7 +369,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // This is the only place the flag is set back to true. If the sequence is cut
                 // short, it stays false.
                 AllFeaturesComplete = true;
-            }, freeze: true));
+            }, doActionOnEnd: true));
             return new SequenceAction(parList);
         }
 
@@ -417,7 +417,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         cur.Set(_reelsEngine.EntityEngine.GetComponentIndex("DrawableIndex"),info.SymbolId+(i-info.FirstReel)*4+j);
                     }
                 }
-            }, freeze: true));
+            }, doActionOnEnd: true));
             parList.Add(new EmptyIntervalAction(10));
             parList.Add(new FuncIntervalAction(
                 () =>
@@ -436,7 +436,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 node.Deinitialize();
                 node = null;
                 AllFeaturesComplete = true;
-            }, freeze: true));
+            }, doActionOnEnd: true));
             return new SequenceAction(parList);
         }
     }

@@ -23,7 +23,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         protected override bool ResponseEventTest(ResponseEvent<TResponse> re)
         {
            return 
-                        re.Response.ErrorLevel != ErrorLevel.Error
+                        re.Response.ErrorLevel != ErrorLevel.Critical
                         && re.Response.SpecialSymbolGroups != null 
                         && re.Response.SpecialSymbolGroups.Any(group => group.Type == "BonusWin")
                    || re.Response.IsFreeSpins && re.Response.FreeSpinsInfo.Event != "started";

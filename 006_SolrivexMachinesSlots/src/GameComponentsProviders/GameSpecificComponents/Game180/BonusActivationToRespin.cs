@@ -20,7 +20,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         protected override bool ResponseEventTest(ResponseEvent<TResponse> re)
         {
-            return re.Response.ErrorLevel != ErrorLevel.Error
+            return re.Response.ErrorLevel != ErrorLevel.Critical
                    && re.Response.IsFreeSpins && re.Response.FreeSpinsInfo.Event == "started";
         }
     }

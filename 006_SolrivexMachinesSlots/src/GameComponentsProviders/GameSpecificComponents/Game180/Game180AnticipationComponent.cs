@@ -6,8 +6,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
     using Pulse;
     using Pulse.Scene;
-    using Pulse.Scene.State;
-    using Pulse.State;
 
     using ReelEngine.DefaultGame.GameComponents;
     using ReelEngine.GameComponents;

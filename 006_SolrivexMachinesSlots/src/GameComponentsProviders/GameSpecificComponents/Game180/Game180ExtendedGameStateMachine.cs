@@ -8,7 +8,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using Pulse.Fsm;
 
     using ReelEngine;
-    using ReelEngine.Config;
     using ReelEngine.GameStateMachine;
     using ReelEngine.GameStateMachine.States;
     using ReelEngine.GameStateMachine.Transitions.Infra;

@@ -6,8 +6,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using global::Pulse;
     using global::Pulse.Entities;
     using global::Pulse.Scene;
-    using global::Pulse.Scene.State;
-    using global::Pulse.State;
     using global::ReelEngine;
     using global::ReelEngine.GameComponents;
     using global::ReelEngine.GameComponentsProviders;

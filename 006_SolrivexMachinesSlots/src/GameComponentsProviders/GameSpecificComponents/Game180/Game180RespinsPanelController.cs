@@ -8,7 +8,6 @@ using Solrivex.Machines.Slots.ReelsEngine.Actions.NodeActions;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.Econtouring;
 using Pulse.Entities;
 using Index = Pulse.Entities.Index;
 using Pulse.Scene;

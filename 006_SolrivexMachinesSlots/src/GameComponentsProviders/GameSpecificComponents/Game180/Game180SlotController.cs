@@ -2,7 +2,6 @@ using Solrivex.Common.Services;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.GameComponentsProviders;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game140.Actions;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game180.BonusFeatures;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
@@ -12,7 +11,6 @@ using Pulse.Actions.Interval;
 using Pulse.Scene;
 using ReelEngine.Actions.Infra;
 using ReelEngine.NetAPI;
-using ReelEngine.Slots.Common.GameResultBus;
 using System;
 
 

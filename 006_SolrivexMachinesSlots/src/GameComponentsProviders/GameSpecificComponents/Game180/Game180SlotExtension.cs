@@ -97,7 +97,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         _lobbyFacade.TriggerHandler,
                         "scene_mobile.scene",
                         "sound.scene",
-                            needCounting: true)),
+                            true)),
                 new ReusableComponent(
                     typeof(Game180WinAnimationProvider), c => new Game180WinAnimationProvider(c)),
                 new ReusableComponent(

@@ -6,10 +6,8 @@ using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 using Solrivex.Machines.Slots.SlotGameExtensions;
 using ReelEngine.DefaultGame;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.DefaultGame.GameExtensions.SlotCommonMechanics.SceneStateMachine.DefaultElementController;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
-using ReelEngine.Settings.Providers;
 using ITextPlatformAPI = ReelEngine.Settings.Providers.ITextPlatformAPI;
 
 

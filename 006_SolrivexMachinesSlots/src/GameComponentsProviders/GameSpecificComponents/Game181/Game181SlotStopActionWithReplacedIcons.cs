@@ -2,7 +2,6 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using ReelEngine.Actions;
-using ReelEngine.DefaultGame.CommonActions;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using System.Linq;
@@ -37,7 +36,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             var actions = new List<AbstractAction>();
             
-            for (int i = 0; i < vrb.InternalConfig.ReelCount; i++)
+            for (int i = 0; i < _reelsEngine.InternalConfig.ReelCount; i++)
             {
                 if (i > 0)
                 {
@@ -53,35 +52,35 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     actions.Add(new EmptyIntervalAction(_spinStopDelay));
                 }
 
-                if (vrd != null)
+                if (_reelStopActionProvider != null)
                 {
-                    actions.Add(vrd.BeforeReelStopActions[i]);
+                    actions.Add(_reelStopActionProvider.BeforeReelStopActions[i]);
                 }
 
                 actions.Add(Stop(i, _winTapes[i]));
 
-                if (vrd != null)
+                if (_reelStopActionProvider != null)
                 {
-                    actions.Add(vrd.AfterReelStopActions[i]);
+                    actions.Add(_reelStopActionProvider.AfterReelStopActions[i]);
                 }
 
-                if (vra != null)
+                if (_anticipationAnimationProvider != null)
                 {
-                    actions.Add(vra.AnticipationAction(i));
+                    actions.Add(_anticipationAnimationProvider.AnticipationAction(i));
                 }
             }
 
             // Anticipation sounds are stopped only after every reel has stopped.
-            actions.Add(new ConditionAction(() => vrb.IsSlotStoped));
+            actions.Add(new ConditionAction(() => _reelsEngine.IsSlotStoped));
 
             if (_useSounds)
             {
                 actions.Add(new FuncIntervalAction(() =>
                 {
-                    for (int i = 0; i < vrc.AnticipationIcons.Length; i++)
+                    for (int i = 0; i < _anticipationConfig.AnticipationIcons.Length; i++)
                     {
-                        var icon = vrc.AnticipationIcons[i];
-                        foreach (var reel in vrc.AnticipationReels[i])
+                        var icon = _anticipationConfig.AnticipationIcons[i];
+                        foreach (var reel in _anticipationConfig.AnticipationReels[i])
                         {
                             _reelSounds.AnticipatorSound(icon, reel).Stop();
                         }

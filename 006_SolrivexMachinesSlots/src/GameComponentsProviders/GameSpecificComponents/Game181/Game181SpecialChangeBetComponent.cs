@@ -9,8 +9,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using Pulse.Actions;
     using Pulse.Fsm;
     using Pulse.Scene;
-    using Pulse.Scene.State;
-    using Pulse.State;
 
     using ReelEngine;
     using ReelEngine.Actions;

@@ -14,17 +14,11 @@ using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using Sky.Actions.Interval;
-using ReelEngine.SlotMachine;
 using Solrivex.Machines.Slots.ReelsEngine;
 using Pulse.Actions;
 using Pulse.Scene;
 using Pulse.Fsm;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Actions.Linear;
-using ReelEngine.Fsm;
-using ReelEngine.PredefinedSpin;
-using ReelEngine.Translations.PlatformImplementations;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game181
 {

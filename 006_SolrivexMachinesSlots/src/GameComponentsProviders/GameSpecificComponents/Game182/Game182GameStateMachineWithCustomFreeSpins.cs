@@ -34,7 +34,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             // Responses at ErrorLevel.Pop are excluded so an error popup is not skipped by moving
             // on to short win lines.
-            return re.Response.IsFreeSpins && re.Response.ErrorLevel != ErrorLevel.Pop;
+            return re.Response.IsFreeSpins && re.Response.ErrorLevel != ErrorLevel.Critical;
         }
     }
 

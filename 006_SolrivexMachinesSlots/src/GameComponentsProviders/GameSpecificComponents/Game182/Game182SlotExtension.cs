@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Common.Services;
-using Solrivex.Features.Account.Common.Domain;
 using Solrivex.Machines.Slots.AnimationBasedGameEngine.DefaultGame.GameComponentProviders;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.GameComponents;
@@ -196,7 +195,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         new Dictionary<int, int> {{1, 3}}, null, "")),
                 new ReusableComponent(typeof(IGameResourcesProvider),
                     c => new SolrivexMobileGameResourcesProvider(c, c.GetService<ISlotContentManagerProvider>(),
-                        includeTutorial: false, includeInfo: false)),
+                        false, false)),
 
                 new ReusableComponent(typeof(GameConfigController),
                    c => new GameConfigController(c, new Func<string, int[][]>((freeSpinName) =>
@@ -258,7 +257,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }))),
 
                 new ReusableComponent(typeof(IGameStateMachineProvider), c => new Game182GameStateMachineWithCustomFreeSpinsProvider(c)),
-                new ReusableComponent(typeof(SoundConfigurationProvider), c => new SoundConfigurationProvider(spinSlot: false, spinButton: false, background: true)),
+                new ReusableComponent(typeof(SoundConfigurationProvider), c => new SoundConfigurationProvider(false, false, true)),
                 new ReusableComponent(typeof(IWinLineActionProvider), c => new Game114WinLineActionProvider(c)),
                 new ReusableComponent(typeof(IComplexWinLineActionProvider), c => new NWaysLineActionProvider(c, false)),
                 new ReusableComponent(typeof(ITotalBetControllerProvider), c => new Game94TotalBetControllerProvider(c)),
@@ -279,19 +278,19 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new ReusableComponent(typeof(JackpotConfiguredBetsController), c => new JackpotConfiguredBetsController(c)),
                 new ReusableComponent(typeof(IInitialReelsProvider), c => new InitialResponseReelsProvider(c, null)),
                 new ReusableComponent(typeof(ResponseConverterProvider), c => new JackpotsSpecGroupResponseConverterProvider(c)),
-                new ReusableComponent(typeof(Game94RebuyFreeSpinsCleaner), c => new Game94RebuyFreeSpinsCleaner(c, freeSpinsModeName: "freeRespin")),
+                new ReusableComponent(typeof(Game94RebuyFreeSpinsCleaner), c => new Game94RebuyFreeSpinsCleaner(c, fsMarker: "freeRespin")),
                 new ReusableComponent(typeof(ElementsStateController),
                     c => new ElementsStateController(c, new List<ElementControllingEntry>
                     {
-                        new ElementControllingEntry(new List<string>{"endFreeSpinsPopup"}, new List<string>{"reel_bg"}, excludeIfTrue:
+                        new ElementControllingEntry(new List<string>{"endFreeSpinsPopup"}, new List<string>{"reel_bg"}, condition:
                             () =>
                             {
                                 // The reel background takes "fs_recovery" at the end popup only
                                 // while the server reports a group switch inside free spins.
                                 ISpinResponse response = c.GetService<IGameStateMachineProvider>().GameStateMachine.CurrentResponse;
                                 return response.IsFreeSpins && response.FreeSpinsInfo.Event == "groupSwitched";
-                            }, optionalState:new List<string>{"fs_recovery"}),
-                        new ElementControllingEntry(new List<string>{"freeSpinRecovery"}, new List<string>{"reel_bg"}, excludeIfTrue:
+                            }, enteredStates:new List<string>{"fs_recovery"}, exitedStates: null),
+                        new ElementControllingEntry(new List<string>{"freeSpinRecovery"}, new List<string>{"reel_bg"}, condition:
                             () =>
                             {
                                 ISpinResponse response = c.GetService<IGameStateMachineProvider>().GameStateMachine.CurrentResponse;
@@ -299,8 +298,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 // the current group have been used. The recovery at UsedCount 0 is
                                 // handled by the "fs" entry below.
                                 return response.IsFreeSpins && response.FreeSpinsInfo.Name == "free" && response.FreeSpinsInfo.CurrentFreeSpinsGroup.UsedCount != 0;
-                            }, optionalState:new List<string>{"fs_recovery"}),
-                         new ElementControllingEntry(new List<string>{"freeSpinRecovery"}, new List<string>{"reel_bg"}, excludeIfTrue:
+                            }, enteredStates:new List<string>{"fs_recovery"}, exitedStates: null),
+                         new ElementControllingEntry(new List<string>{"freeSpinRecovery"}, new List<string>{"reel_bg"}, condition:
                             () =>
                             {
                                 ISpinResponse response = c.GetService<IGameStateMachineProvider>().GameStateMachine.CurrentResponse;
@@ -308,8 +307,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 // active, so its recovery uses "fs_resp_recovery" instead of
                                 // "fs_recovery".
                                 return response.IsFreeSpins && response.FreeSpinsInfo.Name == "freeRespin" && response.FreeSpinsInfo.FreeSpinGroups.Count == 2;
-                            }, optionalState:new List<string>{"fs_resp_recovery"}),
-                        new ElementControllingEntry(new List<string>{"beginFreeSpinsPopup", "freeSpinRecovery"}, new List<string>{"reel_bg"}, excludeIfTrue:
+                            }, enteredStates:new List<string>{"fs_resp_recovery"}, exitedStates: null),
+                        new ElementControllingEntry(new List<string>{"beginFreeSpinsPopup", "freeSpinRecovery"}, new List<string>{"reel_bg"}, condition:
                             () =>
                             {
                                 ISpinResponse response = c.GetService<IGameStateMachineProvider>().GameStateMachine.CurrentResponse;
@@ -318,16 +317,16 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 // used.
                                 return response.IsFreeSpins && response.FreeSpinsInfo.FreeSpinGroups.Count == 1 && response.FreeSpinsInfo.Name == "free" &&
                                        (response.FreeSpinsInfo.Event == "started" || response.FreeSpinsInfo.CurrentFreeSpinsGroup.UsedCount == 0);
-                            }, optionalState:new List<string>{"fs"}),
-                        new ElementControllingEntry(new List<string>{"beginFreeSpinsPopup", "freeSpin"}, new List<string>{"reel_bg"}, excludeIfTrue:
+                            }, enteredStates:new List<string>{"fs"}, exitedStates: null),
+                        new ElementControllingEntry(new List<string>{"beginFreeSpinsPopup", "freeSpin"}, new List<string>{"reel_bg"}, condition:
                             () =>
                             {
                                 ISpinResponse response = c.GetService<IGameStateMachineProvider>().GameStateMachine.CurrentResponse;
                                 // The same respin condition as the recovery entry above, here for
                                 // the begin popup and during spins.
                                 return response.IsFreeSpins && response.FreeSpinsInfo.Name == "freeRespin" && response.FreeSpinsInfo.FreeSpinGroups.Count == 2;
-                            }, optionalState:new List<string>{"fs_resp_recovery"}),
-                        new ElementControllingEntry(new List<string>{"endFreeSpinsPopup"}, new List<string>{"reel_bg"}, excludeIfTrue:
+                            }, enteredStates:new List<string>{"fs_resp_recovery"}, exitedStates: null),
+                        new ElementControllingEntry(new List<string>{"endFreeSpinsPopup"}, new List<string>{"reel_bg"}, condition:
                             () =>
                             {
                                 ISpinResponse response = c.GetService<IGameStateMachineProvider>().GameStateMachine.CurrentResponse;
@@ -336,42 +335,42 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 // Unlike the others, it does not check IsFreeSpins first.
                                 return response.FreeSpinsInfo.Name == "free" && response.FreeSpinsInfo.Event == "finished" ||
                                        response.FreeSpinsInfo.FreeSpinGroups.Count == 2 && response.FreeSpinsInfo.Name == "freeRespin" && response.FreeSpinsInfo.Event == "finished";
-                            }, optionalState:new List<string>{"end_fs"}),
-                        new ElementControllingEntry(new List<string>{"endFreeSpinsPopup"}, new List<string>{"table"}, excludeIfTrue:
+                            }, enteredStates:new List<string>{"end_fs"}, exitedStates: null),
+                        new ElementControllingEntry(new List<string>{"endFreeSpinsPopup"}, new List<string>{"table"}, condition:
                             () =>
                             {
                                 ISpinResponse response = c.GetService<IGameStateMachineProvider>().GameStateMachine.CurrentResponse;
                                 // The table returns to "regular" outside free spins or once any
                                 // phase reports "finished".
                                 return !response.IsFreeSpins || response.FreeSpinsInfo.Event == "finished";
-                            }, optionalState:new List<string>{"regular"}),
-                        new ElementControllingEntry(new List<string>{"beginFreeSpinsPopup", "freeSpinRecovery", "freeSpin"}, new List<string>{"table"}, excludeIfTrue:
+                            }, enteredStates:new List<string>{"regular"}, exitedStates: null),
+                        new ElementControllingEntry(new List<string>{"beginFreeSpinsPopup", "freeSpinRecovery", "freeSpin"}, new List<string>{"table"}, condition:
                             () =>
                             {
                                 ISpinResponse response = c.GetService<IGameStateMachineProvider>().GameStateMachine.CurrentResponse;
                                 // The table shows "fs" in every free phase except a one-group
                                 // "freeRespin", which the entry below sends back to "default".
                                 return response.IsFreeSpins && (response.FreeSpinsInfo.Name != "freeRespin" || response.FreeSpinsInfo.FreeSpinGroups.Count == 2);
-                            }, optionalState:new List<string>{"fs"}),
-                        new ElementControllingEntry(new List<string>{"beginFreeSpinsPopup", "freeSpinRecovery", "freeSpin"}, new List<string>{"table", "reel_bg"}, excludeIfTrue:
+                            }, enteredStates:new List<string>{"fs"}, exitedStates: null),
+                        new ElementControllingEntry(new List<string>{"beginFreeSpinsPopup", "freeSpinRecovery", "freeSpin"}, new List<string>{"table", "reel_bg"}, condition:
                             () =>
                             {
                                 ISpinResponse response = c.GetService<IGameStateMachineProvider>().GameStateMachine.CurrentResponse;
                                 // A "freeRespin" name with only one group keeps both the table and
                                 // the reel background in the default look.
                                 return response.IsFreeSpins && response.FreeSpinsInfo.Name == "freeRespin" && response.FreeSpinsInfo.FreeSpinGroups.Count == 1;
-                            }, optionalState:new List<string>{"default"}),
+                            }, enteredStates:new List<string>{"default"}, exitedStates: null),
                     })),
                 new ReusableComponent(typeof(ITotalWinControllerProvider), c => new Game99TotalWinControllerProvider(c)),
                 new ReusableComponent(typeof(IResponseProvider<ISpinResponse>), c => new SpinResponseProvider<JackPotsSpecGroupDTO, InternalJackpotsSpecGroup>(c, _gameParams, c.GetService<ISlotsApiService>())),
                 new ReusableComponent(typeof(IResponseProvider<ISlotMachineInfo>), c =>
                     new StartGameResponseProvider<JackPotsSpecGroupDTO, InternalJackpotsSpecGroup>(c, _gameParams, c.GetService<ISlotsApiService>())),
-                new ReusableComponent(typeof(DynamicDrawOrdersProvider), c => new DynamicDrawOrdersProvider(c, isRespins: true)),
+                new ReusableComponent(typeof(DynamicDrawOrdersProvider), c => new DynamicDrawOrdersProvider(c)),
                 new ReusableComponent(typeof(Game94StartFreeSpinsPopupProvider), c => new Game94StartFreeSpinsPopupProvider(c, c.GetService<ISlotContentManagerProvider>().GetStartFreeSpinContentManager())),
                 new ReusableComponent(typeof(EndFreeSpinsPopupProvider), c => new Game114EndFreeSpinsPopupProvider(c, c.GetService<ISlotContentManagerProvider>().GetEndFreeSpinContentManager())),
                 new ReusableComponent(typeof(FreeSpinsCompletionPopupProvider), c => new FreeSpinsCompletionPopupProvider(c, c.GetService<ISlotContentManagerProvider>().GetEndFreeSpinContentManager())),
                 new ReusableComponent(typeof(IStopSlotActionProvider), c => new Game114StopSlotActionProvider(c, true, true)),
-                new ReusableComponent(typeof(ISpinActionProvider), c => new Game94SpinActionProvider(c, addAnticipation: true)),
+                new ReusableComponent(typeof(ISpinActionProvider), c => new Game94SpinActionProvider(c, useSounds: true)),
                 new ReusableComponent(typeof(BaseSlotSoundController), c => new Game114ReelsEngineSlotSoundController(c,
                     new List<SlotSoundConfigEntry>
                     {

@@ -9,13 +9,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using System.Collections.Generic;
     using Pulse;
     using Pulse.Actions;
-    using Pulse.Actions.Easing;
     using Pulse.Actions.Interval;
     using reelengine.pcl;
-    using Solrivex.Common.Localization;
     using Solrivex.Common.Util;
     using Pulse.Scene;
-    using Pulse.Geometry;
     using Pulse.Entities;
     using ReelEngine.GameStateMachine;
     using ReelEngine.DefaultGame.GameComponents;
@@ -70,7 +67,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 if (_totalWinController == null)
                 {
-                    _totalWinController = von.GetService<ITotalWinControllerProvider>().Controller;
+                    _totalWinController = _container.GetService<ITotalWinControllerProvider>().Controller;
                 }
 
                 return _totalWinController;

@@ -9,7 +9,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
     using reelengine.pcl.src.GameComponents;
 
-    using Solrivex.Machines.Slots.GameComponentsProviders.ES2;
 
     /// <summary>
     /// Feeds symbols to spinning reels. Long icons are encoded as id*100+part, so 302 is part 2 of

@@ -4,13 +4,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using ReelEngine.DefaultGame.GameComponentsProviders;
     using ReelEngine.GameComponents;
     using ReelEngine.GameStateMachine;
-    using ReelEngine.GameComponents.DefaultGame;
     using ReelEngine.NetAPI;
     using Pulse;
     using ReelEngine.DefaultGame.GameComponents;
     using ReelEngine.GameComponentsProviders;
 
-    using Solrivex.Machines.Slots.GameComponentsProviders.ES2;
 
     public class Game183LongStoppingIconsEnumeratorProvider : GameComponentProvider, IIconsEnumeratorProvider
     {

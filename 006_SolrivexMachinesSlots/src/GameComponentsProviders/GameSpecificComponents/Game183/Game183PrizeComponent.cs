@@ -52,7 +52,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             // The controller is looked up on first use and cached, so the lookup does not happen
             // in the constructor.
-            get { return _totalWinController ?? (_totalWinController = von.GetService<ITotalWinControllerProvider>().Controller); }
+            get { return _totalWinController ?? (_totalWinController = _container.GetService<ITotalWinControllerProvider>().Controller); }
         }
 
 

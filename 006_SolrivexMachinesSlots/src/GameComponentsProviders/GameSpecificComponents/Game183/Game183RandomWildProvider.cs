@@ -11,7 +11,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using Pulse.Actions.Interval;
     using reelengine.pcl;
     using Pulse.Scene;
-    using Pulse.Geometry;
     using System.Linq;
     using Pulse.Entities;
     using reelengine.pcl.src.DefaultGame.GameComponentsProviders;

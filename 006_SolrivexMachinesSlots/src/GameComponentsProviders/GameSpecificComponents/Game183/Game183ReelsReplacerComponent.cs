@@ -11,11 +11,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 	using ReelEngine.GameComponentsProviders;
 	using ReelEngine.GameStateMachine;
 	using ReelEngine.NetAPI;
-	using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game184.Symbols;
-	using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game184.Views.Reels.BottomLine;
-	using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game184.Views.Reels.TopLine;
 	using global::reelengine.pcl.src.GameComponentsProviders;
-	using ReelEngine.Animation;
 
 	using Pulse.Scene;
 

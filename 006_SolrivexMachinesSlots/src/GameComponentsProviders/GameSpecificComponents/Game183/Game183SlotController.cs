@@ -5,7 +5,6 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Fsm;
 using ReelEngine.GameComponents;
 using reelengine.pcl.src.GameComponentsProviders;
 using System;

@@ -98,7 +98,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     /// </summary>
     public override void ClearSymbols() {
       foreach (var tNode in _usedNodes.Values) {
-        tNode.Parent.RemoveChild(tNode, ComponentRemoveMode.All);
+        tNode.Parent.RemoveChild(tNode, ComponentRemoveMode.Remove);
         tNode.StateMachine.SwitchToState("default");
         tNode.Dispose();
       }
@@ -113,7 +113,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
     private void ClearUsedScene(int reel) {
       if (_usedNodes.TryGetValue(reel, out var tNode)) {
-        tNode.Parent.RemoveChild(tNode, ComponentRemoveMode.All);
+        tNode.Parent.RemoveChild(tNode, ComponentRemoveMode.Remove);
         tNode.StateMachine.SwitchToState("default");
         tNode.Dispose();
         _usedNodes.Remove(reel);

@@ -22,8 +22,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 	using GameComponentsProviders.IconStopbehaviors;
 	using GameComponentsProviders.WinLines;
 	using ReelEngine.GameComponents;
-	using SingleScene.Constants;
-	using Utils;
 
 	/// <summary>
 	/// Wraps the free-spins and recovery enter actions so the intro or respin animation plays

@@ -1,16 +1,7 @@
 using Pulse;
-using Solrivex.Common.Configuration;
-using Solrivex.Common.Currency;
-using Solrivex.Common.GoodLuck;
 using Solrivex.Common.Resources;
 using Solrivex.Common.View;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.Common.IconSelector;
-using Solrivex.Machines.Slots.Common.Interfaces;
-using Solrivex.Machines.Slots.Common.PayTable;
-using Solrivex.Machines.Slots.Common.RouletteBonus.Botton;
-using Solrivex.Machines.Slots.Common.Views;
-using ReelEngine.Common;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.GameStateMachine.States;

@@ -5,7 +5,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game184.Helpers;
     using Pulse;
     using ReelEngine.NetAPI;
-    using SingleScene.Constants;
 
     using Constants;
     using GameComponentsProviders.IconStopbehaviors;

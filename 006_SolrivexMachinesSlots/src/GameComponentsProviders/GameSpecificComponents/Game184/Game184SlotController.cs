@@ -3,16 +3,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using System;
     using System.Linq;
     using BaseViews;
-    using Common.Services;
-    using Common.Views.Environment;
-    using Common.Utils;
-    using CommonServices.Factory;
     using ExtendedComponents;
-    using Game176.Wilds.PostWinAnimations;
     using Pulse;
     using Pulse.Actions;
     using ReelEngine.Actions.Infra;
-    using Common.Features;
     using Slots.Common.Footer.Controllers;
     
     /// <summary>

@@ -4,13 +4,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using Pulse;
     using Pulse.Content;
     using Pulse.Fsm;
-    using Common.Features;
     using BaseViews;
-    using Common.ResourcesManagment;
-    using Common.Views.Environment;
-    using CommonServices.Factory;
     using ExtendedComponents;
-    using ExtendedComponents.IconsLabel;
     using ExtendedComponents.RespinsStateMachineTransitions;
     using Game144.ComponentOverrides;
     using Game180;
@@ -26,14 +21,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using GameComponentsProviders;
     using GameComponentsProviders.IconStopbehaviors;
     using GameComponentsProviders.IconWithValues;
-    using GameStateMachine.Transitions.Base;
-    using GameStateMachine.Transitions.Infra;
-    using MinigameEngine.Views;
-    using MinigameEngine.Views.Environment;
     using Respins;
     using reelengine.pcl.src.GameComponentsProviders;
-    using Slots.Common.IconsLabel;
-    using Common.SceneDecorators;
     using Game184.SlotActions;
     using Game184.ScissorIconsNode;
     using ReelEngine.DefaultGame.GameComponentsProviders;
@@ -42,12 +31,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using ReelEngine.GameStateMachine.Events;
     using SlotGameExtensions;
     using ReelEngine.NetAPI;
-    using Common.Utils;
-    using GameStateMachine.Transitions;
-    using Slots.GameComponentsProviders.ExtendedComponents.BeginFreeSpinsPopup;
     using Game184.StartFreeSpinsPopup;
-    using Game184.FreeSpinsFeature;
-    using AnticipationAnimation;
 
     
     /// <summary>
@@ -118,7 +102,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 new List<string>{ "beginFreeSpinsPopup", "freeSpinRecovery", "freeSpin"}, 
                                 new List<string>{ "reel_bg"}, 
                                 new List<string>{ "default"}, 
-                                condition: () => 
+                                exitedStates: null, condition: () => 
                                 {
                                     // Default reel background is kept for a "freeRespin" round
                                     // with a single group, that is, respins not nested inside free
@@ -133,7 +117,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 new List<string>{ "freeSpinRecovery" }, 
                                 new List<string>{ "reel_bg"}, 
                                 new List<string>{ "fs"},
-                                condition: () => 
+                                exitedStates: null, condition: () => 
                                 {
                                     // && binds tighter than ||, so this reads as (freeRespin with
                                     // two groups) or (free with one group); the second half does
@@ -148,19 +132,19 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 new List<string>{"beginFreeSpinsPopup" }, 
                                 new List<string>{ "reel_bg"}, 
                                 new List<string>{ "fs"},
-                                condition: () => 
+                                exitedStates: null, condition: () => 
                                 {
                                     // Free-spins background is applied 1000 ms after the begin
                                     // popup, for a plain "free" round with one group.
                                     var response = c.GetService<IGameStateMachineProvider>().GameStateMachine.CurrentResponse;
                                     return response.IsFreeSpins && response.FreeSpinsInfo.FreeSpinGroups.Count == 1 &&
                                            response.FreeSpinsInfo.Name == "free";
-                                }, delay:1000
+                                }, delayBeforeState: 1000
                             ),
                             new ElementControllingEntry(new List<string>{"endFreeSpinsPopup" }, 
                                 new List<string>{ "reel_bg"}, 
                                 new List<string>{ "default"},
-                                 condition: () => 
+                                 exitedStates: null, condition: () => 
                                 {
                                     // Back to the default background after the end popup when
                                     // either plain free spins finish or respins nested in free
@@ -169,20 +153,20 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                     return response.FreeSpinsInfo.Name == "free" && response.FreeSpinsInfo.Event == "finished" ||
                                            response.FreeSpinsInfo.FreeSpinGroups.Count == 2 && 
                                            response.FreeSpinsInfo.Name == "freeRespin" && response.FreeSpinsInfo.Event == "finished";
-                                }, delay:1000
+                                }, delayBeforeState: 1000
                             ),
                             new ElementControllingEntry( 
                                 new List<string>{ "regularSpin"}, 
                                 new List<string>{ "reel_bg"}, 
-                                condition: () => true,
-                                exceptConditionStates: new List<string>{"default"}
+                                exitedStates: null, condition: () => true,
+                                enteredStates: new List<string>{"default"}
                             )
                         })
                 ),
                 
                 new ReusableComponent(typeof(EndFreeSpinsPopupProvider), c =>
                     new Game184ExtendedEndFreeSpinsPopupProvider(c, c.GetService<ISlotContentManagerProvider>().GetEndFreeSpinContentManager(), 
-                        "scene_mobile.scene", byState: true, byEvent: true, byStateAndEvent: false, new string[]{"freeRespin"})),
+                        "scene_mobile.scene", true, true, false, new string[]{"freeRespin"})),
                 
                 new ReusableComponent(typeof(Game184PreFreeSpinsFeatureProvider), c => new Game184PreFreeSpinsFeatureProvider(c)),
                 
@@ -203,7 +187,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 ),
                 
                 new ReusableComponent(typeof(Game184RespinCounterController),
-                    c => new Game184RespinCounterController(c, upDelay: 1000, byEvents: false)
+                    c => new Game184RespinCounterController(c, 1000, false)
                 ),
                 
                 new ReusableComponent(typeof(IRespinIconsReplacer),
@@ -211,7 +195,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 ),
                 
                 new ReusableComponent(typeof(SingleSceneIconStopBehaviourProvider),
-                    c => new Game184SingleSceneIconStopBehaviourWithFsSupportProvider(c, disableScissorDuringSTB: _slotParams.DisableScissorDuringSTB)
+                    c => new Game184SingleSceneIconStopBehaviourWithFsSupportProvider(c, disableSingleSpinningDuringStb: _slotParams.DisableScissorDuringSTB)
                 ),
                 
                 new ReusableComponent(typeof(IIconsEnumeratorProvider),
@@ -232,7 +216,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 
                 new ReusableComponent(typeof(StartFreeSpinsPopupProvider), c =>
                     new Game184ExtendedStartFreeSpinsPopupProvider(c, c.GetService<ISlotContentManagerProvider>().GetStartFreeSpinContentManager(), 
-                        "scene_mobile.scene", true, false, false, canSkipStartFreeSpins: true, autoSkipData: true)),
+                        "scene_mobile.scene", true, false, false, true, true)),
                 
                 new ReusableComponent(typeof(Game184SlotController), c => new Game184SlotController(c)),
                 
@@ -255,7 +239,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new ReusableComponent(typeof(ISelectiveJackPotPopupProvider), c =>
                     new SelectiveMultiJackPotPopupProvider(c,
                         c.GetService<ISlotContentManagerProvider>().GetRootContentManager().GetById("slot").GetById("jackpot.zip"), "scene_mobile.scene",
-                        canSkipJackPot: true, autoSkipData: true, minJackpotValue: 0, delay: 2000, sizeEqualParent: true)
+                        true, true, 0, 2000)
                 ),
                 
                 new ReusableComponent(typeof(ISpinViewConditionComponent), 

@@ -3,7 +3,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using Pulse;
     using Pulse.Actions;
     using Pulse.Actions.Interval;
-    using ReelEngine.Actions.Common;
     using ReelEngine.Actions.Infra;
     using ReelEngine.GameStateMachine;
     using ReelEngine.NetAPI;
@@ -11,21 +10,17 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using System.Collections.Generic;
     using System.Linq;
 
-    using Actions;
     using BonusFeatures;
     using Constants;
     using Connect;
-    using Extensions;
     using Game176;
     using Game178;
-    using Solrivex.Common.Extensions;
     using Solrivex.Common.Services;
     using Solrivex.Machines.Slots.Common.Footer.Controllers;
     using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
     using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game184.Helpers;
     using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game184.Respins;
     using Solrivex.Machines.Slots.ReelsEngine.Actions.EntityActions;
-    using Solrivex.Machines.Slots.Utils;
 
     public class Game184WinAnimationProvider : ExtendedSlotGameComponentProvider
     {

@@ -3,17 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Pulse;
-using Pulse.Scene.Interaction;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.Actions.Easing;
-using Pulse.Math;
 using Pulse.Scene;
 using Pulse.Entities;
 using Pulse.Renderers;
-using Pulse.Components.Default;
-using Pulse.Sw;
-using Pulse.Hw;
 
 
 using ReelEngine.GameComponentsProviders;
@@ -23,12 +17,9 @@ using ReelEngine.GameComponents;
 using ReelEngine;
 using ReelEngine.NetAPI;
 using ReelEngine.GameStateMachine;
-using ReelEngine.Renderers;
-using ReelEngine.Renderers.Default;
 using reelengine.pcl;
 using reelengine.pcl.src.DefaultGame.GameComponents;
 using Solrivex.Machines.Slots.ReelsEngine;
-using Solrivex.Common.Messaging;
 using Solrivex.Common.Util;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 
@@ -46,7 +37,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			{
 				if(_totalWinController == null)
 				{
-					_totalWinController = von.GetService<ITotalWinControllerProvider>().Controller;
+					_totalWinController = _container.GetService<ITotalWinControllerProvider>().Controller;
 				}
 				return _totalWinController;
 			}

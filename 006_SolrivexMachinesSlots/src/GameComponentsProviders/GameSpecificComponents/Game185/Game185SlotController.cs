@@ -1,23 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Machines.Slots.FoolExtendedComponents.FreeSpins;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.DynamicWinComponent;
-using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.ExtendedGameStateMachineComponents;
 using Pulse;
 using Pulse.Actions;
-using Pulse.Actions.Flow;
 using Pulse.Actions.Interval;
 using ReelEngine;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Components.Popup;
 using ReelEngine.GameComponents;
-using ReelEngine.GameStateMachine.Transitions.ExtendedTransitions;
 using ReelEngine.GameStateMachine.Transitions.Infra;
-using ReelEngine.GameStateMachine.Transitions.RegularTransitions;
-using ReelEngine.GameStateMachine.Transitions.StateMachineTransition;
 using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game185

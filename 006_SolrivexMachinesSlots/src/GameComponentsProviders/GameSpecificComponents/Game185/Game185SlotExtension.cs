@@ -14,7 +14,6 @@ using ReelEngine;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.GameStateMachine.Transitions.Infra;
-using ReelEngine.GameStateMachine.Transitions.StateMachineTransition;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game185
 {

@@ -42,9 +42,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // NeedRestart forces a full restart of the current machine so the purchased respin
                 // state gets loaded.
                 await _flowCoordinator.ExecuteFlow(new FlowDescription("StartMachine",
-                    new FlowActionDescription("StartMachine",
-                        machineId: _slotSession.GameId,
-                        additionalParameters: new Dictionary<string, object>() { { "NeedRestart", true } })));
+                    new FlowActionDescription("StartMachine", null,
+                        _slotSession.GameId,
+                        new Dictionary<string, object>() { { "NeedRestart", true } })));
             }
         }
     }

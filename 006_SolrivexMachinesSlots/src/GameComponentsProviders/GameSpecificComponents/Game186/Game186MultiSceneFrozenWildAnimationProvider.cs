@@ -9,7 +9,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using ReelEngine.Actions.Infra;
     using ReelEngine.GameComponents;
     using ReelEngine.GameComponentsProviders;
-    using ReelEngine.GameObjects;
     using ReelEngine.NetAPI;
     using ReelEngine.Utils;
     using Pulse.Actions;

@@ -31,9 +31,6 @@ using ReelEngine.DefaultGame.GameComponentsProviders;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game111;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineActionProviders;
-using ReelEngine.NetAPI.DefaultGame;
-using Solrivex.Machines.Slots.GameComponentsProviders.RebuyFreeSpins;
-using ReelEngine.DefaultGame.GameComponentsProviders.DefaultReelEngineComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game186
 {
@@ -150,9 +147,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new ReusableComponent(typeof(ElementsStateController), c => new ElementsStateController(c, new List<ElementControllingEntry>
                 {
                     new ElementControllingEntry(new List<string>{ "endFreeSpinsPopup" }, new List<string> { "table", "reel_bg" },
-                        hideStates: new List<string> { "regular", "default" }, isRequiredFunc: () => { var response = c.GetService<IGameStateMachineProvider>().GameStateMachine.CurrentResponse; return !response.IsFreeSpins || response.FreeSpinsInfo.Event == "finished"; }),
+                        enteredStates: new List<string> { "regular", "default" }, exitedStates: null, condition: () => { var response = c.GetService<IGameStateMachineProvider>().GameStateMachine.CurrentResponse; return !response.IsFreeSpins || response.FreeSpinsInfo.Event == "finished"; }),
                     new ElementControllingEntry(new List<string>{ "beginFreeSpinsPopup", "freeSpinRecovery", "freeSpin" }, new List<string> { "table", "reel_bg" },
-                        hideStates: new List<string> { "fs" }, isRequiredFunc: () => { 
+                        enteredStates: new List<string> { "fs" }, exitedStates: null, condition: () => { 
                             var response = c.GetService<IGameStateMachineProvider>().GameStateMachine.CurrentResponse;
                             // Both casings are checked because Contains is case-sensitive;
                             // "freeRespin" matches only the capitalised form, so plain free spins
@@ -160,7 +157,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             return response.IsFreeSpins && !response.FreeSpinsInfo.Name.Contains("respin") && !response.FreeSpinsInfo.Name.Contains("Respin");
                         }),
                     new ElementControllingEntry(new List<string>{ "beginFreeSpinsPopup", "freeSpinRecovery", "freeSpin" }, new List<string> { "table", "reel_bg" },
-                        hideStates: new List<string> { "default" }, isRequiredFunc: () => { 
+                        enteredStates: new List<string> { "default" }, exitedStates: null, condition: () => { 
                             var response = c.GetService<IGameStateMachineProvider>().GameStateMachine.CurrentResponse;
                             // The opposite test to the entry above, so during a free-spin response
                             // exactly one of these two entries applies, choosing between the "fs"

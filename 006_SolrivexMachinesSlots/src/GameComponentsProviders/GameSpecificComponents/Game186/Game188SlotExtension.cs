@@ -15,12 +15,10 @@ using Pulse.Actions;
 using Pulse.Content;
 using Pulse.Fsm;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.DefaultGame.Reels.Replacers;
 using ReelEngine.GameComponents;
 using ReelEngine.GameStateMachine.Transitions;
 using ReelEngine.GameStateMachine.Transitions.Infra;
 using ReelEngine.NetAPI;
-using ReelEngine.NetAPI.Response;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game186
 {

@@ -1,16 +1,10 @@
-using Solrivex.Common.Services.Pool;
 using Solrivex.Machines.Slots.GameComponents;
-using Solrivex.Machines.Slots.GameComponentsProviders.VoiceComponents;
 using Pulse.Actions;
 using Pulse.Utils;
-using Pulse.Services;
 using ReelEngine;
-using ReelEngine.AnimatedSymbols;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Actions.Interval;
 using ReelEngine.GameComponents;
-using ReelEngine.GameComponents.ScriptComponents;
 using System.Collections.Generic;
 using reelengine.pcl;
 using ReelEngine.NetAPI;

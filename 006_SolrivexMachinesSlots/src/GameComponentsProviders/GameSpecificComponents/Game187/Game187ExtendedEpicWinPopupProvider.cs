@@ -1,6 +1,5 @@
 using Solrivex.Features.Triggers.Services;
 using Solrivex.Machines.Slots.Common.Analytics;
-using Solrivex.Machines.Slots.Common.Popups.Managers;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using Solrivex.Machines.Slots.GameComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders;
@@ -9,7 +8,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game112;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game161;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176;
-using Solrivex.Machines.Slots.GameContext;
 using Pulse;
 using Pulse.Content;
 using Pulse.Scene;

@@ -61,7 +61,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			{
 				if (_totalWinController == null)
 				{
-					_totalWinController = von.GetService<ITotalWinControllerProvider>().Controller;
+					_totalWinController = _container.GetService<ITotalWinControllerProvider>().Controller;
 				}
 
 				return _totalWinController;
@@ -99,7 +99,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			_holder_txt = _gameNode.FindById("holder_txt");
 			_jackpotAnim = _gameNode.FindById("jackpotAnim");
 			
-			_fallingPrizes = vom.LoadNodeFromContentManagerByAspect(featureContentManager, "scene.scene");
+			_fallingPrizes = _contentManagerProvider.LoadNodeFromContentManagerByAspect(featureContentManager, "scene.scene");
 			_gameNode.FindById("anim_icons_holder").AddChild(_fallingPrizes);
 
 			_iconResourceProvider = container.GetService<IIconResourceProvider>() as IMultiSceneIconResourceProvider;
@@ -587,7 +587,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				
 				actions.Add(new FuncIntervalAction(() =>
 				{
-					vop.FindById("fade_static_icons").StateMachine.SendEvent(new ParamEvent<string>("anim"));
+					_slotNode.FindById("fade_static_icons").StateMachine.SendEvent(new ParamEvent<string>("anim"));
 					foreach (var entity in entities)
 					{
 						_reelsEngine.StartAnimation(entity, "anim");
@@ -609,7 +609,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					{
 						_reelsEngine.StopAnimation(entity, "anim");
 					}
-					vop.FindById("fade_static_icons").StateMachine.SendEvent(new ParamEvent<string>("default"));
+					_slotNode.FindById("fade_static_icons").StateMachine.SendEvent(new ParamEvent<string>("default"));
 					_iconSoundModel.GetIconSound(0).Stop();
 
 				}));

@@ -8,12 +8,9 @@ using Pulse.Actions.Interval;
 using Pulse.Components;
 using Pulse.Content;
 using Pulse.Events;
-using Pulse.Extensions;
 using Pulse.Scene;
 using ReelEngine.Actions;
-using ReelEngine.Model;
 using ReelEngine.NetAPI;
-using reelengine.pcl.src.Model;
 using IAnticipationConfig = ReelEngine.GameConfig.IAnticipationConfig;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game187 { 
@@ -116,7 +113,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
               else {
                 places.Add(new FuncIntervalAction(() => {
                   foreach (var symbol in _symbols) {
-                    _reelSoundModel.AnticipatorSound(symbol.Key).Stop();
+                    _reelSoundModel.AnticipatorSound(symbol.Key, 0).Stop();
                   }
                 }));
                 places.Add(new FuncIntervalAction(() => { RemoveCurrentScene(symbol.Key, reel); }));
@@ -144,7 +141,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             }
             
             startActions.Add(new FuncIntervalAction(() => {
-              _reelSoundModel.AnticipatorSound(symbol.Key).Stop();
+              _reelSoundModel.AnticipatorSound(symbol.Key, 0).Stop();
             }));
           }
         }
@@ -185,7 +182,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
        // No symbol can still win here, so every anticipator sound is stopped.
        return new FuncIntervalAction(() => {
           foreach (var symbol in _symbols) {
-            _reelSoundModel.AnticipatorSound(symbol.Key).Stop();
+            _reelSoundModel.AnticipatorSound(symbol.Key, 0).Stop();
           }
         });
     }

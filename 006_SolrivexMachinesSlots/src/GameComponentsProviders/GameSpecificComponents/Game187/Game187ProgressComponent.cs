@@ -9,21 +9,13 @@ using reelengine.pcl;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.NetAPI;
-using Pulse.Actions.Int;
 using Pulse.Actions.Interval;
 using Pulse.Content;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
-using Solrivex.Machines.Common.Grid.Slots.GameComponentsProviders.FlashCash.SpinPrice;
-using Solrivex.Machines.Slots.GameComponentsProviders.FlashCash;
-using Solrivex.Machines.Slots.Common.Animations;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.BonusComponents;
-using Solrivex.Machines.Slots.GameComponentsProviders.ProgressComponents;
-using Solrivex.Common.Services.Pool;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game110;
 using ReelEngine.Actions.Infra;
-using ReelEngine.GameComponents.ScriptComponents;
-using ReelEngine.NetAPI.Custom;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game187
 {

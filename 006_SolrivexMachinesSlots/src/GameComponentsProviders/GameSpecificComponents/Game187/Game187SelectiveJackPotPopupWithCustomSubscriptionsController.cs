@@ -1,4 +1,3 @@
-using Solrivex.Machines.Slots.Common.GameBackground;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.DynamicWinComponent;
 using Pulse;
@@ -9,7 +8,6 @@ using ReelEngine.NetAPI;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using ReelEngine.GameStateMachine;
-using ReelEngine.DefaultGame.GameComponentsProviders.ReelGames;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using Pulse.Scene;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Features.Infrastructure;
 using Solrivex.Machines.Slots.ReelsEngine.Actions.NodeActions;
 using Pulse;
 using Pulse.Actions;
@@ -15,7 +14,6 @@ using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.NetAPI.Events;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
 

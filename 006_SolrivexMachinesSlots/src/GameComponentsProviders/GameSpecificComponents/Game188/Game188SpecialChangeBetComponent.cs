@@ -4,7 +4,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Gam
 using Pulse;
 using Pulse.Actions;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.ReelAreaLayouting;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game188
 {

@@ -13,9 +13,6 @@ using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.Resource;
-using ReelEngine.Scene.StateMachines;
-using ReelEngine.Sound;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
@@ -23,7 +20,6 @@ using Pulse.Components;
 using Pulse.Entities;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Scene.States;
 using reelengine.pcl;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.src.GameComponentsProviders;
@@ -276,7 +272,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// the node may have been scaled while shown.
         /// </summary>
         public void Remove() {
-            Node.Parent.RemoveChild(Node, ComponentRemoveMode.FullReset);
+            Node.Parent.RemoveChild(Node, ComponentRemoveMode.Remove);
             Node.StateMachine.SendEvent(new ParamEvent<string>("default"));
 
             Node.TransformModel.Scale = new Vector2D(1f, 1f);

@@ -9,7 +9,6 @@ using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.GameStateMachine.CommonStates;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
 
@@ -130,7 +129,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private void ClearPlaceholder(int reel)
         {
             var holder = GetHolder(reel);
-            holder.RemoveAllChildren(ComponentRemoveMode.DontKeepReferences);
+            holder.RemoveAllChildren(ComponentRemoveMode.Dispose);
         }
 
         public AbstractAction ResetProgress()

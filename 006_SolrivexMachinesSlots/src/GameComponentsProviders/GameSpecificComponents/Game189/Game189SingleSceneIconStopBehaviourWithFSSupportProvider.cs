@@ -3,7 +3,6 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
-using Pulse.Gui;
 using Pulse.Scene;
 using ReelEngine.Actions;
 using ReelEngine.GameComponentsProviders;

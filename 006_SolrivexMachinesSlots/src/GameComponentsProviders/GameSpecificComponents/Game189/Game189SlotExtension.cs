@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.FreeFallReelsEngine;
-using Solrivex.Machines.Slots.GameComponentsProviders.CollapseComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders.CollapseGameComponentProviders;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.DynamicWinComponent;
@@ -64,7 +63,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new ReusableComponent(typeof(IStopSlotActionProvider), c => new FreeFallStopSlotActionProviderV2(c)),
                 new ReusableComponent(typeof(ISpinActionProvider), c => new FreeFallSpinActionProviderV2(c)),
                 new ReusableComponent(typeof(IIconsSoundModelProvider), c => new FreeFallIconsSoundModelProvider(c)),
-                new ReusableComponent(typeof(SoundConfigurationProvider), c => new SoundConfigurationProvider(hasReelFreefallSound: false, isMobile: false, hasMaskAnimationLogic: true, hasDifferentStopSoundsPanel: false, useCollapseSoundModel: true, hasCollapseIconHitSound: false, playBonusAccordingToPositions: 0, useDynamicWinSound: true)),
+                new ReusableComponent(typeof(SoundConfigurationProvider), c => new SoundConfigurationProvider(false, false, true, false, true, false, 0, true)),
                 new ReusableComponent(typeof(ResponseConverterProvider), c => new CollapseResponseConverterProvider(c)),
                 new ReusableComponent(typeof(IFallDelayLogicProvider), c => new Game189BaseFallDelayLogicProvider(c)),
                 new ReusableComponent(typeof(Game189SlotController), c => new Game189SlotController(c)),

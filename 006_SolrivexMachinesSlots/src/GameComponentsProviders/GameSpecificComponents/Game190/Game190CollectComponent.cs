@@ -7,10 +7,8 @@ using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 using MetroLog;
 using Pulse;
 using Pulse.Actions;
-using Pulse.Actions.ExtendedActions;
 using Pulse.Actions.Interval;
 using Pulse.Components;
-using Pulse.Scene.ExtendedNodeComponents.Label;
 using ReelEngine.Actions;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.GameComponentsProviders;
@@ -46,7 +44,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             const string sceneName = "feature.scene";
             // The scene is loaded only to read the length of its "anim" state and is disposed
             // straight away; each credit flight loads its own copy by the same name.
-            var scene = _flyActionHelper.LoadSceneToSlot(sceneName, createLabel: true, zIndexAdd: 100000);
+            var scene = _flyActionHelper.LoadSceneToSlot(sceneName, drawOrder: 100000);
             _animDuration = scene.GetStateDuration("anim");
 
             scene.TransformModel.Scale = new Vector2D(1,1);
@@ -93,7 +91,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     animPosition = _flyActionHelper.GetStartMovingScenePosition(position, iconCenter);
                 }
-                result =  _flyActionHelper.CollectFromMachineHolderToHud(animPosition, symbolPrize.TotalJackPotWin.Value, false, true, sceneName: "feature.scene");
+                result =  _flyActionHelper.CollectFromMachineHolderToHud(animPosition, symbolPrize.TotalJackPotWin.Value, false, true, featureSceneName: "feature.scene");
             }
             else
             {

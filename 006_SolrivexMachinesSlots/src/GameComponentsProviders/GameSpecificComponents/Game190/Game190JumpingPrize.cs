@@ -1,5 +1,3 @@
-using Solrivex.Features.GameSessions;
-using Solrivex.Features.GameSessions.Events;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Quest;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game172;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game178;
@@ -18,7 +16,6 @@ using ReelEngine.NetAPI;
 using reelengine.pcl;
 using reelengine.pcl.ISlotGame;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
-using reelengine.pcl.src.DefaultGame.GameStateMachine.FunctionalityActions;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.Actions.Infra;
 using System.Collections.Generic;

@@ -1,6 +1,4 @@
-using Solrivex.Common.Content;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game183.Wild;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game190.FreeSpinsPopup;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game190.Map;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game190.StartFreeSpinsPopup;
@@ -14,14 +12,11 @@ using ReelEngine.GameStateMachine.Transitions.Infra;
 using ReelEngine.NetAPI;
 using Pulse.Content;
 using ReelEngine.GameComponents;
-using ReelEngine.Behaviours;
 using System.Linq;
-using ReelEngine.PopupsContentLoader.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
 using System;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game184.Jackpot;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game188.Wild;
-using Solrivex.Common.ResourceManager;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game188;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game190

@@ -4,7 +4,6 @@ using System.Linq;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Quest;
 using Solrivex.Machines.Slots.ReelsEngine.Actions;
 using Solrivex.Machines.Slots.ReelsEngine.Actions.NodeActions;
-using Solrivex.Machines.Slots.ReelsEngine.Tweening;
 using Solrivex.Common.Util;
 using Pulse;
 using Pulse.Actions.Interval;

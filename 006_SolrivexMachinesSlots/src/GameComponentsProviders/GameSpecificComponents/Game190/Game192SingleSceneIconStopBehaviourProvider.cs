@@ -4,9 +4,7 @@ using System.Linq;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game178;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game192;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game192.SlotApi;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game326;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
-using Solrivex.Machines.Slots.GameComponentsProviders.InvokeActionFactories;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
@@ -17,7 +15,6 @@ using ReelEngine;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.GameComponentsProviders.DefaultGame;
 
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using ReelEngine.DefaultGame.GameComponents;

@@ -36,9 +36,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         public async void HandleResponse(List<MapEntryStringValue> extraParams)
         {
             await _flowCoordinator.ExecuteFlow(new FlowDescription("StartMachine",
-                new FlowActionDescription("StartMachine",
-                    gameId: _slotSession.GameId,
-                    machineParameters: new Dictionary<string, object>() { { "NeedRestart", true } })));
+                new FlowActionDescription("StartMachine", null,
+                    _slotSession.GameId,
+                    new Dictionary<string, object>() { { "NeedRestart", true } })));
         }
     }
 }

@@ -68,7 +68,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private ITotalWinController TotalWinController {
             get {
                 if (_totalWinController == null) {
-                    _totalWinController = von.GetService<ITotalWinControllerProvider>().Controller;
+                    _totalWinController = _container.GetService<ITotalWinControllerProvider>().Controller;
                 }
                 return _totalWinController;
             }

@@ -6,25 +6,16 @@ using ReelEngine.GameComponents;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game187;
-using Entitas;
 using Pulse.Scene;
 using Pulse.Actions;
-using ReelEngine.Config;
-using ReelEngine.Config.Model;
-using ReelEngine.Particles;
-using Pulse.Scene.Results;
 using ReelEngine.NetAPI;
 using Pulse.Entities;
 using ReelEngine.DefaultGame;
-using ReelEngine.View;
 using ReelEngine.GameStateMachine;
 using ReelEngine.Actions;
 using Pulse;
 using Pulse.Actions.Interval;
-using ReelEngine.View.ReelEngineScene;
-using Pulse.Scene.Actions;
 using Solrivex.Machines.Slots.GameComponentsProviders.PersonalJackpot;
-using ReelEngine.GameComponentsProviders.Particles;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game191

@@ -1,7 +1,6 @@
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game185;
 using Pulse;
 using Pulse.Actions;
-using Pulse.Actions.Binary;
 using Pulse.Actions.Interval;
 using Pulse.Fsm;
 using Pulse.Scene;
@@ -10,7 +9,6 @@ using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
 using reelengine.pcl;
-using Pulse.Scene.Actions;
 using System;
 using System.Linq;
 

@@ -69,18 +69,18 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 // its full duration, and the animation is stopped right after the
                                 // replacement.
                                 buffer.Add(new SequenceAction(
-                                    new FuncIntervalAction(() => _reelEngine.StartAnimation(entity, animation), isLuxAnimation: true),
+                                    new FuncIntervalAction(() => _reelEngine.StartAnimation(entity, animation), doActionOnEnd: true),
                                     new EmptyIntervalAction(duration),
                                     new FuncIntervalAction(() =>
                                     {
                                         Game141HelperComponent.ReplaceEntityId(_reelEngine, _iconResourceProvider, entity, toIconId);
                                         _reelEngine.StopAnimation(entity, animation);
-                                    }, isLuxAnimation: true
+                                    }, doActionOnEnd: true
                                     )));
                             }
                             else
                             {
-                                buffer.Add(new FuncIntervalAction(() => { Game141HelperComponent.ReplaceEntityId(_reelEngine, _iconResourceProvider, entity, toIconId); }, isLuxAnimation: true));
+                                buffer.Add(new FuncIntervalAction(() => { Game141HelperComponent.ReplaceEntityId(_reelEngine, _iconResourceProvider, entity, toIconId); }, doActionOnEnd: true));
                             }
                         }
                     }

@@ -283,12 +283,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         _reelsEngine.StartAnimation(entity, animName);
                     }
 
-                }, hidden: true), new EmptyIntervalAction(animDuration)};
+                }, doActionOnEnd: true), new EmptyIntervalAction(animDuration)};
                 
                 // Under fade no animation is started, so there is nothing to stop.
                 if (!underFade && stopAfterAnim)
                 {
-                    seq.Add(new FuncIntervalAction(() => _reelsEngine.StopAnimation(entity, animName), hidden: true));
+                    seq.Add(new FuncIntervalAction(() => _reelsEngine.StopAnimation(entity, animName), doActionOnEnd: true));
                 }
 
                 animationActions.Add(new SequenceAction(seq));

@@ -4,25 +4,16 @@ using Pulse;
 using Pulse.Components;
 using Pulse.Content;
 using Pulse.Scene;
-using Pulse.Sound;
 using ReelEngine.GameConfig;
-using ReelEngine.Slots.Components;
-using ReelEngine.Slots.Providers;
 using System;
 using Game = ReelEngine.Slots.Providers.Game;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.Animations;
 using Pulse.Events;
-using Pulse.Physics;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 using ReelEngine;
 using ReelEngine.Actions;
-using ReelEngine.Slots.StopBehavior;
 using Debug = System.Diagnostics.Debug;
-using ReelEngine.DefaultSoundModel;
-using Pulse.Drawables;
-using Pulse.Sound.Scene;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game193
 {

@@ -41,7 +41,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 if (_totalWinController == null)
                 {
-                    _totalWinController = von.GetService<ITotalWinControllerProvider>().Controller;
+                    _totalWinController = _container.GetService<ITotalWinControllerProvider>().Controller;
                 }
                 return _totalWinController;
             }

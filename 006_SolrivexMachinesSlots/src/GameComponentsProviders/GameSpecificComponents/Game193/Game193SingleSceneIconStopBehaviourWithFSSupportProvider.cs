@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using ReelEngine.Actions;
 using ReelEngine.GameConfig;
-using ReelEngine.Slots.StopBehavior;
 using System.Linq;
-using ReelEngine.Components;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Debug = System.Diagnostics.Debug;
-using ReelEngine.Slots.Providers;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game193

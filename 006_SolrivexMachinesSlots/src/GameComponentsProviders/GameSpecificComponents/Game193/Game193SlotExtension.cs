@@ -46,7 +46,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			{
 				new ReusableComponent(
 					typeof(AnticipationAnimationProvider),
-					c => new Game193NoStbAnticipationProviderWithFSSupport(c, _contentManager.GetByPath("slot/additional.zip"), true, true, false, stopReelsOnPositions: new Dictionary<int, int> {{1, 1}, {21,1}, {22, 1}}, dirtyReelAnimations: Array.Empty<string>())),
+					c => new Game193NoStbAnticipationProviderWithFSSupport(c, _contentManager.GetByPath("slot/additional.zip"), true, true, false, iconMap: new Dictionary<int, int> {{1, 1}, {21,1}, {22, 1}}, noAccelerateMarkers: Array.Empty<string>())),
 
 				new ReusableComponent(
 					typeof (SingleSceneIconStopBehaviourProvider),

@@ -16,7 +16,6 @@ using ReelEngine.NetAPI;
 using reelengine.pcl;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.src.GameComponentsProviders;
-using Solrivex.Machines.Slots.UI.Extensions;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game194
 {

@@ -1,13 +1,10 @@
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game178;
 using Solrivex.Machines.Slots.GameComponentsProviders.MiniGame;
-using Solrivex.Machines.Slots.ReelsEngine.Effects.Jackpot;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Events;
-using Pulse.Reactive;
 using Pulse.Scene;
-using Pulse.Time;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponents;

@@ -15,7 +15,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Gam
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176.Wilds;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game178;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game178.DefaultStates;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game178.DynamicWin;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game180;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game182;
@@ -24,7 +23,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Gam
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
 using Solrivex.Machines.Slots.GameComponentsProviders.MiniGame;
-using Solrivex.Machines.Slots.GameComponentsProviders.Multiplier;
 using Solrivex.Machines.Slots.GameComponentsProviders.ReelNetApi;
 using Solrivex.Machines.Slots.GameComponentsProviders.Respins;
 using Solrivex.Machines.Slots.SlotGameExtensions;
@@ -136,7 +134,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new ReusableComponent(typeof(IIconsSoundModelProvider), c => new FreeFallIconsSoundModelProvider(c)),
 
                 
-                new ReusableComponent(typeof(SoundConfigurationProvider), c => new SoundConfigurationProvider(payLineHitsEnabled: false)),
+                new ReusableComponent(typeof(SoundConfigurationProvider), c => new SoundConfigurationProvider(false)),
 
                 new ReusableComponent(typeof(ResponseConverterProvider), c => new CollapseResponseConverterProvider(c)),
 
@@ -325,7 +323,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 })),
 
                 new ReusableComponent(typeof(IRespinCounter), c => new Game178FsMultPanel(c)),
-                new ReusableComponent(typeof(Game184RespinCounterController), c => new Game184RespinCounterController(c, animationDelay: 1500, settingContentChangeDelay: true)),
+                new ReusableComponent(typeof(Game184RespinCounterController), c => new Game184RespinCounterController(c, 1500, true)),
 
                 new ReusableComponent(typeof(Game194SlotController), c => new Game194SlotController(c)),
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.GameComponentsProviders.ReelsEngine;
 using Solrivex.Machines.Slots.ReelsEngine;
 using Pulse;
 using Pulse.Actions;

@@ -8,8 +8,6 @@ using Pulse.Actions;
 using Pulse.Actions.Interval;
 using ReelEngine.Actions.Infra;
 using Solrivex.Machines.Slots.Common.Popups.Views;
-using Solrivex.Machines.Slots.GameComponentsProviders.Popups.epicWin;
-using SolrivexSlotCommon.GameComponentsProviders;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.Common.Analytics;
 

@@ -3,16 +3,13 @@ using Solrivex.Features.Triggers.Services;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.Common.Analytics;
 using Solrivex.Machines.Slots.Common.Popups.Views;
-using Solrivex.Machines.Slots.Common.Sounds;
 using Solrivex.Machines.Slots.GameComponentsProviders.EpicWin;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
-using Solrivex.Machines.Slots.GameComponentsProviders.Sounds;
 using ReelEngine.NetAPI;
 using Pulse;
 using Pulse.Content;
 using ReelEngine.GameComponentsProviders;
 using Pulse.Scene;
-using SolrivexSlotCommon.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game195
 {

@@ -2,7 +2,6 @@ using Autofac;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.DynamicWinComponent;
 using Solrivex.Machines.Slots.ReelsEngine;
-using Solrivex.Shared.Common;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
@@ -65,7 +64,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 if (_totalWinController == null)
                 {
                     // von is used as it stands here; its type is not shown.
-                    _totalWinController = von.GetService<ITotalWinControllerProvider>().Controller;
+                    _totalWinController = _container.GetService<ITotalWinControllerProvider>().Controller;
                 }
                 return _totalWinController;
             }

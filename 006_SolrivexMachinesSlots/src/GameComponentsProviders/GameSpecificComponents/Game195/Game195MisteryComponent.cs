@@ -1,12 +1,10 @@
 using Autofac;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.ReelsEngine;
-using Solrivex.Shared.Common;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
-using Pulse.Resources;
 using Pulse.Scene;
 using reelengine.pcl;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;

@@ -6,14 +6,11 @@ using Pulse;
 using Pulse.Actions.Interval;
 using ReelEngine.Actions;
 using Pulse.Content;
-using Pulse.Scene.Gesture;
 using reelengine.pcl;
-using ReelEngine.AmlayDescription;
 using ReelEngine.GameComponents;
 using System;
 using ReelEngine.NetAPI;
 using Pulse.Actions;
-using Pulse.Implementation.Scene.StateMachineProviders.AnimationProvider.Components;
 using Pulse.Scene;
 using Pulse.Entities;
 using ReelEngine.GameConfig;
@@ -39,7 +36,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Stopping waits for AnimationCounter to reach zero, then clears the set of reels
             // already animated, so the next spin starts over with plain "anticipation".
             _gameStateMachine.Stopping.EnterAction = new SequenceAction(_gameStateMachine.Stopping.EnterAction, new ConditionAction(()=> AnimationCounter == 0));
-            _gameStateMachine.Stopping.EnterAction = new SequenceAction(_gameStateMachine.Stopping.EnterAction, new FuncIntervalAction(()=> zyg.Clear())); 
+            _gameStateMachine.Stopping.EnterAction = new SequenceAction(_gameStateMachine.Stopping.EnterAction, new FuncIntervalAction(()=> _reelsWithStb.Clear())); 
             _gameStateMachine.ImmediatelyStop.EnterAction = new SequenceAction(_gameStateMachine.ImmediatelyStop.EnterAction, new ConditionAction(()=> AnimationCounter == 0));
 
             _reelsEngine.EntityDirectionChanged += (reel, line) =>
@@ -81,17 +78,17 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // reel plays "anticipation2" when the icon defines it, otherwise
                         // "anticipation" again.
                         string state = "anticipation"; 
-                        if (zyg.Count != 0)
+                        if (_reelsWithStb.Count != 0)
                         {
                             // Non-short-circuit & still yields the right bool here because both
                             // sides are plain bool checks with no side effects.
-                            if (zyg.Contains(reel) & (anticipation2State != null))
+                            if (_reelsWithStb.Contains(reel) & (anticipation2State != null))
                                 state = "anticipation2";
                             else
-                                zyg.Add(reel);
+                                _reelsWithStb.Add(reel);
                         }
                         else
-                            zyg.Add(reel);
+                            _reelsWithStb.Add(reel);
 
                         _reelsEngine.StartAnimation(entity, state);
                         Action doneAction = null;

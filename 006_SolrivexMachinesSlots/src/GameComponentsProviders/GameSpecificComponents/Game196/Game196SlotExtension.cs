@@ -18,11 +18,7 @@ using ReelEngine.GameStateMachine.Transitions.Infra;
 using ReelEngine.GameStateMachine.Transitions;
 using ReelEngine.GameStateMachine;
 using Pulse.Fsm;
-using ReelEngine.GameComponentsProviders.Popups;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game158.Popups;
-using Solrivex.Machines.Slots.GameComponentsProviders.ReelsEngine;
 using Solrivex.Machines.Slots.Common;
-using SolrivexSlotCommon.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game196
 {
@@ -86,9 +82,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					c => new Game158SingleSceneIconStopBehaviourProvider(c)),
 				new ReusableComponent(typeof(ElementsStateController), c => new ElementsStateController(c, new List<ElementControllingEntry>()
 				{
-					new ElementControllingEntry(new List<string>() {"accelerate"}, new List<string> {"table", "reel_bg"}, new List<string>() {"regular", "default"}, isAvailable: () =>
+					new ElementControllingEntry(new List<string>() {"accelerate"}, new List<string> {"table", "reel_bg"}, new List<string>() {"regular", "default"}, null, condition: () =>
 					{
-						// Entries whose isAvailable returns true apply their state lists to
+						// Entries whose condition returns true apply their state lists to
 						// "table" and "reel_bg" when the listed screen state is entered.
 						var response = c.GetService<IGameStateMachineProvider>().GameStateMachine.CurrentResponse;
 						// Regular look during accelerate outside free spins, and also on the last
@@ -96,7 +92,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						return !response.IsFreeSpins || response.FreeSpinsInfo.Event == "finished";
 
 					}),
-					new ElementControllingEntry(new List<string>() {"beginFreeSpinsPopup", "freeSpinRecovery", "freeSpin"}, new List<string> {"table", "reel_bg"}, null, new List<string>() {"fs"}, isAvailable: () =>
+					new ElementControllingEntry(new List<string>() {"beginFreeSpinsPopup", "freeSpinRecovery", "freeSpin"}, new List<string> {"table", "reel_bg"}, null, new List<string>() {"fs"}, condition: () =>
 					{
 						var response = c.GetService<IGameStateMachineProvider>().GameStateMachine.CurrentResponse;
 						// Free spins named "free" use the "fs" background; "freeRespin" keeps the
@@ -104,14 +100,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						return response.FreeSpinsInfo.Name == "free";
 
 					}),
-					new ElementControllingEntry(new List<string>() {"beginFreeSpinsPopup", "freeSpinRecovery", "freeSpin"}, new List<string> {"table", "reel_bg"}, null, new List<string>() {"default"}, isAvailable: () =>
+					new ElementControllingEntry(new List<string>() {"beginFreeSpinsPopup", "freeSpinRecovery", "freeSpin"}, new List<string> {"table", "reel_bg"}, null, new List<string>() {"default"}, condition: () =>
 					{
 						var response = c.GetService<IGameStateMachineProvider>().GameStateMachine.CurrentResponse;
 						return response.FreeSpinsInfo.Name == "freeRespin";
 
 					}),
 
-					new ElementControllingEntry(new List<string>() {"endFreeSpinsPopup"}, new List<string> {"table", "reel_bg"}, null, new List<string>() {"default"}, isAvailable: () =>
+					new ElementControllingEntry(new List<string>() {"endFreeSpinsPopup"}, new List<string> {"table", "reel_bg"}, null, new List<string>() {"default"}, condition: () =>
 					{
 						var response = c.GetService<IGameStateMachineProvider>().GameStateMachine.CurrentResponse;
 						// After the last free spin the popup restores the default background,
@@ -120,7 +116,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						return response.FreeSpinsInfo.Event == "finished";
 
 					}),
-					new ElementControllingEntry(new List<string>() {"endFreeSpinsPopup"}, new List<string> {"table", "reel_bg"}, null, new List<string>() {"fs"}, isAvailable: () =>
+					new ElementControllingEntry(new List<string>() {"endFreeSpinsPopup"}, new List<string> {"table", "reel_bg"}, null, new List<string>() {"fs"}, condition: () =>
 					{
 						var response = c.GetService<IGameStateMachineProvider>().GameStateMachine.CurrentResponse;
 						return response.FreeSpinsInfo.Event == "groupSwitched";

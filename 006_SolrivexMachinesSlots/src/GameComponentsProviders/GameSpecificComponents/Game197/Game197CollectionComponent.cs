@@ -1,15 +1,12 @@
-using Solrivex.Common.Server.Service;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game141;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game197;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game207;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
 using Pulse.Scene;
-using ReelEngine.Actions.Data;
 using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
@@ -18,26 +15,17 @@ using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using reelengine.pcl;
 using reelengine.pcl.DefaultGame.GameComponentsProviders;
-using reelengine.pcl.DefaultGame.GameComponentsProviders.SpinTriggers;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.src.GameComponentsProviders;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using ReelEngine.DefaultGame.GameComponents;
-using Solrivex.ChipsChallenge.Common;
-using Solrivex.Machines.Slots.Common.Sounds;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game18x;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game188;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game185;
-using ReelEngine.Statistics;
-using Pulse.Vibration;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.DynamicWinComponent;
-using ReelEngine.GameStateMachine.States.FreeSpin;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
-using ReelEngine.Mathematics.SlotMachine;
-using ReelEngine.Mathematics.SlotMachine.Icon;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game197
 {
@@ -63,7 +51,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 if (this._totalWinController == null)
                 {
-                    this._totalWinController = this.Container.GetService<ITotalWinControllerProvider>().Controller;
+                    this._totalWinController = this._container.GetService<ITotalWinControllerProvider>().Controller;
                 }
                 return this._totalWinController;
             }
@@ -171,7 +159,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // the bolt.
                         var offset = new Vector2D(0f, ySize * 2); // сделал так, чтобы не перелетал через молнию
 
-                        var infoSceneFlyData = this.CollectFromIconToIcon(reelPos, game197CreditInfo.ActivatorPosition, game197CreditInfo.PrizeWins[game197CreditInfo.PrizePositions.IndexOf(reelPos)], customOffset: offset);
+                        var infoSceneFlyData = this.CollectFromIconToIcon(reelPos, game197CreditInfo.ActivatorPosition, game197CreditInfo.PrizeWins[game197CreditInfo.PrizePositions.IndexOf(reelPos)], startOffset: offset);
                         var prizeEntity = _reelsEngine.GetReelStopedEntities(reelPos, true).FirstOrDefault();
 
                         list3.Add(new FuncIntervalAction(delegate () {
@@ -215,7 +203,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                     var ySize = _reelsEngine.InternalConfig.SymbolSize.Y;
                     var offset = new Vector2D(0f, ySize * 2); // сделал так, чтобы не перелетал через молнию
-                    var infoSceneFlyData = this.CollectSceneOnIconToHud(game197CreditInfo2.ActivatorPosition, prizeSum, true, false, animationName: "anim_out", customOffset: offset);
+                    var infoSceneFlyData = this.CollectSceneOnIconToHudWithCustomOffset(game197CreditInfo2.ActivatorPosition, prizeSum, offset, true, false, featureFlyState: "anim_out");
                     list4.Add(new FuncIntervalAction(delegate ()
                     {
                         this._reelsSoundModel.GetSoundInstance("wild_landing").Stop("");
@@ -272,13 +260,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     List<AbstractAction> list2 = new List<AbstractAction>();
                     // The multiplier always flies from the top row of the activator's reel, not
                     // from the activator position itself.
-                    int reel = this.BaseReelsEngine.GetReelByPosition(info.ActivatorPosition);
-                    int reelPos = this.BaseReelsEngine.GetPosition(reel, 0);
+                    int reel = this._reelsEngine.GetReelByPosition(info.ActivatorPosition);
+                    int reelPos = this._reelsEngine.GetPosition(reel, 0);
                     Entity activatorEntity = this._reelsEngine.GetReelStopedEntities(reelPos, true).FirstOrDefault<Entity>();
                     // "anim_12" is used only inside running free spins whose name contains "12".
                     string animationName = (this._gameStateMachine.CurrentResponse.IsFreeSpins && this._gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != "started" && this._gameStateMachine.CurrentResponse.FreeSpinsInfo.Name.Contains("12")) ? "anim_12" : "anim_2";
 
-                    var infoSceneFlyData = CollectSceneOnIconToHud(reelPos, info.Multiplier, true, false, animationName: animationName, customOffset: offset);
+                    var infoSceneFlyData = CollectSceneOnIconToHudWithCustomOffset(reelPos, info.Multiplier, offset, true, false, featureFlyState: animationName);
                     list2.Add(new FuncIntervalAction(delegate ()
                     {
                         this._reelsSoundModel.GetSoundInstance("collect_to_hud").Stop("");

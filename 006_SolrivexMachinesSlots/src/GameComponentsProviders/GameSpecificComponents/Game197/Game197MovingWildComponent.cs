@@ -7,7 +7,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Gam
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 using Solrivex.Machines.Slots.ReelsEngine.Systems;
 using ReelEngine.Actions;
-using ReelEngine.Common;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
@@ -120,7 +119,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			// rather than created per spin.
 			for (int i = 0; i < 5; i++)
 			{
-				Node node = vom.LoadNodeFromContentManagerByAspect(vom.GetSlotContentManager(), "moving_icon.scene");
+				Node node = _contentManagerProvider.LoadNodeFromContentManagerByAspect(_contentManagerProvider.GetSlotContentManager(), "moving_icon.scene");
 
 				node.Initialize();
 				node.DrawOrder = 10000;

@@ -16,7 +16,6 @@ using MetroLog;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.DynamicWinComponent;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game141;
-using Solrivex.Machines.Slots.GameComponentsProviders.MultiReel;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game197
 {

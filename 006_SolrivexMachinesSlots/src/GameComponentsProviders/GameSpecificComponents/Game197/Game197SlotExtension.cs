@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Solrivex.Machines.Slots.CommonVisual;
 using Solrivex.Machines.Slots.GameComponentsProviders.EpicWin;
 using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins;
-using Solrivex.Machines.Slots.GameExtensions;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game195;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game203;
 using Solrivex.Machines.Slots.SlotGameExtensions;
 using Pulse;
 using ReelEngine.DefaultGame.GameComponentsProviders;

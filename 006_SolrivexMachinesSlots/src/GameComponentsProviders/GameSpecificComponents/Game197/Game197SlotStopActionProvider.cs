@@ -1,5 +1,4 @@
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.Common.Sounds;
 using Pulse;
 using Pulse.Actions;
 using reelengine.pcl.src.GameComponentsProviders;
@@ -9,12 +8,8 @@ using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using System.Collections.Generic;
 using Pulse.Actions.Interval;
-using ReelEngine.GameComponents.Scripts;
 using Pulse.Scene;
-using Pulse.Vibration;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game207;
 using ReelEngine.GameConfig;
-using ReelEngine.GameStateMachine.States.RegularSpin;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game185;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game188;
 using Solrivex.Common.Services;
@@ -22,7 +17,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Gam
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 using Solrivex.Common.Util;
 using ReelEngine.Actions;
-using ReelEngine.Mathematics.SlotMachine;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game197
 {

@@ -1,4 +1,3 @@
-using Solrivex.Machines.Slots.Common.ProgressElement;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game185;
 using Pulse;
 using Pulse.Actions;

@@ -10,7 +10,6 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
-using Pulse.EventTriggers;
 using Pulse.Scene;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.GameComponents;
@@ -120,7 +119,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new FuncIntervalAction(() => TotalWinController.ShowTotalWin(CurrentResponse.FreeSpinsInfo.TotalWin ?? 0, 600));
             var flyAction = _flyActionHelper.CollectFromIconToMachineHolderWithStartOffset(position,
                 _flyActionHelper.GetDestinationMovingScenePosition(_totalWinHolderProvider.TotalWinHolder),
-                iconSize, 0, startIconScale: 100000).ToSequenceWithMidAction(totalWinAnimstart);
+                iconSize, 0, drawOrder: 100000).ToSequenceWithMidAction(totalWinAnimstart);
             return new SequenceAction(
                 new EmptyIntervalAction(600),
                 new FuncIntervalAction(() => _regularSpinSoundModel.GetSoundInstance("collect_1500").Play("play")),
@@ -224,7 +223,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // matching the icon.
                 var wrapperAction = _flyActionHelper
                     .CollectFromIconToIcon(position, collectorPosition, symbolWin, true, false, "featureText.scene", "txt", "anim", symbolText,
-                        true, true, 0, 100000, true, false, endIconSize: iconSize);
+                        true, true, 0, 100000, true, false);
 
                 List<AbstractAction> actions = new List<AbstractAction>()
                 {
@@ -262,10 +261,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             return new ParallelAction(
                 new SequenceAction(
                     new FuncIntervalAction(() =>
-                        _reelsEngine.IconAnimationHelper.StartAnimOnIcon(position, animName, stopAtEnd: false)),
+                        _reelsEngine.IconAnimationHelper.StartAnimOnIcon(position, animName, keepLastFrame: false)),
                     new EmptyIntervalAction(maxAnimDuration),
                     new FuncIntervalAction(() =>
-                        _reelsEngine.IconAnimationHelper.StopAnimOnIcon(position, animName, stopAtEnd: false))),
+                        _reelsEngine.IconAnimationHelper.StopAnimOnIcon(position, animName, removeKeepLastFrameIndex: false))),
                 new SequenceAction(new EmptyIntervalAction(maxAnimDuration / 2),
                     flyAction));
         }
@@ -340,7 +339,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 AbstractAction reelSequenceActionsToCollector = new AbstractAction[]
                 {
                     new FuncIntervalAction(() => _regularSpinSoundModel.GetSoundInstance($"collect_16").Play("play")),
-                    CollectWithAnimation(position, _flyActionHelper.CollectFromIconToIcon(position, collectorPosition, poolWin, false, false, "feature.scene", "icon_txt", "anim", null, true, true, 0, 100000, true, false, endIconSize: iconSize).ToSequence()),
+                    CollectWithAnimation(position, _flyActionHelper.CollectFromIconToIcon(position, collectorPosition, poolWin, false, false, "feature.scene", "icon_txt", "anim", null, true, true, 0, 100000, true, false).ToSequence()),
                     new FuncIntervalAction(() => _regularSpinSoundModel.GetSoundInstance("collect_1500").Play("play"))
                 }.ToSequence();
                 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Solrivex.Machines.Common.Icons;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 using Solrivex.Machines.Slots.SlotGameExtensions;
 using Pulse;
@@ -13,7 +12,6 @@ using Pulse.Utils;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using reelengine.pcl.src.GameComponentsProviders;
-using reelengine.pcl.src.GameData;
 using Sound = Pulse.Sound.Sound;
 using SoundManager = Pulse.Sound.SoundManager;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Solrivex.Machines.Common.Icons;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems;

@@ -13,7 +13,6 @@ using Pulse.Utils;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using reelengine.pcl.src.GameComponentsProviders;
-using reelengine.pcl.src.GameData;
 using Sound = Pulse.Sound.Sound;
 using SoundManager = Pulse.Sound.SoundManager;
 

@@ -1,7 +1,5 @@
 using System.Linq;
-using Solrivex.Machines.Slots.BonusGames.BonusRound.Scatter;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game121.GameExtensions;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game141;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game195;
 using Solrivex.Machines.Slots.GameComponentsProviders.MiniGame;

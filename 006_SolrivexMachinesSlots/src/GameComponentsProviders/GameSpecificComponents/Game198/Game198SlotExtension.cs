@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using Pulse;
 using Pulse.Content;
-using Pulse.Content.AnimationConfigs;
 
 using reelengine.pcl.GameComponents;
 using reelengine.pcl.src.GameComponentsProviders;
@@ -11,8 +10,6 @@ using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
-using ReelEngine.NetAPI.Impl.FromResponse;
-using ReelEngine.Util;
 
 using Solrivex.Common.Util;
 
@@ -21,7 +18,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
 using Solrivex.Machines.Slots.GameComponentsProviders.MiniGame;
-using Solrivex.Machines.Slots.GameComponentsProviders.NoStbAnticipation;
 using Solrivex.Machines.Slots.SlotGameExtensions;
 
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game94;
@@ -30,7 +26,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Gam
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game180.EngineComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game182;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game184;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game184.Autospin;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game184.Respins;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game198;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game198.DynamicWin;
@@ -98,7 +93,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new ReusableComponent(typeof (Game198WildFeatureProvider), c => new Game198WildFeatureProvider(c)),
                 new ReusableComponent(typeof (Game198SlotController), c => new Game198SlotController(c)),
                 new ReusableComponent(typeof(ISlotGameEngineProvider), c => new ReelEngineWithFollowEntitiesProvider(c, true)),
-                new ReusableComponent(typeof(RespinResetIndexesProvider), c => new RespinResetIndexesProviderWithFollowEntitiesSupport(c, ignoreOldFollows: true, filterOldFollows: true)),
+                new ReusableComponent(typeof(RespinResetIndexesProvider), c => new RespinResetIndexesProviderWithFollowEntitiesSupport(c, true, true)),
                 new ReusableComponent(typeof(FollowIconsTargetResetProvider), c => new FollowIconsTargetResetProvider(c)),
                 new ReusableComponent(typeof(Game198CollectFeature), c => new Game198CollectFeature(c)),
                 new ReusableComponent(typeof(ITotalWinControllerProvider), c => new Game198TotalWinControllerWithDynamicWinProvider(c, 0)),
@@ -107,7 +102,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new ReusableComponent(typeof(IExtendedStartFreeSpinsPopupMachineListenerFactory), c => new ExtendedStartFreeSpinsPopupMachineListenerWithExceptMarkerFactory(c, "FromScatter")),
                 new ReusableComponent(typeof(SingleSceneIconStopBehaviourProvider), c => new Game198SingleSceneIconStopBehaviourProvider(c, null, _slotParams.DisableScissorDuringSTB)),
                 new ReusableComponent(typeof(IIconValuesSystems), c => new Game198MultiSceneIconWithValuesSystems(c)),
-                new ReusableComponent(typeof(ScatterGameProvider), c => new ScatterGameProvider(c, sceneAdditionalContentPath: "slot", showLevelWinOnNextAnticipation: true)),
+                new ReusableComponent(typeof(ScatterGameProvider), c => new ScatterGameProvider(c, scatterContentManagerId: "slot")),
                 new ReusableComponent(typeof (AnticipationAnimationProvider),
                     c => new Game198NoStbAnticipationProviderWithFSSupport(c, _contentManager.GetByPath("slot/additional.zip"), true, true, false, _slotParams.AnticipationMap)),
                 new ReusableComponent(typeof(MultiSceneIconWithValuesProvider), c => new Game198ExtendedMultiSceneIconWithValuesProvider(c)),

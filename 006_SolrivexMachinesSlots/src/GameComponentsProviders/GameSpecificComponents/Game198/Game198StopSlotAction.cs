@@ -3,21 +3,15 @@ using System.Collections.Generic;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.Content.Animations;
 
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.Util;
-using ReelEngine.NetAPI.Impl.FromResponse;
 
-using reelengine.pcl.GameComponentsProviders;
 using reelengine.pcl.src.GameComponentsProviders;
 
-using Solrivex.Machines.Slots.GameComponentsProviders.BackgroundMusic;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game94;
-using ReelEngine.NetAPI.Impl;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game198
 {

@@ -3,7 +3,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using Common.Util;
     using Pulse;
     using Pulse.Actions;
     using Pulse.Actions.Interval;
@@ -22,13 +21,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using reelengine.pcl.src.GameComponents;
     using reelengine.pcl.src.GameComponentsProviders;
     using Slots.GameComponentsProviders.ExtendedComponents;
-    using Slots.GameComponentsProviders.SpecialComponents;
     using Slots.ReelsEngine;
     using Slots.ReelsEngine.Actions.NodeActions;
     using Game141;
     using Game178;
     using Game198;
-    using SoundModule;
     internal class Game198WildFeatureProvider : ExtendedSlotGameComponentProvider
     {
         private MultiSceneReelsEngineV2 _reelsEngine;

@@ -1,7 +1,6 @@
 using Solrivex.Machines.Slots.Config;
 using Solrivex.Machines.Slots.FreeFallReelsEngine;
 using Pulse;
-using ReelEngine.Common.SlotMachine.Config;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
 using reelengine.pcl.src.GameComponentsProviders;

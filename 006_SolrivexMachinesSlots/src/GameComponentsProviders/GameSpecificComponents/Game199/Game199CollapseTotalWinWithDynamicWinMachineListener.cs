@@ -5,14 +5,9 @@ using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dynamic
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game26;
 using Pulse;
 using Pulse.Audio;
-using Pulse.Localization;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.GameStates3;
-using ReelEngine.MachineComponents.Footer;
 using ReelEngine.NetAPI;
 
-using Solrivex.Machines.Slots.GameComponentsProviders.BaseComponents.GameFeatures;
-using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.DoubleWildMultiplier;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game199
 {

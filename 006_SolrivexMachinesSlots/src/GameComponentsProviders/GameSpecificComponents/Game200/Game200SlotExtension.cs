@@ -63,10 +63,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     c => new Game200NoStbAnticipationProviderWithFSSupport(
                             c,
                             _contentManager.GetByPath("slot/additional.zip"),
-                            hasReplacement: true,
-                            canBeMoreThanOne: true,
-                            singleSpin: false,
-                            anticipationMap: _slotParams.AnticipationMap)
+                            stopPreviousAnticipationSound: true,
+                            stopSpinSound: true,
+                            skipAcceleration: false,
+                            iconMap: _slotParams.AnticipationMap)
                         ),
             };
         }

@@ -5,12 +5,8 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using ReelEngine.Actions;
-using ReelEngine.GameComponentsProviders.Configurations;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.Slots.Animations.Infra;
-using ReelEngine.Slots.Animations.RunActions;
-using ReelEngine.GameComponents.TickComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game23
 {

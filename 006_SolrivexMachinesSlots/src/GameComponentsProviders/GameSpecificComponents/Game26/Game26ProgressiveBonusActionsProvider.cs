@@ -10,7 +10,6 @@ using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.Slots;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game26
 {

@@ -6,7 +6,6 @@ using Pulse.Actions;
 using Pulse.Actions.Interval;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.Slots.Animations.Infra;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game26
 {

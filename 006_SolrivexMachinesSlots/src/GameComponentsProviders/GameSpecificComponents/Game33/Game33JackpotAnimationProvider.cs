@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Machines.Slots.AnimationBasedGameEngine;
 using Solrivex.Machines.Slots.GameComponentsProviders.JackpotActionProviders;
-using Solrivex.Shared.Application;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
@@ -15,7 +14,6 @@ using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.Utils;
 using Pulse.Fsm;
-using ReelEngine.DefaultGame.WinAnimation;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game33
 {

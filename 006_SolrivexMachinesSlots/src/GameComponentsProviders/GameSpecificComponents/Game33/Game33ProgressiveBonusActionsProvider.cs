@@ -1,4 +1,3 @@
-using Solrivex.BaseViews.Sound;
 using Solrivex.Machines.Slots.AnimationBasedGameEngine;
 using MetroLog;
 using Pulse;
@@ -12,11 +11,8 @@ using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.DefaultGame.Sound;
-using ReelEngine.DefaultGame.Utils;
 using ReelEngine.NetAPI;
 using ReelEngine.Utils;
-using ReelEngine.WinPopup;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
 

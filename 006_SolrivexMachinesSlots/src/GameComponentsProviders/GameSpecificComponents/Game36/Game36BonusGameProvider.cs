@@ -5,7 +5,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.CharacterController;
 using Solrivex.Machines.Slots.GameComponentsProviders.MiniGame;
 
 using Pulse;
-using Pulse.Extensions;
 using Pulse.Scene;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game36

@@ -7,7 +7,6 @@ using Pulse.Actions.Interval;
 using Pulse.Events;
 using Pulse.Scene;
 using ReelEngine.NetAPI;
-using ReelEngine.Util;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game39
 {

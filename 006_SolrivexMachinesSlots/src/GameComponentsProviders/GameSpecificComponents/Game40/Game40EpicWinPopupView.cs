@@ -4,7 +4,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using Pulse.Scene;
     using Solrivex.Machines.Slots.Common;
     using Solrivex.Machines.Slots.GameComponentsProviders.EpicWin;
-    using Solrivex.Machines.Slots.GameComponentsProviders.Prepurchase;
     using Solrivex.Machines.Slots.Common.Footer.Controllers;
     using Solrivex.Machines.Slots.Common.Footer.Listeners;
     using Solrivex.Machines.Slots.Common.Footer.Views;

@@ -3,7 +3,6 @@ using System.Linq;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game40
 {
-    using BaseViews.Videos;
     using Solrivex.Common.Services;
     using Pulse;
     using ReelEngine.NetAPI;

@@ -2,11 +2,9 @@ using System.Linq;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.DrawHelpers;
 using Pulse.Entities;
 using Pulse.Events;
 using Pulse.Fsm;
-using Pulse.Geometry;
 using Pulse.Scene;
 using ReelEngine;
 using ReelEngine.Actions;
@@ -14,7 +12,6 @@ using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.GameComponents;
 using ReelEngine.NetAPI;
-using ReelEngine.Scene;
 using Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game45

@@ -32,12 +32,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                @"coin_mobile.scene",
                                new List<CharacterAnyAction>
                                {
-                                   new CharacterAnyAction(CharacterActionTypes.Custom, new List<string> { "default", "coin0" }, customFunc: BigWinX2FreeSpinsCondition, customActionParam: new List<string> { "MultipliedWin" }, expandedStopsOverride:true),
-                                   new CharacterAnyAction(CharacterActionTypes.Custom, new List<string> { "default", "coin0simple" }, customFunc: X2FreeSpinsCondition, customActionParam: new List<string> { "MultipliedWin" }, expandedStopsOverride:true),
-                                   new CharacterAnyAction(CharacterActionTypes.Custom, new List<string> { "default", "coin1" }, customFunc: BigWinX3FreeSpinsCondition, customActionParam: new List<string> { "MultipliedWin" }, expandedStopsOverride:true),
-                                   new CharacterAnyAction(CharacterActionTypes.Custom, new List<string> { "default", "coin1simple" }, customFunc: X3FreeSpinsCondition, customActionParam: new List<string> { "MultipliedWin" }, expandedStopsOverride:true),
-                                   new CharacterAnyAction(CharacterActionTypes.Custom, new List<string> { "default", "coin2" }, customActionParam: new List<string> { "expandingWild" }, expandedStopsOverride:true),
-                                   new CharacterAnyAction(CharacterActionTypes.Custom, new List<string> { "default", "coin3" }, customActionParam: new List<string> { "frozenWild" }, expandedStopsOverride:true),
+                                   new CharacterAnyAction(CharacterActionTypes.Custom, new List<string> { "default", "coin0" }, condition: BigWinX2FreeSpinsCondition, customActionNames: new List<string> { "MultipliedWin" }),
+                                   new CharacterAnyAction(CharacterActionTypes.Custom, new List<string> { "default", "coin0simple" }, condition: X2FreeSpinsCondition, customActionNames: new List<string> { "MultipliedWin" }),
+                                   new CharacterAnyAction(CharacterActionTypes.Custom, new List<string> { "default", "coin1" }, condition: BigWinX3FreeSpinsCondition, customActionNames: new List<string> { "MultipliedWin" }),
+                                   new CharacterAnyAction(CharacterActionTypes.Custom, new List<string> { "default", "coin1simple" }, condition: X3FreeSpinsCondition, customActionNames: new List<string> { "MultipliedWin" }),
+                                   new CharacterAnyAction(CharacterActionTypes.Custom, new List<string> { "default", "coin2" }, customActionNames: new List<string> { "expandingWild" }),
+                                   new CharacterAnyAction(CharacterActionTypes.Custom, new List<string> { "default", "coin3" }, customActionNames: new List<string> { "frozenWild" }),
                                }
                            }
                        },

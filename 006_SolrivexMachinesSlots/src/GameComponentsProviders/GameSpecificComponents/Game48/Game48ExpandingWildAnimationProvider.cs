@@ -12,7 +12,6 @@ using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
 using Pulse.Scene;
-using reelengine.pcl.src.Events;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;

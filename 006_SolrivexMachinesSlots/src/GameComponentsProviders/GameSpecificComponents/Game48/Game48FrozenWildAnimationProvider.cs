@@ -5,7 +5,6 @@ using Solrivex.Machines.Slots.Common.Analytics;
 using Solrivex.Machines.Slots.GameComponentsProviders.CharacterController;
 using Solrivex.Machines.Slots.GameComponentsProviders.CharacterController.CharacterActions;
 using Solrivex.Machines.Slots.GameComponentsProviders.JackpotActionProviders;
-using Solrivex.Machines.Slots.GameComponentsProviders.ReelNaEvents;
 using Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures;
 using Solrivex.Machines.Slots.ReelsEngine;
 using Pulse;
@@ -19,7 +18,6 @@ using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
-using ReelEngine.StateMachine.GameStateMachine;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game48
 {

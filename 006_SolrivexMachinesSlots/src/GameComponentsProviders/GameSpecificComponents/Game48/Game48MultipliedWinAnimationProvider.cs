@@ -56,7 +56,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 && (_gameStateMachine.CurrentResponse.FreeSpinsInfo.Name == @"freeSpins0"
                     || _gameStateMachine.CurrentResponse.FreeSpinsInfo.Name == @"freeSpins1"))
             {
-                var characterAction = _characterAnimationProvider.PerformActionsWithGameStateMachine(CharacterActions.CharacterActionTypes.Custom, @"MultipliedWin");
+                var characterAction = _characterAnimationProvider.PerformActionsWithGameStateMachine(CharacterController.CharacterActions.CharacterActionTypes.Custom, @"MultipliedWin");
                 AbstractAction winScreenAction;
                 double relicJackpotWin = 0d;
                 if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups != null

@@ -18,9 +18,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			       {
 				       new SubstituteIconItem(16, 3, 1, 1)
 			       },
-			       autoGenerateRequest: false,
-			       specGroupType: SpecGroupType,
-			       idleStateName:"anim_2")
+			       marker: SpecGroupType,
+			       substituteStateName: "anim_2")
 		{
 		}
 	}

@@ -4,7 +4,6 @@ using System.Linq;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.DrawHelpers;
 using Pulse.Entities;
 using Pulse.Events;
 using Pulse.Scene;

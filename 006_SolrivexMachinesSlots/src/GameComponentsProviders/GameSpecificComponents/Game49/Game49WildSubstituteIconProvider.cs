@@ -28,9 +28,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				       new SubstituteIconItem(14, 24, 1, 1),
 				       new SubstituteIconItem(15, 25, 1, 1)
 			       },
-			       autoGenerateRequest: false,
-			       specGroupType: ClientSubstituteSymbol,
-			       idleStateName: SubstituteIconStateName)
+			       marker: ClientSubstituteSymbol,
+			       substituteStateName: SubstituteIconStateName)
 		{
 			var gameStateMachine = container.GetService<ReelEngine.GameComponentsProviders.IGameStateMachineProvider>().GameStateMachine;
 

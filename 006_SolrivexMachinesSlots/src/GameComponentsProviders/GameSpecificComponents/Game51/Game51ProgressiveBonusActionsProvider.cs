@@ -4,7 +4,6 @@ using System.Linq;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.DrawHelpers;
 using Pulse.Entities;
 using Pulse.Events;
 using Pulse.Fsm;
@@ -12,7 +11,6 @@ using Pulse.Scene;
 using ReelEngine;
 using ReelEngine.Actions;
 using ReelEngine.NetAPI;
-using ReelEngine.Scene;
 using Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game51

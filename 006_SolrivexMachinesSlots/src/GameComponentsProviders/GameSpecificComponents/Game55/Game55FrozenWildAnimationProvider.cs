@@ -8,7 +8,6 @@ using ReelEngine.Actions.Infra;
 using ReelEngine.NetAPI;
 using Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures;
 using Solrivex.Machines.Slots.ReelsEngine;
-using Pulse.Supports.Extensions;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game55
 {

@@ -11,7 +11,6 @@ using Pulse.Events;
 using Pulse.Scene;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Util;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game55
 {
@@ -60,8 +59,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 		public override AbstractAction IconAnimationAction(int position)
 		{
 			// Positions run row-major across reels: with 5 reels, position 7 is row 2, reel 1.
-			int row = position % _reelEngine.ReelConfig.ReelCount;
-			int reel = position / _reelEngine.ReelConfig.ReelCount;
+			int row = (int)(position % _reelEngine.ReelConfig.ReelCount);
+			int reel = (int)(position / _reelEngine.ReelConfig.ReelCount);
 			// Assumes a stopped entity at that cell with an animated icon and an "anim" state that
 			// has an interval enter action; otherwise this throws.
 			var entity = _reelEngine.GetStopedEntities(row, reel).FirstOrDefault();

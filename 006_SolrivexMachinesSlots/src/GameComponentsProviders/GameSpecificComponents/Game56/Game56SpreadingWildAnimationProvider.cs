@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Machines.Slots.CommandEvents;
 using Solrivex.Machines.Slots.GameComponents;
 using Solrivex.Machines.Slots.ReelsEngine;
 using Solrivex.Machines.Slots.ReelsEngine.Systems;
-using Solrivex.Network.Connector.Response.Spin;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.ContentExtensions;
 using Pulse.Entities;
 using Pulse.Events;
 using Pulse.Fsm;
@@ -17,20 +14,15 @@ using Pulse.Scene;
 using Pulse.Utils;
 using reelengine.pcl.EntitySystems;
 using reelengine.pcl.src.Actions;
-using reelengine.pcl.src.Entities;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Configuration.Entities;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
 using ReelEngine.Utils;
-using Solrivex.Machines.Slots.Actions.Message;
-using Solrivex.Machines.Slots.ReelsEngine.PositionEvaluators;
 using Pulse.Content;
-using Pulse.GameComponents;
 using Color = Pulse.Color;
 using Component = Pulse.Entities.Component;
 using ILogger = MetroLog.ILogger;
@@ -258,7 +250,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new FuncIntervalAction(() => oldEntity.AddComponent("Visible", false)),
                 new EmptyIntervalAction(_iconAnimationHelper.GetEntityAnimDuration(newEntity, _iconAnimName)),
                 new FuncIntervalAction(() => _reelsEngine.StopAnimation(newEntity, _iconAnimName)),
-                new UpdateEntityCacheAction(Container, newEntity, UpdateEntityCacheMode.Show, UpdateEntityCacheMode.Show));
+                new UpdateEntityCacheAction(Container, newEntity, UpdateEntityCacheMode.AddAsEquitable, UpdateEntityCacheMode.AddAsEquitable));
         }
         
         private AbstractAction GetMovingSceneAction(SpecialSymbolGroup symbol)

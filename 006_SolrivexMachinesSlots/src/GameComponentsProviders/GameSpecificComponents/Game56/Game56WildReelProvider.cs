@@ -7,6 +7,7 @@ using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game56
 {
+    using WildReelProvider = Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures.WildReelProvider;
     /// <summary>
     /// Wild reel variant whose anticipation always plays in the configured left direction.
     /// </summary>

@@ -2,19 +2,17 @@ using System.Collections.Generic;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.GameComponentsProviders.ErrorHandling;
 using ReelEngine.NetAPI;
-using Solrivex.Common.NetAPI.SpinRequest;
 using System.Linq;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.GameComponentsProviders.CharacterController;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Common;
 using Pulse;
 using Pulse.Actions;
-using Pulse.Actions.Base;
 using Pulse.Actions.Interval;
 using Pulse.Events;
 using Pulse.Scene;
+using Solrivex.Machines.Slots.GameComponents;
+using reelengine.pcl;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game57
 {

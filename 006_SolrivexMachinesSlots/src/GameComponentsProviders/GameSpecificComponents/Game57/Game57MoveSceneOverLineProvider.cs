@@ -4,14 +4,11 @@ using System.Linq;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.GameComponentsProviders.ErrorHandling;
 using ReelEngine.NetAPI;
-using Solrivex.Common.NetAPI.SpinRequest;
 using reelengine.pcl;
 using Solrivex.Machines.Slots.Common;
 using Pulse;
 using Pulse.Actions;
-using Pulse.Actions.Base;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
 using Pulse.Events;
@@ -19,7 +16,6 @@ using Pulse.Fsm;
 using Pulse.Scene;
 using Solrivex.Machines.Slots.Common.Popups;
 using Solrivex.Machines.Slots.GameComponents;
-using Pulse.Common.Util;
 using Solrivex.Machines.Slots.GameComponentsProviders.CharacterController;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game57
@@ -77,7 +73,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // and line. The drawable index selects the icon sound.
                 Vector2D posInReel = placeholderEntity.Get<Vector2D>(ReelEngine.EntityEngine.GetComponentIndex("Position"));
                 int drawableIndex = placeholderEntity.Get<int>(ReelEngine.EntityEngine.GetComponentIndex("DrawableIndex"));
-                ISoundInstance iconSound = _iconSoundModel.GetIconSound(drawableIndex);
+                ISoundInstance iconSound = wwz.GetIconSound(drawableIndex);
 
                 ISoundInstance droidSound = _reelsSoundModel.GetSoundInstance(_droidSoundName);
 
@@ -86,7 +82,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     iconSound.Stop();
                     iconSound.Play();
-                }) { AsSoundParentAction = false });
+                }));
                 // Holds the last frame of anim_2 and keeps the icon visible while it waits for
                 // anim_3.
                 moveActions.Add(new FuncIntervalAction(() => placeholderEntity.AddComponent("KeepLastAnimationFrame", true), true));
@@ -107,7 +103,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             {
                                 droidSound.Stop();
                                 droidSound.Play();
-                            }) { AsSoundParentAction = false },
+                            }),
 
                             FeatureMoveAction(scene, posInReel + (_gameResourceProvider.AnimIconsHolder.TransformModel.Position) + 
                                                       new Vector2D(ReelEngine.ReelConfig.SymbolSize.X / 2, ReelEngine.ReelConfig.SymbolSize.Y / 2), 
@@ -138,7 +134,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             scene.Visible = false;
                             // Removes the scene from SlotNode, although BuildMovingScene adds it
                             // under contestMovingNode.
-                            _gameResourceProvider.SlotNode.RemoveChild(scene, ComponentRemoveMode.Destroy);
+                            _gameResourceProvider.SlotNode.RemoveChild(scene, ComponentRemoveMode.Dispose);
                         }, true)
                     )
                 ));

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Solrivex.Machines.Slots.GameComponentsProviders.CharacterController;
 using Solrivex.Machines.Slots.GameComponentsProviders.CharacterController.CharacterActions;
-using Solrivex.Machines.Slots.GameComponentsProviders.CharacterController.CharacterActions.Common;
 using ReelEngine.NetAPI;
 using Pulse;
 using ReelEngine.GameStateMachine;
@@ -31,9 +30,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             new CharacterAnyAction(
                                 CharacterActionTypes.Custom,
                                 new List<string> {"default", "anim"},
-                                stateMachineActions: new List<string> {"MultiplyWin"},
-                                condition: FreeSpinsCondition,
-                                correctStateIfFails: true
+                                customActionNames: new List<string> {"MultiplyWin"},
+                                condition: FreeSpinsCondition
                             ),
                         }
             }

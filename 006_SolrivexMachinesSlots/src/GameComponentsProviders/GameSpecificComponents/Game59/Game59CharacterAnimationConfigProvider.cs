@@ -63,7 +63,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                     new List<string>(){"end_stop_6"}, null, new List<string>(){"EndStop"},EndStop6Condition),
                             }
                         }
-                    }, sceneFileName: "sceneCharacters_mobile.scene");
+                    }, holderSceneName: "sceneCharacters_mobile.scene");
                 return _characterInitializeProvider;
             }
         }

@@ -3,12 +3,8 @@ using Solrivex.Machines.Slots.Common.Analytics;
 using Solrivex.Machines.Slots.GameComponentsProviders.EpicWin;
 using Pulse;
 using Pulse.Content;
-using Solrivex.Machines.Slots.WheelOfFortune.Mechanics;
-using Solrivex.Network.Api.Toggles.Dto;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 
-using Solrivex.Machines.Slots.GameComponentsProviders.CoinsLineSpins.Settings;
-using Solrivex.Machines.Slots.GameComponentsProviders.Gambling;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game59
 {

@@ -134,8 +134,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // cell include the frozen wild.
             new UpdateEntityCacheSystem(_reelEngine.EntityEngine, _reelEngine.EntityCacheHolder
                                       , new[] {_reelEngine.EntityEngine.GetComponentIndex(marker)}
-                                      , UpdateEntityCacheMode.OnAdded
-                                      , UpdateEntityCacheMode.OnAdded)
+                                      , UpdateEntityCacheMode.AddAsEquitable
+                                      , UpdateEntityCacheMode.AddAsEquitable)
                 {
                     UpdateOrder = 501
                 }.Register();

@@ -6,7 +6,6 @@ using ReelEngine.NetAPI;
 using Pulse;
 using Pulse.Fsm;
 using reelengine.pcl.src.ReelNetApi;
-using ReelEngine.GameStateMachine.Conditions;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game59
 {

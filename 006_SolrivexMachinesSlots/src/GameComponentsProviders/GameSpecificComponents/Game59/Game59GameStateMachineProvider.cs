@@ -2,7 +2,6 @@ using System;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game59;
 using Pulse;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.DefaultGame.GameComponentsProviders.Infra;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;

@@ -39,7 +39,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// Returns null whenever any queen_1 to queen_4 group is in the response, leaving the
         /// unlock to the post-big-win path.
         /// </summary>
-        protected override async Task<Common.Services.LevelUpResult> TryUnlockMachineAndUpdateBet()
+        protected override async Task<Solrivex.Common.Services.LevelUpResult> TryUnlockMachineAndUpdateBet()
         {
             if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups != null &&
                   _gameStateMachine.CurrentResponse.SpecialSymbolGroups.Any(x =>
@@ -55,7 +55,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// Only acts on responses holding a queen group; for all others the regular path has
         /// already handled unlocking.
         /// </summary>
-        private async Task<Common.Services.LevelUpResult> TryUnlockMachineAndUpdateBetAfterScatter()
+        private async Task<Solrivex.Common.Services.LevelUpResult> TryUnlockMachineAndUpdateBetAfterScatter()
         {
             if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups == null ||
                                 !_gameStateMachine.CurrentResponse.SpecialSymbolGroups.Any(x =>
@@ -68,7 +68,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // its last group. With 3 groups, counters 0 and 1 wait and counter 2 proceeds.
             var respinSpecGroup = _gameStateMachine.CurrentResponse.AdditionalData as ReelEngine.NetAPI.InternalRespinSpecGroup;
             if (respinSpecGroup != null && (!respinSpecGroup.RespinStarted || (respinSpecGroup.RespinStarted && respinSpecGroup.RespinCounter < respinSpecGroup.Groups.Count - 1)))
-                return new Common.Services.LevelUpResult(new Network.Api.Game.Dto.Machine());
+                return new Solrivex.Common.Services.LevelUpResult(new Network.Api.Game.Dto.Machine());
 
             // The callback updates bets in every case but stops spin and background sounds only
             // when the unlock is not a notification.
@@ -84,7 +84,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         _slotSoundController.StopBackgroundSound();
                     }
                 }
-            });
+            }, _gameStateMachine.CurrentResponse.Bets != null && _gameStateMachine.CurrentResponse.Bets.Count > 0 &&
+               _slotSession != null && _slotSession.CheckBetsForNewMaxBet(_gameStateMachine.CurrentResponse.Bets));
             // Background sound is restarted after the unlock whether or not it was stopped in the
             // callback.
             if (_slotSoundController != null)

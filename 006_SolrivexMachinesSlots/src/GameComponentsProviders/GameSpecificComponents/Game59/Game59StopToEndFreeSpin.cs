@@ -3,7 +3,6 @@ using ReelEngine.GameStateMachine.Events;
 using ReelEngine.GameStateMachine.Transitions.Infra;
 using ReelEngine.NetAPI;
 using Pulse.Fsm;
-using ReelEngine.Core.Determination.Info;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game59
 {
@@ -33,7 +32,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         re.Response.FreeSpinsInfo.CurrentFreeSpinsGroup.Name == "purchased" ||
                         re.Response.FreeSpinsInfo.CurrentFreeSpinsGroup.Name == "freeRespin" ||
                         re.Response.FreeSpinsInfo.CurrentFreeSpinsGroup.Name == "freeFrozen") &&
-                       re.Response.ErrorLevel != ErrorLevel.Error
+                       re.Response.ErrorLevel != ErrorLevel.Critical
                        );
 
         }

@@ -252,7 +252,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 							// The cache is overwritten so later win presentation works with the
 							// new entity.
-							animActions.Add(new UpdateEntityCacheAction(Container, entity, UpdateEntityCacheMode.OverwriteAll, UpdateEntityCacheMode.OverwriteAll));
+							animActions.Add(new UpdateEntityCacheAction(Container, entity, UpdateEntityCacheMode.Replace, UpdateEntityCacheMode.Replace));
 							symbolActions.Add(new SequenceAction(animActions));
 						}
 					}

@@ -15,6 +15,7 @@ using reelengine.pcl;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
+using Pulse.Fsm;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game59
 {
@@ -50,9 +51,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         public Game80TotalWinMachineListener(ServiceContainer container, ITotalWinController totalWinController)
             :  base(container, totalWinController)
         {
-            // The footer scene comes from the global service locator, not from the container, and
-            // is cast without a check, so a different resources provider type would fail here.
-            Node footerScene = (ServiceLocator.GetService<IGameResourcesProvider>() as SolrivexGameResourcesProvider).Footer;
+            // The footer scene is cast without a check, so a different resources provider type
+            // would fail here.
+            Node footerScene = (Container.GetService<IGameResourcesProvider>() as SolrivexGameResourcesProvider).Footer;
             var gameScene = container.GetService<ISlotGame>().GameNode;
             _multiplierScene = gameScene.FindById<Node>("multiplier");
             _twNode = footerScene.FindById<Node>("fs_totalWin");

@@ -1,6 +1,5 @@
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.Common.Footer.Views;
-using Solrivex.Machines.Slots.Common.StaticData;
 using Pulse;
 using ReelEngine.GameStateMachine.Transitions.Infra;
 using ReelEngine.NetAPI;
@@ -9,11 +8,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 {
     public class Game59TotalWinController : TotalWinController
     {
-        /// <summary>
-        /// Total win is not saved between rounds and is hidden after collapsing; wheelStep is zero.
-        /// </summary>
         public Game59TotalWinController(ITotalWinView buttonView, ServiceContainer container) : 
-            base(buttonView, container, wheelStep: 0, saveTotalWin: false, hideAfterCollapsing: true)
+            base(buttonView, container)
         {
         }
         

@@ -12,7 +12,6 @@ using ReelEngine.NetAPI;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Machines.Slots.WheelOfFortune.Mechanics;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game59
 {

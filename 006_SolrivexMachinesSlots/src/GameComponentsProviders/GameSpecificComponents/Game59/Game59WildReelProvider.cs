@@ -14,6 +14,7 @@ using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
+using reelengine.pcl.EntitySystems;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game59
 {
@@ -125,7 +126,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             }
                         }
 
-                        itemActions.Add(new UpdateEntityCacheAction(Container, newEntity));
+                        itemActions.Add(new UpdateEntityCacheAction(Container, newEntity, UpdateEntityCacheMode.AddAsEquitable, UpdateEntityCacheMode.AddAsEquitable));
 
                         substituteActions.Add(new SequenceAction(itemActions));
                     }

@@ -10,6 +10,8 @@ using Pulse.Scene;
 using reelengine.pcl.src.Actions;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.NetAPI;
+using ReelEngine.EntityComponents;
+using reelengine.pcl.EntitySystems;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game59
 {
@@ -106,7 +108,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 : ReelEngine.GetStopedEntities(reelStart, rowStart, true).FirstOrDefault();
                             var hiddedEntity = IconAnimationHelper.GetEntities(position.GetValueOrDefault());
                             substitutedEntities.Add(entity);
-                            var entityPosition = entity.Get<Vector2D>(ReelEngine.EntityEngine.GetComponentIndex(Components.Position));
+                            var entityPosition = entity.Get<Vector2D>(ReelEngine.EntityEngine.GetComponentIndex(ComponentNames.Position));
 
                             // If the long icon is longer than the substitute symbol, every
                             // position draws the same icon. Otherwise each position i draws the
@@ -124,15 +126,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             // These steps run inside the sequence, not here, so the new entity
                             // only takes its place and registers when the sequence starts. It
                             // registers hidden, so it is never seen before the animation begins.
-                            actionsSeq.Add(new FuncIntervalAction(() => entity2.AddComponent(Components.Position, entityPosition)));
-                            actionsSeq.Add(new FuncIntervalAction(() => entity2.AddComponent(Components.Visible, false)));
+                            actionsSeq.Add(new FuncIntervalAction(() => entity2.AddComponent(ComponentNames.Position, entityPosition)));
+                            actionsSeq.Add(new FuncIntervalAction(() => entity2.AddComponent(ComponentNames.Visible, false)));
                             actionsSeq.Add(new FuncIntervalAction(() => entity2.Register()));
 
                             if (forAnim != null && forAnim.Any(icon => icon.StateMachine != null && icon.StateMachine.FindStateById(substituteStateName) != null))
                             {
                                 actionsSeq.Add(new FuncIntervalAction(() =>
                                     ReelEngine.StartAnimation(entity2, substituteStateName), false));
-                                actionsSeq.Add(new FuncIntervalAction(() => entity2.AddComponent(Components.Visible, true)));
+                                actionsSeq.Add(new FuncIntervalAction(() => entity2.AddComponent(ComponentNames.Visible, true)));
                                 // The originals are hidden 530 ms into the substitute animation,
                                 // so the wild covers them before they disappear. The rest of the
                                 // animation length is waited for afterwards, so an animation
@@ -140,7 +142,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 actionsSeq.Add(new EmptyIntervalAction(530));
                                 if (_hideBeforeAnimation)
                                 {
-                                    actionsSeq.Add(new FuncIntervalAction(() => hiddedEntity.ForEach(x => x.AddComponent(Components.Visible, false))));
+                                    actionsSeq.Add(new FuncIntervalAction(() => hiddedEntity.ForEach(x => x.AddComponent(ComponentNames.Visible, false))));
                                 }
                                 actionsSeq.Add(new EmptyIntervalAction(IconAnimationHelper.GetEntityAnimDuration(entity2, substituteStateName) - 530));
                                 actionsSeq.Add(new FuncIntervalAction(() =>
@@ -153,14 +155,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             }
                             else
                             {
-                                actionsSeq.Add(new FuncIntervalAction(() => entity2.AddComponent(Components.Visible, true)));
+                                actionsSeq.Add(new FuncIntervalAction(() => entity2.AddComponent(ComponentNames.Visible, true)));
                                 if (_hideBeforeAnimation)
                                 {
                                     actionsSeq.Add(new EmptyIntervalAction(530));
-                                    actionsSeq.Add(new FuncIntervalAction(() => hiddedEntity.ForEach(x => x.AddComponent(Components.Visible, false))));
+                                    actionsSeq.Add(new FuncIntervalAction(() => hiddedEntity.ForEach(x => x.AddComponent(ComponentNames.Visible, false))));
                                 }
                             }
-                            actionsSeq.Add(new UpdateEntityCacheAction(Container, entity2));
+                            actionsSeq.Add(new UpdateEntityCacheAction(Container, entity2, UpdateEntityCacheMode.AddAsEquitable, UpdateEntityCacheMode.AddAsEquitable));
 
                             // Every created entity is tracked, so the handler added in the
                             // constructor can unregister it once the Accelerate state exits.
@@ -183,7 +185,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                                            // only hidden here, after all of the group's icon
                                                            // sequences have finished.
                                                            if(!_hideBeforeAnimation)
-                                                               substitutedEntities.ForEach(e => e.AddComponent(Components.Visible, false));
+                                                               substitutedEntities.ForEach(e => e.AddComponent(ComponentNames.Visible, false));
                                                        })));
                     } 
                     else 
@@ -193,7 +195,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                                        new FuncIntervalAction(() =>
                                                        {
                                                            if(!_hideBeforeAnimation)
-                                                               substitutedEntities.ForEach(e => e.AddComponent(Components.Visible, false));
+                                                               substitutedEntities.ForEach(e => e.AddComponent(ComponentNames.Visible, false));
                                                        })));
                     }
                 }

@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Common.Managers;
-using Solrivex.Common.Managers.ErrorHandlers;
 using Solrivex.Features.Bonus.Wrappers;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game62;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game79;
-using Solrivex.Machines.Slots.IoC;
 using Solrivex.Network;
 using MetroLog;
 using MinigameEngine.Resources;
@@ -29,7 +26,6 @@ using ReelEngine.Utils;
 using IPayRefreshable = Solrivex.Common.Managers.IPayRefreshable;
 using Pulse.Actions.Interval;
 using Pulse.Components;
-using Pulse.Actions.Easing;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game59
 {
@@ -71,7 +67,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             IconAnimationHelper = ReelEngine.IconAnimationHelper;
             _iconModel = container.GetService<IIconModelProvider>().IconModel;
             _gameNode = container.GetService<ISlotGame>().GameNode;
-            _hudNode = (ServiceLocator.GetService<IGameResourcesProvider>() as SolrivexGameResourcesProvider).Footer;
+            _hudNode = (Container.GetService<IGameResourcesProvider>() as SolrivexGameResourcesProvider).Footer;
             // Stored here so OnEndFreeSpinsPopupEntered can put the footer back to the draw order
             // it had at construction.
             hudDrawOrder = _hudNode.DrawOrder;
@@ -96,7 +92,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _statesPizzaCountController = _gameNode.FindById<Node>("slicesNumber");
             _multiplierTextControl = _hudNode.FindById<Node>("statesMultiplier");
             _multiplierText = _hudNode.FindById<BitmapTextNode>("txtMultiplier");
-            _btnCtrl = ServiceLocator.GetService<Game79BoxBtnController>();
+            _btnCtrl = Container.GetService<Game79BoxBtnController>();
             _gameStateMachine = container.GetService<IGameStateMachineProvider>().GameStateMachine;
             // Stop, Accelerate and Init keep any enter action already set and run this
             // controller's action after it. A null existing action is replaced by a zero-length
@@ -380,7 +376,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         public override void OnEndFreeSpinsPopupEntered(ISpinResponse currentResponse, ISpinResponse previousResponse)
         {
-            var _hudNode = (ServiceLocator.GetService<IGameResourcesProvider>() as SolrivexGameResourcesProvider).Footer;
+            var _hudNode = (Container.GetService<IGameResourcesProvider>() as SolrivexGameResourcesProvider).Footer;
             _hudNode.DrawOrder = hudDrawOrder;
         }
     }

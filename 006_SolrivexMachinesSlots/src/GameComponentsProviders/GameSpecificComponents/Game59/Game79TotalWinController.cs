@@ -1,9 +1,6 @@
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.Common.Footer.Views;
-using Solrivex.Machines.Slots.Common.StateMachines;
-using Solrivex.Machines.Slots.Game59;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game59;
-using Solrivex.Machines.Slots.GameFeatures.Common;
 using Pulse;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game59

@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Autofac;
 using Solrivex.Common.Util;
-using Solrivex.Features.Slots.Game59.Actions;
-using Solrivex.Features.Slots.Game59.Base;
 using Solrivex.Machines.Slots.Common.Footer.Listeners;
-using Solrivex.Machines.Slots.Game59.Base.Listeners;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
@@ -58,7 +55,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 		{
 			_totalWinController = totalWinController;
 
-			Pulse.Scene.Node footer = (beyp.GetService<IGameResourcesProvider>() as SolrivexGameResourcesProvider).Footer;
+			Pulse.Scene.Node footer = (Container.GetService<IGameResourcesProvider>() as SolrivexGameResourcesProvider).Footer;
 
 			_multiplierControl = footer.FindById<Node>("statesMultiplier");
 			_statesChangeBoxControl = footer.FindById<Node>("statesChangeBox");
@@ -68,8 +65,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 			Node gameNode = container.GetService<reelengine.pcl.ISlotGame>().GameNode;
 
-			_btnCtrl = beyp.GetService<Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game79.Game79BoxBtnController>();
-			_boxCtrl = beyp.GetService<Game79BoxController>();
+			_btnCtrl = Container.GetService<Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game79.Game79BoxBtnController>();
+			_boxCtrl = Container.GetService<Game79BoxController>();
 
 			_wheelControllNode = footer.FindById<Node>("statesWheel");
 			_wheelFsNode = new List<Node>();
@@ -99,7 +96,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			_multiplierTextControl = footer.FindById<Node>("statesMultiplier");
 			_multiplierText = footer.FindById<BitmapTextNode>("txtMultiplier");
 
-			_btnCtrl = beyp.GetService<Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game79.Game79BoxBtnController>();
+			_btnCtrl = Container.GetService<Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game79.Game79BoxBtnController>();
 
 			_gameStateMachine = container.GetService<IGameStateMachineProvider>().GameStateMachine;
 

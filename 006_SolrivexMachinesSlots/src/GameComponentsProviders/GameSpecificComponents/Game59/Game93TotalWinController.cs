@@ -23,7 +23,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         protected override void InitStateMachineListener(ServiceContainer container)
         {
             // Uses the listener from the Game86 namespace, not the one defined in this namespace.
-            StateMachineListener = new Game86.Game93TotalWinMachineListener(container, this);
+            StateMachineListener = new Game93.Game93TotalWinMachineListener(container, this);
         }
     }
 }

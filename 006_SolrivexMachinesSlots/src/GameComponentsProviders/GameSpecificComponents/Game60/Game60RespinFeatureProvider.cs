@@ -12,16 +12,13 @@ using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Components;
 using Pulse.Events;
-using Pulse.Extensions;
 using Pulse.Scene;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
-using Solrivex.Features.Bonus.GameHelpers;
 using reelengine.GameComponents;
 using Pulse.Entities;
 using MinigameEngine.Resources;
 using ReelEngine.NetAPI;
-using reelengine.Models;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game60
 {

@@ -336,7 +336,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 
 								icxList.Add(new UpdateEntityCacheAction(Container, iconEntity,
-												UpdateEntityCacheMode.AlwaysUpdate, UpdateEntityCacheMode.AlwaysUpdate));
+												UpdateEntityCacheMode.Replace, UpdateEntityCacheMode.Replace));
 								// Each substitution runs together with the attach action of the
 								// shot animation provider, so that provider has to be registered
 								// in the container.

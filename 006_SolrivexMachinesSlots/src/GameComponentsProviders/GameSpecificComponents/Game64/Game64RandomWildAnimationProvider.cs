@@ -41,8 +41,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private readonly ISoundInstance _wildIconSound;
         private readonly Solrivex.Machines.Slots.Common.BaseSlotSoundController _slotSoundController;
 
-        private readonly UpdateEntityCacheMode _updateSoundEntityCacheMode = UpdateEntityCacheMode.All;
-        private readonly UpdateEntityCacheMode _updateAnimEntityCacheMode = UpdateEntityCacheMode.All;
+        private readonly UpdateEntityCacheMode _updateSoundEntityCacheMode = UpdateEntityCacheMode.AddAsEquitable;
+        private readonly UpdateEntityCacheMode _updateAnimEntityCacheMode = UpdateEntityCacheMode.AddAsEquitable;
 
         public Game64RandomWildAnimationProvider(ServiceContainer container) : base(container)
         {

@@ -92,13 +92,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // A reel only counts as a landing reel when it shows a landing-animated icon and is
             // not already a star reel. Star reels are always sent to the anticipated list instead.
             var potentialScatterLandingReels = Enumerable
-                .Range(0, _engine.InternalConfig.ReelCount)
+                .Range(0, (int)_engine.InternalConfig.ReelCount)
                 .Where(r => !reelsWithStars.Contains(r) && GetLandingIconPositions(r).Any())
                 .ToList();
 
             // Each reel lands in exactly one of the landing, anticipated or regular lists, and the
             // checks run in that order.
-            foreach (int reel in Enumerable.Range(0, _engine.InternalConfig.ReelCount))
+            foreach (int reel in Enumerable.Range(0, (int)_engine.InternalConfig.ReelCount))
             {
                 if (potentialScatterLandingReels.Contains(reel))
                 {
@@ -241,11 +241,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         protected List<int> GetReelStopOrder()
         {
             return (_anticipatedReels.Any()
-                ? Enumerable.Range(0, _engine.InternalConfig.ReelCount)
+                ? Enumerable.Range(0, (int)_engine.InternalConfig.ReelCount)
                     .OrderByDescending(IsLandingReel)
                     .ThenBy(IsAnticipatingReel)
                     .ThenBy(r => r)
-                : Enumerable.Range(0, _engine.InternalConfig.ReelCount))
+                : Enumerable.Range(0, (int)_engine.InternalConfig.ReelCount))
                 .ToList();
         }
         
@@ -468,7 +468,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         protected void RemoveAllAnticipationScenes()
         {
-            foreach (int index in Enumerable.Range(0, _engine.InternalConfig.ReelCount))
+            foreach (int index in Enumerable.Range(0, (int)_engine.InternalConfig.ReelCount))
             {
                 RemoveAnticipationScene(index);
             }
@@ -495,7 +495,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private void RemoveAnticipationScene(int reel)
         {
             var slotNode = _gameResourceProvider.SlotNode.FindById<Node>($"anticipation_{0}_{reel}");
-            slotNode.RemoveAllChildren(ComponentRemoveMode.FullComponentCleanUp);
+            slotNode.RemoveAllChildren(ComponentRemoveMode.Dispose);
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.ReelsEngine.QuickStop.GameStates.DefaultGame;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
@@ -11,7 +10,6 @@ using Pulse.Components;
 using Pulse.Entities;
 using Pulse.Events;
 using Pulse.Scene;
-using ReelEngine.Actions.Extra;
 using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
@@ -59,8 +57,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private readonly string _wildCountMarker = "ReplaceRoundCount";
         private readonly string _showStarsAnimName = "anim";
 
-        private readonly UpdateEntityCacheMode _updateSoundEntityCacheMode = UpdateEntityCacheMode.WithInit;
-        private readonly UpdateEntityCacheMode _updateAnimEntityCacheMode = UpdateEntityCacheMode.Never;
+        private readonly UpdateEntityCacheMode _updateSoundEntityCacheMode = UpdateEntityCacheMode.AddAsEquitable;
+        private readonly UpdateEntityCacheMode _updateAnimEntityCacheMode = UpdateEntityCacheMode.Skip;
 
         private readonly GameStateMachine<ISpinResponse> _gameStateMachine;
         private readonly global::ReelEngine.GameComponents.ReelsEngine _reelsEngine;

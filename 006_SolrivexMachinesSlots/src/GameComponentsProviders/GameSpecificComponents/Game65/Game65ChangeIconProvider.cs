@@ -13,7 +13,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using ReelEngine.GameComponents;
     using ReelEngine.GameComponentsProviders;
     using ReelEngine.DefaultGame.GameComponentsProviders;
-    using ReelEngine.Common.Icons;
     using reelengine.pcl;
 
 	public class Game65ChangeIconProvider : SubstituteIconProvider
@@ -238,8 +237,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 								shotProvider.UnRegisterComponent(frame.Value);
 
 								frame.Value.Visible = false;
-								frame.Value.Parent.RemoveChild(frame.Value, ComponentRemoveMode.ComponentWithSceneScriptDispose);
-								frame.Value.Game.RemoveComponent(frame.Value, ComponentRemoveMode.ComponentWithSceneScriptDispose);
+								frame.Value.Parent.RemoveChild(frame.Value, ComponentRemoveMode.Dispose);
+								frame.Value.Game.RemoveComponent(frame.Value, ComponentRemoveMode.Dispose);
 								frame.Value.Dispose();
 
 								// удаляем ноду анимации из основной ноды анимаций

@@ -14,8 +14,6 @@ using reelengine.pcl;
 using reelengine.pcl.EntitySystems;
 using reelengine.pcl.src;
 using reelengine.pcl.src.Actions;
-using reelengine.pcl.src.Entities;
-using reelengine.pcl.src.Engines;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.NetAPI;
@@ -133,8 +131,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                         // Runs last in each icon sequence, after the animation has stopped.
                         iconAnimationActions.Add(new UpdateEntityCacheAction(Container, newEntity,
-                            UpdateEntityCacheMode.Destroy,
-                            UpdateEntityCacheMode.Destroy));
+                            UpdateEntityCacheMode.Skip,
+                            UpdateEntityCacheMode.Skip));
 
                         groupActions.Add(new SequenceAction(iconAnimationActions));
                     }

@@ -10,7 +10,6 @@ using Solrivex.Machines.Slots.Common;
 using reelengine.pcl;
 using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponents;
-using ReelEngine.Logging;
 using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game66

@@ -15,7 +15,6 @@ using Pulse.Components;
 using Pulse.Entities;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Scene.Components;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
 

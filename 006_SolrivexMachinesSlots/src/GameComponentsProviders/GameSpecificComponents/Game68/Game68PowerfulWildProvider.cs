@@ -11,6 +11,7 @@ using Pulse.Actions;
 using Pulse.Entities;
 using Pulse.Scene;
 using Pulse.Actions.Interval;
+using reelengine.pcl.EntitySystems;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game68
 {
@@ -155,7 +156,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                  // made visible.
                                  currentActions.Add(new FuncIntervalAction(() => { substitutionEntity.AddComponent("Visible", true); }));
                             }
-                            currentActions.Add(new UpdateEntityCacheAction(Container, substitutionEntity));
+                            currentActions.Add(new UpdateEntityCacheAction(Container, substitutionEntity, UpdateEntityCacheMode.AddAsEquitable, UpdateEntityCacheMode.AddAsEquitable));
                             entityActions.Add(new SequenceAction(currentActions));
 
                         }

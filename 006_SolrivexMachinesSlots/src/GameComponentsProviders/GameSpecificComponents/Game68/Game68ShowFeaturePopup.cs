@@ -57,7 +57,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // The popup is appended after any existing stop action, so it never replaces it.
             // LazyAction builds it at run time, when the current response is known.
             _gameStateMachine.Stop.EnterAction = new SequenceAction(
-                    _gameStateMachine.Stop.EnterAction ?? new EmptyIntervalAction(Constants.Numbers.I0),
+                    _gameStateMachine.Stop.EnterAction ?? new EmptyIntervalAction(0),
                     new LazyAction(BuildShowPopupAction)
             );
         }
@@ -68,7 +68,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // With no feature, the popup is skipped entirely.
             if (string.IsNullOrEmpty(featureName))
             {
-                return new EmptyIntervalAction(Constants.Numbers.I0);;
+                return new EmptyIntervalAction(0);;
             }
             
             var popupShowAction = _popupNode.StateMachine.FindStateById(_popupShowState).EnterAction;
@@ -76,7 +76,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // has no duration, and then the popup closes in the same step.
             int duration = popupShowAction is AbstractIntervalAction intervalAction
                 ? intervalAction.Duration
-                : Constants.Numbers.I0;
+                : 0;
             
             string fraction = GetCurrentFraction();
             return new SequenceAction(
@@ -139,8 +139,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var titansSymbols = _gameStateMachine.CurrentResponse.AdditionalData is InternalRespinSpecGroup respinGroup2 && respinGroup2.RespinStarted ? GetSpecialSymbolsByMarker(respinGroup2.CurrentRound, _titansCollectMarker) : GetSpecialSymbolsByMarker(CurrentResponse, _titansCollectMarker);
             
             // A null sum of collect counts becomes 0, so a missing marker counts as no symbols.
-            int godsCount = godsSymbols.Sum(s => s.CollectCount) ?? Constants.Numbers.I0;
-            int titansCount = titansSymbols.Sum(s => s.CollectCount) ?? Constants.Numbers.I0;
+            int godsCount = godsSymbols.Sum(s => s.CollectCount) ?? 0;
+            int titansCount = titansSymbols.Sum(s => s.CollectCount) ?? 0;
             if (godsCount > titansCount)
             {
                 return _godsFractionState;

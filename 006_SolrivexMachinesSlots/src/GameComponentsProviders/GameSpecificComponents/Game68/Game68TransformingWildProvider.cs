@@ -1,13 +1,10 @@
 using Autofac;
-using Solrivex.Machines.Slots.GameComponentsProviders.Visualization;
 using Solrivex.Machines.Slots.GameComponents;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Audio;
 using Pulse.Entities;
-using Pulse.Entities.Components;
-using Pulse.Entities.Systems;
 using Pulse.Fsm;
 using Pulse.Scene;
 using ReelEngine;
@@ -23,6 +20,7 @@ using Solrivex.Machines.Slots.ReelsEngine;
 using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Shared;
+using ReelEngine.EntityComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game68
 {
@@ -33,7 +31,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     internal class Game68TransformingWildProvider : SubstituteIconProvider
     {
         public Game68TransformingWildProvider(ServiceContainer container) : base(container,
-            new List<SubstituteIconItem> {new SubstituteIconItem(Constants.Numbers.I2, Constants.Numbers.I2, Constants.Numbers.I1, Constants.Numbers.I1)},
+            new List<SubstituteIconItem> {new SubstituteIconItem(2, 2, 1, 1)},
             false, "RandomWild", "anim", null, true, false, true, null, true, true)
         {
         }
@@ -61,8 +59,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     // Every entity that has both a reel and a line index is collected here. The
                     // hide step below picks from this set the entities at the substituted cell.
-                    Filter stopedEntitiesFilter = ReelEngine.EntityEngine.GetFilterByIndex(ReelEngine.EntityEngine.GetComponentIndex(Constants.Components.ReelIndex),
-                        ReelEngine.EntityEngine.GetComponentIndex(Constants.Components.LineIndex));
+                    Filter stopedEntitiesFilter = ReelEngine.EntityEngine.GetFilterByIndex(ReelEngine.EntityEngine.GetComponentIndex(ComponentNames.ReelIndex),
+                        ReelEngine.EntityEngine.GetComponentIndex(ComponentNames.LineIndex));
                     Entity[] stopedEntities = ReelEngine.EntityEngine.GetEntities(stopedEntitiesFilter).Array;
                     var actions = new List<AbstractAction>();
                     foreach (SpecialSymbolGroup symbolGroup in symbolGroups)
@@ -105,7 +103,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                     symbolLongLength <= substituteSymbolLength && !_allowPartialSubstitution && _hideBeforeAnimation
                                         ? IconAnimationHelper.GetEntities(position.GetValueOrDefault()).FirstOrDefault()
                                         : ReelEngine.GetStopedEntities(reelIndex, lineIndex, true).FirstOrDefault();
-                                Vector2D entityPosition = stopedEntity.Get<Vector2D>(ReelEngine.EntityEngine.GetComponentIndex(Constants.Components.Position));
+                                Vector2D entityPosition = stopedEntity.Get<Vector2D>(ReelEngine.EntityEngine.GetComponentIndex(ComponentNames.Position));
                                 
                                 // A long symbol longer than the substitute keeps one icon index.
                                 // Otherwise each position in the group gets the next frame: index
@@ -119,10 +117,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 // then register. This way the new entity is never shown at a
                                 // default position.
                                 substActions.Add(new FuncIntervalAction(() =>
-                                    entity.AddComponent<Vector2D>(Constants.Components.Position,
+                                    entity.AddComponent<Vector2D>(ComponentNames.Position,
                                         entityPosition)));
                                 substActions.Add(new FuncIntervalAction(() =>
-                                    entity.AddComponent<bool>(Constants.Components.Visible, false)));
+                                    entity.AddComponent<bool>(ComponentNames.Visible, false)));
                                 substActions.Add(new FuncIntervalAction(entity.Register));
                                 // The animated path is used only if some anim icon's state machine
                                 // has the substitute state.
@@ -133,14 +131,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                         var hideActions = new List<AbstractAction>();
                                         foreach (var hiddedEntity in stopedEntities)
                                         {
-                                            if (hiddedEntity.Get<int>(ReelEngine.EntityEngine.GetComponentIndex(Constants.Components.ReelIndex)) == reelIndex &&
-                                                hiddedEntity.Get<int>(ReelEngine.EntityEngine.GetComponentIndex(Constants.Components.LineIndex)) == lineIndex)
+                                            if (hiddedEntity.Get<int>(ReelEngine.EntityEngine.GetComponentIndex(ComponentNames.ReelIndex)) == reelIndex &&
+                                                hiddedEntity.Get<int>(ReelEngine.EntityEngine.GetComponentIndex(ComponentNames.LineIndex)) == lineIndex)
                                             {
                                                 // The hide steps run in parallel, so all matching
                                                 // stopped entities at the cell are hidden at the
                                                 // same moment.
                                                 hideActions.Add(new FuncIntervalAction(() =>
-                                                    hiddedEntity.AddComponent<bool>(Constants.Components.Visible,
+                                                    hiddedEntity.AddComponent<bool>(ComponentNames.Visible,
                                                         false)));
                                                 substitutedEntities.Add(hiddedEntity);
                                             }
@@ -152,7 +150,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                     substActions.Add(new FuncIntervalAction(() =>
                                         ReelEngine.StartAnimation(entity, substituteStateName), false)); // startAnim
                                     substActions.Add(new FuncIntervalAction(() =>
-                                        entity.AddComponent<bool>(Constants.Components.Visible,
+                                        entity.AddComponent<bool>(ComponentNames.Visible,
                                             true))); //show entity                  
                                     substActions.Add(new EmptyIntervalAction(
                                         IconAnimationHelper.GetEntityAnimDuration(entity,
@@ -168,11 +166,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                         var hideActions = new List<AbstractAction>();
                                         foreach (var hiddedEntity in stopedEntities)
                                         {
-                                            if (hiddedEntity.Get<int>(ReelEngine.EntityEngine.GetComponentIndex(Constants.Components.ReelIndex)) == reelIndex &&
-                                                hiddedEntity.Get<int>(ReelEngine.EntityEngine.GetComponentIndex(Constants.Components.LineIndex)) == lineIndex)
+                                            if (hiddedEntity.Get<int>(ReelEngine.EntityEngine.GetComponentIndex(ComponentNames.ReelIndex)) == reelIndex &&
+                                                hiddedEntity.Get<int>(ReelEngine.EntityEngine.GetComponentIndex(ComponentNames.LineIndex)) == lineIndex)
                                             {
                                                 hideActions.Add(new FuncIntervalAction(() =>
-                                                    hiddedEntity.AddComponent<bool>(Constants.Components.Visible,
+                                                    hiddedEntity.AddComponent<bool>(ComponentNames.Visible,
                                                         false)));
                                                 substitutedEntities.Add(hiddedEntity);
                                             }
@@ -180,14 +178,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                         substActions.Add(new ParallelAction(hideActions));
                                     }
                                     substActions.Add(new FuncIntervalAction(() =>
-                                        entity.AddComponent<bool>(Constants.Components.Visible,
+                                        entity.AddComponent<bool>(ComponentNames.Visible,
                                             true))); //show entity
                                 }
 
                                 // The entity cache is refreshed after the visibility changes so
                                 // later lookups see the new wild.
                                 substActions.Add(new UpdateEntityCacheAction(Container, entity,
-                                    UpdateEntityCacheMode.InAndTransition, UpdateEntityCacheMode.InAndTransition));
+                                    UpdateEntityCacheMode.Replace, UpdateEntityCacheMode.Replace));
                                 animActions.Add(new SequenceAction(substActions));
                             }
                         }

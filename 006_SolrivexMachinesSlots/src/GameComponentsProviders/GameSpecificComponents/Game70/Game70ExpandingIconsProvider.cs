@@ -1,24 +1,14 @@
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Machines.Slots.GameComponentsProviders.Infra;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 using Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures;
-using geml.pcl.Utils;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
 using Pulse.Scene;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Bonus.Backgrounds;
-using ReelEngine.Configs;
-using ReelEngine.Configs.Data;
-using ReelEngine.DefaultGame.GameComponentsProviders.SuitableAnimation;
 using ReelEngine.GameComponents;
-using ReelEngine.GameComponents.ExpandingComponents;
-using ReelEngine.GameComponents.SlideshowComponent;
-using ReelEngine.GameComponents.VideoComponent;
-using ReelEngine.GameComponents.VideoComponent.Actions;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
 using ReelEngine.Utils;
@@ -100,7 +90,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     {
                         slotIconScene = _scenesMap.FirstOrDefault().Value;
                     }
-                    var slotIcon = _slotGame.GetSlotContentManager().Load<Node>(slotIconScene);
+                    var slotIcon = ContentManagerProvider.GetSlotContentManager().Load<Node>(slotIconScene);
                     // Tagging the node with the marker makes the expanded icon findable by the
                     // same marker the win animation uses.
                     slotIcon.Id = marker;
@@ -117,7 +107,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 	                    slotIcon.TransformModel.Position = entities.FirstOrDefault().Get<Vector2D>(_reelEngine.EntityEngine.GetComponentIndex("Position"));
 						// The node is attached only when the sequence reaches this step, not when
 						// the action is built.
-						expandAnimsForSpecialSymbol.Add(new FuncIntervalAction(() => _reelsView.SlotIconsHolder.AddChild(slotIcon), false));
+						expandAnimsForSpecialSymbol.Add(new FuncIntervalAction(() => GameResourcesProvider.SlotIconsHolder.AddChild(slotIcon), false));
 						var hidddenEntities = new List<Entity>();
 
 						for (int i = 0; i < specialSymbol.Positions.Count; i++)
@@ -129,7 +119,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						}
 						// The regular icons under the expanded area are removed while the expand
 						// animation plays, so they do not show through.
-						expandAnimsForSpecialSymbol.Add(new ParallelIntervalAction((AbstractIntervalAction)expandAnimState.EnterAction, new FuncIntervalAction(() => { _reelEngine.EntityEngine.RemoveList(hidddenEntities); },true)));
+						expandAnimsForSpecialSymbol.Add(new ParallelIntervalAction((AbstractIntervalAction)expandAnimState.EnterAction, new FuncIntervalAction(() => { hidddenEntities.ForEach(_reelEngine.EntityEngine.UnregisterEntity); },true)));
                         expandAnims.Add(new SequenceIntervalAction(expandAnimsForSpecialSymbol));
                     }
                     else

@@ -1,12 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Machines.Slots.GameComponentsProviders.Infra;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Configs;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;

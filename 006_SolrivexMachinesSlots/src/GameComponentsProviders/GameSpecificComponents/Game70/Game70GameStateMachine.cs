@@ -1,6 +1,5 @@
 using Pulse;
 using Pulse.Fsm;
-using ReelEngine.Fsm.Fsm.Transitions;
 using ReelEngine.GameStateMachine;
 using ReelEngine.GameStateMachine.Transitions;
 using ReelEngine.GameStateMachine.Transitions.Infra;

@@ -2,10 +2,8 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using Pulse;
-using Pulse.Core;
 using Pulse.Scene;
 using Pulse.Actions;
-using Pulse.Main;
 using Pulse.Fsm;
 using Pulse.Content;
 using Pulse.Components;
@@ -14,7 +12,6 @@ using Solrivex.Machines.Slots.Common;
 using ReelEngine.Actions.Infra;
 using ReelEngine.GameStateMachine;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.GeneralComponents.GameComponentsProviders;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game70

@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using Pulse;
-using Pulse.Core;
-using Pulse.Logic;
 using Pulse.Actions;
 using Pulse.Entities;
 using Pulse.Scene;
@@ -11,7 +9,6 @@ using Pulse.Fsm;
 using Pulse.Actions.Interval;
 using reelengine.pcl;
 using ReelEngine.NetAPI;
-using ReelEngine.GeneralComponents.GameComponentsProviders;
 using Solrivex.Machines.Slots.ReelsEngine;
 using ReelEngine.Actions.Infra;
 using reelengine.pcl.src.Actions;
@@ -168,7 +165,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 								innerActions.Add(new FuncIntervalAction(() => entity.AddComponent("Visible", true), true));
 							}
 
-							innerActions.Add(new UpdateEntityCacheAction(Container, entity, UpdateEntityCacheMode.AddEntity, UpdateEntityCacheMode.AddEntity));
+							innerActions.Add(new UpdateEntityCacheAction(Container, entity, UpdateEntityCacheMode.AddAsEquitable, UpdateEntityCacheMode.AddAsEquitable));
 							substituteActions.Add(new SequenceAction(innerActions));
 						}
 					}

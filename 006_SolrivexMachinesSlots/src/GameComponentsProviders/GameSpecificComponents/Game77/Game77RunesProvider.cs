@@ -324,7 +324,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     if (movingSceneNode != null)
                     {
-                        movingSceneNode.Parent.RemoveChild(movingSceneNode, ComponentRemoveMode.DISPOSE);
+                        movingSceneNode.Parent.RemoveChild(movingSceneNode, ComponentRemoveMode.Dispose);
                         movingSceneNode.Dispose();
                     }
                 }

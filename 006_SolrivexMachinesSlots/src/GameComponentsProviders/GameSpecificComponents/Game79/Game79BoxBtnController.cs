@@ -1,7 +1,6 @@
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game79
 {
     using System.Collections.Generic;
-    using Machines.GameComponentsProviders;
     using Pulse;
     using Pulse.Events;
     using Pulse.Scene;

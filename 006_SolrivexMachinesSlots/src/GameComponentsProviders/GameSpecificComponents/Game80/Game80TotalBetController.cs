@@ -4,7 +4,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using Slots.Common.Footer;
     using Slots.Common.Footer.Controllers;
     using Slots.Common.Footer.Views;
-    using Slots.Common.Utils;
 
     /// <summary>
     /// Game 80 footer. Shows remaining and total spins, labelled "super_spins" for the "superGame"
@@ -31,7 +30,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     View.SetFreeSpinsMode(
                         _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() - 1L,
                         _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() + _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.UsedCount.GetValueOrDefault(),
-                        _slotSession.IsMaxBet, _slotSession.IsXtremeBetNow, _slotSession.TotalBet,
+                        _slotSession.IsMaxBet, _slotSession.IsXtremeBetNow, (long)_slotSession.TotalBet,
                         _slotSession.CurrentBet.CalculationType, "super_spins");                    
                 }
                 else
@@ -39,7 +38,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     View.SetFreeSpinsMode(
                         _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() - 1L,
                         _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() + _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.UsedCount.GetValueOrDefault(),
-                        _slotSession.IsMaxBet, _slotSession.IsXtremeBetNow, _slotSession.TotalBet,
+                        _slotSession.IsMaxBet, _slotSession.IsXtremeBetNow, (long)_slotSession.TotalBet,
                         _slotSession.CurrentBet.CalculationType, "free_spins");
                 }
             }
@@ -59,7 +58,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     View.SetFreeSpinsMode(
                         _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault(),
                         _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() + _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.UsedCount.GetValueOrDefault(),
-                        _slotSession.IsMaxBet, _slotSession.IsXtremeBetNow, _slotSession.TotalBet,
+                        _slotSession.IsMaxBet, _slotSession.IsXtremeBetNow, (long)_slotSession.TotalBet,
                         _slotSession.CurrentBet.CalculationType, "free_spins");
                 }
             }

@@ -5,7 +5,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using Slots.Common.Footer;
     using Slots.Common.Footer.Controllers;
     using Slots.Common.Footer.Views;
-    using Slots.Common.Utils;
 
     /// <summary>
     /// Game 86 footer. Leaves free spins mode whenever the bonus state exits.
@@ -22,7 +21,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         public void OnBonusExited()
         {
-            View.DisableFreeSpinsMode(_slotSession.TotalBet, _slotSession.IsMaxBet, _slotSession.IsXtremeBetNow);
+            View.DisableFreeSpinsMode((long)_slotSession.TotalBet, _slotSession.IsMaxBet, _slotSession.IsXtremeBetNow);
         }
 
         protected override void OnFreeSpinsEntered()
@@ -43,7 +42,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     View.SetFreeSpinsMode(
                         _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() + _gameStateMachine.CurrentResponse.FreeSpinsInfo.TotalFreeSpins.GetValueOrDefault() - _gameStateMachine.CurrentResponse.FreeSpinsInfo.TotalFreeSpins.GetValueOrDefault() - 1,
                         _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() + _gameStateMachine.CurrentResponse.FreeSpinsInfo.TotalFreeSpins.GetValueOrDefault(),
-                        _slotSession.IsMaxBet, _slotSession.IsXtremeBetNow, _slotSession.TotalBet,
+                        _slotSession.IsMaxBet, _slotSession.IsXtremeBetNow, (long)_slotSession.TotalBet,
                         _slotSession.CurrentBet.CalculationType, "free_spins");
                 }
             }
@@ -56,7 +55,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             View.SetFreeSpinsMode(
                 _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() + _gameStateMachine.CurrentResponse.FreeSpinsInfo.TotalFreeSpins.GetValueOrDefault() - _gameStateMachine.CurrentResponse.FreeSpinsInfo.TotalFreeSpins.GetValueOrDefault(), 
                 _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault()+ _gameStateMachine.CurrentResponse.FreeSpinsInfo.TotalFreeSpins.GetValueOrDefault(),
-                _slotSession.IsMaxBet, _slotSession.IsXtremeBetNow, _slotSession.TotalBet,
+                _slotSession.IsMaxBet, _slotSession.IsXtremeBetNow, (long)_slotSession.TotalBet,
                 _slotSession.CurrentBet.CalculationType, "free_spins");
         }
 
@@ -69,7 +68,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 View.SetFreeSpinsMode(
                     _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() + _gameStateMachine.CurrentResponse.FreeSpinsInfo.TotalFreeSpins.GetValueOrDefault() - _gameStateMachine.CurrentResponse.FreeSpinsInfo.TotalFreeSpins.GetValueOrDefault() - 1,
                     _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() + _gameStateMachine.CurrentResponse.FreeSpinsInfo.TotalFreeSpins.GetValueOrDefault(),
-                    _slotSession.IsMaxBet, _slotSession.IsXtremeBetNow, _slotSession.TotalBet,
+                    _slotSession.IsMaxBet, _slotSession.IsXtremeBetNow, (long)_slotSession.TotalBet,
                     _slotSession.CurrentBet.CalculationType, "free_spins");
             }
         }

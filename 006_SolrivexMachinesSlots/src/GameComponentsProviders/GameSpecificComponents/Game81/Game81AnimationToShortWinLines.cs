@@ -21,7 +21,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Passes when the previous spin did not end free spins, when this spin is still a free
             // spin, or when a gift-spin group just finished. A FAIL error blocks only that last
             // case.
-            return !re.Response.IsBonus && !re.Response.IsScatter && ((!ResponseHolder.PreviousResponse.IsFreeSpins || ResponseHolder.PreviousResponse.FreeSpinsInfo.Event != "finished") || re.Response.IsFreeSpins || (re.Response.FreeSpinsInfo != null && re.Response.FreeSpinsInfo.Event == "finished" && (re.Response.FreeSpinsInfo.CurrentFreeSpinsGroup.Name == "baseGiftSpin" || re.Response.FreeSpinsInfo.CurrentFreeSpinsGroup.Name == "freeGiftSpin")) && re.Response.ErrorLevel != ErrorLevel.FAIL);
+            return !re.Response.IsBonus && !re.Response.IsScatter && ((!ResponseHolder.PreviousResponse.IsFreeSpins || ResponseHolder.PreviousResponse.FreeSpinsInfo.Event != "finished") || re.Response.IsFreeSpins || (re.Response.FreeSpinsInfo != null && re.Response.FreeSpinsInfo.Event == "finished" && (re.Response.FreeSpinsInfo.CurrentFreeSpinsGroup.Name == "baseGiftSpin" || re.Response.FreeSpinsInfo.CurrentFreeSpinsGroup.Name == "freeGiftSpin")) && re.Response.ErrorLevel != ErrorLevel.Critical);
         }
     }
 }

@@ -19,7 +19,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         public void SetGiftSpinsCounter(int freeSpinsCount, bool showHint)
         {
-            var counterTexts = PopupScene.FindAllById<BitmapTextNode>("respin_text");
+            var counterTexts = _view.FindAllById<BitmapTextNode>("respin_text");
             foreach (var node in counterTexts)
             {
                 node.Text = freeSpinsCount.ToString();
@@ -27,7 +27,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             if (showHint)
             {
-                var hintNode = PopupScene.FindById("hint");
+                var hintNode = _view.FindById("hint");
                 // A missing hint node is skipped without an error.
                 hintNode?.StateMachine.SendEvent(new ParamEvent<string>("show"));
             }

@@ -1,17 +1,16 @@
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
-using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.Actions.Game57;
 using Pulse;
 using reelengine.pcl;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using Pulse.Cameras;
 using ReelEngine.GameStateMachine.States;
 using Pulse.Scene;
 using Pulse.Utils;
+using Pulse.Fsm;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game81
 {

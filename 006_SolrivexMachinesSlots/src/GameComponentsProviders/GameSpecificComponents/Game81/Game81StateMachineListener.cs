@@ -7,6 +7,7 @@ using reelengine.pcl;
 using reelengine.pcl.src.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
+using Pulse.Scene;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game81
 {

@@ -30,7 +30,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                  || re.Response.IsFreeSpins
                  || (re.Response.FreeSpinsInfo != null && re.Response.FreeSpinsInfo.Event == "finished"
                      && re.Response.FreeSpinsInfo.FreeSpinGroups.Any(x => x.Name == "free"))) &&
-                (re.Response.ErrorLevel != ErrorLevel.Recoverable))
+                (re.Response.ErrorLevel != ErrorLevel.Critical))
             {
                 return true;
             }

@@ -2,8 +2,6 @@ using Solrivex.Machines.Slots.Common.Footer;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.Common.Footer.Views;
 using Pulse;
-using ReelEngine.DynamicDrawOrders;
-using SolveZaMachines.Slots.GameComponentsProviders.GameSpecificComponents.Game60.TotalWin.MachineState.Listeners;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game81
 {

@@ -1,16 +1,11 @@
 using System.Linq;
 using Solrivex.Common.Controllers;
-using SolrivexFramework.Controllers;
-using SolrivexFramework.Models;
-using SolrivexFramework.Views;
 using Solrivex.Features.Bonus;
 using Solrivex.Machines.Contests.Controllers;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game07;
 using Solrivex.Machines.Slots.GameComponentsProviders.MiniGame;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.Entities.Components;
 using Pulse.Events;
 using Pulse.Scene;
 using ReelEngine.DefaultGame.GameComponents;

@@ -5,9 +5,9 @@ using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.ServerGameApi.ResponseParser;
 using reelengine.pcl;
 using reelengine.pcl.src.ReelNetApi;
+using Pulse.Scene;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game84
 {

@@ -5,9 +5,9 @@ using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using Pulse.Scene;
-using ReelEngine.DefaultGame.GameComponentsProviders.ReelSportsPalace.GameComponentProviders;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
+using reelengine.pcl.src.GameComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game84
 {

@@ -88,7 +88,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private static int _tntBoxIconId = 13;
         private List<int> _tntBoxPositions;
 
-        private readonly GameStateMachine.GameStateMachine<ISpinResponse> _stateMachine;
+        private readonly GameStateMachine<ISpinResponse> _stateMachine;
         private readonly IconAnimationHelper _iconAnimationHelper;
         private readonly GameResourcesProvider _gameResourceProvider;
         private readonly ISoundInstance _iconAnticipationSound;
@@ -159,7 +159,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 // Blurred icons are enabled again on the last reel after it has been shown with
                 // static ones.
-                stopActions.Add(UseOnlyStaticIconsAction(_reelsEngine.InternalConfig.ReelCount - 1, false));
+                stopActions.Add(UseOnlyStaticIconsAction((int)_reelsEngine.InternalConfig.ReelCount - 1, false));
             }
 
             if (_useSounds)

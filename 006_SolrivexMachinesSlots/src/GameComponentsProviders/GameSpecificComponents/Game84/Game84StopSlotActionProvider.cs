@@ -4,14 +4,12 @@ using ReelEngine.Actions;
 using ReelEngine.DefaultGame.GameComponents;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.DefaultGame.GameStateMachine;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;
 using ReelEngine.GameStateMachine;
 using ReelEngine.GameStateMachine.States;
 using ReelEngine.NetAPI;
-using ReelEngine.ServerGameApi.ResponseParser.Shared;
 using reelengine.pcl.src.GameComponentsProviders;
 using reelengine.pcl.src.GameConfig;
 
@@ -25,7 +23,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     {
         private readonly ServiceContainer _container;
         private readonly IReelSoundModel _regularSpinSoundModel;
-        private readonly GameStateMachine.GameStateMachine<ISpinResponse> _stateMachine;
+        private readonly GameStateMachine<ISpinResponse> _stateMachine;
         protected readonly ReelsEngine _reelsEngine;
         private readonly FastSpinsController _fastSpinsController;
         private readonly IGameConfig _config;

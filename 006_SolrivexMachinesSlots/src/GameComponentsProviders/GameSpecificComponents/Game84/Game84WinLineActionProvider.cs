@@ -5,7 +5,6 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
-using Pulse.Entities.Components;
 using Pulse.Scene;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine;

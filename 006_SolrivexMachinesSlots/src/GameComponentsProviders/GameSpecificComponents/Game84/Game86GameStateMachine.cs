@@ -10,10 +10,7 @@ using ReelEngine.NetAPI;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using Pulse.Scene;
-using ReelEngine.GameComponentsProviders.Game;
-using SolrivexFramework.Views;
 using ReelEngine.NetAPI.SpinResponse;
-using ReelEngine.UI;
 using reelengine.pcl.src.ReelNetApi;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game84

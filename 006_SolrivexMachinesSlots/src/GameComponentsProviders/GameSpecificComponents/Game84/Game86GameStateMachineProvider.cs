@@ -14,9 +14,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using ReelEngine.NetAPI;
     using Pulse;
     using ReelEngine.GameConfig;
-    using reelengine.pcl.models.Reel;
     using reelengine.pcl.src.ReelNetApi;
-    using q42.CasinoFramework3D.ReelEngine.pcl.models.FreeSpins;
     using ReelEngine.GameStateMachine.Transitions.Infra;
     
     /// <summary>

@@ -7,10 +7,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     public class Game86TotalWinController : TotalWinController
 
     {
-        /// <summary>
-        /// Counts straight to the final value, with no animation and no increment.
-        /// </summary>
-        public Game86TotalWinController(ITotalWinView buttonView, ServiceContainer container) : base(buttonView, container, animDuration: 0, increment: false, startCountGame: true, updateString: true)
+        public Game86TotalWinController(ITotalWinView buttonView, ServiceContainer container) : base(buttonView, container)
        {
         }
 

@@ -6,7 +6,6 @@ using Solrivex.Common.Services;
 using Solrivex.Common.Util;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
-using Solrivex.Machines.Slots.Common.Popups.Models;
 using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins;
 using ReelEngine.GameStateMachine;
 using System.Linq;
@@ -265,7 +264,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         public void SetMode(string modePickerId, string mode)
         {
-            var modeHolders = ViewNode.FindAllById<Node>(modePickerId);
+            var modeHolders = _view.FindAllById<Node>(modePickerId);
             foreach (var modeHolder in modeHolders)
             {
                 if (modeHolder.StateMachine != null)
@@ -277,7 +276,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         private void SetTextById(string name, double value)
         {
-            var textNodes = ViewNode.FindAllById<BitmapTextNode>(name);
+            var textNodes = _view.FindAllById<BitmapTextNode>(name);
             if (textNodes != null)
             {
                 foreach (var node in textNodes)
@@ -314,10 +313,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new EmptyIntervalAction(1000),
                 new FuncIntervalAction(() =>
                {
-                   var node = ViewNode.FindById("multiplier");
+                   var node = _view.FindById("multiplier");
                    if (node != null && node.StateMachine != null)
                    {
-                       var textnode = ViewNode.FindById<BitmapTextNode>("multipler_text");
+                       var textnode = _view.FindById<BitmapTextNode>("multipler_text");
                        textnode.Text = "2";
                        node.StateMachine.SendEvent(new ParamEvent<string>("show"));
                    }

@@ -1,3 +1,5 @@
+using Pulse.Actions.Interval;
+using ReelEngine.Actions;
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game87
 {
     using Pulse;

@@ -37,7 +37,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             // When the scene has no "multiplier" state, there is no automatic close and only a tap
             // closes the popup.
-            var multiplierState = this.Scene.FindById("popup").StateMachine?.FindStateById<BaseState>("multiplier");
+            var multiplierState = _view.FindById("popup").StateMachine?.FindStateById<BaseState>("multiplier");
 
             if (multiplierState != null)
             {
@@ -48,16 +48,16 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         protected virtual void SubscribeToTouchEvents()
         {
 
-            this.Scene.IsTouchable = true;
+            _view.IsTouchable = true;
             // Covers the whole screen so a tap anywhere counts, not only on the popup artwork.
-            this.Scene.TouchableArea = new Rectangle(0, 0, int.MaxValue, int.MaxValue);
-            this.Scene.TouchEvent += (sender, e) =>
+            _view.TouchableArea = new Rectangle(0, 0, int.MaxValue, int.MaxValue);
+            _view.TouchEvent += (sender, e) =>
             {
                 // A tap returns the popup to "default" and ends the running animation action so
                 // the sequence waiting on it can move on.
                 if (e is TouchEvent)
                 {
-                    this.Scene.FindById("popup").StateMachine.SendEvent(new ParamEvent<string>("default"));
+                    _view.FindById("popup").StateMachine.SendEvent(new ParamEvent<string>("default"));
 
                     if (this._popupAnimationAction != null)
                     {
@@ -73,20 +73,20 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         public AbstractAction GetAnimationAction(double multiplier)
         {
-            var texts = this.Scene.FindAllById<BitmapTextNode>("multipler_text");
+            var texts = _view.FindAllById<BitmapTextNode>("multipler_text");
             foreach (var text in texts)
             {
                 text.Text = NumberFormatter.Format(multiplier, 2);
             }
 
             // The action is kept so a tap can end it early.
-            this._popupAnimationAction = new FuncIntervalAction(() => this.Scene.FindById("popup").StateMachine.SendEvent(new ParamEvent<string>("multiplier")), true);
+            this._popupAnimationAction = new FuncIntervalAction(() => _view.FindById("popup").StateMachine.SendEvent(new ParamEvent<string>("multiplier")), true);
             return this._popupAnimationAction;
         }
 
         public void ClosePopup()
         {
-            this.Scene.FindById("popup").StateMachine.SendEvent(new ParamEvent<string>("default"));
+            _view.FindById("popup").StateMachine.SendEvent(new ParamEvent<string>("default"));
         }
     }
 }

@@ -17,6 +17,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Machines.Slots.ReelsEngine;
+using reelengine.pcl.EntitySystems;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game87
 {
@@ -186,7 +187,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 }
                             }
 
-                            entityActions.Add(new UpdateEntityCacheAction(Container, entity));
+                            entityActions.Add(new UpdateEntityCacheAction(Container, entity, UpdateEntityCacheMode.AddAsEquitable, UpdateEntityCacheMode.AddAsEquitable));
                             symbolActions.Add(new SequenceAction(entityActions));
                         }
 

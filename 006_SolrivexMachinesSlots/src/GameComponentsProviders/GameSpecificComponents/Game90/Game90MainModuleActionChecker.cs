@@ -4,6 +4,7 @@ using ReelEngine.NetAPI;
 using reelengine.pcl;
 using reelengine.pcl.DefaultGame.GameComponents;
 using reelengine.pcl.src.GameComponents;
+using Pulse;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game90
 {

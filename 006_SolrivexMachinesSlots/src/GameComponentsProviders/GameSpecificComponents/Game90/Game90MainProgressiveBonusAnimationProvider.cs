@@ -10,12 +10,10 @@ using Pulse.Actions.Interval;
 using Solrivex.Common.Util;
 using Solrivex.Machines.Slots.GameComponentsProviders;
 using Solrivex.Machines.Slots.Common.Analytics;
-using Solrivex.Machines.Slots.v2.Sessions;
 using System.Threading.Tasks;
 using Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponents;
-using Solrivex.Machines.Slots.v2.SlotGameStateMachine;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game90
 {

@@ -1,7 +1,6 @@
 using Solrivex.Common.Util;
 using Pulse;
 using Pulse.Scene;
-using ReelEngine.DefaultGame.BaseModularGame;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
 using reelengine.pcl;

@@ -73,7 +73,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _fsReels = _gameConfig.FreeSpinConfig.SpinedReels.Select(r => r.ToArray()).ToArray();
             _nofsReels = _gameConfig.FreeSpinConfig.noWinReels.Select(r => r.ToArray()).ToArray();
             
-            _modularSlotGame = _gameContainer.GetService<ISlotGame>() as BaseModularSlotGame;
+            _modularSlotGame = container.GetService<ISlotGame>() as BaseModularSlotGame;
             
             _gameStateMachine = container.GetService<IGameStateMachineProvider>().GameStateMachine;
         }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Common.Util;
-using Solrivex.Feature;
 using Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus;
 using Pulse;
 using Pulse.Actions;

@@ -6,7 +6,6 @@ using ReelEngine.Actions;
 using ReelEngine.GameComponents;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders.SlotAnimation;
 using reelengine.pcl.src.GameComponentsProviders;
-using ReelEngine.DefaultGame.GameComponentsProviders.SlotAnimation;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game90
 {

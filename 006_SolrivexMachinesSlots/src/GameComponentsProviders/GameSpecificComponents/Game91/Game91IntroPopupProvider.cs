@@ -1,28 +1,21 @@
 using Solrivex.Common.Settings;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
-using Solrivex.Machines.Slots.Common.Popups.Providers;
-using Solrivex.Machines.Slots.GameComponentsProviders.Animations;
-using Solrivex.Machines.Slots.GameComponentsProviders.Popups.Providers;
 using Pulse;
 using Pulse.Actions;
-using Pulse.Actions.Controller;
 using Pulse.Content;
 using Pulse.Events;
 using Pulse.Fsm;
 using Pulse.Scene;
 using ReelEngine.Actions;
-using ReelEngine.DefaultGame.GameComponentsProviders.Popups;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ReelEngine.View;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
 using System.Threading.Tasks;
 using System;
 using Solrivex.Common.View;
-using ReelEngine.Filters;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game91
 {

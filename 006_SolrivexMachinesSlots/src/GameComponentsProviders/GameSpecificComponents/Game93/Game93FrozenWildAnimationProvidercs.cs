@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Machines.Slots.GameComponentsProviders.Animations;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;

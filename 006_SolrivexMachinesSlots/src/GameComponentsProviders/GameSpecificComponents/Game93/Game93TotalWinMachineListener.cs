@@ -4,7 +4,6 @@ using Solrivex.Common.Util;
 using Solrivex.Common.View;
 using Solrivex.Machines.Slots.Common.Footer;
 using Solrivex.Machines.Slots.Common.Footer.Listeners;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Footer;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
@@ -51,7 +50,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             var viewInfo = new ViewInfo(
                 contentManager.GetRootContentManager(), "slot/machine.zip", "feature_mobile",
-                new[] { AspectType.Mobile, AspectType.Mobile4Inch }
+                new[] { AspectType.Undefined }
             );
             var multiplierNode = Container.GetService<IViewFactory>().CreateRootScene(viewInfo, null, null, false);
             // int.MaxValue keeps the flying symbol drawn over everything else.

@@ -18,7 +18,6 @@ using reelengine.pcl.src.GameComponentsProviders;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.GameSpecificComponents;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using ReelEngine.Utils;

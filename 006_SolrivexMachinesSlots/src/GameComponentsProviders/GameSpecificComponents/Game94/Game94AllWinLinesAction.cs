@@ -1,12 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.GameComponentsProviders.ReelsFilling;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineActions;
 using Pulse;
 using Pulse.Actions;
-using Pulse.Actions.Extensions;
 using Pulse.Actions.Interval;
 using Pulse.Entities;
 using ReelEngine.GameComponentsProviders;

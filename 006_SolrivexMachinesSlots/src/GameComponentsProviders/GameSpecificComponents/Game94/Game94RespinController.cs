@@ -1,9 +1,7 @@
 using System.Linq;
 using Solrivex.Machines.Slots.GameComponents;
-using Solrivex.Machines.Slots.Systems.FreeSpinsSystems;
 using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.DefaultGame.GameSetup;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
@@ -16,8 +14,6 @@ using Pulse.Events;
 using Pulse.Scene;
 using System.Collections.Generic;
 using reelengine.pcl;
-using reelengine.pcl.GameComponentsProviders;
-using reelengine.pcl.GameSetup;
 using MinigameEngine;
 using Pulse.Fsm;
 using Solrivex.Common.Services;

@@ -8,6 +8,7 @@ using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
+using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game94
 {

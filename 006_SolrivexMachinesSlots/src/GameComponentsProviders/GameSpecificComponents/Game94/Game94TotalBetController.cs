@@ -1,7 +1,6 @@
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.Common.Footer.Views;
 using Pulse;
-using ReelEngine.GameComponentsProviders.GameProviders;
 using ReelEngine.NetAPI;
 using System.Linq;
 

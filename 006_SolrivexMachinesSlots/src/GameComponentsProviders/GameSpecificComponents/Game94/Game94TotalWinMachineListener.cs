@@ -2,7 +2,6 @@ using Solrivex.Machines.Slots.Common.Footer.Listeners;
 using MetroLog;
 using MetroLog.Layouts;
 using Pulse;
-using ReelEngine.GameComponentsProviders.GameProviders;
 using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game94

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Machines.Slots.GameComponentsProviders.ReelSounds;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 using Solrivex.Shared;
 using Pulse;
@@ -16,7 +15,6 @@ using ReelEngine.GameComponents;
 using ReelEngine.GameConfig;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
-using ReelEngine.UI.Bridge;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game95
 {
@@ -317,7 +315,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // node no longer lists them.
                 List<BaseNode> sceneChildren = new List<BaseNode>(symbol.Children);
 
-                symbol.RemoveAllChildren(ComponentRemoveMode.DestroyComponentData);
+                symbol.RemoveAllChildren(ComponentRemoveMode.Remove);
 
                 foreach (BaseNode child in sceneChildren)
                 {
@@ -328,7 +326,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     List<BaseNode> bgSceneChildren = new List<BaseNode>(symbolBg.Children);
 
-                    symbolBg.RemoveAllChildren(ComponentRemoveMode.DestroyComponentData);
+                    symbolBg.RemoveAllChildren(ComponentRemoveMode.Remove);
 
                     foreach (BaseNode child in bgSceneChildren)
                     {
@@ -351,7 +349,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 List<BaseNode> sceneChildren = new List<BaseNode>(symbol.Children);
 
-                symbol.RemoveAllChildren(ComponentRemoveMode.DestroyComponentData);
+                symbol.RemoveAllChildren(ComponentRemoveMode.Remove);
 
                 foreach (BaseNode child in sceneChildren)
                 {
@@ -362,7 +360,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     List<BaseNode> bgSceneChildren = new List<BaseNode>(symbolBg.Children);
 
-                    symbolBg.RemoveAllChildren(ComponentRemoveMode.DestroyComponentData);
+                    symbolBg.RemoveAllChildren(ComponentRemoveMode.Remove);
 
                     foreach (BaseNode child in bgSceneChildren)
                     {

@@ -6,7 +6,6 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Entities;
 using Pulse.Events;
-using Pulse.Graph;
 using Pulse.Scene;
 using Solrivex.Common.Util;
 using Solrivex.Machines.Slots.Common;
@@ -19,7 +18,6 @@ using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using ReelEngine.Utils;
 using Pulse.Actions.Interval;
-using ReelEngine.DefaultGame.Components.Fsm.Games.Game97;
 using MetroLog.Targets;
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Features.ProgressiveBonus;
 using Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus;
 using Pulse;
 using Pulse.Actions;

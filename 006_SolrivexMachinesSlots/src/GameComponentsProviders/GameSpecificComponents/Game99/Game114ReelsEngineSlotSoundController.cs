@@ -1,15 +1,11 @@
-using Solrivex.Common.ConfigUtils;
 using Solrivex.Common.Services;
 using Solrivex.Machines.Slots.GameComponents;
-using Solrivex.Machines.Slots.Slot.GameComponents;
 using Pulse;
-using Pulse.Resources;
 using Pulse.Scene;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
-using Slot.GameComponents;
 using System.Collections.Generic;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game99
@@ -28,9 +24,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			// The && binds tighter than ||, so a null provider alone lets execution into the
 			// block. Otherwise FreeSpinsInfo must be set and one of three conditions must hold:
 			// stop on start, stop on added (but not "freeRespin"), or start on popup end.
-			if (_soundConfigurationProvider == null || _gameStateMachine.CurrentResponse.FreeSpinsInfo != null
-				&& (_gameStateMachine.CurrentResponse.FreeSpinsInfo.Event == "started" && _soundConfigurationProvider.StopBackgroundSoundOnStartFreeSpins
-				|| (_gameStateMachine.CurrentResponse.FreeSpinsInfo.Event == "added" && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Name!= "freeRespin" && _soundConfigurationProvider.StopBackgroundSoundOnAddFreeSpins)
+			if (_soundConfigurationProvider == null || StateMachine.CurrentResponse.FreeSpinsInfo != null
+				&& (StateMachine.CurrentResponse.FreeSpinsInfo.Event == "started" && _soundConfigurationProvider.StopBackgroundSoundOnStartFreeSpins
+				|| (StateMachine.CurrentResponse.FreeSpinsInfo.Event == "added" && StateMachine.CurrentResponse.FreeSpinsInfo.Name!= "freeRespin" && _soundConfigurationProvider.StopBackgroundSoundOnAddFreeSpins)
 				|| _soundConfigurationProvider.StartFreeSpinsBackgroundOnEndFreeSpinsPopup))
 			{
 				// Without a free-spin track the current background keeps playing.

@@ -4,7 +4,6 @@ using Pulse.Entities;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors.Systems;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
 using ReelEngine.GameComponents;
-using emp.SlotMachine.Internal.ReelEngine;
 using ReelEngine.GameComponentsProviders;
 using Pulse.Graphics.Batching;
 using Pulse.Graphics;
@@ -12,10 +11,7 @@ using Pulse.Scene;
 using Pulse.Platform;
 using ReelEngine.DefaultGame.GameComponents;
 using MetroLog;
-using ReelEngine.DefaultGame.GameComponents.Systems;
-using ReelEngine.Common;
 using Pulse.Graphics.States;
-using Pulse.Resources;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game99
 {

@@ -283,7 +283,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // SpinCount and Price are read with .Value and throw if the rebuy info leaves them
                 // empty.
                 var status = await reBuyFreeSpinsHandeler.StartPaymentOperation(stateMachine.CurrentResponse.FreeSpinReBuyInfo.SpinCount.Value, stateMachine.CurrentResponse.FreeSpinReBuyInfo.PaymentOption.Price.Value, Container, stateMachine.CurrentResponse);
-                if (status != PaymentStatus.Failed && status != PaymentStatus.None)
+                if (status != PaymentStatus.Completed && status != PaymentStatus.ProbablyCompleted)
                 {
                     View.Close();
                 }

@@ -1,6 +1,5 @@
 using Solrivex.Common.Payments.PriceFormatting;
 using Solrivex.Common.View;
-using Solrivex.Machines.Slots.Common.Popups.Providers;
 using Pulse;
 using Pulse.Content;
 using Pulse.Scene;

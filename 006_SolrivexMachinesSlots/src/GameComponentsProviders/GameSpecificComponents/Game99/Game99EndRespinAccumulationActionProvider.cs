@@ -8,15 +8,11 @@ using System.Collections.Generic;
 using Pulse.Scene;
 using Solrivex.Common.Util;
 using Pulse.Entities;
-using Solrivex.Machines.Slots.GameComponentsProviders.CollectIcons;
-using Solrivex.Machines.Slots.SlotsEvents.Navigation;
-using Solrivex.BaseViews.Prefabs.Machines.Slots;
 using ReelEngine.GameComponentsProviders;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
 using Solrivex.Network;
 using Autofac;
 using Solrivex.BaseViews;
-using Pulse.Actions.Instant;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game99 {
     /// <summary>

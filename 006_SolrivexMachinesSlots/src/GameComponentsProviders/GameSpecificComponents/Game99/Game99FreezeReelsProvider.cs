@@ -11,9 +11,7 @@ using System;
 using Pulse.Actions.Interval;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
 using reelengine.pcl.src.GameComponentsProviders;
-using Solrivex.Machines.Slots.MermaidMap.Models.FreeSpinsState;
-using Solrivex.Machines.Slots.SkinTone.Service.FreeSpin;
-using Solrivex.Machines.Slots.Game27.Actions.FreeSpinsInfoActions;
+using Pulse;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game99 {
     using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;

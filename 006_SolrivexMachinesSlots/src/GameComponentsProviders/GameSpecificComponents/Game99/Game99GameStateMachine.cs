@@ -7,16 +7,8 @@ using ReelEngine.GameStateMachine.Transitions.Infra;
 using ReelEngine.NetAPI;
 using reelengine.pcl.src.GameComponents;
 using reelengine.pcl.src.ReelNetApi;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game99.States;
-using ReelEngine.GameStateMachine.States.Responses;
 using reelengine.pcl.src.GameStateMachine.Transitions;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game99.Transitions;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game99.MetersHandler;
-using Solrivex.Machines.Slots.RestorableState;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game99.Display.BonusWheel;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game99.States.ResponseStates;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game99.Display;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game99.ViewController;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game99
 {

@@ -1,9 +1,7 @@
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game99.GameStates;
 using Pulse;
 using reelengine.pcl.src.ReelNetApi;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.GameStateMachine.Promo;
 using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game99

@@ -9,7 +9,6 @@ using Solrivex.Machines.Slots.Common;
 using System;
 using System.Linq;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.Utility;
 using Pulse;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game99

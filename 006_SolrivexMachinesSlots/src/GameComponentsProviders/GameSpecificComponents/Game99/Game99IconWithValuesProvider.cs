@@ -1,13 +1,11 @@
 using System;
 using Solrivex.Machines.Slots.Common;
-using ReelEngine.Model;
 using System.Collections.Generic;
 using Pulse.Entities;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
 using Solrivex.Common.Services;
 using System.Linq;
-using Solrivex.Machines.Slots.GameComponents.IconWithValues;
 using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game99

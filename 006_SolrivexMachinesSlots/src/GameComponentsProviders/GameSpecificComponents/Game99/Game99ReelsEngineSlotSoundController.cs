@@ -1,6 +1,4 @@
-using Solrivex.Pulse.Slots;
 using Pulse;
-using Pulse.Sounds;
 using System.Collections.Generic;
 using Solrivex.Machines.Slots.GameComponents;
 using ReelEngine.NetAPI;

@@ -14,6 +14,7 @@ using System;
 using Solrivex.Common.Services;
 using ReelEngine.NetAPI;
 using Pulse.Platform;
+using Pulse.Graphics.Batching;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game99
 {

@@ -3,15 +3,14 @@ using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.GameComponentsProviders;
-using Pulse.Resources;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game114;
 using Solrivex.Common.Services;
-using ReelEngine.Common;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors.Systems;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
 using Pulse.Utils;
 using Pulse.Entities;
 using Pulse.Scene;
+using reelengine.pcl;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game99
 {

@@ -1,9 +1,7 @@
-using ReelEngine.NetAPI.Utils;
 using ReelEngine.GameComponents;
 using reelengine.pcl.src.GameComponentsProviders;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.Common.Footer.Views;
-using ReelEngine.GameConfig.ButtonsConfigTypes;
 using Pulse;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.Common.Footer.Views.TotalWinView;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Machines.Slots.GameComponentsProviders.ValueNodeComponents;
 using Solrivex.Common.Util;
 using Pulse;
 using Pulse.Actions;
@@ -12,7 +11,6 @@ using Pulse.Scene;
 using reelengine.GameComponents;
 using ReelEngine.EntitySystems;
 using ReelEngine.GameComponents;
-using ReelEngine.GameComponents.TickComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors.Systems
 {

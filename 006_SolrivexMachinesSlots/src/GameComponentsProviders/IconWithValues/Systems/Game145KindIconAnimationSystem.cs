@@ -6,9 +6,7 @@ using reelengine.GameComponents;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using ReelEngine.EntitySystems;
 using ReelEngine.GameComponents;
-using Solrivex.Common.Components.Slots.ReelEngineProvider.GameComponentsProviders.IconResourceProvider;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game145;
-using Solrivex.Common.ResourceManager;
 using ReelEngine.EntityComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems

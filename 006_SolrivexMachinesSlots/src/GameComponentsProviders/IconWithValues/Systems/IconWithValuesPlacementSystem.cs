@@ -1,12 +1,9 @@
 using Pulse.Entities;
 using reelengine.GameComponents;
-using ReelEngine.Config.Serialization.Models.Slot;
 using ReelEngine.EntitySystems;
 using ReelEngine.GameComponents;
-using ReelEngine.GameComponentsUtils;
 using ReelEngine.NetAPI;
 #region I10N
-using Solrivex.Common.I10N;
 using Solrivex.Common.Services;
 #endregion
 

@@ -5,15 +5,12 @@ using Pulse.Actions.Interval;
 using Pulse.Entities;
 using Pulse.Events;
 using Pulse.Scene;
-using ReelEngine.Config.Serialization.Models.Slot;
 using ReelEngine.EntitySystems;
 using ReelEngine.GameComponents;
-using ReelEngine.GameComponentsUtils;
 using ReelEngine.NetAPI;
 using ReelEngine.Utils;
 using Solrivex.Common.Util;
 #region I10N
-using Solrivex.Common.I10N;
 using Solrivex.Common.Services;
 #endregion
 using Pulse;

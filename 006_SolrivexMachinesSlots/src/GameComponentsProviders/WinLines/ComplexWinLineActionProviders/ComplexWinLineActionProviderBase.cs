@@ -8,7 +8,6 @@ using ReelEngine.NetAPI;
 using System.Collections.Generic;
 using System.Linq;
 using Pulse.Actions;
-using Solrivex.Machines.Slots.GameComponentsProviders.Reels.Strips;
 
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineActionProviders

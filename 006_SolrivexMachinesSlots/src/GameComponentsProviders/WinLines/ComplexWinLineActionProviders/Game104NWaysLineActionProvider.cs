@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using Pulse;
 using ReelEngine.GameComponents;
 using ReelEngine.GameStateMachine;
-using ReelEngine.Entities;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game104;
 using Pulse.Actions;
 

@@ -1,7 +1,5 @@
-using Solrivex.Machines.Slots.Content;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game109;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineActions;
-using Solrivex.Machines.Slots.ViewComponents.GameSpecificComponents.Game109;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;

@@ -2,14 +2,12 @@ using System.Collections.Generic;
 using System.Linq;
 using Pulse;
 using Pulse.Actions.Interval;
-using Pulse.Logger;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;
 using ReelEngine.NetAPI;
-using ReelEngine.Sounds;
 using ReelEngine.Utils;
 using Pulse.Actions;
 

@@ -8,7 +8,6 @@ using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameConfig;
 using ReelEngine.NetAPI;
-using ReelEngine.Sounds;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineActions
 {

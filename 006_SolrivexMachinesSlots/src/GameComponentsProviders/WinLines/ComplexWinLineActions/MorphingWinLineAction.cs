@@ -5,7 +5,6 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Graphics;
-using Pulse.Graphics.Primitives;
 using ReelEngine.GameComponents;
 using ReelEngine.GameConfig;
 using ReelEngine.NetAPI;

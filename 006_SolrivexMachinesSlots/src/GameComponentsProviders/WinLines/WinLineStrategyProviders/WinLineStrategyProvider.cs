@@ -1,4 +1,3 @@
-using Solrivex.Features.SimpleAnimation.Actions;
 using Solrivex.Machines.Slots.GameComponentsProviders.AnimationStrategies;
 using Solrivex.Machines.Slots.GameComponentsProviders.AnimationStrategies.StrategiesImplimentation;
 using Pulse;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using ReelEngine.Actions.Infra;
 using Pulse;
 using Pulse.Actions;
-using Pulse.Actions.Infinity;
 using Pulse.Actions.Interval;
 using Pulse.Scene;
 

@@ -1,9 +1,5 @@
 using Solrivex.BaseViews.Panels.ChiliChase;
-using Solrivex.Features.Animation.Player;
 using Solrivex.Features.Coins;
-using Solrivex.Features.Coins.Animation;
-using Pulse.FixedMath.Tweening.Easings;
-using Pulse.FixedMath.Tweening.Easings.Index;
 using Pulse.Scene;
 
 namespace Solrivex.Machines.ChiliChase {

@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using Solrivex.Common.Services;
-using Solrivex.Features.TurboWin;
 using Solrivex.Network.Api.Slots.Dto;
 
 namespace Solrivex.Machines.TurboWins

@@ -9,8 +9,6 @@ using Solrivex.Common.Services;
 using Solrivex.Common.Util;
 using Solrivex.Features.Shop;
 using Solrivex.Features.Shop.UI;
-using Solrivex.Features.TurboWin;
-using Solrivex.Features.TurboWin.Actions;
 using Solrivex.Machines.TurboWins.Tooltips;
 using Solrivex.Network.Api;
 using Solrivex.Network.Api.Slots.Dto;

@@ -5,7 +5,6 @@ using Pulse.Events;
 using Pulse.Scene;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.Temporary.Implementation;
 using reelengine.pcl;
 
 namespace ReelEngine.DefaultGame.GameComponents

@@ -7,7 +7,6 @@ using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using ReelEngine.Actions;
 using IGameComponentProvider = ReelEngine.GameComponentsProviders.IGameComponentProvider;
-using ReelEngine.GameSlot;
 
 namespace ReelEngine.DefaultGame.GameComponentsProviders
 {

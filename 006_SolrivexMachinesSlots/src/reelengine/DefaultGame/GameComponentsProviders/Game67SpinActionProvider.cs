@@ -8,7 +8,6 @@ using ReelEngine.NetAPI;
 using reelengine.pcl.Actions;
 using IGameComponentProvider = ReelEngine.GameComponentsProviders.IGameComponentProvider;
 using ReelEngine.Actions;
-using ReelEngine.GameSlot;
 
 namespace ReelEngine.DefaultGame.GameComponentsProviders
 {

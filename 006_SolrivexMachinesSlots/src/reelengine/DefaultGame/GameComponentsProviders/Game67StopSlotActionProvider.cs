@@ -7,8 +7,6 @@ using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using ReelEngine.Actions;
 using IGameComponentProvider = ReelEngine.GameComponentsProviders.IGameComponentProvider;
-using ReelEngine.GameSlot;
-using Pulse.Tweener;
 using System.Threading;
 using Timer = System.Timers.Timer;
 using reelengine.pcl.src.Actions;

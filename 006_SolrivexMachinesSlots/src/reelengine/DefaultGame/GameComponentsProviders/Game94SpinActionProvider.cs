@@ -8,8 +8,6 @@ using ReelEngine.NetAPI;
 using reelengine.pcl.Actions;
 using IGameComponentProvider = ReelEngine.GameComponentsProviders.IGameComponentProvider;
 using ReelEngine.Actions;
-using ReelEngine.GameSlot;
-using Solrivex.Network.BetOffers.GameSpecific.Game94;
 
 namespace ReelEngine.DefaultGame.GameComponentsProviders
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Pulse.Fsm;
 using ReelEngine.GameStateMachine.Events;
-using ReelEngine.GameStateMachine.Listeners;
 using ReelEngine.GameStateMachine.Transitions.Infra;
 using ReelEngine.NetAPI;
 

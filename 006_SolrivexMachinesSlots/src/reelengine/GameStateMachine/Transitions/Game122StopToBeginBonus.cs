@@ -1,6 +1,5 @@
 using Pulse.Fsm;
 using ReelEngine.GameStateMachine.Events;
-using ReelEngine.GameStateMachine.Listeners;
 using ReelEngine.GameStateMachine.Transitions.Infra;
 using ReelEngine.NetAPI;
 

@@ -1,7 +1,6 @@
 using Pulse.Events;
 using Pulse.Fsm;
 using ReelEngine.GameStateMachine.Events;
-using ReelEngine.GameStateMachine.Listeners;
 using ReelEngine.GameStateMachine.Transitions.Infra;
 using ReelEngine.NetAPI;
 

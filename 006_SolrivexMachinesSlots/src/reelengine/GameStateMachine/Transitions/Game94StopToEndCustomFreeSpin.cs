@@ -2,7 +2,6 @@ using Pulse;
 using Pulse.Events;
 using Pulse.Fsm;
 using ReelEngine.GameStateMachine.Events;
-using ReelEngine.GameStateMachine.Listeners;
 using ReelEngine.GameStateMachine.Transitions.Infra;
 using ReelEngine.NetAPI;
 

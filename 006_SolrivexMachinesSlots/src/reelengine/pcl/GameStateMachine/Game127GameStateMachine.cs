@@ -7,19 +7,14 @@ using reelengine.pcl;
 using reelengine.pcl.src.GameComponents;
 using reelengine.pcl.src.GameComponentsProviders;
 using reelengine.pcl.src.GameStateMachine;
-using reelengine.pcl.src.GameStateMachine.States.Spin.Collapse;
 using reelengine.pcl.src.GameStateMachine.Transitions;
 using reelengine.pcl.src.ReelNetApi;
 using ReelEngine.DefaultGame.GameComponents;
-using ReelEngine.DefaultGame.PulseSkinTL;
 using ReelEngine.GameComponents;
 using ReelEngine.GameStateMachine.Events;
-using ReelEngine.GameStateMachine.States.Spin.Bonus;
 using ReelEngine.GameStateMachine.Transitions;
 using ReelEngine.GameStateMachine.Transitions.Infra;
 using ReelEngine.NetAPI;
-using ReelEngine.SkinTL;
-using ReelEngine.View.GameScreen;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game127;
 
 namespace reelengine.pcl.GameStateMachine

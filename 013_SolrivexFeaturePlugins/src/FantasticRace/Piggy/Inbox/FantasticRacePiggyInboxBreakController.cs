@@ -6,7 +6,6 @@ using Solrivex.Common.Util;
 using Solrivex.FeaturePlugins.FantasticRace.Piggy.Services;
 using Solrivex.FeaturePlugins.FantasticRace.Piggy.UI;
 using Solrivex.Network.Api.Common.Dto;
-using Solrivex.Network.Api.Common.Util;
 using MetroLog;
 
 namespace Solrivex.FeaturePlugins.FantasticRace.Piggy.Inbox

@@ -4,7 +4,6 @@ using Solrivex.Common.Operations;
 using Solrivex.Common.Util;
 using Solrivex.Common.View;
 using Solrivex.Features.Common.ExecutionWrappers;
-using Solrivex.Features.PersonalOffers.PopupSizes;
 using Solrivex.FeaturePlugins.FantasticRace.Piggy.Services;
 using Solrivex.FeaturePlugins.FantasticRace.Piggy.UI;
 using Solrivex.FeaturePlugins.FantasticRace.Services;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Solrivex.Common.Client;
 using Solrivex.Common.Payments.PriceFormatting;
 using Solrivex.Common.Util;
 using Solrivex.Features.Common.BundleItems;

@@ -10,7 +10,6 @@ using Solrivex.FeaturePlugins.FantasticRace.BaseViews;
 using Solrivex.FeaturePlugins.FantasticRace.Piggy.Services;
 using Solrivex.FeaturePlugins.HeadlinePiggy;
 using Solrivex.Features.Common.BundleItems;
-using Solrivex.Features.Common.Landing;
 using Solrivex.Features.Common.MarketingResources;
 using Solrivex.Network.Api.Common.Dto;
 using Pulse;

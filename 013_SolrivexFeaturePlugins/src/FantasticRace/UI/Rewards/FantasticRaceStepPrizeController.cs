@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Solrivex.Common.Controllers;
-using Solrivex.Common.Models;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
 using Solrivex.FeaturePlugins.FantasticRace.ClientEvents;

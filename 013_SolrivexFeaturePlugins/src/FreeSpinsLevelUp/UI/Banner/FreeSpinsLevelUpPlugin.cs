@@ -4,7 +4,6 @@ using System.Linq;
 using Solrivex.Common.Services;
 using Solrivex.Features.Common.GameIconsScroll;
 using Solrivex.FeaturePlugins.FreeSpinsLevelUp.Services;
-using Solrivex.Shared.Utils.Collections;
 using JetBrains.Annotations;
 using MetroLog;
 using Pulse.Scene;

@@ -1,5 +1,4 @@
 using System;
-using Solrivex.Common.Pop;
 using Solrivex.Common.Util;
 using Solrivex.FeaturePlugins.Halloween.BaseViews;
 using Solrivex.Common.Payments.PriceFormatting;

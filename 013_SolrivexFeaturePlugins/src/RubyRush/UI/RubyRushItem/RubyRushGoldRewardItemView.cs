@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Solrivex.Extensions.Nodes;
 using Solrivex.FeaturePlugins.RubyRush.BaseViews;
 using Pulse;
 using Pulse.Scene;

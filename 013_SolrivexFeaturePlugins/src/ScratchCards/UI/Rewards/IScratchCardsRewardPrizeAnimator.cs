@@ -1,15 +1,7 @@
 using System;
 using System.Threading.Tasks;
-using DG.Tweening;
-using Solrivex.Features.Common.RotatingCoins;
-using Solrivex.Features.Compensations.Animations;
-using Solrivex.Features.UI.Rewards.BasicRewardPopupView;
-using Solrivex.FeaturePlugins.ScratchCards.UI.CardReveals;
-using Solrivex.Services.Environment.Navigation;
-using Solrivex.Services.Localization.Balance;
 using Solrivex.Shared.Utils;
 using Pulse.Scene;
-using Pulse.Services;
 
 namespace Solrivex.FeaturePlugins.ScratchCards.UI.Rewards
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Solrivex.Common.Util;
-using Solrivex.Common.Logger;
 using Solrivex.Features.Banners.Services;
 using Solrivex.Features.Common.GameIconsScroll;
 using Solrivex.FeaturePlugins.Tournaments.BaseViews;

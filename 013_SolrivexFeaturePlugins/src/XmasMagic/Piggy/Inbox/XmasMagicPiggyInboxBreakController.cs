@@ -5,8 +5,6 @@ using Solrivex.FeaturePlugins.XmasMagic.Services;
 using System.Threading.Tasks;
 using Solrivex.FeaturePlugins.HeadlinePiggy;
 using Pulse.Events;
-using Solrivex.FeaturePlugins.XmasMagic.RewardPopup;
-using Solrivex.Common.Animation;
 using Solrivex.BaseViews;
 
 namespace Solrivex.FeaturePlugins.XmasMagic.Piggy.Inbox

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Solrivex.Common.View;
-using Solrivex.Common.Wallet;
 using Solrivex.FeaturePlugins.HeadlinePiggy;
 using Solrivex.Features.Common.BundleItems;
-using Solrivex.Features.Common.Furmoji;
 using Solrivex.Features.Common.MarketingResources;
 using Solrivex.Features.Compensations.Services;
 using Solrivex.Features.FeatureSystem;

@@ -4,7 +4,6 @@ using Solrivex.Common.Operations;
 using Facebook.Common;
 using Solrivex.Common.View;
 using Solrivex.FeaturePlugins.HeadlinePiggy;
-using Solrivex.FeaturePlugins.XmasMagic.Application.Inbox;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Solrivex.Network.Api.Common.Dto;

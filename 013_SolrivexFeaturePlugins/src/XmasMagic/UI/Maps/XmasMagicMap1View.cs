@@ -1,6 +1,5 @@
 using Solrivex.FeaturePlugins.XmasMagic.BaseViews;
 using Solrivex.FeaturePlugins.XmasMagic.ClientEvents;
-using Solrivex.FeaturePlugins.XmasMagic.UI.Items;
 using Pulse;
 using Pulse.Scene;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using System;
-using Solrivex.Features.Scenes;
 using Pulse.Scene;
 
 namespace Solrivex.Features.Inbox.UI.Controllers.Intercom

@@ -125,7 +125,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                    re.Response.FreeSpinsInfo.CurrentFreeSpinsGroup.UsedCount != 0 &&
                    re.Response.FreeSpinsInfo.Name == "freeRespin" &&
                    re.Response.FreeSpinsInfo.Event == "added" &&
-                   re.Response.ErrorLevel != ErrorLevel.Error;
+                   re.Response.ErrorLevel != ErrorLevel.Critical;
         }
     }
 }

@@ -32,7 +32,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             return re.Response.FreeSpinsInfo != null
                    && re.Response.FreeSpinsInfo.CurrentFreeSpinsGroup.Name == "free"
                    && (re.Response.FreeSpinsInfo.Event == "started" || re.Response.FreeSpinsInfo.Event == "added")
-                   && re.Response.ErrorLevel != ErrorLevel.Fatal;
+                   && re.Response.ErrorLevel != ErrorLevel.Critical;
         }
     }
 }

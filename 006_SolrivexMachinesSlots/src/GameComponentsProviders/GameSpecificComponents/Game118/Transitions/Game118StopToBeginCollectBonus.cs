@@ -26,7 +26,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var result =
                 re.Response.IsBonus
                 && re.Response.BonusInfo?.type == "spec"
-                && re.Response.ErrorLevel != ErrorLevel.Fatal;
+                && re.Response.ErrorLevel != ErrorLevel.Critical;
             // With inversion on, every other case passes, including fatal-error responses, so this
             // transition can guard the opposite branch.
             if (_invertResponseEventTest)

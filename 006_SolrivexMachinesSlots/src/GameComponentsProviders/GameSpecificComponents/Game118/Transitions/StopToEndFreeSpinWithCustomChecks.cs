@@ -26,7 +26,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                    && re.Response.FreeSpinsInfo != null
                    && re.Response.FreeSpinsInfo.Event == "finished"
                    && (re.Response.FreeSpinsInfo.CurrentFreeSpinsGroup.Name == "free" || re.Response.FreeSpinsInfo.CurrentFreeSpinsGroup.Name == "purchased")
-                   && re.Response.ErrorLevel != ErrorLevel.Fatal;
+                   && re.Response.ErrorLevel != ErrorLevel.Critical;
         }
     }
 }

@@ -1,6 +1,5 @@
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game121.Constants
 {
-    using ReelEngine.DefaultGame.Components;
 
     /// <summary>
     /// Component names registered in the entity engine; they must match the names used on icon

@@ -8,6 +8,7 @@ using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
 using reelengine.pcl.src.GameComponentsProviders;
+using Pulse.Scene;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game121.RespinFeatures
 {

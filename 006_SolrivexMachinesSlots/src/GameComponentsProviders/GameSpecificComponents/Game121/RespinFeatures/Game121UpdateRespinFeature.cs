@@ -10,7 +10,6 @@ using Pulse.Scene;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
-using ReelEngine.Sound;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
 

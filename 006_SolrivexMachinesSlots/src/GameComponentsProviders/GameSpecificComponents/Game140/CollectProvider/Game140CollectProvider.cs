@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Common;
 using Solrivex.Common.Util;
-using Solrivex.Machines.Phoenix.GameComponentsProviders.GameSpecificComponents.Game140.CollectProvider;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
@@ -15,6 +14,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
+using reelengine.pcl;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game140.CollectProvider
 {

@@ -1,13 +1,10 @@
 using ReelEngine.GameComponents;
-using ReelEngine.NetAPI.Requests.Infra;
 using Pulse;
 using Pulse.Actions;
 using reelengine.pcl;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.Infra;
-using ReelEngine.Infra.Template;
 using ReelEngine.NetAPI;
 using System;
 using System.Collections.Generic;
@@ -187,9 +184,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
             }));
 
-            actions.Add(new UpdateEntityCacheAction(_container, entityTop, UpdateEntityCacheMode.update, UpdateEntityCacheMode.update));
+            actions.Add(new UpdateEntityCacheAction(_container, entityTop, UpdateEntityCacheMode.Replace, UpdateEntityCacheMode.Replace));
 
-            actions.Add(new UpdateEntityCacheAction(_container, entity, UpdateEntityCacheMode.update, UpdateEntityCacheMode.update));
+            actions.Add(new UpdateEntityCacheAction(_container, entity, UpdateEntityCacheMode.Replace, UpdateEntityCacheMode.Replace));
 
             actions.Add(new FuncIntervalAction(() =>
             {
@@ -225,7 +222,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // node finishes its animation first.
                 ProcessEntities(wildId, entity);
             }));
-            actions.Add(new UpdateEntityCacheAction(_container, entity, UpdateEntityCacheMode.update, UpdateEntityCacheMode.update));
+            actions.Add(new UpdateEntityCacheAction(_container, entity, UpdateEntityCacheMode.Replace, UpdateEntityCacheMode.Replace));
             actions.Add(new FuncIntervalAction(() =>
             {
                 _reelEngine.StartAnimation(entity, "show");
@@ -244,7 +241,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 var soundName = "transform";
                 _reelsSoundModel.GetSoundInstance(soundName)?.Stop();
             }));
-            actions.Add(new UpdateEntityCacheAction(_container, entity, UpdateEntityCacheMode.update, UpdateEntityCacheMode.update));
+            actions.Add(new UpdateEntityCacheAction(_container, entity, UpdateEntityCacheMode.Replace, UpdateEntityCacheMode.Replace));
 
             return new SequenceAction(actions);
         }

@@ -3,7 +3,6 @@ using Solrivex.Common.Services;
 using Solrivex.Machines.Slots.GameComponentsProviders.ReelNetApi;
 using Solrivex.Network.Api.Slots.Dto;
 using Pulse;
-using ReelEngine.Logging;
 using ReelEngine.NetAPI;
 using reelengine.pcl.src.GameComponents;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Machines.Slots.GameComponentsProviders.SpinningNumbersJackpotProvider;
 using Solrivex.Machines.Slots.GameComponentsProviders.PersonalJackpot;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameComponents;
 using Pulse;
 using Pulse.Scene;
 using ReelEngine.NetAPI;

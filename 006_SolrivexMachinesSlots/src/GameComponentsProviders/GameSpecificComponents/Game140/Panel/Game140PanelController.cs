@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ReelEngine.DefaultGame.GameComponents.Events;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
@@ -10,7 +9,6 @@ using ReelEngine.GameComponentsProviders;
 using System.Linq;
 using Pulse.Fsm;
 using reelengine.pcl;
-using ReelEngine.Animations.PortableScene;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.GameComponents;
 using Game = reelengine.pcl.Game;

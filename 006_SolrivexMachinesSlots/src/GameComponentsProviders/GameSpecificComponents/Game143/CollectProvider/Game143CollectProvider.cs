@@ -1,18 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Solrivex.Features.Common.Machine;
-using Solrivex.Machines.Slots.ErrorHandling;
-using Solrivex.Machines.Slots.Machine;
-using Solrivex.Shared.Utils.Extensions;
 using Pulse;
-using Solrivex.Features.Common.Models;
-using Solrivex.Machines.Slots.GameConfigManager;
-using Solrivex.Machines.Slots.RecordedVariables;
-using Solrivex.Machines.Slots.ServerCommunication;
 using Math = System.Math;
 using Pulse.Actions;
-using Sound.Controller;
-using Solrivex.Machines.Slots.SlotResources;
 using Pulse.Scene;
 using Action = Pulse.Actions.Action;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game140;

@@ -7,7 +7,6 @@ using Pulse.Actions.Interval;
 using Pulse.Fsm;
 using ReelEngine.Actions;
 using ReelEngine.NetAPI;
-using reelengine.pcl.Actions.Interval;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game143.Overrides
 {

@@ -1,6 +1,5 @@
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.Common.Footer.Listeners;
-using Solrivex.Machines.Slots.Common.Footer.State;
 using Solrivex.Machines.Slots.Common.Footer.Views;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
 using Pulse;
@@ -12,7 +11,6 @@ using Pulse.Scene;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.GameStateMachine.Events;
 using ReelEngine.NetAPI;
-using ReelEngine.NetAPI.Requests;
 using ReelEngine.GameComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game143.Overrides

@@ -1,8 +1,6 @@
 using System.Linq;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
-using Solrivex.Machines.Slots.Common.Footer.Events;
 using Solrivex.Machines.Slots.Common.Footer.Listeners;
-using Solrivex.Machines.Slots.Games;
 using Pulse;
 using ReelEngine.NetAPI;
 

@@ -23,7 +23,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             return  (respinGroup == null || respinGroup.RespinCounter >= respinGroup.Groups.Count) &&
                 re.Response.IsBonus == false && re.Response.IsScatter == false &&
                 (!ResponseHolder.PreviousResponse.IsFreeSpins || ResponseHolder.PreviousResponse.FreeSpinsInfo.Event != "finished" || (re.Response.IsFreeSpins)) &&
-                   (re.Response.FreeSpinsInfo?.Event == @"finished" && (re.Response.FreeSpinsInfo?.CurrentFreeSpinsGroup.Name == @"free" || re.Response.FreeSpinsInfo?.CurrentFreeSpinsGroup.Name == @"purchased") && re.Response.ErrorLevel != ErrorLevel.Error);
+                   (re.Response.FreeSpinsInfo?.Event == @"finished" && (re.Response.FreeSpinsInfo?.CurrentFreeSpinsGroup.Name == @"free" || re.Response.FreeSpinsInfo?.CurrentFreeSpinsGroup.Name == @"purchased") && re.Response.ErrorLevel != ErrorLevel.Critical);
         }
     }
 }

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Common.Features.SlotStrategy;
-using Machines.Resolver;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Events;

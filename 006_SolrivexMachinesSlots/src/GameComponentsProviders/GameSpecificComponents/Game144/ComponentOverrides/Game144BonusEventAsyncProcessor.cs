@@ -1,7 +1,5 @@
 using System.Threading.Tasks;
-using Solrivex.Machines.Slots.Common.SpinView.Conditions;
 using Solrivex.Machines.Slots.GameComponentsProviders.MiniGame;
-using Solrivex.Machines.Slots.GameComponentsProviders.SpinRelatedComponents.QuickStopOnFat;
 using Pulse;
 using Pulse.Scene;
 using ReelEngine.DefaultGame.GameComponentsProviders;

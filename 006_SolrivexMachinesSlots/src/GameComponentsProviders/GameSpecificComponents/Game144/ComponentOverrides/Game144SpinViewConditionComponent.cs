@@ -1,5 +1,4 @@
 using System.Linq;
-using Solrivex.Machines.Slots.Common.SpinView.Conditions;
 using Pulse;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;

@@ -4,7 +4,6 @@ using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.Common.Footer.Listeners;
 using Solrivex.Machines.Slots.Common.Footer.Views;
 using Pulse;
-using Pulse.NetApi.Common;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;

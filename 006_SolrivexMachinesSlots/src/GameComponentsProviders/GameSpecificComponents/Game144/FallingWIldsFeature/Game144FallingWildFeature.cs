@@ -9,7 +9,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.Transform;
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
-using Solrivex.Machines.Slots.GameComponentsProviders.Forest.ForestFeature;
 using Pulse.Actions.Interval;
 using Pulse.Content;
 using ReelEngine.DefaultGame.GameComponentsProviders;

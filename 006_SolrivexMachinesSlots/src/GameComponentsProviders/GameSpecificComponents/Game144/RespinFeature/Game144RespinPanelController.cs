@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameComponents.AvailableSpins;
-using Machines.Resolver;
 using Pulse;
 using Pulse.Actions;
-using Pulse.Actions.Loop;
 using Pulse.Events;
 using Pulse.Fsm;
 using Pulse.Scene;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Solrivex.Features.Bonus.Wrappers;
-using Solrivex.Machines.Slots.Utils;
 using MetroLog;
 using MinigameEngine.Resources;
 using Pulse;
@@ -22,7 +21,6 @@ using reelengine.pcl;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.src.GameComponentsProviders;
 using FuncIntervalAction = Pulse.Actions.Interval.FuncIntervalAction;
-using Solrivex.Network.Contracts;
 
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game144.Shop

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Machines.ReelsEngine.Content;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
 using Solrivex.Machines.Slots.GameComponentsProviders.Transform;
 using Solrivex.Machines.Slots.ReelsEngine.Systems;
@@ -14,11 +13,8 @@ using Pulse.Content;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using Pulse.Actions;
 using Solrivex.Machines.Slots.ReelsEngine;
-using Pulse.EntitySystems;
-using reelengine.pcl.ReelEngine;
 using reelengine.pcl.EntitySystems;
 using reelengine.pcl.src.DefaultGame.GameComponents;
-using Pulse.Scene.ComponentsConfigurator;
 using ReelEngine.DefaultGame.GameComponents;
 using Solrivex.Common.Util;
 using ReelEngine.Actions;
@@ -87,8 +83,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             _updateEntityCacheSystem = new UpdateEntityCacheSystem(reelEngine.EntityEngine, reelEngine.EntityCacheHolder, new []{
                     reelEngine.EntityEngine.GetComponentIndex(MarkerForWilds)},
-                    UpdateEntityCacheMode.Remove,
-                    UpdateEntityCacheMode.Remove) { UpdateOrder = 502 };
+                    UpdateEntityCacheMode.Skip,
+                    UpdateEntityCacheMode.Skip) { UpdateOrder = 502 };
             _updateEntityCacheSystem.Register();
         }
 

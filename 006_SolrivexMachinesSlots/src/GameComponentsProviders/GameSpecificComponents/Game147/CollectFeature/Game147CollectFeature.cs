@@ -4,26 +4,18 @@ using System.Linq;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game140;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game144;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game147.TopPanel;
-using Solrivex.Shared.Helpers;
-using Solrivex.Shared.Helpers.Location;
 using ReelEngine.Actions;
-using ReelEngine.Components;
 using ReelEngine.GameComponents;
-using ReelEngine.Machines.Helpers;
 using ReelEngine.NetAPI;
-using ReelEngine.UiComponents;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Components;
-using Pulse.Controllers;
 using Pulse.Events;
 using Pulse.Fsm;
-using Pulse.Machine;
 using Pulse.Scene;
 using Math = System.Math;
 using Vector2 = Pulse.Vector2D;
-using Solrivex.Shared.Helpers.Extentions;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game147.CollectFeature
 {
@@ -175,7 +167,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 // Detached, reset to its default state and scale, then disposed. This scene was
                 // loaded just for this flight and is not reused.
-                _root.FindById("contestMovingNode").RemoveChild(prizeScene, ComponentRemoveMode.SetZeroParentOnlyInNodeChildrens);
+                _root.FindById("contestMovingNode").RemoveChild(prizeScene, ComponentRemoveMode.Remove);
                 prizeScene.StateMachine.SendEvent(new ParamEvent<string>("default"));
                 prizeScene.TransformModel.Scale = new Vector2(1,1);
                 prizeScene.Visible = false;

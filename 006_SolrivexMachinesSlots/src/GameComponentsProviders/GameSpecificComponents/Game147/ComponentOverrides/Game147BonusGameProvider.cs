@@ -6,7 +6,6 @@ using Solrivex.Features.Bonus;
 using Solrivex.Features.Bonus.Interface;
 using Pulse;
 using Pulse.Actions;
-using Pulse.Actions.Extensions;
 using Pulse.Events;
 using Pulse.Scene;
 using Solrivex.Machines.Slots.GameComponentsProviders.MiniGame;

@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
 using Solrivex.Common.Services;
 using Solrivex.Machines.Bonus;
-using Solrivex.Machines.Slots.GameComponentsProviders.SubscreenGamePlayScenes;
 using ReelEngine.NetAPI;
 using Pulse;
 

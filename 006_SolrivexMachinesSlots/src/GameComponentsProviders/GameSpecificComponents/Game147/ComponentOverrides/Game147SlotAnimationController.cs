@@ -1,9 +1,6 @@
 using System.Linq;
 using Pulse;
 using Pulse.Actions;
-using Pulse.Actions.Extensions;
-using Pulse.Animation;
-using Pulse.Animation.Actions;
 using Solrivex.Machines.Slots.Common;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game147.ComponentOverrides

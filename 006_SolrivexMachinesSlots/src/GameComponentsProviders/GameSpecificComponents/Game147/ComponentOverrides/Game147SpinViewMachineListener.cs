@@ -5,7 +5,6 @@ using Pulse;
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game147.ComponentOverrides
 {
     using ReelEngine.NetAPI;
-    using Pulse.Machine;
     using Solrivex.Machines.Slots.Common.Footer.Listeners;
 
     internal class Game147SpinViewMachineListener : SpinViewMachineListener

@@ -1,7 +1,6 @@
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.Common.Footer.Views;
 using Pulse;
-using Pulse.Machine;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game147.ComponentOverrides
 {
@@ -10,7 +9,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         public Game147TotalWinController(ITotalWinView buttonView, ServiceContainer container, 
             int waysCount = 0, bool isMatch3Game = false) 
-            : base(buttonView, container, waysCount, isMatch3Game, true, showFreeSpinsFeatureWin: true)
+            : base(buttonView, container, waysCount, isMatch3Game, true)
         {
             // Fixed caption shown in the total-win view for feature wins.
             View.SetFeatureText("PLAYING CONNECTING PAYS");

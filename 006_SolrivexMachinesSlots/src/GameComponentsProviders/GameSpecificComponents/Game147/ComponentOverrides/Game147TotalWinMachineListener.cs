@@ -7,7 +7,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using System;
     using System.Linq;
     using ReelEngine.NetAPI;
-    using Pulse.Machine;
     using Pulse;
     using Solrivex.Machines.Slots.Common.Footer.Controllers;
     using Solrivex.Machines.Slots.Common.Footer.Listeners;

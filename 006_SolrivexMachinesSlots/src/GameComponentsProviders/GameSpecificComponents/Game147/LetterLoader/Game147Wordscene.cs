@@ -6,7 +6,6 @@ using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Components;
 using Pulse.Content;
-using Pulse.Machine;
 using Pulse.Scene;
 using Math = System.Math;
 using Node = Pulse.Scene.Node;

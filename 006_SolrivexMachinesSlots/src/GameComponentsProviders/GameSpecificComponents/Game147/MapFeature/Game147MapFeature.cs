@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game138.Common;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game141;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game141.MapFeature;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game135.Helpers;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game141;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game141.PrizeFeatures;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
 using Solrivex.Machines.Slots.GameComponentsProviders.Transform;
 using Pulse;

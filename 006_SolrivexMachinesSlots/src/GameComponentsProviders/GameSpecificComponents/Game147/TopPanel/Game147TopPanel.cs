@@ -118,7 +118,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // slides finish, so later lookups find the new word.
             actions.Add(new FuncIntervalAction(() =>
             {
-                _wordHolderNode.RemoveChild(currentHolderScene, ComponentRemoveMode.Default);
+                _wordHolderNode.RemoveChild(currentHolderScene, ComponentRemoveMode.Remove);
                 scene.Id = "currentPanel";
                 _currentWordScene = newScene;
             }));
@@ -194,7 +194,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // Old letter scenes are detached and deinitialized before the dictionary is
                     // cleared and rebuilt with no open positions.
                     Node letterHolder = letter.Value.GetScene();
-                    letterHolder.Parent?.RemoveChild(letterHolder, ComponentRemoveMode.Default);
+                    letterHolder.Parent?.RemoveChild(letterHolder, ComponentRemoveMode.Remove);
                     letterHolder.Deinitialize();
                 }
             }));

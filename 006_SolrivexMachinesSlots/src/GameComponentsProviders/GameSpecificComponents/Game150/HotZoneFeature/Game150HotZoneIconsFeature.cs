@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Machines.Slots.GameComponentsProviders.MiniGame.Animations;
 using Solrivex.Machines.Slots.GameComponentsProviders.Transform;
 using Pulse;
 using Pulse.Actions.Interval;
@@ -14,14 +13,10 @@ using Solrivex.Common.Util;
 using ReelEngine.DefaultGame.GameComponents;
 using Pulse.Content;
 using Pulse.Scene;
-using Pulse.Tweens;
-using Pulse.Tweens.Properties;
-using Pulse.Vector;
 using Pulse.Events;
 using Pulse.Fsm;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game150.CollectFeature;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.SlotFeatures.Fs;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game150.HotZoneFeature
 {

@@ -1,13 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Common.Di;
 using Solrivex.Common.Util;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Quest;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game153.Api;
 using Solrivex.Machines.Slots.ReelsEngine.Actions;
 using Solrivex.Machines.Slots.ReelsEngine.Actions.NodeActions;
 using Solrivex.Machines.Slots.ReelsEngine.Actions.SlotSoundAction;
-using SolrivexLib.BaseEngine.Layouter;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;

@@ -4,7 +4,6 @@ using System.Linq;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Quest;
-using Solrivex.Machines.Slots.ReelsEngine.Game156;
 using Pulse;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;

@@ -8,7 +8,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
     using Solrivex.Machines.Slots.ReelsEngine;
     using Solrivex.Machines.Slots.ReelsEngine.Actions.CollectActions;
-    using NetAPI;
     using Pulse;
     using Pulse.Actions;
     using reelengine.pcl;
@@ -23,7 +22,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using Pulse.Entities;
     using Pulse.Scene;
     using ReelEngine.DefaultGame.GameComponents;
-    using ReelEngine.DefaultGame.Components.Animation;
 
     public class Game156FreeGameComponent : IGame156FreeGameComponent
     {

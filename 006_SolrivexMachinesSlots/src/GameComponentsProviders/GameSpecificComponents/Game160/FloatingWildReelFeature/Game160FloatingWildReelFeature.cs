@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Common.Util;
-using Solrivex.Game;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game141;
 using Pulse;
 using Pulse.Actions;

@@ -3,23 +3,15 @@ using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game160.TotalWin;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game160.Unified.Components.GameWinManager;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems;
-using Solrivex.Machines.Slots.GameComponentsProviders.ResourceProviders;
-using Solrivex.Machines.Slots.GameComponentsProviders.ResourceProviders.Mosaics;
-using Solrivex.Machines.Slots.Notifications;
 using Pulse;
-using ReelEngine.EntitySystems.ActionStackActionBuilders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;
-using ReelEngine.GameStates;
-using ReelEngine.GCF;
 using ReelEngine.NetAPI;
 using reelengine.pcl;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
-using ReelEngine.Notifications;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game160.IconWithValues
 {

@@ -4,7 +4,6 @@ using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.Common.Popups;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
 using Solrivex.Machines.Slots.Common.Popups.Views;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game158.JackPotPopup;
 using Pulse;
 using Pulse.Content;
 

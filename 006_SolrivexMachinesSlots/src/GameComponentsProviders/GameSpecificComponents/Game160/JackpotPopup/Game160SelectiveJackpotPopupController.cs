@@ -3,12 +3,9 @@ using System.Linq;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
 using Solrivex.Machines.Slots.Common.Popups.Views;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game160.Unified.Components.GameWinManager;
-using Solrivex.Machines.Slots.Notifications;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using ReelEngine.EntitySystems.ActionStackActionBuilders;
 using ReelEngine.GameComponents;
 using ReelEngine.NetAPI;
 using reelengine.pcl;
@@ -78,12 +75,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var jackpotGroup = response.SpecialSymbolGroups?.FirstOrDefault(p => p.Type == JackPotMarker);
 
             // check for fastspin option
-            bool isNewFastSpinActive = DynamicConfiguration.Instance.Get<bool>("features.newFastSpinLogic.Enabled", false);
+            bool isNewFastSpinActive = _clientProperties.Get<bool>("features.newFastSpinLogic.Enabled", false);
             // The popup is built only for a jackpot group, and then when the fast spin condition
             // allows it or the spin is neither auto nor free.
             if (jackpotGroup != null &&
-                (!(GameSessionModel.Instance.GameId != "48" && GameSessionModel.Instance.GameId != "53" && GameSessionModel.Instance.GameId != "58" && GameSessionModel.Instance.GameId != "61" && GameSessionModel.Instance.GameId != "88" && SlotGameModel.Instance.IsFastSpinsActive && !isNewFastSpinActive) ||
-                !MachineController.Instance.IsAutoSpins && !MachineController.Instance.CurrentResponse.IsFreeSpins))
+                (!(_slotSession.GameId != "48" && _slotSession.GameId != "53" && _slotSession.GameId != "58" && _slotSession.GameId != "61" && _slotSession.GameId != "88" && _fastSpinsProvider.IsFastSpinsActive && !isNewFastSpinActive) ||
+                !_gameStateMachine.IsAutoSpins && !_gameStateMachine.CurrentResponse.IsFreeSpins))
             {
 
                 

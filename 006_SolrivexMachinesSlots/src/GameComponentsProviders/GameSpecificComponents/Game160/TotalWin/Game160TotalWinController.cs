@@ -1,15 +1,8 @@
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
 using Solrivex.Machines.Slots.Common.Footer.Views;
-using Solrivex.Machines.Slots.Unified.Common.Footer.Controllers;
-using ReelEngine.GameStates;
 using Pulse;
 using ReelEngine.NetAPI;
 using Solrivex.Machines.Slots.Common.Footer.Listeners;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game160.Unified.Components.GameWinManager;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game160.Unified.Components.Win;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game160.Unified.Components.Win.ShortWin;
-using Solrivex.Machines.Slots.Session;
-using Solrivex.Machines.Slots.GameConfigs;
 using Pulse.Entities;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game160.TotalWin

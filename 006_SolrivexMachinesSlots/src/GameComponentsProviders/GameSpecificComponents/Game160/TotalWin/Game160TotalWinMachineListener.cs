@@ -1,15 +1,7 @@
 using Solrivex.Machines.Slots.Common.Footer.Listeners;
 using ReelEngine.NetAPI;
-using ReelEngine.Notifications;
 using System;
 using System.Linq;
-using Solrivex.Machines.Slots.Common.Base.MachineController;
-using Solrivex.Machines.Slots.EndOfFreeSpins.Components.GUI.Views;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game160.TotalWin.Actions;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game160.Unified.Components.GameWinManager;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game160.Unified.Components.Win;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game160.Unified.Components.Win.ShortWin;
-using Solrivex.Machines.Slots.Session;
 using Pulse;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game160.TotalWin

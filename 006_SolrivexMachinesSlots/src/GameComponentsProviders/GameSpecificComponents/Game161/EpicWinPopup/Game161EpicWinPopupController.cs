@@ -112,13 +112,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     }
                     else
                     {
-                        // Free spins, scatter and bonus wins raise the BlackJackVictory trigger,
-                        // and plain slot wins raise SlotVictory. The win name is captured before
+                        // Free spins, scatter and bonus wins raise the FreeSpinsBigWin trigger,
+                        // and plain slot wins raise BigWin. The win name is captured before
                         // the popup plays.
                         bool isFreeSpinBonus = _gameStateMachine.CurrentResponse.IsFreeSpins || _gameStateMachine.CurrentResponse.IsScatter;
                         bool isBonus = _gameStateMachine.CurrentResponse.IsBonus;
                         bool isNotSlot = isFreeSpinBonus || isBonus;
-                        return new AwaitableAction(_universalTriggerHandler.HandleTrigger(isNotSlot ? Trigger.BlackJackVictory : Trigger.SlotVictory,
+                        return new AwaitableAction(_universalTriggerHandler.HandleTrigger(isNotSlot ? Trigger.FreeSpinsBigWin : Trigger.BigWin,
                             new Dictionary<string, object> { { "big_win_name", GetTrigger(wincase) } }));
                     }
                 }));
@@ -157,7 +157,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         bool isFreeSpinBonus = _gameStateMachine.CurrentResponse.IsFreeSpins || _gameStateMachine.CurrentResponse.IsScatter;
                         bool isBonus = _gameStateMachine.CurrentResponse.IsBonus;
                         bool isNotSlot = isFreeSpinBonus || isBonus;
-                        return new AwaitableAction(_universalTriggerHandler.HandleTrigger(isNotSlot ? Trigger.BlackJackVictory : Trigger.SlotVictory,
+                        return new AwaitableAction(_universalTriggerHandler.HandleTrigger(isNotSlot ? Trigger.FreeSpinsBigWin : Trigger.BigWin,
                             new Dictionary<string, object> { { "big_win_name", GetTrigger(wincase) } }));
                     }
                 }));

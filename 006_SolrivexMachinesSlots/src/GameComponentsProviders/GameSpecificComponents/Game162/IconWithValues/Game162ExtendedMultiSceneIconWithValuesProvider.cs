@@ -9,6 +9,7 @@ using ReelEngine.GameConfig;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using reelengine.pcl.src.GameComponentsProviders;
+using ReelEngine.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game162.IconWithValues
 {

@@ -8,15 +8,9 @@ using Index = Pulse.Entities.Index;
 using Pulse.Events;
 using Pulse.Scene;
 using Solrivex.Common;
-using Solrivex.Common.Communication.WebSockets;
 using Solrivex.Common.Logging;
-using Solrivex.Network.Currency.Api;
-using Solrivex.Network.Features.InstantWin;
-using Solrivex.Shared.Client;
-using Solrivex.Shared.Generated.Events;
 using ReelEngine.EntitySystems;
 using ReelEngine.GameComponents;
-using ReelEngine.GameComponents.EntitiesMappers;
 using reelengine.GameComponents;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game162.IconWithValues

@@ -2,10 +2,6 @@ using Autofac;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Quest;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game141;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game166.JackpotPopup;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.MachineHolders;
-using Solrivex.Machines.Slots.GameProgressComponents;
-using ReelEngine.AdditionalComponents.Multiplier;
-using ReelEngine.Animation;
 using ReelEngine.GameComponents;
 using ReelEngine.NetAPI;
 using System.Collections.Generic;
@@ -65,10 +61,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             InterpolationFunction = (start, end, value) => { return Pulse.Vector2D.SquaredBezieInterpolation(start, middlePoint, end, value); };
 
             var actionTuple2 = CollectFromIconToMachineHolder(questCollection.Position, movingTo, 0,
-                needToHideIcon: false,
-                needToShowIcon: false,moveableSceneId: "feature.scene", moveableNodeId: "icon_txt", feedbackNodeStateId: "anim",
-                showIconCallback: null,
-                needToSendMovingEvent: true, needToSendShowingEvent: true, needToSendHidingEvent: true, activeIconSpace: default, activeMovableIconSpace: default, intervalBetweenIcons: 700);
+                false,
+                false,"feature.scene", "icon_txt", "anim",
+                null,
+                true, true, true, default, default, 700);
 
             resultAction.Add(actionTuple2.Item1);
             resultAction.Add(actionTuple2.Item2);

@@ -3,12 +3,8 @@ using MetroLog;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.Log;
 using Pulse.Scene;
 using Solrivex.Machines.Slots.ReelsEngine.Actions.NodeActions;
-using Solrivex.Machines.Slots.ReelsEngine.Actions.SceneActions;
-using Solrivex.Machines.Slots.ReelsEngine.Actions.ScreenActions;
-using Solrivex.Machines.Slots.ReelsEngine.ReelEngine;
 using Solrivex.Machines.Slots.ReelsEngine;
 using System.Collections.Generic;
 

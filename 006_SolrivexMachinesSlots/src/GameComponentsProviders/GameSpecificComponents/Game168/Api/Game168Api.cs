@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Quest;
 using Pulse;
-using Pulse.Log;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.NetAPI;
 

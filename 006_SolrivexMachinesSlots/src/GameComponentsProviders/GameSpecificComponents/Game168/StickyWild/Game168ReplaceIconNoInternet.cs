@@ -41,7 +41,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
       var response = _gameStateMachine.CurrentResponse;
 
       // Free spin responses and responses with a spin id are left as they are.
-      if(response != null && response.ErrorLevel != ErrorLevel.OK && !response.IsFreeSpins && !response.SpinId.HasValue)
+      if(response != null && response.ErrorLevel != ErrorLevel.None && !response.IsFreeSpins && !response.SpinId.HasValue)
       {
         for ( int i = 0; i < _reelsEngine.ReelConfig.ReelCount; i++ )
         {

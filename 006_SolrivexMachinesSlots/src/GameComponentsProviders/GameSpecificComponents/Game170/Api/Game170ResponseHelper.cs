@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
-using ReelEngine.EntitySystems.SpinResultAnimation;
-using ReelEngine.Exceptions;
 using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game170.Api

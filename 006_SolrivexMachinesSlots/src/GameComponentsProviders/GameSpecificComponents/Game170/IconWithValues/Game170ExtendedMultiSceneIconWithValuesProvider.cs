@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Machines.Slots.Common;
 using Pulse;
-using ReelEngine.GameComponentsProviders.SpinResponseParsers;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game170.IconWithValues
 {

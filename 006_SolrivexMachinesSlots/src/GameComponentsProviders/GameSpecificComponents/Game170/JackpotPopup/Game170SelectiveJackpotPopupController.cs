@@ -1,4 +1,3 @@
-using Solrivex.Common.Slots.MathBonuses;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 using Solrivex.Machines.Slots.GameComponentsProviders.PersonalJackpot;
 using Pulse;
@@ -10,7 +9,6 @@ using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
 using System.Collections.Generic;
 using System.Linq;
-using ReelEngineApi;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;

@@ -3,7 +3,6 @@ using Pulse;
 using Pulse.Content;
 using ReelEngine.GameComponentsProviders;
 using Solrivex.Machines.Slots.Common.Popups.Controllers;
-using Solrivex.Machines.Slots.Common.Popups.Providers;
 using Solrivex.Machines.Slots.Common.Popups.Views;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game170.JackpotPopup

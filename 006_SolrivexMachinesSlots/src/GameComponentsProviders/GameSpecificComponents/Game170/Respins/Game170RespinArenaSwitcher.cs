@@ -143,7 +143,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         public void SwitchToRegularSpin()
         {
             // On an error response the respin view is left as it is.
-            if (_gameStateMachine.CurrentResponse.ErrorLevel != ErrorLevel.Nothing) return;
+            if (_gameStateMachine.CurrentResponse.ErrorLevel != ErrorLevel.None) return;
 
             // Clearing the state makes the next SwitchToRespin redraw even at the same level.
             _currentState = null;

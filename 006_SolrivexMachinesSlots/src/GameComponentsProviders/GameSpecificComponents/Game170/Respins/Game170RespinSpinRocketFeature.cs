@@ -5,20 +5,16 @@ using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game170.Api;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game170.IconWithValues;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
-using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Comps;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.DefaultGame.GameComponentsProviders;
-using ReelEngine.Entities;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
-using ReelEngine.SymbolDescriptions;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Content;
 using Pulse.Entities;
-using Pulse.Extensions;
 using Pulse.Scene;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game170.Respins

@@ -5,10 +5,8 @@ using Pulse.Content;
 using Pulse.Entities;
 using Pulse.Events;
 using Pulse.Scene;
-using ReelEngine.Components.Internal;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
-using ReelEngineApi;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game170.Respins
 {

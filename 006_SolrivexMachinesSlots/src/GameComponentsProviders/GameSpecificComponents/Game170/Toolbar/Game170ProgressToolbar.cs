@@ -41,7 +41,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             // On an error response the panel stays as it is rather than switching back to the base
             // game.
-            if (_gameStateMachine.CurrentResponse.ErrorLevel != ErrorMessageLevel.None) return;
+            if (_gameStateMachine.CurrentResponse.ErrorLevel != ErrorLevel.None) return;
             _toolbarNode.StateMachine.SwitchToState("panel_base_game");
         }
 

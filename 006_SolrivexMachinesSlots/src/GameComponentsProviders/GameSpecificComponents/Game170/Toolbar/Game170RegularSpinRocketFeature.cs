@@ -83,7 +83,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             // When the current response is an error, the panel is left untouched instead of being
             // redrawn from counts that may be stale.
-            if (_gameStateMachine.CurrentResponse.ErrorLevel != ErrorLevel.OK)
+            if (_gameStateMachine.CurrentResponse.ErrorLevel != ErrorLevel.None)
             {
                 return;
             }

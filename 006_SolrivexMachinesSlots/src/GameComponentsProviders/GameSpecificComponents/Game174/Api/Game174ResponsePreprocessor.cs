@@ -29,7 +29,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Placed in front of the existing enter action so the response is changed before
             // anything else in that state reads it.
             _gameStateMachine.WaitAccelerationComplete.EnterAction = new SequenceAction(
-		        new FuncIntervalAction(PreprocessResponse, forward: true),
+		        new FuncIntervalAction(PreprocessResponse, doActionOnEnd: true),
 		        _gameStateMachine.WaitAccelerationComplete.EnterAction
 	        );
         }

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using Solrivex.Features.Triggers.Services;
 using Solrivex.Machines.Slots.Common.Popups.Views;
-using Solrivex.Machines.Slots.GameComponentsProviders.Config;
 using Solrivex.Machines.Slots.GameComponentsProviders.EpicWin;
-using Solrivex.Machines.Slots.GameComponentsProviders.FreeSpinsStatus.AlreadyWon;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Events;

@@ -9,7 +9,6 @@ using Pulse.Actions.Interval;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Fsm;
-using Pulse.Interfaces;
 using Pulse.Scene;
 using Solrivex.Common.Util;
 using Solrivex.Machines.Slots.Common;
@@ -84,7 +83,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         _delayActivator.Stop();
                         Close();
                     },
-                    forward: true)
+                    doActionOnEnd: true)
                 );
                 _delayActivator.Start();
             }
@@ -96,7 +95,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         protected virtual void SubscribeToSceneAnimationEvents()
         {
-            var autoClose = new FuncIntervalAction(Close, forward: true);
+            var autoClose = new FuncIntervalAction(Close, doActionOnEnd: true);
             // Wraps each jackpot state's enter action so that Close runs once that action's own
             // duration has passed.
             foreach (var jackpotPrizeType in Game174ToolbarPrizeStates.PrizeTypeJackpotMap.Values)
@@ -178,7 +177,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         textAnimNode.StateMachine.SendEvent(new ParamEvent<string>("default"));
                         textAnimNode.StateMachine.SendEvent(new ParamEvent<string>("textanim"));
                     }
-                }, forward: true),
+                }, doActionOnEnd: true),
                 incrementAction,
                 new SequenceAction(
                 new EmptyIntervalAction(_textAnimDuration),
@@ -188,7 +187,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     {
                         textAnimNode.StateMachine.SendEvent(new ParamEvent<string>("endanim"));
                     }
-                }, forward: true))
+                }, doActionOnEnd: true))
             );
 
             return _popupAnimationAction;

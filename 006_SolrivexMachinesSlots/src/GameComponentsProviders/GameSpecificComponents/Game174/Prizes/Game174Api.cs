@@ -1,5 +1,3 @@
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game174.Used;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game174.Fs.Used;
 using Pulse;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;

@@ -10,13 +10,11 @@ using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
-using ReelEngine.MachineUI.Common;
 using ReelEngine.NetAPI;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game174.Prizes;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game174.Toolbar.Resources;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game174.Toolbar.Resources.Interfaces;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game172;
-using Solrivex.Machines.Slots.Scene.Nodes;
 using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game174.Toolbar
@@ -221,9 +219,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     item.Node.SwitchStateAndWait("change"),
                     new SequenceAction(
                         new EmptyIntervalAction(duration/3),
-                        new FuncIntervalAction(() => DrawToolbarPrize(iClosured, false), forward: true)));
+                        new FuncIntervalAction(() => DrawToolbarPrize(iClosured, false), doActionOnEnd: true)));
 
-                var drawAction = new FuncIntervalAction(() => DrawToolbarPrize(iClosured), forward: true);
+                var drawAction = new FuncIntervalAction(() => DrawToolbarPrize(iClosured), doActionOnEnd: true);
 
                 actions.Add(new SequenceAction(parallelAction, drawAction));
             }

@@ -9,8 +9,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
     using reelengine.GameComponents;
     using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
-    using ReelEngine.DefaultGame.Components;
-    using ReelEngine.DefaultGame.Placeable;
     using ReelEngine.EntityComponents;
     using ReelEngine.EntitySystems;
 

@@ -1,5 +1,4 @@
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176.CollapseMeter.Resources;
-using Solrivex.Machines.Slots.General;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176.Constants;
 using Pulse;
 using Pulse.Fsm;

@@ -12,8 +12,6 @@ using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Machines.Slots.ReelsEngine.GameComponentsProviders.GameStateProviders;
-using Solrivex.Machines.Slots.ReelsEngine.Utils;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176.CollapseMeter
 {

@@ -19,7 +19,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         }
 
         public override void ProcessResponse(ISpinResponse spinResponse,
-            ErrorLevel errorLevel = ErrorLevel.NoError)
+            ErrorLevel errorLevel = ErrorLevel.None)
         {
             // Without spec groups or a response there is nothing to track, and the saved win is
             // kept.
@@ -29,7 +29,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             }
 
             // A response with an error clears the saved win instead of processing it.
-            if (errorLevel != ErrorLevel.NoError)
+            if (errorLevel != ErrorLevel.None)
             {
                 ResetSavedWin();
                 return;

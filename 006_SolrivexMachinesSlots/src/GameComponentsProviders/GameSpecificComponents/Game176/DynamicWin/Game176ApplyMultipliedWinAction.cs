@@ -1,4 +1,3 @@
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176.Models;
 using Solrivex.Machines.Slots.ReelsEngine.Actions;
 using Pulse;
 using Pulse.Actions;

@@ -4,7 +4,6 @@ using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using Pulse;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.DynamicWinComponent;
-using ReelsEngine.NetSpinResponse;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176.DynamicWin

@@ -2,11 +2,6 @@ using Pulse;
 using ReelEngine.NetAPI;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.DynamicWinComponent;
 using System.Linq;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176.Models;
-using Solrivex.Machines.Slots.ReelsEngine.NetUtils.Helpers;
-using Solrivex.Machines.Slots.ReelsEngine.Utils;
-using ReelEngine.Repositories;
-using Util;
 
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176.DynamicWin

@@ -1,17 +1,13 @@
 using System;
 using Pulse;
-using Pulse.API.RBC.CoinIn;
 using Pulse.Entities;
 using Index = Pulse.Entities.Index;
 using Pulse.Scene;
 using reelengine.GameComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.EntitySystems;
-using ReelEngine.EntitySystems.Filtering;
 using ReelEngine.GameComponents;
-using Solrivex.Machines.Slots.ReelsEngine.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
-using ReelEngine.GameComponents.IconActions;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
 
 

@@ -14,7 +14,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Gam
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176.StateMachine;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176.Wilds;
 using Solrivex.Machines.Slots.ReelsEngine.Actions.NodeActions;
-using Solrivex.Machines.Slots.ReelsEngine.Actions.SoundActions;
 using Solrivex.Common.Util;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176.QuestMap

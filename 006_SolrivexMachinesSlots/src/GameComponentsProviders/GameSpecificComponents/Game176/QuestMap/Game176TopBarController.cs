@@ -1,7 +1,6 @@
 using Pulse;
 using Pulse.Fsm;
 using Pulse.Scene;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game152.Constants;
 using ReelEngine.GameStateMachine;
 using Pulse.Actions;
 using Pulse.Actions.Interval;

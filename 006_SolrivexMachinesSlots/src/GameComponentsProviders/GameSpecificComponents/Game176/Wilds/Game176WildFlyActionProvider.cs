@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Common.Util;
-using Solrivex.Features.Slots.FreeFallReelsEngine;
 using Solrivex.Machines.Slots.FreeFallReelsEngine;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game172;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176.CollapseMeter.Resources;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176.Constants;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176.Indication.Resources;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176.Wilds.Panel;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176.Wilds.Panel.Resources;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176.Wilds.Panel.SpecialWilds;
@@ -17,8 +15,6 @@ using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Scene;
 using ReelEngine.Actions;
-using ReelEngine.Animations;
-using ReelEngine.Animations.SceneGenerator.SceneParsers;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
@@ -153,7 +149,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             for (var i = 0; i < iconPositions.Count; i++)
             {
                 var iconPosition = iconPositions[i];
-                var tuple = flyActionHelper.CollectFromMachineHolderToIcon(iconPosition.Value, from, 0, false, false, scene, "icon_txt", AnimState, null, true, true, offset, drawOrderOnStart: fireworkSate);
+                var tuple = flyActionHelper.CollectFromMachineHolderToIcon(iconPosition.Value, from, 0, false, false, scene, "icon_txt", AnimState, null, true, true, offset, endState: fireworkSate);
 
                 var actionSeq = new SequenceAction(tuple.Item1, tuple.Item2);
                 // Only the last emission stops the fly sound, so the loop keeps playing until the
@@ -214,7 +210,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 var iconPosition = iconPositions[i];
                 var iconState = FireworkIconState(replaceWith);
-                var tuple2 = flyActionHelper.CollectFromMachineHolderToIcon(iconPosition.Value, from, 0, false, false, scene, "icon_txt", AnimState, null, true, true, offset, drawOrderOnStart: iconState);
+                var tuple2 = flyActionHelper.CollectFromMachineHolderToIcon(iconPosition.Value, from, 0, false, false, scene, "icon_txt", AnimState, null, true, true, offset, endState: iconState);
 
                 var playSoundBack = i == iconPositions.Count - 1;
                 var actionList = new List<AbstractAction>
@@ -249,7 +245,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // stopped only after all of them finish.
             foreach (var iconPosition in iconPositions)
             {
-                var tuple2 = flyActionHelper.CollectFromMachineHolderToIcon(iconPosition.Value, from, 0, false, false, scene, "icon_txt", AnimState, null, true, true, offset, drawOrderOnStart: "end_anim");
+                var tuple2 = flyActionHelper.CollectFromMachineHolderToIcon(iconPosition.Value, from, 0, false, false, scene, "icon_txt", AnimState, null, true, true, offset, endState: "end_anim");
 
                 var seqAction = new SequenceAction(tuple2.Item1, tuple2.Item2);
                 actions.Add(seqAction);
@@ -325,7 +321,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             var actions = flyActionHelper.CollectFromHolderToMachineHolder(from, _winHolder, value, true, true,
                 "feature_mult.scene", "icon_txt", "text", true, true, 4, false, true, 0,
-                preparationState: MultPreparation);
+                beforeFlyAnim: MultPreparation);
             var sequence = new SequenceAction(actions.Item1, actions.Item2);
 
             // The multiplier sound waits for the preparation state, so it plays when the text

@@ -1,6 +1,5 @@
 using Solrivex.Machines.Slots.Common.Footer.Listeners;
 using Pulse;
-using ReelEngine.Actions.Stage40x5Windows;
 using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game178.DynamicWin

@@ -14,7 +14,6 @@ using System.Globalization;
 using System.Linq;
 using ReelEngine.GameStateMachine;
 using ReelEngine.EntitySystems;
-using ReelEngine.EntitySystems.Placement;
 using ReelEngine.GameComponents;
 
 

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Machines.Slots.GameComponentsProviders.CollapseGameComponentProviders;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176.SpecialActions;
-using Solrivex.Machines.Slots.GameComponentsProviders.ReelScrollMonitor;
-using Solrivex.Machines.Slots.HelperObjects;
 using Pulse;
 using Pulse.Content;
 using Pulse.Scene;

@@ -1,5 +1,4 @@
 using Solrivex.Machines.Slots.ReelsEngine.Actions.NodeActions;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176.SpecialActions;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game178.Constants;
 using Pulse;
 using Pulse.Scene;
@@ -8,7 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Pulse.Actions;
-using Solrivex.Machines.Slots.SlotCommonScripts;
 using Solrivex.Common.Util;
 using Pulse.Actions.Interval;
 

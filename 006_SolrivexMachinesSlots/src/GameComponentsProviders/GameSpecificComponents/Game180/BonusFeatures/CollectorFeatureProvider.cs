@@ -6,13 +6,10 @@ using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Scene;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Actions.Scene;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
-using ReelEngine.Particles;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game178;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game180.BonusFeatures.Shapeshifter;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game180.EngineComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game180.BonusFeatures

@@ -7,11 +7,9 @@ using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Gam
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game180.EngineComponents;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
 using Solrivex.Machines.Slots.ReelsEngine.Actions.NodeActions;
-using Solrivex.Machines.Slots.ReelsEngine.Actions.ValuedIconAnimations;
 using MetroLog;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Actions.Sound;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
@@ -24,7 +22,6 @@ using Pulse.Actions.Interval;
 using Pulse.Entities;
 using Index = Pulse.Entities.Index;
 using Pulse.Scene;
-using Pulse.Vector2DS;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game180.BonusFeatures
 {

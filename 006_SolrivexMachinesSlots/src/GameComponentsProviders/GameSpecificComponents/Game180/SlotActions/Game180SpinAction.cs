@@ -10,7 +10,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using System.Collections.Generic;
     using Pulse;
     using Pulse.Actions.Interval;
-    using ReelEngine.DefaultGame.Actions;
 
     public class Game180SpinAction : Game94SpinAction
     {

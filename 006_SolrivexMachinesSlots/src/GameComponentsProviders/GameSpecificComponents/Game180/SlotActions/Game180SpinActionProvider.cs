@@ -1,4 +1,3 @@
-using Solrivex.Machines.Slots.Common.Jackpots.Services;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game180.Constants;
 using Pulse.Actions;
 using ReelEngine.Actions;

@@ -27,7 +27,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     Vector2D.SquaredBezieInterpolation(start, new Vector2D((start.X + end.X) / 2, (start.Y / 2)), end,
                         value);
 
-                var action = WithSound(WithIconAnimation(FlyActionHelper.CollectSceneOnIconToHud(ActivatedSymbolPosition, bonusGroup.TotalJackPotWin.Value, midActionJbgPopup: false)
+                var action = WithSound(WithIconAnimation(FlyActionHelper.CollectSceneOnIconToHud(ActivatedSymbolPosition, bonusGroup.TotalJackPotWin.Value)
                     .ToSequenceWithMidAction(ApplyWin(bonusGroup, firstBonusGroup))),
                     "collect");
 

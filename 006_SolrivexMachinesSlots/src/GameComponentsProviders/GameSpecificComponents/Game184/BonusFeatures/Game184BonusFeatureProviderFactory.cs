@@ -10,8 +10,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 	using ReelEngine.NetAPI;
 	using reelengine.pcl.src.GameComponentsProviders;
 
-	using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game184.Views.LR;
-	using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game184.Views.Symbols;
 	using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game184.Jackpot;
 	using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176.Wilds;
 	using ReelEngine.GameComponentsProviders;

@@ -4,7 +4,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 	using Pulse;
 	using Pulse.Actions;
 	using Pulse.Actions.Interval;
-	using Pulse.Configuration;
 	using Pulse.Entities;
 	using ReelEngine.Actions.Infra;
 	using ReelEngine.GameComponents;

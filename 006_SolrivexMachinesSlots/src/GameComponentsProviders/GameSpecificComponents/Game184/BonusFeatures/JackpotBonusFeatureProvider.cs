@@ -6,7 +6,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 	using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game184.Jackpot;
 	using ReelEngine.GameComponentsProviders;
 	using ReelEngine.GameStateMachine;
-	using ReelEngine.Jackpot;
 	using ReelEngine.NetAPI;
 
 	/// <summary>

@@ -4,7 +4,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Gam
 using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
 using Pulse;
 using ReelEngine.GameConfig;
-using reelengine.pcl.src.NetAPI;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -6,7 +6,6 @@ using Solrivex.Machines.Slots.ReelsEngine.Actions.EntityActions;
 using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.Services;
 using ReelEngine.Utils;
 using Pulse;
 using Pulse.Actions;

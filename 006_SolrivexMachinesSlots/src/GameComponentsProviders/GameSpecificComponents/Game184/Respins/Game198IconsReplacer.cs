@@ -1,6 +1,5 @@
 using Pulse;
 using ReelEngine.GameComponents;
-using ReelEngine.Services;
 using ReelEngine.Utils;
 using Pulse.Entities;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game141;

@@ -1,6 +1,3 @@
-using Solrivex.Machines.Slots.Common.Constants;
-using Solrivex.Machines.Slots.Common.Sound;
-using Solrivex.Machines.Slots.Common.Utils.Tutorial;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 using Solrivex.Common.View;
 

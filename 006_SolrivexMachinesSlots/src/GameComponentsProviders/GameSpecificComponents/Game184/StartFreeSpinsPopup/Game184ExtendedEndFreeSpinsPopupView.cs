@@ -1,5 +1,4 @@
 using Solrivex.Common.Payments.PriceFormatting;
-using Solrivex.Machines.Slots.Common.Constants;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 using Pulse.Scene;
 using System.Collections.Generic;

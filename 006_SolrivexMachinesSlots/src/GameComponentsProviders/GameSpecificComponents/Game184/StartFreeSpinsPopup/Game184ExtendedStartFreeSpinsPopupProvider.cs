@@ -1,5 +1,4 @@
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Machines.Slots.Common.Constants;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 using Pulse;
 using Pulse.Content;

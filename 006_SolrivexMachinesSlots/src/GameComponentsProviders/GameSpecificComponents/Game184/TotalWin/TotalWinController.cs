@@ -1,7 +1,5 @@
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game184.TotalWin
 {
-    using Solrivex.Features.Machines;
-    using Solrivex.Machines.Evtavex.Common.FreeSpins;
     using Solrivex.Machines.Slots.Common.Footer.Controllers;
     using Solrivex.Machines.Slots.Common.Footer.Listeners;
     using Solrivex.Machines.Slots.Common.Footer.Views;

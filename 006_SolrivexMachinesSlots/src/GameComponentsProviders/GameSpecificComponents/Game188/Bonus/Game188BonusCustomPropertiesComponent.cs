@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Solrivex.Features.Bonus.Interface;
-using Solrivex.Features.Bonus.Scene.Nodes;
 using ReelEngine;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;

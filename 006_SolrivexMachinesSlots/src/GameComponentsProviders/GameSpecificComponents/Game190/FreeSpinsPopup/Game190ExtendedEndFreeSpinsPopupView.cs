@@ -1,13 +1,7 @@
 using System.Collections.Generic;
 using Pulse;
 using Pulse.Scene;
-using Pulse.Scene.VisualState;
 using Pulse.Fsm;
-using Pulse.Common;
-using Pulse.Sound;
-using Pulse.Unit;
-using Pulse.Ui.Localization;
-using Pulse.ResourceManagement;
 using Solrivex.Common.Payments.PriceFormatting;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 

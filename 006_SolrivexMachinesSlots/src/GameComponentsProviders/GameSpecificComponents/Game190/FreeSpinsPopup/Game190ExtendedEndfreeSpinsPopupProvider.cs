@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Autofac;
 using Pulse;
 using Pulse.Content;
-using Pulse.ResourceManagement.SceneLoader;
 using Solrivex.Common.Payments.PriceFormatting;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 

@@ -14,7 +14,6 @@ using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
-using ReelEngine.GameComponentsProviders.CommonProviders.FastSpins;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 
@@ -492,7 +491,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     {
       // A fresh copy is loaded on each call and removed once its animation ends, so overlapping
       // collects each get their own effect.
-      var explosionInProgressScene = _flyActionHelper.LoadSceneToSlot("explosion_in_progress.scene", createCopy: true);
+      var explosionInProgressScene = _flyActionHelper.LoadSceneToSlot("explosion_in_progress.scene");
       explosionInProgressScene.DrawOrder = 710;
       _rootNode.FindById("Collect_holder").AddChild(explosionInProgressScene);
       explosionInProgressScene.Visible = true;

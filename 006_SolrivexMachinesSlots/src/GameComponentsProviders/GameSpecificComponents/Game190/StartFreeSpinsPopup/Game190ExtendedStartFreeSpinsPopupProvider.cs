@@ -1,6 +1,5 @@
 using Pulse;
 using Pulse.Content;
-using Pulse.ResourceManagement.SceneLoader;
 using Pulse.Scene;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 

@@ -1,20 +1,13 @@
 using System.Collections.Generic;
 using System.Linq;
 using Pulse;
-using Solrivex.Machines.Graphical.Controller;
 using Pulse.Actions;
 using Pulse.Content;
 using ReelEngine.GameComponents;
 using ReelEngine.DefaultGame.GameComponents;
-using ReelEngine.Models;
-using Pulse.Scenes;
 using Pulse.Entities;
-using Pulse.Graphical.Controller;
-using ReelEngine.FastStop.Actions;
-using ReelEngine.FastStop.SlotApi;
 using Pulse.Actions.Interval;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game178;
-using ReelEngine.DefaultGame.PresentationActions;
 
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game192.SlotApi

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Solrivex.Common.Async;
 using Solrivex.Machines.Slots.FreeFallReelsEngine;
 using Solrivex.Machines.Slots.FreeFallReelsEngine.Actions;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game178;
@@ -10,8 +9,6 @@ using Pulse.Actions;
 using Pulse.Actions.Interval;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
-using ReelEngine.Commands;
-using ReelEngine.DefaultGame.Commands;
 using ReelEngine.GameComponents;
 using ReelEngine.NetAPI;
 

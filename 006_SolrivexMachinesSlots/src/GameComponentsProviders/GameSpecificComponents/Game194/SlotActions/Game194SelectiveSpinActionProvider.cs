@@ -58,8 +58,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         _config.FreeSpinConfig,
                         _reelSounds,
                         true,
-                        slowStartCoeff: 0.8f,
-                        slowStopCoeff: 0.6f
+                        respinSpeedMultiplier: 0.8f,
+                        regularSpeedMultiplier: 0.6f
                     ));
             }
             

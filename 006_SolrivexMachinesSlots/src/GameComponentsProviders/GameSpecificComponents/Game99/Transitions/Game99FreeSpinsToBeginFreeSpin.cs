@@ -24,7 +24,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             return re.Response.FreeSpinsInfo != null &&
                    re.Response.FreeSpinsInfo.Name == "freeRespin" &&
                    re.Response.FreeSpinsInfo.Event == "groupSwitched" &&
-                   re.Response.ErrorLevel != ErrorLevel.Disconnected;
+                   re.Response.ErrorLevel != ErrorLevel.Critical;
         }
     }
 }

@@ -20,7 +20,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         protected override bool ResponseEventTest(ResponseEvent<TResponse> re)
         {
-            return re.Response.IsBonus && re.Response.ErrorLevel != ErrorLevel.Disconnected;
+            return re.Response.IsBonus && re.Response.ErrorLevel != ErrorLevel.Critical;
         }
     }
 }

@@ -23,7 +23,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         protected override bool ResponseEventTest(ResponseEvent<TResponse> re)
         {
-            if (re.Response.FreeSpinsInfo != null && re.Response.ErrorLevel != ErrorLevel.Disconnected)
+            if (re.Response.FreeSpinsInfo != null && re.Response.ErrorLevel != ErrorLevel.Critical)
             {
                 // Scatter responses are excluded only for new or added groups; the map group
                 // switch accepts them.

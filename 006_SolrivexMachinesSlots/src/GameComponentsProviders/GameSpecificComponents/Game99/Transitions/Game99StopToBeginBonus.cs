@@ -22,9 +22,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             if (re.Response.FreeSpinsInfo != null)
             {
-                return re.Response.IsBonus && re.Response.FreeSpinsInfo.Name != "freeRespin" && re.Response.ErrorLevel != ErrorLevel.Disconnected;
+                return re.Response.IsBonus && re.Response.FreeSpinsInfo.Name != "freeRespin" && re.Response.ErrorLevel != ErrorLevel.Critical;
             }
-            return re.Response.IsBonus && re.Response.ErrorLevel != ErrorLevel.Disconnected;
+            return re.Response.IsBonus && re.Response.ErrorLevel != ErrorLevel.Critical;
         }
     }
 }

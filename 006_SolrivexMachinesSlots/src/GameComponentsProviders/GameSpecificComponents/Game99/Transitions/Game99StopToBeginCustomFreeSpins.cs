@@ -24,7 +24,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 if (re.Response.FreeSpinsInfo.Event == "started" || re.Response.FreeSpinsInfo.Event == "added")
                 {
-                    return !re.Response.IsBonus && !re.Response.IsScatter && re.Response.ErrorLevel != ErrorLevel.Disconnected;
+                    return !re.Response.IsBonus && !re.Response.IsScatter && re.Response.ErrorLevel != ErrorLevel.Critical;
                 }
 
                 // A map group switch is rejected here on purpose, so it is left to other

@@ -33,7 +33,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     return true;
                 }
                 // A finished event ends free spins only when the response is not disconnected.
-                return re.Response.FreeSpinsInfo.Event == "finished" && re.Response.ErrorLevel != ErrorLevel.Disconnected;
+                return re.Response.FreeSpinsInfo.Event == "finished" && re.Response.ErrorLevel != ErrorLevel.Critical;
             }
             return false;
         }

@@ -6,7 +6,6 @@ using Solrivex.Machines.Contests.Views;
 using Solrivex.Network.Api.Contests.Dto;
 using Pulse;
 using Pulse.Scene;
-using Pulse.Util;
 
 namespace Solrivex.Machines.Contests.Toasts
 {

@@ -1,13 +1,9 @@
 using Solrivex.Common;
-using Solrivex.Common.Sound;
 using Solrivex.Common.Util;
 using Solrivex.Common.View;
-using Solrivex.Common.View.Attributes;
-using Solrivex.Common.View.Configs;
 using Solrivex.Features.Contests.Services;
 using Solrivex.Machines.Contests.Views;
 using Solrivex.Network.Api.Contests.Dto;
-using Solrivex.Shared.Language;
 using Pulse;
 using Pulse.Scene;
 using System;

@@ -1,5 +1,4 @@
 using Solrivex.Common.Util;
-using Solrivex.Features.TurboWin;
 using Solrivex.Shared.Utils;
 
 namespace Solrivex.Machines.TurboWins.Tooltips

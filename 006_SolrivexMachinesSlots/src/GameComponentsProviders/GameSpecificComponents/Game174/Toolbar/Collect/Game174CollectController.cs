@@ -11,6 +11,7 @@ using Pulse.Actions.Interval;
 using Pulse.Fsm;
 using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponentsProviders;
+using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game172;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game174.Toolbar.Collect
 {
@@ -50,7 +51,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
 
                 var flyActionHelper = new FlyActionHelper(_container);
-                var scene = flyActionHelper.LoadSceneToSlot("feature.scene", addToScene: false);
+                var scene = flyActionHelper.LoadSceneToSlot("feature.scene");
                 _creditAnimDuration = scene.GetStateDuration("anim");
 
                 // The scene is removed only if loading attached it to a parent.
@@ -173,7 +174,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Spin stays locked through the collect only when there is a real prize.
             var hasCreditPrizes     = activePrizes.Any(prize => prize.Type != "default_icon");
             
-            var disableSpinBeforeCollect = hasCreditPrizes ? new FuncIntervalAction(() => spinViewController.DisableSpinButton(raiseEvent: false)) : (AbstractAction) new EmptyIntervalAction();
+            var disableSpinBeforeCollect = hasCreditPrizes ? new FuncIntervalAction(() => spinViewController.DisableSpinButton(invisible: false)) : (AbstractAction) new EmptyIntervalAction();
             var enableSpinAfterCollect = hasCreditPrizes ? new FuncIntervalAction(() => spinViewController.EnableSpins()) : (AbstractAction) new EmptyIntervalAction();
 
             var epicWinAction = new LazyAction(() => {

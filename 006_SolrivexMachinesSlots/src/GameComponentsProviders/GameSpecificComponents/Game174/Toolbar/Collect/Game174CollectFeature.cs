@@ -9,7 +9,6 @@ using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Gam
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
-using Pulse.Extensions;
 using Pulse.Scene;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
@@ -175,12 +174,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             const string state2 = "text2";
             // The scene is loaded only to read its state lengths; the fly time is the sum of both
             // states, e.g. 400 and 300 give 700.
-            var multScene = _flyActionHelper.LoadSceneToSlot(sceneId, addToScene: false);
+            var multScene = _flyActionHelper.LoadSceneToSlot(sceneId);
             var duration1 = multScene.GetStateDuration(state1);
             var duration2 = multScene.GetStateDuration(state2);
             var totalTime = duration1 + duration2;
             // Flies through the center holder before reaching the win holder.
-            var moveMultiplierActions = _flyActionHelper.CollectFromHolderToMachineHolderWithMiddlePoint(multiplierNode, _centerHolder, _winHolder, prize.Amount, true, true, sceneId, "mult_count", state1, state2, winCollect: true, totalTime: totalTime);
+            var moveMultiplierActions = _flyActionHelper.CollectFromHolderToMachineHolderWithMiddlePoint(multiplierNode, _centerHolder, _winHolder, prize.Amount, true, true, sceneId, "mult_count", state1, state2, loadFromAdditional: true);
             return WithBaseAnimation(
                 new SequenceAction(
                     moveMultiplierActions.Item1, 
@@ -212,7 +211,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // Spin is locked only outside free spins.
                         if (!_gameStateMachine.CurrentResponse.IsFreeSpins)
                         {
-                            spinViewController.DisableSpinButton(raiseEvent: false);
+                            spinViewController.DisableSpinButton(invisible: false);
                         }
                     }),
                     CollectPrizeWin(prize)

@@ -1,6 +1,5 @@
 using Solrivex.Common.Util;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game172;
-using Solrivex.Machines.Slots.Scene.Nodes;
 using Pulse.Fsm;
 using Pulse.Scene;
 using System;

@@ -3,7 +3,6 @@ using Pulse.Scene;
 using ReelEngine;
 using reelengine.pcl;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game174.Toolbar.Resources.Interfaces;
-using Solrivex.Machines.Slots.Scene.Nodes;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game174.Toolbar.Resources
 {
