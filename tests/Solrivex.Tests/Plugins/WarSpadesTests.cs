@@ -13,7 +13,7 @@ using Xunit;
 namespace Solrivex.Tests.Plugins
 {
     /// <summary>
-    /// The card battle as the feature registers it: the manager takes its state from the game
+    /// The card battle's manager (WarFeature, which would register it, stays out): it takes its state from the game
     /// server through the war API service, and every slot spin brings it spades through the
     /// listener it registered with the slot API watcher.
     /// </summary>

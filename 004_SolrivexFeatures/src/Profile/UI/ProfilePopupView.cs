@@ -16,7 +16,6 @@ using Pulse.Input;
 using Pulse.MVC;
 using Pulse.Scene;
 using Pulse;
-using ProgressBar = Solrivex.Common.Scene.Components.ProgressBar;
 
 namespace Solrivex.Features.Profile.UI
 {

@@ -15,7 +15,6 @@ using Solrivex.Common.Network.Exceptions;
 using Solrivex.Common.Util;
 using Newtonsoft.Json;
 using Pulse.Scene;
-using static Solrivex.Common.Analytics.AnalyticsClientTimingEvents;
 using static Solrivex.Common.TrackEventUtil;
 
 namespace Solrivex.Features.Shop.UI

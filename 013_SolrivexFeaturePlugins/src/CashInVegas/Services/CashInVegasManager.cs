@@ -308,9 +308,9 @@ namespace Solrivex.FeaturePlugins.CashInVegas.Services
             
             // The user is updated only when the response carries step results. The state is not
             // patched here, so the returned DTO is the caller's source for the new state.
-            if (result.StepResults != null && result.StepResults.Count > 0)
+            if (result.Progress?.StepResults != null && result.Progress.StepResults.Count > 0)
             {
-                await UpdateUser(result).ConfigureAwait(false);
+                await UpdateUser(result.Progress).ConfigureAwait(false);
             }
 
             await _storedProperties.SaveProperty("cash_in_vegas.used_chips", "",

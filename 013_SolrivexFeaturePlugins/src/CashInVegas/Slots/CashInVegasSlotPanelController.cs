@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Solrivex.Common.Controllers;
 using Solrivex.FeaturePlugins.CashInVegas.ClientEvents;
 using Solrivex.FeaturePlugins.CashInVegas.Services;

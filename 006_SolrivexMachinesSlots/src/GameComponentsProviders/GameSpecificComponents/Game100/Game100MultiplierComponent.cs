@@ -29,11 +29,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 		public Game100MultiplierComponent(ServiceContainer container) : base(container)
 		{
-			_gameStateMachine = _container.GetService<IGameStateMachineProvider>().GameStateMachine;
+			_gameStateMachine = Container.GetService<IGameStateMachineProvider>().GameStateMachine;
 
 			// Appended so the multiplier shows after the existing Stop actions.
-			_stateMachine.Stop.EnterAction = new SequenceAction(
-				_stateMachine.Stop.EnterAction,
+			_gameStateMachine.Stop.EnterAction = new SequenceAction(
+				_gameStateMachine.Stop.EnterAction,
 				new LazyAction(CreateMultiplierAction));
 		}
 
@@ -41,7 +41,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 		{
 			var actionList = new List<AbstractAction>();
 
-			var root = _container.GetService<ISlotGame>().GameNode;
+			var root = Container.GetService<ISlotGame>().GameNode;
 
 			Node featureNode = root.FindById<Node>("coin");
 

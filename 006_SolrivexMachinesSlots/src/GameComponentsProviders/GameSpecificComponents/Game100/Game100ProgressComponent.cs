@@ -117,8 +117,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 		{
 			// The flat reel position is laid out row by row. With 5 reels, position 7 is column 2,
 			// row 1.
-			int collIndex = positionOnReels % _reelEngine.ReelConfig.ReelCount;
-			int rowIndex = positionOnReels / _reelEngine.ReelConfig.ReelCount;
+			int collIndex = (int)(positionOnReels % _reelEngine.ReelConfig.ReelCount);
+			int rowIndex = (int)(positionOnReels / _reelEngine.ReelConfig.ReelCount);
 
 			var positionComponentIndex = _reelEngine.EntityEngine.GetComponentIndex("Position");
 			var simbolEntity = _reelEngine.GetStopedEntities(collIndex, rowIndex, true).FirstOrDefault();
@@ -252,8 +252,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			{
 				var moveActionSubList = new List<AbstractAction>();
 
-				int collIndex = pos.GetValueOrDefault() % _reelEngine.ReelConfig.ReelCount;
-				int rowIndex = pos.GetValueOrDefault() / _reelEngine.ReelConfig.ReelCount;
+				int collIndex = (int)(pos.GetValueOrDefault() % _reelEngine.ReelConfig.ReelCount);
+				int rowIndex = (int)(pos.GetValueOrDefault() / _reelEngine.ReelConfig.ReelCount);
 
 				var entity = _reelEngine.GetStopedEntities(collIndex, rowIndex, true).FirstOrDefault();
 
@@ -279,8 +279,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			// when called again.
 			flyAnimActionList.Add(new FuncIntervalAction((() =>
 			{
-				_reelsSoundModel.GetSoundInstance("collect").Stop(SoundEvent.CHANGE);
-				_reelsSoundModel.GetSoundInstance("collect").Play(SoundEvent.CHANGE);
+				_reelsSoundModel.GetSoundInstance("collect").Stop();
+				_reelsSoundModel.GetSoundInstance("collect").Play();
 			})));
 
 			// Symbol animations and flights run side by side. The flights wait 350 ms so they

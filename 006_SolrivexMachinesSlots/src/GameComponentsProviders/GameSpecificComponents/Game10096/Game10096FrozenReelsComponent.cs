@@ -16,6 +16,7 @@ using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using reelengine.pcl.src.GameComponentsProviders;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
+using ReelEngine.Actions.Infra;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game10096
 {

@@ -56,7 +56,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // counter shown more than once is reset everywhere.
                 List<Node> jackpotNodes =
                     Container.GetService<ISlotGame>().GameNode
-                        .FindAllById(string.Format(_jackpotAnimNodeIdFormat, jackpotTypeIndex));
+                        .FindAllById<Node>(string.Format(_jackpotAnimNodeIdFormat, jackpotTypeIndex));
                 for (int j = 0; j < jackpotNodes.Count; ++j) {
                     if (jackpotNodes[j] != null && jackpotNodes[j].StateMachine != null) {
                         // Drawing is turned off while the node state goes back to "default" and

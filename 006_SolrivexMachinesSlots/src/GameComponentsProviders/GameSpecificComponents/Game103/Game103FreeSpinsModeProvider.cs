@@ -31,7 +31,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // cached.
                 if (_root == null)
                 {
-                    _root = _container.GetService<reelengine.pcl.ISlotGame>().GameNode;
+                    _root = Container.GetService<reelengine.pcl.ISlotGame>().GameNode;
                 }
                 return _root;
             }
@@ -62,14 +62,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         public override void OnBeginFreeSpinsEntered(ISpinResponse currentResponse, ISpinResponse previousResponse)
         {
-            var stateMachine = _container.GetService<IGameStateMachineProvider>().GameStateMachine;
+            var stateMachine = Container.GetService<IGameStateMachineProvider>().GameStateMachine;
             var symbolName = stateMachine.CurrentResponse.FreeSpinsInfo.Name;
             SetMode(symbolName);
         }
 
         public override void OnFreeSpinRecoveryEntered(ISpinResponse currentResponse, ISpinResponse previousResponse)
         {
-            var stateMachine = _container.GetService<IGameStateMachineProvider>().GameStateMachine;
+            var stateMachine = Container.GetService<IGameStateMachineProvider>().GameStateMachine;
             var symbolName = stateMachine.CurrentResponse.FreeSpinsInfo.Name;
             SetMode(symbolName);
         }
@@ -87,7 +87,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         public override void OnStopEntered(ISpinResponse currentResponse, ISpinResponse previousResponse)
         {
-            var gameStateMachine = _container.GetService<IGameStateMachineProvider>().GameStateMachine;
+            var gameStateMachine = Container.GetService<IGameStateMachineProvider>().GameStateMachine;
             if (gameStateMachine.CurrentResponse.IsFreeSpins)
             {
                 // On a "groupSwitched" event that leaves a "hot" group for a non-hot one, the

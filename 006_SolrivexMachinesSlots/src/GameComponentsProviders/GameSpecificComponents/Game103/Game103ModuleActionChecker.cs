@@ -36,11 +36,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // given, the name and parameter must be listed; a missing parameter counts as 0.
                 // Outside such a round, Bet mode alone decides.
                 return
-                    (_gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != FreeSpins.Event.Finished && _spinConditions.SpinModes.Contains(ModuleSpinMode.FreeSpins) && 
+                    (_gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != "finished" && _spinConditions.SpinModes.Contains(ModuleSpinMode.FreeSpins) && 
                         (_spinConditions.FreeSpinTypes == null || 
                         _spinConditions.FreeSpinTypes.Contains(_gameStateMachine.CurrentResponse.FreeSpinsInfo.Name)) && 
                     (_spinConditions.FreeSpinParameterValues == null || _spinConditions.FreeSpinParameterValues.Contains(_gameStateMachine.CurrentResponse.FreeSpinsInfo.Parameter ?? 0)))
-                    || (!(_gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != FreeSpins.Event.Finished) && _spinConditions.SpinModes.Contains(ModuleSpinMode.Bet));
+                    || (!(_gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != "finished") && _spinConditions.SpinModes.Contains(ModuleSpinMode.RegularSpins));
             }
         }
 
@@ -55,8 +55,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 // Win lines are hidden on the response that starts free spins, and otherwise
                 // depend on the mode matching the response type.
-                return (!_gameStateMachine.CurrentResponse.IsFreeSpins && _spinConditions.SpinModes.Contains(ModuleSpinMode.Bet))
-                   || (_gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != FreeSpins.Event.Started && _spinConditions.SpinModes.Contains(ModuleSpinMode.FreeSpins));
+                return (!_gameStateMachine.CurrentResponse.IsFreeSpins && _spinConditions.SpinModes.Contains(ModuleSpinMode.RegularSpins))
+                   || (_gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != "started" && _spinConditions.SpinModes.Contains(ModuleSpinMode.FreeSpins));
             }
         }
     }

@@ -67,7 +67,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             actions.Add(new EmptyIntervalAction(0));
             // On Added or Started events no level animation plays, because the begin popup has
             // already advanced the display.
-            if (_gameStateMachine.CurrentResponse.FreeSpinsInfo.Event == FreeSpins.Event.Added || _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event == FreeSpins.Event.Started)
+            if (_gameStateMachine.CurrentResponse.FreeSpinsInfo.Event == "added" || _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event == "started")
             {
                 return new SequenceAction(actions);
             }
@@ -139,7 +139,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // The reels also return to the slot view when a group switch follows a "hot" round,
             // even if the new round is not "hot".
             if (_gameStateMachine.CurrentResponse.FreeSpinsInfo.Name.Contains("hot") ||
-                _gameStateMachine.PreviousResponse.FreeSpinsInfo.Name.Contains("hot") && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event == FreeSpins.Event.GroupSwitched)
+                _gameStateMachine.PreviousResponse.FreeSpinsInfo.Name.Contains("hot") && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event == "groupSwitched")
             {
                 actions.Add(new FuncIntervalAction(() => _reelsNode.StateMachine.SendEvent(
                                         new ParamEvent<string>("fs_slot_0")), true));

@@ -63,7 +63,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             for (int i = 0; i < jackpotValues.Count; i++) {
                 List<Node> jackpotNodes =
                     Container.GetService<ISlotGame>().GameNode
-                        .FindAllById(string.Format(_jackpotAnimNodeIdFormat, i));
+                        .FindAllById<Node>(string.Format(_jackpotAnimNodeIdFormat, i));
                 for (int j = 0; j < jackpotNodes.Count; ++j) {
                     // This branch runs only for a node that is new or whose value has changed; an
                     // unchanged value goes to SetJackpotValue.

@@ -44,7 +44,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     // FreeSpinsInfo is read only after IsFreeSpins is true, so a plain bet
                     // response never touches it here.
-                    if (_gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Name == "superGame" && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != FreeSpins.Event.Finished)
+                    if (_gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Name == "superGame" && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != "finished")
                         _superNode.StateMachine.SendEvent(
                             new ParamEvent<string>("final_step")
                         );
@@ -70,9 +70,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     // An ongoing super round (neither started, group-switched nor finished) leaves
                     // the meter untouched while spins accelerate.
-                    if (_gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Name == "superGame" && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != FreeSpins.Event.Finished &&
-                        _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != FreeSpins.Event.Started &&
-                        _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != FreeSpins.Event.GroupSwitched)
+                    if (_gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Name == "superGame" && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != "finished" &&
+                        _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != "started" &&
+                        _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != "groupSwitched")
                     { }
                     else if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups != null)
                     {
@@ -84,7 +84,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         {
                             // Entering or switching into the super round always shows "step_10",
                             // whatever count the server reports.
-                            if (_gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Name == "superGame" && (_gameStateMachine.CurrentResponse.FreeSpinsInfo.Event == FreeSpins.Event.Started || _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event == FreeSpins.Event.GroupSwitched))
+                            if (_gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Name == "superGame" && (_gameStateMachine.CurrentResponse.FreeSpinsInfo.Event == "started" || _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event == "groupSwitched"))
                             {
                                 var step = 10;
                                 _superNode.StateMachine.SendEvent(
@@ -118,7 +118,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     // Only after a finished round whose groups include "superGame" is the meter
                     // reset or restored from the count.
-                    if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups != null && _gameStateMachine.CurrentResponse.FreeSpinsInfo.FreeSpinGroups.Any(g => g.Name == "superGame") && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event == FreeSpins.Event.Finished)
+                    if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups != null && _gameStateMachine.CurrentResponse.FreeSpinsInfo.FreeSpinGroups.Any(g => g.Name == "superGame") && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event == "finished")
                     {
                         var symbolGroup =
                             _gameStateMachine.CurrentResponse.SpecialSymbolGroups.FirstOrDefault(

@@ -243,7 +243,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // below is always returned.
                 try
                 {
-                    await _balanceHandler.HandleNotEnoughBalance(error as NotEnoughBalanceException, _gameOperation.Context);
+                    await _balanceHandler.HandleNotEnoughBalance(error as NotEnoughBalanceException, _gameOperation.Context, true);
                 }
                 catch (Exception e) { }
 
@@ -385,7 +385,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 ScatterInfo = spinResult.MachineState.ScatterInfo.ToInternalResponse(),
                 ScatterInfoOptional = spinResult.MachineState.ScatterInfoOptional.ToInternalResponse(),
                 FreeSpinsInfo = spinResult.MachineState.FreeSpinsInfo.ToInternalResponse(),
-                Bets = spinResult.Bets != null && spinResult.Bets.Count > 0 ? CreateBets(SlotParams.GameId, spinResult.Bets) : new List<InternalBet>(),
+                Bets = spinResult.Bets != null && spinResult.Bets.Count > 0 ? CreateBets(SlotParams.GameId, spinResult.Bets, spinResult.ExtraBets, spinResult.SavedBets) : new List<InternalBet>(),
                 XtremeBetInfo = CreateXtremeBetInfo(spinResult.ExtremeBetInfo),
                 DefaultBet = spinResult.DefaultBet ?? 0,
                 Volatility = spinResult.MachineState.Volatility ?? 0,

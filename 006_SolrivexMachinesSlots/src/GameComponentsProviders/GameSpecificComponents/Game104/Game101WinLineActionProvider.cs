@@ -159,7 +159,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             foreach (int iconId in winLine.IconsIndexes)
             {
-                var soundIconIds = _soundIconIdsProvider.GetSoundIconIds(iconId);
+                var soundIconIds = zio.GetSoundIconIds(iconId);
                 var soundModel = _iconSoundModel;
 
                 if (soundIconIds != null && soundIconIds.Any())

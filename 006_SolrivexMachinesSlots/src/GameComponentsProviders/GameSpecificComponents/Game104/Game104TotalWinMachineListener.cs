@@ -16,14 +16,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             : base(container, totalWinController)
         {
             // The check runs each time the machine enters Stop, once the reels have settled.
-            Machine.Stop.Entered += () => UpdateBalanceOnExpand();
+            StateMachine.Stop.Entered += () => UpdateBalanceOnExpand();
             _game104FloatingFeatureProvider = container.GetService<Game104FloatingFeatureProvider>();
         }
 
         public void UpdateBalanceOnExpand()
         {
             // Only groups of type "Expand" count.
-            var specialSymbolGroups = Machine.CurrentResponse?.SpecialSymbolGroups?.Where(x => x.Type == "Expand")?.ToList();
+            var specialSymbolGroups = StateMachine.CurrentResponse?.SpecialSymbolGroups?.Where(x => x.Type == "Expand")?.ToList();
             if (specialSymbolGroups == null || specialSymbolGroups.Count == 0) return;         
 
             // Only the first expand group is used. Its CollectCount is read as a board position,
@@ -32,18 +32,18 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // A "totalBet" symbol always pays. A "multiplier" symbol only updates the total when
             // the spin's total win is not zero.
             if(_game104FloatingFeatureProvider.GetTypeByPosition(pos) == "totalBet" ||
-                (_game104FloatingFeatureProvider.GetTypeByPosition(pos) == "multiplier" && !(Machine.CurrentResponse.TotalWin == 0d)))
+                (_game104FloatingFeatureProvider.GetTypeByPosition(pos) == "multiplier" && !(StateMachine.CurrentResponse.TotalWin == 0d)))
             {
                 // During free spins that are already running, the spin win is added onto the
                 // free-spin total. Otherwise, including the spin that starts free spins, the spin
                 // win alone is shown. Either update animates over 600 ms.
-                if (Machine.CurrentResponse.FreeSpinsInfo != null && Machine.CurrentResponse.FreeSpinsInfo.Event != "started")
-                    Controller.AddTotalWin(
-                        Machine.CurrentResponse.FreeSpinsInfo.TotalWin.Value,
-                        Machine.CurrentResponse.TotalWin,
+                if (StateMachine.CurrentResponse.FreeSpinsInfo != null && StateMachine.CurrentResponse.FreeSpinsInfo.Event != "started")
+                    _totalWinController.AddTotalWin(
+                        StateMachine.CurrentResponse.FreeSpinsInfo.TotalWin.Value,
+                        StateMachine.CurrentResponse.TotalWin,
                         600);
                 else
-                    Controller.ShowTotalWin(Machine.CurrentResponse.TotalWin, 600);
+                    _totalWinController.ShowTotalWin(StateMachine.CurrentResponse.TotalWin, 600);
             }
         }
     }

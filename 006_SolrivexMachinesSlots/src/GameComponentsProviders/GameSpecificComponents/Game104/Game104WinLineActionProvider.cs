@@ -95,7 +95,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             return new SequenceIntervalAction(             
                 new FuncIntervalAction(() => linesNode.Add(winLines.Select(line => linesModel.GetLine(line.LineIndex))), doActionOnEnd:true),
-                new LineBlinkAction(linesNode, duration: 100, repeats: 3));
+                new LineBlinkAction(linesNode, blinkDuration: 100, blinkIterations: 3));
         }
 
         #region Lines&animations&sounds logic

@@ -107,7 +107,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // added to the total time.
             if (game104WinLineActionProvider.WinMovieSceneAction != null && game104WinLineActionProvider.StopWinMoviesceneAction != null)
             {
-                winMovieScreenActions = new SequenceIntervalAction()
+                winMovieScreenActions = new SequenceIntervalAction
                                                (
                                                    game104WinLineActionProvider.WinMovieSceneAction,
                                                    game104WinLineActionProvider.StopWinMoviesceneAction
@@ -119,7 +119,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // The two branches differ only in whether the stop sound action runs at the end.
             return new TimedIntervalAction(
                 (game104WinLineActionProvider.WinLineStopSoundAction != null)
-                        ? new SequenceIntervalAction()
+                        ? new SequenceIntervalAction
                                 (
                                     new FuncIntervalAction(() =>
                                     {

@@ -166,7 +166,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                                 anticipations.Add(new SequenceAction(
                                     new ConditionAction(() => _reelsEngine.IsReelDirectionChanged(reel) || _reelsEngine.IsReelStoped(reel)),
-                                    AnticipationSoundAction(symbol.Key)
+                                    AnticipationSoundAction(symbol.Key, 0)
                                 ));
                             }
                             else

@@ -151,7 +151,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 if (isRebuy)
                 {
                     // A missing price is shown as zero.
-                    _priceFormatter.SetRebuyPrice(priceText, option.ProviderProductId, option.Price ?? 0.00m);
+                    _priceFormatter.SetRebuyPrice(priceText, option.ProviderProductId, option.Price ?? 0);
 
                     buttonStatesNode.StateMachine.SendEvent(new ParamEvent<string>("rebuy"));
                 }

@@ -33,7 +33,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         protected override IconsInfo GetIconInfo(Entity entity)
         {
             // The scene node is picked from the entity's stop-behaviour description.
-            IconStopbehaviorDescription behorDescr = entity.Get(_IconStopbehaviorDescriptionIndex);
+            IconStopbehaviorDescription behorDescr = entity.Get<IconStopbehaviorDescription>(_IconStopbehaviorDescriptionIndex);
             Node node = null;
 
             node = GetValueNode(behorDescr);
@@ -42,9 +42,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 Icon = node,
                 Position = GetDrawablePos(entity),
-                LineIndex = entity.Get(_lineIndex),
-                ReelIndex = entity.Get(_reelIndex),
-                DrawIndex = entity.Get(_drawIndex),
+                LineIndex = entity.Get<int>(_lineIndex),
+                ReelIndex = entity.Get<int>(_reelIndex),
+                DrawIndex = entity.Get<int>(_drawIndex),
                 IsSingleSpinning =
                     entity.HasComponent<bool>(Engine.GetComponentIndex("SingleSpinningIndex")) &&
                     entity.Get<bool>(Engine.GetComponentIndex("SingleSpinningIndex")),

@@ -25,7 +25,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         public override AbstractAction GetStopSlotAction(SpinMode spinMode)
         {
             return new ReelEngine.Actions.Game108StopAction(
-                _container,
+                container,
                 _reelsEngine,
                 _stateMachine.CurrentResponse.ViewReels,
                 _stateMachine.CurrentResponse.WinLines,

@@ -55,7 +55,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             }, true),
                                                      new ParallelIntervalAction(
-                                                         new Game109AllWinLinesAction(_container, WinLines, "anim"),
+                                                         new AllWinLinesAction(_container, WinLines, "anim"),
                                                          _logoAnimationProvider != null
                                                              ? _logoAnimationProvider.GetShortWinLineAction()
                                                              : new EmptyIntervalAction(0)),

@@ -177,7 +177,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                     : new SequenceAction(AccelerateAction(reel + 1)));
 
                                 actions.Add(new SequenceAction(new ConditionAction(() => _reelsEngine.IsReelDirectionChanged(reel) || _reelsEngine.IsReelStoped(reel)),
-                                    AnticipationSoundAction(symbol.Key)));
+                                    AnticipationSoundAction(symbol.Key, 0)));
 
                             }
                             else

@@ -174,7 +174,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 actions.Add(new SequenceAction(new ConditionAction(() =>
                     _reelsEngine.IsReelDirectionChanged(reel) || _reelsEngine.IsReelStoped(reel)),
-                  AnticipationSoundAction(symbol.Key)));
+                  AnticipationSoundAction(symbol.Key, 0)));
               }
               else
               {

@@ -263,7 +263,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     // The internal row is shifted into visible coordinates. For example, with 1
                     // additional up line, internal row 0 becomes -1, which is above the window.
-                    int iLine = line - _reelEngine.InternalConfig.AdditionalUpLines;
+                    int iLine = (int)(line - _reelEngine.InternalConfig.AdditionalUpLines);
 
                     int position = _reelEngine.GetPosition(reel, iLine);
 

@@ -287,7 +287,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     // For example, with 1 additional up line, line 0 becomes row -1. Rows below 0
                     // or at LineCount or above are off screen.
-                    int lineToUse = line - _reelEngine.InternalConfig.AdditionalUpLines;
+                    int lineToUse = (int)(line - _reelEngine.InternalConfig.AdditionalUpLines);
                     int absolutePosition = _reelEngine.GetPosition(reel, lineToUse);
                     List<Entity> entitiesToRemove = _reelEngine.GetStopedEntities(reel, lineToUse, true);
                     int replaceWith = _tripleBlank;

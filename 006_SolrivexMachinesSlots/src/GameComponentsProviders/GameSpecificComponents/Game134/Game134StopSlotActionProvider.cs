@@ -20,7 +20,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // the current response.
             return new Game134StopAction(_reelsEngine, _stateMachine.CurrentResponse.ViewReels,
                 _stateMachine.CurrentResponse.WinLines, _stateMachine.CurrentResponse.WinPositions,
-                _config. RegularSpinConfig.SpinStopDelay, _regularSpinSoundModel, _useSounds, _stopReelsSoundImmediately, _container);
+                _config. RegularSpinConfig.SpinStopDelay, _regularSpinSoundModel, _useSounds, _stopReelsSoundImmediately, container);
         }
 
         public Game134StopSlotActionProvider(ServiceContainer container, bool useSounds = true, bool stopReelsSoundImmediately = false) : base(container, useSounds, stopReelsSoundImmediately)

@@ -80,7 +80,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var epicWin = container.GetService<EpicWinPopupProvider>();
             // Each state hook wraps the existing enter action in a sequence, so the engine's own
             // action runs first and this game's step follows it.
-            _gameStateMachine.FreeSpinsRecovery.EnterAction = new SequenceAction()
+            _gameStateMachine.FreeSpinsRecovery.EnterAction = new SequenceAction
             (
                 _gameStateMachine.FreeSpinsRecovery.EnterAction,
                 new LazyAction(()=>new FuncIntervalAction(()=> {UpdateMultipliers();},
@@ -88,13 +88,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             );
             // The activators and the collect counter are cleared when a new spin accelerates, so
             // each spin counts collectors from zero.
-            _gameStateMachine.Accelerate.EnterAction = new SequenceAction()
+            _gameStateMachine.Accelerate.EnterAction = new SequenceAction
             (
                 _gameStateMachine.Accelerate.EnterAction,
                 new LazyAction(()=>ResetPanel())
             );
 
-            _gameStateMachine.EndFreeSpinsPopup.EnterAction = new SequenceAction()
+            _gameStateMachine.EndFreeSpinsPopup.EnterAction = new SequenceAction
             (
                 _gameStateMachine.EndFreeSpinsPopup.EnterAction,
                 new LazyAction(()=>ResetPanelAfterFs())

@@ -188,7 +188,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 var accAction = _skipAcceleration ? new EmptyIntervalAction() : AccelerateAction(reel + 1);
                                 intervals.Add(new SequenceAction(accAction));
 
-                                intervals.Add(new SequenceAction(AnticipationSoundAction(symbol.Key)));
+                                intervals.Add(new SequenceAction(AnticipationSoundAction(symbol.Key, 0)));
 
                             }
                             else

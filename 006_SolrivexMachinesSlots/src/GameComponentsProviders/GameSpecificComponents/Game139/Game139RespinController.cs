@@ -796,13 +796,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                                    foreach (var ireel in intregatedReels)
                                    {
-                                       if (ireel.HasComponent(_reelsEngine.EntityEngine.GetComponentIndex("DrawableIndex")))
+                                       if (ireel.HasComponent<int>(_reelsEngine.EntityEngine.GetComponentIndex("DrawableIndex")))
                                        {
                                            // An entity without LoadSingleScene is flagged to load
                                            // and unload a single scene. An entity that already has
                                            // one returns its current icon node to the pool before
                                            // a new node is assigned.
-                                           if (!ireel.HasComponent(_reelsEngine.EntityEngine.GetComponentIndex("LoadSingleScene")))
+                                           if (!ireel.HasComponent<bool>(_reelsEngine.EntityEngine.GetComponentIndex("LoadSingleScene")))
                                            {
                                                ireel.AddComponent("UnloadSingleScene", true);
                                                ireel.AddComponent("LoadSingleScene", true);
@@ -845,7 +845,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                         FirstOrDefault(g => g.Positions.FirstOrDefault() == pos);
                                     line.Add(new FuncIntervalAction(() =>
                                     {
-                                        if (!entity.HasComponent(_reelsEngine.EntityEngine.GetComponentIndex("LoadSingleScene")))
+                                        if (!entity.HasComponent<bool>(_reelsEngine.EntityEngine.GetComponentIndex("LoadSingleScene")))
                                         {
                                             entity.AddComponent("UnloadSingleScene", true);
                                             entity.AddComponent("LoadSingleScene", true);
@@ -946,9 +946,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                                 foreach (var ireel in intregatedReels)
                                 {
-                                    if (ireel.HasComponent(_reelsEngine.EntityEngine.GetComponentIndex("DrawableIndex")))
+                                    if (ireel.HasComponent<int>(_reelsEngine.EntityEngine.GetComponentIndex("DrawableIndex")))
                                     {
-                                        if (!ireel.HasComponent(_reelsEngine.EntityEngine.GetComponentIndex("LoadSingleScene")))
+                                        if (!ireel.HasComponent<bool>(_reelsEngine.EntityEngine.GetComponentIndex("LoadSingleScene")))
                                         {
                                             ireel.AddComponent("UnloadSingleScene", true);
                                             ireel.AddComponent("LoadSingleScene", true);
@@ -980,7 +980,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 var entity = _reelsEngine.GetReelStopedEntities(i, l, true).FirstOrDefault();
                                 actionlines.Add(new FuncIntervalAction(() =>
                                 {
-                                    if (!entity.HasComponent(_reelsEngine.EntityEngine.GetComponentIndex("LoadSingleScene")))
+                                    if (!entity.HasComponent<bool>(_reelsEngine.EntityEngine.GetComponentIndex("LoadSingleScene")))
                                     {
                                         // This uses the same load-flag-or-return-icon rule as
                                         // ReplaceReels, with icon 11 for the prize symbols.
@@ -1167,7 +1167,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 for (int i = 0; i < _reelsEngine.InternalConfig.ReelCount; ++i)
                 {
-                    for (int j = -_reelsEngine.InternalConfig.AdditionalUpLines; j < (_reelsEngine.InternalConfig.LineCount - _reelsEngine.InternalConfig.AdditionalUpLines); ++j)
+                    for (int j = (int)(-_reelsEngine.InternalConfig.AdditionalUpLines); j < (_reelsEngine.InternalConfig.LineCount - _reelsEngine.InternalConfig.AdditionalUpLines); ++j)
                     {
                         if ((j >= 0 && j <= 2))
                             continue;
@@ -1193,7 +1193,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 for (int i = 0; i < _reelsEngine.InternalConfig.ReelCount; ++i)
                 {
-                    for (int j = -_reelsEngine.InternalConfig.AdditionalUpLines; j < (_reelsEngine.InternalConfig.LineCount - _reelsEngine.InternalConfig.AdditionalUpLines); ++j)
+                    for (int j = (int)(-_reelsEngine.InternalConfig.AdditionalUpLines); j < (_reelsEngine.InternalConfig.LineCount - _reelsEngine.InternalConfig.AdditionalUpLines); ++j)
                     {
 
                         var entity = _reelsEngine.GetReelStopedEntities(i, j, true).FirstOrDefault();

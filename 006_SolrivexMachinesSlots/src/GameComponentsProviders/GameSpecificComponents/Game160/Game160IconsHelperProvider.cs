@@ -48,7 +48,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             for (var reel = 0; reel < _reelEngine.ReelConfig.ReelCount; reel++)
             {
-                for (var line = -_reelEngine.InternalConfig.AdditionalUpLines;
+                for (var line = -(int)_reelEngine.InternalConfig.AdditionalUpLines;
                     line < (_reelEngine.ReelConfig.LineCount + _reelEngine.InternalConfig.AdditionalBottomLines);
                     line++)
                 {

@@ -279,7 +279,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             return new SequenceAction(new SequenceAction(actions), new FuncIntervalAction(() =>
             {           
                     // The third argument evaluates to 600.
-                    TotalWinController.AddTotalWin(finalWin, firstWin, 10000 * 0.06f);               
+                    TotalWinController.AddTotalWin(finalWin, firstWin, (int)(10000 * 0.06f));               
                     animNode.StateMachine.SendEvent(new ParamEvent<string>("anim"));
 
             }));
@@ -296,7 +296,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 var endNode = footer.FindById("TotalWinHolder");
                 return new SequenceAction(new FuncIntervalAction(() =>
                 {
-                    TotalWinController.AddTotalWin(finalWin, firstWin, 10000*0.06f);
+                    TotalWinController.AddTotalWin(finalWin, firstWin, (int)(10000*0.06f));
                     animNode.StateMachine.SendEvent(new ParamEvent<string>("anim"));
 
                 }));               

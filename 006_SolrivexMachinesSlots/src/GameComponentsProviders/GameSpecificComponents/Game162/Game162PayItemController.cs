@@ -145,7 +145,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 // Waits as long as the "text" state's enter animation; with no enter action the
                 // hide step follows at once.
-                actionsList.Add(new EmptyIntervalAction(scene.StateMachine.FindStateById("text").EnterAction?.Duration ?? 0));
+                actionsList.Add(new EmptyIntervalAction((scene.StateMachine.FindStateById("text").EnterAction as AbstractIntervalAction)?.Duration ?? 0));
 
                 actionsList.Add(new FuncIntervalAction(() =>
                 {
@@ -241,7 +241,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var line = positionOnReels / _reelEngine.ReelConfig.ReelCount;
 
             var idxPos = _reelEngine.EntityEngine.GetComponentIndex("Position");
-            var entity = _reelEngine.GetReelStopedEntities(reel, line, true).FirstOrDefault();
+            var entity = _reelEngine.GetReelStopedEntities((int)reel, (int)line, true).FirstOrDefault();
             // An empty cell maps to the origin rather than failing.
             if (entity == null) return Vector2D.Zero;
 

@@ -774,7 +774,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             double winStep = (CurrentResponse.TotalWin - CurrentResponse.TotalWin / coinsGroups.Sum(g => g.TotalJackPotWin)).Value;
             TotalWinController.AddTotalWin(CurrentResponse.TotalWin,winStep);
           }
-        }), new EmptyIntervalAction(800.0));
+        }), new EmptyIntervalAction(800));
       return result;
     }
 

@@ -114,7 +114,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // Feature rounds (free spins, scatter, bonus) report a different trigger from
                     // regular spins.
                     return new AwaitableAction(_universalTriggerHandler.HandleTrigger(
-                        isBonusBonusOrFreeScatter ? Trigger.WinRateInRegularGame : Trigger.TotalWinMoreThanAverageBet,
+                        isBonusBonusOrFreeScatter ? Trigger.FreeSpinsBigWin : Trigger.BigWin,
                         new Dictionary<string, object>
                         {
                             { "big_win_name", GetTrigger(winId) }
@@ -170,7 +170,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     var isBonusBonus = _gameStateMachine.CurrentResponse.IsBonus;
                     var isBonusBonusOrFreeScatter = isFreeScatterBonus || isBonusBonus;
                     return new AwaitableAction(_universalTriggerHandler.HandleTrigger(
-                        isBonusBonusOrFreeScatter ? Trigger.WinRateInRegularGame : Trigger.TotalWinMoreThanAverageBet,
+                        isBonusBonusOrFreeScatter ? Trigger.FreeSpinsBigWin : Trigger.BigWin,
                         new Dictionary<string, object>
                         {
                             { "big_win_name", GetTrigger(winId) }

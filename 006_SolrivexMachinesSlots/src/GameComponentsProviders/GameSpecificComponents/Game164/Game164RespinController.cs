@@ -111,7 +111,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 		/// </summary>
 		public void ReplaceInvisibleEntities(List<int> idsToReplace) {
 			for (int reel = 0; reel < _reelsEngine.ReelConfig.ReelCount; reel++) {
-				for (int line = -_reelsEngine.InternalConfig.AdditionalUpLines; line < _reelsEngine.ReelConfig.LineCount + _reelsEngine.InternalConfig.AdditionalBottomLines; line++) {
+				for (int line = -(int)_reelsEngine.InternalConfig.AdditionalUpLines; line < _reelsEngine.ReelConfig.LineCount + _reelsEngine.InternalConfig.AdditionalBottomLines; line++) {
 					if( line < 0 || line >= _reelsEngine.ReelConfig.LineCount) {
 						var entities = _reelsEngine.GetStopedEntities(reel, line);
 						if (entities != null) {
@@ -315,7 +315,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					// before CollectFromIconToMachineHolderWithStartOffset builds the flight that
 					// will use it.
 					InterpolationFunction = ( start1, end1, t ) => Vector2D.SquaredBezieInterpolation( start1, middlePoint, end1, t );
-					var txtAnimation = CollectFromIconToMachineHolderWithStartOffset( firstPosition, end, GetIconCenterPossitionOffset() );
+					var txtAnimation = CollectFromIconToMachineHolderWithStartOffset( firstPosition, end, GetIconCenterPossitionOffset(), iconWin );
 					actions.Add( new FuncIntervalAction( () => {
 						_reelsEngine.StartAnimation( entity, "collect" );
 					}, true ) );
@@ -484,7 +484,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						var start = GetStartMovingScenePosition( _reelsEngine.GetPosition(2,line), new Vector2D( 0, 0 ) );
 						var middlePoint = start + new Vector2D( _reelsEngine.InternalConfig.SymbolSize.X * .5f, 0 );
 						InterpolationFunction = ( start1, end1, t ) => Vector2D.SquaredBezieInterpolation( start1, middlePoint, end1, t );
-						var txtAnimation = CollectFromIconToMachineHolderWithStartOffset( firstPosition, end, GetIconCenterPossitionOffset() );
+						var txtAnimation = CollectFromIconToMachineHolderWithStartOffset( firstPosition, end, GetIconCenterPossitionOffset(), iconWin );
 						actions.Add( new FuncIntervalAction( () => {
 							_reelsEngine.StartAnimation( entity, "collect" );
 						}, true ) );

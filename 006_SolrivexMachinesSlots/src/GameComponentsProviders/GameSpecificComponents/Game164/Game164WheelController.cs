@@ -470,11 +470,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     if (isMultiplier)
                     {
-                        prizeScene.UpdateTextOnIcon(((int) value).ToString(), textField);
+                        Game140HelperComponent.UpdateTextOnIcon(prizeScene, ((int) value).ToString(), textField);
                     }
                     else
                     {
-                        prizeScene.UpdateTextOnIcon(Game140HelperComponent.FormatCoinsOnIcon(value, 4), textField);
+                        Game140HelperComponent.UpdateTextOnIcon(prizeScene, Game140HelperComponent.FormatCoinsOnIcon(value, 4), textField);
                     }
                         
                 }

@@ -184,7 +184,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     stopWinLineSound,
                     new SequenceIntervalAction(moviesceneActions)),
                     extraAnimationDuration + moviesceneHoldDuration, 1),
-                afterShortWinLinesAction);
+                (AbstractIntervalAction)afterShortWinLinesAction);
         }
     }
 }

@@ -41,7 +41,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Both short actions are always built, even when the skip rule drops the short pass
             // from WinLineAction.
             var shortWinLineAction = new ShortNWaysLinesAction(Container, winLines, winPositions, spinConfig);
-            var extraShortLineAction = new Game165ShortNWaysLinesAction(Container, winLines, winPositions, spinConfig);
+            var extraShortLineAction = new ShortNWaysLinesAction(Container, winLines, winPositions, spinConfig);
             var winLineAction = new NWaysLinesAction(Container, winLines, winPositions, spinConfig, _repeatWinLineSound);
             if (specialSymbolGroups != null && _skipShorWinLinesGroup != null &&
                 specialSymbolGroups.Any(arg => _skipShorWinLinesGroup.Contains(arg.Type)))

@@ -23,6 +23,7 @@ using ReelEngine.Actions.Infra;
 using Pulse.Actions;
 using Solrivex.Machines.Slots.GameComponentsProviders.Respins;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
+using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.DynamicWinComponent;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game165
 {
@@ -95,9 +96,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                new ReusableComponent(typeof(Game165SlotController), c=> new Game165SlotController(c)),
                new ReusableComponent(typeof(IGameStateMachineProvider), c => new Game165ExtendedGameStateMachineProvider(c)),
                new ReusableComponent(typeof(ISlotPrimaryAnimationProvider), c => new Game165SlotPrimaryAnimationProvider(c)),
-               new ReusableComponent(typeof(IWinLineActionProvider), c=> new Game165WinLineActionProvider(c, soundPriority)),
+               new ReusableComponent(typeof(IWinLineActionProvider), c=> new WinLineActionProvider(c, soundPriority)),
                new ReusableComponent(typeof(IComplexWinLineActionProvider), c => new Game165ExtendedNWaysLineActionProvider(c)),
-               new ReusableComponent(typeof(ITotalWinControllerProvider), c => new Game165TotalWinControllerWithDynamicWinProvider(c)),
+               new ReusableComponent(typeof(ITotalWinControllerProvider), c => new TotalWinControllerWithDynamicWinProvider(c)),
                new ReusableComponent(typeof(ISlotGameEngineProvider), c => new MultiSceneReelsEngineProviderV2(c, true, (Dictionary<int, int>)null, new List<int>() { 11, 12, 13, 14, 15, 16, 17, 18 }, "show_frame")),
                new ReusableComponent(typeof(IFreeSpinsPopupViewUpdater), c => new FreeSpinsPopupViewUpdater(c, UpdateFreeSpinsPopups)),
                new ReusableComponent(typeof(Game165ExpantionFeatureComponent), c => new Game165ExpantionFeatureComponent(c)),

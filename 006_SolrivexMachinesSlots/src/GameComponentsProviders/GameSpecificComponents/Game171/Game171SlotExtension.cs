@@ -90,7 +90,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new ReusableComponent(typeof(ISpinActionProvider), c => new FreeFallSpinActionProviderV2(c)),
                 new ReusableComponent(typeof(IStopSlotActionProvider), c => new FreeFallStopSlotActionProviderV2(c)),
                 new ReusableComponent(typeof(IIconsSoundModelProvider), c => new FreeFallIconsSoundModelProvider(c)),
-                new ReusableComponent(typeof(SoundConfigurationProvider), c => new SoundConfigurationProvider(true, false, true, true, true, false, 0U, true)),
+                new ReusableComponent(typeof(SoundConfigurationProvider), c => new SoundConfigurationProvider(true, false, true, true, true, false, 0, true)),
                 new ReusableComponent(typeof(IFreeSpinsPopupViewUpdater), c => new FreeSpinsPopupViewUpdater(c, UpdateFreeSpinsPopups)),
                 new ReusableComponent(typeof(ReelNetApi.ResponseConverterProvider), c => new CollapseResponseConverterProvider(c))
             };

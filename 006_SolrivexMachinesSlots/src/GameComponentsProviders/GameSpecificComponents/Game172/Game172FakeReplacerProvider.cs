@@ -69,7 +69,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             // Only the first stopped entity on each reel is checked.
                             // FirstOrDefault gives null on an empty reel, and the Get call would
                             // then throw.
-                            var entity = _reelsEngine.GetStopedEntities(i).FirstOrDefault();
+                            var entity = _reelsEngine.GetStopedEntities(i, 0).FirstOrDefault();
                             var drawableIndex = entity.Get<int>(_reelsEngine.EntityEngine.GetComponentIndex("DrawableIndex"));
                             if(drawableIndex == iconId) Game141HelperComponent.ReplaceEntityId(_reelsEngine, _iconResourceProvider, entity ,Game172IconsInfo.ToWildMap[iconId]);
                         }
@@ -126,7 +126,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     for (int i = 0; i < _reelsEngine.ReelConfig.ReelCount; i++)
                     {
-                        var entity = _reelsEngine.GetStopedEntities(i).FirstOrDefault();
+                        var entity = _reelsEngine.GetStopedEntities(i, 0).FirstOrDefault();
                         var drawableIndex = entity.Get<int>(_reelsEngine.EntityEngine.GetComponentIndex("DrawableIndex"));
                         if(drawableIndex == group.SymbolId) Game141HelperComponent.ReplaceEntityId(_reelsEngine, _iconResourceProvider, entity ,Game172IconsInfo.ToWildMap[drawableIndex]);
                     }

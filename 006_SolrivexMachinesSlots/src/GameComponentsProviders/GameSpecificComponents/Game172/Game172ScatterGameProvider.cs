@@ -71,7 +71,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         private void SendCloseMessage()
         {
-            var response = new SelectionArgs("BtnSet", SelectAction.Click, 0, null);
+            var response = new SelectionArgs("BtnSet", SelectAction.SendIndex, 0, null);
             response.ServerIndex = 0;
             BonusGame.SendToServer(response);
         }

@@ -59,7 +59,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         Node InitializeWheel()
         {
-            var wheelScene = ResourceLoader.LoadNodeFromContentManagerByAspect(_wheelContentManager, "scene.scene");
+            var wheelScene = _contentManagerProvider.LoadNodeFromContentManagerByAspect(_wheelContentManager, "scene.scene");
 
             wheelScene.Initialize();
             wheelScene.Visible = false;
@@ -289,7 +289,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             // Target updates begin after the center phase of the sand animation; a missing enter
             // action counts as 0.
-            var centerDuration = _sand.FindById("small_sand_delay").StateMachine.FindStateById("anim").EnterAction?.Duration ?? 0;
+            var centerDuration = (_sand.FindById("small_sand_delay").StateMachine.FindStateById("anim").EnterAction as AbstractIntervalAction)?.Duration ?? 0;
 
 
             foreach (var info in multInfos)
@@ -306,7 +306,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 var flyScene = LoadSceneToSlot("feature.scene", true, _speed);
 
-                int animDuration = flyScene.StateMachine.FindStateById("anim").EnterAction?.Duration ?? 0;
+                int animDuration = (flyScene.StateMachine.FindStateById("anim").EnterAction as AbstractIntervalAction)?.Duration ?? 0;
 
                 _gameNode.AddChild(flyScene);
 

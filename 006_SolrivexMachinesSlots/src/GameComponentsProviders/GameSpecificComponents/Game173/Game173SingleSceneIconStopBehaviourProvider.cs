@@ -64,11 +64,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             // Appending the ConditionAction makes Stopping wait for running icon animations before
             // it completes.
-            _gameStateMachine.Stopping.EnterAction = _gameStateMachine.Stopping.EnterAction + new ConditionAction(() => AnimationCounter == 0);
+            _gameStateMachine.Stopping.EnterAction = new SequenceAction(_gameStateMachine.Stopping.EnterAction, new ConditionAction(() => AnimationCounter == 0));
 
-            _gameStateMachine.Stopping.EnterAction += new FuncIntervalAction(() => reelWithStb.Clear(), true);
+            _gameStateMachine.Stopping.EnterAction = new SequenceAction(_gameStateMachine.Stopping.EnterAction, new FuncIntervalAction(() => reelWithStb.Clear(), true));
 
-            _gameStateMachine.ImmediatelyStop.EnterAction += new ConditionAction(() => AnimationCounter == 0);
+            _gameStateMachine.ImmediatelyStop.EnterAction = new SequenceAction(_gameStateMachine.ImmediatelyStop.EnterAction, new ConditionAction(() => AnimationCounter == 0));
 
             _reelsEngine.EntityDirectionChanged += (reel, line) =>
             {

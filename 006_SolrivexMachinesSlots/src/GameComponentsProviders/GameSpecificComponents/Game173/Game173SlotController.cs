@@ -47,16 +47,16 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             // Prepending puts prize collection ahead of the existing Stop action; the next prepend
             // then puts the wheel, multiplier and wild block ahead of collection.
-            GameStateMachine.Stop.EnterAction = new ReelEngine.Actions.Infra.LazyAction(_respinComponent.CollectRespinPrizes) +  GameStateMachine.Stop.EnterAction;
+            GameStateMachine.Stop.EnterAction = new SequenceAction(new ReelEngine.Actions.Infra.LazyAction(_respinComponent.CollectRespinPrizes),  GameStateMachine.Stop.EnterAction);
             // LazyAction defers the getters until Stop is entered, so they read the response of
             // the current spin rather than the one present at subscription time.
-            GameStateMachine.Stop.EnterAction = new ReelEngine.Actions.Infra.LazyAction(() => 
+            GameStateMachine.Stop.EnterAction = new SequenceAction(new ReelEngine.Actions.Infra.LazyAction(() => 
                 new ParallelAction(
                     _multiplierProvider.WheelAction(GetWheelInfo(), GetFinalMultipliers()), 
                     _multiplierProvider.MultiplyAction(GetMultInfos(), getMultipliers()),
                     _randomWildProvider.WildTransformAction(GetWildPositions(), GetWildIds())
                 )
-            ) + GameStateMachine.Stop.EnterAction;
+            ), GameStateMachine.Stop.EnterAction);
         }
 
         /// <summary>

@@ -20,6 +20,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using ReelEngine.GameStateMachine;
     using ReelEngine.NetAPI;
     using System;
+    using reelengine.pcl;
+    using Pulse;
     
     /// <summary>
     /// Builds the action sequences for the free-spin bonus round; each public method only builds

@@ -63,7 +63,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				bool isSecondPart = entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine.FindStateById("anticipation2") != null;
 
 				string state = "anticipation";
-				// zyg holds the reels that already played a build-up this spin, so the second icon
+				// _reelsWithStb holds the reels that already played a build-up this spin, so the second icon
 				// landing on such a reel gets the second stage.
 				if (_reelsWithStb.Count != 0)
 				{
@@ -97,7 +97,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 		protected override void CreateSubscriptions()
 		{
 			_reelsWithStb = new List<int>();
-			// The stop waits for every animation before zyg is cleared, so the next spin starts
+			// The stop waits for every animation before _reelsWithStb is cleared, so the next spin starts
 			// with no reel marked.
 			_gameStateMachine.Stopping.EnterAction = new SequenceAction(
 			_gameStateMachine.Stopping.EnterAction,

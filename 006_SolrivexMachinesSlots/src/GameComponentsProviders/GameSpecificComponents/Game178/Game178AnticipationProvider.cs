@@ -62,7 +62,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // must be stopped with the state it was started in.
                     var entity = _animatedEntities[0];
                     var hasException = entity.Get<Pulse.Scene.Node>(_reelsEngine.EntityEngine
-                            .GetComponentIndex(nameof(IconNode))).StateMachine.FindStateById(StateWithoutSound) !=
+                            .GetComponentIndex("IconNode")).StateMachine.FindStateById(StateWithoutSound) !=
                                        null;
                     if (hasException)
                     {
@@ -99,7 +99,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             var entity = _animatedEntities[0];
             bool hasException = entity.Get<Pulse.Scene.Node>(_reelsEngine.EntityEngine
-                    .GetComponentIndex(nameof(IconNode))).StateMachine.FindStateById(StateWithoutSound) !=
+                    .GetComponentIndex("IconNode")).StateMachine.FindStateById(StateWithoutSound) !=
                                null;
             _reelsEngine.StartAnimation(entity, StateWithSound);
             foreach (var entity1 in _animatedEntities.Skip(1))

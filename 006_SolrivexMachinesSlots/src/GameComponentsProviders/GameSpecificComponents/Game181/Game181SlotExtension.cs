@@ -9,6 +9,7 @@ using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
 using ITextPlatformAPI = ReelEngine.Settings.Providers.ITextPlatformAPI;
+using reelengine.pcl.src.GameComponentsProviders;
 
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game181

@@ -67,12 +67,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     if (this._slotSession.MachinesInfo.Bets.Contains(newBet))
                     {
                         this._slotSession.SetBet(newBet);
-                        this._slotSession.ChangeBetIndex();
+                        this._slotSession.ChangeBetIndex(0);
                     }
                     else if (newBet.Bet < this._slotSession.MachinesInfo.Bets[0].Bet)
                     {
                         this._slotSession.SetMinBet();
-                        this._slotSession.ChangeBetIndex();
+                        this._slotSession.ChangeBetIndex(0);
                     }
                 }
 
@@ -125,17 +125,17 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             if (this._slotSession.MachinesInfo.Bets.Contains(newBet))
             {
                 this._slotSession.SetBet(newBet);
-                this._slotSession.ChangeBetIndex();
+                this._slotSession.ChangeBetIndex(0);
             }
             else if (newBet.Bet < this._slotSession.MachinesInfo.Bets[0].Bet)
             {
                 this._slotSession.SetMinBet();
-                this._slotSession.ChangeBetIndex();
+                this._slotSession.ChangeBetIndex(0);
             }
             else if (newBet.Bet > this._slotSession.MachinesInfo.Bets.Last().Bet)
             {
                 this._slotSession.SetMaxBet();
-                this._slotSession.ChangeBetIndex();
+                this._slotSession.ChangeBetIndex(0);
             }
         }
 

@@ -92,7 +92,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                            (uint)(gameConfig.StaticConfig.SpinedReels.Min(arg => arg.Length) - 1) : InternalConfig.ReelCount * InternalConfig.LineCount);
             // Math.Max keeps the upper bound at least LineCount, so Random.Next never gets a max
             // below its min.
-            int randomPosition = _random.Next((int)InternalConfig.LineCount, Math.Max(min, (int)InternalConfig.LineCount));
+            int randomPosition = vo.Next((int)InternalConfig.LineCount, Math.Max(min, (int)InternalConfig.LineCount));
             for (int i = IconModel.MinStaticIconId; i <= IconModel.MaxStaticIconId; ++i)
             {
                 if (_iconsLimits != null && _iconsLimits.ContainsKey(i))

@@ -389,7 +389,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new ReusableComponent(typeof(IFreeSpinsModeProvider), c => new Game58FreeSpinsModeProvider(c, "reel_bg2", "{0}",
                     new[] {"free", "freeRespin"})),
                 new ReusableComponent(typeof(EpicWinPopupProvider), c => new EpicWinPopupProvider(c, c.GetService<ISlotContentManagerProvider>()
-                        .GetContentManagerByPath("BigWin.zip"), _lobbyFacade.TriggerHandler)),
+                        .GetContentManagerByPath("BigWin.zip"), _lobbyFacade.TriggerHandler, "scene_mobile.scene", "sound.scene")),
 
                 new ReusableComponent(typeof(FollowIconsTargetResetProvider), c => new FollowIconsTargetResetProvider(c)),
                 new ReusableComponent(typeof(Game182FollowIconDrawIdResetProvider), c => new Game182FollowIconDrawIdResetProvider(c)),

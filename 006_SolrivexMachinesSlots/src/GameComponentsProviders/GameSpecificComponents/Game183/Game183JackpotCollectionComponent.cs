@@ -59,7 +59,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private ITotalWinController _totalWinController;
 
         /// <summary>
-        /// Resolved on first use rather than in the constructor, through the base class member von.
+        /// Resolved on first use rather than in the constructor, through the base class member _container.
         /// </summary>
         private ITotalWinController TotalWinController
         {

@@ -9,6 +9,7 @@ using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
+using ReelEngine.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game185
 {
@@ -43,7 +44,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			_slotSession.BetIndexChanged += a => ChangeBetIndex();
 			_slotSession.NewBetAvailable += a => SetBet();
 
-			_gameStateMachine.Init.GetState().Entered += () =>
+			_gameStateMachine.Init.Entered += () =>
 			{
 				// On entering Init with progress, the saved bet is restored; if it is below the
 				// lowest available bet, the minimum bet is used instead.
@@ -71,7 +72,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				_currentBet = _slotSession.TotalBet;
 			};
 
-			_gameStateMachine.EndFreeSpinsPopup.GetState().Exited += () =>
+			_gameStateMachine.EndFreeSpinsPopup.Exited += () =>
 			{
 				// After the end-of-free-spins popup, the bet returns to the one from the last
 				// response, if the response carries one.
@@ -86,7 +87,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				_currentBet = _slotSession.TotalBet;
 			};
 
-			_gameStateMachine.Accelerate.GetState().Entered += () =>
+			_gameStateMachine.Accelerate.Entered += () =>
 			{
 				_currentBet = _slotSession.TotalBet;
 				// The warning is hidden once the spin starts.
@@ -97,7 +98,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			// before the spin. It fires only when the bet changed, the stored bet is at least the
 			// minimum bet times the line count, and the game is out of free spins or they just
 			// finished.
-			_gameStateMachine.Accelerate.GetState().EnterAction = new SequenceAction(
+			_gameStateMachine.Accelerate.EnterAction = new SequenceAction(
 				new LazyAction(() =>
 					_currentBet != _slotSession.TotalBet
 					&& _slotSession.GetMinBet().Bet * _slotSession.CurrentLine <= _currentBet
@@ -105,7 +106,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						? ResetProgress()
 						: new EmptyIntervalAction(0)
 				),
-				_gameStateMachine.Accelerate.GetState().EnterAction
+				_gameStateMachine.Accelerate.EnterAction
 			);
 		}
 

@@ -7,6 +7,7 @@ using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using System.Collections.Generic;
 using System.Linq;
+using Pulse;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game186
 {

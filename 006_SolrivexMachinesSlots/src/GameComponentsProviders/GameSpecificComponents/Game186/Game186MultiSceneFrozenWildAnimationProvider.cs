@@ -193,7 +193,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                     _slotSoundController.PlayBackgroundSound();
                                 }
                             }),
-                            new reelengine.pcl.src.Actions.UpdateEntityCacheAction(Container, entity)));
+                            new reelengine.pcl.src.Actions.UpdateEntityCacheAction(Container, entity, reelengine.pcl.EntitySystems.UpdateEntityCacheMode.Replace, reelengine.pcl.EntitySystems.UpdateEntityCacheMode.Replace)));
                     }
                 }
 

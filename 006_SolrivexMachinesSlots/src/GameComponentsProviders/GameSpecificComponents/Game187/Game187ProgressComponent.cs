@@ -68,7 +68,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _mapHolder = _gameNode.FindById("map_holder");
             _bar = _gameNode.FindById("bar");
 
-            _map = featureContentManager.LoadNodeFromContentManagerByAspect("scene.scene");
+            _map = _contentManagerProvider.LoadNodeFromContentManagerByAspect(featureContentManager, "scene.scene");
             _map.DrawOrder = 1000;
             _gameNode.AddChild(_map);
 

@@ -104,7 +104,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // collections, and the epic win popup follows.
             _gameStateMachine.EndShortWinLines.EnterAction = new SequenceAction(
                 _gameStateMachine.EndShortWinLines.EnterAction,
-                new FuncIntervalAction(() => _balanceUpdater.ResumeUpdate(waitForAction: true), doActionOnEnd: true),
+                new FuncIntervalAction(() => _balanceUpdater.ResumeUpdate(animate: true), doActionOnEnd: true),
                 new LazyAction(() => _epicWinController.BuildShortPopupAction(_gameStateMachine.CurrentResponse)));
             _gameStateMachine.EndShortWinLines.EnterAction = new SequenceAction(
                 _gameStateMachine.EndShortWinLines.EnterAction,

@@ -181,7 +181,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 sequenceActions.Add(new FuncIntervalAction(() =>
                 {
-                    TotalWinController.ShowTotalWin(totalWin, (float)600);
+                    TotalWinController.ShowTotalWin(totalWin, 600);
                 }, true));
                 double curWin = 0;
 

@@ -200,7 +200,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 var flyActions = _flyActionHelper.CollectFromIconToMachineHolder(
                                     reelIndex,
                                     _flyActionHelper.GetDestinationMovingScenePosition(RespinNode.FindById("collect_holder")),
-                                    animDurationScale: 1, shouldDestroyEntity: true);
+                                    1, true);
                 actions.Add(new FuncIntervalAction(() => 
                 {
                     _reelsSoundModel.GetSoundInstance("hand_up").Stop();

@@ -18,6 +18,7 @@ using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;
 using ReelEngine.NetAPI;
 using reelengine.pcl;
+using Pulse;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game191
 {

@@ -58,7 +58,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 var anim1 = "minimize";
                                 var anim2 = "minimize2";
 
-                                var iconNode = entity.Get<Scene.Node>(_reelEngine.EntityEngine.GetComponentIndex("IconNode"));
+                                var iconNode = entity.Get<Pulse.Scene.Node>(_reelEngine.EntityEngine.GetComponentIndex("IconNode"));
                                 var fsm = iconNode.StateMachine;
 
                                 // "minimize2" is preferred when the icon's state machine defines

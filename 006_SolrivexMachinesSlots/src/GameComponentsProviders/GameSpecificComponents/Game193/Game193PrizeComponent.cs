@@ -483,7 +483,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 var curTotalFs = currentFs;
                 // The fly's second stage starts 200 ms later, and the totals and landing animation
                 // update alongside it.
-                actions.Add(new ParallelAction(new[]{
+                actions.Add(new ParallelAction(new AbstractAction[]{
                     new SequenceAction(new EmptyIntervalAction(200), aTuple.Item2),
                     new FuncIntervalAction(() =>
                 {

@@ -43,41 +43,41 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 			//hide bg prize and show bg prize
 			_gameStateMachine.WaitAccelerationComplete.EnterAction =
-				_gameStateMachine.WaitAccelerationComplete.EnterAction &
-				new LazyAction(_prizeComponent.HideBgPrizes);
+				new ParallelAction(_gameStateMachine.WaitAccelerationComplete.EnterAction,
+				new LazyAction(_prizeComponent.HideBgPrizes));
 
-			// Uses + so showing background prizes is queued after the hide step chained just
+			// A sequence, so showing background prizes is queued after the hide step chained just
 			// above.
 			_gameStateMachine.WaitAccelerationComplete.EnterAction =
-				_gameStateMachine.WaitAccelerationComplete.EnterAction +
-				new LazyAction(_prizeComponent.ShowBgPrizes);
+				new SequenceAction(_gameStateMachine.WaitAccelerationComplete.EnterAction,
+				new LazyAction(_prizeComponent.ShowBgPrizes));
 
 			//collect
 			_gameStateMachine.Stop.EnterAction =
-				_gameStateMachine.Stop.EnterAction +
-				new LazyAction(() => _prizeComponent.CollectPrizes(GetPrizeCollectInfo()));
+				new SequenceAction(_gameStateMachine.Stop.EnterAction,
+				new LazyAction(() => _prizeComponent.CollectPrizes(GetPrizeCollectInfo())));
 
 			//explode
 			_gameStateMachine.Accelerate.EnterAction =
-				_gameStateMachine.Accelerate.EnterAction +
-				new LazyAction(() => _prizeComponent.ExplodeBottomLine(GetPrizeExplosionInfo()));
+				new SequenceAction(_gameStateMachine.Accelerate.EnterAction,
+				new LazyAction(() => _prizeComponent.ExplodeBottomLine(GetPrizeExplosionInfo())));
 
 			//show extra fs prize
 			_gameStateMachine.FreeSpins.EnterAction =
-				_gameStateMachine.FreeSpins.EnterAction +
-				new LazyAction(() => _prizeComponent.ShowExtraPrizeAnimation());
+				new SequenceAction(_gameStateMachine.FreeSpins.EnterAction,
+				new LazyAction(() => _prizeComponent.ShowExtraPrizeAnimation()));
 
 			_gameStateMachine.Init.EnterAction =
-				_gameStateMachine.Init.EnterAction +
-				new LazyAction(() => _prizeComponent.ShowFgPrizes());
+				new SequenceAction(_gameStateMachine.Init.EnterAction,
+				new LazyAction(() => _prizeComponent.ShowFgPrizes()));
 
 			// Waits 500 ms after the free spins popup begins before showing foreground prizes.
 			_gameStateMachine.BeginFreeSpinsPopup.EnterAction =
-				_gameStateMachine.BeginFreeSpinsPopup.EnterAction +
+				new SequenceAction(_gameStateMachine.BeginFreeSpinsPopup.EnterAction,
 				new SequenceAction(
 					new Pulse.Actions.Interval.EmptyIntervalAction(500),
 					new LazyAction(() => _prizeComponent.ShowFgPrizes())
-				);
+				));
 
 			// Overwrites the top row of reels 1 to 4 with random ids from 3 to 11 inclusive, since
 			// Random.Next excludes its upper bound.

@@ -31,16 +31,16 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         protected override void CreateSubscriptions()
         {
-            _disabledPositions = new List<int>();
+            _reelsWithStb = new List<int>();
 
             // Each state gets a new enter action that wraps the existing one, so earlier behaviour
             // still runs before the added wait.
             _gameStateMachine.Stopping.EnterAction = new SequenceAction(_gameStateMachine.Stopping.EnterAction, new ConditionAction(() => AnimationCounter == 0));
-            // Disabled positions are cleared only on a normal stop, after all animations have
+            // Marked reels are cleared only on a normal stop, after all animations have
             // finished.
-            _gameStateMachine.Stopping.EnterAction = new SequenceAction(_gameStateMachine.Stopping.EnterAction, new Actions.FuncIntervalAction(() => _disabledPositions.Clear(), true));
-            // An immediate stop also waits for running animations but keeps the disabled
-            // positions.
+            _gameStateMachine.Stopping.EnterAction = new SequenceAction(_gameStateMachine.Stopping.EnterAction, new Actions.FuncIntervalAction(() => _reelsWithStb.Clear(), true));
+            // An immediate stop also waits for running animations but keeps the marked
+            // reels.
             _gameStateMachine.ImmediatelyStop.EnterAction = new SequenceAction(_gameStateMachine.ImmediatelyStop.EnterAction, new ConditionAction(() => AnimationCounter == 0));
 
             _reelsEngine.ReelBraking += OnReelBraking;

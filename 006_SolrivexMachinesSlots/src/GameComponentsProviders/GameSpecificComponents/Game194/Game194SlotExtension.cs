@@ -35,6 +35,7 @@ using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
 using reelengine.pcl.src.GameComponentsProviders;
+using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game178.Scripts;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game194
 {

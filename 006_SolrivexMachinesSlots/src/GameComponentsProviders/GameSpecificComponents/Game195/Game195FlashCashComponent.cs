@@ -63,7 +63,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 if (_totalWinController == null)
                 {
-                    // von is used as it stands here; its type is not shown.
+                    // _container is the service container held by the base helper.
                     _totalWinController = _container.GetService<ITotalWinControllerProvider>().Controller;
                 }
                 return _totalWinController;

@@ -12,6 +12,7 @@ using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
+using ReelEngine.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game196
 {

@@ -39,7 +39,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			get
 			{
 				if (_root == null)
-					_root = container.GetService<reelengine.pcl.ISlotGame>().GameNode;
+					_root = Container.GetService<reelengine.pcl.ISlotGame>().GameNode;
 
 				return _root;
 			}
@@ -58,14 +58,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 		public override void OnBeginFreeSpinsPopupEntered(ISpinResponse currentResponse, ISpinResponse previousResponse)
 		{
-			GameStateMachine<ISpinResponse> stateMachineProvider = container.GetService<IGameStateMachineProvider>().GameStateMachine;
+			GameStateMachine<ISpinResponse> stateMachineProvider = Container.GetService<IGameStateMachineProvider>().GameStateMachine;
 			var symbolId = stateMachineProvider.CurrentResponse.FreeSpinsInfo.Name;
 			SetMode(symbolId);
 		}
 
 		public override void OnFreeSpinRecoveryEntered(ISpinResponse currentResponse, ISpinResponse previousResponse)
 		{
-			GameStateMachine<ISpinResponse> stateMachineProvider = container.GetService<IGameStateMachineProvider>().GameStateMachine;
+			GameStateMachine<ISpinResponse> stateMachineProvider = Container.GetService<IGameStateMachineProvider>().GameStateMachine;
 			var symbolId =  stateMachineProvider.CurrentResponse.FreeSpinsInfo.Name;
 			
 			SetMode(symbolId);

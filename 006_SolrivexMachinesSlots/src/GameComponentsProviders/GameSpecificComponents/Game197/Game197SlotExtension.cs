@@ -12,6 +12,7 @@ using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using Pulse.Content;
 using reelengine.pcl.src.GameComponentsProviders;
+using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game197
 {

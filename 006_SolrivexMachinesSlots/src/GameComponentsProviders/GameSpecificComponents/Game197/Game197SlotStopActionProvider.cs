@@ -67,7 +67,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             switch (mode)
             {
-                case SpinMode.RegularSpin:
+                case SpinMode.Spin:
                     // The view reels, win lines and win positions are read from the current
                     // response when the action is built, so this must be called after the spin
                     // response has arrived.
@@ -76,7 +76,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     _stateMachine.CurrentResponse.WinLines,
                     _stateMachine.CurrentResponse.WinPositions,
                     _config.RegularSpinConfig.SpinStopDelay, _regularSpinSoundModel, _useSounds, _stopReelsSoundImmediately, _uniqueReelsSymbols);
-                case SpinMode.AcceleratedSpin:
+                case SpinMode.ReSpin:
                     return new Game197SlotStopActionWithReplacedIcons(_container, _reelsEngine,
                     _stateMachine.CurrentResponse.ViewReels,
                     _stateMachine.CurrentResponse.WinLines,

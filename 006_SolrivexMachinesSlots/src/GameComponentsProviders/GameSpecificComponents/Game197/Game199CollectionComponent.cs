@@ -48,7 +48,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 		    {
 			    if (_totalWinController == null)
 				{
-				    _totalWinController = _serviceContainer.GetService<ITotalWinControllerProvider>().Controller;
+				    _totalWinController = _container.GetService<ITotalWinControllerProvider>().Controller;
 				}
 
 			    return _totalWinController;

@@ -24,12 +24,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 case SpinMode.ReSpin:
                     return new RespinAction(Container, _reelsEngine, _gameStateMachine, _config.RegularSpinConfig,
                         _config.FreeSpinConfig, _config.ReSpinConfig, _regularSpinSoundModel, _useSounds, true);
-                case SpinMode.Regular:
+                case SpinMode.Spin:
                     return new Game198SpinAction(_reelsEngine, _gameStateMachine, _config.RegularSpinConfig, _config.FreeSpinConfig,
                         _regularSpinSoundModel, _useSounds, 0.8f, 1f, false);
             }
             // Every other spin mode also uses the regular timing, with the same multipliers as
-            // SpinMode.Regular.
+            // SpinMode.Spin.
             return new Game198SpinAction(_reelsEngine, _gameStateMachine, _config.RegularSpinConfig, _config.FreeSpinConfig,
                 _regularSpinSoundModel, _useSounds, 0.8f, 1f);
         }

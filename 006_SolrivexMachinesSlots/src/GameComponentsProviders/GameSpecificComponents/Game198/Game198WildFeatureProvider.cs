@@ -26,6 +26,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using Game141;
     using Game178;
     using Game198;
+    using Solrivex.Common.Util;
     internal class Game198WildFeatureProvider : ExtendedSlotGameComponentProvider
     {
         private MultiSceneReelsEngineV2 _reelsEngine;

@@ -284,7 +284,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     new FuncIntervalAction(() => _collectSound.Play()),
                     CollectWithAnimation(position, 
                         _flyActionHelper.CollectFromIconToIcon(position, activatorReel, prize.TotalJackPotWin.Value, true, false, "feature.scene", "icon_txt", "anim",
-                            holderDestinationPosition: holderOffset).ToSequence()),
+                            endOffset: holderOffset).ToSequence()),
                     new ChangeStateAndWaitDurationAction(activatorNode, "collect")
                 );
 
@@ -465,7 +465,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 var flyAction = new List<AbstractAction> { new FuncIntervalAction(() => _collectSound.Play()),
                     CollectWithAnimation(position, 
                         _flyActionHelper.CollectFromIconToIcon(position, activatorReel, prize.TotalJackPotWin.Value, true, false, "feature.scene", "icon_txt", "anim",
-                            holderDestinationPosition: holderOffset).ToSequence(), "collect"),
+                            endOffset: holderOffset).ToSequence(), "collect"),
                     new FuncIntervalAction(() => Game200HelperComponent.SetValue(activatorNode, "icon_txt", currentWinCopy))
                  };
 
@@ -506,7 +506,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _flyActionHelper.InterpolationFunction = _defaultInterpolationFunction;
             var flyToTotalWinBar = _flyActionHelper.CollectFromIconToMachineHolderWithStartOffset(
                 activatorReel, _flyActionHelper.GetDestinationMovingScenePosition(_totalWinHolderProvider.TotalWinHolder), holderTotalPosition,
-                startOffset: 0, useDestinationOffset: true, animSync: false, controlSceneId: "feature.scene", controlSceneAnimation: "anim").ToSequence();
+                value: 0, showValueOnScene: true, isMultiplier: false, featureSceneName: "feature.scene", featureFlyState: "anim").ToSequence();
 
             // The activated symbol's total is passed to the win bar as the feature win, and it is
             // taken off the remaining feature win.

@@ -228,7 +228,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     var iconWin = currentEntityWin;
                     var drawId = entity.Get<int>(_reelEngine.EntityEngine.GetComponentIndex("DrawableIndex"));
                     var destination = GetDestinationMovingScenePosition(totalWinHolder);
-                    var move = CollectFromIconToMachineHolderWithStartOffset(s.FirstPosition, destination, GetIconCenterPossitionOffset(), 0, collectPositions: false, animNode: "feature.scene", showWinAnim: false, updateLabelNode: "icon_txt", updateAnimState: "anim");
+                    var move = CollectFromIconToMachineHolderWithStartOffset(s.FirstPosition, destination, GetIconCenterPossitionOffset(), 0, showValueOnScene: false, featureSceneName: "feature.scene", textField: "icon_txt", featureFlyState: "anim");
                     // The bonus collect animation is used only for bonus draw ids whose
                     // PositionsWin value is not zero.
                     if (additionalEntityWin != 0 && (drawId == 15 || drawId == 16 || drawId == 17 || drawId == 18 || drawId == 19)) actions.Add(new FuncIntervalAction(() => _reelEngine.StartAnimation(entity, "collect_bonus"), true));

@@ -406,7 +406,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     _wildReel.StateMachine.SendEvent(new ParamEvent<string>("show"));
 
                 }, true),
-                new EmptyIntervalAction(_wildReel.StateMachine.FindStateById("show").EnterAction.Duration)
+                new EmptyIntervalAction(((AbstractIntervalAction)_wildReel.StateMachine.FindStateById("show").EnterAction).Duration)
             };
 
             return new SequenceAction(actionList);

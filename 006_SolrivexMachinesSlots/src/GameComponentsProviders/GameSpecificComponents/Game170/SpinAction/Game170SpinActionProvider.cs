@@ -45,7 +45,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             switch (spinMode)
             {
-                case SpinMode.RegularSpin:
+                case SpinMode.Spin:
                     return new Game170SpinAction(_reelsEngine,
                         _gameStateMachine,
                         _config.RegularSpinConfig,

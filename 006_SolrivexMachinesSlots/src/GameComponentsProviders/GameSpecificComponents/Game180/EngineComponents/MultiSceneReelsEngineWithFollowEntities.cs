@@ -61,7 +61,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			    : InternalConfig.ReelCount * InternalConfig.LineCount);
 			// Math.Max keeps the bound at least LineCount, so when they are equal Next returns
 			// LineCount.
-			var randomPosition = _random.Next((int)InternalConfig.LineCount, Math.Max(maxCount, (int)InternalConfig.LineCount));
+			var randomPosition = vo.Next((int)InternalConfig.LineCount, Math.Max(maxCount, (int)InternalConfig.LineCount));
 
 			#region LOAD ICONS INIT
 

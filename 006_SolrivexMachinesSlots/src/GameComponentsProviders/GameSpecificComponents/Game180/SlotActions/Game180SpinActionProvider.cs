@@ -19,7 +19,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             switch (spinMode)
             {
-                case SpinMode.Regular:
+                case SpinMode.Spin:
                     return new Game180SpinAction(
                         _reelsEngine, 
                         _gameStateMachine,
@@ -27,7 +27,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         _config.FreeSpinConfig, 
                         _regularSpinSoundModel, 
                         _useSounds);
-                case SpinMode.Respin:
+                case SpinMode.ReSpin:
                     return new RespinAction(
                         Container,
                         _reelsEngine,

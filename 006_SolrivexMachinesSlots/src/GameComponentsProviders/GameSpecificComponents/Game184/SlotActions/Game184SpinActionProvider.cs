@@ -18,9 +18,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             switch (spinMode)
             {
-                case SpinMode.Regular:
+                case SpinMode.Spin:
                     return new Game184SpinAction(_reelsEngine, _gameStateMachine, _config.RegularSpinConfig, _config.FreeSpinConfig, _regularSpinSoundModel, _useSounds);
-                case SpinMode.Respin:
+                case SpinMode.ReSpin:
                     // The trailing true is passed through to RespinAction as given.
                     return new reelengine.pcl.Actions.RespinAction(Container, _reelsEngine, _gameStateMachine, _config.RegularSpinConfig, _config.FreeSpinConfig, _config.ReSpinConfig, _regularSpinSoundModel, _useSounds, true);
                 default:

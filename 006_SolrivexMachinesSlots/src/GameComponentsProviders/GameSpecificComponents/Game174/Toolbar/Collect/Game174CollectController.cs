@@ -72,7 +72,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _collectFeature = container.GetService<IGame174CollectFeature>();
             _api = container.GetService<IGame174Api>();
             _gameStateMachine = container.GetService<IGameStateMachineProvider>().GameStateMachine;
-            _epicWinControllerProvider = ((IEpicWinPopupProvider)container.GetService<EpicWinPopupProvider>()) as ManualEpicWinPopupProvider;
+            _epicWinControllerProvider = container.GetService<EpicWinPopupProvider>() as ManualEpicWinPopupProvider;
             _balanceUpdater = container.GetService<IBalanceUpdater>();
             _totalWinControllerProvider = container.GetService<ITotalWinControllerProvider>();
             _collectDelay = container.GetService<Resources.Interfaces.IGame174ResourceValues>().CollectDelay;

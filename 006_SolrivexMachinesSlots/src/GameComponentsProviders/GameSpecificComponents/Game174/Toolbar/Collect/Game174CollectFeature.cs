@@ -67,7 +67,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _container = container;
             _flyActionHelper = new FlyActionHelper(container);
 
-            _jackPotPopupProvider = ((ISelectiveJackPotPopupProvider)container.GetService<GameSpecificComponents.JackpotPopup.ISelectiveJackPotPopupProvider>()) as Game174JackPotPopupProvider;
+            _jackPotPopupProvider = container.GetService<ISelectiveJackPotPopupProvider>() as Game174JackPotPopupProvider;
             _jackPotPopupController = _jackPotPopupProvider.ControllerPopup;
 
             var game = container.GetService<reelengine.pcl.ISlotGame>();
