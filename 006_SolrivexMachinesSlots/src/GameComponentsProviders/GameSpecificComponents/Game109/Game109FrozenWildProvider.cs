@@ -100,7 +100,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // The cache system is keyed on the marker component, so only frozen wild entities are
             // applied to the entity cache.
             var updateEntityCacheSystem = new UpdateEntityCacheSystem(
-                _reelEngine.EntityEngine, _reelEngine.EntityCacheHolder, _reelEngine.EntityEngine.GetComponentIndex(marker),
+                _reelEngine.EntityEngine, _reelEngine.EntityCacheHolder, new[] { _reelEngine.EntityEngine.GetComponentIndex(marker) },
                 UpdateEntityCacheMode.Replace, UpdateEntityCacheMode.Replace) { UpdateOrder = 501 };
             updateEntityCacheSystem.Register();
         }

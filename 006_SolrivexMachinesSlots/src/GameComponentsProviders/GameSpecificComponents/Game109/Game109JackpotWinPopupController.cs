@@ -101,7 +101,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 // Personal jackpots are reset only here, after the win popup has been shown. A
                 // missing counter provider skips the reset without failing.
-                PersonalJackpotCounterProvider counterProvider = bgsi.GetService<PersonalJackpotCounterProvider>();
+                PersonalJackpotCounterProvider counterProvider = Container.GetService<PersonalJackpotCounterProvider>();
 
                 if (counterProvider != null)
                 {

@@ -7,6 +7,7 @@ using ReelEngine.Actions.Infra;
 using ReelEngine.GameConfig;
 using ReelEngine.NetAPI;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineActions;
+using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game109
 {

@@ -61,7 +61,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 _reelsEngine.EntityCacheHolder, this) { UpdateOrder = ReelsEngineSystemUpdateOrders.PlacmentUpdateOrder - 2 };
             placementSystem.Register();
 
-            _renderSystem = new Game109IconStopbehaviorRenderSystem(_reelsEngine.EntityEngine, _reelsEngine.EntityCacheHolder,
+            _renderSystem = new IconStopbehaviorRenderSystem(_reelsEngine.EntityEngine, _reelsEngine.EntityCacheHolder,
                 _iconNodeProvider.StaticIconsNode, _iconNodeProvider.AnimIconsNode, _sceneCache, this, null)
             { UpdateOrder = ReelsEngineSystemUpdateOrders.RenderUpdateOrder + 2 };
 

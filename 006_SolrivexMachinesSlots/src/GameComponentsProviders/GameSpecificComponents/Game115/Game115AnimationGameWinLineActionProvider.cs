@@ -78,7 +78,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     Entity closureEntity = entity;
                     // With fast spins on during auto or free spins every icon runs a fixed 300
                     // instead of its own animation length.
-                    FuncIntervalAction startAnimAct = new FuncIntervalAction(() => _iconAnimationHelper.StartAnimOnEntity(closureEntity, animName)) { Duration = (_fastSpinsActive.IsFastSpinsActive && (_gameStateMachine.IsAutoSpins || _gameStateMachine.CurrentResponse.IsFreeSpins)) ? 300 : _iconAnimationHelper.GetEntityAnimDuration(entity, animName) };
+                    FuncIntervalAction startAnimAct = new FuncIntervalAction(() => _iconAnimationHelper.StartAnimOnEntity(closureEntity, animName)) { Duration = (_gameTimeAccelerationProvider.IsFastSpinsActive && (_gameStateMachine.IsAutoSpins || _gameStateMachine.CurrentResponse.IsFreeSpins)) ? 300 : _iconAnimationHelper.GetEntityAnimDuration(entity, animName) };
 
                     FuncIntervalAction stopAnimAct = new FuncIntervalAction(() => _iconAnimationHelper.StopAnimOnEntity(closureEntity, animName));
 

@@ -570,7 +570,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // Tells the base class that expanded symbols need restoring later.
                 _isNeedUnexpand = true;
                 var actions = new List<AbstractIntervalAction>();
-                var firstAction = new EmptyIntervalAction(0);
+                AbstractIntervalAction firstAction = new EmptyIntervalAction(0);
                 var secondAction = new EmptyIntervalAction(0);
                 var addedSymbol = new List<int>();
                 foreach(var group in expand) {

@@ -181,11 +181,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started" &&
                 current.FreeSpinsInfo.Event != "finished")
             {
-                totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin, 600);
+                _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin, 600);
             }
             else
             {
-                totalWinController.ShowTotalWin(current.TotalWin, 600);
+                _totalWinController.ShowTotalWin(current.TotalWin, 600);
             }
         }
 
@@ -203,11 +203,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // total; only "started" falls back to showing the spin total.
             if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started")
             {
-                totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin, 600);
+                _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin, 600);
             }
             else
             {
-                totalWinController.ShowTotalWin(current.TotalWin, 600);
+                _totalWinController.ShowTotalWin(current.TotalWin, 600);
             }
         }
 
@@ -250,7 +250,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // During free spins nothing is shown on entering regular spins.
             if (!current.IsFreeSpins)
             {
-                totalWinController.ShowTotalWin(current.TotalWin, 600);
+                _totalWinController.ShowTotalWin(current.TotalWin, 600);
             }
         }
 

@@ -196,7 +196,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // not move them. The update orders place these systems relative to other registered
             // systems.
             new RemoveComponentsSystem(_reelEngine.EntityEngine, marker, "AccelerationInterpolate", "BrakingCalculationInfo") { UpdateOrder = 101 }.Register();
-            new UpdateEntityCacheSystem(_reelEngine.EntityEngine, _reelEngine.EntityCacheHolder, _reelEngine.EntityEngine.GetComponentIndex(marker), UpdateEntityCacheMode.AddAsEquitable, UpdateEntityCacheMode.AddAsEquitable) { UpdateOrder = 501 }.Register();
+            new UpdateEntityCacheSystem(_reelEngine.EntityEngine, _reelEngine.EntityCacheHolder, new[] { _reelEngine.EntityEngine.GetComponentIndex(marker) }, UpdateEntityCacheMode.AddAsEquitable, UpdateEntityCacheMode.AddAsEquitable) { UpdateOrder = 501 }.Register();
         }
 
         /// <summary>

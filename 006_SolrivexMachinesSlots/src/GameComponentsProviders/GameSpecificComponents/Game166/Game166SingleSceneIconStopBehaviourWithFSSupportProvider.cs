@@ -15,6 +15,7 @@ using reelengine.pcl;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game166.Api;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game166.Collect;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
+using ReelsEngineCore = ReelEngine.EntityComponents.ComponentNames;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game166
 {

@@ -9,6 +9,7 @@ using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponents;
 using ReelEngine.NetAPI;
+using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game175
 {

@@ -16,6 +16,7 @@ using ReelEngine.GameComponentsProviders;
 using System;
 using ReelEngine.GameConfig;
 using DrawModel = System.Collections.Generic.IEnumerable<Pulse.Entities.Entity>;
+using Pulse.Fsm;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game179
 {

@@ -113,9 +113,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 var transform = GetDestinationMovingScenePosition(particlesNode);
 
 
-                // The very high moving-scene speed makes the flight length come from the action
-                // itself rather than the distance.
-                var tuple = CollectFromIconToMachineHolder(position, transform, drawOrder: 100000);
+                var tuple = CollectFromIconToMachineHolder(position, transform, 0, false);
 
                 intSeq.Add(tuple.Item1);
                 intSeq.Add(tuple.Item2);

@@ -21,7 +21,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Otherwise the regular reels are used if present, and else the static reels.
             if (namedConfig == null)
             {
-                if (gameStateMachine.CurrentResponse.IsFreeSpins && gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != "finished")
+                if (StateMachine.CurrentResponse.IsFreeSpins && StateMachine.CurrentResponse.FreeSpinsInfo.Event != "finished")
                 {
                     return this._gameConfig.FreeSpinConfig.SpinedReels.Select(arg => arg.ToArray()).ToArray();
                 }

@@ -23,7 +23,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         protected override void OnAnimationEntered(ISpinResponse currentResponse, ISpinResponse previousResponse)
         {
-            var gameStateMachine = this._container.GetService<IGameStateMachineProvider>().GameStateMachine;
+            var gameStateMachine = this.Container.GetService<IGameStateMachineProvider>().GameStateMachine;
             if (gameStateMachine.CurrentResponse.IsFreeSpins && gameStateMachine.CurrentResponse.FreeSpinsInfo.Event == "started")
             {
                 var name = gameStateMachine.CurrentResponse.FreeSpinsInfo.Name;

@@ -187,7 +187,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private void ReplaceNonBonusIcons()
         {
             _followEntities.Array.ForEach(entity =>
-                Game141HelperComponent.ReplaceEntityId(_reelsEngine, _iconResourceProvider, entity));
+                Game141HelperComponent.ReplaceEntityId(_reelsEngine, _iconResourceProvider, entity, entity.Get<int>(_reelsEngine.EntityEngine.GetComponentIndex("DrawableIndex"))));
 
             for (int reelNum = 0; reelNum < _reelsEngine.ReelConfig.ReelCount; reelNum++)
             {
@@ -199,7 +199,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         var entity = _reelsEngine.GetReelStopedEntities(reelNum, line).FirstOrDefault();
                         if (entity != null)
                         {
-                            Game141HelperComponent.ReplaceEntityId(_reelsEngine, _iconResourceProvider, entity);
+                            Game141HelperComponent.ReplaceEntityId(_reelsEngine, _iconResourceProvider, entity, entity.Get<int>(_reelsEngine.EntityEngine.GetComponentIndex("DrawableIndex")));
                         }
                     }
                 }

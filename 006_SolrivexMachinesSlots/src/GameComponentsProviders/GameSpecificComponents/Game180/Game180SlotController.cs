@@ -87,7 +87,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // empty.
             _gameStateMachine.ShortWinLines.EnterAction = new ParallelAction(
                 _gameStateMachine.ShortWinLines.EnterAction,
-                new LazyAction(() => _winAnimationProvider.ApplyWinLineWin().AddDelayBeforeIfNotEmpty(600)));
+                new LazyAction(() => new AddDelayBeforeIfNotEmpty(_winAnimationProvider.ApplyWinLineWin(), 600)));
             _gameStateMachine.Animation.EnterAction = new SequenceAction(
                 _gameStateMachine.Animation.EnterAction,
                 new LazyAction(() => _winAnimationProvider.NoBonusBigWin()));
@@ -107,8 +107,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     }, true),
                     _winAnimationProvider.OnStartFreeSpins(),
                     _winAnimationProvider.ShowExpressBonusPopup(),
-                    _bonusFeaturesProvider.ActivateBonus().AddDelayAfterIfNotEmpty(200),
-                    _winAnimationProvider.ApplyMultipliedWin().AddDelayAfterIfNotEmpty(900),
+                    new AddDelayAfterIfNotEmpty(_bonusFeaturesProvider.ActivateBonus(), 200),
+                    new AddDelayAfterIfNotEmpty(_winAnimationProvider.ApplyMultipliedWin(), 900),
                     _winAnimationProvider.ApplyFinalWin()));
             _gameStateMachine.Init.Entered += () =>
             {

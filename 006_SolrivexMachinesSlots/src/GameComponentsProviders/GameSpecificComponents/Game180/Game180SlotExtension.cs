@@ -118,7 +118,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new ReusableComponent(
                     typeof(RespinResetIndexesProvider), c => new RespinResetIndexesProviderWithFollowEntitiesSupport(c, true, true)),
                 new ReusableComponent(
-                    typeof(Solrivex.Machines.Slots.Common.Games.GameConfigController), c => new Game180ExtendableGameConfigController(c)),
+                    typeof(GameConfigController), c => new Game180ExtendableGameConfigController(c)),
                 new ReusableComponent(
                     typeof(reelengine.pcl.src.GameComponentsProviders.ISlotGameEngineProvider), c => new Game180ReelEngineProvider(c, true)),
                 new ReusableComponent(

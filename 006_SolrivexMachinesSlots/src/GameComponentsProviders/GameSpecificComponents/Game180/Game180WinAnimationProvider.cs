@@ -30,6 +30,7 @@ using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
+using static Pulse.Tweeners;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game180
 {

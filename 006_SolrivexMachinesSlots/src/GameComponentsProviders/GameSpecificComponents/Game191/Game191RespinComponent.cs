@@ -237,7 +237,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // collected so far.
                         curWin += iconWin;
                         totalWin += iconWin;
-                        TotalWinController.AddTotalWin(totalWin, curWin, (float)600);
+                        TotalWinController.AddTotalWin(totalWin, curWin, 600);
 
                     }, true));
 

@@ -108,7 +108,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             View.Display();
             View.SetWinNode(totalWin > 0);
 
-            View.SetRebuyState(false);
+            View.SetRebuyState(false, null);
             // Rebuy is offered only if the rebuy option names the current group.
             if (currentResponse.FreeSpinReBuyInfo != null && currentResponse.FreeSpinsInfo != null &&
                 currentResponse.FreeSpinsInfo.Name == currentResponse.FreeSpinReBuyInfo.PaymentOption?.Name)

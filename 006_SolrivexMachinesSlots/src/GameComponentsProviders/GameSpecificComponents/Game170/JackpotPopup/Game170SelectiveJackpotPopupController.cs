@@ -83,10 +83,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         
         private AbstractAction BuildPopup(SpecialSymbolGroup symbol, List<int> positions)
         {
-            var isFastSpinEnabled = _featuresConfig.Get<bool>("features.newFastSpinLogic.Enabled");
+            var isFastSpinEnabled = _clientProperties.Get<bool>("features.newFastSpinLogic.Enabled");
             // A null group, or fast spins during auto or free spins when the new fast spin logic
             // is off, skips all animation.
-            if (symbol == null || _fastSpinsModel.IsFastSpinsActive &&
+            if (symbol == null || _fastSpinsProvider.IsFastSpinsActive &&
                 (!isFastSpinEnabled && (_gameStateMachine.IsAutoSpins || _gameStateMachine.CurrentResponse.IsFreeSpins)))
             {
                 return new EmptyIntervalAction();

@@ -70,9 +70,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             var group = Game170ResponseHelper.GetFeatureActiveGroup(response);
 
-            var red = group.GetRedRocketFeatureType();
-            var blue = group.GetBlueRocketFeatureType();
-            var white = group.GetWhiteRocketFeatureType();
+            var red = Game170ResponseHelper.GetRedRocketFeatureType(group);
+            var blue = Game170ResponseHelper.GetBlueRocketFeatureType(group);
+            var white = Game170ResponseHelper.GetWhiteRocketFeatureType(group);
 
             var panelState = GetPanelState(red, blue, white);
             _panelNode.StateMachine.SwitchToState(panelState);
@@ -119,9 +119,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             var group = Game170ResponseHelper.GetFeatureActiveGroup(response);
 
-            var red = group.GetRedRocketFeatureType();
-            var blue = group.GetBlueRocketFeatureType();
-            var white = group.GetWhiteRocketFeatureType();
+            var red = Game170ResponseHelper.GetRedRocketFeatureType(group);
+            var blue = Game170ResponseHelper.GetBlueRocketFeatureType(group);
+            var white = Game170ResponseHelper.GetWhiteRocketFeatureType(group);
 
             // Red never launches a rocket of its own here. It only picks the reel area the other
             // rockets aim into: Disable keeps 3x5, Enable gives 6x5 and EnableBig gives 6x10.

@@ -302,8 +302,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         private AbstractAction GetIconPrepareAnimAction(int iconId)
         {
-            Pulse.Entities.Index drawableIndex = _reelsEngine.EntityEngine.GetComponentIndex<int>("DrawableIndex");
-            Pulse.Entities.Index iconIndex = _reelsEngine.EntityEngine.GetComponentIndex<Node>("IconNode");
+            Pulse.Entities.Index drawableIndex = _reelsEngine.EntityEngine.GetComponentIndex("DrawableIndex");
+            Pulse.Entities.Index iconIndex = _reelsEngine.EntityEngine.GetComponentIndex("IconNode");
 
             List<AbstractAction> actions = new List<AbstractAction>();
 
@@ -360,8 +360,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         private AbstractAction GetIconAnimAction(int iconId, int panelSubIndex, int rockets)
         {
-            Pulse.Entities.Index drawableIndex = _reelsEngine.EntityEngine.GetComponentIndex<int>("DrawableIndex");
-            Pulse.Entities.Index iconIndex = _reelsEngine.EntityEngine.GetComponentIndex<Node>("IconNode");
+            Pulse.Entities.Index drawableIndex = _reelsEngine.EntityEngine.GetComponentIndex("DrawableIndex");
+            Pulse.Entities.Index iconIndex = _reelsEngine.EntityEngine.GetComponentIndex("IconNode");
 
             List<AbstractAction> actions = new List<AbstractAction>();
 

@@ -15,6 +15,7 @@ using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Gam
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176.Wilds;
 using Solrivex.Machines.Slots.ReelsEngine.Actions.NodeActions;
 using Solrivex.Common.Util;
+using ReelEngine.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176.QuestMap
 {

@@ -15,6 +15,7 @@ using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponents;
 using ReelEngine.NetAPI;
 using reelengine.pcl.src.GameComponents;
+using static Pulse.Tweeners;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game180.BonusFeatures
 {
@@ -212,7 +213,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             // Taken as the distance from the first to the last icon position, the longest span
             // used to normalise flights.
-            return GetIconDistance(0, ((ReelEngine.GameComponents.ReelsEngine) ReelsEngine).ReelConfig.IconsCount - 1);
+            return GetIconDistance(0, (int)((ReelEngine.GameComponents.ReelsEngine) ReelsEngine).ReelConfig.IconsCount - 1);
         }
 
         protected override string UseSound => "use_16";

@@ -184,7 +184,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     ?
                     string.Empty
                     :
-                    Common.Util.NumberFormatter.FormatLongCoins1K(value);
+                    Solrivex.Common.Util.NumberFormatter.FormatLongCoins1K(value);
             }
         }
     }
