@@ -40,6 +40,8 @@ namespace Solrivex.Common.Services
 
 		Task<BonusInfoResponseDTO> StartGamble(StartMachineRequest request);
 
+		Task<JackpotStateResponse> GetJackpotState(long interval);
+
 		/// <summary>
 		/// Raised without arguments, so handlers get no win details from the event.
 		/// </summary>

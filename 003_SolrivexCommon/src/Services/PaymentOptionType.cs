@@ -20,6 +20,9 @@ namespace Solrivex.Common.Services
 		Subscriptions = 3,
 
 		[Description("extra_win_indicator")]
-		ExtraWinIndicator = 4
+		ExtraWinIndicator = 4,
+
+		[Description("daily_bonus_wheel")]
+		DailyBonusWheel = 5
     }
 }

@@ -620,6 +620,11 @@ namespace Solrivex.Common.Services {
             return res;
         }
 
+        public Task<JackpotStateResponse> GetJackpotState(long interval) {
+            var request = new JackpotStateRequest {Session = _sessionHolder.SessionToken, Interval = interval};
+            return _slotApiService.GetJackpotState(request);
+        }
+
         /// <summary>
         /// Only drops the registered listeners. Later calls notify no one until listeners register
         /// again.

@@ -43,6 +43,8 @@ namespace Solrivex.Network.Api.Slots
 
         private readonly ServiceAddress _getBuyOptions = new ServiceAddress(BaseUri, "slots", "getBuyOptions", "POST");
 
+        private readonly ServiceAddress _getJackpotState = new ServiceAddress(BaseUri, "slots", "getJackpotState", "POST");
+
         private readonly ServiceAddress _getExtendedTypes =
             new ServiceAddress(BaseUri, "slots", "getExtendedTypes", "POST");
 
@@ -93,6 +95,20 @@ namespace Solrivex.Network.Api.Slots
             var serviceAddress = _getBiggestWin;
             Task<BiggestWinInfoResponse> DoApiRequest(RetryingParams p, ServiceAddress a) => DoRequest<BaseRequest, BiggestWinInfoResponse>(a, request);
             return FuncEx.Make<BiggestWinInfoResponse, RetryingParams, ServiceAddress>(DoApiRequest)
+                .Wrap(ExceptionHandlerFacade.TryGetBatchedResponse)
+                .Wrap(ExceptionHandlerFacade.RetryWhenNoInternet)
+                .Wrap(ExceptionHandlerFacade.RetryWhenNetworkStreamObjectDisposed)
+                .Wrap(ExceptionHandlerFacade.RetryWhenServerError)
+                .Wrap(ExceptionHandlerFacade.LogFailedRequest)
+                .Apply(RetryingParams(serviceAddress), serviceAddress)
+                .Do();
+        }
+
+        public Task<JackpotStateResponse> GetJackpotState(JackpotStateRequest request)
+        {
+            var serviceAddress = _getJackpotState;
+            Task<JackpotStateResponse> DoApiRequest(RetryingParams p, ServiceAddress a) => DoRequest<JackpotStateRequest, JackpotStateResponse>(a, request);
+            return FuncEx.Make<JackpotStateResponse, RetryingParams, ServiceAddress>(DoApiRequest)
                 .Wrap(ExceptionHandlerFacade.TryGetBatchedResponse)
                 .Wrap(ExceptionHandlerFacade.RetryWhenNoInternet)
                 .Wrap(ExceptionHandlerFacade.RetryWhenNetworkStreamObjectDisposed)

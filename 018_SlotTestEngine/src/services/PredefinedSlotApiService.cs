@@ -31,7 +31,8 @@ namespace SlotTestEngine.services
     /// an object whose "startMachine" holds the server's answer to startMachine, whose "spins"
     /// holds the answers to the spins (spin, extraBetSpin, tutorialSpin and modularSpin) and
     /// whose "bonus" holds the answers to pickBonus, pickScatter and startGamble. Optional
-    /// "pickStatic", "getBuyOptions" and "createBuyFeaturePayment" lists answer those calls.
+    /// "pickStatic", "getBuyOptions", "createBuyFeaturePayment" and "getJackpotState" lists answer
+    /// those calls.
     /// The next spin to serve is kept in the settings, so a run that stopped half way goes on
     /// where it stopped; when the spins are used up the run is over and the app exits.
     /// The container handed in is the one of the UI-test processors, which this service does not
@@ -243,6 +244,11 @@ namespace SlotTestEngine.services
         public Task<BuyFeatureDTO> GetBuyOptions(GetBuyOptionsRequest request)
         {
             return Task.FromResult(Deserialize<BuyFeatureDTO>(NextAnswer("getBuyOptions")));
+        }
+
+        public Task<JackpotStateResponse> GetJackpotState(long interval)
+        {
+            return Task.FromResult(Deserialize<JackpotStateResponse>(NextAnswer("getJackpotState")));
         }
 
         public Task<Solrivex.Network.Api.Common.Dto.PaymentOptionDTO> CreateBuyFeaturePayment(CreatePaymentOptionRequest request)
@@ -491,7 +497,7 @@ namespace SlotTestEngine.services
                     }
                 }
 
-                foreach (var call in new[] { "bonus", "pickStatic", "getBuyOptions", "createBuyFeaturePayment" })
+                foreach (var call in new[] { "bonus", "pickStatic", "getBuyOptions", "createBuyFeaturePayment", "getJackpotState" })
                 {
                     var list = recording[call] as JArray;
                     _answers[call] = list != null ? new Queue<JToken>(list) : new Queue<JToken>();

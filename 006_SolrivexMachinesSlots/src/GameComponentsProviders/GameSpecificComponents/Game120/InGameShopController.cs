@@ -32,6 +32,8 @@ using Pulse.Fsm;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game120
 {
+    using FreeSpinsGroup = ReelEngine.NetAPI.FreeSpinsGroup;
+    using FreeSpinsInfo = ReelEngine.NetAPI.FreeSpinsInfo;
     class InGameShopController : GameComponentProvider
     {
         ServiceContainer _container;
@@ -381,7 +383,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     // The closed idle state is not resent while the character's "win" state is
                     // waiting, so a pending win animation is not cut short.
-                    if (charScene.StateMachine.GetActiveStates().FirstOrDefault()?.FindStateById("win")?.Status != StateStatus.Waiting)
+                    if (charScene.StateMachine.GetActiveStates().FirstOrDefault()?.FindStateById("win")?.Status != StateStatus.Exited)
                     {
                         charScene.StateMachine.SendEvent(new ParamEvent<string>("idle_closed "));
                     }
@@ -394,7 +396,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     // The character switches to "idle" only after its closed-idle state has
                     // finished, so an unlock animation already in progress is not restarted.
-                    if (charScene.StateMachine.GetActiveStates().FirstOrDefault()?.FindStateById("idle_closed ") != null && charScene.StateMachine.GetActiveStates().FirstOrDefault()?.FindStateById("idle_closed ")?.Status == StateStatus.Finished)
+                    if (charScene.StateMachine.GetActiveStates().FirstOrDefault()?.FindStateById("idle_closed ") != null && charScene.StateMachine.GetActiveStates().FirstOrDefault()?.FindStateById("idle_closed ")?.Status == StateStatus.Exited)
                         charScene.StateMachine.SendEvent(new ParamEvent<string>("idle"));
                     ButtonNode char1 = _root.FindById<ButtonNode>("Char_" + moduleIndex + "_Button");
                     char1.IsTouchable = true;
@@ -600,7 +602,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                     currentCharScene.StateMachine.SendEvent(
                                         new ParamEvent<string>("level_up"));
                                 }, true),
-                                new EmptyIntervalAction(((currentCharScene.StateMachine as BaseStateMachine)?.FindStateById("level_up")
+                                new EmptyIntervalAction(((currentCharScene.StateMachine as BaseState)?.FindStateById("level_up")
                                     .EnterAction as AbstractIntervalAction)?.Duration ?? 0),
                                 new FuncIntervalAction(() =>
                                 {
@@ -638,14 +640,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                             // "page_1_2" when module 2 unlocks.
                                             _shopNode.FindById<Node>("page").StateMachine.SendEvent(new ParamEvent<string>("page_" + (mod - 1) + "_" + mod));
                                         }, true),
-                                        new EmptyIntervalAction(((_shopNode.FindById<Node>("page").StateMachine as BaseStateMachine)?.FindStateById("page_" + (mod - 1) + "_" + mod)
+                                        new EmptyIntervalAction(((_shopNode.FindById<Node>("page").StateMachine as BaseState)?.FindStateById("page_" + (mod - 1) + "_" + mod)
                                             .EnterAction as AbstractIntervalAction)?.Duration ?? 0),
                                         new FuncIntervalAction(() =>
                                         {
                                             charScene.StateMachine.SendEvent(
                                                 new ParamEvent<string>("switch"));
                                         }, true),
-                                        new EmptyIntervalAction(((charScene.StateMachine as BaseStateMachine)?.FindStateById("switch")
+                                        new EmptyIntervalAction(((charScene.StateMachine as BaseState)?.FindStateById("switch")
                                             .EnterAction as AbstractIntervalAction)?.Duration ?? 0),
                                         new FuncIntervalAction(() =>
                                         {

@@ -23,6 +23,7 @@ using ReelEngine.Utils;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
 using Solrivex.Common;
+using ReelEngine.EntityComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game121 {
     using ReelsEngine = global::ReelEngine.GameComponents.ReelsEngine;
@@ -244,9 +245,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             }
                         }
                     )
-                {
-                    IsBlocking = true
-                });
+                );
 
             // Pause before the first prize flies.
             actions.Add(new EmptyIntervalAction(1000));
@@ -294,7 +293,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 int duration = (int)(animationSpeed / _animationDurationDivision);
 
                 var stopedRealtedEntity = ReelEngine.GetStopedEntities(reelIndex, iconIndex).FirstOrDefault();
-                var position = stopedRealtedEntity.Get<Vector2D>(ReelEngine.EntityEngine.GetComponentIndex(NameConstants.Position));
+                var position = stopedRealtedEntity.Get<Vector2D>(ReelEngine.EntityEngine.GetComponentIndex(ComponentNames.Position));
                 // Target is the total-win holder relative to the slot content, shifted back by
                 // half an icon so the icon's centre lands on it.
                 var target = totalWinNode.GetWorldPosition() - _gameResourceProvider.SlotNode.Children[0].GetWorldPosition() - new Vector2D((float)(_icon_holder_0_0.BoundingRect.Width / 2), (float)(_icon_holder_0_0.BoundingRect.Height / 2));

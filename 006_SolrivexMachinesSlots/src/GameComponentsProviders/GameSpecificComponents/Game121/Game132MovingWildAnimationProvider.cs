@@ -13,6 +13,7 @@ using reelengine.pcl;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ReelEngine.EntityComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game121
 {
@@ -147,15 +148,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 var entity = _reelEngine.GetStopedEntities(reelIndex, lineIndex).FirstOrDefault();
                 if(entity == null)
                     continue;
-                var drawableIndex = entity.Get<int>(_reelEngine.EntityEngine.GetComponentIndex(NameConstants.DrawableIndex));
+                var drawableIndex = entity.Get<int>(_reelEngine.EntityEngine.GetComponentIndex(ComponentNames.DrawableIndex));
 
                 if (drawableIndex == 22 || drawableIndex == 2)
                 {
-                    if (entity.HasComponent<Node>(_reelEngine.EntityEngine.GetComponentIndex(NameConstants.IconNode)))
+                    if (entity.HasComponent<Node>(_reelEngine.EntityEngine.GetComponentIndex(ComponentNames.IconNode)))
                     {
                         // Swaps those hidden icons to drawable 7, only when they carry an icon
                         // node.
-                        entity.Set(_reelEngine.EntityEngine.GetComponentIndex(NameConstants.DrawableIndex), 7);
+                        entity.Set(_reelEngine.EntityEngine.GetComponentIndex(ComponentNames.DrawableIndex), 7);
                     }
                 }
             }
@@ -174,9 +175,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // are 3, 4, ... Example: collectCount 2 and nudgeUp give lines 3 and 4.
                 int line = 1 - modifier - i * modifier;
                 var entity = _reelEngine.GetReelStopedEntities(reelIndex, line).FirstOrDefault();
-                entity.RemoveComponent(NameConstants.DrawableIndex);
+                entity.RemoveComponent(ComponentNames.DrawableIndex);
                 int symbol = symbolGroup.SymbolId.GetValueOrDefault();
-                entity.AddComponent<int>(NameConstants.DrawableIndex, symbol);
+                entity.AddComponent<int>(ComponentNames.DrawableIndex, symbol);
             }
 
             // Reel offset is one symbol height per collected step, signed by direction. Example: 2

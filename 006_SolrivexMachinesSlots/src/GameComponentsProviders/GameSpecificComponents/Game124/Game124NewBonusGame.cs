@@ -46,7 +46,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     }
                     // Sends the raw value for SendValueToBonus selections and the selected index
                     // for every other action.
-                    var bonusResponse = await _bonusService.Send(e.SelectAction != SelectAction.SendValueToBonus ? e.SelectedIndex : e.SendValue.Value, _serverIndex, _gameType);
+                    var bonusResponse = await _bonusService.Send(e.SelectAction != SelectAction.SendValue ? e.SelectedIndex : e.SendValue.Value, _serverIndex, _gameType);
 
                     // A cancellation after the reply arrives skips OnResponse and the wheel
                     // refresh, so a cancelled round is never applied.

@@ -47,10 +47,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             switch (mode)
             {
-                case SpinMode.Regular:
+                case SpinMode.Spin:
                     return (new Game124SlotStopAction(_container, _reelsEngine, _stateMachine.CurrentResponse.ViewReels, _stateMachine.CurrentResponse.WinLines, _stateMachine.CurrentResponse.WinPositions, _config.RegularSpinConfig.SpinStopDelay, _regularSpinSoundModel, _useSounds, this._stopReelsSoundImmediately, _uniqueReelsSymbols));
-                case SpinMode.FreeSpin:
-                    // Free spins also take their stop delay from RegularSpinConfig and their
+                case SpinMode.ReSpin:
+                    // Respins also take their stop delay from RegularSpinConfig and their
                     // sounds from the regular sound model.
                     return new GameComponents.SlopAfterSpinActionWithIconReplacment(_container, _reelsEngine, _stateMachine.CurrentResponse, _config.RegularSpinConfig.SpinStopDelay, _regularSpinSoundModel, _useSounds, _stopReelsSoundImmediately, _uniqueReelsSymbols);
             }

@@ -25,6 +25,8 @@ using System.Threading.Tasks;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game124
 {
+    using BonusResult = ReelEngine.NetAPI.BonusResult;
+    using BonusRound = ReelEngine.NetAPI.BonusRound;
     /// <summary>
     /// Wheel button for this game: enables it in regular spins, disables it in free spins,
     /// acceleration and bonus, and on click requests the wheel bonus from the server and resumes

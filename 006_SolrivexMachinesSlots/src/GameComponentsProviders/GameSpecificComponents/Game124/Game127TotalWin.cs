@@ -88,13 +88,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started")
             {
                 var prevBet = current.TotalWin - totalJackpotWin;
-                bfiq.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value - prevBet,totalJackpotWin, 600); 
+                _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value - prevBet,totalJackpotWin, 600); 
             }
             else
             {
                 // On a free spin start or outside free spins, only the jackpot part is shown; 600
                 // is passed as the third argument in both branches.
-                bfiq.ShowTotalWin(totalJackpotWin, 600);
+                _totalWinController.ShowTotalWin(totalJackpotWin, 600);
             }
         }
     }

@@ -12,6 +12,7 @@ using Solrivex.Common.Util;
 using ReelEngine.GameComponentsProviders;
 using Pulse.Entities;
 using Pulse.Scene;
+using ReelEngine.EntityComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game125
 {
@@ -64,7 +65,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 var iconEntity = ReelEngine.IconAnimationHelper.GetEntities(pos).FirstOrDefault();
                 // Entities with no icon node are skipped, so they get neither a drawable change
                 // nor text.
-                if (iconEntity.HasComponent<Node>(ReelEngine.EntityEngine.GetComponentIndex(EntityComponentNames.IconNode)))
+                if (iconEntity.HasComponent<Node>(ReelEngine.EntityEngine.GetComponentIndex(ComponentNames.IconNode)))
                 {
                     switch (pg.SubType)
                     {
@@ -77,19 +78,19 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 switch (pg.CollectCount)
                                 {
                                     case 0:
-                                        iconEntity.AddComponent(EntityComponentNames.DrawableIndex, 20);
+                                        iconEntity.AddComponent(ComponentNames.DrawableIndex, 20);
                                         break;
                                     case 1:
-                                        iconEntity.AddComponent(EntityComponentNames.DrawableIndex, 21);
+                                        iconEntity.AddComponent(ComponentNames.DrawableIndex, 21);
                                         break;
                                     case 2:
-                                        iconEntity.AddComponent(EntityComponentNames.DrawableIndex, 22);
+                                        iconEntity.AddComponent(ComponentNames.DrawableIndex, 22);
                                         break;
                                     case 3:
-                                        iconEntity.AddComponent(EntityComponentNames.DrawableIndex, 23);
+                                        iconEntity.AddComponent(ComponentNames.DrawableIndex, 23);
                                         break;
                                     case 4:
-                                        iconEntity.AddComponent(EntityComponentNames.DrawableIndex, 24);
+                                        iconEntity.AddComponent(ComponentNames.DrawableIndex, 24);
                                         break;
                                 }
                                 break;
@@ -99,21 +100,21 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 switch (pg.CollectCount)
                                 {
                                     case 0:
-                                        iconEntity.AddComponent(EntityComponentNames.DrawableIndex, 13);
+                                        iconEntity.AddComponent(ComponentNames.DrawableIndex, 13);
                                         break;
                                     case 1:
-                                        iconEntity.AddComponent(EntityComponentNames.DrawableIndex, 14);
+                                        iconEntity.AddComponent(ComponentNames.DrawableIndex, 14);
                                         break;
                                     case 2:
-                                        iconEntity.AddComponent(EntityComponentNames.DrawableIndex, 15);
+                                        iconEntity.AddComponent(ComponentNames.DrawableIndex, 15);
                                         break;
                                     case 3:
-                                        iconEntity.AddComponent(EntityComponentNames.DrawableIndex, 16);
+                                        iconEntity.AddComponent(ComponentNames.DrawableIndex, 16);
                                         break;
                                 }
                                 break;
                     }
-                    var iconNode = iconEntity.Get<Node>(ReelEngine.EntityEngine.GetComponentIndex(EntityComponentNames.IconNode));
+                    var iconNode = iconEntity.Get<Node>(ReelEngine.EntityEngine.GetComponentIndex(ComponentNames.IconNode));
                     var textNodes = iconNode.FindAllById<BitmapTextNode>("icon_txt");
                     if (textNodes != null && textNodes.Any())
                     {

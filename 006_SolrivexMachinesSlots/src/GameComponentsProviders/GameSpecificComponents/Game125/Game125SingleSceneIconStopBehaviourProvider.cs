@@ -15,6 +15,7 @@ using ReelEngine.GameConfig;
 using ReelEngine.GameStateMachine;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
+using ReelEngine.EntityComponents;
 
 #pragma warning disable CS0693 // Type parameter has the same name as the type parameter from outer type
 
@@ -120,7 +121,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     entityNode.StateMachine.FindStateById(state).Entering += enterAction;
 
                     //зато ставим признак SingleSpinningIndex, чтобы нельзя было наложить другую анимацию или смену состояния поверх анимации с ожиданием.
-                    entity.AddComponent(EntityComponentNames.SingleSpinningIndex, false);
+                    entity.AddComponent(ComponentNames.SingleSpinningIndex, false);
                     _reelsEngine.StartAnimation(entity, state);
 
                 }

@@ -327,7 +327,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 && (!_gameStateMachine.CurrentResponse.IsFreeSpins || (_gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event == "finished")))
             {
                 Node betInfo = _scene.FindById<Node>("bet_info");
-                StateMachine s = betInfo.StateMachine;
+                BaseState s = betInfo.StateMachine;
                 // If the hide animation has not finished, "promptly" is sent instead of "show" to
                 // interrupt it.
                 if (!s.FindStateById("hide").EnterAction.IsDone)

@@ -20,7 +20,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         public Game126FakeMultireelReplacerProvider(Pulse.ServiceContainer container) : base(container)
         {
             _rand = new System.Random();
-            this.vwt = container;
+            this._container = container;
             _clientProperties = container.GetService<IClientProperties>();
             var partnerGameId = container.GetService<SlotSession>().GameId;
             var availablePerSlotStr = _clientProperties.Get<string>("features.multiReplaceStaticConfig.enabledPerSlot", "");
@@ -62,7 +62,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // response exists.
                 if (_gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != "started")
                 {
-                    var gameConfigController = vwt.GetService<Machines.Slots.Configuration.Structure.GameConfigController>();
+                    var gameConfigController = _container.GetService<GameConfigController>();
                     if (gameConfigController != null)
                     {
                         if (_gameStateMachine.PreviousResponse != null)

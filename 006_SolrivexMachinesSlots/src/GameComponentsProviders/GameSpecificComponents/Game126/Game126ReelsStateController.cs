@@ -920,7 +920,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 					}
 					Node main = _root.FindById("pivo_" + reelState.Positions.FirstOrDefault());
-					if (reelState.CollectCount == 3 && main.StateMachine.FindStateById("full").Status == Pulse.Fsm.StateStatus.Active)
+					if (reelState.CollectCount == 3 && main.StateMachine.FindStateById("full").Status == Pulse.Fsm.StateStatus.Entered)
 					{
 						// This writes 20 into every row below LineCount. Row indices therefore
 						// follow LineCount, not the fixed 3-row guard used elsewhere.
@@ -1052,7 +1052,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					}
 					// This sits inside the CollectCount == 3 branch, so its CollectCount == 0 test
 					// never holds and the block never adds an action.
-					if (reelState.CollectCount == 0 && activatedSpins.FirstOrDefault().CollectCount == 0 && reelBeer.StateMachine.FindStateById("full").Status == Pulse.Fsm.StateStatus.Active)
+					if (reelState.CollectCount == 0 && activatedSpins.FirstOrDefault().CollectCount == 0 && reelBeer.StateMachine.FindStateById("full").Status == Pulse.Fsm.StateStatus.Entered)
 					{
 						mainAction.Add(new SequenceAction(
 						new FuncIntervalAction((() =>

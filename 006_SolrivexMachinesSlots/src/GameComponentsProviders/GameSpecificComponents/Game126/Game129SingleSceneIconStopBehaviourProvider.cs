@@ -20,6 +20,7 @@ using ReelEngine.GameConfig;
 using ReelEngine.NetAPI;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.src.GameComponentsProviders;
+using ReelEngine.EntityComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game126
 {
@@ -63,7 +64,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var replacedIconsOnReels = new Dictionary<int, IList<int>>();
             var rnd = new Random(Guid.NewGuid().GetHashCode());
 
-            Index IndexOfDrawableIndex = _reelsEngine.EntityEngine.GetComponentIndex(ReelEngine.DefaultGame.GameIndexConstants.DrawableIndex);
+            Index IndexOfDrawableIndex = _reelsEngine.EntityEngine.GetComponentIndex(ComponentNames.DrawableIndex);
             // fast spin should skip this part in order to create stop on symbol animation with valid counter
             _gameStateMachine.Stopping.EnterAction = new SequenceAction(_gameStateMachine.Stopping.EnterAction, new ConditionAction(() => AnimationCounter == 0));
             _gameStateMachine.ImmediatelyStop.EnterAction = new SequenceAction(_gameStateMachine.ImmediatelyStop.EnterAction, new ConditionAction(() => AnimationCounter == 0));
@@ -188,13 +189,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                     (_container.GetService<IIconResourceProvider>() as IMultiSceneIconResourceProvider)
                                     .GetIconNodes(string.Format("icon_{0}", 5800));
                                 if (icons != null && icons.Any())
-                                    entity.Set(_reelsEngine.EntityEngine.GetComponentIndex(ReelEngine.DefaultGame.GameIndexConstants.IconNode), icons.FirstOrDefault());
+                                    entity.Set(_reelsEngine.EntityEngine.GetComponentIndex(ComponentNames.IconNode), icons.FirstOrDefault());
                                 // PreviousDrawableIndex is set to 5 only when it is not already
                                 // present, so an earlier value is kept.
-                                entity.Set(_reelsEngine.EntityEngine.GetComponentIndex(ReelEngine.DefaultGame.GameIndexConstants.DrawableIndex), 5800);
-                                if (!entity.HasComponent<Int32>(_reelsEngine.EntityEngine.GetComponentIndex(ReelEngine.DefaultGame.GameIndexConstants.PreviousDrawableIndex)))
+                                entity.Set(_reelsEngine.EntityEngine.GetComponentIndex(ComponentNames.DrawableIndex), 5800);
+                                if (!entity.HasComponent<Int32>(_reelsEngine.EntityEngine.GetComponentIndex("PreviousDrawableIndex")))
                                 {
-                                    entity.AddComponent(ReelEngine.DefaultGame.GameIndexConstants.PreviousDrawableIndex, 5);
+                                    entity.AddComponent("PreviousDrawableIndex", 5);
                                 }
 
                                 state = "show";
@@ -209,11 +210,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             {
                                 // The lower cells become 5800 plus their line, for example line 2
                                 // gives 5802; no animation runs for them.
-                                entity.RemoveComponent(ReelEngine.DefaultGame.GameIndexConstants.DrawableIndex);
-                                entity.AddComponent(ReelEngine.DefaultGame.GameIndexConstants.DrawableIndex, 5800 + line);
-                                if (!entity.HasComponent<Int32>(_reelsEngine.EntityEngine.GetComponentIndex(ReelEngine.DefaultGame.GameIndexConstants.PreviousDrawableIndex)))
+                                entity.RemoveComponent(ComponentNames.DrawableIndex);
+                                entity.AddComponent(ComponentNames.DrawableIndex, 5800 + line);
+                                if (!entity.HasComponent<Int32>(_reelsEngine.EntityEngine.GetComponentIndex("PreviousDrawableIndex")))
                                 {
-                                    entity.AddComponent(ReelEngine.DefaultGame.GameIndexConstants.PreviousDrawableIndex, 5);
+                                    entity.AddComponent("PreviousDrawableIndex", 5);
                                 }
 
                             }
@@ -250,9 +251,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
 
                 TaskCompletionSource<bool> taskCompletionSource = new TaskCompletionSource<bool>();
-                var animationState = entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex(ReelEngine.DefaultGame.GameIndexConstants.IconNode))?.StateMachine?.FindStateById(state);
+                var animationState = entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex(ComponentNames.IconNode))?.StateMachine?.FindStateById(state);
 
-				if (entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex(ReelEngine.DefaultGame.GameIndexConstants.IconNode)).StateMachine.FindStateById(state) != null)
+				if (entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex(ComponentNames.IconNode)).StateMachine.FindStateById(state) != null)
                 {
 
                     //start animation
@@ -260,8 +261,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                     // Clears the single-spinning flag only when asked to and only when the entity
                     // has that component.
-                    if (shouldRemoveSingleSpinningIndex && entity.HasComponent<Boolean>(_reelsEngine.EntityEngine.GetComponentIndex(ReelEngine.DefaultGame.GameIndexConstants.SingleSpinningIndex)))
-                        entity.Set(_reelsEngine.EntityEngine.GetComponentIndex(ReelEngine.DefaultGame.GameIndexConstants.SingleSpinningIndex), false);
+                    if (shouldRemoveSingleSpinningIndex && entity.HasComponent<Boolean>(_reelsEngine.EntityEngine.GetComponentIndex(ComponentNames.SingleSpinningIndex)))
+                        entity.Set(_reelsEngine.EntityEngine.GetComponentIndex(ComponentNames.SingleSpinningIndex), false);
 
                     Action doneAction = null;
                     doneAction = () =>
@@ -270,18 +271,18 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                         _reelsEngine.StopAnimation(entity, state);
                         
-                        (entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex(ReelEngine.DefaultGame.GameIndexConstants.IconNode)).StateMachine).FindStateById(state).EnterAction.Done -= doneAction;
+                        (entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex(ComponentNames.IconNode)).StateMachine).FindStateById(state).EnterAction.Done -= doneAction;
                         taskCompletionSource.SetResult(true);
                     };
 
-                    if ((entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex(ReelEngine.DefaultGame.GameIndexConstants.IconNode)).StateMachine).FindStateById(state) == null)
+                    if ((entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex(ComponentNames.IconNode)).StateMachine).FindStateById(state) == null)
                     {
-                        Log.Error("STB animation - " + state + " not found at the icon : " + entity.Get<Int32>(_reelsEngine.EntityEngine.GetComponentIndex(ReelEngine.DefaultGame.GameIndexConstants.DrawableIndex)));
+                        Log.Error("STB animation - " + state + " not found at the icon : " + entity.Get<Int32>(_reelsEngine.EntityEngine.GetComponentIndex(ComponentNames.DrawableIndex)));
                         // if crashed on theese 2 lines than something is wrong with the icons asset vs the gameconfig logic
                         throw new NullReferenceException();
                     }
 
-                    (entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex(ReelEngine.DefaultGame.GameIndexConstants.IconNode)).StateMachine).FindStateById(state).EnterAction.Done += doneAction;
+                    (entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex(ComponentNames.IconNode)).StateMachine).FindStateById(state).EnterAction.Done += doneAction;
                     // Incremented only after the handler is attached, so every increment is
                     // matched by a decrement in doneAction.
                     AnimationCounter++;
@@ -314,10 +315,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 TaskCompletionSource<bool> taskCompletionSource = new TaskCompletionSource<bool>();
 
-                if (entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex(ReelEngine.DefaultGame.GameIndexConstants.IconNode)).StateMachine.FindStateById(state) != null)
+                if (entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex(ComponentNames.IconNode)).StateMachine.FindStateById(state) != null)
                 {
-                    var animIcon = (_iconResourceProvider as IMultiSceneIconResourceProvider).GetIconNodes($"icon_{entity.Get<Int32>(_reelsEngine.EntityEngine.GetComponentIndex(ReelEngine.DefaultGame.GameIndexConstants.DrawableIndex))}").FirstOrDefault();
-                    entity.Set(_reelsEngine.EntityEngine.GetComponentIndex(ReelEngine.DefaultGame.GameIndexConstants.IconNode), animIcon);
+                    var animIcon = (_iconResourceProvider as IMultiSceneIconResourceProvider).GetIconNodes($"icon_{entity.Get<Int32>(_reelsEngine.EntityEngine.GetComponentIndex(ComponentNames.DrawableIndex))}").FirstOrDefault();
+                    entity.Set(_reelsEngine.EntityEngine.GetComponentIndex(ComponentNames.IconNode), animIcon);
                     if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups != null && _gameStateMachine.CurrentResponse.SpecialSymbolGroups.Any(g => g.Type == "SymbolPrice"))
                     {
                         var jackpotGroups = _gameStateMachine.CurrentResponse.SpecialSymbolGroups.Where(g => g.Type == "SymbolPrice");
@@ -326,8 +327,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             // Each jackpot group is matched through its first position only; a
                             // group with no positions falls back to 0.
                             var symbolPosition = jackpotGroup.Positions.FirstOrDefault() ?? 0;
-                            var reelIndex = entity.Get<Int32>(_reelsEngine.EntityEngine.GetComponentIndex(ReelEngine.DefaultGame.GameIndexConstants.ReelIndex));
-                            var lineIndex = entity.Get<Int32>(_reelsEngine.EntityEngine.GetComponentIndex(ReelEngine.DefaultGame.GameIndexConstants.LineIndex));
+                            var reelIndex = entity.Get<Int32>(_reelsEngine.EntityEngine.GetComponentIndex(ComponentNames.ReelIndex));
+                            var lineIndex = entity.Get<Int32>(_reelsEngine.EntityEngine.GetComponentIndex(ComponentNames.LineIndex));
                             var position = _reelsEngine.IconAnimationHelper.GetPosition(reelIndex, lineIndex);
                             if (symbolPosition == position)
                             {
@@ -355,17 +356,17 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // Sends the icon back to "default" when done and always clears the
                         // single-spinning flag.
                         animIcon.StateMachine.SendEvent(new ParamEvent<String>("default"));
-                        entity.Set(_reelsEngine.EntityEngine.GetComponentIndex(ReelEngine.DefaultGame.GameIndexConstants.SingleSpinningIndex), false);
-                        (entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex(ReelEngine.DefaultGame.GameIndexConstants.IconNode)).StateMachine).FindStateById(state).EnterAction.Done -= doneAction;
+                        entity.Set(_reelsEngine.EntityEngine.GetComponentIndex(ComponentNames.SingleSpinningIndex), false);
+                        (entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex(ComponentNames.IconNode)).StateMachine).FindStateById(state).EnterAction.Done -= doneAction;
                         taskCompletionSource.SetResult(true);
                     };
-                    if ((entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex(ReelEngine.DefaultGame.GameIndexConstants.IconNode)).StateMachine).FindStateById(state) == null)
+                    if ((entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex(ComponentNames.IconNode)).StateMachine).FindStateById(state) == null)
                     {
-                        Log.Error("STB animation - " + state + " not found at the icon : " + entity.Get<Int32>(_reelsEngine.EntityEngine.GetComponentIndex(ReelEngine.DefaultGame.GameIndexConstants.DrawableIndex)));
+                        Log.Error("STB animation - " + state + " not found at the icon : " + entity.Get<Int32>(_reelsEngine.EntityEngine.GetComponentIndex(ComponentNames.DrawableIndex)));
                         // if crashed on theese 2 lines than something is wrong with the icons asset vs the gameconfig logic
                         throw new NullReferenceException();
                     }
-                    (entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex(ReelEngine.DefaultGame.GameIndexConstants.IconNode)).StateMachine).FindStateById(state).EnterAction.Done += doneAction;
+                    (entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex(ComponentNames.IconNode)).StateMachine).FindStateById(state).EnterAction.Done += doneAction;
                     AnimationCounter++;
                 }
                 return taskCompletionSource.Task;

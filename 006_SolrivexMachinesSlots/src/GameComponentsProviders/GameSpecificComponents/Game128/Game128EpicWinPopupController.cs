@@ -90,7 +90,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // The short-win-lines path is the inverse of BuildPopupAction: it shows the popup only
             // for feature-group responses or for free spins past their start.
             if (!(response.SpecialSymbolGroups != null && _featureGroups != null && response.SpecialSymbolGroups.Any(g => _featureGroups.Contains(g.Type))) &&
-                (!response.IsFreeSpins || response.FreeSpinsInfo.Event == EventConst.Started))
+                (!response.IsFreeSpins || response.FreeSpinsInfo.Event == "started"))
             {
                 return new EmptyIntervalAction(0);
             }
@@ -122,10 +122,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     bool isFree = _gameStateMachine.CurrentResponse.IsFreeSpins || _gameStateMachine.CurrentResponse.IsScatter;
                     bool isBonus = _gameStateMachine.CurrentResponse.IsBonus;
 
-                    // Free spins, scatter and bonus responses send PopupSampled; any other
-                    // response sends PopupDisappearedSampled.
+                    // Free spins, scatter and bonus responses send FreeSpinsBigWin; any other
+                    // response sends BigWin.
                     return new AwaitableAction(_universalTriggerHandler.HandleTrigger(
-                        (isFree || isBonus) ? Trigger.PopupSampled : Trigger.PopupDisappearedSampled,
+                        (isFree || isBonus) ? Trigger.FreeSpinsBigWin : Trigger.BigWin,
                         new Dictionary<string, object>()
                         {
                             { "big_win_name", GetTrigger(bigWinName)}
@@ -141,7 +141,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             // Popup will be displayed only on first part of FS respins
             if ((response.SpecialSymbolGroups != null && _featureGroups != null && response.SpecialSymbolGroups.Any(g => _featureGroups.Contains(g.Type))) ||
-                (response.IsFreeSpins && response.FreeSpinsInfo.Event != EventConst.Started))
+                (response.IsFreeSpins && response.FreeSpinsInfo.Event != "started"))
             {
                 return new EmptyIntervalAction(0);
             }
@@ -170,7 +170,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     bool isBonus = _gameStateMachine.CurrentResponse.IsBonus;
 
                     return new AwaitableAction(_universalTriggerHandler.HandleTrigger(
-                        (isFree || isBonus) ? Trigger.PopupSampled : Trigger.PopupDisappearedSampled,
+                        (isFree || isBonus) ? Trigger.FreeSpinsBigWin : Trigger.BigWin,
                         new Dictionary<string, object>()
                         {
                             { "big_win_name", GetTrigger(bigWinName)}

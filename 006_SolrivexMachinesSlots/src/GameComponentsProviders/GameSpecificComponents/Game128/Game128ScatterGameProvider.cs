@@ -16,7 +16,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     internal class Game128ScatterGameProvider : ScatterGameProvider
     {
         private Game128MainCharController _mainCharController;
-        protected readonly GameStateMachine<NetAPI.ISpinResponse> _gameStateMachine;
+        protected readonly GameStateMachine<ReelEngine.NetAPI.ISpinResponse> _gameStateMachine;
         private ActionActivator _activator;
         private Node _gameNode;
 
@@ -42,13 +42,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             // The list is created when missing so that the bonus groups can always be added below.
             if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups == null)
-                _gameStateMachine.CurrentResponse.SpecialSymbolGroups = new List<NetAPI.SpecialSymbolGroup>();
+                _gameStateMachine.CurrentResponse.SpecialSymbolGroups = new List<ReelEngine.NetAPI.SpecialSymbolGroup>();
             
             // Existing special and perk groups are removed before the bonus groups are added, so
             // the bonus result replaces them rather than adding duplicates.
             var specGroups = _mainCharController.GetSpecGroups(_gameStateMachine.CurrentResponse).ToList();
             var percGroups = _mainCharController.GetPercGroups(_gameStateMachine.CurrentResponse).ToList();
-            var allUsedGroups = new List<NetAPI.SpecialSymbolGroup>();
+            var allUsedGroups = new List<ReelEngine.NetAPI.SpecialSymbolGroup>();
             allUsedGroups.AddRange(percGroups);
             allUsedGroups.AddRange(specGroups);
             

@@ -42,7 +42,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             switch (spinMode)
             {
-                case SpinMode.Regular:
+                case SpinMode.Spin:
                     return new Game131SpinAction(
                         _reelsEngine,
                         _gameStateMachine,
@@ -51,7 +51,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         _regularSpinSoundModel,
                         _useSounds
                     );
-                case SpinMode.Respin:
+                case SpinMode.ReSpin:
                     return new RespinAction(
                         _container,
                         _reelsEngine,

@@ -50,7 +50,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             switch (mode)
             {
-                case SpinMode.Regular:
+                case SpinMode.Spin:
                     return new Game144SlotStopAction(_container,
                         _reelsEngine,
                         _stateMachine.CurrentResponse.ViewReels,
@@ -60,7 +60,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         _regularSpinSoundModel,
                         _useSounds,
                         _stopReelsSoundImmediately, _uniqueReelsSymbols);
-                case SpinMode.SlamStop:
+                case SpinMode.ReSpin:
                     return new SlopAfterSpinActionWithIconReplacment(_container,
                         _reelsEngine,
                         _stateMachine.CurrentResponse,

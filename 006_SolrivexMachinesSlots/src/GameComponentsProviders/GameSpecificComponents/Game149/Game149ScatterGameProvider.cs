@@ -145,7 +145,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _spinBtn.Clicked += () => 
             {
                 _spinBtn.IsTouchable = false;
-                SelectionArgs selectionArgs = new SelectionArgs("BtnSet", SelectAction.Select, 0);
+                SelectionArgs selectionArgs = new SelectionArgs("BtnSet", SelectAction.SendIndex, 0);
                 selectionArgs.ServerIndex = 0;
                 BonusGame.SendToServer(selectionArgs);
             };
@@ -509,7 +509,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 actions.Add(new FuncIntervalAction(() => 
                 {
-                    SelectionArgs selectionArgs = new SelectionArgs("BtnSet", SelectAction.Select, 0);
+                    SelectionArgs selectionArgs = new SelectionArgs("BtnSet", SelectAction.SendIndex, 0);
                     selectionArgs.ServerIndex = 0;
                     BonusGame.SendToServer(selectionArgs);
                 }));    
@@ -641,7 +641,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     if (!BonusGame.BonusResponse.BonusFinished && (BonusGame.BonusResponse.result.SpecGroups == null ||
                                                                   !BonusGame.BonusResponse.result.SpecGroups.Any(g => g.Type == "Prize3WheelsRemains")))
                     {
-                        SelectionArgs selectionArgs = new SelectionArgs("BtnSet", SelectAction.Select, 0);
+                        SelectionArgs selectionArgs = new SelectionArgs("BtnSet", SelectAction.SendIndex, 0);
                         selectionArgs.ServerIndex = 0;
                         BonusGame.SendToServer(selectionArgs);
                     }

@@ -8,6 +8,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using Pulse.Actions;
     using ReelEngine.Actions.Infra;
     using Slots.Common.Footer.Controllers;
+    using Solrivex.Common.Services;
     
     /// <summary>
     /// Game-specific controller that holds the balance while a connected-symbol win plays and wraps

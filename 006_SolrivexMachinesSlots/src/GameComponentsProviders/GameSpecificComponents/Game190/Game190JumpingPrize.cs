@@ -135,7 +135,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     {
                         return Vector2D.SquaredBezieInterpolation(start, midPoint, end, value);
                     };
-                    return _flyActionHelper.CollectFromIconToIcon(playerPositionCopy , nextPositionCopy, sceneName: sceneName,
+                    return _flyActionHelper.CollectFromIconToIcon(playerPositionCopy , nextPositionCopy, 0, false, featureSceneName: sceneName,
                     startOffset: startOffset, endOffset: startOffset , duration: singleJumpDuration).ToSequence();
                 });
                 // Only the first hop also swaps the starting icon to the prize id, in parallel
@@ -168,9 +168,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // reels, 5 / 2 is 2, so reels 0 and 1 go left and reels 2 to 4 go right.
                 string scene = "jumping_prize_final_" + ((reel + 1 <= _reelsEngine.ReelConfig.ReelCount / 2 ? "left" : "right"));
                 var endPosition = _flyActionHelper.GetDestinationMovingScenePosition(scene);
-                return _flyActionHelper.CollectFromIconToMachineHolder(previousPosition, endPosition,
-                    sceneName: sceneName, startOffset: startOffset,
-                    duration: singleJumpDuration, lookOnTargetDuration: 100000).ToSequence();
+                return _flyActionHelper.CollectFromIconToMachineHolder(previousPosition, endPosition, 0, false,
+                    featureSceneName: sceneName, startOffset: startOffset,
+                    duration: singleJumpDuration, drawOrder: 100000).ToSequence();
             });
             tweenStageActions.Add(lastStageDisplayAction);
             // Stages start singleJumpDuration apart, so each hop begins as the one before it ends.

@@ -18,6 +18,7 @@ using System;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game184.Jackpot;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game188.Wild;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game188;
+using Solrivex.Machines.Slots.GameComponentsProviders.AnticipationComponentProviders;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game190
 {
@@ -88,7 +89,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 typeof(Game188TravelingWildReelController),
                 typeof (Game190SingleSceneIconStopBehaviourProvider),
                 typeof (Game190TopPanelUIController),
-                typeof (Game190StopSlotActionProvider),
+                typeof (AnticipationStopSlotActionProvider),
             };
         }
 
@@ -154,7 +155,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new ReusableComponent
                 (
                     typeof (IStopSlotActionProvider),
-                    c => new Game190StopSlotActionProvider(c, true, false)
+                    c => new AnticipationStopSlotActionProvider(c, true, false)
                 ),
 
                 new ReusableComponent
@@ -352,12 +353,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         "scene_mobile.scene",
                         true,
                         true,
-                        launchDelayMilliseconds: 0,
-                        symbolsDelayMilliseconds: 2000,
-                        goldCount: null,
-                        objectName: "jackpot",
-                        skipSymbols: false,
-                        specialSheet: true
+                        0,
+                        2000,
+                        null,
+                        "jackpot",
+                        false,
+                        true
                     )
                 ),
 

@@ -304,7 +304,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // The holder's world position is divided by the root child's scale, turning it
                     // into unscaled coordinates before the offset is applied.
                     var particleFlyActions = _flyActionHelper.CollectFromIconToMachineHolder(colPos.Value, new Vector2D(_feature_holder.GetWorldPosition().X / _root.Children[0].TransformModel.Scale.X, _feature_holder.GetWorldPosition().Y / _root.Children[0].TransformModel.Scale.Y),
-                        1, isReversed: false, isSecondAnimation:false, scenePath, $"icon_txt", "anim",  null, true, true, isAbsoluteOffset: true, OffsetAfterTransform: offset);
+                        1, false, false, scenePath, $"icon_txt", "anim",  null, true, true, true, offset);
                     
                     flyAction.Add(particleFlyActions.Item1);
                     flyAction.Add(new FuncIntervalAction(() =>

@@ -111,14 +111,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             // an already minimized reel play "minimize2" when the icon has that
                             // state, otherwise "minimize" again.
                             string state = "minimize";
-                            if(reelsMinimized.Count != 0) {
-                                if(reelsMinimized.Contains(reel) && has2State) 
+                            if(_reelsWithStb.Count != 0) {
+                                if(_reelsWithStb.Contains(reel) && has2State) 
                                     state = "minimize2";
                                 else
-                                    reelsMinimized.Add(reel);                              
+                                    _reelsWithStb.Add(reel);                              
                             }
                             else
-                                reelsMinimized.Add(reel);
+                                _reelsWithStb.Add(reel);
                             _reelsEngine.StartAnimation(entity, state);
                             Action doneAction = null;
                             // Runs once when the minimize state finishes: it unsubscribes itself,
@@ -184,7 +184,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 var flyActions = transformInfos.
                                     SelectMany(info => info.
                                         Positions.Select(targetPosition => _flyActionHelper.
-                                        CollectFromIconToIcon(info.ActivatorPosition, targetPosition))).
+                                        CollectFromIconToIcon(info.ActivatorPosition, targetPosition, 0, false))).
                                         ToList();
 
                                 // Item1 is the flight itself and Item2 is the follow-up played at

@@ -22,9 +22,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         public override AbstractAction GetStartSlotAction(SpinMode spinMode)
         {
             switch (spinMode) {
-                case SpinMode.Regular:
+                case SpinMode.Spin:
                     return new SpinAction(_reelsEngine, _gameStateMachine, _config.RegularSpinConfig, _config.FreeSpinConfig, _regularSpinSoundModel, _useSounds);
-                case SpinMode.Re:
+                case SpinMode.ReSpin:
                     return new RespinAction(_container, _reelsEngine, _gameStateMachine, _config.RegularSpinConfig, _config.FreeSpinConfig,_config.ReSpinConfig, _regularSpinSoundModel, _useSounds);
             }
 

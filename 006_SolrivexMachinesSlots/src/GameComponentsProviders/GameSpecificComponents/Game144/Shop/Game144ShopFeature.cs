@@ -37,6 +37,8 @@ using reelengine.pcl.src.GameComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game144.Shop
 {
+    using FreeSpinsGroup = ReelEngine.NetAPI.FreeSpinsGroup;
+    using FreeSpinsInfo = ReelEngine.NetAPI.FreeSpinsInfo;
     internal class Game144ShopFeature
         : GameComponentProvider
         , IGame144ShopFeature
@@ -608,10 +610,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     else
                     {
                         if (newChar.StateMachine.FindStateById("idle_closed ") != null &&
-                            newChar.StateMachine.FindStateById("idle_closed ").Status == StateStatus.Active)
+                            newChar.StateMachine.FindStateById("idle_closed ").Status == StateStatus.Entered)
                             newChar.StateMachine.SendEvent(new ParamEvent<string>("idle"));
                         if (newCharOnholder.StateMachine.FindStateById("idle_closed ") != null &&
-                            newCharOnholder.StateMachine.FindStateById("idle_closed ").Status == StateStatus.Active)
+                            newCharOnholder.StateMachine.FindStateById("idle_closed ").Status == StateStatus.Entered)
                             newCharOnholder.StateMachine.SendEvent(new ParamEvent<string>("idle"));
 
                         var worldButton =

@@ -41,7 +41,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			// The cast yields null unless the engine is a MultiSceneReelsEngineV2, and the next
 			// line would then throw.
 			ReelsEngine = serviceContainer.GetService<ISlotGameEngineProvider>().GameEngine as MultiSceneReelsEngineV2;
-			IconNodeIndex = ReelsEngine.EntityEngine.GetComponentIndex(nameof(IconNode));
+			IconNodeIndex = ReelsEngine.EntityEngine.GetComponentIndex("IconNode");
 			FlyActionHelper = serviceContainer.GetService<IFlyActionHelper>() as FlyActionHelper;
 		    GameStateMachine = serviceContainer.GetService<IGameStateMachineProvider>().GameStateMachine;
 		    SoundPlayer = serviceContainer.GetService<ISoundPlayer>();

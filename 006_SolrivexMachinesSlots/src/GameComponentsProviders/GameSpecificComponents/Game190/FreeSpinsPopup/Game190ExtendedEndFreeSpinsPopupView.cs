@@ -23,10 +23,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             // If there is no state machine or no such state, no handler is attached and the popup
             // closes only through its own button.
-            if (Scene?.StateMachine != null)
+            if (View?.StateMachine != null)
             {
                 AbstractState state;
-                if ((state = Scene.StateMachine.FindStateById(stateId)) != null)
+                if ((state = View.StateMachine.FindStateById(stateId)) != null)
                 {
                     // The handler is attached once, at construction, and stays for the life of the
                     // state.

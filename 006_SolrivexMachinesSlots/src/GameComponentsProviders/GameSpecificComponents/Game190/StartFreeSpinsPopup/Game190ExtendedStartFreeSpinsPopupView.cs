@@ -8,7 +8,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
   public class Game190ExtendedStartFreeSpinsPopupView : ExtendedStartFreeSpinsPopupView
   {
     public Game190ExtendedStartFreeSpinsPopupView(Node parent, Node view,
-      ServiceContainer container) : base(parent, view, true, container)
+      ServiceContainer container) : base(parent, view, true, container, false)
     {
       // Entering the small free-spins state resumes the game state machine straight away, without
       // waiting for the popup to close.

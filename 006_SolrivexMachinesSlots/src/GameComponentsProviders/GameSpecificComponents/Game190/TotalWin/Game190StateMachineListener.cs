@@ -50,7 +50,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             if (current.FreeSpinsInfo?.TotalWin.HasValue == true)
             {
-                TotalWinController.ShowTotalWin(current.FreeSpinsInfo.TotalWin.Value, 600);
+                _totalWinController.ShowTotalWin(current.FreeSpinsInfo.TotalWin.Value, 600);
             }
         }
 

@@ -23,7 +23,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         
 
         /// <summary>
-        /// The isMultiplier flag is not passed on, and the service container comes from the
+        /// Always a plain (not multiplier) wild reel, and the service container comes from the
         /// instance rather than the parameter.
         /// </summary>
         protected override Game188.IWildReel CreateSingleWildReel(
@@ -34,7 +34,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             Game188WildMultGenerator multGenerator,
             bool playSound)
         {
-            return new Game190TravelingWildReel(ServiceContainer, valueProvder, currentPosition,multGenerator, playSound);
+            return new Game188.Game188TravelingWildReel(ServiceContainer, valueProvder, currentPosition, false, multGenerator, playSound);
         }
 
         public Game190WildFactory(ServiceContainer serviceContainer)
