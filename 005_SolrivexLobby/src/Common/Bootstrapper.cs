@@ -92,6 +92,7 @@ namespace Solrivex.Lobby.Common
     using Solrivex.Features.Inbox.UI.Controllers.Intercom;
     using Solrivex.Features.Inbox.UI.Services;
     using Solrivex.Features.Inbox.UI.Views;
+    using Solrivex.Features.InboxCollectibles.Services;
     using Solrivex.Features.InboxReward;
     using Solrivex.Features.IndicatorsPositions.Services;
     using Solrivex.Features.Jackpot;
@@ -864,6 +865,7 @@ namespace Solrivex.Lobby.Common
             builder.RegisterType<InboxPersonalOfferItemManager>().As<IInboxPersonalOfferItemManager>()
                 .InstancePerLifetimeScope();
             builder.RegisterType<InboxViewItemsCreator>().As<IInboxViewItemsCreator>().InstancePerLifetimeScope();
+            builder.RegisterType<InboxCollectiblesService>().As<IInboxCollectiblesService>().InstancePerLifetimeScope();
 
             builder.RegisterType<RequestBatchingService>().As<IRequestBatchingService>().InstancePerLifetimeScope();
             builder.RegisterType<BatchRequestsProvider>().As<IBatchRequestsProvider>().InstancePerLifetimeScope();

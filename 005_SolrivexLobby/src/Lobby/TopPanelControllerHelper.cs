@@ -598,7 +598,7 @@ namespace Solrivex.Lobby.Lobby {
                     _view.PiggyBankBtn_more_Sync(false);
                 }
                 else if ((promotion == null) || (promotion.PromotionTypeEnum() == PiggyPromotion.None) ||
-                    (promotion.PromotionTypeEnum() == PiggyPromotion.HighRollerOnly 
+                    (promotion.PromotionTypeEnum() == PiggyPromotion.SaveMore 
                     && promotion.HighRollerOnly.GetValueOrDefault() && !isHighRollerRoom)) 
                 {
                     _view.PiggyBankBtn_ribon_hide_Sync(false);
@@ -623,11 +623,11 @@ namespace Solrivex.Lobby.Lobby {
                 {
                     _view.PiggyBankBtn_sale_Sync(false);
                 }
-                else if (promotion.PromotionTypeEnum() == PiggyPromotion.HighRollerOnly)
+                else if (promotion.PromotionTypeEnum() == PiggyPromotion.SaveMore)
                 {
                     _view.PiggyBankBtn_piggy_rush_Sync(false);
                 }
-                else if (promotion.PromotionTypeEnum() == PiggyPromotion.Rocket)
+                else if (promotion.PromotionTypeEnum() == PiggyPromotion.InitialBalanceMore)
                 {
                     _view.PiggyBankBtn_rocket_Sync(false);
                 }

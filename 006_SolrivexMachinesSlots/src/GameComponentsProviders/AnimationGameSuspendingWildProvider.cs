@@ -156,7 +156,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
         {
             if (_dynamicDrawOrdersProvider != null)
             {
-                _dynamicDrawOrdersProvider.ShowLogoUnderIcons();
+                _dynamicDrawOrdersProvider.ShowLogoUnderMachine();
             }
         }
     }

@@ -17,7 +17,6 @@ using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using ReelEngine.Utils;
-using TileEntity = ReelEngine.GameComponents.TileEntity;
 using reelengine.pcl.src.GameComponentsProviders;
 using Pulse.Scene;
 using ReelEngine.Actions.Infra;

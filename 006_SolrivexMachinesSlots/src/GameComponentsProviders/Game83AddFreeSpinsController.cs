@@ -17,7 +17,6 @@ using System.Linq;
 
 using ReelEngine.DefaultGame.GameComponents;
 
-using LinqExtension = Ninject.Infra.LinqExtension;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {

@@ -12,7 +12,7 @@ using System.Linq;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 using ReelEngine.Actions;
 using ReelEngine.DefaultGame.GameComponents;
-using BaseModularSlotGame = reelengine.pcl.src.GameComponents.SlotGames.BaseModularSlotGame;
+using BaseModularSlotGame = Solrivex.Machines.Slots.BaseModularSlotGame;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {

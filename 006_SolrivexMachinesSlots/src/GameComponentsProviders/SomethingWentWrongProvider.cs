@@ -10,7 +10,6 @@ using ReelEngine.GameComponentsProviders;
 using System.Threading.Tasks;
 using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
-using static Solrivex.Features.Common.UserTransactionExceptionType;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders
 {

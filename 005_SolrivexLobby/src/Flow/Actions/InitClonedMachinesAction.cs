@@ -34,7 +34,7 @@ namespace Solrivex.Lobby.Flow.Actions
                     // game; only the clone id on the left is added.
                     if ((clonedGames.Length == 2) && (GameIds.IsGameCodeExists(clonedGames[1])))
                     {
-                        GameIds.AddGameId(clonedGames[0]);
+                        GameIds.Register(clonedGames[0]);
                     }
                 }
             }

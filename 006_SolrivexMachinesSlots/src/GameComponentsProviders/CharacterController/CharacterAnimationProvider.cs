@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.GameComponentsProviders.CharacterController.CharacterActions;
-using Solrivex.Machines.Slots.GameComponentsProviders.DynamicDrawOrdersProvider;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineActions;
 using Pulse;
 using Pulse.Actions;

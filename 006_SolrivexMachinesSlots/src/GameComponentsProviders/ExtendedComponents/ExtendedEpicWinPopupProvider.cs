@@ -11,7 +11,6 @@ using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;
 using ReelEngine.GameStateMachine.States;
-using Scene = Pulse.Scene.Scene;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
 {

@@ -5,7 +5,6 @@ using Solrivex.Machines.Slots.GameComponents;
 using Pulse;
 using ReelEngine.GameComponents;
 using ReelEngine.NetAPI;
-using static ReelEngine.NetAPI.IRound;
 using Pulse.Scene;
 using Pulse.Actions;
 using Pulse.Actions.Interval;

@@ -8,7 +8,7 @@ using Solrivex.Common.Util;
 using Pulse;
 using Pulse.Scene;
 using Pulse.Audio;
-using Pulse.Graphics.Effect;
+using static Pulse.Graphics.Effect;
 using Pulse.Events;
 using Pulse.Components;
 using Pulse.Input;

@@ -4,7 +4,7 @@ namespace Solrivex.FeaturePlugins.FarmHl.UI
     using Solrivex.Common.Controllers;
     using Solrivex.Common.Operations;
     using Solrivex.Common.Services;
-    using Solrivex.Common.Services.Properties;
+    using static Solrivex.Common.Services.Properties;
     using Solrivex.Common.Social;
     using Solrivex.Common.Util;
     using Solrivex.Features.CelebrateWithFriends;

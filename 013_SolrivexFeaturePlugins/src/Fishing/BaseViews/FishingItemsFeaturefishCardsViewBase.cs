@@ -4,7 +4,7 @@ using Pulse.Scene;
 using Pulse.Components;
 using Pulse.Events;
 using Pulse.Input;
-using Pulse.Input.Touch;
+using static Pulse.Input.Touch;
 using Solrivex.Common.View;
 using MetroLog;
 

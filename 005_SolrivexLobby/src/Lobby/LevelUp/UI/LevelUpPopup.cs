@@ -28,7 +28,7 @@ namespace Solrivex.Lobby.Lobby.LevelUp.UI
         {
             Game.MarshalAsync(() =>
             {
-                _shareChb.StateMachine.SendEvent(new ParamEvent<string>(StateMachineInformation.EventNameUp));
+                _shareChb.StateMachine.SendEvent(new ParamEvent<string>("up"));
                 _shareChb.Down = sharingDefault;
             });
         }

@@ -27,7 +27,7 @@ namespace Solrivex.Lobby.Lobby.LevelUp.UI
         {
             Game.MarshalAsync(() =>
             {
-                _shareCbx.StateMachine.SendEvent(new ParamEvent<string>(StateMachineInformation.EventNameUp));
+                _shareCbx.StateMachine.SendEvent(new ParamEvent<string>("up"));
                 _shareCbx.Down = sharingDefault;
             });
         }

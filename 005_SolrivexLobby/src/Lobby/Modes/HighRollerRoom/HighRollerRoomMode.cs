@@ -205,7 +205,7 @@ namespace Solrivex.Lobby.Lobby.Modes.HighRollerRoom
             View.HighRollerRoomLobbyView.Updated -= OnViewUpdated;
             _userInfoHolder.UserChanged -= UserInfoHolderOnUserChanged;
 
-            _highRollerClientEvents.RoomEvent(HighRollerClientEventValue.Exited);
+            _highRollerClientEvents.RoomEvent(HighRollerClientEventValue.Close);
 
             // The return flow runs only when the top panel has left premium mode, i.e. the user is
             // going back to the main lobby.

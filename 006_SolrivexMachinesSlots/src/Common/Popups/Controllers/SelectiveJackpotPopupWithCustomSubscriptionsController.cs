@@ -19,7 +19,6 @@ using ReelEngine.Actions.Infra;
 using Pulse.Events;
 using Pulse.Fsm;
 using ReelEngine.Utils;
-using Channel = ReelEngine.DefaultGame.GameComponents.Channel;
 
 namespace Solrivex.Machines.Slots.Common.Popups.Controllers
 {

@@ -1,6 +1,7 @@
 using ReelEngine.GameComponents;
 using Pulse.Entities;
 using Pulse;
+using ReelEngine.EntitySystems;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game109
 {
@@ -26,7 +27,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             Render.Register();
 
             CommandSystem.Unregister();
-            CommandSystem = new Game109CommandSystem(EntityEngine, InternalConfig, _slotGame);
+            CommandSystem = new CommandSystem(EntityEngine, InternalConfig, _slotGame);
             CommandSystem.Register();
         }
     }

@@ -39,15 +39,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         public virtual AbstractAction GetStartSlotAction(SpinMode spinMode)
         {
-            // Respin gets a RespinAction with the respin config and withBonus set. Every other
+            // Respin gets a RespinAction with the respin config. Every other
             // mode, Regular included, gets a Game128SpinAction.
             switch (spinMode)
             {
-                case SpinMode.Regular:
+                case SpinMode.Spin:
                     return new Game128SpinAction(_reelsEngine, _gameStateMachine, _config.RegularSpinConfig,
                         _config.FreeSpinConfig, _regularSpinSoundModel, _useSounds);
                 case SpinMode.ReSpin:
-                    return new RespinAction(_container, _reelsEngine, _gameStateMachine, _config.RegularSpinConfig, _config.FreeSpinConfig, _config.ReSpinConfig, _regularSpinSoundModel, _useSounds, withBonus: true);
+                    return new RespinAction(_container, _reelsEngine, _gameStateMachine, _config.RegularSpinConfig, _config.FreeSpinConfig, _config.ReSpinConfig, _regularSpinSoundModel, _useSounds);
             }
 
             return new Game128SpinAction(_reelsEngine, _gameStateMachine, _config.RegularSpinConfig,

@@ -211,7 +211,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     node.RemoveAllChildren();    
                 }
                 _perkCollection = GetPerkProgress();
-                node.AddChild(Game130HelperComponent.LoadPerk(_slotContentManagerProvider, "perk_" + _perkCollection));
+                node.AddChild(Game130HelperComponent.LoadPerk(_slotContentManagerProvider, "perk_" + _perkCollection, "slot/machine.zip"));
             }
             else
             {
@@ -260,7 +260,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             var scene = _container.GetService<ISlotGame>().GameNode;
             var contentManagerProvider = _container.GetService<ISlotContentManagerProvider>();
-            var parentScene = contentManagerProvider.LoadNodeFromContentManagerByAspect<Node>(
+            var parentScene = contentManagerProvider.LoadNodeFromContentManagerByAspect(
                 contentManagerProvider.GetSlotContentManager(), "feature.scene");
             if (parentScene != null)
             {

@@ -453,7 +453,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				actions.Add(new FuncIntervalAction(() =>
 				{
 					var spinController = Container.GetService<SpinViewController>();
-					spinController.StopClicked();
+					spinController.SpinButtonClicked();
 				}));
 
 				actions.Add(new ConditionAction(() => _hudCordinator.IsAvailable && (!CurrentResponse.IsFreeSpins || CurrentResponse.FreeSpinsInfo.Event == "finished")));
@@ -484,7 +484,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				actions.Add(new FuncIntervalAction(() =>
 				{
 					var spinController = Container.GetService<SpinViewController>();
-					spinController.StopClicked();
+					spinController.SpinButtonClicked();
 				}));
 
 				actions.Add(new ConditionAction(() => _hudCordinator.IsAvailable && (!CurrentResponse.IsFreeSpins || CurrentResponse.FreeSpinsInfo.Event == "finished")));

@@ -27,7 +27,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 foreach (var abstractState in exclusiveState.Children)
                 {
-                    if(abstractState.Status == Pulse.Fsm.StateStatus.Working || abstractState.Status == Pulse.Fsm.StateStatus.Starting)
+                    if(abstractState.Status == Pulse.Fsm.StateStatus.Entered || abstractState.Status == Pulse.Fsm.StateStatus.Entering)
                         return abstractState.Id;
                 }
 
@@ -166,7 +166,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// Shortens a large number with a suffix letter taken from symbols by its power of 1000.
         /// For example, value 950 with digits 3 stays below 10^3 and returns "950" with no suffix.
         /// </summary>
-        public static string Format(double value, int digits)
+        public static string Format(double value, int digits = 3)
         {
             bool endsWithPoint = true;
             bool endsWithSymbol = true;

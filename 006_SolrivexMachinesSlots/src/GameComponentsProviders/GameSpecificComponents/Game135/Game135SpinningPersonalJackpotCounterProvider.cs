@@ -45,8 +45,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _gameStateMachine.Init.Entered += OnInitialize;
             _gameStateMachine.Stopping.Exited += UpdateJackpotValuesInternalOnStop;
 
-            // Only when ypb is set does a bet change redraw the counters with zero duration.
-            if (ypb != null)
+            // Only when _jackpotConfiguredBetsController is set does a bet change redraw the counters with zero duration.
+            if (_jackpotConfiguredBetsController != null)
             {
                 _slotSession.BetIndexChanged += (userTriggered) => UpdateJackpotValuesZeroDuration();
             }

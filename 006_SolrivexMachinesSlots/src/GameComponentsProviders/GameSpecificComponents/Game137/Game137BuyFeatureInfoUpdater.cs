@@ -35,7 +35,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             // NeedRestart is passed to the StartMachine flow in extraParams; extraParams received
             // here is not used.
-            await _flowCoordinator.ExecuteFlow(new FlowDescription("StartMachine", new FlowActionDescription("StartMachine", gameId: _slotSession.GameId, extraParams: new Dictionary<string, object>()
+            await _flowCoordinator.ExecuteFlow(new FlowDescription("StartMachine", new FlowActionDescription("StartMachine", null, _slotSession.GameId, new Dictionary<string, object>()
             {
                 {"NeedRestart", true}
             })));

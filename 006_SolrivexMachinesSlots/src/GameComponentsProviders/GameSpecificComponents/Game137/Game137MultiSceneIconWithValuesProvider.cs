@@ -217,9 +217,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     seqActions.Add(new FuncIntervalAction(() =>
                     {
                         var valueDescription = new MultiSceneIconValueDescription(
-                            textName: "icon_txt",
-                            value: value,
-                            position: position);
+                            valueTextNodeId: "icon_txt",
+                            numberValue: value,
+                            positionOnReels: position);
 
                         // The "NeedUpdate" flag asks the icon rendering to re-read "IconValue".
                         // Both are set together so that the new value is drawn.
@@ -257,9 +257,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         seqActions.Add(new FuncIntervalAction(() =>
                             {
                                 var valueDescription = new MultiSceneIconValueDescription(
-                                    textName: "icon_txt",
-                                    value: value,
-                                    position: position);
+                                    valueTextNodeId: "icon_txt",
+                                    numberValue: value,
+                                    positionOnReels: position);
 
                                 entity.AddComponent("IconValue", valueDescription);
                                 entity.AddComponent("NeedUpdate", true);
@@ -362,9 +362,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         seqActions.Add(new FuncIntervalAction(() =>
                         {
                             var valueDescription = new MultiSceneIconValueDescription(
-                                textName: "icon_txt",
-                                value: value,
-                                position: position);
+                                valueTextNodeId: "icon_txt",
+                                numberValue: value,
+                                positionOnReels: position);
 
                             entity.AddComponent("IconValue", valueDescription);
                             entity.AddComponent("NeedUpdate", true);
@@ -422,9 +422,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             _reelsEngine.SwitchIconToState(newEntity, "default");
 
                             var valueDescription = new MultiSceneIconValueDescription(
-                                textName: "icon_txt",
-                                value: value,
-                                position: position);
+                                valueTextNodeId: "icon_txt",
+                                numberValue: value,
+                                positionOnReels: position);
 
                             entity.AddComponent("IconValue", valueDescription);
                             entity.AddComponent("NeedUpdate", true);
@@ -459,9 +459,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         seqActions.Add(new FuncIntervalAction(() =>
                         {
                             var valueDescription = new MultiSceneIconValueDescription(
-                                textName: "icon_txt",
-                                value: value,
-                                position: position);
+                                valueTextNodeId: "icon_txt",
+                                numberValue: value,
+                                positionOnReels: position);
 
                             entity.AddComponent("IconValue", valueDescription);
                             entity.AddComponent("NeedUpdate", true);
@@ -545,9 +545,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     seqActions.Add(new FuncIntervalAction(() =>
                     {
                         var valueDescription = new MultiSceneIconValueDescription(
-                            textName: "icon_txt",
-                            value: value,
-                            position: position);
+                            valueTextNodeId: "icon_txt",
+                            numberValue: value,
+                            positionOnReels: position);
 
                         entity.AddComponent("IconValue", valueDescription);
                         entity.AddComponent("NeedUpdate", true);
@@ -593,9 +593,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             _reelsEngine.SwitchIconToState(newEntity, "default");
 
                             var valueDescription = new MultiSceneIconValueDescription(
-                                textName: "icon_txt",
-                                value: value,
-                                position: position);
+                                valueTextNodeId: "icon_txt",
+                                numberValue: value,
+                                positionOnReels: position);
 
                             entity.AddComponent("IconValue", valueDescription);
                             entity.AddComponent("NeedUpdate", true);
@@ -629,9 +629,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             var texts = iconNode.FindAllById<BitmapTextNode>("icon_txt");
                             
                             var valueDescription = new MultiSceneIconValueDescription(
-                                textName: "icon_txt",
-                                value: value,
-                                position: position);
+                                valueTextNodeId: "icon_txt",
+                                numberValue: value,
+                                positionOnReels: position);
 
                             entity.AddComponent("IconValue", valueDescription);
                             entity.AddComponent("NeedUpdate", true);
@@ -662,34 +662,34 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 case 14:
                     return new MultiSceneIconValueDescription(
-                        textName: "icon_txt",
-                        value: _rand.Next(5,10),
-                        position: pos);
+                        valueTextNodeId: "icon_txt",
+                        numberValue: _rand.Next(5,10),
+                        positionOnReels: pos);
                 case 13:
                     return new MultiSceneIconValueDescription(
-                        textName: "icon_txt",
-                        value: _rand.Next(1,10) * bet,
-                        position: pos);
+                        valueTextNodeId: "icon_txt",
+                        numberValue: _rand.Next(1,10) * bet,
+                        positionOnReels: pos);
                 case 15:
                     return new MultiSceneIconValueDescription(
-                        textName: "icon_txt",
-                        value: _rand.Next(1,10) * bet,
-                        position: pos);
+                        valueTextNodeId: "icon_txt",
+                        numberValue: _rand.Next(1,10) * bet,
+                        positionOnReels: pos);
                 case 16:
                     return new MultiSceneIconValueDescription(
-                        textName: "icon_txt",
-                        value: _rand.Next(1,10) * bet,
-                        position: pos);
+                        valueTextNodeId: "icon_txt",
+                        numberValue: _rand.Next(1,10) * bet,
+                        positionOnReels: pos);
                 case 17:
                     return new MultiSceneIconValueDescription(
-                            textName: "icon_txt",
-                            value: _rand.Next(2,5),
-                            position: pos);
+                            valueTextNodeId: "icon_txt",
+                            numberValue: _rand.Next(2,5),
+                            positionOnReels: pos);
                 case 18:
                     return new MultiSceneIconValueDescription(
-                            textName: "icon_txt",
-                            value: _rand.Next(2,5),
-                            position: pos);
+                            valueTextNodeId: "icon_txt",
+                            numberValue: _rand.Next(2,5),
+                            positionOnReels: pos);
             }
 
             return null;
@@ -720,9 +720,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     _valueDescriptions.Remove(position);
                 }
                 _valueDescriptions.Add(position, new MultiSceneIconValueDescription(
-                    textName: "icon_txt",
-                    value: shortPayGroup.TotalJackPotWin,
-                    position: position));
+                    valueTextNodeId: "icon_txt",
+                    numberValue: shortPayGroup.TotalJackPotWin,
+                    positionOnReels: position));
             }
         }
     }

@@ -43,7 +43,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private SlotSession _slotSession;
         protected readonly MultiSceneReelsEngine _reelsEngine;
         private IMultiSceneIconResourceProvider _iconResourceProvider;
-        protected Common.ITotalWinController _totalWinController;
+        protected ITotalWinController _totalWinController;
         private Random _rnd;
         private Game139TotalBetController _totalBetController;
         private TaskCompletionSource<object> _task;
@@ -61,7 +61,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private Node RespinNode => _respinNode ?? (_respinNode = _root.FindById("respin"));
         private Node jackpot_bonus => _jackpot_bonus ?? (_jackpot_bonus = _root.FindById("quest_panel"));
         private Node prize => _prize ?? (_prize = _root.FindById("prize"));
-        protected Common.ITotalWinController TotalWinController => _totalWinController ?? (_totalWinController = _container.GetService<ITotalWinControllerProvider>().Controller);
+        protected ITotalWinController TotalWinController => _totalWinController ?? (_totalWinController = _container.GetService<ITotalWinControllerProvider>().Controller);
         protected Game139TotalBetController TotalBetController => _totalBetController ?? (_totalBetController = _container.GetService<ITotalBetControllerProvider>().Controller as Game139TotalBetController);
 
         public Game139RespinController(ServiceContainer container) : base(container)

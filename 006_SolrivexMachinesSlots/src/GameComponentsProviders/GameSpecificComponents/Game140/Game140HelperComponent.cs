@@ -172,7 +172,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             return result;
         }
 
-        public static string FormatCoinsOnIcon(double textValue, int digits = 3)
+        public static string FormatCoinsOnIcon(this double textValue, int digits = 3)
         {
             string value = Format(textValue, digits);
             return value;

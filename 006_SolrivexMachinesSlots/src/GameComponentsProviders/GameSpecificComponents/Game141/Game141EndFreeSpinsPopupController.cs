@@ -107,7 +107,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             View.SetWinNode(totalWin > 0);
             // Rebuy starts off and is switched on only after every check below passes and the
             // product is cached.
-            View.SetRebuyState(false);
+            View.SetRebuyState(false, null);
 
             if (currentResponse.FreeSpinReBuyInfo != null)
             {

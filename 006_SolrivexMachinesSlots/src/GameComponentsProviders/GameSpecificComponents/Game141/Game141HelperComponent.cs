@@ -76,12 +76,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			}
 		}
 
-		public static void AddIconToEntity(ISlotGameEngine reelsEngine, IMultiSceneIconResourceProvider resourceProvider, Entity entity)
+		public static void AddIconToEntity(this ISlotGameEngine reelsEngine, IMultiSceneIconResourceProvider resourceProvider, Entity entity)
 		{
 			AddIconToEntity(reelsEngine.EntityEngine, resourceProvider, entity);
 		}
 
-		public static void ReplaceEntityId(ISlotGameEngine reelsEngine, IMultiSceneIconResourceProvider resourceProvider, Entity entity, int drawId)
+		public static void ReplaceEntityId(this ISlotGameEngine reelsEngine, IMultiSceneIconResourceProvider resourceProvider, Entity entity, int drawId)
 		{
 			try
 			{

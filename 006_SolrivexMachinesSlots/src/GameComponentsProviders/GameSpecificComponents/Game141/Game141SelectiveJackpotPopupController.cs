@@ -110,7 +110,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			// only once _popupClosed is true again.
 			_gameStateMachine.ShortWinLines.EnterAction = new SequenceAction(new[] {
 				_gameStateMachine.ShortWinLines.EnterAction,
-				new SequenceAction(new[] {
+				new SequenceAction(new AbstractAction[] {
 				new ConditionAction(() => _popupClosed),
 				new LazyAction(() => OnStop()),
 				})
@@ -345,7 +345,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			// moving to the next group.
 			if (symbol == null || symbol.Positions == null || symbol.Positions.Count == 0 || symbol.Positions.Count < 5)
 			{
-				return new SequenceAction(new[] {
+				return new SequenceAction(new AbstractAction[] {
 				new FuncIntervalAction(() => {
 					ShowSecondPopup();
 				},true),

@@ -32,11 +32,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Reels that already played an anticipation in this spin; a second hit on such a reel
             // may use "anticipation2". Cleared once the stop sequence finishes.
             List<int> reelWithStb = new List<int>();
-            ((ReelEngine.Machine.States.SpinEndState) _gameStateMachine.Stopping).EnterAction = new SequenceAction(((ReelEngine.Machine.States.SpinEndState) _gameStateMachine.Stopping).EnterAction,
+            _gameStateMachine.Stopping.EnterAction = new SequenceAction(_gameStateMachine.Stopping.EnterAction,
                 new ConditionAction(() => AnimationCounter == 0));
-            ((ReelEngine.Machine.States.SpinEndState) _gameStateMachine.Stopping).EnterAction = new SequenceAction(((ReelEngine.Machine.States.SpinEndState) _gameStateMachine.Stopping).EnterAction,
+            _gameStateMachine.Stopping.EnterAction = new SequenceAction(_gameStateMachine.Stopping.EnterAction,
                 new FuncIntervalAction(() => reelWithStb.Clear()));
-            ((ReelEngine.Machine.States.SpinEndState) _gameStateMachine.ImmediatelyStop).EnterAction = new SequenceAction(((ReelEngine.Machine.States.SpinEndState) _gameStateMachine.ImmediatelyStop).EnterAction,
+            _gameStateMachine.ImmediatelyStop.EnterAction = new SequenceAction(_gameStateMachine.ImmediatelyStop.EnterAction,
                 new ConditionAction(() => AnimationCounter == 0));
 
             _reelsEngine.ReelDirectionChanged += reel =>

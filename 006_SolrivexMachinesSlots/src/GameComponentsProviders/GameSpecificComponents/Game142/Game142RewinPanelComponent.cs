@@ -133,7 +133,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 for (int i = 0; i < _reelEngine.InternalConfig.ReelCount; i++)
                 {
-                    for (int line = 0 - _reelEngine.InternalConfig.AdditionalUpLines; line < _reelEngine.InternalConfig.LineCount - (int)_reelEngine.InternalConfig.AdditionalUpLines; line++)
+                    for (int line = 0 - (int)_reelEngine.InternalConfig.AdditionalUpLines; line < _reelEngine.InternalConfig.LineCount - (int)_reelEngine.InternalConfig.AdditionalUpLines; line++)
                     {
                         var iconOnLine = _reelEngine.GetReelStopedEntities(i, line, false);
 

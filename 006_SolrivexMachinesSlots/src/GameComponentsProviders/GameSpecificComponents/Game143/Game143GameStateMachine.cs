@@ -6,6 +6,7 @@ using ReelEngine.GameStateMachine;
 using ReelEngine.GameStateMachine.Transitions;
 using ReelEngine.GameStateMachine.Transitions.Infra;
 using ReelEngine.NetAPI;
+using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game143.Overrides;
 
 
 

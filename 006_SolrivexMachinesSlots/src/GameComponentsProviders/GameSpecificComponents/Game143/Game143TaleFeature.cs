@@ -73,7 +73,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // which start at negative indexes.
                 for (int current_line = -(int) _reelEngine.InternalConfig.AdditionalUpLines; current_line < (int) _reelEngine.InternalConfig.LineCount - _reelEngine.InternalConfig.AdditionalUpLines; current_line++)
                 {
-                    var entities = _reelEngine.GetReelStopedEntities(reel, current_line, addIfDisabled: false);
+                    var entities = _reelEngine.GetReelStopedEntities(reel, current_line);
 
                     foreach (var e in entities)
                     {
@@ -98,7 +98,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     if (line >= 0 && line < _reelEngine.ReelConfig.LineCount)
                         continue;
 
-                    var entities = _reelEngine.GetReelStopedEntities(reel, line, addIfDisabled: false);
+                    var entities = _reelEngine.GetReelStopedEntities(reel, line);
 
                     foreach (var entity in entities)
                     {

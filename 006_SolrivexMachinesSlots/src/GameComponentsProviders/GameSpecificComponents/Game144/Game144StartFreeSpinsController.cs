@@ -42,7 +42,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private readonly bool _useViewUpdater;
         
         public Game144StartFreeSpinsController(Game144StartFreeSpinsPopupView popupView, ServiceContainer container, bool stopBackgroundSoundOnStart, bool stopBackgroundSoundOnAdd, bool useFreespinMode, bool useViewUpdater = false)
-            : base(popupView, container, useAutoPlayStateMachineListener : false)
+            : base(popupView, container)
         {
             StateMachineListener = new Game144StartFreeSpinsPopupMachineListener(container, this);
             _useFreespinMode = useFreespinMode;

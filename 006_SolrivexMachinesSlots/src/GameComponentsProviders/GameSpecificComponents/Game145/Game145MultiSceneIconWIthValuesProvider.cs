@@ -29,7 +29,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Subscribed to Init entering so restored prize symbols show their values before the
             // first spin.
             _gameStateMachine.Init.Entering += AddInitValuesToIcons;
-            _reelsEngine = (ReelsEngine as MultiSceneReelsEngineV2);
+            _reelsEngine = (ReelEngine as MultiSceneReelsEngineV2);
             _iconSoundModel = container.GetService<IIconsSoundModelProvider>().IconsSoundModel;
             _reelsSoundModel = container.GetService<IReelSoundModelProvider>().RegularSpinsSoundModel;
         }

@@ -442,7 +442,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             new Vector2D(_reelEngine.InternalConfig.SymbolSizeByReel[reel].X *
                                          0.5f,
                                 _reelEngine.InternalConfig.SymbolSizeByReel[reel].Y *
-                                0.5f));
+                                0.5f), 0, false);
                         actions.Add(new FuncIntervalAction(() =>
                         {
                             _reelEngine.StartAnimation(frozenEntity, "collect");
@@ -853,7 +853,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         {
                             if (freeReels.Count > 1)
                             {
-                                freeReels.Randomize();
+                                freeReels.Shuffle();
                                 focusReel = freeReels.FirstOrDefault();
                             }
                             else
@@ -1223,7 +1223,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 new Vector2D(_reelEngine.InternalConfig.SymbolSizeByReel[reelIndex].X *
                                              0.5f,
                                     _reelEngine.InternalConfig.SymbolSizeByReel[reelIndex].Y *
-                                    0.5f));
+                                    0.5f), 0, false);
                             actions.Add(new FuncIntervalAction(() =>
                             {
                                 _reelEngine.StartAnimation(frozenEntity, "respin_collect");

@@ -152,7 +152,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 if (BonusGame.BonusResponse?.FreeSpinsInfo?.CurrentFreeSpinsGroup?.BetCalculation == "AVERAGE")
                 {
-                    _slotSession.CurrentBet.CalculationType = BetCalculationType.Average;
+                    _slotSession.CurrentBet.CalculationType = BetCalculationType.AVERAGE;
                 }
                 
                 for (int i = 0; i < _reelEngine.InternalConfig.ReelCount; i++)

@@ -60,7 +60,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             Task delayTask = null;
 
-            if (bonusResponse.type != BonusGamesName.MapBonusGame.ToString())
+            if (bonusResponse.type != "MapBonusGame")
             {
                 delayTask = Task.WhenAll(ScatterGameProvider.PlayBonuses(), ScatterGameProvider.WaitActivator());
             }

@@ -18,7 +18,7 @@ using Pulse.Actions.Interval;
 using Pulse.Scene;
 using Pulse.Entities;
 using ReelEngine.DefaultGame.GameComponents;
-using ReelEngine.GameComponents.MultiSceneReelsEngineV2;
+using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;

@@ -24,7 +24,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using reelengine.pcl.src.GameComponentsProviders;
     using SlotGameExtensions;
     using Slots.Common;
-    using GameComponentsProviders.ExtendedComponents.StateMachineTransition;
+    using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents;
     using ReelEngine.GameComponentsProviders;
     using TotalWin;
     using SpinningPersonalJackpotCounterProvider =

@@ -16,7 +16,7 @@ using Pulse;
 using Pulse.Components;
 using Pulse.Entities;
 using Pulse.Fsm;
-using Pulse.Game;
+using Pulse;
 using Pulse.Scene;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine;

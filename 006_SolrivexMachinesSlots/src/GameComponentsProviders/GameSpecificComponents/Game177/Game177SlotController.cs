@@ -8,7 +8,7 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Audio;
 using Pulse.Fsm;
-using Pulse.Game.Actions;
+using Pulse.Actions;
 using Pulse.Scene;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.Actions.Infra;

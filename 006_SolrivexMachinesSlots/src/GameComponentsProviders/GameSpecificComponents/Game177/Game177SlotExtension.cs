@@ -9,7 +9,7 @@ using Pulse;
 using Pulse.Actions;
 using Pulse.Audio;
 using Pulse.Fsm;
-using Pulse.Game.Actions;
+using Pulse.Actions;
 using Pulse.Scene;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;

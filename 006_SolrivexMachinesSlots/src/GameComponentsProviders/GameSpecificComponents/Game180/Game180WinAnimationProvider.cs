@@ -22,7 +22,7 @@ using Pulse.Entities;
 using Index = Pulse.Entities.Index;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Tweeners;
+using static Pulse.Tweeners;
 using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
@@ -30,7 +30,6 @@ using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
-using static Pulse.Tweeners;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game180
 {

@@ -14,7 +14,7 @@ using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using reelengine.pcl;
-using reelengine.pcl.ISlotGame;
+using reelengine.pcl;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.Actions.Infra;

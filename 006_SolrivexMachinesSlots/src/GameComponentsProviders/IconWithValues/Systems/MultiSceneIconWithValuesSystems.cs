@@ -10,7 +10,6 @@ using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.EntityComponents;
 using ReelEngine.GameComponents;
-using IEvent = Pulse.Events.IEvent;
 using Solrivex.Common.Util;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems

@@ -1,5 +1,6 @@
 using System.Threading.Tasks;
 using Solrivex.Common.Services;
+using Solrivex.Features.TurboWins;
 using Solrivex.Network.Api.Slots.Dto;
 
 namespace Solrivex.Machines.TurboWins
@@ -20,19 +21,19 @@ namespace Solrivex.Machines.TurboWins
         public override Task OnModularSpin<T>(SpinRequest request, ModularSpinResultResponse<T> result)
         {
             // The holder is updated before the base handler's task is returned.
-            _turboWinHolder.UpdateTurboWinInfo(result.TurboWinsBooster);
+            _turboWinHolder.UpdateTurboWinInfo(result.TurboWinsBoosterQueue?.Booster);
             return base.OnModularSpin(request, result);
         }
 
         public override Task OnSpin<T>(SpinRequest request, SpinResultResponse<T> result)
         {
-            _turboWinHolder.UpdateTurboWinInfo(result.TurboWinsBooster);
+            _turboWinHolder.UpdateTurboWinInfo(result.TurboWinsBoosterQueue?.Booster);
             return base.OnSpin(request, result);
         }
         
         public override Task OnTutorialSpin<T>(SpinRequest request, SpinResultResponse<T> result)
         {
-            _turboWinHolder.UpdateTurboWinInfo(result.TurboWinsBooster);
+            _turboWinHolder.UpdateTurboWinInfo(result.TurboWinsBoosterQueue?.Booster);
             return base.OnTutorialSpin(request, result);
         }
     }

@@ -9,8 +9,11 @@ using Solrivex.Common.Services;
 using Solrivex.Common.Util;
 using Solrivex.Features.Shop;
 using Solrivex.Features.Shop.UI;
+using Solrivex.Features.TurboWins;
+using Solrivex.Features.TurboWins.Actions;
 using Solrivex.Machines.TurboWins.Tooltips;
 using Solrivex.Network.Api;
+using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.Slots.Dto;
 using Solrivex.Shared.Utils;
 using Pulse;
@@ -60,7 +63,7 @@ namespace Solrivex.Machines.TurboWins
         {
             base.OnInitialize();
             SetupEventHandler(act => View.BoostBtnClicked += act, act => View.BoostBtnClicked -= act, OnBoostBtnClicked);
-            SetupEventHandler<TimedValue<TurboWinsBoosterResponse>>(act => _turboWinHolder.TurboWinsBoosterStateChanged += act,
+            SetupEventHandler<TimedValue<TurboWinsBoosterAggregateResponse>>(act => _turboWinHolder.TurboWinsBoosterStateChanged += act,
                 act => _turboWinHolder.TurboWinsBoosterStateChanged -= act, UpdateViewState);
             // Uses 500 ms when the client property is absent.
             var animationDuration = _clientProperties.Get("features.turboWin.animationDuration", 500);
@@ -71,7 +74,7 @@ namespace Solrivex.Machines.TurboWins
             if (UpdateVisibility())
             {
                 // A null sum counts as no win and selects the no_win text state.
-                var sumOfPreviousTurboWins = _turboWinHolder.TurboWinInfo.Value.SumOfPreviousTurboWins ?? 0.0;
+                var sumOfPreviousTurboWins = _turboWinHolder.TurboWinInfo.Value.Booster.SumOfPreviousTurboWins ?? 0.0;
                 View.WinTxt.Text = NumberFormatter.Format(sumOfPreviousTurboWins);
                 if (sumOfPreviousTurboWins > 0)
                     View.WinTxtStates_win();
@@ -131,7 +134,7 @@ namespace Solrivex.Machines.TurboWins
         /// </summary>
         private bool UpdateVisibility()
         {
-            var turboWinBoosterResponse = _turboWinHolder.TurboWinInfo.Value;
+            var turboWinBoosterResponse = _turboWinHolder.TurboWinInfo.Value?.Booster;
             if (turboWinBoosterResponse != null &&
                 (turboWinBoosterResponse.State == TurboWinState.Active.GetDescription()
                  || turboWinBoosterResponse.State == TurboWinState.Finished.GetDescription()))
@@ -146,15 +149,15 @@ namespace Solrivex.Machines.TurboWins
             }
         }
 
-        private async Task UpdateViewState(TimedValue<TurboWinsBoosterResponse> turboWinInfoResponse)
+        private async Task UpdateViewState(TimedValue<TurboWinsBoosterAggregateResponse> turboWinInfoResponse)
         {
             if (!UpdateVisibility() || _timerEndPopupShowing)
                 return;
 
-            var turboWinInfo = turboWinInfoResponse.Value;
+            var turboWinInfo = turboWinInfoResponse.Value.Booster;
             if (turboWinInfo.State == TurboWinState.Active.GetDescription())
             {
-                var leftTime = turboWinInfoResponse.GetLeftTime();
+                var leftTime = turboWinInfoResponse.Time.AddMilliseconds(turboWinInfo.TimeToEndMs.GetValueOrDefault()) - System.DateTime.UtcNow;
                 // Negative time means the countdown has ended. Exactly zero still counts as
                 // running and shows 00:00:00.
                 if (leftTime.TotalSeconds >= 0)
@@ -211,12 +214,12 @@ namespace Solrivex.Machines.TurboWins
         {
             // Animates only once a positive sum exists. With a null or zero sum the panel text is
             // left unchanged.
-            if (_turboWinHolder.TurboWinInfo?.Value != null && _turboWinHolder.TurboWinInfo?.Value.SumOfPreviousTurboWins > 0)
+            if (_turboWinHolder.TurboWinInfo?.Value?.Booster != null && _turboWinHolder.TurboWinInfo?.Value.Booster.SumOfPreviousTurboWins > 0)
             {
                 // The part of the win due to the multiplier. For example, totalWin 300 with
                 // Multiplier 3 gives 300 - 100 = 200. A null multiplier counts as 1 and adds 0.
-                var balanceAddition = totalWin - totalWin / (_turboWinHolder.TurboWinInfo.Value.Multiplier ?? 1.0);
-                View.UpdateBalance(balanceAddition, (_turboWinHolder.TurboWinInfo.Value.SumOfPreviousTurboWins ?? 0.0));
+                var balanceAddition = totalWin - totalWin / (_turboWinHolder.TurboWinInfo.Value.Booster.Multiplier ?? 1.0);
+                View.UpdateBalance(balanceAddition, (_turboWinHolder.TurboWinInfo.Value.Booster.SumOfPreviousTurboWins ?? 0.0));
             }
             return;
         }

@@ -59,9 +59,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				internalJackpotsSpecGroup = _gameStateMachine.PreviousResponse.AdditionalData as InternalJackpotsSpecGroup;
 			}
 
-			// The Any(x => false) check is always false, so this branch depends only on ypb and
+			// The Any(x => false) check is always false, so this branch depends only on _jackpotConfiguredBetsController and
 			// CurrentJackpots being non-null.
-			if (ypb != null && ypb.CurrentJackpots != null && !ypb.CurrentJackpots.Any(x => false))
+			if (_jackpotConfiguredBetsController != null && _jackpotConfiguredBetsController.CurrentJackpots != null && !_jackpotConfiguredBetsController.CurrentJackpots.Any(x => false))
 			{
 				var list = new List<double>();
 				for (int i = 0; i < internalJackpotsSpecGroup.JackPotValues.Count; i++)
@@ -69,7 +69,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					// Each displayed value is the server value plus the personal part at the same
 					// index. Server values of 10 and 20 with personal parts of 1 and 2 give 11, 22
 					// and a total of 33.
-					list.Add(internalJackpotsSpecGroup.JackPotValues[i] + (double)ypb.CurrentJackpots[i]);
+					list.Add(internalJackpotsSpecGroup.JackPotValues[i] + (double)_jackpotConfiguredBetsController.CurrentJackpots[i]);
 				}
 				list.Add(list.Sum(arg => arg));
 
@@ -94,7 +94,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				internalJackpotsSpecGroup = _gameStateMachine.PreviousResponse.AdditionalData as InternalJackpotsSpecGroup;
 			}
 
-			if (ypb != null && ypb.CurrentJackpots != null && !ypb.CurrentJackpots.Any(x => false))
+			if (_jackpotConfiguredBetsController != null && _jackpotConfiguredBetsController.CurrentJackpots != null && !_jackpotConfiguredBetsController.CurrentJackpots.Any(x => false))
 			{
 				var list = new List<double>();
 				if (internalJackpotsSpecGroup.JackPotInitialValues != null &&
@@ -119,11 +119,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					{
 						if (jackPotWinEntry != null && jackPotWinEntry.SymbolId != i)
 						{
-							list.Add(internalJackpotsSpecGroup.JackPotValues[i] + (double)ypb.CurrentJackpots[i]);
+							list.Add(internalJackpotsSpecGroup.JackPotValues[i] + (double)_jackpotConfiguredBetsController.CurrentJackpots[i]);
 						}
 						else if (jackPotWinEntry != null && jackPotWinEntry.SymbolId == i)
 						{
-							list.Add(internalJackpotsSpecGroup.JackPotInitialValues[i] + ypb.CurrentJackpots[i]);
+							list.Add(internalJackpotsSpecGroup.JackPotInitialValues[i] + _jackpotConfiguredBetsController.CurrentJackpots[i]);
 							if ((_gameStateMachine.CurrentResponse.AdditionalData as InternalJackpotsSpecGroup) == null)
 							{
 								if (_gameStateMachine.PreviousResponse.AdditionalData is InternalJackpotsSpecGroup)
@@ -134,7 +134,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						}
 						else
 						{
-							list.Add(internalJackpotsSpecGroup.JackPotInitialValues[i] + ypb.CurrentJackpots[i]);
+							list.Add(internalJackpotsSpecGroup.JackPotInitialValues[i] + _jackpotConfiguredBetsController.CurrentJackpots[i]);
 						}
 					}
 					// The sum is appended here and again after the if/else, so this path ends with
@@ -145,7 +145,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				{
 					for (int i = 0; i < internalJackpotsSpecGroup.JackPotValues.Count; i++)
 					{
-						list.Add(internalJackpotsSpecGroup.JackPotValues[i] + (double)ypb.CurrentJackpots[i]);
+						list.Add(internalJackpotsSpecGroup.JackPotValues[i] + (double)_jackpotConfiguredBetsController.CurrentJackpots[i]);
 					}
 				}
 				list.Add(list.Sum(arg => arg));

@@ -11,7 +11,8 @@ using Pulse.Fsm;
 using reelengine.pcl;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.GameComponents;
-using Game = reelengine.pcl.Game;
+using Game = Pulse.Game;
+using System;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game140.Panel
 {

@@ -64,7 +64,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     delayCounter += 1;
                     var pos = ((ReelsEngine) reelEngine).GetPosition(reel, i);
                     sequences.Add(new EmptyIntervalAction((delayCounter) * 125));
-                    sequences.Add(CreateHoverTransformationIcon(pos, drawId, text, delayed: "transform", border: true, transform: true));
+                    sequences.Add(CreateHoverTransformationIcon(pos, drawId, text, defaultTransfromedState: "transform", animatedUnderTransform: true, animatedResultIcon: true));
                     parallels.Add(new SequenceAction(sequences));
                 }
             }

@@ -365,7 +365,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     var endPosition = this.GetDestinationMovingScenePosition(targetControl);
 
-                    var iconToMachineCollection = CollectFromIconToMachineHolder(iconPosition, endPosition, 0, false, false, "feature.scene", "icon_txt", "anim", MakeIconRegister: true, IsIcon: true);
+                    var iconToMachineCollection = CollectFromIconToMachineHolder(iconPosition, endPosition, 0, false, false, "feature.scene", "icon_txt", "anim");
 
                     actions.Add(new FuncIntervalAction(() => { _reelEngine.StartAnimation(entity, "win"); }));
                     actions.Add(iconToMachineCollection.Item1);

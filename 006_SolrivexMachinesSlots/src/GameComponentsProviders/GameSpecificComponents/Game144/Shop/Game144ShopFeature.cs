@@ -37,6 +37,8 @@ using reelengine.pcl.src.GameComponents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game144.Shop
 {
+    using BonusResult = ReelEngine.NetAPI.BonusResult;
+    using BonusRound = ReelEngine.NetAPI.BonusRound;
     using FreeSpinsGroup = ReelEngine.NetAPI.FreeSpinsGroup;
     using FreeSpinsInfo = ReelEngine.NetAPI.FreeSpinsInfo;
     internal class Game144ShopFeature

@@ -35,7 +35,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _reelSound = container.GetService<ReelEngine.GameComponentsProviders.IReelSoundModelProvider>().RegularSpinsSoundModel;
             _topPanel = container.GetService<IGame147TopPanel>();
 
-            var resource = container.GetService<ReelEngine.GameComponentsProviders.IGameResourcesProvider>() as Machines.Slots.GameComponentsProviders.SolrivexGameResourcesProvider;
+            var resource = container.GetService<ReelEngine.GameComponentsProviders.IGameResourcesProvider>() as SolrivexGameResourcesProvider;
             _winHolder = resource?.Footer?.FindById("TotalWinHolder");
         }
 
@@ -91,7 +91,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // the tile's centre instead of its corner.
                 var destination = GetDestinationMovingScenePosition(letterNode) + new Vector2(letterCenter.BoundingRect.Width / 2f, letterCenter.BoundingRect.Height / 2f);
 
-                var (flyAction, fadeOutAction) = CollectFromIconToMachineHolder(pos, destination,0,true, false,"feature_letter.scene", "word_txt", "anim", letter.ToString(),stopSound:true, resetSound:true);
+                var (flyAction, fadeOutAction) = CollectFromIconToMachineHolder(pos, destination,0,true, false,"feature_letter.scene", "word_txt", "anim", letter.ToString());
                 actions.Add(new SequenceAction(flyAction,fadeOutAction));
 
             }

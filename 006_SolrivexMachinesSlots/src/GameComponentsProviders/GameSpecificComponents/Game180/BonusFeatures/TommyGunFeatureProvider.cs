@@ -10,12 +10,11 @@ using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Components;
 using Pulse.Scene;
-using Pulse.Tweeners;
+using static Pulse.Tweeners;
 using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponents;
 using ReelEngine.NetAPI;
 using reelengine.pcl.src.GameComponents;
-using static Pulse.Tweeners;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game180.BonusFeatures
 {

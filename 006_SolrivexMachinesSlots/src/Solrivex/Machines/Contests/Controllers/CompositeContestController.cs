@@ -307,7 +307,7 @@ namespace Solrivex.Machines.Contests.Controllers
                 {
                     // A contest is finished only when the time left is below zero. With exactly
                     // zero seconds left it is still updated.
-                    var finished = ContestView.GetLeftTime(contestInfo, tracker.GetOpponentsAndPrize()).TotalSeconds < 0;
+                    var finished = ContestView.GetLeftTime(contestInfo, tracker.GetOpponentsAndPrize(ContestManager.Range)).TotalSeconds < 0;
                     if (finished)
                     {
                         FinishContest(contestInfo);

@@ -287,7 +287,7 @@ namespace Solrivex.Machines.Contests.Controllers
 
             View.SetPrizeFormatting(contestInfo.Info.IsUsd());
 
-            var opponentsAndPrize = tracker.GetOpponentsAndPrize();
+            var opponentsAndPrize = tracker.GetOpponentsAndPrize(ContestManager.Range);
             View.UpdateCurrentContest(contestInfo, opponentsAndPrize);
             // Without opponent data, show totals from the contest info, at most one winner, and no
             // user rows.

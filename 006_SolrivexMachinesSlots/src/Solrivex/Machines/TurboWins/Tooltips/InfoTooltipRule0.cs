@@ -1,4 +1,5 @@
 using Solrivex.Common.Util;
+using Solrivex.Features.TurboWins;
 using Solrivex.Shared.Utils;
 
 namespace Solrivex.Machines.TurboWins.Tooltips
@@ -22,10 +23,10 @@ namespace Solrivex.Machines.TurboWins.Tooltips
 
         public bool TryApplyRule()
         {
-            var turboWinInfo = _turboWinHolder.TurboWinInfo.Value;
+            var turboWinInfo = _turboWinHolder.TurboWinInfo.Value?.Booster;
             if (turboWinInfo != null && turboWinInfo.State == TurboWinState.Active.GetDescription())
             {
-                var leftTime = _turboWinHolder.TurboWinInfo.GetLeftTime();
+                var leftTime = _turboWinHolder.TurboWinInfo.Time.AddMilliseconds(turboWinInfo.TimeToEndMs.GetValueOrDefault()) - System.DateTime.UtcNow;
                 // For example, with a 3600 s duration, 1799 s left fires and 1800 s does not. A
                 // null or zero DurationSeconds makes the ratio infinite or NaN, and the rule never
                 // fires.

@@ -1,4 +1,5 @@
 using Solrivex.Common.Util;
+using Solrivex.Features.TurboWins;
 using Solrivex.Shared.Utils;
 
 namespace Solrivex.Machines.TurboWins.Tooltips
@@ -27,10 +28,10 @@ namespace Solrivex.Machines.TurboWins.Tooltips
         }
         public bool TryApplyRule()
         {
-            var turboBoosterResponse = _turboWinHolder.TurboWinInfo.Value;
+            var turboBoosterResponse = _turboWinHolder.TurboWinInfo.Value?.Booster;
             if (turboBoosterResponse != null && turboBoosterResponse.State == TurboWinState.Active.GetDescription())
             {
-                var leftTime = _turboWinHolder.TurboWinInfo.GetLeftTime();
+                var leftTime = _turboWinHolder.TurboWinInfo.Time.AddMilliseconds(turboBoosterResponse.TimeToEndMs.GetValueOrDefault()) - System.DateTime.UtcNow;
                 // For example, 59 s left fires and 60 s does not. Once the countdown is negative
                 // the hint never fires.
                 if (leftTime.TotalSeconds >= 0 && leftTime.TotalMinutes < 1 && !Shown)

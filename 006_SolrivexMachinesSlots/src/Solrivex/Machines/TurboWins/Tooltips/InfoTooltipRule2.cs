@@ -1,4 +1,5 @@
 using Solrivex.Common.Util;
+using Solrivex.Features.TurboWins;
 using Solrivex.Shared.Utils;
 
 namespace Solrivex.Machines.TurboWins.Tooltips
@@ -20,10 +21,10 @@ namespace Solrivex.Machines.TurboWins.Tooltips
 
         public bool TryApplyRule()
         {
-            var turboBoosterResponse = _turboWinHolder.TurboWinInfo.Value;
+            var turboBoosterResponse = _turboWinHolder.TurboWinInfo.Value?.Booster;
             if (turboBoosterResponse != null && turboBoosterResponse.State == TurboWinState.Active.GetDescription())
             {
-                var leftTime = _turboWinHolder.TurboWinInfo.GetLeftTime();
+                var leftTime = _turboWinHolder.TurboWinInfo.Time.AddMilliseconds(turboBoosterResponse.TimeToEndMs.GetValueOrDefault()) - System.DateTime.UtcNow;
                 // For example, 4:59 left fires and 5:00 does not. A negative countdown never
                 // fires.
                 if (leftTime.TotalSeconds >= 0 && leftTime.TotalMinutes < 5 && !Shown)

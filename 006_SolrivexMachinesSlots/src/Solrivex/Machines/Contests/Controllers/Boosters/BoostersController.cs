@@ -43,7 +43,7 @@ namespace Solrivex.Machines.Contests.Controllers.Boosters
         {
             // The current user is found among the opponents by user id. This returns null when the
             // data or the user is missing.
-            return tracker.GetOpponentsAndPrize()?.Value?.Opponents?.FirstOrDefault(op => op.UserId == UserInfoHolder.User.UserId);
+            return tracker.GetOpponentsAndPrize(ContestManager.Range)?.Value?.Opponents?.FirstOrDefault(op => op.UserId == UserInfoHolder.User.UserId);
         }
 
         protected override void DisplayContestTypeSpecificToasts(RunningContestInfo currentContest, ContestUserDTO myUser)
