@@ -103,12 +103,11 @@ namespace Solrivex.Machines.Slots
 
         protected override void InitComponentContainer()
         {
-            // Base registrations run first, so the modular spin, start and cheat providers below
+            // Base registrations run first, so the modular spin and cheat providers below
             // are registered after them.
             base.InitComponentContainer();
             RegisterAsReusable<ISlotPrimaryAnimationProvider>(c => new ModularSlotPrimaryAnimationProvider(c));
             RegisterAsReusable<ReelEngine.NetAPI.IResponseProvider<ReelEngine.NetAPI.ISpinResponse>>(c => new ModularSpinResponseProvider<Network.Api.Slots.Dto.BaseSpecGroupDTO, ReelEngine.NetAPI.InternalBaseSpecGroup>(c, GameParams, c.GetService<Solrivex.Common.Services.ISlotsApiService>()));
-            RegisterAsReusable<ReelEngine.NetAPI.IResponseProvider<ReelEngine.NetAPI.ISlotMachineInfo>>(c => new StartModularGameResponseProvider<Network.Api.Slots.Dto.BaseSpecGroupDTO, ReelEngine.NetAPI.InternalBaseSpecGroup>(c, GameParams, c.GetService<Solrivex.Common.Services.ISlotsApiService>()));
             RegisterAsReusable<ICheatNodeProvider>(c => new ModularSlotGameCheatNodeProvider(c));
 
             RegisterAsReusable<List<reelengine.pcl.src.GameComponents.ISlotGameModule>>(c => Modules);

@@ -89,6 +89,6 @@ public static class InterpolationHelper
         // it is offset by distance*curviness, e.g. 4*0.5 = 2 units from the midpoint.
         var point = curviness == 0 ? midpoint : PointOnNormal(midpoint, normal, distance * curviness);
 
-        Vector2D.SquaredBezieInterpolation(ref start, ref point, ref end, amount, out result);
+        result = Vector2D.SquaredBezieInterpolation(start, point, end, amount);
     }
 }

@@ -27,7 +27,7 @@ namespace Solrivex.Machines.Slots
         public override void Initialize()
         {
             var gameResourcesProvider = Container.GetService<IGameResourcesProvider>();
-            _bannerButton = gameResourcesProvider.Background.FindById<ButtonNode>("bannerBtn");
+            _bannerButton = gameResourcesProvider.SlotNode.FindById<ButtonNode>("bannerBtn");
             // Backgrounds without the node yield null. No handler is attached, and Deinitialize
             // checks the same field.
             if (_bannerButton != null)

@@ -4,7 +4,6 @@ using Solrivex.Machines;
 using System.Threading.Tasks;
 using Solrivex.Common.Services;
 using ReelEngine.Utils;
-using IViewModelFactory = Solrivex.Machines.IViewModelFactory;
 
 namespace SlotTestEngine
 {

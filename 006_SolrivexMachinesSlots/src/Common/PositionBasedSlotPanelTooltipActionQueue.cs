@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using Solrivex.Common.Services;
 using Solrivex.Features.IndicatorsPositions.Services;
 using Pulse;
 using ReelEngine.DefaultGame.GameComponentsProviders;
@@ -15,6 +16,7 @@ namespace Solrivex.Machines.Slots.Common
     public class PositionBasedSlotPanelTooltipActionQueue : GameComponentProvider
     {
         private readonly IIndicatorsPositionsManager _indicatorPositionManager;
+        private readonly bool _isHrr;
         private SlotPanelActionTooltip _currentTooltip;
         private List<SlotPanelActionTooltip> _tooltipQueue = new List<SlotPanelActionTooltip>();
         private readonly object _queueLock = new object();
@@ -27,6 +29,7 @@ namespace Solrivex.Machines.Slots.Common
 
             var lobbyFacade = container.GetService<LobbyFacade>();
             _indicatorPositionManager = lobbyFacade.Resolve<IIndicatorsPositionsManager>();
+            _isHrr = lobbyFacade.Resolve<ILobbyArenaHolder>().IsHighRollerGame(lobbyFacade.GameOperation.MachineInfo.Id);
         }
 
         /// <summary>
@@ -66,7 +69,7 @@ namespace Solrivex.Machines.Slots.Common
             {
                 // Получить первый элемент с наивысшим приоритетом
                 tooltip = _tooltipQueue.OrderBy(
-                                        t => _indicatorPositionManager.GetSlotPosition(t.Source.FeatureName))                                                    
+                                        t => _indicatorPositionManager.GetSlotPosition(t.Source.FeatureName, _isHrr))                                                    
                                        .FirstOrDefault();
 
                 // Удалить его из очереди

@@ -153,7 +153,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
         {
             var random = new Random();
             var randomIndex = random.Next(ProductsIds.Count);
-            await _paymentService.Value.Purchase(ProductsIds[randomIndex]);
+            await _paymentService.Value.Purchase(PaymentSource.PaymentPage, ProductsIds[randomIndex]);
         }
 
         public void PerformStrategy(IconActionContext context)

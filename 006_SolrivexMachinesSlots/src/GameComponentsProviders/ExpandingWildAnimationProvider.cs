@@ -167,7 +167,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                         // The stopped symbols are hidden only after the scene has been added, so
                         // the cell is not left empty for a moment.
                         actions2.Add(new FuncIntervalAction( () => entities.ForEach(_reelEngine.HideEntity), true));
-                        actions2.Add(state.EnterAction);
+                        actions2.Add((AbstractIntervalAction)state.EnterAction);
                         // The symbol sound starts together with the expansion sequence rather than
                         // after it.
                         actions.Add(new ParallelIntervalAction(new SequenceIntervalAction(actions2), new FuncIntervalAction(() => _iconSoundModel.GetIconSound(drawableAnimationIndex).Play(""), false)));

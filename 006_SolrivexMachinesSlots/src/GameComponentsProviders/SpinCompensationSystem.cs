@@ -40,7 +40,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             _gameParams = slotGame.GameParams as SlotParams;
         }
 
-        public override void OnWaitAccelerationCompletedEntered(SpinResponse currentResponse, SpinResponse previousResponse)
+        public override void OnWaitAccelerationCompleteEntered(ISpinResponse currentResponse, ISpinResponse previousResponse)
         {
             // Any win, bonus, scatter or free spins restarts the losing streak.
             if (currentResponse.TotalWin > 0 || currentResponse.IsBonus || currentResponse.IsScatter || currentResponse.IsFreeSpins)

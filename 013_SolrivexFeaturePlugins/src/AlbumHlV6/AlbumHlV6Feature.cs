@@ -26,7 +26,6 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6
     using Services;
     using Slots;
     using UI;
-    using Json = Common.Json;
 
 
 

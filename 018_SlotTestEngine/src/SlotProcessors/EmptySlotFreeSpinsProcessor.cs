@@ -5,7 +5,6 @@ using ReelEngine.GameStateMachine;
 using Solrivex.Machines;
 using reelengine.pcl;
 using ReelEngine.NetAPI;
-using PayLinesId = Machines.Slots.Customizer.Providers.PayLinesId;
 
 namespace SlotTestEngine.SlotProcessors
 {

@@ -7,7 +7,6 @@ using reelengine.pcl;
 using Solrivex.Common.Services;
 using Solrivex.Machines.Slots.Common;
 using ReelEngine.NetAPI;
-using PayLinesId = Machines.Slots.Customizer.Providers.PayLinesId;
 
 namespace SlotTestEngine.SlotProcessors
 {

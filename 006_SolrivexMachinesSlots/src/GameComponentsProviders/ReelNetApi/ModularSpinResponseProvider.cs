@@ -261,7 +261,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ReelNetApi
         ScatterInfoOptional = spinResult.BaseMachineState.ScatterInfoOptional.ToInternalResponse(),
         SpinId = spinResult.BaseMachineState.SpinId,
 
-        Bets = spinResult.Bets == null || !spinResult.Bets.Any() ? new List<InternalBet>() : CreateBets(SlotParams.GameId, spinResult.Bets),
+        Bets = spinResult.Bets == null || !spinResult.Bets.Any() ? new List<InternalBet>() : CreateBets(SlotParams.GameId, spinResult.Bets, null, null),
         DefaultBet = spinResult.DefaultBet ?? 0,
         FreeSpinsInfo = spinResult.BaseMachineState.FreeSpinsInfo.ToInternalResponse(),
 

@@ -370,10 +370,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.SpinningNumbersJackpot
                 }
 
                 actionNumber = new ParallelIntervalAction
-                {
+                (
                     (actionNumber ?? new EmptyIntervalAction()),
                     (textAction)
-                };
+                );
 
                 _actionList[i].Clear();
             }
@@ -507,14 +507,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.SpinningNumbersJackpot
                             input[numberCount].ToString();
                     }),
                     new ParallelIntervalAction
-                    {
+                    (
                         UpdatePosition(numberScene.FindById<TextRendererNode>("Num_" + currNum.ToString()),
                                        (int) GetCenterHolderPosition(numberScene).Y - 1,
                                        (int) GetTopHolderPosition(numberScene).Y, 100),
                         UpdatePosition(numberScene.FindById<TextRendererNode>("Num_" + nextNum.ToString()),
                                        (int) GetBottomHolderPosition(numberScene).Y,
-                                       (int) GetCenterHolderPosition(numberScene).Y, 100),
-                    },
+                                       (int) GetCenterHolderPosition(numberScene).Y, 100)
+                    ),
                     new FuncIntervalAction(() =>
                     {
                         numberScene.FindById<TextRendererNode>("Num_" + currNum.ToString()).TransformModel.Position =
@@ -525,10 +525,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.SpinningNumbersJackpot
                 );
 
                 actionNumber = new ParallelIntervalAction
-                {
+                (
                     (actionNumber ?? new EmptyIntervalAction()),
                     (textAction)
-                };
+                );
                 // The swap is done right away because every scene here starts with Num_1 as
                 // current, so the incoming Num_2 becomes current for the next roll.
                 int temp = _currentNum[i];
@@ -740,7 +740,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.SpinningNumbersJackpot
                                         input[numberCount].ToString();
                                 }),
                                 new ParallelIntervalAction
-                                {
+                                (
                                     UpdatePosition(
                                         _numbers[numberCount].FindById<TextRendererNode>("Num_" + currNum.ToString()),
                                         centerPosition - 1, (int) GetTopHolderPosition(_numbers[numberCount]).Y,
@@ -748,8 +748,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.SpinningNumbersJackpot
                                     UpdatePosition(
                                         _numbers[numberCount].FindById<TextRendererNode>("Num_" + nextNum.ToString()),
                                         nextTargetPosition - offset * 2, centerPosition,
-                                        (int) (GetSpeed(numberCount, isChangeBet) * percent)),
-                                },
+                                        (int) (GetSpeed(numberCount, isChangeBet) * percent))
+                                ),
                                 new FuncIntervalAction(() =>
                                 {
                                     _numbers[numberCount]

@@ -155,7 +155,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
 
 						actionList.Add(new FuncIntervalAction(() => GameResourcesProvider.SlotIconsHolder.AddChild(scene)));
 						actionList.Add(new FuncIntervalAction(() => _iconSoundModel.GetIconSound(drawableAnimationIndex).Play(), true));
-						actionList.Add(animationState.EnterAction);
+						actionList.Add((AbstractIntervalAction)animationState.EnterAction);
 
 						// The icon sound is started once alongside the sequence and once again
 						// inside it.

@@ -133,12 +133,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures {
             if (wildsCount < entities.Count) {
                 // Excess wilds are dropped starting from the lowest line index. Their added marker
                 // is swapped for the remove marker, and the removal system then deletes them.
-                entities = entities.OrderBy(e => e.Get(_lineIndex)).ToList();
+                entities = entities.OrderBy(e => e.Get<int>(_lineIndex)).ToList();
 
                 var entityCount = entities.Count - wildsCount;
                 for (var i = 0; i < entityCount; i++) {
-                    var reelIndex = entities[i].Get(_reelIndex);
-                    var lineIndex = entities[i].Get(_lineIndex);
+                    var reelIndex = entities[i].Get<int>(_reelIndex);
+                    var lineIndex = entities[i].Get<int>(_lineIndex);
                     var position = _reelsEngine.IconAnimationHelper.GetPosition(reelIndex, lineIndex);
                     entities[i].RemoveComponent(_addedEntityMarker);
                     entities[i].AddComponent(_removeEntityMarker, true);

@@ -169,7 +169,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
                         stopSound,
                         new SequenceIntervalAction(additionalActions)
                     ), winLinesActionDuration + occasionalAdditionalActionsDuration),
-                    afterShortWinLinesAction
+                    (AbstractIntervalAction)afterShortWinLinesAction
                 );
 
             }

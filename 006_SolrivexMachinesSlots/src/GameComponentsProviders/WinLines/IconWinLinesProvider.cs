@@ -201,7 +201,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
                 _addLineTimer.Elapsed -= AddNewLine;
             }
 
-            _addLineTimer = new GameTimer(speed, mode: GameTimer.TimerMode.Repeating);
+            _addLineTimer = new GameTimer(speed, mode: GameTimer.TimerMode.ResetOnComplete);
             _addLineTimer.Elapsed += AddNewLine;
         }
     }

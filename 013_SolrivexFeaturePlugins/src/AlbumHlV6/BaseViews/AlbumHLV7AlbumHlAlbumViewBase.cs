@@ -5,7 +5,6 @@ using Pulse.Scene;
 using Pulse.Events;
 
 using Solrivex.Common.View;
-using Wms = Pulse.Scene.VisualWithMaterialStateNode;
 
 using MetroLog;
 

@@ -6,34 +6,8 @@ using Pulse.Events;
 using Pulse.Input;
 using Pulse.Scene;
 using MetroLog;
-using M185 = Pulse.Display3D.Display3DNode;
-using M234 = Pulse.Scene.SceneNodeListExtensions;
-using M232 = Pulse.Scene.SceneComponentExtensions;
-using M200 = Pulse.Scene.SceneRenderExtensions;
-using M1002 = Pulse.Display3D.SceneShaderExtensions;
-using M188 = Pulse.OSMessage.DialogClosedEvent;
-using M568 = Pulse.OSMessage.DialogProcessTypes;
-using M187 = Pulse.OSMessage.DialogShowMode;
 using M193 = Pulse.ContextMarshaller;
-using M564 = Pulse.OSMessage.OSMessageExtensions;
-using M552 = Pulse.Font.ReelFont.GlyphFormatter;
-using M206 = Pulse.Assets.FontAssetExtensions;
-using M1029 = Solrivex.Common.MachineContentEvent;
 using M684 = Solrivex.Common.MachineExtensions;
-using M685 = Solrivex.Common.MachineItemStateExtensions;
-using M624 = Solrivex.Common.Network.AdConfigRequestType;
-using M1069 = Solrivex.Common.Network.BigDataErrorsHandler;
-using M1061 = Solrivex.Common.Network.BigDataLogger;
-using M1059 = Solrivex.Common.Network.BigDataSocketClient;
-using M1065 = Solrivex.Common.Network.BigDataSocketAuthTransport;
-using M1063 = Solrivex.Common.Network.BigDataUDPEncoding;
-using M934 = Solrivex.Common.Network.ConnectionUnresolvedStateMachineExtensions;
-using M999 = Solrivex.Common.Network.GoldServerMessageParams;
-using M768 = Solrivex.Common.Network.ServerError;
-using M993 = Solrivex.Common.Network.SlotsFreespinsWinParams;
-using M917 = Solrivex.Common.TagLine;
-using M700 = Solrivex.Common.VariableEvents;
-using M1042 = Solrivex.Common.WeightFunctions;
 namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 {
 	/// <summary>

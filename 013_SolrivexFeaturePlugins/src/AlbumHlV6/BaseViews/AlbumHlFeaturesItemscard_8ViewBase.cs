@@ -1,7 +1,6 @@
 using Solrivex.Common.View;
 using pulse = Pulse.Scene;
 using ISEvent = Pulse.Events.Event;
-using ISStateMachine = Pulse.Events.StateMachine;
 using MetroLog;
 
 namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews

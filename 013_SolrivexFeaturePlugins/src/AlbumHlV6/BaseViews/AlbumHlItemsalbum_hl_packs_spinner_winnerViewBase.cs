@@ -6,10 +6,6 @@ using Pulse.Graphics;
 using Pulse.Input;
 using Pulse.Scene;
 
-using Vector2 = Microsoft.Xna.Framework.Vector2;
-using Vector3 = Microsoft.Xna.Framework.Vector3;
-using Vector4 = Microsoft.Xna.Framework.Vector4;
-using Utilities = Pulse.Utilities;
 using Solrivex.Common.View;
 
 using MetroLog;

@@ -2,8 +2,6 @@ using System;
 using Pulse.Scene;
 using Pulse.Events;
 using Pulse.Audio;
-using Float4 = ReelEngine.PCL.Float4;
-using RectI = ReelEngine.PCL.RectI;
 
 
 namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews

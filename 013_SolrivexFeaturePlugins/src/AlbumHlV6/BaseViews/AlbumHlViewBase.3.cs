@@ -1,12 +1,10 @@
 using Solrivex.Machines;
 using MetroLog;
 using Point = Pulse.Point;
-using SMPoint = StateMachine.Point;
 using Pulse;
 using Pulse.Scene;
 using Solrivex.Features;
 using Autofac;
-using Address = Pulse.Scene.Address;
 
 namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 {

@@ -34,7 +34,6 @@ using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Fsm;
 using Pulse.Scene;
-using static Solrivex.Common.View.ViewExtensions;
 using PaymentStatus = Solrivex.Common.PaymentStatus;
 
 namespace Solrivex.FeaturePlugins.AlbumHlV6.UI

@@ -5,7 +5,6 @@ using Solrivex.FeaturePlugins.CandylandMagic.BaseViews;
 using Solrivex.FeaturePlugins.CandylandMagic.ClientEvents;
 using Solrivex.FeaturePlugins.CandylandMagic.UI.Maps;
 using Pulse.Scene;
-using Solrivex.FeaturePlugins.CandylandMagic.Inapps;
 using Solrivex.FeaturePlugins.CandylandMagic.Services;
 using Solrivex.Machines;
 using Pulse;

@@ -1,6 +1,5 @@
 using Pulse.Scene;
 using MetroLog;
-using PulseReel = Pulse.Reel.ReelEngine.Reel;
 using Pulse.Events;
 
 namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews

@@ -4,7 +4,6 @@ using Pulse.Events;
 using Pulse.Scene;
 using Pulse.Utils;
 using MetroLog;
-using Core = Microsoft.Xna.Framework;
 using Gge = Pulse.Components;
 using Solrivex.Common.View;
 using Solrivex.Machines;

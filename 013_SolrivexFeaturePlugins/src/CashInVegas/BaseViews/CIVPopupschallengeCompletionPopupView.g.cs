@@ -1,5 +1,4 @@
 using View = Solrivex.Common.View;
-using CommonContent = Solrivex.Common.Content;
 namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
 {
     using Pulse.Scene;

@@ -1,6 +1,5 @@
 using Pulse.Scene;
 using Pulse.Events;
-using Pulse.Game.Localization;
 using MetroLog;
 using Solrivex.BaseViews;
 using Pulse.Json;

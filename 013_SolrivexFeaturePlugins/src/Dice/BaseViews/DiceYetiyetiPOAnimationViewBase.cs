@@ -10,7 +10,6 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
     using Pulse.Events;
 
     using Events = Pulse.Events;
-    using EventManager = Solrivex.Common.Events.EventManager;
 
 
     using MetroLog;

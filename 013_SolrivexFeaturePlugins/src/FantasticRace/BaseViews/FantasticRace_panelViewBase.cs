@@ -8,7 +8,6 @@ using Pulse.Events;
 using Pulse.Scene;
 using Pulse.Game;
 using ReelEngine;
-using IocContainer = Solrivex.Common.IocContainer;
 
 namespace Solrivex.FeaturePlugins.FantasticRace.BaseViews {
   /// <summary>

@@ -5,7 +5,6 @@ using Pulse.Components;
 using Pulse.Content;
 using Pulse.Events;
 using Solrivex.Common.View;
-using Box2 = Pulse.Shapes.Box2;
 
 namespace Solrivex.FeaturePlugins.FarmHl.BaseViews
 {

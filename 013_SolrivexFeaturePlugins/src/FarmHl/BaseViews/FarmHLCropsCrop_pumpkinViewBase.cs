@@ -2,7 +2,6 @@ using Pulse;
 using Pulse.Scene;
 using Pulse.Events;
 using MetroLog;
-using PulsePhysics = Pulse.Physics;
 using Solrivex.Common;
 using Solrivex.Common.View;
 

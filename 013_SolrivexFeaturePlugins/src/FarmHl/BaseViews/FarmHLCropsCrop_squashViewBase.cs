@@ -1,5 +1,4 @@
 using Solrivex.Common.View;
-using MachineStateMachine = Solrivex.Machines.StateMachine;
 
 namespace Solrivex.FeaturePlugins.FarmHl.BaseViews
 {

@@ -2,7 +2,6 @@ using Autofac;
 using Solrivex.Features.FeatureSystem;
 using Solrivex.Features.Inapps.UI;
 using Solrivex.Features.Inbox.UI.Controllers;
-using Solrivex.FeaturePlugins.Fishing.InApps;
 using Solrivex.FeaturePlugins.Fishing.Services;
 
 namespace Solrivex.FeaturePlugins.Fishing.Inbox

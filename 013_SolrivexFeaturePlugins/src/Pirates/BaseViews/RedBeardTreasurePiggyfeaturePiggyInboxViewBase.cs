@@ -8,7 +8,6 @@ using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
 using Pulse.Utils;
-using static Solrivex.Features.Shared.Helpers.FeaturePlugin;
 using MetroLog;
 
 namespace Solrivex.FeaturePlugins.Pirates.BaseViews

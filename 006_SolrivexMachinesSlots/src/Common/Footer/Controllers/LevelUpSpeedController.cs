@@ -81,9 +81,9 @@ namespace Solrivex.Machines.Slots.Common.Footer.Controllers
 					{
 						View.HideProgress();
 					},
-					text: QualifyingBetFeatures.SpeedGauge.GetDescription(),
+					type: QualifyingBetFeatures.SpeedGauge.GetDescription(),
 					priority: 50,
-					stayDuration: 5000));
+					msDuration: 5000));
 			}
 		}
 	}

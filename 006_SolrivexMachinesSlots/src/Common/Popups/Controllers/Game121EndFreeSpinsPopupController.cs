@@ -132,7 +132,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
 			// Rebuy starts hidden and is shown only when the response offers it, the feature is
 			// enabled, the games list names this game, and rebuy is not configured as a separate
 			// popup.
-			View.SetRebuyState(false);
+			View.SetRebuyState(false, null);
 			if (currentResponse.FreeSpinReBuyInfo != null)
 			{
 			    var session = Container.GetService<SlotSession>();
@@ -208,7 +208,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             View.Display();
             View.SetWinNode(totalWin > 0);
 
-            View.SetRebuyState(false);
+            View.SetRebuyState(false, null);
             if (currentResponse.FreeSpinReBuyInfo != null)
             {
                 var session = Container.GetService<SlotSession>();

@@ -135,7 +135,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             }
             View.Display();
             View.SetWinNode(totalWin > 0);
-            View.SetRebuyState(false);
+            View.SetRebuyState(false, null);
             if(currentResponse.FreeSpinReBuyInfo != null)
             {
                 var session = Container.GetService<SlotSession>();
@@ -209,7 +209,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             }
             View.Display();
             View.SetWinNode(totalWin > 0);
-            View.SetRebuyState(false);
+            View.SetRebuyState(false, null);
             if (currentResponse.FreeSpinReBuyInfo != null)
             {
                 var session = Container.GetService<SlotSession>();

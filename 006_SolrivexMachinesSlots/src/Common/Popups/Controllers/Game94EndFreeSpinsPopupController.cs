@@ -121,7 +121,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             
             View.Display();
             View.SetWinNode(totalWin > 0);
-            View.SetRebuyState(false);
+            View.SetRebuyState(false, null);
             // Rebuy is offered only if enabled, not in popup mode, and the game id is in the ';'
             // separated games list, e.g. "91;94" enables games 91 and 94.
             if (currentResponse.FreeSpinReBuyInfo != null && currentResponse.FreeSpinsInfo.Name != "freeRespin")
@@ -191,7 +191,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             View.Display();
             
             View.SetWinNode(totalWin > 0);
-            View.SetRebuyState(false);
+            View.SetRebuyState(false, null);
             if (currentResponse.FreeSpinReBuyInfo != null)
             {
                 var session = Container.GetService<SlotSession>();

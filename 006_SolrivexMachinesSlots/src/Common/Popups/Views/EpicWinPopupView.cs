@@ -240,9 +240,9 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
 			);
 			_activator.Start();
 
-			var stateExecutor = new StateExecutor("popup", null, "listener", "counter");
+			var stateExecutor = new StateExecutor("popup", null, "listener", "counter", null, null, null);
 
-			await stateExecutor.Play(new MessageContext(), new ExecuteHelper(new Solrivex.Features.Bonus.Wrappers.NodeWrapper(_popupNode)));
+			await stateExecutor.Play(new MessageContext(), new ExecuteHelper(new Solrivex.Features.Bonus.Wrappers.NodeWrapper(_popupNode)), System.Threading.CancellationToken.None);
 		}
 
 		protected void StartTextAnimation()

@@ -18,7 +18,6 @@ using Pulse.Scene;
 using reelengine.pcl.EntitySystems;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.src.GameComponentsProviders;
-using IGameStateMachine = ReelEngine.GameComponentsProviders.IGameStateMachine;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game107
 {

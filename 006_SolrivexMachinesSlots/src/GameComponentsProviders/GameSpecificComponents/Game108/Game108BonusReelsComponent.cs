@@ -17,7 +17,6 @@ using Pulse.Fsm;
 using Pulse.Scene;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
-using IGameStateMachine = ReelEngine.GameComponentsProviders.IGameStateMachine;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game108
 {

@@ -18,8 +18,6 @@ using System.Numerics;
 using reelengine.pcl.src.GameComponentsProviders;
 using reelengine.pcl;
 using ReelEngine.Actions.Infra;
-using static Solrivex.Machines.Slots.Utilityes.CommonUtils;
-using static Solrivex.Machines.Slots.FsmEvents.CommonFsmEvents;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game135
 {

@@ -5,7 +5,6 @@ using Pulse;
 using Math = System.Math;
 using Pulse.Actions;
 using Pulse.Scene;
-using Action = Pulse.Actions.Action;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game140
 {

@@ -18,7 +18,6 @@ using ReelEngine.NetAPI;
 using ReelEngine.Utils;
 using System.Collections.Generic;
 using System.Linq;
-using DrawableIndex = ReelEngine.GameComponents.DrawableIndex;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game141
 {

@@ -12,7 +12,6 @@ using Pulse.Actions;
 using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using Solrivex.Common.Util;
-using static ReelEngine.NetAPI.SpinConstants;
 using Pulse.Fsm.State;
 using Pulse.Events;
 using Pulse.Scene.Node;

@@ -16,7 +16,6 @@ using ReelEngine.NetAPI;
 using Action = System.Action;
 using Color = Pulse.Color;
 using AbstractAction = Pulse.Actions.AbstractAction;
-using AbstractNodeActionPlugin = MinigameEngine.AbstractNodeActionPlugin;
 using Node = Pulse.Scene.Node;
 using BaseNode = Pulse.Scene.BaseNode;
 using Pulse.Actions;

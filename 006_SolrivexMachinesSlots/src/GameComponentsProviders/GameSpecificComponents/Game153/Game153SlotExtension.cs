@@ -16,7 +16,6 @@ using Pulse.Fsm;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
-using ObjectFactory = Solrivex.Machines.Slots.GameComponentsProviders.Mocks.ObjectFactory;
 using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.RespinsStateMachineTransitions;
 using ReelEngine.GameStateMachine.Transitions.Infra;
 using System.Collections.Generic;

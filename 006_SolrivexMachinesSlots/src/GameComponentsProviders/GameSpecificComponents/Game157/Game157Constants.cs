@@ -9,7 +9,6 @@ using Pulse.Actions;
 using ReelEngine.Actions;
 using Pulse.Entities;
 using System;
-using static Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.BaseSlotConstants;
 using reelengine.pcl;
 using reelengine.pcl.src.DefaultGame.GameComponents;
 using ReelEngine.DefaultGame.GameComponentsProviders;

@@ -3,7 +3,6 @@ using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.Actions;
 using ReelEngine.GameComponentsProviders;
 using System.Collections.Generic;
-using static Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.BaseSlotConstants;
 using ReelEngine.GameComponents;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;

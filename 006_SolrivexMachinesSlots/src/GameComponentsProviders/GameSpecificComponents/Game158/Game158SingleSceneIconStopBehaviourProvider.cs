@@ -12,7 +12,6 @@ using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
-using StateMachine = ReelEngine.Fsm.StateMachine;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game158

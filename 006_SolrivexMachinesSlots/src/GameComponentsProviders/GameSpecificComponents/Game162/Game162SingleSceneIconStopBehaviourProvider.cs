@@ -10,7 +10,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using ReelEngine.GameConfig;
     using ReelEngine.NetAPI;
     using Machines.Slots.GameComponentsProviders.IconStopbehaviors;
-    using IconStopBehaviourProvider = Machines.Slots.GameComponentsProviders.IconStopbehaviors.IconStopBehaviourProvider;
     using MultiSceneReelsEngine = ReelEngine.GameComponents.MultiSceneReelsEngine;
 
     /// <summary>

@@ -19,7 +19,6 @@ using reelengine.pcl.EntitySystems;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.src.GameComponents;
 using reelengine.pcl.src.GameComponentsProviders;
-using GameConfiguration = ReelEngine.UIComponents.CommonSlotComponentsProviders.GameConfiguration;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;

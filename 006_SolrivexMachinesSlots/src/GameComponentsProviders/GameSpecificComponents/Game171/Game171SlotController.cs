@@ -10,7 +10,6 @@ using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.Actions.Infra;
 using ReelEngine.GameComponents;
 using ReelEngine.NetAPI;
-using static Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.RecoverController;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game171
 {

@@ -4,9 +4,6 @@ using System.Linq;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.GameComponentsProviders.BuyFeature;
 
-using Bonus = Solrivex.Network.Api.Common.Dto.Bonus;
-using BonusItem = Solrivex.Network.Api.Common.Dto.BonusItem;
-using BonusPayout = Solrivex.Network.Api.Common.Dto.BonusPayout;
 using MapEntryStringValue = Solrivex.Network.Api.Common.Dto.MapEntryStringValue;
 
 using Pulse;

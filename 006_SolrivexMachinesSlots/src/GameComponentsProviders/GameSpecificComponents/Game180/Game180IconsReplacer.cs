@@ -11,7 +11,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using global::ReelEngine.GameComponentsProviders;
     using global::ReelEngine.GameStateMachine;
     using global::ReelEngine.NetAPI;
-    using global::ReelProtobuf.GameData;
     using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
     using reelengine.pcl.src.GameComponentsProviders;
 

@@ -11,7 +11,6 @@ using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
 using Solrivex.Machines.Slots.SlotGameExtensions;
-using Interval = Sky.Actions.Interval.Interval;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game181
 {

@@ -8,7 +8,6 @@ using ReelEngine.DefaultGame;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
-using ITextPlatformAPI = ReelEngine.Settings.Providers.ITextPlatformAPI;
 using reelengine.pcl.src.GameComponentsProviders;
 
 

@@ -6,7 +6,6 @@ using Pulse.Scene;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameConfig;
 using ReelEngine.NetAPI;
-using GameData = ReelEngine.GameConfig.GameData;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game188
 {

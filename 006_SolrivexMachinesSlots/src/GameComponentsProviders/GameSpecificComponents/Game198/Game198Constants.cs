@@ -12,8 +12,6 @@ using Pulse.Utils;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using reelengine.pcl.src.GameComponentsProviders;
-using Sound = Pulse.Sound.Sound;
-using SoundManager = Pulse.Sound.SoundManager;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game198
 {

@@ -24,7 +24,6 @@ using ReelEngine.NetAPI;
 using ReelEngine.Utils;
 using Pulse.Content;
 using Color = Pulse.Color;
-using Component = Pulse.Entities.Component;
 using ILogger = MetroLog.ILogger;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game56

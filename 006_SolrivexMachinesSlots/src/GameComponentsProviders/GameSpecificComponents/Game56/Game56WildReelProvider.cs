@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures;
 using Pulse;
 using Pulse.Content;
-using static Pulse.GameComponents.AbstractIconReelViewContainer;
 using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game56

@@ -23,7 +23,6 @@ using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using ReelEngine.Utils;
-using IPayRefreshable = Solrivex.Common.Managers.IPayRefreshable;
 using Pulse.Actions.Interval;
 using Pulse.Components;
 

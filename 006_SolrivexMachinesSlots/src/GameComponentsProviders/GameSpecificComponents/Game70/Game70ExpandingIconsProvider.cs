@@ -13,7 +13,6 @@ using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
 using ReelEngine.Utils;
 using reelengine.pcl.src.GameComponentsProviders;
-using Path = Pulse.IO.Path;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game70
 {

@@ -12,7 +12,6 @@ using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using ReelEngine.Utils;
 using reelengine.pcl.src.GameComponentsProviders;
-using Path = Pulse.IO.Path;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game70
 {

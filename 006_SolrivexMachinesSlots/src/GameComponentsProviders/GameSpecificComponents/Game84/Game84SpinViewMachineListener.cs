@@ -12,7 +12,6 @@ using ReelEngine.NetAPI;
 using Pulse.Actions.Interval;
 using reelengine.pcl;
 using Pulse.Events;
-using static ReelEngine.DefaultGame.GameComponentView.GameTooltip;
 using Solrivex.Machines.Slots.GameComponentsProviders;
 using ReelEngine.GameConfig;
 using ReelEngine.GameStateMachine.Transitions;

@@ -155,7 +155,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures.NudgingWi
                         _reelEngine.IconsEnumerator.SetWinTapes(reelIndex, resultViewReels[reelIndex])));
 
                     innerSequenceActions.Add(new FuncIntervalAction(() =>
-                        _reelEngine.MoveReel(reelIndex, CalculateDestinationPosition(closureSymbol))));
+                        _reelEngine.MoveReel(reelIndex, CalculateDestinationPosition(closureSymbol), 20)));
                     // Waits until the interpolation system reports it is idle, meaning the move
                     // has finished, before the cache is updated.
                     innerSequenceActions.Add(new ConditionAction(() => !_positionInterpolateSystem.IsActive()));

@@ -303,10 +303,10 @@ namespace ReelEngine.DefaultGame.GameComponents
 			_stateMachine.Accelerate.Entered += touch;
 			
 			return new SequenceIntervalAction
-			{
+			(
 				actionToPlay,
 				new SequenceIntervalAction(otherActions)
-			};
+			);
 		}
 	}
 }

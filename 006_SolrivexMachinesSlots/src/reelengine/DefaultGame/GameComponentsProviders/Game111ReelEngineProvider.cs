@@ -1,6 +1,6 @@
 using reelengine.pcl.src.GameComponents;
 using reelengine.pcl.src.GameComponentsProviders;
-using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game109;
+using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game111;
 
 namespace ReelEngine.DefaultGame.GameComponentsProviders
 {

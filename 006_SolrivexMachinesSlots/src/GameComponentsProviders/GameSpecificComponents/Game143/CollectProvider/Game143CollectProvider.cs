@@ -4,7 +4,6 @@ using Pulse;
 using Math = System.Math;
 using Pulse.Actions;
 using Pulse.Scene;
-using Action = Pulse.Actions.Action;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game140;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game143.CollectProvider

@@ -14,7 +14,6 @@ using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
-using StateMachine = Pulse.Fsm.StateMachine;
 
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game144.RespinFeature

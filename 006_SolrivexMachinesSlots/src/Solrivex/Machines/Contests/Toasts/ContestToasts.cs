@@ -1,4 +1,5 @@
 using Solrivex.BaseViews.Popups;
+using Solrivex.Common.Util;
 using Solrivex.Common.View;
 using Solrivex.Features.Common;
 using Solrivex.Features.Toasts;
