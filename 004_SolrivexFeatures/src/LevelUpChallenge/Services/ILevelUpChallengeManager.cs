@@ -50,7 +50,7 @@ namespace Solrivex.Features.LevelUpChallenge.Services
 
         LevelUpChallengeStateDTO State { get; }
 
-        LevelUpChallengeProgressDTO Progress { get; }
+        LevelUpChallengeProgressDTO Progress { get; set; }
 
         string UserId { get; }
 

@@ -196,7 +196,7 @@ namespace Solrivex.Machines.Slots.Common.Popups
                         !bonusPostponed)
                     {
                         // Cleared before the await so a re-entry does not start the bonus twice.
-                        _levelUpChallengeManager.UpdateProgress(null);
+                        _levelUpChallengeManager.Progress = null;
                         LevelUpBonusInfoDTO bonusInfo = await _levelUpChallengeManager.StartBonus();
 
                         await _gameOperation.Context
@@ -233,7 +233,7 @@ namespace Solrivex.Machines.Slots.Common.Popups
                     }
                 }
 
-                _levelUpChallengeManager.UpdateProgress(null);
+                _levelUpChallengeManager.Progress = null;
             }
         }
     }

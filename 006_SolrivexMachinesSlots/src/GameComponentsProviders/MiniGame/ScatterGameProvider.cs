@@ -30,7 +30,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.MiniGame
     /// Mini-game provider bound to the "scatter" state; reads its round from the current response's
     /// ScatterInfo and writes free-spin results back before resuming the spin.
     /// </summary>
-    internal class ScatterGameProvider : BaseMiniGameProvider
+    public class ScatterGameProvider : BaseMiniGameProvider
     {
         protected readonly string _scatterContentManagerId;
         protected readonly List<string> _freeSpinTypes;

@@ -48,7 +48,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.PersonalJackpot
         protected bool _loadScene;
 
         protected List<List<SpinningNumbersJackpotProvider.JackPotSpinActionProvider>> _jackPotSpinActionProviders;
-        private JackpotConfiguredBetsController _configuredJackpotsProvider;
+        protected JackpotConfiguredBetsController _configuredJackpotsProvider;
         protected SlotSession _slotSession;
         protected Node _jackpotScene;
         protected List<int> _spinningJackpotIndexes;

@@ -27,6 +27,8 @@ namespace Solrivex.Machines
 
         void CompleteGame(GameResult gameResult);
 
+        void RegisterGameStartupHandler(IGameStartupHandler gameStartupHandler);
+
         void UnregisterGameStartupHandler(IGameStartupHandler gameStartupHandler);
 
         Task LoadingMachine(GameOperation gameOperation);

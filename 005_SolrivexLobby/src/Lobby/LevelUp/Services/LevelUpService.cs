@@ -777,7 +777,7 @@ namespace Solrivex.Lobby.Lobby.LevelUp.Services
                     {
                         // Cleared before the awaits, so a call that overlaps this one cannot start
                         // the bonus again.
-                        _levelUpChallengeManager.UpdateProgress(null);
+                        _levelUpChallengeManager.Progress = null;
                         var bonusInfo = await _levelUpChallengeManager.StartBonus();
                         await _contextHolder.RootContext.StartChildOperation<LevelUpChallengeCompleteOperation>(bonusInfo)
                             .ConfigureAwait(false);
@@ -810,7 +810,7 @@ namespace Solrivex.Lobby.Lobby.LevelUp.Services
                     }
                 }
                 // Progress is used once per level-up. The next server update sets it again.
-                _levelUpChallengeManager.UpdateProgress(null);
+                _levelUpChallengeManager.Progress = null;
             }
         }
 

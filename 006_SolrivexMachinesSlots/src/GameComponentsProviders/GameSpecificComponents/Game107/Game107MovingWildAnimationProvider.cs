@@ -30,7 +30,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         protected readonly IReelsStateProvider _reelsStateProvider;
         protected readonly List<string> _marker;
         protected readonly string _movingWildSoundName;
-        protected PositionInterpolateSystem _positionInterpolateSystem;
+        protected PositionInterpolateSystemWithCache _positionInterpolateSystem;
         protected Node _root;
 
         public Game107MovingWildAnimationProvider(ServiceContainer container, List<string> marker, string movingWildSoundName) : base(container)
@@ -156,7 +156,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             // Update orders 501 and 502 make position interpolation run before the cache update
             // system in the same frame.
-            _positionInterpolateSystem = new PositionInterpolateSystem(_reelEngine.EntityEngine, _reelEngine.InternalConfig, _reelEngine.EntityCacheHolder) { UpdateOrder = 501 };
+            _positionInterpolateSystem = new PositionInterpolateSystemWithCache(_reelEngine.EntityEngine, _reelEngine.InternalConfig, _reelEngine.EntityCacheHolder) { UpdateOrder = 501 };
             _positionInterpolateSystem.Register();
             new UpdateEntityCacheSystem(
                     _reelEngine.EntityEngine,

@@ -36,7 +36,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private readonly string _marker;
         private readonly string _movingWildSoundName;
 
-        private PositionInterpolateSystem _positionInterpolateSystem;
+        private PositionInterpolateSystemWithCache _positionInterpolateSystem;
 
         private readonly GameStateMachine<ISpinResponse> _gameStateMachine;
         private readonly ServiceContainer _container;
@@ -289,7 +289,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private void CreateSystems()
         {
             // Update order 501 fixes when this system runs relative to the engine's other systems.
-            _positionInterpolateSystem = new PositionInterpolateSystem(_reelEngine.EntityEngine, _reelEngine.InternalConfig, _reelEngine.EntityCacheHolder)
+            _positionInterpolateSystem = new PositionInterpolateSystemWithCache(_reelEngine.EntityEngine, _reelEngine.InternalConfig, _reelEngine.EntityCacheHolder)
             {
                 UpdateOrder = 501
             };

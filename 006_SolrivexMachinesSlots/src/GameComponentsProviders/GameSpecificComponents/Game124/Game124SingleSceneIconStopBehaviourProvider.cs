@@ -3,7 +3,6 @@ using System.Linq;
 using Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors;
 using Pulse;
 using ReelEngine.NetAPI;
-using static Solrivex.Machines.Slots.ReelsEngine.Configs.AnticipationConfig;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game124
 {

@@ -12,7 +12,6 @@ using Pulse.Scene;
 using Pulse.Actions;
 using Pulse.Content;
 using Pulse.Events;
-using Pulse.Tweeners;
 using ReelEngine.Actions.Infra;
 using MinigameEngine.Utils;
 using System.Xml.Schema;

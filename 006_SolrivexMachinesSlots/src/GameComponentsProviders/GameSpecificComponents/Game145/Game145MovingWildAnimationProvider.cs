@@ -31,7 +31,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         protected readonly reelengine.pcl.src.DefaultGame.GameComponentsProviders.IReelsStateProvider _reelsStateProvider;
         protected readonly List<string> _marker;
         protected readonly String _movingWildSoundName;
-        protected PositionInterpolateSystem _positionInterpolateSystem;
+        protected PositionInterpolateSystemWithCache _positionInterpolateSystem;
         protected Node _root;
 
         private reelengine.pcl.src.DefaultGame.GameComponentsProviders.IMultiSceneIconResourceProvider _iconResourceProvider;
@@ -76,7 +76,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             // Update order 501 runs interpolation before the cache update at 502, so the cache
             // sees final positions.
-            _positionInterpolateSystem = new PositionInterpolateSystem(_reelEngine.EntityEngine, _reelEngine.InternalConfig, _reelEngine.EntityCacheHolder) { UpdateOrder = 501 };
+            _positionInterpolateSystem = new PositionInterpolateSystemWithCache(_reelEngine.EntityEngine, _reelEngine.InternalConfig, _reelEngine.EntityCacheHolder) { UpdateOrder = 501 };
             _positionInterpolateSystem.Register();
             // Both modes are WhenFalse, so entities that still carry NudgingEntity are left out of
             // the automatic cache refresh.

@@ -12,9 +12,7 @@ using Pulse.Actions;
 using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponentsProviders;
 using Solrivex.Common.Util;
-using Pulse.Fsm.State;
 using Pulse.Events;
-using Pulse.Scene.Node;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game145
 {

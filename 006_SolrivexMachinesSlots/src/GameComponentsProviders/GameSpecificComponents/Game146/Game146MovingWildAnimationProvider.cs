@@ -36,7 +36,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private FastSpinsController _fastSpinsController;
         private readonly GameStateMachine<ISpinResponse> _gameStateMachine;
         private readonly int _duration;
-        protected PositionInterpolateSystem _positionInterpolateSystem;
+        protected PositionInterpolateSystemWithCache _positionInterpolateSystem;
         protected Node _root;
         private ActionActivator _activator;
         public bool IsAnimationNeeded;
@@ -232,7 +232,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         protected virtual void CreateSystems()
         {
-            _positionInterpolateSystem = new PositionInterpolateSystem(_reelEngine.EntityEngine, _reelEngine.InternalConfig, _reelEngine.EntityCacheHolder)
+            _positionInterpolateSystem = new PositionInterpolateSystemWithCache(_reelEngine.EntityEngine, _reelEngine.InternalConfig, _reelEngine.EntityCacheHolder)
             {
                 UpdateOrder = 501
             };

@@ -43,7 +43,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// live.
         /// </summary>
         private Dictionary<int, Entity> _currentStickyMovingWilds;
-        private PositionInterpolateSystem _positionInterpolateSystem;
+        private PositionInterpolateSystemWithCache _positionInterpolateSystem;
         private RemoveComponentsSystem _frozenWildSystem;
         private readonly Index _positionIndex;
         private readonly Index _drawIdIndex;
@@ -87,7 +87,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         protected virtual void CreateSystems()
         {
-            _positionInterpolateSystem = new PositionInterpolateSystem(reelEngine.EntityEngine, reelEngine.InternalConfig, reelEngine.EntityCacheHolder)
+            _positionInterpolateSystem = new PositionInterpolateSystemWithCache(reelEngine.EntityEngine, reelEngine.InternalConfig, reelEngine.EntityCacheHolder)
             {
                 UpdateOrder = 501
             };

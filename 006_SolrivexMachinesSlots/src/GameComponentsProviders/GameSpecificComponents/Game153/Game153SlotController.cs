@@ -43,7 +43,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private readonly IGame153WheelFeature      _wheelFeature;
         private readonly Game153Config _slotConfig;
 
-        private PositionInterpolateSystem _positionInterpolateSystem;
+        private PositionInterpolateSystemWithCache _positionInterpolateSystem;
 
         public Game153SlotController(ServiceContainer container) : base(container)
         {
@@ -67,7 +67,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             // UpdateOrder 501 sets where this system runs among the engine's update systems; it is
             // used for nudge icon movement.
-            _positionInterpolateSystem = new PositionInterpolateSystem(_reelEngine.EntityEngine, _reelEngine.InternalConfig,_reelEngine.EntityCacheHolder)
+            _positionInterpolateSystem = new PositionInterpolateSystemWithCache(_reelEngine.EntityEngine, _reelEngine.InternalConfig,_reelEngine.EntityCacheHolder)
             {
                 UpdateOrder = 501
             };

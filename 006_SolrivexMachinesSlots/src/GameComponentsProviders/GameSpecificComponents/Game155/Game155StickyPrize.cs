@@ -29,7 +29,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private readonly ServiceContainer _container;
         private readonly Dictionary<int, Entity> _currentStickyMovingWilds;
         private readonly string StickyIconMarker = "StickyMarker";
-        private PositionInterpolateSystem _positionInterpolateSystem;
+        private PositionInterpolateSystemWithCache _positionInterpolateSystem;
         private RemoveComponentsSystem _frozenWildSystem;
         private readonly Index _positionIndex;
         private readonly Index _drawIdIndex;
@@ -73,7 +73,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         protected virtual void CreateSystems()
         {
-            _positionInterpolateSystem = new PositionInterpolateSystem(reelEngine.EntityEngine, reelEngine.InternalConfig, reelEngine.EntityCacheHolder)
+            _positionInterpolateSystem = new PositionInterpolateSystemWithCache(reelEngine.EntityEngine, reelEngine.InternalConfig, reelEngine.EntityCacheHolder)
             {
                 UpdateOrder = 501,
             };

@@ -41,7 +41,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         private const string StickyIconMarker = "StickyMarker";
 
-        private PositionInterpolateSystem _positionInterpolateSystem;
+        private PositionInterpolateSystemWithCache _positionInterpolateSystem;
         private RemoveComponentsSystem _frozenWildSystem;
         private readonly Index _positionIndex;
         private readonly Index _drawIdIndex;
@@ -97,7 +97,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         protected virtual void CreateSystems()
         {
-            _positionInterpolateSystem = new PositionInterpolateSystem(reelEngine.EntityEngine, reelEngine.InternalConfig, reelEngine.EntityCacheHolder)
+            _positionInterpolateSystem = new PositionInterpolateSystemWithCache(reelEngine.EntityEngine, reelEngine.InternalConfig, reelEngine.EntityCacheHolder)
             {
                 UpdateOrder = 501
             };

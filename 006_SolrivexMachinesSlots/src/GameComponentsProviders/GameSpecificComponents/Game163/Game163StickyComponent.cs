@@ -37,7 +37,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private readonly MultiSceneReelsEngineV2 _reelEngine;
         private readonly IMultiSceneIconResourceProvider _iconResourceProvider;
         private readonly Random _random = new Random();
-        private PositionInterpolateSystem _positionInterpolateSystem;
+        private PositionInterpolateSystemWithCache _positionInterpolateSystem;
         
         private ServiceContainer _container;
         private ReelEngine.GameStateMachine.GameStateMachine<ReelEngine.NetAPI.ISpinResponse> _gameStateMachine;
@@ -68,7 +68,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         protected virtual void CreateSystems()
         {
             _positionInterpolateSystem =
-                new PositionInterpolateSystem(_reelEngine.EntityEngine,
+                new PositionInterpolateSystemWithCache(_reelEngine.EntityEngine,
                     _reelEngine.InternalConfig, _reelEngine.EntityCacheHolder)
                 {
                     UpdateOrder = 501

@@ -42,7 +42,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         readonly IMultiSceneIconResourceProvider _iconResourceProvider;
         readonly IFadeReelsProvider _fadeReelsProvider;
 
-        private PositionInterpolateSystem _positionInterpolateSystem;
+        private PositionInterpolateSystemWithCache _positionInterpolateSystem;
         public bool IsRecovery = true;
 
         private Dictionary<int, Node> _winLineMap = new Dictionary<int, Node>();

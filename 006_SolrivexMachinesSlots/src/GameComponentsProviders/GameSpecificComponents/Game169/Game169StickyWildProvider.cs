@@ -42,7 +42,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         private Dictionary<int, Entity> _currentStickyMovingWilds;
         
-        private PositionInterpolateSystem _positionInterpolateSystem;
+        private PositionInterpolateSystemWithCache _positionInterpolateSystem;
 		private RemoveComponentsSystem _frozenWildSystem;
         
         /// <summary>
@@ -107,7 +107,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 		
 		protected virtual void CreateSystems()
 		{
-			_positionInterpolateSystem = new PositionInterpolateSystem(reelEngine.EntityEngine, reelEngine.InternalConfig, reelEngine.EntityCacheHolder);
+			_positionInterpolateSystem = new PositionInterpolateSystemWithCache(reelEngine.EntityEngine, reelEngine.InternalConfig, reelEngine.EntityCacheHolder);
 			// Order 501 interpolates positions. The cache update at 502 then sees the new
 			// positions in the same frame.
 			_positionInterpolateSystem.UpdateOrder = 501;

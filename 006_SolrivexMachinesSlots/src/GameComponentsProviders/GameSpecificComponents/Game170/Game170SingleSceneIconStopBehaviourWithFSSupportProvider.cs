@@ -6,7 +6,6 @@ using Pulse.Events;
 using Pulse.Scene;
 using ReelEngine.NetAPI;
 using reelengine.pcl;
-using State = Pulse.StateMachine.State;
 using Timer = System.Timers.Timer;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game170

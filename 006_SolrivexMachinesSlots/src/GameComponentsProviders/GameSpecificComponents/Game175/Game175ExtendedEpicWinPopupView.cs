@@ -160,8 +160,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             // Awaits the popup's "listener"/"counter" states; because this is async void, callers
             // are not told when it completes.
-            var popupWaitTweenExecutor = new StateExecutor("popup", null, "listener", "counter");
-            await popupWaitTweenExecutor.Play(new MessageContext(), new ExecuteHelper(new NodeWrapper(_popupNode)));
+            var popupWaitTweenExecutor = new StateExecutor("popup", null, "listener", "counter", null, null, null);
+            await popupWaitTweenExecutor.Play(new MessageContext(), new ExecuteHelper(new NodeWrapper(_popupNode)), System.Threading.CancellationToken.None);
         }
 
         public override void SwitchWinType(string winName)

@@ -6,7 +6,6 @@ using Pulse.Content;
 using Pulse.Scene;
 using ReelEngine.GameConfig;
 using System;
-using Game = ReelEngine.Slots.Providers.Game;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
 using Pulse.Events;

@@ -54,7 +54,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 		protected readonly BaseSlotSoundController _slotSoundController;
 
-		private PositionInterpolateSystem _positionInterpolateSystem;
+		private PositionInterpolateSystemWithCache _positionInterpolateSystem;
 
 		private readonly IFadeReelsProvider _fadeReelsProvider;
 
@@ -130,7 +130,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 			// The update order is fixed at 501. NudgeReel polls IsActive on this system to know
 			// when a reel move has ended.
-			_positionInterpolateSystem = new PositionInterpolateSystem(
+			_positionInterpolateSystem = new PositionInterpolateSystemWithCache(
 				_reelsEngine.EntityEngine,
 				_reelsEngine.InternalConfig,
 				_reelsEngine.EntityCacheHolder

@@ -10,7 +10,6 @@ using ReelEngine.NetAPI;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using Pulse.Scene;
-using ReelEngine.NetAPI.SpinResponse;
 using reelengine.pcl.src.ReelNetApi;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game84

@@ -4,7 +4,6 @@ using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.Common.Footer.Views;
 using Pulse;
 using Solrivex.Machines.Slots.Common.Footer.Controllers;
-using Solrivex.Machines.Slots.Common.Footer.Views.TotalWinView;
 using ReelEngine.NetAPI;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game99

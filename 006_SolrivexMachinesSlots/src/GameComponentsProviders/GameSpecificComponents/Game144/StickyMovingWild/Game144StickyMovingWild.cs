@@ -33,7 +33,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     {
         private Dictionary<int, Entity> _currentStickyMovingWilds;
 
-        private PositionInterpolateSystem _positionInterpolateSystem;
+        private PositionInterpolateSystemWithCache _positionInterpolateSystem;
         private RemoveComponentsSystem _frozenWildSystem;
 
         private readonly Index _positionIndex;
@@ -69,7 +69,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         protected virtual void CreateSystems()
         {
-            _positionInterpolateSystem = new PositionInterpolateSystem(reelEngine.EntityEngine, reelEngine.InternalConfig, reelEngine.EntityCacheHolder)
+            _positionInterpolateSystem = new PositionInterpolateSystemWithCache(reelEngine.EntityEngine, reelEngine.InternalConfig, reelEngine.EntityCacheHolder)
             {
                 UpdateOrder = 501
             };

@@ -16,7 +16,6 @@ using reelengine.pcl;
 using reelengine.pcl.src.GameComponentsProviders;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
-using ServiceContainer = Solrivex.Machines.Slots.ReelsEngine.Actions.ServiceContainer;
 using System;
 
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game153.Collect {

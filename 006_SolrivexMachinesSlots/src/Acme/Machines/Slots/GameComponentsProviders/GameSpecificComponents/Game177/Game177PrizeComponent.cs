@@ -8,9 +8,19 @@ using Pulse.Actions.Interval;
 using Pulse.Entities;
 using Pulse.Fsm;
 using Pulse.Scene;
+using Solrivex.Common.Services;
+using Solrivex.Common.Util;
+using Solrivex.Machines.Slots.Common;
+using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.DynamicWinComponent;
+using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game141;
+using Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues;
+using Solrivex.Machines.Slots.GameComponentsProviders.PersonalJackpot;
+using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
+using Solrivex.Machines.Slots.ReelsEngine;
 using reelengine.pcl;
 using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
 using reelengine.pcl.src.GameComponentsProviders;
+using ReelEngine.Actions;
 using ReelEngine.Actions.Infra;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.GameComponents;
@@ -18,7 +28,7 @@ using ReelEngine.GameComponentsProviders;
 using ReelEngine.GameStateMachine;
 using ReelEngine.NetAPI;
 
-namespace Acme.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game177
+namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game177
 {
     /// <summary>
     /// Drives the prize-collect and reroll sequences of this slot game. Each public method builds
@@ -47,7 +57,7 @@ namespace Acme.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Gam
         protected        readonly  BaseSlotSoundController _slotSoundController;
         
         private        ITotalWinController TotalWinController => _totalWinController ??=
-                                                                     von.GetService<ITotalWinControllerProvider>().Controller;
+                                                                     _container.GetService<ITotalWinControllerProvider>().Controller;
   
 
         private double _win = 0;
