@@ -31,7 +31,7 @@ using Autofac.Core;
 
 namespace SlotTestEngine
 {
-    public class SlotGame : Game, IGameRelauncher, ISolrivexGame, IContextHolder, Solrivex.Lobby.Lobby.IAppPauseResumeEvents, IDisplayConfigurationGame
+    public class SlotGame : Game, IGameRelauncher, ISolrivexGame, Solrivex.Features.Common.IContextHolder, Solrivex.Lobby.Lobby.IAppPauseResumeEvents, IDisplayConfigurationGame
     {
         private readonly String _gameId;
         private readonly SlotOnlyBootstrapper _slotOnlyBootstrapper;
@@ -178,7 +178,7 @@ namespace SlotTestEngine
         public async void HideSplash()
         {
             await SwitchContext.To(this);
-            RemoveComponent(_splash, ComponentRemoveMode.DestroyComponent);
+            RemoveComponent(_splash, ComponentRemoveMode.Dispose);
         }
 
         /// <summary>
@@ -270,7 +270,7 @@ namespace SlotTestEngine
         /// </summary>
         protected override void OnRenderFrame(GameTime time, Pulse.Graphics.Batching.Batcher batcher)
         {
-            GraphicsDevice.Clear(ClearPlane.All, Pulse.Color.Black);
+            GraphicsDevice.Clear(ClearPlane.All, Pulse.Color.Black, 0f, 0);
             base.OnRenderFrame(time, batcher);
         }
 

@@ -98,7 +98,7 @@ namespace SlotTestEngine
                 .AsSelf()
                 .As<Pulse.Game>()
                 .As<Solrivex.Lobby.Common.ISolrivexGame>()
-                .As<Solrivex.Lobby.Common.IContextHolder>()
+                .As<Solrivex.Features.Common.IContextHolder>()
                 .As<Solrivex.Lobby.Lobby.IAppPauseResumeEvents>()
                 .As<IDisplayConfigurationGame>()
                 .ExternallyOwned();

@@ -82,7 +82,7 @@ namespace SlotTestEngine
         {
             // GameView must implement ISlotGame, and the test container is fetched only after the
             // view exists.
-            _container = (GameView as ISlotGame).GetServiceContainerForUITest();
+            _container = (GameView as ISlotGame).SlotServiceContainer;
 
             _container.GetService<IGameEventNotifier>().Subscribe(_listener);
 

@@ -23,7 +23,7 @@ namespace SlotTestEngine.SlotProcessors
             get
             {
                 // The container is fetched once from the slot game and reused.
-                if (_container == null) { _container = SlotGame.GetServiceContainerForUITest(); }
+                if (_container == null) { _container = SlotGame.SlotServiceContainer; }
                 return _container;
             }
         }

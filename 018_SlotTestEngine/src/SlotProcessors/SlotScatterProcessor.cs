@@ -31,7 +31,7 @@ namespace SlotTestEngine.SlotProcessors
             {
                 if (_container == null)
                 {
-                    _container = SlotGame.GetServiceContainerForUITest();
+                    _container = SlotGame.SlotServiceContainer;
                 }
                 return _container;
             }
