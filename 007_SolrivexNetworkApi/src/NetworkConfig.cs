@@ -88,13 +88,17 @@ namespace Solrivex.Network.Api
 
         /// <summary>
         /// Points every service at the given stage, e.g. stage "abc" gives
-        /// "https://abc.appspot.com/_ah/api/words/v1/" for the words service.
+        /// "https://abc.appspot.com/_ah/api/words/v1/" for the words service; an address that
+        /// contains "://" is the server's base, e.g. "http://127.0.0.1:8080" gives
+        /// "http://127.0.0.1:8080/_ah/api/words/v1/".
         /// </summary>
         public static void SetStage(string stageAddress)
         {
             foreach (var field in ServiceFields())
             {
-                field.SetValue(null, string.Format("https://{0}.appspot.com/_ah/api/{1}/v1/", stageAddress, ServiceName(field)));
+                field.SetValue(null, stageAddress.Contains("://")
+                    ? string.Format("{0}/_ah/api/{1}/v1/", stageAddress.TrimEnd('/'), ServiceName(field))
+                    : string.Format("https://{0}.appspot.com/_ah/api/{1}/v1/", stageAddress, ServiceName(field)));
             }
         }
 

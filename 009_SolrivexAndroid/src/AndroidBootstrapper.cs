@@ -53,7 +53,7 @@ namespace Solrivex.Android
 
             // Orientation handling is chosen once at container build time from the nearest aspect
             // of the display.
-            if (Game.DisplayConfiguration.GetNearestAspect() == AspectType.Universal)
+            if (Game.DisplayConfiguration.GetNearestAspect() == AspectType.Undefined)
             {
                 builder.RegisterType<EmptyOrientationConfiguration>().As<IOrientationConfiguration>().InstancePerLifetimeScope();
             }

@@ -36,10 +36,10 @@ namespace SlotSimulator.Android
         {
             get
             {
-                // After Dispose the manager is null, so this property then reports NoConnection.
+                // After Dispose the manager is null, so this property then reports Unknown.
                 if (_connectivityManager == null || _connectivityManager.ActiveNetworkInfo == null)
                 {
-                    return ConnectionType.NoConnection;
+                    return ConnectionType.Unknown;
                 }
 
                 NetworkInfo activeNetwork = _connectivityManager.ActiveNetworkInfo;
@@ -47,14 +47,14 @@ namespace SlotSimulator.Android
                 // A network that is still connecting counts as connected.
                 if (activeNetwork == null || !activeNetwork.IsConnectedOrConnecting)
                 {
-                    return ConnectionType.NoConnection;
+                    return ConnectionType.Unknown;
                 }
                 if (activeNetwork.Type == ConnectivityType.Wifi)
                 {
-                    return ConnectionType.Wifi;
+                    return ConnectionType.WiFi;
                 }
 
-                return ConnectionType.OtherNetwork;
+                return ConnectionType.Mobile;
             }
         }
 

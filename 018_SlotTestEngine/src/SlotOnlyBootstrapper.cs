@@ -119,8 +119,8 @@ namespace SlotTestEngine
 
             // One service answers every slots call from the recording and keeps the balance; the
             // game operation reads it through all three interfaces, so they share the instance.
-            builder.Register(c => PredefinedSlotApiServiceCreator.Create(Game, _localFileSystem, _exitManager, _gameId,
-                    new SlotProcessorsContainer(), _advertisingManager, _packageName))
+            builder.Register(c => (services.PredefinedSlotApiService)PredefinedSlotApiServiceCreator.Create(Game, _localFileSystem,
+                    _exitManager, _gameId, new SlotProcessorsContainer(), _advertisingManager, _packageName))
                 .As<ISlotsApiService>()
                 .As<IPredefinedSlotApiService>()
                 .As<IPredefinedTechnicalData>()

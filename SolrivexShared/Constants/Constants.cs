@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace Solrivex.Shared.Constants
@@ -6,13 +7,14 @@ namespace Solrivex.Shared.Constants
     /// The game server stages and the Facebook and Firebase settings that go with each; index 0 is
     /// production. The first commit holds none of the real values: the stage address is the host
     /// that its warm-up request falls back to, and the rest are placeholders to be replaced by the
-    /// product's own.
+    /// product's own. The environment variable SOLRIVEX_STAGE, when set, takes the place of the
+    /// production stage's address (e.g. http://127.0.0.1:8080 for a server on this machine).
     /// </summary>
     public static class Constants
     {
         public static readonly IReadOnlyList<Stage> Stages = new List<Stage>
         {
-            new Stage("demo-project-3", "YOUR_FACEBOOK_APP_ID", "YOUR_FACEBOOK_APP_NAMESPACE"),
+            new Stage(Environment.GetEnvironmentVariable("SOLRIVEX_STAGE") ?? "demo-project-3", "YOUR_FACEBOOK_APP_ID", "YOUR_FACEBOOK_APP_NAMESPACE"),
         };
 
         /// <summary>
@@ -48,7 +50,8 @@ namespace Solrivex.Shared.Constants
             }
 
             /// <summary>
-            /// The host name of the stage's server, without the domain.
+            /// The host name of the stage's server, without the domain, or the server's whole base
+            /// address (one that contains "://").
             /// </summary>
             public string StageAddress { get; private set; }
 

@@ -87,9 +87,14 @@ namespace Android.Content
 			return null;
 		}
 
-		/// <summary>There are no other activities or apps to start; the intent is dropped.</summary>
+		/// <summary>Intents given to StartActivity that the host has not yet taken, oldest first.</summary>
+		public static readonly System.Collections.Concurrent.ConcurrentQueue<Intent> PendingActivityIntents = new System.Collections.Concurrent.ConcurrentQueue<Intent>();
+
+		/// <summary>Hands the intent to the host (PendingActivityIntents), which starts the activity it names;
+		/// there are no other apps, so one that names no activity goes nowhere.</summary>
 		public virtual void StartActivity(Intent intent)
 		{
+			PendingActivityIntents.Enqueue(intent);
 		}
 	}
 

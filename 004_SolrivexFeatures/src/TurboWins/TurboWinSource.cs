@@ -5,9 +5,14 @@ namespace Solrivex.Features.TurboWins
 	public enum TurboWinSource
 	{
         /// <summary>
-        /// Compensation is the only source value, sent as "COMPENSATION".
+        /// Each source is sent as its Description, e.g. "COMPENSATION".
         /// </summary>
         [Description("COMPENSATION")]
-        Compensation
+        Compensation,
+        /// <summary>
+        /// A booster given by a free turbo promotion: the lobby icon offers no upgrade for it.
+        /// </summary>
+        [Description("FREE_TURBO_PROMOTION")]
+        FreeTurboPromotion
 	}
 }

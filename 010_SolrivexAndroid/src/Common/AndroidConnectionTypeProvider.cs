@@ -45,24 +45,24 @@ namespace Solrivex.Android.Common
                 
                 if (activeNetworkInfo is null)
                 {
-                    return ConnectionType.NoConnection;
+                    return ConnectionType.Unknown;
                 }
 
                 // A network that is neither connected nor connecting counts as no connection, even
                 // though Android still reports it as active.
                 if (activeNetworkInfo is {IsConnectedOrConnecting: false})
                 {
-                    return ConnectionType.NoConnection;
+                    return ConnectionType.Unknown;
                 }
 
                 if (activeNetworkInfo.Type == ConnectivityType.Wifi)
                 {
-                    return ConnectionType.Wifi;
+                    return ConnectionType.WiFi;
                 }
                 
                 // Every connected type except Wifi, such as mobile or ethernet, is reported as
-                // Network.
-                return ConnectionType.Network;
+                // Mobile.
+                return ConnectionType.Mobile;
             }
         }
         

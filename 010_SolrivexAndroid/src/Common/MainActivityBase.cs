@@ -133,7 +133,6 @@ public abstract class MainActivityBase : AndroidActivity, IActivityLifecycle, IP
         return new AndroidPlatformOptions
         {
             ForcedOrientation = ForceOrientation.ForcePortrait,
-            SoundSources = SoundSources.Music | SoundSources.Effects | SoundSources.Voice
         };
     }
 

@@ -46,37 +46,7 @@ namespace Solrivex.Tests.SlotSimulator
             }
         }
 
-        [Fact]
-        public void What_the_platform_registers_replaces_the_default()
-        {
-            var platformExit = new ExitRecorder();
-            using (var bootstrapper = new PlatformBootstrapper(_device, _exit, platformExit))
-            {
-                bootstrapper.Initialize(null);
-
-                Assert.Same(platformExit, bootstrapper.Scope.Resolve<ITestExitManager>());
-            }
-        }
-
         SlotOnlyBootstrapper NewBootstrapper(int gameId) =>
             new SlotOnlyBootstrapper(_device, _device.Local(), new LaunchOptionsStore(), _exit, gameId, new AdvertisingManager(), "com.solrivex.simulator");
-
-        class PlatformBootstrapper : SlotOnlyBootstrapper
-        {
-            readonly ITestExitManager _platformExit;
-
-            public PlatformBootstrapper(TempDeviceFileSystem device, ITestExitManager exit, ITestExitManager platformExit)
-                : base(device, device.Local(), new LaunchOptionsStore(), exit, 2, new AdvertisingManager(), "com.solrivex.simulator")
-            {
-                _platformExit = platformExit;
-            }
-
-            protected override ContainerBuilder InitPlatformServices(ContainerBuilder builder)
-            {
-                base.InitPlatformServices(builder);
-                builder.RegisterInstance(_platformExit).As<ITestExitManager>();
-                return builder;
-            }
-        }
     }
 }

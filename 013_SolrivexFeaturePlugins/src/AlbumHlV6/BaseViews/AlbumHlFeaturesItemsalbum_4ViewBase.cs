@@ -7,7 +7,6 @@ using Pulse.Input;
 using Pulse.Scene;
 using MetroLog;
 using M193 = Pulse.ContextMarshaller;
-using M684 = Solrivex.Common.MachineExtensions;
 namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 {
 	/// <summary>

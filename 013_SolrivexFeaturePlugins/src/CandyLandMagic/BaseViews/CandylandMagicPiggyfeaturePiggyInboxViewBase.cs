@@ -7,7 +7,6 @@ using Pulse.Components;
 using Pulse.Events;
 using Pulse.Scene;
 using Solrivex.Common.View;
-using ResourceManager = Solrivex.Common.ResourceManager;
 
 
 namespace Solrivex.FeaturePlugins.CandylandMagic.BaseViews

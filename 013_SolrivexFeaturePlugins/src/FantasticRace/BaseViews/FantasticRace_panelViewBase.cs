@@ -6,7 +6,6 @@ using Solrivex.Common.View;
 using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
-using Pulse.Game;
 using ReelEngine;
 
 namespace Solrivex.FeaturePlugins.FantasticRace.BaseViews {

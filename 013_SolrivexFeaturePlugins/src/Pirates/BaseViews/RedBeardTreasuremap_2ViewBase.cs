@@ -9,16 +9,9 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews
 
 	using Pulse;				// Node, etc
 	using Pulse.Components;		// GameComponent
-	using Pulse.Resources;		// IContentManager
-	using Pulse.Assets;			// IAssetHandle, etc
 	using Pulse.Input;			// InputEventArgs, PointerEventArgs, MouseWheelEventArgs, etc
-	using Pulse.Time;			// PulseTime
 	using Pulse.Scene;			// *Nodes
-	using Pulse.Scene.Models;	// *Models
-	using Pulse.Presentation;	// *Presentations
-	using Pulse.Scene.Tween;	// *Tweens
 	using Pulse.Text;			// TextAlignment, XmlLayout
-	using Pulse.FX;				// IShockwaveProgram
 
 	using Solrivex.Common.View;
 	#pragma warning restore 109

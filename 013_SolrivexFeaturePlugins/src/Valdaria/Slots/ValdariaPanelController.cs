@@ -570,7 +570,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.Slots
 
         public string FeatureName => "Valdaria";
 
-        public IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.RightCollapsableHudIndicator;
+        public IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.MiddleRight;
 
         public void EnableTooltips()
         {

@@ -16,12 +16,12 @@ using Pulse.Scene;
 namespace Solrivex.FeaturePlugins.WheelOfWins.Slots
 {
     /// <summary>
-    /// Slot panel controller; all behaviour comes from the base, placed in the Slots position by
+    /// Slot panel controller; all behaviour comes from the base, placed bottom right by
     /// default.
     /// </summary>
     public class WheelOfWinsSlotPanelController : WheelOfWinsSlotPanelControllerBase<WheelOfWinsSlotPanel>
     {
-        public override IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.Slots;
+        public override IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.BottomRight;
 
         public WheelOfWinsSlotPanelController(WheelOfWinsSlotPanel view, GameOperation operation, IViewFactory viewFactory,
             IWheelOfWinsManager featureManager,

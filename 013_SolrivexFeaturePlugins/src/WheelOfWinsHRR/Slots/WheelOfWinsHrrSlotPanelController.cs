@@ -60,9 +60,9 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHrr.Slots
         public override string FeatureName => FeatureConstants.FeatureName;
 
         /// <summary>
-        /// With no other placement set, the indicator sits in the nav bar.
+        /// With no other placement set, the indicator sits top left.
         /// </summary>
-        public override IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.NavBar;
+        public override IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.TopLeft;
 
         /// <summary>
         /// The toast intervals, end toast minutes and flashing period come from these client

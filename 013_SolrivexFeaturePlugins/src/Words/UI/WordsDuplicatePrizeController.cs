@@ -52,7 +52,7 @@ namespace Solrivex.FeaturePlugins.Words.UI
             // A missing balance delta is animated as 0 coins rather than throwing.
             double rewardedCoins = Operation.DuplicatePrizeReward.UpdatedUser.BalanceDelta ?? 0;
             // Awaited so the operation completes only after the balance animation has finished.
-            await _dynamicBalancePanelHelper.Show(View.Parent, View.OkBtn.GetNodeCenter(), rewardedCoins, new int?(125), CoinType.Spiral, BalanceAnimationType.BonusBubbleConfirm);
+            await _dynamicBalancePanelHelper.Show(View.Parent, View.OkBtn.GetNodeCenter(), rewardedCoins, new int?(125), CoinType.Spiral, BalanceAnimationType.FromTop);
 
             Operation.Complete(VoidType.Value);
         } 

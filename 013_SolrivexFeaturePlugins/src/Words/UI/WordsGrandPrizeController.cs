@@ -60,7 +60,7 @@ namespace Solrivex.FeaturePlugins.Words.UI
 
             // A missing delta becomes 0 for the animation.
             double rewardedCoins = Operation.Reward.UpdatedUser.BalanceDelta ?? 0;
-            await _dynamicBalancePanelHelper.Show(View.Parent, View.OkBtn.GetNodeCenter(), rewardedCoins, new int?(125), CoinType.Spiral, BalanceAnimationType.BonusBubbleConfirm);
+            await _dynamicBalancePanelHelper.Show(View.Parent, View.OkBtn.GetNodeCenter(), rewardedCoins, new int?(125), CoinType.Spiral, BalanceAnimationType.FromTop);
 
             // Completed before the gift refresh, so the pop-up closes without waiting for it.
             Operation.Complete(VoidType.Value);

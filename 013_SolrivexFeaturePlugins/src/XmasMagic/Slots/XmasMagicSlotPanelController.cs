@@ -626,7 +626,7 @@ namespace Solrivex.FeaturePlugins.XmasMagic.Slots
         }
 
         public string FeatureName => "XmasMagic";
-        public IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.Left;
+        public IndicatorsPositionsPlace DefaultPlace => IndicatorsPositionsPlace.MiddleLeft;
 
         public void EnableTooltips()
         {

@@ -1,0 +1,96 @@
+// Needs: ProjectReference ../../013_SolrivexFeaturePlugins/Solrivex.FeaturePlugins.csproj
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Threading.Tasks;
+using Solrivex.Common.Flows;
+using Solrivex.Common.Operations;
+using Solrivex.FeaturePlugins.Valdaria.Actions;
+using Solrivex.FeaturePlugins.Valdaria.Services;
+using Solrivex.FeaturePlugins.Valdaria.UI;
+using Solrivex.Features.Common;
+using Solrivex.Network.Api;
+using Solrivex.Network.Api.ValdaRia;
+using Solrivex.Tests.Network;
+using Pulse;
+using Xunit;
+
+namespace Solrivex.Tests.Plugins
+{
+    /// <summary>
+    /// The "open_valdaria_action" flow action, on the manager the feature registers: it refreshes
+    /// the state, starts the next cycle once the fourth round is rewarded, and opens the board
+    /// only while the promotion has time left.
+    /// </summary>
+    [Collection("NetworkConfig")]
+    public class ValdariaOpenBoardTests
+    {
+        /// <summary>
+        /// The operation context of the lobby: keeps the operations started on it.
+        /// </summary>
+        public class StartedOperations : DispatchProxy
+        {
+            public readonly List<Type> Started = new List<Type>();
+
+            protected override object Invoke(MethodInfo method, object[] args)
+            {
+                if (method.Name != "StartOperation")
+                    throw new InvalidOperationException(method.Name);
+                var operation = method.ReturnType.GetGenericArguments()[0];
+                Started.Add(operation);
+                return typeof(Task).GetMethod(nameof(Task.FromResult)).MakeGenericMethod(operation)
+                    .Invoke(null, new object[] { null });
+            }
+        }
+
+        class Lobby : IExecutionEnvironment
+        {
+            public Lobby(IOperationContext context) { Context = context; }
+            public IOperationContext Context { get; }
+            public bool Provides<TService>() where TService : class => false;
+            public TService Provide<TService>() where TService : class => null;
+        }
+
+        private static async Task<(List<Type> started, List<string> requests, ValdariaManager manager)> Open(params string[] serverBodies)
+        {
+            GameTimer.SetDefaultPulser(new StillFrames());
+            var server = new PluginServer(serverBodies);
+            var watchers = new DiceWatchers();
+            var api = new ValdaRiaApiService(new PassThroughFacade(), new RecordingNotifier(), new NoRetrySettings(),
+                new EmptyDevelopmentToolsSservice(), PluginServer.Requests(server));
+            var manager = new ValdariaManager(new PluginProperties("features.valdaria.enabled"), api, watchers, watchers,
+                new NoFlows(), new ReadyBundles(), new AppPauseResumeAwareTimer(watchers, watchers));
+            var context = DispatchProxy.Create<IOperationContext, StartedOperations>();
+
+            await new OpenValdariaAction(manager, new FlowActionDescription("open_valdaria_action"))
+                .Execute(new Lobby(context));
+
+            return (((StartedOperations)(object)context).Started, server.Received, manager);
+        }
+
+        [Fact]
+        public async Task ARewardedFourthRoundStartsTheNextCycleBeforeTheBoardOpens()
+        {
+            var (started, requests, manager) = await Open(
+                "{\"activeRound\":4,\"rewarded\":true,\"draws\":0,\"timeToEnd\":3600000}",
+                "{\"activeRound\":0,\"rewarded\":false,\"draws\":0,\"timeToEnd\":3600000}");
+
+            Assert.Equal(2, requests.Count);
+            Assert.Contains("getChallengeCampaignState", requests[0]);
+            Assert.Contains("startNextCycle", requests[1]);
+            Assert.Equal(0, manager.State.ActiveRound);
+            Assert.Equal(new[] { typeof(ValdariaBoardOperation) }, started);
+            manager.Dispose();
+        }
+
+        [Fact]
+        public async Task APromotionWithNoTimeLeftOpensNoBoard()
+        {
+            var (started, requests, manager) = await Open("{\"activeRound\":2,\"draws\":3,\"timeToEnd\":0}");
+
+            Assert.Single(requests);
+            Assert.Empty(started);
+            manager.Dispose();
+        }
+    }
+}
