@@ -1,6 +1,7 @@
 // Plain stand-in for Android.Runtime (Mono.Android) so the parts run without a device: JNI strings
 // and maps live in the stand-in's object table (Java.Interop's JavaHeap), registration attributes
-// are plain markers, and no Java exception is ever raised to AndroidEnvironment.
+// are plain markers, and no Java exception is ever raised to AndroidEnvironment (only the exceptions
+// that escape the UI thread's work, which the host hands to it).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -142,12 +143,21 @@ namespace Android.Runtime
 		public bool Handled { get; set; }
 	}
 
-	/// <summary>With no Java side, no uncaught Java exception is raised here.</summary>
+	/// <summary>With no Java side, no uncaught Java exception is raised here; the host raises the
+	/// exceptions that escape the work it runs on the UI thread (RaiseThrowable).</summary>
 	public static class AndroidEnvironment
 	{
-#pragma warning disable 67
 		public static event EventHandler<RaiseThrowableEventArgs> UnhandledExceptionRaiser;
-#pragma warning restore 67
+
+		/// <summary>For the host: hands an exception that escaped the UI thread's work to the raiser's
+		/// handlers, as the runtime does; true when one marked it handled (the app goes on), false
+		/// when the app is to crash.</summary>
+		public static bool RaiseThrowable(Exception exception)
+		{
+			var args = new RaiseThrowableEventArgs(exception);
+			UnhandledExceptionRaiser?.Invoke(null, args);
+			return args.Handled;
+		}
 	}
 
 	public static class ResourceIdManager

@@ -1,19 +1,21 @@
 // A plain stand-in of the Android device that launches the app (not part of the app): it does what
 // Android does for a launch, on the stand-ins of stubs/Android and stubs/OpenTK. It gives the app a
-// data folder of its own (the personal folder, where the app keeps Settings/ and Logs/) and an
-// empty package file (the tree holds no assets or resources), creates the app's [Application]
-// class if it has one, then the activity marked MainLauncher = true, and drives its lifecycle
-// (create, start, resume). An activity started with StartActivity gets the next lifecycle (the old
-// one is paused, the new one created, started and resumed, the old one stopped, and destroyed when
-// it has NoHistory or is finishing); an intent that names no activity has no app to go to. The main
-// loop runs the work posted to the UI thread and ticks the current game view, one frame at a time,
-// until the time or frame budget is spent or the activity finishes; then the activity is paused
-// and stopped. It is not destroyed: the app's OnDestroy ends the process. What happens goes
-// through the app's own logging (MetroLog), which the app writes to Logs/ in its data folder; the
-// summary is read from those same log lines.
+// data folder (the personal folder of the device's home, where the app keeps Settings/ and Logs/)
+// and a package file holding only what the code reads before it can show anything:
+// assets/resolutions, the resource set's height, which is the display's (the tree holds no assets).
+// It creates the app's [Application] class if it has one, then the activity marked
+// MainLauncher = true, and drives its lifecycle (create, start, resume). An activity started with
+// StartActivity gets the next lifecycle (the old one is paused, the new one created, started and
+// resumed, the old one stopped, and destroyed when it has NoHistory or is finishing); an intent
+// that names no activity has no app to go to. The main loop runs the work posted to the UI thread
+// and ticks the current game view, one frame at a time, until the time or frame budget is spent or
+// the activity finishes; then the activity is paused and stopped. It is not destroyed: the app's
+// OnDestroy ends the process. An exception that escapes the app's code on the UI thread goes to
+// AndroidEnvironment's raiser, as the runtime does; one that nobody handles crashes the app. What
+// happens goes through the app's own logging (MetroLog), which the app writes to Logs/ in its data
+// folder; the summary is read from those same log lines.
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -24,7 +26,6 @@ using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
-using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using MetroLog;
@@ -46,17 +47,24 @@ namespace AndroidHost
 		readonly LogWatcher _watcher;
 		LoggingConfiguration _watchedConfiguration;
 		Activity _current;
+		Exception _crash;
 
 		/// <param name="app">The app's assembly (its [Application] class and activities).</param>
-		/// <param name="dataDirectory">The app's data folder on the device; kept between runs.</param>
+		/// <param name="deviceDirectory">The device's storage (its home folder); kept between runs.</param>
 		/// <param name="echo">Also write the app's log lines to the console.</param>
-		public DeviceHost(Assembly app, string dataDirectory, bool echo)
+		public DeviceHost(Assembly app, string deviceDirectory, bool echo)
 		{
 			_app = app;
-			DataDirectory = Path.GetFullPath(dataDirectory);
 			_watcher = new LogWatcher(echo);
+			// The device's home is the given folder; the app's personal folder on it (Documents,
+			// .NET's personal folder on Linux) is the app's data folder.
+			deviceDirectory = Path.GetFullPath(deviceDirectory);
+			Directory.CreateDirectory(Path.Combine(deviceDirectory, "Documents"));
+			System.Environment.SetEnvironmentVariable("HOME", deviceDirectory);
+			DataDirectory = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
 		}
 
+		/// <summary>The app's personal folder, where it keeps Settings/ and Logs/.</summary>
 		public string DataDirectory { get; }
 
 		/// <summary>Puts an earlier guest sign-in in the app's data, as the app stores it ("authorization" settings, type SA).</summary>
@@ -71,12 +79,11 @@ namespace AndroidHost
 		/// <summary>Launches the app and runs it until the budget is spent; must run on the thread that is to be the UI thread.</summary>
 		public HostSummary Run(TimeSpan duration, int maxFrames)
 		{
-			Directory.CreateDirectory(DataDirectory);
-			// The personal folder is the app's data folder on the device.
-			System.Environment.SetEnvironmentVariable("HOME", DataDirectory);
 			var package = Application.Context.PackageManager.GetPackageInfo(Application.Context.PackageName, PackageInfoFlags.Configurations).ApplicationInfo.SourceDir;
-			if (!File.Exists(package))
-				ZipFile.Open(package, ZipArchiveMode.Create).Dispose();
+			File.Delete(package);
+			using (var zip = ZipFile.Open(package, ZipArchiveMode.Create))
+			using (var resolutions = new StreamWriter(zip.CreateEntry("assets/resolutions").Open()))
+				resolutions.WriteLine(Application.Context.Resources.DisplayMetrics.HeightPixels);
 			WatchLog();
 			Log.Info("Device: app {0}, data folder {1}, package {2}", _app.GetName().Name, DataDirectory, package);
 
@@ -84,62 +91,94 @@ namespace AndroidHost
 			if (applicationType != null)
 			{
 				Log.Info("Device: creating application {0}", applicationType.FullName);
-				var application = (Application)(applicationType.GetConstructor(Type.EmptyTypes) != null
+				OnUiThread(() => ((Application)(applicationType.GetConstructor(Type.EmptyTypes) != null
 					? Activator.CreateInstance(applicationType)
-					: Activator.CreateInstance(applicationType, IntPtr.Zero, JniHandleOwnership.DoNotTransfer));
-				application.OnCreate();
+					: Activator.CreateInstance(applicationType, IntPtr.Zero, JniHandleOwnership.DoNotTransfer))).OnCreate());
 			}
 			var launcher = _app.GetTypes().Single(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
 			Launch(launcher, new Intent(Intent.ActionMain));
 
 			var mainThread = (MainThreadContext)Application.SynchronizationContext;
-			var clock = Stopwatch.StartNew();
+			var clock = System.Diagnostics.Stopwatch.StartNew();
 			var frames = 0;
-			while (frames < maxFrames && clock.Elapsed < duration && !_current.IsFinishing)
+			while (_crash == null && _current != null && frames < maxFrames && clock.Elapsed < duration && !_current.IsFinishing)
 			{
 				var frameStart = clock.Elapsed;
-				mainThread.RunPending();
-				while (Context.PendingActivityIntents.TryDequeue(out var intent))
+				OnUiThread(() => mainThread.RunPending());
+				while (_crash == null && Context.PendingActivityIntents.TryDequeue(out var intent))
 				{
 					if (intent.ComponentType != null && intent.ComponentType.IsSubclassOf(typeof(Activity)))
 						Launch(intent.ComponentType, intent);
 					else
 						Log.Info("Device: no app handles {0} {1}", intent.Action, intent.DataString);
 				}
-				var view = ((ViewGroup)_current.Window.DecorView).GetChildAt(0) as AndroidGameView;
-				if (view != null && view.Tick())
-					frames++;
+				var view = ((ViewGroup)_current?.Window.DecorView)?.GetChildAt(0) as AndroidGameView;
+				OnUiThread(() =>
+				{
+					if (view != null && view.Tick())
+						frames++;
+				});
 				var rest = FrameTime - (clock.Elapsed - frameStart);
 				if (rest > TimeSpan.Zero)
 					Thread.Sleep(rest);
 			}
-			Log.Info("Device: {0} frames in {1:F1} s{2}; pausing and stopping {3}", frames, clock.Elapsed.TotalSeconds,
-				_current.IsFinishing ? " (the activity finished)" : "", _current.GetType().Name);
-			_current.PerformPause();
-			_current.PerformStop();
-			mainThread.RunPending();
+			Log.Info("Device: {0} frames in {1:F1} s{2}", frames, clock.Elapsed.TotalSeconds,
+				_crash != null ? "; the app crashed" : _current?.IsFinishing == true ? "; the activity finished" : "");
+			if (_crash == null && _current != null)
+			{
+				Log.Info("Device: pausing and stopping {0}", _current.GetType().Name);
+				OnUiThread(_current.PerformPause);
+				OnUiThread(_current.PerformStop);
+				OnUiThread(() => mainThread.RunPending());
+			}
 			var logs = Path.Combine(DataDirectory, "Logs");
-			return _watcher.Summarize(frames, Directory.Exists(logs) ? Directory.GetFiles(logs, "*.log").Max() : null);
+			return _watcher.Summarize(frames, _crash, Directory.Exists(logs) ? Directory.GetFiles(logs, "*.log").Max() : null);
 		}
 
 		void Launch(Type type, Intent intent)
 		{
 			var previous = _current;
-			previous?.PerformPause();
+			if (previous != null)
+				OnUiThread(previous.PerformPause);
 			Log.Info("Device: starting activity {0}", type.FullName);
-			var activity = (Activity)Activator.CreateInstance(type);
+			Activity activity = null;
+			OnUiThread(() => activity = (Activity)Activator.CreateInstance(type));
 			// The activity's constructor may have set up the app's logging.
 			WatchLog();
+			if (activity == null)
+				return;
 			activity.Intent = intent;
-			activity.PerformCreate(null);
-			activity.PerformStart();
-			activity.PerformResume();
 			_current = activity;
+			OnUiThread(() => activity.PerformCreate(null));
+			OnUiThread(activity.PerformStart);
+			OnUiThread(activity.PerformResume);
 			if (previous == null)
 				return;
-			previous.PerformStop();
+			OnUiThread(previous.PerformStop);
 			if (previous.IsFinishing || previous.GetType().GetCustomAttribute<ActivityAttribute>()?.NoHistory == true)
-				previous.PerformDestroy();
+				OnUiThread(previous.PerformDestroy);
+		}
+
+		/// <summary>
+		/// Runs app code on the UI thread as the runtime does: an exception that escapes goes to
+		/// AndroidEnvironment's raiser, and one that no handler marks handled crashes the app (the
+		/// host then runs nothing more of it).
+		/// </summary>
+		void OnUiThread(Action work)
+		{
+			if (_crash != null)
+				return;
+			try
+			{
+				work();
+			}
+			catch (Exception e)
+			{
+				if (AndroidEnvironment.RaiseThrowable(e))
+					return;
+				_crash = e;
+				Log.Error("Device: the app crashed", e);
+			}
 		}
 
 		/// <summary>Adds the watcher to the app's logging configuration, once per configuration the app sets.</summary>
@@ -186,15 +225,19 @@ namespace AndroidHost
 					if (entry.Level >= LogLevel.Error)
 						_errors++;
 				}
+				// Without echo, the console gets the host's lines and the first line of the app's errors.
+				var line = Layout.GetFormattedString(context, entry);
 				if (_echo || entry.Logger == "AndroidHost")
-					Console.WriteLine(Layout.GetFormattedString(context, entry));
+					Console.WriteLine(line);
+				else if (entry.Level >= LogLevel.Error)
+					Console.WriteLine(line.Split('\n')[0].TrimEnd());
 				return Task.FromResult(new LogWriteOperation(this, entry, true));
 			}
 
-			public HostSummary Summarize(int frames, string logFile)
+			public HostSummary Summarize(int frames, Exception crash, string logFile)
 			{
 				lock (_lock)
-					return new HostSummary(frames, _containerBuilt, _lastOperation, new Dictionary<string, string>(_answers), _errors, logFile);
+					return new HostSummary(frames, crash, _containerBuilt, _lastOperation, new Dictionary<string, string>(_answers), _errors, logFile);
 			}
 		}
 
@@ -209,9 +252,10 @@ namespace AndroidHost
 	/// <summary>What the app's log told of its start.</summary>
 	public sealed class HostSummary
 	{
-		public HostSummary(int frames, bool containerBuilt, string lastOperation, IReadOnlyDictionary<string, string> serverAnswers, int errors, string logFile)
+		public HostSummary(int frames, Exception crash, bool containerBuilt, string lastOperation, IReadOnlyDictionary<string, string> serverAnswers, int errors, string logFile)
 		{
 			Frames = frames;
+			Crash = crash;
 			ContainerBuilt = containerBuilt;
 			LastOperation = lastOperation;
 			ServerAnswers = serverAnswers;
@@ -220,6 +264,9 @@ namespace AndroidHost
 		}
 
 		public int Frames { get; }
+
+		/// <summary>The exception that crashed the app (one no handler took), or null.</summary>
+		public Exception Crash { get; }
 
 		/// <summary>The app's Autofac container was built (its bootstrapper initialized).</summary>
 		public bool ContainerBuilt { get; }
@@ -239,13 +286,14 @@ namespace AndroidHost
 			string Answer(string call) => ServerAnswers.TryGetValue(call, out var status) ? "answered " + status : "not reached";
 			return string.Join(System.Environment.NewLine,
 				"frames run:               " + Frames,
+				"app crashed:              " + (Crash == null ? "no" : Crash.GetType().Name + ": " + Crash.Message),
 				"container built:          " + (ContainerBuilt ? "yes" : "no"),
 				"last operation started:   " + (LastOperation ?? "(none)"),
 				"slotAuthorize:            " + Answer("authorization/slotAuthorize"),
 				"authorizeByKey:           " + Answer("authorization/authorizeByKey"),
 				"game-server calls:        " + ServerAnswers.Count + " answered (" + string.Join(", ", ServerAnswers.Keys.OrderBy(k => k)) + ")",
 				"errors logged:            " + Errors,
-				"app log:                  " + LogFile);
+				"app log:                  " + (LogFile ?? "(none)"));
 		}
 	}
 }

@@ -9,11 +9,12 @@ namespace AndroidHost
 	public static class Program
 	{
 		const string Usage =
-			"usage: AndroidHost [--app solrivex|simulator] [--seconds N] [--frames N] [--data DIR] [--guest-key KEY] [--log]\n" +
+			"usage: AndroidHost [--app solrivex|simulator] [--seconds N] [--frames N] [--device DIR] [--guest-key KEY] [--log]\n" +
 			"  --app        the app to launch: the game (009, default) or the slot simulator (015)\n" +
 			"  --seconds    how long the app runs (default 20)\n" +
 			"  --frames     at most this many frames (default: no limit)\n" +
-			"  --data       the app's data folder on the device, kept between runs (default: device-data beside the host)\n" +
+			"  --device     the device's storage, kept between runs; the app's data goes to DIR/Documents\n" +
+			"               (default: device beside the host)\n" +
 			"  --guest-key  put a guest sign-in with this authorization key in the app's data first\n" +
 			"  --log        also print the app's log lines\n" +
 			"The game server is the one SOLRIVEX_STAGE names (e.g. http://127.0.0.1:8080).";
@@ -23,7 +24,7 @@ namespace AndroidHost
 			var app = "solrivex";
 			var seconds = 20.0;
 			var frames = int.MaxValue;
-			var data = Path.Combine(AppContext.BaseDirectory, "device-data");
+			var device = Path.Combine(AppContext.BaseDirectory, "device");
 			string guestKey = null;
 			var echo = false;
 			for (var i = 0; i < args.Length; i++)
@@ -39,8 +40,8 @@ namespace AndroidHost
 					case "--frames" when i + 1 < args.Length:
 						frames = int.Parse(args[++i]);
 						break;
-					case "--data" when i + 1 < args.Length:
-						data = args[++i];
+					case "--device" when i + 1 < args.Length:
+						device = args[++i];
 						break;
 					case "--guest-key" when i + 1 < args.Length:
 						guestKey = args[++i];
@@ -61,14 +62,14 @@ namespace AndroidHost
 				Console.Error.WriteLine(Usage);
 				return 2;
 			}
-			var host = new DeviceHost(assembly, data, echo);
+			var host = new DeviceHost(assembly, device, echo);
 			if (guestKey != null)
 				host.StoreGuestAuthorization(guestKey);
 			var summary = host.Run(TimeSpan.FromSeconds(seconds), frames);
 			Console.WriteLine(summary);
 			// The app's worker threads may still run; the device ends the process as Android would.
 			Console.Out.Flush();
-			System.Environment.Exit(0);
+			System.Environment.Exit(summary.Crash == null ? 0 : 1);
 			return 0;
 		}
 	}

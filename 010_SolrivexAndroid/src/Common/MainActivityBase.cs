@@ -372,7 +372,8 @@ public abstract class MainActivityBase : AndroidActivity, IActivityLifecycle, IP
         // and only logged.
         ProcessIntent(base.Intent);
         IsVisible = true;
-        AndroidCrashHandler.Initialize("<SENTRY_DSN>", _localFileSystem, new AndroidApplicationInfo(this));
+        // No DSN of the product is in the tree; an empty one leaves Sentry off (a placeholder is refused).
+        AndroidCrashHandler.Initialize("", _localFileSystem, new AndroidApplicationInfo(this));
         SolrivexLogManager.Enabled = true;
         _appsFlyer = new AndroidAppsFlyerService(this, ForbidIds);
         // AppsFlyer is created before base.OnCreate, but the launch is tracked only afterwards.

@@ -15,7 +15,7 @@ namespace Pulse.Internal.NativeBindings.ZLib
         /// stays the same from one call to the next.
         /// </summary>
         private readonly unsafe ZStream* _zStream;
-        private const string ZlibLibrary = "libzlib.so";
+        private const string ZlibLibrary = "libz.so.1";
         private const string ZLibVersion = "1.2.8";
         private const int Z_METHOD = 8;
         private const int Z_STRATEGY = 0;

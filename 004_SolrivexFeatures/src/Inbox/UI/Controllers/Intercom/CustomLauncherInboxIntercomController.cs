@@ -1,76 +1,18 @@
-using System;
-using Solrivex.Common.Controllers;
 using Solrivex.Common.Intercom;
-using Pulse;
 
 namespace Solrivex.Features.Inbox.UI.Controllers.Intercom
 {
     /// <summary>
     /// Child of the inbox popup that shows the support chat's own launcher button when the chat
-    /// asks for a custom launcher in the inbox: the button opens the chat maximized, and its
-    /// indicator shows the unread message count while there is one.
+    /// asks for a custom launcher in the inbox.
     /// </summary>
-    public class CustomLauncherInboxIntercomController : OperationControllerBase<CompositeInboxPopupOperation, CustomLauncherInboxView>
+    public class CustomLauncherInboxIntercomController : CustomLauncherIntercomControllerBase<CompositeInboxPopupOperation, CustomLauncherInboxView>
     {
-        private readonly IIntercom _intercom;
-
         public CustomLauncherInboxIntercomController(CustomLauncherInboxView view, CompositeInboxPopupOperation operation, IIntercom intercom)
-            : base(view, operation)
+            : base(view, operation, intercom)
         {
-            _intercom = intercom;
         }
 
-        private bool LauncherEnabled => _intercom.UseCustomLauncher && _intercom.InboxEnabled;
-
-        protected override void OnStart()
-        {
-            if (!LauncherEnabled)
-            {
-                View.Modes_hide_Sync();
-                return;
-            }
-
-            View.Modes_show_Sync();
-            View.chatBtnClicked += OnChatBtnClicked;
-            _intercom.UnreadConversationCountChanged += OnUnreadConversationCountChanged;
-            UpdateIndicator();
-        }
-
-        protected override void OnStop()
-        {
-            View.chatBtnClicked -= OnChatBtnClicked;
-            _intercom.UnreadConversationCountChanged -= OnUnreadConversationCountChanged;
-        }
-
-        private void OnChatBtnClicked()
-        {
-            _intercom.ShowMaximized(IntercomPlace.Inbox);
-        }
-
-        private void OnUnreadConversationCountChanged(object sender, UnreadCountEventArgs e)
-        {
-            ShowUnreadCount(e.UnreadCount);
-        }
-
-        private async void UpdateIndicator()
-        {
-            ShowUnreadCount(await _intercom.GetUnreadMessagesCount().ConfigureAwait(false));
-        }
-
-        private void ShowUnreadCount(int unreadCount)
-        {
-            ContextMarshaller.Marshal(View.Game, () =>
-            {
-                if (unreadCount > 0)
-                {
-                    View.Indicator_text.Text = unreadCount.ToString();
-                    View.indicator_indicator_show();
-                }
-                else
-                {
-                    View.indicator_indicator_hide();
-                }
-            });
-        }
+        protected override IntercomPlace Place => IntercomPlace.Inbox;
     }
 }
