@@ -28,9 +28,10 @@ namespace Solrivex.Tests.Start
                 RedirectStandardError = true,
                 UseShellExecute = false,
             };
-            foreach (var arg in new[] { host, "--frames", "60", "--device", device })
+            foreach (var arg in new[] { host, "--frames", "480", "--device", device })
                 start.ArgumentList.Add(arg);
 
+            // The container takes about a second to build on its worker task; 480 frames are eight.
             try
             {
                 using (var process = Process.Start(start))
@@ -40,7 +41,7 @@ namespace Solrivex.Tests.Start
                     Assert.True(process.WaitForExit(60000), "the host did not end");
                     errors.Wait();
 
-                    Assert.Contains("frames run:               60", output);
+                    Assert.Contains("frames run:               480", output);
                     Assert.Contains("container built:          yes", output);
                     Assert.Contains("app crashed:              no", output);
                 }
