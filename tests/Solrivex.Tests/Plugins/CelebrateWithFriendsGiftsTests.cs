@@ -45,7 +45,7 @@ namespace Solrivex.Tests.Plugins
             var session = new CelebrationSession();
             var users = new CelebrationUsers();
             var gifts = new GiftService(api, session, users, new RecordingAnalytics());
-            var service = new CelebrateWithFriendsService(new CelebrationProperties(properties), new CelebrationStore(),
+            var service = new CelebrateWithFriendsService(new PluginProperties(properties), new CelebrationStore(),
                 gifts, api, session, users);
             return (service, server, users);
         }
@@ -118,27 +118,6 @@ namespace Solrivex.Tests.Plugins
         public event Action SessionChanged = () => { };
         public long RequestSequenceNumber { get; private set; }
         public void IncrementRequestSequenceNumber() => RequestSequenceNumber++;
-    }
-
-    /// <summary>
-    /// Client properties from a dictionary; every other key gives its default.
-    /// </summary>
-    class CelebrationProperties : IClientProperties
-    {
-        private readonly Dictionary<string, string> _values;
-        public CelebrationProperties(Dictionary<string, string> values) { _values = values; }
-
-        public DateTime LastRefresh => DateTime.Now;
-        public void ResetData() { }
-        public void UpdateProperties(List<ClientConfigPropertyDTO> properties, bool shouldRemove = true) { }
-        public event Action<string, string, string> PropertyChanged = (a, b, c) => { };
-        public event Action PropertiesUpdated = () => { };
-        public string this[string key] => Get(key);
-        public string Get(string key) => _values.TryGetValue(key, out var v) ? v : null;
-        public T Get<T>(string key) => Get(key, default(T));
-        public T Get<T>(string key, T def) => _values.TryGetValue(key, out var v) ? (T)Convert.ChangeType(v, typeof(T)) : def;
-        public bool KeyExists(string key) => _values.ContainsKey(key);
-        public void SetLocal<T>(string key, T value) => _values[key] = Convert.ToString(value);
     }
 
     class CelebrationStore : IStoredProperties

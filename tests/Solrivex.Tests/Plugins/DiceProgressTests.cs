@@ -41,7 +41,7 @@ namespace Solrivex.Tests.Plugins
             // The manager's timers tick on the game's frames; with none, they never fire here.
             GameTimer.SetDefaultPulser(new StillFrames());
             var watchers = new DiceWatchers();
-            var manager = new DiceManager(watchers, new DiceProperties(), new ReadyBundles(),
+            var manager = new DiceManager(watchers, new PluginProperties("features.dice.enabled"), new ReadyBundles(),
                 new AppPauseResumeAwareTimer(watchers, watchers), new AppPauseResumeAwareTimer(watchers, watchers),
                 watchers, new NoPatches(), api);
             return (manager, watchers.Spins);
@@ -129,26 +129,6 @@ namespace Solrivex.Tests.Plugins
         public void UnregisterListener(IReloginListener listener) { }
         public void OnReloginStarted() { }
         public void OnReloginCompleted() { }
-    }
-
-    /// <summary>
-    /// Client properties with the dice feature switched on; every other key gives its default.
-    /// </summary>
-    class DiceProperties : IClientProperties
-    {
-        private readonly Dictionary<string, string> _values = new Dictionary<string, string> { { "features.dice.enabled", "true" } };
-
-        public DateTime LastRefresh => DateTime.Now;
-        public void ResetData() { }
-        public void UpdateProperties(List<ClientConfigPropertyDTO> properties, bool shouldRemove = true) { }
-        public event Action<string, string, string> PropertyChanged = (a, b, c) => { };
-        public event Action PropertiesUpdated = () => { };
-        public string this[string key] => Get(key);
-        public string Get(string key) => _values.TryGetValue(key, out var v) ? v : null;
-        public T Get<T>(string key) => Get(key, default(T));
-        public T Get<T>(string key, T def) => _values.TryGetValue(key, out var v) ? (T)Convert.ChangeType(v, typeof(T)) : def;
-        public bool KeyExists(string key) => _values.ContainsKey(key);
-        public void SetLocal<T>(string key, T value) => _values[key] = Convert.ToString(value);
     }
 
     class StillFrames : IFramePulse

@@ -141,12 +141,17 @@ namespace Solrivex.Tests.Plugins
     }
 
     /// <summary>
-    /// Client properties with the given feature flags switched on; every other key gives its
-    /// default.
+    /// Client properties with the given feature flags switched on, or from a dictionary; every
+    /// other key gives its default.
     /// </summary>
     class PluginProperties : IClientProperties
     {
         private readonly Dictionary<string, string> _values = new Dictionary<string, string>();
+
+        public PluginProperties(Dictionary<string, string> values)
+        {
+            _values = values;
+        }
 
         public PluginProperties(params string[] enabledFlags)
         {
