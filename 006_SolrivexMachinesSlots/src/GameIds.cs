@@ -3,11 +3,23 @@ using System.Collections.Generic;
 namespace Solrivex.Machines.Slots
 {
     /// <summary>
-    /// The machine ids this client has game code for: the ones a slot game factory registered.
+    /// The machine ids this client has game code for: from the start, the ids of the slot game
+    /// factories' table, so the lobby and the login flow know them before any game is launched;
+    /// then the cloned machines, each running the code of its source game.
     /// </summary>
     public static class GameIds
     {
         private static readonly HashSet<string> RegisteredIds = new HashSet<string>();
+        private static readonly Dictionary<string, string> SourceIds = new Dictionary<string, string>();
+
+        static GameIds()
+        {
+            // Only the keys are read: the table's constructors run when a machine is created.
+            foreach (var gameId in new SlotGameFactoryWithSlotExtensions().RegisterGames(null, null).Keys)
+            {
+                RegisteredIds.Add(((int)gameId).ToString());
+            }
+        }
 
         public static void Register(string machineId)
         {
@@ -17,11 +29,34 @@ namespace Solrivex.Machines.Slots
             }
         }
 
+        /// <summary>
+        /// Registers a cloned machine, which runs its source game's code under its own id.
+        /// </summary>
+        public static void Register(string machineId, string sourceId)
+        {
+            lock (RegisteredIds)
+            {
+                RegisteredIds.Add(machineId);
+                SourceIds[machineId] = sourceId;
+            }
+        }
+
         public static bool IsGameCodeExists(string machineId)
         {
             lock (RegisteredIds)
             {
                 return machineId != null && RegisteredIds.Contains(machineId);
+            }
+        }
+
+        /// <summary>
+        /// The id whose game code builds the machine: a clone's source game, or the machine itself.
+        /// </summary>
+        public static string GetGameCodeId(string machineId)
+        {
+            lock (RegisteredIds)
+            {
+                return machineId != null && SourceIds.TryGetValue(machineId, out var sourceId) ? sourceId : machineId;
             }
         }
     }

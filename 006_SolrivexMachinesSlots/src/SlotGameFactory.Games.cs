@@ -28,7 +28,8 @@ namespace Solrivex.Machines.Slots
         public ISlotGame CreateGame(string machineId, IHierarchicContentManager machineContent, IPreloaderUpdater preloaderUpdater, IAnalyticsService analyticsService)
         {
             Func<string, IHierarchicContentManager, IPreloaderUpdater, IAnalyticsService, ISlotGame> create;
-            if (!_games.TryGetValue(machineId, out create))
+            // A cloned machine is built by its source game's constructor, under its own id.
+            if (!_games.TryGetValue(GameIds.GetGameCodeId(machineId), out create))
             {
                 throw new ArgumentException("No slot game is registered for machine " + machineId, nameof(machineId));
             }

@@ -1,5 +1,7 @@
 #pragma warning disable 1591
 
+[assembly: global::Android.Runtime.ResourceDesignerAttribute("Solrivex.Android.Resource", IsApplication=true)]
+
 namespace Solrivex.Android {
     
     

@@ -62,6 +62,7 @@ namespace SlotSimulator.Android
             builder.RegisterType<AndroidMarket>().As<IStore>();
             builder.RegisterType<AndroidDeviceInfoProvider>().As<IDeviceInfoProvider>().InstancePerLifetimeScope();
             builder.RegisterType<AndroidSystemInfo>().As<ISystemInfo>().InstancePerLifetimeScope();
+            builder.RegisterType<AndroidApplicationInfo>().As<IApplicationInfo>().InstancePerLifetimeScope();
             builder.RegisterInstance(_activity).As<Activity>().As<IPaymentActivity>().ExternallyOwned();
             builder.RegisterInstance(_activity).As<Activity>().ExternallyOwned();
             builder.RegisterInstance(_activity).As<IActivityLifecycle>().ExternallyOwned();

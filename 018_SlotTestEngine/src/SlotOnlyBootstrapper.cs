@@ -1,6 +1,7 @@
 namespace SlotTestEngine
 {
     using System;
+    using System.Collections.Generic;
     using System.Reflection;
     using Autofac;
     using Facebook.Common;
@@ -10,6 +11,8 @@ namespace SlotTestEngine
     using Solrivex.Common;
     using Solrivex.Common.Analytics;
     using Solrivex.Common.Controllers;
+    using Solrivex.Common.Downloading;
+    using Solrivex.Common.ExecutionWrappers;
     using Solrivex.Common.FileSystem;
     using Solrivex.Common.Flows;
     using Solrivex.Common.Operations;
@@ -19,11 +22,18 @@ namespace SlotTestEngine
     using Solrivex.Common.Social;
     using Solrivex.Common.View;
     using Solrivex.Features.BeSocial.ClientEvents;
+    using Solrivex.Features.CelebrateWithFriends;
+    using Solrivex.Features.Challenges.TreasureBox;
+    using Solrivex.Features.Common;
     using Solrivex.Features.Jackpot;
     using Solrivex.Features.Jackpot.ClientEvents;
     using Solrivex.Features.NotEnoughBalance.Services;
+    using Solrivex.Features.PaymentSituations.Services;
+    using Solrivex.Features.SomethingWentWrong;
     using Solrivex.Features.Toasts;
     using Solrivex.Features.Triggers.Services;
+    using Solrivex.Features.Tutorial;
+    using Solrivex.Lobby.Lobby.ReBuyFreeSpin;
     using Solrivex.Machines;
     using Solrivex.Network;
     using Solrivex.Network.Api;
@@ -127,6 +137,7 @@ namespace SlotTestEngine
                 .SingleInstance();
 
             RegisterEngineServices(builder);
+            RegisterGameServices(builder);
             RegisterTestServices(builder);
 
             // Operations, controllers and views are resolved by type, from this assembly and
@@ -155,6 +166,10 @@ namespace SlotTestEngine
             builder.RegisterType<ViewContext>().As<IViewContext>().ExternallyOwned();
             builder.RegisterType<OperationContextFactory>().As<IOperationContextFactory>().InstancePerLifetimeScope();
             builder.RegisterType<OperationContext>().As<IOperationContext>().ExternallyOwned();
+            // Every operation runs through the execution wrappers; the simulator's are the engine's own
+            // (the popup events), the lobby's feature wrappers are not here.
+            builder.RegisterType<ExecutionWrapperLauncher>().As<IExecutionWrapper>().InstancePerLifetimeScope();
+            builder.RegisterType<PopupEventsExecutionWrapper>().InstancePerLifetimeScope();
             builder.RegisterType<NavigationStack>().As<INavigationStack>().InstancePerLifetimeScope();
             builder.RegisterType<ControllerFactory>().As<IControllerFactory>().InstancePerLifetimeScope();
             builder.RegisterType<ControllerRegistry>().As<IControllerRegistry>().InstancePerLifetimeScope();
@@ -164,20 +179,62 @@ namespace SlotTestEngine
         }
 
         /// <summary>
+        /// The program's own classes for the services that the game operation and its machine
+        /// take, where they do their job in the simulator too: the machine is launched and its
+        /// bundled content found as in the game, client properties stay empty, the development
+        /// tools are the empty ones and the machine runs in landscape.
+        /// </summary>
+        private static void RegisterGameServices(ContainerBuilder builder)
+        {
+            builder.RegisterType<GameLauncher>().As<IGameLauncher>().ExternallyOwned();
+            builder.RegisterType<MachineManager>().As<IMachineManager>().InstancePerLifetimeScope();
+            builder.RegisterType<PatchInfo>().As<IPatchInfo>().InstancePerLifetimeScope();
+            builder.RegisterType<MachineDownloader>().As<IMachineDownloader>().InstancePerLifetimeScope();
+            builder.RegisterType<MachineDownloadHistory>().As<IMachineDownloadHistory>().InstancePerLifetimeScope();
+            builder.RegisterType<QueuedDownloadManager>().As<IQueuedDownloadManager>().InstancePerLifetimeScope();
+            builder.RegisterType<QueuedDownloadStrategy>().As<IQueuedDownloadStrategy>().InstancePerLifetimeScope();
+            builder.RegisterType<DownloadManager>().As<IDownloadManager>().InstancePerLifetimeScope();
+            builder.RegisterType<FileDownloader>().InstancePerLifetimeScope().ExternallyOwned();
+            builder.RegisterType<DownloadingParams>().As<IDownloadingParams>();
+            builder.RegisterType<CurrentDownloadsList>().As<IDownloadsList>().InstancePerLifetimeScope();
+            builder.RegisterType<DownloadingTimeMeter>().As<IDownloadingTimeMeter>().InstancePerLifetimeScope();
+            builder.RegisterType<GameListHolder>().As<ILobbyArenaHolder>().InstancePerLifetimeScope();
+            builder.RegisterType<UserInfoHolder>().As<IUserInfoHolder>().InstancePerLifetimeScope();
+            builder.RegisterType<BalanceUpdateService>()
+                .As<IBalanceUpdater>()
+                .As<IBalanceUpdaterRegistrator>()
+                .As<ITopButtonsProvider>()
+                .InstancePerLifetimeScope();
+            builder.RegisterType<TreasureBox>().As<ITreasureBox>().InstancePerLifetimeScope();
+            builder.RegisterType<SomethingWentWrongHandler>().As<ISomethingWentWrongHandler>().InstancePerLifetimeScope();
+            builder.RegisterType<ClientProperties>().As<IClientProperties>().InstancePerLifetimeScope();
+            builder.RegisterType<ReBuyFreeSpinsService>().As<IReBuyFreeSpinsService>().InstancePerLifetimeScope();
+            // No lobby feature handles a purchase here: the list of success handlers is empty.
+            builder.RegisterInstance(new PaymentHandlerConfiguration(new List<Type>()));
+            builder.RegisterType<PaymentSituationsFacade>().As<IPaymentSituationsFacade>().InstancePerLifetimeScope();
+            builder.RegisterType<TutorialManager>().As<ITutorialManager>().InstancePerLifetimeScope();
+            builder.RegisterType<EmptyDevelopmentToolsSservice>().As<IDevelopmentToolsSservice>().SingleInstance();
+            builder.RegisterType<EmptyOrientationConfiguration>().As<IOrientationConfiguration>().InstancePerLifetimeScope();
+        }
+
+        /// <summary>
         /// The stand-ins of the lobby's services: nothing here talks to the server.
         /// </summary>
         private static void RegisterTestServices(ContainerBuilder builder)
         {
             builder.RegisterType<SolrivexTestGameAnalyticsService>().As<IAnalyticsService>().InstancePerLifetimeScope();
             builder.RegisterType<TestBalanceRefreshService>().As<IBalanceRefreshService>().InstancePerLifetimeScope();
-            builder.RegisterType<TestLevelUpService>().As<IUnlockMachinesService>().InstancePerLifetimeScope();
+            builder.RegisterType<TestLevelUpService>().As<IUnlockMachinesService>().As<ILevelUpService>().InstancePerLifetimeScope();
             builder.RegisterType<TestFlowFacade>().As<IFlowFacade>().InstancePerLifetimeScope();
             builder.RegisterType<TestFbLogger>().As<IFbLogger>().InstancePerLifetimeScope();
             builder.RegisterType<TestSilentCrashService>().As<ISilentCrashService>().InstancePerLifetimeScope();
             builder.RegisterType<TestNotActiveSessionPopup>().As<INotActiveSessionPopup>().InstancePerLifetimeScope();
             builder.RegisterType<TestSpinsPerMinuteLimitExceededErrorPopup>().As<ISpinsPerMinuteLimitExceededErrorPopup>();
             builder.RegisterType<TestNotEnoughBalanceHandler>().As<INotEnoughBalanceHandler>();
-            builder.RegisterType<TestPaymentService>().As<ITestPaymentService>().InstancePerLifetimeScope();
+            builder.RegisterType<TestPaymentService>().As<ITestPaymentService>().As<IPaymentService>().InstancePerLifetimeScope();
+            builder.RegisterType<TestSolrivexGameNavigator>().As<IGameNavigator>().As<IAppState>().InstancePerLifetimeScope();
+            builder.RegisterType<TestCelebrateWithFriendsService>().As<ICelebrateWithFriendsService>().InstancePerLifetimeScope();
+            builder.RegisterType<TestLobbyService>().As<ILobbyService>().InstancePerLifetimeScope();
             builder.RegisterType<TestJackpotManager>().As<IJackpotManager>().InstancePerLifetimeScope();
             builder.RegisterType<TestJackpotClientEvents>().As<IJackpotClientEvents>();
             builder.RegisterType<TestBeSocialClientEvents>().As<IBeSocialClientEvents>();

@@ -13,42 +13,72 @@ namespace SlotTestEngine
     /// </summary>
     public class TestLobbyService: ILobbyService
     {
-        public Task<DetailedUserInfo> GetUserInfo()
+        public Task<DetailedUserInfoDTO> GetUserInfo()
         {
-            return Task.FromResult(new DetailedUserInfo());
+            return Task.FromResult(new DetailedUserInfoDTO());
         }
 
-        public Task<GameConfig> GetLobbyArena()
+        public Task<GameConfigDTO> GetLobbyArena()
         {
-            return Task.FromResult(new GameConfig());
+            return Task.FromResult(new GameConfigDTO());
         }
 
         /// <summary>
         /// Friends and top players both come back as an empty list marked as having a value.
         /// </summary>
-        public Task<Maybe<IReadOnlyList<User>>> GetFriends()
+        public Task<Maybe<IReadOnlyList<UserDTO>>> GetFriends()
         {
-            return Task.FromResult((Maybe<IReadOnlyList<User>>)new TestMayBe());
+            return Task.FromResult((Maybe<IReadOnlyList<UserDTO>>)new TestMayBe());
         }
 
-        public Task<Maybe<IReadOnlyList<User>>> GetTopPlayers()
+        public Task<Maybe<IReadOnlyList<UserDTO>>> GetFriendsSocial()
         {
-            return Task.FromResult((Maybe<IReadOnlyList<User>>)new TestMayBe());
+            return Task.FromResult((Maybe<IReadOnlyList<UserDTO>>)new TestMayBe());
+        }
+
+        public Task<Maybe<IReadOnlyList<UserDTO>>> GetTopPlayers(TopPlayersMode mode = TopPlayersMode.Level)
+        {
+            return Task.FromResult((Maybe<IReadOnlyList<UserDTO>>)new TestMayBe());
         }
 
        public Task<GameLobbyConfigResponse> GetLobbyConfig(string res)
         {
             return Task.FromResult(new GameLobbyConfigResponse());
         }
-            }
+
+        public Task TrackInvitedUsers(List<string> socialIds)
+        {
+            return Task.CompletedTask;
+        }
+
+        public Task<SurveyQuestionDto> SurveyAnswer(SurveyAnswerRequest request)
+        {
+            return Task.FromResult(new SurveyQuestionDto());
+        }
+
+        public Task<SurveyQuestionDto> SurveyStartRating()
+        {
+            return Task.FromResult(new SurveyQuestionDto());
+        }
+
+        public Task<UserGameConfigResponse> GetStructuredUserGameConfig(UserGameConfigRequest request)
+        {
+            return Task.FromResult(new UserGameConfigResponse());
+        }
+
+        public Task SaveStructuredUserGameConfig(UserGameConfigRequest request)
+        {
+            return Task.CompletedTask;
+        }
+    }
 
     /// <summary>
     /// Value and HasValue are hidden with new rather than overridden, so they apply only when the
     /// object is used through the TestMayBe type. Code holding it as Maybe sees the base members.
     /// </summary>
-    public class TestMayBe : Maybe<IReadOnlyList<User>>
+    public class TestMayBe : Maybe<IReadOnlyList<UserDTO>>
     {
-        public new IReadOnlyList<User> Value => new List<User>();
+        public new IReadOnlyList<UserDTO> Value => new List<UserDTO>();
 
         public new bool HasValue => true;
 

@@ -1,7 +1,7 @@
 // Plain stand-in for Android.Content, Android.Content.PM and Android.Content.Res (Mono.Android) so
 // the parts run without a device: system services are stand-in objects, shared preferences and
 // the clipboard live in memory, intents are plain records, and the package is the host program
-// (StandInDevice).
+// (StandInDevice), whose resource ids are the app's (the ones aapt gave, from its Resource class).
 using System;
 using System.Collections.Generic;
 using Android.App;
@@ -393,8 +393,10 @@ namespace Android.Content.Res
 
 		public virtual Android.Util.DisplayMetrics DisplayMetrics { get; } = Android.Util.DisplayMetrics.ForDisplay();
 
-		/// <summary>The stand-in holds no compiled resources, so every lookup gives 0.</summary>
-		public int GetIdentifier(string name, string defType, string defPackage) => 0;
+		/// <summary>The app's package answers the ids aapt gave its resources (ResourceIdManager), by
+		/// name and type; another package, or a name it does not hold, gives 0.</summary>
+		public int GetIdentifier(string name, string defType, string defPackage) =>
+			defPackage == StandInDevice.PackageName ? ResourceIdManager.GetIdentifier(name, defType) : 0;
 	}
 
 	public class Configuration : Java.Lang.Object

@@ -165,5 +165,42 @@ namespace Android.Runtime
 		public static void UpdateIdValues()
 		{
 		}
+
+		/// <summary>
+		/// The ids aapt gave the app's resources, as the app's Resource class holds them (the class its
+		/// assembly names with ResourceDesignerAttribute, IsApplication): the constant of that name in
+		/// the class of that resource type (layout is Layout, anim Animation, attr Attribute, bool
+		/// Boolean, dimen Dimension), or 0 when there is none.
+		/// </summary>
+		internal static int GetIdentifier(string name, string type)
+		{
+			var typeClass = type == "anim" ? "Animation" : type == "attr" ? "Attribute" : type == "bool" ? "Boolean"
+				: type == "dimen" ? "Dimension" : char.ToUpperInvariant(type[0]) + type.Substring(1);
+			foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
+			{
+				if (assembly.IsDynamic)
+					continue;
+				var designer = (ResourceDesignerAttribute)Attribute.GetCustomAttribute(assembly, typeof(ResourceDesignerAttribute));
+				if (designer == null || !designer.IsApplication)
+					continue;
+				var field = assembly.GetType(designer.FullName + "+" + typeClass)?.GetField(name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
+				return field?.FieldType == typeof(int) ? (int)field.GetValue(null) : 0;
+			}
+			return 0;
+		}
+	}
+
+	/// <summary>Names an assembly's Resource class; the app's (IsApplication) is the package's resource table.</summary>
+	[AttributeUsage(AttributeTargets.Assembly)]
+	public sealed class ResourceDesignerAttribute : Attribute
+	{
+		public ResourceDesignerAttribute(string fullName)
+		{
+			FullName = fullName;
+		}
+
+		public string FullName { get; }
+
+		public bool IsApplication { get; set; }
 	}
 }

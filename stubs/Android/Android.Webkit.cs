@@ -110,12 +110,18 @@ namespace Android.Widget
 		}
 	}
 
-	/// <summary>Nothing is drawn, so what is set on the views is dropped.</summary>
+	/// <summary>Nothing is drawn, so what is set on the views is dropped; the package and layout are kept.</summary>
 	public class RemoteViews : Java.Lang.Object
 	{
 		public RemoteViews(string packageName, int layoutId)
 		{
+			Package = packageName;
+			LayoutId = layoutId;
 		}
+
+		public string Package { get; }
+
+		public int LayoutId { get; }
 
 		public void AddView(int viewId, RemoteViews nestedView)
 		{

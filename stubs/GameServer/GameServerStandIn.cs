@@ -4,8 +4,11 @@
 // serialized by Newtonsoft, so the shapes are the ones the client reads:
 // - an authorization call (one whose answer holds an AuthorizationInfoDTO) makes a guest user with
 //   a balance, or finds the one of the key it sends, and hands out a new session token ("SA" type);
-// - user/getUserInfo answers that user, game/getGameConfig a config without rooms,
-//   batching/getBatchInfo a batch without answers;
+// - user/getUserInfo answers that user, contribution/getUserTierInfo the tier whose points range
+//   holds the user's contribution balance (and the next tier; no promotions or benefits),
+//   game/getGameConfig a config without rooms, batching/getBatchInfo a batch without answers;
+// - the slots service's machine calls are answered by SlotMachines (SlotMachines.cs): a start with the
+//   user's balance and the machine's bets, a spin that takes its bet from the balance;
 // - every other call that a 007 service knows gets an empty instance of the DTO its service method
 //   returns ("" for a string, [] for a list).
 // A call outside the authorization service whose session the stand-in did not hand out gets the
@@ -26,6 +29,7 @@ using Solrivex.Network.Api;
 using Solrivex.Network.Api.Authorization.Dto;
 using Solrivex.Network.Api.Batching.Dto;
 using Solrivex.Network.Api.Common.Dto;
+using Solrivex.Network.Api.Contribution.Dto;
 using Solrivex.Network.Api.Game.Dto;
 using Solrivex.Network.Api.UserService.Dto;
 
@@ -35,6 +39,9 @@ namespace GameServer
 	{
 		const string ApiPrefix = "/_ah/api/";
 		const double StartBalance = 1000000;
+
+		/// <summary>The contribution points each of the nine tiers starts at.</summary>
+		static readonly double[] TierStarts = { 0, 10000, 50000, 200000, 1000000, 5000000, 20000000, 100000000, 500000000 };
 
 		/// <summary>"service/restPath" of every call a 007 service makes, with the type its method answers.</summary>
 		static readonly Dictionary<string, Type> ResponseTypes = MapResponseTypes();
@@ -165,8 +172,10 @@ namespace GameServer
 					return (200, Json(new GameConfigDTO { Platform = "android", Rooms = new List<RoomDTO>() }));
 				case "batching/getBatchInfo":
 					return (200, Json(new BatchResponse { Response = new Dictionary<string, object>() }));
+				case "contribution/getUserTierInfo":
+					return (200, Json(TierInfo(user)));
 				default:
-					return (200, EmptyAnswer(type));
+					return SlotMachines.TryAnswer(call, user, request, out var status, out var answer) ? (status, Json(answer)) : (200, EmptyAnswer(type));
 			}
 		}
 
@@ -209,6 +218,31 @@ namespace GameServer
 			}
 		}
 
+		/// <summary>The tier whose points range holds the user's contribution balance, with the next one; no promotions or benefits.</summary>
+		static UserTierInfoResponse TierInfo(UserDTO user)
+		{
+			var points = user.ContributionBalance.GetValueOrDefault();
+			var order = 1;
+			while (order < TierStarts.Length && points >= TierStarts[order])
+				order++;
+			return new UserTierInfoResponse
+			{
+				CurrentTierPoints = TierPoints(order),
+				NextTierPoints = order < TierStarts.Length ? TierPoints(order + 1) : null,
+				Promotions = new List<VipPromotionDTO>(),
+				TiersBenefits = new List<TierBenefitsConfigDTO>(),
+			};
+		}
+
+		/// <summary>Tier n (from 1) runs from its start to the next tier's; the last has no end.</summary>
+		static UserTierPointsRangeDTO TierPoints(int order) => new UserTierPointsRangeDTO
+		{
+			Order = order,
+			Tier = "tier" + order,
+			Start = TierStarts[order - 1],
+			End = order < TierStarts.Length ? TierStarts[order] : double.MaxValue,
+		};
+
 		static string EmptyAnswer(Type type)
 		{
 			if (type == typeof(string))
@@ -227,7 +261,8 @@ namespace GameServer
 
 		/// <summary>
 		/// Each 007 service names its path segment in its ServiceName constant, and each of its
-		/// calls is the method of the same name (first letter lower case) that answers Task of the DTO.
+		/// calls is the method of the same name (first letter lower case, or as written where the service
+		/// builds its paths with nameof) that answers Task of the DTO.
 		/// </summary>
 		static Dictionary<string, Type> MapResponseTypes()
 		{
@@ -241,9 +276,14 @@ namespace GameServer
 					continue;
 				foreach (var method in service.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
 				{
-					var returns = method.ReturnType;
+					// a call whose DTO is generic in the machine's data (the slots service's) answers it as untyped JSON
+					var returns = method.IsGenericMethodDefinition ? method.MakeGenericMethod(typeof(object)).ReturnType : method.ReturnType;
 					if (returns.IsGenericType && returns.GetGenericTypeDefinition() == typeof(Task<>) && !returns.ContainsGenericParameters)
+					{
 						map.TryAdd(name + "/" + char.ToLowerInvariant(method.Name[0]) + method.Name.Substring(1), returns.GetGenericArguments()[0]);
+						// the services that build their paths with nameof send the name as written
+						map.TryAdd(name + "/" + method.Name, returns.GetGenericArguments()[0]);
+					}
 				}
 			}
 			return map;

@@ -45,6 +45,13 @@ namespace Solrivex.Features.Login
 			{
 				await _facebookApi.Login().ConfigureAwait(false);
 				facebookSession = _facebookApi.GetFacebookSession();
+
+				// A login that returns without a session was cancelled by the user, which the
+				// login screens handle by showing their buttons again.
+				if (facebookSession == null)
+				{
+					throw new FacebookUserCancelledException("No FB Session, probably cancel");
+				}
 			}
 			catch (FacebookException e)
 			{
@@ -69,12 +76,16 @@ namespace Solrivex.Features.Login
 			{
 				await FacebookAuthorizeSocial(facebookSession).ConfigureAwait(false);
 
-				// The privacy popup asks for the Facebook login's consents that are not approved
-				// yet; a login without all of them is refused, and the login screen handles that.
-				var approved = await _privacyService.ApproveConsentsIfNeeded(PrivacyConstants.Facebook, PrivacyConstants.Facebook, Context).ConfigureAwait(false);
-				if (approved == null || !PrivacyConstants.Facebook.All(approved.Contains))
+				// The privacy popup asks only when the Facebook login's consents are not approved
+				// yet (a consent the server has no config for counts as approved); a login
+				// without all of them is refused, and the login screen handles that.
+				if (!await _privacyService.CheckConsents(PrivacyConstants.Facebook).ConfigureAwait(false))
 				{
-					throw new PrivacyConsentNotApprovedException();
+					var approved = await _privacyService.ApproveConsentsIfNeeded(PrivacyConstants.Facebook, PrivacyConstants.Facebook, Context).ConfigureAwait(false);
+					if (approved == null || !PrivacyConstants.Facebook.All(approved.Contains))
+					{
+						throw new PrivacyConsentNotApprovedException();
+					}
 				}
 
 			}

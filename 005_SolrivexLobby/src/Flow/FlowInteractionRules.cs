@@ -54,29 +54,29 @@ namespace Solrivex.Lobby.Flow
             AddRuleByNewFlowType(RulePriority.System, "GameRestart", TypeList.Replace);
 
             //CriticalShowPopup
-            AddRuleByNewFlowType(RulePriority.High, "prepurchase_turbo_win_action", TypeList.DontStart);
-            AddRuleByNewFlowType(RulePriority.High, "turbo_win_collect", TypeList.DontStart);
+            AddRuleByNewFlowType(RulePriority.High, "prepurchase_turbo_win_action", TypeList.RunParallel);
+            AddRuleByNewFlowType(RulePriority.High, "turbo_win_collect", TypeList.RunParallel);
             AddRuleBySameFlowTypes(RulePriority.High, "InboxPopup", TypeList.Replace);
             AddRuleBySameFlowTypes(RulePriority.High, "handle_finish_purchase_flow", TypeList.Replace);
 
-            AddRuleByNewFlowType(RulePriority.Low, "notEnoughBalance", TypeList.DontStart, true);
-            AddRuleByNewFlowType(RulePriority.Low, "shop", TypeList.DontStart, true);
-            // Registered at high priority so that it overrides the medium "shop" Skip rule.
+            AddRuleByNewFlowType(RulePriority.Low, "notEnoughBalance", TypeList.RunParallel, true);
+            AddRuleByNewFlowType(RulePriority.Low, "shop", TypeList.RunParallel, true);
+            // Registered at high priority so that it overrides the low "shop" RunParallel rule.
             AddRuleByTwoFlowTypes(RulePriority.High, "ProcessLinksOnRestore", "shop", TypeList.Insert);
 
             AddRuleByNewFlowType(RulePriority.Low, "challenges.notifyCompletion", TypeList.Insert, true);
             AddRuleByNewFlowType(RulePriority.Low, "challenges.challengePopup", TypeList.Defer, true);
 
-            AddRuleByNewFlowType(RulePriority.Low, "InappParallelAction", TypeList.DontStart);
-            AddRuleByNewFlowType(RulePriority.Low, "inapp_popup", TypeList.DontStart);
+            AddRuleByNewFlowType(RulePriority.Low, "InappParallelAction", TypeList.RunParallel);
+            AddRuleByNewFlowType(RulePriority.Low, "inapp_popup", TypeList.RunParallel);
             AddRuleByNewFlowType(RulePriority.High, "vip_congrat", TypeList.Defer, true);
 
             //Other
             AddRuleByNewFlowType(RulePriority.Medium, "Relogin", TypeList.Replace);
             AddRuleByNewFlowType(RulePriority.Medium, "Login", TypeList.Replace);
-            AddRuleByNewFlowType(RulePriority.Low, "daily_bonus", TypeList.DontStart);
+            AddRuleByNewFlowType(RulePriority.Low, "daily_bonus", TypeList.RunParallel);
 
-            AddRuleByNewFlowType(RulePriority.Low, "InboxPopup", TypeList.DontStart);
+            AddRuleByNewFlowType(RulePriority.Low, "InboxPopup", TypeList.RunParallel);
 
             AddRuleByOldFlowType(RulePriority.Medium, "Relogin", TypeList.Insert);
             AddRuleByOldFlowType(RulePriority.Medium, "Login", TypeList.Insert);
@@ -93,12 +93,12 @@ namespace Solrivex.Lobby.Flow
                 return null;
             });
 
-            AddRuleByNewFlowType(RulePriority.Low, "ProcessLinksOnRestore", TypeList.DontStart);
-            AddRuleByNewFlowType(RulePriority.Low, "AppResume", TypeList.DontStart);
-            AddRuleByNewFlowType(RulePriority.Low, "FastRestore", TypeList.DontStart);
-            AddRuleByNewFlowType(RulePriority.Low, "TriggerInApps", TypeList.DontStart);
-            AddRuleByNewFlowType(RulePriority.Low, "SyncRestore", TypeList.DontStart);
-            AddRuleByNewFlowType(RulePriority.Low, "Settings", TypeList.DontStart);
+            AddRuleByNewFlowType(RulePriority.Low, "ProcessLinksOnRestore", TypeList.RunParallel);
+            AddRuleByNewFlowType(RulePriority.Low, "AppResume", TypeList.RunParallel);
+            AddRuleByNewFlowType(RulePriority.Low, "FastRestore", TypeList.RunParallel);
+            AddRuleByNewFlowType(RulePriority.Low, "TriggerInApps", TypeList.RunParallel);
+            AddRuleByNewFlowType(RulePriority.Low, "SyncRestore", TypeList.RunParallel);
+            AddRuleByNewFlowType(RulePriority.Low, "Settings", TypeList.RunParallel);
             AddRuleByNewFlowType(RulePriority.Low, "Contests", TypeList.Insert);
 
             AddRuleByOldFlowType(RulePriority.Low, "Settings", TypeList.Replace); //Because of other popup flows restart every restore call, and if settings flow is still running, we want to replace it

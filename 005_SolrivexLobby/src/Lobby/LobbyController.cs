@@ -592,6 +592,9 @@ namespace Solrivex.Lobby.Lobby
         /// </summary>
         private void Initialization()
         {
+            // The lifetime handler takes the lobby first: it hands it to the flow coordinator,
+            // whose flows wait until then, and subscribes pause, resume and the restore flows.
+            _appLifetime.Initialize(this);
             _treasurePlaceVisibilityChecker.RegisterCondition(GameIconTreasureCondition, CheckTreasureVisibility);
             _userInfoHolder.UserChanged += OnUserChanged;
             _gameNavigator.RegisterGameStartupHandler(this);

@@ -83,10 +83,10 @@ namespace Solrivex.Machines.Slots.SlotGameExtensions
                     })),
 
                 new ReusableComponent(typeof(AnticipationAnimationProvider), 
-                    c => new Game172AnticipationAnimationProvider(c, _contentManager.GetByPath("slot/additional.zip"), hasSounds: true)),
+                    c => new Game172AnticipationAnimationProvider(c, _contentManager.GetByPath("slot/additional.zip"), stopPreviousAnticipationSound: true)),
                 
                 new ReusableComponent(typeof(SingleSceneIconStopBehaviourProvider), 
-                    c => new Game172SingleSceneIconStopBehaviourWithFSSupportProvider(c, singleReelModeSpinState: null, simulatePressInExtendedMode: false)),
+                    c => new Game172SingleSceneIconStopBehaviourWithFSSupportProvider(c, skipPositions: null, disableSingleSpinningDuringStb: false)),
                 
                 new ReusableComponent(typeof(Game172SlotController), 
                     c => new Game172SlotController(c)),

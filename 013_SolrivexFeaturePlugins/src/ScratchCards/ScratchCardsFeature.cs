@@ -19,6 +19,7 @@ using Solrivex.FeaturePlugins.ScratchCards.Services;
 using Solrivex.FeaturePlugins.ScratchCards.Slots;
 using Solrivex.FeaturePlugins.ScratchCards.UI.Banner;
 using Solrivex.FeaturePlugins.ScratchCards.UI.Rewards;
+using Solrivex.FeaturePlugins.ScratchCards.UI.Rounds;
 using Solrivex.FeaturePlugins.ScratchCards.ViewFactory;
 using Solrivex.Machines;
 #pragma warning disable CS4014

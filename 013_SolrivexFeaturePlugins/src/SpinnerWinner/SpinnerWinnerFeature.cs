@@ -80,15 +80,15 @@ namespace Solrivex.FeaturePlugins.SpinnerWinner
             // its first label.
             config.ConfigureSceneNameGeneratorLoader(
                 SceneLoaderKey.BySceneAndItemTypes(SpinnerWinnerConstants.SceneTypes.CollectibleItem,
-                    CurrencyType.AutomaticMarketing.GetDescription()),
-                ResourcePath, (_, itemType) => CurrencyType.AutomaticMarketing.GetLabels()[0] + ".scene");
+                    CurrencyType.XpBooster.GetDescription()),
+                ResourcePath, (_, itemType) => CurrencyType.XpBooster.GetLabels()[0] + ".scene");
 		    
             // The reverse of the rule above: keyed by the first label, named after the
             // description.
             config.ConfigureSceneNameGeneratorLoader(
                 SceneLoaderKey.BySceneAndItemTypes(SpinnerWinnerConstants.SceneTypes.CollectibleItem,
-                    CurrencyType.PopupMarketing.GetLabels()[0]),
-                ResourcePath, (_, itemType) => CurrencyType.PopupMarketing.GetDescription() + ".scene");
+                    CurrencyType.ChooseFreeSpins.GetLabels()[0]),
+                ResourcePath, (_, itemType) => CurrencyType.ChooseFreeSpins.GetDescription() + ".scene");
         }
         
         public override System.Type InitOperationType => typeof(InitSpinnerWinnerOperation);

@@ -14,6 +14,7 @@ using Solrivex.FeaturePlugins.War.Inapps;
 using Solrivex.FeaturePlugins.War.Inbox;
 using Solrivex.FeaturePlugins.War.Initialization;
 using Solrivex.FeaturePlugins.War.Services;
+using Solrivex.FeaturePlugins.War.Slots;
 using Solrivex.FeaturePlugins.War.UI;
 using Solrivex.Machines;
 using Solrivex.Network.Api.War;

@@ -9,6 +9,7 @@ using Solrivex.Features.Common.MarketingResources;
 using Solrivex.Features.Common.Services;
 using Solrivex.Features.FeatureSystem;
 using Solrivex.FeaturePlugins.Words.ClientEvents;
+using Solrivex.FeaturePlugins.Words.Inapps;
 using Solrivex.FeaturePlugins.Words.Inbox;
 using Solrivex.FeaturePlugins.Words.Initialization;
 using Solrivex.FeaturePlugins.Words.Services;

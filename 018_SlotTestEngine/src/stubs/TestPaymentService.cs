@@ -6,6 +6,8 @@ using Solrivex.Common.Analytics.ClientEventsTracking;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Payments;
 using Solrivex.Common.Services;
+using Solrivex.Network.Api.Common.Dto;
+using Solrivex.Network.Api.Payment.Dto;
 using Solrivex.Shared.Utils;
 using MetroLog;
 using SlotTestEngine.services;
@@ -14,9 +16,10 @@ namespace SlotTestEngine.stubs
 {
     /// <summary>
     /// Test-mode purchase flow. Registers itself as the transaction events handler, so purchases
-    /// left unfinished are completed through OnTransactionRecovered.
+    /// left unfinished are completed through OnTransactionRecovered. The simulator has no game
+    /// server: a payment option is bought by its store product alone, with no server transaction.
     /// </summary>
-    public class TestPaymentService : ITestPaymentService, IDisposable, IRecoveryListener, INativeTransactionEventsHandler
+    public class TestPaymentService : ITestPaymentService, IPaymentService, IDisposable, IRecoveryListener, INativeTransactionEventsHandler
     {
         private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("TestPaymentService");
 
@@ -105,7 +108,32 @@ namespace SlotTestEngine.stubs
             _slotsDataService.OnPurchaseCompleted(transaction != null);
         }
 
-        public async Task<PaymentStatus> Purchase(PaymentSource source, string productId)
+        public event Action OnAbsentPaymentAccount = () => { };
+        public event Action OnLoginToStoreNeeded = () => { };
+        public event Action OnStartPurchase = () => { };
+        public event Action<TransactionStatus, IProduct> OnProductReceived = (status, product) => { };
+        public event Action<TransactionStatus, IProduct, PurchaseTransactionDTO> OnServerTransactionReceived = (status, product, transaction) => { };
+        public event Action<TransactionStatus, IProduct, PurchaseTransactionDTO> OnNativeTransactionReceived = (status, product, transaction) => { };
+        public event Action<TransactionStatus, IProduct, IPaymentTransaction, FinishedPurchaseDTO> OnFinishPurchase = (status, product, transaction, purchase) => { };
+        public event Action<TransactionStatus, PurchaseTransactionDTO> OnRecoveryFinished = (status, transaction) => { };
+        public event Action<Exception> OnException = e => { };
+
+        public Task<PaymentStatus> Purchase(PaymentOptionBase paymentOption, PaymentSource source, long featureId, bool isSubscription = false)
+        {
+            return Purchase(source, paymentOption.ProviderProductId);
+        }
+
+        public Task<PaymentStatus> Purchase(PaymentOptionBase paymentOption, string source, long featureId, bool isSubscription = false)
+        {
+            return PurchaseProduct(paymentOption.ProviderProductId);
+        }
+
+        public Task<PaymentStatus> Purchase(PaymentSource source, string productId)
+        {
+            return PurchaseProduct(productId);
+        }
+
+        private async Task<PaymentStatus> PurchaseProduct(string productId)
         {
             // Pending transactions are flushed first, so recovered purchases are finished before a
             // new one starts.
@@ -113,7 +141,9 @@ namespace SlotTestEngine.stubs
 
             if (_transactionManager.CanMakePayments)
             {
+                OnStartPurchase();
                 var product = await GetProduct(productId).ConfigureAwait(false);
+                OnProductReceived(product.HasValue ? TransactionStatus.Success : TransactionStatus.Failed, product.Value);
                 if (product.HasValue)
                 {
                     Maybe<IPaymentTransaction> transaction;
@@ -142,6 +172,7 @@ namespace SlotTestEngine.stubs
                         return PaymentStatus.Canceled;
                     }
                     FinishPurchase(transaction.Value, product.Value);
+                    OnFinishPurchase(transaction.HasValue ? TransactionStatus.Success : TransactionStatus.Failed, product.Value, transaction.Value, null);
                     return PaymentStatus.Completed;
                 }
             }

@@ -6,7 +6,7 @@ using Solrivex.Common;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
 using Solrivex.Features.Common;
-using Solrivex.Lobby.Lobby.GameIconsScroll;
+using Solrivex.Features.Common.Util;
 using Solrivex.Machines;
 using Solrivex.Machines.Slots;
 using Solrivex.Network.Api.Game.Dto;
@@ -92,9 +92,13 @@ namespace SlotTestEngine.stubs
             }
         }
 
-        Task<GameResult> IGameNavigator.StartMachine(Machine machine)
+        /// <summary>
+        /// The simulator's game operation runs without a lobby, so there are no in-app parameters
+        /// to hand on.
+        /// </summary>
+        Task<GameResult> IGameNavigator.StartMachine(Machine machine, Dictionary<string, object> inAppParams)
         {
-            throw new NotImplementedException();
+            return StartMachine(machine);
         }
 
         public void CompleteGame(GameResult gameResult)
@@ -102,7 +106,7 @@ namespace SlotTestEngine.stubs
             throw new NotImplementedException();
         }
 
-        public bool CanStartMachine(Machine machine)
+        public bool CanStartMachine(Machine machine, bool force = false)
         {
             // Precompiled machines skip every download, level, version and status check.
             if (_machineManager.IsPrecompiled(machine))
@@ -114,7 +118,7 @@ namespace SlotTestEngine.stubs
             var canStartMachine =
                 _machineDownloader.IsGameReady(machine)
                     && _machineDownloader.ChekMachinePack(machine)
-                    && SlotGameFactory.IsGameCodeExists(machine.Id)
+                    && GameIds.IsGameCodeExists(machine.Id)
                     && AvailableForCurrentLevel(machine)
                     && AvailableForCurrentVersion(machine)
                     && !machine.IsComingSoon()
@@ -143,7 +147,7 @@ namespace SlotTestEngine.stubs
             return !machineLevel.HasValue || (_userInfo.User.Level >= machineLevel.Value);
         }
 
-        public Task GoToLobby(LobbyPosition position = LobbyPosition.Init)
+        public Task GoToLobby(LobbyPosition position = LobbyPosition.Games)
         {
             throw new NotImplementedException();
         }
@@ -196,7 +200,7 @@ namespace SlotTestEngine.stubs
                                 // lobby result that carries the refused machine.
                                 if (!CanStartMachine(machine))
                                 {
-                                    result = new BackToLobbyGameResult(LobbyPosition.Init, machine);
+                                    result = new BackToLobbyGameResult(LobbyPosition.Games, machine);
                                     machine = null;
                                 }
                             }
@@ -225,6 +229,7 @@ namespace SlotTestEngine.stubs
         public event Action<Machine> MachinePreloader = param0 => { };
         public event Action<Machine> LeavingMachine = param0 => { };
         public event Action<Machine> StartedMachine;
+        public event Action<string> MachineStarted = param0 => { };
         public event Action<Machine> BackToLobby = param0 => { };
 
         /// <summary>
@@ -268,5 +273,34 @@ namespace SlotTestEngine.stubs
             MachinePreloader(machine);
         }
         #endregion
+
+        public void DeactivateGame()
+        {
+            CurrentGameOperation?.DeactivateGame();
+        }
+
+        public void ActivateGame()
+        {
+            CurrentGameOperation?.ActivateGame();
+        }
+
+        public IGameActionsScheduler GetActionScheduler()
+        {
+            return CurrentGameOperation;
+        }
+
+        public bool IsDisposing { get; set; }
+
+        /// <summary>
+        /// The simulator shows no lobby operation over the running machine, so its sound stays
+        /// where it is.
+        /// </summary>
+        public void MoveActiveMachineSoundToOperation(OperationBase operation)
+        {
+        }
+
+        public void MoveActiveMachineSoundToGameOperation()
+        {
+        }
     }
 }

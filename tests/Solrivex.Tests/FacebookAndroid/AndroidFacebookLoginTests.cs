@@ -13,7 +13,7 @@ namespace Solrivex.Tests.FacebookAndroid
     public class AndroidFacebookLoginTests
     {
         // Hands its activity results on as the game's main activities do.
-        class HostActivity : Activity, IActivityLifecycle
+        internal class HostActivity : Activity, IActivityLifecycle
         {
             public int ResultCount;
 

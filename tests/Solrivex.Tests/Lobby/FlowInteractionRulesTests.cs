@@ -44,10 +44,11 @@ namespace Solrivex.Tests.Lobby
         public void Against_several_running_flows_one_refusal_is_enough_and_mixed_answers_replace_them()
         {
             var rules = Rules();
-            var running = new List<FlowDescription> { Flow("Login"), Flow("BackToLobby") };
 
-            Assert.Equal(FlowInteraction.DontStart, rules.GetInteraction(Flow("notEnoughBalance"), running));
-            Assert.Equal(FlowInteraction.Replace, rules.GetInteraction(Flow("challenges.challengePopup"), running));
+            Assert.Equal(FlowInteraction.DontStart,
+                rules.GetInteraction(Flow("Settings"), new List<FlowDescription> { Flow("Settings"), Flow("BackToLobby") }));
+            Assert.Equal(FlowInteraction.Replace,
+                rules.GetInteraction(Flow("challenges.challengePopup"), new List<FlowDescription> { Flow("Login"), Flow("BackToLobby") }));
         }
     }
 }

@@ -22,6 +22,8 @@ namespace Solrivex.Tests.Lobby
         {
             public readonly Dictionary<string, object> Values = new Dictionary<string, object>();
             public readonly List<string> Calls = new List<string>();
+            /// <summary>Answers of the methods the test names, from their arguments.</summary>
+            public readonly Dictionary<string, Func<object[], object>> Answers = new Dictionary<string, Func<object[], object>>();
 
             public static T Create(out Recorder<T> recorder)
             {
@@ -33,6 +35,11 @@ namespace Solrivex.Tests.Lobby
             protected override object Invoke(MethodInfo method, object[] args)
             {
                 Calls.Add(method.Name);
+                if (Answers.TryGetValue(method.Name, out var answer))
+                {
+                    return answer(args);
+                }
+
                 if (method.Name.StartsWith("set_"))
                 {
                     Values[method.Name.Substring(4)] = args[0];

@@ -18,7 +18,7 @@ namespace Solrivex.Tests.Lobby
     /// </summary>
     public class LobbyStartupFlowTests
     {
-        class LobbyBootstrapper : Bootstrapper
+        internal class LobbyBootstrapper : Bootstrapper
         {
             public LobbyBootstrapper() : base(null, null, null, null, null, null, null)
             {
@@ -26,8 +26,13 @@ namespace Solrivex.Tests.Lobby
 
             protected override ContainerBuilder InitPlatformServices(ContainerBuilder builder) => builder;
 
-            public Dictionary<string, Type> LobbyActions() =>
-                GetFlowActions(typeof(Bootstrapper).GetTypeInfo().Assembly)
+            public Dictionary<string, Type> LobbyActions() => Actions(typeof(Bootstrapper));
+
+            /// <summary>
+            /// The table of the assemblies that hold the given types, as the Bootstrapper builds it.
+            /// </summary>
+            public Dictionary<string, Type> Actions(params Type[] inAssembliesOf) =>
+                inAssembliesOf.SelectMany(type => GetFlowActions(type.GetTypeInfo().Assembly))
                     .ToDictionary(tuple => tuple.Item2.TypeName, tuple => tuple.Item1.AsType());
         }
 

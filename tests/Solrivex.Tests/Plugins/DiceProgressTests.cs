@@ -1,12 +1,20 @@
 // Needs: ProjectReference ../../013_SolrivexFeaturePlugins/Solrivex.FeaturePlugins.csproj
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Threading.Tasks;
+using Autofac;
 using Solrivex.Common.DownloadableResources;
 using Solrivex.Common.Downloading;
+using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
+using Solrivex.FeaturePlugins.Dice;
+using Solrivex.FeaturePlugins.Dice.Actions;
+using Solrivex.FeaturePlugins.Dice.InApps;
 using Solrivex.FeaturePlugins.Dice.Services;
+using Solrivex.FeaturePlugins.Dice.UI;
 using Solrivex.Features.Common;
 using Solrivex.Network;
 using Solrivex.Network.Api;
@@ -106,6 +114,33 @@ namespace Solrivex.Tests.Plugins
             Assert.Empty(received);
             Assert.Null(manager.State);
             manager.Dispose();
+        }
+
+        /// <summary>
+        /// The start creates the feature, whose "dice.popup" flow action opens the board; the
+        /// in-app message the feature registers is offered once the server's state has time left.
+        /// </summary>
+        [Fact]
+        public async Task TheStartCreatesTheDiceWhoseBoardOpensFromItsFlowAndItsInAppOnTheServersState()
+        {
+            var start = new FantasticRaceEnvelopesTests.StartBootstrapper();
+            var feature = Assert.Single(start.Features().OfType<DiceFeature>());
+            Assert.Equal(typeof(DicePopupAction), start.FlowActions()[DiceConstants.Actions.Popup]);
+
+            var context = DispatchProxy.Create<IOperationContext, ValdariaOpenBoardTests.StartedOperations>();
+            await new DicePopupAction().Execute(new ValdariaOpenBoardTests.Lobby(context));
+            Assert.Equal(new[] { typeof(DicePopupOperation) }, ((ValdariaOpenBoardTests.StartedOperations)(object)context).Started);
+
+            using (var container = FantasticRaceEnvelopesTests.Plugin(feature, new PluginServer(ServerState), new DiceWatchers(),
+                       DiceConstants.ClientProperties.Enabled).Build())
+            {
+                var inApp = container.Resolve<OpenDiceConfiguration>();
+                Assert.False(inApp.NeedShowInCampaign(null));
+
+                await container.Resolve<IDiceManager>().Refresh();
+
+                Assert.True(inApp.NeedShowInCampaign(null));
+            }
         }
     }
 

@@ -43,7 +43,7 @@ namespace Solrivex.Tests.Plugins
             }
         }
 
-        class Lobby : IExecutionEnvironment
+        internal class Lobby : IExecutionEnvironment
         {
             public Lobby(IOperationContext context) { Context = context; }
             public IOperationContext Context { get; }

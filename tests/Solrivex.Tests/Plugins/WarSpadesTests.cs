@@ -1,9 +1,14 @@
 // Needs: ProjectReference ../../013_SolrivexFeaturePlugins/Solrivex.FeaturePlugins.csproj
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using Autofac;
 using Solrivex.Common.Services;
 using Solrivex.Features.Common;
+using Solrivex.FeaturePlugins.War;
+using Solrivex.FeaturePlugins.War.Actions;
 using Solrivex.FeaturePlugins.War.Services;
+using Solrivex.FeaturePlugins.War.Slots;
+using Solrivex.FeaturePlugins.War.UI;
 using Solrivex.Network.Api.Slots.Dto;
 using Solrivex.Network.Api.War;
 using Solrivex.Tests.Network;
@@ -13,9 +18,9 @@ using Xunit;
 namespace Solrivex.Tests.Plugins
 {
     /// <summary>
-    /// The card battle's manager (WarFeature, which would register it, stays out): it takes its state from the game
-    /// server through the war API service, and every slot spin brings it spades through the
-    /// listener it registered with the slot API watcher.
+    /// The card battle's manager: it takes its state from the game server through the war API
+    /// service, and every slot spin brings it spades through the listener it registered with the
+    /// slot API watcher. The feature that registers it joins the lobby through the Bootstrapper.
     /// </summary>
     [Collection("NetworkConfig")]
     public class WarSpadesTests
@@ -29,6 +34,46 @@ namespace Solrivex.Tests.Plugins
             var manager = new WarManager(new PluginProperties("features.war.enabled"), api, watchers, watchers, null,
                 new NoFlows(), null, new ReadyBundles(), new AppPauseResumeAwareTimer(watchers, watchers));
             return (manager, watchers.Spins);
+        }
+
+        /// <summary>
+        /// The Bootstrapper's feature factory creates the feature, its flow actions answer the
+        /// names its force init, banner and end lead to, the inbox reward and the game's panel
+        /// open the game screen and the panel, and the manager it registers plays a turn on the
+        /// server's answer.
+        /// </summary>
+        [Fact]
+        public async Task TheFeatureJoinsTheLobbyAndItsManagerPlaysATurn()
+        {
+            var joins = new FeatureJoins();
+            var feature = Assert.IsType<WarFeature>(joins.Feature(WarConstants.FeatureName));
+            var actions = joins.Actions();
+            var next = new ForceInitWarAction(new PluginProperties(), null).GetNextActionDescription();
+
+            Assert.Equal(typeof(ForceInitWarAction), actions[feature.ForceInitActionName]);
+            Assert.Equal(typeof(WarMapAction), actions[next.Type]);
+            Assert.Equal(typeof(WarEndAction), actions[WarConstants.Actions.EndPromotion]);
+            Assert.Equal(typeof(WarPopupOperation), feature.InboxRewardConfiguration.ClickOperationType);
+            Assert.Equal(typeof(WarSlotPanelController), feature.GameCompositeChildConfig.Registration.ChildType);
+
+            GameTimer.SetDefaultPulser(new StillFrames());
+            var server = new PluginServer("{\"balance\":10,\"turnCost\":4,\"timeToEnd\":3600000}",
+                "{\"hands\":[{\"userCard\":{\"suite\":\"hearts\",\"rank\":\"14\"},\"houseCard\":{\"suite\":\"clubs\",\"rank\":\"2\"}," +
+                "\"cardsWon\":[{\"suite\":\"clubs\",\"rank\":\"2\"}]}]," +
+                "\"state\":{\"balance\":6,\"turnCost\":4,\"timeToEnd\":3500000,\"cardsWon\":[{\"suite\":\"clubs\",\"rank\":\"2\"}]}," +
+                "\"updatedUser\":{\"user\":{\"balance\":1500},\"balanceDelta\":500}}");
+            var users = new CelebrationUsers();
+            using (var container = FeatureJoins.Container(feature, server, users, WarConstants.ClientProperties.Enabled))
+            {
+                var manager = container.Resolve<IWarManager>();
+                await manager.Refresh();
+                var reward = await manager.Turn();
+
+                Assert.Equal("clubs", reward.Hands[0].CardsWon[0].Suite);
+                Assert.Equal(6, manager.State.Balance);
+                Assert.Equal(1500, users.Updated.Balance);
+                Assert.Contains("turn", server.Received[1]);
+            }
         }
 
         [Fact]

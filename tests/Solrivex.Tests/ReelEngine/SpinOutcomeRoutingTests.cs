@@ -17,13 +17,13 @@ namespace Solrivex.Tests.Reels
     /// </summary>
     public class SpinOutcomeRoutingTests : IDisposable
     {
-        class NoFrames : IFramePulse
+        internal class NoFrames : IFramePulse
         {
             public event Action<float> FramePulsate { add { } remove { } }
             public float TimeScale { get; set; }
         }
 
-        class Params : ISpinParams
+        internal class Params : ISpinParams
         {
             public bool AutoSpin { get; set; }
         }

@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
 using Android.App;
 using Android.Content;
 using Solrivex.Android;
@@ -57,6 +60,24 @@ namespace Solrivex.Tests.SolrivexAndroidCommon
             Assert.Equal(coins.Id, moreCoins.Id);
             Assert.NotEqual(coins.Id, gift.Id);
             Assert.NotNull(moreCoins.Notification.BigContentView);
+        }
+
+        [Fact]
+        public void A_push_built_with_the_app_s_resources_finds_its_layout_by_name()
+        {
+            // The app (009) as the device has it installed, with the ids aapt gave its resources.
+            var testOutput = Path.GetDirectoryName(typeof(PushNotificationTests).Assembly.Location);
+            var configuration = new DirectoryInfo(testOutput).Parent.Name;
+            var root = Path.GetFullPath(Path.Combine(testOutput, "..", "..", "..", "..", ".."));
+            var app = Assembly.LoadFrom(Path.Combine(root, "009_SolrivexAndroid", "bin", configuration, "net10.0", "Solrivex.Android.dll"));
+
+            var push = new UINotificationBuilder(Application.Context, (IApkResources)Activator.CreateInstance(app.GetType("Solrivex.Android.ApkResources")))
+                .SetTitle("Solrivex").SetMessage("a bonus").SetType("bonus").SetIntent(new Intent())
+                .SetBg("default").SetSound("Default").Build();
+
+            var layouts = app.GetType("Solrivex.Android.Resource+Layout");
+            Assert.Equal((int)layouts.GetField("extended_notification").GetValue(null), push.Notification.BigContentView.LayoutId);
+            Assert.NotEqual(0, push.Notification.BigContentView.LayoutId);
         }
     }
 }

@@ -32,7 +32,7 @@ namespace Solrivex.Features.Inapps.Actions
                 // turned off.
                 if (!_clientProperties.Get("features.inbox.dontShowPromotionsCheckbox.enabled", true))
                 {
-                    if (_campaignHolder.Campaign != null && _campaignHolder.Campaign.Disabled == true && _campaignHolder.Campaign.DisabledMode == CampaignDisabledMode.Forever.GetDescription())
+                    if (_campaignHolder.Campaign != null && _campaignHolder.Campaign.Disabled == true && _campaignHolder.Campaign.DisabledMode == CampaignDisabledMode.TillTheEndOfCampaign.GetDescription())
                     {
                         await _campaignService.UpdateCampaign(true, false).ConfigureAwait(false);
                         // The local flag is cleared only after the server update succeeds; on

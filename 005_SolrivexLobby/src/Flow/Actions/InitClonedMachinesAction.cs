@@ -31,10 +31,10 @@ namespace Solrivex.Lobby.Flow.Actions
                 {
                     var clonedGames = pair.Split('=');
                     // A pair is skipped if it is malformed or if its source code is not a known
-                    // game; only the clone id on the left is added.
+                    // game; the clone id on the left is added, to run its source's code.
                     if ((clonedGames.Length == 2) && (GameIds.IsGameCodeExists(clonedGames[1])))
                     {
-                        GameIds.Register(clonedGames[0]);
+                        GameIds.Register(clonedGames[0], clonedGames[1]);
                     }
                 }
             }

@@ -48,7 +48,8 @@ namespace Solrivex.FeaturePlugins.EndlessOffer.Actions
 			{
 				return;
 			}
-			var trigger = TriggerType.Unknown;
+			// The step names its trigger in its SubType, in the server's spelling.
+			var trigger = Offer.ToTriggerEnum(_flowActionDescription.SubType);
 			var serverTrigger = Offer.ToServerTrigger(trigger);
 			var triggerParam = state.TriggerParams.FirstOrDefault(p => p.ActionType == serverTrigger);
 			// With no server rule for this trigger type the counter is never incremented, so

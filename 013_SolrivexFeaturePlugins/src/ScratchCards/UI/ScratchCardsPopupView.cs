@@ -11,6 +11,7 @@ namespace Solrivex.FeaturePlugins.ScratchCards.UI
     using System.Threading.Tasks;
     using BaseViews;
     using MetroLog;
+    using UI.Rounds;
     using ViewFactory;
 
     /// <summary>

@@ -1,3 +1,4 @@
+using Solrivex.FeaturePlugins.ScratchCards.UI.Rounds;
 using Solrivex.FeaturePlugins.ScratchCards.ViewFactory;
 using Pulse.Scene;
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Autofac;
 using Solrivex.Common.Resources;
+using Solrivex.FeaturePlugins.ScratchCards.UI.Rounds;
 using MetroLog;
 using Pulse.Content;
 using Pulse.Scene;

@@ -7,6 +7,7 @@ using Solrivex.Common.Analytics;
 using Solrivex.Common.Services;
 using Solrivex.FeaturePlugins.SpinnerWinner.Inbox;
 using Solrivex.FeaturePlugins.SpinnerWinner.Services;
+using Solrivex.FeaturePlugins.SpinnerWinner.UI;
 using Solrivex.Features.InboxReward;
 using Solrivex.Network.Api.Slots.Dto;
 using Solrivex.Shared.Utils;
@@ -18,13 +19,16 @@ namespace Solrivex.FeaturePlugins.SpinnerWinner.Initialization
         private readonly ISpinnerWinnerService _spinnerWinnerService;
         private readonly IInboxRewardResourceLoader _inboxRewardResourceLoader;
         private readonly IInboxRewardUrlGetter _inboxRewardUrlGetter;
+        private readonly SpinnerWinnerResourceLoader _spinnerWinnerResourceLoader;
 
         public InitSpinnerWinnerOperation(IOperationContext context,
                                           ISpinnerWinnerService spinnerWinnerService,
                                           IInboxRewardResourceLoader inboxRewardResourceLoader,
-                                          SpinnerWinnerInboxRewardUrlGetter inboxRewardUrlGetter)
+                                          SpinnerWinnerInboxRewardUrlGetter inboxRewardUrlGetter,
+                                          SpinnerWinnerResourceLoader spinnerWinnerResourceLoader)
             : base(context)
         {
+            _spinnerWinnerResourceLoader = spinnerWinnerResourceLoader;
             _spinnerWinnerService = spinnerWinnerService;
             _inboxRewardResourceLoader = inboxRewardResourceLoader;
             _inboxRewardUrlGetter = inboxRewardUrlGetter;
@@ -38,6 +42,7 @@ namespace Solrivex.FeaturePlugins.SpinnerWinner.Initialization
             
             if (_spinnerWinnerService.State != null)
             {
+                _spinnerWinnerResourceLoader.StartLoadingResource(_spinnerWinnerService.State);
                 var url = _inboxRewardUrlGetter.GetInboxRewardUrl();
                 // Nothing to preload while no reward is ready to claim.
                 if (string.IsNullOrEmpty(url))

@@ -1,0 +1,54 @@
+using System.Threading.Tasks;
+using Autofac;
+using Solrivex.FeaturePlugins.ScratchCards;
+using Solrivex.FeaturePlugins.ScratchCards.Actions;
+using Solrivex.FeaturePlugins.ScratchCards.Services;
+using Solrivex.FeaturePlugins.ScratchCards.Slots;
+using Pulse;
+using Xunit;
+
+namespace Solrivex.Tests.Plugins
+{
+    /// <summary>
+    /// The scratch cards game as the lobby joins it: the Bootstrapper's feature factory creates
+    /// its feature, the banner's flow name is answered by the action that opens the game screen,
+    /// and the manager the feature registers buys a card on the server.
+    /// </summary>
+    [Collection("NetworkConfig")]
+    public class ScratchCardsGameTests
+    {
+        private const string State =
+            "{\"cocktails\":100,\"currentRound\":1,\"totalRounds\":3,\"timeToEnd\":3600000,\"currentRoundState\":" +
+            "{\"roundGoal\":360,\"roundProgress\":0,\"cards\":[{\"cardType\":\"CARD_1\",\"price\":40},{\"cardType\":\"CARD_2\",\"price\":80}]}}";
+
+        private const string Scratched =
+            "{\"openedCardInfo\":{\"symbols\":[\"cat1\",\"cat1\",\"cat1\",\"coin2\",\"cat2\",\"cat3\",\"cat4\",\"bag\",\"cat2\"]}," +
+            "\"rewards\":[{\"amount\":1000,\"currency\":\"coins\",\"symbol\":\"cat1\",\"count\":3}]," +
+            "\"state\":{\"cocktails\":20,\"currentRound\":1,\"totalRounds\":3,\"timeToEnd\":3500000,\"currentRoundState\":{\"roundGoal\":360,\"roundProgress\":80}}," +
+            "\"updatedUser\":{\"balanceDelta\":1000}}";
+
+        [Fact]
+        public async Task TheFeatureJoinsTheLobbyAndItsManagerScratchesTheCardAsked()
+        {
+            var joins = new FeatureJoins();
+            var feature = Assert.IsType<ScratchCardsFeature>(joins.Feature(ScratchCardsConstants.FeatureName));
+
+            Assert.Equal(typeof(ScratchCardsMapAction), joins.Actions()[feature.BannerActionConfigurations[0].OpenActionFlowDescription]);
+            Assert.Equal(typeof(ScratchCardsSlotPanelController), feature.GameCompositeChildConfig.Registration.ChildType);
+
+            GameTimer.SetDefaultPulser(new StillFrames());
+            var server = new PluginServer(State, Scratched);
+            using (var container = FeatureJoins.Container(feature, server, new CelebrationUsers(), ScratchCardsConstants.ClientProperties.Enabled))
+            {
+                var manager = container.Resolve<IScratchCardsManager>();
+                await manager.Refresh();
+                var reward = await manager.ScratchCard(1);
+
+                Assert.Equal(9, reward.OpenedCardInfo.Symbols.Count);
+                Assert.Contains("\"cardType\":\"CARD_2\"", server.Received[1]);
+                Assert.Equal(20, manager.State.Cocktails);
+                Assert.Equal(80, manager.State.CurrentRoundState.RoundProgress);
+            }
+        }
+    }
+}

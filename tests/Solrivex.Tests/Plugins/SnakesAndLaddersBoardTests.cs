@@ -1,0 +1,63 @@
+// Needs: ProjectReference ../../013_SolrivexFeaturePlugins/Solrivex.FeaturePlugins.csproj
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using Autofac;
+using Solrivex.Common.Operations;
+using Solrivex.Common.Services;
+using Solrivex.FeaturePlugins.SnakesAndLadders;
+using Solrivex.FeaturePlugins.SnakesAndLadders.Actions;
+using Solrivex.FeaturePlugins.SnakesAndLadders.Services;
+using Solrivex.FeaturePlugins.SnakesAndLadders.UI;
+using Solrivex.Features.Common;
+using Xunit;
+
+namespace Solrivex.Tests.Plugins
+{
+    /// <summary>
+    /// The board game as the start joins it: the Bootstrapper's FeatureFactory creates the feature,
+    /// the flow its force-init action leads on to is in the flow action table, and that action,
+    /// on the manager the feature registers, opens the board once the game server's state has
+    /// time left.
+    /// </summary>
+    [Collection("NetworkConfig")]
+    public class SnakesAndLaddersBoardTests
+    {
+        class LobbyRoot : IContextHolder
+        {
+            public LobbyRoot(IOperationContext context) { RootContext = context; }
+            public IOperationContext RootContext { get; }
+        }
+
+        [Fact]
+        public async Task TheStartCreatesTheBoardWhichOpensFromItsForceInitFlowOnTheServersState()
+        {
+            var start = new FantasticRaceEnvelopesTests.StartBootstrapper();
+            var feature = Assert.Single(start.Features().OfType<SnakesAndLaddersFeature>());
+            var next = new ForceInitSnakesAndLaddersAction(new PluginProperties(), null).GetNextActionDescription();
+            Assert.Equal(typeof(ForceInitSnakesAndLaddersAction), start.FlowActions()[SnakesAndLaddersConstants.Actions.ForceInit]);
+            Assert.Equal(typeof(SnakesAndLaddersMapAction), start.FlowActions()[next.Type]);
+
+            var context = DispatchProxy.Create<IOperationContext, ValdariaOpenBoardTests.StartedOperations>();
+            var server = new PluginServer("{\"currentRound\":0,\"diceAttempts\":3,\"timeToEnd\":3600000}");
+            var builder = FantasticRaceEnvelopesTests.Plugin(feature, server, new DiceWatchers(),
+                SnakesAndLaddersConstants.ClientProperties.Enabled);
+            builder.RegisterInstance(new CelebrationUsers()).As<IUserInfoHolder>();
+            builder.RegisterInstance(new LobbyRoot(context)).As<IContextHolder>();
+            using (var container = builder.Build())
+            {
+                var manager = container.Resolve<ISnakesAndLaddersManager>();
+                var board = new SnakesAndLaddersMapAction(manager);
+                await board.Execute(new ValdariaOpenBoardTests.Lobby(context));
+                Assert.Empty(((ValdariaOpenBoardTests.StartedOperations)(object)context).Started);
+
+                await manager.Refresh();
+                await board.Execute(new ValdariaOpenBoardTests.Lobby(context));
+
+                Assert.Contains("getCurrentState", Assert.Single(server.Received));
+                Assert.Equal(3, manager.State.DiceAttempts);
+                Assert.Equal(new[] { typeof(SnakesAndLaddersPopupOperation) }, ((ValdariaOpenBoardTests.StartedOperations)(object)context).Started);
+            }
+        }
+    }
+}

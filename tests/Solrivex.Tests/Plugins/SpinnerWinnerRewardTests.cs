@@ -1,0 +1,60 @@
+// Needs: ProjectReference ../../013_SolrivexFeaturePlugins/Solrivex.FeaturePlugins.csproj
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using Autofac;
+using Solrivex.Common.Operations;
+using Solrivex.Common.Services;
+using Solrivex.FeaturePlugins.SpinnerWinner;
+using Solrivex.FeaturePlugins.SpinnerWinner.Actions;
+using Solrivex.FeaturePlugins.SpinnerWinner.Services;
+using Solrivex.FeaturePlugins.SpinnerWinner.UI;
+using Xunit;
+
+namespace Solrivex.Tests.Plugins
+{
+    /// <summary>
+    /// The task campaign as the start joins it: the Bootstrapper's FeatureFactory creates the
+    /// feature, the info screen its force-init action leads on to and the reward and end actions
+    /// its interceptors and service start are in the flow action table, and the reward action, on
+    /// the service the feature registers, claims a campaign whose tasks are all done and opens the
+    /// reward screen with the game server's answer.
+    /// </summary>
+    [Collection("NetworkConfig")]
+    public class SpinnerWinnerRewardTests
+    {
+        private const string TasksDone =
+            "{\"tasks\":[{\"taskType\":\"BIGWIN_X_TIMES\",\"goal\":3,\"progress\":3},{\"taskType\":\"WIN_X_RESPINS\",\"goal\":2,\"progress\":2}],\"coins\":{\"coins\":5000},\"timeToEnd\":3600000}";
+        private const string Rewarded =
+            "{\"tasks\":[],\"giftToken\":\"gift-1\",\"rewardsForCompletedCampaign\":[{\"rewardType\":\"coins\",\"rewardDTO\":{\"amount\":5000}}],\"timeToEnd\":3600000}";
+
+        [Fact]
+        public async Task TheStartCreatesTheCampaignWhoseDoneTasksAreRewardedOnTheServersAnswer()
+        {
+            var start = new FantasticRaceEnvelopesTests.StartBootstrapper();
+            var feature = Assert.Single(start.Features().OfType<SpinnerWinnerFeature>());
+            var next = new ForceInitSpinnerWinnerAction(new PluginProperties(), null).GetNextActionDescription();
+            Assert.Equal(typeof(SpinnerWinnerInfoAction), start.FlowActions()[next.Type]);
+            Assert.Equal(typeof(RewardSpinnerWinnerIfNeededAction), start.FlowActions()[SpinnerWinnerConstants.Actions.RewardIfNeeded]);
+            Assert.Equal(typeof(SpinnerWinnerEndCrmAction), start.FlowActions()[SpinnerWinnerConstants.Actions.EndCrmPopup]);
+
+            var server = new PluginServer(TasksDone, Rewarded);
+            var builder = FantasticRaceEnvelopesTests.Plugin(feature, server, new DiceWatchers(),
+                SpinnerWinnerConstants.ClientProperties.Enabled);
+            builder.RegisterInstance(new CelebrationUsers()).As<IUserInfoHolder>();
+            using (var container = builder.Build())
+            {
+                var service = container.Resolve<ISpinnerWinnerService>();
+                await service.Refresh();
+                var context = DispatchProxy.Create<IOperationContext, ValdariaOpenBoardTests.StartedOperations>();
+
+                await new RewardSpinnerWinnerIfNeededAction(service).Execute(new ValdariaOpenBoardTests.Lobby(context));
+
+                Assert.Contains("getState", server.Received[0]);
+                Assert.Contains("rewardUser", server.Received[1]);
+                Assert.Equal("gift-1", service.State.GiftToken);
+                Assert.Equal(new[] { typeof(RewardSpinnerWinnerOperation) }, ((ValdariaOpenBoardTests.StartedOperations)(object)context).Started);
+            }
+        }
+    }
+}
