@@ -181,8 +181,9 @@ namespace SlotTestEngine
         /// <summary>
         /// The program's own classes for the services that the game operation and its machine
         /// take, where they do their job in the simulator too: the machine is launched and its
-        /// bundled content found as in the game, client properties stay empty, the development
-        /// tools are the empty ones and the machine runs in landscape.
+        /// bundled content found as in the game (the machine downloader, which the machine manager
+        /// and the navigator take, answers for machines that are not bundled), client properties
+        /// stay empty, the development tools are the empty ones and the machine runs in landscape.
         /// </summary>
         private static void RegisterGameServices(ContainerBuilder builder)
         {
