@@ -1,6 +1,6 @@
 // Plain stand-in for Android.Webkit and Android.Widget (Mono.Android) so the parts run without a
 // device: a web view keeps its settings, clients and the last URL it was asked to load, but loads
-// nothing and calls no client back; remote views draw nothing.
+// nothing and calls no client back; remote views draw nothing and keep what is set on them.
 using System;
 using Android.Content;
 using Android.Content.PM;
@@ -110,7 +110,10 @@ namespace Android.Widget
 		}
 	}
 
-	/// <summary>Nothing is drawn, so what is set on the views is dropped; the package and layout are kept.</summary>
+	/// <summary>
+	/// Nothing is drawn; the package, the layout, and the texts and nested views set on the
+	/// layout's views (by view id) are kept, as a device keeps them until it applies them.
+	/// </summary>
 	public class RemoteViews : Java.Lang.Object
 	{
 		public RemoteViews(string packageName, int layoutId)
@@ -123,16 +126,26 @@ namespace Android.Widget
 
 		public int LayoutId { get; }
 
+		public System.Collections.Generic.Dictionary<int, string> Texts { get; } = new System.Collections.Generic.Dictionary<int, string>();
+
+		public System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<RemoteViews>> Children { get; } =
+			new System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<RemoteViews>>();
+
 		public void AddView(int viewId, RemoteViews nestedView)
 		{
+			if (!Children.TryGetValue(viewId, out var children))
+				Children[viewId] = children = new System.Collections.Generic.List<RemoteViews>();
+			children.Add(nestedView);
 		}
 
 		public void RemoveAllViews(int viewId)
 		{
+			Children.Remove(viewId);
 		}
 
 		public void SetTextViewText(int viewId, string text)
 		{
+			Texts[viewId] = text;
 		}
 
 		public void SetTextColor(int viewId, Color color)

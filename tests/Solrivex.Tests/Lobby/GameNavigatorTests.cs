@@ -1,23 +1,33 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
 using System.Threading.Tasks;
+using Autofac;
 using Solrivex.Common.Downloading;
 using Solrivex.Common.Services;
 using Solrivex.Lobby.Services;
+using Solrivex.Machines;
 using Solrivex.Machines.Slots;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game153;
+using Solrivex.Machines.Slots.SlotGameExtensions;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.Game.Dto;
 using Solrivex.Network.Api.UserService.Dto;
 using Solrivex.Tests.Machines;
+using Solrivex.Tests.Start;
 using Xunit;
 
 namespace Solrivex.Tests.Lobby
 {
     /// <summary>
     /// Whether the game navigator lets a machine open: by the player's level, by the app version
-    /// the machine needs, only with game code, and never while it is under maintenance.
+    /// the machine needs, only with game code, and never while it is under maintenance. The
+    /// machine that opens is built by the slot game factory. NetworkConfig is process-wide, hence
+    /// the collection.
     /// </summary>
+    [Collection("NetworkConfig")]
     public class GameNavigatorTests
     {
         class App : IApplicationInfo
@@ -25,43 +35,63 @@ namespace Solrivex.Tests.Lobby
             public string AppVersion { get; set; }
         }
 
-        /// <summary>No machine comes with the app; every machine's pack is downloaded and whole.</summary>
-        class DownloadedMachines : IMachineManager, IMachineDownloader
-        {
-            public List<string> PrecompiledGames => new List<string>();
-            public Pulse.Content.IHierarchicContentManager GetGameContent(Machine machineInfo) => null;
-            public bool CanRemove(Machine machineInfo) => false;
-            public void Remove(Machine machineInfo) { }
-            public bool IsPrecompiled(Machine machineInfo) => false;
-            public event Action<Machine, MachineStatus> MachineStatusChange = (m, s) => { };
-            public void Initialize() { }
-            public void DownloadMachine(Machine machine, DownloadPriority priority = DownloadPriority.Medium) { }
-            public void RemoveMachine(Machine machine) { }
-            public void PauseMachine(Machine machine) { }
-            public bool IsDownloading(Machine machine) => false;
-            public MachineStatus GetMachineStatus(Machine machine) => new MachineStatus(MachineState.Downloaded);
-            public bool ChekMachinePack(Machine machine) => true;
-        }
-
-        static async Task<GameNavigator> Navigator(int level, DownloadedMachines machines = null)
+        static async Task<GameNavigator> Navigator(int level)
         {
             var user = new UserInfoHolder(new Lazy<ILobbyService>(() => null));
             await user.UpdateUserInfo(new DetailedUserInfoDTO { User = new UserDTO { Level = level } });
-            return new GameNavigator(null, machines, machines, user, new App { AppVersion = "2.15.7" }, null, null, null, null);
+            return new GameNavigator(null, null, null, user, new App { AppVersion = "2.15.7" }, null, null, null, null);
         }
 
-        [Fact]
-        public async Task A_machine_with_game_code_opens_at_login_and_is_built_from_its_extension()
+        /// <summary>
+        /// The machine as a finished download leaves it on the device: its pack where the machine
+        /// manager puts it, and a Downloaded record in the download history.
+        /// </summary>
+        static Machine Downloaded(LaunchedApp app, ILifetimeScope scope, string id)
         {
-            var navigator = await Navigator(10, new DownloadedMachines());
+            var machine = new Machine { Id = id, AssetsLocation = app.Server.BaseAddress + "/slot" + id };
+            var destination = MachineManager.GetDestination(machine);
+            var pack = app.Local.SubstituteVars(destination);
+            Directory.CreateDirectory(Path.GetDirectoryName(pack));
+            using (var zip = ZipFile.Open(pack, ZipArchiveMode.Create))
+            using (var entry = new StreamWriter(zip.CreateEntry("slot.json").Open()))
+                entry.Write("{}");
+            var download = new DownloadId("GAME", id);
+            scope.Resolve<IMachineDownloadHistory>().Put(download,
+                new MachineDownloadTask(machine, download, machine.AssetsLocation, destination), MachineState.Downloaded, machine.AssetsVersion);
+            return machine;
+        }
 
-            // No slot game factory is made before a machine is launched: the lobby asks first.
-            Assert.True(navigator.CanStartMachine(new Machine { Id = "153" }, false));
-            Assert.False(navigator.CanStartMachine(new Machine { Id = "154" }, false));
-            var game = ExtendedSlotGamesTests.Build(GameIdEnum.WizardOfOz);
-            Assert.Equal("153", game.SlotParams.GameId);
-            Assert.NotNull(game.GetRegisteredExtension<Game153SlotExtension>());
-            Assert.Contains(typeof(Game153SlotController), game.SlotRequiredProviders);
+        /// <summary>
+        /// On the container that the start builds, before any machine is launched: the lobby's
+        /// navigator lets a downloaded machine with game code open and keeps one without it shut,
+        /// and the slot game factory, made as the game launcher makes it, builds the machine's
+        /// game from its extension.
+        /// </summary>
+        [Fact]
+        public async Task A_downloaded_machine_with_game_code_opens_at_login_and_is_built_from_its_extension()
+        {
+            using (var app = new LaunchedApp())
+            {
+                var game = await app.Launch();
+                var scope = game.CurrentScope;
+                var navigator = scope.Resolve<IGameNavigator>();
+
+                Assert.True(navigator.CanStartMachine(Downloaded(app, scope, "153"), false));
+                Assert.False(navigator.CanStartMachine(Downloaded(app, scope, "154"), false));
+
+                // The game operation's lobby facade needs the device's own activity (its
+                // notifications); the game asks it for nothing before it is initialized.
+                using (var factory = new SlotGameFactory(game, new MachineLobby(), scope.Resolve<IClientProperties>()))
+                {
+                    var slot = Assert.IsType<ExtendedSpinsSlotGame>(factory.CreateGame("153", null, null, null));
+                    // Never initialized, so never disposed: its finalizer would build its components.
+                    GC.SuppressFinalize(slot);
+
+                    Assert.Equal("153", slot.SlotParams.GameId);
+                    Assert.NotNull(slot.GetRegisteredExtension<Game153SlotExtension>());
+                    Assert.Contains(typeof(Game153SlotController), slot.SlotRequiredProviders);
+                }
+            }
         }
 
         [Fact]

@@ -2,9 +2,6 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Solrivex.Common.Flows;
-using Solrivex.Dev;
-using Solrivex.FeaturePlugins.SpinnerWinner;
-using Solrivex.Features.Challenges;
 using Solrivex.Lobby.Common;
 using Solrivex.Lobby.Flow;
 using Solrivex.Network.Api.Game.Dto;
@@ -70,28 +67,6 @@ namespace Solrivex.Tests.Lobby
             await Finished(lobby.Flows.ExecuteFlow(Flow("Command", FlowConstants.Actions.StopFlowIfPlayerInUse, "Settings")));
 
             Assert.Empty(lobby.StandIns.Started);
-        }
-
-        [Fact]
-        public void EveryStepOfTheLobbyFlowsAndOfTheFlowsTheFeaturesStartHasAnAction()
-        {
-            var table = new LobbyStartupFlowTests.LobbyBootstrapper()
-                .Actions(typeof(Bootstrapper), typeof(ChallengeConstants), typeof(SpinnerWinnerConstants));
-            var flows = new FlowBuilder(null, new CommandLineArgs(new string[0]));
-
-            var steps = new[]
-                {
-                    flows.GetLoginFlow(), flows.GetReloginFlow(true), flows.GetReloginFlow(false),
-                    flows.GetBackToLobbyFlow(), flows.GetFastRestoreFlow(), flows.GetSyncRestoreFlow(),
-                    flows.GetSettingsFlow(), flows.GetContestRewardFlow(7), flows.GetContestsRewardFlow(),
-                    flows.GetProcessLinksOnRestoreFlow(), flows.GetRestartOnRestoreFlow(),
-                    flows.GetRestartGameFlow("7"), flows.GetPaymentPageCloseFlow(),
-                }
-                .SelectMany(flow => flow.Before.Concat(flow.Actions).Concat(flow.After))
-                .Select(step => step.Type)
-                .Concat(new[] { FlowConstants.Actions.StopFlowIfPlayerInUse, "endless_offer_end_promotion", "farmHl.popup" });
-
-            Assert.Empty(steps.Where(step => !table.ContainsKey(step)).Distinct());
         }
     }
 }

@@ -1,13 +1,9 @@
-using System;
-using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
-using Autofac;
 using Solrivex.Dev;
-using Solrivex.Lobby.Common;
 using Solrivex.Lobby.Flow;
 using Solrivex.Lobby.Flow.Actions;
 using Solrivex.Lobby.Flow.Actions.ClientEvents;
+using Solrivex.Tests.Plugins;
 using Xunit;
 
 namespace Solrivex.Tests.Lobby
@@ -18,22 +14,9 @@ namespace Solrivex.Tests.Lobby
     /// </summary>
     public class LobbyStartupFlowTests
     {
-        internal class LobbyBootstrapper : Bootstrapper
+        /// <summary>The Bootstrapper's action tables, under the name the lobby's tests know.</summary>
+        internal class LobbyBootstrapper : FeatureJoins
         {
-            public LobbyBootstrapper() : base(null, null, null, null, null, null, null)
-            {
-            }
-
-            protected override ContainerBuilder InitPlatformServices(ContainerBuilder builder) => builder;
-
-            public Dictionary<string, Type> LobbyActions() => Actions(typeof(Bootstrapper));
-
-            /// <summary>
-            /// The table of the assemblies that hold the given types, as the Bootstrapper builds it.
-            /// </summary>
-            public Dictionary<string, Type> Actions(params Type[] inAssembliesOf) =>
-                inAssembliesOf.SelectMany(type => GetFlowActions(type.GetTypeInfo().Assembly))
-                    .ToDictionary(tuple => tuple.Item2.TypeName, tuple => tuple.Item1.AsType());
         }
 
         [Fact]

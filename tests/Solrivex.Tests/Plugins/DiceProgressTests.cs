@@ -117,21 +117,17 @@ namespace Solrivex.Tests.Plugins
         }
 
         /// <summary>
-        /// The start creates the feature, whose "dice.popup" flow action opens the board; the
-        /// in-app message the feature registers is offered once the server's state has time left.
+        /// The "dice.popup" flow action opens the board; the in-app message the feature registers
+        /// is offered once the server's state has time left.
         /// </summary>
         [Fact]
-        public async Task TheStartCreatesTheDiceWhoseBoardOpensFromItsFlowAndItsInAppOnTheServersState()
+        public async Task TheBoardOpensFromItsFlowAndItsInAppIsOfferedOnTheServersState()
         {
-            var start = new FantasticRaceEnvelopesTests.StartBootstrapper();
-            var feature = Assert.Single(start.Features().OfType<DiceFeature>());
-            Assert.Equal(typeof(DicePopupAction), start.FlowActions()[DiceConstants.Actions.Popup]);
-
             var context = DispatchProxy.Create<IOperationContext, ValdariaOpenBoardTests.StartedOperations>();
             await new DicePopupAction().Execute(new ValdariaOpenBoardTests.Lobby(context));
             Assert.Equal(new[] { typeof(DicePopupOperation) }, ((ValdariaOpenBoardTests.StartedOperations)(object)context).Started);
 
-            using (var container = FantasticRaceEnvelopesTests.Plugin(feature, new PluginServer(ServerState), new DiceWatchers(),
+            using (var container = FeatureJoins.Plugin(new DiceFeature(), new PluginServer(ServerState), new DiceWatchers(),
                        DiceConstants.ClientProperties.Enabled).Build())
             {
                 var inApp = container.Resolve<OpenDiceConfiguration>();

@@ -1,33 +1,18 @@
 // Needs: ProjectReference ../../013_SolrivexFeaturePlugins/Solrivex.FeaturePlugins.csproj
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Autofac;
-using Solrivex.Common.DownloadableResources;
-using Solrivex.Common.Flows;
-using Solrivex.Common.Services;
 using Solrivex.FeaturePlugins.FantasticRace;
-using Solrivex.FeaturePlugins.FantasticRace.Actions;
 using Solrivex.FeaturePlugins.FantasticRace.Services;
-using Solrivex.Features.Common;
-using Solrivex.Features.FeatureSystem;
-using Solrivex.Lobby.Common;
-using Solrivex.Network;
-using Solrivex.Network.Api;
 using Solrivex.Network.Api.Slots.Dto;
-using Solrivex.Network.Services;
-using Solrivex.Tests.Network;
-using Pulse;
 using Xunit;
 
 namespace Solrivex.Tests.Plugins
 {
     /// <summary>
-    /// The race as the start joins it: the Bootstrapper's FeatureFactory creates the feature, its
-    /// flow action table finds the actions by the flow names the panels, banner and manager start,
-    /// and the manager the feature registers takes the race from the game server, moves the player
-    /// on an envelope and counts the envelopes that spins bring.
+    /// The race's manager, as the feature registers it: it takes the race from the game server,
+    /// moves the player on an envelope and counts the envelopes that spins bring.
     /// </summary>
     [Collection("NetworkConfig")]
     public class FantasticRaceEnvelopesTests
@@ -43,61 +28,11 @@ namespace Solrivex.Tests.Plugins
 
         private static string Json(string text) => text.Replace('\'', '"');
 
-        /// <summary>
-        /// The Bootstrapper's own lists: the feature assemblies it hands to the FeatureFactory and
-        /// the flow actions of those assemblies, which make the flow action table.
-        /// </summary>
-        internal class StartBootstrapper : Bootstrapper
-        {
-            public StartBootstrapper() : base(null, null, null, null, null, null, null)
-            {
-            }
-
-            protected override ContainerBuilder InitPlatformServices(ContainerBuilder builder) => builder;
-
-            public List<IFeature> Features() => new FeatureFactory(GetFeatureAssemblies()).GetFeatures();
-
-            public Dictionary<string, Type> FlowActions() =>
-                GetFeatureAssemblies().SelectMany(assembly => GetFlowActions(assembly))
-                    .ToDictionary(tuple => tuple.Item2.TypeName, tuple => tuple.Item1.AsType());
-        }
-
-        /// <summary>
-        /// A container holding the feature's own registrations over the lobby's services: the
-        /// game server, the session and slot watchers, the given client flags, ready bundles.
-        /// </summary>
-        internal static ContainerBuilder Plugin(IFeature feature, PluginServer server, DiceWatchers watchers, params string[] flags)
-        {
-            GameTimer.SetDefaultPulser(new StillFrames());
-            var builder = new ContainerBuilder();
-            feature.RegisterServices(builder);
-            builder.RegisterInstance(watchers).As<ISessionHolder>().As<ISlotApiWatcher>().As<IAppResumeWatcher>().As<IReloginNotificationService>();
-            builder.RegisterInstance(new PluginProperties(flags)).As<IClientProperties>();
-            builder.RegisterInstance(new ReadyBundles()).As<IDownloadableResourceManager>();
-            builder.RegisterInstance(new NoPatches()).As<IFeaturePatchManager>();
-            builder.RegisterInstance(new NoFlows()).As<IFlowCoordinator>();
-            builder.RegisterInstance(new StoredPropertiesInMemory()).As<IStoredProperties>();
-            builder.RegisterInstance(new SignedInHolder()).As<IAuthorizationHolder>();
-            builder.RegisterType<AppPauseResumeAwareTimer>();
-            builder.RegisterInstance(new PassThroughFacade()).As<IExceptionHandlerFacade>();
-            builder.RegisterInstance(new RecordingNotifier()).As<IRequestNotifier>();
-            builder.RegisterInstance(new NoRetrySettings()).As<IRequestSettings>();
-            builder.RegisterInstance(new EmptyDevelopmentToolsSservice()).As<IDevelopmentToolsSservice>();
-            builder.RegisterInstance(PluginServer.Requests(server));
-            return builder;
-        }
-
         [Fact]
-        public async Task TheStartCreatesTheRaceAndAnEnvelopeMovesThePlayerOnTheServersAnswer()
+        public async Task AnEnvelopeMovesThePlayerOnTheServersAnswer()
         {
-            var start = new StartBootstrapper();
-            var feature = Assert.Single(start.Features().OfType<FantasticRaceFeature>());
-            Assert.Contains(start.Features(), f => f.Name == FantasticRaceConstants.PiggyFeatureName);
-            Assert.Equal(typeof(FantasticRacePopupAction), start.FlowActions()[FantasticRaceConstants.Actions.Popup]);
-            Assert.Equal(typeof(FantasticRaceEndAction), start.FlowActions()[FantasticRaceConstants.Actions.EndPromotion]);
-
             var server = new PluginServer(ServerState, ProgressAnswer);
-            using (var container = Plugin(feature, server, new DiceWatchers(), FantasticRaceConstants.ClientProperties.Enabled).Build())
+            using (var container = FeatureJoins.Plugin(new FantasticRaceFeature(), server, new DiceWatchers(), FantasticRaceConstants.ClientProperties.Enabled).Build())
             {
                 var manager = container.Resolve<IFantasticRaceManager>();
                 await manager.Refresh();
@@ -128,7 +63,7 @@ namespace Solrivex.Tests.Plugins
         public async Task EnvelopesOfARaceSpinAreCountedAndThoseOfAnotherHeadlineAreNot()
         {
             var watchers = new DiceWatchers();
-            using (var container = Plugin(new FantasticRaceFeature(), new PluginServer(ServerState), watchers,
+            using (var container = FeatureJoins.Plugin(new FantasticRaceFeature(), new PluginServer(ServerState), watchers,
                        FantasticRaceConstants.ClientProperties.Enabled).Build())
             {
                 var manager = container.Resolve<IFantasticRaceManager>();

@@ -6,23 +6,21 @@ using Autofac;
 using Solrivex.Common.DownloadableResources;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Services;
-using Solrivex.Features.Challenges;
 using Solrivex.Features.Common;
 using Solrivex.Features.FeatureSystem;
-using Solrivex.FeaturePlugins.SpinnerWinner;
 using Solrivex.Lobby.Common;
 using Solrivex.Network;
 using Solrivex.Network.Api;
 using Solrivex.Network.Services;
 using Solrivex.Tests.Network;
+using Pulse;
 
 namespace Solrivex.Tests.Plugins
 {
     /// <summary>
-    /// The Bootstrapper's joins of a plugin: the features its feature factory creates from the
-    /// feature assemblies, the flow action table it builds from the assemblies' actions, and a
-    /// container holding what a feature registers, on the test's stand-ins of the lobby's services
-    /// and a plugin server.
+    /// The Bootstrapper's joins for the tests: the flow action table it builds from the actions of
+    /// the assemblies it names (RegisterFlowServices), and a container holding what a feature
+    /// registers, on the test's stand-ins of the lobby's services and a plugin server.
     /// </summary>
     class FeatureJoins : Bootstrapper
     {
@@ -32,32 +30,45 @@ namespace Solrivex.Tests.Plugins
 
         protected override ContainerBuilder InitPlatformServices(ContainerBuilder builder) => builder;
 
-        public IFeature Feature(string name) => new FeatureFactory(GetFeatureAssemblies()).GetFeatureByName(name);
+        public Dictionary<string, Type> LobbyActions() => Actions(typeof(Bootstrapper));
 
-        public Dictionary<string, Type> Actions() =>
-            GetFlowActions(typeof(Bootstrapper).GetTypeInfo().Assembly)
-                .Concat(GetFlowActions(typeof(ChallengeConstants).GetTypeInfo().Assembly))
-                .Concat(GetFlowActions(typeof(SpinnerWinnerConstants).GetTypeInfo().Assembly))
+        /// <summary>
+        /// The table of the assemblies that hold the given types, as the Bootstrapper builds it.
+        /// </summary>
+        public Dictionary<string, Type> Actions(params Type[] inAssembliesOf) =>
+            inAssembliesOf.SelectMany(type => GetFlowActions(type.GetTypeInfo().Assembly))
                 .ToDictionary(tuple => tuple.Item2.TypeName, tuple => tuple.Item1.AsType());
 
-        public static IContainer Container(IFeature feature, PluginServer server, IUserInfoHolder users, params string[] enabledFlags)
+        /// <summary>
+        /// The feature's own registrations over the lobby's services: the game server, the session
+        /// and slot watchers, the given client flags, ready bundles, no root operation context.
+        /// </summary>
+        public static ContainerBuilder Plugin(IFeature feature, PluginServer server, DiceWatchers watchers, params string[] enabledFlags)
         {
+            GameTimer.SetDefaultPulser(new StillFrames());
             var builder = new ContainerBuilder();
             feature.RegisterServices(builder);
-            var watchers = new DiceWatchers();
             builder.RegisterInstance(watchers).As<ISessionHolder>().As<ISlotApiWatcher>().As<IAppResumeWatcher>().As<IReloginNotificationService>();
             builder.RegisterInstance(new PluginProperties(enabledFlags)).As<IClientProperties>();
             builder.RegisterInstance(new ReadyBundles()).As<IDownloadableResourceManager>();
             builder.RegisterInstance(new NoPatches()).As<IFeaturePatchManager>();
             builder.RegisterInstance(new NoFlows()).As<IFlowCoordinator>();
             builder.RegisterInstance(new NoContext()).As<IContextHolder>();
-            builder.RegisterInstance(users).As<IUserInfoHolder>();
+            builder.RegisterInstance(new StoredPropertiesInMemory()).As<IStoredProperties>();
+            builder.RegisterInstance(new SignedInHolder()).As<IAuthorizationHolder>();
             builder.RegisterInstance(new PassThroughFacade()).As<IExceptionHandlerFacade>();
             builder.RegisterInstance(new RecordingNotifier()).As<IRequestNotifier>();
             builder.RegisterInstance(new NoRetrySettings()).As<IRequestSettings>();
             builder.RegisterInstance(new EmptyDevelopmentToolsSservice()).As<IDevelopmentToolsSservice>();
             builder.RegisterInstance(PluginServer.Requests(server));
             builder.RegisterType<AppPauseResumeAwareTimer>();
+            return builder;
+        }
+
+        public static IContainer Container(IFeature feature, PluginServer server, IUserInfoHolder users, params string[] enabledFlags)
+        {
+            var builder = Plugin(feature, server, new DiceWatchers(), enabledFlags);
+            builder.RegisterInstance(users).As<IUserInfoHolder>();
             return builder.Build();
         }
     }

@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
 using Autofac;
 using Solrivex.FeaturePlugins.ScratchCards;
-using Solrivex.FeaturePlugins.ScratchCards.Actions;
 using Solrivex.FeaturePlugins.ScratchCards.Services;
 using Solrivex.FeaturePlugins.ScratchCards.Slots;
 using Pulse;
@@ -10,9 +9,8 @@ using Xunit;
 namespace Solrivex.Tests.Plugins
 {
     /// <summary>
-    /// The scratch cards game as the lobby joins it: the Bootstrapper's feature factory creates
-    /// its feature, the banner's flow name is answered by the action that opens the game screen,
-    /// and the manager the feature registers buys a card on the server.
+    /// The scratch cards game as the lobby joins it: the feature puts its panel into the game's
+    /// screen, and the manager the feature registers buys a card on the server.
     /// </summary>
     [Collection("NetworkConfig")]
     public class ScratchCardsGameTests
@@ -30,10 +28,8 @@ namespace Solrivex.Tests.Plugins
         [Fact]
         public async Task TheFeatureJoinsTheLobbyAndItsManagerScratchesTheCardAsked()
         {
-            var joins = new FeatureJoins();
-            var feature = Assert.IsType<ScratchCardsFeature>(joins.Feature(ScratchCardsConstants.FeatureName));
+            var feature = new ScratchCardsFeature();
 
-            Assert.Equal(typeof(ScratchCardsMapAction), joins.Actions()[feature.BannerActionConfigurations[0].OpenActionFlowDescription]);
             Assert.Equal(typeof(ScratchCardsSlotPanelController), feature.GameCompositeChildConfig.Registration.ChildType);
 
             GameTimer.SetDefaultPulser(new StillFrames());

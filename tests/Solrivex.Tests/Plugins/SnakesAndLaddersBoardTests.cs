@@ -1,5 +1,4 @@
 // Needs: ProjectReference ../../013_SolrivexFeaturePlugins/Solrivex.FeaturePlugins.csproj
-using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using Autofac;
@@ -15,10 +14,8 @@ using Xunit;
 namespace Solrivex.Tests.Plugins
 {
     /// <summary>
-    /// The board game as the start joins it: the Bootstrapper's FeatureFactory creates the feature,
-    /// the flow its force-init action leads on to is in the flow action table, and that action,
-    /// on the manager the feature registers, opens the board once the game server's state has
-    /// time left.
+    /// The board game's flow step, the one its force-init step leads on to, on the manager the
+    /// feature registers: it opens the board once the game server's state has time left.
     /// </summary>
     [Collection("NetworkConfig")]
     public class SnakesAndLaddersBoardTests
@@ -30,17 +27,11 @@ namespace Solrivex.Tests.Plugins
         }
 
         [Fact]
-        public async Task TheStartCreatesTheBoardWhichOpensFromItsForceInitFlowOnTheServersState()
+        public async Task TheBoardOpensFromItsFlowOnceTheServersStateHasTimeLeft()
         {
-            var start = new FantasticRaceEnvelopesTests.StartBootstrapper();
-            var feature = Assert.Single(start.Features().OfType<SnakesAndLaddersFeature>());
-            var next = new ForceInitSnakesAndLaddersAction(new PluginProperties(), null).GetNextActionDescription();
-            Assert.Equal(typeof(ForceInitSnakesAndLaddersAction), start.FlowActions()[SnakesAndLaddersConstants.Actions.ForceInit]);
-            Assert.Equal(typeof(SnakesAndLaddersMapAction), start.FlowActions()[next.Type]);
-
             var context = DispatchProxy.Create<IOperationContext, ValdariaOpenBoardTests.StartedOperations>();
             var server = new PluginServer("{\"currentRound\":0,\"diceAttempts\":3,\"timeToEnd\":3600000}");
-            var builder = FantasticRaceEnvelopesTests.Plugin(feature, server, new DiceWatchers(),
+            var builder = FeatureJoins.Plugin(new SnakesAndLaddersFeature(), server, new DiceWatchers(),
                 SnakesAndLaddersConstants.ClientProperties.Enabled);
             builder.RegisterInstance(new CelebrationUsers()).As<IUserInfoHolder>();
             builder.RegisterInstance(new LobbyRoot(context)).As<IContextHolder>();

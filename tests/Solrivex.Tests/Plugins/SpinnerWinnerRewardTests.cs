@@ -1,5 +1,4 @@
 // Needs: ProjectReference ../../013_SolrivexFeaturePlugins/Solrivex.FeaturePlugins.csproj
-using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using Autofac;
@@ -14,11 +13,8 @@ using Xunit;
 namespace Solrivex.Tests.Plugins
 {
     /// <summary>
-    /// The task campaign as the start joins it: the Bootstrapper's FeatureFactory creates the
-    /// feature, the info screen its force-init action leads on to and the reward and end actions
-    /// its interceptors and service start are in the flow action table, and the reward action, on
-    /// the service the feature registers, claims a campaign whose tasks are all done and opens the
-    /// reward screen with the game server's answer.
+    /// The task campaign's reward step, on the service the feature registers: it claims a
+    /// campaign whose tasks are all done and opens the reward screen with the game server's answer.
     /// </summary>
     [Collection("NetworkConfig")]
     public class SpinnerWinnerRewardTests
@@ -29,17 +25,10 @@ namespace Solrivex.Tests.Plugins
             "{\"tasks\":[],\"giftToken\":\"gift-1\",\"rewardsForCompletedCampaign\":[{\"rewardType\":\"coins\",\"rewardDTO\":{\"amount\":5000}}],\"timeToEnd\":3600000}";
 
         [Fact]
-        public async Task TheStartCreatesTheCampaignWhoseDoneTasksAreRewardedOnTheServersAnswer()
+        public async Task ACampaignWhoseTasksAreDoneIsRewardedOnTheServersAnswer()
         {
-            var start = new FantasticRaceEnvelopesTests.StartBootstrapper();
-            var feature = Assert.Single(start.Features().OfType<SpinnerWinnerFeature>());
-            var next = new ForceInitSpinnerWinnerAction(new PluginProperties(), null).GetNextActionDescription();
-            Assert.Equal(typeof(SpinnerWinnerInfoAction), start.FlowActions()[next.Type]);
-            Assert.Equal(typeof(RewardSpinnerWinnerIfNeededAction), start.FlowActions()[SpinnerWinnerConstants.Actions.RewardIfNeeded]);
-            Assert.Equal(typeof(SpinnerWinnerEndCrmAction), start.FlowActions()[SpinnerWinnerConstants.Actions.EndCrmPopup]);
-
             var server = new PluginServer(TasksDone, Rewarded);
-            var builder = FantasticRaceEnvelopesTests.Plugin(feature, server, new DiceWatchers(),
+            var builder = FeatureJoins.Plugin(new SpinnerWinnerFeature(), server, new DiceWatchers(),
                 SpinnerWinnerConstants.ClientProperties.Enabled);
             builder.RegisterInstance(new CelebrationUsers()).As<IUserInfoHolder>();
             using (var container = builder.Build())

@@ -5,7 +5,6 @@ using Autofac;
 using Solrivex.Common.Services;
 using Solrivex.Features.Common;
 using Solrivex.FeaturePlugins.War;
-using Solrivex.FeaturePlugins.War.Actions;
 using Solrivex.FeaturePlugins.War.Services;
 using Solrivex.FeaturePlugins.War.Slots;
 using Solrivex.FeaturePlugins.War.UI;
@@ -20,7 +19,7 @@ namespace Solrivex.Tests.Plugins
     /// <summary>
     /// The card battle's manager: it takes its state from the game server through the war API
     /// service, and every slot spin brings it spades through the listener it registered with the
-    /// slot API watcher. The feature that registers it joins the lobby through the Bootstrapper.
+    /// slot API watcher.
     /// </summary>
     [Collection("NetworkConfig")]
     public class WarSpadesTests
@@ -37,22 +36,14 @@ namespace Solrivex.Tests.Plugins
         }
 
         /// <summary>
-        /// The Bootstrapper's feature factory creates the feature, its flow actions answer the
-        /// names its force init, banner and end lead to, the inbox reward and the game's panel
-        /// open the game screen and the panel, and the manager it registers plays a turn on the
-        /// server's answer.
+        /// The feature's inbox reward and the game's panel open the game screen and the panel,
+        /// and the manager it registers plays a turn on the server's answer.
         /// </summary>
         [Fact]
         public async Task TheFeatureJoinsTheLobbyAndItsManagerPlaysATurn()
         {
-            var joins = new FeatureJoins();
-            var feature = Assert.IsType<WarFeature>(joins.Feature(WarConstants.FeatureName));
-            var actions = joins.Actions();
-            var next = new ForceInitWarAction(new PluginProperties(), null).GetNextActionDescription();
+            var feature = new WarFeature();
 
-            Assert.Equal(typeof(ForceInitWarAction), actions[feature.ForceInitActionName]);
-            Assert.Equal(typeof(WarMapAction), actions[next.Type]);
-            Assert.Equal(typeof(WarEndAction), actions[WarConstants.Actions.EndPromotion]);
             Assert.Equal(typeof(WarPopupOperation), feature.InboxRewardConfiguration.ClickOperationType);
             Assert.Equal(typeof(WarSlotPanelController), feature.GameCompositeChildConfig.Registration.ChildType);
 

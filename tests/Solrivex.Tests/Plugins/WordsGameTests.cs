@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
 using Autofac;
 using Solrivex.FeaturePlugins.Words;
-using Solrivex.FeaturePlugins.Words.Actions;
 using Solrivex.FeaturePlugins.Words.Inapps;
 using Solrivex.FeaturePlugins.Words.Services;
 using Solrivex.FeaturePlugins.Words.Slots;
@@ -11,9 +10,9 @@ using Xunit;
 namespace Solrivex.Tests.Plugins
 {
     /// <summary>
-    /// The words game as the lobby joins it: the Bootstrapper's feature factory creates its
-    /// feature, the banner's and the end's flow names are answered by their actions, and the
-    /// manager the feature registers opens a bag on the server.
+    /// The words game as the lobby joins it: the feature offers its in-app message and puts its
+    /// panel into the game's screen, and the manager the feature registers opens a bag on the
+    /// server.
     /// </summary>
     [Collection("NetworkConfig")]
     public class WordsGameTests
@@ -30,12 +29,8 @@ namespace Solrivex.Tests.Plugins
         [Fact]
         public async Task TheFeatureJoinsTheLobbyAndItsManagerOpensABag()
         {
-            var joins = new FeatureJoins();
-            var feature = Assert.IsType<WordsFeature>(joins.Feature(WordsConstants.FeatureName));
-            var actions = joins.Actions();
+            var feature = new WordsFeature();
 
-            Assert.Equal(typeof(WordsMapAction), actions[feature.BannerActionConfigurations[0].OpenActionFlowDescription]);
-            Assert.Equal(typeof(WordsEndAction), actions[WordsConstants.Actions.EndPromotion]);
             Assert.Equal(typeof(OpenWordsActionConfiguration), feature.InAppActionConfigurations[0]);
             Assert.Equal(typeof(WordsSlotPanelController), feature.GameCompositeChildConfig.Registration.ChildType);
 

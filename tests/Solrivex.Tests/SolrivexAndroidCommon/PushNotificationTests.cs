@@ -63,7 +63,7 @@ namespace Solrivex.Tests.SolrivexAndroidCommon
         }
 
         [Fact]
-        public void A_push_built_with_the_app_s_resources_finds_its_layout_by_name()
+        public void A_push_built_with_the_app_s_resources_finds_its_layout_and_views_by_name()
         {
             // The app (009) as the device has it installed, with the ids aapt gave its resources.
             var testOutput = Path.GetDirectoryName(typeof(PushNotificationTests).Assembly.Location);
@@ -71,13 +71,19 @@ namespace Solrivex.Tests.SolrivexAndroidCommon
             var root = Path.GetFullPath(Path.Combine(testOutput, "..", "..", "..", "..", ".."));
             var app = Assembly.LoadFrom(Path.Combine(root, "009_SolrivexAndroid", "bin", configuration, "net10.0", "Solrivex.Android.dll"));
 
+            AndroidNotificationHelper.Clear();
             var push = new UINotificationBuilder(Application.Context, (IApkResources)Activator.CreateInstance(app.GetType("Solrivex.Android.ApkResources")))
                 .SetTitle("Solrivex").SetMessage("a bonus").SetType("bonus").SetIntent(new Intent())
                 .SetBg("default").SetSound("Default").Build();
 
-            var layouts = app.GetType("Solrivex.Android.Resource+Layout");
-            Assert.Equal((int)layouts.GetField("extended_notification").GetValue(null), push.Notification.BigContentView.LayoutId);
-            Assert.NotEqual(0, push.Notification.BigContentView.LayoutId);
+            int Id(string type, string name) => (int)app.GetType("Solrivex.Android.Resource+" + type).GetField(name).GetValue(null);
+            var big = push.Notification.BigContentView;
+            Assert.Equal(Id("Layout", "extended_notification"), big.LayoutId);
+            Assert.NotEqual(0, big.LayoutId);
+            // The message is a row of the big view's message holder, written into the row's message view.
+            var row = Assert.Single(big.Children[Id("Id", "msg_holder")]);
+            Assert.Equal(Id("Layout", "push_item_layout"), row.LayoutId);
+            Assert.Equal("a bonus", row.Texts[Id("Id", "message")]);
         }
     }
 }

@@ -1,40 +1,15 @@
 using System;
-using System.IO;
-using System.IO.Compression;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
-using System.Threading;
 using System.Threading.Tasks;
-using Android.App;
-using Android.Content;
-using Android.Content.PM;
-using Android.OS;
-using Android.Views;
 using Autofac;
 using Autofac.Core;
-using Facebook.Android;
-using GameServer;
-using OpenTK.Platform.Android;
-using Pulse;
-using Pulse.Platform;
-using Pulse.Platform.Android;
-using Solrivex.Android.Common;
-using Solrivex.Android.Common.Payments;
 using Solrivex.Common;
-using Solrivex.Common.FileSystem;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
 using Solrivex.Common.View;
 using Solrivex.Features.Login;
-using Solrivex.Features.SocialGifts;
 using Solrivex.Features.Vip.Services;
-using Solrivex.Lobby.Common;
-using Solrivex.Network;
 using Solrivex.Network.Api;
-using Solrivex.Shared.Constants;
-using Solrivex.Tests.Common;
 using Solrivex.Tests.Lobby;
 using Xunit;
 
@@ -47,137 +22,19 @@ namespace Solrivex.Tests.Start
     /// tier and the game config. NetworkConfig is process-wide, hence the collection.
     /// </summary>
     [Collection("NetworkConfig")]
-    public class GuestSignInTests : IDisposable
+    public class GuestSignInTests
     {
-        /// <summary>The app's main activity as far as the game needs it: its platform and its game.</summary>
-        class Device : AndroidActivity, IActivityLifecycle, IPaymentActivity
-        {
-            private readonly Func<Activity, Bootstrapper> _bootstrapper;
-            private readonly LocalFileSystem _local;
-            private readonly SettingsManager _settings;
-
-            public Device(Func<Activity, Bootstrapper> bootstrapper, LocalFileSystem local, SettingsManager settings)
-            {
-                _bootstrapper = bootstrapper;
-                _local = local;
-                _settings = settings;
-            }
-
-            public SolrivexGame Game;
-
-            public event Action<Bundle> Created = delegate { };
-            public event Action Stopped = delegate { };
-            public event Action Resumed = delegate { };
-            public event Action Paused = delegate { };
-            public event Action Destroyed = delegate { };
-            public event Action<int, Result, Intent> Resulted = delegate { };
-            public event Action<Bundle> StateSaved = delegate { };
-            public event Action<int, Result, Intent> HandleActivityResult = delegate { };
-
-            public Activity AndroidActivity => this;
-
-            public override AndroidPlatformOptions CreatePlatformOptions() => new AndroidPlatformOptions();
-
-            public override Game CreateGame(IPlatform platform) =>
-                Game = new SolrivexGame(platform, _bootstrapper(this), _local, _settings, new JsonSerializer());
-        }
-
-        readonly TempDeviceFileSystem _device = new TempDeviceFileSystem();
-        readonly CancellationTokenSource _stop = new CancellationTokenSource();
-
-        public void Dispose()
-        {
-            _stop.Cancel();
-            NetworkConfig.SetStage(Constants.Stages[0].StageAddress);
-            _device.Dispose();
-        }
-
-        /// <summary>The app (009) as the device has it installed.</summary>
-        static Assembly App()
-        {
-            var testOutput = Path.GetDirectoryName(typeof(GuestSignInTests).Assembly.Location);
-            var configuration = new DirectoryInfo(testOutput).Parent.Name;
-            var root = Path.GetFullPath(Path.Combine(testOutput, "..", "..", "..", "..", ".."));
-            return Assembly.LoadFrom(Path.Combine(root, "009_SolrivexAndroid", "bin", configuration, "net10.0", "Solrivex.Android.dll"));
-        }
-
-        /// <summary>
-        /// Launches the game's activity on a UI thread of its own, which runs the posted work and the
-        /// game view's frames as the device does; answers the game once its container is built.
-        /// </summary>
-        async Task<SolrivexGame> Launch(LocalFileSystem local, SettingsManager settings)
-        {
-            var app = App();
-            // The package holds what the game reads before anything else, as the device host makes it.
-            var package = Application.Context.PackageManager.GetPackageInfo(Application.Context.PackageName, PackageInfoFlags.Configurations).ApplicationInfo.SourceDir;
-            File.Delete(package);
-            using (var zip = ZipFile.Open(package, ZipArchiveMode.Create))
-            using (var resolutions = new StreamWriter(zip.CreateEntry("assets/resolutions").Open()))
-                resolutions.WriteLine(Application.Context.Resources.DisplayMetrics.HeightPixels);
-            var launched = new TaskCompletionSource<SolrivexGame>(TaskCreationOptions.RunContinuationsAsynchronously);
-            var ui = new Thread(() =>
-            {
-                Device device = null;
-                try
-                {
-                    device = new Device(activity => (Bootstrapper)Activator.CreateInstance(app.GetType("Solrivex.Android.AndroidBootstrapper"),
-                        activity, _device, local, new FileSystemLock(), settings, new JsonSerializer(), new AndroidAppsFlyerService(activity, true),
-                        new LaunchOptionsStore(), new DeepLinkProcessor(new LaunchOptionsStore(), SocialGiftsSource.Instance), new FacebookEventsLogger(activity)),
-                        local, settings);
-                    device.PerformCreate(null);
-                    device.PerformStart();
-                    device.PerformResume();
-                    launched.TrySetResult(device.Game);
-                }
-                catch (Exception e)
-                {
-                    launched.TrySetException(e);
-                    return;
-                }
-                var main = (MainThreadContext)Application.SynchronizationContext;
-                while (!_stop.IsCancellationRequested)
-                {
-                    // The game's own start ends at the splash, whose archive the tree does not hold.
-                    try
-                    {
-                        main.RunPending();
-                        (((ViewGroup)device.Window.DecorView).GetChildAt(0) as AndroidGameView)?.Tick();
-                    }
-                    catch (Exception)
-                    {
-                    }
-                    Thread.Sleep(10);
-                }
-            }) { IsBackground = true };
-            ui.Start();
-            var game = await launched.Task.WaitAsync(TimeSpan.FromSeconds(30));
-            await game.BootstrapperInitializedTask.WaitAsync(TimeSpan.FromSeconds(60));
-            return game;
-        }
-
-        static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
         [Fact]
         public async Task A_stored_guest_reauthorizes_and_gets_its_user_tier_game_config_and_batch()
         {
-            using (var server = new GameServerStandIn(FreePort()))
+            using (var app = new LaunchedApp())
             {
-                server.Start();
-                NetworkConfig.SetStage(server.BaseAddress);
-                var local = _device.Local();
-                var settings = new SettingsManager(local, new FileSystemLock());
-                var stored = settings.GetMainSection(AuthorizationHolder.AuthorizationSettings);
+                var server = app.Server;
+                var stored = app.Settings.GetMainSection(AuthorizationHolder.AuthorizationSettings);
                 stored.Set(AuthorizationHolder.AuthorizationKey, "guest-key-1");
                 stored.Set(AuthorizationHolder.TypeKey, AuthorizationHolder.AuthorizationTypeSA);
 
-                var game = await Launch(local, settings);
+                var game = await app.Launch();
                 var scope = game.CurrentScope;
                 // The root operation context, on a view context that shows nothing: its spinner's
                 // scene (Common.zip) is not in the tree.

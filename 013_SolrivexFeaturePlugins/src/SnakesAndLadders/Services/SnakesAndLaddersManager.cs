@@ -30,7 +30,6 @@ namespace Solrivex.FeaturePlugins.SnakesAndLadders.Services
         private readonly ISessionHolder _sessionHolder;
         private readonly ISlotApiWatcher _slotApiWatcher;
         private readonly IUserInfoHolder _userInfoHolder;
-        private readonly IFlowCoordinator _flowCoordinator;
         private readonly IContextHolder _contextHolder;
         private readonly IDownloadableResourceManager _downloadableResourceManager;
         private readonly AppPauseResumeAwareTimer _endPromotionTimer;
@@ -46,7 +45,7 @@ namespace Solrivex.FeaturePlugins.SnakesAndLadders.Services
 
         public SnakesAndLaddersManager(IClientProperties clientProperties, SnakesAndLaddersApiService apiService,
             ISessionHolder sessionHolder, ISlotApiWatcher slotApiWatcher, IUserInfoHolder userInfoHolder,
-            IFlowCoordinator flowCoordinator, IContextHolder contextHolder,
+            IContextHolder contextHolder,
             IDownloadableResourceManager downloadableResourceManager, AppPauseResumeAwareTimer endPromotionTimer)
         {
             _clientProperties = clientProperties;
@@ -54,7 +53,6 @@ namespace Solrivex.FeaturePlugins.SnakesAndLadders.Services
             _sessionHolder = sessionHolder;
             _slotApiWatcher = slotApiWatcher;
             _userInfoHolder = userInfoHolder;
-            _flowCoordinator = flowCoordinator;
             _contextHolder = contextHolder;
             _downloadableResourceManager = downloadableResourceManager;
             _endPromotionTimer = endPromotionTimer;
@@ -239,13 +237,8 @@ namespace Solrivex.FeaturePlugins.SnakesAndLadders.Services
                 if (State?.TimeToEnd != null && TimeToEnd.TotalSeconds > 0)
                     return;
 
+                // The plugin has no end popup: the end closes its popups and hides its panel.
                 EndFeature();
-                var flowDescription = new FlowDescription(SnakesAndLaddersConstants.Actions.EndPromotion,
-                    new FlowActionDescription(SnakesAndLaddersConstants.Actions.EndPromotion));
-                if (!_flowCoordinator.ScheduleAfterRunningFlow(flowDescription))
-                {
-                    await _flowCoordinator.ExecuteFlow(flowDescription).ConfigureAwait(false);
-                }
             }
             catch (ServerException)
             {
