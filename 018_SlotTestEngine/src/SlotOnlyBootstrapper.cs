@@ -15,6 +15,7 @@ namespace SlotTestEngine
     using Solrivex.Common.ExecutionWrappers;
     using Solrivex.Common.FileSystem;
     using Solrivex.Common.Flows;
+    using Solrivex.Common.Notifications;
     using Solrivex.Common.Operations;
     using Solrivex.Common.Payments;
     using Solrivex.Common.Resources;
@@ -23,8 +24,11 @@ namespace SlotTestEngine
     using Solrivex.Common.View;
     using Solrivex.Features.BeSocial.ClientEvents;
     using Solrivex.Features.CelebrateWithFriends;
+    using Solrivex.Features.Challenges;
     using Solrivex.Features.Challenges.TreasureBox;
     using Solrivex.Features.Common;
+    using Solrivex.Features.Common.UI;
+    using Solrivex.Features.FeatureSystem;
     using Solrivex.Features.Jackpot;
     using Solrivex.Features.Jackpot.ClientEvents;
     using Solrivex.Features.NotEnoughBalance.Services;
@@ -34,6 +38,7 @@ namespace SlotTestEngine
     using Solrivex.Features.Triggers.Services;
     using Solrivex.Features.Tutorial;
     using Solrivex.Lobby.Lobby.ReBuyFreeSpin;
+    using Solrivex.Lobby.Services;
     using Solrivex.Machines;
     using Solrivex.Network;
     using Solrivex.Network.Api;
@@ -140,14 +145,18 @@ namespace SlotTestEngine
             RegisterGameServices(builder);
             RegisterTestServices(builder);
 
-            // Operations, controllers and views are resolved by type, from this assembly and
-            // from the machines' one.
-            foreach (var assembly in new[] { typeof(SlotOnlyBootstrapper).GetTypeInfo().Assembly, typeof(GameOperation).GetTypeInfo().Assembly })
+            // Operations, controllers and views are resolved by type, from this assembly, the
+            // machines' one and the features' one (the machine's unplayed features, the shop).
+            foreach (var assembly in new[] { typeof(SlotOnlyBootstrapper).GetTypeInfo().Assembly, typeof(GameOperation).GetTypeInfo().Assembly, typeof(ChallengeConstants).GetTypeInfo().Assembly })
             {
                 builder.RegisterAssemblyTypes(assembly).ShouldInheritableFrom<Node>().ExternallyOwned();
                 builder.RegisterAssemblyTypes(assembly).ShouldInheritableFrom<IController>();
                 builder.RegisterAssemblyTypes(assembly).ShouldInheritableFrom<IOperation>();
             }
+            // The game operation registers itself in the holder; the services of its machine that
+            // take the operation get the one that runs (this replaces the scan's registration).
+            builder.RegisterType<GameOperationHolder>().InstancePerLifetimeScope();
+            builder.Register(c => c.Resolve<GameOperationHolder>().GetCurrentOperation()).As<GameOperation>().ExternallyOwned();
 
             return builder;
         }
@@ -184,6 +193,9 @@ namespace SlotTestEngine
         /// bundled content found as in the game (the machine downloader, which the machine manager
         /// and the navigator take, answers for machines that are not bundled), client properties
         /// stay empty, the development tools are the empty ones and the machine runs in landscape.
+        /// The machine's lobby facade takes the toasts, the bonus sharing (the sharing manager, with
+        /// the app settings, no notifications and the platform's Facebook; sharing stays off, as
+        /// client properties are empty) and the features, of which the simulator holds none.
         /// </summary>
         private static void RegisterGameServices(ContainerBuilder builder)
         {
@@ -216,6 +228,16 @@ namespace SlotTestEngine
             builder.RegisterType<TutorialManager>().As<ITutorialManager>().InstancePerLifetimeScope();
             builder.RegisterType<EmptyDevelopmentToolsSservice>().As<IDevelopmentToolsSservice>().SingleInstance();
             builder.RegisterType<EmptyOrientationConfiguration>().As<IOrientationConfiguration>().InstancePerLifetimeScope();
+            builder.RegisterType<UnplayedFeaturesHolder>().As<IUnplayedFeaturesHolder>().InstancePerLifetimeScope();
+            builder.RegisterType<ToastShower>().As<IToastShower>().As<IToastShowerRegistrator>().InstancePerLifetimeScope();
+            builder.RegisterType<BonusSharer>().As<IBonusSharer>().InstancePerLifetimeScope();
+            builder.RegisterType<SharingManager>().As<ISharingManager>().As<ICommonSharingManager>().InstancePerLifetimeScope();
+            builder.RegisterType<DeepLinkCreator>().As<IDeepLinkCreator>();
+            builder.RegisterType<AppSettings>().As<IAppSettings>().InstancePerLifetimeScope();
+            builder.RegisterType<NotificationServiceStub>().As<INotificationsService>().InstancePerLifetimeScope();
+            builder.RegisterType<FacebookSettingsManager>().As<IFacebookSettingsManager>().InstancePerLifetimeScope();
+            builder.RegisterType<SolrivexFacebookSettings>().As<IFacebookSettings>().InstancePerLifetimeScope();
+            builder.RegisterInstance(new FeatureFactory(new List<Assembly>())).As<IFeatureFactory>();
         }
 
         /// <summary>
@@ -242,6 +264,9 @@ namespace SlotTestEngine
             builder.RegisterType<TestSocialGiftsManager>().As<ISocialGiftManager>().InstancePerLifetimeScope();
             builder.RegisterType<TestTriggerHandler>().As<ITriggerHandler>();
             builder.RegisterType<TestDeviceInfoProvider>().As<IDeviceInfoProvider>().InstancePerLifetimeScope();
+            builder.RegisterType<TestSlotFeaturesService>().As<ISlotFeaturesApiService>().InstancePerLifetimeScope();
+            builder.RegisterType<TestExceptionHandlerFacade>().As<IExceptionHandlerFacade>().InstancePerLifetimeScope();
+            builder.RegisterType<TestTopPanelController>().As<ITopPanelHorizontalController>();
         }
 
         /// <summary>

@@ -1,74 +1,19 @@
 using System.Threading.Tasks;
 using Solrivex.Common.Controllers;
-using Solrivex.Common.Input;
-using Solrivex.Common.Operations;
-using Solrivex.Common.Services;
-using Solrivex.Common.Strings;
-using Solrivex.Common.Views;
-using Solrivex.Common.Views.Controls;
-using Solrivex.Features.Audio;
-using Solrivex.Features.Hud;
-using Solrivex.Features.Localization;
-using Solrivex.Features.MiniGames;
-using Solrivex.Features.ResourceGame;
-using Solrivex.Features.Session;
-using Solrivex.Features.Settings.UI;
-using Solrivex.Features.Shop.Controllers.Diamonds;
-using Solrivex.Features.Shop.Common.Controllers;
+using Solrivex.Features.Common.UI;
+using Solrivex.Features.Shop;
 using Solrivex.Features.Shop.UI;
-using Solrivex.Lobby;
-using Solrivex.Machines;
-using Solrivex.Machines.Resources;
-using Solrivex.Machines.Slots.Common.Screens.TopPanel;
-using Solrivex.Machines.Slots.GameComponentsProviders.BetController;
-using Solrivex.Machines.Slots.GameComponentsProviders.CommonStateProviders;
-using Solrivex.Machines.Slots.GameComponentsProviders.CommonStateProviders.Fortune;
-using Solrivex.Machines.Slots.GameComponentsProviders.CommonStateProviders.Fortune.TopItems;
-using Solrivex.Machines.Slots.GameComponentsProviders.CommonStateProviders.HudButtonsGroupStates;
-using Solrivex.Machines.Slots.GameComponentsProviders.CommonStateProviders.HudButtonsStates;
-using Solrivex.Machines.Slots.GameComponentsProviders.CommonStateProviders.Metamorphosis;
-using Solrivex.Machines.Slots.GameComponentsProviders.CommonStateProviders.TopPanel;
-using Solrivex.Machines.Slots.GameComponentsProviders.SolrivexProjectSpecific.Okfing;
-using Solrivex.Machines.Slots.GameComponentsProviders.HUDController;
-using Solrivex.Machines.Slots.GameComponentsProviders.Line;
-using Solrivex.Machines.Slots.GameComponentsProviders.MultipleGamesInfo;
-using Solrivex.Machines.Slots.GameComponentsProviders.SlotMetamorphosisController;
-using Solrivex.Machines.Slots.GameComponentsProviders.VariableMiniGames;
-using Solrivex.Machines.Slots.GamesStates.HelpButtonState;
-using Solrivex.Machines.Slots.GamesStates.HudButtonsStates;
-using Solrivex.Machines.Slots.Gorgon;
-using Solrivex.Machines.Slots.Messages;
-using Solrivex.Network;
-using Solrivex.Network.Api;
-using Solrivex.Network.Api.Slots;
-using Solrivex.Network.Api.Slots.Dto;
-using Solrivex.Network.Apis;
-using Solrivex.Network.ProjectSpecific.Gorgon.Api;
-using Solrivex.Network.ProjectSpecific.Mermaid.Api;
-using Solrivex.Network.Slot.ProjectSpecific.Gorgon.Api.Dto;
-using Solrivex.Shared.Flow.Events;
-using Solrivex.Shared.Flow.Operations.AudioPlaybackState;
-using Pulse;
-using Pulse.Exceptions;
-using ReelEngine.GameComponentsProviders;
-using ReelEngine.GameStateMachine;
-using ReelEngine.GameStateMachine.States;
-using ReelEngine.TransitionsData.GameStatesTransitionsData;
-using Autofac;
-using System;
-using System.Net.Http;
-using Newtonsoft.Json;
-using Solrivex.BaseViews.Controls;
-using IAsyncOperationsProvider = Pulse.Scene.IAsyncOperationsProvider;
+using Pulse.Scene;
 
 namespace SlotTestEngine
 {
 	/// <summary>
 	/// Stub top panel for UI tests, hosting a view node inside a top panel container operation so
-	/// the game under test can open the shop from it.
+	/// the game under test can open the shop from it. It is the simulator's landscape top panel: its
+	/// view is an empty node, with no buttons, XP bar, piggy bank or boosters to show or animate.
 	/// </summary>
 	class TestTopPanelController : OperationControllerBase<ITopPanelContainerOperation, TestTopPanelNode>,
-		Solrivex.Machines.ITopPanelController
+		ITopPanelHorizontalController
 	{
 		public TestTopPanelController(TestTopPanelNode view, ITopPanelContainerOperation operation)
 			: base(view, operation)
@@ -89,6 +34,50 @@ namespace SlotTestEngine
 		/// </summary>
 		public int PanelHeight { get; private set; }
 
+		public ButtonNode BuyBtn => null;
+
+		public ButtonNode PaytableBtn => null;
+
+		/// <summary>
+		/// A disabled panel makes the game swallow the back key, as the lobby's panel does.
+		/// </summary>
+		public void DisableTopPanel(bool disable)
+		{
+			IsDisabled = disable;
+		}
+
+		public bool IsDisabled { get; private set; }
+
+		public bool IsHighRollerRoom => false;
+
+		public void DisablePiggyTooltips(bool disable)
+		{
+		}
+
+		public void RollXpPercentage()
+		{
+		}
+
+		public void StopRollingXpPercentage()
+		{
+		}
+
+		public void StartAnim()
+		{
+		}
+
+		public void PiggyAnim()
+		{
+		}
+
+		public void SetExperienceBoosterPromotion(bool active)
+		{
+		}
+
+		public void DisplayXpBoosterTooltip()
+		{
+		}
+
 		/// <summary>
 		/// Opens the shop as a child operation of the panel's operation and waits until it
 		/// finishes.
@@ -101,8 +90,8 @@ namespace SlotTestEngine
 			{
 				// The first await only waits for the child operation to start; the second await
 				// below waits for the operation itself to end.
-				var operation = await Operation.Context.StartChildOperation<TryShowShopOperation>().ConfigureAwait(false);
-				await operation;
+				var operation = await Operation.Context.StartChildOperation<TryShowShopOperation>(ShopPage.Coins).ConfigureAwait(false);
+				await operation.ResultTask;
 			}
 		}
 	}

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.IO.Compression;
 using System.Threading;
+using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using Android.OS;
@@ -15,9 +16,10 @@ using SlotTestEngine.services;
 using Solrivex.Common;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
-using Solrivex.Machines;
+using Solrivex.Common.View;
 using Solrivex.Network.Api.Game.Dto;
 using Solrivex.Tests.Common;
+using Solrivex.Tests.Lobby;
 using Xunit;
 
 namespace Solrivex.Tests.SlotSimulator
@@ -59,15 +61,30 @@ namespace Solrivex.Tests.SlotSimulator
             public event Action<Bundle> StateSaved = delegate { };
         }
 
+        static void Archive(ZipArchive package, string name, string scene = null)
+        {
+            using (var entry = package.CreateEntry(name).Open())
+            using (var archive = new ZipArchive(entry, ZipArchiveMode.Create))
+            {
+                if (scene != null)
+                {
+                    using (var writer = new StreamWriter(archive.CreateEntry("scene.scene").Open()))
+                        writer.Write(scene);
+                }
+            }
+        }
+
         /// <summary>
         /// The game starts as the simulator starts it and builds its container in OnInitialize;
-        /// the rest of its start needs art that is not in the tree (the package holds only the
-        /// display's height and a blank splash archive, which the game opens first), so the
-        /// machine's operation is made from the container as the start makes it, on a context
-        /// without a view (a view's spinner is art too).
+        /// the rest of its start needs art that is not in the tree, so the machine's operation is
+        /// made from the container as the start makes it and run on a context whose view shows
+        /// nothing. The package holds what is art: a blank splash, machine 2's bundled content
+        /// with a preloader scene of the two nodes the preloader looks up, and the blank common
+        /// archives the machine manager adds. The run gets to the slot game factory, which has no
+        /// game for machine 2.
         /// </summary>
         [Fact]
-        public void The_simulators_container_creates_the_game_operation_of_its_machine()
+        public void The_simulators_run_of_machine_2_gets_to_the_slot_game_factory()
         {
             var package = Application.Context.PackageManager.GetPackageInfo(Application.Context.PackageName, 0).ApplicationInfo.SourceDir;
             File.Delete(package);
@@ -75,10 +92,12 @@ namespace Solrivex.Tests.SlotSimulator
             {
                 using (var resolutions = new StreamWriter(zip.CreateEntry("assets/resolutions").Open()))
                     resolutions.WriteLine(1080);
-                using (var splash = zip.CreateEntry("assets/1080/Lobby/splash.zip").Open())
-                using (new ZipArchive(splash, ZipArchiveMode.Create))
-                {
-                }
+                Archive(zip, "assets/1080/Lobby/splash.zip");
+                Archive(zip, "assets/1080/game2/preloader/preloader.zip",
+                    @"{ ""nodes"": [ { ""type"": ""progressBar"" }, { ""type"": ""node"", ""properties"": { ""Id"": ""listener"" } },
+                        { ""type"": ""node"", ""children"": [0, 1] } ] }");
+                foreach (var common in new[] { "Lobby/GameCommon/slotsCommon.zip", "config.zip", "Lobby/BigWin.zip", "Lobby/Features/BuySlotFeature/BuySlotFeaturePopups.zip" })
+                    Archive(zip, "assets/1080/" + common);
             }
             var activity = new SimulatorActivity();
             var bootstrapper = activity.Bootstrapper = new AndroidSlotOnlyBootstrapper(activity, _device, _device.Local(),
@@ -99,12 +118,29 @@ namespace Solrivex.Tests.SlotSimulator
             using (activity.Game)
             {
                 Assert.True(bootstrapper.Initialized);
-                var context = bootstrapper.Scope.Resolve<IOperationContext>(new PositionalParameter(0, null));
-
+                var context = bootstrapper.Scope.Resolve<IOperationContext>(new PositionalParameter(0, HighRollerTooltipActionTests.Recorder<IViewContext>.Create(out _)));
                 var operation = context.InitOperation<TestGameOperation>(new Machine { Id = "2" });
+                Task run = null;
+                // The operation runs on the UI thread, as the game starts it, and moves between it
+                // and the game's context, which the UI thread's queue runs.
+                var main = (MainThreadContext)Application.SynchronizationContext;
+                main.Post(_ => run = context.StartOperation(operation), null);
+                var end = DateTime.UtcNow.AddSeconds(30);
+                while ((run == null || !run.IsCompleted) && DateTime.UtcNow < end)
+                {
+                    // The game's own start ends at its art (the splash's scenes, the lobby's Common.zip).
+                    try
+                    {
+                        main.RunPending();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                    Thread.Sleep(10);
+                }
 
-                Assert.Equal("2", operation.MachineInfo.Id);
-                Assert.IsType<GameLauncher>(bootstrapper.Scope.Resolve<IGameLauncher>());
+                var error = Assert.Throws<ArgumentException>(() => run.GetAwaiter().GetResult());
+                Assert.StartsWith("No slot game is registered for machine 2", error.Message);
             }
         }
 
