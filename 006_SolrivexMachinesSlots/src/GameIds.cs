@@ -21,14 +21,6 @@ namespace Solrivex.Machines.Slots
             }
         }
 
-        public static void Register(string machineId)
-        {
-            lock (RegisteredIds)
-            {
-                RegisteredIds.Add(machineId);
-            }
-        }
-
         /// <summary>
         /// Registers a cloned machine, which runs its source game's code under its own id.
         /// </summary>

@@ -18,9 +18,7 @@ namespace Solrivex.Machines.Slots
             {
                 foreach (var game in customSlotFactory.RegisterGames(_lobbyFacade, _game))
                 {
-                    var gameId = ((int)game.Key).ToString();
-                    _games[gameId] = game.Value;
-                    GameIds.Register(gameId);
+                    _games[((int)game.Key).ToString()] = game.Value;
                 }
             }
         }

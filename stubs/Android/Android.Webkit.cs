@@ -111,18 +111,15 @@ namespace Android.Widget
 	}
 
 	/// <summary>
-	/// Nothing is drawn; the package, the layout, and the texts and nested views set on the
+	/// Nothing is drawn; the layout, and the texts and nested views set on the
 	/// layout's views (by view id) are kept, as a device keeps them until it applies them.
 	/// </summary>
 	public class RemoteViews : Java.Lang.Object
 	{
 		public RemoteViews(string packageName, int layoutId)
 		{
-			Package = packageName;
 			LayoutId = layoutId;
 		}
-
-		public string Package { get; }
 
 		public int LayoutId { get; }
 

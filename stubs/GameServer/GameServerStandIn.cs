@@ -205,7 +205,7 @@ namespace GameServer
 				_usersBySession[session] = user;
 				return new AuthorizationInfoDTO
 				{
-					AuthId = long.Parse(user.UserId.Substring("guest-".Length)),
+					AuthId = GuestNumber(user),
 					AuthorizationKey = key,
 					AuthorizationType = "SA",
 					Session = session,
@@ -256,8 +256,13 @@ namespace GameServer
 
 		static string Json(object value) => JsonConvert.SerializeObject(value, JsonSettings);
 
-		static string Error(int code, string message) =>
-			Json(new StandardResponse<object> { Error = new RequestError { Code = code, Message = message } });
+		static string Error(int code, string message) => Json(ErrorBody(code, message));
+
+		internal static StandardResponse<object> ErrorBody(int code, string message) =>
+			new StandardResponse<object> { Error = new RequestError { Code = code, Message = message } };
+
+		/// <summary>The number of a guest user, whose id is "guest-" and that number.</summary>
+		internal static long GuestNumber(UserDTO user) => long.Parse(user.UserId.Substring("guest-".Length));
 
 		/// <summary>
 		/// Each 007 service names its path segment in its ServiceName constant, and each of its

@@ -60,7 +60,7 @@ namespace GameServer
 						if (totalBet > user.Balance)
 						{
 							status = 400;
-							answer = new StandardResponse<object> { Error = new RequestError { Code = 400, Message = "E_NOT_ENOUGH_BALANCE" } };
+							answer = GameServerStandIn.ErrorBody(400, "E_NOT_ENOUGH_BALANCE");
 							return true;
 						}
 						user.Balance -= totalBet;
@@ -95,7 +95,7 @@ namespace GameServer
 			MachineState = Stop(machineId, 0),
 			UserInfo = new DomainUser
 			{
-				UserId = long.Parse(user.UserId.Substring("guest-".Length)),
+				UserId = GameServerStandIn.GuestNumber(user),
 				Name = user.Name,
 				Level = user.Level,
 				Balance = user.Balance,

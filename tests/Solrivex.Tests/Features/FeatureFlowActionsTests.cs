@@ -19,6 +19,7 @@ using Solrivex.Tests.Lobby;
 using Solrivex.Tests.Network;
 using Solrivex.Tests.Plugins;
 using Xunit;
+using SlotTestEngine;
 
 namespace Solrivex.Tests.Features
 {
@@ -50,7 +51,7 @@ namespace Solrivex.Tests.Features
         public async Task TheHighestWinStepAsksTheServerAndShowsTheSceneItNames()
         {
             var server = new PluginServer("{\"highestWin\":5000000,\"sceneUrl\":\"https://cdn.example.net/hw/scene.zip\"}");
-            var api = new HighestwinApiService(new PassThroughFacade(), new RecordingNotifier(), new NoRetrySettings(),
+            var api = new HighestwinApiService(new TestExceptionHandlerFacade(), new RecordingNotifier(), new NoRetrySettings(),
                 new EmptyDevelopmentToolsSservice(), PluginServer.Requests(server));
             var manager = new HighestWinManager(new PluginProperties("features.highestWin.enabled"), api, new DiceWatchers());
             // The scene is not drawn here: the view stands unbuilt and is never finalized.

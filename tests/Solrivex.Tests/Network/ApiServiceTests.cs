@@ -8,6 +8,7 @@ using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.Plinko;
 using Solrivex.Shared.Constants;
 using Xunit;
+using SlotTestEngine;
 
 namespace Solrivex.Tests.Network
 {
@@ -24,7 +25,7 @@ namespace Solrivex.Tests.Network
         {
             var requests = new ApiRequestService(new JsonSerializer(), new FakeServerClientFactory(server),
                 new RequestSynchronizer(new RequestSynchronizerConfig()));
-            return new PlinkoApiService(new PassThroughFacade(), notifier, new NoRetrySettings(),
+            return new PlinkoApiService(new TestExceptionHandlerFacade(), notifier, new NoRetrySettings(),
                 new EmptyDevelopmentToolsSservice(), requests);
         }
 

@@ -7,6 +7,7 @@ using Solrivex.Network.Api;
 using Solrivex.Network.Api.Challenge;
 using Solrivex.Network.Api.Challenge.Dto;
 using Xunit;
+using SlotTestEngine;
 
 namespace Solrivex.Tests.Network
 {
@@ -24,7 +25,7 @@ namespace Solrivex.Tests.Network
                 "{\"challengeProgress\":{\"challengeId\":7,\"task\":{\"taskId\":42,\"currentNumber\":3,\"totalNumber\":5}}}");
             var requests = new ApiRequestService(new JsonSerializer(), new FakeServerClientFactory(server),
                 new RequestSynchronizer(new RequestSynchronizerConfig()));
-            var challenges = new ChallengeApiService(new PassThroughFacade(), new RecordingNotifier(), new NoRetrySettings(),
+            var challenges = new ChallengeApiService(new TestExceptionHandlerFacade(), new RecordingNotifier(), new NoRetrySettings(),
                 new EmptyDevelopmentToolsSservice(), requests);
 
             var progress = await challenges.TrackClientTask(new ChallengeClientTaskRequest { Session = "s-1", TaskId = 42, Count = 2 });

@@ -48,31 +48,6 @@ namespace Solrivex.Tests.Network
         public HttpClient CreateHttpClient() => new HttpClient(_server, false);
     }
 
-    /// <summary>
-    /// The policies live in Solrivex.Common; here every one of them just makes the call once.
-    /// </summary>
-    class PassThroughFacade : IExceptionHandlerFacade
-    {
-        public Task<TResponse> ServerError<TRequest, TResponse>(Func<TRequest, ServiceAddress, Task<TResponse>> f, TRequest r, ServiceAddress a) => f(r, a);
-        public Task<TResponse> SesionExpired<TRequest, TResponse>(Func<TRequest, ServiceAddress, Task<TResponse>> f, TRequest r, ServiceAddress a) => f(r, a);
-        public Task<TResponse> HandleSinglePlaying<TRequest, TResponse>(Func<TRequest, ServiceAddress, Task<TResponse>> f, TRequest r, ServiceAddress a, Type service) => f(r, a);
-        public Task<TResponse> LogNoInternet<TRequest, TResponse>(Func<TRequest, ServiceAddress, Task<TResponse>> f, TRequest r, ServiceAddress a) => f(r, a);
-        public Task<TResponse> LogServerError<TRequest, TResponse>(Func<TRequest, ServiceAddress, Task<TResponse>> f, TRequest r, ServiceAddress a) => f(r, a);
-        public Task<TResponse> LogRequestTime<TRequest, TResponse>(Func<TRequest, ServiceAddress, Task<TResponse>> f, TRequest r, ServiceAddress a) => f(r, a);
-        public Task<TResponse> SocialNotAuthorized<TResponse>(Func<Task<TResponse>> f) => f();
-        public Task<TResponse> NoInternet<TResponse>(Func<Task<TResponse>> f) => f();
-        public Task<TResponse> RetryWhenNoInternet<TResponse>(Func<RetryingParams, ServiceAddress, Task<TResponse>> f, RetryingParams p, ServiceAddress a) => f(p, a);
-        public Task<TResponse> RetryWhenServerError<TResponse>(Func<RetryingParams, ServiceAddress, Task<TResponse>> f, RetryingParams p, ServiceAddress a) => f(p, a);
-        public Task<TResponse> LogFailedRequest<TResponse>(Func<RetryingParams, ServiceAddress, Task<TResponse>> f, RetryingParams p, ServiceAddress a) => f(p, a);
-        public Task<TResponse> ShowToastWhenServerError<TResponse>(Func<Task<TResponse>> f) => f();
-        public Task<TResponse> ShowToastWhenServerError<TResponse>(Func<Task<TResponse>> f, List<string> except) => f();
-        public Task<TResponse> ShowToastWhenNoInternet<TResponse>(Func<Task<TResponse>> f) => f();
-        public Task<TResponse> RelaunchGameWhenError<TResponse>(Func<Task<TResponse>> f) => f();
-        public Task<TResponse> TryGetBatchedResponse<TResponse>(Func<RetryingParams, ServiceAddress, Task<TResponse>> f, RetryingParams p, ServiceAddress a) where TResponse : class => f(p, a);
-        public Task RestartOnPermissionFailure(Func<Task> f) => f();
-        public Task<TResponse> RetryWhenNetworkStreamObjectDisposed<TResponse>(Func<RetryingParams, ServiceAddress, Task<TResponse>> f, RetryingParams p, ServiceAddress a) => f(p, a);
-    }
-
     class NoRetrySettings : IRequestSettings
     {
         public RetryingParams GetRetryingParams(string serviceName, string methodName) => new RetryingParams(0, 0);

@@ -17,6 +17,7 @@ using Solrivex.Network.Services;
 using Solrivex.Tests.Common;
 using Solrivex.Tests.Network;
 using Xunit;
+using SlotTestEngine;
 
 namespace Solrivex.Tests.Plugins
 {
@@ -40,7 +41,7 @@ namespace Solrivex.Tests.Plugins
             var server = new FakeServer(HttpStatusCode.OK, ServerReply);
             var requests = new ApiRequestService(new JsonSerializer(), new FakeServerClientFactory(server),
                 new RequestSynchronizer(new RequestSynchronizerConfig()));
-            var api = new GiftApiService(new PassThroughFacade(), new RecordingNotifier(), new NoRetrySettings(),
+            var api = new GiftApiService(new TestExceptionHandlerFacade(), new RecordingNotifier(), new NoRetrySettings(),
                 new EmptyDevelopmentToolsSservice(), requests);
             var session = new CelebrationSession();
             var users = new CelebrationUsers();

@@ -25,6 +25,7 @@ using Solrivex.Network.Services;
 using Solrivex.Tests.Network;
 using Pulse;
 using Xunit;
+using SlotTestEngine;
 
 namespace Solrivex.Tests.Plugins
 {
@@ -44,7 +45,7 @@ namespace Solrivex.Tests.Plugins
             var server = new FakeServer(HttpStatusCode.OK, serverState);
             var requests = new ApiRequestService(new JsonSerializer(), new FakeServerClientFactory(server),
                 new RequestSynchronizer(new RequestSynchronizerConfig()));
-            var api = new IcediceApiService(new PassThroughFacade(), new RecordingNotifier(), new NoRetrySettings(),
+            var api = new IcediceApiService(new TestExceptionHandlerFacade(), new RecordingNotifier(), new NoRetrySettings(),
                 new EmptyDevelopmentToolsSservice(), requests);
             // The manager's timers tick on the game's frames; with none, they never fire here.
             GameTimer.SetDefaultPulser(new StillFrames());

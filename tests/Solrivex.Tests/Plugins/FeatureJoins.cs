@@ -14,6 +14,7 @@ using Solrivex.Network.Api;
 using Solrivex.Network.Services;
 using Solrivex.Tests.Network;
 using Pulse;
+using SlotTestEngine;
 
 namespace Solrivex.Tests.Plugins
 {
@@ -56,7 +57,7 @@ namespace Solrivex.Tests.Plugins
             builder.RegisterInstance(new NoContext()).As<IContextHolder>();
             builder.RegisterInstance(new StoredPropertiesInMemory()).As<IStoredProperties>();
             builder.RegisterInstance(new SignedInHolder()).As<IAuthorizationHolder>();
-            builder.RegisterInstance(new PassThroughFacade()).As<IExceptionHandlerFacade>();
+            builder.RegisterInstance(new TestExceptionHandlerFacade()).As<IExceptionHandlerFacade>();
             builder.RegisterInstance(new RecordingNotifier()).As<IRequestNotifier>();
             builder.RegisterInstance(new NoRetrySettings()).As<IRequestSettings>();
             builder.RegisterInstance(new EmptyDevelopmentToolsSservice()).As<IDevelopmentToolsSservice>();

@@ -7,6 +7,7 @@ using Solrivex.Network.Api.Plinko;
 using Solrivex.Tests.Network;
 using Pulse;
 using Xunit;
+using SlotTestEngine;
 
 namespace Solrivex.Tests.Plugins
 {
@@ -28,7 +29,7 @@ namespace Solrivex.Tests.Plugins
                 "{\"bucketIndexes\":[0,2],\"progress\":{\"ballsCount\":4}}",
                 "{\"bucketIndexes\":[1],\"progress\":{\"ballsCount\":3}}",
                 "{\"state\":{\"buckets\":[{\"id\":0},{\"id\":1}],\"currentRound\":2,\"progress\":{\"ballsCount\":3},\"timeToCampaignEnd\":3500000}}");
-            var api = new PlinkoApiService(new PassThroughFacade(), new RecordingNotifier(), new NoRetrySettings(),
+            var api = new PlinkoApiService(new TestExceptionHandlerFacade(), new RecordingNotifier(), new NoRetrySettings(),
                 new EmptyDevelopmentToolsSservice(), PluginServer.Requests(server));
             var service = new PlinkoService(api, watchers, new PluginProperties("features.plinko.enabled"), new ReadyBundles(),
                 watchers, null, new AppPauseResumeAwareTimer(watchers, watchers), new NoFlows(), new SignedInHolder());

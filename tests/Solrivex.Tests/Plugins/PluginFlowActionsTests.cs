@@ -19,6 +19,7 @@ using Solrivex.Tests.Lobby;
 using Solrivex.Tests.Network;
 using Pulse;
 using Xunit;
+using SlotTestEngine;
 
 namespace Solrivex.Tests.Plugins
 {
@@ -35,7 +36,7 @@ namespace Solrivex.Tests.Plugins
             GameTimer.SetDefaultPulser(new StillFrames());
             var lobby = new StandIns();
             var watchers = new DiceWatchers();
-            var api = new EndlessPersonalOfferApiService(new PassThroughFacade(), new RecordingNotifier(), new NoRetrySettings(),
+            var api = new EndlessPersonalOfferApiService(new TestExceptionHandlerFacade(), new RecordingNotifier(), new NoRetrySettings(),
                 new EmptyDevelopmentToolsSservice(), PluginServer.Requests(server));
             var manager = new EndlessOfferManager(api, watchers, new PluginProperties("features.endless_offer.enabled"),
                 new ReadyBundles(), new AppPauseResumeAwareTimer(watchers, watchers), new AppPauseResumeAwareTimer(watchers, watchers),
@@ -83,7 +84,7 @@ namespace Solrivex.Tests.Plugins
             var lobby = new StandIns();
             lobby.Answers["GetAuthorizationKey"] = new StoredAuthorization("key", "guest", null);
             var watchers = new DiceWatchers();
-            var api = new FarmApiService(new PassThroughFacade(), new RecordingNotifier(), new NoRetrySettings(),
+            var api = new FarmApiService(new TestExceptionHandlerFacade(), new RecordingNotifier(), new NoRetrySettings(),
                 new EmptyDevelopmentToolsSservice(), PluginServer.Requests(server));
             var farm = new FarmHlService(api, new PluginProperties("features.farmHl.enabled"), new ReadyBundles(), watchers,
                 lobby.Of<IUserInfoHolder>(), watchers, new NoPatches(), lobby.Of<IStoredProperties>(), lobby.Of<IAuthorizationHolder>());

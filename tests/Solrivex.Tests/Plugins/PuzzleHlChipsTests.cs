@@ -15,6 +15,7 @@ using Solrivex.Network.Api.Slots.Dto;
 using Solrivex.Tests.Network;
 using Pulse;
 using Xunit;
+using SlotTestEngine;
 
 namespace Solrivex.Tests.Plugins
 {
@@ -33,7 +34,7 @@ namespace Solrivex.Tests.Plugins
         {
             GameTimer.SetDefaultPulser(new StillFrames());
             var watchers = new DiceWatchers();
-            var api = new PuzzleApiService(new PassThroughFacade(), new RecordingNotifier(), new NoRetrySettings(),
+            var api = new PuzzleApiService(new TestExceptionHandlerFacade(), new RecordingNotifier(), new NoRetrySettings(),
                 new EmptyDevelopmentToolsSservice(), requests);
             var service = new PuzzleHlService(new PluginProperties("features.puzzleHl.enabled"), new ReadyBundles(), api,
                 watchers, watchers, new SteadyConnection(), new StoredPropertiesInMemory(), new NoPatches(),

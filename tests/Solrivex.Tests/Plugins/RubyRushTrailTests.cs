@@ -9,6 +9,7 @@ using Solrivex.Network.Api.Slots.Dto;
 using Solrivex.Tests.Network;
 using Pulse;
 using Xunit;
+using SlotTestEngine;
 
 namespace Solrivex.Tests.Plugins
 {
@@ -28,7 +29,7 @@ namespace Solrivex.Tests.Plugins
             GameTimer.SetDefaultPulser(new StillFrames());
             var watchers = new DiceWatchers();
             var server = new PluginServer(serverBodies);
-            var api = new RubyRushApiService(new PassThroughFacade(), new RecordingNotifier(), new NoRetrySettings(),
+            var api = new RubyRushApiService(new TestExceptionHandlerFacade(), new RecordingNotifier(), new NoRetrySettings(),
                 new EmptyDevelopmentToolsSservice(), PluginServer.Requests(server));
             var manager = new RubyRushManager(api, watchers, new PluginProperties("features.rubyRush.enabled"), new ReadyBundles(),
                 new AppPauseResumeAwareTimer(watchers, watchers), new NoFlows(), watchers, new SignedInHolder());

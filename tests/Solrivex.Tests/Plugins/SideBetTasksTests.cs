@@ -10,6 +10,7 @@ using Solrivex.Network.Api.SideBets;
 using Solrivex.Network.Api.SideBets.Dto;
 using Solrivex.Tests.Network;
 using Xunit;
+using SlotTestEngine;
 
 namespace Solrivex.Tests.Plugins
 {
@@ -25,9 +26,9 @@ namespace Solrivex.Tests.Plugins
             var watchers = new DiceWatchers();
             var server = new PluginServer(serverBodies);
             var requests = PluginServer.Requests(server);
-            var sideBets = new SideBetsApiService(new PassThroughFacade(), new RecordingNotifier(), new NoRetrySettings(),
+            var sideBets = new SideBetsApiService(new TestExceptionHandlerFacade(), new RecordingNotifier(), new NoRetrySettings(),
                 new Solrivex.Network.Api.EmptyDevelopmentToolsSservice(), requests);
-            var payments = new PaymentApiService(new PassThroughFacade(), new RecordingNotifier(), new NoRetrySettings(),
+            var payments = new PaymentApiService(new TestExceptionHandlerFacade(), new RecordingNotifier(), new NoRetrySettings(),
                 new Solrivex.Network.Api.EmptyDevelopmentToolsSservice(), requests);
             var service = new SideBetService(sideBets, payments, watchers, new PluginProperties("features.sideBet.enabled"),
                 new ReadyBundles(), new NoPatches(), watchers, new NoUnplayedFeatures());

@@ -9,6 +9,7 @@ using Solrivex.Network.Api.Tournament;
 using Solrivex.Tests.Network;
 using Pulse;
 using Xunit;
+using SlotTestEngine;
 
 namespace Solrivex.Tests.Plugins
 {
@@ -28,7 +29,7 @@ namespace Solrivex.Tests.Plugins
             GameTimer.SetDefaultPulser(new StillFrames());
             var watchers = new DiceWatchers();
             var server = new PluginServer(serverBodies);
-            var api = new TournamentApiService(new PassThroughFacade(), new RecordingNotifier(), new NoRetrySettings(),
+            var api = new TournamentApiService(new TestExceptionHandlerFacade(), new RecordingNotifier(), new NoRetrySettings(),
                 new Solrivex.Network.Api.EmptyDevelopmentToolsSservice(), PluginServer.Requests(server));
             var manager = new TournamentsManager(new PluginProperties("features.tournaments.enabled"), api, watchers, watchers,
                 new NoFlows(), new ReadyBundles(), new AppPauseResumeAwareTimer(watchers, watchers));

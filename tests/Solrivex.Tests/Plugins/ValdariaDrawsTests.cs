@@ -19,6 +19,7 @@ using Solrivex.Network.Http;
 using Solrivex.Tests.Network;
 using Pulse;
 using Xunit;
+using SlotTestEngine;
 
 namespace Solrivex.Tests.Plugins
 {
@@ -37,7 +38,7 @@ namespace Solrivex.Tests.Plugins
         {
             GameTimer.SetDefaultPulser(new StillFrames());
             var watchers = new DiceWatchers();
-            var api = new ValdaRiaApiService(new PassThroughFacade(), new RecordingNotifier(), new NoRetrySettings(),
+            var api = new ValdaRiaApiService(new TestExceptionHandlerFacade(), new RecordingNotifier(), new NoRetrySettings(),
                 new EmptyDevelopmentToolsSservice(), PluginServer.Requests(serverBodies));
             var manager = new ValdariaManager(new PluginProperties("features.valdaria.enabled"), api, watchers, watchers,
                 new NoFlows(), new ReadyBundles(), new AppPauseResumeAwareTimer(watchers, watchers));

@@ -14,6 +14,7 @@ using Solrivex.Network.Api.ValdaRia;
 using Solrivex.Tests.Network;
 using Pulse;
 using Xunit;
+using SlotTestEngine;
 
 namespace Solrivex.Tests.Plugins
 {
@@ -56,7 +57,7 @@ namespace Solrivex.Tests.Plugins
             GameTimer.SetDefaultPulser(new StillFrames());
             var server = new PluginServer(serverBodies);
             var watchers = new DiceWatchers();
-            var api = new ValdaRiaApiService(new PassThroughFacade(), new RecordingNotifier(), new NoRetrySettings(),
+            var api = new ValdaRiaApiService(new TestExceptionHandlerFacade(), new RecordingNotifier(), new NoRetrySettings(),
                 new EmptyDevelopmentToolsSservice(), PluginServer.Requests(server));
             var manager = new ValdariaManager(new PluginProperties("features.valdaria.enabled"), api, watchers, watchers,
                 new NoFlows(), new ReadyBundles(), new AppPauseResumeAwareTimer(watchers, watchers));

@@ -13,6 +13,7 @@ using Solrivex.Network.Api.War;
 using Solrivex.Tests.Network;
 using Pulse;
 using Xunit;
+using SlotTestEngine;
 
 namespace Solrivex.Tests.Plugins
 {
@@ -28,7 +29,7 @@ namespace Solrivex.Tests.Plugins
         {
             GameTimer.SetDefaultPulser(new StillFrames());
             var watchers = new DiceWatchers();
-            var api = new WarApiService(new PassThroughFacade(), new RecordingNotifier(), new NoRetrySettings(),
+            var api = new WarApiService(new TestExceptionHandlerFacade(), new RecordingNotifier(), new NoRetrySettings(),
                 new Solrivex.Network.Api.EmptyDevelopmentToolsSservice(), PluginServer.Requests(serverState));
             var manager = new WarManager(new PluginProperties("features.war.enabled"), api, watchers, watchers, null,
                 new NoFlows(), null, new ReadyBundles(), new AppPauseResumeAwareTimer(watchers, watchers));

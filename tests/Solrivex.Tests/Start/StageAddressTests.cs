@@ -8,6 +8,7 @@ using Solrivex.Network.Api.Authorization.Dto;
 using Solrivex.Shared.Constants;
 using Solrivex.Tests.Network;
 using Xunit;
+using SlotTestEngine;
 
 namespace Solrivex.Tests.Start
 {
@@ -29,7 +30,7 @@ namespace Solrivex.Tests.Start
                 var server = new FakeServer(HttpStatusCode.OK, "{\"authorizationInfo\":{\"session\":\"s-1\"}}");
                 var requests = new ApiRequestService(new JsonSerializer(), new FakeServerClientFactory(server),
                     new RequestSynchronizer(new RequestSynchronizerConfig()));
-                var authorization = new AuthorizationApiService(new PassThroughFacade(), new RecordingNotifier(),
+                var authorization = new AuthorizationApiService(new TestExceptionHandlerFacade(), new RecordingNotifier(),
                     new NoRetrySettings(), new EmptyDevelopmentToolsSservice(), requests);
 
                 var response = await authorization.SlotAuthorize(new SlotAuthorizeRequest());
