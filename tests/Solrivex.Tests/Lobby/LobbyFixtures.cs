@@ -19,6 +19,7 @@ using Solrivex.Lobby.Flow.Actions;
 using Solrivex.Lobby.Lobby;
 using Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard;
 using Solrivex.Lobby.Services;
+using Solrivex.Tests.Plugins;
 using Xunit;
 
 namespace Solrivex.Tests.Lobby
@@ -116,7 +117,7 @@ namespace Solrivex.Tests.Lobby
             var actions = new FlowActionBuilderConfiguration
             {
                 TypeBuilders = new Dictionary<string, Type>(),
-                ActionTypes = new LobbyStartupFlowTests.LobbyBootstrapper().LobbyActions()
+                ActionTypes = new FeatureJoins().LobbyActions()
             };
             var features = new FeatureFactory(new List<Assembly> { typeof(ContestsLeaderboardFeature).Assembly });
             Flows = new FlowCoordinator(new FlowLauncher(new FlowActionBuilder(scope, actions), StandIns.Of<IIntercom>()),

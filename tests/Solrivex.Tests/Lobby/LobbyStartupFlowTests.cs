@@ -14,15 +14,10 @@ namespace Solrivex.Tests.Lobby
     /// </summary>
     public class LobbyStartupFlowTests
     {
-        /// <summary>The Bootstrapper's action tables, under the name the lobby's tests know.</summary>
-        internal class LobbyBootstrapper : FeatureJoins
-        {
-        }
-
         [Fact]
         public void Every_lobby_flow_action_is_found_by_its_own_name()
         {
-            var actions = new LobbyBootstrapper().LobbyActions();
+            var actions = new FeatureJoins().LobbyActions();
 
             Assert.Equal(typeof(StartMachineAction), actions["StartMachine"]);
             Assert.Equal(typeof(ForceStartMachineAction), actions["ForceStartMachine"]);

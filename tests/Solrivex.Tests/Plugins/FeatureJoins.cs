@@ -31,13 +31,9 @@ namespace Solrivex.Tests.Plugins
 
         protected override ContainerBuilder InitPlatformServices(ContainerBuilder builder) => builder;
 
-        public Dictionary<string, Type> LobbyActions() => Actions(typeof(Bootstrapper));
-
-        /// <summary>
-        /// The table of the assemblies that hold the given types, as the Bootstrapper builds it.
-        /// </summary>
-        public Dictionary<string, Type> Actions(params Type[] inAssembliesOf) =>
-            inAssembliesOf.SelectMany(type => GetFlowActions(type.GetTypeInfo().Assembly))
+        /// <summary>The table of the lobby's own actions, as the Bootstrapper builds it.</summary>
+        public Dictionary<string, Type> LobbyActions() =>
+            GetFlowActions(typeof(Bootstrapper).GetTypeInfo().Assembly)
                 .ToDictionary(tuple => tuple.Item2.TypeName, tuple => tuple.Item1.AsType());
 
         /// <summary>
@@ -54,7 +50,7 @@ namespace Solrivex.Tests.Plugins
             builder.RegisterInstance(new ReadyBundles()).As<IDownloadableResourceManager>();
             builder.RegisterInstance(new NoPatches()).As<IFeaturePatchManager>();
             builder.RegisterInstance(new NoFlows()).As<IFlowCoordinator>();
-            builder.RegisterInstance(new NoContext()).As<IContextHolder>();
+            builder.RegisterInstance(new LobbyRoot()).As<IContextHolder>();
             builder.RegisterInstance(new StoredPropertiesInMemory()).As<IStoredProperties>();
             builder.RegisterInstance(new SignedInHolder()).As<IAuthorizationHolder>();
             builder.RegisterInstance(new TestExceptionHandlerFacade()).As<IExceptionHandlerFacade>();
@@ -75,10 +71,11 @@ namespace Solrivex.Tests.Plugins
     }
 
     /// <summary>
-    /// A lobby without a root operation context.
+    /// The lobby's root operation context, or none.
     /// </summary>
-    class NoContext : IContextHolder
+    class LobbyRoot : IContextHolder
     {
-        public Solrivex.Common.Operations.IOperationContext RootContext => null;
+        public LobbyRoot(Solrivex.Common.Operations.IOperationContext context = null) { RootContext = context; }
+        public Solrivex.Common.Operations.IOperationContext RootContext { get; }
     }
 }

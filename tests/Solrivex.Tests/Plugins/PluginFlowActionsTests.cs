@@ -5,10 +5,12 @@ using System.Threading.Tasks;
 using Facebook.Common;
 using Solrivex.Common;
 using Solrivex.Common.Analytics;
+using Autofac;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Services;
 using Solrivex.FeaturePlugins.EndlessOffer.Actions;
 using Solrivex.FeaturePlugins.EndlessOffer.Services;
+using Solrivex.FeaturePlugins.FarmHl;
 using Solrivex.FeaturePlugins.FarmHl.Actions;
 using Solrivex.FeaturePlugins.FarmHl.Services;
 using Solrivex.Features.Common;
@@ -82,21 +84,17 @@ namespace Solrivex.Tests.Plugins
         {
             var server = new PluginServer("{\"cycleId\":3,\"cashValue\":400,\"timeToCampaignEnd\":86400000,\"timeToWeekEnd\":3600000}");
             var lobby = new StandIns();
-            lobby.Answers["GetAuthorizationKey"] = new StoredAuthorization("key", "guest", null);
-            var watchers = new DiceWatchers();
-            var api = new FarmApiService(new TestExceptionHandlerFacade(), new RecordingNotifier(), new NoRetrySettings(),
-                new EmptyDevelopmentToolsSservice(), PluginServer.Requests(server));
-            var farm = new FarmHlService(api, new PluginProperties("features.farmHl.enabled"), new ReadyBundles(), watchers,
-                lobby.Of<IUserInfoHolder>(), watchers, new NoPatches(), lobby.Of<IStoredProperties>(), lobby.Of<IAuthorizationHolder>());
-            var step = new FlowActionDescription("farmHl.popup", null, null,
-                new Dictionary<string, object> { { "farmHl.collectedFarmCash", 250d } });
+            using (var container = FeatureJoins.Container(new FarmHlFeature(), server, new CelebrationUsers(), "features.farmHl.enabled"))
+            {
+                var step = new FlowActionDescription("farmHl.popup", null, null,
+                    new Dictionary<string, object> { { "farmHl.collectedFarmCash", 250d } });
 
-            await new FarmHlPopupAction(step, farm).Execute(lobby.Of<IExecutionEnvironment>());
+                await new FarmHlPopupAction(step, container.Resolve<IFarmHlService>()).Execute(lobby.Of<IExecutionEnvironment>());
 
-            Assert.Contains("getCurrentState", Assert.Single(server.Received));
-            Assert.Equal(new[] { "FarmPopupOperation" }, lobby.Started);
-            Assert.Equal(250d, lobby.Arguments.Single()[0]);
-            farm.Dispose();
+                Assert.Contains("getCurrentState", Assert.Single(server.Received));
+                Assert.Equal(new[] { "FarmPopupOperation" }, lobby.Started);
+                Assert.Equal(250d, lobby.Arguments.Single()[0]);
+            }
         }
     }
 }

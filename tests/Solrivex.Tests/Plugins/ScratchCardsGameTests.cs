@@ -3,7 +3,6 @@ using Autofac;
 using Solrivex.FeaturePlugins.ScratchCards;
 using Solrivex.FeaturePlugins.ScratchCards.Services;
 using Solrivex.FeaturePlugins.ScratchCards.Slots;
-using Pulse;
 using Xunit;
 
 namespace Solrivex.Tests.Plugins
@@ -32,7 +31,6 @@ namespace Solrivex.Tests.Plugins
 
             Assert.Equal(typeof(ScratchCardsSlotPanelController), feature.GameCompositeChildConfig.Registration.ChildType);
 
-            GameTimer.SetDefaultPulser(new StillFrames());
             var server = new PluginServer(State, Scratched);
             using (var container = FeatureJoins.Container(feature, server, new CelebrationUsers(), ScratchCardsConstants.ClientProperties.Enabled))
             {

@@ -20,12 +20,6 @@ namespace Solrivex.Tests.Plugins
     [Collection("NetworkConfig")]
     public class SnakesAndLaddersBoardTests
     {
-        class LobbyRoot : IContextHolder
-        {
-            public LobbyRoot(IOperationContext context) { RootContext = context; }
-            public IOperationContext RootContext { get; }
-        }
-
         [Fact]
         public async Task TheBoardOpensFromItsFlowOnceTheServersStateHasTimeLeft()
         {

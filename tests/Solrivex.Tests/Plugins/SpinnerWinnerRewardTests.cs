@@ -28,10 +28,8 @@ namespace Solrivex.Tests.Plugins
         public async Task ACampaignWhoseTasksAreDoneIsRewardedOnTheServersAnswer()
         {
             var server = new PluginServer(TasksDone, Rewarded);
-            var builder = FeatureJoins.Plugin(new SpinnerWinnerFeature(), server, new DiceWatchers(),
-                SpinnerWinnerConstants.ClientProperties.Enabled);
-            builder.RegisterInstance(new CelebrationUsers()).As<IUserInfoHolder>();
-            using (var container = builder.Build())
+            using (var container = FeatureJoins.Container(new SpinnerWinnerFeature(), server, new CelebrationUsers(),
+                SpinnerWinnerConstants.ClientProperties.Enabled))
             {
                 var service = container.Resolve<ISpinnerWinnerService>();
                 await service.Refresh();

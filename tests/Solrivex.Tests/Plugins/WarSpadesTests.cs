@@ -48,7 +48,6 @@ namespace Solrivex.Tests.Plugins
             Assert.Equal(typeof(WarPopupOperation), feature.InboxRewardConfiguration.ClickOperationType);
             Assert.Equal(typeof(WarSlotPanelController), feature.GameCompositeChildConfig.Registration.ChildType);
 
-            GameTimer.SetDefaultPulser(new StillFrames());
             var server = new PluginServer("{\"balance\":10,\"turnCost\":4,\"timeToEnd\":3600000}",
                 "{\"hands\":[{\"userCard\":{\"suite\":\"hearts\",\"rank\":\"14\"},\"houseCard\":{\"suite\":\"clubs\",\"rank\":\"2\"}," +
                 "\"cardsWon\":[{\"suite\":\"clubs\",\"rank\":\"2\"}]}]," +

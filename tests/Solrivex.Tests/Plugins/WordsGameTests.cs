@@ -4,7 +4,6 @@ using Solrivex.FeaturePlugins.Words;
 using Solrivex.FeaturePlugins.Words.Inapps;
 using Solrivex.FeaturePlugins.Words.Services;
 using Solrivex.FeaturePlugins.Words.Slots;
-using Pulse;
 using Xunit;
 
 namespace Solrivex.Tests.Plugins
@@ -34,7 +33,6 @@ namespace Solrivex.Tests.Plugins
             Assert.Equal(typeof(OpenWordsActionConfiguration), feature.InAppActionConfigurations[0]);
             Assert.Equal(typeof(WordsSlotPanelController), feature.GameCompositeChildConfig.Registration.ChildType);
 
-            GameTimer.SetDefaultPulser(new StillFrames());
             var server = new PluginServer(State, Opened);
             var users = new CelebrationUsers();
             using (var container = FeatureJoins.Container(feature, server, users, WordsConstants.ClientProperties.Enabled))

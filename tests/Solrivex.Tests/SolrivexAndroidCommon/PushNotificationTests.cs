@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Reflection;
 using Android.App;
 using Android.Content;
 using Solrivex.Android;
@@ -66,10 +64,7 @@ namespace Solrivex.Tests.SolrivexAndroidCommon
         public void A_push_built_with_the_app_s_resources_finds_its_layout_and_views_by_name()
         {
             // The app (009) as the device has it installed, with the ids aapt gave its resources.
-            var testOutput = Path.GetDirectoryName(typeof(PushNotificationTests).Assembly.Location);
-            var configuration = new DirectoryInfo(testOutput).Parent.Name;
-            var root = Path.GetFullPath(Path.Combine(testOutput, "..", "..", "..", "..", ".."));
-            var app = Assembly.LoadFrom(Path.Combine(root, "009_SolrivexAndroid", "bin", configuration, "net10.0", "Solrivex.Android.dll"));
+            var app = Solrivex.Tests.Start.LaunchedApp.App();
 
             AndroidNotificationHelper.Clear();
             var push = new UINotificationBuilder(Application.Context, (IApkResources)Activator.CreateInstance(app.GetType("Solrivex.Android.ApkResources")))

@@ -95,7 +95,7 @@ namespace Solrivex.Tests.Start
         }
 
         /// <summary>The app (009) as the device has it installed.</summary>
-        static Assembly App()
+        internal static Assembly App()
         {
             var testOutput = Path.GetDirectoryName(typeof(LaunchedApp).Assembly.Location);
             var configuration = new DirectoryInfo(testOutput).Parent.Name;
