@@ -217,14 +217,12 @@ namespace Solrivex.FeaturePlugins.CandylandMagic.UI
                 var challengesBefore = _featureManager.State?.ChipChallenges;
                 var result = await _featureManager.Progress().ConfigureAwait(false);
 
-                ShowState();
                 ShowMap(result?.MapIndex ?? _shownMap);
                 await ShowRewards(result, challengesBefore).ConfigureAwait(false);
 
                 if (result?.RoundFinished == true)
                 {
                     await _featureManager.StartNextCycle().ConfigureAwait(false);
-                    ShowState();
                     ShowMap(_featureManager.State?.MapIndex ?? 0);
                 }
             }

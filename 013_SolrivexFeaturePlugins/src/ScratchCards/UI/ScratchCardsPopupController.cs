@@ -120,12 +120,11 @@ namespace Solrivex.FeaturePlugins.ScratchCards.UI
         /// <summary>
         /// Opens the cocktails offer; after a purchase the state is taken again from the server.
         /// </summary>
-        private async Task<bool> BuyClicked()
+        private async Task BuyClicked()
         {
             var bought = await Operation.Context.StartChildOperation<ScratchCardsOutOfCocktailsOperation, bool>().ConfigureAwait(false);
             if (bought)
                 await _featureManager.Refresh().ConfigureAwait(false);
-            return bought;
         }
 
         private void ShowTimer()
@@ -279,7 +278,6 @@ namespace Solrivex.FeaturePlugins.ScratchCards.UI
                 }
 
                 await Operation.Context.StartChildOperation<ScratchCardsRoundRewardOperation>(reward, View, cardIndex).ConfigureAwait(false);
-                ShowState();
                 // The tutorial goes on by its own timers from here.
                 _ = View.Tutorial.ProcessToTutorial9();
                 return reward;

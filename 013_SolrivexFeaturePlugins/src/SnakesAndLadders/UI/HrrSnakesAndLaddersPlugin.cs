@@ -68,7 +68,7 @@ namespace Solrivex.FeaturePlugins.SnakesAndLadders.UI
         /// <summary>
         /// Creates a factory for icons for the current plugin type.
         /// </summary>
-        public ITileIconFactory CreateIconFactory()
+        public virtual ITileIconFactory CreateIconFactory()
         {
             return new HrrSnakesAndLaddersIconFactory(_featureManager, _clientProperties);
         }

@@ -1,3 +1,4 @@
+using System;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
@@ -48,13 +49,20 @@ namespace Solrivex.FeaturePlugins.SnakesAndLadders.UI
             base.Update(time, transformModel, customModels);
 
             var state = _featureManager.State;
-            var timeLeft = _featureManager.TimeToEnd;
             DiceTxt.Text = (state?.DiceAttempts ?? 0).ToString();
             BannerProgress.Numeric.Value = (float)(state?.NextDiceGoal > 0 ? (state.NextDiceProgress ?? 0) / state.NextDiceGoal.Value : 0);
-            TimerTxt.Text = TimeUtils.FormatFeatureTimer(timeLeft);
-            TimerStates.SendEventIfNeeded((int)timeLeft.TotalMinutes < _clientProperties.Get(SnakesAndLaddersConstants.ClientProperties.FlashingTimerMinutes, 60)
-                ? "timerStates_blink" : "timerStates_default");
+            SetupTimer(TimerTxt, TimerStates, _featureManager.TimeToEnd, _clientProperties);
             Modes.SendEventIfNeeded((state?.DiceAttempts ?? 0) > 0 || state?.NextDiceProgress > 0 ? "default" : "marketing");
+        }
+
+        /// <summary>
+        /// Static so that the slot panel shares the same timer text and blink rule.
+        /// </summary>
+        public static void SetupTimer(BitmapTextNode timerTxt, Node timerStates, TimeSpan timeLeft, IClientProperties clientProperties)
+        {
+            timerTxt.Text = TimeUtils.FormatFeatureTimer(timeLeft);
+            timerStates.SendEventIfNeeded((int)timeLeft.TotalMinutes < clientProperties.Get(SnakesAndLaddersConstants.ClientProperties.FlashingTimerMinutes, 60)
+                ? "timerStates_blink" : "timerStates_default");
         }
 
         protected override void OnopenBtnClicked()

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Services;
-using Solrivex.Common.Util;
 using Solrivex.Features.Banners.Services;
 using Solrivex.FeaturePlugins.SnakesAndLadders.ClientEvents;
 using Solrivex.FeaturePlugins.SnakesAndLadders.Services;
@@ -61,12 +60,8 @@ namespace Solrivex.FeaturePlugins.SnakesAndLadders.UI
 
         private void OnUpdated()
         {
-            if (View.Hidden)
-                return;
-            var timeLeft = _featureManager.TimeToEnd;
-            View.TimerTxt.Text = TimeUtils.FormatFeatureTimer(timeLeft);
-            View.TimerStates.SendEventIfNeeded((int)timeLeft.TotalMinutes < _clientProperties.Get(SnakesAndLaddersConstants.ClientProperties.FlashingTimerMinutes, 60)
-                ? "timerStates_blink" : "timerStates_default");
+            if (!View.Hidden)
+                SnakesAndLaddersIcon.SetupTimer(View.TimerTxt, View.TimerStates, _featureManager.TimeToEnd, _clientProperties);
         }
 
         /// <summary>

@@ -2,13 +2,14 @@ using System;
 using Solrivex.Common.Util;
 using Solrivex.FeaturePlugins.Words.ClientEvents;
 using Solrivex.FeaturePlugins.Words.BaseViews;
+using Solrivex.FeaturePlugins.Words.UI;
 using Solrivex.Network.Api.Words.Dto;
 using Pulse;
 using Pulse.Scene;
 
 namespace Solrivex.FeaturePlugins.Words.Slots
 {
-    public class WordsSlotPanel : Words_panelViewBase
+    public class WordsSlotPanel : Words_panelViewBase, IWordsPanel
     {
         private readonly IWordsClientEvents _featureClientEvents;
 
@@ -28,6 +29,10 @@ namespace Solrivex.FeaturePlugins.Words.Slots
         public bool IsHidden { get; private set; }
         public bool IsMinimized { get; private set; }
         public event Action Updated = () => { };
+
+        event Action IWordsPanel.OnUpdate { add => Updated += value; remove => Updated -= value; }
+
+        void IWordsPanel.Hide() => Hide();
 
         public override void Update(GameTime time, TransformModel transformModel, ModelCollection customModels)
         {

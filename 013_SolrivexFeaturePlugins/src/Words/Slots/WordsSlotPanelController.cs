@@ -5,6 +5,7 @@ using Solrivex.Common.Flows;
 using Solrivex.Common.Util;
 using Solrivex.FeaturePlugins.Words.ClientEvents;
 using Solrivex.FeaturePlugins.Words.Services;
+using Solrivex.FeaturePlugins.Words.UI;
 using Solrivex.Features.Banners.Services;
 using Solrivex.Features.Common;
 using Solrivex.Machines;
@@ -67,14 +68,14 @@ namespace Solrivex.FeaturePlugins.Words.Slots
             var bags = _featureManager.State?.Bags;
             if (bags == null)
                 return;
-            var count = bags.Sum(bag => bag?.Count ?? 0);
-            View.Value.Text = count <= 99 ? count.ToString() : "99+";
-            View.Indicator.SendEventIfNeeded(count == 0 ? "hide" : "show");
+            View.SetBalance(bags.Sum(bag => bag?.Count ?? 0));
         }
 
+        /// <summary>
+        /// The count is redrawn by the InfoUpdated that follows every bag received.
+        /// </summary>
         private void BagReceived(WordsBagType bag)
         {
-            ShowBags();
             View.bagCollectStates_collect_anim();
         }
 

@@ -82,7 +82,7 @@ namespace Solrivex.FeaturePlugins.Words.UI
 
             View.Modes_show();
             View.soundsController_soundsController_bg_play();
-            ShowBoard(CurrentBoardIndex());
+            _shownBoard = CurrentBoardIndex();
             ShowState();
         }
 

@@ -283,7 +283,6 @@ namespace Solrivex.FeaturePlugins.XmasMagic.UI
                 var result = await _featureManager.Progress().ConfigureAwait(false);
                 map?.EndMachineAnimation();
 
-                ShowState();
                 ShowMap(result?.MapIndex ?? _shownMap);
                 await ShowRewards(result, before?.ChipChallenges).ConfigureAwait(false);
 
@@ -293,7 +292,6 @@ namespace Solrivex.FeaturePlugins.XmasMagic.UI
                 if (result?.RoundFinished == true)
                 {
                     await _featureManager.StartNextCycle().ConfigureAwait(false);
-                    ShowState();
                     ShowMap(_featureManager.State?.MapIndex ?? 0);
                 }
             }

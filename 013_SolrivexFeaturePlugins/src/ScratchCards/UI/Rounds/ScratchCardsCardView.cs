@@ -22,7 +22,6 @@ namespace Solrivex.FeaturePlugins.ScratchCards.UI.Rounds
         public ProgressBarNode ScratchProgress { get; set; }
         public Node Holder { get; set; }
         public Node Icon { get; set; }
-        public string Symbol { get; set; }
         public bool IsScratched => ScratchProgress.Numeric.Value >= ScratchCardsCardView.ScratchedPart;
     }
 
@@ -43,10 +42,6 @@ namespace Solrivex.FeaturePlugins.ScratchCards.UI.Rounds
         private readonly TaskCompletionSource<bool> _scratched = new TaskCompletionSource<bool>();
         private ActionActivator _tutorialActivator;
 
-        public int CardIndex { get; }
-
-        public Node SceneRoot { get; }
-
         public Node CardArea { get; }
 
         public List<ScratchCardsCellModel> CellModels { get; } = new List<ScratchCardsCellModel>();
@@ -58,8 +53,6 @@ namespace Solrivex.FeaturePlugins.ScratchCards.UI.Rounds
 
         public ScratchCardsCardView(Node root, int cardIndex) : base(root.Game, root.ContentManager)
         {
-            CardIndex = cardIndex;
-            SceneRoot = root;
             BoundingRect = root.BoundingRect;
             AddChild(root);
 
@@ -89,7 +82,6 @@ namespace Solrivex.FeaturePlugins.ScratchCards.UI.Rounds
             for (var i = 0; i < CellModels.Count && i < symbols.Count; i++)
             {
                 var model = CellModels[i];
-                model.Symbol = symbols[i];
                 model.Icon = createIcon(symbols[i]) ?? new Node(Game, ContentManager);
                 model.Icon.Hidden = true;
                 model.Icon.Initialize();
