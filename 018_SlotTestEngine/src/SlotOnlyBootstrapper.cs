@@ -185,6 +185,10 @@ namespace SlotTestEngine
             builder.RegisterType<ViewFactory>().As<IViewFactory>().InstancePerLifetimeScope();
             builder.RegisterType<ViewConfiguration>().As<IViewConfiguration>().InstancePerLifetimeScope();
             builder.RegisterType<PopupEvents>().As<IPopupEvents>().InstancePerLifetimeScope();
+            // A machine's own service container comes from here (BaseSlotGame's constructor).
+            builder.RegisterType<Solrivex.Machines.Slots.ServiceContainerProvider>()
+                .As<reelengine.pcl.DefaultGame.IServiceContainerProvider>()
+                .InstancePerLifetimeScope();
         }
 
         /// <summary>

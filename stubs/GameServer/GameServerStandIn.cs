@@ -3,10 +3,12 @@
 // /_ah/api/{service}/v1/{restPath}, with the project's own DTO classes (007, Solrivex.Network)
 // serialized by Newtonsoft, so the shapes are the ones the client reads:
 // - an authorization call (one whose answer holds an AuthorizationInfoDTO) makes a guest user with
-//   a balance, or finds the one of the key it sends, and hands out a new session token ("SA" type);
+//   a balance, or finds the one of the key it sends, and hands out a new session token ("SA" type)
+//   with the client properties of LobbyAnswers (LobbyAnswers.cs);
 // - user/getUserInfo answers that user, contribution/getUserTierInfo the tier whose points range
-//   holds the user's contribution balance (and the next tier; no promotions or benefits),
-//   game/getGameConfig a config without rooms, batching/getBatchInfo a batch without answers;
+//   holds the user's contribution balance (and the next tier; no promotions) with every tier's
+//   benefits, batching/getBatchInfo a batch without answers; game/getGameConfig, the daily bonus's
+//   wheel info and the payment pages are answered with the data of LobbyAnswers;
 // - the slots service's machine calls are answered by SlotMachines (SlotMachines.cs): a start with the
 //   user's balance and the machine's bets, a spin that takes its bet from the balance;
 // - every other call that a 007 service knows gets an empty instance of the DTO its service method
@@ -31,6 +33,8 @@ using Solrivex.Network.Api.Batching.Dto;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.Contribution.Dto;
 using Solrivex.Network.Api.Game.Dto;
+using Solrivex.Network.Api.Inapp.Dto;
+using Solrivex.Network.Api.Payment.Dto;
 using Solrivex.Network.Api.UserService.Dto;
 
 namespace GameServer
@@ -169,7 +173,15 @@ namespace GameServer
 						NextLevelConfig = new LevelConfigDTO { LevelNumber = user.Level + 1, StartExperience = 1000 },
 					}));
 				case "game/getGameConfig":
-					return (200, Json(new GameConfigDTO { Platform = "android", Rooms = new List<RoomDTO>() }));
+					return (200, Json(LobbyAnswers.GameConfig()));
+				case "bonus/getDailyBonusWheelInfo":
+					return (200, Json(LobbyAnswers.Wheel()));
+				case "payment/listPaymentPages":
+					return (200, Json(LobbyAnswers.PaymentPages(request)));
+				case "payment/listPaymentPagesExtended":
+					return (200, Json(new ListPaymentPagesExtendedResponse { PaymentPageResponse = LobbyAnswers.PaymentPages(request) }));
+				case "inapp/listAdsAvailable":
+					return (200, Json(new ListAdsAvailableResponse { AdsAvailable = new AdsAvailableDTO { Ads = new List<AdsAvailableEntry>() } }));
 				case "batching/getBatchInfo":
 					return (200, Json(new BatchResponse { Response = new Dictionary<string, object>() }));
 				case "contribution/getUserTierInfo":
@@ -212,13 +224,13 @@ namespace GameServer
 					UserId = user.UserId,
 					FirstAuth = newAccount,
 					ServerTs = now,
-					ClientConfigProperties = new List<ClientConfigPropertyDTO>(),
+					ClientConfigProperties = LobbyAnswers.ClientProperties.Select(p => new ClientConfigPropertyDTO { Key = p.Key, Value = p.Value }).ToList(),
 					ClientProperties = new List<ClientPropertyDTO>(),
 				};
 			}
 		}
 
-		/// <summary>The tier whose points range holds the user's contribution balance, with the next one; no promotions or benefits.</summary>
+		/// <summary>The tier whose points range holds the user's contribution balance, with the next one and every tier's benefits; no promotions.</summary>
 		static UserTierInfoResponse TierInfo(UserDTO user)
 		{
 			var points = user.ContributionBalance.GetValueOrDefault();
@@ -230,7 +242,7 @@ namespace GameServer
 				CurrentTierPoints = TierPoints(order),
 				NextTierPoints = order < TierStarts.Length ? TierPoints(order + 1) : null,
 				Promotions = new List<VipPromotionDTO>(),
-				TiersBenefits = new List<TierBenefitsConfigDTO>(),
+				TiersBenefits = Enumerable.Range(1, TierStarts.Length).Select(TierBenefits).ToList(),
 			};
 		}
 
@@ -242,6 +254,19 @@ namespace GameServer
 			Start = TierStarts[order - 1],
 			End = order < TierStarts.Length ? TierStarts[order] : double.MaxValue,
 		};
+
+		/// <summary>Tier n's benefits, over its points range: each of LobbyAnswers.Benefits.</summary>
+		static TierBenefitsConfigDTO TierBenefits(int order)
+		{
+			var points = TierPoints(order);
+			return new TierBenefitsConfigDTO
+			{
+				Tier = points.Tier,
+				Start = points.Start,
+				End = points.End,
+				Data = LobbyAnswers.Benefits.Select(b => new Solrivex.Network.Api.Common.Dto.KeyValueActionParam_Double { Key = b.Key, Value = b.Value }).ToList(),
+			};
+		}
 
 		static string EmptyAnswer(Type type)
 		{

@@ -3,8 +3,9 @@
 // startModularMachine) gives the user's balance, the machine's bets and its reels at rest; a spin
 // (spin, extraBetSpin, tutorialSpin, modularSpin) takes its bet, the bet per line times the lines,
 // from the user's balance (E_NOT_ENOUGH_BALANCE when it does not cover it) and stops every reel of
-// the machine on random plain symbols: no win, no feature. A machine has the reels and rows that the
-// client's SlotGameFactoryWithSlotExtensions builds it with, 5 reels of 3 rows unless listed below.
+// the machine on random plain symbols: no win, no feature. The machines are the ones the client's
+// SlotGameFactoryWithSlotExtensions builds, with the reels and rows it builds them with (Layouts, which
+// the lobby's default room lists too); any other id (a cloned machine) has 5 reels of 3 rows.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,10 +24,17 @@ namespace GameServer
 
 		static readonly List<double?> Bets = new List<double?> { 1, 2, 5, 10, 20, 50, 100 };
 
-		static readonly Dictionary<string, (int Reels, int Rows)> Layouts = new Dictionary<string, (int, int)>
+		/// <summary>Every machine of the client's SlotGameFactoryWithSlotExtensions, by id, with its reels and rows.</summary>
+		internal static readonly Dictionary<string, (int Reels, int Rows)> Layouts = new Dictionary<string, (int, int)>
 		{
-			["157"] = (4, 3), ["159"] = (6, 7), ["164"] = (5, 10), ["169"] = (6, 7),
-			["179"] = (5, 4), ["189"] = (5, 7), ["193"] = (5, 4), ["198"] = (6, 4),
+			["153"] = (5, 3), ["156"] = (5, 3), ["157"] = (4, 3), ["158"] = (5, 3), ["159"] = (6, 7), ["160"] = (5, 3),
+			["161"] = (5, 3), ["163"] = (5, 3), ["164"] = (5, 10), ["165"] = (5, 3), ["166"] = (5, 3), ["167"] = (5, 3),
+			["168"] = (5, 3), ["169"] = (6, 7), ["170"] = (5, 3), ["171"] = (5, 3), ["172"] = (5, 3), ["173"] = (5, 3),
+			["174"] = (5, 3), ["175"] = (5, 3), ["176"] = (5, 3), ["177"] = (5, 3), ["178"] = (5, 3), ["179"] = (5, 4),
+			["180"] = (5, 3), ["181"] = (5, 3), ["182"] = (5, 3), ["185"] = (5, 3), ["186"] = (5, 3), ["187"] = (5, 3),
+			["188"] = (5, 3), ["189"] = (5, 7), ["190"] = (5, 3), ["191"] = (5, 3), ["192"] = (5, 3), ["193"] = (5, 4),
+			["194"] = (5, 3), ["195"] = (5, 3), ["196"] = (5, 3), ["197"] = (5, 3), ["198"] = (6, 4), ["199"] = (5, 3),
+			["200"] = (5, 3),
 		};
 
 		static readonly Random Random = new Random();

@@ -12,7 +12,7 @@ namespace Solrivex.Common.Controllers
     /// Composite controller that owns one child controller per registration, keyed by the
     /// registration's BaseChildType when set, otherwise its ChildType.
     /// </summary>
-    public abstract class CompositeController<TOperation, TView> : OperationControllerBase<TOperation, TView>, ICompositeController
+    public abstract class CompositeController<TOperation, TView> : OperationControllerBase<TOperation, TView>, ICompositeController, IBuildingController
         where TOperation : IOperation
         where TView : Node
     {

@@ -39,6 +39,8 @@ namespace Solrivex.Features.Login
 
         protected override async Task InternalExecute()
 		{
+			// Start the loading indicator before the network calls begin.
+			_loadingSyncronizer.InitTasks();
 			IFacebookSession facebookSession;
 
 			try

@@ -7,8 +7,11 @@ using Solrivex.Machines.Slots.GameComponentsProviders.ReelNetApi;
 using Solrivex.Network.Api.Slots.Dto;
 using Pulse;
 using Pulse.Content;
+using ReelEngine.DefaultGame.GameComponentsProviders;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
+using reelengine.pcl.src.DefaultGame.GameComponentsProviders;
+using reelengine.pcl.src.GameComponentsProviders;
 
 namespace Solrivex.Machines.Slots.SlotGameExtensions
 {
@@ -31,12 +34,17 @@ namespace Solrivex.Machines.Slots.SlotGameExtensions
         }
 
         /// <summary>
-        /// The extensions' components are registered after these, so a game's own state machine or
-        /// response provider takes their place.
+        /// The extensions' components are registered after these, so a game's own engine, icon
+        /// provider, state machine or response provider takes their place.
         /// </summary>
         protected override void InitComponentContainer()
         {
             base.InitComponentContainer();
+            // The games' components cast the engine to MultiSceneReelsEngine(V2), whose icons come
+            // from a multi-scene provider over the slot's content.
+            RegisterAsReusable<ISlotGameEngineProvider>(c => new MultiSceneReelsEngineProviderV2(c, true));
+            RegisterAsReusable<IIconResourceProvider>(c => new MultiSceneIconResourceProvider(c,
+                c.GetService<ISlotContentManagerProvider>().GetSlotContentManager(), c.GetService<ISlotContentManagerProvider>().GetAdditionalContentManager()));
             // The spin flow that the extensions' transitions join.
             RegisterAsReusable<IGameStateMachineProvider>(c => new ExtendedGameStateMachineProvider(c, ((ExtendedSlotGameParams)GameParams).ShortWinLinesSpecificSpecGroup));
             // The games' slot APIs and feature-win holders receive each spin response as its

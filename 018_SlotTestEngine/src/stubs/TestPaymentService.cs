@@ -173,7 +173,7 @@ namespace SlotTestEngine.stubs
                     }
                     FinishPurchase(transaction.Value, product.Value);
                     OnFinishPurchase(transaction.HasValue ? TransactionStatus.Success : TransactionStatus.Failed, product.Value, transaction.Value, null);
-                    return PaymentStatus.Completed;
+                    return transaction.HasValue ? PaymentStatus.Completed : PaymentStatus.Failed;
                 }
             }
             else

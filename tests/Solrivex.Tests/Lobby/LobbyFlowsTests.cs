@@ -20,8 +20,10 @@ namespace Solrivex.Tests.Lobby
         private static FlowDescription Flow(string type, params string[] steps) =>
             new FlowDescription(type, steps.Select(step => new FlowActionDescription(step)).ToArray());
 
+        private static readonly TimeSpan Timeout = TimeSpan.FromSeconds(10);
+
         private static async Task Finished(Task flow) =>
-            Assert.Same(flow, await Task.WhenAny(flow, Task.Delay(TimeSpan.FromSeconds(10))));
+            Assert.Same(flow, await Task.WhenAny(flow, Task.Delay(Timeout)));
 
         [Fact]
         public async Task AFlowAskedForBeforeTheLobbyIsUpRunsOnceTheLobbyHandsItselfOver()
@@ -32,7 +34,7 @@ namespace Solrivex.Tests.Lobby
             Assert.False(login.IsCompleted);
             Assert.Empty(lobby.StandIns.Started);
 
-            await lobby.Initialize();
+            await lobby.Initialize().WaitAsync(Timeout);
 
             await Finished(login);
             Assert.Equal(new[] { "SettingsOperation" }, lobby.StandIns.Started);
@@ -44,11 +46,11 @@ namespace Solrivex.Tests.Lobby
             var lobby = new AssembledLobby();
             var hold = new TaskCompletionSource<bool>();
             lobby.StandIns.Hold = hold.Task;
-            await lobby.Initialize();
+            await lobby.Initialize().WaitAsync(Timeout);
 
             var inbox = lobby.Flows.ExecuteFlow(Flow("InboxPopup", "Settings"));
             var parallel = lobby.Flows.ExecuteFlow(Flow("InappParallelAction", "Settings"));
-            var again = await lobby.Flows.ExecuteFlow(Flow("InappParallelAction", "Settings"));
+            var again = await lobby.Flows.ExecuteFlow(Flow("InappParallelAction", "Settings")).WaitAsync(Timeout);
 
             Assert.Null(again);
             Assert.Equal(new[] { "SettingsOperation", "SettingsOperation" }, lobby.StandIns.Started);
@@ -62,7 +64,7 @@ namespace Solrivex.Tests.Lobby
         {
             var lobby = new AssembledLobby();
             lobby.StandIns.Answers["get_ActiveMachine"] = new Machine();
-            await lobby.Initialize();
+            await lobby.Initialize().WaitAsync(Timeout);
 
             await Finished(lobby.Flows.ExecuteFlow(Flow("Command", FlowConstants.Actions.StopFlowIfPlayerInUse, "Settings")));
 

@@ -27,7 +27,7 @@ namespace Solrivex.Tests.Plugins
     public class ValdariaOpenBoardTests
     {
         /// <summary>
-        /// The operation context of the lobby: keeps the operations started on it.
+        /// The operation context of the lobby: keeps the operations started on it or as its children.
         /// </summary>
         public class StartedOperations : DispatchProxy
         {
@@ -35,7 +35,7 @@ namespace Solrivex.Tests.Plugins
 
             protected override object Invoke(MethodInfo method, object[] args)
             {
-                if (method.Name != "StartOperation")
+                if (method.Name != "StartOperation" && method.Name != "StartChildOperation")
                     throw new InvalidOperationException(method.Name);
                 var operation = method.ReturnType.GetGenericArguments()[0];
                 Started.Add(operation);

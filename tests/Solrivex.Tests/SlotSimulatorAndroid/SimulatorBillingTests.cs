@@ -4,7 +4,11 @@ using Android.App;
 using Android.Content;
 using InAppBilling.Android;
 using SlotSimulator.Android;
+using SlotTestEngine;
+using SlotTestEngine.stubs;
 using Solrivex.Common;
+using Solrivex.Common.Analytics;
+using Solrivex.Tests.Lobby;
 using Xunit;
 
 namespace Solrivex.Tests.SlotSimulatorAndroid
@@ -40,6 +44,24 @@ namespace Solrivex.Tests.SlotSimulatorAndroid
             Assert.Equal("USD", product.LocalCurrencyCode);
             Assert.Equal(1.99, product.LocalCurrencyAmount, 2);
             await Assert.ThrowsAsync<PurchaseException>(() => shop.Manager.StartTransaction(product, false));
+        }
+
+        /// <summary>
+        /// A purchase through the simulator's payment service (018) on this shop: the store never
+        /// starts the transaction, so the purchase fails after the store-error situation.
+        /// </summary>
+        [Fact(Timeout = 10000)]
+        public async Task A_purchase_the_store_leaves_unpaid_fails_through_the_simulators_payment_service()
+        {
+            var shop = Shop();
+            await shop.Manager.Initialize();
+            var situations = HighRollerTooltipActionTests.Recorder<IPaymentSituationsFacade>.Create(out var shown);
+            shown.Answers[nameof(IPaymentSituationsFacade.StartPaymentTransactionError)] = _ => Task.FromResult(true);
+            var payments = new TestPaymentService(shop.Manager, shop.Store, situations, null,
+                HighRollerTooltipActionTests.Recorder<IAnalyticsService>.Create(out _), HighRollerTooltipActionTests.Recorder<IPredefinedTechnicalData>.Create(out _));
+
+            Assert.Equal(PaymentStatus.Failed, await payments.Purchase(PaymentSource.PaymentPage, "coins_1"));
+            Assert.Contains(nameof(IPaymentSituationsFacade.StartPaymentTransactionError), shown.Calls);
         }
 
         [Fact(Timeout = 10000)]

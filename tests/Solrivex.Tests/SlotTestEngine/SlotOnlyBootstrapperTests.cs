@@ -118,6 +118,8 @@ namespace Solrivex.Tests.SlotSimulator
             using (activity.Game)
             {
                 Assert.True(bootstrapper.Initialized);
+                // A machine's constructor (BaseSlotGame's) takes its own service container from here.
+                Assert.IsType<Solrivex.Machines.Slots.ServiceContainerProvider>(bootstrapper.Scope.Resolve<reelengine.pcl.DefaultGame.IServiceContainerProvider>());
                 var context = bootstrapper.Scope.Resolve<IOperationContext>(new PositionalParameter(0, HighRollerTooltipActionTests.Recorder<IViewContext>.Create(out _)));
                 var operation = context.InitOperation<TestGameOperation>(new Machine { Id = "2" });
                 Task run = null;

@@ -11,6 +11,7 @@ using Android.Content;
 using Android.Content.PM;
 using Android.OS;
 using Android.Views;
+using Autofac;
 using Facebook.Android;
 using GameServer;
 using OpenTK.Platform.Android;
@@ -21,58 +22,31 @@ using Solrivex.Android.Common;
 using Solrivex.Android.Common.Payments;
 using Solrivex.Common;
 using Solrivex.Common.FileSystem;
+using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
+using Solrivex.Common.View;
+using Solrivex.Features.Login;
 using Solrivex.Features.SocialGifts;
 using Solrivex.Lobby.Common;
 using Solrivex.Network;
 using Solrivex.Network.Api;
 using Solrivex.Shared.Constants;
 using Solrivex.Tests.Common;
+using Solrivex.Tests.Lobby;
 
 namespace Solrivex.Tests.Start
 {
     /// <summary>
-    /// The app (009's AndroidBootstrapper, loaded from its build output) launched in-process on the
-    /// device stand-ins, with a device storage of its own and the game-server stand-in as its
-    /// stage. What the game reads at its start (Local, Settings) may be written before Launch.
-    /// NetworkConfig is process-wide: its users run in the "NetworkConfig" collection.
+    /// The app (009, loaded from its build output) launched in-process on the device stand-ins: its
+    /// own MainActivity, on a device home of its own (its personal folder is the app's data folder,
+    /// as the device host gives it), with the game-server stand-in as its stage. What the game reads
+    /// at its start (Local, Settings) may be written before Launch. NetworkConfig and the home are
+    /// process-wide: their users run in the "NetworkConfig" collection.
     /// </summary>
     class LaunchedApp : IDisposable
     {
-        /// <summary>The app's main activity as far as the game needs it: its platform and its game.</summary>
-        class Device : AndroidActivity, IActivityLifecycle, IPaymentActivity
-        {
-            private readonly Func<Activity, Bootstrapper> _bootstrapper;
-            private readonly LocalFileSystem _local;
-            private readonly SettingsManager _settings;
-
-            public Device(Func<Activity, Bootstrapper> bootstrapper, LocalFileSystem local, SettingsManager settings)
-            {
-                _bootstrapper = bootstrapper;
-                _local = local;
-                _settings = settings;
-            }
-
-            public SolrivexGame Game;
-
-            public event Action<Bundle> Created = delegate { };
-            public event Action Stopped = delegate { };
-            public event Action Resumed = delegate { };
-            public event Action Paused = delegate { };
-            public event Action Destroyed = delegate { };
-            public event Action<int, Result, Intent> Resulted = delegate { };
-            public event Action<Bundle> StateSaved = delegate { };
-            public event Action<int, Result, Intent> HandleActivityResult = delegate { };
-
-            public Activity AndroidActivity => this;
-
-            public override AndroidPlatformOptions CreatePlatformOptions() => new AndroidPlatformOptions();
-
-            public override Game CreateGame(IPlatform platform) =>
-                Game = new SolrivexGame(platform, _bootstrapper(this), _local, _settings, new JsonSerializer());
-        }
-
-        readonly TempDeviceFileSystem _device = new TempDeviceFileSystem();
+        readonly string _home = System.Environment.GetEnvironmentVariable("HOME");
+        readonly string _device = Path.Combine(Path.GetTempPath(), "solrivex-device-" + Guid.NewGuid().ToString("N"));
         readonly CancellationTokenSource _stop = new CancellationTokenSource();
         public readonly GameServerStandIn Server = new GameServerStandIn(FreePort());
         public readonly LocalFileSystem Local;
@@ -82,7 +56,9 @@ namespace Solrivex.Tests.Start
         {
             Server.Start();
             NetworkConfig.SetStage(Server.BaseAddress);
-            Local = _device.Local();
+            Directory.CreateDirectory(Path.Combine(_device, "Documents"));
+            System.Environment.SetEnvironmentVariable("HOME", _device);
+            Local = new LocalFileSystem(new AndroidDeviceFileSystem(), System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal));
             Settings = new SettingsManager(Local, new FileSystemLock());
         }
 
@@ -91,7 +67,9 @@ namespace Solrivex.Tests.Start
             _stop.Cancel();
             Server.Dispose();
             NetworkConfig.SetStage(Constants.Stages[0].StageAddress);
-            _device.Dispose();
+            System.Environment.SetEnvironmentVariable("HOME", _home);
+            // The app's own background work may still read its storage; it goes when the run ends.
+            AppDomain.CurrentDomain.ProcessExit += (_, _) => Directory.Delete(_device, true);
         }
 
         /// <summary>The app (009) as the device has it installed.</summary>
@@ -119,17 +97,14 @@ namespace Solrivex.Tests.Start
             var launched = new TaskCompletionSource<SolrivexGame>(TaskCreationOptions.RunContinuationsAsynchronously);
             var ui = new Thread(() =>
             {
-                Device device = null;
+                Activity activity = null;
                 try
                 {
-                    device = new Device(activity => (Bootstrapper)Activator.CreateInstance(app.GetType("Solrivex.Android.AndroidBootstrapper"),
-                        activity, _device, Local, new FileSystemLock(), Settings, new JsonSerializer(), new AndroidAppsFlyerService(activity, true),
-                        new LaunchOptionsStore(), new DeepLinkProcessor(new LaunchOptionsStore(), SocialGiftsSource.Instance), new FacebookEventsLogger(activity)),
-                        Local, Settings);
-                    device.PerformCreate(null);
-                    device.PerformStart();
-                    device.PerformResume();
-                    launched.TrySetResult(device.Game);
+                    activity = (Activity)Activator.CreateInstance(app.GetType("Solrivex.Android.MainActivity"));
+                    activity.PerformCreate(null);
+                    activity.PerformStart();
+                    activity.PerformResume();
+                    launched.TrySetResult((SolrivexGame)typeof(MainActivityBase).GetField("_game", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(activity));
                 }
                 catch (Exception e)
                 {
@@ -143,7 +118,7 @@ namespace Solrivex.Tests.Start
                     try
                     {
                         main.RunPending();
-                        (((ViewGroup)device.Window.DecorView).GetChildAt(0) as AndroidGameView)?.Tick();
+                        (((ViewGroup)activity.Window.DecorView).GetChildAt(0) as AndroidGameView)?.Tick();
                     }
                     catch (Exception)
                     {
@@ -157,6 +132,24 @@ namespace Solrivex.Tests.Start
             return game;
         }
 
+        /// <summary>
+        /// Launches the game with a guest sign-in stored as an earlier start leaves it ("authorization"
+        /// settings, type SA) and signs in as the start does (StartupOperation: SafeLoginOperation of
+        /// LoginOperation, with the background initialization), in a root operation context that
+        /// shows nothing; answers the game once that initialization has finished.
+        /// </summary>
+        public async Task<SolrivexGame> SignInAsGuest(string authorizationKey)
+        {
+            var stored = Settings.GetMainSection(AuthorizationHolder.AuthorizationSettings);
+            stored.Set(AuthorizationHolder.AuthorizationKey, authorizationKey);
+            stored.Set(AuthorizationHolder.TypeKey, AuthorizationHolder.AuthorizationTypeSA);
+            var game = await Launch();
+            var scope = game.CurrentScope;
+            await new ContextsShowingNothing(scope).Create().StartOperation<SafeLoginOperation<LoginOperation>>(true).WaitAsync(TimeSpan.FromSeconds(60));
+            await scope.Resolve<IDelayedInitialization>().InitializationTask.WaitAsync(TimeSpan.FromSeconds(60));
+            return game;
+        }
+
         static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
@@ -165,5 +158,24 @@ namespace Solrivex.Tests.Start
             listener.Stop();
             return port;
         }
+    }
+
+    /// <summary>
+    /// The app's operation contexts on view contexts that show nothing: their spinner's scene
+    /// (Common.zip) is not in the tree. The contexts they start for their operations are made the
+    /// same way.
+    /// </summary>
+    class ContextsShowingNothing : IOperationContextFactory
+    {
+        readonly ILifetimeScope _scope;
+
+        public ContextsShowingNothing(ILifetimeScope scope) => _scope = scope;
+
+        public IOperationContext Create() => _scope.Resolve<IOperationContext>(
+            new PositionalParameter(0, HighRollerTooltipActionTests.Recorder<IViewContext>.Create(out _)),
+            TypedParameter.From<IOperationContextFactory>(this),
+            TypedParameter.From(HighRollerTooltipActionTests.Recorder<IViewContextManager>.Create(out _)));
+
+        public Task<IOperationContext> CreateOperationContext(bool showSpinner = true) => Task.FromResult(Create());
     }
 }

@@ -7,11 +7,15 @@ using Solrivex.Common.Controllers;
 using Solrivex.Common.Payments.PriceFormatting;
 using Solrivex.Common.Util;
 using Solrivex.Common.View;
+using Solrivex.FeaturePlugins.CandylandMagic.BaseViews;
 using Solrivex.FeaturePlugins.CandylandMagic.ClientEvents;
+using Solrivex.FeaturePlugins.CandylandMagic.PiggyView;
 using Solrivex.FeaturePlugins.CandylandMagic.Services;
 using Solrivex.FeaturePlugins.CandylandMagic.UI.Maps;
 using Solrivex.FeaturePlugins.CandylandMagic.UI.Rewards;
 using Solrivex.FeaturePlugins.CandyLandMagic.Services;
+using Solrivex.FeaturePlugins.HeadlinePiggy;
+using Solrivex.FeaturePlugins.HeadlinePiggy.Interfaces;
 using Solrivex.Features.TopPanel;
 using Solrivex.Network.Api.CandyLandMagic.Dto;
 using Pulse;
@@ -30,6 +34,7 @@ namespace Solrivex.FeaturePlugins.CandylandMagic.UI
     {
         private readonly ICandylandMagicManager _featureManager;
         private readonly ICandylandMagicClientEvents _clientEvents;
+        private readonly IHeadlinePiggyManager<ICandylandMagicManager> _piggyManager;
         private readonly IViewFactory _viewFactory;
         private readonly IPaymentService _paymentService;
         private readonly IPriceFormatter _priceFormatter;
@@ -38,12 +43,14 @@ namespace Solrivex.FeaturePlugins.CandylandMagic.UI
         private int _shownMap;
 
         public CandylandMagicPopupController(CandylandMagicPopupView view, CandylandMagicPopupOperation operation,
-            ICandylandMagicManager featureManager, ICandylandMagicClientEvents clientEvents, IViewFactory viewFactory,
+            ICandylandMagicManager featureManager, ICandylandMagicClientEvents clientEvents,
+            IHeadlinePiggyManager<ICandylandMagicManager> piggyManager, IViewFactory viewFactory,
             IPaymentService paymentService, IPriceFormatter priceFormatter, DynamicBalancePanelHelper balancePanelHelper)
             : base(view, operation)
         {
             _featureManager = featureManager;
             _clientEvents = clientEvents;
+            _piggyManager = piggyManager;
             _viewFactory = viewFactory;
             _paymentService = paymentService;
             _priceFormatter = priceFormatter;
@@ -70,6 +77,7 @@ namespace Solrivex.FeaturePlugins.CandylandMagic.UI
             View.Modes_show();
             ShowState();
             SetupOffer();
+            SetupPiggyBank();
             ShowMap(_featureManager.State?.MapIndex ?? 0);
         }
 
@@ -143,6 +151,22 @@ namespace Solrivex.FeaturePlugins.CandylandMagic.UI
             // The bought chips arrive through the feature's purchase handler, which refreshes the
             // state and raises ProgressUpdate.
             await _paymentService.Purchase(wrapper.PaymentOption, wrapper.Source, wrapper.PaymentOption.Id).ConfigureAwait(false);
+        }
+
+        /// <summary>
+        /// The piggy bank button, shown while the piggy is on; it opens the piggy popup.
+        /// </summary>
+        private void SetupPiggyBank()
+        {
+            if (!_piggyManager.Enabled)
+                return;
+
+            var piggyBank = _viewFactory.CreateView<CandylandMagicPiggyBtnViewBase>();
+            piggyBank.Initialize();
+            View.PiggyFeatureHolder.AddChild(piggyBank);
+            piggyBank.Modes_show();
+            SetupEventHandler(act => piggyBank.openBtnClicked += act, act => piggyBank.openBtnClicked -= act,
+                () => Operation.Context.StartChildOperation<HeadlinePiggyOperation<CandylandMagicPiggyView, CandylandMagicPiggyInfoView, ICandylandMagicManager>>());
         }
 
         /// <summary>

@@ -21,8 +21,8 @@ namespace Solrivex.FeaturePlugins.FantasticRace.Services
 {
     /// <summary>
     /// Holds the race state from the server: envelopes, the continent maps, the position on them
-    /// and the challenges. Envelopes won in spins arrive through the slot listener; a one-second
-    /// timer loads a missing state and ends the race when its time runs out.
+    /// and the challenges. Envelopes won in spins arrive through the slot listener; a one-minute
+    /// timer loads a missing state and a one-second timer ends the race when its time runs out.
     /// </summary>
     public class FantasticRaceManager : IFantasticRaceManager, IDisposable
     {
@@ -42,6 +42,7 @@ namespace Solrivex.FeaturePlugins.FantasticRace.Services
         private readonly IFlowCoordinator _flowCoordinator;
         private readonly IStoredProperties _storedProperties;
         private readonly AppPauseResumeAwareTimer _timer;
+        private readonly AppPauseResumeAwareTimer _updateTimer;
         private readonly IAuthorizationHolder _authorizationHolder;
         private readonly object _syncLock = new object();
         private readonly FantasticRaceSlotListener _slotListener;
@@ -58,6 +59,7 @@ namespace Solrivex.FeaturePlugins.FantasticRace.Services
             IFlowCoordinator flowCoordinator,
             IStoredProperties storedProperties,
             AppPauseResumeAwareTimer timer,
+            AppPauseResumeAwareTimer updateTimer,
             IAuthorizationHolder authorizationHolder)
         {
             _apiService = apiService;
@@ -69,23 +71,25 @@ namespace Solrivex.FeaturePlugins.FantasticRace.Services
             _flowCoordinator = flowCoordinator;
             _storedProperties = storedProperties;
             _timer = timer;
+            _updateTimer = updateTimer;
             _authorizationHolder = authorizationHolder;
 
+            _updateTimer.Setup(60000, 60000, OnUpdateTimerElapsed, true);
             _timer.Setup(1000, 1000, OnTimerElapsed, true);
             _slotListener = new FantasticRaceSlotListener(this);
             _slotApiWatcher.RegisterListener(_slotListener);
         }
 
+        private async Task OnUpdateTimerElapsed()
+        {
+            if (Enabled && State == null)
+                await Refresh().ConfigureAwait(false);
+        }
+
         private async Task OnTimerElapsed()
         {
-            if (!Enabled)
+            if (!Enabled || State == null)
                 return;
-
-            if (State == null)
-            {
-                await Refresh().ConfigureAwait(false);
-                return;
-            }
 
             if (!_endShown && TimeToEnd.TotalMilliseconds < 0)
             {
@@ -222,23 +226,7 @@ namespace Solrivex.FeaturePlugins.FantasticRace.Services
             }).ConfigureAwait(false);
 
             if (result?.State != null)
-            {
                 SetState(result.State);
-            }
-            else if (result?.Progress != null)
-            {
-                lock (_syncLock)
-                {
-                    if (_state != null)
-                    {
-                        _state.Chips = result.Progress.Chips;
-                        _state.MapIndex = result.Progress.MapIndex;
-                        _state.MapProgress = result.Progress.MapProgress;
-                        _state.RoundFinished = result.Progress.RoundFinished;
-                    }
-                }
-                ProgressUpdate();
-            }
             return result?.Progress;
         }
 
@@ -349,6 +337,7 @@ namespace Solrivex.FeaturePlugins.FantasticRace.Services
         public void Dispose()
         {
             _timer.Stop();
+            _updateTimer.Stop();
             _slotApiWatcher.UnregisterListener(_slotListener);
         }
 

@@ -46,15 +46,13 @@ namespace Solrivex.FeaturePlugins.Pirates.UI
     {
         private readonly IPiratesManager _featureManager;
         private readonly IPiratesClientEvents _featureClientEvents;
-        private readonly IFlowCoordinator _flowCoordinator;
         private int _shownMap;
 
         public PiratesPopupController(PiratesPopupView view, PiratesPopupOperation operation, IPiratesManager featureManager,
-            IPiratesClientEvents featureClientEvents, IFlowCoordinator flowCoordinator) : base(view, operation)
+            IPiratesClientEvents featureClientEvents) : base(view, operation)
         {
             _featureManager = featureManager;
             _featureClientEvents = featureClientEvents;
-            _flowCoordinator = flowCoordinator;
         }
 
         protected override void OnInitialize()
@@ -186,7 +184,7 @@ namespace Solrivex.FeaturePlugins.Pirates.UI
 
         private Task InfoClicked()
         {
-            return _flowCoordinator.ExecuteAction(PiratesConstants.Actions.Info);
+            return Operation.Context.StartChildOperation<PiratesInfoOperation>();
         }
 
         public void Close()

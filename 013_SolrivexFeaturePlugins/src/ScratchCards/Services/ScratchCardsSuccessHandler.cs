@@ -40,10 +40,14 @@ namespace Solrivex.FeaturePlugins.ScratchCards.Services
                 .ConfigureAwait(false);
             await this._featureManager.Refresh().ConfigureAwait(false);
             var transaction = finishedPurchase.PurchaseTransaction;
-            // Picks the coins reward item (the product's currencies have no gold coins or cash
-            // points to fall back on). If none is found, no success operation is started.
+            // Picks the first reward item in priority order: coins, then bcv, then usd. If none is
+            // found, no success operation is started.
             var coins = transaction.ExtraPurchaseItems?.FirstOrDefault(item =>
-                            item.Type == CurrencyType.Coins.GetDescription());
+                            item.Type == CurrencyType.Coins.GetDescription()) ??
+                        transaction.ExtraPurchaseItems?.FirstOrDefault(item =>
+                            item.Type == CurrencyType.Bcv.GetDescription()) ??
+                        transaction.ExtraPurchaseItems?.FirstOrDefault(item =>
+                            item.Type == CurrencyType.Usd.GetDescription());
             if (coins != null)
             {
                 // The original scratch-card purchase is kept as an extra item whose parameters are

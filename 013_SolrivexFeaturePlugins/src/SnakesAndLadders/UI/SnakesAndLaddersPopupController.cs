@@ -116,9 +116,9 @@ namespace Solrivex.FeaturePlugins.SnakesAndLadders.UI
 
         /// <summary>
         /// Puts the avatar on the cell of the position (the last cell is the finish) and plays
-        /// the move's animation: a slide down a snake, a climb up a ladder, a jump otherwise.
+        /// the move's animation, if any.
         /// </summary>
-        private void MoveAvatar(int round, int position, SnakesDiceResultDTO move)
+        private void MoveAvatar(int round, int position, string avatarEvent)
         {
             var level = _levels[round];
             var avatar = level?.FindById("userAvatar");
@@ -128,31 +128,39 @@ namespace Solrivex.FeaturePlugins.SnakesAndLadders.UI
 
             if (avatar.Parent != null)
                 avatar.TransformModel.Position = cell.PositionToParent(avatar.Parent);
-            if (move != null)
-                avatar.SendEvent(AvatarEvent(move));
+            if (avatarEvent != null)
+                avatar.SendEvent(avatarEvent);
         }
 
         /// <summary>
-        /// A move down plays the snake whose head it left; a move that won coins opens the chest it
+        /// A slide plays the snake whose head it left; a move that won coins opens the chest it
         /// landed on.
         /// </summary>
         private void PlayMove(int round, SnakesDiceResultDTO move)
         {
-            MoveAvatar(round, move.PositionAfter ?? 0, move);
-            if (move.PositionAfter < move.PositionBefore)
+            var avatarEvent = AvatarEvent(_featureManager.State?.Boards?.ElementAtOrDefault(round), move);
+            MoveAvatar(round, move.PositionAfter ?? 0, avatarEvent);
+            if (avatarEvent == SlideEvent)
                 _levels[round]?.FindById("snake_" + move.PositionBefore)?.SendEvent("snake_anim");
             if (move.RewardAmount > 0)
                 _levels[round]?.FindById("chest_" + move.PositionAfter)?.SendEvent("chest_anim");
         }
 
-        internal static string AvatarEvent(SnakesDiceResultDTO move)
+        /// <summary>
+        /// A move from the head to the tail of one of the board's snakes slides, one from the foot
+        /// to the top of one of its ladders climbs; any other move jumps.
+        /// </summary>
+        public static string AvatarEvent(SnakesAndLaddersBoardStateDTO board, SnakesDiceResultDTO move)
         {
-            var before = move.PositionBefore ?? 0;
-            var after = move.PositionAfter ?? 0;
-            if (after < before)
-                return "userAvatar_slide";
-            return after - before > MaxDiceValue ? "userAvatar_ladder" : "userAvatar_jump";
+            if (Takes(board?.Snakes, move))
+                return SlideEvent;
+            return Takes(board?.Ladders, move) ? "userAvatar_ladder" : "userAvatar_jump";
         }
+
+        private static bool Takes(List<SnakeOrLadderStateDTO> snakesOrLadders, SnakesDiceResultDTO move) =>
+            snakesOrLadders?.Any(s => s?.Start == move.PositionBefore && s?.End == move.PositionAfter) == true;
+
+        private const string SlideEvent = "userAvatar_slide";
 
         private const int MaxDiceValue = 6;
 
