@@ -72,7 +72,7 @@ namespace Solrivex.Tests.Start
             "notEnoughBalance", "NotifyActiveOffer", "open_high_roller_room_action",
             "open_hot_reels_collect_prize_action", "open_hot_reels_info_action", "open_invite_friends",
             "open_profile", "open_side_bet", "open_valdaria_action", "piggyBank.almostFullPopup",
-            "piggyBank.fullPopup", "piggyBank.showPopupNoTutorial", "pirates.info", "pirates.popup",
+            "piggyBank.fullPopup", "piggyBank.showPopupNoTutorial", "pirates.popup",
             "pirates_end_promotion", "plinko.endCrmPopup", "plinko.forceInit", "plinko.popup",
             "prepurchase_turbo_win_action", "purchase_recovery", "puzzle_hl.end_popup",
             "puzzle_hl.puzzle_popup", "refresh_and_show_challenge", "reward_chili_chase",

@@ -17,14 +17,6 @@ namespace Solrivex.FeaturePlugins.Pirates.Actions
     }
 
     /// <summary>
-    /// The rules popup that the main screen's info button opens.
-    /// </summary>
-    [FlowAction("pirates.info")]
-    public class PiratesInfoAction : OperationAction<PiratesInfoOperation>
-    {
-    }
-
-    /// <summary>
     /// Flows refer to this action by the "pirates.popup" id, so the string must stay unchanged.
     /// </summary>
     [FlowAction("pirates.popup")]

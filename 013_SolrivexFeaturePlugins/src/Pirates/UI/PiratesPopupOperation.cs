@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Solrivex.Common.Controllers;
-using Solrivex.Common.Flows;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Util;
 using Solrivex.Features.Banners.Services;
