@@ -137,7 +137,8 @@ namespace Solrivex.Tests.Lobby
                         var view = ViewWithoutScene(entry.Exception);
                         if (view != null)
                             _reached.Add(view);
-                        else
+                        // Calls to hosts other than the game server (attribution) find no one here.
+                        else if (!(entry.Exception is System.Net.Http.HttpRequestException))
                             _errors.Add($"{entry.Logger}: {entry.Message} {entry.Exception}");
                     }
                 }
@@ -150,16 +151,17 @@ namespace Solrivex.Tests.Lobby
             /// </summary>
             private static string ViewWithoutScene(Exception error)
             {
+                // An unobserved task's exception comes wrapped, when its finalizer runs.
                 for (var e = error; e != null; e = e.InnerException)
                 {
                     var view = e is DependencyResolutionException ? SceneRoot.Match(e.Message) : Match.Empty;
                     if (view.Success)
                         return view.Groups[1].Value;
-                }
-                for (var type = error is NullReferenceException ? error.TargetSite?.DeclaringType : null; type != null; type = type.DeclaringType)
-                {
-                    if (type == typeof(LobbyController))
-                        return typeof(LobbyView).FullName;
+                    for (var type = e is NullReferenceException ? e.TargetSite?.DeclaringType : null; type != null; type = type.DeclaringType)
+                    {
+                        if (type == typeof(LobbyController))
+                            return typeof(LobbyView).FullName;
+                    }
                 }
                 return null;
             }
