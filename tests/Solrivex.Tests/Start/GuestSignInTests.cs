@@ -29,7 +29,7 @@ namespace Solrivex.Tests.Start
                 // As the start runs it (StartupOperation): with the background initialization.
                 var scope = (await app.SignInAsGuest("guest-key-1")).CurrentScope;
 
-                Assert.Equal(new[] { "authorization/slotAuthorize" }, server.Calls.Where(call => call.StartsWith("authorization/") && call.Contains("uthorize")));
+                Assert.Equal(new[] { "authorization/slotAuthorize" }, server.Calls.Where(call => call.StartsWith("authorization/") && call.ToLowerInvariant().Contains("authorize")));
                 Assert.Contains("batching/getBatchInfo", server.Calls);
                 Assert.Contains("user/getUserInfo", server.Calls);
                 Assert.Contains("contribution/getUserTierInfo", server.Calls);
