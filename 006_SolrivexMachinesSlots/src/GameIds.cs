@@ -9,15 +9,16 @@ namespace Solrivex.Machines.Slots
     /// </summary>
     public static class GameIds
     {
-        private static readonly HashSet<string> RegisteredIds = new HashSet<string>();
-        private static readonly Dictionary<string, string> SourceIds = new Dictionary<string, string>();
+        /// <summary>Each machine id with game code, and the id whose code builds it.</summary>
+        private static readonly Dictionary<string, string> CodeIds = new Dictionary<string, string>();
 
         static GameIds()
         {
             // Only the keys are read: the table's constructors run when a machine is created.
             foreach (var gameId in new SlotGameFactoryWithSlotExtensions().RegisterGames(null, null).Keys)
             {
-                RegisteredIds.Add(((int)gameId).ToString());
+                var id = ((int)gameId).ToString();
+                CodeIds[id] = id;
             }
         }
 
@@ -26,18 +27,17 @@ namespace Solrivex.Machines.Slots
         /// </summary>
         public static void Register(string machineId, string sourceId)
         {
-            lock (RegisteredIds)
+            lock (CodeIds)
             {
-                RegisteredIds.Add(machineId);
-                SourceIds[machineId] = sourceId;
+                CodeIds[machineId] = sourceId;
             }
         }
 
         public static bool IsGameCodeExists(string machineId)
         {
-            lock (RegisteredIds)
+            lock (CodeIds)
             {
-                return machineId != null && RegisteredIds.Contains(machineId);
+                return machineId != null && CodeIds.ContainsKey(machineId);
             }
         }
 
@@ -46,9 +46,9 @@ namespace Solrivex.Machines.Slots
         /// </summary>
         public static string GetGameCodeId(string machineId)
         {
-            lock (RegisteredIds)
+            lock (CodeIds)
             {
-                return machineId != null && SourceIds.TryGetValue(machineId, out var sourceId) ? sourceId : machineId;
+                return machineId != null && CodeIds.TryGetValue(machineId, out var codeId) ? codeId : machineId;
             }
         }
     }

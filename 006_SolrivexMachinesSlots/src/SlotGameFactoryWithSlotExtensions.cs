@@ -16,7 +16,7 @@ namespace Solrivex.Machines.Slots
     /// </summary>
     public class SlotGameFactoryWithSlotExtensions : ICustomSlotGameFactory
     {
-        public Dictionary<GameIdEnum, GameConstructor> RegisterGames(ILobbyFacade lobbyFacade, Game game)
+        public Dictionary<GameIdEnum, GameConstructor> RegisterGames(ILobbyFacade lobby, Game game)
         {
             // The machine's own content gives the extensions their archives; the id the game is
             // built under (a cloned machine's own) is the one its requests carry.
@@ -24,9 +24,8 @@ namespace Solrivex.Machines.Slots
                 (machineId, content, preloader, analytics) =>
                 {
                     var gameParams = new ExtendedSlotGameParams(machineId, reelsCount, rowsCount);
-                    return new ExtendedSpinsSlotGame(lobbyFacade, analytics, preloader, game, content, gameParams, extensions(content, gameParams));
+                    return new ExtendedSpinsSlotGame(lobby, analytics, preloader, game, content, gameParams, extensions(content, gameParams));
                 };
-            var lobby = lobbyFacade;
             var respins = new[] { "freeRespin" };
             var fg = new[] { "FG0", "FG1", "FG2", "FG01", "FG02", "FG12", "FG012" };
             var noFeatureGroups = new Dictionary<string, string[]>();

@@ -81,9 +81,7 @@ namespace Solrivex.FeaturePlugins.FantasticRace.UI
             var tooltip = _viewFactory.CreateView<FantasticRace_panelTooltipEndViewBase>();
             ((GameComponent)tooltip).Initialize();
             ((GameComponent)tooltip).DrawOrder = int.MaxValue;
-            BaseNode root = View;
-            while (root.Parent != null)
-                root = root.Parent;
+            var root = View.GetRoot();
             View.Marshal(() => root.AddChild(tooltip));
             return tooltip;
         }

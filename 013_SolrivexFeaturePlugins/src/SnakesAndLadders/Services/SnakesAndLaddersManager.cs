@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using Solrivex.Common.DownloadableResources;
-using Solrivex.Common.Flows;
 using Solrivex.Common.Network.Exceptions;
 using Solrivex.Common.Services;
 using Solrivex.Features.Common;
