@@ -7,7 +7,8 @@
 //   with the client properties of LobbyAnswers (LobbyAnswers.cs);
 // - user/getUserInfo answers that user, contribution/getUserTierInfo the tier whose points range
 //   holds the user's contribution balance (and the next tier; no promotions) with every tier's
-//   benefits, batching/getBatchInfo a batch without answers; game/getGameConfig, the daily bonus's
+//   benefits, batching/getBatchInfo a batch without answers, inapp/listAdsAvailable an empty list of
+//   ads; game/getGameConfig, the daily bonus's
 //   wheel info and the payment pages are answered with the data of LobbyAnswers;
 // - the slots service's machine calls are answered by SlotMachines (SlotMachines.cs): a start with the
 //   user's balance and the machine's bets, a spin that takes its bet from the balance;
