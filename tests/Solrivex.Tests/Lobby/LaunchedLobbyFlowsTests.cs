@@ -137,8 +137,8 @@ namespace Solrivex.Tests.Lobby
                         var view = ViewWithoutScene(entry.Exception);
                         if (view != null)
                             _reached.Add(view);
-                        // Calls to hosts other than the game server (attribution) find no one here.
-                        else if (!(entry.Exception is System.Net.Http.HttpRequestException))
+                        // The attribution's calls go to hosts other than the game server, which find no one here.
+                        else if (entry.Logger != nameof(Solrivex.Common.Attribution.AttributionService))
                             _errors.Add($"{entry.Logger}: {entry.Message} {entry.Exception}");
                     }
                 }

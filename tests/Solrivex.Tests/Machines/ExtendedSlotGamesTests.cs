@@ -39,10 +39,10 @@ namespace Solrivex.Tests.Machines
         /// The table's game for a machine, as SlotGameFactory.CreateGame builds it, before it is
         /// initialized (the machine's art is not in the tree).
         /// </summary>
-        internal static ExtendedSpinsSlotGame Build(GameIdEnum gameId, string machineId = null)
+        private static ExtendedSpinsSlotGame Build(GameIdEnum gameId)
         {
             var create = new SlotGameFactoryWithSlotExtensions().RegisterGames(new MachineLobby(), null)[gameId];
-            var game = (ExtendedSpinsSlotGame)create(machineId ?? ((int)gameId).ToString(), null, null, null);
+            var game = (ExtendedSpinsSlotGame)create(((int)gameId).ToString(), null, null, null);
             // Never initialized, so never disposed: its finalizer would build its components.
             GC.SuppressFinalize(game);
             return game;

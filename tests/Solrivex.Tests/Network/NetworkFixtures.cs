@@ -6,7 +6,6 @@ using System.Net.Http;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
-using Solrivex.Network;
 using Solrivex.Network.Api;
 using Solrivex.Network.Http;
 

@@ -9,7 +9,6 @@ using Solrivex.Common.Services;
 using Solrivex.FeaturePlugins.CelebrateWithFriends.Services;
 using Solrivex.Network;
 using Solrivex.Network.Api;
-using Solrivex.Network.Api.Authorization.Dto;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.Gift;
 using Solrivex.Network.Api.UserService.Dto;

@@ -1,14 +1,11 @@
 // Needs: ProjectReference ../../013_SolrivexFeaturePlugins/Solrivex.FeaturePlugins.csproj
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Net;
-using System.Reflection;
 using System.Threading.Tasks;
 using Autofac;
 using Solrivex.Common.DownloadableResources;
 using Solrivex.Common.Downloading;
-using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
 using Solrivex.FeaturePlugins.Dice;
 using Solrivex.FeaturePlugins.Dice.Actions;
@@ -18,7 +15,6 @@ using Solrivex.FeaturePlugins.Dice.UI;
 using Solrivex.Features.Common;
 using Solrivex.Network;
 using Solrivex.Network.Api;
-using Solrivex.Network.Api.Authorization.Dto;
 using Solrivex.Network.Api.Icedice;
 using Solrivex.Network.Api.Slots.Dto;
 using Solrivex.Network.Services;
@@ -124,9 +120,7 @@ namespace Solrivex.Tests.Plugins
         [Fact]
         public async Task TheBoardOpensFromItsFlowAndItsInAppIsOfferedOnTheServersState()
         {
-            var context = DispatchProxy.Create<IOperationContext, ValdariaOpenBoardTests.StartedOperations>();
-            await new DicePopupAction().Execute(new ValdariaOpenBoardTests.Lobby(context));
-            Assert.Equal(new[] { typeof(DicePopupOperation) }, ((ValdariaOpenBoardTests.StartedOperations)(object)context).Started);
+            Assert.Equal(new[] { typeof(DicePopupOperation) }, await ValdariaOpenBoardTests.StartedOperations.By(new DicePopupAction()));
 
             using (var container = FeatureJoins.Plugin(new DiceFeature(), new PluginServer(ServerState), new DiceWatchers(),
                        DiceConstants.ClientProperties.Enabled).Build())

@@ -16,7 +16,6 @@ using Solrivex.FeaturePlugins.FarmHl.Services;
 using Solrivex.Features.Common;
 using Solrivex.Network.Api;
 using Solrivex.Network.Api.EndlessPersonalOffer;
-using Solrivex.Network.Api.Farm;
 using Solrivex.Tests.Lobby;
 using Solrivex.Tests.Network;
 using Pulse;

@@ -1,8 +1,6 @@
 // Needs: ProjectReference ../../013_SolrivexFeaturePlugins/Solrivex.FeaturePlugins.csproj
-using System.Reflection;
 using System.Threading.Tasks;
 using Autofac;
-using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
 using Solrivex.FeaturePlugins.SpinnerWinner;
 using Solrivex.FeaturePlugins.SpinnerWinner.Actions;
@@ -33,14 +31,12 @@ namespace Solrivex.Tests.Plugins
             {
                 var service = container.Resolve<ISpinnerWinnerService>();
                 await service.Refresh();
-                var context = DispatchProxy.Create<IOperationContext, ValdariaOpenBoardTests.StartedOperations>();
-
-                await new RewardSpinnerWinnerIfNeededAction(service).Execute(new ValdariaOpenBoardTests.Lobby(context));
+                var started = await ValdariaOpenBoardTests.StartedOperations.By(new RewardSpinnerWinnerIfNeededAction(service));
 
                 Assert.Contains("getState", server.Received[0]);
                 Assert.Contains("rewardUser", server.Received[1]);
                 Assert.Equal("gift-1", service.State.GiftToken);
-                Assert.Equal(new[] { typeof(RewardSpinnerWinnerOperation) }, ((ValdariaOpenBoardTests.StartedOperations)(object)context).Started);
+                Assert.Equal(new[] { typeof(RewardSpinnerWinnerOperation) }, started);
             }
         }
     }

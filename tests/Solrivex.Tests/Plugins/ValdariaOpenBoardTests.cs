@@ -42,6 +42,14 @@ namespace Solrivex.Tests.Plugins
                 return typeof(Task).GetMethod(nameof(Task.FromResult)).MakeGenericMethod(operation)
                     .Invoke(null, new object[] { null });
             }
+
+            /// <summary>Runs a flow action in the lobby; answers the operations it started.</summary>
+            public static async Task<List<Type>> By(IFlowAction action)
+            {
+                var context = DispatchProxy.Create<IOperationContext, StartedOperations>();
+                await action.Execute(new Lobby(context));
+                return ((StartedOperations)(object)context).Started;
+            }
         }
 
         internal class Lobby : IExecutionEnvironment
@@ -61,12 +69,9 @@ namespace Solrivex.Tests.Plugins
                 new EmptyDevelopmentToolsSservice(), PluginServer.Requests(server));
             var manager = new ValdariaManager(new PluginProperties("features.valdaria.enabled"), api, watchers, watchers,
                 new NoFlows(), new ReadyBundles(), new AppPauseResumeAwareTimer(watchers, watchers));
-            var context = DispatchProxy.Create<IOperationContext, StartedOperations>();
+            var started = await StartedOperations.By(new OpenValdariaAction(manager, new FlowActionDescription("open_valdaria_action")));
 
-            await new OpenValdariaAction(manager, new FlowActionDescription("open_valdaria_action"))
-                .Execute(new Lobby(context));
-
-            return (((StartedOperations)(object)context).Started, server.Received, manager);
+            return (started, server.Received, manager);
         }
 
         [Fact]

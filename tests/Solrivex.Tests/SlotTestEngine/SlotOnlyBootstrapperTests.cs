@@ -118,6 +118,11 @@ namespace Solrivex.Tests.SlotSimulator
             using (activity.Game)
             {
                 Assert.True(bootstrapper.Initialized);
+                // One predefined service answers the slots' calls and their technical data.
+                var slots = bootstrapper.Scope.Resolve<ISlotsApiService>();
+                Assert.IsType<PredefinedSlotApiService>(slots);
+                Assert.Same(slots, bootstrapper.Scope.Resolve<IPredefinedSlotApiService>());
+                Assert.Same(slots, bootstrapper.Scope.Resolve<IPredefinedTechnicalData>());
                 // A machine's constructor (BaseSlotGame's) takes its own service container from here.
                 Assert.IsType<Solrivex.Machines.Slots.ServiceContainerProvider>(bootstrapper.Scope.Resolve<reelengine.pcl.DefaultGame.IServiceContainerProvider>());
                 var context = bootstrapper.Scope.Resolve<IOperationContext>(new PositionalParameter(0, HighRollerTooltipActionTests.Recorder<IViewContext>.Create(out _)));
@@ -147,13 +152,14 @@ namespace Solrivex.Tests.SlotSimulator
         }
 
         [Fact]
-        public void Game_9_is_answered_by_the_collapsing_variant()
+        public void Game_9_is_answered_by_the_collapsing_variant_and_the_run_ends_through_the_exit_manager_given()
         {
             using (var bootstrapper = NewBootstrapper(9))
             {
                 bootstrapper.Initialize(null);
 
                 Assert.IsType<PredefinedCollapsingSlotApiService>(bootstrapper.Scope.Resolve<ISlotsApiService>());
+                Assert.Same(_exit, bootstrapper.Scope.Resolve<ITestExitManager>());
             }
         }
 
