@@ -238,6 +238,10 @@ namespace Facebook.Android
                     await _callback.Completion.Task.ConfigureAwait(false);
                     MarkUserBithdayDeclined();
                 }
+                else
+                {
+                    throw;
+                }
             }
         }
 
@@ -549,7 +553,7 @@ namespace Facebook.Android
                 .SetRecipients(inviteTokens.ToList())
                 .Build();
             
-            var dialog = new ShareDialog(_activity);
+            var dialog = new GameRequestDialog(_activity);
             
             var inviteCallback = new InviteCallback();
             dialog.RegisterCallback(_callbackManager, inviteCallback);

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using Facebook.Common.Exceptions;
 using Android.OS;
@@ -14,8 +15,8 @@ using Object = Java.Lang.Object;
 namespace Facebook.Android
 {
     /// <summary>
-    /// Turns the share dialog's invite result into a task. Cancel and error complete it with
-    /// exceptions; OnSuccess as written never completes it.
+    /// Turns the game request dialog's invite result into a task. Cancel and error complete it
+    /// with exceptions; success completes it with the request id and its recipients.
     /// </summary>
     public class InviteCallback : Object, IFacebookCallback
     {
@@ -38,7 +39,8 @@ namespace Facebook.Android
 
         public void OnSuccess(Object p0)
         {
-            var type = p0.GetType();
+            var result = (GameRequestDialog.Result) p0;
+            Completion.TrySetResult(new InviteResult(result.RequestRecipients.ToList(), result.RequestId));
         }
 
         #endregion

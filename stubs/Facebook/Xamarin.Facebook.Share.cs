@@ -1,8 +1,8 @@
 // Plain stand-in for Facebook's Android SDK sharing (Xamarin.Facebook.Share.Model and
 // Xamarin.Facebook.Share.Widget), written from the callers in 001_FacebookAndroid. The builders
-// keep what they are given; no share screen can open, so CanShow answers false, and Show closes
-// at once: the activity gets a cancelled result, which reaches the dialog's registered callback's
-// OnCancel through the callback manager.
+// keep what they are given; no share or game request screen can open, so CanShow answers false,
+// and Show closes at once: the activity gets a cancelled result, which reaches the dialog's
+// registered callback's OnCancel through the callback manager.
 using System.Collections.Generic;
 using Android.App;
 
@@ -201,6 +201,33 @@ namespace Xamarin.Facebook.Share.Widget
 		public void Show(Java.Lang.Object content, Mode mode)
 		{
 			Show(content);
+		}
+	}
+
+	public class GameRequestDialog : Java.Lang.Object
+	{
+		readonly Activity _activity;
+
+		public GameRequestDialog(Activity activity)
+		{
+			_activity = activity;
+		}
+
+		public void RegisterCallback(ICallbackManager callbackManager, IFacebookCallback callback)
+		{
+			CallbackManagerFactory.Register(callbackManager, CallbackManagerFactory.GameRequestCode, callback);
+		}
+
+		public void Show(Java.Lang.Object content)
+		{
+			_activity.PerformActivityResult(CallbackManagerFactory.GameRequestCode, global::Android.App.Result.Canceled, null);
+		}
+
+		public sealed class Result : Java.Lang.Object
+		{
+			public string RequestId { get; }
+
+			public IList<string> RequestRecipients { get; } = new List<string>();
 		}
 	}
 }

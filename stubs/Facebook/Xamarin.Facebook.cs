@@ -113,6 +113,7 @@ namespace Xamarin.Facebook
 	{
 		internal const int LoginRequestCode = 0xFB00;
 		internal const int ShareRequestCode = 0xFB01;
+		internal const int GameRequestCode = 0xFB02;
 
 		public static ICallbackManager Create() => new CallbackManager();
 
