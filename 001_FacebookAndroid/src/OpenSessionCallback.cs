@@ -84,7 +84,7 @@ namespace Facebook.Android
 				else if (ex is FacebookAuthorizationException)
                     _taskCompletionSource.SetException(new FacebookUnauthorizedCallException(ex.Message));
                 else
-                    _taskCompletionSource.SetException(new FacebookException(ex));
+                    _taskCompletionSource.SetException(new global::Facebook.Common.Exceptions.FacebookException(ex));
                 // Unregistering after the first failure means no later state change reaches this
                 // callback. A second SetException on the already-completed task would throw.
                 session.RemoveCallback(this);
