@@ -85,7 +85,7 @@ namespace Solrivex.Common.Analytics.ClientEventsTracking
             lock (_settings)
             {
                 var result = new StringBuilder();
-                foreach (var param in _parameters)
+                foreach (var param in _parameters ?? new string[0])
                 {
                     if (_parametersMap.TryGetValue(param, out var tostr)) {
                         AppendToString(result, tostr(eventModel));
@@ -97,7 +97,7 @@ namespace Solrivex.Common.Analytics.ClientEventsTracking
 
                 // Each value is followed by a comma; the trailing one is swapped for the row
                 // separator. An empty scheme would leave nothing to remove.
-                result.Remove(result.Length - 1, 1); // removes last ','
+                if (result.Length > 0) result.Remove(result.Length - 1, 1); // removes last ','
                 result.Append(_separator);
 
                 return result.ToString();
