@@ -57,8 +57,8 @@ namespace Solrivex.Common.Analytics.ClientEventsTracking
 	    public async Task UploadEvents(Stream eventsStream)
 	    {
 	        try {
-	            // The retry wrappers loop without a limit or delay while the same exception keeps
-	            // coming back.
+	            // Each retry wrapper repeats the call once when its exception comes back, then lets
+	            // it through.
 	            await FuncEx.Do(FuncEx.Make<VoidType>(() => UploadEventsInternal(eventsStream))
 	                .Wrap(_exceptionHandler.NoInternet)
 	                .Wrap(RetryWhenException<NoInternetException>)
@@ -81,8 +81,8 @@ namespace Solrivex.Common.Analytics.ClientEventsTracking
 			catch (TException e)
 			{
                 Log.Warn($"Retrying {typeof(TException).Name}: {e.Message}", e);
-                // Retries by recursion, with no count or wait between attempts.
-                return await RetryWhenException<TException>(func).ConfigureAwait(false);
+                // Retries once; a second failure is passed to the caller.
+                return await func().ConfigureAwait(false);
 			}
 		}
 
