@@ -151,7 +151,7 @@ namespace Solrivex.Common.Analytics.ClientEventsTracking
 				try
 				{
 					// Each upload takes at most MaxContentSize; the loop repeats until the storage
-					// is empty.
+					// is empty or a send fails.
 					streamLength = Math.Min(_eventsStorage.Length, _settings.MaxContentSize);
 					if (streamLength > 0)
 					{
@@ -172,13 +172,15 @@ namespace Solrivex.Common.Analytics.ClientEventsTracking
                     Log.Error("Error during sending user events", e);
 					if (stream != null)
 					{
+						stream.Position = 0;
 						using (var reader = new StreamReader(stream.AsNotOwningStream()))
 						{
-							// On a send failure the batch goes back into storage. Because
-							// streamLength is still positive the loop tries again straight away.
+							// On a send failure the batch goes back into storage, and the loop
+							// stops: the next timed or size-triggered flush sends it again.
 							_eventsStorage.Write(reader.ReadToEnd());
 						}
 					}
+					break;
 				}
 				catch (Exception e)
 				{
