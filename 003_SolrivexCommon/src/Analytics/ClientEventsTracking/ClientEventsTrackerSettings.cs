@@ -28,7 +28,7 @@ namespace Solrivex.Common.Analytics.ClientEventsTracking
 			// The default flush size equals the per-upload cap, so a size-triggered flush fits in
 			// one request.
 			FlushSize = Get("eventLogging.bufferSize", MaxContentSize);
-			ServiceUrl = "https://client-events.example/uploadMultipartServlet";
+			ServiceUrl = GetUploadUrl("https://client-events.example/uploadMultipartServlet");
 			// Raised after every field is set, so listeners never see a half-updated state.
 			SettingsUpdated();
 		}
