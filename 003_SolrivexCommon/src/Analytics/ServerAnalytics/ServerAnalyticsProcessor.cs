@@ -97,7 +97,7 @@ namespace Solrivex.Common.Analytics.ServerAnalytics
 
         public void Flush()
         {
-            // ToList copies first, since GetAll returns the live collection that Clear empties.
+            // GetAll returns a copy taken under the storage's lock, so Clear does not empty it.
             var accumulated = _analyticsStorage.GetAll().ToList();
             _analyticsStorage.Clear();
             _tracker.TrackStatistics(accumulated);

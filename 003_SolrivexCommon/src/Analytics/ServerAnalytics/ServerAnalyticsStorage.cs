@@ -52,14 +52,13 @@ namespace Solrivex.Common.Analytics.ServerAnalytics
         }
 
         /// <summary>
-        /// Returns the live values view without a copy; enumerate it only after copying, as Flush
-        /// does.
+        /// Returns a copy of the values taken under the lock, safe to enumerate while Save runs.
         /// </summary>
         public IEnumerable<RequestStatistics> GetAll()
         {
             lock (_statisticses)
             {
-                return _statisticses.Values;
+                return new List<RequestStatistics>(_statisticses.Values);
             }
         }
 
