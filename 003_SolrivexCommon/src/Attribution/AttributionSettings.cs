@@ -84,11 +84,11 @@ namespace Solrivex.Common.Attribution
                     // The id is 32 uppercase hex characters with no dashes, created once and then
                     // read back on later calls.
                     var newID = Guid.NewGuid().ToString("N").ToUpper();
-                    file.WriteAllLines(new[] { newID });
+                    file.WriteContent(newID + Environment.NewLine);
                     return newID;
                 }
 
-                var id = file.ReadAll();
+                var id = file.ReadAll().Trim();
                 return id;
             }
             catch (Exception)
