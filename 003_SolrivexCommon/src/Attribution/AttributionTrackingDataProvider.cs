@@ -148,9 +148,9 @@ namespace Solrivex.Common.Attribution
         {
             lock (_settingsSection)
             {
-                // Reads from the history section with the prefixed key, defaulting to
+                // Reads from the frequency section with the provider key, defaulting to
                 // OncePerInstallation when absent.
-                var frequencyString = _settingsSection.GetSafe(AttributionTrackingConstants.ClientProperties.Frequency(providerName), TrackingFrequency.OncePerInstallation.GetDescription());
+                var frequencyString = _settingsSectionFrequency.GetSafe(providerName, TrackingFrequency.OncePerInstallation.GetDescription());
                 return TrackingFrequencyFromString(frequencyString);
             }
         }
