@@ -98,15 +98,13 @@ namespace Solrivex.Common.Controllers
 
         public async Task UpdateChildView(CompositeChildRegistration childRegistration)
         {
-            List<IController> childrenValues;
+            // Looks the child up by the registration's key, so a child stored under a base class or
+            // interface key is found whatever its runtime type.
+            IController controller;
             lock (_lock)
             {
-                childrenValues = _children.Values.ToList();
+                _children.TryGetValue(childRegistration.BaseChildType ?? childRegistration.ChildType, out controller);
             }
-            
-            // Matches on the runtime type of the stored child, so a child resolved as a subtype of
-            // the key type is not found here and the method returns without change.
-            var controller = childrenValues.FirstOrDefault(f => f.GetType() == (childRegistration.BaseChildType ?? childRegistration.ChildType));
             if (controller == null)
             {
                 return;
