@@ -152,11 +152,11 @@ namespace Solrivex.Common.Controllers
             }
 
             _bootstrapper.ComponentRegistry.TryGetRegistration(new TypedService(childType), out var registration);
-            if (registration != null)
+            if (registration != null && registration.Activator.LimitType != childType)
             {
                 var childControllerRootType = registration.Activator.LimitType;
-                // Recurses into the registered implementation type; a registration whose limit
-                // type is the same type would recurse without end.
+                // Recurses into the registered implementation type when it differs from the
+                // requested type.
                 TryGetViewType(childControllerRootType, out viewType);
             }
         }
