@@ -425,7 +425,11 @@ namespace Solrivex.Common.DownloadableResources
         private void OnDownloadStateChanged(DownloadStateChangedArgs state)
         {
             // Events for tasks this manager did not start are ignored.
-            var resDownload = _startedDownloads.FirstOrDefault(res => res.Task.Equals(state.Task));
+            BundleResourceDownload resDownload;
+            lock (_startedDownloads)
+            {
+                resDownload = _startedDownloads.FirstOrDefault(res => res.Task.Equals(state.Task));
+            }
             if (resDownload == null)
                 return;
             switch (state.State)
