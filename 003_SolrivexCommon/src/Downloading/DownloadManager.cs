@@ -230,7 +230,7 @@ namespace Solrivex.Common.Downloading
         {
             if(_disposed)
                 return;
-            _downloader.DisposeAsync().ConfigureAwait(false);
+            await _downloader.DisposeAsync().ConfigureAwait(false);
             _disposed = true;
         }
 
