@@ -40,10 +40,11 @@ namespace Solrivex.Common.Downloading
         {
             lock (_innerStorage)
             {
-                // Inserting at the front shifts every element down one slot; sifting down from the
-                // root then restores the heap order.
+                // Inserting at the front and sifting down every parent from the midpoint up to the
+                // root restores the heap order; among equal keys the newest stays on top.
                 _innerStorage.Insert(0, new KeyValuePair<TKey, TValue>(key, value));
-                Heapify(0);
+                for (int i = _innerStorage.Count / 2; i >= 0; i--)
+                    Heapify(i);
             }
         }
 
@@ -53,7 +54,8 @@ namespace Solrivex.Common.Downloading
             {
                 // Peek throws on an empty heap, so Pop does too.
                 var top = Peek();
-                _innerStorage.RemoveAt(0);
+                _innerStorage[0] = _innerStorage[_innerStorage.Count - 1];
+                _innerStorage.RemoveAt(_innerStorage.Count - 1);
                 Heapify(0);
                 return top;
             }
@@ -105,11 +107,14 @@ namespace Solrivex.Common.Downloading
                     if (_valueComparer.Equals(_innerStorage[i].Value, value))
                     {
                         // Walking backwards keeps the unvisited indices valid after each RemoveAt.
-                        // The heap order is not rebuilt here.
+                        // The heap order is rebuilt once the walk is done.
                         _innerStorage.RemoveAt(i);
                         removed = true;
                     }
                 }
+                if (removed)
+                    for (int i = _innerStorage.Count / 2; i >= 0; i--)
+                        Heapify(i);
                 return removed;
             }
         }
