@@ -86,6 +86,8 @@ namespace Solrivex.Common.Downloading.Icons
         {
             if (_isDisposed) { throw new ObjectDisposedException("ContentCache");}
 
+            lock (_contentCache)
+            {
             ReferencedContent value;
             if (!_contentCache.TryGetValue(contentPath, out value))
             {
@@ -114,17 +116,19 @@ namespace Solrivex.Common.Downloading.Icons
                     referencedContentToDelete.Content.Dispose();
                 });
             }
+            }
         }
 
         public IContentManager GetContentManager(string contentDir)
         {
             if (_isDisposed) { throw new ObjectDisposedException("ContentCache");}
 
+            lock (_contentCache)
+            {
             ReferencedContent referencedContent;
             var has = _contentCache.TryGetValue(contentDir, out referencedContent);
-            // The check and the add are not atomic. If two callers race, the loser's new manager
-            // is never added to the cache, yet that caller still gets it back with a count that
-            // release will never find.
+            // The check and the add run under the cache lock, so callers that race on the same
+            // key share one manager and one count.
             if (!has)
             {
                 var fileContentManager = new ContentManager(_game, new FileStorage(_localFileSystem.SubstituteVars(contentDir)));
@@ -142,12 +146,15 @@ namespace Solrivex.Common.Downloading.Icons
             referencedContent.AddRef();
 
             return referencedContent.Content;
+            }
         }
 
         public IContentManager GetContentManagerFromZip(string zipFile)
         {
             if (_isDisposed) { throw new ObjectDisposedException("ContentCache");}
 
+            lock (_contentCache)
+            {
             ReferencedContent referencedContent;
             var has = _contentCache.TryGetValue(zipFile, out referencedContent);
             if (!has)
@@ -169,6 +176,7 @@ namespace Solrivex.Common.Downloading.Icons
             referencedContent.AddRef();
 
             return referencedContent.Content;
+            }
         }
 
         public virtual void Dispose() {
