@@ -71,6 +71,7 @@ namespace Solrivex.Common.Downloading.Icons
             if (textureNode.TextureRenderer.Texture == null)
             {
                 textureNode.Dispose();
+                _contentCache.ReleaseContentManager(Path.GetDirectoryName(destination));
                 return null;
             }
             // The release is attached only after a successful load, so a failed load never hands
@@ -93,6 +94,7 @@ namespace Solrivex.Common.Downloading.Icons
                     .WithSubfeature(sceneName));
                 // Failures are tracked before throwing so analytics gets the URI and scene name
                 // even if the caller swallows the exception.
+                _contentCache.ReleaseContentManager(download.Destination);
                 throw new Exception("Error loading node from scene");
             }
             node.AddOwnerhip(new DisposeAction(() => _contentCache.ReleaseContentManager(download.Destination)));
@@ -118,6 +120,7 @@ namespace Solrivex.Common.Downloading.Icons
             var texture = LoadTexture(downloadTask);
             if (texture == null)
             {
+                _contentCache.ReleaseContentManager(Path.GetDirectoryName(downloadTask.Destination));
                 throw new Exception("Error loading popup image");
             }
             var node = _viewFactory.CreateView<TView>();
@@ -163,6 +166,7 @@ namespace Solrivex.Common.Downloading.Icons
                         .WithEventValue(typeof(TView).Name)
                         .WithFeatureId("error_loading_node")
                         .WithSubfeature(sceneName));
+                    _contentCache.ReleaseContentManager(download.Destination);
                     throw new Exception("Error loading popup scene");
                 }
                 node.AddOwnerhip(new DisposeAction(() => _contentCache.ReleaseContentManager(download.Destination)));
@@ -189,7 +193,6 @@ namespace Solrivex.Common.Downloading.Icons
                 parent?.RemoveChild(node, ComponentRemoveMode.Dispose);
                 (parent as IDisposable)?.Dispose();
                 node.Dispose();
-                _contentCache.ReleaseContentManager(download.Destination);
                 _analyticsService.TrackEvent(new FluentClientEvent("scene_load_error", download.Uri)
                     .WithEventValue(typeof(TView).Name)
                     .WithFeatureId("error_creating_view")

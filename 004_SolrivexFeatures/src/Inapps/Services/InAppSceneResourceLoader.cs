@@ -9,6 +9,7 @@ using Solrivex.Features.Common;
 using Solrivex.Features.Inapps.UI;
 using Solrivex.Network.Api.Inapp.Dto;
 using Pulse.Json;
+using Solrivex.Shared.Utils;
 
 namespace Solrivex.Features.Inapps.Services
 {
@@ -95,6 +96,7 @@ namespace Solrivex.Features.Inapps.Services
                 if (!zipStorage.StreamExists(DescriptionFileName)) return null;
             }
             var contentManager = _contentCache.GetContentManagerFromZip(task.Destination);
+            using (new DisposeAction(() => _contentCache.ReleaseContentManager(task.Destination)))
             using (var stream = contentManager.OpenStream(DescriptionFileName))
             {
                 if(stream == null) return null;
