@@ -243,12 +243,12 @@ namespace Solrivex.Common.Downloading.Icons
         /// Tries to get the texture by avatar url from the file system.
         /// </summary>
         /// <param name="avatarUrl">Image url</param>
-        /// <returns>Texture or null</returns>
+        /// <returns>A task of the texture, or a finished task of null when it is not ready</returns>
         public Task<Texture2D> FindIconByUrl(string avatarUrl)
         {
             var idToDownloadTask = GetReadyDownloadTasksByUrl();
             var download = idToDownloadTask.ContainsKey(avatarUrl) ? idToDownloadTask[avatarUrl] : null;
-            return download != null && IsIconReady(download) ? GetIcon(download) : null;
+            return download != null && IsIconReady(download) ? GetIcon(download) : Task.FromResult<Texture2D>(null);
         }
 
         /// <summary>

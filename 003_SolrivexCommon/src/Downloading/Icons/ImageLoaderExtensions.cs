@@ -20,7 +20,8 @@ namespace Solrivex.Common.Downloading.Icons
             var icon = imageLoader.FindIconByUrl(downloadTask.Uri);
             try
             {
-                if (icon != null)
+                // A finished task without a texture is a cache miss.
+                if (!icon.IsCompleted || icon.Result != null)
                 {
                     Log.Info("Found image in cache "+downloadTask);
                     return icon;
