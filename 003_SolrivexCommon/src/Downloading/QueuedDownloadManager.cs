@@ -7,7 +7,7 @@ namespace Solrivex.Common.Downloading
 {
     /// <summary>
     /// Runs one download at a time: the top of the priority heap is the only task the inner manager
-    /// keeps running, and any new start pauses it first.
+    /// keeps running, and a new start that takes its place pauses it first.
     /// </summary>
     public class QueuedDownloadManager : IQueuedDownloadManager, IDownloadManager
     {
@@ -30,15 +30,18 @@ namespace Solrivex.Common.Downloading
 
         public void StartDownload(IDownloadTask downloadTask, DownloadPriority priority)
         {
-            // Stop the current top before pushing, so a higher-priority task never runs alongside
-            // it.
-            PauseTopTask();
+            IDownloadTask topTask;
+            TryGetTopTask(out topTask);
 
             // Removing first means restarting a task replaces its old priority instead of queuing
             // it twice.
             RemoveDownload(downloadTask);
             _priorityStack.Push(priority, downloadTask);
-            _innerManager.StartDownload(downloadTask);
+            // The old top is stopped only when the new task takes its place, so a higher-priority
+            // task never runs alongside it and a top that stays is not stopped and restarted.
+            if (topTask != null && !_priorityStack.Peek().Value.Equals(topTask))
+                _innerManager.StopDownload(topTask);
+            ResumeTopTask();
         }
 
         public void StartDownload(IDownloadTask downloadTask)
@@ -117,6 +120,7 @@ namespace Solrivex.Common.Downloading
                 if (found.Count == 0)
                 {
                     // not managed download.
+                    DownloadStateChanged(downloadStateChangedArgs);
                     return;
                 }
 
