@@ -63,15 +63,18 @@ namespace Solrivex.Common.Downloading
             if (item != null)
             {
                 var time = GetDownloadTime(downloadTask);
-                DownloadCompleted(_taskModelDict[downloadTask], time);
+                DownloadCompleted(item, time);
             }
         }
 
         private TimeSpan GetDownloadTime(IDownloadTask downloadTask)
         {
             // A task never handed out by GetNextTask has no start stamp and reports zero time.
-            var timeSpan = _startTimestamps.ContainsKey(downloadTask) ? TimeSpan.FromMilliseconds(TrackEventUtil.GetTimeStamp() - _startTimestamps[downloadTask]) : TimeSpan.Zero;
-            return timeSpan;
+            lock (_syncLock)
+            {
+                var timeSpan = _startTimestamps.ContainsKey(downloadTask) ? TimeSpan.FromMilliseconds(TrackEventUtil.GetTimeStamp() - _startTimestamps[downloadTask]) : TimeSpan.Zero;
+                return timeSpan;
+            }
         }
 
         public void OnDownloadFailed(IDownloadTask downloadTask)
@@ -105,7 +108,10 @@ namespace Solrivex.Common.Downloading
             var task = idx < _downloads.Count ? _downloads[idx].Task : null;
             if (task != null)
             {
-                _startTimestamps[task] = TrackEventUtil.GetTimeStamp();
+                lock (_syncLock)
+                {
+                    _startTimestamps[task] = TrackEventUtil.GetTimeStamp();
+                }
             }
             return task;
         }
