@@ -52,7 +52,7 @@ namespace Solrivex.Common.Downloading
                     _taskCompletionSource.TrySetResult(VoidType.Value);
                 }
 
-            }, canceletionToken, TaskCreationOptions.DenyChildAttach | TaskCreationOptions.HideScheduler | TaskCreationOptions.LongRunning, TaskScheduler.Current);
+            }, CancellationToken.None, TaskCreationOptions.DenyChildAttach | TaskCreationOptions.HideScheduler | TaskCreationOptions.LongRunning, TaskScheduler.Current);
         }
 
         public Task CompletionTask
@@ -104,10 +104,16 @@ namespace Solrivex.Common.Downloading
 
             public void Execute()
             {
-                _callback(_state);
-                if (_reset != null)
+                try
                 {
-                    _reset.Set();
+                    _callback(_state);
+                }
+                finally
+                {
+                    if (_reset != null)
+                    {
+                        _reset.Set();
+                    }
                 }
             }
         }
@@ -220,7 +226,7 @@ namespace Solrivex.Common.Downloading
                 using (var reset = new ManualResetEventSlim())
                 {
                     Enqueue(new WorkItem(d, state, reset));
-                    _sync.Release(QueueLength());
+                    _sync.Release(Math.Max(1, QueueLength()));
                     // Blocks the caller until the worker runs the item and sets the event, so the
                     // event is disposed only after it has fired.
                     reset.Wait();
