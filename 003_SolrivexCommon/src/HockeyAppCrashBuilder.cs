@@ -40,7 +40,7 @@ namespace Solrivex.Common {
             var chunks = SolrivexLogManager.GetLastLogs(_fileSystem, 1);
             var result = chunks.Length == 0
                 ? null 
-                : chunks[0].Skip(System.Math.Min(MaxLogSize, chunks.Length - MaxLogSize))
+                : chunks[0].Skip(System.Math.Max(0, chunks[0].Length - MaxLogSize))
                         .ToArray();
             
             return result;

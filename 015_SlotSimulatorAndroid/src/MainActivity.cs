@@ -240,9 +240,9 @@ namespace SlotSimulator.Android
 
             var b = SolrivexLogManager.GetLastLogs(_localFileSystem, 1)[0];
             // 20,480,000 bytes. A 30,000,000-byte log skips 9,520,000 and keeps the last
-            // 20,480,000. A shorter log gives a negative count, so nothing is skipped.
+            // 20,480,000. A shorter log skips nothing.
             var maxBlockSize = 1024 * 20 * 1000;
-            b = b.Skip(System.Math.Min(maxBlockSize, b.Length - maxBlockSize)).ToArray();
+            b = b.Skip(System.Math.Max(0, b.Length - maxBlockSize)).ToArray();
 
             var newByteArray = GetBytes("All spins successfully ends");
             var c = b.Concat(newByteArray).ToArray();
