@@ -29,7 +29,7 @@ namespace Solrivex.Common.Payments.PriceFormatting {
 
         public static Task Prepare(this IPriceFormatter priceFormatter, List<PaymentOptionDTO> paymentOptions, bool isSubscription = false) {
             return priceFormatter.Prepare(
-                paymentOptions.Select(option => (PaymentOptionBase) option).ToList(),
+                paymentOptions?.Select(option => (PaymentOptionBase) option).ToList(),
                 isSubscription);
         }
 
