@@ -150,6 +150,11 @@ namespace Solrivex.Common.Scroll
         /// </summary>
         private void CalcTargetPage()
         {
+            if (PageStarts.Count == 0)
+            {
+                _targetPage = -1;
+                return;
+            }
             float endOfDecelerationPos = CalcExpectedEndOfDeceleration();
             int bestPage = 0;
             float minDistance = int.MaxValue;            
