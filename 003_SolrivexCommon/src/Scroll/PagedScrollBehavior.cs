@@ -181,6 +181,8 @@ namespace Solrivex.Common.Scroll {
         /// means ties go to the lower index.
         /// </summary>
         private void CalcTargetPage() {
+            if (PageStarts.Count == 0)
+                return;
             var endPos = CalcExpectedEndOfDeceleration();
 
             var bestPage = 0;
