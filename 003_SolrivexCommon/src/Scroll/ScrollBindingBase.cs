@@ -45,7 +45,10 @@ namespace Solrivex.Common.Scroll
                 {
                     if (_preparedView != null && _preparedView.IsCompleted)
                     {
-                        result = _preparedView.Result;
+                        if (_preparedView.Status == TaskStatus.RanToCompletion)
+                        {
+                            result = _preparedView.Result;
+                        }
                         _preparedView = null;
                     }
                     // A new background build starts only when none is pending, so at most one runs
