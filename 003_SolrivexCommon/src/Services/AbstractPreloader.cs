@@ -21,7 +21,7 @@ namespace Solrivex.Common.Services
         private float _time;
         /// <summary>
         /// Initial guess for the duration of one step, in the same time units the frame pulse adds
-        /// to _time. Step replaces it.
+        /// to _time. Step replaces it once time has passed.
         /// </summary>
         private float _timePerStep = 1000;
 
@@ -105,7 +105,8 @@ namespace Solrivex.Common.Services
             Progress = target;
             // Average time per step so far, doubled. For example, 3 steps after 600 time units
             // gives 600*2/3 = 400 per step.
-            _timePerStep = (_time - _startTime) * 2/_currentStep;
+            if (_time > _startTime)
+                _timePerStep = (_time - _startTime) * 2/_currentStep;
             _prevStepTime = _time;
         }
 
