@@ -476,11 +476,11 @@ namespace Solrivex.Common.Services
             try
             {
                 //target to make first call be authorization, or locked at Semaphore if there is at least one authorize call for now
-                Interlocked.Increment(ref threadsCounter);
+                var callersInFlight = Interlocked.Increment(ref threadsCounter);
                 // Only the caller that moves the counter from 0 to 1 runs the sign-in; any caller
                 // arriving while that is in flight waits on the semaphore and then returns the
                 // stored result instead of signing in again.
-                if (threadsCounter == 1)
+                if (callersInFlight == 1)
                 {
                     await _semaphoreSlim.WaitAsync().ConfigureAwait(false);
                     BaseApiService.AuthorizationCounter++;
