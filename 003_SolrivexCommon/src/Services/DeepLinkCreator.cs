@@ -147,13 +147,23 @@ namespace Solrivex.Common.Services
                 .Replace("$(ios_nativelink)", _useIOSNativeLink ? "true" : "false");
         }
 
+        private static string EscapeJson(string value)
+        {
+            if (value == null)
+            {
+                return null;
+            }
+            string quoted = JsonConvert.ToString(value);
+            return quoted.Substring(1, quoted.Length - 2);
+        }
+
         public async Task<string> CreateForInvite(string image, string title, string description, string trackerId)
         {
             // If any one of image, title or description is null, all three are dropped and the
             // template without preview fields is used.
             string data = (image == null || title == null || description == null)
                 ? string.Format(InviteFormatSimple, FbConstants.AppId, FbConstants.AppNamespace, trackerId, _userInfoHolder.User.UserId)
-                : string.Format(InviteFormatOg, FbConstants.AppId, FbConstants.AppNamespace, trackerId, _userInfoHolder.User.UserId, image, title, description);
+                : string.Format(InviteFormatOg, FbConstants.AppId, FbConstants.AppNamespace, trackerId, _userInfoHolder.User.UserId, image, EscapeJson(title), EscapeJson(description));
 
             // Channel and campaign are passed along, but CreateDeepLink never adds them to its
             // request.
@@ -178,8 +188,8 @@ namespace Solrivex.Common.Services
                                         _userInfoHolder.User.UserId, 
                                         FbConstants.AppId,
                                         picture,
-                                        title,
-                                        description);
+                                        EscapeJson(title),
+                                        EscapeJson(description));
 
             // Returns an empty string when the link service gives no URL.
             return await CreateDeepLink(data, 1, DeepLinkProcessor.FacebookAffiliate, DeepLinkProcessor.SocialGiftCampaign + "_" + sharingType).ConfigureAwait(false);
@@ -200,8 +210,8 @@ namespace Solrivex.Common.Services
                                         _userInfoHolder.User.UserId,
                                         FbConstants.AppId,
                                         picture,
-                                        title,
-                                        description);
+                                        EscapeJson(title),
+                                        EscapeJson(description));
             string url = await CreateDeepLink(data, 1, DeepLinkProcessor.FacebookAffiliate,
                 DeepLinkProcessor.SocialGiftCampaign + "_" + sharingType).ConfigureAwait(false);
             // The parameters are fetched for the URL just created; an empty URL still makes a
