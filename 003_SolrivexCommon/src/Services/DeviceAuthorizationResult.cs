@@ -55,9 +55,9 @@ namespace Solrivex.Common.Services
                 };
             }
 
-            // Reached also when info is null, in which case reading info.NewUser throws.
-            return new DeviceAuthorizationResult(info, false, null, null, null, new UserAmbiguity(info.NewUser, info.PreviousUser), info.ClientConfigProperties)
-                   {AuthorizationType = info.AuthorizationType, IsLeightWeight = true};
+            // Reached also when info is null, in which case no user ambiguity is reported.
+            return new DeviceAuthorizationResult(info, false, null, null, null, info == null ? null : new UserAmbiguity(info.NewUser, info.PreviousUser), info?.ClientConfigProperties)
+                   {AuthorizationType = info?.AuthorizationType, IsLeightWeight = true};
         }
         
         public List<PolicyContentStateDTO> ContentStates { get; set; }
@@ -75,8 +75,8 @@ namespace Solrivex.Common.Services
                 {AuthorizationType = info.AuthorizationType, PatchInfo = response.SlotGameLobbyConfig};
             }
 
-            return new DeviceAuthorizationResult(info, false, null, null, null, new UserAmbiguity(info.NewUser, info.PreviousUser), info.ClientConfigProperties)
-            {AuthorizationType = info.AuthorizationType};
+            return new DeviceAuthorizationResult(info, false, null, null, null, info == null ? null : new UserAmbiguity(info.NewUser, info.PreviousUser), info?.ClientConfigProperties)
+            {AuthorizationType = info?.AuthorizationType};
         }
 
         public AuthorizationInfoDTO Info { get; private set; }
