@@ -158,8 +158,8 @@ namespace Solrivex.Common.Services
         }
 
         /// <summary>
-        /// Writes Downloaded to the history before checking the archive. So a broken zip is
-        /// announced as Broken while the stored state stays Downloaded.
+        /// Writes Downloaded to the history before checking the archive. A broken zip is
+        /// announced as Broken and the stored state is set to Broken.
         /// </summary>
         private void MachineDownloaded(Machine machine, IDownloadTask task)
         {
@@ -170,6 +170,7 @@ namespace Solrivex.Common.Services
             _downloadManager.RemoveDownload(task);
             if (!ChekMachinePack(machine))
             {
+                _downloadHistory.Put(task.Id, task, MachineState.Broken, machine.AssetsVersion);
                 MachineStatusChange(machine, new MachineStatus(MachineState.Broken));
                 _analytics.TrackEvent(new MachineDownloadActionEvent(MachineDownloadActionValue.Fail, machine.Id, machine.Title).WithErrorMessage("broken zip"));
                 Log.Warn("Machine {0} is Downloaded with broken zip", task);
