@@ -114,7 +114,7 @@ namespace Solrivex.Common.Services
         {
             var auth = _authorizationHolder.GetAutorizationResult();
             // A missing authorization or property list yields the default instead of throwing.
-            if (auth?.Info.ClientProperties == null)
+            if (auth?.Info?.ClientProperties == null)
             {
                 return def;
             }
