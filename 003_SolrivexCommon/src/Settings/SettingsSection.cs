@@ -177,8 +177,14 @@ namespace Solrivex.Common.Settings
             public void Dispose()
             {
                 // Writes even when nothing changed; the lock is released only after the write.
-                _file.WriteAllLines(ToLines(_settingsDict));
-                _lock.Dispose();
+                try
+                {
+                    _file.WriteAllLines(ToLines(_settingsDict));
+                }
+                finally
+                {
+                    _lock.Dispose();
+                }
             }
         }
 
