@@ -157,13 +157,22 @@ namespace Solrivex.Common.TaskQueue
                     .ContinueWith(async last =>
                     {
                         // there was a task existing so lets perform the new task
-                        await execute();
-                        // If execute throws, this line is skipped and the completion source is
-                        // never set, so the returned task and anything chained after it never
-                        // complete.
-                        taskSource.TrySetResult(null);
+                        try
+                        {
+                            if (!cancelationToken.IsCancellationRequested)
+                            {
+                                await execute();
+                            }
+                            // If execute throws, the completion source is faulted instead, so the
+                            // returned task and anything chained after it still complete.
+                            taskSource.TrySetResult(null);
+                        }
+                        catch (Exception ex)
+                        {
+                            taskSource.TrySetException(ex);
+                        }
                     },
-                    cancelationToken,
+                    CancellationToken.None,
                     TaskContinuationOptions.None,
                     onUiThread ? _threadEnvironment.TaskScheduler : TaskScheduler.Default);
                 // Indexer rather than Add because the key may already exist; the newest task
@@ -195,9 +204,16 @@ namespace Solrivex.Common.TaskQueue
                     .ContinueWith(async last =>
                     {
                         // there was a task existing so lets perform the new task
-                        taskSource.TrySetResult(await execute());
+                        try
+                        {
+                            taskSource.TrySetResult(cancelationToken.IsCancellationRequested ? default(T) : await execute());
+                        }
+                        catch (Exception ex)
+                        {
+                            taskSource.TrySetException(ex);
+                        }
                     },
-                    cancelationToken,
+                    CancellationToken.None,
                     TaskContinuationOptions.None,
                     onUiThread ? _threadEnvironment.TaskScheduler : TaskScheduler.Default);
                 _tasks[taskType] = task;
