@@ -49,12 +49,12 @@ namespace Solrivex.Common.Util
         }
 
         /// <summary>
-        /// Intersect removes duplicates, so lists containing repeated items never match even when
-        /// both are identical.
+        /// Compares how often each item occurs, so repeated items must appear equally often in
+        /// both collections.
         /// </summary>
         public static bool CollectionsEquivalent<T>(ICollection<T> first, ICollection<T> second)
         {
-            return first.Count == second.Count && first.Count == first.Intersect(second).Count();
+            return first.Count == second.Count && first.GroupBy(x => x).All(g => second.Count(y => EqualityComparer<T>.Default.Equals(y, g.Key)) == g.Count());
         }
     }
 }
