@@ -1042,8 +1042,8 @@ namespace Solrivex.Common.Util
         }
         
         /// <summary>
-        /// Multiplies the divisor by 1000 until fewer than maxDigits integer digits remain, with a
-        /// floor of 3. With 3 digits, 1,234,567 -&gt; divisor 1M -&gt; "1.2M".
+        /// Multiplies the divisor by 1000 until fewer than maxDigits integer digits remain or it
+        /// reaches 1Q, with a floor of 3. With 3 digits, 1,234,567 -&gt; divisor 1M -&gt; "1.2M".
         /// </summary>
         public static string FormatCoinsWithMaxDigits(double val, int maxDigits = 3, bool roundUp = false)
         {
@@ -1053,7 +1053,7 @@ namespace Solrivex.Common.Util
             double divider = _1K;
             double roundedTargetValue = 1;
 
-            while (val/roundedTargetValue >= maximalValue)
+            while (val/roundedTargetValue >= maximalValue && roundedTargetValue < _1Q)
             {
                 roundedTargetValue *= divider;
             }
