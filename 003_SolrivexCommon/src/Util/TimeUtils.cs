@@ -147,9 +147,8 @@ namespace Solrivex.Common.Util
         public static string FormatTimerTextAdvanced4(TimeSpan timeToEnd)
         {
             string timeText = "";
-            // Checks the Hours component, so 25 hours with zero hour component falls to the
-            // minutes branch.
-            if (timeToEnd.Hours >= 1)
+            // Checks total hours, so spans above a day still show all hours and minutes.
+            if (timeToEnd.TotalHours >= 1)
             {
                 timeText = string.Format("{0:D2}H:{1:D2}M", (int)timeToEnd.TotalHours, timeToEnd.Minutes);
             }
