@@ -105,9 +105,8 @@ namespace Solrivex.Common.View
 
 		public Node CreateRootSceneByViewType<TView>(string sceneName = null, bool useRootContentManager = false) where TView : Node
 		{
-			// Only the view type is passed on, so sceneName and useRootContentManager given here
-			// have no effect.
-			return CreateRootScene(GetViewInfo<TView>(), typeof(TView));
+			// The view type, sceneName and useRootContentManager are all passed on.
+			return CreateRootScene(GetViewInfo<TView>(), typeof(TView), sceneName, useRootContentManager);
 		}
 
 		public Node CreateRootScene(ViewInfo viewInfo, Type viewType = null, string sceneName = null, bool useRootContentManager = false)
@@ -139,9 +138,9 @@ namespace Solrivex.Common.View
 			Node node = null;
 			if (_orientationConfiguration.IsPortrait)
 			{
-				// In portrait the "_vertical" variant is tried first. With an explicit sceneName,
-				// the name is passed without the extension, unlike the other loads.
-				node = contentManager.Load<Node>(sceneName ?? viewInfo.BaseSceneName + "_vertical" + ".scene");
+				// In portrait the "_vertical" variant is tried first, of the explicit sceneName when
+				// one is given, else of the base scene.
+				node = contentManager.Load<Node>((sceneName ?? viewInfo.BaseSceneName) + "_vertical" + ".scene");
 			}
 			if (node == null)
 			{
