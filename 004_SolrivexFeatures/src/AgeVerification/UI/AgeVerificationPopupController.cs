@@ -126,11 +126,14 @@ namespace Solrivex.Features.AgeVerification.UI
                         // Set in memory before the save so the timer shown right after has its end
                         // even if the stored copy is read later.
                         _cooldownEnd = failedTime.AddMinutes(Cooldown);
-                        // ConfigureAwait(false) means the following view updates may run off the
-                        // game context.
+                        // The save uses ConfigureAwait(false), so the view updates after it are
+                        // marshalled to the game context.
                         await _storedProperties.SaveProperty("ageVerification.failedVerificationTime", failedTime.ToTimestamp().ToString(), BelongsTo.User).ConfigureAwait(false);
-                        View.Age.Text = "";
-                        View.Popups_again_timer_Sync(false);
+                        ContextMarshaller.Marshal(View.Game, () =>
+                        {
+                            View.Age.Text = "";
+                            View.Popups_again_timer_Sync(false);
+                        });
                         _analyticsService.TrackEvent(new FluentClientEvent(AgeVerificationType, VerificationName).WithEventValue("failed_cooldown"));
                     }                        
                     else
