@@ -72,7 +72,7 @@ namespace Solrivex.Features.Avatars
                 var icon = _avatarsResourceLoader.TryCreateCustomAvatar(avatarIdParsed.Value);
                 avatarScene = CreateCustomAvatar(icon);
             }
-            else if (string.IsNullOrEmpty(socialId) || (_userInfoHolder.User.SocialId == socialId && _authorizationHolder.IsStandAlone))
+            else if (string.IsNullOrEmpty(socialId) || (_userInfoHolder.User?.SocialId == socialId && _authorizationHolder.IsStandAlone))
             {
                 avatarScene = CreateStandaloneAvatar(userId);
             }
