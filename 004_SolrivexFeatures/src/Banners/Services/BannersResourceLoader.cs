@@ -231,7 +231,7 @@ namespace Solrivex.Features.Banners.Services
 
         /// <summary>
         /// Waits for the main scene, then polls every 100 ms until a sub-banner finishes. It gives
-        /// up with null once no sub-banner download is still running.
+        /// up with null once no sub-banner download is still running and none has finished.
         /// </summary>
         public async Task<BannerView> DownloadAndCreatePopupView(AdsBannerDTO popupInfo)
         {
@@ -260,7 +260,7 @@ namespace Solrivex.Features.Banners.Services
                 await Task.Delay(100).ConfigureAwait(false);
             }
             while (downloadTasks.Any(t => _downloadHelper.IsRunning(t)));
-            return null;
+            return downloadTasks.Any(t => _downloadHelper.IsLoaded(t)) ? CreatePopupView(popupInfo) : null;
         }
 
         private List<IDownloadTask> GetSubBannersTasks(AdsBannerDTO popupInfo)
