@@ -71,12 +71,12 @@ namespace Solrivex.Features.Bonus
 
             // Both selected and unselected buttons get icons, so prizes the player missed show
             // their game too.
-            for (int i = 0; i < response.ServerResponse.Result.SelectedButtons.Count; i++)
+            for (int i = 0; i < (response.ServerResponse.Result.SelectedButtons?.Count ?? 0); i++)
             {
                 TryAddMachineIcon(bonusNode, response.ServerResponse.Result.SelectedButtons[i]);
             }
 
-            for (int i = 0; i < response.ServerResponse.Result.NotSelectedButtons.Count; i++)
+            for (int i = 0; i < (response.ServerResponse.Result.NotSelectedButtons?.Count ?? 0); i++)
             {
                 TryAddMachineIcon(bonusNode, response.ServerResponse.Result.NotSelectedButtons[i]);
             }
@@ -92,7 +92,7 @@ namespace Solrivex.Features.Bonus
 
             // The machine id comes from the button's "machine_id" parameter; a missing or empty
             // value skips the icon.
-            MapEntryStringValue machine = button.Params.FirstOrDefault(e => e.Key == "machine_id");
+            MapEntryStringValue machine = button.Params?.FirstOrDefault(e => e.Key == "machine_id");
             if (machine == null || string.IsNullOrEmpty(machine.Value))
                 return;
 
