@@ -244,12 +244,8 @@ namespace Solrivex.Features.Bonus
 
             await OnBonusFinished();
 
-            // This task is created but never started here, so it only finishes if the receiver
-            // starts it.
-            Operation.Complete(new Task<IExternalBonusResponse>(() =>
-            {
-                return null;
-            }));
+            // The operation completes with an already finished task that yields null.
+            Operation.Complete(Task.FromResult<IExternalBonusResponse>(null));
         }
 
         /// <summary>
