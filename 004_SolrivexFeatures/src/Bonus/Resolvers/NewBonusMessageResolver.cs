@@ -140,10 +140,12 @@ namespace Solrivex.Features.Bonus.Resolvers
 
                 if(!_skipLastRound)
                 {
-                    // A server round number is compared with a configured count. Example: with 4
-                    // rounds, a current round 3 goes to index -1 and any other round steps forward
-                    // to 3.
-                    if (bonusResponse.currentRound.roundNumber != _configuration.Rounds.Count - 1)
+                    // The current round's configured index (from ServerIndexes, else the server
+                    // number) is compared with the last index. Example: with 4 rounds, a current
+                    // round at index 3 goes to index -1 and any other round steps forward to 3.
+                    var currentRoundConfiguration = _configuration.Rounds.FirstOrDefault(x => x.ServerIndexes.Contains(bonusResponse.currentRound.roundNumber));
+                    int currentRoundIndex = currentRoundConfiguration != null ? _configuration.Rounds.IndexOf(currentRoundConfiguration) : bonusResponse.currentRound.roundNumber;
+                    if (currentRoundIndex != _configuration.Rounds.Count - 1)
                         messages.Add(new ChangeRoundMessage(ChangeRoundType.Specific, _configuration.Rounds.Count - 1) { CurrentRoundProperties = finishProperties, NextRoundProperties = finishBonusProperties });
                     else
                         messages.Add(new ChangeRoundMessage(ChangeRoundType.Next, -1) { CurrentRoundProperties = finishProperties, NextRoundProperties = finishBonusProperties });
