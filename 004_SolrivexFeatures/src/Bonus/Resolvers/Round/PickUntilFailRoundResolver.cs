@@ -79,12 +79,12 @@ namespace Solrivex.Features.Bonus.Resolvers.Round
 			result.Add("notSelectedLoseIndexes", notSelectedLoseIndexes);
 
 			var selectedButtonStates = bonusRound.selectedButtons != null
-				? bonusRound.selectedButtons.Select(selectedButton => selectedButton.type == "F" ? "lose" : "win").ToList()
+				? bonusRound.selectedButtons.Select(selectedButton => FailButtonTypes.Contains(selectedButton.type) ? "lose" : "win").ToList()
 				: new List<string>();
 			result.Add(SelectedButtonsStateKey, selectedButtonStates);
 
 			var notSelectedButtonStates = bonusRound.notSelectedButtons != null
-				? bonusRound.notSelectedButtons.Select(notSelectedButton => notSelectedButton.type == "F" ? "lose" : "win").ToList()
+				? bonusRound.notSelectedButtons.Select(notSelectedButton => FailButtonTypes.Contains(notSelectedButton.type) ? "lose" : "win").ToList()
 				: new List<string>();
 			result.Add(NotSelectedButtonsStateKey, notSelectedButtonStates);
 

@@ -82,15 +82,14 @@ namespace Solrivex.Machines.Bonus.Resolvers.Round
             properties.Add("notSelectedWinIndexes", notSelectedWinIndexes);
             properties.Add("notSelectedLoseIndexes", notSelectedLoseIndexes);
 
-            // Only type "F" gives "lose" here; FC and END show as "win" even though they count as
-            // fails above. The lists follow the button order of the round.
+            // Fail types give "lose", as above. The lists follow the button order of the round.
             var selectedButtonStates = bonusRound.selectedButtons != null
-                ? bonusRound.selectedButtons.Select(selectedButton => selectedButton.type == "F" ? "lose" : "win").ToList()
+                ? bonusRound.selectedButtons.Select(selectedButton => FailButtonTypes.Contains(selectedButton.type) ? "lose" : "win").ToList()
                 : new List<string>();
             properties.Add(SelectedButtonsStateKey, selectedButtonStates);
 
             var notSelectedButtonStates = bonusRound.notSelectedButtons != null
-                ? bonusRound.notSelectedButtons.Select(notSelectedButton => notSelectedButton.type == "F" ? "lose" : "win").ToList()
+                ? bonusRound.notSelectedButtons.Select(notSelectedButton => FailButtonTypes.Contains(notSelectedButton.type) ? "lose" : "win").ToList()
                 : new List<string>();
             properties.Add(NotSelectedButtonsStateKey, notSelectedButtonStates);
 
