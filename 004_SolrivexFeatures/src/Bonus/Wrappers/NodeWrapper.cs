@@ -70,9 +70,12 @@ namespace Solrivex.Features.Bonus.Wrappers
             remove
             {
                 _touchEventListeners -= value;
-                // Removing any one listener detaches the node handler, so the listeners that
-                // remain receive no more touches until another is added.
-                Source.TouchEvent -= OnTouchEvent;
+                // The node handler is detached only once no listener remains besides the
+                // initial no-op.
+                if (_touchEventListeners.GetInvocationList().Length == 1)
+                {
+                    Source.TouchEvent -= OnTouchEvent;
+                }
             }
         }
 
@@ -90,9 +93,9 @@ namespace Solrivex.Features.Bonus.Wrappers
         /// <inheritdoc />
         public void AddChild(IResourceEntity child)
         {
-            // The log line reads Source.Parent.Id, so this throws if the wrapped node has no
+            // The log line reads the parent's Id, which is empty when the wrapped node has no
             // parent.
-            MiniGameEngineTestLogger.AddTestLog($"MGE: Node Wrapper, add scene {child.Id} to parent {Source.Parent.Id}");
+            MiniGameEngineTestLogger.AddTestLog($"MGE: Node Wrapper, add scene {child.Id} to parent {Source.Parent?.Id}");
             Source.AddChild(((NodeWrapper)child).Source);
         }
 
@@ -111,9 +114,9 @@ namespace Solrivex.Features.Bonus.Wrappers
         /// <inheritdoc />
         public void RemoveChild(IResourceEntity child, ComponentRemoveMode mode)
         {
-            // This also throws when the wrapped node has no parent, because the log reads the
-            // parent's Id.
-            MiniGameEngineTestLogger.AddTestLog($"MGE: Node Wrapper, remove scene {child.Id} to parent {Source.Parent.Id} mode {mode}");
+            // The log reads the parent's Id, which is empty when the wrapped node has no
+            // parent.
+            MiniGameEngineTestLogger.AddTestLog($"MGE: Node Wrapper, remove scene {child.Id} to parent {Source.Parent?.Id} mode {mode}");
             Source.RemoveChild(((NodeWrapper)child).Source, mode);
         }
 
