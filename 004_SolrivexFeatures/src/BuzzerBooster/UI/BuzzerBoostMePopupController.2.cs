@@ -147,7 +147,7 @@ namespace Solrivex.Features.BuzzerBooster.UI
 			_clientEvents.BoostMePopup(BuzzerBoostMePopupEventValue.Boost);
 			
 			// send request
-			BuzzerBoosterCollectResultResponse collectResult = await _buzzerBoosterService.ActivateBooster().ConfigureAwait(false);
+			BuzzerBoosterCollectResultResponse collectResult = await _buzzerBoosterService.ActivateBooster();
 			// A null response or null updated user counts as failure and cancels.
 			if (collectResult?.UpdatedUser == null)
 			{
@@ -155,7 +155,7 @@ namespace Solrivex.Features.BuzzerBooster.UI
 				return;
 			}
 
-			await _userInfoHolder.UpdateUserInfoSafe(collectResult.UpdatedUser.User).ConfigureAwait(false);
+			await _userInfoHolder.UpdateUserInfoSafe(collectResult.UpdatedUser.User);
 
 			_balanceUpdater.ResumeUpdateWithCoin(View.BuyBtn.GetNodeCenter(), CoinType.Spiral);
 
