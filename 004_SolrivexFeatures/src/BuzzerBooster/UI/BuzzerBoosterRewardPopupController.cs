@@ -49,8 +49,8 @@ namespace Solrivex.Features.BuzzerBooster.UI
 		}
 
 		/// <summary>
-		/// Async void: exceptions from the user info refresh are not observed by the caller, and
-		/// Modes_show runs only after that refresh finishes.
+		/// Async void: a failed user info refresh is caught here, and Modes_show runs only after
+		/// that refresh finishes.
 		/// </summary>
 		protected override async void OnInitialize()
 		{
@@ -75,11 +75,18 @@ namespace Solrivex.Features.BuzzerBooster.UI
 			// A null balance delta is shown as 0.
 			View.WinTxt.Text = NumberFormatter.Format(Operation.CollectResult.UpdatedUser.BalanceDelta ?? 0);
 
-			var res = await _lobbyService.GetUserInfo().ConfigureAwait(false);
-			// A null response leaves the held user info unchanged.
-			if (res != null)
+			try
 			{
-				await _userInfoHolder.UpdateUserInfo(res).ConfigureAwait(false);
+				var res = await _lobbyService.GetUserInfo().ConfigureAwait(false);
+				// A null response leaves the held user info unchanged.
+				if (res != null)
+				{
+					await _userInfoHolder.UpdateUserInfo(res).ConfigureAwait(false);
+				}
+			}
+			catch (Exception)
+			{
+				// A failed refresh keeps the held user info; the popup is still shown.
 			}
 
 			View.Modes_show();
