@@ -53,8 +53,8 @@ namespace Solrivex.Features.Challenges.Network
 
         public Task<ChallengeConfigResponse> GetChallengeConfig(bool startNew)
         {
-            // The startNew argument is not sent: AutoStartChallenge is always true.
-            return _challengeApi.GetChallengeConfig(new ChallengeConfigRequest { Session = _sessionHolder.SessionToken, AutoStartChallenge = true });
+            // The startNew argument is sent as AutoStartChallenge.
+            return _challengeApi.GetChallengeConfig(new ChallengeConfigRequest { Session = _sessionHolder.SessionToken, AutoStartChallenge = startNew });
         }
 
         /// <summary>
