@@ -285,7 +285,7 @@ namespace Solrivex.Features.Challenges.Services {
         {
             // Refresh only when the level actually changes; a level change can unlock the feature
             // (challenges.minLevel) or change the server's challenge.
-            if (Enabled && _userInfoHolder.User.Level != _lastLevel)
+            if (Enabled && _userInfoHolder.User != null && _userInfoHolder.User.Level != _lastLevel)
             {
                 _lastLevel = _userInfoHolder.User.Level;
                 try

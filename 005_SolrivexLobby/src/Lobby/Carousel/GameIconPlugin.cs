@@ -54,12 +54,11 @@ namespace Solrivex.Lobby.Lobby.Carousel
             UpdateNeeded(null);
         }
         /// <summary>
-        /// Reads User without a null check, so this assumes the user is set whenever UserChanged
-        /// fires.
+        /// Does nothing while no user is loaded.
         /// </summary>
         private void OnUserChanged()
         {
-            if (_userInfoHolder.User.Level != _lastLevel)
+            if (_userInfoHolder.User != null && _userInfoHolder.User.Level != _lastLevel)
             {
                 _lastLevel = _userInfoHolder.User.Level;      
                 UpdateNeeded(null);
