@@ -36,7 +36,7 @@ namespace Solrivex.Features.Challenges.Services
 				// The old entries are always cleared; a null challenge or null Info leaves the
 				// dictionary empty.
 				DisplayedTasks.Clear();
-				if (challenge != null && challenge.Info != null && challenge.Tasks != null)
+				if (challenge != null && challenge.Info != null && challenge.Info.Tasks != null)
 				{
 					foreach (var task in challenge.Info.Tasks)
 					{
