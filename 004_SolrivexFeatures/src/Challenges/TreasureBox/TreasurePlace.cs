@@ -97,7 +97,7 @@ namespace Solrivex.Features.Challenges.TreasureBox {
 		public void ReplaceParent(Node newParent) {
 			_baseNode.Game.MarshalAsync(() => {
 				if (this.Treasure != null) {
-					this.Container.RemoveChild(this.Treasure, ComponentRemoveMode.Dispose);
+					this.Container.RemoveChild(this.Treasure, ComponentRemoveMode.Remove);
 					if (WithMaskEffect) {
 						RemoveMask();
 					}
@@ -109,7 +109,7 @@ namespace Solrivex.Features.Challenges.TreasureBox {
 		public void RestoreParent() {
 			_baseNode.Game.MarshalAsync(() => {
 				if (this.Treasure != null) {
-					this.Treasure.Parent.RemoveChild(this.Treasure, ComponentRemoveMode.Dispose);
+					this.Treasure.Parent.RemoveChild(this.Treasure, ComponentRemoveMode.Remove);
 					this.Container.AddChild(this.Treasure);
 					if (WithMaskEffect) {
 						AddMask();
