@@ -681,6 +681,7 @@ namespace Solrivex.Features.Challenges.UI
                 }
 
                 model.CurrentNumber = task.CurrentNumberDouble;
+                CreateAnimationIfNeeded(model);
                 models.Add(model);
             }
 
