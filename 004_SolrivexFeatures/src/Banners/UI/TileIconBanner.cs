@@ -44,9 +44,8 @@ namespace Solrivex.Features.Banners.UI
 
         public override int GetHashCode()
         {
-            // Hashes the banner object while Equals compares Ids, so equal tiles only share a hash
-            // if AdsBannerDTO hashes by Id.
-            return base.GetHashCode() * 397 ^ (Banner != null ? Banner.GetHashCode() : 0);
+            // Hashes the banner Id, which Equals compares.
+            return base.GetHashCode() * 397 ^ (Banner != null ? Banner.Id.GetValueOrDefault().GetHashCode() : 0);
         }
     }
 }

@@ -39,8 +39,7 @@ namespace Solrivex.Features.BuzzerBooster.UI
             {
                 return false;
             }
-            // For example, a tile with only campaign info equals one with only booster info, yet
-            // the two hash differently.
+            // For example, a tile with only campaign info equals one with only booster info.
             return CampaignInfo == null && BuzzerBoosterInfo == null && other.CampaignInfo == null && other.BuzzerBoosterInfo == null ||
                    (CampaignInfo!=null || BuzzerBoosterInfo != null) && (other.CampaignInfo!=null || other.BuzzerBoosterInfo != null);
         }
@@ -72,8 +71,7 @@ namespace Solrivex.Features.BuzzerBooster.UI
                 var hashCode = base.GetHashCode();
                 // 397 is an odd prime multiplier that spreads the combined hash bits; unchecked
                 // lets the product wrap instead of throwing.
-                hashCode = (hashCode * 397) ^ ((CampaignInfo != null) ? CampaignInfo.GetHashCode() : 0);
-                hashCode = (hashCode * 397) ^ ((BuzzerBoosterInfo != null) ? BuzzerBoosterInfo.GetHashCode() : 0);
+                hashCode = (hashCode * 397) ^ ((CampaignInfo != null || BuzzerBoosterInfo != null) ? 1 : 0);
                 return hashCode;
             }
         }

@@ -43,13 +43,13 @@ namespace Solrivex.Features.ChiliChase.UI
         }
 
         /// <summary>
-        /// The hash uses the state object's own hash, unlike Equals.
+        /// The hash uses only whether state is present, like Equals.
         /// </summary>
         public override int GetHashCode()
         {
             unchecked
             {
-                return (base.GetHashCode() * 397) ^ (ChiliChase != null ? ChiliChase.GetHashCode() : 0);
+                return (base.GetHashCode() * 397) ^ (ChiliChase != null ? 1 : 0);
             }
         }
     }

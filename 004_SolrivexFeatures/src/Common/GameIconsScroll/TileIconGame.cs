@@ -48,8 +48,7 @@ namespace Solrivex.Features.Common.GameIconsScroll
             if (!base.Equals(other))return false;
             if (Model == null && other.Model == null) return true;
             if (Model == null || other.Model == null) return false;
-            // Models are compared by Id, but the hash uses Model.GetHashCode, so hashes may differ
-            // for equal icons.
+            // Models are compared by Id, as the hash is.
             return string.Equals(Model.Id, other.Model.Id);
         }
 
@@ -66,7 +65,7 @@ namespace Solrivex.Features.Common.GameIconsScroll
             unchecked
             {
                 var hashCode = base.GetHashCode();
-                hashCode = (hashCode*397) ^ (Model != null ? Model.GetHashCode() : 0);
+                hashCode = (hashCode*397) ^ (Model?.Id != null ? Model.Id.GetHashCode() : 0);
                 return hashCode;
             }
         }

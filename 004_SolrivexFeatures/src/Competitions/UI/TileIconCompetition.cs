@@ -46,10 +46,8 @@ namespace Solrivex.Features.Competitions.UI
         {
             unchecked
             {
-                // The hash uses the DTO's own hash, not Id and IconResourceUri. It only stays
-                // consistent with Equals if the DTO's hash agrees for competitions that Equals
-                // treats as equal.
-                return (base.GetHashCode() * 397) ^ (Competition != null ? Competition.GetHashCode() : 0);
+                // The hash uses the competition Id, which Equals compares.
+                return (base.GetHashCode() * 397) ^ (Competition != null ? Competition.Id.GetValueOrDefault().GetHashCode() : 0);
             }
         }
     }

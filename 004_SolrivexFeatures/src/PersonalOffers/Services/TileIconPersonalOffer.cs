@@ -45,9 +45,8 @@ namespace Solrivex.Features.PersonalOffers.Services
         {
             unchecked
             {
-                // Hashes the DTO object itself while Equals compares ids, so tiles that are equal
-                // may still hash differently unless the DTO hashes by id.
-                return (base.GetHashCode() * 397) ^ (PersonalOffer != null ? PersonalOffer.GetHashCode() : 0);
+                // Hashes the offer id, which Equals compares.
+                return (base.GetHashCode() * 397) ^ (PersonalOffer != null ? PersonalOffer.Id.GetHashCode() : 0);
             }
         }
     }

@@ -41,9 +41,8 @@ namespace Solrivex.FeaturePlugins.CloverChase.UI
         {
             unchecked
             {
-                // The hash mixes in the response's own hash, unlike Equals. Tiles that are equal
-                // can therefore hash differently.
-                return (base.GetHashCode() * 397) ^ (CloverChase != null ? CloverChase.GetHashCode() : 0);
+                // The hash uses only whether a response is present, like Equals.
+                return (base.GetHashCode() * 397) ^ (CloverChase != null ? 1 : 0);
             }
         }
     }

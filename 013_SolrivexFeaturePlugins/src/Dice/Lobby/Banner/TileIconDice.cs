@@ -8,8 +8,8 @@ namespace Solrivex.FeaturePlugins.Dice.Lobby.Banner
     public class TileIconDice : TileIconBase
     {
         /// <summary>
-        /// Equality only checks whether a state is present, so tiles with and without state differ.
-        /// Meanwhile, the hash uses the state's own hash.
+        /// Equality and the hash only check whether a state is present, so tiles with and without
+        /// state differ.
         /// </summary>
         public IceDiceStateDTO State { get; }
         
@@ -42,7 +42,7 @@ namespace Solrivex.FeaturePlugins.Dice.Lobby.Banner
         {
             unchecked
             {
-                return (base.GetHashCode() * 397) ^ (State != null ? State.GetHashCode() : 0);
+                return (base.GetHashCode() * 397) ^ (State != null ? 1 : 0);
             }
         }
         #endregion
