@@ -97,11 +97,11 @@ namespace Solrivex.Features.ChooseFreeSpins
 
             try
             {
-                // A JsonSerializationException skips the model setup and the Displayed event. Icon
-                // click handling is still subscribed afterwards.
-                var compensationMachinesParams = JsonConvert.DeserializeObject<CompensationCurrencyParams>(_gift.CurrencyParams);
+                // Malformed JSON skips the model setup and the Displayed event; missing params
+                // give no machines. Icon click handling is still subscribed afterwards.
+                var compensationMachinesParams = _gift.CurrencyParams == null ? null : JsonConvert.DeserializeObject<CompensationCurrencyParams>(_gift.CurrencyParams);
                 var setupMachines = new List<GameIconModel>();
-                if (compensationMachinesParams.MachineIds != null)
+                if (compensationMachinesParams?.MachineIds != null)
                 {
                     var lobbyGames = _lobbyArenaHolder.AllRoomsGames();
                     // Machine ids arrive as doubles and are cast to int before matching the
@@ -123,7 +123,7 @@ namespace Solrivex.Features.ChooseFreeSpins
                 await View.SetupModels(setupMachines, _compensation).ConfigureAwait(false);
                 _compensationClientEvents.TrackCompensationChooseFsPopup(CompensationEventValue.Displayed, _compensation);
             }
-            catch (JsonSerializationException)
+            catch (JsonException)
             {
             }
 

@@ -51,13 +51,13 @@ namespace Solrivex.Features.ChooseFreeSpins
             // to download.
             CompensationGiftDTO chooseFreeSpinsGift = gift.Gifts.FirstOrDefault(e => e.CurrencyType == "choose_free_spin");
 
-            if (chooseFreeSpinsGift == null) return null;
+            if (chooseFreeSpinsGift?.CurrencyParams == null) return null;
 
             try
             {
                 var currencyParams = JsonConvert.DeserializeObject<CompensationCurrencyParams>(chooseFreeSpinsGift.CurrencyParams);
 
-                if (string.IsNullOrWhiteSpace(currencyParams.SceneUrl) || currencyParams.SceneUrl == "null")
+                if (string.IsNullOrWhiteSpace(currencyParams?.SceneUrl) || currencyParams.SceneUrl == "null")
                 {
                     return null;
                 }
@@ -75,7 +75,7 @@ namespace Solrivex.Features.ChooseFreeSpins
                     return new DownloadTask(downloadId, sceneUrl, localPath);
                 }
             }
-            catch (JsonSerializationException)
+            catch (JsonException)
             {
                 return null;
             }

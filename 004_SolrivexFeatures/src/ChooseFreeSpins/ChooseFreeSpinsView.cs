@@ -71,14 +71,14 @@ namespace Solrivex.Features.ChooseFreeSpins
             
             var chooseFreeSpinsGift = compensation.Gifts.FirstOrDefault(e => e.CurrencyType == "choose_free_spin");
 
-            if (chooseFreeSpinsGift == null) return null;
+            if (chooseFreeSpinsGift == null || chooseFreeSpinsGift.CurrencyParams == null) return null;
             
             try
             {
                 var compensationMachinesParams = JsonConvert.DeserializeObject<CompensationCurrencyParams>(chooseFreeSpinsGift.CurrencyParams);
 
                 // The literal text "null" is treated the same as an absent URL.
-                if (string.IsNullOrWhiteSpace(compensationMachinesParams.SceneUrl) || compensationMachinesParams.SceneUrl == "null")
+                if (compensationMachinesParams == null || string.IsNullOrWhiteSpace(compensationMachinesParams.SceneUrl) || compensationMachinesParams.SceneUrl == "null")
                 {
                     return null;
                 }
@@ -97,7 +97,7 @@ namespace Solrivex.Features.ChooseFreeSpins
                 
                 return playButtonsViews;
             }
-            catch (JsonSerializationException)
+            catch (JsonException)
             {
                 return null;
             }
