@@ -106,7 +106,7 @@ namespace Solrivex.Features.Common.BundleItems {
             var paramsList = TryExtractParamsFromJson(collectible.CurrencyParams, false);
             paramsList.Add(new MapEntryStringValueDTO {
                 Key = "amount",
-                Value = NumberFormatter.Format(collectible.Amount.Value, 0)
+                Value = NumberFormatter.Format(collectible.Amount ?? 0.0f, 0)
             });
 
             SetupParameters(itemType, view, paramsList, noMask);
