@@ -24,8 +24,8 @@ namespace Solrivex.Features.Common.GameIconsScroll
         public GameIconIconFactory(IEnumerable<GameIconModel> iconModels, IEnumerable<GameIconModel> favoriteIcons)
         {
             _icons = new IconsModel(iconModels.ToList());
-            // Without favorites, _favoriteIcons stays null, and AddFavoriteIcon then throws on
-            // access.
+            // Without favorites, _favoriteIcons stays null, and AddFavoriteIcon then adds
+            // nothing.
             if (favoriteIcons != null)
             {
                 _favoriteIcons = new IconsModel(favoriteIcons.ToList());
@@ -47,6 +47,7 @@ namespace Solrivex.Features.Common.GameIconsScroll
 
         public bool AddFavoriteIcon(TilePage page)
         {
+            if (_favoriteIcons == null) return false;
             return AddIconByIconsModel(page, _favoriteIcons);
         }
 
