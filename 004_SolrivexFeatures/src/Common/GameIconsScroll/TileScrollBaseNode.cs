@@ -288,8 +288,8 @@ namespace Solrivex.Features.Common.GameIconsScroll
         {
             StructureUpdateResult result;
 
-            // The result is kept after being applied, so Dispose and a later SetStructureChanged
-            // can clean up views that never got attached.
+            // The result is kept after being applied, so Dispose can clean up views that never got
+            // attached.
             if (GetStructureChanged(out result) && result != null)
             {
                 using (new TimeMeter(t => Log.Info($">> UpdateStructure {t.TotalMilliseconds}", null)))
@@ -436,11 +436,11 @@ namespace Solrivex.Features.Common.GameIconsScroll
             StructureUpdateResult toClean = null;
             lock (_syncLock2)
             {
-                _structureChanged = true;
-                if (_structureUpdateResult != null)
+                if (_structureChanged && _structureUpdateResult != null)
                 {
                     toClean = _structureUpdateResult;
                 }
+                _structureChanged = true;
                 _structureUpdateResult = structureUpdateResult;
             }
 
