@@ -29,6 +29,7 @@ namespace Solrivex.Features.Common.Tutorial
         private DateTime _stepStartTime;
         private readonly object _syncLock = new object();
         private int _timerRunning = 0;
+        private bool _currentStepFinishing;
 
         public TutorialRunner(TutorialConfiguration tutorialConfiguration)
         {
@@ -114,6 +115,7 @@ namespace Solrivex.Features.Common.Tutorial
                 _currentStepIndex = stepIndex;
                 _stepStartTime = DateTime.Now;
                 _currentStep = step;
+                _currentStepFinishing = false;
             }
 
             await _tutorialConfiguration.MainNode.SendEventAndWait(step.EnterState).ConfigureAwait(false);
@@ -140,9 +142,10 @@ namespace Solrivex.Features.Common.Tutorial
             {
                 // Finishing a step that is not the current one is silently ignored, which guards
                 // against duplicate or stale calls.
-                if (_currentStep == null || _currentStep?.Name != stepName)
+                if (_currentStep == null || _currentStep?.Name != stepName || _currentStepFinishing)
                     return;
 
+                _currentStepFinishing = true;
                 stepIndex = _currentStepIndex;
                 currentStep = _currentStep;
             }
@@ -173,6 +176,7 @@ namespace Solrivex.Features.Common.Tutorial
                 {
                     _currentStepIndex = -1;
                     _currentStep = null;
+                    _currentStepFinishing = false;
                 }
 
                 if (_tutorialConfiguration.OnCompleteTutorial != null)
