@@ -53,7 +53,7 @@ namespace Solrivex.Features.Common.UI.Common
 		public void OnDownloadComplete(IDownloadTask downloadTask)
 		{
 			// Counted before the lookup, so unknown tasks also push toward the final flush.
-			var completed = Interlocked.Increment(ref _completedCount);
+			Interlocked.Increment(ref _completedCount);
 			if (!_taskModelDict.ContainsKey(downloadTask))
 			{
 				return;
@@ -61,7 +61,7 @@ namespace Solrivex.Features.Common.UI.Common
 			lock (_completed)
 			{
 				_completed.AddRange(_taskModelDict[downloadTask].Select(model => new IconDownload(downloadTask, model)));
-				UpdateIfNeeded(completed);
+				UpdateIfNeeded(Volatile.Read(ref _completedCount));
 			}
 		}
 
@@ -99,10 +99,10 @@ namespace Solrivex.Features.Common.UI.Common
 		{
 			// Failures add no icons but still count toward completion, so a final partial batch is
 			// still flushed.
-			var completed = Interlocked.Increment(ref _completedCount);
+			Interlocked.Increment(ref _completedCount);
 			lock (_completed)
 			{
-				UpdateIfNeeded(completed);
+				UpdateIfNeeded(Volatile.Read(ref _completedCount));
 			}
 		}
 
