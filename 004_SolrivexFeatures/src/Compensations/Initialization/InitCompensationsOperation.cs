@@ -74,14 +74,14 @@ namespace Solrivex.Features.Compensations.Initialization
             // Only the first choose_free_spin gift is used; its CurrencyParams JSON holds a map
             // from machine key to icon size.
             var gift = compensationGift.Gifts.FirstOrDefault(e => e.CurrencyType == "choose_free_spin");
-            if (gift != null)
+            if (gift?.CurrencyParams != null)
             {
                 try
                 {
                     var compensationCurrencyParams = JsonConvert.DeserializeObject<CompensationCurrencyParams>(gift.CurrencyParams);
                     // Only icons of size "1x2" are downloaded; other sizes and a missing map are
                     // skipped.
-                    compensationCurrencyParams.MachineIconSizeTypes?.ForEach(p =>
+                    compensationCurrencyParams?.MachineIconSizeTypes?.ForEach(p =>
                     {
                         if (p.Value == "1x2")
                         {
@@ -89,7 +89,7 @@ namespace Solrivex.Features.Compensations.Initialization
                         }
                     });
                 }
-                catch (JsonSerializationException)
+                catch (JsonException)
                 {
                 }
             }
