@@ -57,7 +57,7 @@ namespace Solrivex.Features.Compensations.UI
                 
                 // The layout state is chosen from the final holder index, so it runs only after
                 // every item has been processed.
-                SetBoosterState(gift, holderIndex);
+                Game.Marshal(() => SetBoosterState(gift, holderIndex));
             });
         }
 
