@@ -133,7 +133,7 @@ namespace Solrivex.Features.Competitions.BaseViews {
 			_challengeGoalStates = _root.BfSearch<Node>("ChallengeGoalStates");
 			if (_challengeGoalStates == null) throw new Solrivex.Common.View.ViewVerificationException("Can not find field _challengeGoalStates");
 
-			_challengeGoal = _challengeGoalStates.BfSearch<TtfTextNode>("ChallengeGoal");
+			_challengeGoal = _root.BfSearch<TtfTextNode>("ChallengeGoal");
 			if (_challengeGoal == null) throw new Solrivex.Common.View.ViewVerificationException("Can not find field _challengeGoal");
 
 			_timerText = _root.BfSearch<BitmapTextNode>("TimerText");
