@@ -49,9 +49,9 @@ namespace Solrivex.Features.Competitions.UI
             var currentView = currentViews.FirstOrDefault(v => v is ICompetitionIcon);
             var tileIconCompetition =  model.Pages.SelectMany(p => p.Icons).OfType<TileIconCompetition>().FirstOrDefault();
 
-            // Returns false when the model and the views agree on presence: both have a
-            // competition tile or both lack one. Same-state refreshes are left to the caller.
-            if ((tileIconCompetition == null) == (currentView == null))
+            // Returns false when the model and the views disagree on presence: one has a
+            // competition tile and the other lacks one. Such changes are left to the caller.
+            if ((tileIconCompetition == null) != (currentView == null))
             {
                 return false;
             }
