@@ -138,10 +138,10 @@ namespace Solrivex.Features.Contests.Services
             {
                 var opponentsRequest = (OpponentsRequest) opponentsResponse.Request;
 
-                // The flag is set when Place > NumberOfPrizes, so a value of true here means the
-                // place is outside the prizes.
+                // The flag is set when 0 < Place <= NumberOfPrizes, so a value of true here means
+                // the place is within the prizes; place 0 means no rank yet.
                 _contestManager.MarkWinningContest(opponentsRequest.ContestId,
-                    opponentsResponse.Result.Place > opponentsResponse.Result.NumberOfPrizes);
+                    opponentsResponse.Result.Place > 0 && opponentsResponse.Result.Place <= opponentsResponse.Result.NumberOfPrizes);
 
                 lock (_opponentResults)
                 {
