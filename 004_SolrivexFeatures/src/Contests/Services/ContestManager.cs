@@ -264,6 +264,7 @@ namespace Solrivex.Features.Contests.Services
                 _executingRequests = true;
                 for (var i = 0; i < _scheduledRequests.Count; i++)
                 {
+                    IScheduledRequest scheduledRequest;
                     lock (_scheduledRequests)
                     {
                         // The list can shrink while requests are awaited, since trackers get
@@ -271,9 +272,9 @@ namespace Solrivex.Features.Contests.Services
                         // indexing past the end.
                         if (_scheduledRequests.Count <= i)
                             return;
-                    }
 
-                    var scheduledRequest = _scheduledRequests[i];
+                        scheduledRequest = _scheduledRequests[i];
+                    }
 
                     var requests = scheduledRequest.GetRequestsForUpdate().ToList();
 
