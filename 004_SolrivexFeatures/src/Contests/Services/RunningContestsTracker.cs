@@ -115,10 +115,17 @@ namespace Solrivex.Features.Contests.Services
                 var oldContest = _lastRunningContests.FirstOrDefault(rc => rc.Info.Machines.Contains(machineId));
                 var newContestsLocal = _lastRunningContests.Where(rc => rc != oldContest).ToList();
 
-                // Refreshing a known contest raises no event.
+                // Refreshing the same contest raises no event; a different contest on the machine
+                // counts as a finish and a start.
                 if (oldContest != null && resultDoto != null)
                 {
-					newContestsLocal.Add(new RunningContestInfo(updateTime, resultDoto));
+					var refreshedContest = new RunningContestInfo(updateTime, resultDoto);
+					newContestsLocal.Add(refreshedContest);
+					if (oldContest.Info.Id != resultDoto.Id)
+					{
+						finished = oldContest;
+						newlyStarted = refreshedContest;
+					}
                 }
 
                 // Nothing was known and nothing is running, so the list is left untouched.
