@@ -80,6 +80,7 @@ namespace Solrivex.Features.Contests.UI
         private readonly ILifetimeScope _lifetimeScope;
         private IPopupSkipTimer _popupSkipTimer;
         private bool _collectClicked;
+        private bool _shareHandled;
 
         public ContestWinPopupController(ContestWinPopup view, ContestWinPopupOperation operation, IBalanceUpdater balanceUpdater, IAppSettings appSettings, IAuthorizationHolder authorizationHolder, ISharingManager sharingManager, IClientProperties clientProperties, IUserInfoHolder userInfoHolder, IToastShower toastShower, IAnalyticsService analytics, IVipManager vipManager, IOrientationConfiguration orientationConfiguration, IContestManager featureManager, ILifetimeScope lifetimeScope) : base(view, operation)
         {
@@ -195,6 +196,8 @@ namespace Solrivex.Features.Contests.UI
         /// </summary>
         public void ShareIfNeeded()
         {
+            if (_shareHandled) return;
+            _shareHandled = true;
             if (_sharingManager.Enabled && !_authorizationHolder.IsStandAlone && _contestResult != null)
             {
                 if (_contestResult.SocialGiftToken != null)
