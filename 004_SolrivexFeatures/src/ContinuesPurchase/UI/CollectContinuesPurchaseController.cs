@@ -52,12 +52,16 @@ namespace Solrivex.Features.ContinuesPurchase.UI
 
             try
             {
-                 // _cardConfig stays null when the response is null.
+                 // A null response counts as a failed collect.
                  _collectResponse = await _continuesPurchaseService.CollectContinuesPurchase().ConfigureAwait(false);
         
                  if (_collectResponse != null)
                  {
                      _cardConfig = new Services.CardConfig(_collectResponse);
+                 }
+                 else
+                 {
+                     throw new System.InvalidOperationException("Collect response is empty.");
                  }
             }
             catch (System.Exception e)
