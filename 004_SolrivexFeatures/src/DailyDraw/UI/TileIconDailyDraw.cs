@@ -49,9 +49,8 @@ namespace Solrivex.Features.DailyDraw.UI
 
         public override int GetHashCode()
         {
-            // The hash uses the DTO's own hash rather than CampaignId, so two tiles that compare
-            // equal could still hash differently.
-            return base.GetHashCode() * 397 ^ (this.DailyDraw != null ? this.DailyDraw.GetHashCode() : 0);
+            // The hash uses CampaignId, as Equals does, with a null campaign id counting as 0.
+            return base.GetHashCode() * 397 ^ (this.DailyDraw != null ? (this.DailyDraw.CampaignId ?? 0).GetHashCode() : 0);
         }
     }
 }
