@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Threading.Tasks;
 using Solrivex.Common.Analytics;
 using Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby;
@@ -19,6 +20,7 @@ namespace Solrivex.Features.FbReward
         private readonly IAnalyticsService _analytics;
         private double _bonus;
         private int _loyaltyPoints;
+        private CancellationTokenSource _startCts;
 
         public FbRewardController(FbRewardView view, FbRewardPopupOperation operation, IBalanceUpdater balanceUpdater, IAnalyticsService analytics) : base(view, operation)
         {
@@ -48,9 +50,12 @@ namespace Solrivex.Features.FbReward
             base.OnStart();
             View.popup_show();
             View.SetLoyaltyPoints(_loyaltyPoints);
-            // The count-up starts 650 ms later on a task continuation, not on the frame loop. It
-            // uses _bonus, which SetBonus never assigns, so it animates to 0.
-            Task.Delay(650).ContinueWith(t => View.StartBalanceAction(_bonus));
+            // The count-up starts 650 ms later on the game context, unless the popup stops first.
+            // It uses _bonus, which SetBonus never assigns, so it animates to 0.
+            _startCts = new CancellationTokenSource();
+            var token = _startCts.Token;
+            Task.Delay(650, token).ContinueWith(t => Pulse.ContextMarshaller.Marshal(View.Game, () => View.StartBalanceAction(_bonus)), token,
+                TaskContinuationOptions.OnlyOnRanToCompletion, TaskScheduler.Default);
         }
 
         public void SetBonus(SocialBonusInfoDTO bonus, int loyaltyPoints)
@@ -66,6 +71,7 @@ namespace Solrivex.Features.FbReward
         {
             base.OnStop();
             View.collectBtnClicked -= OnClicked;
+            _startCts?.Cancel();
             _balanceUpdater.ResumeUpdate(true);
             _analytics.TrackEvent(new FBRewardEvent(FBRewardValue.Closed));
         }
