@@ -111,11 +111,12 @@ namespace Solrivex.Features.FeaturePatches
 				{
 					int count;
 					// Counts run 1 to 6 with a restart each time; the seventh failure stops the
-					// task without advancing the queue or completing the result.
+					// task and ends the whole run with Failed.
 					if (_failedTasks.TryGetValue(task, out count) && count > 5)
 					{
 						_failedTasks.Remove(task);
-						_downloadManager.StopDownload(task);
+						_downloadWatcher.OnDownloadFailed(task);
+						Stop(DownloadState.Failed);
 					}
 					else
 					{
