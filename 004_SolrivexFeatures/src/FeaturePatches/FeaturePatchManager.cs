@@ -153,7 +153,7 @@ namespace Solrivex.Features.FeaturePatches
             // puts false before true, so disabled features start preparing before enabled ones.
             Task.WhenAll(_patchableFeatures
                 .OrderBy(f => f.IsEnabled(_clientProperties))
-                .Select(this.PreparePatch));
+                .Select(this.PreparePatchAndSignal));
         }
 
         public bool IsPatchReady(string featureName)
@@ -241,11 +241,30 @@ namespace Solrivex.Features.FeaturePatches
                 RemovePatch(feature.Name);
             }
 
-            // Completed on every path except a thrown exception, so awaiters in HasPatchForBundle
-            // only proceed after the config is stored.
+            // Completed here once the config is stored, so awaiters in HasPatchForBundle only
+            // proceed after that; PreparePatchAndSignal also completes it when this throws.
             if (_patchInitTasks.TryGetValue(feature.Name, out var initCompletionSource))
             {
                 initCompletionSource.TrySetResult(VoidType.Value);
+            }
+        }
+
+        private async Task PreparePatchAndSignal(IFeature feature)
+        {
+            try
+            {
+                await PreparePatch(feature);
+            }
+            catch (Exception ex)
+            {
+                Log.Error($"Feature patch preparation failed for {feature.Name}", ex);
+            }
+            finally
+            {
+                if (_patchInitTasks.TryGetValue(feature.Name, out var initCompletionSource))
+                {
+                    initCompletionSource.TrySetResult(VoidType.Value);
+                }
             }
         }
 
@@ -432,7 +451,9 @@ namespace Solrivex.Features.FeaturePatches
         /// </summary>
         public void OnDownloadComplete(IDownloadTask downloadTask)
         {
-            var download = _startedDownloads.FirstOrDefault(res => res.Task.Equals(downloadTask));
+            FeaturePatchDownloadDescription download;
+            lock(_startedDownloads)
+                download = _startedDownloads.FirstOrDefault(res => res.Task.Equals(downloadTask));
             if (download == null)
             {
                 return;
@@ -449,7 +470,9 @@ namespace Solrivex.Features.FeaturePatches
 
         public void OnDownloadFailed(IDownloadTask downloadTask)
         {
-            var download = _startedDownloads.FirstOrDefault(res => res.Task.Equals(downloadTask));
+            FeaturePatchDownloadDescription download;
+            lock(_startedDownloads)
+                download = _startedDownloads.FirstOrDefault(res => res.Task.Equals(downloadTask));
             if (download == null)
             {
                 return;
