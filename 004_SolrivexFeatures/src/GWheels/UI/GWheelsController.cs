@@ -418,12 +418,16 @@ namespace Solrivex.Features.GWheels.UI
             }
             catch (Exception)
             {
+                View.EnableSpinButtons();
+                View.EnableCloseButton(true);
+                if(!isFreeSpin)
+                    View.ShowNavigateWheelsButtons(true);
                 throw;
             }
 
             // Runs after success, a null result and the already-played case alike, so the buttons
-            // locked at the start are always unlocked unless an exception other than AlreadyPlayed
-            // propagates.
+            // locked at the start are unlocked; any other exception unlocks them in the catch above
+            // before it propagates.
             View.EnableSpinButtons();
             View.EnableCloseButton(true);
             if(!isFreeSpin)
