@@ -54,9 +54,10 @@ namespace Solrivex.Features.GWheels.VideoRewardPopup
             if (_videoAdsService.IsAdsSupported(AdsTrigger.GWheel) && _videoAdsService.HavePreparedVideo())
             {
                 await TryToShowVideoAds().ConfigureAwait(false);
+                return;
             }
             
-            // This check still runs after a video was shown, so both branches can complete the
+            // This check only runs when no video was shown, so only one branch completes the
             // operation.
             List<InAppMessageDTO> adsInApps = _adsInAppService.FindAvailableAdsInApps();
             if (_adsInAppService.HasAdsInAppReward(AdsTrigger.GWheel) && adsInApps.Count > 0)
