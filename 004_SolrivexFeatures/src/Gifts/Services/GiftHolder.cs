@@ -163,9 +163,8 @@ namespace Solrivex.Features.Gifts.Services
                 }
             }
 
-            // Recomputes the counters from the changed response. This also resets the cooldown
-            // deadlines relative to the existing LastRefresh.
-            UpdateGiftCountFromResponse(GiftResponse);
+            // Only the gift count changes here. Limits and cooldown deadlines keep their values.
+            GiftCount = Math.Max(GiftCount - 1, 0);
             OnGiftsUpdated();
         }
 
