@@ -40,7 +40,7 @@ namespace Solrivex.Features.Inapps.Services
                     return new List<InAppMessage>();
                 lock (_inAppList)
                 {
-                    return _inAppList.List;
+                    return new List<InAppMessage>(_inAppList.List);
                 }
             }
         }
