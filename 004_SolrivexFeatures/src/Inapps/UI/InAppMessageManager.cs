@@ -133,7 +133,7 @@ namespace Solrivex.Features.Inapps.UI
             // The reward amount is shown only while the social bonus cannot be collected yet.
             if (_bonusService.IsSocialBonusCanBeCollected()) return false;
 
-            var socialBonusInfo = await _bonusService.GetSocialBonusInfo().ConfigureAwait(false);
+            var socialBonusInfo = await _bonusService.GetSocialBonusInfo();
             if (socialBonusInfo?.Compensations == null || socialBonusInfo.Compensations.Count == 0) return false;
 
             // Only the first compensation and its first "coins" gift are used.
