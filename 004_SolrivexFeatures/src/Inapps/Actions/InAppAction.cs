@@ -89,9 +89,9 @@ namespace Solrivex.Features.Inapps.Actions
             }
 
             _analytics.TrackEvent(new InappActionEvent(InAppActionValue.Displayed, _inapp.Id, _inapp.ResourceLocation));
-            // Precedence: a view that is not a Node always gets the skip wrapper; a Node gets it
-            // only on login, with inbox enabled and "show_skip_button" not false.
-            var showSkipButton = !(_inappView is Node) || _inapp.AppearanceLocation == "on_login" && _clientProperties.Get("features.inbox.enabled", true) && _inapp.TryGetParam("show_skip_button", true);
+            // Precedence: a view that is not an InAppView always gets the skip wrapper; an
+            // InAppView gets it only on login, with inbox enabled and "show_skip_button" not false.
+            var showSkipButton = !(_inappView is InAppView) || _inapp.AppearanceLocation == "on_login" && _clientProperties.Get("features.inbox.enabled", true) && _inapp.TryGetParam("show_skip_button", true);
             IOperation<InAppResult> operation;
             if (showSkipButton)
             {

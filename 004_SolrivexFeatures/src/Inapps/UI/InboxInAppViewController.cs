@@ -160,9 +160,9 @@ namespace Solrivex.Features.Inapps.UI
             }
 
             IOperation<InAppResult> operation;
-            // A scene node is shown as is; anything else is wrapped in the "don't show again"
+            // A message view is shown as is; anything else is wrapped in the "don't show again"
             // container.
-            if (inappView is Node)
+            if (inappView is InAppView)
             {
                 operation = await _parentController.Operation.Context.StartChildOperation<ShowInAppOperation<InAppView>>(inappView, View.InApp).ConfigureAwait(false);
             }
