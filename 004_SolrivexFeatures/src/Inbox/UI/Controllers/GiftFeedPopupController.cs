@@ -459,7 +459,7 @@ namespace Solrivex.Features.Inbox.UI.Controllers
                 nothingToShow = false;
             }
 
-            if (giftResponse != null && giftResponse.AskingGift != null)
+            if (giftResponse != null && giftResponse.AskingGift != null && giftResponse.AskingGift.Any())
             {
                 modelsWihoutSenders.AddRange(giftResponse.AskingGift.Select(socialId =>
                         CreateGiftRequestModel(socialId, friends))
