@@ -539,15 +539,18 @@ namespace Solrivex.Features.Inbox.UI.Controllers
             using (Operation.Context.ViewContext.SpinningSection())
             {
                 View.SetTableVisibility(false);
-                // Rebuilds every item from scratch. The controller list and the scroll table are
-                // emptied before InitItems repopulates them, then the new controllers are
-                // initialized and started.
+                // Rebuilds every item from scratch. The old controllers are stopped, the controller
+                // list and the scroll table are emptied before InitItems repopulates them, then the
+                // new controllers are initialized and started.
                 _itemViews = await _inboxViewItemsCreator.CreateInboxViewItems(null);
+                await StopControllers();
                 _controllers.Clear();
                 View.ClearScrollTable();
                 await InitItems();
                 InitializeControllers();
                 await StartControllers();
+                // The old controllers' Closed handlers are gone, so the intercom comes back here.
+                _intercom?.ShowMinimized(IntercomPlace.Inbox);
                 View.SetTableVisibility(true);
             }
         }
