@@ -78,9 +78,9 @@ namespace Solrivex.Features.Inbox.UI.SendGifts
 
 				var selected = _scroll.SelectableScrollModel.SelectedModelsCount;
 
-				// Actions are enabled only for 1 to maxSelectedModels selections; currentSendCount
-				// is not added in this check.
-				if (selected <= _maxSelectedModels && selected > 0)
+				// Actions are enabled only for 1 to (maxSelectedModels - currentSendCount)
+				// selections.
+				if (selected + _currentSendCount <= _maxSelectedModels && selected > 0)
 				{
 					_selectActions.EnableActions();
 				}
