@@ -15,7 +15,7 @@ namespace Solrivex.Features.Inbox.UI.SendGifts
         {
             // Cap on preselection. With 5 models and a limit of 10, the cap is 5. With 20 models,
             // a limit of 10 and 3 sent, the cap is 7.
-            _maxSelectedModels = maxSelectedModels > models.Count ? models.Count : maxSelectedModels - currentSendCount;
+            _maxSelectedModels = Math.Min(models.Count, maxSelectedModels - currentSendCount);
             if (isFirstLaunch)
             {
                 Init();
@@ -57,7 +57,7 @@ namespace Solrivex.Features.Inbox.UI.SendGifts
 			if (select)
             {
                 // Selects the first (cap minus already selected) unselected models, in list order.
-                var unselected = Models.Where(m => !m.Selected).ToList().GetRange(0, _maxSelectedModels - selectCount);
+                var unselected = Models.Where(m => !m.Selected).ToList().GetRange(0, Math.Max(0, _maxSelectedModels - selectCount));
 				foreach (var model  in unselected)
                 {
                     model.Selected = true;
