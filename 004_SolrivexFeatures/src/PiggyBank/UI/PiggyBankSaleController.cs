@@ -54,6 +54,7 @@ namespace Solrivex.Features.PiggyBank.UI
 		{
 		    base.SetupInner(piggyBank);
 			var promotion = piggyBank.GetActivePromotion();
+			if (promotion == null) return;
 			((PiggyBankInitialBalanceMoreView)View).MultiplierText.Text = NumberFormatter.Format(promotion.Multiplier.GetValueOrDefault());
 			((PiggyBankInitialBalanceMoreView)View).MultiplierText2.Text = NumberFormatter.Format(promotion.Multiplier.GetValueOrDefault());
 		}
@@ -77,6 +78,7 @@ namespace Solrivex.Features.PiggyBank.UI
 		{
 		    base.SetupInner(piggyBank);
 			var promotion = piggyBank.GetActivePromotion();
+			if (promotion == null) return;
 			((PiggyBankRushPromotionView)View).RushMultiplierText.Text = NumberFormatter.Format(promotion.Multiplier.GetValueOrDefault());
 		}
 	}
@@ -100,6 +102,7 @@ namespace Solrivex.Features.PiggyBank.UI
 		{
 		    base.SetupInner(piggyBank);
 			var promotion = piggyBank.GetActivePromotion();
+			if (promotion == null) return;
 			PiggyView.SceneRoot.Traverse<TextRendererNode>(t =>
 				{
 					if (t.Id == "MoreCoinsText")

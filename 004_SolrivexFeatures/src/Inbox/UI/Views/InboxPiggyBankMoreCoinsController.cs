@@ -33,9 +33,9 @@ namespace Solrivex.Features.Inbox.UI.Views
 
         protected override double GetCoinsAmount(PiggyBankInfoDTO piggyBank)
         {
-            // Uses the active promotion's final value, 0 when absent; this throws if there is no
+            // Uses the active promotion's final value, 0 when absent or when there is no
             // active promotion.
-            return piggyBank.GetActivePromotion().FinalValue ?? 0;
+            return piggyBank.GetActivePromotion()?.FinalValue ?? 0;
         }
 
         private void FillPercent()
