@@ -189,9 +189,11 @@ namespace Solrivex.Features.InvitePopup.UI
             // Shows the instruction block first so the reward text is visible once set.
             InviteInstruction_show();
 
-            // This text is set directly, without going through the game's context like the other
-            // state changes.
-            _invitetionReward.Text = NumberFormatter.Format(value); 
+            // This text is set through the game's context like the other state changes.
+            ContextMarshaller.Marshal(Game, () =>
+            {
+                _invitetionReward.Text = NumberFormatter.Format(value);
+            });
         }
 
         /// <summary>
