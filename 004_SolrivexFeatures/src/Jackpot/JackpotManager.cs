@@ -121,7 +121,7 @@ namespace Solrivex.Features.Jackpot
             }
             // Raised in both branches so listeners refresh even when the feature is disabled.
             // JackpotState then reports null until an active response arrives.
-            JackpotStateChanged(null);
+            JackpotStateChanged(JackpotState);
         }
 
         /// <summary>
