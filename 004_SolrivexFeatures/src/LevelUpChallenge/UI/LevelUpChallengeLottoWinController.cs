@@ -155,6 +155,11 @@ namespace Solrivex.Features.LevelUpChallenge.UI
                     // actions run on the game context.
                     ContextMarshaller.Marshal(View.Game, () =>
                     {
+                        if (amountTxts.Count == 0 || holders.Count == 0)
+                        {
+                            return;
+                        }
+
                         var amountTxt = amountTxts.FirstOrDefault();
                         amountTxts.RemoveAt(0);
 
