@@ -143,6 +143,11 @@ namespace Solrivex.Features.Login
                 {
                     await InnerSaLogin().ConfigureAwait(false);
                 }
+                else
+                {
+                    _splashManager.SetSplashDrawOrder(2147478647);
+                    _splashManager.ShowLoginButtonsNoAnimation();
+                }
             }
             catch (Exception e)
             {
@@ -170,7 +175,14 @@ namespace Solrivex.Features.Login
             }
             catch (AggregateException e)
             {
-                e.Handle(ex => ex is TaskCanceledException);
+                try
+                {
+                    e.Handle(ex => ex is TaskCanceledException);
+                }
+                catch (AggregateException rest)
+                {
+                    CompleteWithError(rest);
+                }
             }
             catch (Exception e)
             {

@@ -114,11 +114,14 @@ namespace Solrivex.Features.Login
             catch (PrivacyConsentNotApprovedException)
             {
                 // If social login is refused for lack of consent, guest login is tried only when
-                // anonymous-auth consent is granted; otherwise the screen stays with its buttons
-                // hidden.
+                // anonymous-auth consent is granted; otherwise the buttons are shown again.
                 if (await _privacyService.CheckConsents(ConsentType.DeviceInfo).ConfigureAwait(false))
                 {
                     await InnerSaLogin().ConfigureAwait(false);
+                }
+                else
+                {
+                    View.ShowLoginButtons();
                 }
             }
             catch (Exception ex)
