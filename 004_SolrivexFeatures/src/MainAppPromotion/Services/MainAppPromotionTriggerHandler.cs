@@ -217,7 +217,7 @@ namespace Solrivex.Features.MainAppPromotion.Services
 
         /// <summary>
         /// Returns true whenever a prompt was due, even if showing it failed; errors are only
-        /// logged. The close-history rule is not checked here.
+        /// logged. The close-history rule is checked after the trigger counters are updated.
         /// </summary>
         public async Task<bool> HandleTrigger(Triggers.Services.Trigger trigger, IDictionary<string, object> triggerParams = null,
             IExecutionEnvironment environment = null)
@@ -225,7 +225,7 @@ namespace Solrivex.Features.MainAppPromotion.Services
             bool response = false;
             try
             {
-                if (!NeedToPromote(trigger))
+                if (!NeedToPromote(trigger) || !CheckPopupCloseHistory())
                 {
                     return false;
                 }
