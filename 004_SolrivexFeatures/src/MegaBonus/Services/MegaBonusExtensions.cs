@@ -30,8 +30,8 @@ namespace Solrivex.Features.MegaBonus.Services
 
 		private static DailyBonusWheelBoosterDTO GetBooster(this DailyBonusWheelInfoDTO dailyBonusInfo, string boosterType)
 		{
-			// Null when Boosters is null. First throws when the list has no booster of that kind.
-			return dailyBonusInfo.Boosters?.First((DailyBonusWheelBoosterDTO b) => b.Kind == boosterType);
+			// Null when Boosters is null or the list has no booster of that kind.
+			return dailyBonusInfo.Boosters?.FirstOrDefault((DailyBonusWheelBoosterDTO b) => b.Kind == boosterType);
 		}
 
 		/// <summary>

@@ -37,6 +37,9 @@ namespace Solrivex.Features.MegaBonus.UI
 
 		public void SetPrizeMultiplier(DailyBonusWheelBoosterDTO prizeMultBooster)
 		{
+			// Wheel info without an x2 booster leaves the text as the scene has it.
+			if (prizeMultBooster == null)
+				return;
 			_prizeMultiplierText.Text = NumberFormatter.Format(prizeMultBooster.Params.EndValue, 2);
 		}
 
