@@ -42,6 +42,8 @@ namespace Solrivex.Features
         {
             using (Context.ViewContext.SpinningSection())
             {
+                try
+                {
                 // A stored key is preferred; without it a Facebook session is used.
                 var storedAuthorizationKey = _authorizationHolder.GetAuthorizationKey();
                 if (storedAuthorizationKey != null && storedAuthorizationKey.AuthorizationKey != null)
@@ -63,9 +65,12 @@ namespace Solrivex.Features
                     await _authorizationService.AuthorizeSocial(socialInfo)
                         .ConfigureAwait(false);
                 }
-
-                // Not reached if authorization throws, leaving pulses paused.
+                }
+                finally
+                {
+                // Pulses resume whether or not authorization succeeds.
                 _gameTimerPulser.Active = true;
+                }
 
                 if (_appState.ActiveMachine != null)
                 {
