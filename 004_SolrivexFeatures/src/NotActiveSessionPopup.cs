@@ -1,3 +1,4 @@
+using System;
 using System.Threading.Tasks;
 using Solrivex.Common;
 using Solrivex.Features.Common;
@@ -25,8 +26,16 @@ namespace Solrivex.Features
                 _notActive.Task.IsCanceled)
             {
                 _notActive = new TaskCompletionSource<bool>();
-                await _contextHolder.RootContext.StartChildOperation<NotActiveSessionOperation>()
-                    .ConfigureAwait(false);
+                try
+                {
+                    await _contextHolder.RootContext.StartChildOperation<NotActiveSessionOperation>()
+                        .ConfigureAwait(false);
+                }
+                catch (Exception ex)
+                {
+                    _notActive.TrySetException(ex);
+                    throw;
+                }
 
                 // Set after the operation ends, releasing every caller awaiting the same task.
                 _notActive.TrySetResult(result: true);
