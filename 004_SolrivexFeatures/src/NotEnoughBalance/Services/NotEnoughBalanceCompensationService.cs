@@ -39,6 +39,8 @@ namespace Solrivex.Features.NotEnoughBalance.Services
             _compensationSetupCompletionSource = new TaskCompletionSource<VoidType>();
             CompensationRequested = true;
             
+            try
+            {
             Log.Info("Start InitCompensationsOperation operation");
             await operationContext.StartOperation<InitCompensationsOperation>().ConfigureAwait(false);
             
@@ -55,9 +57,13 @@ namespace Solrivex.Features.NotEnoughBalance.Services
             await Task.WhenAll(notEnoughBalanceCompensations.Select(c => _compensationResourceLoader.DownloadResource(c))).ConfigureAwait(false);
             Log.Info("Finished DownloadResource for notEnoughBalanceCompensations");
             
-            // Reached only if everything above succeeded. If init or a download throws, the source
-            // never completes and WaitForCompensationSetUpTask waits forever.
-            _compensationSetupCompletionSource.SetResult(VoidType.Value);
+            }
+            finally
+            {
+                // Completed whether or not init and the downloads succeeded, so
+                // WaitForCompensationSetUpTask never waits forever.
+                _compensationSetupCompletionSource.TrySetResult(VoidType.Value);
+            }
         }
 
         public Task WaitForCompensationSetUpTask()
