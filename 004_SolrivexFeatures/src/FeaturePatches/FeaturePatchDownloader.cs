@@ -49,8 +49,10 @@ namespace Solrivex.Features.FeaturePatches
 
 			_downloadManager.DownloadStateChanged += OnDownloadStateChanged;
 			_connectionTypeProvider.ConnectionTypeChange += OnConnectionTypeChange;
+			// Stop clears the source if the run ends before this returns (no file to fetch).
+			var task = _taskSource.Task;
 			RunNextDownload();
-			return _taskSource.Task;
+			return task;
 		}
 
 		private void Stop(DownloadState state)

@@ -9,7 +9,8 @@ namespace Solrivex.Features.Patches
 {
     /// <summary>
     /// Downloads queued tasks one at a time and completes with Completed when the queue is empty,
-    /// or NotFound when a task is missing. A failed task is retried and does not end the download.
+    /// or NotFound when a task is missing. A failed task is retried up to six times; its seventh
+    /// failure ends the download with Failed.
     /// </summary>
     public class PatchDownloader
     {
@@ -48,9 +49,11 @@ namespace Solrivex.Features.Patches
             _downloadManager.DownloadStateChanged += OnDownloadStateChanged;
             _connectionTypeProvider.ConnectionTypeChange += OnConnectionTypeChange;
             
+            // Stop clears the source if the run ends before this returns (no file to fetch).
+            var task = _taskSource.Task;
             RunNextDownload();
 
-            return _taskSource.Task;
+            return task;
         }
 
         private void Stop(DownloadState state)
@@ -119,12 +122,13 @@ namespace Solrivex.Features.Patches
                 lock (_failedTasks)
                 {
                     // Restarts happen while the stored count is 0 to 5, so a task is restarted up
-                    // to six times. The seventh failure stops it and clears its counter, and the
-                    // queue does not advance.
+                    // to six times. The seventh failure clears its counter and ends the whole
+                    // download with Failed.
                     if (_failedTasks.TryGetValue(task, out var count) && count > 5)
                     {
                         _failedTasks.Remove(task);
-                        _downloadManager.StopDownload(task);
+                        _downloadWatcher.OnDownloadFailed(task);
+                        Stop(DownloadState.Failed);
                     }
 
                     else
