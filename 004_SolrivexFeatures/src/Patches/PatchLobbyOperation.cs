@@ -88,7 +88,14 @@ namespace Solrivex.Features.Patches {
         /// </summary>
         private async void DownloadPatch(GameLobbyConfigResponse lobbyConfig, string path, string config) {
             OnStartDownload();
-            var desc = await MakePatchDescription(lobbyConfig, config, path);
+            List<PatchItemConfig> desc;
+            try {
+                desc = await MakePatchDescription(lobbyConfig, config, path);
+            }
+            catch (Exception e) {
+                Log.Error("Patch preparation failed", e);
+                desc = null;
+            }
             // The stored patch is forgotten before downloading, so an interrupted download leaves
             // no half-applied patch marked as ready.
             _patchInfo.RemovePatch();
