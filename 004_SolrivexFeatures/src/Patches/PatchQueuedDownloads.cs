@@ -44,7 +44,7 @@ namespace Solrivex.Features.Patches
             // The id joins file and hash, so a new hash for the same file produces a different
             // download id.
             var id = new DownloadId("Patch", config.file + config.hash);
-            return new DownloadTask(id, _baseUrl + config.file, _basePath + config.file);
+            return new DownloadTask(id, _baseUrl.TrimEnd('/') + "/" + config.file, Path.Combine(_basePath, config.file));
         }
 
         private static bool IsRelativeInsideBase(string file)
