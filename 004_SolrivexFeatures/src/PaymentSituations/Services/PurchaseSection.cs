@@ -39,7 +39,14 @@ namespace Solrivex.Features.PaymentSituations.Services
         {
             if (PaymentOption != null)
             {
-                await _action(this, _lifetimeScope, _operation, PaymentOption);
+                try
+                {
+                    await _action(this, _lifetimeScope, _operation, PaymentOption);
+                }
+                catch (Exception ex)
+                {
+                    _handleCompletionSource.TrySetException(ex);
+                }
             }
         }
 
