@@ -42,11 +42,11 @@ namespace Solrivex.Common.Analytics.ClientEventsTracking
 
         /// <summary>
         /// For example, ("gold", "USD", 4.99) gives "gold, USD 4.99"; amount is formatted with the
-        /// current culture.
+        /// invariant culture, so a decimal comma cannot split the field.
         /// </summary>
         public PPPurchaseEvent WithParams(string product, string currencyCode, double amount)
         {
-            Additional = $"{product}, {currencyCode} {amount}";
+            Additional = $"{product}, {currencyCode} {amount.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
             return this;
         }
 

@@ -35,7 +35,7 @@ namespace Solrivex.Features.PersonalOffers.ClientEvents
         /// </summary>
         public POPurchaseEvent WithParams(PaymentOptionDTO paymentOption, string product, string currencyCode, double amoun)
         {
-            Additional = $"{GenerateAdditionalParams(_offer, paymentOption)}, {product}, {currencyCode}, {amoun}";
+            Additional = $"{GenerateAdditionalParams(_offer, paymentOption)}, {product}, {currencyCode}, {amoun.ToString(CultureInfo.InvariantCulture)}";
             return this;
         }
 
@@ -55,7 +55,7 @@ namespace Solrivex.Features.PersonalOffers.ClientEvents
         {
             var background = offer.ImageList.FirstOrDefault()?.BackgroundImage ?? string.Empty;
             var endTimer = paymentOption.EndValue.ToString(CultureInfo.InvariantCulture);
-            var price = paymentOption.Price;
+            var price = paymentOption.Price.ToString(CultureInfo.InvariantCulture);
 
             var result = $"{background}, {endTimer}, {price}, {POBaseEventWithParams.GetOfferType(offer)}, {POBaseEventWithParams.GetOptionType(paymentOption)}";
             return result;

@@ -70,7 +70,7 @@ namespace Solrivex.Features.PersonalOffers.ClientEvents
             // An offer with an empty image list gives an empty background field.
             var background = offer.ImageList.FirstOrDefault()?.BackgroundImage ?? string.Empty;
             var endTimer = paymentOption.EndValue.ToString(CultureInfo.InvariantCulture);
-            var price = paymentOption.Price;
+            var price = paymentOption.Price.ToString(CultureInfo.InvariantCulture);
             // The "hh" format shows only the hours within a day, so durations of 24 hours or more
             // lose their day part.
             var timeLeft = timer.ToString("hh\\:mm\\:ss");
