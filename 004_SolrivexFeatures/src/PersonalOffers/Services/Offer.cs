@@ -154,10 +154,16 @@ namespace Solrivex.Features.PersonalOffers.Services
                     return TriggerType.OnLevelUp;
                 case OnBigWin:
                     return TriggerType.OnBigWin;
+                case OnFreeSpinsBigWin:
+                    return TriggerType.OnFreeSpinsBigWin;
                 case OnMegaWin:
                     return TriggerType.OnMegaWin;
+                case OnFreeSpinsMegaWin:
+                    return TriggerType.OnFreeSpinsMegaWin;
                 case OnEpicWin:
                     return TriggerType.OnEpicWin;
+                case OnFreeSpinsEpicWin:
+                    return TriggerType.OnFreeSpinsEpicWin;
                 case OnFinishPurchasePerUser:
                     return TriggerType.OnFinishPurchasePerUser;
                 case OnFinishPurchasePerCampaign:
