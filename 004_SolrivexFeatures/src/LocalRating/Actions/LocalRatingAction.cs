@@ -74,7 +74,7 @@ namespace Solrivex.Features.LocalRating.Actions
           await StartQuestionOperation(environment, question).ConfigureAwait(false);
           // The date is saved only after the whole chain of questions ends, so an exception while
           // a popup is open leaves the cooldown unchanged.
-          settingsSection.Set(RateDateKey, $"{DateTime.Now:yyyyMMdd}");
+          settingsSection.Set(RateDateKey, DateTime.Now.ToString("yyyyMMdd", CultureInfo.InvariantCulture));
         }
       }
       catch (Exception e)

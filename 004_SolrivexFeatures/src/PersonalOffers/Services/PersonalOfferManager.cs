@@ -678,8 +678,8 @@ namespace Solrivex.Features.PersonalOffers.Services
                 // ActiveOffer and is just reported as finished.
                 if (HasOpenGamesItemWithAlreadyAvailableSlot(activeOffer.PersonalOffer) 
                     || (_highRollerManager.IsHighRollerRoomAvailable
-                    && (activeOffer.PersonalOffer.PaymentOptions == null 
-                    || activeOffer.PersonalOffer.PaymentOptions.Any(k => k.Type == "open_hrr_access" 
+                    && (activeOffer.PersonalOffer.PaymentOptions != null 
+                    && activeOffer.PersonalOffer.PaymentOptions.Any(k => k.Type == "open_hrr_access" 
                     || (k.ExtraPurchaseItems != null && k.ExtraPurchaseItems.Any(p => p.Type == "open_hrr_access"))))))
                 {
                     ActiveOffer = null;
@@ -1486,7 +1486,7 @@ namespace Solrivex.Features.PersonalOffers.Services
         {
             // Stored as "yyyyMMdd-HHmmss|trigger". FindActiveOffers reads the part before '|' as
             // the start and the part after it as the server trigger.
-            return offer.StartTime.ToString("yyyyMMdd-HHmmss") + "|" + offer.ServerTrigger;
+            return offer.StartTime.ToString("yyyyMMdd-HHmmss", CultureInfo.InvariantCulture) + "|" + offer.ServerTrigger;
         }
 
         private void ClearActivationQueue()
@@ -1823,7 +1823,7 @@ namespace Solrivex.Features.PersonalOffers.Services
 
             public override string ToString()
             {
-                return $"({Duration};{Start:yyyyMMdd-HHmmss})";
+                return string.Format(CultureInfo.InvariantCulture, "({0};{1:yyyyMMdd-HHmmss})", Duration, Start);
             }
         }
 
