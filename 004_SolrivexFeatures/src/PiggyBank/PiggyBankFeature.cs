@@ -32,8 +32,8 @@ namespace Solrivex.Features.PiggyBank
             // XP booster collectibles use the scene named after the first label of XpBooster, not
             // the item type.
             config.ConfigureSceneNameGeneratorLoader(
-                SceneLoaderKey.BySceneAndItemTypes(CurrencyType.XpBooster.GetDescription(),
-                    "piggyBank.collectibleItem"),
+                SceneLoaderKey.BySceneAndItemTypes("piggyBank.collectibleItem",
+                    CurrencyType.XpBooster.GetDescription()),
                 CompensationResourcePath, (sceneType, itemType) =>
                     CurrencyType.XpBooster.GetLabels()[0] + ".scene");
 
