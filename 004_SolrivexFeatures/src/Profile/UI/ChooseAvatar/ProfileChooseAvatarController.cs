@@ -92,9 +92,9 @@ namespace Solrivex.Features.Profile.UI.ChooseAvatar
             }
             // Standalone sessions have no social-network avatar. Otherwise the first media entry
             // is loaded only to measure a size for the social icon.
-            if (!_authorizationHolder.IsStandAlone && _avatarsHolder.UserAvatarsCollection?.Media != null)
+            if (!_authorizationHolder.IsStandAlone && _avatarsHolder.UserAvatarsCollection?.Media != null && _avatarsHolder.UserAvatarsCollection.Media.Count > 0)
             {
-                // This reads Media[0] without checking Count, so an empty Media list throws here.
+                // This reads Media[0], so the condition above requires a non-empty Media list.
                 using (Node fbAvatar = await _avatarsResourceLoader.CreateCustomAvatar(_avatarsHolder.UserAvatarsCollection.Media[0].Id ?? 0))
                 {
                     FBAvatarSize = fbAvatar.BoundingRect.Size;
