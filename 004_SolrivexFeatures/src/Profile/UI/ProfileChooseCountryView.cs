@@ -35,16 +35,17 @@ namespace Solrivex.Features.Profile.UI
             _countryScrollingArea.IsTouchable = true;
             _countryScrollingArea.TouchableArea = _countryScrollingArea.BoundingRect;
 
-            // Content height covers every item, e.g. 20 items of height 40 give 800.
-            _scrollTable = new ScrollNode(Game, new Size(items[0].BoundingRect.Size.Width, items.Count * items[0].BoundingRect.Size.Height));
+            // Content height covers every item plus two padding rows above and below, e.g. 20 items
+            // of height 40 give 960.
+            _scrollTable = new ScrollNode(Game, new Size(items[0].BoundingRect.Size.Width, (items.Count + 4) * items[0].BoundingRect.Size.Height));
             _scrollTable.BoundingRect = _countryScrollingArea.BoundingRect;
             _scrollTable.ScrollBehaviour = _scrollBehavior;
             _scrollTable.IsTouchable = true;
             _scrollTable.TouchableArea = _countryScrollingArea.BoundingRect;
 
-            // Visible window is capped at five rows, so 20 items of height 40 show a 200-high
+            // Visible window is always five rows, so items of height 40 show a 200-high
             // window.
-            _scrollTable.BoundingRect = new Rectangle(0, 0, items[0].BoundingRect.Size.Width, Math.Min(items.Count, 5) * items[0].BoundingRect.Size.Height);
+            _scrollTable.BoundingRect = new Rectangle(0, 0, items[0].BoundingRect.Size.Width, 5 * items[0].BoundingRect.Size.Height);
 
             // One page start per item at multiples of the row height, so page index equals item
             // index.

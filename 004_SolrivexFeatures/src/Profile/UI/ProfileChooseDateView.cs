@@ -99,7 +99,7 @@ namespace Solrivex.Features.Profile.UI
             scrollingArea.IsTouchable = true;
             scrollingArea.TouchableArea = scrollingArea.BoundingRect;
 
-            var scrollTable = new ScrollNode(Game, new Size(items[0].BoundingRect.Size.Width, items.Count * items[0].BoundingRect.Size.Height));
+            var scrollTable = new ScrollNode(Game, new Size(items[0].BoundingRect.Size.Width, (items.Count + 4) * items[0].BoundingRect.Size.Height));
             scrollTable.BoundingRect = scrollingArea.BoundingRect;
             scrollTable.ScrollBehaviour = scrollBehavior;
             scrollTable.IsTouchable = true;
