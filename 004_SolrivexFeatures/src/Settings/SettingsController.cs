@@ -196,7 +196,7 @@ namespace Solrivex.Features.Settings
             // The spinner covers the whole share call and is removed even if Share throws.
             using (Operation.Context.ViewContext.SpinningSection())
             {
-                await _shareSheetService.Share(SharingInitiator.Settings).ConfigureAwait(false);
+                await _shareSheetService.Share(SharingInitiator.Settings).ConfigureAwait(true);
             }
         }
 

@@ -110,7 +110,7 @@ namespace Solrivex.Features.Profile.UI
             // await.
             using (Operation.Context.ViewContext.SpinningSection())
             {
-                await _shareSheetService.Share(SharingInitiator.Settings).ConfigureAwait(false);
+                await _shareSheetService.Share(SharingInitiator.Settings).ConfigureAwait(true);
             }
         }
     }

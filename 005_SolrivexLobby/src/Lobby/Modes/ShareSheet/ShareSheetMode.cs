@@ -64,7 +64,7 @@ namespace Solrivex.Lobby.Lobby.Modes.ShareSheet
         {
             using (Operation.Context.ViewContext.SpinningSection())
             {
-                await _shareSheetService.Share(SharingInitiator.ShareSheet).ConfigureAwait(false);
+                await _shareSheetService.Share(SharingInitiator.ShareSheet).ConfigureAwait(true);
             }
         }
 
