@@ -220,6 +220,10 @@ namespace Solrivex.Features.ProgressiveJackpot.Services
 			{
 				return 0;
 			}
+			if ((values.TimeToRecalc ?? 0) == 0)
+			{
+				return Math.Round(values.CurrentValue ?? 0);
+			}
 			// Linear estimate: with PrevValue 1000, CurrentValue 1600, TimeToRecalc 60000 ms and
 			// 30000 ms elapsed, it shows 1000 + 0.5 * 600 = 1300. The value keeps growing past
 			// CurrentValue until the next refresh resets UpdateTime.
