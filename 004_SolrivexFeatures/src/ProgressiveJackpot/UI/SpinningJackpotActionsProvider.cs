@@ -692,7 +692,7 @@ namespace Solrivex.Features.ProgressiveJackpot.UI
                 digitCount = ((int)value).ToString().ToCharArray().Count();
             }
 
-            // Counts the thousand groups; the rounded quotient gives the number of leading digits
+            // Counts the thousand groups; the truncated quotient gives the number of leading digits
             // before the first separator.
             while (value > 1000)
             {
@@ -702,7 +702,7 @@ namespace Solrivex.Features.ProgressiveJackpot.UI
 
             string jackpot = integerValue.ToString().Substring(0, digitCount);
 
-            value = Math.Round(value);
+            value = Math.Truncate(value);
             var leadingDigits = value.ToString().ToCharArray().Count();
 
             int separatorCount;
