@@ -39,7 +39,8 @@ namespace Solrivex.Features.RateUs.UI
         private async Task RateUsFromButton()
         {
             // With the star filter off, a settings-button tap completes as Rate and shows no
-            // popup. With the filter on, the popup flow's result is overwritten by Rate.
+            // popup. With the filter on, the popup flow's result is reported; Rate then only
+            // completes an operation that the flow left open.
             if (_clientProperties.Get("features.rateUs.starsFilter.enabled", true))
                 await ReateWithPopup().ConfigureAwait(false);
             
