@@ -17,9 +17,9 @@ namespace Solrivex.Features.Settings
 
         protected override async Task OnInitializeAsync()
         {
-            View.CancelBtnClicked += ConfirmClicked;
+            View.CancelBtnClicked += CloseClicked;
             View.CloseBtnClicked += CloseClicked;
-            View.ConfirmBtnClicked += CloseClicked;
+            View.ConfirmBtnClicked += ConfirmClicked;
             View.CloseBtnClicked += CloseClicked;
         }
 
@@ -30,9 +30,9 @@ namespace Solrivex.Features.Settings
         protected override void OnStop()
         {
             base.OnStop();
-            View.CancelBtnClicked -= ConfirmClicked;
+            View.CancelBtnClicked -= CloseClicked;
             View.CloseBtnClicked -= CloseClicked;
-            View.ConfirmBtnClicked -= CloseClicked;
+            View.ConfirmBtnClicked -= ConfirmClicked;
             View.CloseBtnClicked -= CloseClicked;
         }
 
