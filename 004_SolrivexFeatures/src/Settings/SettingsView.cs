@@ -57,7 +57,7 @@ namespace Solrivex.Features.Settings
         private void UnregisterTresures()
         {
             foreach (var place in _treasurePlaces)
-                _treasureBox.RegisterPlace(place);
+                _treasureBox.UnregisterPlace(place);
         }
 
         /// <summary>
