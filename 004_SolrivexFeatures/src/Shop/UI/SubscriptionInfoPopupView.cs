@@ -40,7 +40,7 @@ namespace Solrivex.Features.Shop.UI
 		/// </summary>
 		private void SwitchState(string platform, SubscriptionType type)
 		{
-			if (platform.Contains("ios"))
+			if (platform != null && platform.Contains("ios"))
 			{
 				// For example "infoPopupShowIOS_" plus the type's description.
 				_root.SendEvent("infoPopupShowIOS_" + type.GetDescription());
