@@ -27,8 +27,8 @@ namespace Solrivex.Features.Toasts
 
         public void Complete(bool result)
         {
-            // SetResult throws if called twice, so Complete and hiding must not both run.
-            _tcs.SetResult(result);
+            // TrySetResult ignores later calls, so the first result wins.
+            _tcs.TrySetResult(result);
         }
     }
 }
