@@ -185,13 +185,14 @@ namespace Solrivex.Features.Toasts
                     topPanel.ToastsHolder.TransformModel.Origin = _savedOrigin;
                     topPanel.ToastsHolder.TransformModel.Position = _savedPosition;
                     topPanel.ToastsHolder.TransformModel.Scale = _savedScale;
+                    _isRotated = false;
                 }
 
-                // IsShowing is cleared after the finally block, so a faulted Show leaves it set
-                // and later ticks show nothing.
+                // IsShowing is cleared in the finally block, so a faulted Show does not leave it
+                // set and later ticks still show toasts.
                 CurrentToast = null;
+                IsShowing = false;
             }
-            IsShowing = false;
         }
 
         private bool IsShowing { get; set; }
