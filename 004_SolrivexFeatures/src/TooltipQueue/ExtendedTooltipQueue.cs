@@ -19,6 +19,7 @@ namespace Solrivex.Features.TooltipQueue
         private readonly List<ExtendedTooltipContainer> _queue = new List<ExtendedTooltipContainer>();
         private readonly object _syncObject = new object();
         private readonly object _syncViewsObject = new object();
+        private bool _isHiding;
 
         public ExtendedTooltipQueue()
         {
@@ -52,6 +53,7 @@ namespace Solrivex.Features.TooltipQueue
                 // Only the first started entry is treated as current; started entries stay queued
                 // until StartNextTooltip removes one finished entry.
                 current = _queue.FirstOrDefault(x => x.IsStarted);
+                _isHiding = current?.HasExit ?? false;
             }
 
             current?.Hide();
@@ -78,9 +80,10 @@ namespace Solrivex.Features.TooltipQueue
 
             lock (_syncObject)
             {
-                // First, not FirstOrDefault: this throws if the started entry was removed while
-                // the hide delay ran.
+                // First, not FirstOrDefault: the hiding entry stays queued, as StartNextTooltip
+                // waits while the hide delay runs.
                 current = _queue.First(x => x.IsStarted);
+                _isHiding = false;
             }
             current.AfterHide();
             StartNextTooltip();
@@ -90,8 +93,8 @@ namespace Solrivex.Features.TooltipQueue
         {
             lock (_syncObject)
             {
-                // Does nothing while a started tooltip is still showing.
-                if (_queue.Count == 0 || _queue.Any(x => x.IsStarted && !x.IsFinished)) return;
+                // Does nothing while a started tooltip is still showing or in its hide delay.
+                if (_isHiding || _queue.Count == 0 || _queue.Any(x => x.IsStarted && !x.IsFinished)) return;
 
                 for (int i = 0; i < _queue.Count; i++)
                 {
