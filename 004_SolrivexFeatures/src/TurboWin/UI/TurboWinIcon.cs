@@ -148,16 +148,21 @@ namespace Solrivex.Features.TurboWin.UI
                         // The flag blocks further ticks from starting a second update and collect
                         // while this one awaits.
                         _timerEndPopupShowing = true;
-                        using (_contextHolder.RootContext.ViewContext.SpinningSection())
+                        try
                         {
-                            // The turbo info is refreshed from the server before collecting, so
-                            // the collect action sees the server's ShowResult state.
-                            await _contextHolder.RootContext.StartOperation<UpdateTurboWinOperation>().ConfigureAwait(false);
-                            await _flowCoordinator.CollectTurboWin().ConfigureAwait(false);
+                            using (_contextHolder.RootContext.ViewContext.SpinningSection())
+                            {
+                                // The turbo info is refreshed from the server before collecting, so
+                                // the collect action sees the server's ShowResult state.
+                                await _contextHolder.RootContext.StartOperation<UpdateTurboWinOperation>();
+                                await _flowCoordinator.CollectTurboWin();
+                            }
                         }
-
-                        // If either await throws, this line is skipped and the flag stays set.
-                        _timerEndPopupShowing = false;
+                        finally
+                        {
+                            // The flag is cleared even if either await throws.
+                            _timerEndPopupShowing = false;
+                        }
                     }
                 }
             }

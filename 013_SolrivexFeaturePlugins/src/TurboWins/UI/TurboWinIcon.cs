@@ -122,16 +122,21 @@ namespace Solrivex.FeaturePlugins.TurboWins.UI
                     if (!_timerEndPopupShowing && !_flowCoordinator.HasRunningFlows)
                     {
                         _timerEndPopupShowing = true;
-                        using (_contextHolder.RootContext.ViewContext.SpinningSection())
+                        try
                         {
-                            // The booster state is refreshed before collecting, so the collect
-                            // flow sees the server's final state.
-                            await _contextHolder.RootContext.StartOperation<UpdateTurboWinOperation>().ConfigureAwait(false);
-                            await _flowCoordinator.CollectTurboWin().ConfigureAwait(false);
+                            using (_contextHolder.RootContext.ViewContext.SpinningSection())
+                            {
+                                // The booster state is refreshed before collecting, so the collect
+                                // flow sees the server's final state.
+                                await _contextHolder.RootContext.StartOperation<UpdateTurboWinOperation>();
+                                await _flowCoordinator.CollectTurboWin();
+                            }
                         }
-                        // If either await throws, the flag stays true and the tile remains in the
-                        // default look.
-                        _timerEndPopupShowing = false;
+                        finally
+                        {
+                            // The flag is cleared even if either await throws.
+                            _timerEndPopupShowing = false;
+                        }
                     }  
                 }
             }

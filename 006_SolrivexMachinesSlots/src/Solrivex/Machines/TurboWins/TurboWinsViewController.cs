@@ -181,20 +181,32 @@ namespace Solrivex.Machines.TurboWins
                     // Set before the first await so concurrent ticks are ignored until the popup
                     // flow finishes.
                     _timerEndPopupShowing = true;
-                    // Refreshes the booster state from the server before the collect popup.
-                    await Operation.Context.StartOperation<UpdateTurboWinOperation>().ConfigureAwait(false);
-                    await _flowCoordinator.CollectTurboWin().ConfigureAwait(false);
-                    ResetToolTips();
-                    _timerEndPopupShowing = false;
+                    try
+                    {
+                        // Refreshes the booster state from the server before the collect popup.
+                        await Operation.Context.StartOperation<UpdateTurboWinOperation>().ConfigureAwait(false);
+                        await _flowCoordinator.CollectTurboWin().ConfigureAwait(false);
+                        ResetToolTips();
+                    }
+                    finally
+                    {
+                        _timerEndPopupShowing = false;
+                    }
                 }
             }
             else if (turboWinInfo.State == TurboWinState.Finished.GetDescription())
             {
                 // A Completed booster is collected at once, without the refresh step.
                 _timerEndPopupShowing = true;
-                await _flowCoordinator.CollectTurboWin().ConfigureAwait(false);
-                ResetToolTips();
-                _timerEndPopupShowing = false;
+                try
+                {
+                    await _flowCoordinator.CollectTurboWin().ConfigureAwait(false);
+                    ResetToolTips();
+                }
+                finally
+                {
+                    _timerEndPopupShowing = false;
+                }
             }
         }
 
