@@ -130,8 +130,14 @@ namespace Solrivex.Features.Tutorial
             // This is set outside the lock, so the showing flag only guards against overlap
             // between timer ticks.
             _isShowing = true;
-            await StartTutorial(tutorialDesc);
-            _isShowing = false;
+            try
+            {
+                await StartTutorial(tutorialDesc);
+            }
+            finally
+            {
+                _isShowing = false;
+            }
         }
 
         public void DequeueTutorial(TutorialName tutorial)
