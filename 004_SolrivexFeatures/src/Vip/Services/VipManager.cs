@@ -136,7 +136,7 @@ namespace Solrivex.Features.Vip.Services
         {
             UserTierInfoResponse tierInfo = _tierInfo;
             
-            if (tierInfo.Promotions == null || tierInfo.Promotions.Count == 0)
+            if (tierInfo?.Promotions == null || tierInfo.Promotions.Count == 0)
             {
                 return DateTime.MaxValue;
             }
