@@ -219,6 +219,8 @@ namespace Solrivex.Features.Vip.UI
         public void SetBenefits(VipBenefits benefits, int curTier)
         {
             _benefits = benefits;
+            this.Game.Marshal(() =>
+            {
             for (int tierIndex = 0; tierIndex < benefits.TierCount; tierIndex++)
             {
                 foreach (VipBenefit benefit in Enum.GetValues(typeof(VipBenefit)))
@@ -247,6 +249,7 @@ namespace Solrivex.Features.Vip.UI
             }
 
             SetCurrentTier(curTier);
+            });
         }
 
         public static void DisplayCheck(TextRendererNode textRendererNode, double value)
