@@ -11,6 +11,7 @@ using Solrivex.Common.View;
 using Solrivex.Features.Profile.UI;
 using Solrivex.Features.Vip.ClientEvents;
 using Solrivex.Features.Vip.Services;
+using Pulse;
 using Pulse.Events;
 using Pulse.Scene;
 
@@ -330,14 +331,14 @@ namespace Solrivex.Features.Vip.UI
             }
           }
 
-          benefitHolder.AddChild(benefitView);
+          ContextMarshaller.Marshal(View.Game, () => benefitHolder.AddChild(benefitView));
         }
 
         curBenefitIndex++;
       }
       
       // Sends the layout state for the number of benefit slots this tier uses.
-      View.BenefitCountStates.StateMachine.SendEvent(new ParamEvent<string>($"benefit_{_benefitsTierMap[tierIndex]}"));
+      ContextMarshaller.Marshal(View.Game, () => View.BenefitCountStates.StateMachine.SendEvent(new ParamEvent<string>($"benefit_{_benefitsTierMap[tierIndex]}")));
     }
 
     public void ShareIfNeeded()
