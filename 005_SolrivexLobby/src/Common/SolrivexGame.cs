@@ -111,8 +111,16 @@ namespace Solrivex.Lobby.Common
             // first.
             tf.StartNew(() =>
             {
-                InitBootstrapper();
-                _bootstrapperInitialized.TrySetResult(true);
+                try
+                {
+                    InitBootstrapper();
+                    _bootstrapperInitialized.TrySetResult(true);
+                }
+                catch (Exception e)
+                {
+                    Log.Error("InitBootstrapper failed", e);
+                    _bootstrapperInitialized.TrySetException(e);
+                }
             });
             // InitTouch must run before DisplayModeChange, because DisplayModeChange writes
             // _translator.ViewPort.
@@ -283,8 +291,8 @@ namespace Solrivex.Lobby.Common
                 RootOperation = RootContext.InitOperation<StartupOperation>();
 
                 // A RestartNeededException from the startup operation triggers a full Restart
-                // after the try block. Other exceptions are swallowed; a warning is logged only if
-                // the scope was already disposed.
+                // after the try block. Other exceptions are logged as errors, or only as a warning
+                // if the scope was already disposed.
                 await RootContext.StartOperation<StartupOperation>(RootOperation).ConfigureAwait(false);
             }
             catch (RestartNeededException e)
@@ -297,6 +305,10 @@ namespace Solrivex.Lobby.Common
                 if (scopeDisposed)
                 {
                     Log.Warn("Ignoring exception if lifetime scope is already disposed", e);
+                }
+                else
+                {
+                    Log.Error("Startup operation failed", e);
                 }
             }
 
