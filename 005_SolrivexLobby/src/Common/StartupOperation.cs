@@ -110,7 +110,9 @@ namespace Solrivex.Lobby.Common
                         // This blocks the thread. It returns when either login finishes or the
                         // user arrives by another loading path, so startup does not wait on a
                         // login that has become unneeded.
-                        Task.WaitAny(StartLoginOperation(), _loadingSyncronizer.UserLoadedTask.Task);//ждем пока один из тасков загрузки выполнится (либо получение пользователя либо логин)
+                        Task[] loadingTasks = { StartLoginOperation(), _loadingSyncronizer.UserLoadedTask.Task };
+                        int completedIndex = Task.WaitAny(loadingTasks);//ждем пока один из тасков загрузки выполнится (либо получение пользователя либо логин)
+                        loadingTasks[completedIndex].Wait(); // surfaces a failure of the completed task as an AggregateException
                     }
                     catch (AggregateException ae) //Экспешны приходят здесь обернутыми в AggregateExceptions, распаковываем и перебрасываем дальше
                     {
