@@ -79,8 +79,8 @@ namespace Solrivex.Lobby.Flow
             var isAndroidAdActive = activeFlows.Any(p => p.CurrentAction?.GetType() == typeof(ShowShopAction));
             var isInnAppActive = activeFlows.Any(p => p.CurrentAction?.GetType() == typeof(InAppAction));
 
-            // True only when both kinds of action are running at once across the active flows.
-            return isAndroidAdActive && isInnAppActive;
+            // True when either kind of action is running in any of the active flows.
+            return isAndroidAdActive || isInnAppActive;
         }
 
         public bool LobbyIsActive => Lobby != null && Lobby.IsStarted;
