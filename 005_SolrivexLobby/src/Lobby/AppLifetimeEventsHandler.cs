@@ -262,6 +262,9 @@ namespace Solrivex.Lobby.Lobby
                         _appState.ActivateGame();
                     }
 
+                    // Gift messages stay blocked during a logout or without an authorization key.
+                    restarted = _logoutedUser != null || _authorizationHolder.GetAuthorizationKey() == null;
+
                     _appResumeNotifier.OnPauseCancelled();
                     return;
                 }
@@ -528,6 +531,11 @@ namespace Solrivex.Lobby.Lobby
 
         public async Task DisposeAsync()
         {
+            _dataIntegrity.IntegrityChanged -= OnIntegrityChanged;
+            _appPauseResumeEvents.Paused -= OnPaused;
+            _appPauseResumeEvents.Resumed -= OnResumed;
+            _game.Resumed -= GameResumed;
+
             try
             {
                 await _backgroundWorker.StopAsync().ConfigureAwait(false);
