@@ -43,9 +43,8 @@ namespace Solrivex.Features.Common.GameIconsScroll
 
         public override int GetHashCode()
         {
-            // Hashes list identity, while Equals compares contents, so equal models can hash
-            // differently.
-            return (Pages != null ? Pages.GetHashCode() : 0);
+            // Combines the pages' hashes in order, as Equals compares them.
+            return (Pages != null ? Pages.Aggregate(0, (h, page) => unchecked(h*397 ^ page.GetHashCode())) : 0);
         }
     }
 }

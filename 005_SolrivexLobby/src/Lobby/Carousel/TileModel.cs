@@ -46,9 +46,16 @@ namespace Solrivex.Lobby.Lobby.Carousel
         {
             unchecked
             {
-                // The hash is the list reference's hash, while Equals compares contents, so equal
-                // models can hash differently.
-                return Pages?.GetHashCode() ?? 0;
+                // The hash combines the pages' hashes in order, matching how Equals compares
+                // contents.
+                if (Pages == null) return 0;
+                int hash = 17;
+                foreach (var page in Pages)
+                {
+                    hash = hash * 31 + (page?.GetHashCode() ?? 0);
+                }
+
+                return hash;
             }
         }
 
