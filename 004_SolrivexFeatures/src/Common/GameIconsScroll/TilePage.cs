@@ -136,7 +136,7 @@ namespace Solrivex.Features.Common.GameIconsScroll
 
         public override int GetHashCode()
         {
-            return (Number*397) ^ (Icons != null ? Icons.GetHashCode() : 0);
+            return (Number*397) ^ (Icons != null ? Icons.Aggregate(0, (h, icon) => unchecked(h*397 ^ icon.GetHashCode())) : 0);
         }
 
         /// <summary>

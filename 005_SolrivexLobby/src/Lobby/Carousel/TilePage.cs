@@ -136,8 +136,17 @@ namespace Solrivex.Lobby.Lobby.Carousel
         {
             unchecked
             {
-                // Uses the Icons list reference, not its contents, like TileModel.
-                return ((Number * 397) ^ (Icons != null ? Icons.GetHashCode() : 0));
+                // Uses the Icons contents, matching Equals.
+                int hash = Number * 397;
+                if (Icons != null)
+                {
+                    foreach (var icon in Icons)
+                    {
+                        hash = (hash * 397) ^ (icon != null ? icon.GetHashCode() : 0);
+                    }
+                }
+
+                return hash;
             }
         }
 
