@@ -72,10 +72,17 @@ namespace Solrivex.Lobby.Lobby.Carousel
                 async msg =>
                 {
                     Log.Info(">>>> Starting scroll init");
-                    await InnerSetup(msg.Preload, msg.Force, msg.ReloadIcons).ConfigureAwait(false);
-                    // If InnerSetup throws, this line is skipped and the caller's awaited task
-                    // never completes.
-                    msg.Completion.SetResult(true);
+                    try
+                    {
+                        await InnerSetup(msg.Preload, msg.Force, msg.ReloadIcons).ConfigureAwait(false);
+                        msg.Completion.SetResult(true);
+                    }
+                    catch (Exception e)
+                    {
+                        // If InnerSetup throws, the exception is passed to the caller's awaited
+                        // task and the block keeps processing later requests.
+                        msg.Completion.SetException(e);
+                    }
                 });
 
 
