@@ -51,11 +51,10 @@ namespace Solrivex.Lobby.Lobby
         {
             // Определям угол относительно вертикальной оси, при котором монета будет двигаться строго в заданном направлении. На этот угол будем вращать монету.
             var diff = targetPosition - startPosition;
-            // Angle from the vertical, in degrees: a target straight right gives 90 and straight
-            // left gives -90. When diff.X is 0 the division gives infinity, and Atan of that is
-            // 90.
-            var dangle = (float)(Math.Atan(Math.Abs(diff.Y / diff.X))/2/Math.PI*360);
-            dangle = diff.X > 0 ? 90 - dangle : dangle - 90;
+            // Angle from the vertical, in degrees, where 0 means straight toward negative Y: a
+            // target straight right gives 90 and straight left gives -90. Atan2 keeps the signs of
+            // both components, so a target below the start gives an angle beyond 90 or -90.
+            var dangle = (float)(Math.Atan2(diff.X, -diff.Y)/2/Math.PI*360);
             return dangle;
         }
     }
