@@ -433,8 +433,15 @@ namespace Solrivex.Lobby.Lobby.GameIconsScroll
 			else
 				if (_iconPreparationTask.IsCompleted)
 				{
-					var result = _iconPreparationTask.Result;
+					var task = _iconPreparationTask;
 					_iconPreparationTask = null;
+					if (task.IsFaulted)
+					{
+						Log.Error("Icon lookup failed", task.Exception);
+						View.ShowDefaultIcon(true);
+						return;
+					}
+					var result = task.Result;
 
 					if (result.Item1 != null)
 					{
