@@ -621,7 +621,7 @@ namespace Solrivex.Lobby.Lobby.LevelUp.Services
 
         private async Task<bool> ShareLevelUpClicked(ILevelUpNotificationView view, int currentUserLevel, LevelUpGift levelUpGift)
         {
-            if (!_sharingManager.Enabled)
+            if (!_sharingManager.Enabled || string.IsNullOrEmpty(levelUpGift?.Gift?.Id))
             {
                 return false;
             }
