@@ -346,9 +346,8 @@ namespace Solrivex.Lobby.Lobby
                 foreach (var filteredChild in filteredChildren)
                 {
                     var child = _children[filteredChild.Key];
-                    // The removal is marshalled to the game thread while Stop runs right away, so
-                    // the child is stopped before it leaves _children.
-                    View.Game.Marshal(() => _children.Remove(filteredChild.Key));
+                    // The child leaves _children under the lock and is then stopped.
+                    _children.Remove(filteredChild.Key);
                     child.Stop();
                 }
             }
