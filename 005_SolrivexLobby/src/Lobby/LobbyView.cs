@@ -154,9 +154,17 @@ namespace Solrivex.Lobby.Lobby
 
         public void ContestsMode(bool hideRules, bool lockedLeaderboard)
         {
-            // A new ContestsView is created on every call, so each call adds another entry to the
-            // mode list.
-            ContextMarshaller.Marshal(Game, () => _contestsView = CreateView<ContestsView>());
+            // A new ContestsView is created on every call; the previous one is removed from the
+            // mode list and disposed.
+            ContextMarshaller.Marshal(Game, () =>
+            {
+                if (_contestsView != null)
+                {
+                    _modeViews.Remove(_contestsView);
+                    _lobby.RemoveChild(_contestsView, ComponentRemoveMode.Dispose);
+                }
+                _contestsView = CreateView<ContestsView>();
+            });
             // This runs after the marshalled creation above, so it relies on _contestsView already
             // being assigned by then.
             SetTopPanelMode(hideRules, lockedLeaderboard);
@@ -337,7 +345,7 @@ namespace Solrivex.Lobby.Lobby
 
         public static AbstractScrollBarNode InitTouchableScrollbar(Node sliderContainer, ScrollNode scrollTable)
         {
-            using (var sceneArtSlider = sliderContainer.ContentManager.Load<Node>("sceneSliderComponent"))
+            using (var sceneArtSlider = sliderContainer.ContentManager.Load<Node>("sceneSliderComponent.scene"))
             {
                 var renderer = new SpriteRenderer();
                 var spriteName = ((SpriteNode) sceneArtSlider.Children[0]).SpriteName;
