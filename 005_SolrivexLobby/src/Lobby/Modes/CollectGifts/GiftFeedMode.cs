@@ -132,6 +132,7 @@ namespace Solrivex.Lobby.Lobby.Modes.CollectGifts
 				try
 				{
 					var coinGifts = _giftFeedScrollModel.Models.OfType<CollectGiftModel>().Where(m => m.Gift.GiftType == "coins").ToList();
+					var collectGifts = _giftFeedScrollModel.Models.OfType<CollectGiftModel>().ToList();
 
 					// Requests are answered before any coin gift is collected, so a failure here
 					// skips collecting and reaches the generic catch below.
@@ -139,15 +140,17 @@ namespace Solrivex.Lobby.Lobby.Modes.CollectGifts
 					if (giftRequests.Count > 0)
 					{
 						await SendGiftRequests(giftRequests).ConfigureAwait(false);
+						foreach (var requesterId in giftRequests)
+							_giftHolder.AddToSentList(requesterId);
 					}
 
-					if (coinGifts.Count > 0)
+					if (collectGifts.Count > 0)
 					{
-						var coins = coinGifts.Select(m => m.Gift.Id).ToList();
+						var coins = collectGifts.Select(m => m.Gift.Id).ToList();
 						// Recipients of free coins are the senders of the collected coin gifts
-						// plus every requester, minus anyone already in the sent list, with
-						// duplicates dropped. For example, senders A, B, A plus requests B, C,
-						// with C already sent, give A, B.
+						// and the requesters, minus anyone already in the sent list, which by now
+						// holds the requesters answered above, with duplicates dropped. For
+						// example, senders A, B, A plus requests B, C give A.
 						var sendBack = coinGifts
 							.Select(gm => gm.Gift.Sender) // Known users to free coins
 							.Concat(giftRequests) // AskForFreeCoins
@@ -157,7 +160,7 @@ namespace Solrivex.Lobby.Lobby.Modes.CollectGifts
 								View.GiftsView.AcceptPosition,
 								async () =>
 								{
-									await CollectAndSendBack(coins, sendBack).ConfigureAwait(false);
+									await CollectAndSendBack(coins, sendBack, giftRequests).ConfigureAwait(false);
 								}
 								)
 							.ConfigureAwait(false);
@@ -167,7 +170,7 @@ namespace Solrivex.Lobby.Lobby.Modes.CollectGifts
 					}
 					else if (giftRequests.Count > 0)
 					{
-						// With no coin gifts to collect, requesters still get an invite, but only
+						// With no gifts to collect, requesters still get an invite, but only
 						// those found in the friends list.
 						await FuncEx
 							.Do(MaybeEx.Try(FuncEx.Make(() => Facebook.Common.FacebookApiExtensions.InviteBatching(_facebookApi, FilterKnownUsers(giftRequests), "Free coins"))))
@@ -224,18 +227,21 @@ namespace Solrivex.Lobby.Lobby.Modes.CollectGifts
 			}
 		}
 
-		private async Task CollectAndSendBack(List<long> coins, List<string> sendBack)
+		private async Task CollectAndSendBack(List<long> coins, List<string> sendBack, List<string> giftRequests)
 		{
 			await _giftService.CollectFreeCoinsGiftById(coins).ConfigureAwait(false);
 			
-			if (sendBack.Count > 0)
+			// Requesters got their coins in SendGiftRequests; here they are only invited.
+			var invited = sendBack.Concat(giftRequests).Distinct().ToList();
+			if (invited.Count > 0)
 			{
-				await _giftService.SendFreeCoinsGift(sendBack).ConfigureAwait(false);
+				if (sendBack.Count > 0)
+					await _giftService.SendFreeCoinsGift(sendBack).ConfigureAwait(false);
 
 				try
 				{
 					await FuncEx
-						.Do(MaybeEx.Try(FuncEx.Make(() => Facebook.Common.FacebookApiExtensions.InviteBatching(_facebookApi, FilterKnownUsers(sendBack), "Free coins"))))
+						.Do(MaybeEx.Try(FuncEx.Make(() => Facebook.Common.FacebookApiExtensions.InviteBatching(_facebookApi, FilterKnownUsers(invited), "Free coins"))))
 						.ConfigureAwait(false);
 				}
 				catch (FacebookUserCancelledException)
@@ -598,12 +604,12 @@ namespace Solrivex.Lobby.Lobby.Modes.CollectGifts
 
 		private GiftFeedScrollBinding CreateBinding(int modelCount)
 		{
-			// The pool is capped by the model count. For example, 5 models give size 5 and max 5,
-			// while 100 models give size 20 and max 40.
+			// The initial pool size is capped by the model count and the pool may grow to 40.
+			// For example, 5 models give size 5, while 100 models give size 20.
 			var creator = new ChildViewCreator<GiftFeedItemView>(
 				func: CreateGiftFeedItemView,
 				size: Math.Min(20, modelCount),
-				maxSize: Math.Min(40, modelCount)
+				maxSize: 40
 			);
 			return new GiftFeedScrollBinding(creator);
 		}
