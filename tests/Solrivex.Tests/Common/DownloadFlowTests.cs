@@ -1,17 +1,21 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using Solrivex.Common;
 using Solrivex.Common.Downloading;
 using Solrivex.Common.FileSystem;
 using Solrivex.Common.Services;
+using Solrivex.Network.Api.Game.Dto;
 using Xunit;
 
 namespace Solrivex.Tests.Common
 {
     /// <summary>
     /// The download job as the lobby wires it: DownloadHelper over DownloadManager over
-    /// FileDownloader, with the download records kept in the settings files.
+    /// FileDownloader, with the download records kept in the settings files; and the download
+    /// queue, with the machine downloader over it.
     /// </summary>
     public class DownloadFlowTests : IDisposable
     {
@@ -19,6 +23,27 @@ namespace Solrivex.Tests.Common
         {
             public int BufferSize => 2;
             public int ChunkSize => 4;
+        }
+
+        /// <summary>
+        /// The byte fetching under the download queue: writes down each start; the test reports
+        /// how a download ends.
+        /// </summary>
+        class Fetcher : IDownloadManager
+        {
+            public readonly List<IDownloadTask> Started = new List<IDownloadTask>();
+            public event Action<DownloadStateChangedArgs> DownloadStateChanged = a => { };
+            public void End(IDownloadTask task, DownloadState state) => DownloadStateChanged(new DownloadStateChangedArgs(task, state));
+            public void StartDownload(IDownloadTask task) => Started.Add(task);
+            public void StopDownload(IDownloadTask task) { }
+            public bool IsRunning(IDownloadTask task) => false;
+            public DownloadState GetDownloadState(IDownloadTask task) => DownloadState.Unknown;
+            public void RemoveDownload(IDownloadTask task) { }
+            public void ResumeAll() { }
+            public void PauseAll() { }
+            public DownloadInfo GetDownloadInfo(IDownloadTask task) => null;
+            public DownloadInfo GetDownloadInfo(DownloadId id) => null;
+            public List<DownloadInfo> GetDownloadsByType(string type) => new List<DownloadInfo>();
         }
 
         readonly TempDeviceFileSystem _device = new TempDeviceFileSystem();
@@ -113,6 +138,48 @@ namespace Solrivex.Tests.Common
 
             Assert.True(again);
             Assert.Empty(_server.RangeStarts);
+        }
+
+        /// <summary>
+        /// The queue on Wi-Fi runs only its top task: a lower-priority start leaves the top one
+        /// running, and once it completes the next by priority runs.
+        /// </summary>
+        [Fact]
+        public void The_queue_runs_its_tasks_by_priority()
+        {
+            var fetcher = new Fetcher();
+            var queue = new QueuedDownloadManager(fetcher, new QueuedDownloadStrategy(new ConnectionTypeProviderStub()));
+            DownloadTask medium = Pack("/m.zip"), high = Pack("/h.zip"), low = Pack("/l.zip");
+
+            queue.StartDownload(medium, DownloadPriority.Medium);
+            queue.StartDownload(high, DownloadPriority.High);
+            queue.StartDownload(low, DownloadPriority.Low);
+            fetcher.End(high, DownloadState.Completed);
+
+            Assert.DoesNotContain(low, fetcher.Started);
+            Assert.Equal(new IDownloadTask[] { high, medium }, fetcher.Started.TakeLast(2));
+        }
+
+        /// <summary>
+        /// A machine pack that completes but fails its archive test is stored as Broken, not as
+        /// ready to start.
+        /// </summary>
+        [Fact]
+        public void A_completed_machine_pack_that_is_no_archive_is_broken()
+        {
+            var fetcher = new Fetcher();
+            var queue = new QueuedDownloadManager(fetcher, new QueuedDownloadStrategy(new ConnectionTypeProviderStub()));
+            var history = new MachineDownloadHistory(new SettingsManager(_files, new FileSystemLock()), _analytics);
+            var machines = new MachineDownloader(queue, history, null, new ConnectionTypeProviderStub(), _analytics, null, _files, new DownloadingTimeMeter(queue));
+            var machine = new Machine { Id = "7", AssetsLocation = "http://cdn.test/slot7" };
+
+            machines.DownloadMachine(machine);
+            var pack = _files.SubstituteVars(MachineManager.GetDestination(machine));
+            Directory.CreateDirectory(Path.GetDirectoryName(pack));
+            File.WriteAllBytes(pack, _server.Content);
+            fetcher.End(fetcher.Started.Single(), DownloadState.Completed);
+
+            Assert.Equal(MachineState.Broken, machines.GetMachineStatus(machine).State);
         }
     }
 }

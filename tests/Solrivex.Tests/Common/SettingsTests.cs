@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using Solrivex.Common.Downloading;
 using Solrivex.Common.FileSystem;
 using Solrivex.Common.Services;
@@ -41,6 +43,27 @@ namespace Solrivex.Tests.Common
             Assert.Equal(3, reread.Get<int>("count"));
             using (var editor = reread.GetEditor())
                 Assert.Equal(0L, editor.GetSafe<long>("missing"));
+        }
+
+        /// <summary>
+        /// An editor whose write fails (its section was removed meanwhile) still lets the section go.
+        /// </summary>
+        [Fact]
+        public void A_failed_editor_write_leaves_the_section_free_for_other_threads()
+        {
+            var store = _settings.GetSettingsStore("stats");
+            var section = store.GetOrAddSection("user1");
+
+            var editor = section.GetEditor();
+            editor.Set("count", 3);
+            store.RemoveSection("user1");
+            Assert.ThrowsAny<IOException>(() => editor.Dispose());
+
+            store.AddSection("user1");
+            var other = new Thread(() => section.Set("count", 4)) { IsBackground = true };
+            other.Start();
+            Assert.True(other.Join(5000), "the section stayed locked");
+            Assert.Equal(4, section.Get<int>("count"));
         }
 
         [Fact]

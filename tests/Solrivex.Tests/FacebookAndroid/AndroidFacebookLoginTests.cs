@@ -47,5 +47,20 @@ namespace Solrivex.Tests.FacebookAndroid
                 Assert.Null(facebook.GetFacebookSession());
             }
         }
+
+        /// <summary>A cancelled sign-in that never asked for the birthday is not retried.</summary>
+        [Fact(Timeout = 10000)]
+        public async Task A_cancelled_sign_in_without_birthday_raises_user_cancelled_at_once()
+        {
+            var activity = new HostActivity();
+            var settings = new FacebookSettings(() => "app", TimeSpan.FromSeconds(5), new[] { "public_profile" });
+
+            using (var facebook = new AndroidFacebook(activity, activity, settings, new FbLoggerStub()))
+            {
+                await Assert.ThrowsAsync<FacebookUserCancelledException>(() => facebook.Login());
+
+                Assert.Equal(1, activity.ResultCount);
+            }
+        }
     }
 }

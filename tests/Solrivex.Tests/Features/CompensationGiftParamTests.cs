@@ -1,13 +1,22 @@
 using System.Collections.Generic;
+using System.Threading.Tasks;
+using Solrivex.Common.Operations;
+using Solrivex.Common.Services;
+using Solrivex.Features.Compensations.Initialization;
 using Solrivex.Features.Compensations.Services;
 using Solrivex.Network.Api.Common.Dto;
+using Solrivex.Network.Api.Gift.Dto;
+using Solrivex.Shared.Utils;
+using Solrivex.Tests.Lobby;
+using Solrivex.Tests.Plugins;
 using Xunit;
 
 namespace Solrivex.Tests.Features
 {
     /// <summary>
     /// The parameters of a compensation gift that the inbox items read: the machine of free spins,
-    /// the duration of an XP booster, the wheel round.
+    /// the duration of an XP booster, the wheel round; and the currency parameters of a
+    /// choose-free-spins gift that the login's compensation step reads.
     /// </summary>
     public class CompensationGiftParamTests
     {
@@ -36,6 +45,23 @@ namespace Solrivex.Tests.Features
             Assert.Equal("1", gift.GetGiftParam("round", "1"));
             Assert.Null(gift.GetGiftParam<string>("machineId"));
             Assert.Equal(5, ((CompensationGiftDTO)null).GetGiftParam("durationMs", 5));
+        }
+
+        [Fact]
+        public async Task A_choose_free_spins_gift_with_unreadable_params_still_reaches_the_holder()
+        {
+            var gift = new CompensationGiftDTO { CurrencyType = "choose_free_spin", CurrencyParams = "{x" };
+            var compensation = new SimpleCompensationDTO { Id = 7, Gifts = new List<CompensationGiftDTO> { gift } };
+            var services = new StandIns();
+            services.Answers["GetCompensations"] = Task.FromResult(new Maybe<CompensationsResponse>(
+                new CompensationsResponse { Compensations = new List<SimpleCompensationDTO> { compensation } }));
+            var holder = new CompensationHolder();
+
+            await new InitCompensationsOperation(services.Of<IOperationContext>(), services.Of<IGiftService>(), holder,
+                services.Of<ICompensationResourceLoader>(), services.Of<IDataIntegrity>(), new PluginProperties(),
+                services.Of<IGameIconProvider>()).Execute();
+
+            Assert.Same(compensation, Assert.Single(holder.GetCompensations()));
         }
     }
 }

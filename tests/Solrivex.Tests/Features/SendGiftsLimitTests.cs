@@ -86,6 +86,33 @@ namespace Solrivex.Tests.Features
         }
 
         [Fact]
+        public void With_fewer_friends_than_the_limit_the_first_opening_preselects_the_gifts_left()
+        {
+            var friends = Friends(9);
+            new SendGiftsScrollModel(friends, 3, 10, true);
+
+            Assert.Equal(7, friends.Count(f => f.Selected));
+        }
+
+        /// <summary>
+        /// A later opening keeps the earlier selection; the view then selects all, as on every
+        /// opening. With 8 picked and 7 left, nothing is added and send stays off.
+        /// </summary>
+        [Fact]
+        public void Reopened_with_more_selected_than_are_left_select_all_adds_none_and_send_is_off()
+        {
+            var friends = Friends(20);
+            foreach (var f in friends.Take(8)) f.Selected = true;
+            var model = new SendGiftsScrollModel(friends, 3, 10, false);
+
+            model.SelectAll(true);
+            Assert.Equal(8, friends.Count(f => f.Selected));
+            var (tab, _) = Open(model, 3, 10);
+            Assert.Equal("checked", tab.SelectAll);
+            Assert.False(tab.SendEnabled);
+        }
+
+        [Fact]
         public void With_no_friends_to_send_to_the_select_all_box_is_hidden()
         {
             var (tab, _) = Open(new SendGiftsScrollModel(new List<SendGiftModel>(), 0, 10, true), 0, 10);

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Threading.Tasks;
 using Solrivex.Common.Services;
+using Solrivex.Features.Common;
 using Solrivex.Features.Vip.Services;
 using Solrivex.Network.Api.Contribution.Dto;
 using Xunit;
@@ -56,6 +58,21 @@ namespace Solrivex.Tests.Features
         public void A_tier_up_promotion_without_a_usable_count_lifts_nothing()
         {
             Assert.Equal(2, Vip(3, TierUp("many")).RealTierIndex);
+        }
+
+        /// <summary>
+        /// The manager listens for the app's pause and resume from its start, before the tier
+        /// info has arrived; both then leave it waiting for the info.
+        /// </summary>
+        [Fact]
+        public async Task A_cancelled_pause_or_a_resume_before_the_tier_info_arrives_is_harmless()
+        {
+            var watchers = new Watchers();
+            new VipManager(null, null, new ClientProperties(), watchers, null, null, null, watchers);
+            var app = (IAppResumeListener)Assert.Single(watchers.Listeners);
+
+            app.OnPauseCancelled();
+            await app.OnAppResume();
         }
 
         [Fact]

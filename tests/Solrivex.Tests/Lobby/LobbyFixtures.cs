@@ -11,6 +11,7 @@ using Solrivex.Common.Flows;
 using Solrivex.Common.Intercom;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
+using Solrivex.Common.Social;
 using Solrivex.Features.Common;
 using Solrivex.Features.FeatureSystem;
 using Solrivex.Lobby.Common;
@@ -20,6 +21,7 @@ using Solrivex.Lobby.Lobby;
 using Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard;
 using Solrivex.Lobby.Services;
 using Solrivex.Tests.Plugins;
+using SlotTestEngine;
 using Xunit;
 
 namespace Solrivex.Tests.Lobby
@@ -97,12 +99,15 @@ namespace Solrivex.Tests.Lobby
     /// <summary>
     /// The lobby as the program joins it, on stand-ins: the lobby controller with its lifetime
     /// handler, and the flow coordinator with the real rules, launcher and action builder over the
-    /// Bootstrapper's table of the lobby's actions. The operation contexts are stand-ins.
+    /// Bootstrapper's table of the lobby's actions. The operation contexts are stand-ins; the gift
+    /// manager only keeps whether it is suspended.
     /// </summary>
     public class AssembledLobby
     {
         public readonly StandIns StandIns = new StandIns();
+        public readonly TestSocialGiftsManager Gifts = new TestSocialGiftsManager();
         public readonly FlowCoordinator Flows;
+        public readonly AppLifetimeEventsHandler Lifetime;
         public readonly LobbyController Controller;
 
         public AssembledLobby()
@@ -126,15 +131,16 @@ namespace Solrivex.Tests.Lobby
             // The engine game is not built; the handler only keeps its restart span and resume event.
             var game = (SolrivexGame)RuntimeHelpers.GetUninitializedObject(typeof(SolrivexGame));
             GC.SuppressFinalize(game);
-            var lifetime = Assemble<AppLifetimeEventsHandler>(
+            Lifetime = Assemble<AppLifetimeEventsHandler>(
                 (typeof(SolrivexGame), game),
                 (typeof(RestoreSpans), new RestoreSpans(StandIns.Of<IClientProperties>())),
+                (typeof(ISocialGiftManager), Gifts),
                 (typeof(FlowCoordinator), Flows));
 
             Controller = Assemble<LobbyController>(
                 (typeof(ShowLobbyOperation), new ShowLobbyOperation(StandIns.Of<IOperationContext>(), StandIns.Of<IControllerFactory>())),
                 (typeof(ILifetimeScope), scope),
-                (typeof(IAppLifetimeEventsHandler), lifetime),
+                (typeof(IAppLifetimeEventsHandler), Lifetime),
                 (typeof(IFlowCoordinator), Flows),
                 (typeof(IFeatureFactory), features));
         }

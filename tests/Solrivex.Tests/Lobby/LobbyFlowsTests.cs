@@ -1,11 +1,20 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using Autofac;
+using Solrivex.Common.Analytics;
 using Solrivex.Common.Flows;
+using Solrivex.Common.Services;
+using Solrivex.Common.View;
+using Solrivex.Features.Inapps.Actions;
+using Solrivex.Features.Inapps.ClientEvents;
+using Solrivex.Features.Inapps.Services;
 using Solrivex.Lobby.Common;
 using Solrivex.Lobby.Flow;
 using Solrivex.Network.Api.Game.Dto;
+using Solrivex.Network.Api.Inapp.Dto;
 using Xunit;
+using ITopButtonsProvider = Solrivex.Features.Common.ITopButtonsProvider;
 
 namespace Solrivex.Tests.Lobby
 {
@@ -69,6 +78,43 @@ namespace Solrivex.Tests.Lobby
             await Finished(lobby.Flows.ExecuteFlow(Flow("Command", FlowConstants.Actions.StopFlowIfPlayerInUse, "Settings")));
 
             Assert.Empty(lobby.StandIns.Started);
+        }
+
+        /// <summary>
+        /// An in-app message shown by a flow makes it a popup flow (the in-app's buttons close it
+        /// only then). Its view is not loaded, so the in-app waits for it two seconds and ends.
+        /// </summary>
+        [Fact]
+        public async Task AFlowShowingAnInAppMessageIsAPopupFlow()
+        {
+            var lobby = new AssembledLobby();
+            var s = lobby.StandIns;
+            s.Answers["GetView"] = null;
+            await lobby.Initialize().WaitAsync(Timeout);
+
+            var inApp = new FlowActionDescription((context, step) => new InAppAction(new InAppMessageDTO { Action = "open_machine" }, step, context,
+                s.Of<IInAppManager>(), s.Of<IViewFactory>(), s.Of<IAnalyticsService>(), s.Of<ICampaignService>(), s.Of<IClientProperties>(),
+                s.Of<IInboxClientEvents>(), s.Of<IInAppConfiguration>(), s.Of<ILifetimeScope>(), s.Of<ITopButtonsProvider>()));
+            var flow = lobby.Flows.ExecuteFlow(new FlowDescription("InApp", inApp));
+
+            Assert.True(lobby.Flows.HasPopupFlows());
+            await Finished(flow);
+        }
+
+        /// <summary>
+        /// A resume before anyone has signed in (no authorization key) leaves gift messages
+        /// blocked as the pause left them.
+        /// </summary>
+        [Fact]
+        public async Task WithoutAnAuthorizationKeyAResumeKeepsGiftsSuspended()
+        {
+            var lobby = new AssembledLobby();
+            await lobby.Initialize().WaitAsync(Timeout);
+
+            lobby.Lifetime.Suspend();
+            await lobby.Lifetime.Restore().WaitAsync(Timeout);
+
+            Assert.True(lobby.Gifts.Suspended);
         }
     }
 }
