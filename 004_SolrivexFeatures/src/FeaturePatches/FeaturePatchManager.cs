@@ -258,9 +258,6 @@ namespace Solrivex.Features.FeaturePatches
             catch (Exception ex)
             {
                 Log.Error($"Feature patch preparation failed for {feature.Name}", ex);
-            }
-            finally
-            {
                 if (_patchInitTasks.TryGetValue(feature.Name, out var initCompletionSource))
                 {
                     initCompletionSource.TrySetResult(VoidType.Value);
