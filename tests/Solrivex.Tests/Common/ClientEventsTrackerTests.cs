@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading.Tasks;
 using Solrivex.Common;
 using Solrivex.Common.Analytics.ClientEventsTracking;
@@ -9,6 +7,7 @@ using Solrivex.Common.FileSystem;
 using Solrivex.Common.Services;
 using Solrivex.Network.Api.Authorization.Dto;
 using Solrivex.Tests.Lobby;
+using Solrivex.Tests.Start;
 using Xunit;
 
 namespace Solrivex.Tests.Common
@@ -32,7 +31,7 @@ namespace Solrivex.Tests.Common
             var standIns = new StandIns();
             standIns.Answers["GetDeviceInfo"] = Task.FromResult(new DeviceAuthorizationInfo { Os = "Android", OsVersion = "14" });
             var settingsManager = new SettingsManager(_device.Local(), new FileSystemLock());
-            new EventsUrlStorage(settingsManager).StoreUrl($"http://127.0.0.1:{ClosedPort()}/uploadMultipartServlet");
+            new EventsUrlStorage(settingsManager).StoreUrl($"http://127.0.0.1:{LaunchedApp.FreePort()}/uploadMultipartServlet");
             var settings = new ClientEventsTrackerSettings(standIns.Of<IClientProperties>(), new EventsUrlStorage(settingsManager));
             // The sender uses only its handling of lost connections.
             var handler = new ExceptionHandlerFacade(new Dictionary<string, Type>(), null, null, null, null, new RecordingAnalytics(),
@@ -49,15 +48,6 @@ namespace Solrivex.Tests.Common
                 Assert.Same(flush, await Task.WhenAny(flush, Task.Delay(10000)));
                 Assert.Equal(stored, storage.Length);
             }
-        }
-
-        static int ClosedPort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
         }
     }
 }

@@ -10,6 +10,7 @@ using System.Threading.Tasks;
 using Solrivex.Common;
 using Solrivex.Common.Analytics;
 using Solrivex.Common.Analytics.ClientEventsTracking;
+using Solrivex.Common.Downloading;
 using Solrivex.Common.FileSystem;
 using Solrivex.Common.Services;
 using Solrivex.Network.Http;
@@ -62,6 +63,32 @@ namespace Solrivex.Tests.Common
             }
             public void Delete() { if (Exists) File.Delete(Path); }
         }
+    }
+
+    /// <summary>
+    /// The byte fetching under a download queue or downloader: writes down each start and hands it
+    /// to Starting; the test reports how a download ends.
+    /// </summary>
+    class Fetcher : IDownloadManager
+    {
+        public readonly List<IDownloadTask> Started = new List<IDownloadTask>();
+        public Action<IDownloadTask> Starting = task => { };
+        public event Action<DownloadStateChangedArgs> DownloadStateChanged = a => { };
+        public void End(IDownloadTask task, DownloadState state) => DownloadStateChanged(new DownloadStateChangedArgs(task, state));
+        public void StartDownload(IDownloadTask task)
+        {
+            Started.Add(task);
+            Starting(task);
+        }
+        public void StopDownload(IDownloadTask task) { }
+        public bool IsRunning(IDownloadTask task) => false;
+        public DownloadState GetDownloadState(IDownloadTask task) => DownloadState.Unknown;
+        public void RemoveDownload(IDownloadTask task) { }
+        public void ResumeAll() { }
+        public void PauseAll() { }
+        public DownloadInfo GetDownloadInfo(IDownloadTask task) => null;
+        public DownloadInfo GetDownloadInfo(DownloadId id) => null;
+        public List<DownloadInfo> GetDownloadsByType(string type) => new List<DownloadInfo>();
     }
 
     /// <summary>

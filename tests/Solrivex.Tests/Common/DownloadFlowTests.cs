@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
@@ -23,27 +22,6 @@ namespace Solrivex.Tests.Common
         {
             public int BufferSize => 2;
             public int ChunkSize => 4;
-        }
-
-        /// <summary>
-        /// The byte fetching under the download queue: writes down each start; the test reports
-        /// how a download ends.
-        /// </summary>
-        class Fetcher : IDownloadManager
-        {
-            public readonly List<IDownloadTask> Started = new List<IDownloadTask>();
-            public event Action<DownloadStateChangedArgs> DownloadStateChanged = a => { };
-            public void End(IDownloadTask task, DownloadState state) => DownloadStateChanged(new DownloadStateChangedArgs(task, state));
-            public void StartDownload(IDownloadTask task) => Started.Add(task);
-            public void StopDownload(IDownloadTask task) { }
-            public bool IsRunning(IDownloadTask task) => false;
-            public DownloadState GetDownloadState(IDownloadTask task) => DownloadState.Unknown;
-            public void RemoveDownload(IDownloadTask task) { }
-            public void ResumeAll() { }
-            public void PauseAll() { }
-            public DownloadInfo GetDownloadInfo(IDownloadTask task) => null;
-            public DownloadInfo GetDownloadInfo(DownloadId id) => null;
-            public List<DownloadInfo> GetDownloadsByType(string type) => new List<DownloadInfo>();
         }
 
         readonly TempDeviceFileSystem _device = new TempDeviceFileSystem();

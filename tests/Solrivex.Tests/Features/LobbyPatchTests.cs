@@ -1,10 +1,10 @@
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
 using Solrivex.Common;
 using Solrivex.Common.Downloading;
 using Solrivex.Features.Patches;
+using Solrivex.Tests.Common;
 using Xunit;
 
 namespace Solrivex.Tests.Features
@@ -16,24 +16,6 @@ namespace Solrivex.Tests.Features
     /// </summary>
     public class LobbyPatchTests
     {
-        /// <summary>
-        /// A download manager on which every download fails, reporting it from its own thread.
-        /// </summary>
-        class FailingDownloads : IDownloadManager
-        {
-            public event Action<DownloadStateChangedArgs> DownloadStateChanged = a => { };
-            public void StartDownload(IDownloadTask task) => Task.Run(() => DownloadStateChanged(new DownloadStateChangedArgs(task, DownloadState.Failed)));
-            public void StopDownload(IDownloadTask task) { }
-            public bool IsRunning(IDownloadTask task) => false;
-            public DownloadState GetDownloadState(IDownloadTask task) => DownloadState.Unknown;
-            public void RemoveDownload(IDownloadTask task) { }
-            public void ResumeAll() { }
-            public void PauseAll() { }
-            public DownloadInfo GetDownloadInfo(IDownloadTask task) => null;
-            public DownloadInfo GetDownloadInfo(DownloadId id) => null;
-            public List<DownloadInfo> GetDownloadsByType(string type) => new List<DownloadInfo>();
-        }
-
         static PatchQueuedDownloads Queue() =>
             new PatchQueuedDownloads(new List<PatchItemConfig> { new PatchItemConfig { file = "a.png", hash = "h1" } }, "https://cdn.test/lobby", "$PATCH");
 
@@ -53,7 +35,10 @@ namespace Solrivex.Tests.Features
         [Fact]
         public async Task A_file_that_keeps_failing_ends_the_download_as_failed()
         {
-            var downloader = new PatchDownloader(new FailingDownloads(), Queue(), new CompositeDownloadWatcher(), new ConnectionTypeProviderStub());
+            // Every download fails, reported from its own thread.
+            var downloads = new Fetcher();
+            downloads.Starting = task => Task.Run(() => downloads.End(task, DownloadState.Failed));
+            var downloader = new PatchDownloader(downloads, Queue(), new CompositeDownloadWatcher(), new ConnectionTypeProviderStub());
 
             var run = downloader.Download();
 

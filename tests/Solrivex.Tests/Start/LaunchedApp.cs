@@ -139,7 +139,7 @@ namespace Solrivex.Tests.Start
             return game;
         }
 
-        static int FreePort()
+        internal static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
