@@ -55,6 +55,7 @@ namespace Solrivex.Lobby.Lobby.Modes.Contests
                 // The placeholder keeps the slot filled while the download runs.
                 SetDefaultIcon(iconHolder, _machine.Id);
                 StartTimer();
+                return;
             }
 
             iconHolder.AddChild(icon);
