@@ -221,12 +221,15 @@ namespace Solrivex.Lobby.Lobby.Modes.Contests
         }
 
         /// <summary>
-        /// Runs every frame. The label and timer are reapplied each frame, but the badges are
-        /// redrawn only when _modelChanged was set.
+        /// Runs every frame. The label of a contest without a Type and the timer are reapplied
+        /// each frame, but the badges are redrawn only when _modelChanged was set.
         /// </summary>
         public override void Update(GameTime time, TransformModel transformModel, ModelCollection customModels)
         {
-            SetContestLabel(_data.ContestInfo?.Info.Labels);
+            if (_data.ContestInfo?.Info.Type == null)
+            {
+                SetContestLabel(_data.ContestInfo?.Info.Labels);
+            }
             UpdateTimer();
 
             UpdateIconIfNeeded();
