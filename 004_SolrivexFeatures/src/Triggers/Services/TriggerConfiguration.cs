@@ -35,7 +35,7 @@ namespace Solrivex.Features.Triggers.Services
             var socialOnlyPlatformActions = new List<string>{FConnect, AdvancedRateUs };
 
             var universalActions = new List<string> { Compensations, PersonalOffer, FConnect, RateUs, InApp, AdvancedRateUs };
-            var universalEndlessOfferActions = new List<string> { Compensations, "сontestsLeaderboard", PersonalOffer, FConnect, RateUs, InApp, AdvancedRateUs, TriggerConstants.HandlerNames.EndlessOffer };
+            var universalEndlessOfferActions = new List<string> { Compensations, "contestsLeaderboard", PersonalOffer, FConnect, RateUs, InApp, AdvancedRateUs, TriggerConstants.HandlerNames.EndlessOffer };
 
             var offerActions = new List<string> {PersonalOffer, FConnect, RateUs};
             var poActions = new List<string> { PersonalOffer, InApp };

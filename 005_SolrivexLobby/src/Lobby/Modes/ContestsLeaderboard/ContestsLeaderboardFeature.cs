@@ -19,7 +19,7 @@ namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
             get
             {
                 List<TriggerAction> actions = new List<TriggerAction>();
-                actions.Add(new TriggerAction("сontestsLeaderboard", typeof(ContestLeaderboardTriggerHandler)));
+                actions.Add(new TriggerAction("contestsLeaderboard", typeof(ContestLeaderboardTriggerHandler)));
                 return actions;
             }
         }
