@@ -81,6 +81,7 @@ namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
         private ContestLeaderboardWeek _topWeek;
 
         private LeaderBoardTab _currentTab;
+        private readonly object _rebuildLock = new object();
 
         public ContestLeaderboardWeek TopWeek
         {
@@ -93,6 +94,7 @@ namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
                 Task.Run(
                     () =>
                     {
+                        lock (_rebuildLock)
                         using (Operation.Context.ViewContext.SpinningSection())
                         {
                             Operation.Context.ViewContext.ShowSpinner();
@@ -206,6 +208,7 @@ namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
 
             await Task.Run(() =>
             {
+                lock (_rebuildLock)
                 using (Operation.Context.ViewContext.SpinningSection())
                 {
                     Operation.Context.ViewContext.ShowSpinner();
@@ -226,6 +229,7 @@ namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
 
             await Task.Run(() =>
             {
+                lock (_rebuildLock)
                 using (Operation.Context.ViewContext.SpinningSection())
                 {
                     Operation.Context.ViewContext.ShowSpinner();
@@ -635,7 +639,7 @@ namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
                 var scrollList = highRollerRoomTop
                     .Skip(3)
                     .Take(HrrLeadersCount > 3 ? HrrLeadersCount - 3 : 0)
-                    .Select(cu => (ILeaderBoardModel)new HighRollerRoomLeaderBoardModel(cu, _userInfoHolder.User.UserId == cu.UserId.ToString(), true))
+                    .Select(cu => (ILeaderBoardModel)new HighRollerRoomLeaderBoardModel(cu, cu.UserId != null && _userInfoHolder.User.UserId == cu.UserId.ToString(), true))
                     .ToList();
 
                 // Seats 0-2 are the podium and the rest is the scroll, capped by the client
