@@ -221,7 +221,10 @@ namespace Solrivex.Lobby.Lobby.Modes.ContestsLeaderboard
                 leaderBoardModel.Icon?.Parent?.RemoveChild(leaderBoardModel.Icon);
                 leaderBoardModel.Icon?.RemoveMask();
                 placeholder.RemoveAllChildren();
-                placeholder.AddChild(leaderBoardModel.Icon);
+                if (leaderBoardModel.Icon != null)
+                {
+                    placeholder.AddChild(leaderBoardModel.Icon);
+                }
             }
         }
 
