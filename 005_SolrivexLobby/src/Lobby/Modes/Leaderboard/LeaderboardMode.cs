@@ -136,6 +136,7 @@ namespace Solrivex.Lobby.Lobby.Modes.Leaderboard
                 // since the last visit unlocks them.
                 SetupButtons(_clientPropertes, LeaderboardView, _userInfoHolder);
                 
+                _showAll = true;
                 LeaderboardView.FilterBtn_up();
 
                 await ShowLeaderBoardScroll().ConfigureAwait(false);
