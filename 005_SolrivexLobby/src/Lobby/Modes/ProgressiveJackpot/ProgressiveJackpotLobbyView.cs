@@ -93,11 +93,21 @@ namespace Solrivex.Lobby.Lobby.Modes.ProgressiveJackpot
         {
             // Removal is marshalled, like the setup in SetupItemScroll, so it is ordered after any
             // pending add of the scroll table.
+            var indicators = _indicators;
             Game.Marshal(() =>
             {
                 if (_scrollTable != null)
                 {
                     _scrollTable.Parent.RemoveChild(_scrollTable);
+                }
+
+                if (indicators != null)
+                {
+                    foreach (var indicator in indicators)
+                    {
+                        _pageIndicatorHolder.RemoveChild(indicator);
+                        indicator.Dispose();
+                    }
                 }
             });
 
