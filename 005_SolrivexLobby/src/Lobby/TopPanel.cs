@@ -776,7 +776,7 @@ namespace Solrivex.Lobby.Lobby
                         // The task text and show state are laid down at zero before interpolating.
                         // Otherwise the bar would animate while the panel is still empty or
                         // collapsed.
-                        DisplayChallengeProgress(challengeState, 0, challengeState.TotalNumber);
+                        DisplayChallengeProgress(challengeState, 0, 0);
                         EnableChallengeShowState();
                     }, needsMarshalling: true));
 
@@ -808,7 +808,7 @@ namespace Solrivex.Lobby.Lobby
             {
                 var firstAction = new FuncIntervalAction(() =>
                                                              {
-                    DisplayChallengeProgress(challengeState, challengeState.CurrentNumber, challengeState.TotalNumber);
+                    DisplayChallengeProgress(challengeState, challengeState.CurrentNumber, challengeState.CurrentNumber / (float) challengeState.TotalNumber);
                     EnableChallengeShowState();
                 }, needsMarshalling: true);
                 actions.Add(firstAction);
