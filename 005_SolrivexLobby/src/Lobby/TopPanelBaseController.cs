@@ -710,9 +710,9 @@ namespace Solrivex.Lobby.Lobby
         }
 
         public void ResumeUpdateWithDisplayed(bool animate = true) {
-            // The shown value is written back into the user's balance, so the display becomes the
-            // source of truth for this resume.
-            _userInfoHolder.User.Balance = _controllerHelper.GetShownBalance();
+            // The shown value, plus any locked amount, is written back into the user's balance, so
+            // the display becomes the source of truth for this resume.
+            _userInfoHolder.User.Balance = _controllerHelper.GetShownBalance() + _lockedBalance;
             ResumeUpdate(animate);
         }
 
