@@ -276,7 +276,14 @@ namespace Solrivex.Lobby.Lobby
             // analytics event records whether an avatar and a machine icon were found.
             if (winner == iconTask)
             {
-                icon = await iconTask.ConfigureAwait(false);
+                try
+                {
+                    icon = await iconTask.ConfigureAwait(false);
+                }
+                catch (Exception ex)
+                {
+                    Log.Warn("Avatar fetch for the progressive jackpot win toast failed", ex);
+                }
             }
 
             Node iconFrame = null;
@@ -904,7 +911,7 @@ namespace Solrivex.Lobby.Lobby
         /// </summary>
         public void ResumeUpdateWithDisplayed(bool animate = true)
         {
-            _userInfoHolder.User.Balance = View.GetShownBalance();
+            _userInfoHolder.User.Balance = View.GetShownBalance() + _lockedBalance;
             ResumeUpdate(animate);
         }
 
