@@ -36,10 +36,14 @@ namespace Solrivex.Lobby.Lobby
             this._viewHelper = lifetimeScope.Resolve<TopPanelViewHelper>(
                 new PositionalParameter(0, this),
                 new PositionalParameter(1, this));
-            // Passing the event's current delegate copies its invocation list at this point, so
-            // handlers added to XpProgressClicked later are not raised by the helper; while no
-            // handler is attached this adds null.
-            this._viewHelper.XpProgressClicked += this.XpProgressClicked;
+            // Forwards through a method so handlers added to XpProgressClicked later are raised
+            // by the helper too.
+            this._viewHelper.XpProgressClicked += this.OnXpProgressClicked;
+        }
+
+        private void OnXpProgressClicked()
+        {
+            this.XpProgressClicked?.Invoke();
         }
 
         private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("TopPanel");
@@ -85,9 +89,8 @@ namespace Solrivex.Lobby.Lobby
 
             if (this._viewHelper != null)
             {
-                // Removes the same delegate value that was added in the constructor, using the
-                // event's current handlers.
-                this._viewHelper.XpProgressClicked -= this.XpProgressClicked;
+                // Removes the same forwarding handler that was added in the constructor.
+                this._viewHelper.XpProgressClicked -= this.OnXpProgressClicked;
                 this._viewHelper.Dispose(disposing);
             }
         }
