@@ -157,6 +157,7 @@
  		
 		public Node TryGetIconNode(Machine machineInfo, bool useDefault = false, bool masked = false)
  		{
+ 			useDefault = useDefault || IsCarouselView();
  			var downloadTask = CreateDownloadTask(machineInfo, useDefault);
 
             if (downloadTask == null)
@@ -272,6 +273,7 @@
 
  		public Task<Node> GetIconNode(Machine machineInfo, bool useDefault = false)
  		{
+ 			useDefault = useDefault || IsCarouselView();
  			var downloadTask = CreateDownloadTask(machineInfo, useDefault);
 
             if (downloadTask == null)
