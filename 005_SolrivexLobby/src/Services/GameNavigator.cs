@@ -329,6 +329,9 @@ namespace Solrivex.Lobby.Services {
                   targetMachine = null;
                 }
               }
+              else {
+                targetMachine = null;
+              }
 
               continue;
             }
