@@ -73,13 +73,16 @@ namespace Solrivex.Lobby.Services
 
         private TimeSpan GetDownloadTime(IDownloadTask downloadTask)
         {
-            if(!_startTimestamps.ContainsKey(downloadTask))
+            lock (_syncLock)
             {
-                return TimeSpan.Zero;
+                if(!_startTimestamps.ContainsKey(downloadTask))
+                {
+                    return TimeSpan.Zero;
+                }
+                // Elapsed time is the difference of two TrackEventUtil timestamps read as
+                // milliseconds; a task never handed out reports zero.
+                return TimeSpan.FromMilliseconds(TrackEventUtil.GetTimeStamp() - _startTimestamps[downloadTask]);
             }
-            // Elapsed time is the difference of two TrackEventUtil timestamps read as
-            // milliseconds; a task never handed out reports zero.
-            return TimeSpan.FromMilliseconds(TrackEventUtil.GetTimeStamp() - _startTimestamps[downloadTask]);
         }
 
         public void OnDownloadFailed(IDownloadTask downloadTask)
@@ -116,7 +119,10 @@ namespace Solrivex.Lobby.Services
             var downloadTask = index < _downloads.Count ? _downloads[index].Task : null;
             if(downloadTask != null)
             {
-                _startTimestamps[downloadTask] = TrackEventUtil.GetTimeStamp();
+                lock (_syncLock)
+                {
+                    _startTimestamps[downloadTask] = TrackEventUtil.GetTimeStamp();
+                }
             }
             return downloadTask;
         }
