@@ -805,7 +805,10 @@ namespace Solrivex.Lobby.Services
                 Sharing.Fishing("round.reward"),
                 Sharing.Fishing(""),
                 Sharing.Default);
-            config.Params[FbNamespace + ":" + SumParamName] = NumberFormatter.Format((double?)sum, 2);
+            if (config != null)
+            {
+                config.Params[FbNamespace + ":" + SumParamName] = NumberFormatter.Format((double?)sum, 2);
+            }
             await DoShare(config).ConfigureAwait(false);
         }
 
@@ -821,7 +824,10 @@ namespace Solrivex.Lobby.Services
                 Sharing.Fishing("grand.reward"),
                 Sharing.Fishing(""),
                 Sharing.Default);
-            config.Params[FbNamespace + ":" + SumParamName] = NumberFormatter.Format((double?)sum, 2);
+            if (config != null)
+            {
+                config.Params[FbNamespace + ":" + SumParamName] = NumberFormatter.Format((double?)sum, 2);
+            }
             await DoShare(config).ConfigureAwait(false);
         }
 
@@ -837,7 +843,10 @@ namespace Solrivex.Lobby.Services
                 Sharing.Dice("lastround.reward"),
                 Sharing.Dice(""),
                 Sharing.Default);
-            config.Params[FbNamespace + ":" + SumParamName] = NumberFormatter.Format((double?)sum, 2);
+            if (config != null)
+            {
+                config.Params[FbNamespace + ":" + SumParamName] = NumberFormatter.Format((double?)sum, 2);
+            }
             await DoShare(config).ConfigureAwait(false);
         }
 
@@ -1069,7 +1078,10 @@ namespace Solrivex.Lobby.Services
                 Sharing.ValdariaSharing,
                 Sharing.Default);
 
-            config.Params[FbNamespace + ":" + SumParamName] = NumberFormatter.Format((double?)sum, 2);
+            if (config != null)
+            {
+                config.Params[FbNamespace + ":" + SumParamName] = NumberFormatter.Format((double?)sum, 2);
+            }
             await DoShare(config).ConfigureAwait(false);
         }
 
@@ -1580,8 +1592,11 @@ namespace Solrivex.Lobby.Services
             SharingConfig kingOfSlotConfig = CreateKingOfSlotConfig(KingOfSlotActionNameOther, Sharing.KingOfSlotOther, giftToken, gameName);
             string name1, name2;
             NameDisplayHelper.SplitNameInTwo(otherUserName, out name1, out name2);
-            kingOfSlotConfig.Params[FbNamespace + ":" + OtherUserFirstNameParamName] = name1;
-            kingOfSlotConfig.Params[FbNamespace + ":" + OtherUserNameParamName] = otherUserName;
+            if (kingOfSlotConfig != null)
+            {
+                kingOfSlotConfig.Params[FbNamespace + ":" + OtherUserFirstNameParamName] = name1;
+                kingOfSlotConfig.Params[FbNamespace + ":" + OtherUserNameParamName] = otherUserName;
+            }
             await DoShare(kingOfSlotConfig).ConfigureAwait(false);
         }
 
@@ -1701,6 +1716,11 @@ namespace Solrivex.Lobby.Services
         /// </summary>
         public async Task DoShare(SharingConfig config)
         {
+            if (config == null)
+            {
+                return;
+            }
+
             if (!_clientProperties.Get("features.socialGifts.enabled", false))
             {
                 return;
