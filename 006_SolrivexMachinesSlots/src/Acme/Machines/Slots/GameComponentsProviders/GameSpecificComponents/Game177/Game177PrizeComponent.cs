@@ -428,14 +428,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 
                 sequence.Add(new ParallelAction(playLoopActions));
                 
-                // Collect info is read after the reroll actions are built, but the entity lookup
-                // and symbolId are taken at build time. The id is therefore the drawable from
-                // before the reroll, since the drawable change only happens during playback.
+                // Collect info is read after the reroll actions are built, and the entity lookup
+                // is taken at build time. The jackpot reset reads the drawable during playback,
+                // after the reroll has changed it.
                 foreach (var collectInfo in collectInfos)
                 {
                     Entity entity = _reelsEngine.GetReelStopedEntities(collectInfo.Position).FirstOrDefault();
-                    
-                    int symbolId = entity.Get<int>(_reelsEngine.EntityEngine.GetComponentIndex("DrawableIndex"));
                     
                     sequence.Add(new FuncIntervalAction(() =>
                                                         {
@@ -473,7 +471,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                                                 _featureWinHolder.GetCurrentFeatureWin(), _win, 600);
                                                             if (isJackPot)
                                                             {
-                                                                _jackpotCounterProvider.ResetJackpotValue(symbolId - 20);
+                                                                _jackpotCounterProvider.ResetJackpotValue(entity.Get<int>(_reelsEngine.EntityEngine.GetComponentIndex("DrawableIndex")) - 20);
                                                             }
                                                         }, true));
                 }
