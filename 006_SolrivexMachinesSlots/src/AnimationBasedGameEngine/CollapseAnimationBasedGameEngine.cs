@@ -271,15 +271,15 @@ namespace Solrivex.Machines.Slots.AnimationBasedGameEngine
         /// <returns></returns>
         public Node GetCollapseIconByPosition(int position)
         {
-            // Positions never set return null; a set position whose container is missing throws on
-            // the container lookup.
+            // Positions never set return null; a set position whose container is missing also
+            // returns null.
             if (CollapseSymbolPositionCache.ContainsKey(position))
             {
                 int iconId = CollapseSymbolPositionCache[position];
 
                 var container = CollapsePlaceholder.FindById<Node>(string.Format(IconContainerIdFormat, position));
 
-                return container.FindById<Node>(string.Format(IconIdFormat, iconId));
+                return container != null ? container.FindById<Node>(string.Format(IconIdFormat, iconId)) : null;
             }
             return null;
         }
