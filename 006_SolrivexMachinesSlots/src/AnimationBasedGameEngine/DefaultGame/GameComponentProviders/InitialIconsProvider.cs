@@ -98,7 +98,7 @@ namespace Solrivex.Machines.Slots.AnimationBasedGameEngine.DefaultGame.GameCompo
 
                     if (_iconLimits != null && _iconLimits.ContainsKey(initialIcons[i]))
                     {
-                        if (initialIcons.Where(icon => icon == initialIcons[icon]).Count() >= _iconLimits[initialIcons[i]])
+                        if (initialIcons.Take(i).Where(icon => icon == initialIcons[i]).Count() >= _iconLimits[initialIcons[i]])
                             continue;
                     }
                     break;
