@@ -82,7 +82,7 @@ namespace Solrivex.Machines.Slots.AnimationBasedGameEngine.DefaultGame.GameCompo
 
                     if (_iconLimits != null && _iconLimits.ContainsKey(initialIcons[i]))
                     {
-                        if (initialIcons.Where(icon => icon == initialIcons[icon]).Count() >= _iconLimits[initialIcons[i]])
+                        if (initialIcons.Take(i).Count(icon => icon == initialIcons[i]) >= _iconLimits[initialIcons[i]])
                             continue;
                     }
                     break;
