@@ -155,6 +155,8 @@ namespace Solrivex.Machines.Slots.AnimationBasedGameEngine.DefaultGame.GameCompo
                 }
                 else
                 {
+                    // Counts as they stood before this reel; each candidate starts from them.
+                    var reelLimits = tempLimits?.ToDictionary(l => l.Key, l => l.Value);
                     while (++attempts < MaxReelGenerateAttempts)
                     {
                         var index = _rnd.Next(0, reelIcons.Length - resultingLinesCount);
@@ -168,6 +170,7 @@ namespace Solrivex.Machines.Slots.AnimationBasedGameEngine.DefaultGame.GameCompo
 
                         if (_iconLimits != null)
                         {
+                            tempLimits = reelLimits.ToDictionary(l => l.Key, l => l.Value);
                             for (var j = 0; j < rand.Length; j++)
                             {
                                 if (tempLimits.ContainsKey(rand[j]))
@@ -286,6 +289,8 @@ namespace Solrivex.Machines.Slots.AnimationBasedGameEngine.DefaultGame.GameCompo
                 var rand = new int[resultingLinesCount];
                 var attempts = 0;
 
+                // Counts as they stood before this reel; each candidate starts from them.
+                var reelLimits = tempLimits?.ToDictionary(l => l.Key, l => l.Value);
                 while (++attempts < MaxReelGenerateAttempts)
                 {
                     var index = _rnd.Next(0, reelIcons.Length - resultingLinesCount);
@@ -298,6 +303,7 @@ namespace Solrivex.Machines.Slots.AnimationBasedGameEngine.DefaultGame.GameCompo
 
                     if (_iconLimits != null)
                     {
+                        tempLimits = reelLimits.ToDictionary(l => l.Key, l => l.Value);
                         for (var j = 0; j < rand.Length; j++)
                         {
                             if (tempLimits.ContainsKey(rand[j]))
