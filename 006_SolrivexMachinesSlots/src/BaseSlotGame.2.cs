@@ -338,6 +338,16 @@ namespace Solrivex.Machines.Slots
 
 				return;
 			}
+			catch (Exception e)
+			{
+				_slotLoadedCompletionSource.SetException(e);
+				if (resourcesProvider != null)
+				{
+					resourcesProvider.Dispose();
+				}
+
+				return;
+			}
 
 			// Reading Result does not block here, because WhenAll has already completed without an
 			// exception.
