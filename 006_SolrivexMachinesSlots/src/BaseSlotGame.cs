@@ -338,7 +338,7 @@ namespace Solrivex.Machines.Slots
         /// <summary>
         /// async void means the caller cannot await this method or catch its exceptions. The result
         /// comes out through _slotLoadedCompletionSource instead. An exception type not listed
-        /// below escapes the method with the source still unset.
+        /// below faults the source as well.
         /// </summary>
         protected override async void InitSlot()
         {
@@ -431,6 +431,12 @@ namespace Solrivex.Machines.Slots
                 });
                 _slotLoadedCompletionSource.SetResult(null);
                 resourcesProvider.Dispose();
+                return;
+            }
+            catch (Exception exception)
+            {
+                _slotLoadedCompletionSource.SetException(exception);
+                resourcesProvider?.Dispose();
                 return;
             }
 

@@ -39,7 +39,7 @@ namespace Solrivex.Tests.Machines
         /// The table's game for a machine, as SlotGameFactory.CreateGame builds it, before it is
         /// initialized (the machine's art is not in the tree).
         /// </summary>
-        private static ExtendedSpinsSlotGame Build(GameIdEnum gameId)
+        internal static ExtendedSpinsSlotGame Build(GameIdEnum gameId)
         {
             var create = new SlotGameFactoryWithSlotExtensions().RegisterGames(new MachineLobby(), null)[gameId];
             var game = (ExtendedSpinsSlotGame)create(((int)gameId).ToString(), null, null, null);
