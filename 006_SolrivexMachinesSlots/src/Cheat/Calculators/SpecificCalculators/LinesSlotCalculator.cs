@@ -32,9 +32,10 @@ namespace Solrivex.Machines.Slots.Cheat.Calculators.SpecificCalculators
         public override void OnRespinRequestCompleted()
         {
             IsDirty = true;
-            // The previous step's win is added before recalculation, then the new win after, so
-            // the respin total covers both the triggering win and each respin.
-            _totalRespinResult += _currentTotalWin;
+            // The triggering win is added before the first respin's recalculation, then each new win
+            // after, so the respin total covers both the triggering win and each respin.
+            if (!isRespin)
+                _totalRespinResult += _currentTotalWin;
             WinCalculation();
             isRespin = true;
             _totalRespinResult += _currentTotalWin;
