@@ -148,9 +148,10 @@ namespace Solrivex.Machines.Slots.Cheat.Calculators.SpecificCalculators
 
         public override void OnRespinRequestCompleted()
         {
-            // The win before this respin is added first, then the respin's own win after
+            // The win before the first respin is added once, then each respin's own win after
             // recalculation.
-            _totalRespinResult += _currentTotalWin;
+            if (!isRespin)
+                _totalRespinResult += _currentTotalWin;
 
             OnWaitAccelerationComplete(GetWin, true);
             // Marks this respin response as processed so a repeat event does not change the
