@@ -19,12 +19,12 @@ public class FreeSpinGainWinLineCalculator : IWinLineCalculator
             // Line bet is total bet divided by the active line count, for example 50 / 25 = 2.
             var lineBet = slotSession.TotalBet / slotSession.CurrentLine;
             var mult = info?.Symbols?.FirstOrDefault(s => s.Id == winLine.SymbolId)
-                ?.FreeSpinGains[winLine.IconsIndexes.Count - 1];
+                ?.FreeSpinGains?[winLine.IconsIndexes.Count - 1];
             var multValue = (double?)mult;
             var totalWin = lineBet * multValue;
 
-            // When the symbol is not found, the result is 1 rather than the incoming win.
-            return totalWin ?? 1;
+            // When the symbol is not found, the incoming win is kept.
+            return totalWin ?? win;
         }
 
         return win;
