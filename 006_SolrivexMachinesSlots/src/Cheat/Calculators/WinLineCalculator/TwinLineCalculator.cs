@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Network.Api.Slots.Dto;
@@ -40,12 +41,12 @@ namespace Solrivex.Machines.Slots.Cheat.Calculators.WinLineCalculator
             // No twin on the line means the win reported so far stands.
             if (switchWith == -1) return win;
 
-            // This replaces the incoming win; unlike the spreading wild case the gain index is not
-            // clamped to the gains list.
-            var newWin = (slotSession.TotalBet / slotSession.CurrentLine) *
-                         slotSession.MachinesInfo.Symbols.FirstOrDefault(
+            // This replaces the incoming win; the gain index is clamped to the gains list.
+            var gains = slotSession.MachinesInfo.Symbols.FirstOrDefault(
                                  s => s.Id == winLine.SymbolId)
-                             .Gains[winLine.IconsIndexes.Count + increaseLength - 1];
+                             .Gains;
+            var newWin = (slotSession.TotalBet / slotSession.CurrentLine) *
+                         gains[Math.Min(winLine.IconsIndexes.Count + increaseLength, gains.Count()) - 1];
 
             return newWin;
         }
