@@ -157,14 +157,14 @@ namespace Solrivex.Machines.Slots.Cheat
         }
 
         /// <summary>
-        /// Scales any id of 100 or more down by 100 (e.g. 305 becomes 3). Every reel is assumed to
-        /// be as long as the first.
+        /// Scales any id of 100 or more down by 100 (e.g. 305 becomes 3). Each reel is walked
+        /// over its own length.
         /// </summary>
         public void FixLongIcons()
         {
             for (var i = 0; i < _reels.Count; i++)
             {
-                for (var j = 0; j < _reels.FirstOrDefault().Count; j++)
+                for (var j = 0; j < _reels[i].Count; j++)
                 {
                     var icon = _reels[i][j];
                     if (icon >= 100)
