@@ -62,6 +62,7 @@ namespace Solrivex.Machines.Slots.Cheat
 
         private bool _enableArrows;
         private float _timeScaleBeforePause = 0.0f;
+        private bool _isTimePaused;
         private int _icon = 0;
         private IHierarchicContentManager _contentManager;
         private IIconResourceProvider _iconResourceProvider;
@@ -133,6 +134,7 @@ namespace Solrivex.Machines.Slots.Cheat
             // Deinitialize restore the saved scale.
             _timeScaleBeforePause = _game.TimeScale;
             _game.TimeScale = 0.01f;
+            _isTimePaused = true;
             PopupScene.DrawOrder = 200;
             // The table is created before the current grid because CreateCheatTableIcons sets the
             // popup scale and position and the CheatStore dimensions.
@@ -161,6 +163,7 @@ namespace Solrivex.Machines.Slots.Cheat
             // The current grid is torn down on every hide and rebuilt on show, so it reflects the
             // reels at that moment. The table is kept and re-added from _allCheatIconsInfo.
             _game.TimeScale = _timeScaleBeforePause;
+            _isTimePaused = false;
 
             _currentTouchArea?.Deinitialize();           
 
@@ -844,7 +847,7 @@ namespace Solrivex.Machines.Slots.Cheat
             
             _customCheatPopup?.HideCustomCheatPanel();
             _customCheatPopup?.Dispose();
-            if (_game != null)
+            if (_game != null && _isTimePaused)
             {
                 _game.TimeScale = _timeScaleBeforePause;
             }
