@@ -41,8 +41,8 @@ namespace Solrivex.Machines.Slots.Cheat
             _gameParams = slot.GameParams;
             if (slot is BaseReelsSlotGame reelsSlotGame)
             {
-                // Long icon ids stay null for other game types, so the symbol filter below would
-                // throw.
+                // Long icon ids stay null for other game types; the symbol filter below allows for
+                // that.
                 _longIconsIds = reelsSlotGame.SlotParams.LongIcons.Select(e => e.IconIndex).ToList();
             }
             _symbols = _slotSession.MachinesInfo.Symbols;
@@ -63,7 +63,7 @@ namespace Solrivex.Machines.Slots.Cheat
             int firstLineStartPosition = firstLineRow * reelsCount;
 
             var simpleShortIds = _symbols
-                .Where(symbol => symbol.Type == "simple" && !_longIconsIds.Contains(symbol.Id))
+                .Where(symbol => symbol.Type == "simple" && (_longIconsIds == null || !_longIconsIds.Contains(symbol.Id)))
                 .Select(symbol => symbol.Id)
                 .ToList();
 
