@@ -62,9 +62,12 @@ namespace Solrivex.Machines.Slots.Common.Analytics.Controller
             _time = 0;
             OnStart();
 
+            if (!_isRunning)
+            {
+                // Subscribes only when not already running.
+                _pulser.FramePulsate += _eventHandler;
+            }
             _isRunning = true;
-            // Subscribes again on every Begin even when already running.
-            _pulser.FramePulsate += _eventHandler;
         }
 
         public void End()
