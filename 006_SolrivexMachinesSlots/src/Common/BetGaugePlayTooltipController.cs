@@ -82,12 +82,15 @@ namespace Solrivex.Machines.Slots.Common
 
         private async Task TryShowTooltip()
         {
-            if (_isShowing)
+            lock (_queueLock)
             {
-                return;
-            }
+                if (_isShowing)
+                {
+                    return;
+                }
 
-            _isShowing = true;
+                _isShowing = true;
+            }
             try
             {
                 BetGaugeTooltip tooltip;
@@ -97,6 +100,10 @@ namespace Solrivex.Machines.Slots.Common
                     CurrentTooltip = tooltip;
                     // Only the winner is kept. Everything else waiting in the queue is discarded.
                     _tooltipQueue.Clear();
+                    if (tooltip == null)
+                    {
+                        _isShowing = false;
+                    }
                 }
 
                 while (tooltip != null)
@@ -114,13 +121,21 @@ namespace Solrivex.Machines.Slots.Common
                         }
                         tooltip = nextTooltip;
                         CurrentTooltip = tooltip; 
+                        if (tooltip == null)
+                        {
+                            _isShowing = false;
+                        }
                     }
                     await Task.Delay(50).ConfigureAwait(false);
                 }
             }
-            finally
+            catch
             {
-                _isShowing = false;
+                lock (_queueLock)
+                {
+                    _isShowing = false;
+                }
+                throw;
             }
         }
 
