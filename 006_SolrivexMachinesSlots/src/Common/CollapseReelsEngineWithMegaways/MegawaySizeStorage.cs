@@ -20,7 +20,9 @@ namespace Solrivex.Machines.Slots.Common.CollapseReelsEngineWithMegaways
                 _linesCount = value;
                 // The setter pushes the sizes on every assignment, including a null one;
                 // UpdateConfig then does nothing for null or empty lists.
-                PositionUpdater.UpdateConfig();
+                var action = PositionUpdater.UpdateConfig();
+                action.Begin();
+                action.End();
             } }
 
         MegawaysPositionUpdaterComponentWithCollapse _positionUpdater;
