@@ -130,6 +130,15 @@ namespace Solrivex.Tests.Machines
             Assert.Equal(200, helper.GetMinQualifyingBet(BetHelper.HalfMax));
         }
 
+        [Fact]
+        public void TheSmallestQualifyingCustomBigBetIsTheNextBetAboveTheDefault()
+        {
+            var helper = new BetHelper(new SlotSession(Machine(2, 1, 2, 5, 10), new ServiceContainer(), "42"));
+
+            // The bet of 5 times 20 lines; the bet of 1, below the default of 2, does not qualify.
+            Assert.Equal(100, helper.GetMinQualifyingBet(BetHelper.CustomBig));
+        }
+
         private class FakeBetUpdater : IBetUpdaterProvider
         {
             public List<InternalBet> Bets { get; private set; }

@@ -112,9 +112,9 @@ namespace Solrivex.Machines.Slots.Common.Footer.Controllers
                 case BetTypeParam.Min:
                     return minBet * _slotSession.CurrentLine;
                 case BetTypeParam.CustomBig:
-                    // First() throws if every listed bet equals the default; it takes the first
-                    // such entry in list order, not the next bet above the default.
-                    var customBig = _slotSession.MachinesInfo.Bets.First(b => System.Math.Abs(b.Bet - defaultBet) > double.Epsilon).Bet;
+                    // The first listed bet above the default, which for an ascending list is the next
+                    // bet above it; the max bet when no listed bet exceeds the default.
+                    var customBig = (_slotSession.MachinesInfo.Bets.FirstOrDefault(b => b.Bet > defaultBet) ?? _slotSession.GetMaxBet()).Bet;
                     return customBig * _slotSession.CurrentLine;
                 case BetTypeParam.HalfMax:
                     // First() throws when no listed bet reaches the midpoint, so the list must
