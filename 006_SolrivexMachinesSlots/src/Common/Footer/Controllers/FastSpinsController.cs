@@ -53,9 +53,11 @@ namespace Solrivex.Machines.Slots.Common.Footer.Controllers
 				foreach (var module in baseModularSlotGame.Modules)
 				{
 					var gameTimeAccelerationProvider = module.GetComponent<GameTimeAccelerationProvider>();
-					// A module that has no provider may add null here, which then fails in the
-					// ForEach calls below.
-					_gameTimeAccelerationProvider.Add(gameTimeAccelerationProvider);
+					// A module that has no provider is skipped, so the ForEach calls below see no null.
+					if (gameTimeAccelerationProvider != null)
+					{
+						_gameTimeAccelerationProvider.Add(gameTimeAccelerationProvider);
+					}
 				}
 			}
 
