@@ -67,6 +67,9 @@ namespace Solrivex.Machines.Slots.Common.Footer.Controllers
         /// </summary>
         private bool IsGambleAvailable()
         {
+            if (_gameStateMachine.CurrentResponse == null)
+                return false;
+
             if (_gameStateMachine.CurrentResponse.AdditionalData is ReelEngine.NetAPI.InternalCollapsingSpecGroup collapsingSpecGroup)
             {
                 if (collapsingSpecGroup.CollapsingCounter < collapsingSpecGroup.Groups.Count)
