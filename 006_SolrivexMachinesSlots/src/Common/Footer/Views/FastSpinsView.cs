@@ -52,16 +52,15 @@ namespace Solrivex.Machines.Slots.Common.Footer.Views
         {
             if (_fastSpinsNode == null) return;
             _fastSpinsNode.StateMachine.SendEvent(new ParamEvent<string>("show"));
-            // This checks only the states node, so a layout that has it without the checkbox would
-            // fail here.
-            _fastSpinsCheckBox.IsTouchable = true;
+            // A layout may have the states node without the checkbox.
+            if (_fastSpinsCheckBox != null) _fastSpinsCheckBox.IsTouchable = true;
         }
 
         public void HideFastSpins()
         {
             if (_fastSpinsNode == null) return;
             _fastSpinsNode.StateMachine.SendEvent(new ParamEvent<string>("hide"));
-            _fastSpinsCheckBox.IsTouchable = false;
+            if (_fastSpinsCheckBox != null) _fastSpinsCheckBox.IsTouchable = false;
         }
 
         public void EnableFastSpins()
