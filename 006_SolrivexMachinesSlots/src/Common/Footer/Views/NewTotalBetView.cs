@@ -35,16 +35,14 @@ namespace Solrivex.Machines.Slots.Common.Footer.Views
 
         public override void DisableFreeSpinsMode(long totalBet, bool isMaxBet, bool isXtremeBet)
         {
-            // PlayButton is not part of this check, so a layout with the other three nodes but no
-            // PlayBtn would fail on the next line.
             if (ValueBetSwitch == null || FSCountBitmapTextNode == null || PanelModes == null)
             {
                 base.DisableFreeSpinsMode(totalBet, isMaxBet, isXtremeBet);
                 return;
             }
             // Panel and switch are reset before the base call so it runs against the default
-            // layout.
-            PlayButton.StateMachine.SendEvent(new ParamEvent<string>("up"));
+            // layout; a layout may lack the play button.
+            PlayButton?.StateMachine.SendEvent(new ParamEvent<string>("up"));
             PanelModes.StateMachine.SendEvent(new ParamEvent<string>("default"));
             ValueBetSwitch.StateMachine.SendEvent(new ParamEvent<string>("ValueBet"));
 
@@ -82,9 +80,9 @@ namespace Solrivex.Machines.Slots.Common.Footer.Views
 
         public override void SetTotalBetFreeSpinsState(bool isMaxBet, bool extremeBet, long totalBet, BetCalculationType betCalculationType, string freeSpinsName = "free_spins")
         {
-            // The check covers ValueBetSwitch and the text node but not PanelModes, which is used
+            // The check covers ValueBetSwitch, the text node and PanelModes, which is used
             // right after.
-            if (ValueBetSwitch?.StateMachine == null || FSCountBitmapTextNode == null)
+            if (ValueBetSwitch?.StateMachine == null || FSCountBitmapTextNode == null || PanelModes == null)
             {
                 base.SetTotalBetFreeSpinsState(isMaxBet, extremeBet, totalBet, betCalculationType, freeSpinsName);
                 return;
@@ -125,7 +123,7 @@ namespace Solrivex.Machines.Slots.Common.Footer.Views
         public override void SetFreeSpinsMode(long fsCount, long totalFsCount, bool isMaxBet, bool extremeBet, long totalBet,
             BetCalculationType betCalculationType, string freeSpinsName = "free_spins", bool isNeedAllFsCount = true)
         {
-            if (ValueBetSwitch?.StateMachine == null || FSCountBitmapTextNode == null)
+            if (ValueBetSwitch?.StateMachine == null || FSCountBitmapTextNode == null || PanelModes == null)
             {
                 base.SetFreeSpinsMode(fsCount, totalFsCount, isMaxBet, extremeBet, totalBet, betCalculationType, freeSpinsName);
                 return;
