@@ -117,7 +117,8 @@ namespace Solrivex.Machines.Slots.Common.Footer.Views
             {
                 // Without the state node there is no animation, and the total is written directly
                 // with two decimals in landscape.
-                _textResult.Text = _orientationConfiguration.IsPortrait ? NumberFormatter.FormatIntValueShortDown(totalWin, _abbreviationMaxCount, false) : NumberFormatter.Format(totalWin, 2);
+                if (_textResult != null)
+                    _textResult.Text = _orientationConfiguration.IsPortrait ? NumberFormatter.FormatIntValueShortDown(totalWin, _abbreviationMaxCount, false) : NumberFormatter.Format(totalWin, 2);
             }
 
             _previousCurrentWin = currentWin;
@@ -184,7 +185,8 @@ namespace Solrivex.Machines.Slots.Common.Footer.Views
             }
             else
             {
-                _textResult.Text = _orientationConfiguration.IsPortrait ? NumberFormatter.FormatIntValueShortDown(totalWin, _abbreviationMaxCount, false) : NumberFormatter.Format(totalWin, 2);
+                if (_textResult != null)
+                    _textResult.Text = _orientationConfiguration.IsPortrait ? NumberFormatter.FormatIntValueShortDown(totalWin, _abbreviationMaxCount, false) : NumberFormatter.Format(totalWin, 2);
             }
 
             _previousWin = totalWin;
@@ -238,7 +240,8 @@ namespace Solrivex.Machines.Slots.Common.Footer.Views
             }
             else
             {
-                _textResult.Text = _orientationConfiguration.IsPortrait ? NumberFormatter.FormatIntValueShortDown(totalWin, _abbreviationMaxCount, false) : NumberFormatter.Format(totalWin, 2);
+                if (_textResult != null)
+                    _textResult.Text = _orientationConfiguration.IsPortrait ? NumberFormatter.FormatIntValueShortDown(totalWin, _abbreviationMaxCount, false) : NumberFormatter.Format(totalWin, 2);
             }
 
             _previousCurrentWin = currentWin;
@@ -292,7 +295,8 @@ namespace Solrivex.Machines.Slots.Common.Footer.Views
             }
             else
             {
-                _textResult.Text = _orientationConfiguration.IsPortrait ? NumberFormatter.FormatIntValueShortDown(totalWin, _abbreviationMaxCount, false) : NumberFormatter.Format(totalWin, 2);
+                if (_textResult != null)
+                    _textResult.Text = _orientationConfiguration.IsPortrait ? NumberFormatter.FormatIntValueShortDown(totalWin, _abbreviationMaxCount, false) : NumberFormatter.Format(totalWin, 2);
             }
 
             _previousCurrentWin = 0;
