@@ -76,9 +76,9 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
 
             View.RestartStateMachine();
 
-            if (_useFreespinMode)
+            if (_useFreespinMode && currentResponse.FreeSpinsInfo != null)
             {
-                // In mode builds this dereferences FreeSpinsInfo without the null check above.
+                // In mode builds the state name is posted only when FreeSpinsInfo is present.
                 var state = currentResponse.FreeSpinsInfo.Name;
                 View.PostEvent(new ParamEvent<string>(state));
             }
@@ -90,6 +90,8 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             }
 
             View.Display();
+            View.SetTotalWin(totalWin);
+            View.SetSpinsWin(freeSpinsCount);
 
             View.SetWinNode(totalWin > 0);
 
@@ -120,9 +122,6 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                     View.SetRebuyState(true, paymentOption);
                 }
             }
-
-            View.SetTotalWin(totalWin);
-            View.SetSpinsWin(freeSpinsCount);
 
             // Win lines and positions are cleared so the following state does not replay them.
             currentResponse.ClearWinLines();

@@ -73,8 +73,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         }
 
         /// <summary>
-        /// The counts default to 0 when FreeSpinsInfo is null, but free spin mode below still reads
-        /// FreeSpinsInfo without a null check.
+        /// The counts default to 0 when FreeSpinsInfo is null.
         /// </summary>
         public async void ShowPopup(ReelEngine.NetAPI.ISpinResponse currentResponse)
         {
@@ -90,7 +89,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // The view's state machine is restarted before the mode event is posted, so that event
             // is applied from a fresh state.
             View.RestartStateMachine();
-            if (_useFreespinMode)
+            if (_useFreespinMode && currentResponse.FreeSpinsInfo != null)
             {
                 var state = currentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Name;
                 View.PostEvent(new Pulse.Events.ParamEvent<string>(state));

@@ -84,7 +84,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // sent, so the events from the previous showing do not persist.
             View.RestartStateMachine();
 
-            if (_useFreespinMode)
+            if (_useFreespinMode && currentResponse.FreeSpinsInfo != null)
             {
                 // In free-spin mode the mode name is posted to the view as an event.
                 var modeName = currentResponse.FreeSpinsInfo.Name;
