@@ -75,8 +75,8 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             // reaches a fresh machine rather than the state left by the last show.
             View.RestartStateMachine();
 
-            var state = currentResponse.FreeSpinGameCompletionData.FirstOrDefault().FreeSpinName;
-            if (currentResponse.FreeSpinGameCompletionData.FirstOrDefault().Values != null)
+            var state = currentResponse.FreeSpinGameCompletionData?.FirstOrDefault().FreeSpinName;
+            if (currentResponse.FreeSpinGameCompletionData?.FirstOrDefault().Values != null)
             {
                 if (currentResponse.FreeSpinGameCompletionData.FirstOrDefault().Values.ContainsKey("SpinType"))
                 {
@@ -211,7 +211,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             View.Closed += () =>
             {
                 var isEnabled = _clientProperties.Get<bool>("sharing.freeSpins.enabled", false);
-                if (isEnabled)
+                if (isEnabled && !_isSecondShow)
                 {
                     _sharer.ShareFreeSpins(_slotSession.GameId);
                 }
@@ -226,7 +226,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
         {
             var currentState = StateMachineListener.StateMachine.CurrentResponse;
             // if Win from respins was, else last free spin was and win on free spin
-            if (currentState.FreeSpinsInfo.Name == "freeRespin" &&
+            if (currentState.FreeSpinsInfo?.Name == "freeRespin" &&
                 currentState.FreeSpinsInfo.FreeSpinGroups.Any(x => x.Name == "free") &&
                 !_isSecondShow)
             {
@@ -263,12 +263,12 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             }
 
             View.RestartStateMachine();
-            var state = currentResponse.FreeSpinsInfo.Name;
+            var state = currentResponse.FreeSpinsInfo?.Name;
             if (_useFreespinMode)
             {
                 // A switch into the "free" group is presented as "freeRespin", in both the posted
                 // event and the total-win display below.
-                if (currentResponse.FreeSpinsInfo.Event == "groupSwitched" &&
+                if (currentResponse.FreeSpinsInfo?.Event == "groupSwitched" &&
                     currentResponse.FreeSpinsInfo.Name == "free")
                 {
                     state = "freeRespin";
@@ -277,6 +277,17 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             }
 
             View.Display();
+            if (state == "freeRespin")
+            {
+                // The extra true argument is passed only for the "freeRespin" presentation.
+                View.SetTotalWin(totalWin, true);
+            }
+            else
+            {
+                View.SetTotalWin(totalWin);
+            }
+            
+            View.SetSpinsWin(freeSpinsCount);
             View.SetWinNode(totalWin > 0);
             View.SetRebuyState(false, null);
 
@@ -302,18 +313,6 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                     View.SetRebuyState(true, paymentOption);
                 }
             }
-            
-            if (state == "freeRespin")
-            {
-                // The extra true argument is passed only for the "freeRespin" presentation.
-                View.SetTotalWin(totalWin, true);
-            }
-            else
-            {
-                View.SetTotalWin(totalWin);
-            }
-            
-            View.SetSpinsWin(freeSpinsCount);
 
             currentResponse.ClearWinLines();
             currentResponse.ClearWinPositions();
@@ -323,7 +322,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             {
                 // Uses the same "groupSwitched" and "free" check as the event above, so the mode
                 // picker shows "freeRespin" as well.
-                if (currentResponse.FreeSpinsInfo.Event == "groupSwitched" && currentResponse.FreeSpinsInfo.Name == "free")
+                if (currentResponse.FreeSpinsInfo?.Event == "groupSwitched" && currentResponse.FreeSpinsInfo.Name == "free")
                 {
                     View.SetMode(freeSpinsModeProvider.ModePickerId, "freeRespin");
                 }
@@ -359,6 +358,8 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             }
 
             View.Display();
+            View.SetTotalWin(totalWin);
+            View.SetSpinsWin(freeSpinsCount);
             View.SetWinNode(totalWin > 0);
             View.SetRebuyState(false, null);
 
@@ -378,9 +379,6 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                     View.SetRebuyState(true, paymentOption);
                 }
             }
-
-            View.SetTotalWin(totalWin);
-            View.SetSpinsWin(freeSpinsCount);
 
             currentResponse.ClearWinLines();
             currentResponse.ClearWinPositions();
@@ -493,10 +491,12 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             if (_useFreespinMode)
             {
                 // The event name comes straight from the current group's name.
-                var state = currentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Name;
+                var state = currentResponse.FreeSpinsInfo?.CurrentFreeSpinsGroup.Name;
                 View.PostEvent(new ParamEvent<string>(state));
             }
             View.Display();
+            View.SetTotalWin(totalWin);
+            View.SetSpinsWin(freeSpinsCount);
             View.SetWinNode(totalWin > 0);
             View.SetRebuyState(false, null);
 
@@ -518,9 +518,6 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                     View.SetRebuyState(true, paymentOption);
                 }
             }
-
-            View.SetTotalWin(totalWin);
-            View.SetSpinsWin(freeSpinsCount);
 
             currentResponse.ClearWinLines();
             currentResponse.ClearWinPositions();

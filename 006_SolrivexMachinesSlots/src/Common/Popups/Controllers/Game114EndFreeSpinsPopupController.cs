@@ -63,12 +63,12 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             _sharer = Container.GetService<IBonusSharer>();
             _slotSession = container.GetService<SlotSession>();
             // This handler is added after OnClosePopup, so sharing is offered after the second
-            // show or Resume has already run. It also fires on the close that only leads to the
-            // second show.
+            // show or Resume has already run; the close that only leads to the second show skips
+            // it.
             View.Closed += () =>
             {
                 bool enable = _clientProperties.Get("sharing.freeSpins.enabled", false);
-                if (enable)
+                if (enable && !_isSecondShow)
                 {
                     _sharer.ShareFreeSpins(_slotSession.GameId);
                 }
@@ -83,7 +83,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
         void OnClosePopup()
         {
             var response = StateMachineListener.StateMachine.CurrentResponse;
-            if (response.FreeSpinsInfo.Name == "freeRespin"
+            if (response.FreeSpinsInfo?.Name == "freeRespin"
                 && response.FreeSpinsInfo.FreeSpinGroups.Any(x => x.Name == "free")
                 && !_isSecondShow)
             {
@@ -97,8 +97,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             }
         }
         /// <summary>
-        /// async void: the caller does not wait for the price fetch, and the counters set after the
-        /// await appear only once caching has finished.
+        /// async void: the caller does not wait for the price fetch.
         /// </summary>
         public async void ShowPopup(ISpinResponse currentResponse, ISpinResponse previousResponse)
         {
@@ -127,14 +126,12 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                 }
             }
             View.RestartStateMachine();
-            // FreeSpinsInfo is read here without a null check, even though the count logic above
-            // allows it to be null.
-            var state = currentResponse.FreeSpinsInfo.Name;
+            var state = currentResponse.FreeSpinsInfo?.Name;
             if (_useFreespinMode)
             {
                 // A switch into "free" is shown with the respin look, which matches the SetMode
                 // call further down.
-                if (currentResponse.FreeSpinsInfo.Event == "groupSwitched"
+                if (currentResponse.FreeSpinsInfo?.Event == "groupSwitched"
                     && currentResponse.FreeSpinsInfo.Name == "free")
                 {
                     state = "freeRespin";
@@ -143,6 +140,18 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             }
 
             View.Display();
+            // The respin summary passes true to SetTotalWin, while other rounds use the default
+            // display.
+            if (state == "freeRespin")
+            {
+                View.SetTotalWin(totalWin, true);
+            }
+            else
+            {
+                View.SetTotalWin(totalWin);
+            }
+            
+            View.SetSpinsWin(freeSpinsCount);
             View.SetWinNode(totalWin > 0);
             // The rebuy offer starts hidden and is shown only after the product price has been
             // cached.
@@ -164,19 +173,6 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                 }
             }
 
-            // The respin summary passes true to SetTotalWin, while other rounds use the default
-            // display.
-            if (state == "freeRespin")
-            {
-                View.SetTotalWin(totalWin, true);
-            }
-            else
-            {
-                View.SetTotalWin(totalWin);
-            }
-            
-            View.SetSpinsWin(freeSpinsCount);
-
             // Clearing the win lines and positions stops the finished round's wins from being
             // drawn again after the popup.
             currentResponse.ClearWinLines();
@@ -185,7 +181,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             var freeSpinsModeProvider = Container.GetService<IFreeSpinsModeProvider>();
             if (freeSpinsModeProvider != null)
             {
-                if (currentResponse.FreeSpinsInfo.Event == "groupSwitched"
+                if (currentResponse.FreeSpinsInfo?.Event == "groupSwitched"
                     && currentResponse.FreeSpinsInfo.Name == "free")
                 {
                     View.SetMode(freeSpinsModeProvider.ModePickerId, "freeRespin");
@@ -220,6 +216,8 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             }
 
             View.Display();
+            View.SetTotalWin(totalWin);
+            View.SetSpinsWin(freeSpinsCount);
             View.SetWinNode(totalWin > 0);
             View.SetRebuyState(false, null);
             // Request free spin reBuy price
@@ -236,9 +234,6 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                     View.SetRebuyState(true, option);
                 }
             }
-
-            View.SetTotalWin(totalWin);
-            View.SetSpinsWin(freeSpinsCount);
 
             currentResponse.ClearWinLines();
             currentResponse.ClearWinPositions();

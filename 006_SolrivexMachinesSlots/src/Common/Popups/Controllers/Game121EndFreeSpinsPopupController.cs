@@ -51,13 +51,13 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             _sharer = Container.GetService<IBonusSharer>();
             _slotSession = container.GetService<SlotSession>();
 
-            // This second Closed handler runs after OnClosePopup, so sharing is attempted on every
-            // close, including the close that leads into the second show after a respin.
+            // This second Closed handler runs after OnClosePopup, so the close that leads into the
+            // second show after a respin skips sharing.
             View.Closed += () =>
             {
                 // Sharing stays off unless the client property is present and true.
                 bool isSharingEnabled = _clientProperties.Get<bool>("sharing.freeSpins.enabled", false);
-                if (!isSharingEnabled) return;
+                if (!isSharingEnabled || _isSecondShow) return;
                 _sharer.ShareFreeSpins(_slotSession.GameId);
             };
 		}
@@ -73,7 +73,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             // A respin round that ended with free spins still pending shows the popup once more
             // with the free group's figures before the state machine resumes; any other close
             // resumes it directly.
-            if (StateMachineListener.StateMachine.CurrentResponse.FreeSpinsInfo.Name == "freeRespin" && StateMachineListener.StateMachine.CurrentResponse.FreeSpinsInfo.FreeSpinGroups.Any(x => x.Name == "free") && !_isSecondShow)
+            if (StateMachineListener.StateMachine.CurrentResponse.FreeSpinsInfo?.Name == "freeRespin" && StateMachineListener.StateMachine.CurrentResponse.FreeSpinsInfo.FreeSpinGroups.Any(x => x.Name == "free") && !_isSecondShow)
 			{
                 ShowPopupAfterRespin(StateMachineListener.StateMachine.CurrentResponse, StateMachineListener.StateMachine.PreviousResponse);
 			    _isSecondShow = true;
@@ -113,20 +113,28 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
 		        return;
 		    }
 
-		    // FreeSpinsInfo is dereferenced from here on, so past the respin check a null
-		    // FreeSpinsInfo throws even though the totals above tolerate it.
-		    string state = currentResponse.FreeSpinsInfo.Name;
+		    string state = currentResponse.FreeSpinsInfo?.Name;
             if (_useFreespinMode)
 			{
 			    // A switch into the "free" group is shown with the "freeRespin" state, matching
 			    // the mode chosen for the same case further down.
-			    if (currentResponse.FreeSpinsInfo.Event == "groupSwitched" && currentResponse.FreeSpinsInfo.Name == "free")
+			    if (currentResponse.FreeSpinsInfo?.Event == "groupSwitched" && currentResponse.FreeSpinsInfo.Name == "free")
 			        state = "freeRespin";
 
 				View.PostEvent(new ParamEvent<string>(state));
 			}
 
 			View.Display();
+		    if (state == "freeRespin")
+		    {
+                View.SetTotalWin(totalWin, true);
+		    }
+		    else
+		    {
+		        View.SetTotalWin(totalWin);
+		    }
+
+			View.SetSpinsWin(freeSpinsCount);
 			View.SetWinNode(totalWin > 0);
 
 			// Rebuy starts hidden and is shown only when the response offers it, the feature is
@@ -144,24 +152,12 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                 if (isFeatureEnabled && games != null && games.Length > 0 && games.Contains(session.GameId) && !isPopup)
                 {
 			        var paymentOption = currentResponse.FreeSpinReBuyInfo.PaymentOption;
-			        // The product is cached before the rebuy button is shown; because the method
-			        // is async void, the remaining setters run only after this await completes.
+			        // The product is cached before the rebuy button is shown.
 			        await _priceFormatter.ProductCache.CacheProduct(false, paymentOption.ProviderProductId);
 
 				    View.SetRebuyState(true, paymentOption);
                 }
             }
-
-		    if (state == "freeRespin")
-		    {
-                View.SetTotalWin(totalWin, true);
-		    }
-		    else
-		    {
-		        View.SetTotalWin(totalWin);
-		    }
-
-			View.SetSpinsWin(freeSpinsCount);
 
 			//	don't cause bug caused by no win line view
 			currentResponse.ClearWinLines();
@@ -170,7 +166,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
 			var freeSpinsModeProvider = Container.GetService<IFreeSpinsModeProvider>();
 			if (freeSpinsModeProvider != null)
 			{
-                if (currentResponse.FreeSpinsInfo.Event == "groupSwitched" && currentResponse.FreeSpinsInfo.Name == "free")
+                if (currentResponse.FreeSpinsInfo?.Event == "groupSwitched" && currentResponse.FreeSpinsInfo.Name == "free")
                     View.SetMode(freeSpinsModeProvider.ModePickerId, "freeRespin");
                 else
 				    View.SetMode(freeSpinsModeProvider.ModePickerId, freeSpinsModeProvider.CurrentMode ?? "");
@@ -206,6 +202,10 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             }
 
             View.Display();
+            // Unlike ShowPopup, the respin variant always passes false to SetTotalWin.
+            View.SetTotalWin(totalWin, false);
+
+            View.SetSpinsWin(freeSpinsCount);
             View.SetWinNode(totalWin > 0);
 
             View.SetRebuyState(false, null);
@@ -223,11 +223,6 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                     View.SetRebuyState(true, paymentOption);
                 }
             }
-
-            // Unlike ShowPopup, the respin variant always passes false to SetTotalWin.
-            View.SetTotalWin(totalWin, false);
-
-            View.SetSpinsWin(freeSpinsCount);
 
             //	don't cause bug caused by no win line view
             currentResponse.ClearWinLines();

@@ -53,12 +53,12 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
 
             _sharer = Container.GetService<IBonusSharer>();
             _slotSession = container.GetService<SlotSession>();
-            // Runs on every close, including the first close of a two-step respin sequence, so
-            // sharing can fire more than once per round when enabled.
+            // Runs on every close except the first close of a two-step respin sequence, so
+            // sharing fires once per round when enabled.
             View.Closed += () =>
             {
                 var isSharingEnabled = _clientProperties.Get<bool>("sharing.freeSpins.enabled", false);
-                if (isSharingEnabled)
+                if (isSharingEnabled && !_isSecondShow)
                 {
                     _sharer.ShareFreeSpins(_slotSession.GameId);
                 }               
@@ -73,7 +73,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
         private void OnClosePopup()
         {
             var currentResponse = StateMachineListener.StateMachine.CurrentResponse;
-            if (currentResponse.FreeSpinsInfo.Name == "freeRespin" && currentResponse.FreeSpinsInfo.FreeSpinGroups.Any(x => x.Name == "free") && !_isSecondShow)
+            if (currentResponse.FreeSpinsInfo?.Name == "freeRespin" && currentResponse.FreeSpinsInfo.FreeSpinGroups.Any(x => x.Name == "free") && !_isSecondShow)
             {
                 ShowPopupAfterRespin(StateMachineListener.StateMachine.CurrentResponse, StateMachineListener.StateMachine.PreviousResponse);
                 // Set after the call, which returns at its first await, so the flag is in place
@@ -89,7 +89,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
 
         /// <summary>
         /// async void, so exceptions are not observed by callers. The popup is displayed and filled
-        /// before the product caching await, which means the total, spin count and mode are set
+        /// with its total and spin count before the product caching await; the mode is set
         /// after the rebuy offer resolves.
         /// </summary>
         public async void ShowPopup(ISpinResponse currentResponse, ISpinResponse previousResponse)
@@ -120,12 +120,10 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             }
 
             View.RestartStateMachine();
-            // This line dereferences FreeSpinsInfo without the null check used above, so a
-            // response without it throws here.
-            var state = currentResponse.FreeSpinsInfo.Name;
+            var state = currentResponse.FreeSpinsInfo?.Name;
             if (_useFreespinMode)
             {
-                if (currentResponse.FreeSpinsInfo.Event == "groupSwitched" && currentResponse.FreeSpinsInfo.Name == "free")
+                if (currentResponse.FreeSpinsInfo?.Event == "groupSwitched" && currentResponse.FreeSpinsInfo.Name == "free")
                 {
                     // A switch into "free" is shown with the "freeRespin" look, to match the count
                     // and win taken from the respin round.
@@ -134,6 +132,15 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                 View.PostEvent(new ParamEvent<string>(state));
             }
             View.Display();
+            if (state == "freeRespin")
+            {
+                View.SetTotalWin(totalWin, true);
+            }
+            else
+            {
+                View.SetTotalWin(totalWin);
+            }
+            View.SetSpinsWin(freeSpinsCount);
             View.SetWinNode(totalWin > 0);
             View.SetRebuyState(false, null);
             if(currentResponse.FreeSpinReBuyInfo != null)
@@ -157,16 +164,6 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                 }
             }
 
-            if (state == "freeRespin")
-            {
-                View.SetTotalWin(totalWin, true);
-            }
-            else
-            {
-                View.SetTotalWin(totalWin);
-            }
-            View.SetSpinsWin(freeSpinsCount);
-
             // Win lines and positions are cleared after the popup is filled, so they are not
             // replayed once it closes.
             currentResponse.ClearWinLines();
@@ -175,7 +172,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             var freeSpinsModeProvider = Container.GetService<IFreeSpinsModeProvider>();
             if (freeSpinsModeProvider != null)
             {
-                if (currentResponse.FreeSpinsInfo.Event == "groupSwitched" && currentResponse.FreeSpinsInfo.Name == "free")
+                if (currentResponse.FreeSpinsInfo?.Event == "groupSwitched" && currentResponse.FreeSpinsInfo.Name == "free")
                 {
                     View.SetMode(freeSpinsModeProvider.ModePickerId, "freeRespin");
                 }
@@ -208,6 +205,9 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                 View.PostEvent(new ParamEvent<string>(state));
             }
             View.Display();
+            View.SetTotalWin(totalWin, false);
+            
+            View.SetSpinsWin(freeSpinsCount);
             View.SetWinNode(totalWin > 0);
             View.SetRebuyState(false, null);
             if (currentResponse.FreeSpinReBuyInfo != null)
@@ -224,10 +224,6 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                     View.SetRebuyState(true, option);
                 }
             }
-
-            View.SetTotalWin(totalWin, false);
-            
-            View.SetSpinsWin(freeSpinsCount);
 
             currentResponse.ClearWinLines();
             currentResponse.ClearWinPositions();

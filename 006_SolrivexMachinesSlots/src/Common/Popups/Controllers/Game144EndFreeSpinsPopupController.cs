@@ -54,11 +54,11 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             _slotSession = container.GetService<SlotSession>();
 
             // Separate close handler that shares the free spins when sharing is enabled in client
-            // properties, on every close including the first of two.
+            // properties, on every close except the first of two.
             View.Closed += () =>
                            {
                                var enabled = _clientProperties.Get("sharing.freeSpins.enabled", false);
-                               if (enabled)
+                               if (enabled && !_isSecondShow)
                                {
                                    _sharer.ShareFreeSpins(_slotSession.GameId);
                                }
@@ -111,13 +111,11 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             }
 
             View.RestartStateMachine();
-            // Reads FreeSpinsInfo without the null guard above, so a response without free-spin
-            // info throws here.
-            var state = currentResponse.FreeSpinsInfo.Name;
+            var state = currentResponse.FreeSpinsInfo?.Name;
             if (_useFreespinMode)
             {
                 // for eth comination Game144->Game146 on gm
-                if (currentResponse.FreeSpinsInfo.Event == "groupSwitched" && _baseGameFs.Contains(currentResponse.FreeSpinsInfo.Name))
+                if (currentResponse.FreeSpinsInfo?.Event == "groupSwitched" && _baseGameFs.Contains(currentResponse.FreeSpinsInfo.Name))
                 {
                     state = _respinsName;
                 }
@@ -132,6 +130,9 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             }
 
             View.Display();
+            // The first summary passes true to SetTotalWin; the after-respin summary passes false.
+            View.SetTotalWin(totalWin, true);
+            View.SetSpinsWin(freeSpinsCount);
 
             View.SetWinNode(totalWin > 0);
 
@@ -159,10 +160,6 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                 }
             }
 
-            // The first summary passes true to SetTotalWin; the after-respin summary passes false.
-            View.SetTotalWin(totalWin, true);
-            View.SetSpinsWin(freeSpinsCount);
-
             // Win lines and positions are cleared so they do not keep showing behind the summary.
             currentResponse.ClearWinLines();
             currentResponse.ClearWinPositions();
@@ -170,7 +167,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             if (freeSpinsModeProvider != null)
             {
                 // for eth comination Game144->Game146 on gm
-                if (currentResponse.FreeSpinsInfo.Event == "groupSwitched" && _baseGameFs.Contains(currentResponse.FreeSpinsInfo.Name))
+                if (currentResponse.FreeSpinsInfo?.Event == "groupSwitched" && _baseGameFs.Contains(currentResponse.FreeSpinsInfo.Name))
                 {
                     View.SetMode(freeSpinsModeProvider.ModePickerId, _respinsName ?? "");
                 }
@@ -210,6 +207,8 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             }
 
             View.Display();
+            View.SetTotalWin(totalWin, false);
+            View.SetSpinsWin(freeSpinsCount);
 
             View.SetWinNode(totalWin > 0);
             View.SetRebuyState(false, null);
@@ -230,8 +229,6 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                 }
 
             }
-            View.SetTotalWin(totalWin, false);
-            View.SetSpinsWin(freeSpinsCount);
             currentResponse.ClearWinLines();
             currentResponse.ClearWinPositions();
             var freeSpinsModeProvider = Container.GetService<GameComponentsProviders.FreeSpins.IFreeSpinsModeProvider>();

@@ -49,12 +49,12 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             _sharer = Container.GetService<IBonusSharer>();
             _slotSession = container.GetService<SlotSession>();
           
-            // Runs on every close, including the first of a two-step respin sequence, so sharing
-            // can trigger more than once.
+            // Runs on every close except the first of a two-step respin sequence, so sharing
+            // triggers once.
             View.Closed += () =>
             {
                 var SharingFreeSpinsEnabled = _clientProperties.Get("sharing.freeSpins.enabled", false);
-                if (SharingFreeSpinsEnabled)
+                if (SharingFreeSpinsEnabled && !_isSecondShow)
                     _sharer.ShareFreeSpins(_slotSession.GameId);
             };
 
@@ -67,7 +67,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
         private void OnClosePopup()
         {
             ISpinResponse current = StateMachineListener.StateMachine.CurrentResponse;
-            if (current.FreeSpinsInfo.Name == _respinsName && current.FreeSpinsInfo.FreeSpinGroups.Any(x => _baseGameFs.Contains(x.Name)) && !_isSecondShow)
+            if (current.FreeSpinsInfo?.Name == _respinsName && current.FreeSpinsInfo.FreeSpinGroups.Any(x => _baseGameFs.Contains(x.Name)) && !_isSecondShow)
             {
                 ShowPopupAfterRespin(StateMachineListener.StateMachine.CurrentResponse, StateMachineListener.StateMachine.PreviousResponse);
                 _isSecondShow = true;
@@ -108,11 +108,11 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             View.RestartStateMachine();
             // The view state defaults to the free-spin name; a "groupSwitched" into a base group
             // shows as the respin state instead.
-            var state = currentResponse.FreeSpinsInfo.Name;
+            var state = currentResponse.FreeSpinsInfo?.Name;
 
             if (_useFreespinMode)
             {
-                if (currentResponse.FreeSpinsInfo.Event == "groupSwitched" && _baseGameFs.Contains(currentResponse.FreeSpinsInfo.Name))
+                if (currentResponse.FreeSpinsInfo?.Event == "groupSwitched" && _baseGameFs.Contains(currentResponse.FreeSpinsInfo.Name))
                 {
                     state = _respinsName;
                 }
@@ -120,11 +120,20 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             }
             
             View.Display();
+            if (state == _respinsName)
+            {
+                View.SetTotalWin(totalWin, true);
+            }
+            else
+            {
+                View.SetTotalWin(totalWin);
+            }
+            View.SetSpinsWin(freeSpinsCount);
             View.SetWinNode(totalWin > 0);
             View.SetRebuyState(false, null);
             // Rebuy is offered only if enabled, not in popup mode, and the game id is in the ';'
             // separated games list, e.g. "91;94" enables games 91 and 94.
-            if (currentResponse.FreeSpinReBuyInfo != null && currentResponse.FreeSpinsInfo.Name != "freeRespin")
+            if (currentResponse.FreeSpinReBuyInfo != null && currentResponse.FreeSpinsInfo?.Name != "freeRespin")
             {
                 var session = Container.GetService<SlotSession>();
                 bool isFeatureEnabled = _clientProperties.Get<bool>("features.reBuyFreeSpins.enabled", false);
@@ -142,15 +151,6 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                     View.SetRebuyState(true, paymentOption);
                 }
             }
-            if (state == _respinsName)
-            {
-                View.SetTotalWin(totalWin, true);
-            }
-            else
-            {
-                View.SetTotalWin(totalWin);
-            }
-            View.SetSpinsWin(freeSpinsCount);
             // Win lines and positions are cleared so they are not animated again after the popup.
             currentResponse.ClearWinLines();
             currentResponse.ClearWinPositions();
@@ -158,7 +158,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             var freeSpinsModeProvider = Container.GetService<IFreeSpinsModeProvider>();
             if (freeSpinsModeProvider != null)
             {
-                if (currentResponse.FreeSpinsInfo.Event == "groupSwitched" &&
+                if (currentResponse.FreeSpinsInfo?.Event == "groupSwitched" &&
                     _baseGameFs.Contains(currentResponse.FreeSpinsInfo.Name))
                 {
                     View.SetMode(freeSpinsModeProvider.ModePickerId, _respinsName ?? "");
@@ -189,6 +189,8 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             }
 
             View.Display();
+            View.SetTotalWin(totalWin);
+            View.SetSpinsWin(freeSpinsCount);
             
             View.SetWinNode(totalWin > 0);
             View.SetRebuyState(false, null);
@@ -207,10 +209,6 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                     View.SetRebuyState(true, paymentOption);
                 }
             }
-            
-                View.SetTotalWin(totalWin);
-            
-            View.SetSpinsWin(freeSpinsCount);
             currentResponse.ClearWinLines();
             currentResponse.ClearWinPositions();
 

@@ -52,12 +52,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _sharer = Container.GetService<IBonusSharer>();
             _slotSession = container.GetService<SlotSession>();
 
-            // Runs on every close of the view, including the close after the first of two
-            // summaries, so sharing can fire twice in one round.
+            // Runs on every close of the view except the close after the first of two
+            // summaries, so sharing fires once in one round.
             View.Closed += () =>
             {
                 var isSharingEnabled = _clientProperties.Get("sharing.freeSpins.enabled", false);
-                if (isSharingEnabled)
+                if (isSharingEnabled && !_isSecondShow)
                 {
                     _sharer.ShareFreeSpins(_slotSession.GameId);
                 }
@@ -72,7 +72,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 private void OnClosePopup()
         {
             var currentResponse = StateMachineListener.StateMachine.CurrentResponse as ISpinResponse;
-            if (currentResponse.FreeSpinsInfo.Name.Contains("hot") && currentResponse.FreeSpinsInfo.FreeSpinGroups.Any(x =>x.Name.Contains("Game")) && !_isSecondShow)
+            if (currentResponse.FreeSpinsInfo?.Name.Contains("hot") == true && currentResponse.FreeSpinsInfo.FreeSpinGroups.Any(x =>x.Name.Contains("Game")) && !_isSecondShow)
             {
                 ShowPopupAfterHotSpins(StateMachineListener.StateMachine.CurrentResponse, StateMachineListener.StateMachine.PreviousResponse);
                 // Set after the reopen call; ShowPopupAfterHotSpins returns at its first await, so
@@ -127,12 +127,14 @@ private void OnClosePopup()
             // The view's state machine is restarted before the mode event is posted and before
             // Display, so the event applies to this showing.
             View.RestartStateMachine();
-            if (_useFreespinMode)
+            if (_useFreespinMode && currentResponse.FreeSpinsInfo != null)
             {
                 var state = currentResponse.FreeSpinsInfo.Name;
                 View.PostEvent(new ParamEvent<string>(state));
             }
             View.Display();
+            View.SetTotalWin(totalWin);
+            View.SetSpinsWin(freeSpinsCount);
 
             View.SetWinNode(totalWin > 0);
             // Rebuy starts hidden every time and is turned on only after the product is cached, so
@@ -162,8 +164,6 @@ private void OnClosePopup()
                 }
             }
 
-            View.SetTotalWin(totalWin);
-            View.SetSpinsWin(freeSpinsCount);
             // Win lines and positions are cleared after the totals are read, so they are not
             // displayed again behind the popup.
             currentResponse.ClearWinLines();
@@ -198,6 +198,8 @@ private void OnClosePopup()
                 View.PostEvent(new ParamEvent<string>(state));
             }
             View.Display();
+            View.SetTotalWin(totalWin);
+            View.SetSpinsWin(freeSpinsCount);
 
             View.SetWinNode(totalWin > 0);
             View.SetRebuyState(false, null);
@@ -219,8 +221,6 @@ private void OnClosePopup()
                 }
             }
 
-            View.SetTotalWin(totalWin);
-            View.SetSpinsWin(freeSpinsCount);
             currentResponse.ClearWinLines();
             currentResponse.ClearWinPositions();
 

@@ -77,12 +77,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _sharer = Container.GetService<IBonusSharer>();
             _slotSession = container.GetService<SlotSession>();
 
-            // Sharing is bound to every close, including the close of the first popup in the
+            // Sharing is bound to every close except the close of the first popup in the
             // respin-then-free sequence. It is also bound to the close after a rebuy payment,
             // which TryReBuyFreeSpins closes the view for.
             View.Closed += () => {
                 var shareFsonfreSpinsEnabled = _clientProperties.Get<bool>("sharing.freeSpins.enabled", false);
-                if (shareFsonfreSpinsEnabled)
+                if (shareFsonfreSpinsEnabled && !_isSecondShow)
                 {
                     _sharer.ShareFreeSpins(_slotSession.GameId);
                 }
@@ -93,7 +93,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             // After respins that are part of a "free" group, the first close shows the free-spins
             // summary. The state machine only resumes when that second popup closes.
-            if (StateMachineListener.StateMachine.CurrentResponse.FreeSpinsInfo.Name == "freeRespin" && StateMachineListener.StateMachine.CurrentResponse.FreeSpinsInfo.FreeSpinGroups.Any(x=>x.Name=="free") && !_isSecondShow)
+            if (StateMachineListener.StateMachine.CurrentResponse.FreeSpinsInfo?.Name == "freeRespin" && StateMachineListener.StateMachine.CurrentResponse.FreeSpinsInfo.FreeSpinGroups.Any(x=>x.Name=="free") && !_isSecondShow)
             {
                 ShowPopupAfterRespin(StateMachineListener.StateMachine.CurrentResponse,
                     StateMachineListener.StateMachine.PreviousResponse);
@@ -145,10 +145,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // With a "SpinType" group the popup state becomes "free" or "respin" plus its SubType,
             // for example "respin" plus SubType "X" gives "respinX". Otherwise it is the
             // free-spins name as it stands.
-            var state = currentResponse.FreeSpinsInfo.Name;
+            var state = currentResponse.FreeSpinsInfo?.Name;
             if (currentResponse.SpecialSymbolGroups != null && currentResponse.SpecialSymbolGroups.Any(g => g.Type == "SpinType"))
             {
-                string name = currentResponse.FreeSpinsInfo.Name == "free" ? "free" : "respin";
+                string name = currentResponse.FreeSpinsInfo?.Name == "free" ? "free" : "respin";
                 state = name + currentResponse.SpecialSymbolGroups.FirstOrDefault(g => g.Type == "SpinType").SubType;
             }
 
@@ -160,6 +160,18 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // The view is restarted and put in its mode state before Display, so it opens in the
             // right variant.
             View.Display();
+            // Any state with "respin" in it, including "respin"+SubType, shows the win in the
+            // respin style.
+            if (state?.Contains("respin") == true)
+            {
+                View.SetTotalWin(totalWin, true);
+            }
+            else
+            {
+                View.SetTotalWin(totalWin);
+            }
+
+            View.SetSpinsWin(freeSpinsCount);
             View.SetWinNode(totalWin > 0);
 
             // Resets rebuy ui
@@ -191,19 +203,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
             }
 
-            // Any state with "respin" in it, including "respin"+SubType, shows the win in the
-            // respin style.
-            if (state.Contains("respin"))
-            {
-                View.SetTotalWin(totalWin, true);
-            }
-            else
-            {
-                View.SetTotalWin(totalWin);
-            }
-
-            View.SetSpinsWin(freeSpinsCount);
-
             // Win lines and positions are cleared once shown, so the final spin's wins are not
             // presented again.
             currentResponse.ClearWinLines();
@@ -212,7 +211,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             if (freeSpinsModeProvider != null)
             {
-                if (currentResponse.FreeSpinsInfo.Event == "groupSwitched" &&
+                if (currentResponse.FreeSpinsInfo?.Event == "groupSwitched" &&
                     currentResponse.FreeSpinsInfo.Name == "free")
                 {
                     // On a "groupSwitched" back to "free", the mode picker shows "freeRespin",
@@ -252,6 +251,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             }
 
             View.Display();
+            View.SetTotalWin(totalWin);
+            View.SetSpinsWin(freeSpinsCount);
             View.SetWinNode(totalWin > 0);
 
             // Resets rebuy ui
@@ -276,9 +277,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     View.SetRebuyState(true, paymentOption);
                 }
             }
-
-             View.SetTotalWin(totalWin);
-             View.SetSpinsWin(freeSpinsCount);
 
             currentResponse.ClearWinLines();
             currentResponse.ClearWinPositions();

@@ -52,12 +52,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _sharer = Container.GetService<IBonusSharer>();
             _slotSession = container.GetService<SlotSession>();
 
-            // Runs on every close, including the first of a double showing, so sharing can fire
-            // once per close.
+            // Runs on every close except the first of a double showing, so sharing fires once
+            // per round.
             View.Closed += () =>
             {
                 var result = _clientProperties.Get<bool>("sharing.freeSpins.enabled", false);
-                if (result)
+                if (result && !_isSecondShow)
                 {
                     _sharer.ShareFreeSpins(_slotSession.GameId);
                 }
@@ -72,7 +72,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private void OnClosePopup() 
         {
             var response = StateMachineListener.StateMachine.CurrentResponse;
-            if (response.FreeSpinsInfo.Name == "freeRespin" && response.FreeSpinsInfo.FreeSpinGroups.Any(x => x.Name == "free") && !_isSecondShow)
+            if (response.FreeSpinsInfo?.Name == "freeRespin" && response.FreeSpinsInfo.FreeSpinGroups.Any(x => x.Name == "free") && !_isSecondShow)
             {
                 var previousResponse = StateMachineListener.StateMachine.PreviousResponse;
                 ShowPopupAfterRespin(response, previousResponse);
@@ -131,24 +131,35 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // The view's state machine is reset before any event is posted, so the mode event and
             // win/lose state apply to a fresh popup.
             View.RestartStateMachine();
-            // This dereferences FreeSpinsInfo unconditionally, so a response without free-spins
-            // info fails here even though the block above allows it.
-            var state = currentResponse.FreeSpinsInfo.Name;
+            var state = currentResponse.FreeSpinsInfo?.Name;
             // With free-spin mode on, the posted state names the round that just ended, not the
             // group being switched to.
             if (_useFreespinMode)
             {
-                if (currentResponse.FreeSpinsInfo.Event == "groupSwitched" && currentResponse.FreeSpinsInfo.Name == "free" && previousResponse.FreeSpinsInfo.Name == "freeRespin")
+                if (currentResponse.FreeSpinsInfo?.Event == "groupSwitched" && currentResponse.FreeSpinsInfo.Name == "free" && previousResponse.FreeSpinsInfo.Name == "freeRespin")
                 {
                     state = "freeRespin";
                 }
-                else if (currentResponse.FreeSpinsInfo.Event == "groupSwitched" && currentResponse.FreeSpinsInfo.Name == "free" && previousResponse.FreeSpinsInfo.Name == "freeSpinsMermaidMap")
+                else if (currentResponse.FreeSpinsInfo?.Event == "groupSwitched" && currentResponse.FreeSpinsInfo.Name == "free" && previousResponse.FreeSpinsInfo.Name == "freeSpinsMermaidMap")
                 {
                     state = "freeSpinsMermaidMap";
                 }
                 View.PostEvent(new ParamEvent<string>(state));
             }
             View.Display();
+            // Only the respin result counts the total win up with animation; other results show it
+            // at once.
+            if (state == "freeRespin")
+            {
+
+                View.SetTotalWin(totalWin, true);
+            }
+            else
+            {
+
+                View.SetTotalWin(totalWin, false);
+            }
+            View.SetSpinsWin(freeSpinsCount);
             View.SetWinNode(totalWin > 0);
             // Rebuy starts hidden and is shown only once the product price is cached.
             View.SetRebuyState(isRebuy: false, option: null);
@@ -173,19 +184,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     View.SetRebuyState(isRebuy: true, option: option);
                 }
             }
-            // Only the respin result counts the total win up with animation; other results show it
-            // at once.
-            if (state == "freeRespin")
-            {
-
-                View.SetTotalWin(totalWin, true);
-            }
-            else
-            {
-
-                View.SetTotalWin(totalWin, false);
-            }
-            View.SetSpinsWin(freeSpinsCount);
 
             // Clears win lines and positions so the reels behind the popup stop highlighting wins.
             currentResponse.ClearWinLines();
@@ -194,11 +192,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var freeSpinsModeProvider = Container.GetService<IFreeSpinsModeProvider>();
             if (freeSpinsModeProvider != null)
             {
-                if (currentResponse.FreeSpinsInfo.Event == "groupSwitched" && currentResponse.FreeSpinsInfo.Name == "free" && previousResponse.FreeSpinsInfo.Name == "freeRespin")
+                if (currentResponse.FreeSpinsInfo?.Event == "groupSwitched" && currentResponse.FreeSpinsInfo.Name == "free" && previousResponse.FreeSpinsInfo.Name == "freeRespin")
                 {
                     View.SetMode(freeSpinsModeProvider.ModePickerId, "freeRespin");
                 }
-                else if (currentResponse.FreeSpinsInfo.Event == "groupSwitched" && currentResponse.FreeSpinsInfo.Name == "free" && previousResponse.FreeSpinsInfo.Name == "freeSpinsMermaidMap")
+                else if (currentResponse.FreeSpinsInfo?.Event == "groupSwitched" && currentResponse.FreeSpinsInfo.Name == "free" && previousResponse.FreeSpinsInfo.Name == "freeSpinsMermaidMap")
                 {
                     View.SetMode(freeSpinsModeProvider.ModePickerId, "freeSpinsMermaidMap");
                 }
@@ -230,6 +228,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 View.PostEvent(new ParamEvent<string>(state));
             }
             View.Display();
+            // No count-up animation on the second showing; this also stops the close button from
+            // waiting for the animation.
+            View.SetTotalWin(totalWin, withAnim: false);
+            View.SetSpinsWin(freeSpinsCount);
             View.SetWinNode(totalWin > 0);
             View.SetRebuyState(isRebuy: false, option: null);
             
@@ -249,10 +251,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     View.SetRebuyState(isRebuy: true, option: option);
                 }
             }
-            // No count-up animation on the second showing; this also stops the close button from
-            // waiting for the animation.
-            View.SetTotalWin(totalWin, withAnim: false);
-            View.SetSpinsWin(freeSpinsCount);
 
             currentResponse.ClearWinLines();
             currentResponse.ClearWinPositions();
