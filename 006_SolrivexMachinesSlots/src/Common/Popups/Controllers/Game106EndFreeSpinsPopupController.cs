@@ -105,15 +105,15 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                 totalWin = currentResponse.FreeSpinsInfo.TotalWin.GetValueOrDefault();
             }
             View.RestartStateMachine();
-            if (_useFreespinMode)
+            if (_useFreespinMode && currentResponse.FreeSpinsInfo != null)
             {
-                // FreeSpinsInfo is read without a null check when mode is on, even though the
-                // count logic above allows it to be null.
                 var state = currentResponse.FreeSpinsInfo.Name;
                 View.PostEvent(new ParamEvent<string>(state));
             }
 
             View.Display();
+            View.SetTotalWin(totalWin);
+            View.SetSpinsWin(freeSpinsCount);
             View.SetWinNode(totalWin > 0);
             View.SetRebuyState(false, null);
             // Request free spin reBuy price
@@ -132,10 +132,6 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                     View.SetRebuyState(true, option);
                 }
             }
-
-            // These counters are set only after the price caching above has finished.
-            View.SetTotalWin(totalWin);
-            View.SetSpinsWin(freeSpinsCount);
 
             currentResponse.ClearWinLines();
             currentResponse.ClearWinPositions();

@@ -119,6 +119,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             }
 
             View.Display();
+            View.SetTotalWin(totalWin);
+            View.SetSpinsWin(freeSpinsCount);
 
             // A total of exactly 0 shows the lose page. Any positive total shows the win page.
             View.SetWinNode(totalWin > 0);
@@ -151,8 +153,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
             }
 
-            View.SetTotalWin(totalWin);
-            View.SetSpinsWin(freeSpinsCount);
             // Clears win lines and positions so they do not replay after the popup.
             currentResponse.ClearWinLines();
             currentResponse.ClearWinPositions();
