@@ -99,9 +99,9 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
 
         protected AbstractAction BuildPopupActionWithParams(ISpinResponse response, bool isFromAnimation)
         {
-            // In running free spins the short win lines state shows no popup when there are no
-            // prize symbols on the main line.
-            if (response.IsFreeSpins && response.FreeSpinsInfo.Event != "started")
+            // The short win lines state shows no popup when there are no prize symbols on the
+            // main line.
+            if (!isFromAnimation)
             {
                 if (!isFromAnimation && IsCanSkipShortWinLines())
                 {
