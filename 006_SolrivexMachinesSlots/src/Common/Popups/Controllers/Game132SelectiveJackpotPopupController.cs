@@ -150,12 +150,12 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                     {
                         // The jackpot is subtracted so only the non-jackpot win goes into the
                         // total. For example, a total of 500 with a jackpot of 300 adds 200. In
-                        // free spins the free-spins total is used instead. frameData is not
-                        // null-checked here.
+                        // free spins the free-spins total is used instead. When frameData is
+                        // null, its first win counts as the default value.
                         if (!response.IsFreeSpins)
-                            TotalWinController.AddTotalWin(response.TotalWin - symbol.TotalJackPotWin.GetValueOrDefault(), frameData.FirstWin - symbol.TotalJackPotWin.GetValueOrDefault(), 600);
+                            TotalWinController.AddTotalWin(response.TotalWin - symbol.TotalJackPotWin.GetValueOrDefault(), (frameData?.FirstWin).GetValueOrDefault() - symbol.TotalJackPotWin.GetValueOrDefault(), 600);
                         else
-                            TotalWinController.AddTotalWin(response.FreeSpinsInfo.TotalWin.Value - symbol.TotalJackPotWin.GetValueOrDefault(), frameData.FirstWin - symbol.TotalJackPotWin.GetValueOrDefault(), 600);
+                            TotalWinController.AddTotalWin(response.FreeSpinsInfo.TotalWin.Value - symbol.TotalJackPotWin.GetValueOrDefault(), (frameData?.FirstWin).GetValueOrDefault() - symbol.TotalJackPotWin.GetValueOrDefault(), 600);
                     }),
                         _winLineActionProvider.ShortWinLineAction ?? new EmptyIntervalAction(0)), _winLineActionProvider.SpecialLineAction ?? new EmptyIntervalAction(0), base.BuildPopupAction(response), new FuncIntervalAction(() => _fadeReelsProvider.EnableFade(false)));
             }
