@@ -53,9 +53,8 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             View.Display();
             View.SetFreeSpinsCounter(current.FreeSpinsInfo.FreeSpinsAdded.GetValueOrDefault());
             View.PostEvent(new ParamEvent<string>("default"));
-            // Assumes the response carries an "ExpectWinning" group; without one this throws a
-            // NullReferenceException.
-            var expectWinning = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "ExpectWinning").CollectCount;
+            // The response may carry no "ExpectWinning" group; then the count is left empty.
+            var expectWinning = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "ExpectWinning")?.CollectCount;
             if (!_useFreespinMode)
             {
                 // Posts e.g. "win_1" for CollectCount 1, selecting the matching win-type state in
