@@ -126,12 +126,14 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
 			}
 
 			var collapsingInform = response.AdditionalData as InternalCollapsingSpecGroup;
+			if (collapsingInform != null)
+			{
+				return new EmptyIntervalAction();
+			}
 
-			// _jpAction is assigned even when an empty action is returned, so OnPopupClosing may
-			// end an action that was never run.
 			_jpAction = BuildPopupAction(response);
 
-			return collapsingInform == null ? _jpAction : new EmptyIntervalAction();
+			return _jpAction;
 		}
 
 		protected virtual AbstractAction BuildOnShortWinLinesPopupAction(ISpinResponse response)
@@ -143,20 +145,28 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
 			}
 
 			var collapsingInform = response.AdditionalData as InternalCollapsingSpecGroup;
+			if (collapsingInform != null)
+			{
+				return new EmptyIntervalAction();
+			}
 
 			_jpAction = BuildPopupAction(response);
 
-			return collapsingInform == null ? _jpAction : new EmptyIntervalAction();
+			return _jpAction;
 		}
 
 		protected virtual AbstractAction BuildOnEndCollapsePopupAction(ISpinResponse response)
 		{
 			var collapsingInform = response.AdditionalData as InternalCollapsingSpecGroup;
-			_jpAction = BuildPopupAction(response);
 			// Shows the popup only after the last collapse, when CollapsingCounter has reached the
 			// group count. For example, counter 3 of 3 groups shows it, while 2 of 3 returns an
 			// empty action.
-			return collapsingInform != null && collapsingInform.CollapsingCounter == collapsingInform.Groups.Count ? _jpAction : new EmptyIntervalAction();
+			if (collapsingInform == null || collapsingInform.CollapsingCounter != collapsingInform.Groups.Count)
+			{
+				return new EmptyIntervalAction();
+			}
+			_jpAction = BuildPopupAction(response);
+			return _jpAction;
 		}
 
 		public virtual SpecialSymbolGroup GetJackpotGroup(ISpinResponse response)
