@@ -169,9 +169,9 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
 
             var internalGroup = response.AdditionalData as InternalCollapsingSpecGroup;
 
-            _jpAction = BuildPopupAction(response);
-            // For collapsing spins the popup is deferred to EndCollapse; _jpAction is still stored
-            // so closing can end it.
+            if (internalGroup == null)
+                _jpAction = BuildPopupAction(response);
+            // For collapsing spins the popup is deferred to EndCollapse, which builds it there.
             return internalGroup == null ? _jpAction : new EmptyIntervalAction(0);
         }
 
@@ -185,7 +185,8 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
 
             var internalGroup = response.AdditionalData as InternalCollapsingSpecGroup;
 
-            _jpAction = BuildPopupAction(response);
+            if (internalGroup == null)
+                _jpAction = BuildPopupAction(response);
             return internalGroup == null ? _jpAction : new EmptyIntervalAction(0);
         }
 
@@ -193,8 +194,10 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
         {
             var internalGroup = response.AdditionalData as InternalCollapsingSpecGroup;
 
-            _jpAction = BuildPopupAction(response);
-            // Shows only after the last collapse, when CollapsingCounter equals the group count.
+            // Shows only after the last collapse, when CollapsingCounter equals the group count;
+            // it is built only then.
+            if (internalGroup != null && internalGroup.CollapsingCounter == internalGroup.Groups.Count)
+                _jpAction = BuildPopupAction(response);
             return (internalGroup != null && internalGroup.CollapsingCounter == internalGroup.Groups.Count)
                 ? _jpAction
                 :  new EmptyIntervalAction(0);
