@@ -144,7 +144,9 @@ namespace Solrivex.Machines.Slots.Common.Popups
                 }
             }
 
-            // On exception the HUD and background sound are not restored here.
+            // On exception the HUD and background sound are restored here as well.
+            _hudCoordinator.Enable();
+            _slotSoundController?.PlayBackgroundSound();
             return LevelUpResult.Empty;
         }
 

@@ -70,8 +70,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 LevelUpResult res = await _unlockMachinesHandler.TryUnlockMachine(_levelUpConfigurationStorage,
                     BeforePopUpAction, isHigherBetsAvailable);
-                // HUD and background sound are restored only after a successful unlock; if an
-                // exception is thrown they stay as BeforePopUpAction left them.
                 _hudCoordinator.Enable();
                 _slotSoundController?.PlayBackgroundSound();
                 _onceShowed = true;
@@ -83,6 +81,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     _analyticsService.LogException(e);
                 }
+                // On exception the HUD and background sound are restored here as well.
+                _hudCoordinator.Enable();
+                _slotSoundController?.PlayBackgroundSound();
                 // On failure the popup is not marked shown, so a later call in the same cycle may
                 // try again.
                 return LevelUpResult.Empty;
