@@ -194,9 +194,6 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
 			interpolateIntervalAction.ValueChange += (value) => SetWinAmount(Math.Round(value));
 
 			List<AbstractAction> counterAction = new List<AbstractAction>();
-			// Unlike currentStep, this is dereferenced without a null check in the first action
-			// below, so winName must match a configured step.
-			var step = _configuration.Steps.FirstOrDefault((s) => s.WinName == winName);
 			counterAction.Add(
 				new FuncIntervalAction(StartTextAnimation)
 			);
@@ -222,7 +219,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
 			// Coin sound and counter run in parallel with the text animation timeline; Close at
 			// the end of the timeline ends the popup regardless of the counter.
 			_activator.Action = new SequenceAction(
-				new FuncIntervalAction(() => SwitchWinType(step.WinName)),
+				new FuncIntervalAction(() => SwitchWinType(winName)),
 				new ParallelAction(
 					new SequenceAction(
 						new FuncIntervalAction(() => _soundNode.StateMachine.SendEvent(new ParamEvent<string>("coins"))),
@@ -231,7 +228,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
 						{
 							// Sets the exact final amount in case interpolation stopped short of
 							// it.
-							SetWinAmount(Math.Round(totalWin));
+							SetWinAmount(totalWin);
 							_soundNode.StateMachine.SendEvent(new ParamEvent<string>("empty"));
 						})
 					),

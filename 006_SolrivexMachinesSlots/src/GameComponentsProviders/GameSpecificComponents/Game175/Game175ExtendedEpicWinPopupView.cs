@@ -147,10 +147,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             _incrementWinAction,
                             new FuncIntervalAction(() =>
                             {
-                                // Sets the exact rounded total after the count-up, because the
+                                // Sets the exact total after the count-up, because the
                                 // last interpolated tick may not land exactly on it. It also
                                 // silences the coin loop.
-                                SetWinAmount(Math.Round(totalWin));
+                                SetWinAmount(totalWin);
                                 _soundNode.StateMachine.SendEvent(new ParamEvent<string>("empty"));
                             })),
                         new SequenceAction(
