@@ -235,7 +235,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
                 StartValue = 0,
                 EndValue = value,
                 InterpolateFunction =
-                    (v1, v2, amount) => System.Math.Round(v2 * amount)
+                    (v1, v2, amount) => System.Math.Round(v2 * amount, 2)
             };
             anim.WithTimeFunction(changeTextEasing);
             anim.ValueChange += (double v) => texts.ForEach(t => t.Text = NumberFormatter.Format(v, 2));
