@@ -196,7 +196,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
                     // switched through the picker's state machine.
                     foreach (var page in _pages)
                     {
-                        var stateNode = page.StateMachine.FindStateById(mode);
+                        var stateNode = page?.StateMachine?.FindStateById(mode);
                         if (stateNode != null)
                         {
                             stateNode.Entered += () => MachinesTestLogger.AddTestLog("End FS Popup, FS mode: " + mode + " state entered");

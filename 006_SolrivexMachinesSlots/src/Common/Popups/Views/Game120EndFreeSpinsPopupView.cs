@@ -200,7 +200,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
                     // several pickers mean several log lines per entry.
                     foreach (var page in _pages)
                     {
-                        var stateToAttachtEvent = page.StateMachine.FindStateById(mode);
+                        var stateToAttachtEvent = page?.StateMachine?.FindStateById(mode);
                         if (stateToAttachtEvent != null)
                         {
                             stateToAttachtEvent.Entered += () => MachinesTestLogger.AddTestLog("End FS Popup, FS mode: " + mode + " state entered");
