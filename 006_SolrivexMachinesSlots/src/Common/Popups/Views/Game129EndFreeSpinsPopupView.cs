@@ -248,7 +248,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
 				Duration = duration,
 				StartValue = 0.0,
 				EndValue = value,
-				InterpolateFunction = (value1, value2, amount) => Math.Round(value2 * amount)
+				InterpolateFunction = (value1, value2, amount) => Math.Round(value2 * amount, 2)
 			};
 			valueChangeAction.WithTimeFunction(easing);
 			valueChangeAction.ValueChange += v => texts.ForEach(t => t.Text = NumberFormatter.Format(v, 2));
