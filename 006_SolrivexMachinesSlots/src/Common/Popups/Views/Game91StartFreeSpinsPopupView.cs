@@ -97,7 +97,10 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
         {
             base.Close();
             // Returns the view to its idle state after closing so the next show starts clean.
-            _view.StateMachine.SendEvent(new ParamEvent<string>("default"));
+            if (_view != null && _view.StateMachine != null)
+            {
+                _view.StateMachine.SendEvent(new ParamEvent<string>("default"));
+            }
         }
 
         public void SetFreeSpinsCounter(int counter)
