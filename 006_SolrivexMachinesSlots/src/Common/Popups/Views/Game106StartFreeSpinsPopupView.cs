@@ -31,9 +31,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
                     startButton.Clicked += OnBackToGameClicked;
                 }
 
-                // With button start this calls the state machine straight away, so the view must
-                // have one here.
-                var addFreeSpinsState = view.StateMachine.FindStateById("freespins_add");
+                var addFreeSpinsState = view.StateMachine?.FindStateById("freespins_add");
                 if (addFreeSpinsState != null)
                 {
                     addFreeSpinsState.EnterAction.Done += Close;
@@ -113,7 +111,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
         public override void Close()
         {
             base.Close();
-            _view.StateMachine.SendEvent(new ParamEvent<string>("default"));
+            _view.StateMachine?.SendEvent(new ParamEvent<string>("default"));
         }
 
         public void SetFreeSpinsCounter(int counter)
@@ -139,7 +137,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
             {
                 freeSpinMode.AllViews.ForEach(x =>
                 {
-                    var state = view.StateMachine.FindStateById(string.Format(pattertn, x));
+                    var state = view.StateMachine?.FindStateById(string.Format(pattertn, x));
                     if (state != null)
                     {
                         state.EnterAction.Done += Close;

@@ -38,7 +38,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
 
                 // With a button, a "freespins_add" state still closes on its own. Per-mode states
                 // are used only when that state is absent.
-                var state = view.StateMachine.FindStateById("freespins_add");
+                var state = view.StateMachine?.FindStateById("freespins_add");
                 if (state != null)
                 {
                     state.EnterAction.Done += Close;
@@ -114,7 +114,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
         public override void Close()
         {
             base.Close();
-            _view.StateMachine.SendEvent(new ParamEvent<string>("default"));
+            _view.StateMachine?.SendEvent(new ParamEvent<string>("default"));
         }
 
         public void SetFreeSpinsCounter(int counter)
@@ -136,7 +136,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
             {
                 provider.AllViews.ForEach(x =>
                 {
-                    var state = view.StateMachine.FindStateById(string.Format(pattertn, x));
+                    var state = view.StateMachine?.FindStateById(string.Format(pattertn, x));
                     if (state != null)
                     {
                         state.EnterAction.Done += Close;

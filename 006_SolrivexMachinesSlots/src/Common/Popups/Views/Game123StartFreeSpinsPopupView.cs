@@ -35,13 +35,13 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
                     button.Clicked += OnBackToGameClicked;
                 }
 
-                var freespinsState = view.StateMachine.FindStateById("freespins");
+                var freespinsState = view.StateMachine?.FindStateById("freespins");
                 if (freespinsState != null)
                 {
                     freespinsState.EnterAction.Done += OnFsStateEnterActionDone;
                 }
 
-                var freespins_AddState = view.StateMachine.FindStateById("freespins_add");
+                var freespins_AddState = view.StateMachine?.FindStateById("freespins_add");
 
                 if (freespins_AddState != null)
                 {
@@ -144,7 +144,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
             base.Close();
 
             // Resets the view to "default" after closing so it starts clean when shown next.
-            _view.StateMachine.SendEvent(new ParamEvent<string>("default"));
+            _view.StateMachine?.SendEvent(new ParamEvent<string>("default"));
         }
 
         public void SetFreeSpinsCounter(int counter)
@@ -169,7 +169,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
                 freeSpinsModeProvider.AllViews.ForEach(x =>
                 {
                     var stateName = string.Format(pattertn, x);
-                    var freeSpinState = view.StateMachine.FindStateById(stateName);
+                    var freeSpinState = view.StateMachine?.FindStateById(stateName);
                     if (freeSpinState == null)
                     {
                         return;

@@ -34,7 +34,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
 
 				// With a start button, closing waits for "freespins_add", or for the per-mode
 				// "freespins_add_{mode}" states when no plain state exists.
-				var state = _view.StateMachine.FindStateById("freespins_add");
+				var state = _view.StateMachine?.FindStateById("freespins_add");
 
 				if (state != null)
 				{
@@ -112,7 +112,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
 		public override void Close()
 		{
 			base.Close();
-			_view.StateMachine.SendEvent(new ParamEvent<string>("default"));
+			_view.StateMachine?.SendEvent(new ParamEvent<string>("default"));
 		}
 
 		public void SetFreeSpinsCounter(int counter)
@@ -134,7 +134,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
 			{
 				freeSpinsState.AllViews.ForEach(x =>
 				{
-					var state = view.StateMachine.FindStateById(string.Format(pattertn, x));
+					var state = view.StateMachine?.FindStateById(string.Format(pattertn, x));
 					if (state != null)
 					{
 						state.EnterAction.Done += Close;

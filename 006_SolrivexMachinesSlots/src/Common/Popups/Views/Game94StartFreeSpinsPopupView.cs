@@ -33,7 +33,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
 
                 // With a start button, the "freespins" state does not close the popup; only the
                 // add state or the button does.
-                var state = _view.StateMachine.FindStateById("freespins_add");
+                var state = _view.StateMachine?.FindStateById("freespins_add");
                 if (state != null)
                 {
                     state.EnterAction.Done += Close;
@@ -114,7 +114,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
         public override void Close()
         {
             base.Close();
-            _view.StateMachine.SendEvent(new ParamEvent<string>("default"));
+            _view.StateMachine?.SendEvent(new ParamEvent<string>("default"));
         }
 
         public void SetFreeSpinsCounter(int counter)
@@ -138,7 +138,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
             {
                 fSmode.AllViews.ForEach(x =>
                 {
-                    var state = view.StateMachine.FindStateById(string.Format(pattertn, x));
+                    var state = view.StateMachine?.FindStateById(string.Format(pattertn, x));
                     if (state != null)
                     {
                         state.EnterAction.Done += Close;

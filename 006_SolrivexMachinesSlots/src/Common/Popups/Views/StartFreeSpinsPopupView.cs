@@ -33,13 +33,13 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
                     button.Clicked += OnBackToGameClicked;
                 }
 
-                var startState = view.StateMachine.FindStateById("freespins");
+                var startState = view.StateMachine?.FindStateById("freespins");
                 if (startState != null)
                 {
                     startState.EnterAction.Done += OnFsStateEnterActionDone;
                 }
 
-                var addState = view.StateMachine.FindStateById("freespins_add");
+                var addState = view.StateMachine?.FindStateById("freespins_add");
                 if (addState != null)
                 {
                     addState.EnterAction.Done += Close;
@@ -125,7 +125,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
             base.Close();
             // Sending "default" after the base close resets the view's state machine so the next
             // display starts from a neutral state.
-            _view.StateMachine.SendEvent(new ParamEvent<string>("default"));
+            _view.StateMachine?.SendEvent(new ParamEvent<string>("default"));
         }
 
         public void SetFreeSpinsCounter(int counter)
@@ -153,7 +153,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
             provider.AllViews.ForEach(x =>
             {
                 var stateName = string.Format(pattertn, x);
-                var startState = view.StateMachine.FindStateById(stateName);
+                var startState = view.StateMachine?.FindStateById(stateName);
                 if (startState == null)
                 {
                     return;

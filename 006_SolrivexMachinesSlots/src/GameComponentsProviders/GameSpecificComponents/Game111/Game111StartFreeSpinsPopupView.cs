@@ -36,13 +36,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 // With a start button, entering "freespins" only logs; closing waits for the
                 // button.
-                var freespinsState = view.StateMachine.FindStateById("freespins");
+                var freespinsState = view.StateMachine?.FindStateById("freespins");
                 if (freespinsState != null)
                 {
                     freespinsState.EnterAction.Done += OnFsStateEnterActionDone;
                 }
 
-                var freespinsAddState = view.StateMachine.FindStateById("freespins_add");
+                var freespinsAddState = view.StateMachine?.FindStateById("freespins_add");
                 if (freespinsAddState != null)
                 {
                     // Close is subscribed before the log handler, so Close runs first when the add
@@ -131,7 +131,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             base.Close();
             // Resets the view to "default" so the next showing starts from the base state.
-            _view.StateMachine.SendEvent(new ParamEvent<string>("default"));
+            _view.StateMachine?.SendEvent(new ParamEvent<string>("default"));
         }
 
         public void SetFreeSpinsCounter(int counter)
@@ -156,7 +156,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 viewsProvider.AllViews.ForEach(x =>
                 {
                     var stateName = string.Format(pattertn, x);
-                    var freespinsState = view.StateMachine.FindStateById(stateName);
+                    var freespinsState = view.StateMachine?.FindStateById(stateName);
                     if (freespinsState != null)
                     {
                         freespinsState.EnterAction.Done += Close;

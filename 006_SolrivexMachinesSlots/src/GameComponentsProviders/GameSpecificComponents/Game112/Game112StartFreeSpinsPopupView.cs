@@ -39,12 +39,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 // With a button, the plain "freespins" state only logs. The popup stays open until
                 // the button is clicked.
-                var fsStateWithoutAdd = view.StateMachine.FindStateById("freespins");
+                var fsStateWithoutAdd = view.StateMachine?.FindStateById("freespins");
                 if (fsStateWithoutAdd != null)
                 {
                     fsStateWithoutAdd.EnterAction.Done += OnFsStateEnterActionDone;
                 }
-                var fsAddState = view.StateMachine.FindStateById("freespins_add");
+                var fsAddState = view.StateMachine?.FindStateById("freespins_add");
                 if (fsAddState != null)
                 {
                     // An add popup still closes by itself after its animation, even when a start
@@ -110,7 +110,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             base.Close();
             // Sending "default" after closing resets the view, so the next ShowPopup starts from a
             // known state.
-            _view.StateMachine.SendEvent(new ParamEvent<string>("default"));
+            _view.StateMachine?.SendEvent(new ParamEvent<string>("default"));
         }
 
         public void SetFreeSpinsCounter(int counter)
@@ -134,7 +134,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 provider.AllViews.ForEach(x =>
                 {
                     var stateName = string.Format(pattertn, x);
-                    var fsStateCustom = view.StateMachine.FindStateById(stateName);
+                    var fsStateCustom = view.StateMachine?.FindStateById(stateName);
                     if (fsStateCustom != null)
                     {
                         fsStateCustom.EnterAction.Done += Close;

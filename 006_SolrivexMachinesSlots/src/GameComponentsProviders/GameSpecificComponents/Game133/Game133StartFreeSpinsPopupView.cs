@@ -31,13 +31,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     button.Clicked += OnBackToGameClicked;
                 }
 
-                var fsState = view.StateMachine.FindStateById("freespins");
+                var fsState = view.StateMachine?.FindStateById("freespins");
                 if (fsState != null)
                 {
                     // With a start button, "freespins" only logs; the button closes it.
                     fsState.EnterAction.Done += OnFsStateEnterActionDone;
                 }
-                var fsAddState = view.StateMachine.FindStateById("freespins_add");
+                var fsAddState = view.StateMachine?.FindStateById("freespins_add");
                 if (fsAddState != null)
                 {
                     fsAddState.EnterAction.Done += Close;
@@ -115,7 +115,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             base.Close();
             // Sets the view back to "default" so the next display starts from a clean state.
-            _view.StateMachine.SendEvent(new ParamEvent<string>("default"));
+            _view.StateMachine?.SendEvent(new ParamEvent<string>("default"));
         }
 
         public void SetFreeSpinsCounter(int counter)
@@ -142,7 +142,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 freespinModeProvider.AllViews.ForEach(x =>
                 {
                     string stateName = string.Format(pattertn, x);
-                    var fsAddState = view.StateMachine.FindStateById(stateName);
+                    var fsAddState = view.StateMachine?.FindStateById(stateName);
                     if (fsAddState != null)
                     {
                         fsAddState.EnterAction.Done += Close;
