@@ -97,8 +97,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
             {
                 if (e is TouchEvent)
                 {
-                    // Needs a state machine on the view; this is not checked here.
-                    _view.StateMachine.SendEvent(new ParamEvent<string>("default"));
+                    _view.StateMachine?.SendEvent(new ParamEvent<string>("default"));
 
                     _popupAnimationAction?.End();
                 }

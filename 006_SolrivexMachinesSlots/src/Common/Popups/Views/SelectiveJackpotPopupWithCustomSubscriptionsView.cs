@@ -145,7 +145,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
                 {
                     // Any touch resets the view to "default" and ends the running animation, so
                     // the counter jumps to its end.
-                    _view.StateMachine.SendEvent(new ParamEvent<string>("default"));
+                    _view.StateMachine?.SendEvent(new ParamEvent<string>("default"));
 
                     if (_popupAnimationAction != null)
                     {

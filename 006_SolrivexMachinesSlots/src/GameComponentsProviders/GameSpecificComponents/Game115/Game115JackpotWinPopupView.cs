@@ -119,7 +119,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				if (e is TouchEvent)
 				{
 					// Tapping returns the scene to the default state and cuts the counting short.
-					_view.StateMachine.SendEvent(new ParamEvent<string>("default"));
+					_view.StateMachine?.SendEvent(new ParamEvent<string>("default"));
 					if (_popupAnimationAction != null)
 					{
 						_popupAnimationAction.End();

@@ -118,7 +118,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     // A tap pushes the scene to its "default" state and ends the running
                     // animation, which finishes the count-up.
-                    _view.StateMachine.SendEvent(new ParamEvent<string>("default"));
+                    _view.StateMachine?.SendEvent(new ParamEvent<string>("default"));
                     if (_popupAnimationAction != null)
                     {
                         _popupAnimationAction.End();

@@ -100,7 +100,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 if (e is Pulse.Events.TouchEvent)
                 {
                     // A touch resets the view to "default" and ends the count-up early.
-                    _view.StateMachine.SendEvent(new ParamEvent<string>("default"));
+                    _view.StateMachine?.SendEvent(new ParamEvent<string>("default"));
 
                     if (_popupAnimationAction != null)
                     {

@@ -101,7 +101,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 if (e is TouchEvent)
                 {
-                    _view.StateMachine.SendEvent(new ParamEvent<string>("default"));
+                    _view.StateMachine?.SendEvent(new ParamEvent<string>("default"));
                     if (_popupAnimationAction != null)
                     {
                         // Ending the action jumps the counter to its final value before the state

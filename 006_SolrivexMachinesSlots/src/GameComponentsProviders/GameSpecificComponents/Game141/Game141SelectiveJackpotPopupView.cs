@@ -106,7 +106,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     // Only TouchEvent instances act; the view returns to its "default" state and
                     // the count-up jumps to its end value.
-                    _view.StateMachine.SendEvent(new ParamEvent<string>("default"));
+                    _view.StateMachine?.SendEvent(new ParamEvent<string>("default"));
 
                     if (_popupAnimationAction != null)
                     {

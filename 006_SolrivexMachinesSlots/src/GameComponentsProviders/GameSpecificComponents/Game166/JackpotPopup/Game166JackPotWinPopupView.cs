@@ -126,7 +126,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 if (e is TouchEvent)
                 {
                     // A tap moves the scene to "default" and ends the count-up at once.
-                    _view.StateMachine.SendEvent(new ParamEvent<string>("default"));
+                    _view.StateMachine?.SendEvent(new ParamEvent<string>("default"));
                     _popupAnimationAction?.End();
                 }
             };

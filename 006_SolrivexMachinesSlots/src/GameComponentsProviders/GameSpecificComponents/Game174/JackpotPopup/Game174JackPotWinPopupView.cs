@@ -129,7 +129,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     // A tap returns the view to its default state and ends the count-up, which
                     // leaves the final value shown.
-                    _view.StateMachine.SendEvent(new ParamEvent<string>("default"));
+                    _view.StateMachine?.SendEvent(new ParamEvent<string>("default"));
                     if (_popupAnimationAction != null)
                     {
                         _popupAnimationAction.End();
