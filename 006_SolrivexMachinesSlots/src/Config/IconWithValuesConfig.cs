@@ -11,7 +11,7 @@ namespace Solrivex.Machines.Slots.Config
 	{
 		private readonly ServiceContainer _container;
 		private readonly IconWithValuesParameters _config;
-		public List<string> SpecGroupTypeNames => _config.SpecGroupTypeNames;
+		public List<string> SpecGroupTypeNames => _config?.SpecGroupTypeNames;
 		/// <summary>
 		/// A new dictionary is built on every read, and it is null when the parameters are absent.
 		/// Keys are parsed with Convert.ToInt32, so a key that is not a number throws.
