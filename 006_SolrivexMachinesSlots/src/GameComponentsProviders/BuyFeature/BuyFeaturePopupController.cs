@@ -51,6 +51,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.BuyFeature
         private string _fsTitle;
 
         private readonly List<ButtonNode> _buttonsType;
+        private readonly List<Node> _typeNodes = new List<Node>();
         private Dictionary<string, string> _payValues;
         private readonly IPriceFormatter _priceFormatter;
         private readonly EndFreeSpinsPriceFormatter _priceFormatterForCurrency;
@@ -103,6 +104,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.BuyFeature
                     b.Deinitialize();
                 }
                 _buttonsType.Clear();
+                foreach (var n in _typeNodes)
+                {
+                    n.Parent.RemoveChild(n);
+                    n.Deinitialize();
+                }
+                _typeNodes.Clear();
             };
         }
 
@@ -448,7 +455,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.BuyFeature
             // be sent as "10".
             foreach (var value in _paymentInfo[_currentChosenType])
             {
-                if (value.Value.Any(x => x.Item1 == targetBet) && value.Key.ToString() == _customParams.FirstOrDefault(x => x.Key == "defaultFsCount").Value)
+                if (value.Value.Any(x => x.Item1 == targetBet) && value.Key.ToString() == _customParams?.FirstOrDefault(x => x.Key == "defaultFsCount")?.Value)
                 {
                     _currentFsCount = value.Key;
                     _currentBet = value.Value.FirstOrDefault(x => x.Item1 == targetBet).Item1;
@@ -469,14 +476,17 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.BuyFeature
             await AwaitToGetBuyConfiguration();
             _gameOperation.Context.ViewContext.HideSpinner();
 
-            // With no options loaded, this lookup of the chosen type throws.
-            if (_paymentInfo[_currentChosenType] != null && _paymentInfo[_currentChosenType].Count != 0)
+            // With no options loaded for the chosen type, the empty popup is shown.
+            if (_paymentInfo.ContainsKey(_currentChosenType) && _paymentInfo[_currentChosenType] != null && _paymentInfo[_currentChosenType].Count != 0)
                 View.ShowBuyPopup();
             else
                 View.ShowEmptyBuyPopup();
             
-            CheckEnablingBetButtons();
-            CheckEnablingFSButtons();
+            if (_paymentInfo.ContainsKey(_currentChosenType))
+            {
+                CheckEnablingBetButtons();
+                CheckEnablingFSButtons();
+            }
 
             if (View.View.FindById("typeHolders") != null)
             {
@@ -485,12 +495,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.BuyFeature
                 // options.
                 View.View.FindById("typeHolders").StateMachine.SendEvent(new ParamEvent<string>("type_" + _paymentInfo.Count));
                 // "dis" marks the chosen type button. The other buttons keep their scene default.
-                _buttonsType[_currentChosenType].StateMachine.SendEvent(new ParamEvent<string>("dis"));
+                if (_currentChosenType < _buttonsType.Count)
+                    _buttonsType[_currentChosenType].StateMachine.SendEvent(new ParamEvent<string>("dis"));
                 for (int i=0; i< _buttonsType.Count; i++)
                 {
                     // Each button's spin-type nodes get the state named by that option's
                     // "customSceneStates" parameter. Buttons and options share the same index.
-                    string state = _staticGamesInfo.BuyFsOptions[i].CustomParams.FirstOrDefault(x => x.Key == "customSceneStates").Value;
+                    string state = _staticGamesInfo.BuyFsOptions[i].CustomParams?.FirstOrDefault(x => x.Key == "customSceneStates")?.Value;
                     _buttonsType[i].FindAllById<Node>("spins_type").ForEach(x => x.StateMachine.SendEvent(new ParamEvent<string>(state)));
                 }
             }
@@ -590,6 +601,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.BuyFeature
                         // fails on a missing node.
                         var node = InitializeNode();
                         View.View.FindById("typeHolder_" + i).AddChild(node);
+                        _typeNodes.Add(node);
                         // The closure captures a copy, so each button switches to its own index
                         // rather than the final value of i.
                         int counter = i;
@@ -602,6 +614,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.BuyFeature
                     }
                     // Rows for a count that repeats are appended, so _paymentInfo must be empty on
                     // entry or the pair lists grow across shows.
+                    if (_staticGamesInfo.BuyFsOptions[i].CountBetPrice == null)
+                        _paymentInfo[i] = new Dictionary<double, List<Tuple<double, double>>>();
+                    else
                     foreach (var option in _staticGamesInfo.BuyFsOptions[i].CountBetPrice)
                     {
                         if (_paymentInfo.ContainsKey(i))
@@ -624,11 +639,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.BuyFeature
                 }           
                 // Applies the default type, index 0 after a reset, without waiting for a button
                 // click.
-                if (_staticGamesInfo.BuyFsOptions[_currentChosenType].CountBetPrice != null)
+                if (_currentChosenType < _staticGamesInfo.BuyFsOptions.Count && _staticGamesInfo.BuyFsOptions[_currentChosenType].CountBetPrice != null)
                 {
                     _fsTitle = _staticGamesInfo.BuyFsOptions[_currentChosenType].Title;
                     _payValues = _staticGamesInfo.PriceProducts;
-                    _currentFsName = _staticGamesInfo.BuyFsOptions[_currentChosenType].CustomParams.FirstOrDefault(x => x.Key == "name").Value;
+                    _currentFsName = _staticGamesInfo.BuyFsOptions[_currentChosenType].CustomParams?.FirstOrDefault(x => x.Key == "name")?.Value;
                     _customParams = _staticGamesInfo.BuyFsOptions[_currentChosenType].CustomParams;
                     GetNearestInitialBet();
                     await PrepareAllPrices();
@@ -667,8 +682,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.BuyFeature
         {
             try
             {
-                var response = await GetPaymentOption().ConfigureAwait(false);
-                WaitForReBuy(response);
+                var response = await GetPaymentOption();
+                await TryBuyFreeSpins(response);
             }
             catch (NoInternetException)
             {
@@ -723,11 +738,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.BuyFeature
             return _slotsApiService.CreateBuyFeaturePayment(request);
         }
 
-
-        private async void WaitForReBuy(PaymentOptionDTO response)
-        {
-           await TryBuyFreeSpins(response);
-        }
 
         /// <summary>
         /// Virtual so a machine can replace the purchase flow. The returned result is never filled.
