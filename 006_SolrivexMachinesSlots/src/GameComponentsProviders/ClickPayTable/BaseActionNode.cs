@@ -61,6 +61,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ClickPayTable
                     ActionsList.TryGetValue(actionType, out List<IActionNodeStrategy<TContext>> list);
                     list = list.Where(x => x.GetType() != actionType).ToList();
                     list.Add(strategy);
+                    ActionsList[actionType] = list;
                 }
                 else
                 {
