@@ -38,9 +38,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             // Reset on every init so the start handler can run the slide-out again.
             _moved = false;
             var game = Container.GetService<GameOperation>().Controller;
-            // Without a composite game controller no contest can be shown, so no animations or
-            // handlers are set up.
-            if (!game.HasChild<CompositeGameController>())
+            // Without a composite game controller or a composite contest controller no contest can
+            // be shown, so no animations or handlers are set up.
+            if (!game.HasChild<CompositeGameController>() || !game.HasChild<CompositeContestController>())
             {
                 return;
             }
