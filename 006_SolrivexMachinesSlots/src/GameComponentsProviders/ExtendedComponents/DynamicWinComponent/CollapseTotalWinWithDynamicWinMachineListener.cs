@@ -130,13 +130,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
                     {
                         var fsTotalWin = current.FreeSpinsInfo.TotalWin.GetValueOrDefault() - _featureWinHolder.GetCurrentFeatureWin();
                         var currentWin = current.TotalWin - _featureWinHolder.GetCurrentFeatureWin();
-                        // Adds every multi-spin group up to and including the current one onto the
-                        // free-spins total.
-                        for (int spinGroup = 0; spinGroup <= multispinGroup.SpinCounter; spinGroup++)
-                        {
-                            fsTotalWin += multispinGroup.Groups[spinGroup].TotalWin;
-                        }
-
                         _totalWinController.AddCurrentWin(fsTotalWin, currentWin,
                             RollupDuration);
                     }

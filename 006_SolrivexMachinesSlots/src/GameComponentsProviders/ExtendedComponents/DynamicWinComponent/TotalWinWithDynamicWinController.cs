@@ -131,11 +131,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
                         //пересчет в случае если фри спины получены не после спинов, ЧТО ТЕОРЕТИЧЕСКИ НЕВОЗМОЖНО, но практически - даже основной спин они получикли в ред же после добавления фоновых. так что МОГУТ.
                         var maxWin = (current.FreeSpinsInfo.TotalWin.GetValueOrDefault()) - _featureWinHolder.GetCurrentFeatureWin();
                         var currentWin = current.TotalWin - _featureWinHolder.GetCurrentFeatureWin();
-                        // The loop is inclusive of SpinCounter.
-                        for (int i = 0; i <= multispin.SpinCounter; i++)
-                        {
-                            maxWin += multispin.Groups[i].TotalWin;
-                        }
                         _totalWinController.AddCurrentWin(maxWin, currentWin, 600);
                     }
 

@@ -124,14 +124,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.Dyn
                         var maxWin = (current.FreeSpinsInfo.TotalWin.GetValueOrDefault()) - _featureWinHolder.GetCurrentFeatureWin();
                         // The current win is the response win net of the held feature win.
                         var currentWin = current.TotalWin - _featureWinHolder.GetCurrentFeatureWin();
-                        // The loop is inclusive, so groups 0 through SpinCounter are added on top
-                        // of the free-spin total.
-                        for (int i = 0; i <= multispin.SpinCounter; i++)
-                        {
-                            // Groups is indexed directly, so SpinCounter must be below
-                            // Groups.Count.
-                            maxWin += multispin.Groups[i].TotalWin;
-                        }
                         _totalWinController.AddCurrentWin(maxWin, currentWin, 600);
                     }
 

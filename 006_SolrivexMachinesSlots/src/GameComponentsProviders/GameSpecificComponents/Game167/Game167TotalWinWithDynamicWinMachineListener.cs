@@ -84,14 +84,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     {
                         var startWin = (current.FreeSpinsInfo.TotalWin ?? 0) - _featureWinHolder.GetCurrentFeatureWin(); 
                         var currentWin = current.TotalWin - _featureWinHolder.GetCurrentFeatureWin();
-
-                        // Adds the wins of groups 0 through SpinCounter inclusive onto the
-                        // free-spin base total.
-                        for (var i = 0; i <= multiSpinGroup.SpinCounter; i++)
-                        {
-                            startWin += multiSpinGroup.Groups[i].TotalWin;
-
-                        }
                         _totalWinController.AddCurrentWin(startWin, currentWin);
                     }
                 }

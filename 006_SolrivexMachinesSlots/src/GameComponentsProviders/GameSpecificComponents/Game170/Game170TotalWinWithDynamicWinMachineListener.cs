@@ -94,12 +94,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             current.FreeSpinsInfo.TotalWin.GetValueOrDefault() -
                             _featureWinHolder.GetCurrentFeatureWin();
                         double addToTotalSum = current.TotalWin - _featureWinHolder.GetCurrentFeatureWin();
-                        // Adds each played round's win up to and including SpinCounter to the
-                        // free-spin base.
-                        for (int i = 0; i <= multiSpinSpecGroup.SpinCounter; i++)
-                        {
-                            beginTotalWin += multiSpinSpecGroup.Groups[i].TotalWin;
-                        }
                         _totalWinController.AddCurrentWin(beginTotalWin, addToTotalSum, 600);
                     }
                 }

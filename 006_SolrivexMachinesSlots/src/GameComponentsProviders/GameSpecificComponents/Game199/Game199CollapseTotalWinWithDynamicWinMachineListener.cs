@@ -168,12 +168,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         {
                             var oldWin = current.FreeSpinsInfo.TotalWin.GetValueOrDefault() - _featureWinHolder.GetCurrentFeatureWin();
                             var newWin = current.TotalWin - _featureWinHolder.GetCurrentFeatureWin();
-                            // The loop bound is inclusive, so the groups from index 0 up to
-                            // SpinCounter are added.
-                            for (var i = 0; i <= multiSpinGS.SpinCounter; i++)
-                            {
-                                oldWin += multiSpinGS.Groups[i].TotalWin;
-                            }
                             _totalWinController.AddCurrentWin(oldWin, newWin, 600);
                         }
                     }

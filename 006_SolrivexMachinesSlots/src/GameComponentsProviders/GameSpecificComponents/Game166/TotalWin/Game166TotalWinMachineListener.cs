@@ -143,12 +143,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         else
                         {
                             var multispinWin = GetFsTotalWin(current) - _featureWinHolder.GetCurrentFeatureWin();
-
-                            // Adds the wins of every spin up to and including the current one.
-                            for (int i = 0; i <= multiSpinGroup.SpinCounter; i++)
-                            {
-                                multispinWin += multiSpinGroup.Groups[i].TotalWin;
-                            }
                             _totalWinController.AddCurrentWin(multispinWin,
                                 current.TotalWin - _featureWinHolder.GetCurrentFeatureWin(), 600);
                         }
