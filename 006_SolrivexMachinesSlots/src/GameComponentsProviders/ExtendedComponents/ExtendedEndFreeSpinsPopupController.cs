@@ -198,8 +198,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
                 View.SetWinNode(totalWin > 0);
             }
 
-            // Rebuy is reset first and enabled only after the product is cached. The await means
-            // win text and mode are set only after caching completes.
+            View.SetTotalWin(totalWin, true);
+            View.SetSpinsWin(freeSpinsCount);
+
+            // Rebuy is reset first and enabled only after the product is cached.
             View.SetRebuyState(false, null);
 
             if (currentResponse.FreeSpinReBuyInfo != null &&
@@ -223,9 +225,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
                 }
             }
 
-            View.SetTotalWin(totalWin, true);
-            View.SetSpinsWin(freeSpinsCount);
-
             // Win lines and positions are cleared so the reels do not replay them after the popup.
             currentResponse?.ClearWinLines();
             currentResponse?.ClearWinPositions();
@@ -233,7 +232,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
             var freeSpinsModeProvider = Container.GetService<IFreeSpinsModeProvider>();
             if (freeSpinsModeProvider != null)
             {
-                if (currentResponse.FreeSpinsInfo.Event == "groupSwitched" && BaseGameFs.Contains(currentResponse.FreeSpinsInfo.Name))
+                if (currentResponse.FreeSpinsInfo != null && currentResponse.FreeSpinsInfo.Event == "groupSwitched" && BaseGameFs.Contains(currentResponse.FreeSpinsInfo.Name))
                 {
                     var correctMode = RespinsName.FirstOrDefault(x => x == previousResponse.FreeSpinsInfo.Name) ?? RespinsName.FirstOrDefault();
                     View.SetMode(freeSpinsModeProvider.ModePickerId, correctMode ?? "");
@@ -287,6 +286,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
                 View.SetWinNode(totalWin > 0);
             }
 
+            View.SetTotalWin(totalWin, false);
+            View.SetSpinsWin(freeSpinsCount);
+
             View.SetRebuyState(false, null);
 
             if (currentResponse.FreeSpinReBuyInfo != null &&
@@ -305,9 +307,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
                     View.SetRebuyState(true, option);
                 }
             }
-            
-            View.SetTotalWin(totalWin, false);
-            View.SetSpinsWin(freeSpinsCount);
             
             currentResponse.ClearWinLines();
             currentResponse.ClearWinPositions();
