@@ -43,12 +43,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
                 }
                 // With a button, entering "freespins" only logs, and the popup waits for the
                 // click; an add popup still closes by itself.
-                var fs = view.StateMachine.FindStateById("freespins");
+                var fs = view.StateMachine?.FindStateById("freespins");
                 if (fs != null)
                 {
                     fs.EnterAction.Done += OnFsStateEnterActionDone;
                 }
-                var fsAdd = view.StateMachine.FindStateById("freespins_add");
+                var fsAdd = view.StateMachine?.FindStateById("freespins_add");
                 if (fsAdd != null)
                 {
                     fsAdd.EnterAction.Done += Close;
@@ -128,7 +128,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
             base.Close();
             // Puts the scene back in "default" after hiding, so the next showing starts its state
             // from the beginning.
-            _view.StateMachine.SendEvent(new ParamEvent<string>("default"));
+            _view.StateMachine?.SendEvent(new ParamEvent<string>("default"));
         }
 
         public void SetFreeSpinsCounter(int counter, bool withAnim = false)
@@ -199,7 +199,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
                 modeProvider.AllViews.ForEach(x =>
                 {
                     var stateName = string.Format(pattern, x);
-                    var state = view.StateMachine.FindStateById(stateName);
+                    var state = view.StateMachine?.FindStateById(stateName);
                     if (state != null)
                     {
                         state.EnterAction.Done += Close;
