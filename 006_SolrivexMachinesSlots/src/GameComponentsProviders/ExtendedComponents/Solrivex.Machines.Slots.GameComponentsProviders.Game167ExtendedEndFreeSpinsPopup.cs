@@ -245,8 +245,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
             // All labels begin at 0 before the count-up starts.
             texts.ForEach(t => t.Text = NumberFormatter.Format(0d, 2));
 
-	        // The count-up lasts 4000 ms. The time is rounded to three decimals and each value to
-	        // a whole number, so 1234.56 goes from 0 up to 1235 and never shows cents.
+	        // The count-up lasts 4000 ms. The time is rounded to three decimals and each value before
+	        // the end to a whole number, so 1234.56 counts up in whole numbers and ends at 1234.56.
 	        var duration = 4000;
 	        Func<float, float> timeFunction = (t) => (float) Math.Round(t, 3);
             var action = new InterpolateIntervalAction<double>()
@@ -254,7 +254,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
 	            Duration = duration,
                 StartValue = 0,
                 EndValue = value,
-                InterpolateFunction = (value1, value2, amount) => Math.Round(value2 * amount),
+                InterpolateFunction = (value1, value2, amount) => amount >= 1 ? value2 : Math.Round(value2 * amount),
 	        };
 	        action.WithTimeFunction(timeFunction);
 	        action.ValueChange += (v) => texts.ForEach(t => t.Text = NumberFormatter.Format(v, 2));
@@ -412,6 +412,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
 
 			View.Display();
 			View.SetWinNode(totalWin > 0);
+			// The total counts up here; the back-to-game handler checks _animateTotalWin to decide
+			// whether a click cut it short.
+			View.SetTotalWin(totalWin, withAnim:true);
+			View.SetSpinsWin(freeSpinsCount);
 			// Resets to the default buttons first, so a re-buy state from an earlier show does not
 			// remain while the product price is being cached.
 			View.SetRebuyState(false, null);
@@ -435,11 +439,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
 					View.SetRebuyState(true, option);
 				}
 			}
-
-			// The total counts up here; the back-to-game handler checks _animateTotalWin to decide
-			// whether a click cut it short.
-			View.SetTotalWin(totalWin, withAnim:true);
-			View.SetSpinsWin(freeSpinsCount);
 			
 			currentResponse?.ClearWinLines();
 			currentResponse?.ClearWinPositions();
@@ -447,9 +446,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
 			var freeSpinsModeProvider = Container.GetService<IFreeSpinsModeProvider>();
 			if (freeSpinsModeProvider != null)
 			{
-					// Here FreeSpinsInfo and previousResponse.FreeSpinsInfo must be non-null
-					// whenever a mode provider is registered.
-					if(currentResponse.FreeSpinsInfo.Event == "groupSwitched" && BaseGameFs.Contains(currentResponse.FreeSpinsInfo.Name))
+					if(currentResponse.FreeSpinsInfo != null && currentResponse.FreeSpinsInfo.Event == "groupSwitched" && BaseGameFs.Contains(currentResponse.FreeSpinsInfo.Name))
                     {
                         string correctMode = RespinsName.FirstOrDefault(x => x == previousResponse.FreeSpinsInfo.Name) ?? RespinsName.FirstOrDefault();
                         View.SetMode(freeSpinsModeProvider.ModePickerId, correctMode ?? "");
@@ -496,6 +493,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
 
 			View.Display();
 			View.SetWinNode(totalWin > 0);
+			// Set without the count-up, so the back-to-game handler goes straight to the close
+			// state.
+			View.SetTotalWin(totalWin);
+			View.SetSpinsWin(freeSpinsCount);
 			View.SetRebuyState(false, null);
 			
 			if (currentResponse.FreeSpinReBuyInfo != null && BaseGameFs.Contains(currentResponse.FreeSpinReBuyInfo?.PaymentOption?.Name))
@@ -512,10 +513,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
 				}
 			}
 
-			// Set without the count-up, so the back-to-game handler goes straight to the close
-			// state.
-			View.SetTotalWin(totalWin);
-			View.SetSpinsWin(freeSpinsCount);
 			currentResponse.ClearWinLines();
 			currentResponse.ClearWinPositions();
 			

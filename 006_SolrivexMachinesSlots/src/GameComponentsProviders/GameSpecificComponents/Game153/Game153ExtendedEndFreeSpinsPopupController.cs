@@ -94,6 +94,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             View.Display();
             View.SetWinNode(totalWin > 0);
+            View.SetTotalWin(totalWin, true);
+            View.SetSpinsWin(freeSpinsCount);
             // Re-buy starts inactive on every show so an offer from an earlier popup does not
             // carry over.
             View.SetRebuyState(isRebuy: false, option: null);
@@ -121,9 +123,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     View.SetRebuyState(isRebuy: true, option: paymentOption);
                 }
             }
-
-            View.SetTotalWin(totalWin, true);
-            View.SetSpinsWin(freeSpinsCount);
 
             // Win lines and positions are cleared so the finished round's wins are not drawn
             // behind or after the popup.

@@ -107,6 +107,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             View.Display();
             View.SetWinNode(totalWin > 0);
+            View.SetTotalWin(totalWin, true);
+            View.SetSpinsWin(freeSpinsCount);
 
             View.SetRebuyState(false, null);
             // Rebuy is offered only if the rebuy option names the current group.
@@ -133,8 +135,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     View.SetRebuyState(true, productPrice);
                 }
             }
-            View.SetTotalWin(totalWin, true);
-            View.SetSpinsWin(freeSpinsCount);
 
             // Clears win lines and positions so the popup does not leave them highlighted
             // afterwards.
@@ -146,7 +146,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 // This uses the same fallback as the state chosen above, so the mode picker
                 // matches it.
-                if (currentResponse.FreeSpinsInfo.Event == "groupSwitched" && BaseGameFs.Contains(currentResponse.FreeSpinsInfo.Name))
+                if (currentResponse.FreeSpinsInfo != null && currentResponse.FreeSpinsInfo.Event == "groupSwitched" && BaseGameFs.Contains(currentResponse.FreeSpinsInfo.Name))
                 {
                     var correctMode = RespinsName.FirstOrDefault(x => x == previousResponse.FreeSpinsInfo.Name) ?? RespinsName.FirstOrDefault();
                     View.SetMode(freeSpinsModeProvider.ModePickerId, correctMode ?? "");
