@@ -78,7 +78,7 @@ namespace Solrivex.Machines.Slots.Common.CollapseReelsEngineWithMegaways
                 // the round's own win lines.
                 var bangPositions = response.WinLines.Count > 0
                     ? response.WinLines.GetPositions()
-                    : collapsingSpecGroup.CurrentRound.WinLines.GetPositions();
+                    : collapsingSpecGroup.CurrentRound.WinLines?.GetPositions() ?? new List<int>();
 
                 var fallDownCurrentReelsAction =
                     new FuncIntervalAction(() => FallDownCurrentReels(bangPositions), false);

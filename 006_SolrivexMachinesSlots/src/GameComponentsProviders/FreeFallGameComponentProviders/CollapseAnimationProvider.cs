@@ -67,7 +67,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.FreeFallGameComponentP
                 // wrong cells.
                 var bangPositions = response.WinLines.Count > 0
                                         ? response.WinLines.GetPositions()
-                                        : group.CurrentRound.WinLines.GetPositions();
+                                        : group.CurrentRound.WinLines?.GetPositions() ?? new List<int>();
                 var fallDownBangIconsAction = new FuncIntervalAction(() => FallDownCurrentReels(bangPositions));
                 var fallDownNewIconsAction = new FuncIntervalAction(() => FallDownNewReels(group.CurrentRound.Positions, group.CurrentRound.NewReels));
                 // Swapped only after the gap positions above are captured, so the next bang uses

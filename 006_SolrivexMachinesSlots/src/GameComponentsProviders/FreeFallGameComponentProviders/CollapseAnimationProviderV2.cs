@@ -74,7 +74,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.FreeFallGameComponentP
                 // current round's lines for the burst positions.
                 var bangPositions = response.WinLines.Count > 0
                     ? response.WinLines.GetPositions()
-                    : group.CurrentRound.WinLines.GetPositions();
+                    : group.CurrentRound.WinLines?.GetPositions() ?? new List<int>();
                 var fallDown =
                     new FuncIntervalAction(() => FallDownCurrentReels(bangPositions), false);
                 var fallDownAndReplace = new FuncIntervalAction(() 

@@ -113,7 +113,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // round's win lines instead.
                 var positions = response.WinLines.Count > 0
                     ? response.WinLines.GetPositions()
-                    : group.CurrentRound.WinLines.GetPositions();
+                    : group.CurrentRound.WinLines?.GetPositions() ?? new List<int>();
                 var newPositions = group.CurrentRound.Positions;
                 var newReels = group.CurrentRound.NewReels;
                 var reelBangActions = new List<AbstractAction>();

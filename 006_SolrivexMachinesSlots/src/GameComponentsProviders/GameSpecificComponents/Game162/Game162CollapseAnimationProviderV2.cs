@@ -71,7 +71,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				var actions = new List<AbstractAction>();
 				// Falls back to the round's win lines when the response holds none, so the cells
 				// to clear are known even then.
-				var bangPositions = response.WinLines.Count > 0 ? response.WinLines.GetPositions() : group.CurrentRound.WinLines.GetPositions();
+				var bangPositions = response.WinLines.Count > 0 ? response.WinLines.GetPositions() : group.CurrentRound.WinLines?.GetPositions() ?? new List<int>();
 
 				var fallDownCurrentReels = new FuncIntervalAction(() => FallDownCurrentReels(bangPositions));
 				// The draw is deferred; group.CurrentRound is read when the action runs.

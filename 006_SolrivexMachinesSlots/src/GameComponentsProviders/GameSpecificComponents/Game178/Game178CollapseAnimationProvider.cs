@@ -175,7 +175,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // Helper lists with all positions
                 List<int> bangPositions = response.WinLines.Count > 0
                     ? response.WinLines.GetPositions()
-                    : additionalData.CurrentRound.WinLines.GetPositions();
+                    : additionalData.CurrentRound.WinLines?.GetPositions() ?? new List<int>();
                 var newPositions = additionalData.CurrentRound.Positions;
                 var newReels = GetNewIcons(response);
                 var bangReels = bangPositions.Select(position => _reelsEngine.GetReelByPosition(position)).Distinct()

@@ -156,7 +156,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // When this round has wins, the groups come from the response; otherwise from the
                 // current collapse round. The same choice is made for the bang positions below.
                 IList<SpecialSymbolGroup> specialSymbolGroups = _gameStateMachine.CurrentResponse.WinLines.Count > 0 ? _gameStateMachine.CurrentResponse.SpecialSymbolGroups : group.CurrentRound.SpecialSymbolGroups;
-                var bangPositions = (response.WinLines.Count > 0) ? response.WinLines.GetPositions() : group.CurrentRound.WinLines.GetPositions();
+                var bangPositions = (response.WinLines.Count > 0) ? response.WinLines.GetPositions() : group.CurrentRound.WinLines?.GetPositions() ?? new List<int>();
                 var boxPositions = specialSymbolGroups != null && specialSymbolGroups.Any(g => g.Type == "remainBlocks") ? specialSymbolGroups.FirstOrDefault(g => g.Type == "remainBlocks").Positions.Select(p => p.Value).ToList() : new List<int>();
 
                 // Computes the fall of the current symbols when the action runs, using positions

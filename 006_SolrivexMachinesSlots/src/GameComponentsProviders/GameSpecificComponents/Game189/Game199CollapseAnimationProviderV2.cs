@@ -244,7 +244,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // Bang positions must be read before WinLines is overwritten below, because they
                 // describe what was removed in this round. If the response has no lines, the
                 // round's own lines are used.
-                var bangPositions = response.WinLines.Count > 0 ? response.WinLines.GetPositions() : group.CurrentRound.WinLines.GetPositions();
+                var bangPositions = response.WinLines.Count > 0 ? response.WinLines.GetPositions() : group.CurrentRound.WinLines?.GetPositions() ?? new List<int>();
                 var fallCurrentReelsAction = new FuncIntervalAction(() => FallDownCurrentReels(bangPositions), false);
                 var fallReelAction = FallDownNewReels(group.CurrentRound.Positions, group.CurrentRound.NewReels);
 
