@@ -56,7 +56,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.FreeFallGameComponentP
             for (var i = 0u; i < reelsSlotGameParams.ReelsCount; ++i)
             {
                 // Reels share x = 0 and take only the vertical position of their start node.
-                reelOffsets[i] = new Vector2D(0, resourcesProvider.FindStartReelNode((int)i).TransformModel.Position.Y);
+                reelOffsets[i] = new Vector2D(0, (resourcesProvider.FindStartReelNode((int)i) ?? resourcesProvider.FindStartReelNode(0)).TransformModel.Position.Y);
             }
 
             var offsetsByReel = new List<Vector2D>();
