@@ -54,7 +54,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.FreeFallGameComponentP
                 // Unlike the plain provider, x is the node position less i node widths; e.g. reel
                 // 2 at x=260 with width 100 gives 60, leaving only the gap beyond back-to-back
                 // widths.
-                reelOffsets[i] = new Vector2D(resourcesProvider.FindStartReelNode((int)i).TransformModel.Position.X - i * longIconOffsets[(int)i].X, resourcesProvider.FindStartReelNode((int)i).TransformModel.Position.Y);
+                var reelNode = resourcesProvider.FindStartReelNode((int)i) ?? resourcesProvider.FindStartReelNode(0);
+                reelOffsets[i] = new Vector2D(reelNode.TransformModel.Position.X - i * longIconOffsets[(int)i].X, reelNode.TransformModel.Position.Y);
             }
 
             var offsetsByReel = new List<Vector2D>();
