@@ -48,12 +48,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins
         {
             var gameStateMachine = Container.GetService<ReelEngine.GameComponentsProviders.IGameStateMachineProvider>().GameStateMachine;
 
-            var specialSymbols = gameStateMachine.CurrentResponse.SpecialSymbolGroups
+            var specialSymbols = gameStateMachine.CurrentResponse.SpecialSymbolGroups?
                 .Where(s => s.Type == _groupMarker)
                 .ToList();
 
             // Recovery animations play only when a marker group is present.
-            if (specialSymbols.Count != 0)
+            if (specialSymbols != null && specialSymbols.Count != 0)
             {
                 SetMode(specialSymbols.FirstOrDefault().SymbolId.ToString());
 

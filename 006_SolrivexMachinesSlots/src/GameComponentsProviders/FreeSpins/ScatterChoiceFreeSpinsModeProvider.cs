@@ -34,11 +34,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.FreeSpins
         {
             var gameStateMachine = Container.GetService<ReelEngine.GameComponentsProviders.IGameStateMachineProvider>().GameStateMachine;
             // Reads the state machine's current response, not the currentResponse parameter.
-            var specialSymbols = gameStateMachine.CurrentResponse.SpecialSymbolGroups
+            var specialSymbols = gameStateMachine.CurrentResponse.SpecialSymbolGroups?
                 .Where(s => s.Type == GroupMarker)
                 .ToList();
             // Without a marker group, the mode stays as it was.
-            if (specialSymbols.Count != 0)
+            if (specialSymbols != null && specialSymbols.Count != 0)
             {
                 SetMode(specialSymbols.FirstOrDefault().SymbolId.ToString());
             }
