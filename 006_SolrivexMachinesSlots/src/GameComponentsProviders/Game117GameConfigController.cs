@@ -22,8 +22,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
         }
 
         /// <summary>
-        /// Only this constructor sets the session; after the other one, a base-game accelerate call
-        /// fails on the missing session.
+        /// Only this constructor sets the session and the post-processor; after the other one,
+        /// base-game spins keep their strips.
         /// </summary>
         public Game117GameConfigController(ServiceContainer container, Func<string, int[][]> responsePostProcessor) : base(container, responsePostProcessor, false)
         {
@@ -33,7 +33,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
         public override void OnAccelerateEntered(ISpinResponse currentResponse, ISpinResponse previousResponse)
         {
             // Free spins keep the strips they already have; only base spins switch by volatility.
-            if (!currentResponse.IsFreeSpins)
+            if (!currentResponse.IsFreeSpins && HasRegistredExternalReelsFromName)
             {
                 // The key is "volatility_" followed by the setting, for example "volatility_2" for
                 // a setting of 2, and the post-processor must know every such key.
