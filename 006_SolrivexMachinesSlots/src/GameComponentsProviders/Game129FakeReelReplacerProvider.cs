@@ -72,10 +72,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             if (_gameStateMachine.CurrentResponse.SpinningReelId != null)
             {
                 // A response naming a spinning reel set selects the fake config keyed
-                // "staticConfig_" plus that id. The value is assigned but not passed to the
-                // enumerator on this path.
+                // "staticConfig_" plus that id, and passes it to the enumerator unless the
+                // response is fake.
                 reelStrips = _gameConfigProvider.GameConfig.GetFakeConfig(
                     "staticConfig_" + _gameStateMachine.CurrentResponse.SpinningReelId);
+                if (!_gameStateMachine.CurrentResponse.IsFakeResponse)
+                {
+                    _iconEnumerator.SetSpinedReels(reelStrips);
+                }
             }
             else
             {
@@ -87,6 +91,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                     // The switch into the "free" group returns early and leaves the strips as they
                     // are.
                     return;
+                }
+
+                if (!_gameStateMachine.CurrentResponse.IsFakeResponse)
+                {
+                    _iconEnumerator.SetSpinedReels(reelStrips);
                 }
 
                 if (_gameStateMachine.CurrentResponse.IsFreeSpins &&
