@@ -117,10 +117,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                                 anticipationScene.DrawOrder = int.MaxValue;
                                 if (!ReferenceEquals(anticipationBgScene, null))
                                 {
-                                    // The background scene is hidden through the main scene's
-                                    // Visible flag, so the background scene itself keeps its own
-                                    // visibility.
-                                    anticipationBgScene.Active = anticipationScene.Visible = false;
+                                    // The background scene is hidden the same way as the main
+                                    // scene.
+                                    anticipationBgScene.Active = anticipationBgScene.Visible = false;
                                     anticipationBgScene.DrawOrder = int.MaxValue;
                                 }
 

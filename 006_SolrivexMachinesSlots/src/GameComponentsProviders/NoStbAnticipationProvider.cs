@@ -131,7 +131,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 
                                 if (anticipationBgScene != null)
                                 {
-                                    anticipationBgScene.Active = anticipationScene.Visible = false;
+                                    anticipationBgScene.Active = anticipationBgScene.Visible = false;
                                     anticipationBgScene.DrawOrder = Int32.MaxValue;
                                 }
 
@@ -345,16 +345,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
         }
 
         /// <summary>
-        /// Clears holders for one symbol across all reels. Unlike RemoveCurrentScene, it uses
-        /// symbolId unmapped in the node ids.
+        /// Clears holders for one symbol across all reels.
         /// </summary>
         protected override void RemoveScene(int symbolId)
         {
             _acceleratedReels = new List<int>();
             for (var i = 0; i < _reelsEngine.ReelConfig.ReelCount; i++)
             {
-                var combinedScene = _gameResourceProvider.SlotNode.FindById<Node>("anticipation_" + symbolId + "_" + i);
-                var combinedBgScene = _gameResourceProvider.SlotNode.FindById<Node>("anticipation_bg_" + symbolId + "_" + i);
+                var combinedScene = _gameResourceProvider.SlotNode.FindById<Node>("anticipation_" + GetMappedKey(symbolId) + "_" + i);
+                var combinedBgScene = _gameResourceProvider.SlotNode.FindById<Node>("anticipation_bg_" + GetMappedKey(symbolId) + "_" + i);
 
                 if (combinedScene != null)
                 {

@@ -101,7 +101,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                                 if (anticipationBgScene != null)
                                 {
-                                    anticipationBgScene.Active = anticipationScene.Visible = false;
+                                    anticipationBgScene.Active = anticipationBgScene.Visible = false;
                                     anticipationBgScene.DrawOrder = int.MaxValue;
                                 }
 
