@@ -336,8 +336,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             _acceleratedReels = new List<int>();
             for (int reel = 0; reel < _reelsEngine.ReelConfig.ReelCount; reel++)
             {
-                var slotAnticipation = _gameResourceProvider.SlotNode.FindById<Node>($"anticipation_{symbolId}_{reel}");
-                var slotAnticipationBg = _gameResourceProvider.SlotNode.FindById<Node>($"anticipation_bg_{symbolId}_{reel}");
+                var slotAnticipation = _gameResourceProvider.SlotNode.FindById<Node>($"anticipation_{GetMappedKey(symbolId)}_{reel}");
+                var slotAnticipationBg = _gameResourceProvider.SlotNode.FindById<Node>($"anticipation_bg_{GetMappedKey(symbolId)}_{reel}");
                 if (slotAnticipation != null)
                 {
                     var children = new List<BaseNode>(slotAnticipation.Children);

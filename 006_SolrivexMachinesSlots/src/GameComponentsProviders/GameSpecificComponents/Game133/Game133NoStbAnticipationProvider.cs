@@ -349,16 +349,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         }
 
         /// <summary>
-        /// Clears one symbol's anticipators on all reels; unlike RemoveCurrentScene it uses the id
-        /// as given, without mapping.
+        /// Clears one symbol's anticipators on all reels.
         /// </summary>
         protected override void RemoveScene(int symbolId)
         {
             _acceleratedReels = new List<int>();
             for (int i = 0; i < _reelsEngine.ReelConfig.ReelCount; i++)
             {
-                Node parent = _gameResourceProvider.SlotNode.FindById<Node>($"anticipation_{symbolId}_{i}");
-                Node parentBg = _gameResourceProvider.SlotNode.FindById<Node>($"anticipation_bg_{symbolId}_{i}");
+                Node parent = _gameResourceProvider.SlotNode.FindById<Node>($"anticipation_{GetMappedKey(symbolId)}_{i}");
+                Node parentBg = _gameResourceProvider.SlotNode.FindById<Node>($"anticipation_bg_{GetMappedKey(symbolId)}_{i}");
 
                 if (parent != null)
                 {
