@@ -81,7 +81,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders {
         protected AbstractAction SetTotalWinBeforeAnimation(ISpinResponse response, List<string> markers) {
             // Only spins that carry an "fsoption6" group have their displayed total held back.
             // Other spins keep their real total.
-            if (!response.SpecialSymbolGroups.Any(x => x.Type.Contains("fsoption6"))) {
+            if (response.SpecialSymbolGroups == null || !response.SpecialSymbolGroups.Any(x => x.Type.Contains("fsoption6"))) {
                 return new EmptyIntervalAction();
             }
 
@@ -187,7 +187,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders {
                             // The symbol id is treated as a row-major position, so dividing by the
                             // reel count gives the row. For example, id 7 with 5 reels gives row
                             // 1, which picks the hint state "position_1".
-                            int lineIndex = (int) (presentedSymbolId / ReelEngine.ReelConfig.ReelCount);
+                            int lineIndex = (int) (presentedSymbolId.GetValueOrDefault() / ReelEngine.ReelConfig.ReelCount);
 
                             removeActions.Add(new FuncIntervalAction(() =>
                                 textNode.Text = Solrivex.Common.Util.NumberFormatter.FormatLongCoins(symbolGroup.TotalJackPotWin.Value), true));
