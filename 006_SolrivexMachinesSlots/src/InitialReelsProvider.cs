@@ -60,7 +60,7 @@ namespace Solrivex.Machines.Slots
             int linePerReel = (int)linesCount + _additionalLines;
             _additionalLinesUp = (int)internalReelsConfig.AdditionalUpLines;
             _additionalLinesBottom = (int)internalReelsConfig.AdditionalBottomLines;
-            // This count is updated but never limits anything; only tempLimits drives the caps.
+            // Counts the icons of accepted windows; each candidate's tempLimits starts from it.
             Dictionary<int, int> _generatedIcons = _iconLimits != null ? _iconLimits.ToDictionary(i => i.Key, i => 0) : null;
             // Counts run across all reels, so a cap of 2 means two in the whole layout, not two
             // per reel.
@@ -83,6 +83,7 @@ namespace Solrivex.Machines.Slots
                     rnd = rndReelColumn.Skip(rmdVal).Take(linePerReel).ToArray();
                     if (_iconLimits != null)
                     {
+                        tempLimits = _generatedIcons.ToDictionary(l => l.Key, l => l.Value);
                         for (var j = 0; j < rnd.Length; j++)
                         {
                             if (tempLimits.ContainsKey(rnd[j])) tempLimits[rnd[j]]++;

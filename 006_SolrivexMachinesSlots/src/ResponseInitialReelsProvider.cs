@@ -90,6 +90,7 @@ namespace Solrivex.Machines.Slots
 					result = reel.Skip(pos).Take(totalLines).ToArray();
 					if ( _iconLimits != null)
 					{
+						tempLimits = iconCount.ToDictionary(l => l.Key, l => l.Value);
 						for (var i = 0; i < result.Length; i++)
 						{
 							var currentIconId = result[i];

@@ -121,6 +121,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 
                     if (_iconLimits != null)
                     {
+                        tempLimits = limits.ToDictionary(l => l.Key, l => l.Value);
                         for (var i = 0; i < initialReel.Length; i++)
                         {
                             var currentIcon = initialReel[i];

@@ -218,6 +218,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
 
                         if (this._iconLimits != null)
                         {
+                            tempLimits = expectedIconCount.ToDictionary(l => l.Key, l => l.Value);
                             for (var icon = 0; icon < initialReel.Length; icon++)
                             {
                                 if (tempLimits.ContainsKey(initialReel[icon]))
@@ -309,7 +310,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
                             continue;
                         }
 
-                        // expectedIconCount is filled here but not read in this method.
+                        // Only accepted windows are counted; each candidate starts from these.
                         foreach (var id in initialReel)
                         {
                             if (expectedIconCount != null && expectedIconCount.ContainsKey(id))
@@ -387,6 +388,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
 
                     if (this._iconLimits != null)
                     {
+                        tempLimits = expectedIconCount.ToDictionary(l => l.Key, l => l.Value);
                         for (var icon = 0; icon < initialReel.Length; icon++)
                         {
                             if (tempLimits.ContainsKey(initialReel[icon]))
