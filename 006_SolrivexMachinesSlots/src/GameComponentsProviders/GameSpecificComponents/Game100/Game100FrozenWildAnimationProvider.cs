@@ -92,15 +92,16 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
        // The wild is created hidden so the old symbol's transform animation plays first.
        entity.AddComponent("Visible", false);
 
-       actions.Add(new FuncIntervalAction(() => _reelEngine.StartAnimation(oldEntity, "transformWild"), true));
+       var entityActions = new List<AbstractAction>();
+       entityActions.Add(new FuncIntervalAction(() => _reelEngine.StartAnimation(oldEntity, "transformWild"), true));
        var oldEntityAnimDuration = _reelEngine.IconAnimationHelper.GetEntityAnimDuration(oldEntity, "transformWild");
        if (oldEntityAnimDuration > 0)
        {
         // Waiting one unit less than the animation length lets the wild appear just before the
         // transform animation ends.
-        actions.Add(new EmptyIntervalAction(oldEntityAnimDuration - 1));
+        entityActions.Add(new EmptyIntervalAction(oldEntityAnimDuration - 1));
        }
-       actions.Add(new SequenceAction(
+       entityActions.Add(new SequenceAction(
         //New symbol show
         new FuncIntervalAction(() =>
         {
@@ -127,7 +128,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
          }
         }, true))
        );
-       actions.Add(new FuncIntervalAction(() => _reelEngine.StopAnimation(oldEntity, "transformWild"), true));
+       entityActions.Add(new FuncIntervalAction(() => _reelEngine.StopAnimation(oldEntity, "transformWild"), true));
+       actions.Add(new SequenceAction(entityActions.ToArray()));
       }
      }
     }
