@@ -76,10 +76,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 return new EmptyIntervalAction();
             }
 
-            // Only the first wild group and the first collect group are used. Any later groups of
-            // the same type are ignored.
+            // Only the first wild group and the first collect group that has positions are used.
+            // Any other groups of the same type are ignored.
             SpecialSymbolGroup rainbowWild = randomWilds.FirstOrDefault();
-            SpecialSymbolGroup rainbowCollect = collectGroups.FirstOrDefault();
+            SpecialSymbolGroup rainbowCollect = collectGroups.FirstOrDefault(x => x.Positions != null);
 
             // Only collect positions that the first wild group also lists count. If none overlap,
             // nothing plays.
@@ -103,7 +103,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     var position = (int) ((reelIndex) + (lineIndex * _reelsEngine.ReelConfig.ReelCount));
                     // The list holds nullable ints, so the int position is compared as an int?.
                     // Null entries never match.
-                    return ((IList<int?>) rainbowCollect.Positions).Contains(position);
+                    return rainbowSelfPositions.Contains(position);
                 })
                 .ToList();
 
