@@ -107,7 +107,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Positions build up across free spins and are cleared only when EndFreeSpins is
             // entered.
             _existingWildPositions.AddRange(positions);
-            var existingTransforms = new List<AbstractAction>();
 
             var randomWildsMap = new Dictionary<int, List<Entity>>();
             var symbolId = 40;
@@ -151,6 +150,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // the rest of the animation.
             foreach (var randomReel in orderMap)
             {
+                var existingTransforms = new List<AbstractAction>();
                 foreach (var entity in randomReel.Value)
                 {
                     // Each entity is registered only when its reel's step runs, so nothing shows
