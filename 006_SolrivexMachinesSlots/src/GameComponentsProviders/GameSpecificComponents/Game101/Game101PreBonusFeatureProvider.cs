@@ -61,11 +61,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             SetInitialPositions();
 
-            // The stop state's enter action runs first, not the previous bonus one, and then the
+            // The previous bonus enter action runs first, and then the
             // flying sequence starts.
             _gameStateMachine.BeginBonus.EnterAction = new SequenceAction(new[]
             {
-                _gameStateMachine.Stop.EnterAction ?? new EmptyIntervalAction(0),
+                _gameStateMachine.BeginBonus.EnterAction ?? new EmptyIntervalAction(0),
                 new LazyAction(MovingSceneAction)
             });
         }
