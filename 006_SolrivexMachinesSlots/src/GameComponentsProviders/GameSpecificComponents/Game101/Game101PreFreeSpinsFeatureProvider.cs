@@ -254,6 +254,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             timings.Reverse();
             timings[0] = 1.1;
             timings[specGroups.Count() - 1] = 0.9;
+            specGroups = specGroups.OrderBy(g => g.Positions.First().GetValueOrDefault(0)).ToList();
             List<int> rids = new List<int>();
             foreach (var specGroup in specGroups)
             {
@@ -262,8 +263,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 rids.Add(specGroup.Positions.First().GetValueOrDefault(0));
             }
 
-            // Cells are sorted, so the lowest cell gets the fastest scale, but the counts are
-            // still taken by group order and are not re-sorted with them.
+            // Cells are sorted, so the lowest cell gets the fastest scale; the groups were put in
+            // the same order above, so each count stays with its own cell.
             rids.Sort();
 
             for (int i = 0; i < specGroups.Count(); i++)
