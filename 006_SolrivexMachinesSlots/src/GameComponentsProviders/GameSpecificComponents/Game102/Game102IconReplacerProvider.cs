@@ -201,6 +201,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 								if (drawId < 20) {
 								ent.Set(reelEngine.EntityEngine.GetComponentIndex("DrawableIndex"), drawId + _iconsStep);
 								}
+								else {
+								ent.Set(reelEngine.EntityEngine.GetComponentIndex("DrawableIndex"), drawId % 20 + _iconsStep);
+								}
 							}
 
 							reelEngine.EntityCacheHolder.ReplaceAnimationEntity(reelIndex, lineIndex, ent);
