@@ -138,7 +138,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			// them from the response.
 			_existingWildPositions.AddRange(positions);
 
-			var animations = new List<AbstractAction>();
 			var reels = new Dictionary<int, List<Entity>>();
 			// The symbol id is taken from the first matching group only, plus 12. A null id counts
 			// as 0.
@@ -200,6 +199,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 			foreach (var randomReel in sortedReels)
 			{
+				var animations = new List<AbstractAction>();
 				foreach (var entity in randomReel.Value)
 				{
 					animations.Add(new SequenceAction(
