@@ -377,15 +377,19 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 _gameStateMachine.CurrentResponse.FreeSpinsInfo.Name.Contains("hot")
                 && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event == "groupSwitched")
             {
-                  // Needs PreviousResponse and its FreeSpinsInfo to be set, and their Name to be a
-                  // key of _fsPanels.
-                  var prevPanelNode = _gameNode.FindById(_fsPanels[_gameStateMachine.PreviousResponse.FreeSpinsInfo.Name]);
+                  // Needs PreviousResponse and its FreeSpinsInfo to be set. The previous panel is
+                  // only changed when their Name is a key of _fsPanels.
+                  string prevPanelId;
+                  if (_fsPanels.TryGetValue(_gameStateMachine.PreviousResponse.FreeSpinsInfo.Name, out prevPanelId))
+                  {
+                  var prevPanelNode = _gameNode.FindById(prevPanelId);
                   actions.Add(new FuncIntervalAction(
                     () => prevPanelNode.StateMachine.SendEvent(new ParamEvent<string>("hide_p")), true));
                   // The 500 ms gaps let each hide animation play before the next event is sent.
                   actions.Add(new EmptyIntervalAction(500));
                   actions.Add(new FuncIntervalAction(
                     () => prevPanelNode.StateMachine.SendEvent(new ParamEvent<string>("show_c")), true));
+                  }
                 
                   var newPanelNode = _gameNode.FindById(_fsPanels[_gameStateMachine.CurrentResponse.FreeSpinsInfo.Name]);
                   actions.Add(new FuncIntervalAction(
