@@ -82,7 +82,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 int prev = 0;
                 if (_gameStateMachine.PreviousResponse.IsFreeSpins)
                 {
-                    prev = steps[_gameStateMachine.PreviousResponse.FreeSpinsInfo.Name];
+                    steps.TryGetValue(_gameStateMachine.PreviousResponse.FreeSpinsInfo.Name, out prev);
                 }
 
                 // Only the difference between levels is played, 600 ms per step; for example
