@@ -226,7 +226,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			base.Close();
 			// Returning to "default" after base.Close leaves the scene ready for the next
 			// ShowPopup.
-			_view.StateMachine.SendEvent(new ParamEvent<string>("default"));
+			_view.StateMachine?.SendEvent(new ParamEvent<string>("default"));
 		}
 
 		public void SetFreeSpinsCounter(int counter)

@@ -37,13 +37,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 // With a start button, "freespins" only logs and the button closes the popup.
                 // "freespins_add" closes by itself.
-                var fsStateEventBinder = view.StateMachine.FindStateById("freespins");
+                var fsStateEventBinder = view.StateMachine?.FindStateById("freespins");
                 if (fsStateEventBinder != null)
                 {
                     fsStateEventBinder.EnterAction.Done += OnFsStateEnterActionDone;
                 }
 
-                var faStateEventBinder = view.StateMachine.FindStateById("freespins_add");
+                var faStateEventBinder = view.StateMachine?.FindStateById("freespins_add");
                 if (faStateEventBinder != null)
                 {
                     faStateEventBinder.EnterAction.Done += Close;
@@ -119,7 +119,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             base.Close();
 
-            _view.StateMachine.SendEvent(new ParamEvent<string>("default"));
+            _view.StateMachine?.SendEvent(new ParamEvent<string>("default"));
         }
 
         public void SetFreeSpinsCounter(int counter)
@@ -145,7 +145,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         if (x == "freeRespin")
                             return;
                         var stateName = string.Format(pattertn, x);
-                        var state = view.StateMachine.FindStateById(stateName);
+                        var state = view.StateMachine?.FindStateById(stateName);
                         if (state != null)
                         {
                             state.EnterAction.Done += Close;

@@ -33,14 +33,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     abstractButtonNode.Clicked += OnBackToGameClicked;
                 }
-                var fs = view.StateMachine.FindStateById("freespins");
+                var fs = view.StateMachine?.FindStateById("freespins");
                 if (fs != null)
                 {
                     // With a start button, entering "freespins" only logs; the popup stays open
                     // until the button is clicked.
                     fs.EnterAction.Done += OnFsStateEnterActionDone; 
                 }
-                var addFs = view.StateMachine.FindStateById("freespins_add");
+                var addFs = view.StateMachine?.FindStateById("freespins_add");
                 if (addFs != null)
                 {
                     // Adding spins needs no button: the popup closes itself once the
@@ -129,7 +129,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             base.Close();
             // Resets the popup scene to "default" so the next show starts from a clean state.
-            _view.StateMachine.SendEvent(new ParamEvent<string>("default"));
+            _view.StateMachine?.SendEvent(new ParamEvent<string>("default"));
         }
 
         public void SetFreeSpinsCounter(int counter)
@@ -153,7 +153,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 freeSpinsModeProvider.AllViews.ForEach(x =>
                 {
                     var stateName = string.Format(pattertn, x);
-                    var state = view.StateMachine.FindStateById(stateName);
+                    var state = view.StateMachine?.FindStateById(stateName);
                     if (state != null)
                     {
                         state.EnterAction.Done += Close;

@@ -35,13 +35,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     button.Clicked += OnBackToGameClicked;;
                 }
 
-                var freeSpinsState = view.StateMachine.FindStateById("freespins");
+                var freeSpinsState = view.StateMachine?.FindStateById("freespins");
                 if (freeSpinsState != null)
                 {
                     freeSpinsState.EnterAction.Done += OnFsStateEnterActionDone;
                 }
                 
-                var freeSpinsAddState = view.StateMachine.FindStateById("freespins_add");
+                var freeSpinsAddState = view.StateMachine?.FindStateById("freespins_add");
                 if (freeSpinsAddState != null)
                 {
                     // When the popup starts with a button, only the added state closes by itself;
@@ -122,7 +122,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             base.Close();
             // Returns the scene to its "default" state, so the next show starts from a reset view.
-            _view.StateMachine.SendEvent(new ParamEvent<string>("default"));
+            _view.StateMachine?.SendEvent(new ParamEvent<string>("default"));
         }
 
         public void SetFreeSpinsCounter(int counter)
@@ -147,7 +147,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 freespinModeProvider.AllViews.ForEach(x =>
                 {
                     var stateName = string.Format(pattertn, x);
-                    var state = view.StateMachine.FindStateById(stateName);
+                    var state = view.StateMachine?.FindStateById(stateName);
                     if (state != null)
                     {
                         state.EnterAction.Done += Close;

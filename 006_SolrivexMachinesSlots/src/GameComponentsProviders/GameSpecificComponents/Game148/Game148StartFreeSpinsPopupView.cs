@@ -38,12 +38,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     btn.Clicked += OnBackToGameClicked;
                 }
-                var fsState = ((AbstractState)view.StateMachine).FindStateById("freespins");
+                var fsState = ((AbstractState)view.StateMachine)?.FindStateById("freespins");
                 if (fsState != null)
                 {
                     fsState.EnterAction.Done += OnFsStateEnterActionDone;
                 }
-                var fsAddState = ((AbstractState)view.StateMachine).FindStateById("freespins_add");
+                var fsAddState = ((AbstractState)view.StateMachine)?.FindStateById("freespins_add");
                 if (fsAddState != null)
                 {
                     fsAddState.EnterAction.Done += Close;
@@ -123,7 +123,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             base.Close();
             // Sending "default" after closing returns the scene's state machine to its idle state
             // for the next showing.
-            _view.StateMachine.SendEvent(new ParamEvent<string>("default"));
+            _view.StateMachine?.SendEvent(new ParamEvent<string>("default"));
         }
 
         public void SetFreeSpinsCounter(int counter)
@@ -147,7 +147,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 freespinModeprovider.AllViews.ForEach(x =>
                 {
                     var stateName = string.Format(pattertn, x);
-                    var state = ((AbstractState)view.StateMachine).FindStateById(stateName);
+                    var state = ((AbstractState)view.StateMachine)?.FindStateById(stateName);
                     if (state != null)
                     {
                         state.EnterAction.Done += Close;
