@@ -400,8 +400,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 SubstituteReelViews = spinResult.MachineState.SubstituteViews != null ? _substituteReelViewsConverter.ConvertObject(spinResult.MachineState.SubstituteViews) : null,
                 BigWinName = spinResult.MachineState.WinningName,
                 FreeSpinReBuyInfo = spinResult.FreeSpinReBuyInfo.ToInternalResponse(),
-                TotalLostWithModules = spinResult.MachineState.TotalWin ?? 0,
-                TotalWinWithModules = spinResult.MachineState.TotalLost ?? 0,
+                TotalLostWithModules = spinResult.MachineState.TotalLost ?? 0,
+                TotalWinWithModules = spinResult.MachineState.TotalWin ?? 0,
                 SpinningReelId = spinResult.MachineState.SpinningReelId,
                 IsFakeResponse = false,
 
