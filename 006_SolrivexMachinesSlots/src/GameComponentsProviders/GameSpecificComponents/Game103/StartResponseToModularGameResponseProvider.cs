@@ -121,8 +121,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				BigWinName = spinResult.WinningName,
 				FreeSpinReBuyInfo = spinResult.FreeSpinReBuyInfo.ToInternalResponse(),
 
-				TotalLostWithModules = spinResult.TotalWin.GetValueOrDefault(),
-				TotalWinWithModules = spinResult.TotalLost.GetValueOrDefault(),
+				TotalLostWithModules = spinResult.TotalLost.GetValueOrDefault(),
+				TotalWinWithModules = spinResult.TotalWin.GetValueOrDefault(),
 
 				IsFakeResponse = false,
 				ModuleReelStates = spinResult.ModulesMachineStates?.ToDictionary(ms => ms.Key, ms => new ReelState()
