@@ -749,12 +749,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 		/// <summary>
 		/// The per-line bet is derived together with the total. For example, 300 over 20 lines
-		/// gives 15. -1 gives a negative per-line value, not -1.
+		/// gives 15. -1 stays -1.
 		/// </summary>
 		public void SetCurrentBet(double currBet)
 		{
 			_currentBet = currBet;
-			_currentNoLinesBet = currBet / _slotSession.CurrentLine;
+			_currentNoLinesBet = currBet == -1 ? -1 : currBet / _slotSession.CurrentLine;
 		}
 
 		/// <summary>
@@ -1490,13 +1490,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			_staticScenePositionsMap.Remove(group.PosFrom);
 			var duration = (staticMovingScene.FindById("random_waving").StateMachine.FindStateById("random_waving_0").EnterAction as AbstractIntervalAction).Duration;
 
-			// PosTo is -1 for bubbles that leave, so it is set to PosFrom to give the exit point a
-			// column. This changes the response object itself.
-			group.PosTo = group.PosFrom;
+			// PosTo is -1 for bubbles that leave, so PosFrom is used to give the exit point a
+			// column.
+			var outPos = group.PosFrom;
 
 			var movingScene1Action =
 				GetMovingAction(staticMovingScene, duration, staticMovingScene.TransformModel.Position,
-					GetOutDestinationMovingScenePosition(group.PosTo));
+					GetOutDestinationMovingScenePosition(outPos));
 			var fsSound = _container.GetService<IGameResourcesProvider>().FindSound("waving");
 			if (_fastSpinsProvider.IsFastSpinsEnabled)
 			{
@@ -1534,7 +1534,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 							.SendEvent(new ParamEvent<string>("default"));
 						staticMovingScene.FindById("move_additional_freeGame").StateMachine
 							.SendEvent(new ParamEvent<string>("default"));
-						movingScene.TransformModel.Position = GetDestinationMovingScenePosition(group.PosTo);
+						movingScene.TransformModel.Position = GetDestinationMovingScenePosition(outPos);
 						ReturnScene(movingScene);
 						ReturnStaticScene(staticMovingScene);
 					}, 

@@ -1081,8 +1081,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             new SequenceIntervalAction(
                                 new FuncIntervalAction(() =>
                                 {
-                                    var line = _reelEngine.GetLineByPosition(group.PosTo);
-                                    var reel = _reelEngine.GetReelByPosition(group.PosTo);
+                                    var line = _reelEngine.GetLineByPosition(group.PosFrom);
+                                    var reel = _reelEngine.GetReelByPosition(group.PosFrom);
                                     movingScene.DrawOrder = (int)(line + reel + 100);
                                     staticMovingScene.DrawOrder = (int)(line + reel + 100);
                                     staticMovingScene.Visible = true;
@@ -1328,13 +1328,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _staticScenePositionsMap.Remove(group.PosFrom);
             
             var duration = (staticMovingScene.FindById("random_waving").StateMachine.FindStateById("random_waving_0").EnterAction as AbstractIntervalAction).Duration;
-            // PosTo is set to PosFrom, so the exit point is computed from where the bubble
-            // started. The group object itself is changed.
-            group.PosTo = group.PosFrom;
+            // PosTo is -1 for bubbles that leave, so the exit point is computed from PosFrom,
+            // where the bubble started.
+            var outPos = group.PosFrom;
             var action = GetMovingAction(staticMovingScene,
                 duration,
                 staticMovingScene.TransformModel.Position,
-                GetOutDestinationMovingScenePosition(group.PosTo)
+                GetOutDestinationMovingScenePosition(outPos)
             );
             
             var fsSound = _container.GetService<IGameResourcesProvider>().FindSound("waving");
@@ -1370,7 +1370,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     
                     staticMovingScene.Visible = false;
                     staticMovingScene.FindById("move_bubble").StateMachine.SendEvent(new ParamEvent<String>("default"));
-                    movingScene.TransformModel.Position = GetDestinationMovingScenePosition(group.PosTo);
+                    movingScene.TransformModel.Position = GetDestinationMovingScenePosition(outPos);
                     ReturnScene(movingScene);
                     
                     ReturnStaticScene(staticMovingScene);
