@@ -240,7 +240,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // back to icon 7. The response is changed in place to SymbolId 7 with CollectCount 4,
             // and GoldIcons is removed. Handlers that read this response later therefore show the
             // starting state rather than the finished round. The second EndFreeSpinsPopup handler
-            // in LoadProgress sets the matching text "4". SpecialSymbolGroups is not null-checked
+            // in LoadProgress sets the matching text "4". A null SpecialSymbolGroups is skipped
             // here.
             _gameStateMachine.EndFreeSpinsPopup.Exited += () =>
             {
@@ -249,14 +249,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 	            _progressNode.FindById("gold_6").StateMachine.SendEvent(new ParamEvent<string>("hide"));
 	            _progressNode.FindById("gold_7").StateMachine.SendEvent(new ParamEvent<string>("hide"));
 	            _progressNode.FindById("icon_change").StateMachine.SendEvent(new ParamEvent<string>($"icon_7"));
-                if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups.Any(x => x.Type == "NumberOfGold"))
+                if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups != null && _gameStateMachine.CurrentResponse.SpecialSymbolGroups.Any(x => x.Type == "NumberOfGold"))
                 {
                     var numberOfGolds =  _gameStateMachine.CurrentResponse.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "NumberOfGold");
                     numberOfGolds.SymbolId = 7;
                     numberOfGolds.CollectCount = 4;
                 }
                 
-                if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups.Any(x => x.Type == "GoldIcons"))
+                if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups != null && _gameStateMachine.CurrentResponse.SpecialSymbolGroups.Any(x => x.Type == "GoldIcons"))
                 {
 	                var goldIcons =  _gameStateMachine.CurrentResponse.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "GoldIcons");
 	                _gameStateMachine.CurrentResponse.SpecialSymbolGroups.Remove(goldIcons);
