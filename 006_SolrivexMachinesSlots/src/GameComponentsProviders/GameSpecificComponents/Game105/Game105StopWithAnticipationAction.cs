@@ -92,7 +92,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				// Holds the sequence until the last icon enumerated on this reel is not a scatter,
 				// so a reel is never stopped on a hidden scatter; if the enumerator is not a
 				// Game105 one, nothing is held.
-				actions.Add(new ConditionAction(() => iconEnumerator == null || !iconEnumerator.PreviousScatter[reel]));
+				int currentReel = reel;
+				actions.Add(new ConditionAction(() => iconEnumerator == null || !iconEnumerator.PreviousScatter[currentReel]));
 				// Each reel stops on its row from the current response's view reels.
 				actions.Add(Stop(reel, _winTapes[reel]));
 				actions.Add(_anticipationAnimationProvider.AnticipationAction(reel));
