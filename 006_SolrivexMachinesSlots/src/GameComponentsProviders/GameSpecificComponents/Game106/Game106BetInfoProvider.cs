@@ -113,8 +113,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             if (IsSymbolsExist() && _currentNoLinesBet != -1)
             {
                 InternalBet betInfo = CreateCurrentBetBasedOnResponse(_currentNoLinesBet, -1);
-                // The bet is inserted in sorted order, then selected at the last index, which is
-                // the highest bet and not necessarily its own position.
+                // The bet is inserted in sorted order and stays selected; a step of 0 announces it.
                 if (!_slotSession.MachinesInfo.Bets.Contains(betInfo) && betInfo.Bet >= _slotSession.MachinesInfo.Bets[0].Bet)
                 {
                     var nb = _slotSession.MachinesInfo.Bets;
@@ -129,7 +128,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     _slotSession.UpdateFeatureBetTypes();
                     _slotSession.SetBet(betInfo);
                     SetCurrentBet(betInfo.Bet * _slotSession.CurrentLine);
-                    _slotSession.ChangeBetIndex(nbets.Count - 1);
+                    _slotSession.ChangeBetIndex(0);
                 }
                 else if (!_slotSession.MachinesInfo.Bets.Contains(betInfo) && betInfo.Bet < _slotSession.MachinesInfo.Bets[0].Bet)
                 {
@@ -161,7 +160,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
                 _slotSession.SetBet(newBet);
                 SetCurrentBet(newBet.Bet * _slotSession.CurrentLine);
-                // Index 0 is selected even when the restored bet was inserted elsewhere.
+                // A step of 0 keeps the restored bet selected and announces it.
                 _slotSession.ChangeBetIndex(0);
             }
         }
@@ -172,12 +171,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         /// <summary>
         /// Stores the total bet and its per-line share. For example, 20 over 10 lines gives 2.
-        /// Setting -1 gives a per-line value of -1/lines, not -1.
+        /// -1 stays -1.
         /// </summary>
         public void SetCurrentBet(double currBet)
         {
             _currentBet = currBet;
-            _currentNoLinesBet = currBet / _slotSession.CurrentLine;
+            _currentNoLinesBet = currBet == -1 ? -1 : currBet / _slotSession.CurrentLine;
         }
 
         private void GetLastBet()
@@ -322,11 +321,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var xtremeBetInfo = _container.GetService<SlotSession>().MachinesInfo?.XtremeBetInfo;
             if (xtremeBetInfo?.Bets != null)
             {
-                // Any bet at or above the smallest Xtreme bet is marked as Xtreme, within
-                // double.Epsilon of the boundary.
+                // Any bet at or above the smallest Xtreme bet is marked as Xtreme.
                 var minXtremeBet = xtremeBetInfo.Bets.Min(arg => arg.Bet);
 
-                if (result.Bet > minXtremeBet - double.Epsilon)
+                if (result.Bet >= minXtremeBet)
                 {
                     result.IsXtremeBet = true;
                 }

@@ -166,9 +166,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                     _slotSession.SetBet(currentInternalBet);
                     SetCurrentBet(currentInternalBet.Bet * _slotSession.CurrentLine);
-                    // After sorting, the last index points to the largest bet, which is not always
-                    // the inserted one; the bet itself is set through SetBet just before.
-                    _slotSession.ChangeBetIndex(finalBetList.Count - 1, false);
+                    // The bet is set through SetBet just before; a step of 0 keeps it selected.
+                    _slotSession.ChangeBetIndex(0, false);
                 }
                 else if (!_slotSession.MachinesInfo.Bets.Contains(currentInternalBet) && currentInternalBet.Bet < _slotSession.MachinesInfo.Bets[0].Bet)
                 {
@@ -222,9 +221,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             _currentBet = currBet;
             // _currentBet holds a total bet and _currentNoLinesBet the per-line bet derived from
-            // it; -1 divided by lines is not -1, which is why GetLastBet's -1 still leaves
-            // _currentNoLinesBet set.
-            _currentNoLinesBet = currBet / _slotSession.CurrentLine;
+            // it; -1 stays -1.
+            _currentNoLinesBet = currBet == -1 ? -1 : currBet / _slotSession.CurrentLine;
         }
 
         void GetLastBet()
@@ -415,9 +413,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             if (xtremeBetInfo?.Bets != null)
             {
                 var minimumXtremeBetValue = xtremeBetInfo.Bets.Min(arg => arg.Bet);
-                // Subtracting Double.Epsilon lets a bet equal to the smallest Xtreme bet count as
-                // Xtreme.
-                if (currentBet.Bet > minimumXtremeBetValue - Double.Epsilon)
+                // A bet equal to the smallest Xtreme bet counts as Xtreme.
+                if (currentBet.Bet >= minimumXtremeBetValue)
                 {
                     currentBet.IsXtremeBet = true;
                 }

@@ -147,9 +147,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     _slotSession.UpdateFeatureBetTypes();
                     _slotSession.SetBet(curr);
                     SetCurrentBet(curr.Bet);
-                    // This moves to the last index, which is the highest bet and not necessarily
-                    // the inserted one.
-                    _slotSession.ChangeBetIndex(tmpBets.Count() - 1, false);
+                    // A step of 0 keeps the inserted bet selected and announces it.
+                    _slotSession.ChangeBetIndex(0, false);
                 }
                 else if (!_slotSession.MachinesInfo.Bets.Contains(curr) && curr.Bet < _slotSession.MachinesInfo.Bets[0].Bet)
                 {
@@ -343,9 +342,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 var minXtremeBet = xtremeBetInfo.Bets.Min(arg => arg.Bet);
 
-                // Epsilon makes a bet equal to the lowest Xtreme bet count as Xtreme despite
-                // rounding.
-                if (betInfoFromResponce.Bet > minXtremeBet - Double.Epsilon)
+                // A bet equal to the lowest Xtreme bet counts as Xtreme.
+                if (betInfoFromResponce.Bet >= minXtremeBet)
                 {
                     betInfoFromResponce.IsXtremeBet = true;
                 }

@@ -186,9 +186,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     _slotSession.UpdateFeatureBetTypes();
                     _slotSession.SetBet(newBet);
                     SetCurrentBet(newBet.Bet * _slotSession.CurrentLine);
-                    // The index is the last one of the new list, which is not always the position
-                    // of the inserted bet after sorting.
-                    _slotSession.ChangeBetIndex(betsList.Count - 1);
+                    // A step of 0 keeps the inserted bet selected and announces it.
+                    _slotSession.ChangeBetIndex(0);
                 }
                 else if (!_slotSession.MachinesInfo.Bets.Contains(newBet) && newBet.Bet < _slotSession.MachinesInfo.Bets[0].Bet)
                 {
@@ -702,9 +701,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             if (xtremeBetInfo?.Bets != null)
             {
                 double minXtremeBet = xtremeBetInfo.Bets.Min(arg => arg.Bet);
-                // A bet counts as an extreme bet when it is at least the smallest extreme bet,
-                // with double.Epsilon as tolerance.
-                if (currentBet.Bet > minXtremeBet - double.Epsilon)
+                // A bet counts as an extreme bet when it is at least the smallest extreme bet.
+                if (currentBet.Bet >= minXtremeBet)
                 {
                     currentBet.IsXtremeBet = true;
                 }
