@@ -38,8 +38,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private IIconDrawOrderCalculator _drawOrderCalculator;
 
         /// <summary>
-        /// The pool starts with four scenes and nothing refills it beyond what is returned, so a
-        /// response with more than four End2End groups in one spin leaves no scene to borrow.
+        /// The pool starts with four scenes; when it is empty a new scene is created, and it joins
+        /// the pool once it is returned.
         /// </summary>
         private List<Node> _featureScenes = new List<Node>();
 
@@ -128,6 +128,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // Borrowing and removing the scene now, and not when the action runs, stops two
                 // groups from picking the same scene.
                 var lightning = _featureScenes.FirstOrDefault();
+                if (lightning == null)
+                {
+                    lightning = CreateFeatureScene();
+                    _root.FindById<Node>("anim_icons_holder").AddChild(lightning);
+                }
                 _featureScenes.Remove(lightning);
                 int lightningLength = positions.Count;
                 lightning.TransformModel.Position =
