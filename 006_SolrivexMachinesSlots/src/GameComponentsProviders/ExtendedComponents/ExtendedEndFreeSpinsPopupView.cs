@@ -232,8 +232,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
         }
         
         /// <summary>
-        /// Counts from 0 to value over 4000 ms, with time rounded to 3 decimals and values to whole
-        /// numbers. For example, value 1000 at t=0.5 shows 500. The interpolation ignores the start
+        /// Counts from 0 to value over 4000 ms, with time rounded to 3 decimals and values to two
+        /// decimals. For example, value 1000 at t=0.5 shows 500. The interpolation ignores the start
         /// value, which is 0 here anyway.
         /// </summary>
         private void SetTextByIdWithAnim(string name, double value)
@@ -251,7 +251,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
                 StartValue = 0,
                 EndValue = value,
                 InterpolateFunction = (value1, value2, amount) =>
-                    Math.Round(value2 * amount)
+                    Math.Round(value2 * amount, 2)
             };
             textAnimation.WithTimeFunction(timeFunction);
             textAnimation.ValueChange += v =>

@@ -259,7 +259,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
                 Duration = duration,
                 StartValue = 0,
                 EndValue = value,
-                InterpolateFunction = (value1, value2, amount) => Math.Round(value2 * amount)
+                InterpolateFunction = (value1, value2, amount) => Math.Round(value2 * amount, 2)
             };
             interpolationActon.WithTimeFunction(timeFunction);
             interpolationActon.ValueChange +=

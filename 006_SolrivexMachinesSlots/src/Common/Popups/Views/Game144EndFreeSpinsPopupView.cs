@@ -239,8 +239,8 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
         }
 
         /// <summary>
-        /// Counts the shown value up from 0 to the total over 4000 ms. The rounded product means a
-        /// total of 1234.5 shows 309 at progress 0.25 and 1235 at the end.
+        /// Counts the shown value up from 0 to the total over 4000 ms. The product is rounded to
+        /// two decimals, so a total of 1234.5 ends at 1234.5.
         /// </summary>
         private void SetTextByIdWithAnim(string name, double value)
         {
@@ -261,7 +261,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
                 Duration = duration,
                 StartValue = 0,
                 EndValue = value,
-                InterpolateFunction = (value1, value2, amount) => Math.Round(value2 * amount)
+                InterpolateFunction = (value1, value2, amount) => Math.Round(value2 * amount, 2)
             };
             interpolationActon.WithTimeFunction(timeFunction);
             interpolationActon.ValueChange +=

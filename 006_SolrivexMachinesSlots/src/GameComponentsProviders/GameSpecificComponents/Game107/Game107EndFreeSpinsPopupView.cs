@@ -232,7 +232,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 Duration = duration,
                 StartValue = 0.0,
                 EndValue = value,
-                InterpolateFunction = (value1, value2, amount) => Math.Round(value2 * amount)
+                InterpolateFunction = (value1, value2, amount) => Math.Round(value2 * amount, 2)
             };
             action.WithTimeFunction(timeFunc);
             action.ValueChange += v => texts.ForEach(t => t.Text = NumberFormatter.Format(v, 2));

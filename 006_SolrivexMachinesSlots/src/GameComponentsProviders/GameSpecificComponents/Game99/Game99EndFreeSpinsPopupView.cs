@@ -201,8 +201,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         }
         /// <summary>
         /// Counts the text up from 0 to the value over 4000 ms, after a 300 ms delay. Rounding
-        /// inside the interpolation shows whole numbers during the count, e.g. 12.5 at amount 0.5
-        /// of 25 shows 13. The exact value is not written after the count ends.
+        /// inside the interpolation keeps two decimals, so the count ends on the exact value.
         /// </summary>
         private void SetTextByIdWithAnim(string name, double value)
         {
@@ -217,7 +216,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 Duration = duration,
                 StartValue = 0,
                 EndValue = value,
-                InterpolateFunction = (value1, value2, amount) => Math.Round(value2 * amount),
+                InterpolateFunction = (value1, value2, amount) => Math.Round(value2 * amount, 2),
             };
             interpol.WithTimeFunction(timeFunction);
             interpol.ValueChange += (v) => texts.ForEach(t => t.Text = NumberFormatter.Format(v, 2));
