@@ -120,14 +120,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 var rsGroupHold = response.SpecialSymbolGroups.Where(g => g.Type == "HoldPositions").FirstOrDefault();
                 var positions = rsGroupHold.Positions;
-                // Each later held position plays 0.1 slower. For example 1.1, 1.0, 0.9, so the
-                // sixth scene runs at about 0.6 and the twelfth at zero or below.
+                // Each later held position plays 0.1 slower, down to 0.1. For example 1.1, 1.0,
+                // 0.9, so the sixth scene runs at about 0.6 and the eleventh onward at 0.1.
                 var scale = 1.1f;
                 foreach (var position in positions)
                 {                  
                     var anitmeScene = CreateFsScene();
                     anitmeScene.TransformModel.TimeScale = scale;
-                    scale -= 0.1f;
+                    scale = Math.Max(scale - 0.1f, 0.1f);
                     double totalsum = 0;
                     int totalCount = 0;
                     // A held position with no SymbolPrice group keeps a total of 0 and a count of
