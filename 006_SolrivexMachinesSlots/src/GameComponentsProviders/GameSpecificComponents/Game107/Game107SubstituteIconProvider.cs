@@ -116,6 +116,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     }
 
 
+                    HashSet<int> threeStackRows = new HashSet<int>();
+
                     // Every start row j where j+2 still fits is tried. Any of the three cells on a
                     // win line qualifies the run.
                     for (int j = 0; j < currentResponse.ViewReels[i].Count - 2; j++)
@@ -142,6 +144,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                     currentResponse.SpecialSymbolGroups.Add(bigWildSymbol);
                                 }
 
+                                threeStackRows.Add(j);
+                                threeStackRows.Add(j + 1);
+                                threeStackRows.Add(j + 2);
+
                                 // Only the top cell j of the run is recorded and swapped. The
                                 // cells below it are never recorded or swapped.
                                 int iconIndex = ReelEngine.IconAnimationHelper.GetPosition(i, j);
@@ -162,14 +168,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                     // The two-stack pass runs after the three-stack pass. A two-stack starting at
                     // the top of a recorded three-stack is skipped by the Contains check. One
-                    // starting at the second cell has a new top index, so it is added and swapped
-                    // too.
+                    // sharing any cell with a three-stack on this reel is skipped as well.
                     for (int j = 0; j < currentResponse.ViewReels[i].Count - 1; j++)
                     {
                         if (currentResponse.WinLines.Any(x => x.IconsIndexes.Contains(ReelEngine.IconAnimationHelper.GetPosition(i, j))) ||
                             currentResponse.WinLines.Any(x => x.IconsIndexes.Contains(ReelEngine.IconAnimationHelper.GetPosition(i, j + 1))))
                         {
-                            if (currentResponse.ViewReels[i][j] == 2 && currentResponse.ViewReels[i][j + 1] == 2)
+                            if (currentResponse.ViewReels[i][j] == 2 && currentResponse.ViewReels[i][j + 1] == 2 &&
+                                !threeStackRows.Contains(j) && !threeStackRows.Contains(j + 1))
                             {
                                 if (currentResponse.SpecialSymbolGroups == null)
                                 {
