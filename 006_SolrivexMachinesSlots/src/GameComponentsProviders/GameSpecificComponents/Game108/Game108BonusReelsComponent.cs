@@ -167,7 +167,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     feature.Visible = true;
                 }));
 
-                var currentMovementAction = new InterpolateIntervalAction<Vector2D>().WithParameters(300, currentFeature.TransformModel.Position, bottom.TransformModel.Position, Vector2D.LinearInterpolation, d => currentFeature.TransformModel.Position = d);
+                AbstractAction currentMovementAction = currentFeature == null ? (AbstractAction)new EmptyIntervalAction() : new InterpolateIntervalAction<Vector2D>().WithParameters(300, currentFeature.TransformModel.Position, bottom.TransformModel.Position, Vector2D.LinearInterpolation, d => currentFeature.TransformModel.Position = d);
                 var moveToCenterAction = new InterpolateIntervalAction<Vector2D>().WithParameters(300, feature.TransformModel.Position, center.TransformModel.Position, Vector2D.LinearInterpolation, d => feature.TransformModel.Position = d);
                 fullLaneActions.Add(new ParallelAction(moveToCenterAction, currentMovementAction));
                 fullLaneActions.Add(new FuncIntervalAction(() =>
@@ -175,8 +175,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // The outgoing panel is removed and disposed only after both slides finish,
                     // and only then does the new panel take the "currentPanel" id for the next
                     // stop.
-                    holder.RemoveChild(currentFeature);
-                    currentFeature.Dispose();
+                    if (currentFeature != null)
+                    {
+                        holder.RemoveChild(currentFeature);
+                        currentFeature.Dispose();
+                    }
                     feature.Id = "currentPanel";
                 }));
                 actions.Add(new SequenceAction(fullLaneActions));

@@ -355,6 +355,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			var top = holder.FindById("featureBonusTop");
 			var center = holder.FindById("featureBonusCenter");
 			var bottom = holder.FindById("featureBonusBottom");
+			var currentPanel = holder.FindById("currentPanel");
 
 			var feature = _slotContentManagerProvider.GetSlotContentManager().Load<Node>("feature.scene");
 			feature.Initialize();
@@ -391,9 +392,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			// The old panel is looked up by id again inside the setter, so this step must run
 			// before the rename at the end; otherwise the lookup would hit the new node.
 			list.Add(new ParallelAction(
-				new InterpolateIntervalAction<Vector2D>().WithParameters(
+				currentPanel == null ? (AbstractAction)new EmptyIntervalAction(0) : new InterpolateIntervalAction<Vector2D>().WithParameters(
 					300,
-					holder.FindById("currentPanel").TransformModel.Position,
+					currentPanel.TransformModel.Position,
 					bottom.TransformModel.Position,
 					Vector2D.LinearInterpolation,
 					d => { holder.FindById("currentPanel").TransformModel.Position = d; }),
