@@ -20,6 +20,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 		protected List<int> _nextFeatureReelIndex = new List<int>();
 		protected int[][] WinTapes;
 		protected uint[][] MappedWinIndex;
+		private bool[][] _mappedWinIndexSet;
 		protected uint ReelCount;
 		protected uint LineCount;
 
@@ -50,6 +51,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			LineCount = lineCount;
 			WinTapes = new int[reelCount][];
 			MappedWinIndex = new uint[reelCount][];
+			_mappedWinIndexSet = new bool[reelCount][];
 			ReelsSubstitution = new Dictionary<List<int>, int?>();
 		}
 
@@ -93,8 +95,17 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			}
 			
 			int winTapesIndex = -1;
-			if (MappedWinIndex[reelIndex] != null)
-				winTapesIndex = Array.FindIndex(MappedWinIndex[reelIndex], (uint arg) => arg == entityEnumerationIndex);
+			if (MappedWinIndex[reelIndex] != null && _mappedWinIndexSet[reelIndex] != null)
+			{
+				for (int i = 0; i < MappedWinIndex[reelIndex].Length; i++)
+				{
+					if (_mappedWinIndexSet[reelIndex][i] && MappedWinIndex[reelIndex][i] == entityEnumerationIndex)
+					{
+						winTapesIndex = i;
+						break;
+					}
+				}
+			}
 			if (winTapesIndex != -1)
 			{
 				return WinTapes[reelIndex][winTapesIndex];
@@ -193,7 +204,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 		{
 			if (MappedWinIndex[reel] == null)
 				MappedWinIndex[reel] = new uint[LineCount];
+			if (_mappedWinIndexSet[reel] == null)
+				_mappedWinIndexSet[reel] = new bool[LineCount];
 			MappedWinIndex[reel][line] = enumerationId;
+			_mappedWinIndexSet[reel][line] = true;
 			_reelsReplacer.ReplaceReels(reel, line);
 			_reelsReplacer.ReplaceNudgeReels(reel, line);
 		}
