@@ -225,6 +225,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // neighbour's entity.
                         if (symbol.Positions.First() < 0)
                         {
+                            var bottomEntity = _reelEngine.EntityCacheHolder.GetAnimationEntities(reelIndex, (int)_reelEngine.InternalConfig.LineCount - 1 - (int)_reelEngine.InternalConfig.AdditionalUpLines, true).FirstOrDefault();
                             for (var lineIndex = (int)_reelEngine.InternalConfig.LineCount - 1 - (int)_reelEngine.InternalConfig.AdditionalUpLines;
                                 lineIndex > -_reelEngine.InternalConfig.AdditionalUpLines;
                                 lineIndex--)
@@ -234,10 +235,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             }
 
                             UpdateEntityCache(reelIndex, -(int)_reelEngine.InternalConfig.AdditionalUpLines, 
-                                    _reelEngine.EntityCacheHolder.GetAnimationEntities(reelIndex, (int)_reelEngine.InternalConfig.LineCount - 1 - (int)_reelEngine.InternalConfig.AdditionalUpLines, true).FirstOrDefault());
+                                    bottomEntity);
                         }
                         else
                         {
+                            var topEntity = _reelEngine.EntityCacheHolder.GetAnimationEntities(reelIndex, -(int)_reelEngine.InternalConfig.AdditionalUpLines, true).FirstOrDefault();
                             for (var lineIndex = -(int)_reelEngine.InternalConfig.AdditionalUpLines;
                                  lineIndex < (int)(_reelEngine.InternalConfig.LineCount - 1 - _reelEngine.InternalConfig.AdditionalUpLines);
                                  lineIndex++)
@@ -247,7 +249,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             }
 
                             UpdateEntityCache(reelIndex, (int)_reelEngine.InternalConfig.LineCount - 1 - (int)_reelEngine.InternalConfig.AdditionalUpLines,
-                                    _reelEngine.EntityCacheHolder.GetAnimationEntities(reelIndex, -(int)_reelEngine.InternalConfig.AdditionalUpLines, true).FirstOrDefault());
+                                    topEntity);
                         }
                     }, true));
 
