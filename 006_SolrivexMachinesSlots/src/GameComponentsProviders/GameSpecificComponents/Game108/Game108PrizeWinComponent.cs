@@ -59,9 +59,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     var reel = _reelEngine.GetReelByPosition(position);
                     var prizeLineGroup = response.SpecialSymbolGroups.FirstOrDefault(g => g.Type == "ReelPrize" && g.Positions.FirstOrDefault() == reel);
-                    // Any position whose group has a SymbolId below 3 drops all the queued popup
-                    // actions, and this method plays nothing.
-                    if (prizeLineGroup.SymbolId >= 3)
+                    // A position with no group, or whose group has a SymbolId below 3, is skipped;
+                    // the other positions still queue their popup actions.
+                    if (prizeLineGroup != null && prizeLineGroup.SymbolId >= 3)
                     {
                         var textNode = _root.FindById<BitmapTextNode>("totalBet_win_txt");
                         var animNode = _root.FindById("totalBet_win");
@@ -81,8 +81,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             InterpolateFunction = (value1, value2, amount) =>
                             {
                                 // The first value is ignored because the start is always 0. The
-                                // result is rounded to a whole number, so 0.5 × 250 shows 125.
-                                return Math.Round(value2 * amount);
+                                // result is rounded to two decimals, so 0.5 × 250 shows 125.
+                                return Math.Round(value2 * amount, 2);
                             }
                         };
                         interpolateIntervalAction.ValueChange += v => textNode.Text = NumberFormatter.Format(v, 2);
@@ -93,9 +93,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     }
                     else
                     {
-                        // A null prizeLineGroup would fail on this access. Any group below 3
-                        // cancels the whole popup, not just this position.
-                        return new EmptyIntervalAction(0);
+                        // A missing group or a group below 3 skips only this position.
+                        continue;
                     }
                 }
 
