@@ -399,7 +399,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         private void ReplaceBottomLine(int[][] featureReels, int reel, uint[][] winIndexes, int i)
         {
-	        long index0 = ((winIndexes[reel][ReelEngine.ReelConfig.LineCount - 1] - i) % featureReels[reel].Length);
+	        long index0 = ((winIndexes[reel][ReelEngine.ReelConfig.LineCount - 1] - (uint)i) % featureReels[reel].Length);
 		    if (featureReels[reel][index0] != 2 && featureReels[reel][index0] != 1) return;
 		    featureReels[reel][index0] = 6;
 		    ReplaceBottomLine(featureReels, reel, winIndexes, i + 1);
