@@ -123,7 +123,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // 1, and never when a nudgesReel group is present. With a chance of 50, Next(100) < 50
             // passes for 50 of the 100 values.
             _fakeAnimationEnabled = !_animationEnabled && random.Next(100) < _fakeAnimationChance
-                                    && !response.ViewReels.Any(r => r.Any(l => l == 1))
+                                    && response.ViewReels != null && !response.ViewReels.Any(r => r.Any(l => l == 1))
                                     && (response.SpecialSymbolGroups == null || !response.SpecialSymbolGroups.Any(g => g.Type == "nudgesReel"));
         }
 
