@@ -175,7 +175,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     {
                         foreach (int? position in @group.Positions)
                         {
-                            if ((position % 6) == i)
+                            if ((position % _reelEngine.ReelConfig.ReelCount) == i)
                             {
                                 var icons = new List<AbstractAction>();
                                 // Positions are numbered row by row. With 5 reels, position 12
@@ -186,7 +186,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 var container = _container.GetService<IGameResourcesProvider>();
                                 // The reel symbol that has stopped at this row is the one that
                                 // becomes the group's SymbolId.
-                                var entity = _reelEngine.GetStopedEntities(i, index).FirstOrDefault();
+                                var entity = _reelEngine.GetStopedEntities(reel, index).FirstOrDefault();
                                 var kind = entity.Get<int>(_reelEngine.EntityEngine.GetComponentIndex("DrawableIndex"));
                                 Node fsSound = container.FindSound("transform");
                                 if (kind != 15)
