@@ -222,6 +222,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     ?.Where(x => x.Type == "NextFrozenWild")
                     .ToList();
                 _reelEngine.RemoveEntitiesByFilter(_marker);
+                if (groups == null || !groups.Any()) _fsPopup = false;
             }
 
             if (groups != null && groups.Any())
@@ -250,10 +251,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 
                                 foreach (var position in pos)
                                 {
-                                    // The reel filter is taken modulo 6 while indexX below is
-                                    // taken modulo ReelCount, so this loop emits a position only
-                                    // on the pass whose i equals position % 6.
-                                    if (position%6 != i) continue;
+                                    // The reel filter and indexX below are both taken modulo
+                                    // ReelCount, so this loop emits a position only on the pass
+                                    // for its own reel.
+                                    if (position % _reelEngine.ReelConfig.ReelCount != i) continue;
                                     
                                     // Positions are row-major: with 5 reels, position 12 gives
                                     // column 2 and row 2.
@@ -322,27 +323,26 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             }
                         }
                     }
+                }
 
-                    // Every branch here returns, so only the first group in the list is turned
-                    // into actions and later groups are not visited.
-                    if (isFsRecovery) {
-                        res.Add(new EmptyIntervalAction(0));
-                        // Recovery plays every queued wild at once, so the doubled transition
-                        // durations overlap rather than add up.
-                        return new ParallelAction(res);
-                    } else if(!_fsPopup) {
-                        // Regular spins play the wilds one after another and then hold for a
-                        // further 500 ms.
-                        res.Add(new EmptyIntervalAction(500));
-                        return new SequenceAction(res);
-                    } else {
-                        // The flag is reset only here, after a group-switch selection has been
-                        // turned into actions; if that selection was empty, the flag stays set
-                        // into the next call.
-                        _fsPopup = false;
-                        res.Add(new EmptyIntervalAction(0));
-                        return new SequenceAction(res);
-                    }
+                // Every branch here returns, after all groups in the list have been turned
+                // into actions.
+                if (isFsRecovery) {
+                    res.Add(new EmptyIntervalAction(0));
+                    // Recovery plays every queued wild at once, so the doubled transition
+                    // durations overlap rather than add up.
+                    return new ParallelAction(res);
+                } else if(!_fsPopup) {
+                    // Regular spins play the wilds one after another and then hold for a
+                    // further 500 ms.
+                    res.Add(new EmptyIntervalAction(500));
+                    return new SequenceAction(res);
+                } else {
+                    // The flag is reset here, after a group-switch selection has been
+                    // turned into actions; an empty selection resets it earlier.
+                    _fsPopup = false;
+                    res.Add(new EmptyIntervalAction(0));
+                    return new SequenceAction(res);
                 }
             }
 
