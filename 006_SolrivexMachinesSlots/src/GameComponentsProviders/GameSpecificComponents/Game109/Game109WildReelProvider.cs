@@ -356,7 +356,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 {
                                     fsSound.StateMachine.SendEvent(new ParamEvent<string>("stop"));
 
-                                    var node = WildReels.Where(p => p.ReelIndex == pos).ToList();
+                                    var node = WildReels.Where(p => p.ReelIndex == pos.GetValueOrDefault()).ToList();
                                     // First() throws if no static wild has this ReelIndex.
                                     node.First().Icon.StateMachine.SendEvent(new ParamEvent<string>("full"));
 
