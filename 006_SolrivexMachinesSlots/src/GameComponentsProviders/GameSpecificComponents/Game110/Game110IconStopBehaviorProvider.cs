@@ -94,7 +94,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Qualifies when the remaining reels alone can reach the minimum, or when icons
             // already seen on earlier reels plus the remaining reels reach it. Example: minimum 3
             // with 1 earlier hit needs at least 2 remaining reels.
-            return (anticipationReelsAmount >= _anticipationConfig.MinIconsForWin) || (_anticipationConfig.MinIconsForWin - freeIconsAmount <= anticipationReelsAmount);
+            return (anticipationReelsAmount >= minIconsForWin) || (minIconsForWin - freeIconsAmount <= anticipationReelsAmount);
         }
 
         protected override void CreateValues()
