@@ -43,12 +43,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _slotSession = container.GetService<SlotSession>();
 
             // This handler is attached after OnClosePopup, so sharing runs after the state machine
-            // has been resumed or the follow-up popup shown. It also runs on both closes of a
-            // respin sequence.
+            // has been resumed; the close that only shows the follow-up popup skips it.
             View.Closed += () =>
             {
                 var isEnabled = _clientProperties.Get("sharing.freeSpins.enabled", false);
-                if (isEnabled)
+                if (isEnabled && !_isSecondShow)
                 {
                     _sharer.ShareFreeSpins(_slotSession.GameId);
                 }
@@ -62,7 +61,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var currentResponse = StateMachineListener.StateMachine.CurrentResponse;
             // A "freeRespin" response that still has a "free" group is shown twice: the first
             // close opens the follow-up popup, and the second close resumes play.
-            if (currentResponse.FreeSpinsInfo.Name == "freeRespin" && currentResponse.FreeSpinsInfo.FreeSpinGroups.Any(x => x.Name == "free") && !_isSecondShow)
+            if (currentResponse.FreeSpinsInfo?.Name == "freeRespin" && currentResponse.FreeSpinsInfo.FreeSpinGroups.Any(x => x.Name == "free") && !_isSecondShow)
             {
                 ShowPopupAfterRespin(StateMachineListener.StateMachine.CurrentResponse, StateMachineListener.StateMachine.PreviousResponse);
                 // The flag is set after the call because ShowPopupAfterRespin returns at its first
@@ -102,6 +101,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 View.PostEvent(new ParamEvent<string>(state));
             }
             View.Display();
+            View.SetTotalWin(totalWin);
+            View.SetSpinsWin(freeSpinsCount);
             // An empty state string lets SetWinNode choose "win" or "lose" from the win amount.
             View.SetWinNode(totalWin > 0, "");
             // The rebuy buttons are reset to default first; they switch to rebuy only if every
@@ -125,8 +126,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
             }
 
-            View.SetTotalWin(totalWin);
-            View.SetSpinsWin(freeSpinsCount);
             // Win lines and positions are cleared on the response after the popup has been filled
             // from it.
             currentResponse.ClearWinLines();
@@ -154,14 +153,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             }
             
             View.RestartStateMachine();
-            if (_useFreespinMode)
+            if (_useFreespinMode && currentResponse.FreeSpinsInfo != null)
             {
-                // This line reads FreeSpinsInfo without a null check, so useFreespinMode expects
-                // FreeSpinsInfo to be present.
                 string state = (currentResponse.FreeSpinsInfo.Name);
                 View.PostEvent(new ParamEvent<string>(state));
             }
             View.Display();
+            View.SetTotalWin(totalWin);
+            View.SetSpinsWin(freeSpinsCount);
 
     
             ReelEngine.GameStateMachine.GameStateMachine <ReelEngine.NetAPI.ISpinResponse> gsm = Container.GetService<IGameStateMachineProvider>().GameStateMachine;
@@ -171,12 +170,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var winGroups = gsm.CurrentResponse.SpecialSymbolGroups.Where(g => g.Type == "ReelPrizeWinSum").ToList();
          
             string stateFS = "";
-            if (gsm.CurrentResponse.FreeSpinsInfo.Event == "groupSwitched" || gsm.CurrentResponse.FreeSpinsInfo.Name == "freeRespin")
+            if (gsm.CurrentResponse.FreeSpinsInfo?.Event == "groupSwitched" || gsm.CurrentResponse.FreeSpinsInfo?.Name == "freeRespin")
             {
                 if (groups!= null && groups.Count != 0)
                 {
                     // Only the first group of each type is read.
-                    View.SetTextById("topWin", winGroups.FirstOrDefault().TotalJackPotWin ?? 0);
+                    View.SetTextById("topWin", winGroups.FirstOrDefault()?.TotalJackPotWin ?? 0);
                     if (groups.FirstOrDefault().SubType == "coins")
                     {
                         // A "coins" subtype defaults to the "coins" state. SymbolId 0 maps to
@@ -207,7 +206,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
                 else
                 {
-                    View.SetTextById("topWin", winGroups.FirstOrDefault().TotalJackPotWin ?? 0);
+                    View.SetTextById("topWin", winGroups.FirstOrDefault()?.TotalJackPotWin ?? 0);
                     stateFS = "regular";
                 }                  
                 var groupsReels = gsm.CurrentResponse.SpecialSymbolGroups.Where(g => g.Type == "ReelPrize");
@@ -252,8 +251,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
           
 
-            View.SetTotalWin(totalWin);
-            View.SetSpinsWin(freeSpinsCount);
             currentResponse.ClearWinLines();
             currentResponse.ClearWinPositions();
 
