@@ -136,8 +136,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         private void OnUpdateFSProgress()
         {
-            // Unlike the other handlers, this one has no null check on SpecialSymbolGroups.
+            // Like the other handlers, this one skips the update when SpecialSymbolGroups is null.
             var specGroups = _gameStateMachine.CurrentResponse.SpecialSymbolGroups;
+            if (specGroups == null) return;
             var progressGroup = specGroups.FirstOrDefault(arg => arg.Type == "Progress");
             if (progressGroup == null || progressGroup?.CollectCount == 0)
             {
