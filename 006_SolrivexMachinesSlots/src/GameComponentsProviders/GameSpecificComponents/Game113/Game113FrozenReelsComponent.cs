@@ -202,6 +202,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 int position = response.ViewReels[0][1];
 
                 Entity giftEntity = ReelEngine.EntityEngine.GetEntities(ReelEngine.EntityEngine.GetFilterByName("FrozenSymbol")).Array.FirstOrDefault();
+                if (giftEntity == null)
+                    return new EmptyIntervalAction();
                 Node icon = giftEntity.Get<Node>(ReelEngine.EntityEngine.GetComponentIndex("IconNode"));
                 var state = "hide";
 
