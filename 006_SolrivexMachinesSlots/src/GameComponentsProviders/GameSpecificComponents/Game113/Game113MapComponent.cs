@@ -274,10 +274,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Same snapping as when the map button opens the map: step 58 gives 0.5, so the map
             // opens on the tenth that holds the step.
             _mapProgressBar.Numeric.Value = (float)Math.Floor(step / 100f * 10) / 10;
+            _isShown = true;
             _map.StateMachine.SendEvent(new ParamEvent<string>("on"));
         }
         public void CloseMap()
         {
+            _isShown = _map.IsTouchable = false;
             _map.StateMachine.SendEvent(new ParamEvent<string>("off"));
         }
         /// <summary>
