@@ -172,7 +172,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         if (specialSymbolGroup.SubType == null || specialSymbolGroup.SubType == "1x1" || specialSymbolGroup.SubType == "2x1" || specialSymbolGroup.SubType == "3x1")
                         {
                             // dynamic icons
-                            ret.Add(ShowPayingSymbols(startReel ?? 0, startLine ?? 0, shapeSize, specialSymbolGroup));
+                            ret.Add(new LazyAction(() => ShowPayingSymbols(startReel ?? 0, startLine ?? 0, shapeSize, specialSymbolGroup)));
 
                             ret.Add(new FuncIntervalAction(() =>
                             {
@@ -287,6 +287,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 Log.Warn("ShowWheelAction StepToExecute is null. TotalJackpotWin: " + specialSymbolGroup?.TotalJackPotWin);
                 Log.Warn("SubType: " + specialSymbolGroup?.SubType);
                 Log.Warn("Is Jackpot?  " + specialSymbolGroup?.SymbolId);
+                return new SequenceAction(ret);
             }
             var shape = createdShape.ShapeNode.FindById("wheel_scene" + shapeSize);
 
