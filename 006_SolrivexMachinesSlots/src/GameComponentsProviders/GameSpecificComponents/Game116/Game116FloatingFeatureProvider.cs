@@ -973,7 +973,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         new FuncIntervalAction(() =>
                         {
                             // Expanded symbols go back to their base index, except index 50. The
-                            // check here uses > 30, while HideAllScenes uses > 31.
+                            // check here uses > 30, the same as HideAllScenes.
                             if (drawindex > 30 && drawindex != 50) {
                                 entity.RemoveComponent("DrawableIndex");
                                 entity.AddComponent("DrawableIndex", drawindex - 30);
@@ -1012,7 +1012,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 int posY = (int)(i / _reelEngine.ReelConfig.ReelCount);
                 var entity = _reelEngine.GetReelStopedEntities(posX, posY).FirstOrDefault();
                 var drawindex = entity.Get<int>(_reelEngine.EntityEngine.GetComponentIndex("DrawableIndex"));
-                if (drawindex > 31 && drawindex != 50) {
+                if (drawindex > 30 && drawindex != 50) {
                     entity.RemoveComponent("DrawableIndex");
                     entity.AddComponent("DrawableIndex", drawindex - 30);
                 }
