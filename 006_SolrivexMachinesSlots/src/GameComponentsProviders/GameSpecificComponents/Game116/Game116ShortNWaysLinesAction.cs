@@ -60,8 +60,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             }
 
 
-            // Positions are appended to the shared list here, so the looping action appends them a
-            // second time when it builds.
+            // Positions are appended to the shared list here; the looping action then skips the
+            // ones already in it.
             WinLines.AddRange(WinPositions.Select(p => new Line { IconsIndexes = p.Positions }));
                 if (!WinLines.Any())
                 {
