@@ -153,7 +153,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			freeSpinsSymbolPositions = new List<int>();
 			defaultActionList = new List<AbstractAction>();
 
-			symbolCountSpecGroups = _gameStateMachine.CurrentResponse?.SpecialSymbolGroups?.Where(x => x.Type == "SymbolPrice")?.ToList();
+			symbolCountSpecGroups = _gameStateMachine.CurrentResponse?.SpecialSymbolGroups?.Where(x => x.Type == "SymbolPrice")?.ToList() ?? new List<SpecialSymbolGroup>();
 			foreach (var group in symbolCountSpecGroups)
 			{
 				foreach (var current in group.Positions)
@@ -282,7 +282,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 			nextFreeSpinsSymbolPositions = new List<int>();
 
-			nextSymbolCountSpecGroups = _gameStateMachine.CurrentResponse?.SpecialSymbolGroups?.Where(x => x.Type == "Next_SymbolPrice")?.ToList();
+			nextSymbolCountSpecGroups = _gameStateMachine.CurrentResponse?.SpecialSymbolGroups?.Where(x => x.Type == "Next_SymbolPrice")?.ToList() ?? new List<SpecialSymbolGroup>();
 			foreach (var group in nextSymbolCountSpecGroups)
 			{
 				foreach (var current in group.Positions)
