@@ -37,13 +37,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     button.Clicked += OnBackToGameClicked;
                 }
 
-                var fsStartState = _view.StateMachine.FindStateById("freespins");
+                var fsStartState = _view.StateMachine?.FindStateById("freespins");
                 if(fsStartState != null)
                 {
                     fsStartState.EnterAction.Done += OnFsStateEnterActionDone;
                 }
 
-                var fsAddStartState = _view.StateMachine.FindStateById("freespins_add");
+                var fsAddStartState = _view.StateMachine?.FindStateById("freespins_add");
                 if (fsAddStartState != null)
                 {
                     fsAddStartState.EnterAction.Done += Close;
@@ -137,7 +137,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         public override void Close()
 		{
             base.Close();
-            _view.StateMachine.SendEvent (new ParamEvent<string> ("default"));
+            _view.StateMachine?.SendEvent (new ParamEvent<string> ("default"));
 		}
 
 		public void SetFreeSpinsCounter(int counter)
@@ -162,7 +162,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 modeProvider.AllViews.ForEach(x =>
                 { 
                     string stateName = string.Format(pattertn, x);
-                    var fsStartState = view.StateMachine.FindStateById(stateName);
+                    var fsStartState = view.StateMachine?.FindStateById(stateName);
                     if (fsStartState != null)
                     {
                         fsStartState.EnterAction.Done += Close;
