@@ -51,7 +51,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 // A type with no mapped id uses an empty bonus id, which relies on the fallback
                 // config template.
-                var bonusId = _gameTypeToBonusId.ContainsKey(BonusResponse.type) ? _gameTypeToBonusId[BonusResponse.type] : string.Empty;
+                var bonusId = BonusResponse.type != null && _gameTypeToBonusId.ContainsKey(BonusResponse.type) ? _gameTypeToBonusId[BonusResponse.type] : string.Empty;
 
                 var configManager = CreateConfigManager();
                 var configuration = GetConfiguration(configManager, GetConfigTemplateWithFallback(configManager, bonusId));
@@ -111,7 +111,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // In running free spins the bonus total replaces the spin total, while on the first
             // free spin or outside free spins a "spec" bonus adds to it. For example, a spin total
             // of 20 and a bonus total of 30 give 50.
-            if (StateMachine.CurrentResponse.IsFreeSpins && StateMachine.CurrentResponse.FreeSpinsInfo.Event !="started")
+            if (StateMachine.CurrentResponse.IsFreeSpins && StateMachine.CurrentResponse.FreeSpinsInfo.Event !="started" && BonusGame.BonusResponse.result != null)
             {
                 StateMachine.CurrentResponse.TotalWin = BonusGame.BonusResponse.result.totalWin;
             }
