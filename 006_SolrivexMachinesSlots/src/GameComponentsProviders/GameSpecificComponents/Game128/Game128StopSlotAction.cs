@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using Solrivex.Machines.Slots.ReelsEngine.Actions;
 using Pulse;
 using Pulse.Fsm;
@@ -20,6 +21,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     {
         private readonly GameStateMachine<ISpinResponse> _gameStateMachine;
         private readonly AnticipationAnimationProvider _anticipationAnimationProvider;
+        private static readonly ConditionalWeakTable<GameStateMachine<ISpinResponse>, LongStoppingIconEnumerator> HookedEnumerators =
+            new ConditionalWeakTable<GameStateMachine<ISpinResponse>, LongStoppingIconEnumerator>();
         private readonly ServiceContainer _container;
         private readonly bool _useSounds;
         private readonly bool _stopReelsSoundImmediately;
@@ -47,10 +50,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			// otherwise none of the slow-stop logic runs.
 			var engine2 = (ReelEngine.GameComponents.ReelsEngine)container.GetService<ISlotGameEngineProvider>().GameEngine;
             var iconEnumerator = engine2.IconsEnumerator as LongStoppingIconEnumerator;
-            if (iconEnumerator != null)
+            LongStoppingIconEnumerator hooked;
+            if (iconEnumerator != null && !(HookedEnumerators.TryGetValue(_gameStateMachine, out hooked) && hooked == iconEnumerator))
             {
-                // Attached in the constructor and never removed, so each instance built adds
-                // another pair of handlers to the state machine.
+                HookedEnumerators.Remove(_gameStateMachine);
+                HookedEnumerators.Add(_gameStateMachine, iconEnumerator);
+                // The handlers are added once per state machine and enumerator, so later actions
+                // reuse them.
                 _gameStateMachine.Stopping.Entered += () =>
                 {
                     // && binds tighter than ||, so a "started" free-spins event skips the sound

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
@@ -27,6 +28,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private ServiceContainer _container;
         private IAnticipationConfig _anticipationConfig;
         private readonly AnticipationAnimationProvider _anticipationAnimationProvider;
+        private static readonly ConditionalWeakTable<GameStateMachine<ISpinResponse>, LongStoppingIconEnumerator> HookedEnumerators =
+            new ConditionalWeakTable<GameStateMachine<ISpinResponse>, LongStoppingIconEnumerator>();
 
         public Game135StopSlotAction(
             ServiceContainer container,
@@ -47,10 +50,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var engine2 = (ReelEngine.GameComponents.ReelsEngine)container.GetService<ISlotGameEngineProvider>().GameEngine;
 
             // Only a LongStoppingIconEnumerator is told when stopping starts (Stopping) and when
-            // it is cleared (Accelerate).
+            // it is cleared (Accelerate), once per state machine and enumerator.
             var iconEnumerator = engine2.IconsEnumerator as LongStoppingIconEnumerator;
-            if (iconEnumerator != null)
+            LongStoppingIconEnumerator hooked;
+            if (iconEnumerator != null && !(HookedEnumerators.TryGetValue(_gameStateMachine, out hooked) && hooked == iconEnumerator))
             {
+                HookedEnumerators.Remove(_gameStateMachine);
+                HookedEnumerators.Add(_gameStateMachine, iconEnumerator);
                 _gameStateMachine.Stopping.Entered += () => { iconEnumerator.IsStopping = true; };
                 _gameStateMachine.Accelerate.Entered += () => iconEnumerator.IsStopping = false;
             }
