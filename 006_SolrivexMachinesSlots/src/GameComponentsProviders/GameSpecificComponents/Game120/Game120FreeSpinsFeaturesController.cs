@@ -791,17 +791,18 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			var newPersNumber = (modulesInfo.Modules[currentPage].Level > 4 ? 4 : modulesInfo.Modules[currentPage].Level);
 			var currentChar = _root.FindById<Node>("holder_pers"+ currentPage);
 			var durationLevelUpChar =0;
-			// This reads FreeSpinsInfo without a null guard, so a regular spin with upgrade groups
-			// relies on FreeSpinsInfo and its group being set.
-			if (_gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Name == "Free1")
+			// A regular spin with upgrade groups may have no FreeSpinsInfo; then no character
+			// animation plays and the pause stays 0.
+			if (_gameStateMachine.CurrentResponse.FreeSpinsInfo?.CurrentFreeSpinsGroup?.Name == "Free1")
 				durationLevelUpChar = 1200;
 
-			if (_gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Name == "Free2")
+			if (_gameStateMachine.CurrentResponse.FreeSpinsInfo?.CurrentFreeSpinsGroup?.Name == "Free2")
 				durationLevelUpChar = 1200;
 			var actionsChar = new List<AbstractAction>();
 			actions.Add(new SequenceAction(
 				new FuncIntervalAction(() =>
 				{
+					if (_gameStateMachine.CurrentResponse.FreeSpinsInfo?.CurrentFreeSpinsGroup == null) return;
 					if (modulesInfo.ActResult.Any(v => v.Name == "NewLevel") && modulesInfo.NextModules != null)
 					{
 						if (_gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Name == "Free1")
