@@ -527,7 +527,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 								if (entityForTransform != null)
 								{
 									_reelEngine.StartAnimation(entityForTransform, state);
-									entity.AddComponent("Visible", true);
+									entityForTransform.AddComponent("Visible", true);
 								}
 							}, true));
 							itemActions.Add(new EmptyIntervalAction(_reelEngine.IconAnimationHelper.GetEntityAnimDuration(entityForTransform, state)));
@@ -537,14 +537,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 								{
 									Log.Info("Stop animation 3 " + state + " " + pos);
 									_reelEngine.StopAnimation(entityForTransform, state);
-									entity.RemoveComponent("DrawableIndex");
-									entity.AddComponent("DrawableIndex", (int)DefaultSymbol.Frozen_OrbWild);
-									var newIcon = _iconResourceProvider.GetIconNodes($"icon_{entity.Get<int>(_reelEngine.EntityEngine.GetComponentIndex("DrawableIndex"))}")
+									entityForTransform.RemoveComponent("DrawableIndex");
+									entityForTransform.AddComponent("DrawableIndex", (int)DefaultSymbol.Frozen_OrbWild);
+									var newIcon = _iconResourceProvider.GetIconNodes($"icon_{entityForTransform.Get<int>(_reelEngine.EntityEngine.GetComponentIndex("DrawableIndex"))}")
 											.FirstOrDefault();
 
-									var icon = entity.Get<Node>(_reelEngine.EntityEngine.GetComponentIndex("IconNode"));
+									var icon = entityForTransform.Get<Node>(_reelEngine.EntityEngine.GetComponentIndex("IconNode"));
 									this._iconResourceProvider.ReturnIcon(new List<Node>() { icon });
-									entity.Set(_reelEngine.EntityEngine.GetComponentIndex("IconNode"), newIcon);
+									entityForTransform.Set(_reelEngine.EntityEngine.GetComponentIndex("IconNode"), newIcon);
 								}
 							}, true));
 							freezingActions.Add(new SequenceAction(itemActions));
