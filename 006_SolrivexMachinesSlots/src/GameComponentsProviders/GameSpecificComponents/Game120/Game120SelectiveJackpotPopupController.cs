@@ -171,13 +171,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 null,
                 _config.RegularSpinConfig);
 
+            var popupActionBase = BuildPopupActionBase(response);
+
             // Regular win positions are cleared so only the jackpot highlight remains.
             _gameStateMachine.CurrentResponse.WinPositions?.Clear();
 
             // Fade is turned on before the popup and turned off after it finishes.
             return new SequenceAction(
                 new FuncIntervalAction(() => _fadeReelsProvider.EnableFade(true), true),
-                BuildPopupActionBase(response),
+                popupActionBase,
                 new FuncIntervalAction(() => _fadeReelsProvider.EnableFade(false), true));
         }
 

@@ -149,13 +149,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // with no lines, using the symbol shown before the jackpot; a null position
                 // becomes 0.
                 _winLineActionProvider.Update(_regularSpinSoundModel, new List<Line>(), viewReels, new List<ReelWinPostion>{new ReelWinPostion { Positions = specGroup.Positions.Select(p => p.GetValueOrDefault()).ToList(), SymbolId = specGroup.PreviousSymbolId.GetValueOrDefault() }} , null, _config.RegularSpinConfig);
+                var popupActionBase = BuildPopupActionBase(response);
                 // Clearing the current response's win positions leaves only the jackpot positions
                 // to be highlighted by the provider.
                 _gameStateMachine.CurrentResponse.WinPositions?.Clear();
                 
                 // The fade is switched on before the popup and off after it, so the reels stay
                 // dimmed for exactly the popup's duration.
-                return new SequenceAction(new FuncIntervalAction(() => _fadeReelsProvider.EnableFade(true)), BuildPopupActionBase(response), new FuncIntervalAction(() => _fadeReelsProvider.EnableFade(false)));
+                return new SequenceAction(new FuncIntervalAction(() => _fadeReelsProvider.EnableFade(true)), popupActionBase, new FuncIntervalAction(() => _fadeReelsProvider.EnableFade(false)));
                 
             }
             return new EmptyIntervalAction();

@@ -197,6 +197,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
                 else
                 {
+                    var popupActionBase = BuildPopupActionBase(response);
                     // Win positions are cleared before the popup, so line wins are not shown on
                     // top of it.
                     _gameStateMachine.CurrentResponse.WinPositions?.Clear();
@@ -204,7 +205,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // The reels are faded only while the popup runs and are unfaded after it ends.
                     return new SequenceAction(
                         new FuncIntervalAction(() => _fadeReelsProvider.EnableFade(true), true),
-                        BuildPopupActionBase(response),
+                        popupActionBase,
                         new FuncIntervalAction(() => _fadeReelsProvider.EnableFade(false), true)
                     );
                 }
