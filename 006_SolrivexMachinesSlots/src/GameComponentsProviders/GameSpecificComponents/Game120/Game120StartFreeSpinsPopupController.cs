@@ -41,9 +41,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // even when shown twice in a row.
             View.PostEvent(new ParamEvent<string>("default"));
             // "started" and "groupSwitched" use the start animation, any other event the add one;
-            // the group name picks the mode, e.g. group "red" gives "freespins_red" or
-            // "freespins_add_red".
-            string text = current.FreeSpinsInfo.Event == "started" || current.FreeSpinsInfo.Event == "groupSwitched" ? "freespins_" + current.FreeSpinsInfo.CurrentFreeSpinsGroup.Name : "freespins_add_" + current.FreeSpinsInfo.CurrentFreeSpinsGroup.Name;
+            // with free spin mode on, the group name picks the mode, e.g. group "red" gives
+            // "freespins_red" or "freespins_add_red"; otherwise "freespins" or "freespins_add".
+            string text = (current.FreeSpinsInfo.Event == "started" || current.FreeSpinsInfo.Event == "groupSwitched" ? "freespins" : "freespins_add") + (_useFreespinMode ? "_" + current.FreeSpinsInfo.CurrentFreeSpinsGroup.Name : "");
             View.PostEvent(new ParamEvent<string>(text));
         }
 
