@@ -364,9 +364,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 try
                 {
-                    for (int reel = 0; reel < _reelEngine.InternalConfig.ReelCount; reel++)
+                    for (int reel = 0; reel < _reelEngine.ReelConfig.ReelCount; reel++)
                     {
-                        for (int line = 0; line < _reelEngine.InternalConfig.LineCount; line++)
+                        for (int line = 0; line < _reelEngine.ReelConfig.LineCount; line++)
                         {
                             // Reel 2 row 1 and reel 5 rows 0 and 2 keep what the response holds;
                             // this skip is repeated in the second pass below.

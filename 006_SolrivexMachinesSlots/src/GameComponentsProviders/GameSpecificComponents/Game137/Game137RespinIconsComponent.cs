@@ -300,11 +300,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 try
                 {
-                    // This loop uses InternalConfig bounds on ViewReels; an out-of-range row
-                    // throws, is logged, and the rest of the method still runs.
-                    for (int reel = 0; reel < _reelEngine.InternalConfig.ReelCount; reel++)
+                    for (int reel = 0; reel < _reelEngine.ReelConfig.ReelCount; reel++)
                     {
-                        for (int line = 0; line < _reelEngine.InternalConfig.LineCount; line++)
+                        for (int line = 0; line < _reelEngine.ReelConfig.LineCount; line++)
                         {
                             if (_gameStateMachine.PreviousResponse?.FreeSpinsInfo?.Name == "freeRespin")
                             {
