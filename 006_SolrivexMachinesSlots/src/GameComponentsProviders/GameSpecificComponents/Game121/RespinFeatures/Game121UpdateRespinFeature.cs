@@ -182,6 +182,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // The icon sound is stopped before playing so a replay restarts it instead of
             // overlapping.
             Entity targetEntity = _reelEngine.GetStopedEntities(reel, line).FirstOrDefault();
+            if (targetEntity == null)
+                return new SequenceAction(new AbstractAction[] { new EmptyIntervalAction(0) });
             int drawId = targetEntity.Get<int>(_reelEngine.EntityEngine.GetComponentIndex("DrawableIndex"));
             List<AbstractAction> actions = new List<AbstractAction>();
             Node node = targetEntity.Get<Node>(_reelEngine.EntityEngine.GetComponentIndex("IconNode"));
