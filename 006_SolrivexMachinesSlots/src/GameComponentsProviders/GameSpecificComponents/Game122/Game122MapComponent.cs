@@ -157,9 +157,20 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 if (_isShown)
                 {
-                    var stepValue = 6.25f;
-                    var tempFSCount = CurrentStep == 0 ? 0 : 100f / CurrentStep;
-                    var currentStepIndex = (int) Math.Floor(tempFSCount / stepValue);
+                    var sum = 0;
+                    var currentStepIndex = 0;
+
+                    // Finds the page holding CurrentStep by running the page sums, as the map
+                    // button does.
+                    for (var j = 0; j < _mapPages.Count; j++)
+                    {
+                        sum += _mapPages[j];
+                        currentStepIndex = j;
+                        if (CurrentStep < sum)
+                        {
+                            break;
+                        }
+                    }
                     _mapProgressBar.Numeric.Value = currentStepIndex * 0.0625f;
 
                     if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups != null &&
