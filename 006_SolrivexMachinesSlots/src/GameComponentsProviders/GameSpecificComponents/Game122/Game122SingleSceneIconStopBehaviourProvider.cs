@@ -107,7 +107,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     var state = "anticipation";
                     
                     //anicipation on wild start
-                    _reelsEngine.StartAnimation(entity, state);
+                    if (entity != null)
+                        _reelsEngine.StartAnimation(entity, state);
                     
                     System.Action finAct = null;
                     System.Action antiFinShNormAct = () =>
@@ -140,6 +141,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         activator.Action.Done += finAct;
                         _activators.Add(activator);
                         
+                        // With no stopped entity of the response's symbol there is no
+                        // anticipation to wait for, so the wild spin starts at once.
+                        if (entity == null)
+                        {
+                            activator.Start();
+                            return;
+                        }
+
                         System.Action antiAction = null;
                         // The wild spin starts only once the anticipation state's enter action is
                         // done, and the handler removes itself so it fires once.
