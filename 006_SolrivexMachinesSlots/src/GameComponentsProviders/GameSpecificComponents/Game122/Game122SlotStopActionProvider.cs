@@ -94,8 +94,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _iconEnumerator = _reelsEngine.IconsEnumerator as LongStoppingIconEnumerator;
             if (_iconEnumerator != null)
             {
-                // These handlers are never unsubscribed, so each action built keeps receiving
-                // Stopping and Accelerate events for as long as the state machine lives.
+                // These handlers stay subscribed until the next Accelerate state is entered,
+                // where AccelerateEntered clears the marks and removes both of them.
                 _gameStateMachine.Stopping.Entered += StoppingEntered;
                 _gameStateMachine.Accelerate.Entered += AccelerateEntered;
             }
@@ -123,6 +123,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // the previous result.
             if(_iconEnumerator.ReplaceOnReels != null) _iconEnumerator.ReplaceOnReels = null;
             _iconEnumerator.IsStopping = false;
+            _gameStateMachine.Stopping.Entered -= StoppingEntered;
+            _gameStateMachine.Accelerate.Entered -= AccelerateEntered;
         }
 
         /// <summary>

@@ -79,6 +79,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _iconEnumerator.ResetReplaceIdToDefault();
 
             _iconEnumerator.IsStopping = false;
+            _gameStateMachine.Stopping.Entered -= StoppingEntered;
+            _gameStateMachine.Accelerate.Entered -= AccelerateEntered;
         }
 
         /// <summary>
