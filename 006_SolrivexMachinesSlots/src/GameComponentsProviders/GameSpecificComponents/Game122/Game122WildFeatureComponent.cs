@@ -725,9 +725,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     }
                     else
                     {
-                        // With no stored full total, the product of the multipliers itself is
-                        // added to the free-spin total.
-                        _gameStateMachine.CurrentResponse.FreeSpinsInfo.TotalWin += betWin;
+                        // With no stored full total, the increase of the spin total is added to
+                        // the free-spin total.
+                        _gameStateMachine.CurrentResponse.FreeSpinsInfo.TotalWin += _gameStateMachine.CurrentResponse.TotalWin - oldResponse;
                     }
                 }
                 var sum = _gameStateMachine.CurrentResponse.IsFreeSpins ? _gameStateMachine.CurrentResponse.FreeSpinsInfo.TotalWin.GetValueOrDefault() : _gameStateMachine.CurrentResponse.TotalWin;
