@@ -315,7 +315,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // Last PositionsWin values above 4 are counted as coin amounts. Values from 0 to 4
                 // are used as tier indexes elsewhere (mini to grand), so those coins take their
                 // amount from the jackpotWin group at the same cell.
-                if (group.PositionsWin != null && group.PositionsWin.Last().GetValueOrDefault() > 4)
+                if (group.PositionsWin != null && group.PositionsWin.Count != 0 && group.PositionsWin.Last().GetValueOrDefault() > 4)
                 {
                     symbolsWin+=group.PositionsWin.Last().GetValueOrDefault();
                 }
@@ -1009,7 +1009,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             // once free spins are already running.
                             if ((chanceGroups?.SubType == "freeGameBase" || chanceGroups?.SubType == "freeGame") &&
                                 group.SubType == "trigger" &&
-                                _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != "started")
+                                _gameStateMachine.CurrentResponse.FreeSpinsInfo?.Event != "started")
                             {
                                 _reelEngine.StartAnimation(entity, $"show_{group.SubType}_add");
                                 _reelsSoundModel.GetSoundInstance("show_2")?.Stop("");
@@ -1038,12 +1038,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     
                 if ((chanceGroups?.SubType == "freeGameBase" || chanceGroups?.SubType == "freeGame") &&
                     group.SubType == "trigger" &&
-                    _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != "started")
+                    _gameStateMachine.CurrentResponse.FreeSpinsInfo?.Event != "started")
                     duration = _reelEngine.IconAnimationHelper.GetEntityAnimDuration(entities.FirstOrDefault(),
                             $"show_{group.SubType}_add");
                 if ((chanceGroups?.SubType == "freeGameBase" || chanceGroups?.SubType == "freeGame") &&
                     group.SubType == "trigger" &&
-                    _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event == "started")
+                    _gameStateMachine.CurrentResponse.FreeSpinsInfo?.Event == "started")
                     duration = _reelEngine.IconAnimationHelper.GetEntityAnimDuration(entities.FirstOrDefault(),
                             $"show_{group.SubType}") +
                         _reelEngine.IconAnimationHelper.GetEntityAnimDuration(entities.FirstOrDefault(), "rotate");
@@ -1108,7 +1108,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         {
                             if ((chanceGroups?.SubType == "freeGameBase" || chanceGroups?.SubType == "freeGame") &&
                             group.SubType == "trigger" &&
-                            _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != "started")
+                            _gameStateMachine.CurrentResponse.FreeSpinsInfo?.Event != "started")
                             {
                                 _reelEngine.StopAnimation(entity, $"show_{group.SubType}_add");
                                 _reelsSoundModel.GetSoundInstance("show_2")?.Stop("");
@@ -1120,7 +1120,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         
                             Node node = entity.Get<Node>(_reelEngine.EntityEngine.GetComponentIndex("IconNode"));
                             if ((chanceGroups?.SubType == "freeGameBase" || chanceGroups?.SubType == "freeGame") && group.SubType == "trigger" &&
-                            _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != "started")
+                            _gameStateMachine.CurrentResponse.FreeSpinsInfo?.Event != "started")
                                 node.StateMachine.SendEvent($"default_{group.SubType}_add");
                             else
                             {
