@@ -65,7 +65,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.MiniGame
 
                 // A type with no mapping falls back to an empty id, so the configuration and
                 // resources come from the fallback template.
-                var gameTypeId = _gameTypeToBonusId.ContainsKey(BonusResponse.type)
+                var gameTypeId = BonusResponse.type != null && _gameTypeToBonusId.ContainsKey(BonusResponse.type)
                     ? _gameTypeToBonusId[BonusResponse.type]
                     : string.Empty;
                 var configManager = CreateConfigManager();
