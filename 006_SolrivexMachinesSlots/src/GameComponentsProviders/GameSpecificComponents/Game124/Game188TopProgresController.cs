@@ -78,7 +78,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         private void OnWaitAccelerationComplete()
         {
-            if (_gameStateMachine.CurrentResponse.IsFakeResponse || _gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Name != "started") {
+            if (_gameStateMachine.CurrentResponse.IsFakeResponse || _gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != "started") {
                 return;
             }
             if(GetCurrentStep() != _currentStep)

@@ -41,9 +41,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         private AbstractAction OnStop() {
 
-            // Inside free spins the bar is updated only on the spin reported as "started". This
-            // check reads FreeSpinsInfo.Name, while OnWaitAccelerationComplete reads Event.
-            if(_gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Name != "started") {
+            // Inside free spins the bar is updated only on the spin reported as "started", as in
+            // OnWaitAccelerationComplete.
+            if(_gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != "started") {
                 return new EmptyIntervalAction(0);
             }
             return UpdateProgress(false);
