@@ -85,9 +85,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                                                                 new LazyAction(ChangeIconToBaseType)
                                                                             );
 
-            // Long icons are restored before the existing Stop action runs. The check inside reads
-            // PreviousResponse without a null guard, so it expects a previous response whenever
-            // the first branch fails.
+            // Long icons are restored before the existing Stop action runs. The check inside treats
+            // a missing previous or current response as not matching.
             _gameStateMachine.Stop.EnterAction = new SequenceAction(
                                                                     new LazyAction(() => RemoveLongIconsONFreeSpinsFinished()),
                                                                     _gameStateMachine.Stop.EnterAction ?? new EmptyIntervalAction()
@@ -143,16 +142,16 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             // && binds tighter than ||, so this is two separate alternatives. The first is a
             // respin response in progress. The second is a switch out of a respin group. The
-            // second alternative dereferences PreviousResponse and CurrentResponse with no null
-            // check.
+            // second alternative does not match when PreviousResponse or CurrentResponse is
+            // missing.
             if (_gameStateMachine.CurrentResponse != null // in Rules2 we have _gameStateMachine.Stop called with CurrentResponse == null
                             && _gameStateMachine.CurrentResponse?.ViewReels != null
                             && _gameStateMachine.CurrentResponse.IsFreeSpins
                             && _gameStateMachine.CurrentResponse?.FreeSpinsInfo?.Name == "freeRespin"
-                || _gameStateMachine.PreviousResponse.IsFreeSpins
+                || _gameStateMachine.PreviousResponse?.IsFreeSpins == true
                             && _gameStateMachine.PreviousResponse?.FreeSpinsInfo?.Name == "freeRespin"
-                            && _gameStateMachine.CurrentResponse.IsFreeSpins
-                            && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event == "groupSwitched"
+                            && _gameStateMachine.CurrentResponse?.IsFreeSpins == true
+                            && _gameStateMachine.CurrentResponse?.FreeSpinsInfo?.Event == "groupSwitched"
                 )
             {
                 for (int reel = 0; reel < _reelEngine.ReelConfig.ReelCount; reel++)
@@ -329,9 +328,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 try
                 {
-                    for (int reel = 0; reel < _reelEngine.InternalConfig.ReelCount; reel++)
+                    for (int reel = 0; reel < _reelEngine.ReelConfig.ReelCount; reel++)
                     {
-                        for (int line = 0; line < _reelEngine.InternalConfig.LineCount; line++)
+                        for (int line = 0; line < _reelEngine.ReelConfig.LineCount; line++)
                         {
                             // After a respin round, every cell of a fake response is set to the
                             // triple blank, so the client can swap the icons as it does for real
@@ -368,7 +367,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 && (_gameStateMachine.CurrentResponse?.FreeSpinsInfo?.Name == "freeRespin"
                     && _gameStateMachine.CurrentResponse?.FreeSpinsInfo?.Event != "started"
                     ||
-                    _gameStateMachine.PreviousResponse.IsFreeSpins
+                    _gameStateMachine.PreviousResponse?.IsFreeSpins == true
                     && _gameStateMachine.PreviousResponse?.FreeSpinsInfo?.Name == "freeRespin"
                     && _gameStateMachine.CurrentResponse.IsFreeSpins
                     && _gameStateMachine.CurrentResponse?.FreeSpinsInfo?.Event == "groupSwitched")
