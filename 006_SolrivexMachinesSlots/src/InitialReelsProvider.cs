@@ -60,11 +60,9 @@ namespace Solrivex.Machines.Slots
             int linePerReel = (int)linesCount + _additionalLines;
             _additionalLinesUp = (int)internalReelsConfig.AdditionalUpLines;
             _additionalLinesBottom = (int)internalReelsConfig.AdditionalBottomLines;
-            // Counts the icons of accepted windows; each candidate's tempLimits starts from it.
+            // Counts the icons of accepted windows across all reels, so a cap of 2 means two in the
+            // whole layout, not two per reel; each candidate's tempLimits starts from it.
             Dictionary<int, int> _generatedIcons = _iconLimits != null ? _iconLimits.ToDictionary(i => i.Key, i => 0) : null;
-            // Counts run across all reels, so a cap of 2 means two in the whole layout, not two
-            // per reel.
-            var tempLimits = _iconLimits != null ? _iconLimits.ToDictionary(i => i.Key, i => 0) : null;
             _init = new int[reelsCount][];
             for (int i = 0; i < reelsCount; i++)
             {
@@ -83,7 +81,7 @@ namespace Solrivex.Machines.Slots
                     rnd = rndReelColumn.Skip(rmdVal).Take(linePerReel).ToArray();
                     if (_iconLimits != null)
                     {
-                        tempLimits = _generatedIcons.ToDictionary(l => l.Key, l => l.Value);
+                        var tempLimits = _generatedIcons.ToDictionary(l => l.Key, l => l.Value);
                         for (var j = 0; j < rnd.Length; j++)
                         {
                             if (tempLimits.ContainsKey(rnd[j])) tempLimits[rnd[j]]++;

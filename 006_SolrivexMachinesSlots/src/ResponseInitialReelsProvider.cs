@@ -60,10 +60,9 @@ namespace Solrivex.Machines.Slots
 			_additionalLinesUp = (int)internalReelsConfig.AdditionalUpLines;
 			_additionalLinesBottom = (int)internalReelsConfig.AdditionalBottomLines;
 
-			// Both maps start every limited icon at 0; tempLimits counts across all reels, so
-			// limits apply to the whole screen, not per reel.
+			// iconCount starts every limited icon at 0 and counts accepted windows across all reels,
+			// so limits apply to the whole screen, not per reel; each candidate starts from it.
 			var iconCount = _iconLimits?.ToDictionary(i => i.Key, i => 0);
-			var tempLimits = _iconLimits?.ToDictionary(i => i.Key, i => 0);
 
 			_init = new int[reelsCount][];
 
@@ -90,7 +89,7 @@ namespace Solrivex.Machines.Slots
 					result = reel.Skip(pos).Take(totalLines).ToArray();
 					if ( _iconLimits != null)
 					{
-						tempLimits = iconCount.ToDictionary(l => l.Key, l => l.Value);
+						var tempLimits = iconCount.ToDictionary(l => l.Key, l => l.Value);
 						for (var i = 0; i < result.Length; i++)
 						{
 							var currentIconId = result[i];

@@ -76,10 +76,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             _additionalLinesUp = (int)internalReelsConfig.AdditionalUpLines;
             _additionalLinesBottom = (int)internalReelsConfig.AdditionalBottomLines;
 
-            // Both dictionaries start each limited symbol at zero; only tempLimits is used for the
-            // checks, and it keeps counting across reels.
+            // limits starts each limited symbol at zero and counts accepted windows across reels;
+            // each candidate's tempLimits starts from it and is used for the checks.
             var limits = _iconLimits?.ToDictionary(i => i.Key, i => 0);
-            var tempLimits = _iconLimits?.ToDictionary(i => i.Key, i => 0);
 
             _init = new int[reelsCount][];
 
@@ -121,7 +120,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 
                     if (_iconLimits != null)
                     {
-                        tempLimits = limits.ToDictionary(l => l.Key, l => l.Value);
+                        var tempLimits = limits.ToDictionary(l => l.Key, l => l.Value);
                         for (var i = 0; i < initialReel.Length; i++)
                         {
                             var currentIcon = initialReel[i];

@@ -154,10 +154,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
             this._additionalLinesUp = (int)internalReelsConfig.AdditionalUpLines;
             this._additionalLinesBottom = (int)internalReelsConfig.AdditionalBottomLines;
 
-            // Both counters start at zero for each limited symbol and are shared over all reels,
-            // so limits apply to the whole screen.
+            // expectedIconCount starts at zero for each limited symbol and counts accepted windows
+            // over all reels, so limits apply to the whole screen.
             var expectedIconCount = this._iconLimits?.ToDictionary(i => i.Key, i => 0);
-            var tempLimits = this._iconLimits?.ToDictionary(i => i.Key, i => 0);
 
             this._init = new int[reelsCount][];
             for (var reelNum = 0; reelNum < reelsCount; reelNum++)
@@ -218,7 +217,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
 
                         if (this._iconLimits != null)
                         {
-                            tempLimits = expectedIconCount.ToDictionary(l => l.Key, l => l.Value);
+                            var tempLimits = expectedIconCount.ToDictionary(l => l.Key, l => l.Value);
                             for (var icon = 0; icon < initialReel.Length; icon++)
                             {
                                 if (tempLimits.ContainsKey(initialReel[icon]))
@@ -364,7 +363,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
             _additionalLinesBottom = (int)internalReelsConfig.AdditionalBottomLines;
 
             var expectedIconCount = this._iconLimits?.ToDictionary(i => i.Key, i => 0);
-            var tempLimits = this._iconLimits?.ToDictionary(i => i.Key, i => 0);
 
             this._init = new int[reelsCount][];
             for (uint reelNum = 0; reelNum < reelsCount; reelNum++)
@@ -388,7 +386,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
 
                     if (this._iconLimits != null)
                     {
-                        tempLimits = expectedIconCount.ToDictionary(l => l.Key, l => l.Value);
+                        var tempLimits = expectedIconCount.ToDictionary(l => l.Key, l => l.Value);
                         for (var icon = 0; icon < initialReel.Length; icon++)
                         {
                             if (tempLimits.ContainsKey(initialReel[icon]))

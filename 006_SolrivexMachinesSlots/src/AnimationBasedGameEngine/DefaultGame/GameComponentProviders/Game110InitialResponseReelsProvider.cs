@@ -100,10 +100,9 @@ namespace Solrivex.Machines.Slots.AnimationBasedGameEngine.DefaultGame.GameCompo
             _additionalLinesUp = (int)internalReelsConfig.AdditionalUpLines;
             _additionalLinesBottom = (int)internalReelsConfig.AdditionalBottomLines;
 
-            // Both dictionaries start every limited icon at 0; iconIdAccumulator counts only
-            // accepted windows, and tempLimits starts from it for each candidate window.
+            // iconIdAccumulator starts every limited icon at 0 and counts only accepted windows;
+            // tempLimits starts from it for each candidate window.
             Dictionary<int, int> iconIdAccumulator = _iconLimits != null ? _iconLimits.ToDictionary(i => i.Key, i => 0) : null;
-            Dictionary<int, int> tempLimits = _iconLimits != null ? _iconLimits.ToDictionary(i => i.Key, i => 0) : null;
 
             _init = new int[reelsCount][];
 
@@ -129,7 +128,7 @@ namespace Solrivex.Machines.Slots.AnimationBasedGameEngine.DefaultGame.GameCompo
 
                     if (_iconLimits != null)
                     {
-                        tempLimits = iconIdAccumulator.ToDictionary(l => l.Key, l => l.Value);
+                        var tempLimits = iconIdAccumulator.ToDictionary(l => l.Key, l => l.Value);
                         for (int j = 0; j < initReel.Length; j++)
                         {
                             if(tempLimits.ContainsKey(initReel[j]))
