@@ -134,7 +134,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.MiniGame
 
             _cancellationTokenSource = new CancellationTokenSource();
             var miniGameService = CreateMiniGameService();
-            var miniGameId = BonusResponse.type != null && _gameTypeToBonusId.ContainsKey(BonusResponse.type) ? _gameTypeToBonusId[BonusResponse.type] : string.Empty;
+            var miniGameId = GetBonusIdForType();
             var contentManager = CreateConfigManager();
             var bonusConfig = GetConfiguration(contentManager, GetConfigTemplateWithFallback(contentManager, miniGameId));
             // Draw order 700 places the bonus above the lower-ordered slot nodes; the node hangs
@@ -163,6 +163,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.MiniGame
 
             // Started last, after every handler is attached, so no early scene event is missed.
             BonusGame.Start(BonusResponse);
+        }
+
+        /// <summary>
+        /// The bonus id mapped to the response's type, or an empty string when the type is null or
+        /// not mapped.
+        /// </summary>
+        protected string GetBonusIdForType()
+        {
+            return BonusResponse.type != null && _gameTypeToBonusId.ContainsKey(BonusResponse.type) ? _gameTypeToBonusId[BonusResponse.type] : string.Empty;
         }
 
         protected void OnBonusCreated()

@@ -65,9 +65,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.MiniGame
 
                 // A type with no mapping falls back to an empty id, so the configuration and
                 // resources come from the fallback template.
-                var gameTypeId = BonusResponse.type != null && _gameTypeToBonusId.ContainsKey(BonusResponse.type)
-                    ? _gameTypeToBonusId[BonusResponse.type]
-                    : string.Empty;
+                var gameTypeId = GetBonusIdForType();
                 var configManager = CreateConfigManager();
                 var config = GetConfiguration(configManager, GetConfigTemplateWithFallback(configManager, gameTypeId));
                 _bonusNode = new Node(_root.Game);

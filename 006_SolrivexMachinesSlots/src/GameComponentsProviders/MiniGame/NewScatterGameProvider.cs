@@ -51,7 +51,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.MiniGame
 
                 // Types with no mapping use an empty bonus id, so the config template falls back
                 // to its base name.
-                string bonusId = this.BonusResponse.type != null && this._gameTypeToBonusId.ContainsKey(this.BonusResponse.type) ? this._gameTypeToBonusId[this.BonusResponse.type] : string.Empty;
+                string bonusId = this.GetBonusIdForType();
 
 
                 IHierarchicContentManager configManager = this.CreateConfigManager();

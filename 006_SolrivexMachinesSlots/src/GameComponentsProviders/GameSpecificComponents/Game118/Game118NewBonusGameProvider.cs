@@ -51,7 +51,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 // A type with no mapped id uses an empty bonus id, which relies on the fallback
                 // config template.
-                var bonusId = BonusResponse.type != null && _gameTypeToBonusId.ContainsKey(BonusResponse.type) ? _gameTypeToBonusId[BonusResponse.type] : string.Empty;
+                var bonusId = GetBonusIdForType();
 
                 var configManager = CreateConfigManager();
                 var configuration = GetConfiguration(configManager, GetConfigTemplateWithFallback(configManager, bonusId));

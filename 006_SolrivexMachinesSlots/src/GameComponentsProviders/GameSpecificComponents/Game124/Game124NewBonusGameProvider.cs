@@ -46,7 +46,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var miniGameService = CreateMiniGameService();
             // Types with no mapping use an empty bonus id, which leaves the config template choice
             // to the fallback lookup.
-            var bonusId = BonusResponse.type != null && _gameTypeToBonusId.ContainsKey(BonusResponse.type) ? _gameTypeToBonusId[BonusResponse.type] : string.Empty;
+            var bonusId = GetBonusIdForType();
             var configManager = CreateConfigManager();
             var configuration = GetConfiguration(configManager, GetConfigTemplateWithFallback(configManager, bonusId));
             // Draw order 700 puts the bonus above the slot content under "bonusMovingNode".

@@ -50,7 +50,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 // A type with no mapping uses an empty bonus id, which falls back to the default
                 // config template.
-                var bonusId = BonusResponse.type != null && _gameTypeToBonusId.ContainsKey(BonusResponse.type) ? _gameTypeToBonusId[BonusResponse.type] : string.Empty;
+                var bonusId = GetBonusIdForType();
                 var configManager = CreateConfigManager();
                 var config = GetConfiguration(configManager, GetConfigTemplateWithFallback(configManager, bonusId));
 

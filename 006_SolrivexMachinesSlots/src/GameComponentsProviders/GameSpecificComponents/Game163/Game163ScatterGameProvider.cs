@@ -111,7 +111,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 var miniGameService = CreateMiniGameService();
                 // Types without a mapped bonus id fall back to an empty mode, which also selects
                 // the default resource manager.
-                var gameModeType = BonusResponse.type != null && _gameTypeToBonusId.ContainsKey(BonusResponse.type) ? _gameTypeToBonusId[BonusResponse.type] : string.Empty;
+                var gameModeType = GetBonusIdForType();
                 var configManager = CreateConfigManager();
                 var configuration = GetConfiguration(configManager, GetConfigTemplateWithFallback(configManager, gameModeType));
                 // Draw order 700 places the bonus layer over the slot content inside

@@ -63,9 +63,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 // An unknown bonus type gets an empty id, and the template lookup then takes its
                 // fallback.
-                var bonusConfigGuid = BonusResponse.type != null && _gameTypeToBonusId.ContainsKey(BonusResponse.type)
-                    ? _gameTypeToBonusId[BonusResponse.type]
-                    : string.Empty;
+                var bonusConfigGuid = GetBonusIdForType();
 
                 var configurationContentManager = CreateConfigManager();
 
