@@ -42,7 +42,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             // Win positions become extra lines, so each one is animated the same way as a real pay
             // line.
-            WinLines.AddRange(WinPositions.Where(p => !WinLines.Any(l => ReferenceEquals(l.IconsIndexes, p.Positions))).ToList().Select(p => new Line { IconsIndexes = p.Positions }));
+            AddWinPositionsAsLines();
 
             // With no lines there is nothing to loop, so this returns a zero-length action in
             // place of an empty repeat.

@@ -32,7 +32,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         protected override AbstractAction Build()
         {
-            WinLines.AddRange(WinPositions.Where(p => !WinLines.Any(l => ReferenceEquals(l.IconsIndexes, p.Positions))).ToList().Select(p => new Line { IconsIndexes = p.Positions }));
+            AddWinPositionsAsLines();
 
             if (!WinLines.Any())
             {

@@ -36,7 +36,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             // Each win position becomes an extra line, so ways-wins play alongside regular lines;
             // this mutates the list passed in, which the short action shares.
-            WinLines.AddRange(WinPositions.Where(p => !WinLines.Any(l => ReferenceEquals(l.IconsIndexes, p.Positions))).ToList().Select(p => new Line { IconsIndexes = p.Positions }));
+            AddWinPositionsAsLines();
 
             // With no lines and no positions there is nothing to loop, so a zero-length action is
             // returned instead of an empty repeat.

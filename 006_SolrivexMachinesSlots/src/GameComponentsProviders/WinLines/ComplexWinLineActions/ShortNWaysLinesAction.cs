@@ -58,6 +58,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLin
         }
 
         /// <summary>
+        /// Adds each win position as an extra line, unless a line already holds that very
+        /// Positions array.
+        /// </summary>
+        protected void AddWinPositionsAsLines()
+        {
+            WinLines.AddRange(WinPositions.Where(p => !WinLines.Any(l => ReferenceEquals(l.IconsIndexes, p.Positions))).ToList().Select(p => new Line { IconsIndexes = p.Positions }));
+        }
+
+        /// <summary>
         /// Sort rule: descending payout, then ascending SymbolId. Line wins are scaled by
         /// multiplier and current bet; position wins use their Win value as is.
         /// </summary>
