@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
@@ -47,8 +46,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 		List<ActionActivator> _activators = new List<ActionActivator>();
 
 		private Game105IconWithValuesProvider _stbComponent;
-		private static readonly ConditionalWeakTable<GameStateMachine<ISpinResponse>, Game105IconEnumerator> HookedEnumerators =
-			new ConditionalWeakTable<GameStateMachine<ISpinResponse>, Game105IconEnumerator>();
 
 		public Game105StopWithAnticipationAction(ServiceContainer container, List<List<int>> winTapes, List<Line> winLines, IList<ReelWinPostion> winPositions, int spinStopDelay,
 			IReelSoundModel reelSounds, bool useSounds, bool stopReelsSoundImmediately)
@@ -74,11 +71,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			// IsStopping is switched on and off by the state machine, which makes the enumerator
 			// hide scatters only during the Stopping state; the handlers are added once per state
 			// machine and enumerator.
-			Game105IconEnumerator hooked;
-			if (!(HookedEnumerators.TryGetValue(_gameStateMachine, out hooked) && hooked == iconEnumerator))
+			if (StateMachineHooks<Game105StopWithAnticipationAction>.FirstFor(_gameStateMachine, iconEnumerator))
 			{
-				HookedEnumerators.Remove(_gameStateMachine);
-				HookedEnumerators.Add(_gameStateMachine, iconEnumerator);
 				_gameStateMachine.Stopping.Entered += () => iconEnumerator.IsStopping = true;
 				_gameStateMachine.Accelerate.Entered += () => iconEnumerator.IsStopping = false;
 			}

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
@@ -20,8 +19,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     {
         private readonly GameStateMachine<ISpinResponse> _gameStateMachine;
         private readonly AnticipationAnimationProvider _anticipationAnimationProvider;
-        private static readonly ConditionalWeakTable<GameStateMachine<ISpinResponse>, LongStoppingIconEnumerator> HookedEnumerators =
-            new ConditionalWeakTable<GameStateMachine<ISpinResponse>, LongStoppingIconEnumerator>();
 
         public Game107StopSlotAction(ServiceContainer container, ReelsEngine engine, List<List<int>> winTapes, List<Line> winLines, IList<ReelWinPostion> winPositions, int spinStopDelay, IReelSoundModel reelSounds, bool useSounds, bool stopReelsSoundImmediately)
             : base(engine, winTapes, winLines, winPositions, spinStopDelay, reelSounds, useSounds, stopReelsSoundImmediately)
@@ -32,11 +29,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             LongStoppingIconEnumerator iconEnumerator = slotGameEngine.IconsEnumerator as LongStoppingIconEnumerator;
             // The stopping flag is only wired up when the engine's icon enumerator is a
             // LongStoppingIconEnumerator, once per state machine and enumerator.
-            LongStoppingIconEnumerator hooked;
-            if (iconEnumerator != null && !(HookedEnumerators.TryGetValue(_gameStateMachine, out hooked) && hooked == iconEnumerator))
+            if (iconEnumerator != null && StateMachineHooks<Game107StopSlotAction>.FirstFor(_gameStateMachine, iconEnumerator))
             {
-                HookedEnumerators.Remove(_gameStateMachine);
-                HookedEnumerators.Add(_gameStateMachine, iconEnumerator);
                 _gameStateMachine.Stopping.Entered += delegate
                 {
                     // The reels are flagged as stopping unless the response is a scatter, or it

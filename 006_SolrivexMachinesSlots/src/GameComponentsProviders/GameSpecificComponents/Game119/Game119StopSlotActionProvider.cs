@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 
 using Solrivex.Machines.Slots.ReelsEngine.Actions;
 
@@ -64,8 +63,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     {
         private readonly GameStateMachine<ISpinResponse> _gameStateMachine;
         private readonly AnticipationAnimationProvider _anticipationAnimationProvider;
-        private static readonly ConditionalWeakTable<GameStateMachine<ISpinResponse>, LongStoppingIconEnumerator> HookedEnumerators =
-            new ConditionalWeakTable<GameStateMachine<ISpinResponse>, LongStoppingIconEnumerator>();
 
         public Game119StopSlotAction(ServiceContainer container, ReelEngine.GameComponents.ReelsEngine engine, List<List<int>> winTapes, List<Line> winLines,
             IList<ReelWinPostion> winPositions, int spinStopDelay, IReelSoundModel reelSounds, bool useSounds, bool stopReelsSoundImmediately)
@@ -78,11 +75,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Any other enumerator type leaves the stopping flag untouched, and the action then
             // works as a plain anticipation stop.
             var iconEnumerator = reel.IconsEnumerator as LongStoppingIconEnumerator;
-            LongStoppingIconEnumerator hooked;
-            if (iconEnumerator != null && !(HookedEnumerators.TryGetValue(_gameStateMachine, out hooked) && hooked == iconEnumerator))
+            if (iconEnumerator != null && StateMachineHooks<Game119StopSlotAction>.FirstFor(_gameStateMachine, iconEnumerator))
             {
-                HookedEnumerators.Remove(_gameStateMachine);
-                HookedEnumerators.Add(_gameStateMachine, iconEnumerator);
                 // The handlers are added once per state machine and enumerator, so later actions
                 // reuse them.
                 _gameStateMachine.Stopping.Entered += () => iconEnumerator.IsStopping = true;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using Solrivex.Machines.Slots.ReelsEngine.Actions;
 using Pulse;
 using Pulse.Fsm;
@@ -21,8 +20,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     {
         private readonly GameStateMachine<ISpinResponse> _gameStateMachine;
         private readonly AnticipationAnimationProvider _anticipationAnimationProvider;
-        private static readonly ConditionalWeakTable<GameStateMachine<ISpinResponse>, LongStoppingIconEnumerator> HookedEnumerators =
-            new ConditionalWeakTable<GameStateMachine<ISpinResponse>, LongStoppingIconEnumerator>();
         private readonly ServiceContainer _container;
         private readonly bool _useSounds;
         private readonly bool _stopReelsSoundImmediately;
@@ -50,11 +47,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			// otherwise none of the slow-stop logic runs.
 			var engine2 = (ReelEngine.GameComponents.ReelsEngine)container.GetService<ISlotGameEngineProvider>().GameEngine;
             var iconEnumerator = engine2.IconsEnumerator as LongStoppingIconEnumerator;
-            LongStoppingIconEnumerator hooked;
-            if (iconEnumerator != null && !(HookedEnumerators.TryGetValue(_gameStateMachine, out hooked) && hooked == iconEnumerator))
+            if (iconEnumerator != null && StateMachineHooks<Game128StopSlotAction>.FirstFor(_gameStateMachine, iconEnumerator))
             {
-                HookedEnumerators.Remove(_gameStateMachine);
-                HookedEnumerators.Add(_gameStateMachine, iconEnumerator);
                 // The handlers are added once per state machine and enumerator, so later actions
                 // reuse them.
                 _gameStateMachine.Stopping.Entered += () =>

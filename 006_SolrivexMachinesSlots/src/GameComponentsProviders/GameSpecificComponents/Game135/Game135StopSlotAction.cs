@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using Pulse;
 using Pulse.Actions;
 using Pulse.Actions.Interval;
@@ -28,8 +27,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private ServiceContainer _container;
         private IAnticipationConfig _anticipationConfig;
         private readonly AnticipationAnimationProvider _anticipationAnimationProvider;
-        private static readonly ConditionalWeakTable<GameStateMachine<ISpinResponse>, LongStoppingIconEnumerator> HookedEnumerators =
-            new ConditionalWeakTable<GameStateMachine<ISpinResponse>, LongStoppingIconEnumerator>();
 
         public Game135StopSlotAction(
             ServiceContainer container,
@@ -52,11 +49,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Only a LongStoppingIconEnumerator is told when stopping starts (Stopping) and when
             // it is cleared (Accelerate), once per state machine and enumerator.
             var iconEnumerator = engine2.IconsEnumerator as LongStoppingIconEnumerator;
-            LongStoppingIconEnumerator hooked;
-            if (iconEnumerator != null && !(HookedEnumerators.TryGetValue(_gameStateMachine, out hooked) && hooked == iconEnumerator))
+            if (iconEnumerator != null && StateMachineHooks<Game135StopSlotAction>.FirstFor(_gameStateMachine, iconEnumerator))
             {
-                HookedEnumerators.Remove(_gameStateMachine);
-                HookedEnumerators.Add(_gameStateMachine, iconEnumerator);
                 _gameStateMachine.Stopping.Entered += () => { iconEnumerator.IsStopping = true; };
                 _gameStateMachine.Accelerate.Entered += () => iconEnumerator.IsStopping = false;
             }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using Solrivex.Machines.Slots.ReelsEngine.Actions;
 using Pulse;
 using Pulse.Actions;
@@ -37,8 +36,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         protected IReelSoundModel _reelSoundModel;
         private bool _useSound;
         protected ISpinConfig _spinConfig;
-        private static readonly ConditionalWeakTable<GameStateMachine<ISpinResponse>, LongStoppingIconEnumerator> HookedEnumerators =
-            new ConditionalWeakTable<GameStateMachine<ISpinResponse>, LongStoppingIconEnumerator>();
 
         public Game141StopSlotAction(ServiceContainer container, ReelEngine.GameComponents.ReelsEngine engine, List<List<int>> winTapes, List<Line> winLines, IList<ReelWinPostion> winPositions, int spinStopDelay, IReelSoundModel reelSounds, bool useSounds, bool stopReelsSoundImmediately) : base(container, winTapes, winLines, winPositions, spinStopDelay, reelSounds, useSounds, stopReelsSoundImmediately)
         {
@@ -55,11 +52,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _anticipationConfig = container.GetService<IGameConfigProvider>().GameConfig.AnticipationConfig;
             var reels = (ReelEngine.GameComponents.ReelsEngine)container.GetService<reelengine.pcl.src.GameComponentsProviders.ISlotGameEngineProvider>().GameEngine;
             var iconEnumerator = reels.IconsEnumerator as LongStoppingIconEnumerator;
-            LongStoppingIconEnumerator hooked;
-            if (iconEnumerator != null && !(HookedEnumerators.TryGetValue(_gameStateMachine, out hooked) && hooked == iconEnumerator))
+            if (iconEnumerator != null && StateMachineHooks<Game141StopSlotAction>.FirstFor(_gameStateMachine, iconEnumerator))
             {
-                HookedEnumerators.Remove(_gameStateMachine);
-                HookedEnumerators.Add(_gameStateMachine, iconEnumerator);
                 // The icon enumerator must know whether the reels are stopping. The flag is set
                 // when Stopping is entered and cleared when a new spin accelerates; the handlers
                 // are added once per state machine and enumerator.
