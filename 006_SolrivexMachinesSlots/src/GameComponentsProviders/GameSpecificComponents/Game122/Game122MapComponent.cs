@@ -157,20 +157,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 if (_isShown)
                 {
-                    var sum = 0;
-                    var currentStepIndex = 0;
-
-                    // Finds the page holding CurrentStep by running the page sums, as the map
-                    // button does.
-                    for (var j = 0; j < _mapPages.Count; j++)
-                    {
-                        sum += _mapPages[j];
-                        currentStepIndex = j;
-                        if (CurrentStep < sum)
-                        {
-                            break;
-                        }
-                    }
+                    var currentStepIndex = GetCurrentStepPageIndex();
                     _mapProgressBar.Numeric.Value = currentStepIndex * 0.0625f;
 
                     if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups != null &&
@@ -218,22 +205,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 if (_isShown)
                 {
-                    var sum = 0;
-                    var currentStepIndex = 0;
-
-                    // Finds the page holding CurrentStep by running the page sums. For example,
-                    // CurrentStep 20 gives sums 8, 14, 21, stops at index 2 and sets the bar to
-                    // 0.125. A step of 100 or more never breaks, so it lands on the last page,
-                    // index 15.
-                    for (var j = 0; j < _mapPages.Count; j++)
-                    {
-                        sum += _mapPages[j];
-                        currentStepIndex = j;
-                        if (CurrentStep < sum)
-                        {
-                            break;
-                        }
-                    }
+                    var currentStepIndex = GetCurrentStepPageIndex();
 
                     _mapProgressBar.Numeric.Value = currentStepIndex * 0.0625f;
 
@@ -383,12 +355,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             };
         }
 
-        public void OpenMapOnStep(int step)
+        /// <summary>
+        /// Finds the page holding CurrentStep by running the page sums. For example, CurrentStep 20
+        /// gives sums 8, 14, 21 and stops at index 2, which sets the bar to 0.125. A step of 100 or
+        /// more never breaks, so it lands on the last page, index 15.
+        /// </summary>
+        private int GetCurrentStepPageIndex()
         {
             var sum = 0;
             var currentStepIndex = 0;
-
-            // Finds the page holding CurrentStep the same way as the map button does.
             for (var i = 0; i < _mapPages.Count; i++)
             {
                 sum += _mapPages[i];
@@ -398,6 +373,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     break;
                 }
             }
+
+            return currentStepIndex;
+        }
+
+        public void OpenMapOnStep(int step)
+        {
+            // The page comes from CurrentStep, the same way as for the map buttons.
+            var currentStepIndex = GetCurrentStepPageIndex();
 
             // This path does not check whether SpecialSymbolGroups or the group is null, unlike
             // the click handlers.
