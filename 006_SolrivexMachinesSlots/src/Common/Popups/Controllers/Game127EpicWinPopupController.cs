@@ -101,12 +101,9 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
         {
             // The short win lines state shows no popup when there are no prize symbols on the
             // main line.
-            if (!isFromAnimation)
+            if (!isFromAnimation && IsCanSkipShortWinLines())
             {
-                if (!isFromAnimation && IsCanSkipShortWinLines())
-                {
-                    return new EmptyIntervalAction(0);
-                }
+                return new EmptyIntervalAction(0);
             }
 
             // When prize symbols are on the main line, the animation state shows no popup, so it

@@ -168,11 +168,14 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             }
 
             var internalGroup = response.AdditionalData as InternalCollapsingSpecGroup;
-
-            if (internalGroup == null)
-                _jpAction = BuildPopupAction(response);
             // For collapsing spins the popup is deferred to EndCollapse, which builds it there.
-            return internalGroup == null ? _jpAction : new EmptyIntervalAction(0);
+            if (internalGroup != null)
+            {
+                return new EmptyIntervalAction(0);
+            }
+
+            _jpAction = BuildPopupAction(response);
+            return _jpAction;
         }
 
         protected virtual AbstractAction BuildOnShortWinLinesPopupAction(ISpinResponse response)
@@ -184,10 +187,13 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             }
 
             var internalGroup = response.AdditionalData as InternalCollapsingSpecGroup;
+            if (internalGroup != null)
+            {
+                return new EmptyIntervalAction(0);
+            }
 
-            if (internalGroup == null)
-                _jpAction = BuildPopupAction(response);
-            return internalGroup == null ? _jpAction : new EmptyIntervalAction(0);
+            _jpAction = BuildPopupAction(response);
+            return _jpAction;
         }
 
         protected virtual AbstractAction BuildOnEndCollapsePopupAction(ISpinResponse response)
@@ -196,11 +202,13 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
 
             // Shows only after the last collapse, when CollapsingCounter equals the group count;
             // it is built only then.
-            if (internalGroup != null && internalGroup.CollapsingCounter == internalGroup.Groups.Count)
-                _jpAction = BuildPopupAction(response);
-            return (internalGroup != null && internalGroup.CollapsingCounter == internalGroup.Groups.Count)
-                ? _jpAction
-                :  new EmptyIntervalAction(0);
+            if (internalGroup == null || internalGroup.CollapsingCounter != internalGroup.Groups.Count)
+            {
+                return new EmptyIntervalAction(0);
+            }
+
+            _jpAction = BuildPopupAction(response);
+            return _jpAction;
         }
 
         public virtual SpecialSymbolGroup GetJackpotGroup(ISpinResponse response)
