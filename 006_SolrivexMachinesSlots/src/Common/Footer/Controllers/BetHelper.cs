@@ -114,7 +114,7 @@ namespace Solrivex.Machines.Slots.Common.Footer.Controllers
                 case BetTypeParam.CustomBig:
                     // The first listed bet above the default, which for an ascending list is the next
                     // bet above it; the max bet when no listed bet exceeds the default.
-                    var customBig = (_slotSession.MachinesInfo.Bets.FirstOrDefault(b => b.Bet > defaultBet) ?? _slotSession.GetMaxBet()).Bet;
+                    var customBig = _slotSession.MachinesInfo.Bets.FirstOrDefault(b => b.Bet > defaultBet)?.Bet ?? maxBet;
                     return customBig * _slotSession.CurrentLine;
                 case BetTypeParam.HalfMax:
                     // First() throws when no listed bet reaches the midpoint, so the list must

@@ -254,22 +254,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             timings.Reverse();
             timings[0] = 1.1;
             timings[specGroups.Count() - 1] = 0.9;
+            // Each group is keyed by its first position only (no value means cell 0) and sorted
+            // by that cell, so the lowest cell gets the fastest scale.
             specGroups = specGroups.OrderBy(g => g.Positions.First().GetValueOrDefault(0)).ToList();
-            List<int> rids = new List<int>();
-            foreach (var specGroup in specGroups)
-            {
-                // A group with no position value uses cell 0; each group is keyed by its first
-                // position only.
-                rids.Add(specGroup.Positions.First().GetValueOrDefault(0));
-            }
-
-            // Cells are sorted, so the lowest cell gets the fastest scale; the groups were put in
-            // the same order above, so each count stays with its own cell.
-            rids.Sort();
 
             for (int i = 0; i < specGroups.Count(); i++)
             {
-                var rid = rids[i];
+                var rid = specGroups[i].Positions.First().GetValueOrDefault(0);
                 var count = specGroups[i].CollectCount;
                 Node fsScene = _fsScenes[rid];
                 float timing = (float) timings[i];

@@ -91,11 +91,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         actions.Add(interpolateIntervalAction);
                         actions.Add(new EmptyIntervalAction(((animNode.StateMachine.FindStateById("anim").EnterAction) as AbstractIntervalAction).Duration / 3));
                     }
-                    else
-                    {
-                        // A missing group or a group below 3 skips only this position.
-                        continue;
-                    }
                 }
 
 

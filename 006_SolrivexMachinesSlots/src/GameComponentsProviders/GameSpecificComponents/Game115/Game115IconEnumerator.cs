@@ -110,9 +110,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					{
 						// A position already replaced keeps returning 6 on repeat lookups, so
 						// redraws stay stable.
-						if (_replacedScatterIcons[reelIndex].Contains(entityEnumerationIndex) || _replacedScatterIcons[reelIndex].Count < requiredPositions)
+						var isReplaced = _replacedScatterIcons[reelIndex].Contains(entityEnumerationIndex);
+						if (isReplaced || _replacedScatterIcons[reelIndex].Count < requiredPositions)
 						{
-							if (!_replacedScatterIcons[reelIndex].Contains(entityEnumerationIndex))
+							if (!isReplaced)
 								_replacedScatterIcons[reelIndex].Add(entityEnumerationIndex);
 							return 6;
 						}
