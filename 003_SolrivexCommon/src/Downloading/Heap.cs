@@ -43,8 +43,7 @@ namespace Solrivex.Common.Downloading
                 // Inserting at the front and sifting down every parent from the midpoint up to the
                 // root restores the heap order; among equal keys the newest stays on top.
                 _innerStorage.Insert(0, new KeyValuePair<TKey, TValue>(key, value));
-                for (int i = _innerStorage.Count / 2; i >= 0; i--)
-                    Heapify(i);
+                Rebuild();
             }
         }
 
@@ -82,8 +81,7 @@ namespace Solrivex.Common.Downloading
                 _innerStorage.RemoveAt(index);
                 // After removing from the middle, every parent from the midpoint up to the root is
                 // sifted down to rebuild the heap.
-                for (int i = Count / 2; i >= 0; i--)
-                    Heapify(i);
+                Rebuild();
                 return true;
             }
         }
@@ -113,10 +111,15 @@ namespace Solrivex.Common.Downloading
                     }
                 }
                 if (removed)
-                    for (int i = _innerStorage.Count / 2; i >= 0; i--)
-                        Heapify(i);
+                    Rebuild();
                 return removed;
             }
+        }
+
+        private void Rebuild()
+        {
+            for (int i = _innerStorage.Count / 2; i >= 0; i--)
+                Heapify(i);
         }
 
         private void Heapify(int index)

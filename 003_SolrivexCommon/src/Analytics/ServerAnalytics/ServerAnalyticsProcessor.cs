@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using Solrivex.Common.Analytics.ClientEventsTracking;
 using Solrivex.Common.Services;
 using Solrivex.Network.Api;
@@ -98,7 +97,7 @@ namespace Solrivex.Common.Analytics.ServerAnalytics
         public void Flush()
         {
             // GetAll returns a copy taken under the storage's lock, so Clear does not empty it.
-            var accumulated = _analyticsStorage.GetAll().ToList();
+            var accumulated = _analyticsStorage.GetAll();
             _analyticsStorage.Clear();
             _tracker.TrackStatistics(accumulated);
         }
