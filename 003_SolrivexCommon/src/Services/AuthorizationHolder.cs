@@ -196,7 +196,7 @@ namespace Solrivex.Common.Services
         /// <summary>
         /// Only explicit true counts; a null FirstAuth means not first.
         /// </summary>
-        public bool IsFirstLogin => _authorization?.Info != null && _authorization.Info.FirstAuth == true;
+        public bool IsFirstLogin => _authorization?.Info?.FirstAuth == true;
 
         public bool IsFirstGameSession { get; private set; }
 

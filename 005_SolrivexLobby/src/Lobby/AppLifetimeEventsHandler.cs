@@ -516,10 +516,7 @@ namespace Solrivex.Lobby.Lobby
         /// </summary>
         public void Dispose()
         {
-            _dataIntegrity.IntegrityChanged -= OnIntegrityChanged;
-            _appPauseResumeEvents.Paused -= OnPaused;
-            _appPauseResumeEvents.Resumed -= OnResumed;
-            _game.Resumed -= GameResumed;
+            Unsubscribe();
 
             try
             {
@@ -531,10 +528,7 @@ namespace Solrivex.Lobby.Lobby
 
         public async Task DisposeAsync()
         {
-            _dataIntegrity.IntegrityChanged -= OnIntegrityChanged;
-            _appPauseResumeEvents.Paused -= OnPaused;
-            _appPauseResumeEvents.Resumed -= OnResumed;
-            _game.Resumed -= GameResumed;
+            Unsubscribe();
 
             try
             {
@@ -542,6 +536,14 @@ namespace Solrivex.Lobby.Lobby
             }
             catch
             {}
+        }
+
+        private void Unsubscribe()
+        {
+            _dataIntegrity.IntegrityChanged -= OnIntegrityChanged;
+            _appPauseResumeEvents.Paused -= OnPaused;
+            _appPauseResumeEvents.Resumed -= OnResumed;
+            _game.Resumed -= GameResumed;
         }
     }
 }

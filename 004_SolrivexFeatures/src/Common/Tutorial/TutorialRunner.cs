@@ -176,7 +176,6 @@ namespace Solrivex.Features.Common.Tutorial
                 {
                     _currentStepIndex = -1;
                     _currentStep = null;
-                    _currentStepFinishing = false;
                 }
 
                 if (_tutorialConfiguration.OnCompleteTutorial != null)

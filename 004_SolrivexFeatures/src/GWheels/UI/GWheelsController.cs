@@ -418,20 +418,17 @@ namespace Solrivex.Features.GWheels.UI
             }
             catch (Exception)
             {
+                throw;
+            }
+            finally
+            {
+                // Runs after success, a null result, the already-played case and any other
+                // exception alike, so the buttons locked at the start are always unlocked.
                 View.EnableSpinButtons();
                 View.EnableCloseButton(true);
                 if(!isFreeSpin)
                     View.ShowNavigateWheelsButtons(true);
-                throw;
             }
-
-            // Runs after success, a null result and the already-played case alike, so the buttons
-            // locked at the start are unlocked; any other exception unlocks them in the catch above
-            // before it propagates.
-            View.EnableSpinButtons();
-            View.EnableCloseButton(true);
-            if(!isFreeSpin)
-                View.ShowNavigateWheelsButtons(true);
 
             if (alreadyPlayed)
             {
