@@ -11,7 +11,7 @@ namespace Solrivex.Tests.BaseViews
     /// </summary>
     public class SceneViewWiringTests
     {
-        static Node Scene(params string[] buttons)
+        internal static Node Scene(params string[] buttons)
         {
             var root = new Node(null, null) { Id = "root" };
             foreach (var name in buttons)

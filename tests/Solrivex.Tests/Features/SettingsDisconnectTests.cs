@@ -4,6 +4,7 @@ using Pulse.Scene;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Operations;
 using Solrivex.Features.Settings;
+using Solrivex.Tests.BaseViews;
 using Solrivex.Tests.Lobby;
 using Xunit;
 
@@ -18,9 +19,7 @@ namespace Solrivex.Tests.Features
         /// <summary>The popup run as settings starts it, ended by a press on one of its buttons.</summary>
         static async Task<bool> Press(string button)
         {
-            var root = new Node(null, null) { Id = "root" };
-            foreach (var name in new[] { "CloseBtn", "CancelBtn", "ConfirmBtn" })
-                root.AddChild(new ButtonNode(null, null) { Id = name });
+            var root = SceneViewWiringTests.Scene("CloseBtn", "CancelBtn", "ConfirmBtn");
             var services = new StandIns();
             var popup = new SettingsFbDisconnectOperation(services.Of<IOperationContext>(), services.Of<IControllerFactory>());
             services.Answers["Create"] = new SettingsFbDisconnectController(new SettingsFbDisconnectView(root), popup);
