@@ -51,6 +51,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private Node _anim_icons_holder_over_mask;
         private BitmapTextNode _respinTextNode;
         private Node _respinNode;
+        private ISpinResponse _recoveredResponse;
 
         private BitmapTextNode RespinTextNode
         {
@@ -346,13 +347,17 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         return 0;
                 }
             });
-            // The recovered prize total is added to both win totals on the response. The starting
-            // display value is then the new free-spin total minus those prizes, so each later
-            // AddTotalWin climbs back up to it. Example: free-spin total 100 and prizes 30 + 20
-            // give a new total 150 and a start of 100.
+            // The recovered prize total is added to both win totals on the response, once per
+            // response. The starting display value is then the new free-spin total minus those
+            // prizes, so each later AddTotalWin climbs back up to it. Example: free-spin total 100
+            // and prizes 30 + 20 give a new total 150 and a start of 100.
             var totalWinForLevelUp = prices.Sum((x) => x.TotalJackPotWin ?? 0);
-            response.FreeSpinsInfo.TotalWin += totalWinForLevelUp;
-            response.TotalWin += totalWinForLevelUp;
+            if (!ReferenceEquals(_recoveredResponse, response))
+            {
+                _recoveredResponse = response;
+                response.FreeSpinsInfo.TotalWin += totalWinForLevelUp;
+                response.TotalWin += totalWinForLevelUp;
+            }
             totalWin = (response.FreeSpinsInfo.TotalWin ?? 0) - totalWinForLevelUp;
 
             list.Add(new FuncIntervalAction(() =>
@@ -520,9 +525,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             var bonusGroup = response.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "PayOrder");
 
-            // Outside Free3 a PayOrder group with positions is required. In Free3 the sequence may
-            // go on without one.
-            if (response.FreeSpinsInfo.CurrentFreeSpinsGroup.Name != "Free3" &&
+            // Outside Free3, and in Free3 on groupSwitched, prices are filtered by PayOrder, so a
+            // PayOrder group with positions is required. Otherwise Free3 may go on without one.
+            if ((response.FreeSpinsInfo.CurrentFreeSpinsGroup.Name != "Free3" || response.FreeSpinsInfo.Event == "groupSwitched") &&
                 (bonusGroup == null || bonusGroup.Positions == null))
             {
                 return new EmptyIntervalAction(0);
