@@ -180,9 +180,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				}
 
 				// The flight plays only when there is a multiplier and a non-zero line win to
-				// multiply. This assumes the WinLineSumWin marker is present, because
-				// FirstOrDefault on a null list would throw.
-				if (multiplier != 0 && winLineSum.FirstOrDefault().TotalJackPotWin.GetValueOrDefault() != 0)
+				// multiply. A missing or empty WinLineSumWin marker skips the flight.
+				if (multiplier != 0 && (winLineSum.FirstOrDefault()?.TotalJackPotWin).GetValueOrDefault() != 0)
 				{
 					foreach (var reel in jackPotReel)
 					{
@@ -347,9 +346,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						   if (prizeExists)
 						   {
 							   if (_gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != "started")
-								   TotalWinController.AddTotalWin(_gameStateMachine.CurrentResponse.FreeSpinsInfo.TotalWin.GetValueOrDefault() - _gameStateMachine.CurrentResponse.TotalWin + winLineSum.FirstOrDefault().TotalJackPotWin.GetValueOrDefault(), winLineSum.FirstOrDefault().TotalJackPotWin.GetValueOrDefault(), 600);
+								   TotalWinController.AddTotalWin(_gameStateMachine.CurrentResponse.FreeSpinsInfo.TotalWin.GetValueOrDefault() - _gameStateMachine.CurrentResponse.TotalWin + (winLineSum.FirstOrDefault()?.TotalJackPotWin).GetValueOrDefault(), (winLineSum.FirstOrDefault()?.TotalJackPotWin).GetValueOrDefault(), 600);
 							   else
-								   TotalWinController.ShowTotalWin(winLineSum.FirstOrDefault().TotalJackPotWin.GetValueOrDefault(), 600);
+								   TotalWinController.ShowTotalWin((winLineSum.FirstOrDefault()?.TotalJackPotWin).GetValueOrDefault(), 600);
 						   }
 					   }), true),
 					   new ParallelAction(actionsParallelAction),
@@ -360,7 +359,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 							   if (_gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != "started")
 								   TotalWinController.AddTotalWin(_gameStateMachine.CurrentResponse.FreeSpinsInfo.TotalWin.GetValueOrDefault(), prizeSum, 600);
 							   else
-								   TotalWinController.AddTotalWin(winLineSum.FirstOrDefault().TotalJackPotWin.GetValueOrDefault() + prizeSum, prizeSum, 600);
+								   TotalWinController.AddTotalWin((winLineSum.FirstOrDefault()?.TotalJackPotWin).GetValueOrDefault() + prizeSum, prizeSum, 600);
 						   }
 					   }), true)
 					);
@@ -1205,9 +1204,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						}), true)
 					));
 								// Only act_extra reels are animated. The scenes taken for other
-								// subtypes are never returned to the pool.
+								// subtypes go straight back to the pool.
 								if (reelsStates[currentReel].SubType == "act_extra")
 									actionsParallelActionExtra.Add(new SequenceAction(buffActionParallelAction));
+								else
+									ReturnCollectExtraScene(collectScene);
 								break;
 							}
 						default:
@@ -1390,16 +1391,18 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 									entity.Get<Node>(_reelEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine.SendEvent(new ParamEvent<string>("default0"));
 								}), true)));
 								// A null SubType is treated like act_regular. Any subtype outside
-								// the listed ones gets no animation, but its collect scene is
-								// still taken from the pool.
+								// the listed ones gets no animation, and its collect scene goes
+								// straight back to the pool.
 								if (reelsStates[currentReel].SubType == null || reelsStates[currentReel].SubType == "act_regular")
 									actionsParallelAction.Add(new SequenceAction(buffActionParallelAction));
-								if (reelsStates[currentReel].SubType == "act_mult")
+								else if (reelsStates[currentReel].SubType == "act_mult")
 									actionsParallelActionBase.Add(new SequenceAction(buffActionParallelAction));
-								if (reelsStates[currentReel].SubType == "act_prize")
+								else if (reelsStates[currentReel].SubType == "act_prize")
 									actionsParallelActionMulty.Add(new SequenceAction(buffActionParallelAction));
-								if (reelsStates[currentReel].SubType == "act_fs" || reelsStates[currentReel].SubType == "act_fs_free")
+								else if (reelsStates[currentReel].SubType == "act_fs" || reelsStates[currentReel].SubType == "act_fs_free")
 									actionsParallelActionFs.Add(new SequenceAction(buffActionParallelAction));
+								else
+									ReturnCollectScene(collectScene);
 
 								
 								break;
@@ -1623,12 +1626,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 								}), true)));
 								if (reelsStates[currentReel].SubType == null || reelsStates[currentReel].SubType == "act_regular")
 									actionsParallelAction.Add(new SequenceAction(buffActionParallelAction));
-								if (reelsStates[currentReel].SubType == "act_mult")
+								else if (reelsStates[currentReel].SubType == "act_mult")
 									actionsParallelActionBase.Add(new SequenceAction(buffActionParallelAction));
-								if (reelsStates[currentReel].SubType == "act_prize")
+								else if (reelsStates[currentReel].SubType == "act_prize")
 									actionsParallelActionMulty.Add(new SequenceAction(buffActionParallelAction));
-								if (reelsStates[currentReel].SubType == "act_fs" || reelsStates[currentReel].SubType == "act_fs_free")
+								else if (reelsStates[currentReel].SubType == "act_fs" || reelsStates[currentReel].SubType == "act_fs_free")
 									actionsParallelActionFs.Add(new SequenceAction(buffActionParallelAction));
+								else
+									ReturnCollectScene(collectScene);
 
 								break;
 							}
