@@ -114,9 +114,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     int respinPositionsRemaining = -1;
                     if (_gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse?.FreeSpinsInfo?.Name == "freeRespin")
                     {
-                        // First throws when groups exist but none has type "RespinPositions"; the
-                        // ?. only covers a null group list.
-                        var respinGroup = _gameStateMachine.CurrentResponse.SpecialSymbolGroups?.First(x => x.Type == "RespinPositions");
+                        // Null when there is no group list or no group has type "RespinPositions".
+                        var respinGroup = _gameStateMachine.CurrentResponse.SpecialSymbolGroups?.FirstOrDefault(x => x.Type == "RespinPositions");
                         if (respinGroup?.Positions != null && respinGroup.Positions.Any())
                         {
                             respinPositionsRemaining = respinGroup.Positions.Count;

@@ -236,10 +236,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     icons.Add((int)DrawableType.PoseidonStrengh);
                 else if (iconsOnReels?.Any(arg => arg == (int)DrawableType.ZeusSpecial) ?? false)
                     icons.Add((int)DrawableType.PoseidonArmy);
-                // First needs a group of type "RespinPositions" in every freeRespin response.
-                // Without one this throws before any cell is changed.
-                var specialSymbolGroups = _gameStateMachine.CurrentResponse.SpecialSymbolGroups.First(x => x.Type == "RespinPositions");
-                if (specialSymbolGroups.Positions == null || specialSymbolGroups.Positions.Count == 0)
+                // A freeRespin response without a group of type "RespinPositions" changes no cell.
+                var specialSymbolGroups = _gameStateMachine.CurrentResponse.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "RespinPositions");
+                if (specialSymbolGroups?.Positions == null || specialSymbolGroups.Positions.Count == 0)
                     return new EmptyIntervalAction();
                 int totalExpandableIcons = specialSymbolGroups.Positions.Count;
                 // Past 20 respin positions no cells are filled at all.
