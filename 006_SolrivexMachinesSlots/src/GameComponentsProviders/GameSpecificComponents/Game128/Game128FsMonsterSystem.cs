@@ -90,9 +90,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 var currentIcon = entity.Get<Node>(Engine.GetComponentIndex("IconNode"));
 
-                // CurrentResponse and its SpecialSymbolGroups are not null-checked here, unlike in
-                // GetSpecGroups, so both must be set when this runs.
-                if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups.Any(s => s.Type == "AvailablePerks" && s.SubType == "perk_credits"))
+                // A null CurrentResponse or null SpecialSymbolGroups is treated as no perk, as in
+                // GetSpecGroups.
+                var response = _gameStateMachine.CurrentResponse;
+                if (response != null && response.SpecialSymbolGroups != null && response.SpecialSymbolGroups.Any(s => s.Type == "AvailablePerks" && s.SubType == "perk_credits"))
                 {
                     // The icon scene must hold a perk_credits child; it is shown or hidden on
                     // every pass, so a perk from an earlier spin does not carry over.
