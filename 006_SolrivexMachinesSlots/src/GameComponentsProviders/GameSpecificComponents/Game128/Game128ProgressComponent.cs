@@ -456,8 +456,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // group.
             lst.Add(new ParallelAction(new AbstractAction[]{new ParallelAction(flyPath)}));
 
-            // The bar fill is TotalJackPotWin divided by CollectCount. A total of 20 against a
-            // count of 40 fills the bar to 0.5. The tween starts from the bar's current value, so
+            // The bar fill is CollectCount divided by TotalJackPotWin. A count of 20 against a
+            // total of 40 fills the bar to 0.5. The tween starts from the bar's current value, so
             // progress continues from where it stands.
             float raito = sp.CollectCount.GetValueOrDefault();
 
@@ -465,7 +465,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             lst.Add(new FuncIntervalAction(() => perlAnim.StateMachine.SendEvent(new ParamEvent<string>("anim")),true));
 
-            _progressAction =  new InterpolateIntervalAction<float>().WithParameters(300, start, _collectCount / raito, MathHelper.LinearInterpolation,
+            _progressAction =  new InterpolateIntervalAction<float>().WithParameters(300, start, raito / _collectCount, MathHelper.LinearInterpolation,
                                 d => { progressBar.Numeric.Value = d; });
 
             lst.Add(_progressAction);
@@ -552,7 +552,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 float raito = sp.CollectCount.GetValueOrDefault();
                 
                 _progressAction = new InterpolateIntervalAction<float>().WithParameters(300,
-                    progressBar.Numeric.Value, _collectCount / raito, MathHelper.LinearInterpolation,
+                    progressBar.Numeric.Value, raito / _collectCount, MathHelper.LinearInterpolation,
                     d => { progressBar.Numeric.Value = d; });
 
                 lst.Add(new EmptyIntervalAction(300));
@@ -565,7 +565,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         /// <summary>
         /// On start, sets the bar straight to the saved fill without animation, using the same
-        /// TotalJackPotWin / CollectCount ratio as ProgressAction.
+        /// CollectCount / TotalJackPotWin ratio as ProgressAction.
         /// </summary>
         private AbstractAction RecoveryAction()
         {
@@ -593,7 +593,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 lst.Add(new FuncIntervalAction(() =>
                 {
-                    progressBar.Numeric.Value = _collectCount / raito;
+                    progressBar.Numeric.Value = raito / _collectCount;
                 }, true));
             }
 
