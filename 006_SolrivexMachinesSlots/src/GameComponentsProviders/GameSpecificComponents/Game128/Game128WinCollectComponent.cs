@@ -220,7 +220,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     /// </summary>
     private AbstractAction CollectWinPrizes()
     {
-      if (this._gameStateMachine.CurrentResponse.SpecialSymbolGroups == null || !this._gameStateMachine.CurrentResponse.SpecialSymbolGroups.Any(g => g.Type == "FeatureActivated"))
+      if (this._gameStateMachine.CurrentResponse.SpecialSymbolGroups == null || !this._gameStateMachine.CurrentResponse.SpecialSymbolGroups.Any(g => g.Type == "FeatureActivated") ||
+         (this._gameStateMachine.CurrentResponse.IsFreeSpins && this._gameStateMachine.CurrentResponse.FreeSpinsInfo.Name.Contains("monster")))
       {
         return new EmptyIntervalAction(0);
       }
@@ -307,7 +308,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     /// </summary>
     private AbstractAction CollectUpgradePrizes()
     {
-      if (this._gameStateMachine.CurrentResponse.SpecialSymbolGroups == null || !this._gameStateMachine.CurrentResponse.SpecialSymbolGroups.Any(g => g.Type == "FeatureActivated"))
+      if (this._gameStateMachine.CurrentResponse.SpecialSymbolGroups == null || !this._gameStateMachine.CurrentResponse.SpecialSymbolGroups.Any(g => g.Type == "FeatureActivated") ||
+         (this._gameStateMachine.CurrentResponse.IsFreeSpins && this._gameStateMachine.CurrentResponse.FreeSpinsInfo.Name.Contains("monster")))
       {
         return new EmptyIntervalAction(0);
       }
