@@ -153,10 +153,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     _gameStateMachine.PreviousResponse.SpecialSymbolGroups.Any(x => x.Type == "RespinPositions"))
             {
                 // The condition checks the previous response, but the count here is read from the
-                // current one. First throws if the current response has no "RespinPositions"
-                // group.
-                var group = _gameStateMachine.CurrentResponse.SpecialSymbolGroups.First(x => x.Type == "RespinPositions");
-                if (group.Positions != null && group.Positions.Count > 0)
+                // current one. If the current response has no "RespinPositions" group, the lowest
+                // band is used.
+                var group = _gameStateMachine.CurrentResponse.SpecialSymbolGroups?.FirstOrDefault(x => x.Type == "RespinPositions");
+                if (group?.Positions != null && group.Positions.Count > 0)
                 {
                     var count = group.Positions.Count;
                     if (count > 21) return reel > 0 ? new EmptyIntervalAction(150) : new EmptyIntervalAction(0);
