@@ -90,8 +90,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 return;
             var specialGroups = response.SpecialSymbolGroups.Where(g => g.Type == _marker && g.SubType == _subMarker);
             var markerGroup = specialGroups?.FirstOrDefault();
-            if (markerGroup == null) return;
-            // Unlike SetIconPrice, Positions is not checked for null here.
+            if (markerGroup == null || markerGroup.Positions == null) return;
             for (int i = 0; i < markerGroup.Positions.Count; i++)
             {
                 int position = markerGroup.Positions[i] ?? 0;
