@@ -148,8 +148,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 return;
             }
 
-            // The returned action is not run here; only the list is cleared.
-            StopPerkAnimation("wildReel");
+            var resetActivator = new ActionActivator(_root.Game);
+            resetActivator.Action = StopPerkAnimation("wildReel");
+            resetActivator.Start();
             
             _actionActivators.Clear();
         }
@@ -839,8 +840,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             
             actions.Add(new FuncIntervalAction(() =>
             {
-                // This assumes FreeSpinsInfo is set, so the step relies on a free spins response.
-                TotalWinController.AddCurrentWin(CurrentResponse.FreeSpinsInfo.TotalWin.Value - CurrentResponse.TotalWin, CurrentResponse.TotalWin, 600);
+                // The total is updated only on a free spins response, as in the credits path; a
+                // regular spin has no FreeSpinsInfo.
+                if (CurrentResponse.IsFreeSpins)
+                {
+                    TotalWinController.AddCurrentWin(CurrentResponse.FreeSpinsInfo.TotalWin.Value - CurrentResponse.TotalWin, CurrentResponse.TotalWin, 600);
+                }
 
                 _upperNode.DrawOrder = 0;
                 _multiplierScene.StateMachine?.SendEvent(new ParamEvent<string>("default"));
