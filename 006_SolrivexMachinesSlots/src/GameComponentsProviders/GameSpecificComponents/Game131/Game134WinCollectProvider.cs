@@ -447,7 +447,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // takes the first half of it and a wait fills the second half. CollectCount must
                 // have a value and be a key of _jpIds, 0 to 4.
                 var duration = (_prize.StateMachine.FindStateById(_jpIds[symbol.CollectCount.Value]).EnterAction as AbstractIntervalAction).Duration;
-                _incAction = new InterpolateIntervalAction<double>
+                var incAction = new InterpolateIntervalAction<double>
                 {
                     Duration = duration / 2,
                     StartValue = 1,
@@ -455,7 +455,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     InterpolateFunction = (value1, value2, amount) => value1 + ((value2 - value1) * amount)
                 };
 
-                _incAction.ValueChange += value =>
+                incAction.ValueChange += value =>
                 {
                     foreach (var txt in _prize_txts)
                     {
@@ -463,19 +463,23 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     }
                 };
 
-                return _jpAction = new ParallelAction(new List<AbstractAction>()
+                AbstractAction jpAction = null;
+                jpAction = new ParallelAction(new List<AbstractAction>()
                 {
                     new SequenceAction(
                     new FuncIntervalAction(() =>
                     {
+                        _incAction = incAction;
+                        _jpAction = jpAction;
                         _slotSoundController.PauseBackgroundSound();
                         // Background sound is paused while the popup shows. The caller resumes it
                         // after the popup action ends and returns the popup to "default".
                         _prize.StateMachine.SendEvent(new ParamEvent<string>(_jpIds[symbol.CollectCount.Value]));
                     },true),
-                    _incAction,
+                    incAction,
                     new EmptyIntervalAction(duration/2)),
                 });
+                return jpAction;
             }
 
             return new EmptyIntervalAction(0);
