@@ -123,7 +123,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     }
 
                     // Because the current group may have just been swapped, the Super prefix is
-                    // applied again to both names here.
+                    // applied to the mode name here and copied to the group name.
                     if (_stateMachine.CurrentResponse.IsFreeSpins &&
                            _stateMachine.CurrentResponse.SpecialSymbolGroups != null &&
                            _stateMachine.CurrentResponse.SpecialSymbolGroups.Any(g => g.Type == "SuperSpin"))
@@ -131,7 +131,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         _stateMachine.CurrentResponse.FreeSpinsInfo.Name =
                             "Super" + _stateMachine.CurrentResponse.FreeSpinsInfo.Name;
                         _stateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Name =
-                            "Super" + _stateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Name;
+                            _stateMachine.CurrentResponse.FreeSpinsInfo.Name;
                     }
 
                 }
