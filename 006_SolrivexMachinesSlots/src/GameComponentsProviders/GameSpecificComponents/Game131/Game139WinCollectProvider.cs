@@ -71,6 +71,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private IFadeReelsProvider _fadeReelsProvider;
         private Node _gameNode;
         private Node _anim_icons_holder_over_mask;
+        private ISpinResponse _recoveredResponse;
 
         /// <summary>
         /// The controller is resolved on first use instead of in the constructor.
@@ -254,11 +255,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             var totalWinRecovery =
                 specialSymbolGroups.Sum(x => x.TotalJackPotWin.GetValueOrDefault());
-            // Each call adds the recovered sum to the response again, so entering this state twice
-            // for the same response counts those prizes twice.
-            response.FreeSpinsInfo.TotalWin += totalWinRecovery;
-            response.TotalWin += totalWinRecovery;
-            // The response totals were just raised by the recovered prizes, so subtracting them
+            // The recovered sum is added to the response once; entering this state again for the
+            // same response leaves the totals as they are.
+            if (!ReferenceEquals(_recoveredResponse, response))
+            {
+                _recoveredResponse = response;
+                response.FreeSpinsInfo.TotalWin += totalWinRecovery;
+                response.TotalWin += totalWinRecovery;
+            }
+            // The response totals were raised by the recovered prizes, so subtracting them
             // again gives the starting figure for the count-up. For example, a free-spins total of
             // 500 with groups worth 100 and 50 becomes 650, the counter starts at 500, and the
             // collection steps it to 600 and then 650.
@@ -447,7 +452,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 };
                 for (var i = 0; i < response.ViewReels.Count; i++)
                 {
-                    for (var j = 0; j < response.ViewReels.Count; j++)
+                    for (var j = 0; j < response.ViewReels[i].Count; j++)
                     {
                         if (response.ViewReels[i][j] == 11)
                         {
@@ -536,10 +541,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             
             
             var payOrderGroup = response.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "PayOrder");
-            // This skips the collection when neither the current spin nor the previous free spin
-            // is in Free3 or SuperFree3 and there is no PayOrder positions list.
-            if (response.FreeSpinsInfo.CurrentFreeSpinsGroup.Name != "Free3" && 
-                 response.FreeSpinsInfo.CurrentFreeSpinsGroup.Name != "SuperFree3" && previousResponse.IsFreeSpins &&
+            // This skips the collection when the previous free spin is not in Free3 or SuperFree3
+            // and there is no PayOrder positions list.
+            if (previousResponse.IsFreeSpins &&
                  previousResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Name != "Free3" && 
                  previousResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Name != "SuperFree3" && (payOrderGroup == null || payOrderGroup.Positions == null))
             {
