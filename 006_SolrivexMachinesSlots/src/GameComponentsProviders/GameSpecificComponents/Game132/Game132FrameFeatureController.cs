@@ -144,9 +144,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         ?.Where(x => x.Type == "innerGroup").ToList();
             var frameData = _gameStateMachine.CurrentResponse.AdditionalData as InternalMultiSpinGroup;
 
-            // frameData is dereferenced here, so AdditionalData must be an InternalMultiSpinGroup
-            // whenever inner groups exist.
-            if (specGroups is null || !specGroups.Any() || frameData.Groups is null)
+            // Without inner groups or multi-spin group data in AdditionalData there is nothing to
+            // change.
+            if (specGroups is null || !specGroups.Any() || frameData?.Groups is null)
                 return new EmptyIntervalAction(0);
 
             // The counter reads 1, 2 or 3 as frame groups left go 2, 1, 0; each step also lights
