@@ -114,11 +114,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			}
 			else if (addData == null || (addData.RespinStarted && addData.RespinCounter == addData.Groups.Count && _respinShowWinProvider == null))
 			{
-				// This branch casts without a null check, so it relies on AdditionalData being an
-				// InternalMultiSpinGroup here.
+				// When AdditionalData is not an InternalMultiSpinGroup, the spin is handled as one
+				// without groups.
 				InternalMultiSpinGroup addData1 = current.AdditionalData as InternalMultiSpinGroup;
 
-				if (addData1.Groups == null)
+				if (addData1?.Groups == null)
 				{
 					if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started")
 					{
