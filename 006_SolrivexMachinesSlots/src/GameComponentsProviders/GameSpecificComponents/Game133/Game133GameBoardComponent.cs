@@ -1495,7 +1495,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 				// The held-back balance shrinks as board wins are revealed. It never goes below
 				// zero.
-				_balanceUpdater.LockBalance(Math.Max(CurrentResponse.TotalWin - _currentBoardWin, 0));
+				_balanceUpdater.LockBalance(Math.Max(CurrentResponse.TotalWin - _currentBoardWin - (CurrentResponse.IsFreeSpins && CurrentResponse.FreeSpinsInfo.Event != "started" ? 0 : winLineTotalScatter), 0));
 
 				// Balance updates resume only outside free spins or on the starting spin. Within a
 				// run the balance stays locked until it ends.
