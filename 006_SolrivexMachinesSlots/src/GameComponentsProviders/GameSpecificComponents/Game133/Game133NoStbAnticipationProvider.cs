@@ -32,12 +32,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         /// <summary>
         /// Returns the mapped id, or the key itself when there is no map or no entry; TryGetValue
-        /// zeroes its out value on a miss, so the map must not be null-propagated away from a hit.
+        /// zeroes its out value on a miss.
         /// </summary>
         public int GetMappedKey(int key)
         {
             int mappedKey = key;
-            _iconMap?.TryGetValue(key, out mappedKey);
+            if (_iconMap != null && _iconMap.TryGetValue(key, out var found))
+                mappedKey = found;
             return mappedKey;
         }
 
