@@ -25,9 +25,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         public int GetMappedKey(int key)
         {
-            int mappedKey = key;
-            _iconMap?.TryGetValue(key, out mappedKey);
-            return mappedKey;
+            int mappedKey;
+            if (_iconMap != null && _iconMap.TryGetValue(key, out mappedKey))
+                return mappedKey;
+            return key;
         }
 
         /// <summary>
