@@ -44,8 +44,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         public int GetMappedKey(int key)
         {
-            var value = key;
-            _iconMap?.TryGetValue(key, out value);
+            int value;
+            if (_iconMap == null || !_iconMap.TryGetValue(key, out value))
+            {
+                value = key;
+            }
 
             return value;
         }
