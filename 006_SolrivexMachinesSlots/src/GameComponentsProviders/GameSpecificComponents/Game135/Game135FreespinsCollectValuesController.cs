@@ -41,6 +41,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         protected ITotalWinController _totalWinController;
         private Node _icon_holder_0_0;
+        private Node _totalWinScene;
         private PersonalJackpotCounterProvider _jackpotCounterProvider;
 
         protected ITotalWinController TotalWinController
@@ -546,8 +547,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         }
 
         /// <summary>
-        /// This scene is never pooled. A new one is loaded and added to the game node on every call
-        /// that passes the guard, so each total-win flight adds another node.
+        /// This scene is not pooled. A new one is loaded and added to the game node on every call,
+        /// so the caller keeps the one it gets and reuses it for later total-win flights.
         /// </summary>
         private Node CreateFsSceneTotalWin()
         {
@@ -610,7 +611,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 EndValue = new Vector2D(TotalWinHolderFinalValue.X, TotalWinHolderFinalValue.Y),
                 InterpolateFunction = Vector2D.LinearInterpolation,
             };
-            var fsScene = CreateFsSceneTotalWin();
+            var fsScene = _totalWinScene ?? (_totalWinScene = CreateFsSceneTotalWin());
             flyAction.ValueChange += pos =>
             {
                 fsScene.TransformModel.Position = pos;
