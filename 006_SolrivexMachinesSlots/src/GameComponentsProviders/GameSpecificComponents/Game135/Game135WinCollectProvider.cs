@@ -556,7 +556,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var response = _gameStateMachine.CurrentResponse;
 
             var collectGroups = response?.SpecialSymbolGroups?.Where(x => x.Type == "CollectPositions").ToList();
-            var priceGroups = response?.SpecialSymbolGroups.Where(x => x.Type == "SymbolPrice").ToList();
+            var priceGroups = response?.SpecialSymbolGroups?.Where(x => x.Type == "SymbolPrice").ToList();
             if (response.SpecialSymbolGroups == null || response.SpecialSymbolGroups.Count == 0)
             {
                 return new EmptyIntervalAction(0);
@@ -696,6 +696,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 !(base.CurrentResponse.FreeSpinsInfo != null && base.CurrentResponse.FreeSpinsInfo.Name == "freeRespin" && base.CurrentResponse.FreeSpinsInfo.Event == "finished")
                 && !(base.CurrentResponse.FreeSpinsInfo != null && base.CurrentResponse.FreeSpinsInfo.Name == "free" && base.CurrentResponse.FreeSpinsInfo.Event == "groupSwitched")
                 )
+            {
+                return new EmptyIntervalAction(0);
+            }
+            else if (collectGroups == null || collectGroups.Count == 0 || collectGroups.FirstOrDefault().Positions == null || collectGroups.FirstOrDefault().Positions.Count == 0)
             {
                 return new EmptyIntervalAction(0);
             }
