@@ -53,7 +53,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
             }
 
-            foreach (var winLine in _machineWinLines)
+            foreach (var winLine in _machineWinLines ?? new List<List<int?>>())
             {
                 var reelsLocal = new List<int>();
                 var posLocal = new List<int>();
@@ -62,7 +62,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     int currentReel = _reelEngine.GetReelByPosition(r);
                     // A position counts only if it is on the line and every earlier reel already
-                    // added one; a miss on reel 0 ends that line.
+                    // added one; a line with no hit on reel 0 ends once a later reel is reached.
                     if (winLine.Contains(r) && (currentReel == 0 ||
                                                 (reelsLocal.Take(currentReel).Count() >=
                                                  currentReel)))
@@ -70,7 +70,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         posLocal.Add(r);
                         reelsLocal.Add(currentReel);
                     }
-                    else if (currentReel == 0)
+                    else if (currentReel > 0 && reelsLocal.Count == 0)
                     {
                         break;
                     }
