@@ -407,14 +407,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             else
             {
                 // Here more positions were vacated than newly framed. Vacated frames beyond the
-                // count of new positions play "move_out". The wait time is taken from the moves
-                // toward the new positions.
+                // count of new positions play "move_out". The wait time is the longest of the
+                // moves toward the new positions and those slide-outs.
                 int maxAddTime = 0;
-                for (int i = 0; i < groups.Count(); i++)
+                for (int i = 0; i < prevGroups.Count(); i++)
                 {
                     var index = i;
-                    // Indexes prevGroups by the loop over groups, which is valid because
-                    // prevGroups is the longer list in this branch.
+                    // Loops over prevGroups, the longer list in this branch, so vacated frames
+                    // without a target count their "move_out" time as well.
                     var frame = _gameNode.FindById($"frame_{prevGroups[index].Positions.FirstOrDefault()}");
                     if ((groups != null) && groups.Count - 1 >= index)
                     {
