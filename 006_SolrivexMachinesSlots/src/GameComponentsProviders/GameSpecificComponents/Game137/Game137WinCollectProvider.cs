@@ -165,7 +165,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 // Nothing to undo unless the response carries rewarded prizes or a collect is due;
                 // an empty or null group list returns here.
-                if ((response.SpecialSymbolGroups == null || response.SpecialSymbolGroups.Count == 0
+                if (response.SpecialSymbolGroups == null || (response.SpecialSymbolGroups.Count == 0
                     || !response.SpecialSymbolGroups.Any(g => g.Type == "rewardedPrizes"))
                     && !showWinCollect)
                     
@@ -542,7 +542,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             // The collect runs only when a respin round has finished or the free-spin group has
             // switched, which matches showWinCollect in the WaitRequest handler.
-            if (!response.IsFreeSpins
+            if (response.SpecialSymbolGroups == null || !response.IsFreeSpins
                 || (response.FreeSpinsInfo.Name != "freeRespin" || response.FreeSpinsInfo.Event != "finished")
                 && (response.FreeSpinsInfo.Name != "free" || response.FreeSpinsInfo.Event != "groupSwitched"))
             {
@@ -563,7 +563,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             var rewardGroup = response.SpecialSymbolGroups.Where(x => x.Type == "Frame");
 
-            var payGroups = response.SpecialSymbolGroups.Where(x => x.Type == "SymbolPrice").ToList();
+            var payGroups = response.SpecialSymbolGroups.Where(x => x.Type == "SymbolPrice" && x.SubType != "free").ToList();
 
             if (payGroups.Count == 0)
             {
@@ -607,18 +607,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             double totalWinSum = 0;
 
 
-            var rewardSpecialGroups = response.SpecialSymbolGroups.Where(g => g.Type == "Frame");
             var wildGroup = response.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "wildFeatureTriggered");
 
             foreach (var payGroup in payGroups)
             {
-                var collectSum = (rewardSpecialGroups != null && rewardSpecialGroups.Any(g =>
-                      g.Positions.FirstOrDefault() == payGroup.Positions.FirstOrDefault() &&
-                      g.CollectCount > 1)
-                    ? payGroup.TotalJackPotWin.Value *
-                      rewardSpecialGroups.FirstOrDefault(g =>
-                          g.Positions.FirstOrDefault() == payGroup.Positions.FirstOrDefault()).CollectCount.Value
-                    : payGroup.TotalJackPotWin.Value);
+                // During a collect the raw value is used, as in the WaitRequest handler.
+                var collectSum = payGroup.TotalJackPotWin.Value;
 
                 totalWinSum += collectSum;
             }
@@ -888,7 +882,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // enter duration sets the timing: half of it for the count-up and half as a hold.
                 // For example, 4000 gives a 2000 count-up followed by a 2000 hold.
                 var delay = (_prize.StateMachine.FindStateById(_jpIds[symbol.CollectCount.Value]).EnterAction as AbstractIntervalAction).Duration;
-                _incAction = new InterpolateIntervalAction<double>()
+                var incAction = new InterpolateIntervalAction<double>()
                 {
                     Duration = delay/2,
                     StartValue = 1,
@@ -897,7 +891,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 };
 
                 // Every prize text shows the value rounded to a whole number.
-                _incAction.ValueChange += value =>
+                incAction.ValueChange += value =>
                 {
                     foreach (var text in _prize_txts)
                     {
@@ -905,23 +899,26 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     }
                 };
 
+                AbstractAction jpAction = null;
                 var actions = new List<AbstractAction>
                 {
                     new SequenceAction(
                         new FuncIntervalAction(() =>
                         {
+                            _incAction = incAction;
+                            _jpAction = jpAction;
                             // Background sound is paused while the popup is open and resumed by
                             // the caller once it closes.
                             _slotSoundController.PauseBackgroundSound();
                             _prize.StateMachine.SendEvent(new ParamEvent<string>(_jpIds[symbol.CollectCount.Value]));
                         }),
-                        _incAction,
+                        incAction,
                         new EmptyIntervalAction(delay/2)
                     )
                 };
 
-                _jpAction = new ParallelAction(actions);
-                return _jpAction;
+                jpAction = new ParallelAction(actions);
+                return jpAction;
             }
 
             // With no symbol, no popup is shown and nothing is waited for.
