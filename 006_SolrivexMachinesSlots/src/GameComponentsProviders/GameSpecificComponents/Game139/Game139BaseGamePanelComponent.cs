@@ -313,7 +313,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					// positions.
 					list2.Add(new EmptyIntervalAction(0));
 
-					for (int j = 0; j < groupC.Positions.Count; ++j)
+					bool skipFlights = response.SpecialSymbolGroups.Any(g => g.Type == "LibertyPrizeSeq" && response.FreeSpinsInfo.Event != "started");
+					for (int j = 0; !skipFlights && j < groupC.Positions.Count; ++j)
 					{
 						List<AbstractAction> action_list1 = new List<AbstractAction>();
 
@@ -401,7 +402,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 					// Flights are skipped when a LibertyPrizeSeq group is present, unless the free
 					// spins event is "started".
-					if (!response.SpecialSymbolGroups.Any(g => g.Type == "LibertyPrizeSeq" && response.FreeSpinsInfo.Event != "started"))
+					if (!skipFlights)
 						actions.Add(new ParallelAction(list2));
 
 					actions.Add(new FuncIntervalAction(delegate
