@@ -275,9 +275,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             listener.EventProcessed += act;
             // The await is wrapped in a LazyAction so the AwaitableAction is created when the
             // sequence reaches it, using the task built just above.
-            if (_task != null)
+            var task = _task?.Task;
+            if (task != null)
                 actions.Add(new LazyAction(() =>
-                    new AwaitableAction(_task.Task)
+                    new AwaitableAction(task)
                 ));
             actions.Add(new FuncIntervalAction(
                 () =>
@@ -407,9 +408,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 listener.EventProcessed -= act;
             };
             listener.EventProcessed += act;
-            if(_task != null)
+            var task = _task?.Task;
+            if(task != null)
                 actions.Add(new LazyAction(()=>
-                    new AwaitableAction(_task.Task)
+                    new AwaitableAction(task)
                 ));
             actions.Add(new FuncIntervalAction(
                 () =>
@@ -598,7 +600,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 oentity.AddComponent("NeedUpdate", true);
                 _reelsEngine.SwitchIconToState(oentity, "default");
                 var idx = i;
-                var possition = positions[idx];
+                var possition = tuples[idx].Item1;
 
                 actions.Add(new FuncIntervalAction(() =>
                 {
@@ -922,7 +924,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // condition.
                     if ((CurrentResponse.FreeSpinsInfo.Event == "started" && (CurrentResponse.FreeSpinsInfo.Name == "Free3" || CurrentResponse.FreeSpinsInfo.Name == "SuperFree3")) ||
                         (CurrentResponse.FreeSpinsInfo.Name == "Free4" || CurrentResponse.FreeSpinsInfo.Name == "SuperFree4") &&
-                        CurrentResponse.FreeSpinsInfo.FreeSpinGroups.FirstOrDefault(g => g.Name == "Free4").UsedCount == 0)
+                        CurrentResponse.FreeSpinsInfo.FreeSpinGroups.FirstOrDefault(g => g.Name == "Free4" || g.Name == "SuperFree4")?.UsedCount == 0)
                     {
                         actions.Add(new FuncIntervalAction(() => prize.StateMachine.SendEvent(new ParamEvent<string>(CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Name))));
                     }
@@ -930,7 +932,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     {
                         if ((CurrentResponse.FreeSpinsInfo.Event == "started" && (CurrentResponse.FreeSpinsInfo.Name == "Free3" || CurrentResponse.FreeSpinsInfo.Name == "SuperFree3")) ||
                         (CurrentResponse.FreeSpinsInfo.Name == "Free4" || CurrentResponse.FreeSpinsInfo.Name == "SuperFree4") &&
-                        CurrentResponse.FreeSpinsInfo.FreeSpinGroups.FirstOrDefault(g => g.Name == "Free4").UsedCount == 0)
+                        CurrentResponse.FreeSpinsInfo.FreeSpinGroups.FirstOrDefault(g => g.Name == "Free4" || g.Name == "SuperFree4")?.UsedCount == 0)
                         {
                             actions.Add(new EmptyIntervalAction(3000));
                         }
@@ -1033,7 +1035,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     }
                     else if (CurrentResponse.FreeSpinsInfo.Event == "started" && (CurrentResponse.FreeSpinsInfo.Name == "Free3" || CurrentResponse.FreeSpinsInfo.Name == "SuperFree3") ||
                         (CurrentResponse.FreeSpinsInfo.Name == "Free4" || CurrentResponse.FreeSpinsInfo.Name == "SuperFree4") &&
-                        CurrentResponse.FreeSpinsInfo.FreeSpinGroups.FirstOrDefault(g => g.Name == "Free4").UsedCount == 0)
+                        CurrentResponse.FreeSpinsInfo.FreeSpinGroups.FirstOrDefault(g => g.Name == "Free4" || g.Name == "SuperFree4")?.UsedCount == 0)
                     {
                         actions.Add(new EmptyIntervalAction(3000));
                     }
