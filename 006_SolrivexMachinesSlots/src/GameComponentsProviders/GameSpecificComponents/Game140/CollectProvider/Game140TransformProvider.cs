@@ -64,7 +64,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             switch (wildId)
             {
                 case 15:
-                    wildText = "mina";
+                    wildText = "mini";
                     break;
                 case 16:
                     wildText = "minor";
