@@ -637,14 +637,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Letters and prize are cleared only when this response starts the free spins.
             if (CurrentResponse.FreeSpinsInfo.Event == "started")
             {
-                actions.Add(new FuncIntervalAction(() =>
+                actions.Add(_panelController.SetPrize(0));
+                foreach (var letter in Game140HelperComponent.JackpotTypes)
                 {
-                    _panelController.SetPrize(0);
-                    foreach (var letter in Game140HelperComponent.JackpotTypes)
-                    {
-                        _panelController.ClearLetters(letter);
-                    }
-                }));
+                    actions.Add(_panelController.ClearLetters(letter));
+                }
             }
 
             return new ParallelAction(actions);
