@@ -87,15 +87,16 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			{
 				if (entity == null) return;
 
-				Node node;
-				// Without a loaded scene both flags are added; otherwise the current node is reset
-				// and returned to the pool before a new one is taken.
+				// load node
+				Node node = resourceProvider.GetIconNodes("icon_" + drawId)?.FirstOrDefault();
+				// Without a loaded scene both flags are added; otherwise, once a new node is taken,
+				// the current node is reset and returned to the pool.
 				if (!entity.HasComponent<bool>(reelsEngine.EntityEngine.GetComponentIndex("LoadSingleScene")))
 				{
 					entity.AddComponent("UnloadSingleScene", true);
 					entity.AddComponent("LoadSingleScene", true);
 				}
-				else if (entity.HasComponent<Node>(reelsEngine.EntityEngine.GetComponentIndex("IconNode")))
+				else if (node != null && entity.HasComponent<Node>(reelsEngine.EntityEngine.GetComponentIndex("IconNode")))
 				{
 					// return node into pool
 					Node unloadNode = entity.Get<Node>(reelsEngine.EntityEngine.GetComponentIndex("IconNode"));
@@ -107,8 +108,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					}
 				}
 
-				// load node
-				node = resourceProvider.GetIconNodes("icon_" + drawId)?.FirstOrDefault();
 				if (node != null)
 				{
 					entity.AddComponent("IconNode", node);
