@@ -140,10 +140,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         countR2++;
             }
 
-            // A frame is lit only when the count is at least 5 and this reel itself added a
+            // A frame is lit only when the count is 5 to 9 and this reel itself added a
             // symbol, so earlier reels alone never re-trigger it. Every other frame in the group
             // is reset to "default".
-            if (countR1 > 4 && countR2 != 0)
+            if (countR1 > 4 && countR1 < 10 && countR2 != 0)
             {
                 var jackpotAnim_2 = _root.FindById("jackpotAnim_" + countR1);
                 jackpotAnim_2.StateMachine.SendEvent(new ParamEvent<string>("anim"));
@@ -180,7 +180,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         countR2++;
             }
 
-            if (countR1 > 4 && countR2 != 0)
+            if (countR1 > 4 && countR1 < 10 && countR2 != 0)
             {
                 // The second group uses frame ids 0 to 4, so a count of 5 maps to jackpotAnim_0.
                 var jackpotAnim_2 = _root.FindById("jackpotAnim_" + (countR1 - 5));
