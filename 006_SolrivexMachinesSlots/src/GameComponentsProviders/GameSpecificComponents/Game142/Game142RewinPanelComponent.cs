@@ -425,6 +425,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 localWinSeqActions.Add(new FuncIntervalAction(() =>
                                                    {
                                                        scene.StateMachine.SwitchToState("default");
+                                                       _gameNode.RemoveChild(scene);
 
                                                        winWithJackpot += winGroup.PositionsWin[ii].Value;
 
