@@ -98,7 +98,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             // Keeps only the machine lines that cover every icon index of some won line and begin
             // at the same position as that line; each kept line gets one travelling animation.
-            List<List<int?>> wildWinLines = _machineWinLines.Where(x => winlines.Any(line =>
+            List<List<int?>> wildWinLines = (_machineWinLines ?? new List<List<int?>>()).Where(x => winlines.Any(line =>
                 line.IconsIndexes.All(p => x.Contains(p)) && x.FirstOrDefault() == line.IconsIndexes.FirstOrDefault()))
                 .ToList();
 
