@@ -201,6 +201,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             
             var afterActions =  new FuncIntervalAction(() =>
             {
+                // A spin without respins already had its win shown by the total-win listener.
+                if (RespinResponse == null)
+                    return;
                 // On the last respin round the free-spins total is added as a whole in place of
                 // the per-round arithmetic below.
                 if (RespinResponse.RespinStarted && RespinResponse.RespinCounter == RespinResponse.Groups.Count)
