@@ -122,10 +122,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             ActionActivator collectAction = new ActionActivator(_gameNode.Game);
             collectAction.Action = new SequenceAction(action, new Pulse.Actions.Interval.FuncIntervalAction(() =>
             {
-                // Each finishing action removes the oldest entry rather than its own, so queue
-                // entries line up with actions only by count.
-                if(_collectActionActivators.Any())
-                    _collectActionActivators.Dequeue();
+                // Each finishing action removes its own entry from the queue.
+                _collectActionActivators = new Queue<ActionActivator>(_collectActionActivators.Where(a => a != collectAction));
             }));
             _collectActionActivators.Enqueue(collectAction);
             collectAction.Start();
