@@ -165,7 +165,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         private void FreezeReels() {
             var heposition = this.gameStateMachine.CurrentResponse.SpecialSymbolGroups
-                .FirstOrDefault(p => p.Type == "FrozenSymbols")?.Positions;
+                ?.FirstOrDefault(p => p.Type == "FrozenSymbols")?.Positions;
             if (heposition != null) {
                 this._root.FindById("seporators").StateMachine.SendEvent(new ParamEvent<string>("show"));
                 foreach (var i in heposition) {
@@ -216,7 +216,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         protected IEnumerable<SpecialSymbolGroup> GetRecoverySymbols(ISpinResponse response)
         {
             var respinData = response.SpecialSymbolGroups;
-            return respinData.Where(p => p.Type == "Prize");
+            return respinData?.Where(p => p.Type == "Prize");
         }
 
         private void CreateSystems()
