@@ -561,10 +561,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 								_root.FindById<Node>("wizard").StateMachine.SendEvent(new ParamEvent<string>("pers_" + currentPage + "_" + 1)); 
 								var oldPersNumber = (modulesInfo.Modules[1].Level > 4 ? 4 : modulesInfo.Modules[1].Level);
 								var newPersNumber = (modulesInfo.NextModules[1].Level > 4 ? 4 : modulesInfo.NextModules[1].Level);
-								// This check concatenates the module object itself rather than its
-								// level; only when a node with that name exists is the old pose
-								// used, otherwise the new pose is used.
-								if (_root.FindById<Node>("holder_pers1").FindById<Node>("pers_1_" + modulesInfo.Modules[1]?.ToString()) != null)
+								// The old pose is used when its node exists, otherwise the new pose.
+								if (_root.FindById<Node>("holder_pers1").FindById<Node>("pers_1_" + oldPersNumber) != null)
 									_root.FindById<Node>("holder_pers1").FindById<Node>("pers_1_" + oldPersNumber).StateMachine.SendEvent(new ParamEvent<string>("idle"));
 								else
 									_root.FindById<Node>("holder_pers1").FindById<Node>("pers_1_" + newPersNumber).StateMachine.SendEvent(new ParamEvent<string>("idle"));
@@ -575,7 +573,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 								_root.FindById<Node>("wizard").StateMachine.SendEvent(new ParamEvent<string>("pers_"+ currentPage+"_" + 2));
 								var oldPersNumber = (modulesInfo.Modules[2].Level > 4 ? 4 : modulesInfo.Modules[2].Level);
 								var newPersNumber = (modulesInfo.NextModules[2].Level > 4 ? 4 : modulesInfo.NextModules[2].Level);
-								if (_root.FindById<Node>("holder_pers2").FindById<Node>("pers_2_" + modulesInfo.Modules[2]?.ToString() ) != null)
+								if (_root.FindById<Node>("holder_pers2").FindById<Node>("pers_2_" + oldPersNumber) != null)
 									_root.FindById<Node>("holder_pers2").FindById<Node>("pers_2_" + oldPersNumber).StateMachine.SendEvent(new ParamEvent<string>("idle"));
 								else
 									_root.FindById<Node>("holder_pers2").FindById<Node>("pers_2_" + newPersNumber).StateMachine.SendEvent(new ParamEvent<string>("idle"));
@@ -642,7 +640,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				{
 					var oldPersNumber = (modulesInfo.Modules[0].Level > 4 ? 4 : modulesInfo.Modules[0].Level);
 					var newPersNumber = (modulesInfo.NextModules[0].Level > 4 ? 4 : modulesInfo.NextModules[0].Level);
-					if (_root.FindById<Node>("holder_pers0").FindById<Node>("pers_0_" + modulesInfo.Modules[0]?.ToString()) != null)
+					if (_root.FindById<Node>("holder_pers0").FindById<Node>("pers_0_" + oldPersNumber) != null)
 						durationLevelUpChar1 = (_root.FindById<Node>("holder_pers0").FindById<Node>("pers_0_" + oldPersNumber).StateMachine.FindStateById("win").EnterAction as AbstractIntervalAction).Duration;
 					else
 						durationLevelUpChar1 = (_root.FindById<Node>("holder_pers0").FindById<Node>("pers_0_" + newPersNumber).StateMachine.FindStateById("win").EnterAction as AbstractIntervalAction).Duration;
@@ -652,7 +650,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				{
 					var oldPersNumber = (modulesInfo.Modules[1].Level > 4 ? 4 : modulesInfo.Modules[1].Level);
 					var newPersNumber = (modulesInfo.NextModules[1].Level > 4 ? 4 : modulesInfo.NextModules[1].Level);
-					if (_root.FindById<Node>("holder_pers1").FindById<Node>("pers_1_" + modulesInfo.Modules[1]?.ToString()) != null)
+					if (_root.FindById<Node>("holder_pers1").FindById<Node>("pers_1_" + oldPersNumber) != null)
 						durationLevelUpChar1 = (_root.FindById<Node>("holder_pers1").FindById<Node>("pers_1_" + oldPersNumber).StateMachine.FindStateById("win").EnterAction as AbstractIntervalAction).Duration;
 					else
 						durationLevelUpChar1 = (_root.FindById<Node>("holder_pers1").FindById<Node>("pers_1_" + newPersNumber).StateMachine.FindStateById("win").EnterAction as AbstractIntervalAction).Duration;
@@ -662,7 +660,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				{
 					var oldPersNumber = (modulesInfo.Modules[2].Level > 4 ? 4 : modulesInfo.Modules[2].Level);
 					var newPersNumber = (modulesInfo.NextModules[2].Level > 4 ? 4 : modulesInfo.NextModules[2].Level);
-					if (_root.FindById<Node>("holder_pers2").FindById<Node>("pers_2_" + modulesInfo.Modules[2]?.ToString()) != null)
+					if (_root.FindById<Node>("holder_pers2").FindById<Node>("pers_2_" + oldPersNumber) != null)
 						durationLevelUpChar1 = (_root.FindById<Node>("holder_pers2").FindById<Node>("pers_2_" + oldPersNumber).StateMachine.FindStateById("win").EnterAction as AbstractIntervalAction).Duration;
 					else
 						durationLevelUpChar1 = (_root.FindById<Node>("holder_pers2").FindById<Node>("pers_2_" + newPersNumber).StateMachine.FindStateById("win").EnterAction as AbstractIntervalAction).Duration;
@@ -675,7 +673,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						{
 							var oldPersNumber = (modulesInfo.Modules[0].Level > 4 ? 4 : modulesInfo.Modules[0].Level);
 							var newPersNumber = (modulesInfo.NextModules[0].Level > 4 ? 4 : modulesInfo.NextModules[0].Level);
-							if (_root.FindById<Node>("holder_pers0").FindById<Node>("pers_0_" + modulesInfo.Modules[0]?.ToString()) != null)
+							if (_root.FindById<Node>("holder_pers0").FindById<Node>("pers_0_" + oldPersNumber) != null)
 								_root.FindById<Node>("holder_pers0").FindById<Node>("pers_0_" + oldPersNumber).StateMachine.SendEvent(new ParamEvent<string>("win"));
 							else
 								_root.FindById<Node>("holder_pers0").FindById<Node>("pers_0_" + newPersNumber).StateMachine.SendEvent(new ParamEvent<string>("win"));
@@ -685,7 +683,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						{
 							var oldPersNumber = (modulesInfo.Modules[1].Level > 4 ? 4 : modulesInfo.Modules[1].Level);
 							var newPersNumber = (modulesInfo.NextModules[1].Level > 4 ? 4 : modulesInfo.NextModules[1].Level);
-							if (_root.FindById<Node>("holder_pers1").FindById<Node>("pers_1_" + modulesInfo.Modules[1]?.ToString()) != null)
+							if (_root.FindById<Node>("holder_pers1").FindById<Node>("pers_1_" + oldPersNumber) != null)
 								_root.FindById<Node>("holder_pers1").FindById<Node>("pers_1_" + oldPersNumber).StateMachine.SendEvent(new ParamEvent<string>("win"));
 							else
 								_root.FindById<Node>("holder_pers1").FindById<Node>("pers_1_" + newPersNumber).StateMachine.SendEvent(new ParamEvent<string>("win"));
@@ -696,7 +694,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 							var oldPersNumber = (modulesInfo.Modules[2].Level > 4 ? 4 : modulesInfo.Modules[2].Level);
 
 							var newPersNumber = (modulesInfo.NextModules[2].Level > 4 ? 4 : modulesInfo.NextModules[2].Level);
-							if (_root.FindById<Node>("holder_pers2").FindById<Node>("pers_2_" + modulesInfo.Modules[2]?.ToString()) != null)
+							if (_root.FindById<Node>("holder_pers2").FindById<Node>("pers_2_" + oldPersNumber) != null)
 								_root.FindById<Node>("holder_pers2").FindById<Node>("pers_2_" + oldPersNumber).StateMachine.SendEvent(new ParamEvent<string>("win"));
 							else
 								_root.FindById<Node>("holder_pers2").FindById<Node>("pers_2_" + newPersNumber).StateMachine.SendEvent(new ParamEvent<string>("win"));
@@ -809,7 +807,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						{
 							var oldPersNumber = (modulesInfo.Modules[0].Level > 4 ? 4 : modulesInfo.Modules[0].Level);
 							var newPersNumber1 = (modulesInfo.NextModules[0].Level > 4 ? 4 : modulesInfo.NextModules[0].Level);
-							if (_root.FindById<Node>("holder_pers0").FindById<Node>("pers_0_" + modulesInfo.Modules[0]?.ToString()) != null)
+							if (_root.FindById<Node>("holder_pers0").FindById<Node>("pers_0_" + oldPersNumber) != null)
 								_root.FindById<Node>("holder_pers0").FindById<Node>("pers_0_" + oldPersNumber).StateMachine.SendEvent(new ParamEvent<string>("win"));
 							else
 								_root.FindById<Node>("holder_pers0").FindById<Node>("pers_0_" + newPersNumber1).StateMachine.SendEvent(new ParamEvent<string>("win"));
@@ -819,7 +817,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						{
 							var oldPersNumber = (modulesInfo.Modules[1].Level > 4 ? 4 : modulesInfo.Modules[1].Level);
 							var newPersNumber1 = (modulesInfo.NextModules[1].Level > 4 ? 4 : modulesInfo.NextModules[1].Level);
-							if (_root.FindById<Node>("holder_pers1").FindById<Node>("pers_1_" + modulesInfo.Modules[1]?.ToString()) != null)
+							if (_root.FindById<Node>("holder_pers1").FindById<Node>("pers_1_" + oldPersNumber) != null)
 								_root.FindById<Node>("holder_pers1").FindById<Node>("pers_1_" + oldPersNumber).StateMachine.SendEvent(new ParamEvent<string>("win"));
 							else
 								_root.FindById<Node>("holder_pers1").FindById<Node>("pers_1_" + newPersNumber1).StateMachine.SendEvent(new ParamEvent<string>("win"));
@@ -829,7 +827,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						{
 							var oldPersNumber = (modulesInfo.Modules[2].Level > 4 ? 4 : modulesInfo.Modules[2].Level);
 							var newPersNumber1 = (modulesInfo.NextModules[2].Level > 4 ? 4 : modulesInfo.NextModules[2].Level);
-							if (_root.FindById<Node>("holder_pers2").FindById<Node>("pers_2_" + modulesInfo.Modules[2]?.ToString()) != null)
+							if (_root.FindById<Node>("holder_pers2").FindById<Node>("pers_2_" + oldPersNumber) != null)
 								_root.FindById<Node>("holder_pers2").FindById<Node>("pers_2_" + oldPersNumber).StateMachine.SendEvent(new ParamEvent<string>("win"));
 							else
 								_root.FindById<Node>("holder_pers2").FindById<Node>("pers_2_" + newPersNumber1).StateMachine.SendEvent(new ParamEvent<string>("win"));

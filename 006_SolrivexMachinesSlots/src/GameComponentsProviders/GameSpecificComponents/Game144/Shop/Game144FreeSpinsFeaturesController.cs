@@ -352,7 +352,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 var level = modulesInfo.Modules[1].Level > 4 ? 4 : modulesInfo.Modules[1].Level;
                                 var nextlevel_loc = modulesInfo.NextModules[1].Level > 4 ? 4 : modulesInfo.NextModules[1].Level;
                                 if ((_root.FindById<Node>("character_1") as Node)
-                                    .FindById<Node>("pers_1_" + modulesInfo.Modules[1]) != null)
+                                    .FindById<Node>("pers_1_" + level) != null)
                                 
                                     ((_root.FindById<Node>("character_1") as Node)
                                         .FindById<Node>("pers_1_" + level) as Node).StateMachine
@@ -370,7 +370,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 var level = modulesInfo.Modules[2].Level > 4 ? 4 : modulesInfo.Modules[2].Level;
                                 var nextlevel_loc = modulesInfo.NextModules[2].Level > 4 ? 4 : modulesInfo.NextModules[2].Level;
                                 if ((_root.FindById<Node>("character_2") as Node)
-                                    .FindById<Node>("pers_2_" + modulesInfo.Modules[2]) != null)
+                                    .FindById<Node>("pers_2_" + level) != null)
                                     ((_root.FindById<Node>("character_2") as Node)
                                         .FindById<Node>("pers_2_" + level) as Node).StateMachine
                                         .SendEvent(new ParamEvent<string>("idle")); else
@@ -386,7 +386,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 var level = modulesInfo.Modules[3].Level > 4 ? 4 : modulesInfo.Modules[3].Level;
                                 var nextlevel_loc = modulesInfo.NextModules[3].Level > 4 ? 4 : modulesInfo.NextModules[3].Level;
                                 if ((_root.FindById<Node>("character_3") as Node)
-                                    .FindById<Node>("pers_3_" + modulesInfo.Modules[3]) != null)
+                                    .FindById<Node>("pers_3_" + level) != null)
                                     ((_root.FindById<Node>("character_3") as Node)
                                         .FindById<Node>("pers_3_" + level) as Node).StateMachine
                                         .SendEvent(new ParamEvent<string>("idle"));
