@@ -425,6 +425,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     AwaitOnSendToServer(moduleCount, 0, 0);
                     _currentPage = moduleCount;
+                    _lastBoughtItem = -1;
                     CloseShop();
                 };
             }
@@ -744,7 +745,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// <summary>
         /// Plays the reply and returns a task that finishes when its animation sequence ends. Only
         /// results not named NewLevel, ChangeMain, NotEnoughCrystals or ModuleNotAvail are looped;
-        /// if nothing sets the completion source the returned task never finishes.
+        /// a reply with no such result finishes with false.
         /// </summary>
         private async Task<bool> OnResponse(StaticModulesShopInfo staticGamesInfo, int pageIndex, int buttonIndex)
         {
@@ -1088,6 +1089,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 UpdatePageStatus(modules, staticGamesInfo.Crystals, false);
                 responseProcessingCompleted.TrySetResult(false);
             }
+
+            if (winTypes.Count == 0)
+                responseProcessingCompleted.TrySetResult(false);
 
             return await responseProcessingCompleted.Task;
         }
