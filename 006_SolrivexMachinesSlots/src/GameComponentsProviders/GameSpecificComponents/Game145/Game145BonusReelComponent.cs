@@ -179,7 +179,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         public ConditionAction IsSmokeAnimationDone()
         {
-            return new ConditionAction(() => (_activator == null || _activator.Action == null) || _activator.Action.IsDone);
+            return new ConditionAction(() => (_smokeActivator == null || _smokeActivator.Action == null) || _smokeActivator.Action.IsDone);
         }
 
         public void TurnOnAnimation()
