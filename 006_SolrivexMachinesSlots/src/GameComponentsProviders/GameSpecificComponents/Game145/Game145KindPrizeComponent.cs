@@ -225,6 +225,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     int pos = _reelEngine.GetPosition(i, j);
                     if (
+                        _gameStateMachine.CurrentResponse.WinLines != null &&
                         _gameStateMachine.CurrentResponse.WinLines.Any(
                             l => l.IconsIndexes.Contains(pos) && (l.SymbolId >= 3 && l.SymbolId <= 7)))
                     {
