@@ -71,7 +71,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             _spinConfig = container.GetService<IGameConfigProvider>().GameConfig.RegularSpinConfig;
             var gameStateMachine = container.GetService<IGameStateMachineProvider>().GameStateMachine;
-            gameStateMachine.Accelerate.Entered += () => _iconEnumerator.IsStopping = false;
+            // A stop action is made for every spin, so the handler is added once per state machine
+            // and enumerator.
+            var iconEnumerator = _iconEnumerator;
+            if (StateMachineHooks<Game145StopAction>.FirstFor(gameStateMachine, iconEnumerator))
+                gameStateMachine.Accelerate.Entered += () => iconEnumerator.IsStopping = false;
         }
 
         /// <summary>
