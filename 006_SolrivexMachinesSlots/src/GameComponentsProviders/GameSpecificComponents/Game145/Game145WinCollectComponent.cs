@@ -230,7 +230,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             animation.Add(new SequenceAction(creditAnimations));
 
 
-            var initialWin = win;
             var subAnimations = new List<AbstractAction>();
 
             // This placeholder keeps the multiplier sequence from being empty when the response
@@ -291,17 +290,18 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     _reelEngine.StopAnimation(windowEntity, "win");
                 }));
+                var baseWin = win;
                 win *= multGroup.TotalJackPotWin.Value;
                 var curWin = win;
                 innerAnimation.Add(new FuncIntervalAction(() =>
                 {
-                    // TotalWin already got initialWin back in the credit step, so only the growth
-                    // from the multiplier is added. With a sum of 5 and a multiplier of 2, curWin
-                    // is 10 and 5 is added, which brings the total back to what the server sent.
-                    response.TotalWin += (curWin - initialWin);
+                    // TotalWin already holds the win before this multiplier, so only its growth
+                    // is added. With a sum of 5 and a multiplier of 2, curWin is 10 and 5 is
+                    // added, which brings the total back to what the server sent.
+                    response.TotalWin += (curWin - baseWin);
                     if (response.IsFreeSpins && response.FreeSpinsInfo.Event != "started")
                     {
-                        response.FreeSpinsInfo.TotalWin += (curWin - initialWin);
+                        response.FreeSpinsInfo.TotalWin += (curWin - baseWin);
                     }
                 }));
 
