@@ -76,16 +76,22 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             var gameStateMachine = container.GetService<IGameStateMachineProvider>().GameStateMachine;
             // Accelerate turns stopping off, so the enumerator stops replacing icons during a long
-            // spin.
-            gameStateMachine.Accelerate.Entered += () => _iconEnumerator.IsStopping = false;
-            _reelEngine.ReelStoped += (int reel) => {
-                // The long-spin sound stops on the first reel stop that is not part of any
-                // activated group, current or previous positions, when activated groups exist.
-                if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups != null && _gameStateMachine.CurrentResponse.SpecialSymbolGroups.Any(g => g.Type == "Activated") &&
-                    !_gameStateMachine.CurrentResponse.SpecialSymbolGroups.Any(g => g.Type == "Activated" && (g.Positions.Any(p => reel == _reelsEngine.GetReelByPosition(p.Value)) || g.PreviousPositions.Any(p => reel == _reelsEngine.GetReelByPosition(p.Value))))) {
-                    _reelSoundModel.GetSoundInstance("long_spin").Stop("default");
-                    }
-                    };
+            // spin. A stop action is made for every spin, so this handler is added once per state
+            // machine and enumerator.
+            var iconEnumerator = _iconEnumerator;
+            if (StateMachineHooks<Game146StopAction>.FirstFor(gameStateMachine, iconEnumerator))
+                gameStateMachine.Accelerate.Entered += () => iconEnumerator.IsStopping = false;
+            _reelEngine.ReelStoped += OnReelStoped;
+        }
+
+        private void OnReelStoped(int reel)
+        {
+            // The long-spin sound stops on the first reel stop that is not part of any
+            // activated group, current or previous positions, when activated groups exist.
+            if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups != null && _gameStateMachine.CurrentResponse.SpecialSymbolGroups.Any(g => g.Type == "Activated") &&
+                !_gameStateMachine.CurrentResponse.SpecialSymbolGroups.Any(g => g.Type == "Activated" && (g.Positions.Any(p => reel == _reelsEngine.GetReelByPosition(p.Value)) || g.PreviousPositions.Any(p => reel == _reelsEngine.GetReelByPosition(p.Value))))) {
+                _reelSoundModel.GetSoundInstance("long_spin").Stop("default");
+            }
         }
 
         protected override AbstractAction Build()
@@ -191,9 +197,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 _anticipationAnimationProvider.ClearSymbols();
                 _anticipationAnimationProvider.StopAccelerationSound();
             }
-            // The handler unsubscribes itself, so each Begin adds exactly one handler for one
-            // stop.
+            // The handlers unsubscribe here, so each Begin adds exactly one slot-stop handler for
+            // one stop, and the reel-stop handler lasts for this spin only.
             _engine.SlotStoped -= OnSlotStoped;
+            _reelEngine.ReelStoped -= OnReelStoped;
         }
 
         public override void Begin()
