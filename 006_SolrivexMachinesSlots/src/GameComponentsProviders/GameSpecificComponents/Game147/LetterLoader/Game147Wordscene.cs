@@ -23,7 +23,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private long _textWidth;
         private readonly string _word;
         private readonly Pulse.Scene.Node _wordContainer;
-        private readonly bool _initialized = false;
+        private bool _initialized = false;
 
         public IEnumerable<Game147Letter> Letters => _letters;
 
@@ -37,8 +37,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         private void GenerateLetters()
         {
-            // _initialized is never set to true, so each call rebuilds the width and appends
-            // another set of letters to _letters.
+            // Letters are built once; later calls reuse _letters and _textWidth.
             if(_initialized) return;
             
             _textWidth = 0;
@@ -48,6 +47,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 _textWidth += letterModel.GetBounds().Width;
                 _letters.Add(letterModel);
             }
+            _initialized = true;
         }
 
         /// <summary>
