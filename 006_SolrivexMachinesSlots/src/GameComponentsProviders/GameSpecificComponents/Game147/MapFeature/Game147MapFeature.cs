@@ -203,9 +203,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 _mapProgressBar.Numeric.Value = (Single)pageIndex * _MAP_COEF;
             }
             
-            // 0.76 is the value of the second-to-last page, so the right button stays enabled
+            // _MAP_END_POS is the value of the last page, so the right button stays enabled
             // until the last page is shown.
-            _mapRightBtn.IsTouchable = _mapProgressBar.Numeric.Value < 0.76f;
+            _mapRightBtn.IsTouchable = (Single) Math.Round(_mapProgressBar.Numeric.Value, 4) < _MAP_END_POS;
             _mapLeftBtn.IsTouchable = _mapProgressBar.Numeric.Value > 0;
 
             _map.IsTouchable = _isShown;
