@@ -20,7 +20,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 		{
 			int[][] icons = new int[6][];
 			// No usable response yet, or only a fake one: fall back to the six-row no-win reels,
-			// unless the previous spin was a free respin.
+			// unless the previous spin was a free respin. With no config the reels are left as
+			// they are.
 			if (_gameConfigProvider?.GameConfig == null
 				|| _gameStateMachine.CurrentResponse == null
 				|| _gameStateMachine.CurrentResponse.IsFakeResponse)
@@ -28,6 +29,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				// After a free respin the placeholders already set are kept unchanged.
 				if (_gameStateMachine.PreviousResponse?.FreeSpinsInfo != null 
 					&& _gameStateMachine.PreviousResponse.FreeSpinsInfo.Name == "freeRespin")
+					return;
+				if (_gameConfigProvider?.GameConfig == null)
 					return;
 				for(int i = 0; i < 6; i++)
 				{				
