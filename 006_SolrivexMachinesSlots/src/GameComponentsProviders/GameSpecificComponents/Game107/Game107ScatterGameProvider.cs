@@ -19,7 +19,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     /// </summary>
     class Game107ScatterGameProvider : ScatterGameProvider
     {
-        protected readonly List<string> _freeSpinTypes;
         protected ReelsEngine _reelEngine;
         protected SlotSession _slotSession;
 		

@@ -20,7 +20,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     /// </summary>
     class Game148ScatterGameProvider : ScatterGameProvider
     {
-        protected readonly List<string> _freeSpinTypes;
         protected ReelsEngine _reelEngine;
         protected SlotSession _slotSession;
 
