@@ -262,7 +262,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // animation of 2500 ms, frames begin at 1500 ms. The icon is then left in the
                 // anim_0 state.
                 actionsPerGroup.Add(new EmptyIntervalAction(_reelsEngine.IconAnimationHelper.GetEntityAnimDuration(scatterEntity, "anim_0") - 1000));
-                actionsPerGroup.Add(UpdateFramesOnStartFs());
+                actionsPerGroup.Add(actions.Count == 0 ? UpdateFramesOnStartFs() : new EmptyIntervalAction(0));
                 actionsPerGroup.Add(new EmptyIntervalAction(1000));
                 actionsPerGroup.Add(new FuncIntervalAction(() =>
                 {
@@ -302,7 +302,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 // The frames start 500 ms before open_FG1 ends, as the other modes do.
                 actionsPerGroup.Add(new EmptyIntervalAction(_reelsEngine.IconAnimationHelper.GetEntityAnimDuration(scatterEntity, "open_FG1") - 500));
-                actionsPerGroup.Add(UpdateFramesOnStartFs());
+                actionsPerGroup.Add(actions.Count == 0 ? UpdateFramesOnStartFs() : new EmptyIntervalAction(0));
                 actionsPerGroup.Add(new EmptyIntervalAction(500));
                 actionsPerGroup.Add(new FuncIntervalAction(() =>
                 {
@@ -419,7 +419,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         }));
                             
                         actionsPerGroup.Add(new EmptyIntervalAction(_reelsEngine.IconAnimationHelper.GetEntityAnimDuration(scatterEntity, "open_FG3") - 500));
-                        actionsPerGroup.Add(UpdateFramesOnStartFs());
+                        actionsPerGroup.Add(actions.Count == 0 ? UpdateFramesOnStartFs() : new EmptyIntervalAction(0));
                         actionsPerGroup.Add(new EmptyIntervalAction(500));
                         actionsPerGroup.Add(new FuncIntervalAction(() => {
                             _reelsEngine.SwitchIconToState(scatterEntity, "open_FG3");
@@ -466,7 +466,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         }));
 
                         actionsPerGroup.Add(new EmptyIntervalAction(_reelsEngine.IconAnimationHelper.GetEntityAnimDuration(scatterEntity, "open_FG4") - 500));
-                        actionsPerGroup.Add(UpdateFramesOnStartFs());
+                        actionsPerGroup.Add(actions.Count == 0 ? UpdateFramesOnStartFs() : new EmptyIntervalAction(0));
                         actionsPerGroup.Add(new EmptyIntervalAction(500));
                         actionsPerGroup.Add(new FuncIntervalAction(() => {
                             _reelsEngine.SwitchIconToState(scatterEntity, "open_FG4");
