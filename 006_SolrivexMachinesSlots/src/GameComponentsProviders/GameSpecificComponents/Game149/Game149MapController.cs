@@ -289,9 +289,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 return new EmptyIntervalAction(0);
 
             _group = response.SpecialSymbolGroups.FirstOrDefault(g => g.Type == "NextQuestInfoGroup");
-            // This can be null if the response has no QuestInfoGroup. In that case the next line
-            // throws.
+            // This can be null if the response has no QuestInfoGroup. In that case nothing plays.
             _prevGroup = response.SpecialSymbolGroups.FirstOrDefault(g => g.Type == "QuestInfoGroup");
+            if (_prevGroup == null)
+                return new EmptyIntervalAction(0);
 
             var prevQuestStep = _prevGroup.CollectCount.GetValueOrDefault();
 
