@@ -502,8 +502,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             actions.Add(new LazyAction(RestoreBonuses));
 
             // When the round is unfinished and no wheel spins remain, the next selection is
-            // requested automatically. Otherwise the wheel is shown and the round waits for the
-            // spin button.
+            // requested automatically. Otherwise the wheel, when a Prize3WheelsRemains group is
+            // present, is shown and the round waits for the spin button.
             if (!BonusGame.BonusResponse.BonusFinished && (BonusGame.BonusResponse.result.SpecGroups == null ||
                 !BonusGame.BonusResponse.result.SpecGroups.Any(g => g.Type == "Prize3WheelsRemains")))
             {
@@ -516,11 +516,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             }
             else
             {
-                var group = BonusGame.BonusResponse.result.SpecGroups.FirstOrDefault(g => g.Type == "Prize3WheelsRemains");
-                actions.Add(new SequenceAction(new AbstractAction[]
-                {
-                    BuildWheelShowAction(group.CollectCount.Value, true)
-                }));
+                var group = BonusGame.BonusResponse.result.SpecGroups?.FirstOrDefault(g => g.Type == "Prize3WheelsRemains");
+                if (group != null)
+                    actions.Add(new SequenceAction(new AbstractAction[]
+                    {
+                        BuildWheelShowAction(group.CollectCount.Value, true)
+                    }));
             }
 
             // Assigning a new Action replaces whatever sequence the activator was running.
@@ -1191,8 +1192,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// <summary>
         /// Flies a "feature.scene" effect from the centre of the icon at iconPosition to
         /// "TotalWinHolder" in the footer over 400 ms. A new scene is loaded and added to the game
-        /// node on every call, and it is drawn above everything else. The win arguments are not
-        /// read in this method.
+        /// node on every call and removed when the flight ends, and it is drawn above everything
+        /// else. The win arguments are not read in this method.
         /// </summary>
         public AbstractAction BuildCollectAction(int iconPosition, double newWin, double newTotalWin)
         {
@@ -1238,6 +1239,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             actions.Add(new FuncIntervalAction(() => 
             {
                 scene.StateMachine.SwitchToState("default");
+                _gameNode.RemoveChild(scene);
             }));
             
             return new SequenceAction(actions);
@@ -1286,6 +1288,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             actions.Add(new FuncIntervalAction(() => 
             {
                 scene.StateMachine.SwitchToState("default");
+                _gameNode.RemoveChild(scene);
             }));
             
             return new SequenceAction(actions);
