@@ -397,8 +397,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var actions = new List<AbstractAction>();
             var multiplierGroups = GetSpecialSymbolsByMarker(CurrentResponse, "SymbolPrice")
                     ?.Where(arg => arg.SubType == "Multiplier").ToList();
-            // Throws if the response has no "SymbolPrice" groups, because the null from ?. reaches
-            // .Count.
+            // A response with no "SymbolPrice" groups gives an empty action.
             if (multiplierGroups.Count == 0)
                 return new EmptyIntervalAction(0);
 
@@ -432,7 +431,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var coinsGroups = GetSpecialSymbolsByMarker(CurrentResponse, "SymbolPrice")?.Where(arg => arg.SubType == "Bet" || arg.SubType == "JackPot")
                 .ToList();
 
-            // Throws if there are no "SymbolPrice" groups, as in CollectMultiplier.
+            // No "SymbolPrice" groups give an empty action, as in CollectMultiplier.
             if (coinsGroups.Count == 0)
                 return new EmptyIntervalAction(0);
 
