@@ -141,7 +141,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             bool fastSpins)
         {
             var actions = new List<AbstractAction>();
-            var scene = GetHotZoneScene(hotZone, false);
+            var scene = GetHotZoneScene(hotZone, true);
             var upperPos = GetHolderPos(_upperNode);
             var centralPos = GetHolderPos(_centralNode);
             var realTimeMult = fastSpins ? _slotFeatureConfig.FastSpinsHotZoneSpeedMultiplier : 1;
