@@ -144,8 +144,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 for (int j = 0; j < fakeSpin[replacers[i].ReelId].Count(); j++)
                 {
                     // Placeholder ids run from 1000 to 1010 and index into Symbols, which holds
-                    // only one entry, so only 1000 maps here; others would go past the list.
-                    if (fakeSpin[replacers[i].ReelId][j] >= 1000 && fakeSpin[replacers[i].ReelId][j] <= 1010)
+                    // only one entry, so only 1000 maps here; others are left for the pass below.
+                    if (fakeSpin[replacers[i].ReelId][j] >= 1000 && fakeSpin[replacers[i].ReelId][j] <= 1010 && fakeSpin[replacers[i].ReelId][j] - 1000 < replacers[i].Symbols.Count)
                     {
                         fakeSpin[replacers[i].ReelId][j] = (replacers[i].Symbols[fakeSpin[replacers[i].ReelId][j] - 1000]);
                     }
