@@ -177,6 +177,16 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Waits for the popup state named by the win type before the sequence moves on.
             actions.Add(new ChangeStateAndWaitDurationAction(popupScene, type));
             
+            actions.Add(new FuncIntervalAction(() =>
+            {
+                popupScene.Visible = false;
+                if (popupScene.Parent != null)
+                {
+                    popupScene.Parent.RemoveChild(popupScene);
+                }
+                popupScene.Dispose();
+            }, true));
+            
             return new SequenceAction(actions);
         }
         
@@ -255,6 +265,16 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             }));
             
             actions.Add(new EmptyIntervalAction(2000));
+            
+            actions.Add(new FuncIntervalAction(() =>
+            {
+                popupScene.Visible = false;
+                if (popupScene.Parent != null)
+                {
+                    popupScene.Parent.RemoveChild(popupScene);
+                }
+                popupScene.Dispose();
+            }, true));
             
             return new SequenceAction(actions);
         }
