@@ -31,8 +31,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private void AddInitValuesToIcons()
         {
             var currentConfig = GetIconWithValuesConfig();
-            // SpecGroupTypeNames is not null-checked here, unlike in SetIconPrice.
-            if (currentConfig == null || currentConfig.IconWithValueConfigs == null) return;
+            // SpecGroupTypeNames is null-checked here, as in SetIconPrice.
+            if (currentConfig == null || currentConfig.IconWithValueConfigs == null || currentConfig.SpecGroupTypeNames == null) return;
             var response = _gameStateMachine.CurrentResponse;
             if (response.SpecialSymbolGroups == null ||
                 !response.SpecialSymbolGroups.Any(g => currentConfig.SpecGroupTypeNames.Contains(g.Type))) return;

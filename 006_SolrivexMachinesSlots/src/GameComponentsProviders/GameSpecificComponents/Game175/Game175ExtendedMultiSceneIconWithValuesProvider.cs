@@ -55,7 +55,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var response = _gameStateMachine.CurrentResponse;
             // Without a matching special group in the response, every stopped icon with a
             // configured draw id gets a random placeholder value.
-            if (response.SpecialSymbolGroups is null ||
+            if (response.SpecialSymbolGroups is null || currentConfig.SpecGroupTypeNames is null ||
                 !response.SpecialSymbolGroups.Any(g => currentConfig.SpecGroupTypeNames.Contains(g.Type)))
             {
                 for (var r = 0; r < ReelEngine.ReelConfig.ReelCount; r++)
