@@ -58,13 +58,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
             }
             
+            if (response.SpecialSymbolGroups == null) return;
+
             // Removes only the first "Pepper" group with no subtype.
             response.SpecialSymbolGroups.Remove(response.SpecialSymbolGroups
-                ?.Where(s => !string.IsNullOrEmpty(s.Type) && s.Type == "Pepper" && s.SubType == null)
+                .Where(s => !string.IsNullOrEmpty(s.Type) && s.Type == "Pepper" && s.SubType == null)
                 .FirstOrDefault());
             
             var specialSymbolGroups = response.SpecialSymbolGroups
-                ?.Where(s => !string.IsNullOrEmpty(s.Type) && s.Type == "Pepper" &&
+                .Where(s => !string.IsNullOrEmpty(s.Type) && s.Type == "Pepper" &&
                              s.SubType == "Initial").ToList();
 
             foreach (var group in specialSymbolGroups)
