@@ -287,7 +287,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             }
 
             var actions = new List<AbstractAction>();
-            moveIconsActions.Add(new PlaySoundActionByName(_container, "fs_collect"));
+            actions.Add(new PlaySoundActionByName(_container, "fs_collect"));
             actions.Add(new ParallelAction(moveIconsActions));
             // Counts the free-spins text up from 0 to the sum of IconValues. For example, values 3
             // and 5 count up to 8.
@@ -295,7 +295,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 (int)replaceSymbols.IconValues.Sum(),
                 MathHelper.LinearInterpolation,
                 val => { _fgTxt.Text = val.ToString(); }));
-            moveIconsActions.Add(new StopSoundByNameAction(_container, "fs_collect"));
+            actions.Add(new StopSoundByNameAction(_container, "fs_collect"));
 
             return new SequenceAction(actions);
         }
