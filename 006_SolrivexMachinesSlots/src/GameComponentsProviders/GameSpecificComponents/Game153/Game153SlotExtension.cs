@@ -46,9 +46,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 typeof(IMapFeatureComponent),
                 typeof(IGame153ProgressComponent),
                 typeof(RespinResetIndexesProvider),
-                typeof(Game153Api),
-                typeof(Game153WheelFeature),
-                typeof(Game153CollectFeature),
+                typeof(IGame153Api),
+                typeof(IGame153WheelFeature),
+                typeof(IGame153CollectFeature),
                 typeof(Game153SlotController)
             };
         }
