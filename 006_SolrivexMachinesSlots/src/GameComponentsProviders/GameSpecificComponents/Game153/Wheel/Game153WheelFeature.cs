@@ -137,7 +137,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Expects the icon node attached during activation.
             var animIcon = wheelIcon.Get<Node>(_iconNodeIndex);
             var wheelScene = animIcon.FindById("whell_control");
-            var itemStep = wheelScene.StateMachine.GetActiveStates().First().Id.Split(new char[] {'_'}).FirstOrDefault();
+            var itemStep = wheelScene.StateMachine.GetActiveStates().First().Id.Split(new char[] {'_'}).LastOrDefault();
             var itemID = $"item_{itemStep}";
             var textNode = wheelScene.FindById(itemID)?.FindById<TextRendererNode>("icon_txt");
 
