@@ -33,6 +33,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 		public List<IconsInfo> Frames { get; set; }
 		private int _counter = 0;
+		private readonly HashSet<int> _hidingPositions = new HashSet<int>();
 
 		public Game155FrameFeatureController(ServiceContainer container, List<string> frameManager) : base(container)
 		{
@@ -119,14 +120,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						newChild.StateMachine.SendEvent(new ParamEvent<string>(animation));
 						_framesMap.Add(currentPosition, new Tuple<int, Node>(length, newChild));
 					}
-					// Skips the rows already covered by this frame; with the loop's own i++ it
-					// also skips the row just past the run, which the inner loop proved is not in
-					// positions.
-					i += length;
+					// Skips the rows already covered by this frame; the loop's own i++ then moves
+					// to the row just past the run, so a leftover frame there can still be hidden.
+					i += length - 1;
 				}
 				else
 				{
-					if (_framesMap.ContainsKey(currentPosition))
+					if (_framesMap.ContainsKey(currentPosition) && !_hidingPositions.Contains(currentPosition))
 					{
 						// The hide animation matches the variant of the state that is active,
 						// simple or not.
@@ -146,12 +146,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						// Counts running hide animations; RemoveAllFrames waits until this is back
 						// to zero.
 						_counter++;
+						_hidingPositions.Add(currentPosition);
 						Action hideDone = null;
 						// The handler unsubscribes itself so that a pooled node reused later does
 						// not run this cleanup again.
 						hideDone = () =>
 						{
 							_counter = _counter - 1;
+							_hidingPositions.Remove(currentPosition);
 							_framesMap[currentPosition].Item2.StateMachine.FindStateById(state).EnterAction.Done -= hideDone;
 							DeinitializeNode(_framesMap[currentPosition].Item2, _reelEngine.GetReelByPosition(currentPosition), _reelEngine.GetLineByPosition(currentPosition), _framesMap[currentPosition].Item1);
 							_framesMap.Remove(currentPosition);
