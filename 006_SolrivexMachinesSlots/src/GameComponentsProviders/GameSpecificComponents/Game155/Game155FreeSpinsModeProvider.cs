@@ -60,9 +60,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var gameStateMachine = Container.GetService<IGameStateMachineProvider>().GameStateMachine;
             // Recovery uses its own "_recovery" mode, so a resumed free-spins session can go to
             // different picker states than a fresh start.
-            string symbolId = gameStateMachine.CurrentResponse.FreeSpinsInfo.Name + "_recovery";
+            string symbolId = gameStateMachine.CurrentResponse.FreeSpinsInfo.Name;
             
-            SetMode(symbolId);
+            SetMode(symbolId == null ? null : symbolId + "_recovery");
         }
 
         public override void OnEndFreeSpinsPopupExited(ISpinResponse currentResponse, ISpinResponse previousResponse)
