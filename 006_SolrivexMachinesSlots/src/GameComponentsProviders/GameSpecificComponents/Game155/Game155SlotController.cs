@@ -257,7 +257,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     if (spins != null && spins.Count != 0) {
                         parallel.Add(new SequenceAction(
                             _prizeController.SetChestValueFS(i, 0),
-                            _prizeController.OpenCounter(i, spins.FirstOrDefault(gr => gr.FirstPosition == i).CollectCount ?? 0),
+                            _prizeController.OpenCounter(i, spins.FirstOrDefault(gr => gr.FirstPosition == i)?.CollectCount ?? 0),
                             _prizeController.EnableChest(i)
                         ));
                     }
