@@ -96,13 +96,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var ret = _stickyWildsController.IsNeedToAnticipateReel(reel);
             if (ret != -1 && !_gameStateMachine.CurrentResponse.IsFakeResponse)
             {
-                // Both lists are null when SpecialSymbolGroups is null, and the loops below read
-                // them without a null check.
+                // Both lists are empty when SpecialSymbolGroups is null.
                 var groupsPrize = _gameStateMachine.CurrentResponse.SpecialSymbolGroups
                     ?.Where(x => x.Type == "PrizeSymbol")
-                    .ToList();
+                    .ToList() ?? new List<SpecialSymbolGroup>();
                 var groups = _gameStateMachine.CurrentResponse.SpecialSymbolGroups?.Where(x => x.Type == "HoldPositions")
-                    .ToList();
+                    .ToList() ?? new List<SpecialSymbolGroup>();
                 _reelActivators[reel] = new ActionActivator(_gameNode.Game);
                 _reelActivators[reel].Action = new SequenceAction(
                     _anticipationFeatureController.DeinitializeAction(reel, ret),
