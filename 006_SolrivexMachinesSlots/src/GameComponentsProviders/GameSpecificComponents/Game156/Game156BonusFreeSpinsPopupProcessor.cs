@@ -49,7 +49,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         action = () =>
                         {
                             view.PostEvent(new ParamEvent<string>("jackpot0"));
-                            view.SetTotalWin(bonusResponse.currentRound.selectedButtons[0].totalValue);
+                            view.SetTotalWin(button.totalValue);
                             _winPopupProvider.ResetJackpotValue(0);
                             view.Showed -= action;
                         };
@@ -72,7 +72,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             // The state machine is restarted before posting, so the grand popup
                             // starts from its initial state.
                             view.RestartStateMachine();
-                            view.SetTotalWin(bonusResponse.currentRound.selectedButtons[0].totalValue);
+                            view.SetTotalWin(button.totalValue);
                             view.PostEvent(new ParamEvent<string>("jackpot1"));
                             _winPopupProvider.ResetJackpotValue(1);
                             view.Showed -= action;
