@@ -42,7 +42,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             
             // With no matching special group in the response, every drawable 14 symbol gets a
             // random value so the reels still show prizes.
-            if (currentGsmResponse.SpecialSymbolGroups == null ||
+            if (currentGsmResponse.SpecialSymbolGroups == null || currentConfig.SpecGroupTypeNames == null ||
                 !currentGsmResponse.SpecialSymbolGroups.Any(g => currentConfig.SpecGroupTypeNames.Contains(g.Type)))
             {
                 for (var reel = 0 ;reel < ReelEngine.ReelConfig.ReelCount; reel++)
