@@ -184,9 +184,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 oldEntity.RemoveComponent("IconNode");
                 Game141HelperComponent.ReplaceEntityId(reelEngine, _iconResourceProvider, newEntity, drawId);
                 Game141HelperComponent.AddIconToEntity(reelEngine, _iconResourceProvider, newEntity);
-                // The sticky entity is unregistered, but its key is not removed from
+                // The sticky entity is unregistered and its key is removed from
                 // _currentStickyMovingWilds here.
                 oldEntity.Unregister();
+                _currentStickyMovingWilds.Remove(pos);
                 reelEngine.EntityCacheHolder.ClearPosition(reelIndex, lineIndex);
                 reelEngine.EntityCacheHolder.ReplaceEntity(reelIndex, lineIndex, newEntity);
                 _prizesToRemove.Add(pos);
