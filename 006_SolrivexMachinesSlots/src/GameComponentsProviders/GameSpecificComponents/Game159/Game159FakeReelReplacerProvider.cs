@@ -25,8 +25,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             // The layout is fixed at six reels; both branches fill every index from 0 to 5.
             int[][] newReels = new int[6][];
-            // With no config or a real response, such as a fake spin, no-win reels of height 6 are
-            // used.
+            // With no response or a fake response, no-win reels of height 6 are used; with no
+            // config the reels are left as they are.
             if (_gameConfigProvider?.GameConfig == null || _gameStateMachine.CurrentResponse == null ||
                 _gameStateMachine.CurrentResponse.IsFakeResponse)
             {
@@ -34,6 +34,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // symbols stay.
                 if(_gameStateMachine.PreviousResponse != null && _gameStateMachine.PreviousResponse.FreeSpinsInfo != null &&
                         _gameStateMachine.PreviousResponse.FreeSpinsInfo.Name == "freeRespin") return;
+
+                if (_gameConfigProvider?.GameConfig == null) return;
 
                 for (int i = 0; i < 6; i++)
                 {
