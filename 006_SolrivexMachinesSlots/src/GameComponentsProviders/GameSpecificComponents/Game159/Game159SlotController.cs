@@ -156,7 +156,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             // TopLayerIcon is removed when free spins have finished, and this
                             // happens before the HoldedPositions check, so held entities also lose
                             // it.
-                            if (CurrentResponse.IsFreeSpins && CurrentResponse.FreeSpinsInfo.Event == "finished" && entity.HasComponent<bool>(_reelEngine.EntityEngine.GetComponentIndex("TopLayerIcon")))
+                            if (CurrentResponse.IsFreeSpins && CurrentResponse.FreeSpinsInfo.Event == "finished" && entity != null && entity.HasComponent<bool>(_reelEngine.EntityEngine.GetComponentIndex("TopLayerIcon")))
                                 { entity.RemoveComponent("TopLayerIcon");}
                             
                             if (entity == null || entity.HasComponent<bool>(_reelEngine.EntityEngine.GetComponentIndex("HoldedPositions")))
@@ -197,9 +197,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // -1 marks a reel with no replacement id. The list is reset on every spin so that
                 // ids from an earlier collapse do not carry over.
                 _iconEnumerator.ReplaceIdByReel = new List<int> { -1, -1, -1, -1, -1, -1 };
-                if (CurrentResponse.AdditionalData != null)
+                var collapseGroup = CurrentResponse.AdditionalData as InternalCollapsingSpecGroup;
+                if (collapseGroup != null && collapseGroup.Groups.Any())
                 {
-                    var collapseGroup = CurrentResponse.AdditionalData as InternalCollapsingSpecGroup;
                     var positions = collapseGroup.Groups.FirstOrDefault().Positions;
                     var newReels = collapseGroup.Groups.FirstOrDefault().NewReels;
                     for (int reel = 0; reel < _reelEngine.InternalConfig.ReelCount; reel++)
@@ -253,12 +253,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 return new EmptyIntervalAction(0);
             }            
             // With no Multiplier group, the increase shown is one above the multiplier of the last
-            // collapse group.
+            // collapse group, and 1 is used if neither is present.
             var mult = CurrentResponse.SpecialSymbolGroups != null
                         && CurrentResponse.SpecialSymbolGroups.Any(g => g.Type == "Multiplier")
                         ? CurrentResponse.SpecialSymbolGroups
                             .FirstOrDefault(g => g.Type == "Multiplier").CollectCount.Value
-                        : (CurrentResponse.AdditionalData as InternalCollapsingSpecGroup).Groups.Last().Multiplier + 1;
+                        : CurrentResponse.AdditionalData is InternalCollapsingSpecGroup
+                        ? (CurrentResponse.AdditionalData as InternalCollapsingSpecGroup).Groups.Last().Multiplier + 1
+                        : 1;
 
             // The floating text plays first, and the panel number changes only after it.
             actions.Add(_topReelComponent.ShowMultFloatingText(mult));
