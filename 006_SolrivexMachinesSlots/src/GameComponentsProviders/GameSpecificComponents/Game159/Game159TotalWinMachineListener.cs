@@ -32,14 +32,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 if (!current.IsFreeSpins || current.FreeSpinsInfo.Event == "started")
                 {
-                    // This is the win earned before the cascade rounds. For example, TotalWin 50
-                    // with rounds of 10 and 15 gives 25.
-                    double previousCollapsingWin = current.TotalWin - internalCollapsingSpecGroup.Groups.Take(internalCollapsingSpecGroup.Groups.Count).Sum(round => round.RoundWin);
-                    // Wins up to and including the current round, excluding the earlier win. With
-                    // counter 0 this is 10 - 25 = -15.
+                    // Wins up to and including the current round; the win outside the cascade
+                    // rounds is added at the animation stage. With rounds of 10 and 15 and counter
+                    // 0 this is 10.
                     double collapsingWin =
                         internalCollapsingSpecGroup.Groups.Take(internalCollapsingSpecGroup.CollapsingCounter + 1)
-                            .Sum(round => round.RoundWin) - previousCollapsingWin;
+                            .Sum(round => round.RoundWin);
 
                     double multiplierWin =
                         internalCollapsingSpecGroup.Groups[internalCollapsingSpecGroup.CollapsingCounter].RoundWin;
