@@ -435,6 +435,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     {
                         _wildReel.Parent?.RemoveChild(_wildReel);
                         _wildReel.Deinitialize();
+                        _wildReel = null;
                     }
 
                     _finalPosition = -1;
