@@ -445,19 +445,19 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     var drawId = entity.Get<int>(_reelsEngine.EntityEngine.GetComponentIndex("DrawableIndex"));
                     // This is the reel icon under the landing cell, found as the first entity
-                    // whose drawable id differs from the wild's. A null result would throw on the
-                    // next line.
+                    // whose drawable id differs from the wild's. A null result skips the disable
+                    // step.
                     var reelStopedEntities = _reelEngine.EntityCacheHolder.GetAnimationEntities(newReel, newLine)
                         .FirstOrDefault(arg => arg.Get<int>(_reelsEngine.EntityEngine.GetComponentIndex("DrawableIndex")) !=
                                                drawId);
-                    var animatedDrawId = reelStopedEntities.Get<int>(_reelsEngine.EntityEngine.GetComponentIndex("DrawableIndex"));
+                    var animatedDrawId = reelStopedEntities?.Get<int>(_reelsEngine.EntityEngine.GetComponentIndex("DrawableIndex"));
 
                     if (drawId == 12)
                         _reelsEngine.StartAnimation(entity, "activate_2");
                     else
                         _reelsEngine.StartAnimation(entity, "activate");
 
-                    if (animatedDrawId != 21)
+                    if (reelStopedEntities != null && animatedDrawId != 21)
                         _reelsEngine.SwitchIconToState(reelStopedEntities, "disable");
                 }));
 
