@@ -61,10 +61,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Sticky prize symbols are created, moved and cleared before the base free spins entry
             // runs, so the reels are set up before free spins begin.
             _gameStateMachine.BeginFreeSpins.EnterAction = new SequenceAction(new LazyAction(BeforeFreeSpinsActions), _gameStateMachine.BeginFreeSpins.EnterAction);
-            // This sequence is built from EndFreeSpinsPopup's EnterAction, not EndFreeSpins' own.
-            // It must therefore run before the EndFreeSpinsPopup line below, which replaces that
-            // field with a longer sequence.
-            _gameStateMachine.EndFreeSpins.EnterAction = new SequenceAction(_gameStateMachine.EndFreeSpinsPopup.EnterAction, new LazyAction(EndFreeSpinsSlotActions));
+            _gameStateMachine.EndFreeSpins.EnterAction = new SequenceAction(_gameStateMachine.EndFreeSpins.EnterAction, new LazyAction(EndFreeSpinsSlotActions));
             _gameStateMachine.EndFreeSpinsPopup.EnterAction = new SequenceAction(_gameStateMachine.EndFreeSpinsPopup.EnterAction, new LazyAction(EndFreeSpinsPopupSlotActions));
             // The existing EnterAction may be null. An empty zero-length action stands in so the
             // sequence always has a second step.
@@ -358,6 +355,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // The wild is shown again after the end popup on the same terms as the re-enable
             // above, so the two match.
             if (!(wildReel != null && CurrentResponse.IsFreeSpins) || CurrentResponse.IsFreeSpins && CurrentResponse.FreeSpinsInfo.Event == "finished")
+                return new EmptyIntervalAction(0);
+            if (CurrentResponse.IsFreeSpins && CurrentResponse.FreeSpinsInfo.FreeSpinGroups.All(g => g.Name != "free"))
                 return new EmptyIntervalAction(0);
            
             var actions = new List<AbstractAction>
