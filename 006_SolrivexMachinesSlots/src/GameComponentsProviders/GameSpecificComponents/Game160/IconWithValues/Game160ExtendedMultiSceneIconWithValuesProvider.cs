@@ -64,7 +64,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // With no matching special group in the init response, every stopped draw-14 symbol
             // gets a random value; line starts at -1 so the row above the visible window is filled
             // too.
-            if (response.SpecialSymbolGroups == null ||
+            if (response.SpecialSymbolGroups == null || config.SpecGroupTypeNames == null ||
                 !response.SpecialSymbolGroups
                     .Any(g => config.SpecGroupTypeNames.Contains(g.Type)))
             {
