@@ -90,9 +90,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             if (groupsInfo != null && groupsInfo.Groups != null && groupsInfo.SpinCounter != groupsInfo.Groups.Count - 1)
                 return new EmptyIntervalAction(0);
 
-            // This check reads groupsInfo without a null check. It only runs when the earlier
-            // group check fell through.
-            if (!groupsInfo.SpinsStarted)
+            // This check only applies when the response carries group info. It runs after the
+            // earlier group check fell through.
+            if (groupsInfo != null && !groupsInfo.SpinsStarted)
                 return new EmptyIntervalAction(0);
 
             var wincase = response.BigWinName;
