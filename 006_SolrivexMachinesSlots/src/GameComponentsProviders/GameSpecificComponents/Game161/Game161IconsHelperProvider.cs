@@ -65,7 +65,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 internalMultiSpinGroup.SpinCounter != internalMultiSpinGroup.Groups.Count - 1) return;
             // Reached with a null group only when AdditionalData is not an InternalMultiSpinGroup.
             // A group whose spins have not started keeps the respin replace id.
-            if (!internalMultiSpinGroup.SpinsStarted) return;
+            if (internalMultiSpinGroup != null && !internalMultiSpinGroup.SpinsStarted) return;
             
             _iconEnumerator.ResetReplaceIdToDefault();
             // The static config, when present, replaces the spun reel layout before hidden rows
