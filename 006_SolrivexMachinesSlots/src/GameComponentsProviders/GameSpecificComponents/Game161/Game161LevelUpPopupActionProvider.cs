@@ -18,8 +18,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             try
             {
                 // While spins are started, the previously stored configuration is returned instead
-                // of fetching a new one. A missing group throws here and ends in the catch.
-                if (!(_gameStateMachine.CurrentResponse.AdditionalData as ReelEngine.NetAPI.InternalMultiSpinGroup).SpinsStarted)
+                // of fetching a new one. Without a group a new configuration is fetched.
+                if (!((_gameStateMachine.CurrentResponse.AdditionalData as ReelEngine.NetAPI.InternalMultiSpinGroup)?.SpinsStarted ?? false))
                     _levelUpConfigurationStorage = await _unlockMachinesHandler.GetUnlockMachineConfiguration();
                 return _levelUpConfigurationStorage;
             }
