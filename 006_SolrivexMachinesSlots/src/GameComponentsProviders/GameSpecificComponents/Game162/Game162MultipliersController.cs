@@ -114,7 +114,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 double totalWin = _gameStateMachine.CurrentResponse.TotalWin;
                 // Example: TotalWin 100 and multiplier 4 give firstWin 100 - 25 = 75.
-                double firstWin = _gameStateMachine.CurrentResponse.TotalWin - (_gameStateMachine.CurrentResponse.TotalWin / multiplier);
+                double firstWin = multiplier == 0 ? 0 : _gameStateMachine.CurrentResponse.TotalWin - (_gameStateMachine.CurrentResponse.TotalWin / multiplier);
 
                 // In free spins the footer counts up from this response's win to the free-spins
                 // running total.
@@ -147,7 +147,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 int multiplier = (_gameStateMachine.CurrentResponse.AdditionalData as InternalCollapsingSpecGroup).Groups.LastOrDefault().Multiplier;
 
                 double totalWin = _gameStateMachine.CurrentResponse.TotalWin;
-                double firstWin = _gameStateMachine.CurrentResponse.TotalWin - (_gameStateMachine.CurrentResponse.TotalWin / multiplier);
+                double firstWin = multiplier == 0 ? 0 : _gameStateMachine.CurrentResponse.TotalWin - (_gameStateMachine.CurrentResponse.TotalWin / multiplier);
 
                 if (_gameStateMachine.CurrentResponse.IsFreeSpins)
                 {
