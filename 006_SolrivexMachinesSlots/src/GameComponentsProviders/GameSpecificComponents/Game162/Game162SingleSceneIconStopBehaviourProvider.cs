@@ -63,6 +63,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
 
                 var drawable = this._reelsEngine.GetReelStopedEntities(reel, line).FirstOrDefault();
+                if (drawable == null)
+                {
+                    return;
+                }
 
                 // A one-shot flag: it suppresses a single anticipation and is removed so the next
                 // stop on this entity behaves normally.
@@ -74,12 +78,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 else if (this.IsMultPossible(reel, line)
                     || anticipationConfig.StopBehaviorIcons.Contains((int)drawable.Get<int>(this._reelsEngine.EntityEngine.GetComponentIndex("DrawableIndex"))))
                 {
-                    // This check only guards the animation path; the flag check and the icon
-                    // lookup above already read the entity.
-                    if (drawable == null)
-                    {
-                        return;
-                    }
                     var singleSpinning = false;
                     if (this._disableSingleSpinningDuringStb && drawable.HasComponent<bool>(this._reelsEngine.EntityEngine.GetComponentIndex("SingleSpinningIndex")))
                     {
