@@ -133,7 +133,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         public AbstractAction RealHotZoneFeatureAction(IEnumerable<IEnumerable<int>> hotZone, bool fastSpins)
         {
             var actions = new List<AbstractAction>();
-            Node scene = GetHotZoneScene(hotZone, false);
+            Node scene = GetHotZoneScene(hotZone, true);
 
             Vector2D upperPos = GetHolderPos(_upperNode);
             Vector2D centralPos = GetHolderPos(_centralNode);
