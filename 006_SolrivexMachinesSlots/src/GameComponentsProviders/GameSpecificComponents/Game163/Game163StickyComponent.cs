@@ -299,6 +299,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         reelengine.pcl.EntitySystems.UpdateEntityCacheMode.Replace));
                     // Each sticky found adds one sequence to the parallel list.
                     parallelAction.Add(new SequenceAction(sequenceAction));
+                    sequenceAction = new List<AbstractAction>();
                 }
             }
             var result = new ParallelAction(parallelAction);
