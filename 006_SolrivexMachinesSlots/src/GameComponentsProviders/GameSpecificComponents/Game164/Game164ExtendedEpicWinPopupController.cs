@@ -66,7 +66,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         public override AbstractAction BuildShortPopupAction(ISpinResponse response)
         {
             // Spins that add free spins are left to BuildAcceleratePopupAction.
-            if (_gameStateMachine.CurrentResponse.FreeSpinsInfo != null
+            if (_gameStateMachine.CurrentResponse != null
+                && _gameStateMachine.CurrentResponse.FreeSpinsInfo != null
                 && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event == "added")
                 return new EmptyIntervalAction(0);
 
