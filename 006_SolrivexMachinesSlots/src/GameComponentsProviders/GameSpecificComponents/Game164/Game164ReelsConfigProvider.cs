@@ -31,15 +31,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             : base(c)
         {
             var gameStateMachine = c.GetService<IGameStateMachineProvider>().GameStateMachine;
-            // When restarting into free spins, the background is restored from the response. This
-            // assumes a Stage group exists, since collectCounter is dereferenced without a check.
+            // When restarting into free spins, the background is restored from the response. A
+            // response without a Stage group restores level 0.
             if (gameStateMachine.CurrentResponse.IsFreeSpins)
             {
                 
-                var collectCounter = gameStateMachine.CurrentResponse.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "Stage");
+                var collectCounter = gameStateMachine.CurrentResponse.SpecialSymbolGroups?.FirstOrDefault(x => x.Type == "Stage");
                 string bgNode = "";
-                int lvl = collectCounter.CollectCount ?? 0;
-                var stageUpgradeGroup        = gameStateMachine.CurrentResponse.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "StageUpgrade");
+                int lvl = collectCounter?.CollectCount ?? 0;
+                var stageUpgradeGroup        = gameStateMachine.CurrentResponse.SpecialSymbolGroups?.FirstOrDefault(x => x.Type == "StageUpgrade");
                 // A StageUpgrade level takes precedence over the Stage level.
                 if (stageUpgradeGroup != null)
                     lvl = stageUpgradeGroup.CollectCount ?? 0;
@@ -101,7 +101,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // This subtracts each reel's own column offset, so ReelsOffset holds the position
                 // that remains after reel index × icon width. For example, a reel at x = 500 with
                 // index 2 and width 200 stores 100.
-                reelsOffset[i] = new Vector2D(resourceProvider.FindStartReelNode(i).TransformModel.Position.X - i * reelIconsSizes[i].X, resourceProvider.FindStartReelNode(i).TransformModel.Position.Y);
+                var reelStartNode = resourceProvider.FindStartReelNode(i);
+                // A reel without its own start node takes the initial reel's offset, so it sits on
+                // the even grid that starts there.
+                reelsOffset[i] = reelStartNode != null
+                    ? new Vector2D(reelStartNode.TransformModel.Position.X - i * reelIconsSizes[i].X, reelStartNode.TransformModel.Position.Y)
+                    : new Vector2D(startNode.TransformModel.Position.X - initialReelId * reelIconsSizes[i].X, startNode.TransformModel.Position.Y);
             }
 
             // The span covers from the first icon's origin to the far edge of the last icon. For
