@@ -220,19 +220,19 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			// to collect.
 			actions.Add( new EmptyIntervalAction( 0 ) );
 
-			// stage comes from FirstOrDefault, so a response without a "Stage" group reaches the
-			// CollectCount checks with null.
+			// stage comes from FirstOrDefault, so a response without a "Stage" group keeps the
+			// lines of the first stage.
 			var stage = response.SpecialSymbolGroups?.FirstOrDefault(x=>x.Type == "Stage");
 			// Four board lines are collected per stage. A higher CollectCount selects lines nearer
 			// the top, and a CollectCount of 4 selects line -1, which only takes prizes whose line
 			// is -1.
 			int[] lines = new int[] { 6, 7, 8, 9 };
 
-			if (stage.CollectCount == 1) lines = new int[] { 4, 5, 6, 7 };
-			if (stage.CollectCount == 2) lines = new int[] { 2, 3, 4, 5 };
-			if (stage.CollectCount == 3) lines = new int[] { 0, 1, 2, 3 };
+			if (stage?.CollectCount == 1) lines = new int[] { 4, 5, 6, 7 };
+			if (stage?.CollectCount == 2) lines = new int[] { 2, 3, 4, 5 };
+			if (stage?.CollectCount == 3) lines = new int[] { 0, 1, 2, 3 };
 
-			if (stage.CollectCount == 4) lines = new int[] {-1};
+			if (stage?.CollectCount == 4) lines = new int[] {-1};
 
 			// Prizes are kept only when their first position falls on one of the selected lines.
 			var prizes = response.SpecialSymbolGroups.Where( x => x.Type == "SymbolPrice" && lines.Contains( _reelsEngine.GetLineByPosition( x.FirstPosition ) ) ).ToList();
