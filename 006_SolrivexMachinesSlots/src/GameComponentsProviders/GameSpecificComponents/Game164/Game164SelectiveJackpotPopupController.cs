@@ -126,18 +126,18 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // total; any count other than 1 to 4 keeps lines 6 to 9.
             var lines = new int[] { 6, 7, 8, 9 };
 
-            if (freeSpinsInfo.CollectCount == 1)
+            if (freeSpinsInfo?.CollectCount == 1)
                 lines = new int[] { 4, 5, 6, 7 };
 
-            if (freeSpinsInfo.CollectCount == 2)
+            if (freeSpinsInfo?.CollectCount == 2)
                 lines = new int[] { 2, 3, 4, 5 };
 
-            if (freeSpinsInfo.CollectCount == 3)
+            if (freeSpinsInfo?.CollectCount == 3)
                 lines = new int[] { 0, 1, 2, 3 };
 
             // Line -1 makes the jackpot share match only symbol prices whose position the engine
             // maps to -1.
-            if (freeSpinsInfo.CollectCount == 4)
+            if (freeSpinsInfo?.CollectCount == 4)
                 lines = new int[] { -1 };
 
             var symbolPrices = response.SpecialSymbolGroups.Where(x => x.Type == "SymbolPrice" && lines.Contains(_reelEngine.GetLineByPosition(x.FirstPosition))).ToList();
