@@ -39,6 +39,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             _reelsEngine.EntityDirectionChanged += (reel, line) =>
             {
+                if (_gameStateMachine.CurrentResponse == null)
+                    return;
                 var entities = _reelsEngine.GetReelStopedEntities(reel, line, false);
                 foreach (var entity in entities)
                 {
@@ -53,7 +55,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
                 // Direction-change events can report out-of-range reel or line indexes, so those
                 // are ignored.
-                if (reel > -1 && reel <= _reelsEngine.ReelConfig.ReelCount - 1 && line > -1 && line <= _reelsEngine.ReelConfig.LineCount - 1 && _gameStateMachine.CurrentResponse != null)
+                if (reel > -1 && reel <= _reelsEngine.ReelConfig.ReelCount - 1 && line > -1 && line <= _reelsEngine.ReelConfig.LineCount - 1)
                 {
                     var config = GetAnticipationConfig();
 
