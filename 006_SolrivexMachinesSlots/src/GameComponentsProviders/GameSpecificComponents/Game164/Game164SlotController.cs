@@ -200,7 +200,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var actions = new List<AbstractAction>();
             // On recovery, a "StageUpgrade" group overrides "Stage" here in the same way as in
             // SetSpinnedReels, so the view matches the strips of the next spin.
-            int spinnedReel = stage.CollectCount ?? 0;
+            int spinnedReel = stage?.CollectCount ?? 0;
             var stageUpgrade = _gameStateMachine.CurrentResponse.SpecialSymbolGroups?.FirstOrDefault(x => x.Type == "StageUpgrade");
             if (stageUpgrade != null) spinnedReel = stageUpgrade.CollectCount ?? 0;
             string letter = "";
@@ -216,7 +216,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 if (spinnedReel == 3 || spinnedReel == 4) sceneName = "respin_final";
 
                 actions.Add(new SequenceAction(
-                        _respinController.EnableSidePanel(lefts.CollectCount ?? 0, leftGrand.CollectCount ?? 0, sceneName)));
+                        _respinController.EnableSidePanel(lefts?.CollectCount ?? 0, leftGrand?.CollectCount ?? 0, sceneName)));
             }
             if (_gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Name == "free")
             {
