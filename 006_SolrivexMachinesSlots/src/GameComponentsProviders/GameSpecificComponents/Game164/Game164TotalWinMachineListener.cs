@@ -90,9 +90,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 //responses created by racing
                 var stage = current.SpecialSymbolGroups?.FirstOrDefault(x => x.Type == "Stage");
                 var stageUpgrade = current.SpecialSymbolGroups?.FirstOrDefault(x => x.Type == "StageUpgrade");
-                // Throws when the response has no Stage group, since the null-conditional lookup
-                // can return null and the result is dereferenced.
-                var collectStages = stage.CollectCount;
+                // A StageUpgrade group overrides the Stage count; with neither, no line matches.
+                var collectStages = stage?.CollectCount;
                 if (stageUpgrade != null)
                     collectStages = stageUpgrade.CollectCount;
                 // Collect count picks the lines whose price symbols count: 1 gives lines 8-9, 2
@@ -107,8 +106,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 
 
-                // SpecialSymbolGroups is used here without a null check, unlike the lookups above.
-                var jackpotWinRacingSymbols = current.SpecialSymbolGroups.Where(x => x.Type == "SymbolPrice" && lines.Contains(_reelsEngine.GetLineByPosition(x.FirstPosition))).ToList();
+                // Without special symbol groups there are no racing jackpots.
+                var jackpotWinRacingSymbols = current.SpecialSymbolGroups?.Where(x => x.Type == "SymbolPrice" && lines.Contains(_reelsEngine.GetLineByPosition(x.FirstPosition))).ToList() ?? new List<SpecialSymbolGroup>();
                 // Symbols without a jackpot win count as zero, e.g. jackpots of 50, null and 20
                 // sum to 70.
                 var jackpotWinRacingSum = jackpotWinRacingSymbols.Sum(x => x.TotalJackPotWin ?? 0);
