@@ -71,14 +71,16 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     SubType = "credit",
                     TotalJackPotWin = BonusGame.BonusResponse.result.totalWin
                 };
-                // SpecialSymbolGroups must not be null here, which the shown code only guarantees
-                // when the bonus result carried SpecGroups.
+                // SpecialSymbolGroups is created here when neither the spin nor the bonus result
+                // carried any groups.
+                if (StateMachine.CurrentResponse.SpecialSymbolGroups == null)
+                    StateMachine.CurrentResponse.SpecialSymbolGroups = new List<SpecialSymbolGroup>();
                 StateMachine.CurrentResponse.SpecialSymbolGroups.Add(specGroup);
 
                 if (BonusGame.BonusResponse.FreeSpinsInfo != null)
                     StateMachine.CurrentResponse.FreeSpinsInfo = BonusGame.BonusResponse.FreeSpinsInfo;
             }
-            else if (BonusGame.BonusResponse.result.WinName.Contains("jackPot")) 
+            else if (BonusGame.BonusResponse.result?.WinName != null && BonusGame.BonusResponse.result.WinName.Contains("jackPot")) 
             { 
                 // Both lists are taken from the same groups before any removal, so
                 // jpGroupsFromBonus still holds the JackPotWin groups that are about to be
@@ -93,7 +95,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     foreach (var jpGroup in jpGroups)
                         StateMachine.CurrentResponse.SpecialSymbolGroups.Remove(jpGroup);
 
-                if(BonusGame.BonusResponse.result != null && BonusGame.BonusResponse.result.SpecGroups != null)
+                if(BonusGame.BonusResponse.result.SpecGroups != null)
                 {
                     // When the bonus sent spec groups, the response ends up holding only its
                     // JackPotWin groups.
