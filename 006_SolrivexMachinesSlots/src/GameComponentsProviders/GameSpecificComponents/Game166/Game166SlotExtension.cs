@@ -60,7 +60,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 typeof(Game166HorizontalReelController),
                 typeof(IGame166ProgressComponent),
                 typeof(IGame166CollectFeature),
-                typeof(Game166Api),
+                typeof(IGame166Api),
                 typeof(ScatterGameProvider),
                 typeof(ISelectiveJackPotPopupProvider),
                 typeof(Game166SlotController)
@@ -118,7 +118,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     c => new Game166NewScatterGameProvider(c,
                         new List<string>
                         {
-                            "FG0", "FG1", "FG2", "FG01", "FG02", "FG12", "FG123"
+                            "FG0", "FG1", "FG2", "FG01", "FG02", "FG12", "FG012"
                         }
                     )
                 ),

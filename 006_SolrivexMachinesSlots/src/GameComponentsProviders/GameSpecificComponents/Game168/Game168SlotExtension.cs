@@ -47,7 +47,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             return new Type[]
             {
                 typeof( Game168BuyFeatureInfoUpdater ),
-                typeof( Game168Api ),
+                typeof( IGame168Api ),
                 typeof( Game168SlotController )
             };
         }
