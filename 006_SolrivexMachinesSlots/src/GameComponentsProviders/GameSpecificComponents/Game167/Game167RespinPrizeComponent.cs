@@ -83,7 +83,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 var response = _gameStateMachine.CurrentResponse;
                 if (
-                    (_gameStateMachine.CurrentResponse.FreeSpinsInfo.Event == "finished") &&
+                    (_gameStateMachine.CurrentResponse.FreeSpinsInfo == null ||
+                    _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event == "finished") &&
                     (response.SpecialSymbolGroups != null) &&
                     (response.SpecialSymbolGroups.Any(g => g.Type == "SymbolPrize")))
                 {
