@@ -106,9 +106,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _gameStateMachine.EndBonus.EnterAction = new SequenceAction(new LazyAction(ShowBonusPopupAnimation),
                 _gameStateMachine.EndBonus.EnterAction);
 
-            // Freezes the shown balance at the multiplied win as the bonus exits. If no popup info
-            // exists, it locks at 0. The popup's final step unlocks it, so every lock must be
-            // matched by that step running.
+            // Freezes the shown balance at the multiplied win as the bonus exits. The popup's final
+            // step unlocks it; if no popup info exists, it locks at 0 and ShowBonusPopupAnimation
+            // unlocks it at once.
             _gameStateMachine.Bonus.Exiting += () => _balanceUpdater.LockBalance(_bonusWinPopupInfo?.TotalWinWithMultiplier ?? 0);
         }
 
@@ -124,7 +124,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 toolbar.StateMachine.SwitchToState(POPUP_MULTIPLICATOR_SHOW_STATE);
             }
             else
-                toolbar.StateMachine.SwitchToState(BONUS_TOOLBAR_NODE_ID);
+                toolbar.StateMachine.SwitchToState(POPUP_MULTIPLICATOR_HIDE_STATE);
 
             foreach (var paytableItem in BonusGame.BonusResponse.currentRound.paytable)
             {
@@ -299,11 +299,16 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         }
 
         /// <summary>
-        /// Returns a no-op when no win info was captured, so EndBonus still proceeds.
+        /// Returns only the balance release when no win info was captured, so EndBonus still proceeds.
         /// </summary>
         private AbstractAction ShowBonusPopupAnimation()
         {
-            if (_bonusWinPopupInfo == null) return new EmptyIntervalAction(0);
+            if (_bonusWinPopupInfo == null)
+                return new FuncIntervalAction(() =>
+                {
+                    _balanceUpdater.UnlockBalance();
+                    _balanceUpdater.ResumeUpdate(true);
+                }, true);
 
             var multiStateIdToActivate = _bonusWinPopupInfo.Multiplier <= 1
                 ? POPUP_MULTIPLICATOR_HIDE_STATE
