@@ -92,6 +92,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     {
       _currentReelSound = 0;
 
+      _wheelQueueActions.Clear();
+      _currentActivator?.Stop();
+      _currentActivator = null;
+
       for ( int i = 1; i <= _currentProgress; i++ )
       {
         _whilesStateMachines[ i ].StateMachine.SwitchToState( WHEEL_STATE_HIDE );
@@ -202,8 +206,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         reelSound.StateMachine.SwitchToState( "stop" );
       }
 
-      // Pending animations are dropped without being run, so wheels already counted in progress
-      // may never show.
+      // Pending animations are dropped without being run; Game168SlotController's reset runs just
+      // before this and has already set the progress back to 0.
       _wheelQueueActions.Clear();
       _currentActivator?.Stop();
       _currentActivator = null;
