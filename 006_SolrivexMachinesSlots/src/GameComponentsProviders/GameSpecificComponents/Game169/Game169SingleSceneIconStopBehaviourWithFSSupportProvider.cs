@@ -35,7 +35,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     public Game169SingleSceneIconStopBehaviourWithFSSupportProvider(
       ServiceContainer container,
       List<int> skipPositions = null,
-      bool disableSingleSpinningDuringStb = false) : base(container, skipPositions)
+      bool disableSingleSpinningDuringStb = false) : base(container, skipPositions, disableSingleSpinningDuringStb)
     {
     }
 

@@ -17,7 +17,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     {
         private Node _gameNode;
 
-        public Game185SingleSceneIconStopBehaviourWithFSSupportProvider(ServiceContainer container, List<int> skipPositions = null, bool disableSingleSpinningDuringStb = false) : base(container, skipPositions)
+        public Game185SingleSceneIconStopBehaviourWithFSSupportProvider(ServiceContainer container, List<int> skipPositions = null, bool disableSingleSpinningDuringStb = false) : base(container, skipPositions, disableSingleSpinningDuringStb)
         {
             _gameNode = container.GetService<ISlotGame>().GameNode;
         }
@@ -58,8 +58,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         return;
                     }
 
-                    // The flag is read from the base class; the constructor argument of the same
-                    // name is not passed to it here.
                     if (_disableSingleSpinningDuringStb && reelStopEntity.HasComponent<bool>(_reelsEngine.EntityEngine.GetComponentIndex("SingleSpinningIndex")))
                     {
                         reelStopEntity.Set(_reelsEngine.EntityEngine.GetComponentIndex("SingleSpinningIndex"), false);

@@ -18,12 +18,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 	/// </summary>
 	public class Game193SingleSceneIconStopBehaviourWithFSSupportProvider:SingleSceneIconStopBehaviourWithFSSupportProvider
 	{
-		/// <summary>
-		/// disableSingleSpinningDuringStb is not passed to the base constructor, so its value here
-		/// is never used by this class.
-		/// </summary>
 		public Game193SingleSceneIconStopBehaviourWithFSSupportProvider(ServiceContainer container, List<int> skipPositions = null, bool disableSingleSpinningDuringStb = false)
-		:base(container,skipPositions)
+		:base(container,skipPositions,disableSingleSpinningDuringStb)
 		{
 
 		}
