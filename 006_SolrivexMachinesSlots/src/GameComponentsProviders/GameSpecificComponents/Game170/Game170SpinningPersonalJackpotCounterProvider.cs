@@ -31,6 +31,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         public void ForceResetJackpotValueInternal(int id)
         {
             var vals = GetResponseForceInitialJackpotValues();
+            if (vals == null || vals.Count <= id)
+                return;
             var pjNodes = Container.GetService<ISlotGame>().GameNode.FindAllById<Node>(String.Format(_jackpotAnimNodeIdFormat, id));
             for (int i = 0; i < pjNodes.Count; i++)
             {
@@ -46,25 +48,22 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     _jackPotSpinActionProviders[id][i].drawNumbers(vals[id], true);
                     // Records the shown value and writes the initial value back into the jackpot
                     // group, so later reads start from the reset amount.
-                    if (vals != null && vals.Count > id)
+                    if (!_currentJackpotValues.ContainsKey(id))
+                        _currentJackpotValues[id] = new Dictionary<int, double>();
+                    _currentJackpotValues[id][i] = vals[id];
+                    if (!(_gameStateMachine.CurrentResponse.AdditionalData is InternalJackpotsSpecGroup))
                     {
-                        if (!_currentJackpotValues.ContainsKey(id))
-                            _currentJackpotValues[id] = new Dictionary<int, double>();
-                        _currentJackpotValues[id][i] = vals[id];
-                        if (!(_gameStateMachine.CurrentResponse.AdditionalData is InternalJackpotsSpecGroup))
-                        {
-                            if (_gameStateMachine.PreviousResponse.AdditionalData is InternalJackpotsSpecGroup)
+                        if (_gameStateMachine.PreviousResponse.AdditionalData is InternalJackpotsSpecGroup)
+                            (_gameStateMachine.PreviousResponse.AdditionalData as InternalJackpotsSpecGroup)
+                                .JackPotValues[id] =
                                 (_gameStateMachine.PreviousResponse.AdditionalData as InternalJackpotsSpecGroup)
-                                    .JackPotValues[id] =
-                                    (_gameStateMachine.PreviousResponse.AdditionalData as InternalJackpotsSpecGroup)
-                                        .JackPotInitialValues[id];
-                        }
-                        else
-                            (_gameStateMachine.CurrentResponse.AdditionalData as InternalJackpotsSpecGroup)
-                                        .JackPotValues[id] =
-                                    (_gameStateMachine.CurrentResponse.AdditionalData as InternalJackpotsSpecGroup)
-                                        .JackPotInitialValues[id];
+                                    .JackPotInitialValues[id];
                     }
+                    else
+                        (_gameStateMachine.CurrentResponse.AdditionalData as InternalJackpotsSpecGroup)
+                                    .JackPotValues[id] =
+                                (_gameStateMachine.CurrentResponse.AdditionalData as InternalJackpotsSpecGroup)
+                                    .JackPotInitialValues[id];
                 }
                 else
                 {
