@@ -132,8 +132,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             if (!_gameStateMachine.CurrentResponse.IsFreeSpins)
                 return new EmptyIntervalAction();
 
-            // Unlike the collect step this does not guard SpecialSymbolGroups against null.
-            var group = _gameStateMachine.CurrentResponse.SpecialSymbolGroups.FirstOrDefault(x => x.Type == FIRE_GROUP);
+            var group = _gameStateMachine.CurrentResponse.SpecialSymbolGroups?.FirstOrDefault(x => x.Type == FIRE_GROUP);
 
             if ((group?.Positions2d?.Count ?? 0) < 1)
                 return new EmptyIntervalAction();
