@@ -121,7 +121,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // A WildRestore group means one meter is already complete, so only that meter is shown
             // as "win" and the others are left in their current state.
             if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups
-                .Any(x => x.Type == "WildRestore"))
+                ?.Any(x => x.Type == "WildRestore") == true)
             {
                 var wild = _gameStateMachine.CurrentResponse.SpecialSymbolGroups
                     .FirstOrDefault(x => x.Type == "WildRestore")!;
