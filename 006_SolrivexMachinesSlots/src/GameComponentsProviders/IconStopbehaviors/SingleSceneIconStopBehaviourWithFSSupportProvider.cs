@@ -216,7 +216,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors
             }
 
             var minIconsForStopBehavior = anticipationConfig.MinIconsForStopBehavior[anticipationConfig.StopBehaviorIcons.ToList().IndexOf(symbolId)];
-            var reelsForAnticipationCount = _anticipationConfig.StopBehaviorReels[_anticipationConfig.StopBehaviorIcons.ToList().IndexOf(symbolId)].Count(r => r >= nextReel);
+            var reelsForAnticipationCount = anticipationConfig.StopBehaviorReels[anticipationConfig.StopBehaviorIcons.ToList().IndexOf(symbolId)].Count(r => r >= nextReel);
 
             // Remaining capacity assumes every cell of each later anticipation reel could still
             // hold the symbol. Example: min 5, present 2, one reel left with 3 lines gives 3 > 3

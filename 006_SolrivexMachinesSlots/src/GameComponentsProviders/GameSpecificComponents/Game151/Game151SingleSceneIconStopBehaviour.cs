@@ -243,7 +243,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Counts only the listed stop-behaviour reels at or after the next reel, and assumes
             // each such reel can supply a full column of icons.
             int possibleIcons =
-                _anticipationConfig.StopBehaviorReels[_anticipationConfig.StopBehaviorIcons.ToList().IndexOf(symbolId)]
+                config.StopBehaviorReels[config.StopBehaviorIcons.ToList().IndexOf(symbolId)]
                     .Count(r => r >= nextReel);
             if (necessaryCountIcons - currentCount > possibleIcons * _reelsEngine.ReelConfig.LineCount) return false;
             return true;

@@ -277,7 +277,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // its minimum count and its reel list.
             int minIconsForStbInGroup = config
                 .MinIconsForStopBehavior[config.StopBehaviorIcons.ToList().IndexOf(symbolId)];
-            int reelsWithStbIcons = _anticipationConfig.StopBehaviorReels[_anticipationConfig.StopBehaviorIcons.ToList()
+            int reelsWithStbIcons = config.StopBehaviorReels[config.StopBehaviorIcons.ToList()
                     .IndexOf(symbolId)]
                 .Count(r => r >= nextReel);
 

@@ -79,7 +79,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Counts the stop-behaviour reels for this symbol that have not stopped yet. IndexOf
             // returns -1 for a symbol that is not configured, and indexing with -1 throws.
             var maxReelsLeft =
-                _anticipationConfig.StopBehaviorReels[_anticipationConfig.StopBehaviorIcons.ToList().IndexOf(symbolId)].Count(r=>r>=nextReel);
+                anticipationConfig.StopBehaviorReels[anticipationConfig.StopBehaviorIcons.ToList().IndexOf(symbolId)].Count(r=>r>=nextReel);
             var minIconsForStopBehavior =
                 anticipationConfig.MinIconsForStopBehavior[
                     anticipationConfig.StopBehaviorIcons.ToList().IndexOf(symbolId)];

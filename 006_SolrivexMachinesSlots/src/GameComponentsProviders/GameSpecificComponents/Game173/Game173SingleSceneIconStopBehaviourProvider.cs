@@ -226,7 +226,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             }
 
             int iconsThatCouldHaveAWiwin = anticipationConfig.MinIconsForStopBehavior[anticipationConfig.StopBehaviorIcons.ToList().IndexOf(symbolId)];
-            var reelsThatCouldHaveAWiwin = _anticipationConfig.StopBehaviorReels[_anticipationConfig.StopBehaviorIcons.ToList().IndexOf(
+            var reelsThatCouldHaveAWiwin = anticipationConfig.StopBehaviorReels[anticipationConfig.StopBehaviorIcons.ToList().IndexOf(
                 symbolId)].Count(r => r >= nextReel);
             //position counts
             if (iconsThatCouldHaveAWiwin - iconsPassed > reelsThatCouldHaveAWiwin * _reelsEngine.ReelConfig.LineCount)

@@ -171,9 +171,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 			// Assumes each remaining eligible reel can fill every line. Example: 2 reels and 3
 			// lines give room for 6 icons.
-			var iconsLeftInReelsWithLines = _anticipationConfig
+			var iconsLeftInReelsWithLines = stopBehaviorConfig
 					                                .StopBehaviorReels[
-						                                _anticipationConfig.StopBehaviorIcons.ToList().IndexOf(symbolId)]
+						                                stopBehaviorConfig.StopBehaviorIcons.ToList().IndexOf(symbolId)]
 			                                .Count(r => r >= nextReel) * _reelsEngine.ReelConfig.LineCount;
 
 			if (!(neededIcons - stoppedLogicSymbols > iconsLeftInReelsWithLines))

@@ -214,7 +214,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             }
 
             var minIconsForStopBehavior = anticipationConfig.MinIconsForStopBehavior[anticipationConfig.StopBehaviorIcons.ToList().IndexOf(symbolId)];
-            var posCount = _anticipationConfig.StopBehaviorReels[_anticipationConfig.StopBehaviorIcons.ToList().IndexOf(symbolId)]
+            var posCount = anticipationConfig.StopBehaviorReels[anticipationConfig.StopBehaviorIcons.ToList().IndexOf(symbolId)]
                 .Count(r => r >= nextReel);
             // Assumes every line of each remaining configured reel could hold the symbol. Example:
             // 2 reels × 3 lines gives 6.

@@ -308,7 +308,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
             }
             
-            var stopBehaviorReelsForSymbol = _anticipationConfig.StopBehaviorReels[_anticipationConfig.StopBehaviorIcons.ToList().IndexOf(symbolId)];
+            var stopBehaviorReelsForSymbol = anticipationConfig.StopBehaviorReels[anticipationConfig.StopBehaviorIcons.ToList().IndexOf(symbolId)];
             var reelsPerformed = stopBehaviorReelsForSymbol.Count(r => r >= nextReel);
 
             // Example: min 6, found 2, 1 reel left with 3 lines gives 4 > 3, so there is no
