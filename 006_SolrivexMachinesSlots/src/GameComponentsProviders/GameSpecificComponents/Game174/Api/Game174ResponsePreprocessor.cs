@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Pulse.Actions.Interval;
 using Pulse;
 using Pulse.Actions;
@@ -47,8 +48,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 response.FreeSpinsInfo.TotalWin -= response.TotalWin;
                 response.TotalWin = 0;
 	            
-                // The group is added only if SpecialSymbolGroups is not null; otherwise the stored
-                // value is lost, while the totals above are still cleared.
                 StoreActualValueToSpecialGroup("StoredTotalFS", storedTotal);
 	        }
 	        else
@@ -63,7 +62,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private void StoreActualValueToSpecialGroup(string groupName, double? value)
         {
 	        var response = _gameStateMachine.CurrentResponse;
-	        response.SpecialSymbolGroups?.Add(new SpecialSymbolGroup()
+	        if (response.SpecialSymbolGroups == null)
+		        response.SpecialSymbolGroups = new List<SpecialSymbolGroup>();
+	        response.SpecialSymbolGroups.Add(new SpecialSymbolGroup()
 	        {
 		        Type = groupName,
 		        TotalJackPotWin = value
