@@ -76,10 +76,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         private AbstractAction BeginGame()
         {
-            _isFreeSpins = _gameStateMachine.CurrentResponse.IsFreeSpins;
             DrawToolbarPrizes();
             
-            if (_isFreeSpins)
+            if (_gameStateMachine.CurrentResponse.IsFreeSpins)
             {
                 return BeginFreeSpins();
             }
