@@ -51,6 +51,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems
             _drawableIdIndex = Engine.GetComponentIndex("DrawableIndex");
             _enumerationIndex = Engine.GetComponentIndex("EnumerationIndex");
             _speedFlagIndex = Engine.GetComponentIndex("Speed");
+            _accelerationFlagIndex = Engine.GetComponentIndex("AccelerationInterpolate");
             _posInReelIndex = Engine.GetComponentIndex("PositionInReel");
             _iconNodeIndex = Engine.GetComponentIndex("IconNode");
             return new Index[4] { _relocatedFlagIndex, _reelIndex, _drawableIdIndex, _enumerationIndex };

@@ -40,7 +40,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems
       _speedFlagIndex = Engine.GetComponentIndex("Speed");
       _posInReelIndex = Engine.GetComponentIndex("PositionInReel");
       _iconNodeIndex = Engine.GetComponentIndex("IconNode");
-      // _accelerationFlagIndex is not assigned here, so its check below uses the default Index.
+      _accelerationFlagIndex = Engine.GetComponentIndex("AccelerationInterpolate");
       return new[] {_relocatedFlagIndex, _reelIndex, _drawableIdIndex, _enumerationIndex};
     }
     

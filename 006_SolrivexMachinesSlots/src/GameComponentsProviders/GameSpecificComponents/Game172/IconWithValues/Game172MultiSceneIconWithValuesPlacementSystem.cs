@@ -41,6 +41,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _drawableIdIndex = Engine.GetComponentIndex("DrawableIndex");
             _enumerationIndex = Engine.GetComponentIndex("EnumerationIndex");
             _speedFlagIndex = Engine.GetComponentIndex("Speed");
+            _accelerationFlagIndex = Engine.GetComponentIndex("AccelerationInterpolate");
             _posInReelIndex = Engine.GetComponentIndex("PositionInReel");
             _iconNodeIndex = Engine.GetComponentIndex("IconNode");
             
@@ -56,8 +57,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             if (flag == 0)
                 return;
 
-            // This index is never assigned in the shown code, so the check uses the default index
-            // value.
+            // Symbols still accelerating are skipped.
             if (entity.HasComponent<SpeedInterpolation>(_accelerationFlagIndex))
                 return;
 

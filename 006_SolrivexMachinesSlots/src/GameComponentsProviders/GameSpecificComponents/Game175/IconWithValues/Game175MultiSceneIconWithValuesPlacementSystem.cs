@@ -69,6 +69,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _drawableIdIndex = Engine.GetComponentIndex("DrawableIndex");
             _enumerationIndex = Engine.GetComponentIndex("EnumerationIndex");
             _speedFlagIndex = Engine.GetComponentIndex("Speed");
+            _accelerationFlagIndex = Engine.GetComponentIndex("AccelerationInterpolate");
             _posInReelIndex = Engine.GetComponentIndex("PositionInReel");
             _iconNodeIndex = Engine.GetComponentIndex("IconNode");
 
