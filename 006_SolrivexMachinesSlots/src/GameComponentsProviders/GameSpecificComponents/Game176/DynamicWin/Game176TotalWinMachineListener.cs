@@ -122,10 +122,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
                 else
                 {
-                    // Rounds up to and including the current one are summed, and the current
-                    // round's win is what the counter animates.
+                    // Rounds before the current one are summed, and the current round's win is
+                    // what the counter animates.
                     var previousRoundsWin = group.Groups
-                        .Take(group.CollapsingCounter)
+                        .Take(group.CollapsingCounter - 1)
                         .Sum(round => round.RoundWin);
                     var testWin = initialWin + previousRoundsWin;
                     var currentRoundWin = group.Groups[group.CollapsingCounter - 1].RoundWin;
