@@ -117,7 +117,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 anticipationScene.DrawOrder = Int32.MaxValue;
                                 if (anticipationBgScene != null)
                                 {
-                                    anticipationScene.Visible = anticipationBgScene.Active = false;
+                                    anticipationBgScene.Visible = anticipationBgScene.Active = false;
                                     anticipationBgScene.DrawOrder = Int32.MaxValue;
                                 }
 

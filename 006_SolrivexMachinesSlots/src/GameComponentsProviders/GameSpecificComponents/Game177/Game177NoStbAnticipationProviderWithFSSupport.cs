@@ -112,9 +112,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 anticipationScene.DrawOrder = int.MaxValue;
                                 if (anticipationBgScene != null)
                                 {
-                                    // Sets anticipationScene.Visible, not the background's
-                                    // Visible, so the background scene stays visible here.
-                                    anticipationScene.Visible = anticipationBgScene.Active = false;
+                                    anticipationBgScene.Visible = anticipationBgScene.Active = false;
                                     anticipationBgScene.DrawOrder = int.MaxValue;
                                 }
 
