@@ -102,12 +102,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         /// <summary>
         /// Sums every collected prize plus every reroll win in the current response; returns 0 when
-        /// there are no prized positions, even if reroll groups exist.
+        /// there are no special symbol groups.
         /// </summary>
         private double GetPrizeWin()
         {
-            if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups == null ||
-                !_gameStateMachine.CurrentResponse.SpecialSymbolGroups.Any(g => g.Type == "PrizedPositions"))
+            if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups == null)
             {
                 return 0;
             }
@@ -119,12 +118,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var prizesWin = 0d;
             // Each prized position is expected to have a matching SymbolPrize group starting
             // there; a missing one makes the group null and throws.
-            foreach (var position in specialSymbolGroup.Positions)
+            if (specialSymbolGroup != null)
             {
-                var group = _gameStateMachine.CurrentResponse.SpecialSymbolGroups
-                    .FirstOrDefault(g => g.Type == "SymbolPrize" && g.FirstPosition == position);
+                foreach (var position in specialSymbolGroup.Positions)
+                {
+                    var group = _gameStateMachine.CurrentResponse.SpecialSymbolGroups
+                        .FirstOrDefault(g => g.Type == "SymbolPrize" && g.FirstPosition == position);
 
-                prizesWin += group.TotalJackPotWin.Value;
+                    prizesWin += group.TotalJackPotWin.Value;
+                }
             }
 
             if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups == null ||
