@@ -66,13 +66,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                        null;
                     if (hasException)
                     {
-                        _reelsEngine.StopAnimation(entity, StateWithoutSound);
+                        _reelsEngine.StopAnimation(entity, StateWithSound);
                         _animatedEntities.Remove(entity);
                     }
 
                     foreach (var entity1 in _animatedEntities)
                     {
-                        _reelsEngine.StopAnimation(entity1, StateWithSound);
+                        _reelsEngine.StopAnimation(entity1, hasException ? StateWithoutSound : StateWithSound);
                     }
 
                     // Clearing here lets the next Anticipation call start from an empty list.
