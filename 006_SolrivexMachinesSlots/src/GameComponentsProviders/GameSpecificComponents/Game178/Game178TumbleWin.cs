@@ -241,6 +241,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Wins below 0.1 clear the text and skip all animation.
             if (_win < 0.1)
             {
+                _valueActivator.Stop();
+                _multActivator.Stop();
                 TextNode.Text = "";
                 return;
             }
