@@ -9,8 +9,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     using ReelEngine.NetAPI;
 
     /// <summary>
-    /// Passes on an event that is not an error and has a "BonusWin" group, or any continuing free
-    /// spin. Because of operator precedence, the free-spin case does not check the error level.
+    /// Passes on an event that is not an error and either has a "BonusWin" group or is a continuing
+    /// free spin.
     /// </summary>
     public class AnimationToCustomShortWinLines<TResponse> : RepostEventTransition<TResponse>
         where TResponse : ISpinResponse
@@ -24,9 +24,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
            return 
                         re.Response.ErrorLevel != ErrorLevel.Critical
-                        && re.Response.SpecialSymbolGroups != null 
+                        && (re.Response.SpecialSymbolGroups != null 
                         && re.Response.SpecialSymbolGroups.Any(group => group.Type == "BonusWin")
-                   || re.Response.IsFreeSpins && re.Response.FreeSpinsInfo.Event != "started";
+                   || re.Response.IsFreeSpins && re.Response.FreeSpinsInfo.Event != "started");
         }
     }
 }
