@@ -55,7 +55,13 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
 
             if (isSharingEnabled)
             {
-                await _sharer.ShareFreeSpins(_slotSession.GameId);
+                try
+                {
+                    await _sharer.ShareFreeSpins(_slotSession.GameId);
+                }
+                catch (Exception)
+                {
+                }
                 StateMachineListener.StateMachine.Resume();
             }
             else

@@ -60,10 +60,16 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             var isSharingEnabled = _clientProperties.Get("sharing.freeSpins.enabled", false);
             // When sharing is on, the resume waits until sharing finishes; if ShareFreeSpins
-            // throws, Resume is never reached.
+            // throws, the game still resumes.
             if (isSharingEnabled)
             {
-                await _sharer.ShareFreeSpins(_slotSession.GameId);
+                try
+                {
+                    await _sharer.ShareFreeSpins(_slotSession.GameId);
+                }
+                catch (Exception)
+                {
+                }
                 StateMachineListener.StateMachine.Resume();
             }
             else
