@@ -54,8 +54,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 _gameStateMachine.Stopping.Entered += () =>
                 {
                     // && binds tighter than ||, so a "started" free-spins event skips the sound
-                    // even outside free spins. FreeSpinsInfo must not be null when this runs.
-                    if(_gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Name != "free" || _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event == "started")
+                    // even outside free spins. FreeSpinsInfo is null on a regular spin.
+                    if(_gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Name != "free" || _gameStateMachine.CurrentResponse.FreeSpinsInfo != null && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event == "started")
                     {
                         // Reel index 5 is the only reel whose stop sound is skipped.
                         _reelsEngine.SkipStopSounOnReels = new List<int> { 5 };
