@@ -178,7 +178,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
                 _slotSession.SetBet(last);
                 SetCurrentBet(last.Bet);
-                // The index is reset to 0 although the bet set may not be the first entry.
+                // A step of 0 keeps the restored bet selected and announces it.
                 _slotSession.ChangeBetIndex(0, false);
             }
         }
