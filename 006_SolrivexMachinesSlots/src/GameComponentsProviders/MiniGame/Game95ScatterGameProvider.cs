@@ -59,9 +59,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.MiniGame
             }
 
             StateMachine.CurrentResponse.SpecialSymbolGroups.Add(fsGroup);
-            // The base call is not awaited, so this method finishes before the base handling
-            // completes.
-            base.OnBonusFinishing();
+            await base.OnBonusFinishing();
         }
     }
 }

@@ -263,7 +263,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             ProcessBonusResults();
             // Results must be written into the current response before base finishing uses it.
-            base.OnBonusFinishing();
+            await base.OnBonusFinishing();
         }
 
         /// <summary>
