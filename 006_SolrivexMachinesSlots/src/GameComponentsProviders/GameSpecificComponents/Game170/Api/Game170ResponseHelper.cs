@@ -115,7 +115,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     configEntryName = JpMap[group.CollectCount ?? default(int)] + "JP";
                 else if (group.SubType == "jp")
                     configEntryName = JpMap[group.CollectCount ?? default(int)];
-                return new MultiSceneIconValueDescription("win_txt", group.TotalJackPotWin, pos, configEntryName);
+                // As in Game170ExtendedMultiSceneIconWithValuesProvider, a "jpCoins" icon shows its
+                // last per-position win.
+                var amount = group.SubType == "jpCoins" ? group.PositionsWin.LastOrDefault() : group.TotalJackPotWin;
+                return new MultiSceneIconValueDescription("win_txt", amount, pos, configEntryName);
             }
             return null;
         }

@@ -62,7 +62,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var response = _gameStateMachine.CurrentResponse;
             // With no matching group in the response, every configured icon on screen gets a
             // random label. Otherwise only the icons the groups point at get real amounts.
-            if (response.SpecialSymbolGroups == null ||
+            if (response.SpecialSymbolGroups == null || config.SpecGroupTypeNames == null ||
                 !response.SpecialSymbolGroups.Any(g => config.SpecGroupTypeNames.Contains(g.Type)))
                 for (uint reelIndex = 0; reelIndex < ReelEngine.ReelConfig.ReelCount; reelIndex++)
                 {
@@ -141,16 +141,18 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     _valueDescriptions.Remove(position);
                 }
                 var configEntryName = "coins";
+                double? amount = specGroup.TotalJackPotWin;
                 switch (specGroup.SubType)
                 {
                     case "jpCoins":
                         configEntryName = Game170ResponseHelper.JpMap[specGroup.CollectCount ?? default(int)] + "JP";
+                        amount = specGroup.PositionsWin.LastOrDefault() ?? default(double);
                         break;
                     case "jp":
                         configEntryName = Game170ResponseHelper.JpMap[specGroup.CollectCount ?? default(int)];
                         break;
                 }
-                var ivd = new MultiSceneIconValueDescription("win_txt", specGroup.TotalJackPotWin, position, configEntryName);
+                var ivd = new MultiSceneIconValueDescription("win_txt", amount, position, configEntryName);
 
                 _valueDescriptions.Add(position, ivd);
             }
