@@ -228,20 +228,13 @@ namespace Facebook.Android
             {
                 await _callback.Completion.Task.ConfigureAwait(false);
             }
-            catch (FacebookUserCancelledException)
+            catch (FacebookUserCancelledException) when (permissions.Contains("user_birthday"))
             {
-                if (permissions.Contains("user_birthday"))
-                {
-                    _callback.ResetCompletion();
-                    LoginManager.Instance.LogInWithReadPermissions(_activity,
-                        permissions.Where(perm => perm != "user_birthday").ToList());
-                    await _callback.Completion.Task.ConfigureAwait(false);
-                    MarkUserBithdayDeclined();
-                }
-                else
-                {
-                    throw;
-                }
+                _callback.ResetCompletion();
+                LoginManager.Instance.LogInWithReadPermissions(_activity,
+                    permissions.Where(perm => perm != "user_birthday").ToList());
+                await _callback.Completion.Task.ConfigureAwait(false);
+                MarkUserBithdayDeclined();
             }
         }
 

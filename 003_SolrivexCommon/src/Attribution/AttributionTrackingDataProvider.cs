@@ -146,13 +146,10 @@ namespace Solrivex.Common.Attribution
 
         private TrackingFrequency GetFrequencyFromSettings(string providerName)
         {
-            lock (_settingsSection)
-            {
-                // Reads from the frequency section with the provider key, defaulting to
-                // OncePerInstallation when absent.
-                var frequencyString = _settingsSectionFrequency.GetSafe(providerName, TrackingFrequency.OncePerInstallation.GetDescription());
-                return TrackingFrequencyFromString(frequencyString);
-            }
+            // Reads from the frequency section with the provider key, defaulting to
+            // OncePerInstallation when absent.
+            var frequencyString = _settingsSectionFrequency.GetSafe(providerName, TrackingFrequency.OncePerInstallation.GetDescription());
+            return TrackingFrequencyFromString(frequencyString);
         }
 
         private TrackingFrequency GetFrequencyFromClientProperty(string providerName)

@@ -143,8 +143,6 @@ namespace Solrivex.Common.Scroll
                         var dt = upEvt.UpTouch.Time - _prevTouch.Time;
                         TransformModel.Position = new Vector2D(0,
                             MathHelper.Clamp(TransformModel.Position.Y + dy, 0, _tDistance));
-                        // Here the position is scaled by ScrollSize, the same as Down, Move and
-                        // cancel.
                         _scrollBehaviour.Up(new Vector2D(0, -TransformModel.Position.Y / ScrollSize * _contentSize.Height), 0, 0, 0);
                         _prevTouch = null;
                         _isScrolling = false;

@@ -105,7 +105,6 @@ namespace Solrivex.Common.View
 
 		public Node CreateRootSceneByViewType<TView>(string sceneName = null, bool useRootContentManager = false) where TView : Node
 		{
-			// The view type, sceneName and useRootContentManager are all passed on.
 			return CreateRootScene(GetViewInfo<TView>(), typeof(TView), sceneName, useRootContentManager);
 		}
 

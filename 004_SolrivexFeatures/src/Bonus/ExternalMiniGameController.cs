@@ -244,7 +244,6 @@ namespace Solrivex.Features.Bonus
 
             await OnBonusFinished();
 
-            // The operation completes with an already finished task that yields null.
             Operation.Complete(Task.FromResult<IExternalBonusResponse>(null));
         }
 

@@ -153,7 +153,7 @@ namespace Solrivex.Features.FeaturePatches
             // puts false before true, so disabled features start preparing before enabled ones.
             Task.WhenAll(_patchableFeatures
                 .OrderBy(f => f.IsEnabled(_clientProperties))
-                .Select(this.PreparePatchAndSignal));
+                .Select(this.PreparePatch));
         }
 
         public bool IsPatchReady(string featureName)
@@ -213,51 +213,44 @@ namespace Solrivex.Features.FeaturePatches
 
         private async Task PreparePatch(IFeature feature)
         {
-            var patchConfigUrl = _clientProperties.Get<string>(feature.ResourcePatchClientProperty);
-            if (!string.IsNullOrEmpty(patchConfigUrl))
-            {
-                var currentPatchConfig = TryGetPatch(feature.Name);
-                var patchConfig = await MakePatchConfig(feature);
-                if (currentPatchConfig != null)
-                {
-                    // A changed patch name or timestamp, or a config that failed to download,
-                    // discards the old section and its files before the new config is stored.
-                    if (patchConfig == null ||
-                        patchConfig.PatchName != currentPatchConfig.PatchName ||
-                        patchConfig.Timestamp != currentPatchConfig.Timestamp)
-                    {
-                        RemovePatch(feature.Name);
-                    }
-                }
-
-                // Runs even when patchConfig is null; a null config serializes as "null" and
-                // TryGetPatch then returns null.
-                PutPatch(feature.Name, patchConfig);
-                // Fire-and-forget; the init task below completes before any archive is downloaded.
-                Task.Factory.StartNew(() => { DownloadPatch(feature, patchConfig); });
-            }
-            else
-            {
-                RemovePatch(feature.Name);
-            }
-
-            // Completed here once the config is stored, so awaiters in HasPatchForBundle only
-            // proceed after that; PreparePatchAndSignal also completes it when this throws.
-            if (_patchInitTasks.TryGetValue(feature.Name, out var initCompletionSource))
-            {
-                initCompletionSource.TrySetResult(VoidType.Value);
-            }
-        }
-
-        private async Task PreparePatchAndSignal(IFeature feature)
-        {
             try
             {
-                await PreparePatch(feature);
+                var patchConfigUrl = _clientProperties.Get<string>(feature.ResourcePatchClientProperty);
+                if (!string.IsNullOrEmpty(patchConfigUrl))
+                {
+                    var currentPatchConfig = TryGetPatch(feature.Name);
+                    var patchConfig = await MakePatchConfig(feature);
+                    if (currentPatchConfig != null)
+                    {
+                        // A changed patch name or timestamp, or a config that failed to download,
+                        // discards the old section and its files before the new config is stored.
+                        if (patchConfig == null ||
+                            patchConfig.PatchName != currentPatchConfig.PatchName ||
+                            patchConfig.Timestamp != currentPatchConfig.Timestamp)
+                        {
+                            RemovePatch(feature.Name);
+                        }
+                    }
+
+                    // Runs even when patchConfig is null; a null config serializes as "null" and
+                    // TryGetPatch then returns null.
+                    PutPatch(feature.Name, patchConfig);
+                    // Fire-and-forget; the init task below completes before any archive is downloaded.
+                    Task.Factory.StartNew(() => { DownloadPatch(feature, patchConfig); });
+                }
+                else
+                {
+                    RemovePatch(feature.Name);
+                }
             }
             catch (Exception ex)
             {
                 Log.Error($"Feature patch preparation failed for {feature.Name}", ex);
+            }
+            finally
+            {
+                // Completed once the config is stored, or after a failure is logged, so awaiters in
+                // HasPatchForBundle only proceed after that.
                 if (_patchInitTasks.TryGetValue(feature.Name, out var initCompletionSource))
                 {
                     initCompletionSource.TrySetResult(VoidType.Value);

@@ -20,7 +20,6 @@ namespace Solrivex.Features.Settings
             View.CancelBtnClicked += CloseClicked;
             View.CloseBtnClicked += CloseClicked;
             View.ConfirmBtnClicked += ConfirmClicked;
-            View.CloseBtnClicked += CloseClicked;
         }
 
         /// <summary>
@@ -33,7 +32,6 @@ namespace Solrivex.Features.Settings
             View.CancelBtnClicked -= CloseClicked;
             View.CloseBtnClicked -= CloseClicked;
             View.ConfirmBtnClicked -= ConfirmClicked;
-            View.CloseBtnClicked -= CloseClicked;
         }
 
         private void CloseClicked()

@@ -234,8 +234,9 @@ namespace Solrivex.Lobby.Lobby
 
         public async Task Restore()
         {
-            // After a full restart, the gift manager is left suspended; the restart flow is left
-            // to take care of it.
+            // Set after a full restart, whose flow takes care of the gift manager, and on the early
+            // return during a logout or without an authorization key; either way the gift manager
+            // is left suspended.
             var restarted = false;
             
             try

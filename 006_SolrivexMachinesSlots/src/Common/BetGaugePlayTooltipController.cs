@@ -82,20 +82,18 @@ namespace Solrivex.Machines.Slots.Common
 
         private async Task TryShowTooltip()
         {
-            lock (_queueLock)
-            {
-                if (_isShowing)
-                {
-                    return;
-                }
-
-                _isShowing = true;
-            }
             try
             {
                 BetGaugeTooltip tooltip;
+                // Inside the try, so a throw after the flag is set still clears it.
                 lock (_queueLock)
                 {
+                    if (_isShowing)
+                    {
+                        return;
+                    }
+
+                    _isShowing = true;
                     tooltip = GetTooltipWithHighestPriority();
                     CurrentTooltip = tooltip;
                     // Only the winner is kept. Everything else waiting in the queue is discarded.

@@ -25,8 +25,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             {
                 return false;
             }
-            HookedEnumerators.Remove(machine);
-            HookedEnumerators.Add(machine, enumerator);
+            HookedEnumerators.AddOrUpdate(machine, enumerator);
             return true;
         }
     }

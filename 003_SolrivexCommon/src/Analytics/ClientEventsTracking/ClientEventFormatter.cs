@@ -13,7 +13,7 @@ namespace Solrivex.Common.Analytics.ClientEventsTracking
     {
         private readonly char _separator;
         private readonly IClientEventsTrackerSettings _settings;
-        private string[] _parameters;
+        private string[] _parameters = new string[0];
 
         /// <summary>
         /// Scheme names absent from this map still take a column, written empty, so the column
@@ -73,7 +73,7 @@ namespace Solrivex.Common.Analytics.ClientEventsTracking
             lock (_settings)
             {
                 // A null format string keeps the previous column list; on the very first call that
-                // leaves _parameters null.
+                // leaves _parameters empty.
                 if (_settings.FormatString != null) _parameters = _settings.FormatString.Split(',');
             }
         }
@@ -85,7 +85,7 @@ namespace Solrivex.Common.Analytics.ClientEventsTracking
             lock (_settings)
             {
                 var result = new StringBuilder();
-                foreach (var param in _parameters ?? new string[0])
+                foreach (var param in _parameters)
                 {
                     if (_parametersMap.TryGetValue(param, out var tostr)) {
                         AppendToString(result, tostr(eventModel));

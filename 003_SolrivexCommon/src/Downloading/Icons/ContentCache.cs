@@ -137,10 +137,7 @@ namespace Solrivex.Common.Downloading.Icons
 
                 Log.Info("ContentCache adding content " + contentDir);
 
-                if (!_contentCache.TryAdd(contentDir, referencedContent))
-                {
-                    Log.Warn("GetContentManager: Can't add value with key: " + contentDir);
-                }
+                _contentCache.TryAdd(contentDir, referencedContent);
             }
 
             referencedContent.AddRef();
@@ -167,10 +164,7 @@ namespace Solrivex.Common.Downloading.Icons
 
                 referencedContent = new ReferencedContent(fileContentManager);
 
-                if (!_contentCache.TryAdd(zipFile, referencedContent))
-                {
-                    Log.Warn("GetContentManagerFromZip: Can't add value with key: " + zipFile);
-                }
+                _contentCache.TryAdd(zipFile, referencedContent);
             }
 
             referencedContent.AddRef();

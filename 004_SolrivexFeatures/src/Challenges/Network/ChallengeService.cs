@@ -53,7 +53,6 @@ namespace Solrivex.Features.Challenges.Network
 
         public Task<ChallengeConfigResponse> GetChallengeConfig(bool startNew)
         {
-            // The startNew argument is sent as AutoStartChallenge.
             return _challengeApi.GetChallengeConfig(new ChallengeConfigRequest { Session = _sessionHolder.SessionToken, AutoStartChallenge = startNew });
         }
 

@@ -416,10 +416,6 @@ namespace Solrivex.Features.GWheels.UI
             {
                 alreadyPlayed = true;
             }
-            catch (Exception)
-            {
-                throw;
-            }
             finally
             {
                 // Runs after success, a null result, the already-played case and any other

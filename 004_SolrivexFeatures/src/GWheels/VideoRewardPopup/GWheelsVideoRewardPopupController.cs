@@ -57,8 +57,6 @@ namespace Solrivex.Features.GWheels.VideoRewardPopup
                 return;
             }
             
-            // This check only runs when no video was shown, so only one branch completes the
-            // operation.
             List<InAppMessageDTO> adsInApps = _adsInAppService.FindAvailableAdsInApps();
             if (_adsInAppService.HasAdsInAppReward(AdsTrigger.GWheel) && adsInApps.Count > 0)
             {

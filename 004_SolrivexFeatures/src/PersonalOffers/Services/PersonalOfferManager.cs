@@ -677,10 +677,7 @@ namespace Solrivex.Features.PersonalOffers.Services
                 // sells high roller access while the room is available. Otherwise it stays in
                 // ActiveOffer and is just reported as finished.
                 if (HasOpenGamesItemWithAlreadyAvailableSlot(activeOffer.PersonalOffer) 
-                    || (_highRollerManager.IsHighRollerRoomAvailable
-                    && (activeOffer.PersonalOffer.PaymentOptions != null 
-                    && activeOffer.PersonalOffer.PaymentOptions.Any(k => k.Type == "open_hrr_access" 
-                    || (k.ExtraPurchaseItems != null && k.ExtraPurchaseItems.Any(p => p.Type == "open_hrr_access"))))))
+                    || !IsNotHighRollerRoom(activeOffer.PersonalOffer))
                 {
                     ActiveOffer = null;
 

@@ -228,7 +228,7 @@ namespace Solrivex.Features.ProgressiveJackpot.Services
 			// 30000 ms elapsed, it shows 1000 + 0.5 * 600 = 1300. The value keeps growing past
 			// CurrentValue until the next refresh resets UpdateTime.
 			return Math.Round((values.PrevValue ?? 0) 
-			                  + (DateTime.Now - UpdateTime).TotalMilliseconds / (values.TimeToRecalc ?? 0) * 
+			                  + (DateTime.Now - UpdateTime).TotalMilliseconds / values.TimeToRecalc.Value * 
 			                  ((values.CurrentValue ?? 0) - (values.PrevValue ?? 0)));
 		}
 

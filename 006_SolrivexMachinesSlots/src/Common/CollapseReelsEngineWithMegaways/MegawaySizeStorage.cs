@@ -19,10 +19,8 @@ namespace Solrivex.Machines.Slots.Common.CollapseReelsEngineWithMegaways
                 return _linesCount; } set {
                 _linesCount = value;
                 // The setter pushes the sizes on every assignment, including a null one;
-                // UpdateConfig then does nothing for null or empty lists.
-                var action = PositionUpdater.UpdateConfig();
-                action.Begin();
-                action.End();
+                // ApplySizes then does nothing for null or empty lists.
+                PositionUpdater.ApplySizes();
             } }
 
         MegawaysPositionUpdaterComponentWithCollapse _positionUpdater;

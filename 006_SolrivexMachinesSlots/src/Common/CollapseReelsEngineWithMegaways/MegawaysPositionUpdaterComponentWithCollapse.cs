@@ -50,31 +50,34 @@ namespace Solrivex.Machines.Slots.Common.CollapseReelsEngineWithMegaways
         public AbstractAction UpdateConfig()
         {
 
-            return new SequenceAction(new FuncIntervalAction(() =>
+            return new SequenceAction(new FuncIntervalAction(ApplySizes, true));
+
+        }
+
+        /// <summary>
+        /// Applies the sizes stored in MegawaySizeStorage at once; null or empty sizes are ignored.
+        /// </summary>
+        internal void ApplySizes()
+        {
+            var reels = _sizeStorage.LinesCount;
+
+            if (reels != null && reels.Count > 0)
             {
-                var reels = _sizeStorage.LinesCount;
 
-                if (reels != null && reels.Count > 0)
+                int[] nReels = new int[reels.Count];
+                for (int i = 0; i < reels.Count; i++)
                 {
-
-                    int[] nReels = new int[reels.Count];
-                    for (int i = 0; i < reels.Count; i++)
-                    {
-                        nReels[i] = reels[i];
-                        // A size of 0 is replaced by 3, so [0, 5, 7] becomes [3, 5, 7].
-                        if (reels[i] == 0)
-                            nReels[i] = 3;
-                    }
-
-                    _configUpdater.UpdateConfig(nReels, 0);
-                    _reelsEngine.UpdateReelsConfigInMegaways(_configUpdater.ReelsConfig, nReels,
-                        _ignoredFilters);
-
+                    nReels[i] = reels[i];
+                    // A size of 0 is replaced by 3, so [0, 5, 7] becomes [3, 5, 7].
+                    if (reels[i] == 0)
+                        nReels[i] = 3;
                 }
 
+                _configUpdater.UpdateConfig(nReels, 0);
+                _reelsEngine.UpdateReelsConfigInMegaways(_configUpdater.ReelsConfig, nReels,
+                    _ignoredFilters);
 
-            }, true));
-
+            }
         }
 
         /// <summary>

@@ -477,12 +477,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.BuyFeature
             _gameOperation.Context.ViewContext.HideSpinner();
 
             // With no options loaded for the chosen type, the empty popup is shown.
-            if (_paymentInfo.ContainsKey(_currentChosenType) && _paymentInfo[_currentChosenType] != null && _paymentInfo[_currentChosenType].Count != 0)
+            _paymentInfo.TryGetValue(_currentChosenType, out var options);
+            if (options != null && options.Count != 0)
                 View.ShowBuyPopup();
             else
                 View.ShowEmptyBuyPopup();
             
-            if (_paymentInfo.ContainsKey(_currentChosenType))
+            if (options != null)
             {
                 CheckEnablingBetButtons();
                 CheckEnablingFSButtons();
@@ -617,23 +618,25 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.BuyFeature
                     if (_staticGamesInfo.BuyFsOptions[i].CountBetPrice == null)
                         _paymentInfo[i] = new Dictionary<double, List<Tuple<double, double>>>();
                     else
-                    foreach (var option in _staticGamesInfo.BuyFsOptions[i].CountBetPrice)
                     {
-                        if (_paymentInfo.ContainsKey(i))
+                        foreach (var option in _staticGamesInfo.BuyFsOptions[i].CountBetPrice)
                         {
-                            if (_paymentInfo[i].ContainsKey(option[0]))
-                                _paymentInfo[i][option[0]].Add(new Tuple<double, double>(option[1], option[2]));
+                            if (_paymentInfo.ContainsKey(i))
+                            {
+                                if (_paymentInfo[i].ContainsKey(option[0]))
+                                    _paymentInfo[i][option[0]].Add(new Tuple<double, double>(option[1], option[2]));
+                                else
+                                {
+                                    _paymentInfo[i].Add(option[0], new List<Tuple<double, double>>());
+                                    _paymentInfo[i][option[0]].Add(new Tuple<double, double>(option[1], option[2]));
+                                }
+                            }
                             else
                             {
+                                _paymentInfo.Add(i, new Dictionary<double, List<Tuple<double, double>>>());
                                 _paymentInfo[i].Add(option[0], new List<Tuple<double, double>>());
                                 _paymentInfo[i][option[0]].Add(new Tuple<double, double>(option[1], option[2]));
                             }
-                        }
-                        else
-                        {
-                            _paymentInfo.Add(i, new Dictionary<double, List<Tuple<double, double>>>());
-                            _paymentInfo[i].Add(option[0], new List<Tuple<double, double>>());
-                            _paymentInfo[i][option[0]].Add(new Tuple<double, double>(option[1], option[2]));
                         }
                     }
                 }           

@@ -549,7 +549,7 @@ namespace Solrivex.Features.Inbox.UI.Controllers
                 await InitItems();
                 InitializeControllers();
                 await StartControllers();
-                // The old controllers' Closed handlers are gone, so the intercom comes back here.
+                // StopControllers hid the intercom; show it minimized again for the rebuilt list.
                 _intercom?.ShowMinimized(IntercomPlace.Inbox);
                 View.SetTableVisibility(true);
             }

@@ -62,10 +62,8 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
                 catch (Exception)
                 {
                 }
-                StateMachineListener.StateMachine.Resume();
             }
-            else
-                StateMachineListener.StateMachine.Resume();
+            StateMachineListener.StateMachine.Resume();
         }
 
         public async void ShowPopup(ISpinResponse currentResponse)

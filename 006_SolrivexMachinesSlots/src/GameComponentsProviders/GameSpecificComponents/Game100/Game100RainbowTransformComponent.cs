@@ -68,18 +68,16 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 return new EmptyIntervalAction();
             }
 
-            var collectGroups = currentResponse.SpecialSymbolGroups.Where(x => x.Type == _collectMarker).ToList();
-
-            // The transform needs at least one collect group that has positions.
-            if (collectGroups.Count <= 0 || !collectGroups.Any(x => x.Positions != null))
+            // The transform needs at least one collect group that has positions. Only the first
+            // wild group and the first collect group that has positions are used. Any other groups
+            // of the same type are ignored.
+            SpecialSymbolGroup rainbowCollect = currentResponse.SpecialSymbolGroups.FirstOrDefault(x => x.Type == _collectMarker && x.Positions != null);
+            if (rainbowCollect == null)
             {
                 return new EmptyIntervalAction();
             }
 
-            // Only the first wild group and the first collect group that has positions are used.
-            // Any other groups of the same type are ignored.
             SpecialSymbolGroup rainbowWild = randomWilds.FirstOrDefault();
-            SpecialSymbolGroup rainbowCollect = collectGroups.FirstOrDefault(x => x.Positions != null);
 
             // Only collect positions that the first wild group also lists count. If none overlap,
             // nothing plays.

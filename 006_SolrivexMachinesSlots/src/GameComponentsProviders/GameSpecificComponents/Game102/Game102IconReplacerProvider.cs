@@ -188,8 +188,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 							ent.AddComponent("Position", new Vector2D((float)Math.Ceiling(reelIndex * reelEngine.InternalConfig.SymbolSize.X + offset.X), lineIndex * reelEngine.InternalConfig.SymbolSize.Y + offset.Y));
 
 							// On the final free spin, ids above 20 shift back by the group step;
-							// otherwise base ids below 20 shift forward. For "free5", id 2 becomes
-							// 42 and back again.
+							// otherwise every id is brought to its base id (id % 20) and shifted
+							// forward. For "free5", id 2 becomes 42 and back again.
 							if (_gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event=="finished")
 							{
 								if (drawId > 20) {
@@ -198,12 +198,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 							}
 							else
 							{
-								if (drawId < 20) {
-								ent.Set(reelEngine.EntityEngine.GetComponentIndex("DrawableIndex"), drawId + _iconsStep);
-								}
-								else {
 								ent.Set(reelEngine.EntityEngine.GetComponentIndex("DrawableIndex"), drawId % 20 + _iconsStep);
-								}
 							}
 
 							reelEngine.EntityCacheHolder.ReplaceAnimationEntity(reelIndex, lineIndex, ent);

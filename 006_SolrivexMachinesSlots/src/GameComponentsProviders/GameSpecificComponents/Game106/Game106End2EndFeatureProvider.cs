@@ -71,7 +71,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             for(int i = 0; i < 4; i++)
             {
                 var scene = CreateFeatureScene();
-                _root.FindById<Node>("anim_icons_holder").AddChild(scene);
                 _featureScenes.Add(scene);
             }
         }
@@ -84,6 +83,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             featureScene.DrawOrder = int.MaxValue;
             featureScene.Visible = false;
             featureScene.Active = true;
+            _root.FindById<Node>("anim_icons_holder").AddChild(featureScene);
             return featureScene;
         }
 
@@ -131,7 +131,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 if (lightning == null)
                 {
                     lightning = CreateFeatureScene();
-                    _root.FindById<Node>("anim_icons_holder").AddChild(lightning);
                 }
                 _featureScenes.Remove(lightning);
                 int lightningLength = positions.Count;

@@ -166,9 +166,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         }
                     }
 
-                    // The two-stack pass runs after the three-stack pass. A two-stack starting at
-                    // the top of a recorded three-stack is skipped by the Contains check. One
-                    // sharing any cell with a three-stack on this reel is skipped as well.
+                    // The two-stack pass runs after the three-stack pass. A two-stack sharing any
+                    // cell with a three-stack on this reel is skipped; the Contains check still
+                    // skips a top cell recorded before.
                     for (int j = 0; j < currentResponse.ViewReels[i].Count - 1; j++)
                     {
                         if (currentResponse.WinLines.Any(x => x.IconsIndexes.Contains(ReelEngine.IconAnimationHelper.GetPosition(i, j))) ||

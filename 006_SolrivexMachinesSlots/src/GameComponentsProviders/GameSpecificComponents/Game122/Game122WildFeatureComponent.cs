@@ -713,6 +713,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 var oldResponse = _gameStateMachine.CurrentResponse.TotalWin;
                 _gameStateMachine.CurrentResponse.TotalWin *= betWin;
+                var addedWin = _gameStateMachine.CurrentResponse.TotalWin - oldResponse;
                 if (_gameStateMachine.CurrentResponse.IsFreeSpins)
                 {
                     var slot = _gameStateMachine.CurrentResponse.SpecialSymbolGroups.Where(g => g.Type == "fullFsTotalWin");
@@ -727,12 +728,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     {
                         // With no stored full total, the increase of the spin total is added to
                         // the free-spin total.
-                        _gameStateMachine.CurrentResponse.FreeSpinsInfo.TotalWin += _gameStateMachine.CurrentResponse.TotalWin - oldResponse;
+                        _gameStateMachine.CurrentResponse.FreeSpinsInfo.TotalWin += addedWin;
                     }
                 }
                 var sum = _gameStateMachine.CurrentResponse.IsFreeSpins ? _gameStateMachine.CurrentResponse.FreeSpinsInfo.TotalWin.GetValueOrDefault() : _gameStateMachine.CurrentResponse.TotalWin;
                 animNode2.StateMachine.SendEvent(new ParamEvent<string>("anim"));
-                TotalWinController.AddTotalWin(sum, _gameStateMachine.CurrentResponse.TotalWin - oldResponse);
+                TotalWinController.AddTotalWin(sum, addedWin);
             }, true));
             winAnimationList.Add(new EmptyIntervalAction(1000));
 

@@ -1469,12 +1469,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 			actions.Add(new FuncIntervalAction(() =>
 			{
+				var runningFs = CurrentResponse.IsFreeSpins && CurrentResponse.FreeSpinsInfo.Event != "started";
 				// Amounts of 0.1 or less do not change the shown win, but the balance lock is
 				// still refreshed.
 				if (coins > 0.1)
 				{
 					_currentBoardWin += coins;
-					if (CurrentResponse.IsFreeSpins && CurrentResponse.FreeSpinsInfo.Event != "started")
+					if (runningFs)
 					{
 						// In free spins the shown total is the run total so far, less this spin's
 						// total, plus the board win so far.
@@ -1495,11 +1496,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 				// The held-back balance shrinks as board wins are revealed. It never goes below
 				// zero.
-				_balanceUpdater.LockBalance(Math.Max(CurrentResponse.TotalWin - _currentBoardWin - (CurrentResponse.IsFreeSpins && CurrentResponse.FreeSpinsInfo.Event != "started" ? 0 : winLineTotalScatter), 0));
+				_balanceUpdater.LockBalance(Math.Max(CurrentResponse.TotalWin - _currentBoardWin - (runningFs ? 0 : winLineTotalScatter), 0));
 
 				// Balance updates resume only outside free spins or on the starting spin. Within a
 				// run the balance stays locked until it ends.
-				if (!CurrentResponse.IsFreeSpins || CurrentResponse.FreeSpinsInfo.Event == "started")
+				if (!runningFs)
 				{
 					_balanceUpdater.ResumeUpdate();
 				}

@@ -21,25 +21,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     /// </summary>
     internal class Game133NoStbAnticipationProvider : NoStbAnticipationProvider
     {
-        private Dictionary<int, int> _iconMap;
-
         public Game133NoStbAnticipationProvider(ServiceContainer container, IHierarchicContentManager anticipationContentManager, bool stopPreviousAnticipationSound,
             bool stopSpinSound = true ,bool skipAcceleration = false, Dictionary<int, int> iconMap = null)
         : base(container, anticipationContentManager, stopPreviousAnticipationSound,stopSpinSound, skipAcceleration, iconMap)
         {
-            _iconMap = iconMap;
-        }
-
-        /// <summary>
-        /// Returns the mapped id, or the key itself when there is no map or no entry; TryGetValue
-        /// zeroes its out value on a miss.
-        /// </summary>
-        public int GetMappedKey(int key)
-        {
-            int mappedKey = key;
-            if (_iconMap != null && _iconMap.TryGetValue(key, out var found))
-                mappedKey = found;
-            return mappedKey;
         }
 
         /// <summary>
@@ -310,76 +295,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 });
             }
             return abstractAction;
-        }
-
-        /// <summary>
-        /// Ignores symbolId and clears the anticipators of every symbol on the given reel; it also
-        /// resets the accelerated set, so later reels may be sped up again.
-        /// </summary>
-        protected void RemoveCurrentScene(int symbolId, int reel)
-        {
-            foreach (var symbol in _symbols)
-            {
-                _acceleratedReels = new List<int>();
-
-                Node parent = _gameResourceProvider.SlotNode.FindById<Node>($"anticipation_{GetMappedKey(symbol.Key)}_{reel}");
-                Node parentBg = _gameResourceProvider.SlotNode.FindById<Node>($"anticipation_bg_{GetMappedKey(symbol.Key)}_{reel}");
-
-                if (parent != null)
-                {
-                    // Children are copied first because removal empties the live collection before
-                    // each node is disposed.
-                    var children = new List<BaseNode>(parent.Children);
-
-                    parent.RemoveAllChildren(ComponentRemoveMode.Remove);
-
-                    foreach (var node in children)
-                        node.Dispose();
-                }
-
-                if (parentBg != null)
-                {
-                    var children = new List<BaseNode>(parentBg.Children);
-
-                    parentBg.RemoveAllChildren(ComponentRemoveMode.Remove);
-
-                    foreach (var node in children)
-                        node.Dispose();
-                }
-            }
-        }
-
-        /// <summary>
-        /// Clears one symbol's anticipators on all reels.
-        /// </summary>
-        protected override void RemoveScene(int symbolId)
-        {
-            _acceleratedReels = new List<int>();
-            for (int i = 0; i < _reelsEngine.ReelConfig.ReelCount; i++)
-            {
-                Node parent = _gameResourceProvider.SlotNode.FindById<Node>($"anticipation_{GetMappedKey(symbolId)}_{i}");
-                Node parentBg = _gameResourceProvider.SlotNode.FindById<Node>($"anticipation_bg_{GetMappedKey(symbolId)}_{i}");
-
-                if (parent != null)
-                {
-                    var children = new List<BaseNode>(parent.Children);
-
-                    parent.RemoveAllChildren(ComponentRemoveMode.Remove);
-
-                    foreach (var node in children)
-                        node.Dispose();
-                }
-
-                if (parentBg != null)
-                {
-                    var children = new List<BaseNode>(parentBg.Children);
-
-                    parentBg.RemoveAllChildren(ComponentRemoveMode.Remove);
-
-                    foreach (var node in children)
-                        node.Dispose();
-                }
-            }
         }
     }
 }

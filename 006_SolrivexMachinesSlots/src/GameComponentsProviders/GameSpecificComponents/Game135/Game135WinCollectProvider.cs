@@ -547,35 +547,48 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         }
 
         /// <summary>
-        /// This runs only when exactly 15 SymbolPrice groups exist and the feature is ending:
-        /// either freeRespin has finished or the free group has switched. It highlights every
-        /// prize, not just the collected ones.
+        /// True only when exactly 15 SymbolPrice groups exist, the feature is ending (either
+        /// freeRespin has finished or the free group has switched) and the first CollectPositions
+        /// group has positions. The groups are returned for the caller; a null response throws.
         /// </summary>
-        protected virtual AbstractAction ForceShowIcons()
+        private bool IsForcedCollectDue(out List<SpecialSymbolGroup> collectGroups, out List<SpecialSymbolGroup> priceGroups)
         {
             var response = _gameStateMachine.CurrentResponse;
 
-            var collectGroups = response?.SpecialSymbolGroups?.Where(x => x.Type == "CollectPositions").ToList();
-            var priceGroups = response?.SpecialSymbolGroups?.Where(x => x.Type == "SymbolPrice").ToList();
+            collectGroups = response?.SpecialSymbolGroups?.Where(x => x.Type == "CollectPositions").ToList();
+            priceGroups = response?.SpecialSymbolGroups?.Where(x => x.Type == "SymbolPrice").ToList();
             if (response.SpecialSymbolGroups == null || response.SpecialSymbolGroups.Count == 0)
             {
-                return new EmptyIntervalAction(0);
+                return false;
             }
             else if (priceGroups == null || priceGroups.Count == 0 || priceGroups.Count != 15)
             {
-                return new EmptyIntervalAction(0);
+                return false;
             }
             else if (
                 !(base.CurrentResponse.FreeSpinsInfo != null && base.CurrentResponse.FreeSpinsInfo.Name == "freeRespin" && base.CurrentResponse.FreeSpinsInfo.Event == "finished")
                 && !(base.CurrentResponse.FreeSpinsInfo != null && base.CurrentResponse.FreeSpinsInfo.Name == "free" && base.CurrentResponse.FreeSpinsInfo.Event == "groupSwitched")
                 )
             {
-                return new EmptyIntervalAction(0);
+                return false;
             }
             else if (collectGroups == null || collectGroups.Count == 0 || collectGroups.FirstOrDefault().Positions == null || collectGroups.FirstOrDefault().Positions.Count == 0)
             {
-                return new EmptyIntervalAction(0);
+                return false;
             }
+
+            return true;
+        }
+
+        /// <summary>
+        /// This runs only when IsForcedCollectDue holds: exactly 15 SymbolPrice groups and the
+        /// feature is ending, either freeRespin has finished or the free group has switched. It
+        /// highlights every prize, not just the collected ones.
+        /// </summary>
+        protected virtual AbstractAction ForceShowIcons()
+        {
+            if (!IsForcedCollectDue(out var collectGroups, out var priceGroups))
+                return new EmptyIntervalAction(0);
 
             var allSeq = new List<AbstractAction>();
 
@@ -673,36 +686,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         }
 
         /// <summary>
-        /// Under the same 15-prize and feature-end conditions as ForceShowIcons, this flies every
-        /// prize to the total. It also needs a non-empty CollectPositions group, because the
-        /// collected prizes are read from it.
+        /// Under the same conditions as ForceShowIcons (IsForcedCollectDue), this flies every
+        /// prize to the total; the collected prizes are read from the first CollectPositions group.
         /// </summary>
         protected virtual AbstractAction ForceCollect()
         {
+            if (!IsForcedCollectDue(out var collectGroups, out var priceGroups))
+                return new EmptyIntervalAction(0);
+
             var response = _gameStateMachine.CurrentResponse;
-
-            var collectGroups = response?.SpecialSymbolGroups?.Where(x => x.Type == "CollectPositions").ToList();
-            var priceGroups = response?.SpecialSymbolGroups?.Where(x => x.Type == "SymbolPrice").ToList();
-
-            if (response.SpecialSymbolGroups == null || response.SpecialSymbolGroups.Count == 0)
-            {
-                return new EmptyIntervalAction(0);
-            }
-            else if (priceGroups == null || priceGroups.Count == 0 || priceGroups.Count != 15 )
-            {
-                return new EmptyIntervalAction(0);
-
-            }else if (
-                !(base.CurrentResponse.FreeSpinsInfo != null && base.CurrentResponse.FreeSpinsInfo.Name == "freeRespin" && base.CurrentResponse.FreeSpinsInfo.Event == "finished")
-                && !(base.CurrentResponse.FreeSpinsInfo != null && base.CurrentResponse.FreeSpinsInfo.Name == "free" && base.CurrentResponse.FreeSpinsInfo.Event == "groupSwitched")
-                )
-            {
-                return new EmptyIntervalAction(0);
-            }
-            else if (collectGroups == null || collectGroups.Count == 0 || collectGroups.FirstOrDefault().Positions == null || collectGroups.FirstOrDefault().Positions.Count == 0)
-            {
-                return new EmptyIntervalAction(0);
-            }
 
             var footerNode = (Container.GetService<ReelEngine.GameComponentsProviders.IGameResourcesProvider>() as SolrivexGameResourcesProvider).Footer;
             var animNode = footerNode.FindById("glowAnimation");

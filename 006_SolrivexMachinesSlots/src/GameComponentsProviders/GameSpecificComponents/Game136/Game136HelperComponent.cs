@@ -53,7 +53,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
             }
 
-            foreach (var winLine in _machineWinLines ?? new List<List<int?>>())
+            foreach (var winLine in _machineWinLines)
             {
                 var reelsLocal = new List<int>();
                 var posLocal = new List<int>();
@@ -88,10 +88,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         private void InitOnEntered()
         {
-            // Win lines are read once at init from the "machineWinLines" group, and are null if
+            // Win lines are read once at init from the "machineWinLines" group, and are empty if
             // that group is missing.
             _machineWinLines = _gameStateMachine.CurrentResponse.SpecialSymbolGroups
-                ?.FirstOrDefault(arg => arg.Type == "machineWinLines")?.Positions2d;
+                ?.FirstOrDefault(arg => arg.Type == "machineWinLines")?.Positions2d ?? new List<List<int?>>();
         }
     }
 }

@@ -412,36 +412,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 int maxAddTime = 0;
                 for (int i = 0; i < prevGroups.Count(); i++)
                 {
-                    var index = i;
                     // Loops over prevGroups, the longer list in this branch, so vacated frames
                     // without a target count their "move_out" time as well.
-                    var frame = _gameNode.FindById($"frame_{prevGroups[index].Positions.FirstOrDefault()}");
-                    if ((groups != null) && groups.Count - 1 >= index)
-                    {
-                        var frameTime =
-                        (frame.FindById("frame_all").StateMachine
-                                  .FindStateById($"move_{groups[index].Positions.FirstOrDefault()}").EnterAction as
-                              AbstractIntervalAction).Duration;
-                        if (frameTime > maxAddTime)
-                        {
-                            maxAddTime =
-                                (frame.FindById("frame_all").StateMachine.FindStateById(
-                                                            $"move_{groups[index].Positions.FirstOrDefault()}")
-                                           .EnterAction as AbstractIntervalAction).Duration;
-                        }
-                    }
-                    else
-                    {
-                        if ((frame.FindById("frame_all").StateMachine.FindStateById("move_out")
-                                  .EnterAction as
-                                  AbstractIntervalAction).Duration > maxAddTime)
-                        {
-                            maxAddTime =
-                                (frame.FindById("frame_all").StateMachine.FindStateById("move_out")
-                                          .EnterAction as
-                                      AbstractIntervalAction).Duration;
-                        }
-                    }
+                    var frame = _gameNode.FindById($"frame_{prevGroups[i].Positions.FirstOrDefault()}");
+                    var frameStates = frame.FindById("frame_all").StateMachine;
+                    var stateId = (groups != null) && i < groups.Count
+                        ? $"move_{groups[i].Positions.FirstOrDefault()}"
+                        : "move_out";
+                    maxAddTime = Math.Max(maxAddTime,
+                        (frameStates.FindStateById(stateId).EnterAction as AbstractIntervalAction).Duration);
                 }
 
                 if (removeGroups != null)

@@ -561,8 +561,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var total = new List<AbstractAction>();
             total.Add(new EmptyIntervalAction(0));
 
-            var rewardGroup = response.SpecialSymbolGroups.Where(x => x.Type == "Frame");
-
             var payGroups = response.SpecialSymbolGroups.Where(x => x.Type == "SymbolPrice" && x.SubType != "free").ToList();
 
             if (payGroups.Count == 0)
@@ -604,18 +602,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 return 0;
             });
 
-            double totalWinSum = 0;
-
-
-            var wildGroup = response.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "wildFeatureTriggered");
-
-            foreach (var payGroup in payGroups)
-            {
-                // During a collect the raw value is used, as in the WaitRequest handler.
-                var collectSum = payGroup.TotalJackPotWin.Value;
-
-                totalWinSum += collectSum;
-            }
+            // During a collect the raw value is used, as in the WaitRequest handler.
+            double totalWinSum = payGroups.Sum(g => g.TotalJackPotWin.Value);
 
             response.TotalWin += totalWinSum;
             var totalWin = response.TotalWin - totalWinSum;

@@ -273,13 +273,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             };
 
             listener.EventProcessed += act;
-            // The await is wrapped in a LazyAction so the AwaitableAction is created when the
-            // sequence reaches it, using the task built just above.
-            var task = _task?.Task;
-            if (task != null)
-                actions.Add(new LazyAction(() =>
-                    new AwaitableAction(task)
-                ));
+            // The task is taken now; the handler clears _task once it completes.
+            actions.Add(new AwaitableAction(_task.Task));
             actions.Add(new FuncIntervalAction(
                 () =>
                 {
@@ -408,11 +403,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 listener.EventProcessed -= act;
             };
             listener.EventProcessed += act;
-            var task = _task?.Task;
-            if(task != null)
-                actions.Add(new LazyAction(()=>
-                    new AwaitableAction(task)
-                ));
+            // The task is taken now; the handler clears _task once it completes.
+            actions.Add(new AwaitableAction(_task.Task));
             actions.Add(new FuncIntervalAction(
                 () =>
                 {
@@ -588,8 +580,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             });
             for (int i = 0; i < positions.Count; i++)
             {
-                var reel = _reelsEngine.GetReelByPosition(tuples[i].Item1);
-                var line = _reelsEngine.GetLineByPosition(tuples[i].Item1);
+                var possition = tuples[i].Item1;
+                var reel = _reelsEngine.GetReelByPosition(possition);
+                var line = _reelsEngine.GetLineByPosition(possition);
                 var oentity = _reelsEngine.GetReelStopedEntities(reel, line, true).FirstOrDefault();
                 var mult = tuples[i].Item2;
                 // A multiplier of 1 turns the stopped symbol into drawable 1, and anything else
@@ -599,8 +592,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 oentity.AddComponent("DrawableIndex", value);
                 oentity.AddComponent("NeedUpdate", true);
                 _reelsEngine.SwitchIconToState(oentity, "default");
-                var idx = i;
-                var possition = tuples[idx].Item1;
 
                 actions.Add(new FuncIntervalAction(() =>
                 {

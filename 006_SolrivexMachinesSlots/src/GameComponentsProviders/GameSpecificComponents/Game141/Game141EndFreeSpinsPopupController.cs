@@ -70,12 +70,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 catch (Exception)
                 {
                 }
-                StateMachineListener.StateMachine.Resume();
             }
-            else
-            {
-                StateMachineListener.StateMachine.Resume();
-            }
+            StateMachineListener.StateMachine.Resume();
         }
 
         /// <summary>

@@ -52,8 +52,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private void InitOnEntered()
         {
             // Caches the "machineWinLines" group from the Init response in a static field shared
-            // by all instances; it becomes null when the group or SpecialSymbolGroups is absent.
-            _machineWinLines = _gameStateMachine.CurrentResponse.SpecialSymbolGroups?.FirstOrDefault(arg => arg.Type == "machineWinLines")?.Positions2d;
+            // by all instances; it becomes empty when the group or SpecialSymbolGroups is absent.
+            _machineWinLines = _gameStateMachine.CurrentResponse.SpecialSymbolGroups?.FirstOrDefault(arg => arg.Type == "machineWinLines")?.Positions2d ?? new List<List<int?>>();
         }
 
         private Node CreateFsScene()
@@ -98,7 +98,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             // Keeps only the machine lines that cover every icon index of some won line and begin
             // at the same position as that line; each kept line gets one travelling animation.
-            List<List<int?>> wildWinLines = (_machineWinLines ?? new List<List<int?>>()).Where(x => winlines.Any(line =>
+            List<List<int?>> wildWinLines = _machineWinLines.Where(x => winlines.Any(line =>
                 line.IconsIndexes.All(p => x.Contains(p)) && x.FirstOrDefault() == line.IconsIndexes.FirstOrDefault()))
                 .ToList();
 

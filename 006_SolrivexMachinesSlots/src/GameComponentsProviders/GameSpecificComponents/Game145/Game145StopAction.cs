@@ -70,12 +70,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _reelEngine = container.GetService<ISlotGameEngineProvider>().GameEngine as MultiSceneReelsEngineV2;
 
             _spinConfig = container.GetService<IGameConfigProvider>().GameConfig.RegularSpinConfig;
-            var gameStateMachine = container.GetService<IGameStateMachineProvider>().GameStateMachine;
             // A stop action is made for every spin, so the handler is added once per state machine
             // and enumerator.
             var iconEnumerator = _iconEnumerator;
-            if (StateMachineHooks<Game145StopAction>.FirstFor(gameStateMachine, iconEnumerator))
-                gameStateMachine.Accelerate.Entered += () => iconEnumerator.IsStopping = false;
+            if (StateMachineHooks<Game145StopAction>.FirstFor(_gameStateMachine, iconEnumerator))
+                _gameStateMachine.Accelerate.Entered += () => iconEnumerator.IsStopping = false;
         }
 
         /// <summary>

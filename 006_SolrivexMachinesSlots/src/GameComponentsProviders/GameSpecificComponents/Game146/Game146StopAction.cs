@@ -74,13 +74,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _spinConfig = container.GetService<IGameConfigProvider>().GameConfig.RegularSpinConfig;
             _reelSoundModel = container.GetService<IReelSoundModelProvider>().RegularSpinsSoundModel as ReelEngine.DefaultGame.GameComponents.ReelSoundModel;
 
-            var gameStateMachine = container.GetService<IGameStateMachineProvider>().GameStateMachine;
             // Accelerate turns stopping off, so the enumerator stops replacing icons during a long
             // spin. A stop action is made for every spin, so this handler is added once per state
             // machine and enumerator.
             var iconEnumerator = _iconEnumerator;
-            if (StateMachineHooks<Game146StopAction>.FirstFor(gameStateMachine, iconEnumerator))
-                gameStateMachine.Accelerate.Entered += () => iconEnumerator.IsStopping = false;
+            if (StateMachineHooks<Game146StopAction>.FirstFor(_gameStateMachine, iconEnumerator))
+                _gameStateMachine.Accelerate.Entered += () => iconEnumerator.IsStopping = false;
             _reelEngine.ReelStoped += OnReelStoped;
         }
 

@@ -18,19 +18,17 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 		protected override void NewIconsDependOnSpin()
 		{
+			if (_gameConfigProvider?.GameConfig == null)
+				return;
 			int[][] icons = new int[6][];
 			// No usable response yet, or only a fake one: fall back to the six-row no-win reels,
-			// unless the previous spin was a free respin. With no config the reels are left as
-			// they are.
-			if (_gameConfigProvider?.GameConfig == null
-				|| _gameStateMachine.CurrentResponse == null
+			// unless the previous spin was a free respin.
+			if (_gameStateMachine.CurrentResponse == null
 				|| _gameStateMachine.CurrentResponse.IsFakeResponse)
 			{
 				// After a free respin the placeholders already set are kept unchanged.
 				if (_gameStateMachine.PreviousResponse?.FreeSpinsInfo != null 
 					&& _gameStateMachine.PreviousResponse.FreeSpinsInfo.Name == "freeRespin")
-					return;
-				if (_gameConfigProvider?.GameConfig == null)
 					return;
 				for(int i = 0; i < 6; i++)
 				{				

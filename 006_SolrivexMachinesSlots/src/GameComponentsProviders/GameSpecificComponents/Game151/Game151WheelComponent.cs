@@ -177,15 +177,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Waits for the popup state named by the win type before the sequence moves on.
             actions.Add(new ChangeStateAndWaitDurationAction(popupScene, type));
             
-            actions.Add(new FuncIntervalAction(() =>
-            {
-                popupScene.Visible = false;
-                if (popupScene.Parent != null)
-                {
-                    popupScene.Parent.RemoveChild(popupScene);
-                }
-                popupScene.Dispose();
-            }, true));
+            actions.Add(RemovePopupAction(popupScene));
             
             return new SequenceAction(actions);
         }
@@ -266,7 +258,17 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             
             actions.Add(new EmptyIntervalAction(2000));
             
-            actions.Add(new FuncIntervalAction(() =>
+            actions.Add(RemovePopupAction(popupScene));
+            
+            return new SequenceAction(actions);
+        }
+
+        /// <summary>
+        /// Hides the popup, detaches it from its parent if it has one, and disposes it.
+        /// </summary>
+        private static AbstractAction RemovePopupAction(Node popupScene)
+        {
+            return new FuncIntervalAction(() =>
             {
                 popupScene.Visible = false;
                 if (popupScene.Parent != null)
@@ -274,9 +276,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     popupScene.Parent.RemoveChild(popupScene);
                 }
                 popupScene.Dispose();
-            }, true));
-            
-            return new SequenceAction(actions);
+            }, true);
         }
 
         private Node GetPopScene()

@@ -47,7 +47,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             if (response.FreeSpinsInfo == null || response.FreeSpinReBuyInfo == null ||
                 response.FreeSpinsInfo.FreeSpinGroups == null || response.FreeSpinsInfo.Event != "started") return;
             
-            if (response.SpecialSymbolGroups != null &&  response.SpecialSymbolGroups.Any(x => x.Type == "SymbolPrice"))
+            if (response.SpecialSymbolGroups == null) return;
+
+            if (response.SpecialSymbolGroups.Any(x => x.Type == "SymbolPrice"))
             {
                 // Old price groups are renamed rather than removed, so the list keeps its indexes
                 // and length while it is looped over.
@@ -57,8 +59,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         response.SpecialSymbolGroups[i].Type = "EmptyGroup";
                 }
             }
-            
-            if (response.SpecialSymbolGroups == null) return;
 
             // Removes only the first "Pepper" group with no subtype.
             response.SpecialSymbolGroups.Remove(response.SpecialSymbolGroups

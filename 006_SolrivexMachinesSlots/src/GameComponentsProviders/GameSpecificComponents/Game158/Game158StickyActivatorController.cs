@@ -184,8 +184,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 oldEntity.RemoveComponent("IconNode");
                 Game141HelperComponent.ReplaceEntityId(reelEngine, _iconResourceProvider, newEntity, drawId);
                 Game141HelperComponent.AddIconToEntity(reelEngine, _iconResourceProvider, newEntity);
-                // The sticky entity is unregistered and its key is removed from
-                // _currentStickyMovingWilds here.
                 oldEntity.Unregister();
                 _currentStickyMovingWilds.Remove(pos);
                 reelEngine.EntityCacheHolder.ClearPosition(reelIndex, lineIndex);

@@ -857,9 +857,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     public bool IsFeatureWilBeActive() {
       var wilSymbols = GetSpecialSymbolsByMarker(CurrentResponse, "StickyWildsPositions")?.FirstOrDefault();
       var hotZone = GetHotZone();
-      // If the sticky wilds exist but the hot zone does not, the missing hot zone is read as
-      // empty, so the sticky wilds alone keep the feature active.
-      if ((hotZone == null || hotZone.Positions2d == null) && (wilSymbols == null || !wilSymbols.Positions.Any())) return false;
+      // A missing hot zone (or one without positions) is read as empty, so the sticky wilds
+      // alone then decide whether the feature is active.
       var result = _hotZoneFeature.IsHotZoneIsEmpty(Game150ConstantsConfig.TransformToNotNullable(hotZone?.Positions2d)) && (wilSymbols == null || !wilSymbols.Positions.Any());
       return !result;
     }

@@ -51,17 +51,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             _sharer = Container.GetService<IBonusSharer>();
             _slotSession = container.GetService<SlotSession>();
-
-            // Runs on every close except the first of a double showing, so sharing fires once
-            // per round.
-            View.Closed += () =>
-            {
-                var result = _clientProperties.Get<bool>("sharing.freeSpins.enabled", false);
-                if (result && !_isSecondShow)
-                {
-                    _sharer.ShareFreeSpins(_slotSession.GameId);
-                }
-            };
         }
 
         /// <summary>
@@ -82,6 +71,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 _isSecondShow = false;
                 StateMachineListener.StateMachine.Resume();
+            }
+
+            // The setting is read on every close, but sharing fires only on the close that resumes
+            // the game, not after the first of a double showing, so once per round.
+            var result = _clientProperties.Get<bool>("sharing.freeSpins.enabled", false);
+            if (result && !_isSecondShow)
+            {
+                _sharer.ShareFreeSpins(_slotSession.GameId);
             }
         }
 
@@ -149,16 +146,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             View.Display();
             // Only the respin result counts the total win up with animation; other results show it
             // at once.
-            if (state == "freeRespin")
-            {
-
-                View.SetTotalWin(totalWin, true);
-            }
-            else
-            {
-
-                View.SetTotalWin(totalWin, false);
-            }
+            View.SetTotalWin(totalWin, state == "freeRespin");
             View.SetSpinsWin(freeSpinsCount);
             View.SetWinNode(totalWin > 0);
             // Rebuy starts hidden and is shown only once the product price is cached.

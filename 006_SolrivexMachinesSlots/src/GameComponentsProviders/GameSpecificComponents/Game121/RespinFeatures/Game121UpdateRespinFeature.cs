@@ -183,7 +183,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // overlapping.
             Entity targetEntity = _reelEngine.GetStopedEntities(reel, line).FirstOrDefault();
             if (targetEntity == null)
-                return new SequenceAction(new AbstractAction[] { new EmptyIntervalAction(0) });
+                return new EmptyIntervalAction(0);
             int drawId = targetEntity.Get<int>(_reelEngine.EntityEngine.GetComponentIndex("DrawableIndex"));
             List<AbstractAction> actions = new List<AbstractAction>();
             Node node = targetEntity.Get<Node>(_reelEngine.EntityEngine.GetComponentIndex("IconNode"));

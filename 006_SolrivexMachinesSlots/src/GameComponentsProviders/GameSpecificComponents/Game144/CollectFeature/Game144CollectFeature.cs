@@ -17,7 +17,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 {
     /// <summary>
     /// Builds collect animations that fly crystals and multipliers from reel icons to on-screen
-    /// holders, and runs queued collect animations in the background.
+    /// holders, and runs listed collect animations in the background.
     /// </summary>
     public class Game144CollectFeature : FlyActionHelper, IGame144CollectFeature
     {
@@ -25,14 +25,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private Pulse.Scene.Node _gameNode;
         private Node _crystalAmmountHolder;
         private readonly Pulse.GameTimer _gameTimer;
-        private Queue<ActionActivator> _collectActionActivators;
+        private List<ActionActivator> _collectActionActivators;
         private readonly IReelSoundModel _reelSound;
         public Game144CollectFeature(ServiceContainer container) : base(container)
         {
             _container = container;
             _gameNode = container.GetService<ISlotGame>().GameNode;
             _crystalAmmountHolder = _gameNode.FindById("crystal_amount_holder");
-            _collectActionActivators = new Queue<ActionActivator>();
+            _collectActionActivators = new List<ActionActivator>();
             _reelSound = container.GetService<IReelSoundModelProvider>().RegularSpinsSoundModel;
         }
         public AbstractAction CollectMultiplierToHud(int pos, double multiplier)
@@ -115,22 +115,22 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         }
         
         /// <summary>
-        /// Starts the action at once and keeps its activator queued until the action ends.
+        /// Starts the action at once and keeps its activator listed until the action ends.
         /// </summary>
         public void AddCollectForAsyncExecution(AbstractAction action)
         {
             ActionActivator collectAction = new ActionActivator(_gameNode.Game);
             collectAction.Action = new SequenceAction(action, new Pulse.Actions.Interval.FuncIntervalAction(() =>
             {
-                // Each finishing action removes its own entry from the queue.
-                _collectActionActivators = new Queue<ActionActivator>(_collectActionActivators.Where(a => a != collectAction));
+                // Each finishing action removes its own entry from the list.
+                _collectActionActivators.Remove(collectAction);
             }));
-            _collectActionActivators.Enqueue(collectAction);
+            _collectActionActivators.Add(collectAction);
             collectAction.Start();
         }
 
         /// <summary>
-        /// True when nothing is queued or every queued activator reports not started.
+        /// True when nothing is listed or every listed activator reports not started.
         /// </summary>
         public bool IsAsyncCollectionFinished()
         {
