@@ -31,8 +31,9 @@ namespace Solrivex.Tests.Common
             var standIns = new StandIns();
             standIns.Answers["GetDeviceInfo"] = Task.FromResult(new DeviceAuthorizationInfo { Os = "Android", OsVersion = "14" });
             var settingsManager = new SettingsManager(_device.Local(), new FileSystemLock());
-            new EventsUrlStorage(settingsManager).StoreUrl($"http://127.0.0.1:{LaunchedApp.FreePort()}/uploadMultipartServlet");
-            var settings = new ClientEventsTrackerSettings(standIns.Of<IClientProperties>(), new EventsUrlStorage(settingsManager));
+            var urls = new EventsUrlStorage(settingsManager);
+            urls.StoreUrl($"http://127.0.0.1:{LaunchedApp.FreePort()}/uploadMultipartServlet");
+            var settings = new ClientEventsTrackerSettings(standIns.Of<IClientProperties>(), urls);
             // The sender uses only its handling of lost connections.
             var handler = new ExceptionHandlerFacade(new Dictionary<string, Type>(), null, null, null, null, new RecordingAnalytics(),
                 null, null, null, null, null, null, standIns.Of<IConnectionTypeProvider>(), null, null);

@@ -33,33 +33,24 @@ namespace Solrivex.Tests.FacebookAndroid
             }
         }
 
-        [Fact(Timeout = 10000)]
-        public async Task A_cancelled_sign_in_is_retried_without_birthday_and_then_raises_user_cancelled()
+        /// <summary>
+        /// A cancelled sign-in that asked for the birthday is retried once without it; one that never
+        /// asked for it is not retried. Either way it then raises user cancelled with no session.
+        /// </summary>
+        [Theory(Timeout = 10000)]
+        [InlineData(2, "public_profile", "user_birthday")]
+        [InlineData(1, "public_profile")]
+        public async Task A_cancelled_sign_in_is_retried_without_birthday_only_if_it_asked_for_it_and_then_raises_user_cancelled(int results, params string[] permissions)
         {
             var activity = new HostActivity();
-            var settings = new FacebookSettings(() => "app", TimeSpan.FromSeconds(5), new[] { "public_profile", "user_birthday" });
+            var settings = new FacebookSettings(() => "app", TimeSpan.FromSeconds(5), permissions);
 
             using (var facebook = new AndroidFacebook(activity, activity, settings, new FbLoggerStub()))
             {
                 await Assert.ThrowsAsync<FacebookUserCancelledException>(() => facebook.Login());
 
-                Assert.Equal(2, activity.ResultCount);
+                Assert.Equal(results, activity.ResultCount);
                 Assert.Null(facebook.GetFacebookSession());
-            }
-        }
-
-        /// <summary>A cancelled sign-in that never asked for the birthday is not retried.</summary>
-        [Fact(Timeout = 10000)]
-        public async Task A_cancelled_sign_in_without_birthday_raises_user_cancelled_at_once()
-        {
-            var activity = new HostActivity();
-            var settings = new FacebookSettings(() => "app", TimeSpan.FromSeconds(5), new[] { "public_profile" });
-
-            using (var facebook = new AndroidFacebook(activity, activity, settings, new FbLoggerStub()))
-            {
-                await Assert.ThrowsAsync<FacebookUserCancelledException>(() => facebook.Login());
-
-                Assert.Equal(1, activity.ResultCount);
             }
         }
     }

@@ -41,10 +41,13 @@ namespace Solrivex.Tests.Features
             return (tab, mediator);
         }
 
-        [Fact]
-        public void The_first_opening_preselects_only_the_gifts_left_for_today()
+        /// <summary>With more friends than the limit and with fewer, the 7 left for today are preselected.</summary>
+        [Theory]
+        [InlineData(20)]
+        [InlineData(9)]
+        public void The_first_opening_preselects_only_the_gifts_left_for_today(int friendCount)
         {
-            var friends = Friends(20);
+            var friends = Friends(friendCount);
             var model = new SendGiftsScrollModel(friends, 3, 10, true);
 
             Assert.Equal(7, friends.Count(f => f.Selected));
@@ -83,15 +86,6 @@ namespace Solrivex.Tests.Features
 
             model.SelectAll(false);
             Assert.DoesNotContain(friends, f => f.Selected);
-        }
-
-        [Fact]
-        public void With_fewer_friends_than_the_limit_the_first_opening_preselects_the_gifts_left()
-        {
-            var friends = Friends(9);
-            new SendGiftsScrollModel(friends, 3, 10, true);
-
-            Assert.Equal(7, friends.Count(f => f.Selected));
         }
 
         /// <summary>

@@ -14,10 +14,12 @@ namespace Solrivex.Tests.Features
     /// </summary>
     public class VipTierTests
     {
+        /// <summary>The manager with the watchers for both the user's updates and the app's resume.</summary>
+        static VipManager Manager(Watchers watchers) => new VipManager(null, null, new ClientProperties(), watchers, null, null, null, watchers);
+
         static VipManager Vip(int order, params VipPromotionDTO[] promotions)
         {
-            var watchers = new Watchers();
-            var vip = new VipManager(null, null, new ClientProperties(), watchers, null, null, null, watchers);
+            var vip = Manager(new Watchers());
             vip.Initialize(new UserTierInfoResponse
             {
                 CurrentTierPoints = new UserTierPointsRangeDTO { Order = order, Tier = "tier" + order },
@@ -68,7 +70,7 @@ namespace Solrivex.Tests.Features
         public async Task A_cancelled_pause_or_a_resume_before_the_tier_info_arrives_is_harmless()
         {
             var watchers = new Watchers();
-            new VipManager(null, null, new ClientProperties(), watchers, null, null, null, watchers);
+            Manager(watchers);
             var app = (IAppResumeListener)Assert.Single(watchers.Listeners);
 
             app.OnPauseCancelled();

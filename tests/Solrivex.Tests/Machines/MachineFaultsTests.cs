@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Pulse;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
@@ -27,8 +26,6 @@ namespace Solrivex.Tests.Machines
     /// </summary>
     public class MachineFaultsTests
     {
-        static readonly MethodInfo InitSlotComponents = typeof(BaseSlotGame).GetMethod("InitSlotComponents", BindingFlags.Instance | BindingFlags.NonPublic);
-
         /// <summary>
         /// The table's game with its components registered, no server behind its state machine
         /// and the empty session that its start begins with.
@@ -36,7 +33,7 @@ namespace Solrivex.Tests.Machines
         static ExtendedSpinsSlotGame Components(GameIdEnum gameId)
         {
             var game = ExtendedSlotGamesTests.Build(gameId);
-            InitSlotComponents.Invoke(game, null);
+            MachineReelEnginesTests.InitSlotComponents.Invoke(game, null);
             game.SlotServiceContainer.AddService<IResponseProvider<ISpinResponse>>(c => null);
             game.SlotServiceContainer.AddService<SlotSession>(c => new SlotSession(new EmptySlotMachineInfo(), new ServiceContainer(), ((int)gameId).ToString()));
             return game;
@@ -77,8 +74,7 @@ namespace Solrivex.Tests.Machines
             var game = Components(GameIdEnum.WizardOfOz);
             // Its components are built from the machine's art, so the test reads what the start
             // finds registered rather than building it.
-            var registered = ((Dictionary<Type, Tuple<object, Func<ServiceContainer, object>>>)typeof(ServiceContainer)
-                .GetField("_dictionary", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(game.SlotServiceContainer)).Keys;
+            var registered = MachineReelEnginesTests.Registrations(game.SlotServiceContainer).Keys;
 
             var own = game.SlotRequiredProviders.Where(type => type.Namespace.StartsWith(typeof(Game153SlotExtension).Namespace)).ToList();
 

@@ -46,7 +46,7 @@ namespace Solrivex.Tests.Machines
             [typeof(FreeFallReelsEngineWithFollowEntitites)] = new[] { 194 },
         };
 
-        static readonly MethodInfo InitSlotComponents = typeof(BaseSlotGame).GetMethod("InitSlotComponents", BindingFlags.Instance | BindingFlags.NonPublic);
+        internal static readonly MethodInfo InitSlotComponents = typeof(BaseSlotGame).GetMethod("InitSlotComponents", BindingFlags.Instance | BindingFlags.NonPublic);
 
         static readonly Dictionary<short, OpCode> Codes = typeof(OpCodes).GetFields(BindingFlags.Public | BindingFlags.Static)
             .Select(field => (OpCode)field.GetValue(null)).ToDictionary(code => code.Value);
@@ -74,10 +74,14 @@ namespace Solrivex.Tests.Machines
             }
         }
 
+        /// <summary>The container's registrations: each registered type's cached instance and creator.</summary>
+        internal static Dictionary<Type, Tuple<object, Func<ServiceContainer, object>>> Registrations(ServiceContainer container) =>
+            (Dictionary<Type, Tuple<object, Func<ServiceContainer, object>>>)typeof(ServiceContainer)
+                .GetField("_dictionary", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(container);
+
         /// <summary>What the container's registration of T builds.</summary>
         static IEnumerable<Type> Registered<T>(ServiceContainer container) =>
-            Built(((Dictionary<Type, Tuple<object, Func<ServiceContainer, object>>>)typeof(ServiceContainer)
-                    .GetField("_dictionary", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(container))[typeof(T)].Item2.Method)
+            Built(Registrations(container)[typeof(T)].Item2.Method)
                 .Where(typeof(T).IsAssignableFrom);
 
         /// <summary>The engine an engine provider makes: the one its most derived class builds.</summary>

@@ -128,14 +128,8 @@ namespace Solrivex.Tests.Machines
             // The smallest qualifying "half max" bet is the first listed bet at or over the
             // midpoint, times the lines: 10 x 20.
             Assert.Equal(200, helper.GetMinQualifyingBet(BetHelper.HalfMax));
-        }
-
-        [Fact]
-        public void TheSmallestQualifyingCustomBigBetIsTheNextBetAboveTheDefault()
-        {
-            var helper = new BetHelper(new SlotSession(Machine(2, 1, 2, 5, 10), new ServiceContainer(), "42"));
-
-            // The bet of 5 times 20 lines; the bet of 1, below the default of 2, does not qualify.
+            // The smallest qualifying "custom big" bet is the next bet above the default: the bet
+            // of 5 times 20 lines; the bet of 1, below the default of 2, does not qualify.
             Assert.Equal(100, helper.GetMinQualifyingBet(BetHelper.CustomBig));
         }
 
