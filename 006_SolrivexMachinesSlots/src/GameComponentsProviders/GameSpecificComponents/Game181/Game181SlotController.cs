@@ -70,14 +70,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private Game181StickyInfo GetStickyIcons()
         {
             // Returns null when no Sticky group has PreviousPositions. The First call below takes
-            // the first Sticky group even if it is not the one that passed this check.
+            // the first Sticky group that has PreviousPositions.
             if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups == null ||
                 !_gameStateMachine.CurrentResponse.SpecialSymbolGroups.Any(g => g.Type == "Sticky" && g.PreviousPositions != null))
             {
                 return null;
             }
 
-            var stickyGroup = _gameStateMachine.CurrentResponse.SpecialSymbolGroups.First(g => g.Type == "Sticky");
+            var stickyGroup = _gameStateMachine.CurrentResponse.SpecialSymbolGroups.First(g => g.Type == "Sticky" && g.PreviousPositions != null);
             return new Game181StickyInfo(stickyGroup.PreviousPositions.Select(e => e.Value).ToList());
         }
 
@@ -90,7 +90,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 return null;
             }
 
-            var stickyGroup = _gameStateMachine.CurrentResponse.SpecialSymbolGroups.First(g => g.Type == "Sticky");
+            var stickyGroup = _gameStateMachine.CurrentResponse.SpecialSymbolGroups.First(g => g.Type == "Sticky" && g.Positions != null);
             return new Game181StickyInfo(stickyGroup.Positions.Select(e => e.Value).ToList());
         }
     }
