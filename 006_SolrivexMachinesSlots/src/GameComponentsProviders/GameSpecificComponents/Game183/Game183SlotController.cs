@@ -167,6 +167,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // FirstOrDefault also requires non-null Positions, so a "PrizedPositions" group whose
             // Positions is null makes prizedPositionGroup null here.
             var prizedPositionGroup = _gameStateMachine.CurrentResponse.SpecialSymbolGroups.FirstOrDefault((g) => g.Type == "PrizedPositions" && g.Positions != null);
+            if (prizedPositionGroup == null)
+                return null;
             var collectInfos = new List<Game177CollectInfo>();
 
             foreach (var position in prizedPositionGroup.Positions)
