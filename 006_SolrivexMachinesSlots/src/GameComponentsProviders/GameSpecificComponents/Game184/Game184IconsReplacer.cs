@@ -42,8 +42,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
       _followEntities = _reelsEngine.EntityEngine.GetEntities(followFilter);
     }
 
-    private void DisconnectIcon(Entity entity, bool needUpdate = false) {
-      var currentIconId = entity.Get<int>(_drawableIndex);
+    private void DisconnectIcon(Entity entity, int currentIconId, bool needUpdate = false) {
       Game184HelperComponent.AnimateReplaceIcon(entity, _serviceContainer, "disconnect", Game184Icons.ToRegularBonus(currentIconId), true);
     }
 
@@ -66,7 +65,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // The id is read before any replacement, so a replaced buffer icon can still be
             // disconnected if it was an activated bonus.
             if (Game184Icons.IsActivatedBonus(currentIconId) && currentIconId != BonusIcon) {
-              DisconnectIcon(entity, true);
+              DisconnectIcon(entity, currentIconId, true);
             }
           }
         }
