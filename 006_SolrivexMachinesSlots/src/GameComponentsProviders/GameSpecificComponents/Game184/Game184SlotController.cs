@@ -51,12 +51,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Release mirrors the hold: it runs only when no connected-symbol group is present, so
             // a held balance stays held through animations that still show the connected win.
             _gameStateMachine.Animation.Exited += () => {
-                if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups == null) return;
-                
                 // Inside free spins the balance is released only on the "started" event; other
                 // free-spin responses leave it held.
                 if (
-                    _gameStateMachine.CurrentResponse.SpecialSymbolGroups.All( group => group.Type != "ConnectedSymbolActivated")
+                    (_gameStateMachine.CurrentResponse.SpecialSymbolGroups == null ||
+                     _gameStateMachine.CurrentResponse.SpecialSymbolGroups.All( group => group.Type != "ConnectedSymbolActivated"))
                     && (!_gameStateMachine.CurrentResponse.IsFreeSpins ||
                         _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event == "started")
                 )
