@@ -200,15 +200,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 var value = 0d;
                 if (valueConfig.Values != null && valueConfig.Values.Count > 0)
                 {
-                    // Random.Next excludes its upper bound, so with Count - 1 the last value is
-                    // never picked, and a single-entry list always gives index 0.
-                    value = valueConfig.Values[_rand.Next(0, valueConfig.Values.Count - 1)];
+                    value = valueConfig.Values[_rand.Next(0, valueConfig.Values.Count)];
                 }
 
-                // The same exclusive bound applies to the state list, which must be non-empty when
-                // UseSubTypeForState is set.
+                // The state list must be non-empty when UseSubTypeForState is set.
                 var subType = valueConfig.UseSubTypeForState
-                    ? valueConfig.PossibleIconStates[_rand.Next(0, valueConfig.PossibleIconStates.Count - 1)]
+                    ? valueConfig.PossibleIconStates[_rand.Next(0, valueConfig.PossibleIconStates.Count)]
                     : "default";
 
                 // With bet scaling, a value of 5 at total bet 2 is shown as 10.

@@ -103,14 +103,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
                 else
                 {
-                    value = config.Values[_rand.Next(0, config.Values.Count - 1)];
+                    value = config.Values[_rand.Next(0, config.Values.Count)];
                 }
             }
 
             // A state is drawn at random only when the config uses sub-types; otherwise it is
             // "default".
             var state = config.UseSubTypeForState
-     ? config.PossibleIconStates[_rand.Next(0, config.PossibleIconStates.Count - 1)]
+     ? config.PossibleIconStates[_rand.Next(0, config.PossibleIconStates.Count)]
      : "default";
 
             // Bet-scaled values are a percentage of the total bet: a value of 50 at a bet of 200
