@@ -72,7 +72,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 var text = FormatSpinsLeft(value);
                 _currentValue = value;
                 var setAction = new FuncIntervalAction(() => DrawSpinsLeft(text), true);
-                return counterState == null ? setAction :
+                return counterState == null || _currentNode == null ? setAction :
                     new ParallelAction(
                         new PlayIconAnimationAction(_serviceContainer, _currentPos, counterState, false, false),
                         new SequenceAction(new EmptyIntervalAction(_currentNode.GetStateDuration(counterState) / 2), setAction));
