@@ -51,10 +51,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         }
 
         /// <summary>
-        /// Retries until the value differs from prevMult. If the bounds allow only one value equal
-        /// to prevMult, or there are no bounds and prevMult is 0, this loop never ends.
+        /// Retries until the value differs from prevMult. If the bounds allow only one value, or
+        /// there are no bounds, the single possible value is returned without retrying.
         /// </summary>
         public int GetRandomMult(int prevMult) {
+            var bounds = GetBounds();
+            if (bounds == null || bounds.Value.Item1 >= bounds.Value.Item2)
+                return GetRandomMult();
             var mult = 0;
             do {
                 mult = GetRandomMult();
