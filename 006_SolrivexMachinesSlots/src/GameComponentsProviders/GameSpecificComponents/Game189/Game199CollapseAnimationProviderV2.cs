@@ -73,7 +73,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private List<int> _explodedPositions = new List<int>();
 
         /// <summary>
-        /// Set false while a scatter level is being built and true once its symbols are cleared.
+        /// Set false when a scatter level starts playing and true once its symbols are cleared.
         /// The next scatter level waits on it.
         /// </summary>
         private bool _isHideDone = true;
@@ -695,13 +695,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             );
                         }
                     }
-                    // Marked false at build time. The clear action of a cleared position sets it
-                    // true again when it plays, which releases the next level's ConditionAction.
-                    _isHideDone = false;
-                    // Glowing scatters are left in place, so they get an empty clear step.
+                    // Each clear step sets _isHideDone true when it plays, which releases the next
+                    // level's ConditionAction. Glowing scatters are left in place, so their clear
+                    // step only sets the flag.
                     if(drawIndex > 0 && drawIndex < 5 && closurePosition != scatterGroupPosition)
                     {
-                        clearChainActions.Add(new EmptyIntervalAction(0));
+                        clearChainActions.Add(new FuncIntervalAction(() => _isHideDone = true, true));
                     }
                     else
                     {
@@ -805,13 +804,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     );
             }
 
-            var parallel = new ParallelAction(
+            var parallel = new SequenceAction(
+                    new FuncIntervalAction(() => _isHideDone = false, true),
+                    new ParallelAction(
                         new ParallelAction(bangActions),
                         new SequenceAction(
                             new ConditionAction(() => _isHideDone),
                             new SequenceAction(BuildScatterBangAction(winLines, ++counter))
                         )
-                    );
+                    ));
 
             return parallel;
         }
