@@ -400,8 +400,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             }
             var symbolLengthMax = 0;
             
-            // If no "Connected"/"Final" group exists, positions is null and the loop below throws.
-            var positions = GetSpecialSymbolsByMarkerAndSubtype(CurrentResponse, "Connected", "Final").FirstOrDefault()?.Positions;
+            // If no "Connected"/"Final" group exists, no positions play the win animation.
+            var positions = GetSpecialSymbolsByMarkerAndSubtype(CurrentResponse, "Connected", "Final").FirstOrDefault()?.Positions ?? new List<int?>();
             var animName = "win";
             var animationActionsStart = new List<AbstractAction>();
             var animationActionsEnd = new List<AbstractAction>();
