@@ -175,7 +175,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         {
                             var transformActivator = new ActionActivator(_gameNode.Game);
 
-                            var transformInfos = _slotApi.GetTransformActivatorInfo();
+                            var transformInfos = _slotApi.GetTransformActivatorInfo().Where(info => info.ActivatorPosition == position).ToList();
 
                             // Deferred so the fly actions are built from icon positions at the
                             // moment it runs, after the anticipation delay, not on reel stop.
