@@ -129,16 +129,16 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _gameStateMachine.FreeSpinsRecovery.EnterAction =
                 new SequenceAction(
                  _gameStateMachine.FreeSpinsRecovery.EnterAction,
-                new LazyAction(() => ShowRespinPanel()));
+                new LazyAction(() => ShowRespinPanel(true)));
         }
 
         /// <summary>
-        /// Slides the panel in and shows the respin count when free spins start; on "added" it does
-        /// nothing because the panel is already visible.
+        /// Slides the panel in and shows the respin count when free spins start or recover; on
+        /// "added" outside recovery it does nothing because the panel is already visible.
         /// </summary>
-        protected virtual AbstractAction ShowRespinPanel()
+        protected virtual AbstractAction ShowRespinPanel(bool isRecovery = false)
         {
-            if (!CurrentResponse.IsFreeSpins || CurrentResponse.FreeSpinsInfo.Event == "added")
+            if (!CurrentResponse.IsFreeSpins || (CurrentResponse.FreeSpinsInfo.Event == "added" && !isRecovery))
             {
                 return new EmptyIntervalAction(0);
             }
