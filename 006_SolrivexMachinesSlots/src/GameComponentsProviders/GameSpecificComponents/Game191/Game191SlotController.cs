@@ -376,13 +376,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 var info = new Game191ExtraCreditsInfo(
                     group.PreviousPositions.First().Value,
                     group.Positions.Select(p => p.Value).ToList(),
-                    group.PositionsWin.Select(w =>
+                    group.PositionsWin.Select((w, i) =>
                         {
                             if (prizeGroups != null && prizeGroups.Any(g =>
-                                        g.FirstPosition == group.Positions[group.PositionsWin.IndexOf(w)]))
+                                        g.FirstPosition == group.Positions[i]))
                             {
                                 var prize = prizeGroups.FirstOrDefault(g =>
-                                    g.FirstPosition == group.Positions[group.PositionsWin.IndexOf(w)]);
+                                    g.FirstPosition == group.Positions[i]);
                                 // This takes away the prize already shown on the same cell, so
                                 // only the extra amount is animated. For example, a position win
                                 // of 50 on a cell whose prize shows 20 yields 30. Cells with no
