@@ -119,6 +119,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             
             // find respin specific icons on this reel and its targets
             var respinIconslIds = new List<int>();
+            var respinPositions = new List<int>();
             for (int i = 0; i < winTape.Count; i++)
             {
                 var position = _engine.GetPosition(reel, i);
@@ -126,13 +127,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     // The icon index lines up with the position from GetPosition(reel, i), so ids
                     // follow the same order as the positions.
+                    respinPositions.Add(position);
                     respinIconslIds.Add(winTape[i]); 
                 }
             }
 
             return new SequenceIntervalAction(
                 new EmptyIntervalAction(_perReelSpinStopDelay[reel]),
-                _lightningFeatureProvider.GetActionForReel(previousPositions, respinIconslIds),
+                _lightningFeatureProvider.GetActionForReel(respinPositions, respinIconslIds),
                 base.Stop(reel, winTape)
             );
         }
