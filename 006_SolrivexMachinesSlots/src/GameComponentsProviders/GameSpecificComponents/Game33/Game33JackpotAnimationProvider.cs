@@ -66,10 +66,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         public override AbstractAction GetJackpotAction(ISpinResponse response, SpecialSymbolGroup jackpotSymbol)
         {
             IEnumerable<SpecialSymbolGroup> symbols = GetSymbolsByMarker(response, _marker);
+            if (!symbols.SelectMany(s => s.Positions).Any())
+            {
+                return new EmptyIntervalAction(0);
+            }
             // Each position is credited once per repeat, so the total is divided by positions
             // times _repeatTimes and rounded to a whole number. For example, a win of 900 on 3
-            // positions with _repeatTimes 2 gives 150 per label update. With no marked positions
-            // the divisor is zero.
+            // positions with _repeatTimes 2 gives 150 per label update.
             double partialWin = Math.Round(jackpotSymbol.TotalJackPotWin.GetValueOrDefault() / 
                 (symbols.SelectMany(s => s.Positions).Count() * _repeatTimes));
 
@@ -86,8 +89,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             CreateJackpotScenes(icons.Select(i => i.Key));
 
             // Only the first icon's draw order is saved, and every icon is later restored to it,
-            // so all marked icons are assumed to share one draw order. With no icons, Key is null
-            // and this line throws.
+            // so all marked icons are assumed to share one draw order.
             int originalDrawOrder = icons.FirstOrDefault().Key.DrawOrder;
 
             return new SequenceAction(
