@@ -50,9 +50,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         protected override async Task OnBonusFinished()
         {
-            // The base task is neither awaited nor returned, so characters are shown again without
-            // waiting for the base finish logic to complete.
-            base.OnBonusFinished();
+            // Characters are shown again only after the base finish logic has completed.
+            await base.OnBonusFinished();
 
             _characterInitializeProvider.Characters.ForEach(pair => pair.Value.Visible = true);
         }
