@@ -27,6 +27,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             var bonusSymbols = ProgressiveBonusSymbols(response, marker);
             var sequences = new List<AbstractAction>();
+            var previousCollectCount = _previousCollectCount;
 	        if (bonusSymbols != null && bonusSymbols.Any())
 	        {
 		        foreach (var symbol in bonusSymbols)
@@ -41,7 +42,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					        new SequenceAction(
 						        _progressiveBonusActionsProvider.IconAnimationAction(position.Value),
 						        _progressiveBonusActionsProvider.MovingSceneAction(position.Value),
-						        (_previousCollectCount != symbol.CollectCount)
+						        (previousCollectCount != symbol.CollectCount)
 							        ? _progressiveBonusActionsProvider.ProgressiveSceneAction(symbol.SymbolId.Value, progressiveWin)
 							        : new EmptyIntervalAction(0)),
 					        new EmptyIntervalAction(_minimalDuration)));
@@ -55,10 +56,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			        }
 
 			        // The remembered count is updated only after all of this symbol's actions have
-			        // played, so the comparison above uses the value from the previous symbol.
+			        // played; the local copy follows it as the actions are built, so the comparison
+			        // above uses the value from the previous symbol.
 			        sequences.Add(new SequenceAction(
 				        new SequenceAction(actions),
 				        new FuncIntervalAction(() => _previousCollectCount = symbol.CollectCount ?? 0)));
+			        previousCollectCount = symbol.CollectCount ?? 0;
 		        }
 
 		        return new SequenceAction(sequences);
