@@ -208,7 +208,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         {
                             // Shows the average win per position. For example, wins summing to 30
                             // over 3 positions display 10. Zero positions would divide by zero.
-                            numberTextNode.Text = Solrivex.Common.Util.NumberFormatter.Format(symbol.PositionsWin.Sum().GetValueOrDefault() / symbol.Positions.Count, 2);
+                            numberTextNode.Text = Solrivex.Common.Util.NumberFormatter.Format((symbol.PositionsWin?.Sum()).GetValueOrDefault() / symbol.Positions.Count, 2);
                         }
                     }
                 }
