@@ -182,9 +182,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                         var sound = _reelsSoundModel.GetSoundInstance(_triggerIconSoundName);
 
-                        // Each pass overwrites this action, so only the last position in the group
-                        // is animated and plays the trigger sound.
-                        subsituteStickyExpandMainAction =
+                        // Each pass adds this position's swap to the group's action, so every
+                        // position in the group is animated and plays the trigger sound.
+                        subsituteStickyExpandMainAction = new ParallelAction(subsituteStickyExpandMainAction,
                             new ParallelAction(GetSubstituteEntityAction(newEntity, oldEntity), new FuncIntervalAction(
                                 () =>
                                 {
@@ -195,7 +195,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                         sound.Stop("");
                                         sound.Play("");
                                     }
-                                }));
+                                })));
                     }
                 }
 
@@ -219,8 +219,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         var newEntity =
                             _reelsEngine.CreateEntity(reelIndex, rowIndex, iconIndex, new[] {symbol.Type});
                         
-                        // Also overwritten on each pass, so only the last position's swap is kept.
-                        movingSceneAction = GetSubstituteEntityAction(newEntity, oldEntity);
+                        // Also added on each pass, so every position's swap is kept.
+                        movingSceneAction = new ParallelAction(movingSceneAction, GetSubstituteEntityAction(newEntity, oldEntity));
                     }
                 }
 
@@ -338,7 +338,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 // Reset to the default state and marked transform-dirty so the next user starts
                 // from a clean pose.
-                scene.StateMachine.SendEvent(new ParamEvent<string>("default"));
+                scene.StateMachine?.SendEvent(new ParamEvent<string>("default"));
                 scene.TransformModel.Dirty |= TransformModel.DirtyFlags.Transform;
                 _sceneCache.Add(scene);
             }
