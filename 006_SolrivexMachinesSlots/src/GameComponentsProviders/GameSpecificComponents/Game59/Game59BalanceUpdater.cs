@@ -29,7 +29,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             base.OnScatterExited(currentResponse, previousResponse);
 
             // A madhatter scatter resumes balance updates as soon as the scatter ends.
-            if (StateMachine.CurrentResponse.SpecialSymbolGroups.Any(x => x.Type == "madhatter"))
+            if (StateMachine.CurrentResponse.SpecialSymbolGroups?.Any(x => x.Type == "madhatter") == true)
             {
                 _balanceUpdater.ResumeUpdate(true);
             }
