@@ -35,8 +35,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             // Only queen_1 to queen_4 special symbols lead to a popup; any other response gets an
             // immediate empty action.
-            if (!_gameStateMachine.CurrentResponse.SpecialSymbolGroups.Any(x =>
-                x.Type == "queen_1" || x.Type == "queen_2" || x.Type == "queen_3" || x.Type == "queen_4"))
+            if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups?.Any(x =>
+                x.Type == "queen_1" || x.Type == "queen_2" || x.Type == "queen_3" || x.Type == "queen_4") != true)
             {
                 return new EmptyIntervalAction(0);
             }
