@@ -122,7 +122,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         public override void OnBeginScatterEntered(ISpinResponse current, ISpinResponse previous)
         {
             // Only madhatter special symbols show the total at scatter start.
-            if (StateMachine.CurrentResponse.SpecialSymbolGroups.Any(x => x.Type == "madhatter"))
+            if (StateMachine.CurrentResponse.SpecialSymbolGroups != null &&
+                StateMachine.CurrentResponse.SpecialSymbolGroups.Any(x => x.Type == "madhatter"))
             {
                 _totalWinController.ShowTotalWin(current.TotalWin, 600);
             }
