@@ -130,9 +130,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         private void ChangeIconsOnReel(string id)
         {
-            // This has no null check, so it throws if a "reel_0" event arrives while
-            // AdditionalData is null.
+            // Nothing is swapped when AdditionalData is null.
             var featureData = (InternalExtraWinSymbolsSpecGroup)GameStateMachine.CurrentResponse.AdditionalData;
+            if (featureData == null)
+            {
+                return;
+            }
             var positions = featureData.Positions;
 
             if (positions.Any())
@@ -398,13 +401,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         /// <summary>
         /// Folds the position into 0..51, then moves forward, wrapping around, past any glowing
-        /// item. If all 52 items glowed, this would never end.
+        /// item. If all 52 items glow, the search stops after one full lap.
         /// </summary>
         private void CorrectPosition(List<int> positions)
         {
             _winPosition = Math.Abs(_winPosition);
             _winPosition %= 52;
-            while (positions.Contains(_winPosition))
+            for (int tries = 0; tries < 52 && positions.Contains(_winPosition); tries++)
             {
                 _winPosition++;
                 _winPosition %= 52;
