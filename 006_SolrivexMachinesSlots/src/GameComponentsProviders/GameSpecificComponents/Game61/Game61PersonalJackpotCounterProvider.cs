@@ -38,8 +38,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 isShortied = false;
                 isMetagered = false;
-                // Counts the integer digits of value. For example, 12345 gives 5. Log10 of 0 or a
-                // negative value is not finite.
+                // Counts the integer digits of value. For example, 12345 gives 5. Values below 1
+                // show "0", since Log10 of 0 or a negative value is not finite.
+                if (value < 1)
+                    return "0";
                 digitCount = (int)Math.Floor(Math.Log10(value) + 1);
             }
 
