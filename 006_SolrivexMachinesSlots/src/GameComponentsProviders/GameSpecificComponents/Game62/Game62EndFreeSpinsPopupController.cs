@@ -66,8 +66,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 		}
 
 		/// <summary>
-		/// Missing free-spins info gives zero spins and zero win, but the Name check that follows
-		/// still reads FreeSpinsInfo and throws when it is null.
+		/// Missing free-spins info gives zero spins and zero win, and the popup is treated as
+		/// regular.
 		/// </summary>
 		public void ShowPopup(ISpinResponse currentResponse)
         {
@@ -86,7 +86,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			View.RestartStateMachine();
 			View.Display();
             // Any name other than "regular" picks the scatter variants of the page states.
-            View.SetWinNode(totalWin > 0, currentResponse.FreeSpinsInfo.Name.Equals("regular"));
+            View.SetWinNode(totalWin > 0, currentResponse.FreeSpinsInfo == null || currentResponse.FreeSpinsInfo.Name.Equals("regular"));
 			View.SetTotalWin(totalWin);           
 			View.SetSpinsWin(totalFreeSpins);
             currentResponse.ClearWinLines();
