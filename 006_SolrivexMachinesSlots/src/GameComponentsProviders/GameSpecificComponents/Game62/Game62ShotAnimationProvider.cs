@@ -431,8 +431,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					{
 						// The upper bound grows by one with each distinct excluded item, so it can
 						// run past the shrinking list. Positions holding a special symbol and
-						// position 7 are never removed, so the loop only ends while enough other
+						// position 7 are never removed, so the loop stops early once no other
 						// positions remain to drop.
+						if (!remainingItems.Any(q => q != 7 && !symbolGroups.Any(x => x.Positions.Any(y => y.GetValueOrDefault() == q))))
+							break;
 						var itemToExclude = remainingItems.ElementAt(random.Next(0, range.Count - 1 - (excludedItems.Count - 1)));
 
 						bool allowToRemove = symbolGroups.Any(x=>x.Positions.Any(y =>y.GetValueOrDefault() == itemToExclude));
