@@ -78,12 +78,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				{
 					if (extraWinSymbol != null && extraWinSymbol.TotalJackPotWin.HasValue)
 					{
-						// The spin total becomes the jackpot alone, while the free-spins total
-						// regains the amount removed in UpdateBalance.
-						_gameStateMachine.CurrentResponse.TotalWin = extraWinSymbol.TotalJackPotWin.Value;
+						// The spin total and the free-spins total both regain the amount
+						// removed in UpdateBalance.
+						_gameStateMachine.CurrentResponse.TotalWin += extraWinSymbol.TotalJackPotWin.Value;
 						_gameStateMachine.CurrentResponse.FreeSpinsInfo.TotalWin += extraWinSymbol.TotalJackPotWin.Value;
-						// Counts the displayed total up to the new values over 600.
-						_totalWinControllerProvider.Controller.AddTotalWin(_gameStateMachine.CurrentResponse.FreeSpinsInfo.TotalWin ?? 0, _gameStateMachine.CurrentResponse.TotalWin, 600);
+						// Counts the displayed total up over 600, showing the jackpot as the added win.
+						_totalWinControllerProvider.Controller.AddTotalWin(_gameStateMachine.CurrentResponse.FreeSpinsInfo.TotalWin ?? 0, extraWinSymbol.TotalJackPotWin.Value, 600);
 					}
 				}
 					, true));
