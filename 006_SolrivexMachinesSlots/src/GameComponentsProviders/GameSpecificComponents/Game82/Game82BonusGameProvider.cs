@@ -48,7 +48,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             {
                                 jackpotState = "won";
                             }
-                            properties.Add(key, jackpotState);
+                            if (value > 0 || !properties.ContainsKey(key))
+                            {
+                                properties[key] = jackpotState;
+                            }
                         }
                     }
                 }
