@@ -27,9 +27,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 var groupWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "FreeSpinWin");
                 var totalWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "FreeSpinTotalWin");
                 // Reads groupWin.TotalJackPotWin with .Value, so a FreeSpinWin group must carry a
-                // value; a missing FreeSpinTotalWin group gives a null totalWin and this line
-                // throws.
-                _totalWinController.AddTotalWin(totalWin.TotalJackPotWin ?? 0, groupWin.TotalJackPotWin.Value, 600);
+                // value; a missing FreeSpinTotalWin group counts as a zero total.
+                _totalWinController.AddTotalWin(totalWin?.TotalJackPotWin ?? 0, groupWin.TotalJackPotWin.Value, 600);
             }
             else
             {
@@ -63,7 +62,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 var groupWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "FreeSpinWin");
                 var totalWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "FreeSpinTotalWin");
-                _totalWinController.AddTotalWin(totalWin.TotalJackPotWin ?? 0, groupWin.TotalJackPotWin.Value, 600);
+                _totalWinController.AddTotalWin(totalWin?.TotalJackPotWin ?? 0, groupWin.TotalJackPotWin.Value, 600);
             }
             else
             {
@@ -124,7 +123,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 var groupWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "FreeSpinWin");
                 var totalWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "FreeSpinTotalWin");
-                _totalWinController.AddTotalWin(totalWin.TotalJackPotWin ?? 0, groupWin.TotalJackPotWin.Value, 600);
+                _totalWinController.AddTotalWin(totalWin?.TotalJackPotWin ?? 0, groupWin.TotalJackPotWin.Value, 600);
             }
             else
             {
@@ -138,7 +137,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 var groupWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "FreeSpinWin");
                 var totalWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "FreeSpinTotalWin");
-                _totalWinController.AddTotalWin(totalWin.TotalJackPotWin ?? 0, groupWin.TotalJackPotWin.Value, 600);
+                _totalWinController.AddTotalWin(totalWin?.TotalJackPotWin ?? 0, groupWin.TotalJackPotWin.Value, 600);
             }
             else
             {
@@ -169,7 +168,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 var groupWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "FreeSpinWin");
                 var totalWin = current.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "FreeSpinTotalWin");
                 current.TotalWin = groupWin.TotalJackPotWin.Value;
-                current.FreeSpinsInfo.TotalWin = totalWin.TotalJackPotWin;
+                if (totalWin != null) current.FreeSpinsInfo.TotalWin = totalWin.TotalJackPotWin;
             }
 
         }
