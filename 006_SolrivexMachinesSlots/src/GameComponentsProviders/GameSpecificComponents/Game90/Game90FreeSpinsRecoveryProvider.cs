@@ -130,7 +130,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 progressiveProvider.TargetNumberOfHolderId = 0;
             }
-            else if (specGroup.CollectCount < 0)
+            else if (specGroup.CollectCount > 0)
             {
                 progressiveProvider.TargetNumberOfHolderId = 0;
                 var progressItemScene___ = cap_6.FindById("progressive_item_0");
@@ -146,19 +146,23 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 //锅激活状态恢复
                 var modularResponse = currentResponse as ModularSpinResponse;
-                // Zero or one module state means holder 1 is active, yet module 6's entry is
-                // indexed directly and must exist, or this throws.
+                // Zero or one module state means holder 1 is active; progress is restored only
+                // when module 6's entry is present.
                 if (modularResponse.ModuleReelStates.Count == 0  || modularResponse.ModuleReelStates.Count==1 )
                 {
                     progressiveProvider.TargetNumberOfHolderId = 1;
-                    var collectCount6 = modularResponse.ModuleReelStates[6.ToString()].SpecialSymbolGroups
-                        .FirstOrDefault(x => x.Type == "Collection").CollectCount.Value;
+                    modularResponse.ModuleReelStates.TryGetValue(6.ToString(), out var state6);
+                    var collectCount6 = state6?.SpecialSymbolGroups?
+                        .FirstOrDefault(x => x.Type == "Collection")?.CollectCount ?? 0;
                     HideCapForModule6();
                     cap_7.StateMachine.SendEvent(new ParamEvent<string>("game"));
-                    var progressItemScene = cap_7.FindById("progressive_item_1");
-                    progressItemScene.StateMachine.SendEvent(new ParamEvent<string>($"step_{collectCount6 - 1}"));
-                    var holderPositionScene = cap_7.FindById("holder_positions_1");
-                    holderPositionScene.StateMachine.SendEvent(new ParamEvent<string>($"position_{collectCount6 - 1}"));
+                    if (collectCount6 > 0)
+                    {
+                        var progressItemScene = cap_7.FindById("progressive_item_1");
+                        progressItemScene.StateMachine.SendEvent(new ParamEvent<string>($"step_{collectCount6 - 1}"));
+                        var holderPositionScene = cap_7.FindById("holder_positions_1");
+                        holderPositionScene.StateMachine.SendEvent(new ParamEvent<string>($"position_{collectCount6 - 1}"));
+                    }
 
                     // 更新能量条的 context
                     var progressiveBonusActionProvider_ = this.Container.GetService<IProgressiveBonusActionsProvider>();
