@@ -82,18 +82,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 var cr = _gameStateMachine.CurrentResponse as ModularSpinResponse;
                 if (cr.ModuleReelStates.Count >= 2 || (cr.SpecialSymbolGroups != null && cr.SpecialSymbolGroups.Any(x => x.Type == "ModuleIsOpen" && x.SymbolId != (int)SlotsSymbol.MultiplierWild)))
                 {
-                    // Here the LinkedWild case is tested before the JackpotWild case, the reverse
-                    // of the order on normal entry.
-                    if (cr.IsFreeSpins && cr.ModuleReelStates.Count == 2 || cr.SpecialSymbolGroups != null && cr.SpecialSymbolGroups.Any(x => x.Type == "ModuleIsOpen" && x.SymbolId == (int)SlotsSymbol.LinkedWild))
-                    {
-                        for (int i = 0; i < 3; ++i)
-                        {
-                            _reelEngine.GetReelStopedEntities(existFlyWilds: true, type: 4, reel: i).FirstOrDefault().AddComponent("DrawableIndex", 2);
-                        }
-                        _reelEngine.FrozenReels.Add(4);
-
-                    }
-                    else if (cr.IsFreeSpins && cr.ModuleReelStates.Count == 3 || cr.SpecialSymbolGroups != null && cr.SpecialSymbolGroups.Any(x => x.Type == "ModuleIsOpen" && x.SymbolId == (int)SlotsSymbol.JackpotWild))
+                    // The JackpotWild case is tested first, as on normal entry.
+                    if (cr.IsFreeSpins && cr.ModuleReelStates.Count == 3 || cr.SpecialSymbolGroups != null && cr.SpecialSymbolGroups.Any(x => x.Type == "ModuleIsOpen" && x.SymbolId == (int)SlotsSymbol.JackpotWild))
                     {
                         for (int i = 0; i < 3; ++i)
                         {
@@ -102,6 +92,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         }
                         _reelEngine.FrozenReels.Add(3);
                         _reelEngine.FrozenReels.Add(4);
+                    }
+                    else if (cr.IsFreeSpins && cr.ModuleReelStates.Count == 2 || cr.SpecialSymbolGroups != null && cr.SpecialSymbolGroups.Any(x => x.Type == "ModuleIsOpen" && x.SymbolId == (int)SlotsSymbol.LinkedWild))
+                    {
+                        for (int i = 0; i < 3; ++i)
+                        {
+                            _reelEngine.GetReelStopedEntities(existFlyWilds: true, type: 4, reel: i).FirstOrDefault().AddComponent("DrawableIndex", 2);
+                        }
+                        _reelEngine.FrozenReels.Add(4);
+
                     }
                 }
             };
