@@ -33,7 +33,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         public virtual bool IsSpinAllowed =>
             this._gameStateMachine.CurrentResponse.IsFreeSpins ||
             this._spinConditions.IsBetEnough() &&
-            this._spinConditions.IsFeatureEnabled() && this.
+            this._spinConditions.IsFeatureEnabled() && !this.
                 _spinConditions.IsCardDamaged() && !_gameStateMachine
                     .CurrentResponse.SpecialSymbolGroups.Any(x => x.Type == "ModuleIsOpen");
 
