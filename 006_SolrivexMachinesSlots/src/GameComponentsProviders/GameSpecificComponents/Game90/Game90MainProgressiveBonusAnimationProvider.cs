@@ -10,7 +10,6 @@ using Pulse.Actions.Interval;
 using Solrivex.Common.Util;
 using Solrivex.Machines.Slots.GameComponentsProviders;
 using Solrivex.Machines.Slots.Common.Analytics;
-using System.Threading.Tasks;
 using Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus;
 using reelengine.pcl;
 using reelengine.pcl.src.GameComponents;
@@ -303,10 +302,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				if(_moduleAction!=null&&_nextModuleAction!=null)
 				{
 					// When symbols were deferred, both flight groups are ended separately, and the
-					// 300 ms blocking wait separates the two ends. Ending only the first leaves
+					// holder-switch step is ended between them. Ending only the first leaves
 					// the holder-switch and deferred steps to the sequence.
 					_moduleAction.End();
-					Task.Delay(300).Wait();
+					_updateContextAction.End();
 					_nextModuleAction.End();
 					
 					_moduleAction = null;
