@@ -57,7 +57,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				var modularResponse = _gameStateMachine.CurrentResponse as ModularSpinResponse;
 				// Stopping needs actual reel state for this module. The "ModuleIsOpen" marker
 				// alone allows a spin but not a stop.
-				var value = modularResponse != null && modularResponse.ModuleReelStates.ContainsKey(_spinConditions.FreeSpinParameterValues[0].ToString());
+				var value = modularResponse?.ModuleReelStates != null && modularResponse.ModuleReelStates.ContainsKey(_spinConditions.FreeSpinParameterValues[0].ToString());
 				return value;
 			}
 		}
