@@ -48,7 +48,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         public bool ProgressFinished => _currentStep >= _stepsCount;
 
-        public Node ProgressiveScene { get; }
+        public Node ProgressiveScene => _progressiveScene;
 
         private Node _progressiveScene;
         private int _stepsCount;
