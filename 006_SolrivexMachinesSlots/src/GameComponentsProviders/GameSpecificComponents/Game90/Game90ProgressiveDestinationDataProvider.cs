@@ -168,9 +168,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             if (_currentResponse != null && _prevResponse != null)
             {
                 var specGroup = _currentResponse.SpecialSymbolGroups.FirstOrDefault(t => t.Type == "CountToCollect");
-                // If the CountToCollect group is absent, specGroup is null and this line throws; a
-                // present group with no count gives 0.
-                return specGroup.CollectCount ?? 0;
+                // An absent CountToCollect group, or a present group with no count, gives 0.
+                return specGroup?.CollectCount ?? 0;
             }
 
             return targetDestination;
