@@ -133,7 +133,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             {
                                 var symbolPriceGroups = _gameStateMachine.CurrentResponse?.SpecialSymbolGroups?.Where(x => x.Type == "SymbolPrice").ToList();
 
-                                if(symbolPriceGroups != null && symbolPriceGroups.Count != 0)
+                                if(symbolPriceGroups != null && symbolPriceGroups.Count != 0 && symbolPriceGroups.Any(x => x.Positions.FirstOrDefault() == (int)(reelIndex + iconIndex * InternalConfig.ReelCount)))
                                 {
                                     // Positions are numbered row by row across the reels, so with
                                     // 5 reels the symbol on reel 2, row 1 gets 2 + 1 * 5 = 7. The
@@ -148,9 +148,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                     // do not animate again.
                                     if(holdGroups == null || holdGroups.Count() == 0 || _gameStateMachine.PreviousResponse?.FreeSpinsInfo?.Event == "finished")
                                     {
-                                        // The group is found by its first position. If no group
-                                        // starts at this position, FirstOrDefault yields null and
-                                        // reading its values fails.
+                                        // The group is found by its first position.
                                         var bonusGroup = symbolPriceGroups.Where(x => x.Positions.FirstOrDefault() == position).ToList();
                                         var anticipationString = "anticipation_{0}";
                                         // The first animation on a reel for a given symbol uses
@@ -165,9 +163,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                         }
 
                                         // Dictionary.Add throws if the position already has a
-                                        // description. This is why each position may be added only
-                                        // once per call, including across the price and show-money
-                                        // branches below.
+                                        // description, so the show-money branch below skips a
+                                        // position described here.
                                         _valueDescriptions.Add(position, new IconStopbehaviorDescription(
                                             string.Format("{0}icon_{1}_stb.scene", Path, icons[reelIndex][iconIndex]), "win_txt", bonusGroup.FirstOrDefault().TotalJackPotWin.GetValueOrDefault(),
                                             position, string.Format(anticipationString, bonusGroup.FirstOrDefault().CollectCount.GetValueOrDefault())
@@ -201,7 +198,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 //--------SHOW MONEY-----------
                                 var totalBet = _slotSession.TotalBet;
                                 var specialSymbols = GetSpecialSymbolsByMarker(_gameStateMachine.CurrentResponse, "SymbolPriceShow");
-                                if(specialSymbols != null && specialSymbols.Count() > 0)
+                                if(specialSymbols != null && specialSymbols.Count() > 0 && specialSymbols.Any(x => x.Positions.FirstOrDefault() == (int)(reelIndex + iconIndex * InternalConfig.ReelCount)) && !_valueDescriptions.ContainsKey((int)(reelIndex + iconIndex * InternalConfig.ReelCount)))
                                 {
                                     int position = (int)(reelIndex + iconIndex * InternalConfig.ReelCount);
 

@@ -143,10 +143,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 // JACKPOT
                                 var jackpotGroups = _gameStateMachine.CurrentResponse?.SpecialSymbolGroups?.Where(x => x.Type == "SymbolPrice")?.ToList();
 
-                                // Jackpot values are shown only when the response carries
-                                // "SymbolPrice" groups; a group is matched to a cell by its first
+                                // Jackpot values are shown only when a "SymbolPrice" group
+                                // starts at this cell; a group is matched to a cell by its first
                                 // position.
-                                if (jackpotGroups != null && jackpotGroups.Count > 0)
+                                if (jackpotGroups != null && jackpotGroups.Count > 0 && jackpotGroups.Any(x => x.Positions.FirstOrDefault() == (int)(reel + row * internalConfig.ReelCount)))
                                 {
                                     var position = (int)(reel + row * internalConfig.ReelCount);
                                     var holdPosition = _gameStateMachine.PreviousResponse?.SpecialSymbolGroups?.Where(x => x.Type == "HoldPositions")?.ToList();
@@ -168,9 +168,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                             effect = "anticipation_{0}_2";
                                         }
 
-                                        // FirstOrDefault returns null when no group starts at this
-                                        // position, which throws on member access, so every
-                                        // jackpot cell needs its own group.
                                         _valueDescriptions.Add(position, new IconStopbehaviorDescription(string.Format("{0}icon_{1}_stb.scene", Path, viewReels[reel][row]),
                                             "win_txt", collectedJackpot.FirstOrDefault().TotalJackPotWin ?? 0,
                                             position,
@@ -209,7 +206,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 // value of 5 at a bet of 2 shows 10.
                                 var jackpotShowGroups = GetSpecialSymbolsByMarker(_gameStateMachine.CurrentResponse, "SymbolPriceShow");
 
-                                if (jackpotShowGroups != null && jackpotShowGroups.Count() > 0)
+                                if (jackpotShowGroups != null && jackpotShowGroups.Count() > 0 && jackpotShowGroups.Any(x => x.Positions.FirstOrDefault() == (int)(reel + row * internalConfig.ReelCount)) && !_valueDescriptions.ContainsKey((int)(reel + row * internalConfig.ReelCount)))
                                 {
                                     var position = (int)(reel + row * internalConfig.ReelCount);
                                     var holdPosition = _gameStateMachine.PreviousResponse?.SpecialSymbolGroups?.Where(x => x.Type == "HoldPositions")?.ToList();
@@ -241,11 +238,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                     }
                                     else
                                     {
-                                        // This branch reads the "SymbolPrice" groups and unscaled
-                                        // values rather than the show groups.
+                                        // This branch reads the show groups and scales values by
+                                        // the total bet, like the branch above.
                                         if (holdPosition != null && holdPosition.Count() != 0 && !holdPosition.FirstOrDefault().Positions.Contains(position))
                                         {
-                                            var collectedJackpot = jackpotGroups.Where(x => x.Positions.FirstOrDefault() == position).ToList();
+                                            var collectedJackpot = jackpotShowGroups.Where(x => x.Positions.FirstOrDefault() == position).ToList();
                                             var effect = "anticipation_{0}";
 
                                             if (!reelsContainsAnticipation[viewReels[reel][row]][reel])
@@ -258,7 +255,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                             }
 
                                             _valueDescriptions.Add(position, new IconStopbehaviorDescription(string.Format("{0}icon_{1}_stb.scene", Path, viewReels[reel][row]),
-                                                "win_txt", collectedJackpot.FirstOrDefault().TotalJackPotWin ?? 0,
+                                                "win_txt", collectedJackpot.FirstOrDefault().TotalJackPotWin.GetValueOrDefault() * totalWin,
                                                 position,
                                                 string.Format(effect, collectedJackpot.FirstOrDefault().CollectCount ?? 0)));
 
