@@ -78,7 +78,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         protected AbstractAction WildAction()
         {
-            var wildGroup = _gameStateMachine.CurrentResponse.SpecialSymbolGroups.FirstOrDefault(x => x.Type == @"FrozenWild");
+            var wildGroup = _gameStateMachine.CurrentResponse.SpecialSymbolGroups?.FirstOrDefault(x => x.Type == @"FrozenWild");
             if (wildGroup == null)
             {
                 return new EmptyIntervalAction();
