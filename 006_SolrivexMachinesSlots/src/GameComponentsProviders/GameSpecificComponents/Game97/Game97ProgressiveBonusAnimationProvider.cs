@@ -84,7 +84,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 _actionActivatorsMap.Remove(response);
                 // The finished activator goes back to the pool for reuse by GetActivator.
                 _activators.Add(activator);
-                _parallelCollectAction = null;
+                if (_parallelCollectAction == activator.Action)
+                {
+                    _parallelCollectAction = null;
+                }
             };
 
             activator.Action.Done += unsubscribe;
