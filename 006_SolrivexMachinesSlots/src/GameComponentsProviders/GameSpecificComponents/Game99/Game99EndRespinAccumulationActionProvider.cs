@@ -56,8 +56,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             };
 
             // Rounded to whole numbers so the counter does not show fractional steps while
-            // climbing.
-            interpolateAction.ValueChange += (value) => SetFreeSpinsCounter(Math.Round(value));
+            // climbing; the end value is shown unrounded.
+            interpolateAction.ValueChange += (value) => SetFreeSpinsCounter(value == totalFreeSpinsWin ? value : Math.Round(value));
 
             return interpolateAction;
         }
