@@ -155,7 +155,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         ? current.SpecialSymbolGroups.Where(x => x.Type == "SymbolPrice").ToList()
                         : null;
 
-                    if (priceGroups != null && priceGroups.Count != 0)
+                    if (priceGroups != null && priceGroups.Count != 0 && priceGroups.Any(x => x.Positions.FirstOrDefault() == position))
                     {
                         var holdGroups = GetHoldPositionGroups();
                         // Prize amounts from SymbolPrice groups are shown unscaled unless the
@@ -175,9 +175,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // held, but stay unscaled for a non-held position while holds exist.
                     double totalBet = _slotSession.TotalBet;
                     var shownPrices = GetSpecialSymbolsByMarker(_gameStateMachine.CurrentResponse, "SymbolPriceShow");
-                    // A position may match both marker groups; adding a second description at the
-                    // same key then throws, since the dictionary rejects duplicate keys.
-                    if (shownPrices != null && shownPrices.Count() > 0 && shownPrices.Any(x => x.Positions.FirstOrDefault() == position))
+                    // A position may match both marker groups; one already described from its
+                    // SymbolPrice group is skipped, since the dictionary rejects duplicate keys.
+                    if (shownPrices != null && shownPrices.Count() > 0 && shownPrices.Any(x => x.Positions.FirstOrDefault() == position) && !_valueDescriptions.ContainsKey(position))
                     {
                         var holdGroups = GetHoldPositionGroups();
                         var previous = _gameStateMachine.PreviousResponse;
@@ -209,8 +209,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         }
 
         /// <summary>
-        /// Only the first group whose first position equals this position is used; if none matches,
-        /// group is null and reading its values throws.
+        /// Only the first group whose first position equals this position is used; the callers
+        /// check that such a group exists.
         /// </summary>
         private void AddPriceDescription(int position, int symbolId, int reel, IEnumerable<SpecialSymbolGroup> groups, double multiplier)
         {
