@@ -144,7 +144,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                                 else
                                 {
                                     var id = reel + icon * (int)config.ReelCount;
-                                    _valueDescriptions.Add(id, new IconValueDescription($"slot/icons/icon_{viewReel[reel][icon]}_stb.scene", "", 0.0, id, "anticipation2"));
+                                    _valueDescriptions.Add(id, new IconValueDescription($"{Path}icon_{viewReel[reel][icon]}_stb.scene", "", 0.0, id, "anticipation2"));
                                     _isStbAvailable = true;
                                 }
                             }
