@@ -115,7 +115,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                         {
                             var uniqId = q + w * (int) reels.ReelCount;
                             _valueDescriptions.Add(uniqId, new IconValueDescription(
-                                $"slot/icons/icon_{viewReels[q][w]}_stb.scene",
+                                $"{Path}icon_{viewReels[q][w]}_stb.scene",
                                 "",
                                 0d,
                                 uniqId,
