@@ -232,8 +232,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors
                 return true;
             }
 
-            if (symbolsOfLines >= _anticipationConfig.MinIconsForStopBehavior[_anticipationConfig.StopBehaviorIcons.ToList().IndexOf(symbolId)] ||
-                (_anticipationConfig.MinIconsForStopBehavior[_anticipationConfig.StopBehaviorIcons.ToList().IndexOf(symbolId)] - present) <= symbolsOfLines)
+            var stopIconIndex = _anticipationConfig.StopBehaviorIcons.ToList().IndexOf(symbolId);
+            if (stopIconIndex < 0)
+            {
+                return true;
+            }
+
+            if (symbolsOfLines >= _anticipationConfig.MinIconsForStopBehavior[stopIconIndex] ||
+                (_anticipationConfig.MinIconsForStopBehavior[stopIconIndex] - present) <= symbolsOfLines)
             {
                 return true;
             }
