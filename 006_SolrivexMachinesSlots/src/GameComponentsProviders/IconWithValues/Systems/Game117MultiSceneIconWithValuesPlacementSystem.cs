@@ -75,8 +75,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems
             _iconPriceComponent.GetFakeValueDescription(reelIndex, -1, drawableId);
           if (desc != null) {
             if (!entity.HasComponent<bool>(Engine.GetComponentIndex("LoadSingleScene"))) {
-              // This lookup is not null-checked, unlike the one above.
-              Node node = _iconResourceProvider.GetIconNodes($"icon_{entity.Get<int>(_drawableIdIndex)}").FirstOrDefault();
+              // With no scene for this drawable id the symbol is skipped, as above.
+              var icons = _iconResourceProvider.GetIconNodes($"icon_{entity.Get<int>(_drawableIdIndex)}");
+              if (icons == null || !icons.Any()) return;
+              Node node = icons.FirstOrDefault();
 
               if (!entity.HasComponent<bool>(_iconNodeIndex)) {
                 entity.AddComponent("IconNode", node);
@@ -116,7 +118,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems
 
             if (desc != null) {
               if (!entity.HasComponent<bool>(Engine.GetComponentIndex("LoadSingleScene"))) {
-                Node node = _iconResourceProvider.GetIconNodes($"icon_{entity.Get<int>(_drawableIdIndex)}").FirstOrDefault();
+                var icons = _iconResourceProvider.GetIconNodes($"icon_{entity.Get<int>(_drawableIdIndex)}");
+                if (icons == null || !icons.Any()) return;
+                Node node = icons.FirstOrDefault();
 
                 if (!entity.HasComponent<bool>(_iconNodeIndex)) {
                   entity.AddComponent("IconNode", node);
