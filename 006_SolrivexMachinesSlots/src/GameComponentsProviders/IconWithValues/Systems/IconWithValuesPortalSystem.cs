@@ -33,7 +33,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems
       _iconValueDescriptionIndex = Engine.GetComponentIndex("IconValueDescription");
       _iconValueSceneIndex = Engine.GetComponentIndex("IconValueScene");
 
-      return new[] {_positionIndex, _speedIndex, _relocatedFlagIndex, _iconValueDescriptionIndex, _iconValueSceneIndex};
+      return new[] {_positionIndex, _speedIndex, _relocatedFlagIndex, _iconValueDescriptionIndex};
     }
 
     protected override void ProcessEntity(Entity entity) {
