@@ -304,6 +304,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems
                         {
                             int index = entity.Get<int>(_drawableIdIndex);
                             var icons = ((reelengine.pcl.src.DefaultGame.GameComponentsProviders.IIconResourceProvider)_iconResourceProvider).GetIconNodes($"icon_{index}");
+                            if (icons == null || !icons.Any())
+                                return;
                             var singleIconNode = icons.FirstOrDefault();
 
                             entity.Set<Node>(_iconNodeIndex, singleIconNode);
@@ -340,6 +342,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems
                         {
                             int index = entity.Get<int>(_drawableIdIndex);
                             var icons = ((reelengine.pcl.src.DefaultGame.GameComponentsProviders.IIconResourceProvider)_iconResourceProvider).GetIconNodes($"icon_{index}");
+                            if (icons == null || !icons.Any())
+                                return;
                             var singleIconNode = icons.FirstOrDefault();
 
                             entity.Set<Node>(_iconNodeIndex, singleIconNode);
@@ -382,6 +386,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems
                             {
                                 int index = entity.Get<int>(_drawableIdIndex);
                                 var icons = ((reelengine.pcl.src.DefaultGame.GameComponentsProviders.IIconResourceProvider)_iconResourceProvider).GetIconNodes($"icon_{index}");
+                                if (icons == null || !icons.Any())
+                                    return;
                                 var singleIconNode = icons.FirstOrDefault();
 
                                 entity.Set<Node>(_iconNodeIndex, singleIconNode);
@@ -495,6 +501,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems
                             {
                                 int index = entity.Get<int>(_drawableIdIndex);
                                 var icons = ((reelengine.pcl.src.DefaultGame.GameComponentsProviders.IIconResourceProvider)_iconResourceProvider).GetIconNodes($"icon_{index}");
+                                if (icons == null || !icons.Any())
+                                    return;
                                 var singleIconNode = icons.FirstOrDefault();
                                 // This tests for a bool under the IconNode index. When that test
                                 // fails, IconNode is added as a new component; otherwise the
@@ -545,6 +553,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems
                             {
                                 int index = entity.Get<int>(_drawableIdIndex);
                                 var icons = ((reelengine.pcl.src.DefaultGame.GameComponentsProviders.IIconResourceProvider)_iconResourceProvider).GetIconNodes($"icon_{index}");
+                                if (icons == null || !icons.Any())
+                                    return;
                                 var singleIconNode = icons.FirstOrDefault();
                                 if (!entity.HasComponent<bool>(_iconNodeIndex))
                                 {
