@@ -193,7 +193,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                         InterpolateFunction = (value1, value2, amount) => value1 + (value2 - value1) * amount
                     };
                     (winPresentationAction as InterpolateIntervalAction<double>).ValueChange += value =>
-                        SetTotalWin(Math.Round(value));
+                        SetTotalWin(Math.Round(value, 2));
                 }
                 else
                 {
