@@ -83,9 +83,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.JackpotActionProviders
                     _sceneFlyDuration, _sceneLifeDuration, BuildFeatureScene, _featureStateControlName, enterBamAction.EnterAction);
 
             // Every icon is restored to this one draw order at the end, so icons that started with
-            // different orders all end up sharing the first icon's value. FirstOrDefault on an
-            // empty dictionary yields a null key here.
-            var originalDrawOrder = icons.FirstOrDefault().Key.DrawOrder;
+            // different orders all end up sharing the first icon's value. With no icons the
+            // default draw order is taken and never applied.
+            var originalDrawOrder = icons.Keys.Select(k => k.DrawOrder).FirstOrDefault();
 
             return new SequenceAction(new FuncIntervalAction(() =>
                         {
