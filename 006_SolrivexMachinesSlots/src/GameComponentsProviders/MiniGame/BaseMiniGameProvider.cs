@@ -321,8 +321,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.MiniGame
             }
             if (_bonusNode != null)
             {
-                // Removes from _root although the node was added under "bonusMovingNode".
-                _root.RemoveChild(_bonusNode, ComponentRemoveMode.Dispose);
+                // Removes from "bonusMovingNode", where the node was added.
+                ((BaseNode)_root.FindById("bonusMovingNode")).RemoveChild(_bonusNode, ComponentRemoveMode.Dispose);
                 _bonusNode = null;
             }
 
