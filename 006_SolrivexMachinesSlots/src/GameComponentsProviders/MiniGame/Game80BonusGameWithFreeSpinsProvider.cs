@@ -128,12 +128,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.MiniGame
 
                 if(BonusGame.BonusResponse.currentRound.selectedButtons.FirstOrDefault().view == "MULT")
                 {
-                    // The circus group is read before its null check, so this branch expects a
-                    // "CircusStateInfo" group and existing free-spin info.
-                    var circusGroup = StateMachine.CurrentResponse.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "CircusStateInfo");
-                    circusGroup.CollectCount = BonusGame.BonusResponse.currentRound.selectedButtons.FirstOrDefault().value;
+                    // The "CircusStateInfo" group and the free-spin info may both be absent.
+                    var circusGroup = StateMachine.CurrentResponse.SpecialSymbolGroups?.FirstOrDefault(x => x.Type == "CircusStateInfo");
+                    if (circusGroup != null)
+                        circusGroup.CollectCount = BonusGame.BonusResponse.currentRound.selectedButtons.FirstOrDefault().value;
 
-                    if (StateMachine.CurrentResponse.FreeSpinsInfo.Event == "finished")
+                    if (StateMachine.CurrentResponse.FreeSpinsInfo?.Event == "finished")
                     {
                         // Once free spins have finished, the addition win replaces both totals and
                         // becomes the jackpot win.
