@@ -219,7 +219,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.MiniGame
                 {
                     Name = "free",
                     Count = finishedArgs.LastSelectedValue,
-                    Bet = BonusGame.BonusResponse.result.bet
+                    Bet = BonusGame.BonusResponse.result?.bet
                 },
                 Event = "started",
                 Name = finishedArgs.LastSelectedView,

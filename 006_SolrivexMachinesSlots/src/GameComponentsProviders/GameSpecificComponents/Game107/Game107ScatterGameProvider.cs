@@ -62,7 +62,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     Name = BonusGame.BonusResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Name,
                     Count = bonusArgs.LastSelectedValue,
-                    Bet = BonusGame.BonusResponse.result.bet,
+                    Bet = BonusGame.BonusResponse.result?.bet,
                     BetCalculation = BonusGame.BonusResponse?.FreeSpinsInfo?.CurrentFreeSpinsGroup?.BetCalculation
                 },
                 FreeSpinsAdded = bonusArgs.LastSelectedValue,

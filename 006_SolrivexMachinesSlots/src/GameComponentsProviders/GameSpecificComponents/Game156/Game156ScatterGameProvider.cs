@@ -107,7 +107,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     Name = "free",
                     Count = args.LastSelectedValue,
-                    Bet = BonusGame.BonusResponse.result.bet
+                    Bet = BonusGame.BonusResponse.result?.bet
                 },
                 Event = "started",
                 Name = args.LastSelectedView,
