@@ -51,8 +51,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                 return;
             }
 
-            // The level is recorded before the request, so a failed request is not retried for the
-            // same level.
+            // The level is recorded before the request and restored if it fails, so a later call
+            // retries the same level.
+            int lastLoadedLevel = _previousLevel;
             _previousLevel = _userInfoHolder.User.Level;
 
             try
@@ -81,6 +82,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             }
             catch (Exception ex)
             {
+                _previousLevel = lastLoadedLevel;
                 _analyticsService.LogException(ex);
             }
 

@@ -52,8 +52,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                 return;
             }
 
-            // Recorded before the fetch, so if the fetch throws, the same level is not retried by
-            // a later UpdateBets call.
+            // Recorded before the fetch and restored if the fetch throws, so a later UpdateBets
+            // call retries the same level.
+            int lastLoadedLevel = _previousLevel;
             _previousLevel = _userInfoHolder.User.Level;
             try
             {
@@ -81,6 +82,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             {
                 // Failures are logged and swallowed, so BetsUpdated is not raised, and configured
                 // bets are still refreshed below.
+                _previousLevel = lastLoadedLevel;
                 _analyticsService.LogException(ex);
             }
 
