@@ -59,10 +59,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 
         public AbstractAction ChangeMultilied(ISpinResponse currentResponse)
         {
-            // The group type is fixed to "MultipliedTotalWin" here, whatever groupName was passed
-            // in.
+            // The group type is the groupName passed in to the constructor.
             var special = _gameStateMachine.CurrentResponse.SpecialSymbolGroups != null ?
-                _gameStateMachine.CurrentResponse.SpecialSymbolGroups.FirstOrDefault(x => x.Type.Equals("MultipliedTotalWin")) :
+                _gameStateMachine.CurrentResponse.SpecialSymbolGroups.FirstOrDefault(x => x.Type.Equals(_groupName)) :
                 null;
 
             if (special != null)
