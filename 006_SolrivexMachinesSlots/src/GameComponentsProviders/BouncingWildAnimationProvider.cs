@@ -105,9 +105,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                         if (entity == null)
                         {
                             entity = _reelEngine.CreateEntity(prevLine, prevReel, drawableAnimationIndex, _marker);
-                            // The reel offset is taken from the new position's value while the
-                            // coordinates use the previous one.
-                            var offset = _reelEngine.InternalConfig.ReelsOffset[line];
+                            var offset = _reelEngine.InternalConfig.ReelsOffset[prevLine];
                             entity.AddComponent<Vector2D>("Position",
                                 new Vector2D(_reelEngine.ReelConfig.SymbolSize.X * prevLine + offset.X,
                                     _reelEngine.ReelConfig.SymbolSize.Y * prevReel + offset.Y));

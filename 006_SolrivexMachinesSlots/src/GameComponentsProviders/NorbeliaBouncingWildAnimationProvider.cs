@@ -196,7 +196,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 									lineIndexStart.Value,
 									drawableAnimationIndex,
 									_bouncingMarker);
-								var offset = _reelEngine.InternalConfig.ReelsOffset[reelIndex];
+								var offset = _reelEngine.InternalConfig.ReelsOffset[reelIndexStart.Value];
 								entity.AddComponent("Position", new Vector2D(_reelEngine.ReelConfig.SymbolSize.X*reelIndexStart.Value + offset.X, _reelEngine.ReelConfig.SymbolSize.Y*lineIndexStart.Value + offset.Y));
 								entity.Register();
 							}
@@ -306,6 +306,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 					var reelIndex = (int)(symbolToStopIndex.Value % _reelEngine.ReelConfig.ReelCount);
 					var lineIndex = (int)(symbolToStopIndex.Value / _reelEngine.ReelConfig.ReelCount);
 					var entityWild = _reelEngine.GetEntity(reelIndex, lineIndex, drawableAnimationIndex, _bouncingMarker);
+					if (entityWild == null)
+						continue;
 					var entityWildDrawId = entityWild.Get<int>(_reelEngine.EntityEngine.GetComponentIndex("DrawableIndex"));
 					secondParallelAction.Add (new SequenceAction (
 						new FuncIntervalAction(() => {
@@ -326,7 +328,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 			// cell.
 			var endIdsMultiplied = response.SpecialSymbolGroups?.Where(p => p.Type == _multipliedMarker);
 			if (endIdsMultiplied != null)
-				foreach (var item in endIdsMultiplied)
+				foreach (var item in endIdsMultiplied.Where(p => p.PreviousPositions != null))
 					foreach (var drawableAnimationIndex in _drawableAnimationIndexes)
 						for (var index = 0; index < item.Positions.Count; index++){
 							var end = item.Positions[index] ?? 0;

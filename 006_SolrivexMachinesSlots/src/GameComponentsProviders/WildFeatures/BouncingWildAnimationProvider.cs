@@ -109,9 +109,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
 						if (entity == null)
 						{
 							entity = _reelEngine.CreateEntity(prevReelIndex, prevLineIndex, drawableAnimationIndex, _marker);
-							// The offset is taken from the target reel although the position uses
-							// the previous reel.
-							var offset = _reelEngine.InternalConfig.ReelsOffset[reelIndex];
+							var offset = _reelEngine.InternalConfig.ReelsOffset[prevReelIndex];
 							entity.AddComponent("Position", new Vector2D(
 								_reelEngine.ReelConfig.SymbolSize.X * prevReelIndex + offset.X,
 								_reelEngine.ReelConfig.SymbolSize.Y * prevLineIndex + offset.Y));

@@ -189,9 +189,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                             {
                                 entity = _reelEngine.CreateEntity(prevReelIndex.Value, prevLineIndex.Value, drawableAnimationIndex, _bouncingMarker);
 
-                                // The offset is taken from the new reel while the X coordinate
-                                // uses the previous reel.
-                                Vector2D offset = _reelEngine.InternalConfig.ReelsOffset[reelIndex];
+                                Vector2D offset = _reelEngine.InternalConfig.ReelsOffset[prevReelIndex.Value];
                                 entity.AddComponent("Position", new Vector2D((_reelEngine.ReelConfig.SymbolSize.X * prevReelIndex.Value) + offset.X, (_reelEngine.ReelConfig.SymbolSize.Y * prevLineIndex.Value) + offset.Y));
 
                                 entity.Register();
@@ -314,8 +312,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                     var lineWild = (int)(stopMarker / _reelEngine.ReelConfig.ReelCount);
 
                     Entity entityWild = _reelEngine.GetEntity(reelWild, lineWild, index, _bouncingMarker);
-                    // This expects a wild to exist at every stop marker cell, because a missing
-                    // one throws here.
+                    if (entityWild == null)
+                        continue;
                     int entityWildDrawId = entityWild.Get<int>(_reelEngine.EntityEngine.GetComponentIndex("DrawableIndex"));
 
                     anticipationMoveActions.Add(new SequenceAction(
@@ -337,7 +335,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
 
             if (specialSymbolGroupsImpostors != null)
             {
-                foreach (var group in specialSymbolGroupsImpostors)
+                foreach (var group in specialSymbolGroupsImpostors.Where(p => p.PreviousPositions != null))
                 {
                     foreach (int index in _drawableAnimationIndexes)
                     {
@@ -348,9 +346,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                             int reelPlaceholder = (int)(position % _reelEngine.ReelConfig.ReelCount);
                             int linePlaceholder = (int)(position / _reelEngine.ReelConfig.ReelCount);
 
-                            // Multiplied groups must carry PreviousPositions, which hold the
-                            // wild's cell, because no fallback is applied to them the way it is
-                            // for the bouncing groups.
+                            // PreviousPositions hold the wild's cell.
                             long prevPosition = group.PreviousPositions[i] ?? 0;
                             int reelWild = (int)(prevPosition % _reelEngine.ReelConfig.ReelCount);
                             int lineWild = (int)(prevPosition / _reelEngine.ReelConfig.ReelCount);
