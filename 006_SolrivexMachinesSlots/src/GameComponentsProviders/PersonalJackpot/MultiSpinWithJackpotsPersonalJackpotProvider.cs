@@ -188,13 +188,19 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.PersonalJackpot
                 if (bonusFinishedJackpotIndex >= 0 && _jackpotValueNodes.ContainsKey(bonusFinishedJackpotIndex) && responsesValues != null
                     && responsesValues.Count > bonusFinishedJackpotIndex)
                 {
-                    SetJackpotValue(bonusFinishedJackpotIndex, responsesValues[bonusFinishedJackpotIndex]);
-                    _jackpotCurrentUpdate[bonusFinishedJackpotIndex] = responsesValues[bonusFinishedJackpotIndex];
+                    var initialJackpotValue = responsesValues[bonusFinishedJackpotIndex];
+                    if (_jackpotConfiguredBetsController != null && _jackpotConfiguredBetsController.CurrentJackpots != null &&
+                        _jackpotConfiguredBetsController.CurrentJackpots.Any(x => x != 0))
+                    {
+                        initialJackpotValue += _jackpotConfiguredBetsController.CurrentJackpots[bonusFinishedJackpotIndex];
+                    }
+                    SetJackpotValue(bonusFinishedJackpotIndex, initialJackpotValue);
+                    _jackpotCurrentUpdate[bonusFinishedJackpotIndex] = initialJackpotValue;
 
                     // The previous response is changed only when the current one has no jackpot
                     // group. That previous-response path writes JackPotValues, while the
                     // current-response path writes DJackPotValues.
-                    if ((_GameStateMachine.CurrentResponse.AdditionalData as InternalMultiSpinGroup).JackPotsSpecGroup == null)
+                    if ((_GameStateMachine.CurrentResponse.AdditionalData as InternalMultiSpinGroup)?.JackPotsSpecGroup == null)
                     {
                         if ((_GameStateMachine.PreviousResponse.AdditionalData as InternalMultiSpinGroup).JackPotsSpecGroup != null)
                             (_GameStateMachine.PreviousResponse.AdditionalData as InternalMultiSpinGroup).JackPotsSpecGroup.JackPotValues[bonusFinishedJackpotIndex] =

@@ -36,8 +36,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.PersonalJackpot
 				{
 					if (jackpotIndex >= 0 && _jackpotValueNodes.ContainsKey(jackpotIndex) && jackpotValues != null && jackpotValues.Count > jackpotIndex)
 					{
-						SetJackpotValue(jackpotIndex, jackpotValues[jackpotIndex]);
-						lastResponseValues[jackpotIndex] = jackpotValues[jackpotIndex];
+						var initialValue = jackpotValues[jackpotIndex];
+						if (_jackpotConfiguredBetsController != null && _jackpotConfiguredBetsController.CurrentJackpots != null)
+							initialValue += _jackpotConfiguredBetsController.CurrentJackpots[jackpotIndex];
+						SetJackpotValue(jackpotIndex, initialValue);
+						lastResponseValues[jackpotIndex] = initialValue;
 					}
 				}
 			}

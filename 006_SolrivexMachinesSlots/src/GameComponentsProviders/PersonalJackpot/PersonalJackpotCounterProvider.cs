@@ -177,10 +177,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.PersonalJackpot
                 if (jackpotIndex >= 0 && _jackpotValueNodes.ContainsKey(jackpotIndex) && initialResponseValues != null &&
                     initialResponseValues.Count > jackpotIndex)
                 {
-                        SetJackpotValue(jackpotIndex, initialResponseValues[jackpotIndex]);
+                        var initialValue = initialResponseValues[jackpotIndex];
+                        if (_jackpotConfiguredBetsController != null && _jackpotConfiguredBetsController.CurrentJackpots != null)
+                            initialValue += _jackpotConfiguredBetsController.CurrentJackpots[jackpotIndex];
+                        SetJackpotValue(jackpotIndex, initialValue);
                         // Recording the starting amount stops the next refresh from counting from
                         // the won amount back down.
-                        lastResponseValues[jackpotIndex] = initialResponseValues[jackpotIndex];
+                        lastResponseValues[jackpotIndex] = initialValue;
                         // The reset is written into whichever response supplies the amounts, the
                         // current one first and the previous one as fallback, so the next refresh
                         // does not bring the won amount back.
