@@ -119,12 +119,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
 		    var openState = ((AbstractState) headNode.StateMachine).FindStateById("open");
 		    var closeState = ((AbstractState)headNode.StateMachine).FindStateById("close");
             var defaultState = ((AbstractState)headNode.StateMachine).FindStateById("default");
-            var secondAnimState = ((AbstractState)_movingScene.StateMachine).FindStateById<BaseState>("anim");
+            var secondAnimState = _movingScene != null ? ((AbstractState)_movingScene.StateMachine).FindStateById<BaseState>("anim") : null;
 		    var collectSound = (_iconSoundModel as ReelEngine.DefaultGame.GameComponents.ISoundModel).GetSoundInstance("progressive_collect");
 
             // Delays the head opening so that it finishes together with the marker flight: flight
             // 800 ms and open 300 ms gives a wait of 500 ms.
-            xxx.Add(new EmptyIntervalAction(((AbstractIntervalAction)secondAnimState.EnterAction).Duration - ((AbstractIntervalAction)openState.EnterAction).Duration));
+            if (secondAnimState != null)
+            {
+                xxx.Add(new EmptyIntervalAction(((AbstractIntervalAction)secondAnimState.EnterAction).Duration - ((AbstractIntervalAction)openState.EnterAction).Duration));
+            }
 		    xxx.Add(openState.EnterAction);
 		    xxx.Add(new FuncIntervalAction(() => collectSound.Stop(""), true));
 		    xxx.Add(new FuncIntervalAction(() => collectSound.Play(""), true));

@@ -100,11 +100,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var openAction = ((AbstractState) collectedProgressiveHead.StateMachine).FindStateById("open");
             var closeAction = ((AbstractState)collectedProgressiveHead.StateMachine).FindStateById("close");
             var defaultAction = ((AbstractState)collectedProgressiveHead.StateMachine).FindStateById("default");
-            var movingAnimState = ((AbstractState)_movingScene.StateMachine).FindStateById<BaseState>("anim");
+            var movingAnimState = _movingScene != null ? ((AbstractState)_movingScene.StateMachine).FindStateById<BaseState>("anim") : null;
             var collectSound = ((_iconSoundModel as ISoundModel).GetSoundInstance("progressive_collect")); 
             // The wait makes the head open end just as the flight ends; it goes negative if "open"
             // lasts longer than "anim".
-            resultActionChain.Add(new EmptyIntervalAction((movingAnimState.EnterAction as AbstractIntervalAction).Duration - (openAction.EnterAction as AbstractIntervalAction).Duration));
+            if (movingAnimState != null)
+            {
+                resultActionChain.Add(new EmptyIntervalAction((movingAnimState.EnterAction as AbstractIntervalAction).Duration - (openAction.EnterAction as AbstractIntervalAction).Duration));
+            }
             resultActionChain.Add(openAction.EnterAction);
             resultActionChain.Add(new FuncIntervalAction(() => collectSound.Stop()));
             resultActionChain.Add(new FuncIntervalAction(() => collectSound.Play()));
