@@ -163,6 +163,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
 
         private void CalculateCurrentStage()
         {
+            _currentStep = Math.Min(_currentStep, _stepsCount);
             _currentStage = _stagesLength.IndexOf(_stagesLength.Where(length => length >= _currentStep).Min());
         }
 
