@@ -31,6 +31,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
     {
         private DynamicDrawOrdersProvider _dynamicDrawOrdersProvider;
         private Node _hiddenNode;
+        protected bool _progressiveSceneShared;
         protected readonly GameStateMachine<ISpinResponse> _gameStateMachine;
         protected readonly IGameResourcesProvider _gameResourceProvider;
         protected readonly IProgressiveBonusDependencyProvider _progressiveBonusDependencyProvider;
@@ -152,6 +153,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
             {
                 var contestLogoProvider = container.GetService<FreeSpinsLogoProvider>();
                 this._progressiveScene = contestLogoProvider.LogoNode;
+                this._progressiveSceneShared = true;
             }
             else
             {
@@ -168,6 +170,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
                 else
                 {
                     this._progressiveScene = this._root;
+                    this._progressiveSceneShared = true;
                 }
             }
         }
@@ -328,7 +331,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
             }
             if (this._progressiveScene != null)
             {
-                this._progressiveScene.Dispose();
+                if (!this._progressiveSceneShared)
+                {
+                    this._progressiveScene.Dispose();
+                }
                 this._progressiveScene = null;
             }
         }

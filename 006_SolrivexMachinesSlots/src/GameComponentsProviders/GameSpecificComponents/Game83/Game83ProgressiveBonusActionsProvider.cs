@@ -150,6 +150,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // The progressive scene lives inside the free-spins logo rather than its own scene, so
             // the name and logo flag are ignored.
             _progressiveScene = ((BaseNode)logo).FindById("progressive"); ;
+            _progressiveSceneShared = true;
         }
 
         public override AbstractAction MovingSceneAction(int position)
