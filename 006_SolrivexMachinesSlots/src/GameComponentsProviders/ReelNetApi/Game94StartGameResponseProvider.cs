@@ -196,9 +196,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ReelNetApi
                     }
                     else
                     {
-                        // After a mismatch, candidates up and to the left of the failing cell are
+                        // After a mismatch, candidates whose blocks contain the failing cell are
                         // skipped.
-                        checkedPoints.AddRange(possibleTopLeftPos.Where(p => p % _reelsCount <= currentReel && (p / _reelsCount) <= currentLine));
+                        checkedPoints.AddRange(possibleTopLeftPos.Where(p => p % _reelsCount <= currentReel && (p / _reelsCount) <= currentLine
+                            && p % _reelsCount + substituteIconItem.IconDescr.Width > currentReel
+                            && (p / _reelsCount) + substituteIconItem.IconDescr.Length > currentLine));
                         break;
                     }
                 }
