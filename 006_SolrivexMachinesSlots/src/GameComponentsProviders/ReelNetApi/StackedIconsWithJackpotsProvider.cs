@@ -224,9 +224,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ReelNetApi
                     }
                     else
                     {
-                        // On a mismatch, every candidate whose reel and line are both no greater
-                        // than the failing cell's is marked as tried and skipped later.
-                        checkedPoints.AddRange(possibleTopLeftPos.Where(p => p % _reelsCount <= currentReel && (p / _reelsCount) <= currentLine));
+                        // On a mismatch, every candidate whose block contains the failing cell
+                        // is marked as tried and skipped later.
+                        checkedPoints.AddRange(possibleTopLeftPos.Where(p => p % _reelsCount <= currentReel && (p / _reelsCount) <= currentLine
+                            && p % _reelsCount > currentReel - substituteIconItem.IconDescr.Width
+                            && (p / _reelsCount) > currentLine - substituteIconItem.IconDescr.Length));
                         break;
                     }
                 }
