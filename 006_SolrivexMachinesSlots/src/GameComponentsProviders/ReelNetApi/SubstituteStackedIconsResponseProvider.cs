@@ -190,8 +190,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ReelNetApi
                     else
                     {
                         // A mismatch rules out every later start whose block would also cover the
-                        // failing cell, being left of and above it.
-                        excludedPositions.AddRange(startPositions.Where(p => (p % _reelsCount) <= currentReel && (p / _reelsCount) <= currentLine));
+                        // failing cell, being left of and above it by less than the block's size.
+                        excludedPositions.AddRange(startPositions.Where(p => (p % _reelsCount) <= currentReel
+                            && (p % _reelsCount) + substituteIconItem.IconDescr.Width > currentReel
+                            && (p / _reelsCount) <= currentLine
+                            && (p / _reelsCount) + substituteIconItem.IconDescr.Length > currentLine));
                         break;
                     }
                 }
