@@ -130,9 +130,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ReelNetApi
             // and width 2 this gives 1, 2, 3.
             var possibleReels = Enumerable.Range(1, (int)_reelsCount - (int)substituteIconItem.IconDescr.Width);
             var possibleTopLeftLines = Enumerable.Range(0, (int)_linesCount - (int)substituteIconItem.IconDescr.Length + 1);
-            // Candidates are built as line * lines + reel but split below with the reel count, so
-            // the two agree only when the line and reel counts are equal.
-            var possiblePositions = possibleReels.SelectMany(r => possibleTopLeftLines.Select(l => l * (int)_linesCount + r)).OrderBy(p => p);
+            // Candidates are built as line * reels + reel and split below with the reel count.
+            var possiblePositions = possibleReels.SelectMany(r => possibleTopLeftLines.Select(l => l * (int)_reelsCount + r)).OrderBy(p => p);
 
             var dismissed = new List<int>();
             int startPosition = -1;
@@ -202,9 +201,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ReelNetApi
                     {
                         // beat this start max line (p / reelsCount) and reel (p % reelsCount), 
                         // as it is useless to check it - we already failed
-                        dismissed.AddRange(possiblePositions.Where(p => (p % _reelsCount <= currentReel && p / _reelsCount <= currentLine)));
-                        // Every candidate whose reel and line are both at or before the failed
-                        // cell is skipped from then on.
+                        dismissed.AddRange(possiblePositions.Where(p => (p % _reelsCount <= currentReel && p / _reelsCount <= currentLine
+                            && p % _reelsCount + substituteIconItem.IconDescr.Width > currentReel
+                            && p / _reelsCount + substituteIconItem.IconDescr.Length > currentLine)));
+                        // Every candidate whose block contains the failed cell is skipped from
+                        // then on.
                         break;
                     }
                 }
