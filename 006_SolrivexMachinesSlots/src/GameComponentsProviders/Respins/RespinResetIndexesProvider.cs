@@ -64,13 +64,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.Respins
                     _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event == "groupSwitched"))
             {
                 var fsLines = _config.GetReelsByFreeSpinsName(_gameStateMachine.CurrentResponse.FreeSpinsInfo.Name);
-                // The position is drawn from LineCount up to one below the shortest free-spin
+                // The position is drawn from LineCount+1 up to one below the shortest free-spin
                 // strip, so stepping back by up to LineCount+1 rows keeps the index at zero or
                 // above. With no strips, ReelCount*LineCount is the upper bound. Math.Max stops
                 // the upper bound falling below the lower one, which would make Random.Next throw.
                 var randomPosition = _random.Next(
-                                (int)_reelEngine.InternalConfig.LineCount,
-                                Math.Max(fsLines.Any() ? fsLines.Min(arg => arg.Length) - 1 : (int)(_reelEngine.InternalConfig.ReelCount * _reelEngine.InternalConfig.LineCount), (int)_reelEngine.InternalConfig.LineCount));
+                                (int)_reelEngine.InternalConfig.LineCount + 1,
+                                Math.Max(fsLines.Any() ? fsLines.Min(arg => arg.Length) - 1 : (int)(_reelEngine.InternalConfig.ReelCount * _reelEngine.InternalConfig.LineCount), (int)_reelEngine.InternalConfig.LineCount + 1));
                 return new FuncIntervalAction(
                               () =>
                               {                                
