@@ -81,7 +81,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                     _sceneCache[path] = new List<Node>();
                 }
 
-                PutScene(path, BuildScene(path));
+                Node scene = BuildScene(path);
+                if (scene != null)
+                {
+                    PutScene(path, scene);
+                }
             }
         }
 
