@@ -125,9 +125,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             var onStoppingActionTmp = _gameStateMachine.Stopping.EnterAction;
             // Stopping first waits until the holder enters one of the target stop states, then
             // plays the stop animation for its full duration, and only then runs the earlier
-            // Stopping action. This wait also applies when there is no holder.
+            // Stopping action. Without a holder state machine the wait is skipped.
             _gameStateMachine.Stopping.EnterAction = new SequenceAction(
-                new LazyAction(() => new WaitForAction(this, nameof(TargetStateEntered))),
+                new LazyAction(() => _animHolder != null && _animHolder.StateMachine != null
+                    ? (AbstractAction)new WaitForAction(this, nameof(TargetStateEntered))
+                    : new EmptyIntervalAction(0)),
                 new LazyAction(StopAnimationAction),
                 onStoppingActionTmp ?? new EmptyIntervalAction(0));
 
