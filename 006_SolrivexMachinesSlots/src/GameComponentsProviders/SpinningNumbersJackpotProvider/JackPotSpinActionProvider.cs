@@ -912,6 +912,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.SpinningNumbersJackpot
         {
             double startTime = 0;
             double endTime = 0;
+            int startDivisions = 0;
+            int endDivisions = 0;
             // Both values are divided by 10 and rounded until they fit in _maxDigitCount digits.
             // The difference is then taken on that shortened scale, which keeps the duration small
             // for large jackpots.
@@ -919,6 +921,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.SpinningNumbersJackpot
             {
                 startValue /= 10;
                 startValue = Math.Round(startValue);
+                startDivisions++;
             }
 
             while (Math.Floor(Math.Log10(endValue) + 1) > _maxDigitCount)
@@ -926,17 +929,18 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.SpinningNumbersJackpot
                 endValue /= 10;
                 endValue = Math.Round(endValue);
                 endTime = endValue % 10;
+                endDivisions++;
             }
 
-            // When the shortened end falls below the start, the end is rebuilt as endValue*10 plus
-            // the last dropped digit (endTime) before subtracting.
-            if (endValue < startValue)
+            // When the end needed more shortening than the start and falls below it, the end is
+            // rebuilt as endValue*10 plus the last dropped digit (endTime) before subtracting.
+            if (endValue < startValue && endDivisions > startDivisions)
             {
                 startTime = endValue * 10 + endTime - startValue;
             }
             else
             {
-                startTime = endValue - startValue;
+                startTime = Math.Abs(endValue - startValue);
             }
 
             return startTime;
