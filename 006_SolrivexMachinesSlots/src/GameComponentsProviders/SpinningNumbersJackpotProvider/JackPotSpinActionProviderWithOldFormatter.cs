@@ -874,24 +874,28 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.SpinningNumbersJackpot
         {
             double diff = 0;
             double temp = 0;
+            int startDivisions = 0;
+            int endDivisions = 0;
 
             while (Math.Floor(Math.Log10(startValue) + 1) > _maxDigitCount)
             {
                 startValue = Math.Round(startValue / 10);
+                startDivisions++;
             }
             while (Math.Floor(Math.Log10(endValue) + 1) > _maxDigitCount)
             {
                 endValue = Math.Round(endValue / 10);
                 temp = endValue % 10;
+                endDivisions++;
             }
 
-            if (endValue < startValue)
+            if (endValue < startValue && endDivisions > startDivisions)
             {
                 diff = endValue * 10 + temp - startValue;
             }
             else
             {
-                diff = endValue - startValue;
+                diff = Math.Abs(endValue - startValue);
             }
 
             return diff;
