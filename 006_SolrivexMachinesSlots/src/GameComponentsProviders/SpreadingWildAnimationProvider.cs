@@ -107,6 +107,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 
                         // animation of wild position
                         var wildPosition = specialSymbolGroup.PreviousPositions.FirstOrDefault();
+                        if (!wildPosition.HasValue)
+                        {
+                            continue;
+                        }
                         // Positions are flat indices in row-major order. With 5 reels, index 7 is
                         // reel 2, line 1.
                         var reelWild = (int)(wildPosition % _reelEngine.ReelConfig.ReelCount).Value;
