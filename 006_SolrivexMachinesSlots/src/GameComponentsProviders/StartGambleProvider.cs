@@ -47,8 +47,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             }
             catch (NoInternetException e)
             {
-                // Only the listed exception types are handled; any other exception type goes
-                // uncaught.
+                // Any other exception type is handled by the final catch.
                 OnException(e);
             }
             catch (RestartInitiatedException e)
@@ -68,6 +67,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                 OnException(e);
             }
             catch (InvalidSequenceNumberException e)
+            {
+                OnException(e);
+            }
+            catch (Exception e)
             {
                 OnException(e);
             }
