@@ -55,7 +55,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             // Only the first group with this marker is used; any further matching groups are
             // ignored.
             var group = symbols?.FirstOrDefault(p => p.Type == marker);
-            if (group != null && group.Positions != null)
+            if (group != null && group.Positions != null && group.PreviousPositions != null && group.PreviousPositions.Any())
             {
                 // Only the first previous position is used, and it is treated as a flat index
                 // where index % ReelCount gives the reel and index / ReelCount gives the line.
