@@ -40,7 +40,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                 // Passing false mirrors the start call so the same animation set is stopped.
                 iconActions.Add(new FuncIntervalAction(() =>_iconAnimationHelper.StopAnimOnIcon(iconPosition, "show", false), true));
 
-                firstPositionActions.Add(new ParallelAction(iconActions));
+                firstPositionActions.Add(new SequenceAction(iconActions));
             }
 
             AbstractAction beforeStickyAction = new ParallelAction(firstPositionActions);
