@@ -107,12 +107,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                     fsActions.Add(new EmptyIntervalAction(((AbstractIntervalAction) gameNode.FindById("feature_1").StateMachine.FindStateById("anim").EnterAction).Duration));
                 }
 
-                // With several moving wilds one shared fire effect is sent straight away, while
-                // the sequence is still being built, instead of a per-reel fire.
+                // With several moving wilds one shared fire effect is queued after the intro,
+                // instead of a per-reel fire.
                 if (movingWilds.Count > 1)
                 {
-                    gameNode.FindById("feature_1")
-                        .StateMachine.SendEvent(new ParamEvent<string>("fire_5"));
+                    fsActions.Add(new FuncIntervalAction(() =>
+                    {
+                        gameNode.FindById("feature_1")
+                            .StateMachine.SendEvent(new ParamEvent<string>("fire_5"));
+                    }));
                     fsActions.Add(new EmptyIntervalAction(((AbstractIntervalAction) gameNode.FindById("fire")
                         .StateMachine.FindStateById("start_fire")
                         .EnterAction).Duration));
