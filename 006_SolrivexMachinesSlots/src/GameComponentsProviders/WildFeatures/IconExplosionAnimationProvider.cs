@@ -29,6 +29,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
         private readonly string _movieSceneName;
         private readonly ISlotContentManagerProvider _slotContentManagerProvider;
         private readonly IReelsConfig _reelsConfig;
+        // Scenes whose explosion has been triggered; detached when the next substitution starts.
+        private readonly List<Node> _finishedScenes = new List<Node>();
 
         private const float MoveSpeed = 0.7f;
 
@@ -74,7 +76,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
             scene.DrawOrder = int.MaxValue;
             // The id lets the Accelerate handler find and remove this scene.
             scene.Id = _movieSceneName;
-            Container.GetService<ISlotGame>().GameNode.FindById<Node>("contestMovingNode").AddChild(scene);
+            var contestMovingNode = Container.GetService<ISlotGame>().GameNode.FindById<Node>("contestMovingNode");
+            foreach (var finishedScene in _finishedScenes)
+                contestMovingNode.RemoveChild(finishedScene);
+            _finishedScenes.Clear();
+            contestMovingNode.AddChild(scene);
             // Start is above the target's column, two symbol heights above the icons holder's top
             // in scaled units.
             var startPosition = new Vector2D(entityPosition.X * _gameResourceProvider.SlotNode.Children[0].TransformModel.Scale.X
@@ -98,6 +104,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
             
             actions.Add(moveAction);
             actions.Add(new FuncIntervalAction(() => scene.StateMachine.SendEvent(new ParamEvent<string>(boomState.Id))));
+            actions.Add(new FuncIntervalAction(() => _finishedScenes.Add(scene)));
             
             return new SequenceAction(actions);
         }
