@@ -365,8 +365,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures {
         /// <summary>
         /// Each destination is paired with the start at the same index after both lists are sorted
         /// by reel descending, then line ascending. If there are more destinations than starts, the
-        /// extra destinations get -1 and no route, so they are left to the final entity-creation
-        /// step. If there are fewer destinations, the surplus starts are never used.
+        /// extra destinations get -1 and an empty route, so only the final entity-creation step
+        /// runs for them. If there are fewer destinations, the surplus starts are never used.
         /// </summary>
         private Dictionary<int, List<KeyValuePair<int, string>>> CalculateRoutes(List<int> positions, List<int> previousPositions) {
             var startPositions = previousPositions.OrderByDescending(p => _reelsEngine.IconAnimationHelper.GetReelIndex(p))
@@ -393,6 +393,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures {
                 var destinationPosition = startByDest.Key;
                                 
                 if(startByDest.Value < 0) {
+                    routes.Add(destinationPosition, new List<KeyValuePair<int, string>>());
                     continue;
                 }
 
