@@ -170,13 +170,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
             // The spin button is updated at the moment the wild action is built, before any of the
             // early returns.
             spinViewController.DisableSpinButton(false);
-            // A response whose groups contain no "cheshire" type skips the feature entirely, even
-            // if groups of the marker type are present. A null group list passes this check and is
-            // rejected by the next one.
-            if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups != null &&
-                _gameStateMachine.CurrentResponse.SpecialSymbolGroups.All(g => g.Type != "cheshire"))
-                return new EmptyIntervalAction(0);
-
             var specSymbolGroups = _gameStateMachine.CurrentResponse.SpecialSymbolGroups?.Where(g => g.Type == _marker);
 
             if (specSymbolGroups == null || !specSymbolGroups.Any())
