@@ -129,6 +129,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
 
                         int reelWild, lineWild;
                         var firstPosition = symbol.PreviousPositions.FirstOrDefault();
+                        if (!firstPosition.HasValue)
+                        {
+                            continue;
+                        }
                         var coordParentID = firstPosition;
                         // Cell ids are row-major: with 5 reels, id 12 is line 2, reel 2.
                         lineWild = (int)(coordParentID / _reelEngine.ReelConfig.ReelCount);
@@ -139,6 +143,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                         var spreadingPosition = spreadingEntity .Get<Pulse.Vector2D>(_positionIndex);
                         actions.Add(GetAnimWildAction(symbol.PreviousPositions.FirstOrDefault().Value));
                         
+                        var cellActions = new List<AbstractAction>();
                         foreach(var position in symbol.Positions)
                         {
 							var animation = new List<AbstractAction>();
@@ -193,7 +198,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                             }
 							// Each target cell runs its own sequence, and all cells run in
 							// parallel with each other.
-							actions.Add(new SequenceAction(animation));
+							cellActions.Add(new SequenceAction(animation));
                         }
                         actions.Add(new FuncIntervalAction(() => 
                         {
@@ -201,10 +206,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                             // already playing.
                             _reelsSoundModel.GetSoundInstance(_soundName).Stop();            //stop sound 
                             _reelsSoundModel.GetSoundInstance(_soundName).Play();
+                        }));
+                        // The spreading and show animations are stopped only after every cell's
+                        // sequence has finished.
+                        actions.Add(new SequenceAction(new ParallelAction(cellActions), new FuncIntervalAction(() =>
+                        {
                             if (!String.IsNullOrWhiteSpace(_spreadingIconAnimName))
 								_iconAnimationHelper.StopAnimOnEntity(spreadingEntity, _spreadingIconAnimName, false);
-                        }));
-                        actions.Add(GetStopAnimWildAction(symbol.PreviousPositions.FirstOrDefault().Value));
+                        }), GetStopAnimWildAction(symbol.PreviousPositions.FirstOrDefault().Value)));
                     }
                 }
                 // The cast gives both branches of the conditional a common type.
