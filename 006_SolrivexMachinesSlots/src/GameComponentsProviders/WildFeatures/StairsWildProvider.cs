@@ -61,7 +61,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
             _drawableIndex = _reelsEngine.EntityEngine.GetComponentIndex("DrawableIndex");
             _marker = marker;
             _soundName = soundName;
-            _anticipationConfigs = anticipationConfigs;
+            _anticipationConfigs = anticipationConfigs ?? new List<StairsWildAnticipationConfiguration>();
             _useAnimationOnEndFreeSpins = useAnimationOnEndFreeSpins;
             _substituteOnEndFreeSpinswildIconId = substituteOnEndFreeSpinswildIconId;
 
@@ -118,7 +118,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
 
             // Each configuration gets its own node map and pool up front, because later code
             // indexes these dictionaries without checking.
-            foreach (var configuration in anticipationConfigs)
+            foreach (var configuration in _anticipationConfigs)
             {
                 _addedNodeMap[configuration] = new Dictionary<int, Node>();
                 _sceneCache[configuration] = new List<Node>();
@@ -198,10 +198,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                 if (scene != null)
                 {
                     var state = scene.StateMachine.FindStateById(string.Format(configuration.RemoveStatePattern, reel));
-                    // The removal step is chained onto the state's own enter action, so the scene
+                    // The removal step follows the state's own enter action, so the scene
                     // goes back to the pool only after the remove animation has run; the combined
-                    // action is also what gets returned for this spin.
-                    state.EnterAction = new SequenceAction(state.EnterAction, new FuncIntervalAction(() =>
+                    // action is what gets returned for this spin.
+                    var removeAction = new SequenceAction(state.EnterAction, new FuncIntervalAction(() =>
                     {
                         _addedNodeMap[configuration].Remove(reel);
 
@@ -212,7 +212,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
 
                         PutWildScene(configuration, scene);
                     }, true));
-                    actions.Add(state.EnterAction);
+                    actions.Add(removeAction);
                 }
             }
 
