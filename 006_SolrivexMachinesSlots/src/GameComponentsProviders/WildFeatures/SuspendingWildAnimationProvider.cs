@@ -57,12 +57,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                 if (symbolGroup.Positions != null)
                 {
                     // Only the first previous position is the start point. A null value is later
-                    // treated as cell 0 for the scene name.
+                    // treated as cell 0, for the start cell and the scene name.
                     var position = symbolGroup.PreviousPositions.FirstOrDefault();
                     // Cells are numbered row-major across reels. With 5 reels, position 12 gives
                     // reel x = 2 and line y = 2.
-                    var x = ((long)position) % _reelEngine.ReelConfig.ReelCount;
-                    var y = ((long)position) / _reelEngine.ReelConfig.ReelCount;
+                    var x = ((long)(position ?? 0)) % _reelEngine.ReelConfig.ReelCount;
+                    var y = ((long)(position ?? 0)) / _reelEngine.ReelConfig.ReelCount;
                     var posIndex = _reelEngine.EntityEngine.GetComponentIndex("Position");
                     var entities = _reelEngine.GetStopedEntities((int)x, (int)y, true);
                     var pos = entities.FirstOrDefault().Get<Vector2D>(posIndex);
