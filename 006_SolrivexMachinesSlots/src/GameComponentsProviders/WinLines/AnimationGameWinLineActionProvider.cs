@@ -70,8 +70,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
 				}
 			}
 
-			// Max throws when no icon on the line had the animation.
-			var maxIconDuration = res.Select(e => e.Duration).Max();
+			// When no icon on the line had the animation the duration is 0.
+			var maxIconDuration = res.Select(e => e.Duration).DefaultIfEmpty().Max();
 
 			res.ForEach(e => e.Duration = maxIconDuration);
 
