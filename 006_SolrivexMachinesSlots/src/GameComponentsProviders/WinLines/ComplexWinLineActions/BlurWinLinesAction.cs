@@ -121,22 +121,22 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLin
             nextLine.IconsIndexes.ForEach(pos =>
                 nextEntities.AddRange(_iconAnimationHelper.GetEntities(pos)));
 
-            // All branches start together. The current line's steps, including its 407 delay, are
-            // parallel siblings, so only the next line's nested sequence runs in order.
+            // Both branches start together. The current line's steps, including its 407 delay, and
+            // the next line's steps each run in order within their own nested sequence.
             return new ParallelAction(
                 new AbstractAction[]
                 {
                     new SequenceAction(new List<AbstractAction>
                     {
                         new FuncIntervalAction(
-                            () => currentEntities.ForEach(e => _iconModel.ChangeSortingLayer(e, true)))
+                            () => currentEntities.ForEach(e => _iconModel.ChangeSortingLayer(e, true))),
+                        new FuncIntervalAction(() => currentEntities.ForEach(e => _iconModel.SetFrameToTransition(e))),
+                        new EmptyIntervalAction(
+                            407),
+                        new FuncIntervalAction(
+                            () => currentEntities.ForEach(e => e.RemoveComponent("AnimIconFunction"))),
+                        new FuncIntervalAction(() => currentEntities.ForEach(e => _iconModel.ChangeSortingLayer(e)))
                     }),
-                    new FuncIntervalAction(() => currentEntities.ForEach(e => _iconModel.SetFrameToTransition(e))),
-                    new EmptyIntervalAction(
-                        407),
-                    new FuncIntervalAction(
-                        () => currentEntities.ForEach(e => e.RemoveComponent("AnimIconFunction"))),
-                    new FuncIntervalAction(() => currentEntities.ForEach(e => _iconModel.ChangeSortingLayer(e))),
                     new SequenceAction(new List<AbstractAction>
                     {
                         new FuncIntervalAction(() => nextEntities.ForEach(e => _iconModel.SetFrameToTransition(e))),
