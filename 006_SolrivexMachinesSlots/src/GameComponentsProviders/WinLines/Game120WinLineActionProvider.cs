@@ -129,9 +129,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
 			}
 
 			// Every icon is stretched to the longest duration so the line finishes together, for
-			// example 800 and 1200 both become 1200. Max throws if no icon passed the filter and
-			// res is empty.
-			maxIconDuration = res.Select(e => e.Duration).Max();
+			// example 800 and 1200 both become 1200. The duration is 0 if no icon passed the
+			// filter and res is empty.
+			maxIconDuration = res.Select(e => e.Duration).DefaultIfEmpty().Max();
 			res.ForEach(e => e.Duration = maxIconDuration);
 
 			AnimationDuration = maxIconDuration;
