@@ -131,11 +131,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
         {
             if (_showingLines.Count == _showingWinLinesMaxCount && _showingLines.Count < _iconWinLines.Count)
             {
-                // _showingLines is never trimmed, so after the first removal this index always
-                // points to the first shown line.
+                // The first entry of _showingLines is always the oldest shown line.
                 var showingLineIndex = _showingLines.ElementAt(0);
                 var coloringLine = LineNode.GetByLineIndex(showingLineIndex);
                 LineNode.Remove(coloringLine);
+                _showingLines.RemoveAt(0);
             }
 
             if (_showingLines.Count < _iconWinLines.Count)
