@@ -233,8 +233,8 @@ namespace Solrivex.Machines.Slots.ReelsEngine.Actions
                         new FuncIntervalAction(() =>
                         {
                             // Several reels can anticipate, but the slow-down sound starts only
-                            // once; the flag is also read after the build to decide whether a
-                            // final stop is added.
+                            // once; the flag is also read once the reels have stopped to decide
+                            // whether the sound is stopped.
                             if (!slowDownSoundAdded)
                             {
                                 slowDownSound.Stop("");
@@ -264,10 +264,13 @@ namespace Solrivex.Machines.Slots.ReelsEngine.Actions
             }
             // Waits until every reel reports stopped before the slow-down sound is cut.
             featureActions.Add(new ConditionAction(() => _reelsEngine.IsSlotStoped));
-            if (slowDownSoundAdded)
+            featureActions.Add(new FuncIntervalAction(() =>
             {
-                featureActions.Add(new StopSoundAction(slowDownSound));
-            }
+                if (slowDownSoundAdded)
+                {
+                    slowDownSound.Stop("");
+                }
+            }, true));
             return new SequenceAction(featureActions);
         }
         
