@@ -80,6 +80,8 @@ namespace Solrivex.Machines.Slots.GameComponents
             if (_iconEnumerator.ReplaceOnReels != null)
                 _iconEnumerator.ReplaceOnReels = null;
             _iconEnumerator.IsStopping = false;
+            _gameStateMachine.Stopping.Entered -= StoppingEntered;
+            _gameStateMachine.Accelerate.Entered -= AccelerateEntered;
         }
 
         public override void Begin()

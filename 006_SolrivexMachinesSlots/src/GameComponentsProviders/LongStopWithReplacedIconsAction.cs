@@ -41,7 +41,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             // Only a LongStoppingIconEnumerator gets the slow stop; with any other enumerator no
             // handlers are attached and this action behaves like its base.
             var iconEnumerator = engine.IconsEnumerator as Solrivex.Machines.Slots.GameComponentsProviders.LongStoppingIconEnumerator;
-            if (iconEnumerator != null)
+            if (iconEnumerator != null && StateMachineHooks<LongStopWithReplacedIconsAction>.FirstFor(gameStateMachine, iconEnumerator))
             { 
                 gameStateMachine.Stopping.Entered += () =>
                 {

@@ -34,10 +34,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             var gameStateMachine = container.GetService<IGameStateMachineProvider>().GameStateMachine;
             var iconEnumerator = engine.IconsEnumerator as StoppingIconEnumerator;
             
-            if (iconEnumerator != null)
+            if (iconEnumerator != null && StateMachineHooks<StopWithReplacedIconsAction>.FirstFor(gameStateMachine, iconEnumerator))
             {
-                // Each constructed action adds its own handlers, so several instances stack
-                // subscriptions on the same events.
+                // The handlers are added once per state machine and enumerator, so later actions
+                // reuse them.
                 gameStateMachine.Stopping.Entered += () =>
                 {
                     if ((gameStateMachine.CurrentResponse.IsFreeSpins && _skipFsTypes != null) && 

@@ -91,6 +91,7 @@ namespace Solrivex.Machines.Slots.ReelsEngine.Actions
         /// </summary>
         protected void AccelerateEntered()
         {
+            _container.GetService<IGameStateMachineProvider>().GameStateMachine.Accelerate.Entered -= AccelerateEntered;
             if (_iconEnumerator == null) return;
             _iconEnumerator.IsStopping = false;
         }

@@ -46,8 +46,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             if (_iconEnumerator != null)
             {
-                // Handlers are added per instance and never removed here, so each created stop
-                // action keeps its own subscription on the state machine.
+                // These handlers stay subscribed until the next Accelerate state is entered,
+                // where AccelerateEntered clears the marks and removes both of them.
                 _gameStateMachine.Stopping.Entered += StoppingEntered;
                 _gameStateMachine.Accelerate.Entered += AccelerateEntered;
             }
@@ -108,6 +108,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 _iconEnumerator.ReplaceOnReels = null;
 
             _iconEnumerator.IsStopping = false;
+            _gameStateMachine.Stopping.Entered -= StoppingEntered;
+            _gameStateMachine.Accelerate.Entered -= AccelerateEntered;
         }
 
         /// <summary>

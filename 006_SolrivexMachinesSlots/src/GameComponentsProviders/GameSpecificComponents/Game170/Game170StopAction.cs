@@ -63,7 +63,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             
             _iconEnumerator = _reelsEngine.IconsEnumerator;
-            if (_iconEnumerator != null)
+            if (_iconEnumerator != null && StateMachineHooks<Game170StopAction>.FirstFor(gameStateMachine, _iconEnumerator))
             {
                 // Clearing IsStopping on Accelerate undoes the flag that Build sets, so the next
                 // spin starts with the enumerator not stopping.

@@ -86,6 +86,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         protected void AccelerateEntered()
         {
+            _gameStateMachine.Accelerate.Entered -= AccelerateEntered;
             var stoppingIconEnumerator = _engine.IconsEnumerator as LongStoppingIconEnumerator;
             if (stoppingIconEnumerator == null)
                 return;
