@@ -82,7 +82,7 @@ namespace Solrivex.Machines
                                                {
                                                    Bet = Math.Truncate(savedBet ?? 0),
                                                    EffectiveBet = -1,
-                                                   IsXtremeBet = savedBet > responseBets.Last()
+                                                   IsXtremeBet = savedBet > responseBets.LastOrDefault()
                                                };
                     if (!bets.Contains(savedInternalBet))
                     {
