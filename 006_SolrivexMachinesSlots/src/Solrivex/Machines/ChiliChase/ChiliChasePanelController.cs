@@ -375,6 +375,7 @@ namespace Solrivex.Machines.ChiliChase {
             ContextMarshaller.Marshal(View.Game, UpdateView);
 
             
+            await SwitchContext.To(View.Game);
             // The state is read again because the reward flow may have replaced it with the next
             // round. Passing anim false snaps the bar to the new round's percent and records it as
             // the last shown round and percent.
