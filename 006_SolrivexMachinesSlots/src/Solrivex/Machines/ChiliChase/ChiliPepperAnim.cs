@@ -32,7 +32,7 @@ namespace Solrivex.Machines.ChiliChase {
 
         public Node EndNode => HolderEnd;
 
-        public Node RootNode => RootNode;
+        public Node RootNode => _root;
         
         /// <summary>
         /// The flight always lasts 616 ms, whatever the pause settings are.
