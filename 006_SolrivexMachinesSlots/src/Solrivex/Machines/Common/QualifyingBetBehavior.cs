@@ -49,7 +49,7 @@ namespace Solrivex.Machines.Common
         /// </summary>
         private async void OnBetsUpdated()
         {
-            await _qbSupport.RefreshQb().ConfigureAwait(false);
+            await _qbSupport.RefreshQb();
             // Runs after the refreshed amount is in place so the bet is compared against the new
             // value.
             OnBetIndexChanged(false);
