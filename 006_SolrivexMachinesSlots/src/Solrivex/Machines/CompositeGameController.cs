@@ -180,11 +180,10 @@ namespace Solrivex.Machines
                 await Operation.Context.StartOperationByType(operationType).ConfigureAwait(false);
             }
 
-            // The view is refreshed through the lobby registration, not the game one, and only
-            // when the feature has such a registration.
-            if (feature.LobbyCompositeChildConfig?.Registration != null)
+            // The view is refreshed only when the feature has a game registration.
+            if (feature.GameCompositeChildConfig?.Registration != null)
             {
-                await UpdateChildView(feature.LobbyCompositeChildConfig.Registration);
+                await UpdateChildView(feature.GameCompositeChildConfig.Registration);
             }
         }
 
