@@ -101,9 +101,9 @@ namespace Solrivex.Machines.Contests.Controllers
         private void MinimizeView()
         {
             _contestClientEvents.TrackContestBarMinimized();
-            // PlayerModel is set only by UpdateContestView. If the panel is toggled before the
-            // first update, this throws.
-            if (PlayerModel.InContest)
+            // PlayerModel is set only by UpdateContestView. Before the first update it is null
+            // and the panel takes the join state.
+            if (PlayerModel != null && PlayerModel.InContest)
             {
                 View.contest_minimize();
                 View.content_minimize();
@@ -133,7 +133,7 @@ namespace Solrivex.Machines.Contests.Controllers
         private void MaximizeView()
         {
             _contestClientEvents.TrackContestBarMaximized();
-            if (PlayerModel.InContest)
+            if (PlayerModel != null && PlayerModel.InContest)
             {
                 View.contest_maximize();
                 View.content_maximize();
