@@ -91,7 +91,7 @@ namespace ReelEngine.Actions
                 _engine.AccelerateReel(reel, new Vector2D(0, 0), new Vector2D(0, SpinConfig.SpinSpeed * SpinConfig.Directions[reel]), SpinConfig.AccelerationDuration);
             }));
            
-            return new ParallelIntervalAction(actions);
+            return new SequenceIntervalAction(actions);
         }
 
         public override void End()
