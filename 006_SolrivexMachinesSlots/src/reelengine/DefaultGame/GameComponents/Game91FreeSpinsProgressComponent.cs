@@ -288,9 +288,12 @@ namespace ReelEngine.DefaultGame.GameComponents
 				_stateMachine.Accelerate.Entered -= touch;
 				if (!_stateMachine.CurrentResponse.IsFreeSpins)
 				{
-					var progress = _stateMachine.CurrentResponse.SpecialSymbolGroups
+					var progress = _stateMachine.CurrentResponse.SpecialSymbolGroups?
                          .FirstOrDefault(x => x.Type == "Counter")?.CollectCount;
-					_progressNode.StateMachine.SendEvent(new ParamEvent<string>($"step_{progress}"));
+					if (progress != null)
+					{
+						_progressNode.StateMachine.SendEvent(new ParamEvent<string>($"step_{progress}"));
+					}
 
 					// reset actions!
 					actionToPlay.End();
