@@ -5,6 +5,7 @@ using ReelEngine.EntityComponents;
 using ReelEngine.GameComponents;
 using Pulse.Scene;
 using System;
+using System.Linq;
 using ReelEngine.GameComponentsProviders;
 
 namespace ReelEngine.EntitySystems
@@ -204,8 +205,8 @@ namespace ReelEngine.EntitySystems
 			var response = gameStateMachine.CurrentResponse;
 			var viewReels = response.ViewReels;
 			// Anticipation depends only on the response symbol at this reel and line being 31.
-			// Lines outside ViewReels will throw.
-			if (viewReels[currentReel][currentLine] == 31)
+			// Lines outside ViewReels never get anticipation.
+			if (viewReels[currentReel].ElementAtOrDefault(currentLine) == 31)
 				return true;
 
 			return false;
