@@ -79,7 +79,7 @@ namespace ReelEngine.GameComponents
 			List<Entity> entities = EntityEngine.GetEntities(posFilter).Array.Where(e => ignoredFilters.Any(f => !e.HasComponent<bool>(EntityEngine.GetComponentIndex(f)))).ToList();
 			foreach (var entity in entities)
 			{
-				if(HiddenAnimationEntities != null && HiddenAnimationEntities.Contains(entities))
+				if(HiddenAnimationEntities != null && HiddenAnimationEntities.Any(l => l.Contains(entity)))
 				{
 					continue;
 				}
@@ -205,7 +205,7 @@ namespace ReelEngine.GameComponents
 
 		/// <summary>
 		/// Parks an icon above its reel like HideAnimEntity. The position and line are computed
-		/// from the count of HiddenAnimationEntities.
+		/// from the count of HiddenSoundEntities.
 		/// </summary>
 		public void HideSoundEntity(Entity entity)
 		{
@@ -213,9 +213,9 @@ namespace ReelEngine.GameComponents
 			var pos = entity.Get<Vector2D>(_positionIndex);
 			if (!entity.HasComponent<bool>(_toRemoveIndex)) HiddenSoundEntities[reel].Add(entity);
 			entity.AddComponent<bool>("FreeFallingIcon", true);
-			pos.Y = InternalConfig.OffsetByReel[reel].Y - ReelConfig.SlotSizeByReel[reel].Y / 2 - ReelConfig.SymbolSizeByReel[reel].Y * HiddenAnimationEntities[reel].Count;
+			pos.Y = InternalConfig.OffsetByReel[reel].Y - ReelConfig.SlotSizeByReel[reel].Y / 2 - ReelConfig.SymbolSizeByReel[reel].Y * HiddenSoundEntities[reel].Count;
 			entity.Set<Vector2D>(_positionIndex, pos);
-			entity.Set<int>(_lineIndex, -HiddenAnimationEntities[reel].Count);
+			entity.Set<int>(_lineIndex, -HiddenSoundEntities[reel].Count);
 		}
 
 		/// <summary>
