@@ -30,7 +30,7 @@ namespace ReelEngine.GameStateMachine.Transitions
                 (
                     ResponseHolder.PreviousResponse == null ||
                     !ResponseHolder.PreviousResponse.IsFreeSpins || 
-                    ResponseHolder.PreviousResponse.FreeSpinsInfo.Event == "finished" || 
+                    ResponseHolder.PreviousResponse.FreeSpinsInfo.Event != "finished" || 
                     re.Response.IsFreeSpins
                 )
                    && re.Response.FreeSpinsInfo != null &&
