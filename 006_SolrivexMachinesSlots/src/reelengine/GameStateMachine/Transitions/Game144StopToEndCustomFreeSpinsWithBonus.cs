@@ -39,7 +39,7 @@ namespace ReelEngine.GameStateMachine.Transitions
 					   re.Response.FreeSpinsInfo.Event == "finished" ||
 					   (
 						   re.Response.FreeSpinsInfo.Event == "groupSwitched" &&
-						   re.Response.FreeSpinsInfo.Name == "free" && ResponseHolder.PreviousResponse.FreeSpinsInfo.Name != "free"
+						   re.Response.FreeSpinsInfo.Name == "free" && ResponseHolder.PreviousResponse.FreeSpinsInfo?.Name != "free"
 					   )
 				   ) && re.Response.ErrorLevel != ErrorLevel.Critical;
 		}
