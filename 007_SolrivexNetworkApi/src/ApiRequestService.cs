@@ -46,8 +46,8 @@ namespace Solrivex.Network.Api
             var requestUri = request.RequestUri.OriginalString;
             // The per-call timeout applies on top of the client's own Timeout; whichever is
             // shorter cancels first.
-            var endpointSpecificToken = new CancellationTokenSource(timeout);
-            var tokenSource = CancellationTokenSource.CreateLinkedTokenSource(cancellationToken, endpointSpecificToken.Token);
+            using (var endpointSpecificToken = new CancellationTokenSource(timeout))
+            using (var tokenSource = CancellationTokenSource.CreateLinkedTokenSource(cancellationToken, endpointSpecificToken.Token))
             using (var responseMessage = await _httpClient.SendAsync(request, tokenSource.Token).ConfigureAwait(false)) {
                 var responseContentAsync = responseMessage.Content.ReadAsStringAsync();
                 
@@ -100,8 +100,8 @@ namespace Solrivex.Network.Api
             var content = _serializer.Serialize (request);
 
             requestBuilder.AddContent (content);
-            // The request body is logged at info level on every call.
-            Log.Info ("{0} request {1} {2}{3}", address.HttpMethod, requestBuilder.BuildUri(), Environment.NewLine, content);
+            // The request method and URI are logged at info level on every call.
+            Log.Info ("{0} request {1}", address.HttpMethod, requestBuilder.BuildUri());
             return requestBuilder;
         }
 

@@ -23,19 +23,14 @@ namespace Solrivex.Network.Http {
             
 		public override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken) {
 			try {
-				return await base.SendAsync(request, ComposeCancellationToken(cancellationToken)).ConfigureAwait(false);
+				using (var endpointSpecificToken = new CancellationTokenSource(Timeout))
+				using (var tokenSource = CancellationTokenSource.CreateLinkedTokenSource(endpointSpecificToken.Token, cancellationToken)) {
+					return await base.SendAsync(request, tokenSource.Token).ConfigureAwait(false);
+				}
 			}
 			catch (System.IO.IOException ex) {
 				throw new WebException(ex.Message, ex);
 			}
-		}
-
-		CancellationToken ComposeCancellationToken(CancellationToken cancellationToken) {
-			// Neither token source is disposed, so each send leaves a timer running until Timeout
-			// elapses.
-			var endpointSpecificToken = new CancellationTokenSource(Timeout);
-			var tokenSource = CancellationTokenSource.CreateLinkedTokenSource(endpointSpecificToken.Token, cancellationToken);
-			return tokenSource.Token;
 		}
 	}
 }
