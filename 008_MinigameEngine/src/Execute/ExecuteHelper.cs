@@ -130,7 +130,7 @@ namespace MinigameEngine.Execute
         public bool TryParseDouble(string str, out double value)
         {
             return double.TryParse(RemoveCommaIfRequired(str).Replace("K", "000").Replace("M", "000000").Replace("B", "000000000").Replace("t", "000000000000")
-            .Replace("q", "000000000000000").Replace("Q", "000000000000000000").Replace("s", "000000000000000000000").Replace("S", "000000000000000000000000").Replace("o", "000000000000000000000000000"), out value);
+            .Replace("q", "000000000000000").Replace("Q", "000000000000000000").Replace("s", "000000000000000000000").Replace("S", "000000000000000000000000").Replace("o", "000000000000000000000000000"), NumberStyles.Float | NumberStyles.AllowThousands, UsCultureInfo, out value);
         }
 
         public string Format(double value, string format)
