@@ -128,8 +128,30 @@ namespace MinigameEngine.Execute
         {
             // Empty items are discarded, so "[a,,b]" gives two items; each item is itself
             // resolved, then trimmed.
-            var splitted = str.Split(new[] { ItemsSeparator }, System.StringSplitOptions.RemoveEmptyEntries);
+            var splitted = SplitTopLevel(str).Where(s => s.Length > 0);
             return splitted.SelectMany(Resolve).Select(s => s.Trim()).ToList();
+        }
+
+        private static string[] SplitTopLevel(string str)
+        {
+            var items = new List<string>();
+            int depth = 0;
+            int start = 0;
+            for (var i = 0; i < str.Length; i++)
+            {
+                char c = str[i];
+                if (c == StartParamSymbol || c == StartListChar)
+                    depth++;
+                else if (c == EndParamSymbol || c == EndListChar)
+                    depth--;
+                else if (c == ItemsSeparator && depth == 0)
+                {
+                    items.Add(str.Substring(start, i - start));
+                    start = i + 1;
+                }
+            }
+            items.Add(str.Substring(start));
+            return items.ToArray();
         }
 
         private List<string> ResolveParam(string propName)
@@ -140,7 +162,7 @@ namespace MinigameEngine.Execute
 
             // Three parts mean round, sequence and property; two mean round and property from the
             // round's latest set; one uses the message itself.
-            var parts = propName.Split(',');
+            var parts = SplitTopLevel(propName);
 
             if (parts.Length == 3)
             {
