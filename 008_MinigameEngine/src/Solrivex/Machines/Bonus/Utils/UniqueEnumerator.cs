@@ -36,8 +36,9 @@ namespace Solrivex.Machines.Bonus.Utils
 
         public bool MoveNext()
         {
-            // When every element has been used, the cycle refills from the full template.
-            if (!_currentTemplate.Any())
+            // When every element has been used, or only values equal to Current remain, the cycle
+            // refills from the full template.
+            if (_currentTemplate.All(item => EqualityComparer<T>.Default.Equals(item, Current)))
             {
                 _currentTemplate.AddRange(_template);
             }
