@@ -38,13 +38,14 @@ namespace MinigameEngine.Utils
                 {
                     _processingCount++;
                     await Process(arg);
-                    // Skipped when the call is cancelled, leaving the counter raised and blocking
-                    // TryProcess until another decrement.
-                    _processingCount--;
                 }
                 catch (OperationCanceledException)
                 {
                     Log.Trace("Cancelled");
+                }
+                finally
+                {
+                    _processingCount--;
                 }
             }
             else
@@ -78,6 +79,10 @@ namespace MinigameEngine.Utils
                     catch (OperationCanceledException)
                     {
                         Log.Trace("Cancelled");
+                    }
+                    catch (Exception ex)
+                    {
+                        Log.Error("Queued function failed", ex);
                     }
                 } while (_argumentsQueue.Any() && _cancellationToken.IsCancellationRequested == false);
 
