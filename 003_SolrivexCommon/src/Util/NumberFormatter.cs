@@ -811,8 +811,8 @@ namespace Solrivex.Common.Util
         }
 
         /// <summary>
-        /// Below maxNotShortend, which defaults to 100M, full digits are shown. The 10M-100M band
-        /// is only reached when a caller passes a lower threshold.
+        /// Below maxNotShortend, which defaults to 100M, full digits are shown. The K band below
+        /// 100M is only reached when a caller passes a lower threshold.
         /// </summary>
         public static string FormatCoinsShortWithOffset(double val, double maxNotShortend = _100M)
         {
@@ -823,7 +823,7 @@ namespace Solrivex.Common.Util
                 return FormatInteger(longVal);
             }
 
-            if (val >= _10M && val < _100M)
+            if (val < _100M)
             {
                 return FormatDecimal(DivideWithOneDecimal(longVal, _1K)) + "K";
             }
@@ -864,7 +864,7 @@ namespace Solrivex.Common.Util
                 return FormatInteger(longVal);
             }
 
-            if (val >= _10M && val < _100M)
+            if (val < _100M)
             {
                 return FormatDecimal(DivideWithOneDecimal(longVal, _1K)) + "K";
             }

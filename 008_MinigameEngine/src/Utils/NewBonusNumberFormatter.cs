@@ -577,8 +577,8 @@ namespace MinigameEngine.Utils
         }
 
         /// <summary>
-        /// The offset variants start shortening later: the default threshold is 100 million, and
-        /// below 10 million a lower threshold falls through to the later checks.
+        /// The offset variants start shortening later: the default threshold is 100 million; with
+        /// a lower threshold, values from it up to 100 million are shown in K with one decimal.
         /// </summary>
         public static String FormatCoinsShortWithOffset(double val, double maxNotShortend = 100000000)
         {
@@ -588,7 +588,7 @@ namespace MinigameEngine.Utils
                 return FormatInteger(v);
             }
 
-            if (val >= _10M && val < _100M)
+            if (val < _100M)
             {
                 return FormatDecimal(DivideWithOneDecimal(v, _1K)) + "K";
             }
@@ -624,7 +624,7 @@ namespace MinigameEngine.Utils
                 return FormatInteger(v);
             }
 
-            if (val >= _10M && val < _100M)
+            if (val < _100M)
             {
                 return FormatDecimal(DivideWithOneDecimal(v, _1K)) + "K";
             }
@@ -726,7 +726,7 @@ namespace MinigameEngine.Utils
             {
                 // Keeps only digits and dots, so "-$1,234.50" parses as 1234.5 and loses its sign;
                 // unparsable input gives 0.
-                var output = Double.Parse(Regex.Replace(input, @"[^\d.]", ""));
+                var output = Double.Parse(Regex.Replace(input, @"[^\d.]", ""), UsCultureInfo);
                 return output;
             }
             catch { }
