@@ -55,8 +55,6 @@ namespace Solrivex.Android
 
         private readonly Activity _activity;
 
-        private Dialog _openedDialog;
-
         public AndroidMarketingToolsService(Activity activity, DeepLinkProcessor deepLinkProcessor, IMarketingServiceSettings marketingServiceSettings) : base(deepLinkProcessor, marketingServiceSettings)
         {
             _activity = activity;
@@ -75,8 +73,8 @@ namespace Solrivex.Android
                 {
                     Log.Info("Opening Hidden browser for " + url);
                     // The dialog's decor view stays invisible, so the page loads out of sight.
-                    _openedDialog = CreateDialogByMainActivity(_activity, 0.8, 0.66);
-                    WebView webView = _openedDialog.FindViewById<WebView>(Resource.Id.webView);
+                    Dialog dialog = CreateDialogByMainActivity(_activity, 0.8, 0.66);
+                    WebView webView = dialog.FindViewById<WebView>(Resource.Id.webView);
 
                     webView.SetBackgroundColor(Color.Black);
                     webView.SetWebViewClient(new MarketingWebViewClient(() =>
@@ -85,8 +83,8 @@ namespace Solrivex.Android
                         {
                             // Dismiss comes before Dispose; any later page-finished call throws
                             // and only gets logged.
-                            _openedDialog.Dismiss();
-                            _openedDialog.Dispose();
+                            dialog.Dismiss();
+                            dialog.Dispose();
                             webView.Dispose();
                             Log.Info("Hidden browser closed");
                         }
