@@ -25,8 +25,9 @@ namespace Solrivex.Android
         {
             base.OnReceivedHttpError(view, request, errorResponse);
 
-            // Only 404 closes the video; other HTTP errors leave the dialog as it is.
-            if (errorResponse.StatusCode == 404)
+            // Only a 404 on the main page closes the video; other HTTP errors and sub-resources
+            // leave the dialog as it is.
+            if (errorResponse.StatusCode == 404 && request.IsForMainFrame)
             {
                 // RunJavaScript uses the stored view, so it must be set before any script runs.
                 _webView = view;

@@ -26,6 +26,7 @@ namespace Android.Webkit
 
 	public interface IWebResourceRequest : IJavaObject
 	{
+		bool IsForMainFrame { get; }
 	}
 
 	public class WebResourceResponse : Java.Lang.Object
