@@ -79,9 +79,9 @@ namespace Solrivex.Android
                     // Waits for either setup-finished or disconnect; the listener completes on the
                     // first of them.
                     await installReferrerStateListener.Completion.Task.ConfigureAwait(false);
-                    // Reads InstallReferrer without a null check before the guarded check below,
-                    // so a failed connection throws into the catch.
-                    Log.Info($"Referrer request result: IsReady {referrerClient.IsReady}; Referrer : {referrerClient.InstallReferrer.InstallReferrer}");
+                    // Reads InstallReferrer only when the client is ready, so a failed connection
+                    // still reaches initialization below.
+                    Log.Info($"Referrer request result: IsReady {referrerClient.IsReady}; Referrer : {(referrerClient.IsReady ? referrerClient.InstallReferrer?.InstallReferrer : null)}");
                     if (referrerClient.IsReady &&
                         referrerClient.InstallReferrer?.InstallReferrer != null)
                     {
