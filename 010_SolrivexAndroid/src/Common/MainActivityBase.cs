@@ -447,13 +447,13 @@ public abstract class MainActivityBase : AndroidActivity, IActivityLifecycle, IP
         // Zero or negative means no timed finish; the token source is still replaced.
         if (_game.FullRestartSpan > 0)
         {
-            // FullRestartSpan is in minutes: 5 gives 5 * 60 * 1000 = 300000 ms. Because
-            // ContinueWith has no options, cancellation also runs the continuation, so
-            // base.OnBackPressed runs either way, off the UI thread.
+            // FullRestartSpan is in minutes: 5 gives 5 * 60 * 1000 = 300000 ms. The
+            // continuation runs only when the delay completes, and base.OnBackPressed is
+            // posted to the UI thread.
             Task.Run(() => Task.Delay(_game.FullRestartSpan * 60 * 1000, _cancellationTokenSource.Token).ContinueWith(delegate
             {
-                base.OnBackPressed();
-            }));
+                RunOnUiThread(() => base.OnBackPressed());
+            }, TaskContinuationOptions.OnlyOnRanToCompletion));
         }
     }
 
