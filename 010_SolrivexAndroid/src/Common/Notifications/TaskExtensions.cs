@@ -23,9 +23,17 @@ namespace Solrivex.Android.Common.Notifications
                     }
                     else
                     {
-                        // An exception thrown synchronously by nextFunc is not caught here, so the
-                        // returned task never completes.
-                        var childTask = nextFunc();
+                        // An exception thrown synchronously by nextFunc faults the returned task.
+                        Task childTask;
+                        try
+                        {
+                            childTask = nextFunc();
+                        }
+                        catch (Exception ex)
+                        {
+                            tcs.SetException(ex);
+                            return;
+                        }
                         childTask.ContinueWith(
                             nt =>
                             {
