@@ -139,7 +139,8 @@ namespace Solrivex.Android
             var builder = new NotificationCompat.Builder(_context, "solrivex.android.channels.default")
                 .SetContentTitle(_title)
                 .SetContentText(_message)
-                .SetAutoCancel(true);
+                .SetAutoCancel(true)
+                .SetSound(_sound);
             // API 21 and above gets a dedicated small icon. Older versions use the full app icon.
             if ((int)global::Android.OS.Build.VERSION.SdkInt >= 21)
             {

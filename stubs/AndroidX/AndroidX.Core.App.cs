@@ -20,6 +20,8 @@ namespace AndroidX.Core.App
 
 			public Builder SetAutoCancel(bool autoCancel) => this;
 
+			public Builder SetSound(Android.Net.Uri sound) => this;
+
 			public Builder SetSmallIcon(int icon) => this;
 
 			public Builder SetContentIntent(PendingIntent intent) => this;
