@@ -115,7 +115,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors
         /// </summary>
         protected override bool IsWinPossible(int symbolId, int reel)
         {
-            if (_anticipationConfig.StopBehaviorIconsByPos != null && _anticipationConfig.StopBehaviorIconsByPos.Contains(symbolId))
+            var anticipationConfig = GetAnticipationConfig();
+            if (anticipationConfig.StopBehaviorIconsByPos != null && anticipationConfig.StopBehaviorIconsByPos.Contains(symbolId))
             {
                 return IsWinPossibleByPos(symbolId, reel);
             }
@@ -137,9 +138,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconStopbehaviors
                 anticipationConfig.StopBehaviorConnectedIcons.Any(arg => arg != null && arg.Contains(symbolId)))
             {
                 correlateLogicSymbols = new List<int>();
-                // The null guard above only tested for a match; a null group in the array would
-                // throw here.
-                var stbIcons = anticipationConfig.StopBehaviorConnectedIcons.Where(arg => arg.Contains(symbolId));
+                var stbIcons = anticipationConfig.StopBehaviorConnectedIcons.Where(arg => arg != null && arg.Contains(symbolId));
                 foreach (var stbIcon in stbIcons)
                 {
                     correlateLogicSymbols.AddRange(stbIcon);

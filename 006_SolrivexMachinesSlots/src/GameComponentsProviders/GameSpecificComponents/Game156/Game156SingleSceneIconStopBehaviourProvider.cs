@@ -231,8 +231,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 return true;
             }
-            else if (_anticipationConfig.StopBehaviorIconsByPos != null &&
-                     _anticipationConfig.StopBehaviorIconsByPos.Contains(symbolId))
+            IAnticipationConfig config = GetAnticipationConfig();
+            if (config.StopBehaviorIconsByPos != null &&
+                config.StopBehaviorIconsByPos.Contains(symbolId))
             {
                 return IsWinPossibleByPos(symbolId, reel);
             }

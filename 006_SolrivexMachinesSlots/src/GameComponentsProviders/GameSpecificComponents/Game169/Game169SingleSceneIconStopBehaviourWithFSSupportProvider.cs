@@ -169,8 +169,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 return true;
             }
 
-            if (_anticipationConfig.StopBehaviorIconsByPos != null &&
-                _anticipationConfig.StopBehaviorIconsByPos.Contains(symbolId))
+            var anticipationConfig = GetAnticipationConfig();
+            if (anticipationConfig.StopBehaviorIconsByPos != null &&
+                anticipationConfig.StopBehaviorIconsByPos.Contains(symbolId))
             {
                 return IsWinPossibleByPos(symbolId, reel);
             }

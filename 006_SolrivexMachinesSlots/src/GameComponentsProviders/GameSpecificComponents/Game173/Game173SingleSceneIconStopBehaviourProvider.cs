@@ -149,7 +149,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         protected bool IsWinPossible(int symbolId, int reel)
         {
-            if (_anticipationConfig.StopBehaviorIconsByPos != null && _anticipationConfig.StopBehaviorIconsByPos.Contains(symbolId))
+            IAnticipationConfig anticipationConfig = GetAnticipationConfig();
+            if (anticipationConfig.StopBehaviorIconsByPos != null && anticipationConfig.StopBehaviorIconsByPos.Contains(symbolId))
             {
                 return IsWinPossibleByPos(symbolId, reel);
             }

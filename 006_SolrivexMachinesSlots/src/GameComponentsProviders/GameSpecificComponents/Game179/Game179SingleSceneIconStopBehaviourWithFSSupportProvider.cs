@@ -141,7 +141,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 return false;
             }
 
-            if (_anticipationConfig.StopBehaviorIconsByPos != null && _anticipationConfig
+            var anticipationConfig = GetAnticipationConfig();
+            if (anticipationConfig.StopBehaviorIconsByPos != null && anticipationConfig
                     .StopBehaviorIconsByPos.Contains(symbolId))
             {
                 return IsWinPossibleByPos(symbolId, reel);

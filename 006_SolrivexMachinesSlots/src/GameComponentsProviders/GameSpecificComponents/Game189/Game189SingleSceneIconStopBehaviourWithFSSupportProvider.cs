@@ -114,8 +114,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         protected override bool IsWinPossible(int symbolId, int reel)
         {
-            if (_anticipationConfig.StopBehaviorIconsByPos != null &&
-                _anticipationConfig.StopBehaviorIconsByPos.Contains(symbolId))
+            var anticipationConfig = GetAnticipationConfig();
+            if (anticipationConfig.StopBehaviorIconsByPos != null &&
+                anticipationConfig.StopBehaviorIconsByPos.Contains(symbolId))
             {
                 return IsWinPossibleByPos(symbolId, reel);
             }
@@ -134,7 +135,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // groups, their members are merged and Distinct removes duplicates.
             if (anticipationConfig.StopBehaviorConnectedIcons == null ||
                 anticipationConfig.StopBehaviorConnectedIcons.Length == 0 ||
-                !anticipationConfig.StopBehaviorConnectedIcons.Any(arg => arg.Contains(symbolId)))
+                !anticipationConfig.StopBehaviorConnectedIcons.Any(arg => arg != null && arg.Contains(symbolId)))
             {
                 correlateLogicSymbols = new List<int>() { symbolId };
             }
@@ -143,7 +144,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 correlateLogicSymbols = new List<int>();
                 var correlateSymbolsConfigs = anticipationConfig
                     .StopBehaviorConnectedIcons
-                    .Where(arg => arg.Contains(symbolId));
+                    .Where(arg => arg != null && arg.Contains(symbolId));
                 foreach (var config in correlateSymbolsConfigs)
                 {
                     correlateLogicSymbols.AddRange(config);

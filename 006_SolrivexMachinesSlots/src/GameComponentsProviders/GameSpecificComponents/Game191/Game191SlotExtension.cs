@@ -200,8 +200,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         protected override bool IsWinPossible(int symbolId, int reel)
         {
-            if (_anticipationConfig.StopBehaviorIconsByPos != null &&
-                _anticipationConfig.StopBehaviorIconsByPos.Contains(symbolId))
+            var anticipationConfig = GetAnticipationConfig();
+            if (anticipationConfig.StopBehaviorIconsByPos != null &&
+                anticipationConfig.StopBehaviorIconsByPos.Contains(symbolId))
             {
                 return IsWinPossibleByPos(symbolId, reel);
             }
@@ -225,7 +226,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             List<int> connectedIcons = new List<int>();
             var iconsPosition = anticipationConfig.StopBehaviorConnectedIcons
-                .Where(arg => arg.Contains(symbolId));
+                .Where(arg => arg != null && arg.Contains(symbolId));
 
             foreach (var iconsArray in iconsPosition)
             {
