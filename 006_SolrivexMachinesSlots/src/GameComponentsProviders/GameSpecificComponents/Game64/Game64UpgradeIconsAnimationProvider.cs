@@ -226,7 +226,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         private void RemoveMovingScenes()
         {
-            List<SpecialSymbolGroup> removableSymbolsGroup = _gameStateMachine.CurrentResponse?.SpecialSymbolGroups?.Where(x => x.Type == "BlowReplaceSymbolsFeature ").ToList();
+            List<SpecialSymbolGroup> removableSymbolsGroup = _gameStateMachine.CurrentResponse?.SpecialSymbolGroups?.Where(x => x.Type == "BlowReplaceSymbolsFeature").ToList();
 
             if (removableSymbolsGroup == null || removableSymbolsGroup.Count == 0)
                 return;
