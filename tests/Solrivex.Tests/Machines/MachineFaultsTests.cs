@@ -1,17 +1,24 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using Pulse;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
+using Solrivex.Common.Analytics;
+using Solrivex.Common.Network.Exceptions;
+using Solrivex.Common.Services;
+using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Machines.Slots;
 using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.Common.Footer.Views;
+using Solrivex.Machines.Slots.GameComponentsProviders;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game153;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game159;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game164;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176.DynamicWin;
 using Solrivex.Machines.Slots.SlotGameExtensions;
+using Solrivex.Tests.Lobby;
 using Xunit;
 using ISlotGameEngine = reelengine.pcl.src.GameComponents.ISlotGameEngine;
 using ISlotGameEngineProvider = reelengine.pcl.src.GameComponentsProviders.ISlotGameEngineProvider;
@@ -59,6 +66,18 @@ namespace Solrivex.Tests.Machines
         class NoReels : ISlotGameEngineProvider
         {
             public ISlotGameEngine GameEngine => null;
+        }
+
+        /// <summary>
+        /// The start-game request: the first one finds no network, the next ones answer.
+        /// </summary>
+        class StartGame : IResponseProvider<ISlotMachineInfo>
+        {
+            int _requests;
+
+            public Task<ISlotMachineInfo> DoRequest(bool isFreeSpin = true) => ++_requests == 1
+                ? Task.FromException<ISlotMachineInfo>(new NoInternetException("offline"))
+                : Task.FromResult<ISlotMachineInfo>(new SlotMachineInfo { Bets = new List<InternalBet> { new InternalBet { Bet = 1 }, new InternalBet { Bet = 2 } } });
         }
 
         static InternalCollapsingSpecGroup Cascade(double? initialWin, int counter, params double[] roundWins) => new InternalCollapsingSpecGroup
@@ -157,6 +176,42 @@ namespace Solrivex.Tests.Machines
             machine.FreeSpinsRecovery.DoEnter(null);
 
             Assert.Equal("SetWin 300", footer.Shown.Last());
+        }
+
+        [Fact]
+        public async Task A_Game188_wild_multiplier_for_a_spin_without_multiplier_bounds_is_drawn_at_once()
+        {
+            var game = Components(GameIdEnum.AddamsFamily188);
+            var generatorType = game.GetSlotExtensions().SelectMany(extension => extension.GetExtensionComponents())
+                .Single(component => component.ComponentType.Name == "Game188WildMultGenerator").ComponentType;
+            var generator = game.SlotServiceContainer.GetService(generatorType);
+            using var machine = game.SlotServiceContainer.GetService<IGameStateMachineProvider>().GameStateMachine;
+
+            machine.CurrentResponse = new SpinResponse();
+            // Without bounds a travelling wild starts at 0, and each step draws one that differs.
+            var draw = Task.Run(() => generatorType.GetMethod("GetRandomMult", new[] { typeof(int) }).Invoke(generator, new object[] { 0 }));
+
+            Assert.Same(draw, await Task.WhenAny(draw, Task.Delay(1000)));
+            Assert.Equal(0, await draw);
+        }
+
+        [Fact]
+        public async Task A_bet_load_that_fails_is_tried_again_at_the_next_update()
+        {
+            var game = Components(GameIdEnum.WizardOfOz);
+            var container = game.SlotServiceContainer;
+            var standIns = new StandIns();
+            standIns.Answers["get_User"] = new UserDTO { Level = 5 };
+            container.AddService<IUserInfoHolder>(c => standIns.Of<IUserInfoHolder>());
+            container.AddService<IAnalyticsService>(c => standIns.Of<IAnalyticsService>());
+            container.AddService<IResponseProvider<ISlotMachineInfo>>(c => new StartGame());
+            using var machine = container.GetService<IGameStateMachineProvider>().GameStateMachine;
+            machine.CurrentResponse = new SpinResponse { Bets = new List<InternalBet>() };
+
+            await game.UpdateBets();
+            await game.UpdateBets();
+
+            Assert.Equal(new[] { 1d, 2d }, container.GetService<IBetUpdaterProvider>().Bets?.Select(bet => bet.Bet));
         }
     }
 }
