@@ -85,7 +85,7 @@ namespace Solrivex.Machines.Slots.Common
             try
             {
                 BetGaugeTooltip tooltip;
-                // Inside the try, so a throw after the flag is set still clears it.
+                // The flag is set while a tooltip is shown; a throw while showing clears it below.
                 lock (_queueLock)
                 {
                     if (_isShowing)
@@ -93,15 +93,11 @@ namespace Solrivex.Machines.Slots.Common
                         return;
                     }
 
-                    _isShowing = true;
                     tooltip = GetTooltipWithHighestPriority();
                     CurrentTooltip = tooltip;
                     // Only the winner is kept. Everything else waiting in the queue is discarded.
                     _tooltipQueue.Clear();
-                    if (tooltip == null)
-                    {
-                        _isShowing = false;
-                    }
+                    _isShowing = tooltip != null;
                 }
 
                 while (tooltip != null)
@@ -119,10 +115,7 @@ namespace Solrivex.Machines.Slots.Common
                         }
                         tooltip = nextTooltip;
                         CurrentTooltip = tooltip; 
-                        if (tooltip == null)
-                        {
-                            _isShowing = false;
-                        }
+                        _isShowing = tooltip != null;
                     }
                     await Task.Delay(50).ConfigureAwait(false);
                 }

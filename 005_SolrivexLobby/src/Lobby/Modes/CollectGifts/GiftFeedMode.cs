@@ -131,8 +131,8 @@ namespace Solrivex.Lobby.Lobby.Modes.CollectGifts
 
 				try
 				{
-					var coinGifts = _giftFeedScrollModel.Models.OfType<CollectGiftModel>().Where(m => m.Gift.GiftType == "coins").ToList();
 					var collectGifts = _giftFeedScrollModel.Models.OfType<CollectGiftModel>().ToList();
+					var coinGifts = collectGifts.Where(m => m.Gift.GiftType == "coins").ToList();
 
 					// Requests are answered before any coin gift is collected, so a failure here
 					// skips collecting and reaches the generic catch below.

@@ -97,10 +97,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
         {
             base.Close();
             // Returns the view to its idle state after closing so the next show starts clean.
-            if (_view != null && _view.StateMachine != null)
-            {
-                _view.StateMachine.SendEvent(new ParamEvent<string>("default"));
-            }
+            _view?.StateMachine?.SendEvent(new ParamEvent<string>("default"));
         }
 
         public void SetFreeSpinsCounter(int counter)

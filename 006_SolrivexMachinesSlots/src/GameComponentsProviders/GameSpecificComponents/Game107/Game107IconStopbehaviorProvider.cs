@@ -131,16 +131,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         {
                             if(icons[reelIndex][iconIndex] == 13)
                             {
+                                // Positions are numbered row by row across the reels, so with
+                                // 5 reels the symbol on reel 2, row 1 gets 2 + 1 * 5 = 7. The
+                                // same index is the key in _valueDescriptions and is matched
+                                // against the first entry of each group's Positions.
+                                int position = (int)(reelIndex + iconIndex * InternalConfig.ReelCount);
                                 var symbolPriceGroups = _gameStateMachine.CurrentResponse?.SpecialSymbolGroups?.Where(x => x.Type == "SymbolPrice").ToList();
 
-                                if(symbolPriceGroups != null && symbolPriceGroups.Count != 0 && symbolPriceGroups.Any(x => x.Positions.FirstOrDefault() == (int)(reelIndex + iconIndex * InternalConfig.ReelCount)))
+                                if(symbolPriceGroups != null && symbolPriceGroups.Any(x => x.Positions.FirstOrDefault() == position))
                                 {
-                                    // Positions are numbered row by row across the reels, so with
-                                    // 5 reels the symbol on reel 2, row 1 gets 2 + 1 * 5 = 7. The
-                                    // same index is the key in _valueDescriptions and is matched
-                                    // against the first entry of each group's Positions.
-                                    int position = (int)(reelIndex + iconIndex * InternalConfig.ReelCount);
-
                                     var holdGroups = _gameStateMachine.PreviousResponse?.SpecialSymbolGroups?.Where(x => x.Type == "HoldPositions").ToList();
                                     // With no hold positions from the previous spin, or when the
                                     // previous spin ended free spins, every symbol 13 position is
@@ -198,10 +197,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 //--------SHOW MONEY-----------
                                 var totalBet = _slotSession.TotalBet;
                                 var specialSymbols = GetSpecialSymbolsByMarker(_gameStateMachine.CurrentResponse, "SymbolPriceShow");
-                                if(specialSymbols != null && specialSymbols.Count() > 0 && specialSymbols.Any(x => x.Positions.FirstOrDefault() == (int)(reelIndex + iconIndex * InternalConfig.ReelCount)) && !_valueDescriptions.ContainsKey((int)(reelIndex + iconIndex * InternalConfig.ReelCount)))
+                                if(specialSymbols != null && specialSymbols.Any(x => x.Positions.FirstOrDefault() == position) && !_valueDescriptions.ContainsKey(position))
                                 {
-                                    int position = (int)(reelIndex + iconIndex * InternalConfig.ReelCount);
-
                                     var holdGroups = _gameStateMachine.PreviousResponse?.SpecialSymbolGroups?.Where(x => x.Type == "HoldPositions").ToList();
                                     if(holdGroups == null || holdGroups.Count() == 0 || _gameStateMachine.PreviousResponse?.FreeSpinsInfo?.Event == "finished")
                                     {

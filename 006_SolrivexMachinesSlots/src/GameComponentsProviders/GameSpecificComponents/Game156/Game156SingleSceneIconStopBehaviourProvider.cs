@@ -231,14 +231,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 return true;
             }
-            IAnticipationConfig config = GetAnticipationConfig();
-            if (config.StopBehaviorIconsByPos != null &&
-                config.StopBehaviorIconsByPos.Contains(symbolId))
-            {
-                return IsWinPossibleByPos(symbolId, reel);
-            }
-            else
-                return IsWinPossibleByReels(symbolId, reel);
+            return base.IsWinPossible(symbolId, reel);
         }
 
         /// <summary>

@@ -23,19 +23,18 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         protected override void NewIconsDependOnSpin()
         {
+            // With no config the reels are left as they are.
+            if (_gameConfigProvider?.GameConfig == null) return;
             // The layout is fixed at six reels; both branches fill every index from 0 to 5.
             int[][] newReels = new int[6][];
-            // With no response or a fake response, no-win reels of height 6 are used; with no
-            // config the reels are left as they are.
-            if (_gameConfigProvider?.GameConfig == null || _gameStateMachine.CurrentResponse == null ||
+            // With no response or a fake response, no-win reels of height 6 are used.
+            if (_gameStateMachine.CurrentResponse == null ||
                 _gameStateMachine.CurrentResponse.IsFakeResponse)
             {
                 // The reels are left untouched after a free respin, so the respin's placeholder
                 // symbols stay.
                 if(_gameStateMachine.PreviousResponse != null && _gameStateMachine.PreviousResponse.FreeSpinsInfo != null &&
                         _gameStateMachine.PreviousResponse.FreeSpinsInfo.Name == "freeRespin") return;
-
-                if (_gameConfigProvider?.GameConfig == null) return;
 
                 for (int i = 0; i < 6; i++)
                 {

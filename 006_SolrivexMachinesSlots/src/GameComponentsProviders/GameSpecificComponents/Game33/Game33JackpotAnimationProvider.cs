@@ -66,7 +66,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         public override AbstractAction GetJackpotAction(ISpinResponse response, SpecialSymbolGroup jackpotSymbol)
         {
             IEnumerable<SpecialSymbolGroup> symbols = GetSymbolsByMarker(response, _marker);
-            if (!symbols.SelectMany(s => s.Positions).Any())
+            int positionCount = symbols.SelectMany(s => s.Positions).Count();
+            if (positionCount == 0)
             {
                 return new EmptyIntervalAction(0);
             }
@@ -74,7 +75,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // times _repeatTimes and rounded to a whole number. For example, a win of 900 on 3
             // positions with _repeatTimes 2 gives 150 per label update.
             double partialWin = Math.Round(jackpotSymbol.TotalJackPotWin.GetValueOrDefault() / 
-                (symbols.SelectMany(s => s.Positions).Count() * _repeatTimes));
+                (positionCount * _repeatTimes));
 
             // ToDictionary throws if two positions resolve to the same icon node, so each position
             // must map to a distinct icon.

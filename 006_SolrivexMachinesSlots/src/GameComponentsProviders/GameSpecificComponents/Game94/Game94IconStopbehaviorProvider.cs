@@ -140,15 +140,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             }
                             else
                             {
+                                var position = (int)(reel + row * internalConfig.ReelCount);
                                 // JACKPOT
                                 var jackpotGroups = _gameStateMachine.CurrentResponse?.SpecialSymbolGroups?.Where(x => x.Type == "SymbolPrice")?.ToList();
 
                                 // Jackpot values are shown only when a "SymbolPrice" group
                                 // starts at this cell; a group is matched to a cell by its first
                                 // position.
-                                if (jackpotGroups != null && jackpotGroups.Count > 0 && jackpotGroups.Any(x => x.Positions.FirstOrDefault() == (int)(reel + row * internalConfig.ReelCount)))
+                                if (jackpotGroups != null && jackpotGroups.Any(x => x.Positions.FirstOrDefault() == position))
                                 {
-                                    var position = (int)(reel + row * internalConfig.ReelCount);
                                     var holdPosition = _gameStateMachine.PreviousResponse?.SpecialSymbolGroups?.Where(x => x.Type == "HoldPositions")?.ToList();
 
                                     // With no hold positions on the previous spin, or once free
@@ -206,9 +206,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 // value of 5 at a bet of 2 shows 10.
                                 var jackpotShowGroups = GetSpecialSymbolsByMarker(_gameStateMachine.CurrentResponse, "SymbolPriceShow");
 
-                                if (jackpotShowGroups != null && jackpotShowGroups.Count() > 0 && jackpotShowGroups.Any(x => x.Positions.FirstOrDefault() == (int)(reel + row * internalConfig.ReelCount)) && !_valueDescriptions.ContainsKey((int)(reel + row * internalConfig.ReelCount)))
+                                if (jackpotShowGroups != null && jackpotShowGroups.Any(x => x.Positions.FirstOrDefault() == position) && !_valueDescriptions.ContainsKey(position))
                                 {
-                                    var position = (int)(reel + row * internalConfig.ReelCount);
                                     var holdPosition = _gameStateMachine.PreviousResponse?.SpecialSymbolGroups?.Where(x => x.Type == "HoldPositions")?.ToList();
 
                                     // Same hold-position rule as the jackpot branch, applied to

@@ -155,7 +155,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         ? current.SpecialSymbolGroups.Where(x => x.Type == "SymbolPrice").ToList()
                         : null;
 
-                    if (priceGroups != null && priceGroups.Count != 0 && priceGroups.Any(x => x.Positions.FirstOrDefault() == position))
+                    if (priceGroups != null && priceGroups.Any(x => x.Positions.FirstOrDefault() == position))
                     {
                         var holdGroups = GetHoldPositionGroups();
                         // Prize amounts from SymbolPrice groups are shown unscaled unless the

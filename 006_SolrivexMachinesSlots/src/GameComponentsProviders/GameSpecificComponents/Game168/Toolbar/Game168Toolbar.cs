@@ -206,12 +206,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         reelSound.StateMachine.SwitchToState( "stop" );
       }
 
-      // Pending animations are dropped without being run; Game168SlotController's reset runs just
-      // before this and has already set the progress back to 0.
-      _wheelQueueActions.Clear();
-      _currentActivator?.Stop();
-      _currentActivator = null;
-
+      // Pending wheel animations are dropped by ResetProgress, which Game168SlotController runs
+      // on this same Accelerate entry.
       return new EmptyIntervalAction( 0 );
     }
   }
