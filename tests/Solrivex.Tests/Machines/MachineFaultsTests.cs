@@ -46,6 +46,10 @@ namespace Solrivex.Tests.Machines
             return game;
         }
 
+        /// <summary>The type of the game's extension component of this name, which the test cannot name itself.</summary>
+        static Type ExtensionComponent(ExtendedSpinsSlotGame game, string name) => game.GetSlotExtensions()
+            .SelectMany(extension => extension.GetExtensionComponents()).Single(component => component.ComponentType.Name == name).ComponentType;
+
         class Footer : ITotalWinView
         {
             public readonly List<string> Shown = new List<string>();
@@ -137,10 +141,9 @@ namespace Solrivex.Tests.Machines
         public void A_Game174_spin_without_special_groups_keeps_its_win_for_the_collect_to_restore()
         {
             var game = Components(GameIdEnum.MoonHowl);
-            var components = game.GetSlotExtensions().SelectMany(extension => extension.GetExtensionComponents()).ToList();
             var container = game.SlotServiceContainer;
-            container.GetService(components.Single(component => component.ComponentType.Name == "Game174ResponsePreprocessor").ComponentType);
-            var api = container.GetService(components.Single(component => component.ComponentType.Name == "IGame174Api").ComponentType);
+            container.GetService(ExtensionComponent(game, "Game174ResponsePreprocessor"));
+            var api = container.GetService(ExtensionComponent(game, "IGame174Api"));
             using var machine = container.GetService<IGameStateMachineProvider>().GameStateMachine;
 
             machine.CurrentResponse = new SpinResponse { TotalWin = 120 };
@@ -182,8 +185,7 @@ namespace Solrivex.Tests.Machines
         public async Task A_Game188_wild_multiplier_for_a_spin_without_multiplier_bounds_is_drawn_at_once()
         {
             var game = Components(GameIdEnum.AddamsFamily188);
-            var generatorType = game.GetSlotExtensions().SelectMany(extension => extension.GetExtensionComponents())
-                .Single(component => component.ComponentType.Name == "Game188WildMultGenerator").ComponentType;
+            var generatorType = ExtensionComponent(game, "Game188WildMultGenerator");
             var generator = game.SlotServiceContainer.GetService(generatorType);
             using var machine = game.SlotServiceContainer.GetService<IGameStateMachineProvider>().GameStateMachine;
 
