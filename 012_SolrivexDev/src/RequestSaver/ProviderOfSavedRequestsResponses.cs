@@ -35,7 +35,7 @@ namespace Solrivex.Dev.RequestSaver
             for (int i = 0; i < lastIndex; i++)
             {
                 var serviceName = _operationsOrder[i].Item1;
-                FastForwardWithSkipsToTheNextOperation(serviceName, lastIndex);
+                FastForwardWithSkipsToTheNextOperation(serviceName, (int)_operationsOrder[i].Item2);
             }
 
             _operationsOrder.RemoveRange(0, lastIndex);
