@@ -50,16 +50,16 @@ namespace Solrivex.Dev.RequestSaver
 
 		public void MarkOperation(string assemblyQualifiedOperationName)
 		{
-			// Counts earlier marks with the same name, so the third mark of an operation gets
-			// number 3.
-			var operationCounter = _operationsOrder.Count((nameNumberPair) => nameNumberPair.Item1 == assemblyQualifiedOperationName);
-
-			operationCounter += 1;
-
-			_operationsOrder.Add(new Tuple<string, uint>(assemblyQualifiedOperationName, (uint) operationCounter));
-
 			lock (_lockObject)
 			{
+				// Counts earlier marks with the same name, so the third mark of an operation gets
+				// number 3.
+				var operationCounter = _operationsOrder.Count((nameNumberPair) => nameNumberPair.Item1 == assemblyQualifiedOperationName);
+
+				operationCounter += 1;
+
+				_operationsOrder.Add(new Tuple<string, uint>(assemblyQualifiedOperationName, (uint) operationCounter));
+
 				// Marks go only into services that already have saved data; a service first seen
 				// later has no marks before its first request.
 				foreach (var keyValuePair in _serviceNameSavedDataDict)
@@ -73,7 +73,11 @@ namespace Solrivex.Dev.RequestSaver
 		{
 			// Output is a JSON tuple of the operation order and, per service, a list of type-name
 			// and payload pairs.
-			var toSerialize = new Tuple<List<Tuple<string, uint>>, Dictionary<string, List<Tuple<string, string>>>>(_operationsOrder, SerializeRequestsResponses());
+			Tuple<List<Tuple<string, uint>>, Dictionary<string, List<Tuple<string, string>>>> toSerialize;
+			lock (_lockObject)
+			{
+				toSerialize = Tuple.Create(new List<Tuple<string, uint>>(_operationsOrder), SerializeRequestsResponses());
+			}
 
 			var serialized = SerializeObject(toSerialize.GetType(), toSerialize);
 			return serialized;
