@@ -162,7 +162,9 @@ namespace Solrivex.Dev.TestSuite.Api
                 request.RequestUri = builder.Uri;
                 request.Method = System.Net.Http.HttpMethod.Post;
 
-                var response = await _httpClient.PostAsync(builder.Uri, content).ConfigureAwait(false);
+                request.Content = content;
+
+                var response = await _httpClient.SendAsync(request).ConfigureAwait(false);
 
                 var contentString = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
 
