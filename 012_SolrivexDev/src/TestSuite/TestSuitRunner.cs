@@ -91,19 +91,14 @@ namespace Solrivex.Dev.TestSuite
             var currentTime = DateTime.UtcNow;
             // Events become due 50 ms early, so one polling pass catches anything landing just
             // before the next poll.
-            var times = _nextTouchTimes.Where(t => t < currentTime + TimeSpan.FromMilliseconds(50)).ToList();
-            // IndexOf finds the first matching time, so two entries with the same timestamp both
-            // resolve to the first touch.
-            var touches = times.Select(t => _nextTouches[_nextTouchTimes.IndexOf(t)]).ToList();
+            var dueIndices = Enumerable.Range(0, _nextTouchTimes.Count).Where(i => _nextTouchTimes[i] < currentTime + TimeSpan.FromMilliseconds(50)).ToList();
+            // Entries are taken by position, so two entries with the same timestamp stay distinct.
+            var touches = dueIndices.Select(i => _nextTouches[i]).ToList();
             var events = touches.Select(t => t.TouchEvent).ToList();
-            foreach (var time in times)
+            for (var i = dueIndices.Count - 1; i >= 0; i--)
             {
-                _nextTouchTimes.Remove(time);
-            }
-            
-            foreach (var touch in touches)
-            {
-                _nextTouches.Remove(touch);
+                _nextTouchTimes.RemoveAt(dueIndices[i]);
+                _nextTouches.RemoveAt(dueIndices[i]);
             }
 
             _appliedTouches.AddRange(touches);
@@ -118,16 +113,12 @@ namespace Solrivex.Dev.TestSuite
             }
 
             var currentTime = DateTime.UtcNow;
-            var times = _nextBackKeyHandleTimes.Where(t => t < currentTime + TimeSpan.FromMilliseconds(50)).ToList();
-            var handles = times.Select(t => _nextBackKeyHandles[_nextBackKeyHandleTimes.IndexOf(t)]).ToList();
-            foreach (var time in times)
+            var dueIndices = Enumerable.Range(0, _nextBackKeyHandleTimes.Count).Where(i => _nextBackKeyHandleTimes[i] < currentTime + TimeSpan.FromMilliseconds(50)).ToList();
+            var handles = dueIndices.Select(i => _nextBackKeyHandles[i]).ToList();
+            for (var i = dueIndices.Count - 1; i >= 0; i--)
             {
-                _nextBackKeyHandleTimes.Remove(time);
-            }
-            
-            foreach (var handle in handles)
-            {
-                _nextBackKeyHandles.Remove(handle);
+                _nextBackKeyHandleTimes.RemoveAt(dueIndices[i]);
+                _nextBackKeyHandles.RemoveAt(dueIndices[i]);
             }
 
             _appliedBackKeyHandles.AddRange(handles);
@@ -169,8 +160,7 @@ namespace Solrivex.Dev.TestSuite
             }
             else
             {
-                // The run is closed after the error, but execution still falls through to the end
-                // check below.
+                // The run is closed after the error, and the end check below is skipped.
                 _errors.Add($"Unexpected log at position {_currentLogIndex}; expected: {expectedLog?.Log}; but was: {logEntry.Log}");
                 
                 var file = _localFileSystem.GetFile(_commandLineArgs.TestOutputPath);
@@ -186,11 +176,11 @@ namespace Solrivex.Dev.TestSuite
                 }
                 
                 _closeApplicationService.CloseApplication(0, "Test run finished");
+                return;
             }
 
             // All recorded logs have been matched; the report is overwritten with the pass
-            // message. With zero recorded logs this also fires after the error branch, replacing
-            // the error report.
+            // message.
             if (_currentLogIndex >= _currentTestItem.Logs.Count)
             {
                 var file = _localFileSystem.GetFile(_commandLineArgs.TestOutputPath);
