@@ -509,7 +509,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.Services
                 {
                     foreach (var packInfo in allPacksInfo)
                     {
-                        var currentCount = State.Packs.FirstOrDefault(p => p.Type == packInfo.Type)?.Count ?? 0;
+                        var currentCount = State.Packs?.FirstOrDefault(p => p.Type == packInfo.Type)?.Count ?? 0;
                         var countDiff = (int?)(packInfo.Count - currentCount);
 
                         if (countDiff > 0)
