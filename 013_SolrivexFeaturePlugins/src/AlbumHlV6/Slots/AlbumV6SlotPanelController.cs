@@ -78,6 +78,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.Slots
         private int _currentPacksCountDisplayed = 0;
         private List<AlbumHl_panelPackCollectViewBase> _collectPackViews = new List<AlbumHl_panelPackCollectViewBase>();
         private Queue<AlbumV6PackType> _packReceiveQueue = new Queue<AlbumV6PackType>();
+        private bool _isPackLoopRunning;
 
         public AlbumV6SlotPanelController(AlbumV6SlotPanel view,
             GameOperation operation,
@@ -252,12 +253,12 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.Slots
                 return;
             }
 
-            // The queue doubles as a "worker running" flag. It is non-empty only while the loop
-            // below is still draining it. New types are appended under the same lock the loop uses
+            // A flag kept under the queue lock marks the loop below as running until it finds the
+            // queue empty. New types are appended under the same lock the loop uses
             // to dequeue and check for more, so no pack is lost between the check and the enqueue.
             lock (_packReceiveQueue)
             {
-                var isRunning = _packReceiveQueue.Any();
+                var isRunning = _isPackLoopRunning;
                 foreach (var type in types)
                 {
                     _packReceiveQueue.Enqueue(type);
@@ -271,6 +272,8 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.Slots
                     _animationTaskCompletionSource?.TrySetResult(false);
                     return;
                 }
+
+                _isPackLoopRunning = true;
             }
 
             // Only one such loop exists at a time. It dequeues one pack per pass and waits
@@ -396,6 +399,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.Slots
                     lock (_packReceiveQueue)
                     {
                         shouldContinue = _packReceiveQueue.Any();
+                        _isPackLoopRunning = shouldContinue;
                     }
                 } while (shouldContinue);
             });
@@ -490,6 +494,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.Slots
                     var tooltips = _viewFactory.CreateView<AlbumHl_panelTooltipViewBase>();
                     tooltips.DrawOrder = 849;
                     tooltips.Initialize();
+                    _tooltipNode = tooltips;
                     ContextMarshaller.Marshal(View.Game, () => Operation.GameView.FindById("hudMovingNode").AddChild(tooltips));
                 }
                 
