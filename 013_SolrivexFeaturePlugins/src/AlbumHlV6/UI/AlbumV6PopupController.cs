@@ -504,7 +504,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.UI
             // Carried-over duplicates are announced only at the start of a cycle, when no card is
             // opened yet, and only if some store balance remains. The seen flag keeps it to once.
             var moveDuplicateAllowed = _albumManager.State.Albums.SelectMany(a => a.Cards)
-                   .All(c => c.Opened == false) && _albumManager.State.DuplicateInfo.StoreBalance > 0;
+                   .All(c => c.Opened == false) && _albumManager.State.DuplicateInfo?.StoreBalance > 0;
 
             if (moveDuplicateAllowed)
             {
