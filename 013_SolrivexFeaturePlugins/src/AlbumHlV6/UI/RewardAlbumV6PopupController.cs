@@ -91,7 +91,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.UI
 	    // popup completes.
 	    if (View.ShareChb.Down)
 	    {
-		await ShareIfNeeded().ConfigureAwait(false);
+		await ShareIfNeeded();
 	    }
 	    _albumClientEvents.PopupEvent(AlbumV6PopupName.RewardAlbum, AlbumV6PopupEventValue.Collected, _album.Id.GetValueOrDefault().ToString());
 	    Operation.Complete(VoidType.Value);
