@@ -264,7 +264,7 @@ namespace Solrivex.FeaturePlugins.CandylandMagic.UI
                 }
 
                 // NOTE: end challenge
-                await TryToShowEndChallengeTooltip(challenge).ConfigureAwait(false);
+                await TryToShowEndChallengeTooltip(challenge);
 
                 var timeToEnd = _featureManager.GetChipChallengeTimeToEnd(challenge);
 
@@ -275,9 +275,9 @@ namespace Solrivex.FeaturePlugins.CandylandMagic.UI
                     return;
                 }
 
-                await TryToShowFirstWarningChallengeTooltip(challenge).ConfigureAwait(false);
+                await TryToShowFirstWarningChallengeTooltip(challenge);
                 
-                await TryToShowSecondWarningChallengeTooltip(challenge).ConfigureAwait(false);
+                await TryToShowSecondWarningChallengeTooltip(challenge);
             }
             finally
             {

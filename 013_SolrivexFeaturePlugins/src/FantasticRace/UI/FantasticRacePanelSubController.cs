@@ -191,16 +191,16 @@ namespace Solrivex.FeaturePlugins.FantasticRace.UI
                 var timeToEnd = _featureManager.GetChallengeTimeToEnd(challenge);
                 if (timeToEnd <= TimeSpan.Zero)
                 {
-                    if (await _featureManager.ChallengeEndTooltipIsShown(challenge).ConfigureAwait(false))
+                    if (await _featureManager.ChallengeEndTooltipIsShown(challenge))
                         return;
                     _tooltip.tooltipType_tooltipType_challenge_timer_end();
                     _tooltip.tooltip_show_tooltip();
-                    await Task.Delay(4000).ConfigureAwait(false);
+                    await Task.Delay(4000);
                     return;
                 }
 
                 var warningSeconds = _clientProperties.Get(FantasticRaceConstants.ClientProperties.WarningTooltipChallengeBeforeEnd, 900);
-                if (timeToEnd.TotalSeconds >= warningSeconds || await _featureManager.ChallengeWarningTooltipIsShown(challenge).ConfigureAwait(false))
+                if (timeToEnd.TotalSeconds >= warningSeconds || await _featureManager.ChallengeWarningTooltipIsShown(challenge))
                     return;
 
                 // The last minute has its own tooltip; before it the minutes left are shown,
@@ -214,7 +214,7 @@ namespace Solrivex.FeaturePlugins.FantasticRace.UI
                     Panel.TooltipTimer.Text = Math.Ceiling(timeToEnd.TotalMinutes).ToString();
                     Panel.tooltip_show_game_challengeTimeTooltip();
                 }
-                await Task.Delay(4000).ConfigureAwait(false);
+                await Task.Delay(4000);
             }
             finally
             {

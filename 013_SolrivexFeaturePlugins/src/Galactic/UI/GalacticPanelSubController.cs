@@ -238,7 +238,7 @@ namespace Solrivex.FeaturePlugins.Galactic.UI
                 if (wormHole == null)
                     return;
 
-                await TryToShowEndWormHoleTooltip(wormHole).ConfigureAwait(false);
+                await TryToShowEndWormHoleTooltip(wormHole);
                 var timeToEnd = _featureManager.GetWormHoleTimeToEnd(wormHole);
                 // An expired wormhole gets only the end tooltip and no warning or stable tooltip.
                 if (timeToEnd <= TimeSpan.Zero)
@@ -246,8 +246,8 @@ namespace Solrivex.FeaturePlugins.Galactic.UI
                 
                 // Rounded up to whole minutes; for example, 90 s remaining shows "2".
                 Panel.TooltipTimer.Text = Math.Ceiling(timeToEnd.TotalMinutes).ToString();
-                await TryToShowWarningWormHoleTooltip(wormHole).ConfigureAwait(false);
-                await TryToShowStableWormHoleTooltip(wormHole).ConfigureAwait(false);
+                await TryToShowWarningWormHoleTooltip(wormHole);
+                await TryToShowStableWormHoleTooltip(wormHole);
             }
             finally
             {
@@ -339,7 +339,7 @@ namespace Solrivex.FeaturePlugins.Galactic.UI
             // from it.
             await _flowCoordinator.ExecuteFlow(
                 new FlowDescription("galactic.map",
-                    new FlowActionDescription("galactic.map"))).ConfigureAwait(false);
+                    new FlowActionDescription("galactic.map")));
 
             UpdateView();
         }
