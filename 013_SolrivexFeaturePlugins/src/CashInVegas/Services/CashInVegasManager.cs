@@ -365,7 +365,7 @@ namespace Solrivex.FeaturePlugins.CashInVegas.Services
             {
                 await _userInfoHolder.UpdateUserInfoSafe(result.GrandPrizeReward.UpdatedUser?.User).ConfigureAwait(false);
             }
-            else if (result?.StepResults != null)
+            else if (result?.StepResults != null && result.StepResults.Count > 0)
             {
                 // The last step result carries the user as it stands after all steps, so it is the
                 // one applied.
