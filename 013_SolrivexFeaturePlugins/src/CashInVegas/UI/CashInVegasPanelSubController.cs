@@ -230,7 +230,7 @@ namespace Solrivex.FeaturePlugins.CashInVegas.UI
                     return;
                 }
 
-                await TryToShowEndChallengeTooltip(challenge).ConfigureAwait(false);
+                await TryToShowEndChallengeTooltip(challenge);
 
                 // Once the challenge has expired, the warnings are skipped; only the end tooltip
                 // applies.
@@ -240,8 +240,8 @@ namespace Solrivex.FeaturePlugins.CashInVegas.UI
                     return;
                 }
 
-                await TryToShowFirstWarningChallengeTooltip(challenge).ConfigureAwait(false);
-                await TryToShowSecondWarningChallengeTooltip(challenge).ConfigureAwait(false);
+                await TryToShowFirstWarningChallengeTooltip(challenge);
+                await TryToShowSecondWarningChallengeTooltip(challenge);
             }
             finally
             {
@@ -371,7 +371,7 @@ namespace Solrivex.FeaturePlugins.CashInVegas.UI
             _cashInVegasClientEvents.CashInVegasPanel(CashInVegasPanelEventValue.Clicked);
             // Waits until the map flow finishes, then refreshes the counters before raising
             // FeatureClosed.
-            await _flowCoordinator.ExecuteFlow(new FlowDescription("cash_in_vegas.map", new FlowActionDescription("cash_in_vegas.map"))).ConfigureAwait(false);
+            await _flowCoordinator.ExecuteFlow(new FlowDescription("cash_in_vegas.map", new FlowActionDescription("cash_in_vegas.map")));
             UpdateView();
             FeatureClosed();
         }

@@ -116,7 +116,7 @@ namespace Solrivex.FeaturePlugins.Dice.UI
 		{
 			_clientEvents.IndicatorEvent(DicePanelEventValue.Clicked);
 			var flowDescription = new FlowDescription("dice.popup", new FlowActionDescription("dice.popup"));
-			await _flowCoordinator.ExecuteFlow(flowDescription).ConfigureAwait(false);
+			await _flowCoordinator.ExecuteFlow(flowDescription);
 			// The panel is refreshed after the popup flow finishes, so a purchase made in it is
 			// shown.
 			await UpdateView();

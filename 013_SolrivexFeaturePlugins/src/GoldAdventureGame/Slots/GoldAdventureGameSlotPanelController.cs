@@ -77,7 +77,7 @@ namespace Solrivex.FeaturePlugins.GoldAdventureGame.Slots
                 return;
 
             await _flowCoordinator.ExecuteFlow(new FlowDescription("goldAdventureGame.boardGame",
-                new FlowActionDescription("goldAdventureGame.boardGame"))).ConfigureAwait(false);
+                new FlowActionDescription("goldAdventureGame.boardGame")));
             UpdateView(false);
         }
 

@@ -81,7 +81,7 @@ namespace Solrivex.FeaturePlugins.Pirates.UI
             _featureClientEvents.IndicatorEvent(PiratesPanelEventValue.Clicked);
             var completedBefore = CompletedBattles(_featureManager.State);
             await _flowCoordinator.ExecuteFlow(new FlowDescription(PiratesConstants.Actions.HeadlineMap,
-                new FlowActionDescription(PiratesConstants.Actions.HeadlineMap))).ConfigureAwait(false);
+                new FlowActionDescription(PiratesConstants.Actions.HeadlineMap)));
             UpdateView();
             AfterClick(completedBefore, CompletedBattles(_featureManager.State));
         }

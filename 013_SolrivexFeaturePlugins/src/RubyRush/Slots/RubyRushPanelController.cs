@@ -203,7 +203,7 @@ namespace Solrivex.FeaturePlugins.RubyRush.Slots
         {
             _featureClientEvents.IndicatorEvent(RubyRushPanelEventValue.Clicked);
             await _flowCoordinator.ExecuteFlow(new FlowDescription(RubyRushConstants.Actions.HeadlineMap,
-                new FlowActionDescription(RubyRushConstants.Actions.HeadlineMap))).ConfigureAwait(false);
+                new FlowActionDescription(RubyRushConstants.Actions.HeadlineMap)));
             UpdateView();
         }
 
