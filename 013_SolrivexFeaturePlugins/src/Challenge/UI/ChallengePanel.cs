@@ -45,7 +45,7 @@ namespace Solrivex.FeaturePlugins.Challenge.UI
         public bool IsActive { get; private set; }
         public libs.HashSet<string> TooltipTypes { get; }
         public bool IsChallengeEmpty => Modes.StateMachine.AnyActiveState("modes_empty");
-        public bool IsChallengeWinCollapsed => Modes.StateMachine.AnyActiveState("indicator_hideCollect");
+        public bool IsChallengeWinCollapsed => IndicatorStates.StateMachine.AnyActiveState("indicator_hideCollect");
         public bool IsChallengeSimpleExpanded => Modes.StateMachine.AnyActiveState("modes_active");
 
         /// <summary>
