@@ -46,17 +46,19 @@ namespace Solrivex.FeaturePlugins.Challenge.UI
 
             // Scene changes are posted to the placeholder's game context rather than done on the
             // calling thread.
+            var toolTip = _toolTip;
             ContextMarshaller.MarshalAsync(_view.TooltipPlaceholder.Game, () =>
             {
-                _view.TooltipPlaceholder.AddChild(_toolTip);
-                _toolTip.FindById("Modes").SendEvent("show_tooltip");
+                _view.TooltipPlaceholder.AddChild(toolTip);
+                toolTip.FindById("Modes").SendEvent("show_tooltip");
             });
         }
 
         public void HideTooltip(string type)
         {
             if (_toolTip == null || _toolTip.IsDisposed || _view.TooltipPlaceholder.IsDisposed) return;
-            ContextMarshaller.MarshalAsync(_view.TooltipPlaceholder.Game, () => { _toolTip.FindById("Modes").SendEvent("hide_tooltip"); });
+            var toolTip = _toolTip;
+            ContextMarshaller.MarshalAsync(_view.TooltipPlaceholder.Game, () => { toolTip.FindById("Modes").SendEvent("hide_tooltip"); });
         }
 
         /// <summary>
@@ -75,10 +77,11 @@ namespace Solrivex.FeaturePlugins.Challenge.UI
                 _toolTip = null;
                 return;
             }
+            var detached = _toolTip;
+            _toolTip = null;
             ContextMarshaller.MarshalAsync(_view.TooltipPlaceholder.Game, () =>
             {
-                _view.TooltipPlaceholder.RemoveChild(_toolTip);
-                _toolTip = null;
+                _view.TooltipPlaceholder.RemoveChild(detached);
             });
         }
 
