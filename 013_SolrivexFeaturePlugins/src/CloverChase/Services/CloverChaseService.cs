@@ -397,9 +397,9 @@ namespace Solrivex.FeaturePlugins.CloverChase.Services
                     return;
                 }
 
-                // Checked against the previous state and UpdateTime, before the new values are
-                // merged.
-                if (!_endPromotionTimer.IsRunning && TimeToEnd.TotalSeconds > 0)
+                // Checked against the time left in the incoming progress, before the new values
+                // are merged.
+                if (!_endPromotionTimer.IsRunning && progress.TimeToEnd > 0)
                 {
                     _endPromotionTimer.Start();
                 }
