@@ -420,7 +420,7 @@ namespace Solrivex.FeaturePlugins.Dice.Services
         
         /// <summary>
         /// Stops itself before refreshing, so EndFeature fires at most once. If the refresh brings
-        /// more time, the feature stays, but this timer is not restarted here.
+        /// more time, the feature stays and this timer is started again.
         /// </summary>
         private async Task EndPromotionTimerOnElapsedAsync()
         {
@@ -434,7 +434,10 @@ namespace Solrivex.FeaturePlugins.Dice.Services
                 _endPromotionTimer.Stop();
                 await Refresh().ConfigureAwait(false);
                 if (TimeToEnd.TotalSeconds > 0)
+                {
+                    _endPromotionTimer.Start();
                     return;
+                }
                 EndFeature?.Invoke();
             }
             catch (ServerException)
@@ -476,10 +479,10 @@ namespace Solrivex.FeaturePlugins.Dice.Services
             {
                 PreviousUpdateTime = UpdateTime;
                 PreviousState = State;
-                UpdateTime = DateTime.Now;
-                // Read before State is swapped, so it uses the old durations against the new
-                // UpdateTime, which slightly understates the old remaining time.
+                // Read before State and UpdateTime are swapped, so it uses the old durations
+                // against the old UpdateTime.
                 var previousTimeToBoosterEnd = TimeToBoosterEnd;  
+                UpdateTime = DateTime.Now;
                 var previousStateIsNull = State == null;
                 State = newState;
                 var newTimeToBoosterEnd = TimeToBoosterEnd;
@@ -487,7 +490,7 @@ namespace Solrivex.FeaturePlugins.Dice.Services
                 // A booster counts as new only when there was no state before or no booster was
                 // running before.
                 HasNewBooster = (newTimeToBoosterEnd > TimeSpan.Zero)
-                    && (previousStateIsNull || previousTimeToBoosterEnd == TimeSpan.Zero);
+                    && (previousStateIsNull || previousTimeToBoosterEnd <= TimeSpan.Zero);
             }
         }
 
