@@ -316,13 +316,14 @@ namespace Solrivex.FeaturePlugins.Dice.Slots
         {
             var endAction = new FuncIntervalAction(() =>
             {
-                // The end action disposes the flying node. It then releases any waiting
-                // ProgressReceived call and clears the activator.
+                // The end action disposes the flying node. It then clears the activator and
+                // releases any waiting ProgressReceived call.
                 Pulse.ContextMarshaller.Marshal(View.Game, () => View.FlyHolder.RemoveChild(flyingNode, ComponentRemoveMode.Dispose));
-                _taskCompletion?.TrySetResult(true);
+                var completion = _taskCompletion;
                 _taskCompletion = null;
                 _actionActivator?.Stop();
                 _actionActivator = null;
+                completion?.TrySetResult(true);
             }, true);
             return endAction;
         }
