@@ -61,6 +61,7 @@ namespace Solrivex.FeaturePlugins.FantasticRace.Slots
         private PositionBasedSlotPanelTooltipActionQueue _tooltipQueue;
         private SlotSession _slotSession;
         private QualifyingBetBehavior _qbBehavior;
+        private Task _qbInitTask;
 
         private int _xEnvelopesAvailableSpinCounter = 0;
         private bool _tooltipsEnabled = true;
@@ -112,7 +113,8 @@ namespace Solrivex.FeaturePlugins.FantasticRace.Slots
             var baseSlotGame = (BaseSlotGame) Operation.GameView;
             _slotSession = baseSlotGame.SlotServiceContainer.GetService<SlotSession>();
 
-            await InitializeQb();
+            _qbInitTask = InitializeQb();
+            await _qbInitTask;
         }
 
         private async Task InitializeQb()
@@ -167,8 +169,8 @@ namespace Solrivex.FeaturePlugins.FantasticRace.Slots
         {
             _featureClientEvents.IndicatorEvent(FantasticRacePanelEventValue.Clicked);
 
-            await _flowCoordinator.ExecuteFlow(new FlowDescription("fantastic_race.popup", new FlowActionDescription("fantastic_race.popup"))).ConfigureAwait(false);
-            await TryToShowSpinTooltip().ConfigureAwait(false);
+            await _flowCoordinator.ExecuteFlow(new FlowDescription("fantastic_race.popup", new FlowActionDescription("fantastic_race.popup")));
+            await TryToShowSpinTooltip();
 
             GetChild<FantasticRacePanelSubController>().UpdateView();
             View.SetEnvelopesCount(_featureManager.EnvelopesCount);
@@ -181,9 +183,10 @@ namespace Solrivex.FeaturePlugins.FantasticRace.Slots
         /// </summary>
         private async void InfoUpdated()
         {
-            if (_qbBehavior == null)
+            if (_qbBehavior == null && (_qbInitTask == null || _qbInitTask.IsCompleted))
             {
-                await InitializeQb();
+                _qbInitTask = InitializeQb();
+                await _qbInitTask;
             }
         }
 

@@ -48,6 +48,7 @@ namespace Solrivex.FeaturePlugins.Halloween.Slots
         private readonly IFeatureTooltipFactory _featureTooltipFactory;
         private SlotSession _slotSession;
         private QualifyingBetBehavior _qbBehavior;
+        private Task _qbInitTask;
         private readonly BetGaugeShower _betGaugeShower;
         private readonly PositionBasedSlotPanelTooltipActionQueue _tooltipQueue;
         private bool _tooltipsEnabled = true;
@@ -110,7 +111,8 @@ namespace Solrivex.FeaturePlugins.Halloween.Slots
 
             // The bet-qualifying setup only happens when the feature is enabled. If it is disabled
             // at start, InfoUpdated retries it later.
-            await InitializeQb();
+            _qbInitTask = InitializeQb();
+            await _qbInitTask;
 
             // Done last, after the view and the bet-qualifying setup exist, so the collapse check
             // sees the final panel state.
@@ -177,14 +179,14 @@ namespace Solrivex.FeaturePlugins.Halloween.Slots
         
         /// <summary>
         /// Async void event handler. Exceptions from InitializeQb are not observed by the caller.
-        /// Two InfoUpdated events before the first completes can both see null and build two
-        /// behaviours.
+        /// An InfoUpdated event that comes while an earlier setup is still running is skipped.
         /// </summary>
         private async void InfoUpdated(bool chipsCollected)
         {
-            if (_qbBehavior is null)
+            if (_qbBehavior is null && (_qbInitTask == null || _qbInitTask.IsCompleted))
             {
-                await InitializeQb().ConfigureAwait(false);
+                _qbInitTask = InitializeQb();
+                await _qbInitTask.ConfigureAwait(false);
             }
         }
 
