@@ -57,7 +57,8 @@ namespace Solrivex.FeaturePlugins.FantasticRace.UI
 
         /// <summary>
         /// Expects each booster item to sit two levels below the boost node; the first non-sprite
-        /// sibling other than that node is disposed, and the boost node gets an "inactive" event.
+        /// sibling of the booster item, if any, is disposed, and the boost node gets an "inactive"
+        /// event.
         /// </summary>
         protected override void OnStartFlying(Node boosterItem)
         {
@@ -65,7 +66,7 @@ namespace Solrivex.FeaturePlugins.FantasticRace.UI
             
             var parent = boosterItem.Parent as Node;
             var boostNode = parent.Parent.Parent as Node;
-            var bigNode = parent.Children.FirstOrDefault(p => p != boostNode && !(p is SpriteNode));
+            var bigNode = parent.Children.FirstOrDefault(p => p != boosterItem && !(p is SpriteNode));
             boostNode.SendEventIfNeeded("inactive");
             parent.RemoveChild(bigNode, ComponentRemoveMode.Dispose);
         }
