@@ -429,10 +429,10 @@ namespace Solrivex.FeaturePlugins.FantasticRace.UI
             }
 
             var winText = continentNode.FindById<BitmapTextNode>("winText");
-            // The prize shown is the coin reward of the map's last Station step. If there is no
-            // Station step, step is null.
+            // The prize shown is the coin reward of the map's last Station step. With no Station
+            // step, the text is left as it is.
             var step = map.Steps.LastOrDefault(p => p.Type == FantasticRaceStepType.Station.GetDescription());
-            var reward = step.Rewards
+            var reward = step?.Rewards
                 .FirstOrDefault(p => p.RewardCurrency == FantasticRaceRewardType.Coins.GetDescription());
             if (reward == null) return;
 
