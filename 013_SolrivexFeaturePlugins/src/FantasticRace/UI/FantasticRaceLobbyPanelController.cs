@@ -55,9 +55,9 @@ namespace Solrivex.FeaturePlugins.FantasticRace.UI
         private async Task Clicked()
         {
             _featureClientEvents.IndicatorEvent(FantasticRacePanelEventValue.Clicked);
-            // ConfigureAwait(false) means the refresh below may run off the thread that raised the
-            // click.
-            await _flowCoordinator.ExecuteFlow(new FlowDescription("fantastic_race.popup", new FlowActionDescription("fantastic_race.popup"))).ConfigureAwait(false);
+            // Awaiting on the captured context keeps the refresh below on the thread that raised
+            // the click.
+            await _flowCoordinator.ExecuteFlow(new FlowDescription("fantastic_race.popup", new FlowActionDescription("fantastic_race.popup")));
             // Refreshed after the popup flow, because the count can change while the popup is
             // open.
             GetChild<FantasticRacePanelSubController>().UpdateView();
