@@ -102,11 +102,14 @@ namespace Solrivex.FeaturePlugins.Fishing.UI
         protected override void OnStart()
         {
             base.OnStart();
-            // The timer ticks once a second but is stopped right away; it only runs while the
-            // indicator is enabled, started or stopped by EnsureThatIndicatorIsActive.
+            // The timer ticks once a second and only runs while the indicator is enabled: it starts
+            // here if the indicator already is, and EnsureThatIndicatorIsActive starts or stops it
+            // when that changes.
             _timer = new GameTimer(1000, 1000);
             _timer.Stop();
             _timer.Elapsed += OnTimerElapsed;
+            if (_isIndicatorEnabled)
+                _timer.Start();
             EnsureThatIndicatorIsActive();
         }
 
@@ -212,6 +215,7 @@ namespace Solrivex.FeaturePlugins.Fishing.UI
             // Visibility is updated even when the state is invalid, so the panel empties before
             // returning.
             SetHiddenState(!IsIndicatorEnabled());
+            EnsureThatIndicatorIsActive();
             if (!FishingService.HasValidState)
                 return;
 
