@@ -26,6 +26,7 @@ namespace Solrivex.FeaturePlugins.Fishing.UI
         private Action _castAction;
         private DateTimeOffset _lastStepChangeTime;
         private int _step;
+        private bool _isChangingState;
         private GameTimer _timer;
         private FishingTutorialViewBase _view;
         private readonly ILogger _logger = LogManagerFactory.DefaultLogManager.GetLogger<FishingTutorialController>();
@@ -177,12 +178,20 @@ namespace Solrivex.FeaturePlugins.Fishing.UI
 
         public async Task MoveNext()
         {
-            if (_view == null)
+            if (_view == null || _isChangingState)
             {
                 return;
             }
 
-            await ChangeState();
+            _isChangingState = true;
+            try
+            {
+                await ChangeState();
+            }
+            finally
+            {
+                _isChangingState = false;
+            }
         }
 
         private void OnTutorialBtnClicked()
