@@ -61,11 +61,12 @@ namespace Solrivex.FeaturePlugins.FreeSpinsLevelUp.Inbox
                 
             foreach (var compensation in giftsFilteredByFreeSpins)
             {
-                // The result can be null when the gift has no machine_id, and it is still added to
+                // The result can be null when the gift has no machine_id, and it is then left out of
                 // the list.
                 var giftView = CreateCompensationItem(compensation);
 
-                res.Add(giftView);
+                if (giftView != null)
+                    res.Add(giftView);
             }
 
             return res;
