@@ -57,7 +57,7 @@ namespace Solrivex.FeaturePlugins.GoldAdventureGame.SlotComponents
 
         protected virtual async Task EndGoldAdventureOperation()
         {
-            await _gameOperation.Context.StartChildOperation<GoldAdventureGameEndRoundOperation>(_gameOperation.TopPanelController).ConfigureAwait(false);
+            await _gameOperation.Context.StartChildOperation<GoldAdventureGameEndRoundOperation>(_gameOperation.TopPanelController);
             DisableTopPanel(false);
         }
 
