@@ -419,8 +419,15 @@ namespace Solrivex.FeaturePlugins.GoldAdventureGame.UI
                         //Collect round reward runs async as it doesn't need to view reward after spin.
                         _ = Task.Run(async () =>
                         {
-                            var roundReward = await _goldAdventureGameService.CollectRoundReward().ConfigureAwait(false);
-                            rewrdCompletionSource.SetResult(roundReward);
+                            try
+                            {
+                                var roundReward = await _goldAdventureGameService.CollectRoundReward().ConfigureAwait(false);
+                                rewrdCompletionSource.SetResult(roundReward);
+                            }
+                            catch (Exception)
+                            {
+                                rewrdCompletionSource.TrySetResult(null);
+                            }
                         });
                     }
                     
