@@ -34,8 +34,8 @@ namespace Solrivex.FeaturePlugins.GoldAdventureGame.UI
         }
         
         public override int GetHashCode() {
-            // The hash mixes in the state object, while equality only checks for null.
-            return base.GetHashCode() * 397 ^ (State != null ? State.GetHashCode() : 0);
+            // The hash mixes in only whether a state exists, matching equality.
+            return base.GetHashCode() * 397 ^ (State != null ? 1 : 0);
         }
         
     }
