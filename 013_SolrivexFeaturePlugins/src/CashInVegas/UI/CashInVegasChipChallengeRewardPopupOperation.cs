@@ -31,13 +31,12 @@ namespace Solrivex.FeaturePlugins.CashInVegas.UI
         protected override bool ManualFogging => true;
 
         /// <summary>
-        /// Back acts like the collect button but returns false, unlike the start popup, which
-        /// returns true.
+        /// Back acts like the collect button and consumes the key, as the start popup does.
         /// </summary>
         public override bool HandleBackKey()
         {
             Controller.CollectBtnClicked();
-            return false;
+            return true;
         }
     }
 }

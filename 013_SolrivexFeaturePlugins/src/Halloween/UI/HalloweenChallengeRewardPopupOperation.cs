@@ -32,12 +32,12 @@ namespace Solrivex.FeaturePlugins.Halloween.UI
 
         /// <summary>
         /// The back key acts as Collect, so the reward is never dismissed without being claimed;
-        /// returning false leaves the key unconsumed.
+        /// returning true consumes the key.
         /// </summary>
         public override bool HandleBackKey()
         {
             Controller.CollectBtnClicked();
-            return false;
+            return true;
         }
     }
 }
