@@ -70,6 +70,8 @@ namespace Solrivex.FeaturePlugins.HeadlinePiggy
                 // Prices are prepared before the payment info is shown so the view can format the
                 // option's price.
                 await _priceFormatter.Prepare(new System.Collections.Generic.List<PaymentOptionBase> { piggyDto.PaymentOptionWrapper.PaymentOption });
+                if (piggyDto.HasSalePromotion())
+                    await _priceFormatter.Prepare(new System.Collections.Generic.List<PaymentOptionBase> { piggyDto.PaymentOptionNoPromoWrapper.PaymentOption });
                 ShowCollectableValues(piggyDto);
                 _piggyView.ShowPaymentInfo(piggyDto);
                 _piggyView.ShowMaxOut(piggyDto);

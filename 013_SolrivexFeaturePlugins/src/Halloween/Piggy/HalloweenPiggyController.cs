@@ -69,6 +69,8 @@ namespace Solrivex.FeaturePlugins.Halloween.Piggy
             {
                 // Prices must be prepared before the payment info is shown so it can be formatted.
                 await _priceFormatter.Prepare(new List<PaymentOptionBase> { piggyDto.PaymentOptionWrapper.PaymentOption });
+                if (piggyDto.HasSalePromotion())
+                    await _priceFormatter.Prepare(new List<PaymentOptionBase> { piggyDto.PaymentOptionNoPromoWrapper.PaymentOption });
                 ShowCollectableValues(piggyDto);
                 View.ShowPaymentInfo(piggyDto);
                 View.ShowMaxOut(piggyDto);

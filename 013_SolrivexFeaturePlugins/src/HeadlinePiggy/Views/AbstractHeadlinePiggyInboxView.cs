@@ -74,6 +74,7 @@ namespace Solrivex.FeaturePlugins.HeadlinePiggy.Views
                 _inboxView.SaleBadgeStates.SendEvent("sale_show");
                 // Old price comes from the option without the promotion, so a sale shows both the
                 // discounted and the regular price.
+                await _priceFormatter.Prepare(new List<PaymentOptionBase> {piggyDto.PaymentOptionNoPromoWrapper.PaymentOption});
                 _inboxView.OldPriceText.SetupLocalPriceSafe(_priceFormatter, piggyDto.PaymentOptionNoPromoWrapper.PaymentOption);
             }
             else

@@ -58,6 +58,8 @@ namespace Solrivex.FeaturePlugins.XmasMagic.Piggy
             {
                 // Prices must be prepared before the payment info can be formatted.
                 await _priceFormatter.Prepare(new List<PaymentOptionBase> { piggyDto.PaymentOptionWrapper.PaymentOption }).ConfigureAwait(false);
+                if (piggyDto.HasSalePromotion())
+                    await _priceFormatter.Prepare(new List<PaymentOptionBase> { piggyDto.PaymentOptionNoPromoWrapper.PaymentOption }).ConfigureAwait(false);
                 View.ShowCollectableValues(piggyDto.State.Collectibles.GetSorted(), piggyDto.GetChipsMultiplier(), true);
                 View.ShowPaymentInfo(piggyDto);
                 View.ShowMaxOut(piggyDto);

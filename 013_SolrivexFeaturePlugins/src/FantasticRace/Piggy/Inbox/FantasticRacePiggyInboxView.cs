@@ -75,6 +75,7 @@ namespace Solrivex.FeaturePlugins.FantasticRace.Piggy.Inbox
                 SaleBadgeStates.SendEvent("sale_show");
                 // The old price comes from the no-promotion wrapper and is shown only while a sale
                 // is active.
+                await _priceFormatter.Prepare(new List<PaymentOptionBase> {piggyDto.PaymentOptionNoPromoWrapper.PaymentOption}, false);
                 OldPriceText.SetupLocalPriceSafe(_priceFormatter, piggyDto.PaymentOptionNoPromoWrapper.PaymentOption);
             }
             else

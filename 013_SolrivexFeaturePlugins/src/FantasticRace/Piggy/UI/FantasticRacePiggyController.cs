@@ -71,6 +71,8 @@ namespace Solrivex.FeaturePlugins.FantasticRace.Piggy.UI
                 // Price formatting is prepared for the payment option before the payment info is
                 // displayed.
                 await _priceFormatter.Prepare(new List<PaymentOptionBase> {piggyDto.PaymentOptionWrapper.PaymentOption}, false);
+                if (piggyDto.HasSalePromotion())
+                    await _priceFormatter.Prepare(new List<PaymentOptionBase> {piggyDto.PaymentOptionNoPromoWrapper.PaymentOption}, false);
                 ShowCollectableValues(piggyDto);
                 View.ShowPaymentInfo(piggyDto);
                 View.ShowMaxOut(piggyDto);

@@ -74,6 +74,7 @@ namespace Solrivex.FeaturePlugins.Halloween.Piggy.Inbox
 				LogoTextStates.SendEvent("text_sale");
 				SaleBadgeStates.SendEvent("sale_show");
 				// On sale, the old price comes from the no-promo payment option.
+				await _priceFormatter.Prepare(new List<Network.Api.Common.Dto.PaymentOptionBase> { piggyDto.PaymentOptionNoPromoWrapper.PaymentOption });
 				OldPriceText.SetupLocalPriceSafe(_priceFormatter, piggyDto.PaymentOptionNoPromoWrapper.PaymentOption);
 			}
 			else

@@ -80,6 +80,7 @@ namespace Solrivex.FeaturePlugins.XmasMagic.Piggy.Inbox
                 SaleBadgeStates.SendEvent("sale_show");
                 // The old price comes from the no-promo option, which is only read when a sale
                 // promotion exists.
+                await _priceFormatter.Prepare(new List<PaymentOptionBase> { piggyDto.PaymentOptionNoPromoWrapper.PaymentOption });
                 OldPriceText.SetupLocalPriceSafe(_priceFormatter,
                     piggyDto.PaymentOptionNoPromoWrapper.PaymentOption);
             }
