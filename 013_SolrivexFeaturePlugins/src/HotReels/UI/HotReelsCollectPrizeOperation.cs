@@ -53,7 +53,7 @@ namespace Solrivex.FeaturePlugins.HotReels.UI
 
             // Must follow CollectReward, because InitControllerAndView reads the reward fields it
             // fills.
-            base.InternalExecute();
+            await base.InternalExecute();
         }
 
         protected override void InitControllerAndView(out HotReelsCollectPrizeController controller, out HotReelsCollectPrizeView view)
