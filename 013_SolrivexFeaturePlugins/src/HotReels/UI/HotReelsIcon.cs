@@ -70,7 +70,7 @@ namespace Solrivex.FeaturePlugins.HotReels.UI
         private void UpdateHotReels()
         {
             var state = _hotReelsManager.State;
-            if (!_hotReelsManager.Enabled || state == null)
+            if (!_hotReelsManager.Enabled || state == null || !state.Tasks.Any())
             {
                 Modes.SendEventIfNeeded("hide");
                 return;
