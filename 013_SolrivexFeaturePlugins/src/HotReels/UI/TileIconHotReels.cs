@@ -41,8 +41,8 @@ namespace Solrivex.FeaturePlugins.HotReels.UI
 
         public override int GetHashCode()
         {
-            // Hash mixes the base hash with the state hash using the 397 multiplier.
-            return base.GetHashCode() * 397 ^ (State != null ? State.GetHashCode() : 0);
+            // Hash mixes in only whether a state is present, as equality does.
+            return base.GetHashCode() * 397 ^ (State != null ? 1 : 0);
         }
     }
 }

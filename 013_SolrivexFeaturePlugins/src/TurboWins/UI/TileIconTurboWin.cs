@@ -51,8 +51,8 @@ namespace Solrivex.FeaturePlugins.TurboWins.UI
 
         public override int GetHashCode()
         {
-            // Hashes the booster itself, unlike Equals, which only checks its presence.
-            return (base.GetHashCode() * 397) ^ (TurboInfo != null ? TurboInfo.GetHashCode() : 0);
+            // Hashes only whether booster info is present, as Equals does.
+            return (base.GetHashCode() * 397) ^ (TurboInfo != null ? 1 : 0);
         }
     }
 }

@@ -45,7 +45,7 @@ namespace Solrivex.FeaturePlugins.FreeSpinsLevelUp.UI.Banner
             {
                 // 397 is an odd multiplier that spreads the base hash before XOR. unchecked lets
                 // the product wrap on overflow.
-                return (base.GetHashCode() * 397) ^ (State != null ? State.GetHashCode() : 0);
+                return (base.GetHashCode() * 397) ^ (State != null ? 1 : 0);
             }
         }
         #endregion
