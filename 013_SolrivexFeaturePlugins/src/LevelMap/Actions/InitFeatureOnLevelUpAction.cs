@@ -39,7 +39,7 @@ namespace Solrivex.FeaturePlugins.LevelMap.Actions
             {
                 // The toast is held back until the notification task finishes, so it does not show
                 // before that notification is done.
-                await _notificationTask.ConfigureAwait(false);
+                await _notificationTask;
                 slotPanel.FeatureOpenToast();
             }
         }
