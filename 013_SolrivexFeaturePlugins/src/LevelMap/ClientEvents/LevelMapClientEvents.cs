@@ -62,7 +62,8 @@ namespace Solrivex.FeaturePlugins.LevelMap.ClientEvents
             _analyticsService.TrackEvent(new FluentClientEvent("level_map", popup.GetDescription())
                 .WithEventValue(value.GetDescription())
                 .WithInitiator(level > 0 ? level.ToString() : "")
-                .WithAdditionalParams(additionalParams));
+                .WithAdditionalParams(additionalParams)
+                .WithSubfeature(subfeature));
         }
     }
 }
