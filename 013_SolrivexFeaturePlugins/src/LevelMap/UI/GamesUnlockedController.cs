@@ -60,9 +60,12 @@ namespace Solrivex.FeaturePlugins.LevelMap.UI
 
             View.LevelText.Text = _level.ToString();
 
-            // Not awaited, so initialization finishes while the timer runs; _closeAfterDelay isn't
-            // read here, so the timer always starts.
-            CloseAfterDelay();
+            // Not awaited, so initialization finishes while the timer runs; the timer only starts
+            // when _closeAfterDelay is set.
+            if (_closeAfterDelay)
+            {
+                CloseAfterDelay();
+            }
         }
 
         public void CloseClicked()
