@@ -60,7 +60,7 @@ namespace Solrivex.FeaturePlugins.LevelMap.Actions
 
                 // Only invisible gifts are taken from the event steps.
                 giftsToRefresh = levelUpEvent.Steps
-                    .SelectMany(step => step.Gifts).Where(gift => gift.IsInvisibleGift())
+                    .SelectMany(step => step.Gifts ?? Enumerable.Empty<LevelMapGiftDTO>()).Where(gift => gift.IsInvisibleGift())
                     .ToList();
             }
 

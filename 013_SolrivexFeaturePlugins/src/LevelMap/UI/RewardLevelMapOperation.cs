@@ -151,7 +151,7 @@ namespace Solrivex.FeaturePlugins.LevelMap.UI
                     await _levelMapService.UpdateLastRewardedLevel(step.Level).ConfigureAwait(false);
                     // Steps that have only invisible gifts show nothing, but their gifts still
                     // refresh the matching features.
-                    var invisibleGifts = step.Gifts.Where(LevelMapExtensions.IsInvisibleGift).ToList();
+                    var invisibleGifts = (step.Gifts ?? Enumerable.Empty<LevelMapGiftDTO>()).Where(LevelMapExtensions.IsInvisibleGift).ToList();
                     if (invisibleGifts.Count > 0)
                     {
                         await _flowCoordinator.ExecuteLevelMapFeatureRefreshForGifts(invisibleGifts).ConfigureAwait(false);
