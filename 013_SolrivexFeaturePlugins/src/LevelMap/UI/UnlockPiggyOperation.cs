@@ -27,7 +27,6 @@ namespace Solrivex.FeaturePlugins.LevelMap.UI
 	public class UnlockPiggyOperation : PopupOperation<UnlockPiggyController, UnlockPiggyView, VoidType>
 	{
 		private readonly LevelMapRewardedStepDTO _rewardStep;
-		private readonly ILevelMapClientEvents _levelMapClientEvents;
 
 		/// <summary>
 		/// Set by the first back-key press; while non-null, further presses are swallowed so the
@@ -35,12 +34,10 @@ namespace Solrivex.FeaturePlugins.LevelMap.UI
 		/// </summary>
 		private Task _flyPiggyAndClose;
 
-		public UnlockPiggyOperation(LevelMapRewardedStepDTO rewardStep, IOperationContext context, IControllerFactory controllerFactory,
-			ILevelMapClientEvents levelMapClientEvents)
+		public UnlockPiggyOperation(LevelMapRewardedStepDTO rewardStep, IOperationContext context, IControllerFactory controllerFactory)
 			: base(context, controllerFactory)
 		{
 			_rewardStep = rewardStep;
-			_levelMapClientEvents = levelMapClientEvents;
 		}
 
 		protected override bool ManualAnimation => true;
@@ -77,7 +74,6 @@ namespace Solrivex.FeaturePlugins.LevelMap.UI
 		{
 			if (IsCompleted || _flyPiggyAndClose != null) return true;
 			
-			_levelMapClientEvents.PopupEvent(LevelMapPopup.PiggyUnlock, LevelMapPopupEventValue.CloseClicked, _rewardStep.Level);
 			_flyPiggyAndClose = Controller.CloseClicked();
 			
 			return true;
@@ -147,7 +143,7 @@ namespace Solrivex.FeaturePlugins.LevelMap.UI
 		/// </summary>
 		public async Task CloseClicked()
 		{
-			_levelMapClientEvents.PopupEvent(LevelMapPopup.PiggyUnlock, LevelMapPopupEventValue.OkClicked, _rewardStep.Level);
+			_levelMapClientEvents.PopupEvent(LevelMapPopup.PiggyUnlock, LevelMapPopupEventValue.CloseClicked, _rewardStep.Level);
 			await FlyPiggyAndClose(false).ConfigureAwait(false);
 		}
 
