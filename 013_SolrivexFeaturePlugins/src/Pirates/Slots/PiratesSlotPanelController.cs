@@ -200,14 +200,14 @@ namespace Solrivex.FeaturePlugins.Pirates.Slots
 		}
 
 		/// <summary>
-		/// A reload that follows RefreshQb is skipped while _ignoreReload is set.
+		/// A reload that arrives while RefreshQb runs is skipped; _ignoreReload is set only for that
+		/// time.
 		/// </summary>
 		private void HeadlineInfoUpdated(bool chipsWasCollected)
 		{
 			if (_headlineManager.State == null || _ignoreReload)
 				return;
 
-			_ignoreReload = false;
 			View.SetBalance(_headlineManager.State.CannonballsBalance.GetValueOrDefault());
 		}
 
@@ -549,6 +549,7 @@ namespace Solrivex.FeaturePlugins.Pirates.Slots
 		{
 			_ignoreReload = true;
 			await _headlineManager.UpdateQB();
+			_ignoreReload = false;
 		}
 
 		public void SetTotalQb(double qb)
