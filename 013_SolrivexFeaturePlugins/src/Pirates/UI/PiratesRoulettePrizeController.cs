@@ -121,7 +121,7 @@ namespace Solrivex.FeaturePlugins.Pirates.UI
             var rewardValue = Operation.Reward.RewardAmount ?? 0;
             // Match uses a 0.1 tolerance because amounts are doubles; if no sector matches, the
             // index is -1 and the wheel stops at 360 + 45 = 405 degrees.
-            var sectorWinIndex = Operation.LighthouseWheelState.Sectors.FindIndex(p => Math.Abs(p.Value - rewardValue) < 0.1);
+            var sectorWinIndex = Operation.LighthouseWheelState.Sectors.FindIndex(p => Math.Abs((p ?? 0) - rewardValue) < 0.1);
 
             SpinWheel();
 
