@@ -101,8 +101,8 @@ namespace Solrivex.FeaturePlugins.Pirates.UI
         
         /// <summary>
         /// Shows for 4000 ms, runs the hide action, then waits 400 ms more before restoring draw
-        /// order. If a battle is running after either wait, it stops there and leaves
-        /// TooltipIsShown true and the draw order raised.
+        /// order. If a battle is running after the first wait, the hide action is skipped; the
+        /// draw order and TooltipIsShown are always restored.
         /// </summary>
         public async void ShowTooltip(Action showAction, Action hideAction, bool ignoreBattling = false)
         {
@@ -113,11 +113,9 @@ namespace Solrivex.FeaturePlugins.Pirates.UI
             // matching minus 120 below must always pair with this.
             Parent.DrawOrder += 120;
             showAction.Invoke();
-            await Task.Delay(4000).ConfigureAwait(false);
-            if (!ignoreBattling && _featureManager.IsBattling) return;
-            _hideAction.Invoke();
-            await Task.Delay(400).ConfigureAwait(false);
-            if (!ignoreBattling && _featureManager.IsBattling) return;
+            await Task.Delay(4000);
+            if (ignoreBattling || !_featureManager.IsBattling) _hideAction?.Invoke();
+            await Task.Delay(400);
             Parent.DrawOrder -= 120;
             TooltipIsShown = false;
             _hideAction = null;
