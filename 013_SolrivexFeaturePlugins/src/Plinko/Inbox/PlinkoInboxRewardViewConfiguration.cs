@@ -37,7 +37,7 @@ namespace Solrivex.FeaturePlugins.Plinko.Inbox
             var wonStateDTO = state.WonByRound.LastOrDefault();
 
             // A missing prize is shown as zero coins.
-            var wonCoins = wonStateDTO.Prize ?? 0;
+            var wonCoins = wonStateDTO?.Prize ?? 0;
             // Rounds to a whole number before short formatting; 1000 is passed through to the
             // formatter unchanged.
             view.CoinsText.Text = NumberFormatter.FormatCoinsShortTwoDigits(Math.Round(wonCoins), 1000);
