@@ -191,10 +191,13 @@ namespace Solrivex.FeaturePlugins.Plinko.Slots
         private void OnUpdate()
         {
             // OnUpdate runs every frame. Once the feature becomes unavailable it hides the panel
-            // and logs Hidden on every frame while disabled.
+            // and logs Hidden only on the visible-to-hidden transition.
             if (!IsEnabled())
             {
-                _plinkoClientEvents.Panel(PlinkoPanelEventValue.Hidden);
+                if (!View.Hidden)
+                {
+                    _plinkoClientEvents.Panel(PlinkoPanelEventValue.Hidden);
+                }
                 View.Hidden = true;
                 return;
             }
