@@ -35,7 +35,7 @@ namespace Solrivex.FeaturePlugins.Plinko.UI
 
         public override int GetHashCode()
         {
-            return base.GetHashCode() * 397 ^ (State != null ? State.GetHashCode() : 0);
+            return base.GetHashCode() * 397 ^ (State != null ? 1 : 0);
         }
     }
 }
