@@ -40,6 +40,10 @@ namespace Solrivex.FeaturePlugins.PuzzleHl.Slots
                     _indicator.Modes_minimize_bonus();
                 }
             }
+            else
+            {
+                _indicator.Modes_hide();
+            }
           
             // The flags and touch blocking are set even when not animated, so a hidden panel never
             // takes taps.
