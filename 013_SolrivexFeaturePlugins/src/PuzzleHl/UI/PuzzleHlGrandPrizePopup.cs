@@ -48,6 +48,7 @@ namespace Solrivex.FeaturePlugins.PuzzleHl.UI
         private readonly ISharingManager _sharingManager;
         private readonly DynamicBalancePanelHelper _balancePanelHelper;
         private readonly IUserInfoHolder _userInfoHolder;
+        private bool _collectStarted;
 
         public PuzzleHlGrandPrizePopupController(
             PuzzleHlGrandPrizePopupView view,
@@ -95,14 +96,25 @@ namespace Solrivex.FeaturePlugins.PuzzleHl.UI
         public async Task CollectClicked()
         {
             // Makes collect idempotent when the back key and the OK button both fire.
-            if (!Operation.IsCompleted)
+            if (!Operation.IsCompleted && !_collectStarted)
             {
+                _collectStarted = true;
                 _clientEvents.GrandRewardPopup(PuzzleHLGrandRewardPopupEventValue.Closed);
                 
                 // The user info and balance animation are updated before the popup completes, so
                 // the balance is current when the caller resumes.
-                await _userInfoHolder.UpdateUserInfoSafe(Operation.Reward.UpdatedUser.User).ConfigureAwait(false);
-                await _balancePanelHelper.Show(View.Parent, View.OkBtn.GetNodeCenter(), Operation.Reward.UpdatedUser.BalanceDelta.GetValueOrDefault()).ConfigureAwait(false);
+                try
+                {
+                    await _userInfoHolder.UpdateUserInfoSafe(Operation.Reward.UpdatedUser.User).ConfigureAwait(false);
+                    await _balancePanelHelper.Show(View.Parent, View.OkBtn.GetNodeCenter(), Operation.Reward.UpdatedUser.BalanceDelta.GetValueOrDefault()).ConfigureAwait(false);
+                }
+                catch
+                {
+                    // A failed update (e.g. an ignored NoInternetException) leaves the popup open,
+                    // so collect can be tried again.
+                    _collectStarted = false;
+                    throw;
+                }
                 Operation.Complete(VoidType.Value);
 
                 // Sharing runs after completion, so a slow or failing share never holds the popup
