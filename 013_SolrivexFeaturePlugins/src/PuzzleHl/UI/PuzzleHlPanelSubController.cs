@@ -112,7 +112,7 @@ namespace Solrivex.FeaturePlugins.PuzzleHl.UI
         private async Task OnPanelButtonClicked()
         {
             _puzzleHlClientEvents.Panel(PuzzleHlPanelEventValue.Clicked);
-            await _flowCoordinator.ExecuteFlow(new FlowDescription("puzzle_hl.puzzle_popup", new[] { new FlowActionDescription("puzzle_hl.puzzle_popup") })).ConfigureAwait(false);
+            await _flowCoordinator.ExecuteFlow(new FlowDescription("puzzle_hl.puzzle_popup", new[] { new FlowActionDescription("puzzle_hl.puzzle_popup") }));
             // Runs after the popup flow finishes, so chip count and visibility reflect changes
             // made inside the popup.
             UpdateView();
@@ -127,12 +127,13 @@ namespace Solrivex.FeaturePlugins.PuzzleHl.UI
 
         public void UpdateView()
         {
-            // Hidden unless the feature is on, state exists, time remains, the active machine is
+            // Hidden unless the feature is on, state exists, time remains (or ran out while shown
+            // and the end popup still waits for the resource bundle), the active machine is
             // not in the all-features-disabled group, and a high-roller event only shows inside a
             // high-roller game controller.
             var isEnabled = _puzzleHlService.Enabled &&
                 _puzzleHlService.State != null &&
-                _puzzleHlService.TimeToEnd.TotalSeconds > 0 &&
+                (_puzzleHlService.TimeToEnd.TotalSeconds > 0 || (_puzzleHlService.TimeToEnd.TotalMilliseconds < 0 && !_puzzleHlService.IsResourceBundleReady && !View.Hidden)) &&
                 (_appState.ActiveMachine == null || !SlotGroups.SlotWithAllFeaturesDisabled.Contains(_appState.ActiveMachine.Id)) &&
                 (_puzzleHlService.State.IsHighRollerRoom is not true || (Operation as GameOperation)?.Controller?.IsHrr is true);
 
@@ -177,8 +178,8 @@ namespace Solrivex.FeaturePlugins.PuzzleHl.UI
                 }
             }
 
-            // The end popup waits for the resource bundle; a negative time keeps hiding the panel
-            // until then, and the flow starts once.
+            // The end popup waits for the resource bundle; a shown panel stays shown with a
+            // negative time until then (see UpdateView), and the flow starts once.
             if (_puzzleHlService.IsResourceBundleReady && _puzzleHlService.TimeToEnd.TotalMilliseconds < 0)
             {
                 if (_endTooltipShown)
