@@ -138,7 +138,7 @@ namespace Solrivex.FeaturePlugins.RubyRush.Inbox
                 Node machineIconNode = await _machineIconResourceLoader.CreateMachineIcon(gift.CurrencyParams, false).ConfigureAwait(false);
                 if (machineIconNode != null)
                 {
-                    itemView.MachineIconHolder.AddChild(machineIconNode);
+                    ContextMarshaller.Marshal(itemView.Game, () => itemView.MachineIconHolder.AddChild(machineIconNode));
                 }
             }
             return itemView;
