@@ -149,6 +149,10 @@ namespace Solrivex.FeaturePlugins.CandylandMagic.Services
                     EndFeature();
                     await ShowEndPromotionPopup().ConfigureAwait(false);
                 }
+                else
+                {
+                    _endPromotionTimer.Start();
+                }
             }
             catch (ServerException) { }
             catch (NoInternetException) { }

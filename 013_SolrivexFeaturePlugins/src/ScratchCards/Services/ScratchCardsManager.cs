@@ -117,7 +117,7 @@ namespace Solrivex.FeaturePlugins.ScratchCards.Services {
         /// Runs every second. The timer is stopped before refreshing so later ticks cannot start
         /// more refreshes while one is in flight. EndFeature fires only if the fresh server state
         /// still shows no time left. Network and server failures are swallowed so a tick never
-        /// throws. This method does not restart the timer.
+        /// throws. The timer is started again when the fresh state still shows time left.
         /// </summary>
         private async Task EndPromotionTimerOnElapsedAsync() {
             try {
@@ -128,6 +128,8 @@ namespace Solrivex.FeaturePlugins.ScratchCards.Services {
                     await Refresh().ConfigureAwait(false);
                     if (TimeToEnd.TotalSeconds <= 0) {
                         EndFeature.Invoke();
+                    } else {
+                        _endPromotionTimer.Start();
                     }
                 }
             }
