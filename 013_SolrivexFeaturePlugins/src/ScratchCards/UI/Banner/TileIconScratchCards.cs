@@ -41,7 +41,7 @@ namespace Solrivex.FeaturePlugins.ScratchCards.UI.Banner
         {
             unchecked
             {
-                return (base.GetHashCode() * 397) ^ (State != null ? State.GetHashCode() : 0);
+                return (base.GetHashCode() * 397) ^ (State != null ? 1 : 0);
             }
         }
     }
