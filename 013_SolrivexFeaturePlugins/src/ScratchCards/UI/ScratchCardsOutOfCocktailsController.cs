@@ -59,8 +59,8 @@ namespace Solrivex.FeaturePlugins.ScratchCards.UI
 
       var state = _featureManager.State;
 
-      // With no feature state there is nothing to buy, and the popup stays open.
-      if (state == null)return;
+      // With no feature state or payment option there is nothing to buy, and the popup stays open.
+      if (state?.PaymentOptionWrapper == null)return;
 
       // The spinner covers the whole purchase, so the player cannot interact until the payment
       // call returns.
