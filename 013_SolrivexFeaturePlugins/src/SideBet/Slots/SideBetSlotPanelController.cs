@@ -235,6 +235,7 @@ namespace Solrivex.FeaturePlugins.SideBet.Slots
             // machine is not in that list, or when the machine has all features disabled.
             View.Hidden = !_sideBetService.Enabled
                           || !(_sideBetService.State?.AllowedMachines != null
+                          && _appState.ActiveMachine != null
                           && _sideBetService.State.AllowedMachines.Contains(_appState.ActiveMachine.Id))
                           || _appState.ActiveMachine != null
                           && SlotWithAllFeaturesDisabled.Contains(_appState.ActiveMachine.Id);
