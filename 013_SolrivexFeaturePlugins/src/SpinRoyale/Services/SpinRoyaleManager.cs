@@ -83,6 +83,7 @@ namespace Solrivex.FeaturePlugins.SpinRoyale.Services
 
         private async Task EndPromotionTimerOnElapsedAsync()
         {
+            var restartTimer = false;
             try
             {
                 // A null TimeToEnd means the state has no end time, and a positive remainder means
@@ -93,20 +94,29 @@ namespace Solrivex.FeaturePlugins.SpinRoyale.Services
                 // Stops the timer before the awaits, so the next tick cannot start a second end
                 // sequence while this one is running.
                 _endPromotionTimer.Stop();
+                restartTimer = true;
 
                 await Refresh().ConfigureAwait(false);
                 await _contextHolder.RootContext
                     .StartOperation<InitCompensationsOperation>().ConfigureAwait(false);
 
                 // Checks again after the refresh. If the server has sent a new positive TimeToEnd,
-                // the feature does not end, but the timer stays stopped.
+                // the feature does not end, and the timer is started again.
                 if (TimeToEnd.TotalSeconds <= 0)
+                {
+                    restartTimer = false;
                     EndFeature?.Invoke();
+                }
             }
             catch (ServerException)
             { }
             catch (NoInternetException)
             { }
+            finally
+            {
+                if (restartTimer)
+                    _endPromotionTimer.Start();
+            }
         }
 
         /// <summary>
