@@ -37,8 +37,8 @@ namespace Solrivex.FeaturePlugins.SpinnerWinner.UI
 
         public override int GetHashCode()
         {
-            // The hash mixes in State's own hash, although equality ignores State's contents.
-            return (base.GetHashCode() * 397) ^ (State != null ? State.GetHashCode() : 0);
+            // The hash mixes in only whether State is present, as equality does.
+            return (base.GetHashCode() * 397) ^ (State != null ? 1 : 0);
         }
     }
     
