@@ -202,7 +202,7 @@ namespace Solrivex.Features.Common.BundleItems {
                     if (token.Type == JTokenType.Property) {
                         parent = parent == "" ? ((JProperty) token).Name : $"{parent}.{((JProperty) token).Name}";
                     }
-                    ExtractSimpleProperties(child, nodes, depthMarkers, combineKeyValueParams, (token as JProperty)?.Name);
+                    ExtractSimpleProperties(child, nodes, depthMarkers, combineKeyValueParams, (token as JProperty)?.Name ?? parent);
                     foreach (string key in depthMarkers.Keys.ToList()) {
                         depthMarkers[key]--;
                     }

@@ -226,7 +226,7 @@ namespace Solrivex.FeaturePlugins.SpinnerWinner.UI
                             parent += "." + ((JProperty)token).Name;
                         }
                     }
-                    ExtractSimpleProperties(child, nodes, (token as JProperty)?.Name);
+                    ExtractSimpleProperties(child, nodes, (token as JProperty)?.Name ?? parent);
                 }
             }
             else if (!string.IsNullOrEmpty(parent))
