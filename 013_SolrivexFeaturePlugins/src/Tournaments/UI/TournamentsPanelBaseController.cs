@@ -187,7 +187,7 @@ namespace Solrivex.FeaturePlugins.Tournaments.UI {
 
     protected virtual async Task Clicked() {
       _clientEvents.IndicatorEvent(TournamentsPanelEventValue.Clicked);
-      await _flowCoordinator.ExecuteFlow(new FlowDescription("tournaments.popup", new FlowActionDescription("tournaments.popup"))).ConfigureAwait(false);
+      await _flowCoordinator.ExecuteFlow(new FlowDescription("tournaments.popup", new FlowActionDescription("tournaments.popup")));
       await UpdateView();
     }
 
@@ -249,9 +249,8 @@ namespace Solrivex.FeaturePlugins.Tournaments.UI {
 
       var minCupsToJoin = tournament.MinCupsToJoin ?? 0;
       var cups = state.Personal.BalanceCups ?? 0;
-      // Joining needs strictly more cups than MinCupsToJoin, while SetupTimerButton accepts equal;
-      // at exactly the minimum the panel stays regular but the button can still show.
-      var isJoin = cups > minCupsToJoin;
+      // Joining needs at least MinCupsToJoin cups, matching SetupTimerButton.
+      var isJoin = cups >= minCupsToJoin;
       if (isJoin) {
         if (state.Place == null) {
           Log.Error("Player place is not set");
