@@ -311,15 +311,16 @@ namespace Solrivex.FeaturePlugins.Tournaments.UI
 			// Only one progress animation runs at a time; starting a new one stops the previous
 			// one.
 			_actionActivator?.Stop();
-			_actionActivator = new ActionActivator(Game);
+			var actionActivator = new ActionActivator(Game);
+			_actionActivator = actionActivator;
 			// The completion task is created before the action starts, so a Done raised
 			// immediately is not missed.
 			var task = EventHelper.TaskFromEvent(act => progressAnimateAction.Done += act, act => progressAnimateAction.Done -= act);
-			_actionActivator.Action = progressAnimateAction;
+			actionActivator.Action = progressAnimateAction;
 			
-			ContextMarshaller.MarshalAsync(Game, () => _actionActivator.Start());
+			ContextMarshaller.MarshalAsync(Game, () => actionActivator.Start());
 			await task.ConfigureAwait(false);
-			_actionActivator.Stop();
+			actionActivator.Stop();
 		}
 		
 		public async Task AnimateGift(int giftIndex, int duration)
