@@ -136,6 +136,10 @@ namespace Solrivex.FeaturePlugins.TurboWins
                 Log.Warn("Turbo win booster is already expired");
                 _clientEvents.TimerEndTurboWinPopup(ClientEvents.TimerEndTurboWinPopup.BoosterExpired);
             }
+            catch (Exception e)
+            {
+                Log.Error("Turbo win booster collect failed", e);
+            }
 
             // Runs before the holder update, so it reads the booster data from before collecting.
             ShareIfNeeded();
@@ -168,7 +172,7 @@ namespace Solrivex.FeaturePlugins.TurboWins
             // there were winnings.
             if (_clientProperties.Get("sharing.shareOnClose", true))
             {
-                if (_turboWinHolder.TurboWinInfo.Value.Booster?.GiftToken != null &&
+                if (_turboWinHolder.TurboWinInfo?.Value?.Booster?.GiftToken != null &&
                     View.SharingChecked &&
                     _turboWinHolder.TurboWinInfo.Value.Booster.SumOfPreviousTurboWins > 0)
                 {
