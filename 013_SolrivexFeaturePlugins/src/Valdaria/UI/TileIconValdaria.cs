@@ -45,7 +45,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.UI
         {
             unchecked
             {
-                return (base.GetHashCode() * 397) ^ (ValdariaState != null ? ValdariaState.GetHashCode() : 0);
+                return (base.GetHashCode() * 397) ^ (ValdariaState != null ? 1 : 0);
             }
         }
     }
