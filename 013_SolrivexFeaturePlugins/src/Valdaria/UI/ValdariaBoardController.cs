@@ -928,11 +928,12 @@ namespace Solrivex.FeaturePlugins.Valdaria.UI
                     }
                 }
             
-                // Anticipation marks are rebuilt from the response after every draw. Once the
-                // round changed above, _currentRound already points at the new round's state.
+                // Anticipation marks are rebuilt after every draw, from the response or, when the
+                // draw returned none, from the unchanged state. Once the round changed above,
+                // _currentRound already points at the new round's state.
                 ContextMarshaller.MarshalAsync(View.Game, () =>
                 {
-                    ShowAnticipationElements(drawBalls.RoundStateMap[_currentRound]);
+                    ShowAnticipationElements((drawBalls?.RoundStateMap ?? _valdariaManager.State.RoundStateMap)[_currentRound]);
                 });
 
                 if (_valdariaManager.State.Draws == 0)
