@@ -59,7 +59,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.UI
         /// </summary>
         protected override void OnInitialize()
         {
-            if (_valdariaManager.State.SourceAwarePaymentOptionWrapper == null)
+            if (_valdariaManager.State?.SourceAwarePaymentOptionWrapper == null)
             {
                 Operation.Complete(true);
             }
@@ -80,7 +80,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.UI
         protected override async Task OnInitializeAsync()
         {
             await base.OnInitializeAsync();
-            if (_valdariaManager.State.SourceAwarePaymentOptionWrapper != null)
+            if (_valdariaManager.State?.SourceAwarePaymentOptionWrapper != null)
             {
                 await _priceFormatter.Prepare(new List<PaymentOptionDTO> { _valdariaManager.State.SourceAwarePaymentOptionWrapper.PaymentOption }).ConfigureAwait(false);
                 View.DrawsTxt.Text = NumberFormatter.Format(Math.Round(_valdariaManager.State.SourceAwarePaymentOptionWrapper.PaymentOption.StartValue));

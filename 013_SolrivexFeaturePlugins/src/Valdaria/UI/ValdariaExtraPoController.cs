@@ -66,7 +66,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.UI
         /// </summary>
         protected override void OnInitialize()
         {
-            if (_valdariaManager.State.SourceAwarePaymentOptionWrapper == null)
+            if (_valdariaManager.State?.SourceAwarePaymentOptionWrapper == null)
             {
                 Operation.Complete(true);
             }
