@@ -118,7 +118,7 @@ namespace Solrivex.FeaturePlugins.War.UI
             // The checkbox shows only when sharing is enabled, the session is not stand-alone, and
             // the reward carries a non-blank gift token; otherwise it is hidden, so ShareChb.Down
             // stays false on close.
-            if (_sharingManager.Enabled && !_authorizationHolder.IsStandAlone &&!string.IsNullOrWhiteSpace(Reward.GiftToken))
+            if (_sharingManager.Enabled && !_authorizationHolder.IsStandAlone &&!string.IsNullOrWhiteSpace(Reward?.GiftToken))
             {
                 View.ShowSharingCheckbox(_sharingManager.DefaultCheckState);
             }
