@@ -57,7 +57,7 @@ namespace Solrivex.FeaturePlugins.War.UI
             unchecked
             {
                 // 397 is a prime multiplier used to mix in the base hash.
-                return (base.GetHashCode() * 397) ^ (State != null ? State.GetHashCode() : 0);
+                return (base.GetHashCode() * 397) ^ (State != null ? 1 : 0);
             }
         }
     }
