@@ -225,6 +225,10 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.Services
                 State = response;
                 UpdateTime = DateTime.Now;
                 ProgressUpdate();
+                if (State != null && TimeToEnd.TotalMilliseconds > 0)
+                {
+                    _endPromotionTimer.Start();
+                }
             }
             catch (NoInternetException)
             {
