@@ -46,9 +46,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.UI
 
         public override int GetHashCode()
         {
-            // The hash uses the state object itself, so two tiles that are equal may still hash
-            // differently when they hold different state objects.
-            return base.GetHashCode() * 397 ^ (State != null ? State.GetHashCode() : 0);
+            // The hash uses only whether state is present, matching equality.
+            return base.GetHashCode() * 397 ^ (State != null ? 1 : 0);
         }
     }
 
