@@ -50,6 +50,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.UI
 
         private async Task OnOkBtnClicked()
         {
+            // The OK and close buttons share this handler; BlockEvents is set first so a second
+            // tap and the back key are ignored while the coins fly.
+            if (View.BlockEvents)
+            {
+                return;
+            }
+            View.BlockEvents = true;
+
             // Sharing is only attempted when the checkbox is down.
             if (View.ShareChb.Down)
             {
