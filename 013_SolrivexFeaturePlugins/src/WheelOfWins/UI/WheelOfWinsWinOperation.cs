@@ -27,8 +27,9 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.UI
 
         public override bool HandleBackKey()
         {
-            // Blocked events swallow back without closing.
-            if (View.BlockEvents)
+            // Back after completion, before the view exists, or while events are blocked is
+            // swallowed without closing.
+            if (IsCompleted || View == null || View.BlockEvents)
                 return true;
             Complete(VoidType.Value);
             // Celebration is started without being awaited, so back returns at once.
