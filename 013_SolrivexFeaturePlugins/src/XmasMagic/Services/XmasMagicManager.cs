@@ -108,11 +108,15 @@ namespace Solrivex.FeaturePlugins.XmasMagic.Services
                         _endPromotionTimer.Stop();
                         await Refresh().ConfigureAwait(false);
                         // The refreshed state may extend the promotion, in which case the end is
-                        // not announced and the timer stays stopped.
+                        // not announced and the timer is started again.
                         if (TimeToEnd.TotalSeconds <= 0) //Just to be sure timer works right
                         {
                             EndFeature();
                             ShowEndPromotionPopup();
+                        }
+                        else
+                        {
+                            _endPromotionTimer.Start();
                         }
                     }
                 }
@@ -294,7 +298,11 @@ namespace Solrivex.FeaturePlugins.XmasMagic.Services
             {
                 // Progress always spends the CHIP_1 type, the same type spins add to.
                 var progressResult = await _apiService.ProgressWithState(new XmasMagicProgressRequest {Session = _sessionHolder.SessionToken, TypeOfChip = "CHIP_1"}).ConfigureAwait(false);
-                State = progressResult.State;
+                lock (_updateTimeLocker)
+                {
+                    State = progressResult.State;
+                    UpdateTime = DateTime.Now;
+                }
                 ProgressUpdate();
                 return progressResult.Progress;
             }
