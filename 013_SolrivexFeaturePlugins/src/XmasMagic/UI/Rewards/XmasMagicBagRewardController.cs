@@ -126,7 +126,7 @@ namespace Solrivex.FeaturePlugins.XmasMagic.UI.Rewards
             View.Modes.BlockEvents = true;
             _featureClientEvents.PopupEvent(XmasMagicPopupName.BagReward, XmasMagicPopupEventValue.Click);
 
-            if (View.ShareChb.Down)
+            if (View.ShareChb.Down && !View.ShareChb.Hidden)
             {
                 await ShareIfNeeded();
             }

@@ -63,7 +63,7 @@ namespace Solrivex.FeaturePlugins.XmasMagic.UI.Rewards
 			// Blocks further input so a second OK click can't start a second share or coin flight.
 			View.BlockEvents = true;
 			_featureClientEvents.PopupEvent(XmasMagicPopupName.GrandPrize, XmasMagicPopupEventValue.Click);
-			if (View.ShareChb.Down)
+			if (View.ShareChb.Down && !View.ShareChb.Hidden)
 			{
 				// Sharing is awaited, so the coin flight only starts after it finishes.
 				await ShareIfNeeded();

@@ -97,7 +97,7 @@ namespace Solrivex.FeaturePlugins.XmasMagic.UI.Rewards
 			// flight.
 			View.Modes.BlockEvents = true;
 			_featureClientEvents.PopupEvent(XmasMagicPopupName.WorkshopReward, XmasMagicPopupEventValue.Click);
-			if (View.ShareChb.Down)
+			if (View.ShareChb.Down && !View.ShareChb.Hidden)
 			{
 				await ShareIfNeeded();
 			}
