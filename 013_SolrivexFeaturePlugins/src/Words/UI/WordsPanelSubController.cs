@@ -136,9 +136,8 @@ namespace Solrivex.FeaturePlugins.Words.UI
             // The click is logged before the popup opens, so it is recorded even if the flow
             // fails.
             _headlineClientEvents.IndicatorEvent(WordsPanelEventValue.Clicked);
-                // ConfigureAwait(false) means UpdateView below may run off the original context
-                // once the popup flow finishes. It refreshes the panel after the popup closes.
-                await _flowCoordinator.ExecuteFlow(new FlowDescription("words.popup", new[] { new FlowActionDescription("words.popup") })).ConfigureAwait(false);
+                // UpdateView refreshes the panel after the popup closes.
+                await _flowCoordinator.ExecuteFlow(new FlowDescription("words.popup", new[] { new FlowActionDescription("words.popup") }));
                 UpdateView();
         }
     }

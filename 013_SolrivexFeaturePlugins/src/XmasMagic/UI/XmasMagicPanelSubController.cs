@@ -92,7 +92,7 @@ public class XmasMagicPanelSubController : OperationControllerBase<IOperation, N
 		_featureClientEvents.IndicatorEvent(XmasMagicPanelEventValue.Clicked);
 		// Waits for the popup flow to finish, then refreshes the view and count and raises
 		// FeatureClosed with the post-popup state.
-		await _flowCoordinator.ExecuteFlow(new FlowDescription("xmas_magic.popup", new FlowActionDescription("xmas_magic.popup"))).ConfigureAwait(false);
+		await _flowCoordinator.ExecuteFlow(new FlowDescription("xmas_magic.popup", new FlowActionDescription("xmas_magic.popup")));
 		UpdateView();
 		Panel.SetSnowflakesCount(_featureManager.GetSnowflakesCount(_featureManager.State));
 		FeatureClosed();
@@ -243,7 +243,7 @@ public class XmasMagicPanelSubController : OperationControllerBase<IOperation, N
 			{
 				return;
 			}
-			await TryToShowEndChallengeTooltip(challenge).ConfigureAwait(false);
+			await TryToShowEndChallengeTooltip(challenge);
 			TimeSpan timeToEnd = _featureManager.GetChipChallengeTimeToEnd(challenge);
 			if (timeToEnd <= TimeSpan.Zero)
 			{
@@ -252,8 +252,8 @@ public class XmasMagicPanelSubController : OperationControllerBase<IOperation, N
 
 			// First and second warnings run in order, each with its own 4-second wait, so the two
 			// never overlap.
-			await TryToShowFirstWarningChallengeTooltip(challenge).ConfigureAwait(false);
-			await TryToShowSecondWarningChallengeTooltip(challenge).ConfigureAwait(false);
+			await TryToShowFirstWarningChallengeTooltip(challenge);
+			await TryToShowSecondWarningChallengeTooltip(challenge);
 		}
 		finally
 		{
