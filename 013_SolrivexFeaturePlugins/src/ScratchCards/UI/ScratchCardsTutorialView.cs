@@ -327,8 +327,8 @@ namespace Solrivex.FeaturePlugins.ScratchCards.UI
 
         private bool IsTutorialState(string tutorialStep)
         {
-            // This is a prefix match, so "tutorial_1_1" also matches an active "tutorial_1_1_end".
-            return Modes.AnyActiveStateMarshal(st => st.Id != null && st.Id.StartsWith(tutorialStep));
+            // The match is exact, so "tutorial_1_1" does not match an active "tutorial_1_1_end".
+            return Modes.AnyActiveStateMarshal(tutorialStep);
         }
 
         private void SetTutorialStep(int tutorialStep)

@@ -42,7 +42,7 @@ namespace Solrivex.FeaturePlugins.XmasMagic.UI
         public void SetCompletable(ICompletable completable) => _completable = completable;
         
         /// <summary>
-        /// Lets the player skip ahead from the steps that wait on a dismissal: step 2 jumps to the
+        /// Lets the player skip ahead from the steps that wait on a dismissal: step 1 jumps to the
         /// tutorial_0_end transition, 3 to tutorial_1_end, 10 to tutorial_6_end. The state checks
         /// in those methods make a later timer firing for the same step return without effect.
         /// </summary>
@@ -50,7 +50,7 @@ namespace Solrivex.FeaturePlugins.XmasMagic.UI
         {
             switch (_tutorialStep)
             {
-                case 2:
+                case 1:
                     ProcessToTutorial2();
                     break;
                 case 3:
@@ -270,9 +270,9 @@ namespace Solrivex.FeaturePlugins.XmasMagic.UI
 
         private bool IsTutorialState(string tutorialStep)
         {
-            // The match is a prefix match, so "tutorial_0" also matches a state id of
-            // "tutorial_0_end". States with a null id are skipped.
-            return Modes.AnyActiveStateMarshal(st => st.Id != null && st.Id.StartsWith(tutorialStep));
+            // The match is exact, so "tutorial_0" does not match a state id of
+            // "tutorial_0_end".
+            return Modes.AnyActiveStateMarshal(tutorialStep);
         }
 
         private void SetTutorialStep(int tutorialStep)
