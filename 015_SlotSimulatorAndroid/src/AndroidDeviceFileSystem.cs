@@ -139,7 +139,7 @@ namespace SlotSimulator.Android
             if (!Exists && writable)
             {
                 string dir = System.IO.Path.GetDirectoryName(Path);
-                if (!Directory.Exists(dir))
+                if (!string.IsNullOrEmpty(dir) && !Directory.Exists(dir))
                 {
                     Directory.CreateDirectory(dir);
                 }

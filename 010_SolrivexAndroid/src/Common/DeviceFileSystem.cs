@@ -116,7 +116,7 @@ namespace Solrivex.Android.Common
             if (!Exists && canCreate)
             {
                 string directoryPath = System.IO.Path.GetDirectoryName(Path);
-                if (!System.IO.Directory.Exists(directoryPath))
+                if (!string.IsNullOrEmpty(directoryPath) && !System.IO.Directory.Exists(directoryPath))
                 {
                     System.IO.Directory.CreateDirectory(directoryPath);
                 }
