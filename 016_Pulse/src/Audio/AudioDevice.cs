@@ -133,7 +133,8 @@ namespace Pulse.Audio {
                 // not pooled, and the count stays unchanged.
                 if (_audioVoicesMap.TryGetValue(voice.Format, out var queue))
                 {
-                    queue.Enqueue(voice);
+                    if (AllAudioVoices.Contains(voice))
+                        queue.Enqueue(voice);
                     _curSourcesCount--;
                 }
             }
@@ -158,7 +159,7 @@ namespace Pulse.Audio {
         }
 
         /// <summary>
-        /// Drops a voice disposed elsewhere from the full list.
+        /// Drops a voice disposed elsewhere from the full list and from its pool queue.
         /// </summary>
         private void OnVoiceDisposed(AudioVoice voice)
         {
@@ -166,7 +167,19 @@ namespace Pulse.Audio {
 
             lock (LockObject)
             {
-                AllAudioVoices.Remove((SourceVoice)voice);
+                var sourceVoice = (SourceVoice)voice;
+                AllAudioVoices.Remove(sourceVoice);
+
+                if (_audioVoicesMap.TryGetValue(sourceVoice.Format, out var queue) && queue.Contains(sourceVoice))
+                {
+                    var count = queue.Count;
+                    for (var i = 0; i < count; i++)
+                    {
+                        var pooled = queue.Dequeue();
+                        if (pooled != sourceVoice)
+                            queue.Enqueue(pooled);
+                    }
+                }
             }
         }
     }
