@@ -145,7 +145,7 @@ namespace Pulse.Components
 
 		public void VerifyInGame()
 		{
-			if (InGame()) throw new System.InvalidOperationException("component in Game");
+			if (!InGame()) throw new System.InvalidOperationException("component not in Game");
 		}
 
 		[System.Diagnostics.Conditional("DEBUG")]
