@@ -142,14 +142,14 @@ namespace Pulse.Entities
         }
 
         /// <summary>
-        /// Compares whole masks, so a change that both adds and removes bits is handled as a single
-        /// add or remove.
+        /// Checks added and removed bits separately, so a change that both adds and removes bits
+        /// is handled as both an add and a remove.
         /// </summary>
         protected void OnFilterChange(Entity entity)
         {
-            if (entity.OldFilter.Mask < entity.Filter.Mask)
+            if ((entity.Filter.Mask & ~entity.OldFilter.Mask) != 0)
                 OnComponentAdded(entity);
-            else
+            if ((entity.OldFilter.Mask & ~entity.Filter.Mask) != 0)
                 OnComponentRemoved(entity);
         }
 
