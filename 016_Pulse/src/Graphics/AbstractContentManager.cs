@@ -33,7 +33,7 @@ namespace Pulse.Graphics
 			_readWriteLock.EnterReadLock();
 			Resources.TryGetValue(description, out res);
 			_readWriteLock.ExitReadLock();
-			// Two callers can both miss here; the second Add then throws for the duplicate key.
+			// Two callers can both miss here; the later creation then yields to the cached one.
 			if (res == null)
 			{
 				ContextMarshaller.Marshal(_threadEnvironment,
@@ -44,8 +44,23 @@ namespace Pulse.Graphics
 					if(res!=null)
 					{
 						_readWriteLock.EnterWriteLock();
-						Resources.Add(description, res);
-						_readWriteLock.ExitWriteLock();
+						try
+						{
+							TResource existing;
+							if(Resources.TryGetValue(description, out existing))
+							{
+								res.Dispose();
+								res = existing;
+							}
+							else
+							{
+								Resources.Add(description, res);
+							}
+						}
+						finally
+						{
+							_readWriteLock.ExitWriteLock();
+						}
 					}
 				});
 			}
