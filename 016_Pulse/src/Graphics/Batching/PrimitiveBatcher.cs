@@ -114,9 +114,8 @@ namespace Pulse.Graphics.Batching
 		/// <param name="texture">Texture to use while drawing</param>
 		public void PrepareBatch(PrimitiveType primitiveType, Texture2D texture, int indicesCount, int verticesCount)
 		{
-			// Only the vertex count is checked against the cap; indicesCount is not, so callers
-			// must keep indices within MaxIndices too.
-			if(!ReferenceEquals(_texture, texture) || _primitiveType != primitiveType || _currentVertex + verticesCount > MaxIndices)
+			// Both the vertex count and the index count are checked against the cap.
+			if(!ReferenceEquals(_texture, texture) || _primitiveType != primitiveType || _currentVertex + verticesCount > MaxIndices || _currentIndex + indicesCount > MaxIndices)
 			{
 				Flush();
 				_texture = texture;
