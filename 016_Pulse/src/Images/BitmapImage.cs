@@ -87,11 +87,9 @@ namespace Pulse.Images
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing)
-            {
-                // The pin is released only on explicit disposal.
+            // The pin is released on explicit disposal or finalization.
+            if (_handle.IsAllocated)
                 _handle.Free();
-            }
 
             base.Dispose(disposing);
         }
