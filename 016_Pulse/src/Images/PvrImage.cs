@@ -66,12 +66,12 @@ namespace Pulse.Images
 				case SurfaceFormat.Rgba4444:
 				if((flags & ImageConversionFlags.Rgba44442Argb4444)!=0)
 				{
-					// In-place swap keeps the pinned buffer; when the 8888 flag is also set, that
-					// conversion reads the swapped data with the Rgba4444 layout.
+					// In-place swap keeps the pinned buffer; when it is done, the 8888 conversion
+					// is skipped because the data no longer has the Rgba4444 layout.
 					SwizzlingTools.ConvertRgba4444ToArgb4444Inplace(_dataPointer, (int)_header.width, (int)_header.height);
 					_format = SurfaceFormat.Argb4444;
 				}
-				if((flags & ImageConversionFlags.Rgba44442Rgba8888)!=0)
+				else if((flags & ImageConversionFlags.Rgba44442Rgba8888)!=0)
 				{
 					this._dataPointer = SwizzlingTools.ConvertRgba4444ToRgba8888(_dataPointer, (int)_header.width, (int)_header.height);
 					this._format = SurfaceFormat.Rgba8888;
@@ -94,7 +94,7 @@ namespace Pulse.Images
 					SwizzlingTools.ConvertRgba5551ToArgb1555Inplace(_dataPointer, (int)_header.width, (int)_header.height);
 					_format = SurfaceFormat.Argb1555;
 				}
-				if((flags & ImageConversionFlags.Rgba55512Rgba8888)!=0)
+				else if((flags & ImageConversionFlags.Rgba55512Rgba8888)!=0)
 				{
 					this._dataPointer = SwizzlingTools.ConvertRgba5551ToRgba8888(_dataPointer, (int)_header.width, (int)_header.height);
 					this._format = SurfaceFormat.Rgba8888;
