@@ -10,6 +10,6 @@ internal struct CharMapRec
 {
     internal nint face;
     internal Encoding encoding;
-    internal int platform_id;
+    internal ushort platform_id;
     internal ushort encoding_id;
 }
