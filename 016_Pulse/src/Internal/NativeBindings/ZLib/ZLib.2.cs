@@ -36,7 +36,7 @@ internal enum DataType
 }
 
 /// <summary>
-/// The total and adler fields are ulong, so they have to match the native field width for the
+/// The total and adler fields are CULong, so they match the native field width for the
 /// layout to line up.
 /// </summary>
 [StructLayout(LayoutKind.Sequential)]
@@ -46,13 +46,13 @@ internal struct ZStream
 
 	public uint avail_in;
 
-	public ulong total_in;
+	public CULong total_in;
 
 	public IntPtr next_out;
 
 	public uint avail_out;
 
-	public ulong total_out;
+	public CULong total_out;
 
 	public IntPtr msg;
 
@@ -66,7 +66,7 @@ internal struct ZStream
 
 	public DataType data_type;
 
-	public ulong adler;
+	public CULong adler;
 
-	private ulong reserved;
+	private CULong reserved;
 }
