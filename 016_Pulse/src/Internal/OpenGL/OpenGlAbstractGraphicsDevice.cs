@@ -36,8 +36,8 @@ namespace Pulse.Internal.OpenGL
         private OpenGlAbstractTargetView _curTargetView;
 
         /// <summary>
-        /// The program last bound with GL.UseProgram by ApplyDeviceState, kept apart from the
-        /// user-chosen _currentProgram.
+        /// The program last bound with GL.UseProgram by ApplyDeviceState or the Program setter,
+        /// kept apart from the user-chosen _currentProgram.
         /// </summary>
         private OpenGlShaderProgram _curProgram;
         private OpenGlBlendState _curBlendState;
@@ -334,6 +334,7 @@ namespace Pulse.Internal.OpenGL
                     if (_currentProgram != null)
                     {
                         GL.UseProgram(_currentProgram.Id);
+                        _curProgram = _currentProgram;
                     }
                 }
             }
