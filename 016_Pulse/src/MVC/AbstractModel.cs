@@ -31,9 +31,9 @@ namespace Pulse.MVC
         public void Invalidate(int role = 0)
         {
             Index leftTop = new Index(this, 0, 0);
-            // rightBottom is placed at (RowsCount, ColumnsCount) so the reported range spans the
-            // whole model.
-            Index rightBottom = new Index(this, RowsCount, ColumnsCount);
+            // rightBottom is placed at the last valid cell (RowsCount - 1, ColumnsCount - 1) so the
+            // reported range spans the whole model.
+            Index rightBottom = new Index(this, RowsCount - 1, ColumnsCount - 1);
             OnDataChanged(leftTop, rightBottom, role);
         }
 
