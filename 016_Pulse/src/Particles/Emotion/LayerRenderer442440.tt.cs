@@ -36,10 +36,11 @@ namespace Pulse.Particles.Emotion
                     {
                         Particle442440 particle = particles[particleIndex];
                         SpriteFrame spriteFrame = spriteFrameSheet.FrameArray[0];
-                        // Blue is never written, so col.B stays at ColorF.White's blue for every
-                        // particle and ignores the caller's blue.
+                        // Particles carry no blue channel, so blue comes from the caller's tint
+                        // alone.
                         col.R = colF.R * particle.ColorR;
                         col.G = colF.G * particle.ColorG;
+                        col.B = colF.B;
                         col.A = colF.A * particle.ColorA;
                         // Half extents come from the frame itself, so the scale factor is 1 and
                         // the offsets are used unscaled.
