@@ -23,8 +23,8 @@ namespace Pulse
 			if (FramePulsate != null && frameUid != _frameUid)
 			{
 				_frameUid = frameUid;
-				// The int cast truncates: 16.7 ms is delivered as 16.
-				FramePulsate((int)(frameTime * TimeScale));
+				// The scaled time is delivered as is: 16.7 ms is delivered as 16.7.
+				FramePulsate(frameTime * TimeScale);
 			}
 		}
 	}
@@ -91,7 +91,7 @@ namespace Pulse
 			}
 
 			// Forwards the pulse whether or not monitoring is on.
-			if (FramePulsate != null) FramePulsate((int)(frameTime * TimeScale));
+			if (FramePulsate != null) FramePulsate(frameTime * TimeScale);
 		}
 
 		private void OnGameFramePulse(float frameTime)
