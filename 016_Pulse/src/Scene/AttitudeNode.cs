@@ -116,27 +116,27 @@ namespace Pulse.Scene
 			{
 				position.X = Edge.X;
 				_speed.X = -_speed.X;
-				// A bounce flips only the speed along the hit axis, but Elasticity then scales
-				// both speed components.
-				Vector2D.Multiply(ref _speed, Elasticity, out _speed);
+				// A bounce flips only the speed along the hit axis, and Elasticity scales
+				// only that component.
+				_speed.X *= Elasticity;
 			}
 			if (position.Y < Edge.Y)
 			{
 				position.Y = Edge.Y;
 				_speed.Y = -_speed.Y;
-				Vector2D.Multiply(ref _speed, Elasticity, out _speed);
+				_speed.Y *= Elasticity;
 			}
 			if (position.X > Edge.X + Edge.Width)
 			{
 				position.X = Edge.X + Edge.Width;
 				_speed.X = -_speed.X;
-				Vector2D.Multiply(ref _speed, Elasticity, out _speed);
+				_speed.X *= Elasticity;
 			}
 			if (position.Y > Edge.Y + Edge.Height)
 			{
 				position.Y = Edge.Y + Edge.Height;
 				_speed.Y = -_speed.Y;
-				Vector2D.Multiply(ref _speed, Elasticity, out _speed);
+				_speed.Y *= Elasticity;
 			}
 
 			TransformModel.Position = position;
