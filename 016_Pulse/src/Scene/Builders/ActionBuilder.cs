@@ -447,7 +447,7 @@ namespace Pulse.Scene.Builders
                 // The control points are converted once at build time and captured, so every frame
                 // reuses them.
                 case InterpolationMethod.Cubic:
-                    var func = interpolationFunc.Item2;
+                    var func = interpolationFunc?.Item2;
                     if (func != null)
                     {
                         var prevControlPoint = ResourceConverter.Convert(fh.PropertyType,
@@ -461,7 +461,7 @@ namespace Pulse.Scene.Builders
                     break;
                 // Any method other than Cubic uses the linear interpolator, Item1.
                 default:
-                    action.InterpolateFunction = interpolationFunc.Item1;
+                    action.InterpolateFunction = interpolationFunc?.Item1;
                     break;
             }
             return action;
