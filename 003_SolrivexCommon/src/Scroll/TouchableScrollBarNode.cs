@@ -58,10 +58,10 @@ namespace Solrivex.Common.Scroll
             var scrollBarLength = isHorizontal ? BoundingRect.Width : BoundingRect.Height;
             var viewPortLength = isHorizontal ? viewPortSize.Width : viewPortSize.Height;
             // Thumb travel is slider length minus bar length. For example, 400 - 100 gives a thumb
-            // range of 0..300. If content is no longer than the viewport the factor divides by
-            // zero or goes negative.
+            // range of 0..300. If content is shorter than the viewport the factor goes negative;
+            // equal lengths give a factor of zero, so the thumb stays at the start.
             _tDistance = scrollSliderLength - scrollBarLength;
-            _tFactor = _tDistance / (contentLength - viewPortLength);
+            _tFactor = (contentLength == viewPortLength) ? 0f : _tDistance / (contentLength - viewPortLength);
             _contentSize = contentSize;
         }
 

@@ -46,9 +46,9 @@ namespace Pulse.Scene
             // Travel range of the thumb; e.g. slider 200, thumb 40, content 1000, viewport 200
             // gives distance 160 and factor 160/800 = 0.2.
             _distance = sliderSize - bar;
-            // When content equals the viewport the divisor is zero and the float result is
-            // infinite or NaN.
-            _factor = _distance / (content - viewPort);
+            // When content equals the viewport the divisor is zero, so the factor is zero and
+            // the thumb stays at the start.
+            _factor = (content == viewPort) ? 0f : _distance / (content - viewPort);
         }
 
         public override void UpdatePosition(Vector2D contentPosition)
