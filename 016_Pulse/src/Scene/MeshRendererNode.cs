@@ -15,8 +15,9 @@ namespace Pulse.Scene
 
         protected static new PropertyMap RegisterProperties(PropertyMap map)
         {
-            // Registered with MeshNode as the owner type, so this setter casts to MeshNode.
-            map.Register<MeshNode, MeshFrame>("MeshFrame", (o, v) => o.MeshRenderer.MeshFrame = v, o => o.MeshRenderer.MeshFrame);
+            // Registered with MeshRendererNode as the owner type, so this setter casts to
+            // MeshRendererNode.
+            map.Register<MeshRendererNode, MeshFrame>("MeshFrame", (o, v) => o.MeshRenderer.MeshFrame = v, o => o.MeshRenderer.MeshFrame);
 
             return Node.RegisterProperties(map);
         }
