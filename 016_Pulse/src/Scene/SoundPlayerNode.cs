@@ -89,9 +89,9 @@ namespace Pulse.Scene
         {
             base.Update(time, transformModel, customModels);
 
-            // The effective volume is the local volume times the inherited volume, for example 0.5
-            // * 0.8 = 0.4.
-            if (_player != null) _player.Volume = this.SoundModel.Volume * this.SoundModel.WorldVolume;
+            // The world volume is already the local volume times the inherited volume, for
+            // example 0.5 * 0.8 = 0.4.
+            if (_player != null) _player.Volume = this.SoundModel.WorldVolume;
         }
 
         public void Play()
