@@ -54,11 +54,12 @@ namespace Pulse.Storage
 			var separators = new char[] { Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar };
 			// Depth is the number of path segments in the root. For example "a/b/" gives 2, so
 			// direct children have 3 segments.
-			var depth = RootDirectory.Split(separators, StringSplitOptions.RemoveEmptyEntries).Length;
+			var root = RootDirectory ?? String.Empty;
+			var depth = root.Split(separators, StringSplitOptions.RemoveEmptyEntries).Length;
 			foreach (var entry in _zipArchive)
 			{
 				// Entries outside the root are skipped; the check is a plain string prefix match.
-				if (!entry.Name.StartsWith(RootDirectory)) continue;
+				if (!entry.Name.StartsWith(root)) continue;
 				var items = entry.Name.Split(separators, StringSplitOptions.RemoveEmptyEntries);
 				if (!entry.IsDirectory && items.Length == depth + 1)
 				{
