@@ -27,7 +27,7 @@ namespace Pulse
 					using(System.IO.MemoryStream temp = new System.IO.MemoryStream())
 					{
 						stream.CopyTo(temp);
-						data = temp.GetBuffer();
+						data = temp.ToArray();
 					}
 				}
 			}
