@@ -238,7 +238,7 @@ namespace Pulse.Text
                     approximation = System.Math.Sqrt ((double)(lineHeight * lineWidth) / 
                                     (double)((_bounds.Width) * (_bounds.Height - _bounds.Height % lineHeight)));
                     
-                    if (approximation < 1.1)
+                    if (approximation < 1.1 || double.IsNaN (approximation) || double.IsInfinity (approximation))
                     {
                         approximation = 1.1;
                     }
