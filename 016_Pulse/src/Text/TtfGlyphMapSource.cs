@@ -81,8 +81,10 @@ namespace Pulse.Text
         {
             if (disposing)
             {
-                _glyphSheets [0].Release ();
-                _glyphSheets [1].Release ();
+                if (_glyphSheets [0] != null)
+                    _glyphSheets [0].Release ();
+                if (_glyphSheets [1] != null)
+                    _glyphSheets [1].Release ();
                 _ttfResource.Release ();
             }
 
