@@ -159,10 +159,22 @@ namespace Pulse.Text
                         var fontGlyphs = GenerateGlyphs (_charSet, ttfFont);
 
                         // A null batch means nothing was rendered or there was no room. The
-                        // texture is enlarged once and the same set is tried again.
+                        // texture is enlarged once and the set is tried again.
                         if (fontGlyphs == null)
                         {
+                            var oldTexture = _texture;
                             EnlargeTexture ();
+
+                            // Glyphs taken from the cache refer to the old texture, so the whole
+                            // text is rendered again when the texture was replaced.
+                            if (_texture != oldTexture)
+                            {
+                                Array.Clear (glyphArray, 0, glyphArray.Length);
+                                _charSet.Clear ();
+                                for (var i = 0; i < text.Length; i++)
+                                    _charSet.Add (text [i]);
+                            }
+
                             fontGlyphs = GenerateGlyphs (_charSet, ttfFont);
                         }
 
