@@ -37,15 +37,18 @@ namespace Pulse.Text
                     lineRenderParams.Clear ();
                     var token = tokens [i];
                     var renderParams = context.GetRenderParameters (token);
+                    var lineBreak = token.Equals ("\r\n");
 
                     // The first token is always placed, even when it is wider than the limit, so
-                    // an oversized word cannot stall the loop.
-                    lineRenderParams.Add (renderParams);
+                    // an oversized word cannot stall the loop. A leading "\r\n" is consumed and
+                    // ends an empty line.
+                    if (!lineBreak)
+                        lineRenderParams.Add (renderParams);
 
-                    var lineWidth = renderParams.Bounds.Width;
+                    var lineWidth = lineBreak ? 0 : renderParams.Bounds.Width;
                     i++;
 
-                    while (i < tokens.Count)
+                    while (!lineBreak && i < tokens.Count)
                     {
                         // Only an exact "\r\n" token forces a break. It is consumed and never
                         // drawn, while a lone "\n" is measured like any other token.
@@ -71,9 +74,13 @@ namespace Pulse.Text
                         else
                         {
                             // Exact " " tokens and empty tokens at the break are skipped, so the
-                            // next line does not start with them. Other whitespace tokens are
-                            // kept.
+                            // next line does not start with them, and so is one "\r\n" after
+                            // them, which would otherwise add an empty line. Other whitespace
+                            // tokens are kept.
                             while (i < tokens.Count && (tokens [i] == " " || tokens [i] == ""))
+                                i++;
+
+                            if (i < tokens.Count && tokens [i].Equals ("\r\n"))
                                 i++;
                             
                             break;
@@ -124,6 +131,7 @@ namespace Pulse.Text
                     {
                         // The first line that does not fit ends formatting, and the remaining
                         // tokens are dropped.
+                        textHeight -= lineHeight;
                         break;
                     }
                 }
