@@ -34,7 +34,8 @@ namespace Pulse.Video
         }
 
         /// <summary>
-        /// Returns null for a frame number outside 0..TotalFrames-1 or when no decoder is set.
+        /// Returns null for a frame number outside 0..TotalFrames-1 (only negative numbers when
+        /// TotalFrames is 0, meaning unknown length) or when no decoder is set.
         /// </summary>
         public VideoFrame GetFrame(int frame)
         {
@@ -46,7 +47,7 @@ namespace Pulse.Video
                 if (_textureManager == null)
                     _textureManager = CreateTextureManager(Device, Decoder);
 
-                if (frame >= 0 && frame < Decoder.Description.TotalFrames)
+                if (frame >= 0 && (Decoder.Description.TotalFrames == 0 || frame < Decoder.Description.TotalFrames))
                 {
                     if (_lastRawFrame == null || _lastRawFrame.FrameNumber != frame)
                     {
