@@ -17,9 +17,12 @@ namespace Pulse.Zip
 				headerEntry.Flag == centralDirEntry.Flag &&
 				headerEntry.CompressionMethod == centralDirEntry.CompressionMethod &&
 				headerEntry.DosTime == centralDirEntry.DosTime &&
-				headerEntry.Crc == centralDirEntry.Crc &&
-				headerEntry.CompressedSize == centralDirEntry.CompressedSize &&
-				headerEntry.UncompressedSize == centralDirEntry.UncompressedSize &&
+				// With flag bit 3 set, the CRC and sizes follow the data in a data descriptor, so
+				// the local header's copies are not compared.
+				((headerEntry.Flag & 8) != 0 ||
+				 (headerEntry.Crc == centralDirEntry.Crc &&
+				  headerEntry.CompressedSize == centralDirEntry.CompressedSize &&
+				  headerEntry.UncompressedSize == centralDirEntry.UncompressedSize)) &&
 				headerEntry.FileNameLength == centralDirEntry.FileNameLength;
 		}
 	}
