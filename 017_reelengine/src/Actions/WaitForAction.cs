@@ -114,8 +114,9 @@ namespace ReelEngine.Actions
 			Action<T> handler = null;
 			handler = param =>
 			{
-				// Unsubscribes on the first raise, even when the argument does not match, so later
-				// matching raises are not seen.
+				// Unsubscribes only once a raise carries a matching argument.
+				if (!_param.Equals(param))
+					return;
 				UnsubscribeFromAction(Sender, ActionName, handler);
 				StopWait(param);
 			};
