@@ -32,7 +32,9 @@ namespace ReelEngine.DefaultGame.GameComponents {
 
             base.Draw(time, batcher);
 
-            for(var i = 0; i < DrawableIcons.Count; i++) {
+            // Restored last to first, so an icon queued twice ends with the colour saved at its
+            // first entry, not the white saved at the second.
+            for(var i = DrawableIcons.Count - 1; i >= 0; i--) {
                 DrawableIcons[i].Icon.TransformModel.Color = colors[i];
             }
         }
