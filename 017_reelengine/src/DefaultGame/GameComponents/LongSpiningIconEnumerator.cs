@@ -283,9 +283,8 @@ namespace ReelEngine.DefaultGame.GameComponents
 
             if (IsLong(spinnedIcon))
             {
-                // Offsets are folded by 3 here, unlike the base version, so an offset past 2
-                // repeats the same overhang count.
-                var count = (uint)((spinnedIcon % 100) % 3);
+                var length = _longIcons.FirstOrDefault(x => x.IconIndex == spinnedIcon / 100).Length;
+                var count = (uint)((spinnedIcon % 100) % length);
 
                 for (var i = 1; i <= count; i++)
                 {
@@ -321,8 +320,8 @@ namespace ReelEngine.DefaultGame.GameComponents
 
             if (IsLong(spinnedIcon))
             {
-                var count = (uint)((spinnedIcon % 100) % 3);
                 var length = _longIcons.FirstOrDefault(x => x.IconIndex == spinnedIcon / 100).Length;
+                var count = (uint)((spinnedIcon % 100) % length);
 
                 for (var i = 1; i <= length - count - 1; i++)
                 {
