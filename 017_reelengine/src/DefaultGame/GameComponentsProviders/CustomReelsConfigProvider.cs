@@ -51,9 +51,14 @@ namespace ReelEngine.DefaultGame.GameComponentsProviders
              var reelsOffset = new Vector2D[gameParams.ReelsCount];
             for (var i = 0; i < gameParams.ReelsCount; i++) {
                 // This is the offset from an evenly spaced grid. For example, reel 2 at X 420 with
-                // width 200 gives X offset 20. This loop needs every reel to have a start node.
-                reelsOffset[i] = new Vector2D(rp.FindStartReelNode(i).TransformModel.Position.X - i * reelSize[i].X,
-                    rp.FindStartReelNode(i).TransformModel.Position.Y);
+                // width 200 gives X offset 20. A reel with no start node takes the initial reel's
+                // offset.
+                Node startNode = rp.FindStartReelNode(i);
+                reelsOffset[i] = startNode != null
+                    ? new Vector2D(startNode.TransformModel.Position.X - i * reelSize[i].X,
+                        startNode.TransformModel.Position.Y)
+                    : new Vector2D(contestMovingStartReel0.TransformModel.Position.X - initialReelId * v.X,
+                        contestMovingStartReel0.TransformModel.Position.Y);
             }                                          
             // Spans from the initial reel's start to slot_end, plus one reel size. For example,
             // start 0, end 800 and width 200 give 1000.

@@ -56,8 +56,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             for (var j = 0; j < slotGameParams.ReelsCount; j++)
             {
                 // The X offset takes away the reel's index times its width, so the start position
-                // is measured relative to a uniform grid.
-                reelsOffset[j] = new Vector2D(resourcesProvider.FindStartReelNode(j).TransformModel.Position.X - reelStartPosition[j].X * j, resourcesProvider.FindStartReelNode(j).TransformModel.Position.Y);
+                // is measured relative to a uniform grid. A reel with no start node takes the
+                // initial reel's offset.
+                var node = resourcesProvider.FindStartReelNode(j);
+                reelsOffset[j] = node != null
+                    ? new Vector2D(node.TransformModel.Position.X - reelStartPosition[j].X * j, node.TransformModel.Position.Y)
+                    : new Vector2D(startReelNode.TransformModel.Position.X - reelStartPosition[j].X * initialReelId, startReelNode.TransformModel.Position.Y);
             }
 
             var end = endReelNode.TransformModel.Position - startReelNode.TransformModel.Position + iconSize;
@@ -125,7 +129,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var reelsOffset = new Vector2D[(int)slotGameParams.ReelsCount];
             for (var j = 0; j < slotGameParams.ReelsCount; j++)
             {
-                reelsOffset[j] = new Vector2D(resourcesProvider.FindStartReelNode(j).TransformModel.Position.X - reelStartPosition[j].X * j, resourcesProvider.FindStartReelNode(j).TransformModel.Position.Y);
+                var node = resourcesProvider.FindStartReelNode(j);
+                reelsOffset[j] = node != null
+                    ? new Vector2D(node.TransformModel.Position.X - reelStartPosition[j].X * j, node.TransformModel.Position.Y)
+                    : new Vector2D(startReelNode.TransformModel.Position.X - reelStartPosition[j].X * initialReelId, startReelNode.TransformModel.Position.Y);
             }
 
             var end = endReelNode.TransformModel.Position - startReelNode.TransformModel.Position + iconSize;

@@ -69,9 +69,11 @@ namespace reelengine.pcl.src.DefaultGame.GameComponentsProviders
                         var addOffset = additionalReelsOffset.Count > i ? additionalReelsOffset[i] : Vector2D.Zero;
                         // The reel's own slot width is removed so that the offset plus i symbol
                         // widths lands on the node, e.g. node x 520, reel 2 of width 200 gives
-                        // 120. FindStartReelNode must return a node for every reel here, unlike
-                        // above.
-                        reelsOffsetByReel[i] = new Vector2D(resourceProvider.FindStartReelNode(i).TransformModel.Position.X - i * symbolSizesByReel[i].X + addOffset.X, resourceProvider.FindStartReelNode(i).TransformModel.Position.Y + addOffset.Y);
+                        // 120. A reel with no start node takes the initial reel's offset.
+                        var reelNode = resourceProvider.FindStartReelNode(i);
+                        reelsOffsetByReel[i] = reelNode != null
+                              ? new Vector2D(reelNode.TransformModel.Position.X - i * symbolSizesByReel[i].X + addOffset.X, reelNode.TransformModel.Position.Y + addOffset.Y)
+                              : new Vector2D(startReelNode.TransformModel.Position.X - initialReelId * symbolSizesByReel[i].X + addOffset.X, startReelNode.TransformModel.Position.Y + addOffset.Y);
                   }
                   // Spans from the start reel's corner to the far corner of the slot end node, so
                   // the end node's own size is added.

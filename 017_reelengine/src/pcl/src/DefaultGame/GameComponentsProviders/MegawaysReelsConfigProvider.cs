@@ -79,9 +79,11 @@ namespace reelengine.pcl.src.DefaultGame.GameComponentsProviders
             for (int i = 0; i < pGameConfig.ReelsCount; i++)
             {
                 // Subtracts i cell widths so that adding the reel's own column offset later lands
-                // on the node position. This still calls FindStartReelNode(i) directly, so every
-                // reel needs a start node here even though the loop above tolerates a missing one.
-                reelOffsets[i] = new Vector2D(gameResourcesProvider.FindStartReelNode(i).TransformModel.Position.X - i * cellSizePerReel[i].X, gameResourcesProvider.FindStartReelNode(i).TransformModel.Position.Y);
+                // on the node position. A reel with no start node takes the initial reel's offset.
+                Node reelNode = gameResourcesProvider.FindStartReelNode(i);
+                reelOffsets[i] = reelNode != null
+                    ? new Vector2D(reelNode.TransformModel.Position.X - i * cellSizePerReel[i].X, reelNode.TransformModel.Position.Y)
+                    : new Vector2D(startReelNode.TransformModel.Position.X - initialReelId * cellSizePerReel[i].X, startReelNode.TransformModel.Position.Y);
             }
 
             // Spans from the first reel's origin to the far corner of the end node; adding one
@@ -160,7 +162,10 @@ namespace reelengine.pcl.src.DefaultGame.GameComponentsProviders
 
             for (int i = 0; i < pGameConfig.ReelsCount; i++)
             {
-                reelOffsets[i] = new Vector2D(gameResourcesProvider.FindStartReelNode(i).TransformModel.Position.X - i * cellSizePerReel[i].X, gameResourcesProvider.FindStartReelNode(i).TransformModel.Position.Y);
+                Node reelNode = gameResourcesProvider.FindStartReelNode(i);
+                reelOffsets[i] = reelNode != null
+                    ? new Vector2D(reelNode.TransformModel.Position.X - i * cellSizePerReel[i].X, reelNode.TransformModel.Position.Y)
+                    : new Vector2D(startReelNode.TransformModel.Position.X - initialReelId * cellSizePerReel[i].X, startReelNode.TransformModel.Position.Y);
             }
 
             Vector2D slotSize = slotEndNode.TransformModel.Position - startReelNode.TransformModel.Position + cellSizeDEBUG;
