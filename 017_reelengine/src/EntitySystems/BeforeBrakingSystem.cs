@@ -34,7 +34,7 @@ namespace ReelEngine.EntitySystems
         /// Per-reel integral of the stop easing, used to scale braking time so the distance covered
         /// matches the target.
         /// </summary>
-        protected readonly float[] _integratedDest;
+        protected float[] _integratedDest;
 
         protected float[] _integratedTime;
 
@@ -51,8 +51,7 @@ namespace ReelEngine.EntitySystems
 
             _integratedDest = new float[config.ReelCount];
 
-            // Filled in the constructor with the config passed in; UpdateConfig does not recompute
-            // it.
+            // Filled in the constructor with the config passed in; UpdateConfig recomputes it.
             for (var i = 0; i < config.ReelCount; i++)
                 _integratedDest[i] = InterpolateSpeedFunc(i, IntegrationPrecision);
 
@@ -73,6 +72,9 @@ namespace ReelEngine.EntitySystems
         public void UpdateConfig(InternalReelsConfig config)
         {
             _config = config;
+            _integratedDest = new float[config.ReelCount];
+            for (var i = 0; i < config.ReelCount; i++)
+                _integratedDest[i] = InterpolateSpeedFunc(i, IntegrationPrecision);
         }
 
         public override void Update(GameTime time)
