@@ -95,6 +95,7 @@ namespace ReelEngine.EntitySystems
                         iconNode = _iconResourceProvider.GetIconNodes($"icon_{iconIndex}").FirstOrDefault();
                         iconNode.StateMachine.SendEvent(new ParamEvent<string>(_animName));
                         entity.AddComponent("UnloadSingleScene", true);
+                        entity.AddComponent("LoadSingleScene", true);
                     }
                     else
                     {

@@ -148,6 +148,7 @@ namespace ReelEngine.EntitySystems
 						icon.StateMachine.SendEvent (new ParamEvent<string> (_animName));
 						// Нужно указать, чтобы этот тип иконок выгружался при переключении грида
 						entity.AddComponent<bool> ("UnloadSingleScene", true);
+						entity.AddComponent<bool> ("LoadSingleScene", true);
 					} else {
 						icon = _iconResourceProvider.GetStaticIconNodes (string.Format ("icon_{0}", iconId));
 					}

@@ -123,6 +123,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						// check for it.
 						node.StateMachine.SendEvent(new ParamEvent<string>(_animName));
 						entity.AddComponent("UnloadSingleScene", true);
+						entity.AddComponent("LoadSingleScene", true);
 					}
 					else
 					{
