@@ -312,10 +312,11 @@ namespace ReelEngine.GameComponents
 
         public void AccelerateEntity(Int32 reel, Int32 line, Vector2D startSpeed, Vector2D endSpeed, Single time)
         {
-            // The reel-level masks are set only after this has been called at least LineCount
-            // times for the reel.
+            // The reel-level masks are set on every LineCount-th call for the reel; the count
+            // then starts again.
             if (_acceleratedLineCount != null && ++_acceleratedLineCount[reel] >= _reelsConfig.LineCount)
             {
+                _acceleratedLineCount[reel] = 0;
                 _reelAccelerateMask |= 1 << reel;
                 _reelStopMask |= 1 << reel;
                 _directionChangeMask |= (1 << reel);
