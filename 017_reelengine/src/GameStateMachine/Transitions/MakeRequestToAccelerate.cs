@@ -18,10 +18,9 @@ namespace ReelEngine.GameStateMachine.Transitions
 
 		protected override bool ResponseEventTest(ResponseEvent<TResponse> re)
 		{
-			// With FreeSpinsInfo null, SpecialSymbolGroups must be non-null or All throws; an
-			// empty list counts as no respin.
+			// A null or empty SpecialSymbolGroups list counts as no respin.
 			return (re.Response.FreeSpinsInfo == null &&
-			   re.Response.SpecialSymbolGroups.All(x => !x.Type.Equals("madRespin"))) ||
+			   (re.Response.SpecialSymbolGroups == null || re.Response.SpecialSymbolGroups.All(x => !x.Type.Equals("madRespin")))) ||
 			   (re.Response.FreeSpinsInfo != null && re.Response.FreeSpinsInfo.Name == "freeFrozen");
 		}
 	}

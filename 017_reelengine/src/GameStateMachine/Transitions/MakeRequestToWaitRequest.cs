@@ -19,12 +19,12 @@ namespace ReelEngine.GameStateMachine.Transitions
 
         protected override bool ResponseEventTest(ResponseEvent<TResponse> re)
         {
-            // SpecialSymbolGroups is not null-checked, so a null list throws once the earlier
-            // checks pass.
+            // A null SpecialSymbolGroups list is treated as having no "madRespin" group.
             return (re.Response.FreeSpinsInfo == null &&
-               re.Response.ScatterInfo == null && re.Response.SpecialSymbolGroups.Any(x => x.Type.Equals("madRespin"))) ||
+               re.Response.ScatterInfo == null && re.Response.SpecialSymbolGroups != null && re.Response.SpecialSymbolGroups.Any(x => x.Type.Equals("madRespin"))) ||
                (re.Response.FreeSpinsInfo != null && re.Response.FreeSpinsInfo.Name == "freeRespin"
                && re.Response.ScatterInfo == null
+               && re.Response.SpecialSymbolGroups != null
                && re.Response.SpecialSymbolGroups.Any(x => x.Type.Equals("madRespin")));
         }
     }
