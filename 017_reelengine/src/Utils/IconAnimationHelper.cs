@@ -320,14 +320,14 @@ namespace ReelEngine.Utils
                 // other cell is replaced by the entities found at the first cell.
                 if (drawableIndex > 100 && (newLine > 0 || newReel > 0))
                 {
-                    line -= newLine;
-                    reel -= newReel;
+                    var shiftedLine = line - newLine;
+                    var shiftedReel = reel - newReel;
 
                     // When the first cell lies outside the cached positions, this cell adds
                     // nothing to the result.
-                    if (_engine.EntityCacheHolder.HasPosition(reel, line))
+                    if (_engine.EntityCacheHolder.HasPosition(shiftedReel, shiftedLine))
                     {
-                        var list = _engine.EntityCacheHolder.GetAnimationEntities(reel, line, true);
+                        var list = _engine.EntityCacheHolder.GetAnimationEntities(shiftedReel, shiftedLine, true);
                         // If the first cell's list, fetched with true, holds part of the same
                         // symbol, the whole list is taken. Otherwise only the matching entities
                         // from the list fetched with false are added.
@@ -337,7 +337,7 @@ namespace ReelEngine.Utils
                         }
                         else
                         {
-                            result.AddRange(_engine.EntityCacheHolder.GetAnimationEntities(reel, line, false)
+                            result.AddRange(_engine.EntityCacheHolder.GetAnimationEntities(shiftedReel, shiftedLine, false)
                                 .Where(e => e.Get<int>(_drawableIndex) /100 == drawableIndex / 100));
                         }
                     }
@@ -452,19 +452,19 @@ namespace ReelEngine.Utils
 
                 if (drawableIndex > 100 && (newLine > 0 || newReel > 0))
                 {
-                    line -= newLine;
-                    reel -= newReel;
+                    var shiftedLine = line - newLine;
+                    var shiftedReel = reel - newReel;
 
-                    if (_engine.EntityCacheHolder.HasPosition(reel, line))
+                    if (_engine.EntityCacheHolder.HasPosition(shiftedReel, shiftedLine))
                     {
-                        var list = _engine.EntityCacheHolder.GetSoundEntities(reel, line, true);
+                        var list = _engine.EntityCacheHolder.GetSoundEntities(shiftedReel, shiftedLine, true);
                         if (list.Any(e => e.Get<int>(_drawableIndex) / 100 == drawableIndex / 100))
                         {
                             result.AddRange(list);
                         }
                         else
                         {
-                            result.AddRange(_engine.EntityCacheHolder.GetSoundEntities(reel, line, false)
+                            result.AddRange(_engine.EntityCacheHolder.GetSoundEntities(shiftedReel, shiftedLine, false)
                                 .Where(e => e.Get<int>(_drawableIndex) / 100 == drawableIndex / 100));
                         }
                     }
