@@ -31,17 +31,17 @@ namespace SlotTestEngine
         {
             get
             {
-                // The resolved service doubles as the "already authorized" flag, so a failed
-                // authorization leaves it set and later reads return a null token without
-                // retrying.
+                // The resolved service doubles as the "already authorized" flag and is stored
+                // only after authorization completes, so a failed authorization is retried on
+                // the next read.
                 if (this._authorizationService == null)
                 {
                     var scope = this._scope();
-                    this._authorizationService = scope.Resolve<IAuthorizationService>();
+                    var authorizationService = scope.Resolve<IAuthorizationService>();
                     var key = base.GetAuthorizationKey();
                     string authorizationKey = key.AuthorizationKey;
 
-                    var authorizeByKey = this._authorizationService.AuthorizeByKey(authorizationKey);
+                    var authorizeByKey = authorizationService.AuthorizeByKey(authorizationKey);
                     // Blocks the caller until authorization completes; a faulted task rethrows
                     // here wrapped in an AggregateException.
                     authorizeByKey.Wait();
@@ -49,6 +49,7 @@ namespace SlotTestEngine
                     DeviceAuthorizationResult result = authorizeByKey.Result;
                     string sessionToken = result.Session;
                     this._sessionToken = sessionToken;
+                    this._authorizationService = authorizationService;
                 }
 
                 return this._sessionToken;
