@@ -49,7 +49,8 @@ namespace SlotTestEngine.SlotProcessors
             SlotClick.ClickButton(container, "backtogame");
             await Task.Delay(1000).ConfigureAwait(false);
             // A null node after closing is taken to mean the paytable screen has gone. The flag is
-            // never reset, so a success on an earlier run keeps later runs reporting GOOD.
+            // reset first, so each run reports only its own result.
+            _isPaytableClose = false;
             var screen = SlotClick.GetButtonNode(container, "backtogame");
             if (screen == null)
             {
