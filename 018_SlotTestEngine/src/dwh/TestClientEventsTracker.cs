@@ -138,11 +138,13 @@ namespace SlotTestEngine.dwh
                 }
                 catch (EventsSendException e)
                 {
+                    requiredCleanup = false;
                     Log.Error("Error during sending user events", e);
                     _silentCrashService.TrackException(e);
                 }
                 catch (Exception e)
                 {
+                    requiredCleanup = false;
                     Solrivex.Common.Analytics.ClientEventsTracking.ClientEventsTracker.Log.Error("Error during sending user events", e);
                     _silentCrashService.TrackException(e);
                 }
