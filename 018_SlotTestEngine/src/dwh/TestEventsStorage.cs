@@ -46,7 +46,7 @@ namespace SlotTestEngine.dwh
 			}
 			catch (Exception)
 			{
-				if (GetStream(fileName) != null)
+				if (stream == null)
 				{
 					stream = new MemoryStream(1048576);
 				}
@@ -81,11 +81,12 @@ namespace SlotTestEngine.dwh
 					catch (Exception)
 					{
 						// An empty or unreadable file falls back to a schema taken from the row's
-						// own keys, and the row is not queued on this path.
+						// own keys, holding only this row; the unreadable content is not merged.
+						content = null;
 						model = new EventStorageDataContext
 						{
 							Schema = wrapper.GetSchema(),
-							EventModelWrappers = new List<EventModelWrapper>()
+							EventModelWrappers = new List<EventModelWrapper> { wrapper }
 						};
 					}
 				}
