@@ -677,7 +677,7 @@ namespace SlotTestEngine.stubs
 
 		private static string OfferToString(DateTime activationTime)
 		{
-			return activationTime.ToString("yyyyMMdd-HHmmss");
+			return activationTime.ToString("yyyyMMdd-HHmmss", CultureInfo.InvariantCulture);
 		}
 
 		private void ClearDelayedOffers()
@@ -860,7 +860,7 @@ namespace SlotTestEngine.stubs
 
 			public override string ToString()
 			{
-				return string.Format("({0};{1:yyyyMMdd-HHmmss})", Duration, Start);
+				return string.Format(CultureInfo.InvariantCulture, "({0};{1:yyyyMMdd-HHmmss})", Duration, Start);
 			}
 		}
 
