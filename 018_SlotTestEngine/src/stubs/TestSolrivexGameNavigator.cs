@@ -171,8 +171,7 @@ namespace SlotTestEngine.stubs
                 using (gameOperationContext = await _game.RootContext.StartChildContext().ConfigureAwait(continueOnCapturedContext: false))
                 {
                     // A session that is cancelled or not completed leaves this default result, or
-                    // the previous session's result. Machine is then unchanged, so the same
-                    // machine is started again.
+                    // the previous session's result. Machine is then cleared, so the loop ends.
                     result = new BackToLobbyGameResult();
                     do
                     {
@@ -208,6 +207,10 @@ namespace SlotTestEngine.stubs
                             {
                                 machine = null;
                             }
+                        }
+                        else
+                        {
+                            machine = null;
                         }
                     }
                     while (machine != null);
