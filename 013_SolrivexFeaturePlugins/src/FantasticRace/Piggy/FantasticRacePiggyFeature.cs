@@ -10,6 +10,7 @@ using Solrivex.Features.PaymentSituations.Services;
 using Solrivex.FeaturePlugins.FantasticRace.Piggy.Inbox;
 using Solrivex.FeaturePlugins.FantasticRace.Piggy.Services;
 using Solrivex.FeaturePlugins.FantasticRace.Piggy.UI;
+using Solrivex.FeaturePlugins.FantasticRace.Services;
 
 namespace Solrivex.FeaturePlugins.FantasticRace.Piggy
 {
@@ -46,7 +47,7 @@ namespace Solrivex.FeaturePlugins.FantasticRace.Piggy
                 FeatureExtraType = "fantastic_race_piggy_bank_break",
                 HandlerOperation = typeof(FantasticRaceBuyPiggyOperation),
                 Priority = 10,
-                ManagerType = typeof(IFantasticRacePiggyManager)
+                ManagerType = typeof(IFantasticRaceManager)
             };
 
         public override bool IsEnabled(IClientProperties clientProperties)
