@@ -1,12 +1,15 @@
 using System;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Threading.Tasks;
 using Solrivex.Common;
 using Solrivex.Common.Downloading;
 using Solrivex.Common.FileSystem;
 using Solrivex.Common.Services;
+using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Network.Api.Game.Dto;
+using Solrivex.Network.Api.UserService.Dto;
 using Xunit;
 
 namespace Solrivex.Tests.Common
@@ -146,9 +149,7 @@ namespace Solrivex.Tests.Common
         public void A_completed_machine_pack_that_is_no_archive_is_broken()
         {
             var fetcher = new Fetcher();
-            var queue = new QueuedDownloadManager(fetcher, new QueuedDownloadStrategy(new ConnectionTypeProviderStub()));
-            var history = new MachineDownloadHistory(new SettingsManager(_files, new FileSystemLock()), _analytics);
-            var machines = new MachineDownloader(queue, history, null, new ConnectionTypeProviderStub(), _analytics, null, _files, new DownloadingTimeMeter(queue));
+            var machines = Machines(fetcher, null);
             var machine = new Machine { Id = "7", AssetsLocation = "http://cdn.test/slot7" };
 
             machines.DownloadMachine(machine);
@@ -158,6 +159,44 @@ namespace Solrivex.Tests.Common
             fetcher.End(fetcher.Started.Single(), DownloadState.Completed);
 
             Assert.Equal(MachineState.Broken, machines.GetMachineStatus(machine).State);
+        }
+
+        /// <summary>
+        /// A pack zipped as a stream keeps each entry's CRC and sizes in a data descriptor after
+        /// its data (flag bit 3, zeros in the local header): a valid archive, ready to start.
+        /// </summary>
+        [Fact]
+        public async Task A_completed_machine_pack_zipped_as_a_stream_is_ready()
+        {
+            var user = new UserInfoHolder(new Lazy<ILobbyService>(() => null));
+            await user.UpdateUserInfo(new DetailedUserInfoDTO { User = new UserDTO { Level = 3 } });
+            var fetcher = new Fetcher();
+            var machines = Machines(fetcher, user);
+            var machine = new Machine { Id = "7", AssetsLocation = "http://cdn.test/slot7" };
+            var streamed = new Unseekable();
+            using (var zip = new ZipArchive(streamed, ZipArchiveMode.Create))
+            using (var entry = new StreamWriter(zip.CreateEntry("slot.json").Open()))
+                entry.Write("{}");
+
+            machines.DownloadMachine(machine);
+            var pack = _files.SubstituteVars(MachineManager.GetDestination(machine));
+            Directory.CreateDirectory(Path.GetDirectoryName(pack));
+            File.WriteAllBytes(pack, streamed.ToArray());
+            fetcher.End(fetcher.Started.Single(), DownloadState.Completed);
+
+            Assert.Equal(MachineState.Downloaded, machines.GetMachineStatus(machine).State);
+        }
+
+        class Unseekable : MemoryStream
+        {
+            public override bool CanSeek => false;
+        }
+
+        MachineDownloader Machines(Fetcher fetcher, IUserInfoHolder user)
+        {
+            var queue = new QueuedDownloadManager(fetcher, new QueuedDownloadStrategy(new ConnectionTypeProviderStub()));
+            var history = new MachineDownloadHistory(new SettingsManager(_files, new FileSystemLock()), _analytics);
+            return new MachineDownloader(queue, history, null, new ConnectionTypeProviderStub(), _analytics, user, _files, new DownloadingTimeMeter(queue));
         }
     }
 }

@@ -1,7 +1,6 @@
 // Needs: ProjectReference ../../013_SolrivexFeaturePlugins/Solrivex.FeaturePlugins.csproj
 using System;
 using System.Collections.Generic;
-using System.Net;
 using System.Threading.Tasks;
 using Autofac;
 using Solrivex.Common.DownloadableResources;
@@ -13,7 +12,6 @@ using Solrivex.FeaturePlugins.Dice.InApps;
 using Solrivex.FeaturePlugins.Dice.Services;
 using Solrivex.FeaturePlugins.Dice.UI;
 using Solrivex.Features.Common;
-using Solrivex.Network;
 using Solrivex.Network.Api;
 using Solrivex.Network.Api.Icedice;
 using Solrivex.Network.Api.Slots.Dto;
@@ -36,13 +34,10 @@ namespace Solrivex.Tests.Plugins
         private const string ServerState =
             "{\"campaignId\":7,\"diceAttempts\":2,\"nextDiceProgress\":40,\"nextDiceGoal\":100,\"timeToEnd\":3600000}";
 
-        private static (DiceManager manager, ISlotsApiListener spins) Dice(string serverState)
+        private static (DiceManager manager, ISlotsApiListener spins) Dice(params string[] serverStates)
         {
-            var server = new FakeServer(HttpStatusCode.OK, serverState);
-            var requests = new ApiRequestService(new JsonSerializer(), new FakeServerClientFactory(server),
-                new RequestSynchronizer(new RequestSynchronizerConfig()));
             var api = new IcediceApiService(new TestExceptionHandlerFacade(), new RecordingNotifier(), new NoRetrySettings(),
-                new EmptyDevelopmentToolsSservice(), requests);
+                new EmptyDevelopmentToolsSservice(), PluginServer.Requests(serverStates));
             // The manager's timers tick on the game's frames; with none, they never fire here.
             GameTimer.SetDefaultPulser(new StillFrames());
             var watchers = new DiceWatchers();
@@ -96,6 +91,25 @@ namespace Solrivex.Tests.Plugins
             await Spin(spins, 2, 40, 100);
 
             Assert.Empty(received);
+            manager.Dispose();
+        }
+
+        /// <summary>
+        /// A booster that the server starts after the last one ran out is new: the slot panel
+        /// shows its tooltip.
+        /// </summary>
+        [Fact]
+        public async Task ABoosterStartedAfterTheLastOneRanOutIsNew()
+        {
+            var (manager, _) = Dice(ServerState.Replace("}", ",\"timeToBoosterEnd\":20}"),
+                ServerState.Replace("}", ",\"timeToBoosterEnd\":600000}"));
+            await manager.Refresh();
+            manager.HasNewBooster = false;
+            await Task.Delay(100);
+
+            await manager.Refresh();
+
+            Assert.True(manager.HasNewBooster);
             manager.Dispose();
         }
 

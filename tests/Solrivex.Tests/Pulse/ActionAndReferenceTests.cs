@@ -22,6 +22,19 @@ namespace Solrivex.Tests.Engine
         }
 
         [Fact]
+        public void SixtyFramesAtSixtyHertzPulseAWholeSecond()
+        {
+            var frames = new ManualFramePulse();
+            var total = 0f;
+            frames.FramePulsate += time => total += time;
+
+            for (uint frame = 1; frame <= 60; frame++)
+                frames.Pulsate(frame, 1000f / 60);
+
+            Assert.Equal(1000, total, 0);
+        }
+
+        [Fact]
         public void SharedResourceStaysOpenUntilItsLastReferenceIsDropped()
         {
             var stream = new MemoryStream(new byte[] { 1, 2, 3 });
