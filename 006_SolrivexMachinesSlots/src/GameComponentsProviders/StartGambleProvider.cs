@@ -1,11 +1,9 @@
 using Pulse;
-using Solrivex.Common.Network.Exceptions;
 using Solrivex.Common.Operations;
 using Solrivex.Common.Services;
 using Solrivex.Features.Common;
 using Solrivex.Machines.Bonus;
 using Solrivex.Machines.Slots.Common;
-using Solrivex.Network;
 using Solrivex.Network.Api;
 using Solrivex.Network.Api.Slots.Dto;
 using reelengine.pcl.src.GameComponents;
@@ -44,31 +42,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                 StateMachine.CurrentResponse.ScatterInfo = bonusInfo.ToInternalResponse();
 
                 StateMachine.DoGamble(true);
-            }
-            catch (NoInternetException e)
-            {
-                // Any other exception type is handled by the final catch.
-                OnException(e);
-            }
-            catch (RestartInitiatedException e)
-            {
-                OnException(e);
-            }
-            catch (ServerException e)
-            {
-                OnException(e);
-            }
-            catch (ParseException e)
-            {
-                OnException(e);
-            }
-            catch (PaymentPageMissingException e)
-            {
-                OnException(e);
-            }
-            catch (InvalidSequenceNumberException e)
-            {
-                OnException(e);
             }
             catch (Exception e)
             {

@@ -49,11 +49,8 @@ namespace ReelEngine.EntitySystems
 
             _integratedTime = new float[config.ReelCount];
 
-            _integratedDest = new float[config.ReelCount];
-
-            // Filled in the constructor with the config passed in; UpdateConfig recomputes it.
-            for (var i = 0; i < config.ReelCount; i++)
-                _integratedDest[i] = InterpolateSpeedFunc(i, IntegrationPrecision);
+            // Fills _integratedDest from the config passed in; a later UpdateConfig recomputes it.
+            UpdateConfig(config);
 
         }
 

@@ -913,17 +913,16 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // The prize intro event is sent only when Free3 starts or on the first spin of
                     // Free4, when its UsedCount is 0. The 3000 ms pauses below follow the same
                     // condition.
-                    if ((CurrentResponse.FreeSpinsInfo.Event == "started" && (CurrentResponse.FreeSpinsInfo.Name == "Free3" || CurrentResponse.FreeSpinsInfo.Name == "SuperFree3")) ||
+                    var prizeIntro = (CurrentResponse.FreeSpinsInfo.Event == "started" && (CurrentResponse.FreeSpinsInfo.Name == "Free3" || CurrentResponse.FreeSpinsInfo.Name == "SuperFree3")) ||
                         (CurrentResponse.FreeSpinsInfo.Name == "Free4" || CurrentResponse.FreeSpinsInfo.Name == "SuperFree4") &&
-                        CurrentResponse.FreeSpinsInfo.FreeSpinGroups.FirstOrDefault(g => g.Name == "Free4" || g.Name == "SuperFree4")?.UsedCount == 0)
+                        CurrentResponse.FreeSpinsInfo.FreeSpinGroups.FirstOrDefault(g => g.Name == "Free4" || g.Name == "SuperFree4")?.UsedCount == 0;
+                    if (prizeIntro)
                     {
                         actions.Add(new FuncIntervalAction(() => prize.StateMachine.SendEvent(new ParamEvent<string>(CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Name))));
                     }
                     if (CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Name == "Free3" || CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Name == "SuperFree3")
                     {
-                        if ((CurrentResponse.FreeSpinsInfo.Event == "started" && (CurrentResponse.FreeSpinsInfo.Name == "Free3" || CurrentResponse.FreeSpinsInfo.Name == "SuperFree3")) ||
-                        (CurrentResponse.FreeSpinsInfo.Name == "Free4" || CurrentResponse.FreeSpinsInfo.Name == "SuperFree4") &&
-                        CurrentResponse.FreeSpinsInfo.FreeSpinGroups.FirstOrDefault(g => g.Name == "Free4" || g.Name == "SuperFree4")?.UsedCount == 0)
+                        if (prizeIntro)
                         {
                             actions.Add(new EmptyIntervalAction(3000));
                         }
@@ -1024,9 +1023,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             bonus_4_prize.StateMachine.SendEvent(new ParamEvent<string>("default"));
                         }));
                     }
-                    else if (CurrentResponse.FreeSpinsInfo.Event == "started" && (CurrentResponse.FreeSpinsInfo.Name == "Free3" || CurrentResponse.FreeSpinsInfo.Name == "SuperFree3") ||
-                        (CurrentResponse.FreeSpinsInfo.Name == "Free4" || CurrentResponse.FreeSpinsInfo.Name == "SuperFree4") &&
-                        CurrentResponse.FreeSpinsInfo.FreeSpinGroups.FirstOrDefault(g => g.Name == "Free4" || g.Name == "SuperFree4")?.UsedCount == 0)
+                    else if (prizeIntro)
                     {
                         actions.Add(new EmptyIntervalAction(3000));
                     }

@@ -169,14 +169,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 return true;
             }
 
-            var anticipationConfig = GetAnticipationConfig();
-            if (anticipationConfig.StopBehaviorIconsByPos != null &&
-                anticipationConfig.StopBehaviorIconsByPos.Contains(symbolId))
-            {
-                return IsWinPossibleByPos(symbolId, reel);
-            }
-
-            return IsWinPossibleByReels(symbolId, reel);
+            return base.IsWinPossible(symbolId, reel);
         }
     }
 }

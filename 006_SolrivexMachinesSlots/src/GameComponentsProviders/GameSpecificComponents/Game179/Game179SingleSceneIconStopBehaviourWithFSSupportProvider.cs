@@ -141,14 +141,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 return false;
             }
 
-            var anticipationConfig = GetAnticipationConfig();
-            if (anticipationConfig.StopBehaviorIconsByPos != null && anticipationConfig
-                    .StopBehaviorIconsByPos.Contains(symbolId))
-            {
-                return IsWinPossibleByPos(symbolId, reel);
-            }
-
-            return IsWinPossibleByReels(symbolId, reel);
+            return base.IsWinPossible(symbolId, reel);
         }
     }
 }
