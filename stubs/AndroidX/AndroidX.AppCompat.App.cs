@@ -1,5 +1,5 @@
 // Plain stand-in for AndroidX AppCompat's AppCompatActivity (AndroidX.AppCompat.App), written from
-// the callers in 009_SolrivexAndroid: an activity like any other, driven by the host through the
+// the callers in Solrivex.Android: an activity like any other, driven by the host through the
 // Android stand-in.
 using Android.App;
 

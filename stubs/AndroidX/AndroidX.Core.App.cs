@@ -1,5 +1,5 @@
 // Plain stand-in for AndroidX Core's NotificationCompat (AndroidX.Core.App), written from the
-// callers in 009_SolrivexAndroid and 010_SolrivexAndroid: the builder takes what it is given and
+// callers in Solrivex.Android and Solrivex.Android.Common: the builder takes what it is given and
 // builds a plain notification; nothing is shown.
 using Android.App;
 using Android.Content;

@@ -1,5 +1,5 @@
 // Plain stand-in for the AppsFlyer attribution SDK (Com.Appsflyer), written from the callers in
-// 010_SolrivexAndroid and 015_SlotSimulatorAndroid. No AppsFlyer service stands behind it: calls
+// Solrivex.Android.Common and SlotSimulator.Android. No AppsFlyer service stands behind it: calls
 // are taken and nothing is sent, so no conversion data ever reaches a listener. The listener has
 // the callbacks of both SDK versions that the apps implement; the newer ones (conversion data
 // success and failure) are empty unless the listener gives them.

@@ -1,5 +1,5 @@
 // Plain stand-in for the Google Play Billing Library's types (Android.BillingClient.Api), written
-// from the callers in 009_SolrivexAndroid and the InAppBilling stand-in built on it: product
+// from the callers in Solrivex.Android and the InAppBilling stand-in built on it: product
 // details, purchases and the answers of the store. No store stands behind it.
 namespace Android.BillingClient.Api
 {

@@ -1,5 +1,5 @@
 // Plain stand-in for the Bolts App Links library (Bolts.AppLinks), written from the callers in
-// 010_SolrivexAndroid: no App Link target URL is read from an inbound intent, so there is none.
+// Solrivex.Android.Common: no App Link target URL is read from an inbound intent, so there is none.
 using Android.Content;
 
 namespace Bolts

@@ -1,5 +1,5 @@
 // Plain stand-in for the Branch deep-linking SDK (BranchXamarinSDK), written from the callers in
-// 009_SolrivexAndroid and 010_SolrivexAndroid. No Branch service stands behind it and nothing is
+// Solrivex.Android and Solrivex.Android.Common. No Branch service stands behind it and nothing is
 // sent: no app was opened through a Branch link, so a session starts at once with no link data.
 using System.Collections.Generic;
 using Android.App;

@@ -1,5 +1,5 @@
 // Plain stand-in for the Branch SDK's Android resource ids (Branch_Xamarin_SDK.Droid.Resource),
-// written from the app's Resource.UpdateIdValues in 009_SolrivexAndroid, which sets each of them to
+// written from the app's Resource.UpdateIdValues in Solrivex.Android, which sets each of them to
 // the app's own id.
 namespace Branch_Xamarin_SDK.Droid
 {

@@ -1,5 +1,5 @@
 // Plain stand-in for the Chartboost ads SDK (Com.Chartboost.Sdk), written from the callers in
-// 015_SlotSimulatorAndroid. No ad network stands behind it: calls are taken and nothing is sent,
+// SlotSimulator.Android. No ad network stands behind it: calls are taken and nothing is sent,
 // no rewarded video is ever cached, so none is shown and the delegate is never called.
 using Android.App;
 

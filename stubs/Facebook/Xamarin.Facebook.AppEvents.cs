@@ -1,5 +1,5 @@
 // Plain stand-in for Facebook's Android SDK app events (Xamarin.Facebook.AppEvents), written from
-// the callers in 001_FacebookAndroid. No Facebook service stands behind it: activating the app
+// the callers in Facebook.Android. No Facebook service stands behind it: activating the app
 // and logging or flushing events send nothing.
 using Android.App;
 using Android.Content;

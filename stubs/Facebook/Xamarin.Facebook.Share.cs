@@ -1,5 +1,5 @@
 // Plain stand-in for Facebook's Android SDK sharing (Xamarin.Facebook.Share.Model and
-// Xamarin.Facebook.Share.Widget), written from the callers in 001_FacebookAndroid. The builders
+// Xamarin.Facebook.Share.Widget), written from the callers in Facebook.Android. The builders
 // keep what they are given; no share or game request screen can open, so CanShow answers false,
 // and Show closes at once: the activity gets a cancelled result, which reaches the dialog's
 // registered callback's OnCancel through the callback manager.

@@ -1,5 +1,5 @@
 // Plain stand-in for Facebook's Android SDK (Xamarin.Facebook), written from the callers in
-// 001_FacebookAndroid. No Facebook service stands behind it, so nobody is ever signed in: the SDK
+// Facebook.Android. No Facebook service stands behind it, so nobody is ever signed in: the SDK
 // initializes at once, there is no current access token or profile, a token refresh fails, and a
 // graph request answers with an error response. The sign-in and share screens close at once: the
 // activity gets a cancelled result, which the callback manager hands to the registered callback's

@@ -1,5 +1,5 @@
 // Plain stand-in for Firebase (Firebase and Firebase.Messaging), written from the callers in
-// 009_SolrivexAndroid. No Firebase service stands behind it: the app initializes at once, the
+// Solrivex.Android. No Firebase service stands behind it: the app initializes at once, the
 // messaging token is one made for this process, and no message ever arrives.
 using System;
 using Android.Content;

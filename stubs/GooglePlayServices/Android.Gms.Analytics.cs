@@ -1,5 +1,5 @@
 // Plain stand-in for Google Analytics for Android (Android.Gms.Analytics and its hit builders),
-// written from the callers in 010_SolrivexAndroid: a tracker takes every hit and sends nothing.
+// written from the callers in Solrivex.Android.Common: a tracker takes every hit and sends nothing.
 using System.Collections.Generic;
 using Android.Content;
 

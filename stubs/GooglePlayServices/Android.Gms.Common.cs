@@ -1,5 +1,5 @@
 // Plain stand-in for Google Play services' client API (Android.Gms.Common and
-// Android.Gms.Common.Apis), written from the callers in 009_SolrivexAndroid. No Play services
+// Android.Gms.Common.Apis), written from the callers in Solrivex.Android. No Play services
 // stand behind it: a client connects at once and a pending result answers at once.
 using System.Collections.Generic;
 using Android.Content;

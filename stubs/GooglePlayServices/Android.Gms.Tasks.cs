@@ -1,5 +1,5 @@
 // Plain stand-in for Google Play services' tasks (Android.Gms.Tasks) and their await support
-// (Android.Gms.Extensions), written from the callers in 009_SolrivexAndroid: a task here is always
+// (Android.Gms.Extensions), written from the callers in Solrivex.Android: a task here is always
 // complete, holding its result.
 using System.Runtime.CompilerServices;
 

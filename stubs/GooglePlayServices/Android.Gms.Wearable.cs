@@ -1,5 +1,5 @@
 // Plain stand-in for Google Play services' Wearable API (Android.Gms.Wearable), written from the
-// callers in 009_SolrivexAndroid: no watch is ever connected, so the connected-nodes query answers
+// callers in Solrivex.Android: no watch is ever connected, so the connected-nodes query answers
 // with no nodes.
 using System.Collections.Generic;
 using Android.Gms.Common.Apis;

@@ -1,5 +1,5 @@
 // Plain stand-in for Google Play services' advertising id client (Google.Ads.Identifier), written
-// from the callers in 009_SolrivexAndroid: there is no advertising id to track, so the answer is the
+// from the callers in Solrivex.Android: there is no advertising id to track, so the answer is the
 // all-zero id.
 using Android.Content;
 

@@ -1,5 +1,5 @@
 // Plain stand-in for the HockeyApp crash SDK (HockeyApp), written from the callers in
-// 015_SlotSimulatorAndroid. No crash service stands behind it: registering is taken and a written
+// SlotSimulator.Android. No crash service stands behind it: registering is taken and a written
 // trace is sent nowhere.
 using Android.App;
 

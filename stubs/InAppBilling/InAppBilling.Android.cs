@@ -1,5 +1,5 @@
 // Plain stand-in for the InAppBilling.Android billing service (the in-app billing v3 version that
-// the slot simulator uses), written from the callers in 015_SlotSimulatorAndroid. No store stands
+// the slot simulator uses), written from the callers in SlotSimulator.Android. No store stands
 // behind it and nothing is paid: the service connects, knows only the products that a test puts in
 // Products, answers every purchase with PurchaseAnswer (billing unavailable unless a test sets
 // otherwise) and owns only what such a purchase bought.

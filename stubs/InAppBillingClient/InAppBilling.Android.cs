@@ -1,6 +1,6 @@
 // Plain stand-in for the InAppBilling.Android billing service in the version that runs on the Google
 // Play Billing Library (Android.BillingClient.Api), written from the callers in
-// 009_SolrivexAndroid. No store stands behind it and nothing is paid: the service connects, knows
+// Solrivex.Android. No store stands behind it and nothing is paid: the service connects, knows
 // only the products that a test puts in Products, answers every purchase with PurchaseAnswer
 // (BillingUnavailable unless a test sets otherwise) and owns only what such a purchase bought.
 using System;

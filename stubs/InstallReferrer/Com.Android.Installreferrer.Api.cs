@@ -1,5 +1,5 @@
 // Plain stand-in for the Play Install Referrer library (Com.Android.Installreferrer.Api), written
-// from the callers in 009_SolrivexAndroid. No store stands behind it: the connection is set up at
+// from the callers in Solrivex.Android. No store stands behind it: the connection is set up at
 // once, and no referrer is known for this install.
 using Android.Content;
 using Android.Runtime;

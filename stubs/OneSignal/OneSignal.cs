@@ -1,5 +1,5 @@
 // Plain stand-in for the OneSignal push SDK (OneSignalSDK.Xamarin and OneSignalSDK.Xamarin.Core),
-// written from the callers in 009_SolrivexAndroid. No OneSignal service stands behind it: calls are
+// written from the callers in Solrivex.Android. No OneSignal service stands behind it: calls are
 // taken and nothing is sent; no one is asked for permission, so none is granted; no device is
 // registered, so the device state has no user id; no notification is ever opened.
 using System;

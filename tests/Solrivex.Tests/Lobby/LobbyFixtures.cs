@@ -1,4 +1,4 @@
-// Needs: ProjectReference ../../005_SolrivexLobby/Solrivex.Lobby.csproj
+// Needs: ProjectReference ../../Solrivex.Lobby/Solrivex.Lobby.csproj
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Needs: ProjectReference ../../007_SolrivexNetworkApi/Solrivex.Network.csproj
+// Needs: ProjectReference ../../Solrivex.Network/Solrivex.Network.csproj
 using System.Net;
 using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;

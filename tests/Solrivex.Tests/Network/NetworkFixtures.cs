@@ -1,4 +1,4 @@
-// Needs: ProjectReference ../../007_SolrivexNetworkApi/Solrivex.Network.csproj
+// Needs: ProjectReference ../../Solrivex.Network/Solrivex.Network.csproj
 using System;
 using System.Collections.Generic;
 using System.Net;

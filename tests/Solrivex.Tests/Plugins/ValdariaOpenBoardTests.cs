@@ -1,4 +1,4 @@
-// Needs: ProjectReference ../../013_SolrivexFeaturePlugins/Solrivex.FeaturePlugins.csproj
+// Needs: ProjectReference ../../Solrivex.FeaturePlugins/Solrivex.FeaturePlugins.csproj
 using System;
 using System.Collections.Generic;
 using System.Reflection;

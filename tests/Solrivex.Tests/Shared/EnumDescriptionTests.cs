@@ -1,4 +1,4 @@
-// Needs: ProjectReference ../../003_SolrivexCommon/Solrivex.Common.csproj
+// Needs: ProjectReference ../../Solrivex.Common/Solrivex.Common.csproj
 using Solrivex.Common.Analytics.AppsFlyerEvents;
 using Solrivex.Common.Attribution;
 using Solrivex.Shared.Utils;

@@ -67,7 +67,7 @@ namespace Solrivex.Tests.Start
             var testOutput = Path.GetDirectoryName(typeof(LaunchedApp).Assembly.Location);
             var configuration = new DirectoryInfo(testOutput).Parent.Name;
             var root = Path.GetFullPath(Path.Combine(testOutput, "..", "..", "..", "..", ".."));
-            return Assembly.LoadFrom(Path.Combine(root, "009_SolrivexAndroid", "bin", configuration, "net10.0", "Solrivex.Android.dll"));
+            return Assembly.LoadFrom(Path.Combine(root, "Solrivex.Android", "bin", configuration, "net10.0", "Solrivex.Android.dll"));
         }
 
         /// <summary>
