@@ -25,14 +25,14 @@ namespace MinigameEngine.Configuration
         public BonusConfiguration Read()
         {
             // Rounds are required; if they are absent the Select call fails.
-            var e = _json.GetValue<IEnumerable<object>>(ConfigConstants.Rounds);
+            var roundItems = _json.GetValue<IEnumerable<object>>(ConfigConstants.Rounds);
             var rounds =
-                e.Select(el => new RoundConfiguration(el as Dictionary<string, object>)).ToList();
+                roundItems.Select(el => new RoundConfiguration(el as Dictionary<string, object>)).ToList();
 
-            var tmp = _json.GetValue<IEnumerable<object>>(ConfigConstants.SharedResources);
+            var sharedResourceItems = _json.GetValue<IEnumerable<object>>(ConfigConstants.SharedResources);
             // SharedResources are optional; if absent an empty list is used.
-            var resources = tmp == null ?
-                        new List<ResourcesConfiguration>() : tmp.Select(r => new ResourcesConfiguration(r as Dictionary<string, object>)).ToList();
+            var resources = sharedResourceItems == null ?
+                        new List<ResourcesConfiguration>() : sharedResourceItems.Select(r => new ResourcesConfiguration(r as Dictionary<string, object>)).ToList();
 
             // The configuration name is always null here.
             var bonusConfig = new BonusConfiguration(null, rounds, resources);

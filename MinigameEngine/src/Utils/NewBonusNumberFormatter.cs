@@ -53,15 +53,15 @@ namespace MinigameEngine.Utils
         /// </summary>
         private static readonly List<Tuple<double, string>> _dividers = new List<Tuple<double, string>>
         {
-            new Tuple<double, string>(1000, "K"),
-            new Tuple<double, string>(1000000, "M"),
-            new Tuple<double, string>(1000000000, "B"),
-            new Tuple<double, string>(1000000000000, "t"),
-            new Tuple<double, string>(1000000000000000, "q"),
-            new Tuple<double, string>(1000000000000000000, "Q"),
-            new Tuple<double, string>(1000000000000000000000d, "s"),
-            new Tuple<double, string>(1000000000000000000000000d, "S"),
-            new Tuple<double, string>(1000000000000000000000000000d, "O"),
+            new Tuple<double, string>(_1K, "K"),
+            new Tuple<double, string>(_1M, "M"),
+            new Tuple<double, string>(_1B, "B"),
+            new Tuple<double, string>(_1t, "t"),
+            new Tuple<double, string>(_1q, "q"),
+            new Tuple<double, string>(_1Q, "Q"),
+            new Tuple<double, string>(_1s, "s"),
+            new Tuple<double, string>(_1S, "S"),
+            new Tuple<double, string>(_1o, "O"),
         };
         #endregion
 
@@ -113,7 +113,7 @@ namespace MinigameEngine.Utils
             }
         }
 
-        public static String FormatCoinsShort2Up(double val, double maxNotShortend = 10000)
+        public static String FormatCoinsShort2Up(double val, double maxNotShortend = _10K)
         {
             var v = (double)val;
             if (v < maxNotShortend)
@@ -219,7 +219,7 @@ namespace MinigameEngine.Utils
             }
         }
 
-        public static String FormatCoinsShortTwoDigits(double val, double maxNotShortend = 10000, bool roundUp = false)
+        public static String FormatCoinsShortTwoDigits(double val, double maxNotShortend = _10K, bool roundUp = false)
         {
             var v = (double)val;
 
@@ -580,7 +580,7 @@ namespace MinigameEngine.Utils
         /// The offset variants start shortening later: the default threshold is 100 million; with
         /// a lower threshold, values from it up to 100 million are shown in K with one decimal.
         /// </summary>
-        public static String FormatCoinsShortWithOffset(double val, double maxNotShortend = 100000000)
+        public static String FormatCoinsShortWithOffset(double val, double maxNotShortend = _100M)
         {
             var v = (double)val;
             if (val < maxNotShortend)
@@ -616,7 +616,7 @@ namespace MinigameEngine.Utils
             return FormatInteger(val / _1B) + "B";
         }
 
-        public static String FormatCoinsShortTrillionWithOffset(double val, double maxNotShortend = 100000000)
+        public static String FormatCoinsShortTrillionWithOffset(double val, double maxNotShortend = _100M)
         {
             var v = (double)val;
             if (val < maxNotShortend)
