@@ -18,8 +18,7 @@ public class PropertyMap
     public IPropertyHolder<U> GetPropertyHolder<U>(string name)
     {
         _dictionary.TryGetValue(name, out var holder);
-        var result = holder as IPropertyHolder<U>;
-        return result;
+        return holder as IPropertyHolder<U>;
     }
 
     public IPropertyHolder GetPropertyHolder(string name)

@@ -58,8 +58,7 @@ namespace Pulse.Content
 		public virtual object Load(Type type, string name, Stream stream = null)
 		{
 			var info = new ResourceInfo(type, name);
-			object obj = LoadResource(info, stream);
-			return obj;
+			return LoadResource(info, stream);
 		}
 
 		public T Load<T>(ResourceInfo resourceInfo, Stream stream = null)

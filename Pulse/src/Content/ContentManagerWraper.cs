@@ -60,8 +60,7 @@ namespace Pulse.Content
 		public object Load(System.Type type, string name, Stream stream = null)
 		{
 			string path = _contentManager.CombinePath(_basePath, name);
-			var obj = _contentManager.Load(type, path, stream) ?? _contentManager.Load(type, name, stream);
-			return obj;
+			return _contentManager.Load(type, path, stream) ?? _contentManager.Load(type, name, stream);
 
 		}
 
@@ -71,8 +70,8 @@ namespace Pulse.Content
 		/// </summary>
 		public T Load<T>(ResourceInfo resourceInfo, Stream stream = null) where T : class
 		{
-			var f_rI = resourceInfo.NewInstance(System.IO.Path.Combine(_basePath, resourceInfo.Name));
-			T obj = _contentManager.Load<T>(f_rI, stream);
+			var basedResourceInfo = resourceInfo.NewInstance(System.IO.Path.Combine(_basePath, resourceInfo.Name));
+			T obj = _contentManager.Load<T>(basedResourceInfo, stream);
 			if (obj == null)
 			{
 				obj = _contentManager.Load<T>(resourceInfo, stream);
@@ -82,10 +81,10 @@ namespace Pulse.Content
 
 		public object Load(ResourceInfo resourceInfo, Stream stream = null)
 		{
-			var f_rI = resourceInfo.NewInstance(System.IO.Path.Combine(_basePath, resourceInfo.Name));
+			var basedResourceInfo = resourceInfo.NewInstance(System.IO.Path.Combine(_basePath, resourceInfo.Name));
 			// If the first attempt failed after reading a caller's stream, the fallback gets the
 			// same stream at its current position.
-			object obj = _contentManager.Load(f_rI, stream) ?? _contentManager.Load(resourceInfo, stream);
+			object obj = _contentManager.Load(basedResourceInfo, stream) ?? _contentManager.Load(resourceInfo, stream);
 			return obj;
 		}
 

@@ -40,12 +40,12 @@ namespace Pulse.Scene
             bool vertical = (Direction == Direction.Horizontal);
             int sliderSize = vertical ? scrollSliderSize.Width : scrollSliderSize.Height;
             int content = vertical ? contentSize.Width : contentSize.Height;
-            int bar = vertical ? BoundingRect.Width : BoundingRect.Height;
+            int thumbSize = vertical ? BoundingRect.Width : BoundingRect.Height;
             int viewPort = vertical ? viewPortSize.Width : viewPortSize.Height;
 
             // Travel range of the thumb; e.g. slider 200, thumb 40, content 1000, viewport 200
             // gives distance 160 and factor 160/800 = 0.2.
-            _distance = sliderSize - bar;
+            _distance = sliderSize - thumbSize;
             // When content equals the viewport the divisor is zero, so the factor is zero and
             // the thumb stays at the start.
             _factor = (content == viewPort) ? 0f : _distance / (content - viewPort);

@@ -262,10 +262,10 @@ namespace Pulse.Scene
                             {
                                 Point prev = moveEvent.Touch.Location;
                                 Point cur = moveEvent.MoveTouch.Location;
-                                float dx_sq = prev.X - cur.X;
-                                float dy_sq = prev.Y - cur.Y;
+                                float movedX = prev.X - cur.X;
+                                float movedY = prev.Y - cur.Y;
 
-                                _isScrolling = (dx_sq * dx_sq) + (dy_sq * dy_sq) > MoveThreshold;
+                                _isScrolling = (movedX * movedX) + (movedY * movedY) > MoveThreshold;
                                 if (_isScrolling)
                                 {
                                     // Once a drag counts as scrolling, the children get a cancel,

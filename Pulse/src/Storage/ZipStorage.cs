@@ -50,7 +50,7 @@ namespace Pulse.Storage
 
 		public StorageEntry[] GetEntries()
 		{
-			var temp = new SetArray<StorageEntry>();
+			var entries = new SetArray<StorageEntry>();
 			var separators = new char[] { Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar };
 			// Depth is the number of path segments in the root. For example "a/b/" gives 2, so
 			// direct children have 3 segments.
@@ -63,7 +63,7 @@ namespace Pulse.Storage
 				var items = entry.Name.Split(separators, StringSplitOptions.RemoveEmptyEntries);
 				if (!entry.IsDirectory && items.Length == depth + 1)
 				{
-					temp.Add(new StorageEntry(StorageEntry.EntryType.File, entry.Name));
+					entries.Add(new StorageEntry(StorageEntry.EntryType.File, entry.Name));
 				}
 				else if (!entry.IsDirectory && items.Length > depth)
 				{
@@ -71,14 +71,14 @@ namespace Pulse.Storage
 					// so these names can differ from explicit directory entries for the same
 					// folder.
 					string name = Path.Combine(items.Take(depth + 1).ToArray());
-					temp.Add(new StorageEntry(StorageEntry.EntryType.Directory, name));
+					entries.Add(new StorageEntry(StorageEntry.EntryType.Directory, name));
 				}
 				else if (entry.IsDirectory && items.Length == depth + 1)
 				{
-					temp.Add(new StorageEntry(StorageEntry.EntryType.Directory, entry.Name));
+					entries.Add(new StorageEntry(StorageEntry.EntryType.Directory, entry.Name));
 				}
 			}
-			return temp.Array;
+			return entries.Array;
 		}
 
 		public string GetDirectoryName(string path)

@@ -32,7 +32,7 @@ namespace Pulse.Internal.Audio.OpenSL
         /// Master volume is multiplied into each player's volume, so every existing voice has to be
         /// reapplied under the shared lock.
         /// </summary>
-        private void MasteringVoice_VolumeChange(float obj)
+        private void MasteringVoice_VolumeChange(float volume)
         {
             lock (LockObject)
             {

@@ -22,12 +22,12 @@ namespace Pulse.Internal.OpenGL.States {
 		static float[] CalcParallelProj(float left, float right, float bottom, float top) {
 			var matrix = new float[4];
 
-			var tmp = (top - bottom);
-			var sum = (right - left);
-			matrix[0] = (2.0f / sum);
-			matrix[1] = (2.0f / tmp);
-			matrix[2] = -(right + left) / sum;
-			matrix[3] = -(top + bottom) / tmp;
+			var height = (top - bottom);
+			var width = (right - left);
+			matrix[0] = (2.0f / width);
+			matrix[1] = (2.0f / height);
+			matrix[2] = -(right + left) / width;
+			matrix[3] = -(top + bottom) / height;
 
 			return matrix;
 		}

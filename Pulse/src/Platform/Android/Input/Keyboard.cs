@@ -78,8 +78,7 @@ namespace Pulse.Platform.Android.Input
             // The view needs focus for ShowSoftInput to attach the keyboard to it.
             _view.RequestFocus();
             _view.RequestFocusFromTouch();
-            bool result = _manager.ShowSoftInput(_view, ShowFlags.Forced);
-            return result;
+            return _manager.ShowSoftInput(_view, ShowFlags.Forced);
         }
 
         public bool Hide()
