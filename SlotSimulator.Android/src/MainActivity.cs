@@ -238,18 +238,18 @@ namespace SlotSimulator.Android
             // Uses a 12-hour hh in the file name, so morning and afternoon times can share a name.
             var logFile = searchDirectory + System.DateTime.Now.ToString("log_yyyy-MM-dd hh-mm-ss.fff") + ".txt";
 
-            var b = SolrivexLogManager.GetLastLogs(_localFileSystem, 1)[0];
+            var logBytes = SolrivexLogManager.GetLastLogs(_localFileSystem, 1)[0];
             // 20,480,000 bytes. A 30,000,000-byte log skips 9,520,000 and keeps the last
             // 20,480,000. A shorter log skips nothing.
             var maxBlockSize = 1024 * 20 * 1000;
-            b = b.Skip(System.Math.Max(0, b.Length - maxBlockSize)).ToArray();
+            logBytes = logBytes.Skip(System.Math.Max(0, logBytes.Length - maxBlockSize)).ToArray();
 
             var newByteArray = GetBytes("All spins successfully ends");
-            var c = b.Concat(newByteArray).ToArray();
+            var bytesToWrite = logBytes.Concat(newByteArray).ToArray();
 
             using (var stream = _localFileSystem.GetFile(logFile).Open(OpenFileMode.Append, FileAccessMode.Write))
             {
-                stream.Write(c, 0, c.GetLength(0));
+                stream.Write(bytesToWrite, 0, bytesToWrite.GetLength(0));
             }
         }
 
