@@ -101,7 +101,7 @@ namespace SlotTestEngine.dwh
 
 				var queueModel = _dataTypesDwhList[tableName];
 
-				var temp = new DataTypesDwh
+				var combined = new DataTypesDwh
 				{
 					TableName = tableName,
 					Schema = queueModel.Schema,
@@ -117,7 +117,7 @@ namespace SlotTestEngine.dwh
 				{
 				    var data = eventModelWrapper.Keys.Select(s => eventModelWrapper.GetByKey(s)).ToList();
 
-					temp.RowsDataList.Add(data);
+					combined.RowsDataList.Add(data);
 				}
 
 				// Rows read from the file follow the queued rows, and RemoveDuplicates keeps the
@@ -126,20 +126,20 @@ namespace SlotTestEngine.dwh
 				{
 					foreach (var list in content.RowsDataList)
 					{
-						temp.RowsDataList.Add(list);
+						combined.RowsDataList.Add(list);
 					}
 				}
 
-				var listAfterRemovingDuplicates = RemoveDuplicates(temp.RowsDataList);
+				var listAfterRemovingDuplicates = RemoveDuplicates(combined.RowsDataList);
 
 				var result = new DataTypesDwh
 				{
-					TableName = temp.TableName,
-					Schema = temp.Schema,
+					TableName = combined.TableName,
+					Schema = combined.Schema,
 					RowsDataList = listAfterRemovingDuplicates
 				};
 
-				var content2 = jsonSerializer.Serialize(result);
+				var serialized = jsonSerializer.Serialize(result);
 
 				lock (Locker)
 				{
@@ -149,7 +149,7 @@ namespace SlotTestEngine.dwh
 					stream.Seek(0, SeekOrigin.Begin);
 					var writer = new StreamWriter(stream);
 
-					writer.Write(content2);
+					writer.Write(serialized);
 					writer.Flush();
 
 					stream.Position = 0;
