@@ -736,8 +736,7 @@ namespace Solrivex.Common
                     SocialToken = facebookSession.AccessToken
                 }
             };
-            var result = await _authorizationService.Value.UpdateSocialAuthorization(request).ConfigureAwait(false);
-            return result;
+            return await _authorizationService.Value.UpdateSocialAuthorization(request).ConfigureAwait(false);
         }
 
 

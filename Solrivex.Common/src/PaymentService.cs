@@ -314,8 +314,7 @@ namespace Solrivex.Common
         {
             try
             {
-                var result = await taskFactory().ConfigureAwait(false);
-                return result;
+                return await taskFactory().ConfigureAwait(false);
             }
             catch (Exception ex)
             {

@@ -49,8 +49,7 @@ namespace Solrivex.Common.Attribution
                 }
                 var fileContent = file.ReadAll();
 
-                var result = new JsonSerializer().Deserialize<AttributionInfoResponse>(fileContent);
-                return result;
+                return new JsonSerializer().Deserialize<AttributionInfoResponse>(fileContent);
             }
             catch (Exception)
             {

@@ -94,12 +94,11 @@ namespace Solrivex.Common.GlobalProperties
         private async Task<GlobalPropertiesRequest> InitRequest()
         {
             var deviceInfo = await _deviceInfoProvider.GetDeviceInfo().ConfigureAwait(false);
-            var res = new GlobalPropertiesRequest
+            return new GlobalPropertiesRequest
             {
                 Version = deviceInfo.AppVersion,
                 Platform = deviceInfo.Platform
             };
-            return res;
         }
 
         /// <summary>

@@ -147,8 +147,7 @@ namespace Solrivex.Common.Services
             // override function is installed.
             if (authFunc == SlotAuthorizationFunc)
                 request.AdvAttributionInfoList = GetAttributionData();
-            var result = await authFunc(request).ConfigureAwait(false);
-            return result;
+            return await authFunc(request).ConfigureAwait(false);
         }
 
         private List<AdvertisementProviderTrackableDataInfo> GetAttributionData()
@@ -190,8 +189,7 @@ namespace Solrivex.Common.Services
                 {
                     request.DeviceInfo.SpiralToken = _deepLinkProcessor.EnterUrlParameters?.SpiralToken;
                 }
-                var result = await Wrap(() => RetryWithSocialErrorHandler(_authorizationApi.LightWeightAuthorize, request)).ConfigureAwait(false);
-                return result;
+                return await Wrap(() => RetryWithSocialErrorHandler(_authorizationApi.LightWeightAuthorize, request)).ConfigureAwait(false);
             }
             catch (AuthorizationKeyNotFoundException)
             {
@@ -353,8 +351,7 @@ namespace Solrivex.Common.Services
             var authFunc = GetOverridenAuthorizeFunc() ?? SlotAuthorizationFunc;
             if (authFunc == SlotAuthorizationFunc)
                 request.AdvAttributionInfoList = GetAttributionData();
-            var result = await authFunc(request).ConfigureAwait(false);
-            return result;
+            return await authFunc(request).ConfigureAwait(false);
         }
 
         public async Task<DeviceAuthorizationResult> AuthorizeByKey(string key)

@@ -16,8 +16,7 @@ namespace Solrivex.Common.Services
             {
                 if (clientProperties.KeyExists(key))
                 {
-                    var str = clientProperties.Get<T>(key);
-                    return str;
+                    return clientProperties.Get<T>(key);
                 }
             }
             return def;

@@ -753,8 +753,7 @@ namespace Solrivex.Common.Services {
             Func<RetryingParams, ServiceAddress, Task<TResponse>> taskFactory, RetryingParams retrying,
             ServiceAddress addr) {
             try {
-                var res = await taskFactory(retrying, addr).ConfigureAwait(false);
-                return res;
+                return await taskFactory(retrying, addr).ConfigureAwait(false);
             }
             finally {
                 _sessionHolder.IncrementRequestSequenceNumber();

@@ -64,9 +64,9 @@ namespace Solrivex.Common.Settings
 
         public T Get<T>(string key)
         {
-            var str = Get(key);
+            var value = Get(key);
 
-            return str.ConvertString<T>();
+            return value.ConvertString<T>();
         }
 
         public string Get(string key)
@@ -80,9 +80,9 @@ namespace Solrivex.Common.Settings
         public void Set<T>(string key, T value)
         {
             // Invariant culture keeps numbers portable: 1.5 is written "1.5" on every locale.
-            var str = (string)Convert.ChangeType(value, typeof(string), CultureInfo.InvariantCulture);
+            var text = (string)Convert.ChangeType(value, typeof(string), CultureInfo.InvariantCulture);
 
-            Set(key, str);
+            Set(key, text);
         }
 
         public void Set(string key, string value)

@@ -920,7 +920,7 @@ namespace Solrivex.Common.Util
         {
             val = Math.Floor(val * 10) / 10;
 
-            string num = val.ToString("#,0.#", UsCultureInfo);
+            string formatted = val.ToString("#,0.#", UsCultureInfo);
 
             if (numCount > 0)
             {
@@ -934,11 +934,11 @@ namespace Solrivex.Common.Util
                
                 if(split[0].Length >= numCount)
                 {
-                    num = Math.Floor(val).ToString("#,0.#", UsCultureInfo);
+                    formatted = Math.Floor(val).ToString("#,0.#", UsCultureInfo);
                 }
             }
 
-            return num;
+            return formatted;
         }
         
         static string RoundDecimalDown(double val)
