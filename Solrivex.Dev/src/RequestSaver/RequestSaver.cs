@@ -111,16 +111,13 @@ namespace Solrivex.Dev.RequestSaver
 
 		private string SerializeObject(Type objType, object obj)
 		{
-			var toRet = JsonConvert.SerializeObject(obj, Formatting.None);
-			return toRet;
+			return JsonConvert.SerializeObject(obj, Formatting.None);
 		}
 
 		private string EncodeToBase64(string toEncode)
 		{
 			var toEncodeAsBytes = Encoding.UTF8.GetBytes(toEncode);
-			var returnValue = Convert.ToBase64String(toEncodeAsBytes);
-
-			return returnValue;
+			return Convert.ToBase64String(toEncodeAsBytes);
 		}
 	}
 }

@@ -68,8 +68,7 @@ namespace Solrivex.Dev.TestSuite
         {
             if (RecordSlotsResponsesOnly)
             {
-                var serialize = JsonConvert.SerializeObject(SerializeMachineResponsesOnly(), Formatting.Indented);
-                return serialize;
+                return JsonConvert.SerializeObject(SerializeMachineResponsesOnly(), Formatting.Indented);
             }
             
             var serializedRequestsResponses = SerializeRequestsResponses();
@@ -137,8 +136,8 @@ namespace Solrivex.Dev.TestSuite
                 var slotsAll = new List<object>();
                 foreach (var requestResponsePair in requestResponsePairs)
                 {
-                    var obj = requestResponsePair.Response;
-                    slotsAll.Add(obj);
+                    var response = requestResponsePair.Response;
+                    slotsAll.Add(response);
                 }
 
                 if (!result.ContainsKey("spins"))
