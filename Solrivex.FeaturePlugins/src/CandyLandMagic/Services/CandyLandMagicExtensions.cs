@@ -14,8 +14,7 @@ namespace Solrivex.FeaturePlugins.CandyLandMagic.Services
                 return 0;
 
             CandyLandMagicRewardDTO firstReward = step.Rewards[0];
-            double result = firstReward.RewardValue ?? 0;
-            return result;
+            return firstReward.RewardValue ?? 0;
         }
     }
 }

@@ -72,43 +72,37 @@ namespace Solrivex.FeaturePlugins.FreeSpinsLevelUp.UI
         public FreeSpinsLevelUpIcon CreateBanner(string machineId)
         {
             Machine machineInfo = _lobbyArenaHolder.GetMachineById(machineId);
-            var result = GetMachineItem<FreeSpinsLevelUpIcon>(machineInfo, BannerSceneName);
-            return result;
+            return GetMachineItem<FreeSpinsLevelUpIcon>(machineInfo, BannerSceneName);
         }
 
         public FreeSpinsLevelUpSlotPanel CreateIndicator(string machineId)
         {
             Machine machineInfo = _lobbyArenaHolder.GetMachineById(machineId);
-            var result = GetMachineItem<FreeSpinsLevelUpSlotPanel>(machineInfo, IndicatorSceneName);
-            return result;
+            return GetMachineItem<FreeSpinsLevelUpSlotPanel>(machineInfo, IndicatorSceneName);
         }
 
         public FreeSpinsLevelUpStartView CreateStartPopupView(string machineId)
         {
             Machine machineInfo = _lobbyArenaHolder.GetMachineById(machineId);
-            var result = GetMachineItem<FreeSpinsLevelUpStartView>(machineInfo, StartPopupSceneName);
-            return result;
+            return GetMachineItem<FreeSpinsLevelUpStartView>(machineInfo, StartPopupSceneName);
         }
 
         public FreeSpinsLevelUpEndView CreateEndPopupView(string machineId)
         {
             Machine machineInfo = _lobbyArenaHolder.GetMachineById(machineId);
-            var result = GetMachineItem<FreeSpinsLevelUpEndView>(machineInfo, EndPopupSceneName);
-            return result;
+            return GetMachineItem<FreeSpinsLevelUpEndView>(machineInfo, EndPopupSceneName);
         }
 
         public FreeSpinsLevelUpInboxCompensationItemView CreateInboxItemView(string machineId)
         {
             Machine machineInfo = _lobbyArenaHolder.GetMachineById(machineId);
-            var result = GetMachineItem<FreeSpinsLevelUpInboxCompensationItemView>(machineInfo, InboxItemSceneName);
-            return result;
+            return GetMachineItem<FreeSpinsLevelUpInboxCompensationItemView>(machineInfo, InboxItemSceneName);
         }
 
         public FreeSpinsLevelUpInboxTooltipView CreateInboxTooltip(string machineId)
         {
             Machine machineInfo = _lobbyArenaHolder.GetMachineById(machineId);
-            var result = GetMachineItem<FreeSpinsLevelUpInboxTooltipView>(machineInfo, InboxTooltipSceneName);
-            return result;
+            return GetMachineItem<FreeSpinsLevelUpInboxTooltipView>(machineInfo, InboxTooltipSceneName);
         }
 
         /// <summary>
