@@ -281,9 +281,7 @@ namespace Solrivex.Features.VideoAds
             
                 // Runs after audio and navigation are restored; a failure here still reaches the
                 // outer finally.
-                var res = await CollectVideoAds(trigger, resumeUpdate).ConfigureAwait(false);
-            
-                return res;
+                return await CollectVideoAds(trigger, resumeUpdate).ConfigureAwait(false);
             }
             finally
             {

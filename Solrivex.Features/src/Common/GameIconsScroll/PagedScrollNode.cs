@@ -264,8 +264,8 @@ namespace Solrivex.Features.Common.GameIconsScroll
                         {
                             // Drag length is measured from the original touch-down point, not from
                             // the previous move.
-                            var v1 = move.Touch.Location - move.MoveTouch.Location;
-                            _isScrolling = v1.X * v1.X + v1.Y * v1.Y > MoveThreshold;
+                            var dragOffset = move.Touch.Location - move.MoveTouch.Location;
+                            _isScrolling = dragOffset.X * dragOffset.X + dragOffset.Y * dragOffset.Y > MoveThreshold;
                             if (_isScrolling)
                             {
                                 // Once a drag passes the threshold, child taps are cancelled and

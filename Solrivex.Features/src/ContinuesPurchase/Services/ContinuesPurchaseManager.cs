@@ -31,8 +31,7 @@ namespace Solrivex.Features.ContinuesPurchase.Services
             var config = await _continuesPurchaseService.GetContinuesPurchaseCard().ConfigureAwait(false);
             if (config != null)
             {
-                var res = new CardConfig(config.CardData);
-                return res;
+                return new CardConfig(config.CardData);
             }
             return null;
         }
@@ -43,8 +42,7 @@ namespace Solrivex.Features.ContinuesPurchase.Services
             var collectResponse = await _continuesPurchaseService.CollectContinuesPurchase().ConfigureAwait(false);
             if (collectResponse != null)
             {
-                var res = new CardConfig(collectResponse);
-                return res;
+                return new CardConfig(collectResponse);
             }
             return null;
         }
@@ -55,8 +53,7 @@ namespace Solrivex.Features.ContinuesPurchase.Services
             var config = await _continuesPurchaseService.IncreaseContinuesPurchaseGoal().ConfigureAwait(false);
             if (config != null)
             {
-                var res = new CardConfig(config.CardData);
-                return res;
+                return new CardConfig(config.CardData);
             }
             return null;
         }

@@ -614,7 +614,7 @@ namespace Solrivex.Features.GWheels.UI
 
         public async Task SetPlayResult(DailyBonusWheelResultDTO result, int wheelIndex)
         {
-            await GameTimer.Wait(1000).ConfigureAwait(false);
+            await GameTimer.Wait(DelayBeforeSlowingDown).ConfigureAwait(false);
             // Takes the last roll whose Round matches the wheel. If no roll matches, nothing is
             // stopped, and the wheel started by SpinWheel keeps running.
             RollIndexDTO wheelInfo = result.Info.RollIndexes.LastOrDefault(r => r.Round.GetValueOrDefault() == wheelIndex);

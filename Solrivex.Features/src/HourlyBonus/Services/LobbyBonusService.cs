@@ -200,8 +200,7 @@ namespace Solrivex.Features.HourlyBonus.Services
             {
                 Session = _sessionHolder.SessionToken
             };
-            var result = await _bonusApiService.CollectSocialBonus(request).ConfigureAwait(false);
-            return result;
+            return await _bonusApiService.CollectSocialBonus(request).ConfigureAwait(false);
         }
 
         public async Task<SocialBonusInfoDTO> GetSocialBonusInfo()
@@ -444,8 +443,7 @@ namespace Solrivex.Features.HourlyBonus.Services
                 Session = _sessionHolder.SessionToken,
                 TimeZoneId = TimeUtils.GetFormattedTimeZone()
             };
-            var result = await _bonusApiService.AdsWatchedBonusWheel(request).ConfigureAwait(false);
-            return result;
+            return await _bonusApiService.AdsWatchedBonusWheel(request).ConfigureAwait(false);
         }
 
         public async Task<XpBoosterInfo> GetExperienceBoosterInfo()

@@ -79,8 +79,7 @@ namespace Solrivex.Features.Inapps.Services
         {
             // The inbox view is built only after the resource has downloaded.
             await DownloadResource(message).ConfigureAwait(false);
-            var res = InnerCreatePopupView<InboxInAppView>(message, "sceneInbox.scene");
-            return res;
+            return InnerCreatePopupView<InboxInAppView>(message, "sceneInbox.scene");
         }
 
         public BrowserInAppDescription GetDescription(InAppMessageDTO message)
@@ -101,10 +100,9 @@ namespace Solrivex.Features.Inapps.Services
             {
                 if(stream == null) return null;
                 var reader = new JsonReader();
-                var obj = reader.Read(stream);
+                var json = reader.Read(stream);
 
-                var res = JsonDeserializer.Deserialize<BrowserInAppDescription>(obj);
-                return res;
+                return JsonDeserializer.Deserialize<BrowserInAppDescription>(json);
             }
         }
     }

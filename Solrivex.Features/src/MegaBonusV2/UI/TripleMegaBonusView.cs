@@ -174,7 +174,7 @@ namespace Solrivex.Features.MegaBonusV2.UI
         {
             // The wheel keeps spinning for one second before the stop sequence starts, even if the
             // result came back sooner.
-            await GameTimer.Wait(1000).ConfigureAwait(false);
+            await GameTimer.Wait(DelayBeforeSlowingDown).ConfigureAwait(false);
             // The last roll recorded for this round decides where the wheel stops. If no roll
             // matches the round, the wheel is neither stopped nor silenced here.
             var winIndex = result.Info.RollIndexes.LastOrDefault(r => r.Round.GetValueOrDefault() == wheelIndex);

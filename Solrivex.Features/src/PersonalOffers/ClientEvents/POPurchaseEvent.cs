@@ -57,8 +57,7 @@ namespace Solrivex.Features.PersonalOffers.ClientEvents
             var endTimer = paymentOption.EndValue.ToString(CultureInfo.InvariantCulture);
             var price = paymentOption.Price.ToString(CultureInfo.InvariantCulture);
 
-            var result = $"{background}, {endTimer}, {price}, {POBaseEventWithParams.GetOfferType(offer)}, {POBaseEventWithParams.GetOptionType(paymentOption)}";
-            return result;
+            return $"{background}, {endTimer}, {price}, {POBaseEventWithParams.GetOfferType(offer)}, {POBaseEventWithParams.GetOptionType(paymentOption)}";
         }
 
         /// <summary>

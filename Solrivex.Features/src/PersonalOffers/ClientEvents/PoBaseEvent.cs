@@ -74,8 +74,7 @@ namespace Solrivex.Features.PersonalOffers.ClientEvents
             // The "hh" format shows only the hours within a day, so durations of 24 hours or more
             // lose their day part.
             var timeLeft = timer.ToString("hh\\:mm\\:ss");
-            var result = $"{background}, {timeLeft}, {endTimer}, {price}, {GetOfferType(offer)}, {GetOptionType(paymentOption)}";
-            return result;
+            return $"{background}, {timeLeft}, {endTimer}, {price}, {GetOfferType(offer)}, {GetOptionType(paymentOption)}";
         }
 
         /// <summary>

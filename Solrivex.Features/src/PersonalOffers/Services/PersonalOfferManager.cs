@@ -1148,7 +1148,7 @@ namespace Solrivex.Features.PersonalOffers.Services
         private bool CheckLevelUpCondition(PersonalOfferDTO personalOffer, TriggerCounter counter, string trigger, IDictionary<string, object> triggerParams)
         {
             int val;
-            if (triggerParams != null && triggerParams.TryGetValue("levelNumber", out var obj) && int.TryParse(obj.ToString(), out var lvlNumber))
+            if (triggerParams != null && triggerParams.TryGetValue("levelNumber", out var levelParam) && int.TryParse(levelParam.ToString(), out var lvlNumber))
             {
                 val = lvlNumber;
             }

@@ -435,10 +435,9 @@ namespace Solrivex.Features.PiggyBank.UI
 		private ParallelIntervalAction GetActionForBreakState(AbstractState state)
 		{
 			// For inbox launches the hidden view reappears 350 ms into the break state.
-			var a = Operation.RunFromInbox
+			return Operation.RunFromInbox
 				? new ParallelIntervalAction((AbstractIntervalAction)state.EnterAction, new SequenceIntervalAction(new EmptyIntervalAction(350), SetVisibility(true)))
 				: new ParallelIntervalAction((AbstractIntervalAction)state.EnterAction);
-			return a;
 		}
 
 		private FuncIntervalAction SetVisibility(bool isVisible)
@@ -450,18 +449,18 @@ namespace Solrivex.Features.PiggyBank.UI
 		{
 			// Counts linearly from 0 to sum over 1000 ms; at half time with sum 2000 the text
 			// shows 1000.
-			var a = new InterpolateIntervalAction<double>
+			var winCounterAction = new InterpolateIntervalAction<double>
 			{
 				StartValue = 0,
 				EndValue = sum,
 				Duration = 1000,
 				InterpolateFunction = (start, end, amount) => (start + (end - start) * amount)
 			};
-			a.ValueChange += s =>
+			winCounterAction.ValueChange += s =>
 			{
 				PiggyView.WinCounterText.Text = NumberFormatter.Format(Math.Round(s));
 			};
-			return a;
+			return winCounterAction;
 		}
 
 		protected override void OnStop()

@@ -227,10 +227,10 @@ namespace Solrivex.Features.ProgressiveJackpot.UI
 
             var calculatedTime = SetTime(startValue, endValue);
 
-            // Each unit of SetTime's estimate buys 300 time units, capped at
+            // Each unit of SetTime's estimate buys _numberSlidingSpeed time units, capped at
             // _numberChangingDuration. Any duration below the cap makes every digit slide at full
             // speed.
-            _duration = Math.Min((int)calculatedTime * 300, _numberChangingDuration);
+            _duration = Math.Min((int)calculatedTime * _numberSlidingSpeed, _numberChangingDuration);
             _useMaxSpeed = false;
 
             if (_duration != _numberChangingDuration)

@@ -130,8 +130,7 @@ namespace Solrivex.Features.Shop.UI
             // The resource must finish downloading before any scene is built from it;
             // ConfigureAwait(false) means view creation may continue off the calling context.
             await DownloadResource(popupInfo).ConfigureAwait(false);
-            var result = TryToCreateShopViewByAspect(popupInfo);
-            return result;
+            return TryToCreateShopViewByAspect(popupInfo);
         }
 
         private ShopView TryToCreateShopViewByAspect(PaymentPageDTO popupInfo)

@@ -75,7 +75,7 @@ namespace Solrivex.Features.Shop.UI
 
             // The shop is opened only when the response has a value; an empty response ends as
             // cancelled.
-            var mayBe = MaybeOperations.Do(res, fxn);
+            var mayBe = MaybeOperations.Do(res, OpenShop);
 
             if (mayBe.HasValue)
             {
@@ -102,7 +102,7 @@ namespace Solrivex.Features.Shop.UI
         /// Refreshes the daily shop gifts from the same response before anything else, so they are
         /// updated even when the shop then cannot open.
         /// </summary>
-        private async Task<PurchaseResult> fxn(ListPaymentPagesExtendedResponse paymentPageExtended)
+        private async Task<PurchaseResult> OpenShop(ListPaymentPagesExtendedResponse paymentPageExtended)
         {
             _shopGiftService.UpdateDailyRewardBonuses(paymentPageExtended.DailyRewardBonusesResponse);
             

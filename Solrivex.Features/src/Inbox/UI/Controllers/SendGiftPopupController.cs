@@ -388,8 +388,8 @@ namespace Solrivex.Features.Inbox.UI.Controllers
             // The view takes ownership of each item, and the item takes ownership of its checkbox
             // handler, so both go away when their owner is disposed.
             View.AddOwnerhip(listItem);
-            var b = CreateSafeEventHandler(act => listItem.SelectChbClicked += act, act => listItem.SelectChbClicked -= act, () => OnSelectChbClicked());
-            listItem.AddOwnerhip(b);
+            var checkboxHandler = CreateSafeEventHandler(act => listItem.SelectChbClicked += act, act => listItem.SelectChbClicked -= act, () => OnSelectChbClicked());
+            listItem.AddOwnerhip(checkboxHandler);
             return listItem;
         }
 

@@ -144,8 +144,7 @@ namespace Solrivex.Features.Profile.UI.ChooseAvatar
             }
 
             await DownloadResource(customAvatarId).ConfigureAwait(false);
-            var res = InnerCreatePopupView<Node>(customAvatarId, avatar.MediaId+".scene");
-            return res;
+            return InnerCreatePopupView<Node>(customAvatarId, avatar.MediaId+".scene");
         }
 
         /// <summary>
@@ -159,8 +158,7 @@ namespace Solrivex.Features.Profile.UI.ChooseAvatar
                 return null;
             }
 
-            var res = InnerCreatePopupView<Node>(customAvatarId, avatar.MediaId + ".scene");
-            return res;
+            return InnerCreatePopupView<Node>(customAvatarId, avatar.MediaId + ".scene");
         }
     }
 }
