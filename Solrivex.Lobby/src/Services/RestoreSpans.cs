@@ -27,8 +27,7 @@ namespace Solrivex.Lobby.Services
         public bool NeedSyncUpdate(System.TimeSpan suspendedTime)
         {
             var span = GetSyncUpdateSpan();
-            var res = suspendedTime.TotalMinutes >= span;
-            return res;
+            return suspendedTime.TotalMinutes >= span;
         }
 
         private int GetSyncUpdateSpan()
@@ -45,8 +44,7 @@ namespace Solrivex.Lobby.Services
             {
                 return false;
             }
-            var res = suspendedTime.TotalMinutes >= span;
-            return res;
+            return suspendedTime.TotalMinutes >= span;
         }
 
         public int GetFullRestartSpan()
@@ -61,8 +59,7 @@ namespace Solrivex.Lobby.Services
         public bool IsTooFastResume(System.TimeSpan suspendedTime)
         {
             var span = GetMinResumeSpan();
-            var res = suspendedTime.TotalSeconds <= span;
-            return res;
+            return suspendedTime.TotalSeconds <= span;
         }
 
         private int GetMinResumeSpan()

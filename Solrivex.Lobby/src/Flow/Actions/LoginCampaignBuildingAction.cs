@@ -129,11 +129,10 @@ namespace Solrivex.Lobby.Flow.Actions
         /// </summary>
         private bool FilterNotExistingPos(FlowActionDescription actionDescription)
         {
-            bool result = actionDescription.Type != "personal_offer" 
-                          || actionDescription.Id == null 
-                          || _personalOffersManager?.PersonalOffersResponse?.PersonalOffers == null
-                          || _personalOffersManager.PersonalOffersResponse.PersonalOffers.Any(po => po.Id.ToString() == actionDescription.Id);
-            return result;
+            return actionDescription.Type != "personal_offer" 
+                   || actionDescription.Id == null 
+                   || _personalOffersManager?.PersonalOffersResponse?.PersonalOffers == null
+                   || _personalOffersManager.PersonalOffersResponse.PersonalOffers.Any(po => po.Id.ToString() == actionDescription.Id);
         }
         
         /// <summary>
@@ -142,14 +141,12 @@ namespace Solrivex.Lobby.Flow.Actions
         /// </summary>
         private bool FilterNotExistingInapps(FlowActionDescription ca)
         {
-            bool result = ca.Type != "inapp" || ca.Id == null || _inAppManager.InApps == null || _inAppManager.InApps.Any(i => i.Id.ToString() == ca.Id);
-            return result;
+            return ca.Type != "inapp" || ca.Id == null || _inAppManager.InApps == null || _inAppManager.InApps.Any(i => i.Id.ToString() == ca.Id);
         }
         
         public List<FlowActionDescription> GetCampaignActions()
         {
-            List<FlowActionDescription> result = _authorizationHolder.IsFirstLogin ? GetFirstLoginActions() : GetLoginActions();
-            return result;
+            return _authorizationHolder.IsFirstLogin ? GetFirstLoginActions() : GetLoginActions();
         }
 
         /// <summary>

@@ -19,12 +19,12 @@ namespace Solrivex.Lobby.Lobby.Carousel
             Icons = new List<TileIcon>();
 
             // Cells are indexed [x][y]: 4 columns of 2 rows, matching PageWidth and PageHeight.
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < PageWidth; i++)
             {
-                _filledCells[i] = new bool[2];
+                _filledCells[i] = new bool[PageHeight];
             }
         }
-        private readonly bool[][] _filledCells = new bool[4][];
+        private readonly bool[][] _filledCells = new bool[PageWidth][];
 
         public int Number { get; set; }
 

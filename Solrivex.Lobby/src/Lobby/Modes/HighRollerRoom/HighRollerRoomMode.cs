@@ -173,8 +173,7 @@ namespace Solrivex.Lobby.Lobby.Modes.HighRollerRoom
         private bool IsCurrentPageHrr()
         {
             var currentTilePage = RoomView.GamesScroll.GetCurrentTilePage();
-            var result = IsMainHrrPage(currentTilePage);
-            return result;
+            return IsMainHrrPage(currentTilePage);
         }
 
         /// <summary>
