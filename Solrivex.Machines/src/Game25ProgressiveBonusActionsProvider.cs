@@ -52,12 +52,12 @@ public class Game25ProgressiveBonusActionsProvider : Solrivex.Machines.Slots.Gam
 
 	public override AbstractAction ProgressiveSceneAction(int symbolId)
 	{
-		var xxx = new System.Collections.Generic.List<AbstractAction>();
+		var actions = new System.Collections.Generic.List<AbstractAction>();
 		for (int i = 0; i < _progressiveBonusDependencyProvider.SymbolProgressiveStepsCount[symbolId]; i++)
 		{
 			// The holder is looked up when each action runs, so no node is held while the sequence
 			// is built.
-			xxx.Add(new FuncIntervalAction(() => _progressiveScene.
+			actions.Add(new FuncIntervalAction(() => _progressiveScene.
 					FindById(_progressiveHolderId).
 					StateMachine.SendEvent(new ParamEvent<string>("next")), true));
 			_currentStep++;
@@ -65,11 +65,11 @@ public class Game25ProgressiveBonusActionsProvider : Solrivex.Machines.Slots.Gam
 			{
 				// Only a fill reached during this symbol queues a delayed reset; the counter is
 				// wrapped at build time.
-				xxx.Add(ResetWithDelay());
+				actions.Add(ResetWithDelay());
 				_currentStep = 0;
 			}
 		}
-		return new SequenceAction(xxx);
+		return new SequenceAction(actions);
 	}
 
 	/// <summary>

@@ -47,8 +47,7 @@ namespace Solrivex.Machines.Slots
 
 
             // If no scene exists for this aspect, the unsuffixed scene is used instead.
-            var result = contentManager.Load<Node>(sceneByAspect) ?? contentManager.Load<Node>(sceneName);
-            return result;
+            return contentManager.Load<Node>(sceneByAspect) ?? contentManager.Load<Node>(sceneName);
         }
     }
 

@@ -122,12 +122,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues
                             // Format leaves trailing-zero forms such as "1.0 K". The Replace calls
                             // below drop ".0 ", ".00 ", ".000 " or ". " together with the space,
                             // so 1000 becomes "1K" and 12345 stays "12.3 K".
-                            var str = Format(group.TotalJackPotWin.GetValueOrDefault(), 3);
-                            var str2 = str.Replace(".0 ", "");
-                            str2 = str2.Replace(".00 ", "");
-                            str2 = str2.Replace(".000 ", "");
-                            str2 = str2.Replace(". ", "");
-                            h.Text = str2;
+                            var formatted = Format(group.TotalJackPotWin.GetValueOrDefault(), 3);
+                            var text = formatted.Replace(".0 ", "");
+                            text = text.Replace(".00 ", "");
+                            text = text.Replace(".000 ", "");
+                            text = text.Replace(". ", "");
+                            h.Text = text;
                         }
                     }
                 }
@@ -226,10 +226,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues
             for (int i = 0; i < colsNumber; i++)
             {
                 // Each group takes 3 digits plus its separator, hence the step of 4.
-                int a = (4 * i) + intDigit;
+                int separatorIndex = (4 * i) + intDigit;
                 if (i == colsNumber - 1 && isC)
                 {
-                    valueString = valueString.Insert(a, ".");
+                    valueString = valueString.Insert(separatorIndex, ".");
                     // Drops one trailing zero after the point, so "1.00" becomes "1.0". The caller
                     // strips the rest.
                     if (valueString.ToCharArray().Last() == '0')
@@ -238,7 +238,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues
                         valueString = valueString.Replace("0 ", "");
                     }
                 }
-                else { valueString = valueString.Insert(a, ","); }
+                else { valueString = valueString.Insert(separatorIndex, ","); }
             }
             // log above the string length would throw here, but that needs values far beyond the
             // suffixes listed.

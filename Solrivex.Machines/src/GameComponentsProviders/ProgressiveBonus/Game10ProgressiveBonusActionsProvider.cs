@@ -113,7 +113,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
 		/// </summary>
 		public override AbstractAction ProgressiveSceneAction(int symbolId)
 		{
-            var xxx = new System.Collections.Generic.List<AbstractAction>();
+            var actions = new System.Collections.Generic.List<AbstractAction>();
             var progressiveElement = _progressiveScene.FindById(_progressiveHolderId);
 		    var headNode = _progressiveScene.FindById("progressive_item_head");
 		    var openState = ((AbstractState) headNode.StateMachine).FindStateById("open");
@@ -126,11 +126,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
             // 800 ms and open 300 ms gives a wait of 500 ms.
             if (secondAnimState != null)
             {
-                xxx.Add(new EmptyIntervalAction(((AbstractIntervalAction)secondAnimState.EnterAction).Duration - ((AbstractIntervalAction)openState.EnterAction).Duration));
+                actions.Add(new EmptyIntervalAction(((AbstractIntervalAction)secondAnimState.EnterAction).Duration - ((AbstractIntervalAction)openState.EnterAction).Duration));
             }
-		    xxx.Add(openState.EnterAction);
-		    xxx.Add(new FuncIntervalAction(() => collectSound.Stop(""), true));
-		    xxx.Add(new FuncIntervalAction(() => collectSound.Play(""), true));
+		    actions.Add(openState.EnterAction);
+		    actions.Add(new FuncIntervalAction(() => collectSound.Stop(""), true));
+		    actions.Add(new FuncIntervalAction(() => collectSound.Play(""), true));
 
             var progressiveBonusMiniActionList = new System.Collections.Generic.List<AbstractAction>();
             for (int i = 0; i < _progressiveBonusDependencyProvider.SymbolProgressiveStepsCount[symbolId]; i++)
@@ -156,13 +156,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
 			}
 
             // The head closes while the meter steps advance.
-            xxx.Add(new ParallelAction(
+            actions.Add(new ParallelAction(
                 closeState.EnterAction,
                 new SequenceAction(progressiveBonusMiniActionList)));
 
-            xxx.Add(defaultState.EnterAction);
+            actions.Add(defaultState.EnterAction);
 
-            return new SequenceAction(xxx);
+            return new SequenceAction(actions);
 		}
 
 		/// <summary>

@@ -105,7 +105,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
 
 		public override AbstractAction ProgressiveSceneAction(int symbolId)
 		{
-            var xxx = new System.Collections.Generic.List<AbstractAction>();
+            var actions = new System.Collections.Generic.List<AbstractAction>();
             var progressiveElement = _progressiveScene.FindById(_progressiveHolderId);
 
 			for (var i = 0; i < _progressiveBonusDependencyProvider.SymbolProgressiveStepsCount[symbolId]; i++)
@@ -131,7 +131,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
                 var progressiveBonusMiniActionList = new ParallelIntervalAction(
                     new FuncIntervalAction(() => progressiveElement.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("next")), true),
                     clearTimerAction);
-                xxx.Add(progressiveBonusMiniActionList);
+                actions.Add(progressiveBonusMiniActionList);
 
 				_currentStep++;
 
@@ -142,7 +142,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
                     var defaultState = ((AbstractState)progressiveElement.StateMachine).FindStateById("default");
                     var progressiveShowDuration = ((defaultState.EnterAction) as AbstractIntervalAction).Duration;
 
-                    xxx.Add(
+                    actions.Add(
                         new ParallelAction(
                             new EmptyIntervalAction(progressiveShowDuration),
 				            ResetAction()));
@@ -151,7 +151,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
 				}
 			}
 
-			return new SequenceAction(xxx);
+			return new SequenceAction(actions);
 		}
 	}
 }

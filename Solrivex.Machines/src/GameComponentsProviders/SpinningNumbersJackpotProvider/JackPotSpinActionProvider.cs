@@ -883,15 +883,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.SpinningNumbersJackpot
 
                 for (int i = 0; i < commaCounter; i++)
                 {
-                    int temp = 4 * i + valueLength;
+                    int separatorIndex = 4 * i + valueLength;
 
                     if (i == commaCounter - 1 && commaFlag)
                     {
-                        result = result.Insert(temp, ".");
+                        result = result.Insert(separatorIndex, ".");
                     }
                     else
                     {
-                        result = result.Insert(temp, ",");
+                        result = result.Insert(separatorIndex, ",");
                     }
                 }
 

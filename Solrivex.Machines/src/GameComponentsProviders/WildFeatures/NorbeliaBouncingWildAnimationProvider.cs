@@ -136,9 +136,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                 }
             }
 
-            AbstractAction resultAction = new ParallelAction(actions);
-
-            return resultAction;
+            return new ParallelAction(actions);
         }
         /// <summary>
         /// Moves, spawns or removes the wild for the current response. When animate is false
@@ -389,9 +387,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                 }
             }
 
-            AbstractAction resultAction = new SequenceAction(actions);
-
-            return resultAction;
+            return new SequenceAction(actions);
         }
 
         /// <summary>

@@ -104,10 +104,9 @@ namespace Solrivex.Machines.Slots.ReelsEngine.Actions
             if (_iconEnumerator != null) _iconEnumerator.IsStopping = true;
             for (var i = 0; i < _reelsEngine.InternalConfig.ReelCount; i++)
             {
-                var num = i;
                 // Only the first reel stops at once; with a 200 ms delay, reel 2 stops 200 ms
                 // after reel 1 and reel 3 200 ms after that.
-                if (num > 0)
+                if (i > 0)
                 {
                     var delay = _spinStopDelay;
                     actions.Add(new EmptyIntervalAction(delay));

@@ -250,8 +250,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
             Func<float, float> timeFunction = t =>
             {
                 // Progress is quantised to steps of 0.001.
-                var x = (float) Math.Round(t, 3);
-                return x;
+                return (float) Math.Round(t, 3);
             };
 
             var interpolationActon = new InterpolateIntervalAction<double>

@@ -252,8 +252,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
             {
                 // Progress is quantised to steps of 0.001, so consecutive updates can repeat a
                 // value.
-                var x = (float)Math.Round(t, 3);
-                return x;
+                return (float)Math.Round(t, 3);
             };
 
             var interpolationActon = new InterpolateIntervalAction<double>

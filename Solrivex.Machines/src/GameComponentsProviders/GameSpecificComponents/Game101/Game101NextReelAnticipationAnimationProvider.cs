@@ -50,13 +50,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// response reels are not modified. Empty input gives an empty list.
         /// </summary>
         private List<int> ConvertResponse(List<int> reel) {
-            var temp = new List<int>();
+            var converted = new List<int>();
             for (int i = 0; i < reel.Count; i++) {
                 if (reel[i] == 31)
-                    temp.Add(1);
-                else temp.Add(reel[i]);
+                    converted.Add(1);
+                else converted.Add(reel[i]);
             }
-            return temp;
+            return converted;
         }
 
         /// <summary>

@@ -144,17 +144,17 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 foreach (int? index in specGroup.Positions)
                 {
                     // A null position counts as cell 0.
-                    int num = index.GetValueOrDefault();
-                    int reelNumber = (int) (num % _reelEngine.ReelConfig.ReelCount);
-                    int positionOnReel = (int) (num / _reelEngine.ReelConfig.ReelCount);
+                    int cell = index.GetValueOrDefault();
+                    int reelNumber = (int) (cell % _reelEngine.ReelConfig.ReelCount);
+                    int positionOnReel = (int) (cell / _reelEngine.ReelConfig.ReelCount);
                     // Assumes a stopped entity exists at the cell; its value label is removed when
                     // that symbol's flight starts.
                     Entity entity = _reelEngine.GetStopedEntities(reelNumber, positionOnReel).FirstOrDefault();
 
-                    Node movingScene = _movingScenes[num];
+                    Node movingScene = _movingScenes[cell];
 
                     int duration = 1000;
-                    AbstractIntervalAction moveAction = GetMovingAction(movingScene, num, duration);
+                    AbstractIntervalAction moveAction = GetMovingAction(movingScene, cell, duration);
                     // Duration is set again after WithParameters, so both always end up at 1000
                     // ms.
                     moveAction.Duration = duration;

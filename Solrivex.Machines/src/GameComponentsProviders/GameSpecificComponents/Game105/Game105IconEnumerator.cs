@@ -166,10 +166,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 		/// </summary>
 		public virtual int GetInitial(int reelIndex, uint entityEnumerationIndex)
 		{
-			var tmp = (int)entityEnumerationIndex;
+			var index = (int)entityEnumerationIndex;
 			if (reelIndex < _initialReels.Count)
 			{
-				return _initialReels[reelIndex][tmp];
+				return _initialReels[reelIndex][index];
 			}
 
 			return -1;

@@ -119,7 +119,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			}
 			// Computed for the requested reel before any substitution, so linked reels reuse the
 			// first reel's offset.
-			int num = (int)((long)entityEnumerationIndex % _spinedReels[reelIndex].Count);
+			int offset = (int)((long)entityEnumerationIndex % _spinedReels[reelIndex].Count);
 			
 			// calculate substitutions
 			if (reelIndex < _spinedReels.Count)
@@ -134,18 +134,18 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					// own is used.
 					if (reelIndex == firstReel)
 					{
-						ReelsSubstitution[k] = num;
+						ReelsSubstitution[k] = offset;
 					}
 					else
 					{
-						num = ReelsSubstitution[k] ?? num;
+						offset = ReelsSubstitution[k] ?? offset;
 					}
 
 					// Linked reels all read the first reel's strip, so they show identical
 					// symbols.
 					reelIndex = firstReel;
 				}		
-				return _spinedReels[reelIndex][num];
+				return _spinedReels[reelIndex][offset];
 			}
 			return 0;
 		}
@@ -183,10 +183,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 		/// </summary>
 		public virtual int GetInitial(int reelIndex, uint entityEnumerationIndex)
 		{
-			int num = (int)entityEnumerationIndex;
+			int index = (int)entityEnumerationIndex;
 			if (reelIndex < _initialReels.Count)
 			{
-				return _initialReels[reelIndex][num];
+				return _initialReels[reelIndex][index];
 			}
 			return -1;
 		}

@@ -743,9 +743,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
             }
 
-            var result = new ParallelAction(actions);
-
-            return result;
+            return new ParallelAction(actions);
         }
 
         #endregion

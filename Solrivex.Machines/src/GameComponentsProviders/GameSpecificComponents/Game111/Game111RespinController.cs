@@ -118,7 +118,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             {
                                 // Sets the DrawableIndex component of each held cell's entities to
                                 // 0.
-                                entity.Set(_reelEngine.EntityEngine.GetComponentIndex("DrawableIndex"), (int)0);
+                                entity.Set(_reelEngine.EntityEngine.GetComponentIndex("DrawableIndex"), 0);
                             }
                         , true));
                     }

@@ -158,7 +158,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var bets = colectedJp.Where(g => g.SubType == "Bets");
             var activatorEntity = _reelsEngine.GetReelStopedEntities(reelForJp, index).FirstOrDefault();
 
-            var tmp = new List<AbstractAction>();
+            var betActions = new List<AbstractAction>();
             var betWin = 0d;
             foreach (var group in bets)
             {
@@ -188,12 +188,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     _reelsEngine.SwitchIconToState(entity, group.SubType);
                 }));
                 betWin += group.TotalJackPotWin ?? 0;
-                tmp.Add(new SequenceAction(innerActions));
+                betActions.Add(new SequenceAction(innerActions));
             }
 
-            if (tmp.Count > 0)
+            if (betActions.Count > 0)
             {
-                actions.Add(new ParallelAction(tmp));
+                actions.Add(new ParallelAction(betActions));
                 actions.Add(new FuncIntervalAction(() =>
                 {
                     foreach (var item in _prize_txts)

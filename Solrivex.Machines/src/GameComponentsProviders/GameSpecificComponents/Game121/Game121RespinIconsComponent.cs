@@ -303,8 +303,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 ss.Add(new EmptyIntervalAction(0)); 
             }
-            var aaa = new ParallelAction(ss);
-            return aaa;
+            return new ParallelAction(ss);
         }
 
         /// <summary>

@@ -40,8 +40,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var overallReelCount = _anticipationConfig.StopBehaviorReels[_anticipationConfig.StopBehaviorIcons.ToList().IndexOf(symbolId)].Count(r => r >= reel); //количество барабанов, на кот этот символ может сработать
             // Example: needing 3 with 1 already seen and 2 eligible reels left, 3 - 1 > 2 is
             // false, so a win is still possible.
-            var result = overallReelCount >= (originalMinCount - freeSpinRuleCorrection) || !(originalMinCount - freeSpinRuleCorrection - scatterCountBeforeReel > overallReelCount);
-            return result;
+            return overallReelCount >= (originalMinCount - freeSpinRuleCorrection) || !(originalMinCount - freeSpinRuleCorrection - scatterCountBeforeReel > overallReelCount);
         }
     }
 }

@@ -285,10 +285,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 cat.StateMachine.SendEvent(new ParamEvent<string>("anim"));                        
             }));
-            for (int tmp = 0; tmp < positions.Count; tmp++)
+            for (int i = 0; i < positions.Count; i++)
             {
-                var reel = _reelEngine.GetReelByPosition(positions[tmp].GetValueOrDefault());
-                var line = _reelEngine.GetLineByPosition(positions[tmp].GetValueOrDefault());
+                var reel = _reelEngine.GetReelByPosition(positions[i].GetValueOrDefault());
+                var line = _reelEngine.GetLineByPosition(positions[i].GetValueOrDefault());
                 // The card entity is created hidden and is registered only inside the delayed
                 // action, so it appears only once its card animation has played.
                 var entity = _reelEngine.CreateEntity(reel, line, 18, _iconResourceProvider, new[] {"CardIcon"});
@@ -353,9 +353,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var prevPositions = wilds.PreviousPositions;
 
             var sorted = new List<Tuple<int, int>>();
-            for (int tmp = 0; tmp < positions.Count; tmp++)
+            for (int i = 0; i < positions.Count; i++)
             {
-                sorted.Add(new Tuple<int, int>(positions[tmp].GetValueOrDefault(), prevPositions[tmp].GetValueOrDefault()));
+                sorted.Add(new Tuple<int, int>(positions[i].GetValueOrDefault(), prevPositions[i].GetValueOrDefault()));
             }
             // Sorts by reel and then by row. A flat position is row * ReelCount + reel. Example:
             // with 5 reels, position 7 is reel 2, row 1.
@@ -390,15 +390,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 return 0;
             });
             var bonusCards = _root.FindById("bonusCards");
-            for (int tmp = 0; tmp < positions.Count; tmp++)
+            for (int i = 0; i < positions.Count; i++)
             {
-                var reel = _reelEngine.GetReelByPosition(sorted[tmp].Item1);
-                var line = _reelEngine.GetLineByPosition(sorted[tmp].Item1);
+                var reel = _reelEngine.GetReelByPosition(sorted[i].Item1);
+                var line = _reelEngine.GetLineByPosition(sorted[i].Item1);
                 var oentity = _reelEngine.GetReelStopedEntities(reel, line, true).FirstOrDefault();
                 var entity = _reelEngine.GetEntity(reel, line, 18, new[] {"CardIcon"});
                 // The previous-position value is used as the card's multiplier. It picks the
                 // "show_(mult-1)" animation and the target symbol.
-                var mult = sorted[tmp].Item2;
+                var mult = sorted[i].Item2;
                 cntActions.Add(new FuncIntervalAction(() =>
                 {
                     _reelEngine.SwitchIconToState(entity, "show_" + (mult - 1));

@@ -110,9 +110,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             }
             // The sequence ends only after the engine reports every reel stopped.
             actions.Add(new ConditionAction(() => _engine.IsSlotStoped));
-            AbstractAction result = new SequenceAction(actions);
-
-            return result;
+            return new SequenceAction(actions);
         }
 
         /// <summary>

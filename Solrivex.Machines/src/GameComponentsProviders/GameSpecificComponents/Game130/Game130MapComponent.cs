@@ -230,7 +230,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 _mapRightBtn.IsTouchable = to < 0.952f;
                 _mapLeftBtn.IsTouchable = to > 0;
 
-                var a = new InterpolateIntervalAction<float>
+                var scrollAction = new InterpolateIntervalAction<float>
                 {
                     Duration = 500,
                     StartValue = _mapProgressBar.Numeric.Value,
@@ -244,14 +244,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     }
                 };
 
-                a.ValueChange += (v) =>
+                scrollAction.ValueChange += (v) =>
                 {
                     _mapProgressBar.Numeric.Value = v;
                 };
 
                 _activator.Action = new SequenceAction(new AbstractAction[]
                 {
-                    a,
+                    scrollAction,
                     new FuncIntervalAction(() => _activator.Stop(), true)
                 });
                 _activator.Start();
@@ -266,7 +266,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 _mapRightBtn.IsTouchable = to < 0.952f;
                 _mapLeftBtn.IsTouchable = to > 0;
 
-                var a = new InterpolateIntervalAction<float>
+                var scrollAction = new InterpolateIntervalAction<float>
                 {
                     Duration = 500,
                     StartValue = _mapProgressBar.Numeric.Value,
@@ -278,7 +278,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     }
                 };
 
-                a.ValueChange += (v) =>
+                scrollAction.ValueChange += (v) =>
                 {
                     // The animated value is capped at 0.99 while scrolling.
                     if (v > 0.99f)
@@ -291,7 +291,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 _activator.Action = new SequenceAction(new AbstractAction[]
                 {
-                    a,
+                    scrollAction,
                     new FuncIntervalAction(() => _activator.Stop(), true)
                 });
                 _activator.Start();

@@ -29,12 +29,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			if(!current.IsFreeSpins)
 			{
 				InternalMultiSpinGroup addData = current.AdditionalData as InternalMultiSpinGroup;
-				var tmp = current.SpecialSymbolGroups?.FirstOrDefault(p => p.Type == "JackPotWin");
+				var jackpotGroup = current.SpecialSymbolGroups?.FirstOrDefault(p => p.Type == "JackPotWin");
 
 				// With a jackpot, the display counts up from the jackpot amount to the full win,
 				// unless the win is only the jackpot.
-				if (tmp != null && current.TotalWin - tmp.TotalJackPotWin.GetValueOrDefault() != 0)
-					_totalWinController.AddTotalWin(current.TotalWin, tmp.TotalJackPotWin.GetValueOrDefault(), 600);
+				if (jackpotGroup != null && current.TotalWin - jackpotGroup.TotalJackPotWin.GetValueOrDefault() != 0)
+					_totalWinController.AddTotalWin(current.TotalWin, jackpotGroup.TotalJackPotWin.GetValueOrDefault(), 600);
 				else
 				{
 					if (addData != null)
@@ -48,8 +48,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 							// The first-round win is the total minus the multi-spin group wins.
 							// Example: total 50, groups 20+10 give 20; if FirstWin is 15, the
 							// display counts from 15 to 20.
-							double temp = addData.Groups.Sum(x => x.TotalWin);
-							double firstWin = current.TotalWin - temp;
+							double groupsWin = addData.Groups.Sum(x => x.TotalWin);
+							double firstWin = current.TotalWin - groupsWin;
 
 							if (firstWin - addData.FirstWin != 0)
 								_totalWinController.AddTotalWin(firstWin, addData.FirstWin, 600);
@@ -141,8 +141,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 				if (current.IsFreeSpins && current.FreeSpinsInfo.Event != "started")
 				{
-					double temp = addData1.Groups.Sum(x => x.TotalWin);
-					double firstWin = current.TotalWin - temp;
+					double groupsWin = addData1.Groups.Sum(x => x.TotalWin);
+					double firstWin = current.TotalWin - groupsWin;
 
 					// The free-spin total minus this spin's group wins, so the display stops at
 					// the first round's share.
@@ -151,8 +151,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				}
 				else
 				{
-					double temp = addData1.Groups.Sum(x => x.TotalWin);
-					double firstWin = current.TotalWin - temp;
+					double groupsWin = addData1.Groups.Sum(x => x.TotalWin);
+					double firstWin = current.TotalWin - groupsWin;
 
 					if (firstWin - addData1.FirstWin != 0)
 						_totalWinController.AddTotalWin(firstWin, addData1.FirstWin, 600);

@@ -162,8 +162,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         private AbstractAction ShowWildsFs0()
         {
-            var b = this._gameStateMachine.CurrentResponse;
-            if(!(b.IsFreeSpins && (b.FreeSpinsInfo.Name == "Free0" || b.FreeSpinsInfo.Name == "SuperFree0")) || b.FreeSpinsInfo.Event == "finished")
+            var response = this._gameStateMachine.CurrentResponse;
+            if(!(response.IsFreeSpins && (response.FreeSpinsInfo.Name == "Free0" || response.FreeSpinsInfo.Name == "SuperFree0")) || response.FreeSpinsInfo.Event == "finished")
             {
                 return new EmptyIntervalAction();
             }
@@ -173,7 +173,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var bonuses_wilds = _root.FindById("bonuses_wilds");
             // The full "show" intro plays only on the spin where the group starts or is switched
             // to. Later spins use the plain state.
-            var state = (b.FreeSpinsInfo.Event == "groupSwitched" || b.FreeSpinsInfo.Event == "started") ? "wild_r13_show" : "wild_r13";
+            var state = (response.FreeSpinsInfo.Event == "groupSwitched" || response.FreeSpinsInfo.Event == "started") ? "wild_r13_show" : "wild_r13";
             // Stop sounds are skipped on reels 0 and 2 (reel1 and reel3 in the scene) while their
             // multiplier strips spin. HideWildsFs0 clears this again.
             _reelsEngine.SkipStopSounOnReels = new List<int> { 0, 2 };
@@ -234,18 +234,18 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         private AbstractAction ApplyWildsFs0()
         {
-            var b = this._gameStateMachine.CurrentResponse;
-            if(b.SpecialSymbolGroups == null || 
-                !b.SpecialSymbolGroups.Any(g => g.Type == "SymbolPrice" && g.SubType == "Multiplier"))
+            var response = this._gameStateMachine.CurrentResponse;
+            if(response.SpecialSymbolGroups == null || 
+                !response.SpecialSymbolGroups.Any(g => g.Type == "SymbolPrice" && g.SubType == "Multiplier"))
             {
                 return new EmptyIntervalAction();
             }
-            if(b.SpecialSymbolGroups == null ||
-                b.SpecialSymbolGroups.Where(g => g.Type == "SymbolPrice" && g.SubType == "Multiplier").ToList().Count != 2)
+            if(response.SpecialSymbolGroups == null ||
+                response.SpecialSymbolGroups.Where(g => g.Type == "SymbolPrice" && g.SubType == "Multiplier").ToList().Count != 2)
             {
                 return new EmptyIntervalAction();
             }
-            var groups = b.SpecialSymbolGroups.Where(g => g.Type == "SymbolPrice" && g.SubType == "Multiplier").ToList();
+            var groups = response.SpecialSymbolGroups.Where(g => g.Type == "SymbolPrice" && g.SubType == "Multiplier").ToList();
             var actions = new List<AbstractAction>();
             actions.Add(new EmptyIntervalAction());
 
@@ -292,9 +292,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         private AbstractAction HideWildsFs0()
         {
-            var b = this._gameStateMachine.CurrentResponse;
-            if (b.SpecialSymbolGroups == null || 
-                !b.SpecialSymbolGroups.Any(g => g.Type == "SymbolPrice" && g.SubType == "Multiplier"))
+            var response = this._gameStateMachine.CurrentResponse;
+            if (response.SpecialSymbolGroups == null || 
+                !response.SpecialSymbolGroups.Any(g => g.Type == "SymbolPrice" && g.SubType == "Multiplier"))
             {
                 return new EmptyIntervalAction();
             }
@@ -321,9 +321,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         private AbstractAction ShowWildsFs1()
         {
-            var b = this._gameStateMachine.CurrentResponse;
+            var response = this._gameStateMachine.CurrentResponse;
 
-            if (!(b.IsFreeSpins && (b.FreeSpinsInfo.Name == "Free1" || b.FreeSpinsInfo.Name == "SuperFree1")) || b.FreeSpinsInfo.Event == "finished")
+            if (!(response.IsFreeSpins && (response.FreeSpinsInfo.Name == "Free1" || response.FreeSpinsInfo.Name == "SuperFree1")) || response.FreeSpinsInfo.Event == "finished")
             {
                 return new EmptyIntervalAction();
             }
@@ -331,7 +331,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             actions.Add(new EmptyIntervalAction());
 
             var bonuses_wilds = _root.FindById("bonuses_wilds");
-            var state = (b.FreeSpinsInfo.Event == "groupSwitched" || b.FreeSpinsInfo.Event == "started") ? "wild_r2_show" : "wild_r2";
+            var state = (response.FreeSpinsInfo.Event == "groupSwitched" || response.FreeSpinsInfo.Event == "started") ? "wild_r2_show" : "wild_r2";
             // Reel index 1 (reel2 in the scene) has its stop sound skipped while its strip spins.
             _reelsEngine.SkipStopSounOnReels = new List<int> { 1 };
             actions.Add(new Pulse.Actions.Interval.FuncIntervalAction(
@@ -370,19 +370,19 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         private AbstractAction ApplyWildsFs1()
         {
-            var b = this._gameStateMachine.CurrentResponse;
-            if (b.SpecialSymbolGroups == null ||
-                !b.SpecialSymbolGroups.Any(g => g.Type == "SymbolPrice" && g.SubType == "Multiplier"))
+            var response = this._gameStateMachine.CurrentResponse;
+            if (response.SpecialSymbolGroups == null ||
+                !response.SpecialSymbolGroups.Any(g => g.Type == "SymbolPrice" && g.SubType == "Multiplier"))
             {
                 return new EmptyIntervalAction();
             }
-            if (b.SpecialSymbolGroups == null ||
-                b.SpecialSymbolGroups.Where(g => g.Type == "SymbolPrice" && g.SubType == "Multiplier").ToList().Count != 1)
+            if (response.SpecialSymbolGroups == null ||
+                response.SpecialSymbolGroups.Where(g => g.Type == "SymbolPrice" && g.SubType == "Multiplier").ToList().Count != 1)
             {
                 return new EmptyIntervalAction();
             }
 
-            var groups = b.SpecialSymbolGroups.Where(g => g.Type == "SymbolPrice" && g.SubType == "Multiplier").ToList();
+            var groups = response.SpecialSymbolGroups.Where(g => g.Type == "SymbolPrice" && g.SubType == "Multiplier").ToList();
             var actions = new List<AbstractAction>();
             actions.Add(new EmptyIntervalAction());
 
@@ -419,9 +419,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         private AbstractAction HideWildsFs1()
         {
-            var b = this._gameStateMachine.CurrentResponse;
-            if (b.SpecialSymbolGroups == null ||
-                !b.SpecialSymbolGroups.Any(g => g.Type == "SymbolPrice" && g.SubType == "Multiplier"))
+            var response = this._gameStateMachine.CurrentResponse;
+            if (response.SpecialSymbolGroups == null ||
+                !response.SpecialSymbolGroups.Any(g => g.Type == "SymbolPrice" && g.SubType == "Multiplier"))
             {
                 return new EmptyIntervalAction();
             }

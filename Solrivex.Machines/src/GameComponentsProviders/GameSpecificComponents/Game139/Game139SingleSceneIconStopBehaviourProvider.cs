@@ -98,14 +98,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     
 
                     var anticipSt = entity.Get<Pulse.Scene.Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine.FindStateById("anticipation2");
-                    var flag = anticipSt != null;
+                    var hasAnticipation2 = anticipSt != null;
                     var nameOfAnim = "anticipation";
 
                     // The first qualifying reel always gets "anticipation"; a reel seen again gets
                     // "anticipation2" only if that state exists, otherwise it is added once more.
                     if (reelWithStb.Count > 0)
                     {
-                        if (reelWithStb.Contains(reel) & flag)
+                        if (reelWithStb.Contains(reel) & hasAnticipation2)
                             nameOfAnim = "anticipation2";
                         else
                             reelWithStb.Add(reel);

@@ -140,9 +140,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			return new SequenceAction(new[] {
 				new FuncIntervalAction(() => {
 					if (!_gameStateMachine.CurrentResponse.IsFreeSpins)
-						TotalWinController.ShowTotalWin(_gameStateMachine.CurrentResponse.TotalWin, (int)600);
+						TotalWinController.ShowTotalWin(_gameStateMachine.CurrentResponse.TotalWin, 600);
 					else
-						TotalWinController.AddTotalWin(_gameStateMachine.CurrentResponse.FreeSpinsInfo.TotalWin.Value, _gameStateMachine.CurrentResponse.TotalWin, (int)600);
+						TotalWinController.AddTotalWin(_gameStateMachine.CurrentResponse.FreeSpinsInfo.TotalWin.Value, _gameStateMachine.CurrentResponse.TotalWin, 600);
 				}, true),
 				
 			});
@@ -277,15 +277,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 							// add to the amount already shown.
 							if (_currentWin == 0)
 							{
-								if (_winlinesSum == 0) TotalWinController.ShowTotalWin(symbol.TotalJackPotWin.GetValueOrDefault(), (int)600);
-								else TotalWinController.AddCurrentWin(_gameStateMachine.CurrentResponse.TotalWin, symbol.TotalJackPotWin.GetValueOrDefault(), (int)600);
+								if (_winlinesSum == 0) TotalWinController.ShowTotalWin(symbol.TotalJackPotWin.GetValueOrDefault(), 600);
+								else TotalWinController.AddCurrentWin(_gameStateMachine.CurrentResponse.TotalWin, symbol.TotalJackPotWin.GetValueOrDefault(), 600);
 
 								_firstWin = symbol.TotalJackPotWin.GetValueOrDefault();
 							}
 							else
 							{
-								if (_winlinesSum == 0) TotalWinController.AddCurrentWin(_gameStateMachine.CurrentResponse.TotalWin, symbol.TotalJackPotWin.GetValueOrDefault(), (int)600);
-								else TotalWinController.AddCurrentWin(_gameStateMachine.CurrentResponse.TotalWin,  _gameStateMachine.CurrentResponse.TotalWin - _winlinesSum, (int)600);
+								if (_winlinesSum == 0) TotalWinController.AddCurrentWin(_gameStateMachine.CurrentResponse.TotalWin, symbol.TotalJackPotWin.GetValueOrDefault(), 600);
+								else TotalWinController.AddCurrentWin(_gameStateMachine.CurrentResponse.TotalWin,  _gameStateMachine.CurrentResponse.TotalWin - _winlinesSum, 600);
 							}
 							
 						}
@@ -302,10 +302,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 								{
 									if (_winlinesSum == 0)
 										TotalWinController.ShowTotalWin(symbol.TotalJackPotWin
-																			  .GetValueOrDefault(), (int)600);
+																			  .GetValueOrDefault(), 600);
 									else TotalWinController
 										.AddCurrentWin(_gameStateMachine.CurrentResponse.TotalWin, symbol.TotalJackPotWin
-										 .GetValueOrDefault(), (int)600);
+										 .GetValueOrDefault(), 600);
 
 									_firstWin = symbol.TotalJackPotWin.GetValueOrDefault();
 								}
@@ -314,16 +314,16 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 									if (_winlinesSum == 0)
 										TotalWinController.AddCurrentWin(_gameStateMachine.CurrentResponse.TotalWin,
 																		 symbol.TotalJackPotWin
-																			  .GetValueOrDefault(), (int)600);
+																			  .GetValueOrDefault(), 600);
 									else
 										TotalWinController.AddCurrentWin(_gameStateMachine.CurrentResponse.TotalWin,
 																		 _gameStateMachine.CurrentResponse.TotalWin -
-																		 _winlinesSum, (int)600);
+																		 _winlinesSum, 600);
 								}
 							}
 
 							else {
-								TotalWinController.AddCurrentWin(_gameStateMachine.CurrentResponse.FreeSpinsInfo.TotalWin.Value ,symbol.TotalJackPotWin.GetValueOrDefault() + _currentWin + _winlinesSum, (int)600);
+								TotalWinController.AddCurrentWin(_gameStateMachine.CurrentResponse.FreeSpinsInfo.TotalWin.Value ,symbol.TotalJackPotWin.GetValueOrDefault() + _currentWin + _winlinesSum, 600);
 								_firstWin = symbol.TotalJackPotWin.GetValueOrDefault();
 							}
 						}

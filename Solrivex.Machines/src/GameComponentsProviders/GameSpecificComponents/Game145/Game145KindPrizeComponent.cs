@@ -375,11 +375,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                                            if (_gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != "started")
                                                            {
                                                                _gameStateMachine.CurrentResponse.FreeSpinsInfo.TotalWin += group.TotalJackPotWin.Value;
-                                                               TotalWinController.AddTotalWin(response.FreeSpinsInfo.TotalWin.Value, response.TotalWin, (int)350);
+                                                               TotalWinController.AddTotalWin(response.FreeSpinsInfo.TotalWin.Value, response.TotalWin, 350);
                                                            }
                                                            else
                                                            {
-                                                               TotalWinController.AddTotalWin(response.TotalWin, (double)group.TotalJackPotWin, (int)350);
+                                                               TotalWinController.AddTotalWin(response.TotalWin, (double)group.TotalJackPotWin, 350);
                                                            }
                                                            animNode.StateMachine.SwitchToState("anim");
                                                        }, true));

@@ -227,8 +227,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Up moves in the negative Y direction. For example, 2 steps with a symbol height of
             // 150 gives a Y of -300.
             int stepDirection = symbolGroup.Type == "nudgeUp" ? -1 : 1;
-            var result = new Vector2D(0, stepDirection * steps * _reelEngine.ReelConfig.SymbolSize.Y);
-            return result;
+            return new Vector2D(0, stepDirection * steps * _reelEngine.ReelConfig.SymbolSize.Y);
         }
 
     }

@@ -331,7 +331,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			
 			// First the bar returns to the previous step, because the player may have stepped the
 			// map away from it while browsing.
-			if (progress_map.Numeric.Value != prevQuestStep / (float)84f)
+			if (progress_map.Numeric.Value != prevQuestStep / 84f)
 			{
 			   var actionProcessBar = new InterpolateIntervalAction<float>
 				{

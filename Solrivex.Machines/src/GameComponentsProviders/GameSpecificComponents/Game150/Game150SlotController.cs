@@ -547,9 +547,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             return new SequenceAction(actions);
         }
 
-        private void ReelsEngineOnReelBraking(int obj)
+        private void ReelsEngineOnReelBraking(int reel)
         {
-            if (obj != GetStopZoneReelBreakIndex()) return;
+            if (reel != GetStopZoneReelBreakIndex()) return;
 
             // Runs only on the chosen reel, and only while a stored zone exists, because the index
             // is -1 otherwise.

@@ -386,9 +386,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
             }));
 
-            var ret = new SequenceAction(act);
-
-            return ret;
+            return new SequenceAction(act);
         }
 
         private SpecialSymbolGroup GetCurrentRespinsLevel()

@@ -111,8 +111,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                
                	// This layout is returned as stored, without the filtering of values of 1000 or
                	// more that the "free" branch applies.
-               	var test1 = _gameConfig.GetFakeConfig ($"staticConfig_Respin_{SymbolName}");
-               	return test1;         
+               	return _gameConfig.GetFakeConfig ($"staticConfig_Respin_{SymbolName}");
             }
             
             if ((freeSpinsName == "free") && (CurrentResponse.SpinningReelId != null))

@@ -28,9 +28,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     {
                         // The compound assignment changes overShootFactor only inside this single
                         // call, because each call sets it again to 1.05.
-                        var result = totalValue / 2 * (time * time * (((overShootFactor *= 1.525f) + 1) * time - overShootFactor)) + initialValue;
-
-                        return result;
+                        return totalValue / 2 * (time * time * (((overShootFactor *= 1.525f) + 1) * time - overShootFactor)) + initialValue;
                     }
                     else
                     {

@@ -912,8 +912,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     /// Fires for each braking reel; only the reel picked for this spin queues the parked hot zone
     /// action, as the next action on the delayed holder.
     /// </summary>
-    private void ReelsEngineOnReelBraking(int obj) {
-      if (obj != GetStopZoneReelBreakIndex()) return;
+    private void ReelsEngineOnReelBraking(int reel) {
+      if (reel != GetStopZoneReelBreakIndex()) return;
       _delayedActionHolder.AppendActionToLazyExecute(_hotZoneShowAfterStopAction, true);
     }
   }

@@ -178,8 +178,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     reelengine.pcl.EntitySystems.UpdateEntityCacheMode.Replace));
                 parallelAction.Add(new SequenceAction(sequenceAction));
             }
-            var result = new ParallelAction(parallelAction);
-            return result;
+            return new ParallelAction(parallelAction);
         }
         
         /// <summary>
@@ -245,8 +244,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     reelengine.pcl.EntitySystems.UpdateEntityCacheMode.Replace));
                 parallelAction.Add(new SequenceAction(sequenceAction));
             }
-            var result = new ParallelAction(parallelAction);
-            return result;
+            return new ParallelAction(parallelAction);
         }
 
         public AbstractAction MoveStickyIcon(List<Game163MoveStickyInfo> moveIconInfos)
@@ -302,8 +300,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     sequenceAction = new List<AbstractAction>();
                 }
             }
-            var result = new ParallelAction(parallelAction);
-            return result;
+            return new ParallelAction(parallelAction);
         }
 
         public AbstractAction HideStickyIcon(List<Game163MoveStickyInfo> moveIconInfos)
@@ -373,8 +370,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
                 parallelAction.Add(new SequenceAction(sequenceAction));
             }
-            var result = new ParallelAction(parallelAction);
-            return result;
+            return new ParallelAction(parallelAction);
         }
         
         /// <summary>
@@ -434,8 +430,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
                 parallelAction.Add(new SequenceAction(sequenceAction));
             }
-            var result = new ParallelAction(parallelAction);
-            return result;
+            return new ParallelAction(parallelAction);
         }
     }
 }

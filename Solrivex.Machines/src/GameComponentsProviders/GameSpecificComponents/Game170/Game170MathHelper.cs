@@ -38,8 +38,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Atan2 gives the result in -180..180 degrees; for a target at (1,1) relative to the
             // point, 45.
             var radAngle = (float)Math.Atan2(targetPoint.Y - point.Y, targetPoint.X - point.X);
-            var a = RadToDeg(radAngle);
-            return a;
+            return RadToDeg(radAngle);
         }
 
         /// <summary>

@@ -495,9 +495,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
             }
 
-            var acc = new ParallelAction(actions);
-
-            return acc;
+            return new ParallelAction(actions);
         }
     }
 }

@@ -426,9 +426,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             float atan2 = (float)Math.Atan2(targetPoint.Y - point.Y, targetPoint.X - point.X);
 
-            var toReturn = RadToDeg(atan2);
-
-            return toReturn;
+            return RadToDeg(atan2);
         }
     }
 }

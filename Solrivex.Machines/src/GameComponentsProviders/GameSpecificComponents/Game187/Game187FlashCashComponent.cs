@@ -144,8 +144,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					{
 						if (i != prizesTotalCount - 6)
 						{
-							int num = i > 6 ? 6 : i;
-							_jackpotAnim.FindById($"jackpotAnim_{num}").StateMachine.SwitchToState("hide");
+							int animIndex = i > 6 ? 6 : i;
+							_jackpotAnim.FindById($"jackpotAnim_{animIndex}").StateMachine.SwitchToState("hide");
 						}
 					}
 				}
@@ -188,8 +188,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				{
 					if (i != prizesTotalCount - 6)
 					{
-						int num = i > 6 ? 6 : i;
-						_jackpotAnim.FindById($"jackpotAnim_{num}").StateMachine.SwitchToState("hide");
+						int animIndex = i > 6 ? 6 : i;
+						_jackpotAnim.FindById($"jackpotAnim_{animIndex}").StateMachine.SwitchToState("hide");
 					}
 				}
 			}
@@ -554,8 +554,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						{
 							if (i != prizesTotalCount - 6)
 							{
-								int num = i > 6 ? 6 : i;
-								_jackpotAnim.FindById($"jackpotAnim_{num}").StateMachine.SwitchToState("hide");
+								int animIndex = i > 6 ? 6 : i;
+								_jackpotAnim.FindById($"jackpotAnim_{animIndex}").StateMachine.SwitchToState("hide");
 							}
 						}
 					}

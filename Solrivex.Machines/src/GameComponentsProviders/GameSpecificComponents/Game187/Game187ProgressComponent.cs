@@ -292,8 +292,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     {
                         for (int i = 0; i < 4; i++)
                         {
-                            var num = _itemsCountOnPage[i];
-                            for (int j = 0; j < num; j++)
+                            var itemsCount = _itemsCountOnPage[i];
+                            for (int j = 0; j < itemsCount; j++)
                             {
                                 _map.FindById(string.Format("item_{0}_{1}", i, j)).StateMachine.SwitchToState("default");
                                 _lines_stm.StateMachine.SwitchToState("lines_default");

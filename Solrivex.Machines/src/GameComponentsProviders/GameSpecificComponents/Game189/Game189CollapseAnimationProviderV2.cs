@@ -720,9 +720,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 _reelsEngine.InitHiddenEntities();
             }, true));
 
-           AbstractAction result = new SequenceAction(actions);
-
-            return result;
+            return new SequenceAction(actions);
         }
 
         private void FallDownNewReelsInternal(int position, int newReels)

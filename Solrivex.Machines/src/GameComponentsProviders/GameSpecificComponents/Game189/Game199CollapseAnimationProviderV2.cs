@@ -929,8 +929,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 _reelsEngine.InitHiddenEntities();
             }, true));
 
-            var c = new SequenceAction(fallReelActions);
-            return c;
+            return new SequenceAction(fallReelActions);
         }
 
         /// <summary>

@@ -472,8 +472,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             // Credit prizes in a run start _animDuration apart and overlap; the first prize in a
             // run updates the total before the flight's second half.
-            var result = actions.ToParallelWithInterval(_animDuration);
-            return result;
+            return actions.ToParallelWithInterval(_animDuration);
         }
 
         private AbstractAction JackpotGroupToAction(SpecialSymbolGroup firstPrize,
@@ -504,8 +503,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             }
 
             // Jackpot prizes run one after another so their popups do not overlap.
-            var result = actions.ToSequence();
-            return result;
+            return actions.ToSequence();
         }
 
         private AbstractAction GroupCollect(List<SpecialSymbolGroup> prizes)

@@ -138,7 +138,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     double collected_sum = 0;
                     List<AbstractAction> list2 = new List<AbstractAction>();
                     Entity activatorEntity = this._reelsEngine.GetReelStopedEntities(game197CreditInfo.ActivatorPosition, true).FirstOrDefault<Entity>();
-                    int num = 0;
+                    int prizeIndex = 0;
                     // The activator's text is cleared first so counting starts from empty.
                     this._reelsEngine.SwitchIconToState(activatorEntity, "default");
                     Game141HelperComponent.SetTextOnEntity(this._reelsEngine.EntityEngine.GetComponentIndex("IconNode"), activatorEntity, "", null, "credit_txt");
@@ -150,9 +150,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         double pw = collected_sum;
                         List<AbstractAction> list3 = new List<AbstractAction>()
                         {
-                            new EmptyIntervalAction(500 * num)
+                            new EmptyIntervalAction(500 * prizeIndex)
                         };
-                        ++num;
+                        ++prizeIndex;
 
                         var ySize = _reelsEngine.InternalConfig.SymbolSize.Y;
                         // The flight is shifted down two symbol heights so it does not pass over
@@ -190,14 +190,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
                 // One second holds the final sums on screen before the flights to the win display.
                 list.Add(new EmptyIntervalAction(1000));
-                int num2 = 0;
+                int activatorIndex = 0;
                 foreach (Game197CreditInfo game197CreditInfo2 in infos)
                 {
                     List<AbstractAction> list4 = new List<AbstractAction>();
                     // Activators leave 500 ms apart; these sequences are added to the outer
                     // sequence, so the delay adds to the sequential order.
-                    list4.Add(new EmptyIntervalAction(500 * num2));
-                    ++num2;
+                    list4.Add(new EmptyIntervalAction(500 * activatorIndex));
+                    ++activatorIndex;
                     double prizeSum = game197CreditInfo2.PrizeWins.Sum();
                     Entity activatorEntity = this._reelsEngine.GetReelStopedEntities(game197CreditInfo2.ActivatorPosition, true).FirstOrDefault<Entity>();
 

@@ -119,7 +119,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // responses leave them as they are.
                     if (!response.IsFreeSpins || response.FreeSpinsInfo.Event == "started")
                     {
-                        var flag = false;
+                        var hasRuneGroup = false;
 
                         if (response.SpecialSymbolGroups != null)
                         {
@@ -133,7 +133,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                         _elementSymbolsAnimations[group.Type] = true;
                                     }
 
-                                    flag = true;
+                                    hasRuneGroup = true;
                                 }
                             }
 
@@ -156,7 +156,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                         // No rune group this spin, including a null group list, turns every lit
                         // rune off and resets the glow.
-                        if (!flag)
+                        if (!hasRuneGroup)
                         {
                             foreach (var el in _elementSymbols)
                             {

@@ -101,7 +101,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // response that is not modular makes the cast null and throws here.
             if (spinResponse.ModuleReelStates.Count == 3 || (spinResponse.SpecialSymbolGroups != null &&
                                        spinResponse.SpecialSymbolGroups.Any(x =>
-                                           x.Type == Game90Constants.ModuleIsOpenMarker && x.SymbolId == 8)))
+                                           x.Type == Game90Constants.ModuleIsOpenMarker && x.SymbolId == Game90Constants.Module8Id)))
             {
                 SetNoFreeReels();
             }
@@ -116,7 +116,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var spinResponse = (_gameStateMachine.CurrentResponse as ModularSpinResponse);
             if (spinResponse.ModuleReelStates.Count == 3 || (spinResponse.SpecialSymbolGroups != null &&
                                        spinResponse.SpecialSymbolGroups.Any(x =>
-                                           x.Type == Game90Constants.ModuleIsOpenMarker && x.SymbolId == 8)))
+                                           x.Type == Game90Constants.ModuleIsOpenMarker && x.SymbolId == Game90Constants.Module8Id)))
             {
                 SetNoFreeReels();
             }

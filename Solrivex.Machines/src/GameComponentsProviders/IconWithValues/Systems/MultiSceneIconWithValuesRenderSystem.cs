@@ -96,14 +96,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems
           if (valueNodes != null && valueNodes.Any()) {
             // A null value is shown as zero. Text on a MultiSceneIconValueDescriptionWithText
             // replaces the number when HasText is set.
-            var str = NumberFormatter.FormatLongCoins1K(description.NumberValue ?? 0);
+            var text = NumberFormatter.FormatLongCoins1K(description.NumberValue ?? 0);
             var withTextDesc = description as MultiSceneIconValueDescriptionWithText;
             if (withTextDesc != null && withTextDesc.HasText) {
-              str = withTextDesc.Text;
+              text = withTextDesc.Text;
             }
 
             foreach (var valueNode in valueNodes) {
-              valueNode.Text = str;
+              valueNode.Text = text;
             }
           }
 

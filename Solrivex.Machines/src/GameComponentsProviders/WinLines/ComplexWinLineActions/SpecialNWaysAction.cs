@@ -45,8 +45,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLin
                                                    }
             ));
 
-            var retAction = new AllWinLinesAction(_container, WinLines, _animName);
-                     return retAction;
+            return new AllWinLinesAction(_container, WinLines, _animName);
         }
     }
 }

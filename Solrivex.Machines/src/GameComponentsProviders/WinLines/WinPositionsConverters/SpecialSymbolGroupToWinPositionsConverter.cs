@@ -66,12 +66,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines.WinPositionsC
 
             // Groups take precedence. WinPositions are read only when no group produced a
             // position, and reelState is dereferenced here even when the null check above failed.
-            var res = winPositions.Any()
+            return winPositions.Any()
                 ? winPositions
                 : reelState.WinPositions != null
                     ? reelState.WinPositions.Where(postion => _specialTypes.Contains(postion.Type)).ToList()
                     : new List<ReelWinPostion>();
-            return res;
         }
 
         public List<ReelWinPostion> GetSimpleWinPositions(ReelState reelState)

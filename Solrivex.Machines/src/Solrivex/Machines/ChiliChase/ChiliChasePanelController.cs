@@ -223,20 +223,20 @@ namespace Solrivex.Machines.ChiliChase {
 
                 var animConstant = $"{currentChallengeType.ChallengeTypeToUiConstant()}_{GetBetAnimConstant()}";
 
-                var a = _viewFactory.CreateView<ChiliPepperAnim>();
+                var pepperAnim = _viewFactory.CreateView<ChiliPepperAnim>();
                 // The highest draw order keeps the flying pepper above every reel and panel node
                 // while it travels from the total-win holder to the progress bar.
-                a.DrawOrder = int.MaxValue;
+                pepperAnim.DrawOrder = int.MaxValue;
 
                 var holder = GetAnimHolder(currentChallengeType);
-                Operation.GameView.AddChild(a);
+                Operation.GameView.AddChild(pepperAnim);
 
-                var flyAnim = a.Modes.StateMachine.GetChildState(animConstant).EnterAction;
+                var flyAnim = pepperAnim.Modes.StateMachine.GetChildState(animConstant).EnterAction;
                 // The fly leg takes the duration of the mode state's enter animation, so movement
                 // and the pepper's own animation end together. A non-interval enter action gives a
                 // zero-length flight.
                 var duration = flyAnim is AbstractIntervalAction intervalAction ? intervalAction.Duration : 0;
-                var flyPart = CoinAnimator.PrepareCoinFlyAction(a, GetSpinPosition(), holder.TransformModel.WorldPosition, duration);
+                var flyPart = CoinAnimator.PrepareCoinFlyAction(pepperAnim, GetSpinPosition(), holder.TransformModel.WorldPosition, duration);
                 // Linear fill from the last shown percent to the new one over 500 ms. For example,
                 // 0.4 to 0.7 at amount 0.5 shows 0.55.
                 var progressPart = new InterpolateIntervalAction<float>
@@ -256,7 +256,7 @@ namespace Solrivex.Machines.ChiliChase {
                     completion.SetResult(true);
                 }));
 
-                a.Modes.SendEvent(animConstant);
+                pepperAnim.Modes.SendEvent(animConstant);
                 _actionActivator.Start();
                 // ConfigureAwait(false) can resume off the game context, so the next line switches
                 // back before the scene graph is touched.
@@ -269,7 +269,7 @@ namespace Solrivex.Machines.ChiliChase {
                 if(Operation.IsCompleted) {
                     return;
                 }
-                Operation.GameView.RemoveChild(a);
+                Operation.GameView.RemoveChild(pepperAnim);
             }
 
             _lastRound = round;

@@ -14,8 +14,7 @@ namespace ReelEngine.DefaultGame.GameComponents
     public class Game93IconEnumerator : IconEnumerator
     {
         /// <summary>
-        /// Icon id treated as wild. Draw also returns the literal 12, so a change here must be made
-        /// there too.
+        /// Icon id treated as wild.
         /// </summary>
         private const int WildIcon = 12;
 
@@ -73,7 +72,7 @@ namespace ReelEngine.DefaultGame.GameComponents
                 // a non-wild neighbour is drawn instead.
                 if (WinTapes[reelIndex][0] != WildIcon)
                 {
-                    return 12;
+                    return WildIcon;
                 }
 
                 // Wraps the enumeration index onto the reel length. For example, index 17 on a

@@ -65,11 +65,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _reelEngine.SlotStoped -= ReelEngineOnSlotStoped;
         }
 
-        private void ReelEngineOnReelAccelerated(int obj)
+        private void ReelEngineOnReelAccelerated(int reel)
         {
             // The fast-spin flag is sampled only when reel 0 accelerates, so it stays fixed for
             // the whole spin.
-            if (obj == 0) 
+            if (reel == 0) 
                 ignoreAnimation = _fastSpinsController.Value.IsFastSpinsEnable;
         }
 

@@ -254,8 +254,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // not a stale transform.
             node.TransformModel.CalculateWorldParams(node.Parent.TransformModel);
             _root.TransformModel.CalculateWorldParams(_root.Parent.TransformModel);
-            var ret =  node.TransformModel.WorldPosition - _root.TransformModel.WorldPosition;
-            return ret;
+            return node.TransformModel.WorldPosition - _root.TransformModel.WorldPosition;
         }
 
         private Vector2D GetCollectHolderPos()

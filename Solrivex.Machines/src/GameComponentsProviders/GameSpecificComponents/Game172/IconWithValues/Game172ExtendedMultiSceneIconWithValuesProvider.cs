@@ -93,9 +93,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 foreach (int? position in item.Positions)
                 {
                     // A null position falls back to position 0.
-                    int num = position ?? 0;
-                    Entity iconEntity = ReelEngine.IconAnimationHelper.GetEntities(num).FirstOrDefault();
-                    MultiSceneIconValueDescription multiSceneIconValueDescription = new MultiSceneIconValueDescription(null, 0.0, num, "default");
+                    int cellPosition = position ?? 0;
+                    Entity iconEntity = ReelEngine.IconAnimationHelper.GetEntities(cellPosition).FirstOrDefault();
+                    MultiSceneIconValueDescription multiSceneIconValueDescription = new MultiSceneIconValueDescription(null, 0.0, cellPosition, "default");
                     iconEntity.AddComponent("IconValue", multiSceneIconValueDescription);
                     iconEntity.AddComponent("NeedUpdate", true);
                 }
@@ -116,16 +116,16 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 foreach (int? position in item.Positions)
                 {
-                    int num = position ?? 0;
+                    int cellPosition = position ?? 0;
                     // Removing first keeps Add from throwing on a position that already has a
                     // description.
-                    if (_valueDescriptions.ContainsKey(num))
+                    if (_valueDescriptions.ContainsKey(cellPosition))
                     {
-                        _valueDescriptions.Remove(num);
+                        _valueDescriptions.Remove(cellPosition);
                     }
                     string state = "watermark_on";
-                    MultiSceneIconValueDescription valueDescription = new MultiSceneIconValueDescription(null, 0.0, num, state);
-                    _valueDescriptions.Add(num, valueDescription);
+                    MultiSceneIconValueDescription valueDescription = new MultiSceneIconValueDescription(null, 0.0, cellPosition, state);
+                    _valueDescriptions.Add(cellPosition, valueDescription);
                 }
             }
         }
@@ -153,13 +153,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // 0..99 and the last threshold always matches.
             int value = _rand.Next(0, _chances.Max());
             string result = "default";
-            for (int num = 0; num < _chances.Count; num++)
+            for (int i = 0; i < _chances.Count; i++)
             {
-                if (!(value < _chances[num]))
+                if (!(value < _chances[i]))
                 {
                     continue;
                 }
-                result = _states[num];
+                result = _states[i];
                 break;
             }
             return result;

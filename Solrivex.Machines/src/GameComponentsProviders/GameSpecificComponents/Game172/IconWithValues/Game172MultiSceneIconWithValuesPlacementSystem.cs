@@ -50,11 +50,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         protected override void ProcessEntity(Entity entity)
         {
-            var flag = entity.Get<int>(_relocatedFlagIndex);
+            var relocatedFlag = entity.Get<int>(_relocatedFlagIndex);
 
             // A flag of 0 means the entity was not relocated since the last pass, so its value is
             // left as it is.
-            if (flag == 0)
+            if (relocatedFlag == 0)
                 return;
 
             // Symbols still accelerating are skipped.

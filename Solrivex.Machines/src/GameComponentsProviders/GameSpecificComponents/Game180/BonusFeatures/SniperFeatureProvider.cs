@@ -137,8 +137,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 idx++;
             }
 
-            var res = actionsList.ToSequence();
-            return res;
+            return actionsList.ToSequence();
         }
     }
 }

@@ -105,7 +105,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             // Waits MultRevealDuration, then runs the use/close chain in parallel with the
             // staggered shots; the tommy gun sound is stopped after the last shot.
-            var a1 = new SequenceAction(
+            return new SequenceAction(
                 new EmptyIntervalAction(config.MultRevealDuration),
                 new ParallelAction(
                     new SequenceAction(
@@ -118,13 +118,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         SoundPlayer.Stop("shot_tommy"))
                 )
             );
-            return a1;
         }
 
         private AbstractAction FlyAnimation(Node flyingNode, Vector2D startPos, Vector2D endPos, int duration,
             double durationCoefficient)
         {
-            var a = new InterpolateIntervalAction<Vector2D>
+            var moveAction = new InterpolateIntervalAction<Vector2D>
             {
                 Duration = (int) (duration * durationCoefficient),
                 StartValue = startPos,
@@ -135,9 +134,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Speeds up the node's own animations by the inverse factor. It compounds if the same
             // node is passed more than once; each node here is used once.
             flyingNode.TransformModel.TimeScale = (float) (flyingNode.TransformModel.TimeScale * (1d / durationCoefficient));
-            a.ValueChange += movePos => flyingNode.TransformModel.Position = movePos;
+            moveAction.ValueChange += movePos => flyingNode.TransformModel.Position = movePos;
 
-            return a;
+            return moveAction;
         }
 
         /// <summary>

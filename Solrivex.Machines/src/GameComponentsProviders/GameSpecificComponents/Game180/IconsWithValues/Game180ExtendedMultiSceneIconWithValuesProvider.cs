@@ -36,13 +36,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private int WeightedRandom(IList<int> weights)
         {
             var totalWeight = weights.Sum();
-            var num = _rand.Next(0, totalWeight);
+            var draw = _rand.Next(0, totalWeight);
             var weightSum = 0;
 
             for (var i = 0; i < weights.Count; i++)
             {
                 weightSum += weights[i];
-                if (num < weightSum)
+                if (draw < weightSum)
                 {
                     return i;
                 }

@@ -50,9 +50,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     new Queue<SpecialSymbolGroup>(response.SpecialSymbolGroups.Where(group => group.Type == JackPotMarker));
             }
 
-            AbstractAction a = base.BuildPopupAction(response);
-
-            return a;
+            return base.BuildPopupAction(response);
         }
 
         protected override void OnPopupShowed(ISpinResponse response)
