@@ -26,8 +26,7 @@ namespace Solrivex.Network
             var handler = CreateInnerHandler ();
             // The proxy is turned off for every client from this factory.
             handler.UseProxy = false;
-            var result = new CompressedHttpClientHandler (handler);
-            return result;
+            return new CompressedHttpClientHandler (handler);
         }
 
         protected virtual HttpClientHandler CreateInnerHandler() {
