@@ -10,14 +10,14 @@ namespace Xamarin.Android.Intercom {
 	[global::Android.Runtime.RegisterAttribute ("io/intercom/android/sdk/BuildConfig", DoNotGenerateAcw=true)]
 	public sealed class BuildConfig : global::Java.Lang.Object {
 		[global::Android.Runtime.RegisterAttribute ("APPLICATION_ID")]
-		public const string ApplicationId = (string) "io.intercom.android.sdk.sdk";
+		public const string ApplicationId = "io.intercom.android.sdk.sdk";
 		/// <summary>
 		/// One peer-member table per class. Every JNI lookup for this type resolves through it, so
 		/// the Java class name here must match the Register attribute.
 		/// </summary>
 		internal static readonly JniPeerMembers _members = new XAPeerMembers ("io/intercom/android/sdk/BuildConfig", typeof (BuildConfig));
 		[global::Android.Runtime.RegisterAttribute ("BUILD_TYPE")]
-		public const string BuildType = (string) "release";
+		public const string BuildType = "release";
 		internal static new IntPtr class_ref {
 			get {
 				return _members.JniPeerType.PeerReference.Handle;
@@ -25,17 +25,17 @@ namespace Xamarin.Android.Intercom {
 		}
 
 		[global::Android.Runtime.RegisterAttribute ("DEBUG")]
-		public const bool Debug = (bool) false;
+		public const bool Debug = false;
 		[global::Android.Runtime.RegisterAttribute ("FLAVOR")]
-		public const string Flavor = (string) "";
+		public const string Flavor = "";
 		[global::Android.Runtime.RegisterAttribute ("VERSION_CODE")]
-		public const int VersionCode = (int) -1;
+		public const int VersionCode = -1;
 		[global::Android.Runtime.RegisterAttribute ("VERSION_NAME")]
-		public const string VersionName = (string) "5.5.0";
+		public const string VersionName = "5.5.0";
 		[global::Android.Runtime.RegisterAttribute ("WEBVIEW_URL")]
-		public const string WebviewUrl = (string) "https://js.intercomcdn.com/mobile.html";
+		public const string WebviewUrl = "https://js.intercomcdn.com/mobile.html";
 		[global::Android.Runtime.RegisterAttribute ("isDebug")]
-		public const bool IsDebug = (bool) false;
+		public const bool IsDebug = false;
 
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
 			get { return _members; }
