@@ -19,8 +19,8 @@ namespace ReelEngine.Actions
 		{
 			// The base update is called first so the interval keeps advancing even when the
 			// condition is already true.
-			var b = base.Update(elapsedtime, lastupdatetime);
-			return _condition() || b;
+			var intervalFinished = base.Update(elapsedtime, lastupdatetime);
+			return _condition() || intervalFinished;
 		}
 
 		private readonly Func<bool> _condition;

@@ -66,19 +66,19 @@ namespace ReelEngine.EntitySystems
             Vector2D position = entity.Get<Vector2D>(_positionIndex);
             int reelIndex = entity.Get<int>(_reelIndex);
             Vector2D offset = _config.ReelsOffset[reelIndex] + _config.Offset;
-            int flag = 0;
+            int relocatedFlag = 0;
 
             // Horizontally, the symbol moves back by slot plus one symbol width so it reappears
             // just outside the opposite edge.
             if (speed.X > 0 && position.X > _config.SlotSize.X)
             {
                 position.X -= _config.SlotSize.X + _config.SymbolSize.X;
-                flag = 1;
+                relocatedFlag = 1;
             }
             else if (speed.X < 0 && position.X < -_config.SymbolSize.X)
             {
                 position.X += _config.SlotSize.X + _config.SymbolSize.X;
-                flag = -1;
+                relocatedFlag = -1;
             }
 
             // The vertical check runs after the horizontal one and overwrites the flag when both
@@ -88,17 +88,17 @@ namespace ReelEngine.EntitySystems
                 // A vertical wrap moves by the slot height alone, which keeps the column's spacing
                 // unchanged.
                 position.Y -= _config.SlotSize.Y;
-                flag = 1;
+                relocatedFlag = 1;
             }
             else if (speed.Y < 0 && position.Y < offset.Y)
             {
                 position.Y += _config.SlotSize.Y;
-                flag = -1;
+                relocatedFlag = -1;
             }
 
             // The flag is written every frame and reset to 0 when nothing wraps, so
             // PlacementSystem reacts only once per wrap.
-            entity.Set(_relocatedFlagIndex, flag);
+            entity.Set(_relocatedFlagIndex, relocatedFlag);
             entity.Set(_positionIndex, position);
         }
 
@@ -113,7 +113,7 @@ namespace ReelEngine.EntitySystems
             int reelIndex = entity.Get<int>(_reelIndex);
             int lineIndex = entity.Get<int>(_lineIndex);
             Vector2D offset = _config.ReelsOffset[reelIndex] + _config.Offset;
-            int flag = 0;
+            int relocatedFlag = 0;
 
             var countPositionsInValueLine = _config.LineCount - lineIndex;
             // Wraps once the symbol goes below row lineIndex + 1 and lifts it two symbol heights,
@@ -121,10 +121,10 @@ namespace ReelEngine.EntitySystems
             if (speed.Y > 0 && position.Y > (_config.SymbolSize.Y * (lineIndex + 1)))
             {
                 position.Y -= _config.SymbolSize.Y * 2;
-                flag = 1;
+                relocatedFlag = 1;
             }
 
-            entity.Set(_relocatedFlagIndex, flag);
+            entity.Set(_relocatedFlagIndex, relocatedFlag);
             entity.Set(_positionIndex, position);
         }
     }

@@ -23,32 +23,32 @@ namespace ReelEngine.EntitySystems
             int reelIndex = entity.Get<int>(_reelIndex);
             // The per-reel size and offset arrays must all have an entry for every reel index.
             Vector2D offset = _config.ReelsOffset[reelIndex] + _config.OffsetByReel[reelIndex];
-            int flag = 0;
+            int relocatedFlag = 0;
 
             // Comparisons here are inclusive, so a symbol exactly on the edge already wraps.
             if (speed.X > 0 && position.X >= _config.SlotSizeByReel[reelIndex].X)
             {
                 position.X -= _config.SlotSizeByReel[reelIndex].X + _config.SymbolSizeByReel[reelIndex].X;
-                flag = 1;
+                relocatedFlag = 1;
             }
             else if (speed.X < 0 && position.X <= -_config.SymbolSizeByReel[reelIndex].X)
             {
                 position.X += _config.SlotSizeByReel[reelIndex].X + _config.SymbolSizeByReel[reelIndex].X;
-                flag = -1;
+                relocatedFlag = -1;
             }
 
             if (speed.Y > 0 && position.Y >= _config.SlotSizeByReel[reelIndex].Y + offset.Y)
             {
                 position.Y -= _config.SlotSizeByReel[reelIndex].Y;
-                flag = 1;
+                relocatedFlag = 1;
             }
             else if (speed.Y < 0 && position.Y <= offset.Y)
             {
                 position.Y += _config.SlotSizeByReel[reelIndex].Y;
-                flag = -1;
+                relocatedFlag = -1;
             }
 
-            entity.Set(_relocatedFlagIndex, flag);
+            entity.Set(_relocatedFlagIndex, relocatedFlag);
             entity.Set(_positionIndex, position);
         }
 
@@ -60,17 +60,17 @@ namespace ReelEngine.EntitySystems
             int lineIndex = entity.Get<int>(_lineIndex);
             // Only the reel offset applies here, and the global offset is not added.
             Vector2D offset = _config.ReelsOffset[reelIndex];
-            int flag = 0;
+            int relocatedFlag = 0;
 
             var countPositionsInValueLine = _config.LineCount - lineIndex;
             // Same two-row loop as the base version, shifted down by the reel's Y offset.
             if (speed.Y > 0 && position.Y > (_config.SymbolSizeByReel[reelIndex].Y * (lineIndex + 1) + offset.Y))
             {
                 position.Y -= _config.SymbolSizeByReel[reelIndex].Y * 2;
-                flag = 1;
+                relocatedFlag = 1;
             }
 
-            entity.Set(_relocatedFlagIndex, flag);
+            entity.Set(_relocatedFlagIndex, relocatedFlag);
             entity.Set(_positionIndex, position);
         }
     }

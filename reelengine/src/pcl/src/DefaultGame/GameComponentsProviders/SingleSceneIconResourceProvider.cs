@@ -79,8 +79,7 @@ namespace reelengine.pcl.src.DefaultGame.GameComponentsProviders
         {
             if (_bluredIconsScene != null)
             {
-                List<Node> node = _bluredIconsScene.FindAllById<Node>(iconId);
-                return node;
+                return _bluredIconsScene.FindAllById<Node>(iconId);
             }
             return null;
         }
