@@ -60,7 +60,7 @@ namespace MinigameEngine.Components
             MiniGameEngineTestLogger.AddTestLog($"MGE: Tutorial Component init");
 
             // The timer is stopped right after it is made, so the delay only starts with Start.
-            _gameTimer = new GameTimer((float)this.Configuration.Delay, GameTimer.TimerMode.ResetOnComplete);
+            _gameTimer = new GameTimer(this.Configuration.Delay, GameTimer.TimerMode.ResetOnComplete);
             _gameTimer.Stop();
             _gameTimer.Elapsed += OnElapsed;
         }

@@ -62,7 +62,7 @@ namespace MinigameEngine.Execute.Executors
                     helper.TryParseDouble(paramsList["Value"], out secondValue))
                 {
                     Log.Trace("Base variable: " + firstValue + " Operation: " + op + " Value: " + secondValue,
-                              (System.Exception)null);
+                              null);
                     // Div by zero gives infinity or NaN rather than throwing; for example 5/0
                     // stores "∞".
                     double resultValue = 0;
@@ -75,7 +75,7 @@ namespace MinigameEngine.Execute.Executors
                     else if (op == "Div")
                         resultValue = firstValue / secondValue;
 
-                    Log.Trace("Variable result: " + resultValue, (System.Exception)null);
+                    Log.Trace("Variable result: " + resultValue, null);
                     // The stored text is in the current culture's format, for example "2.5" or
                     // "2,5".
                     vc.Variables[varName] = resultValue.ToString();
