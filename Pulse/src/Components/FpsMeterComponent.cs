@@ -67,7 +67,7 @@ namespace Pulse.Components
 			{
 				// Average frame time over the sample window: 10 frames in 200 ms give 20 ms, which
 				// is 50 FPS.
-				var dtime = _span / (double)_frameCounter;
+				var dtime = _span / _frameCounter;
 				var fps = 1000.0;
 
 				// A zero average is shown as 1000 FPS instead of dividing by zero.

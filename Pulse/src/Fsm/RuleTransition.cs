@@ -10,7 +10,7 @@ namespace Pulse.Fsm
     {
         public AbstractRule Rule;
 
-        public RuleTransition (AbstractState targetState) : this (targetState, (BaseState)null)
+        public RuleTransition (AbstractState targetState) : this (targetState, null)
         {
 
         }

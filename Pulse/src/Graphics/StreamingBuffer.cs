@@ -66,7 +66,7 @@ namespace Pulse.Graphics {
             Buffer.ContextReady ();
             // WriteNoOverwrite mapping means regions already handed out for drawing are not
             // rewritten.
-            _pointer = (byte*)((System.IntPtr)Buffer.Map (BufferMapMode.WriteNoOverwrite)).ToPointer ();
+            _pointer = (byte*)Buffer.Map (BufferMapMode.WriteNoOverwrite).ToPointer ();
         }
 
         protected override void Dispose (bool disposing) {

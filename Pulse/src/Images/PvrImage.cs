@@ -28,14 +28,14 @@ namespace Pulse.Images
 			// Zero sides or more than int.MaxValue / 4 pixels are rejected so a 4-byte-per-pixel
 			// size still fits in an int.
 			if (_header.width == 0 || _header.height == 0 ||
-			    (ulong)_header.width * (ulong)_header.height > (ulong)(int.MaxValue / 4))
+			    _header.width * (ulong)_header.height > int.MaxValue / 4)
 				throw new InvalidDataException("Invalid PVR image dimensions.");
 			_format = ParseFormat();
 			// Metadata follows the header and is read and discarded, so the stream need not be
 			// seekable.
 			if (_header.metadata_size != 0)
 			{
-				SkipBytes(st, (long)_header.metadata_size);
+				SkipBytes(st, _header.metadata_size);
 			}
 
 			var size = Texture.SurfaceSize(GetFormat(), (int)_header.width, (int)_header.height);

@@ -35,7 +35,7 @@ namespace Pulse.Renderers
 
 
                     case VAlignment.Bottom:
-                        origin.Y = (int)Size.Height;
+                        origin.Y = Size.Height;
                         break;
                 }
 
@@ -57,7 +57,7 @@ namespace Pulse.Renderers
 
 
                     case HAlignment.Right:
-                        origin.X = (int)Size.Width;
+                        origin.X = Size.Width;
                         break;
                 }
 
@@ -91,7 +91,7 @@ namespace Pulse.Renderers
                 // the borders become 5 and 15.
                 if (lpw + rpw > co)
                 {
-                    float s = (float)co / (float)(lpw + rpw);
+                    float s = co / (float)(lpw + rpw);
                     lpw *= s;
                     rpw *= s;
                 }
@@ -100,7 +100,7 @@ namespace Pulse.Renderers
                 // The top and bottom rows follow the same rule, measured against vo.
                 if (tph + bph > vo)
                 {
-                    float s = (float)vo / (float)(tph + bph);
+                    float s = vo / (float)(tph + bph);
                     tph *= s;
                     bph *= s;
                 }

@@ -36,7 +36,7 @@ namespace Pulse.Renderers
                 Texture2D texture = SpriteFrameSheet.Texture;
                 int particleCount = ParticleSystem.ParticleCount;
                 batcher.PrepareBatch(texture, particleCount);
-                VertexPosition2DColorFTexture* vertices = (VertexPosition2DColorFTexture*)(nint)batcher.AllocBuffer(particleCount);
+                VertexPosition2DColorFTexture* vertices = (VertexPosition2DColorFTexture*)batcher.AllocBuffer(particleCount);
 
                 Particle[] particles = ParticleSystem.Particles;
                 ColorF particleColor = ColorF.White;

@@ -67,7 +67,7 @@ namespace Pulse.Renderers
             BoneVertex[] boneVertices = _mesh.BoneVertices;
             SkinnedMeshVertex[] skinnedMeshVertices = _mesh.SkinnedMeshVertices;
 
-            VertexPosition2DColorTexture* vertices = (VertexPosition2DColorTexture*)(nint)buffer;
+            VertexPosition2DColorTexture* vertices = (VertexPosition2DColorTexture*)buffer;
             if (frame == -1)
             {
                 // Original frame
@@ -161,7 +161,7 @@ namespace Pulse.Renderers
             BoneVertex[] boneVertices = _mesh.BoneVertices;
             SkinnedMeshVertex[] skinnedMeshVertices = _mesh.SkinnedMeshVertices;
 
-            VertexPosition2DColorTexture* vertices = (VertexPosition2DColorTexture*)(nint)buffer;
+            VertexPosition2DColorTexture* vertices = (VertexPosition2DColorTexture*)buffer;
 
             if (meshFrame.FromFrame == -1)
             {
@@ -310,7 +310,7 @@ namespace Pulse.Renderers
                 PrimitiveBuffer buffer = batcher.AllocBuffer(indexCount, vertexCount);
 
                 // Prepare indices
-                ushort* indicesPtr = (ushort*)(nint)buffer.Indices;
+                ushort* indicesPtr = (ushort*)buffer.Indices;
                 int baseVertex = buffer.BaseVertex;
                 for (int i = 0; i < indices.Length; i++)
                 {

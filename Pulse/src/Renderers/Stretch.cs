@@ -13,8 +13,8 @@ namespace Pulse.Renderers
             {
                 case StretchMode.Fit:
                     {
-                        float xs = (float)bounds.Width / (float)size.Width;
-                        float ys = (float)bounds.Height / (float)size.Height;
+                        float xs = bounds.Width / (float)size.Width;
+                        float ys = bounds.Height / (float)size.Height;
                         float scale = xs > ys ? xs : ys;
                         switch (stretchDirection)
                         {
@@ -33,8 +33,8 @@ namespace Pulse.Renderers
 
                 case StretchMode.Fill:
                     {
-                        float xs = (float)bounds.Width / (float)size.Width;
-                        float ys = (float)bounds.Height / (float)size.Height;
+                        float xs = bounds.Width / (float)size.Width;
+                        float ys = bounds.Height / (float)size.Height;
                         switch (stretchDirection)
                         {
                             case StretchDirection.DownOnly:

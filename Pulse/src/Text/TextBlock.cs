@@ -235,7 +235,7 @@ namespace Pulse.Text
                     // line, times line height) over the bounds area, with the height rounded down
                     // to whole lines. For example, line height 20, total width 4000 and bounds
                     // 400×110 give sqrt(80000 / 40000) ≈ 1.41.
-                    approximation = System.Math.Sqrt ((double)(lineHeight * lineWidth) / 
+                    approximation = System.Math.Sqrt (lineHeight * lineWidth / 
                                     (double)((_bounds.Width) * (_bounds.Height - _bounds.Height % lineHeight)));
                     
                     if (approximation < 1.1 || double.IsNaN (approximation) || double.IsInfinity (approximation))

@@ -15,7 +15,7 @@ namespace Pulse.Internal.OpenGL {
         public static void ShaderSource(int id, string source) {
             // A single source string is passed with a null length array, which tells GL each
             // string is null-terminated.
-            GL.ShaderSource(id, 1, new string[] { source }, (int[])null);
+            GL.ShaderSource(id, 1, new string[] { source }, null);
         }
 
         public static int GetUniformLocation(int program, string name) {

@@ -214,7 +214,7 @@ namespace Pulse.Internal.OpenGL {
         public void ApplyProjection(OpenGlProjectionState projectionState, float verticalScale) {
             // The reference compare skips the upload when the same projection object and scale are
             // applied again.
-            if ((object)_projectionState != projectionState || _veticalScale != verticalScale) {
+            if (_projectionState != projectionState || _veticalScale != verticalScale) {
                 var projection = projectionState.Projection;
                 // Only the second and fourth components are scaled, flipping or stretching Y; for
                 // example a scale of -1 turns (a, b, c, d) into (a, -b, c, -d).

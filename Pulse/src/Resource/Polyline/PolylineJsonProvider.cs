@@ -70,7 +70,7 @@ namespace Pulse.Resource.Polyline
 		static private PolylineDataItem DataItemFromDescription(PolylineItemDescription desc)
 		{
 			// Point coordinates are converted to float for Vector2D.
-			Vector2D vertex = new Vector2D((float)desc.Point.X, (float)desc.Point.Y);
+			Vector2D vertex = new Vector2D(desc.Point.X, desc.Point.Y);
 			Pulse.Color color = new Pulse.Color(desc.Color.R, desc.Color.G, desc.Color.B, desc.Color.A);
 			
 			return new PolylineDataItem(vertex, color);

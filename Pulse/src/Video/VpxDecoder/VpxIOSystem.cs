@@ -23,7 +23,7 @@ namespace Pulse.Video.VpxDecoder
             if (_buffer.Length < count)
                 _buffer = new byte[count];
 
-            int actualCount = (int)_stream.Read(_buffer, 0, count);
+            int actualCount = _stream.Read(_buffer, 0, count);
 
             // Copies count bytes even when fewer were read, so bytes past actualCount are stale.
             Marshal.Copy(_buffer, 0, IntPtr.Add(buffer, offset), count);
