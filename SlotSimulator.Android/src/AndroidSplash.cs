@@ -44,7 +44,7 @@ namespace SlotSimulator.Android
             // Crops the texture to the renderer's aspect ratio, centred. For example, a 2400x1080
             // texture on a 960x540 renderer gives scale 2 and a source frame of (240, 0, 1920,
             // 1080).
-            var scale = (float)TextureRenderer.Texture.Height / (float)TextureRenderer.Size.Height; // Stetching scale
+            var scale = TextureRenderer.Texture.Height / (float)TextureRenderer.Size.Height; // Stetching scale
             var x = (int)(TextureRenderer.Texture.Width - TextureRenderer.Size.Width * scale) / 2;
             var y = (int)(TextureRenderer.Texture.Height - TextureRenderer.Size.Height * scale) / 2;
             // Negative offsets are clamped to 0 when the texture is narrower than the scaled
