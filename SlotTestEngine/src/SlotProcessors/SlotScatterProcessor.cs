@@ -102,8 +102,8 @@ namespace SlotTestEngine.SlotProcessors
         /// </summary>
         public string GetButtonTemplate()
         {
-            string format = ((BaseMiniGameProvider)BonusGame).BonusScene.Configuration.Rounds.ElementAt(
-                ((BaseMiniGameProvider)BonusGame).BonusScene.RoundIndex()).Components.Where
+            string format = BonusGame.BonusScene.Configuration.Rounds.ElementAt(
+                BonusGame.BonusScene.RoundIndex()).Components.Where
                 (configuration => configuration.Type == ComponentType.ButtonSet)
                 .Cast<ButtonSetConfiguration>().First().Template.Format;
 
