@@ -93,7 +93,7 @@ namespace Solrivex.Android.Common
 					(param, context) => context.Resolve<AndroidFacebook>())
 				.WithParameter(
 					new TypedParameter(typeof (System.Threading.Tasks.TaskScheduler),
-						((Pulse.Game) Game).Platform.GameThreadEnvironment.TaskScheduler))
+						Game.Platform.GameThreadEnvironment.TaskScheduler))
 				.As<IFacebookApi>()
 				.InstancePerLifetimeScope();
 
@@ -111,7 +111,7 @@ namespace Solrivex.Android.Common
 
             // The factory is pre-initialised so that HTTP helpers can use it before anything is
             // resolved from the container.
-            HttpClientExtensions.PreInitFactory((IHttpClientFactory)_factory);
+            HttpClientExtensions.PreInitFactory(_factory);
 
             builder.RegisterType<AndroidApplicationInfo>()
 				.As<IApplicationInfo>()
