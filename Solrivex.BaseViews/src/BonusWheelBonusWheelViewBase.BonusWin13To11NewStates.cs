@@ -21,7 +21,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_13_new xp_booster_timer");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_13_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer")));
+				this.Game.Marshal(() => _bonusWin_13_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer")));
 			}
 			else
 			{
@@ -41,7 +41,7 @@ namespace Solrivex.BaseViews
 			// The log records that the event was sent, not that it was handled; with MarshalAsync
 			// the send itself happens later.
 			Log.Info("Sending event BonusWin_13_new contest_booster_multiplier");
-			((GameComponent)this).Game.MarshalAsync(() => _bonusWin_13_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier")));
+			this.Game.MarshalAsync(() => _bonusWin_13_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier")));
 		}
 
 		/// <summary>
@@ -53,7 +53,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_13_new contest_booster_multiplier");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_13_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier")));
+				this.Game.Marshal(() => _bonusWin_13_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier")));
 			}
 			else
 			{
@@ -70,7 +70,7 @@ namespace Solrivex.BaseViews
 		public void BonusWin_13_new_mega_wheel()
 		{
 			Log.Info("Sending event BonusWin_13_new mega_wheel");
-			((GameComponent)this).Game.MarshalAsync(() => _bonusWin_13_new.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel")));
+			this.Game.MarshalAsync(() => _bonusWin_13_new.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel")));
 		}
 
 		public void BonusWin_13_new_mega_wheel_Sync(bool marshal = true)
@@ -78,7 +78,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_13_new mega_wheel");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_13_new.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel")));
+				this.Game.Marshal(() => _bonusWin_13_new.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel")));
 			}
 			else
 			{
@@ -94,7 +94,7 @@ namespace Solrivex.BaseViews
 		public void BonusWin_13_new_coins()
 		{
 			Log.Info("Sending event BonusWin_13_new coins");
-			((GameComponent)this).Game.MarshalAsync(() => _bonusWin_13_new.StateMachine.SendEvent(new ParamEvent<string>("coins")));
+			this.Game.MarshalAsync(() => _bonusWin_13_new.StateMachine.SendEvent(new ParamEvent<string>("coins")));
 		}
 
 		public void BonusWin_13_new_coins_Sync(bool marshal = true)
@@ -102,7 +102,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_13_new coins");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_13_new.StateMachine.SendEvent(new ParamEvent<string>("coins")));
+				this.Game.Marshal(() => _bonusWin_13_new.StateMachine.SendEvent(new ParamEvent<string>("coins")));
 			}
 			else
 			{
@@ -120,7 +120,7 @@ namespace Solrivex.BaseViews
 		public void BonusWin_13_newXPDuration_hours()
 		{
 			Log.Info("Sending event BonusWin_13_newXPDuration hours");
-			((GameComponent)this).Game.MarshalAsync(() => _bonusWin_13_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours")));
+			this.Game.MarshalAsync(() => _bonusWin_13_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours")));
 		}
 
 		/// <summary>
@@ -132,7 +132,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_13_newXPDuration hours");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_13_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours")));
+				this.Game.Marshal(() => _bonusWin_13_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours")));
 			}
 			else
 			{
@@ -143,7 +143,7 @@ namespace Solrivex.BaseViews
 		public void BonusWin_13_newXPDuration_minutes()
 		{
 			Log.Info("Sending event BonusWin_13_newXPDuration minutes");
-			((GameComponent)this).Game.MarshalAsync(() => _bonusWin_13_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes")));
+			this.Game.MarshalAsync(() => _bonusWin_13_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes")));
 		}
 
 		public void BonusWin_13_newXPDuration_minutes_Sync(bool marshal = true)
@@ -151,7 +151,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_13_newXPDuration minutes");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_13_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes")));
+				this.Game.Marshal(() => _bonusWin_13_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes")));
 			}
 			else
 			{
@@ -169,7 +169,7 @@ namespace Solrivex.BaseViews
 		public void BonusWin_12_new_jackpot()
 		{
 			Log.Info("Sending event BonusWin_12_new jackpot");
-			((GameComponent)this).Game.MarshalAsync(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("jackpot")));
+			this.Game.MarshalAsync(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("jackpot")));
 		}
 
 		/// <summary>
@@ -181,7 +181,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_12_new jackpot");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("jackpot")));
+				this.Game.Marshal(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("jackpot")));
 			}
 			else
 			{
@@ -192,7 +192,7 @@ namespace Solrivex.BaseViews
 		public void BonusWin_12_new_xp_booster()
 		{
 			Log.Info("Sending event BonusWin_12_new xp_booster");
-			((GameComponent)this).Game.MarshalAsync(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster")));
+			this.Game.MarshalAsync(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster")));
 		}
 
 		public void BonusWin_12_new_xp_booster_Sync(bool marshal = true)
@@ -200,7 +200,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_12_new xp_booster");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster")));
+				this.Game.Marshal(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster")));
 			}
 			else
 			{
@@ -215,7 +215,7 @@ namespace Solrivex.BaseViews
 		public void BonusWin_12_new_xp_booster_multiplier()
 		{
 			Log.Info("Sending event BonusWin_12_new xp_booster_multiplier");
-			((GameComponent)this).Game.MarshalAsync(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier")));
+			this.Game.MarshalAsync(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier")));
 		}
 
 		public void BonusWin_12_new_xp_booster_multiplier_Sync(bool marshal = true)
@@ -223,7 +223,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_12_new xp_booster_multiplier");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier")));
+				this.Game.Marshal(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier")));
 			}
 			else
 			{
@@ -234,7 +234,7 @@ namespace Solrivex.BaseViews
 		public void BonusWin_12_new_bonus_wheel()
 		{
 			Log.Info("Sending event BonusWin_12_new bonus_wheel");
-			((GameComponent)this).Game.MarshalAsync(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel")));
+			this.Game.MarshalAsync(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel")));
 		}
 
 		public void BonusWin_12_new_bonus_wheel_Sync(bool marshal = true)
@@ -242,7 +242,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_12_new bonus_wheel");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel")));
+				this.Game.Marshal(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel")));
 			}
 			else
 			{
@@ -253,7 +253,7 @@ namespace Solrivex.BaseViews
 		public void BonusWin_12_new_epic_wheel()
 		{
 			Log.Info("Sending event BonusWin_12_new epic_wheel");
-			((GameComponent)this).Game.MarshalAsync(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel")));
+			this.Game.MarshalAsync(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel")));
 		}
 
 		public void BonusWin_12_new_epic_wheel_Sync(bool marshal = true)
@@ -261,7 +261,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_12_new epic_wheel");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel")));
+				this.Game.Marshal(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel")));
 			}
 			else
 			{
@@ -272,7 +272,7 @@ namespace Solrivex.BaseViews
 		public void BonusWin_12_new_contest_booster()
 		{
 			Log.Info("Sending event BonusWin_12_new contest_booster");
-			((GameComponent)this).Game.MarshalAsync(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster")));
+			this.Game.MarshalAsync(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster")));
 		}
 
 		public void BonusWin_12_new_contest_booster_Sync(bool marshal = true)
@@ -280,7 +280,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_12_new contest_booster");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster")));
+				this.Game.Marshal(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster")));
 			}
 			else
 			{
@@ -295,7 +295,7 @@ namespace Solrivex.BaseViews
 		public void BonusWin_12_new_xp_booster_timer()
 		{
 			Log.Info("Sending event BonusWin_12_new xp_booster_timer");
-			((GameComponent)this).Game.MarshalAsync(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer")));
+			this.Game.MarshalAsync(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer")));
 		}
 
 		public void BonusWin_12_new_xp_booster_timer_Sync(bool marshal = true)
@@ -303,7 +303,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_12_new xp_booster_timer");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer")));
+				this.Game.Marshal(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer")));
 			}
 			else
 			{
@@ -314,7 +314,7 @@ namespace Solrivex.BaseViews
 		public void BonusWin_12_new_contest_booster_multiplier()
 		{
 			Log.Info("Sending event BonusWin_12_new contest_booster_multiplier");
-			((GameComponent)this).Game.MarshalAsync(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier")));
+			this.Game.MarshalAsync(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier")));
 		}
 
 		public void BonusWin_12_new_contest_booster_multiplier_Sync(bool marshal = true)
@@ -322,7 +322,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_12_new contest_booster_multiplier");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier")));
+				this.Game.Marshal(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier")));
 			}
 			else
 			{
@@ -333,7 +333,7 @@ namespace Solrivex.BaseViews
 		public void BonusWin_12_new_mega_wheel()
 		{
 			Log.Info("Sending event BonusWin_12_new mega_wheel");
-			((GameComponent)this).Game.MarshalAsync(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel")));
+			this.Game.MarshalAsync(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel")));
 		}
 
 		public void BonusWin_12_new_mega_wheel_Sync(bool marshal = true)
@@ -341,7 +341,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_12_new mega_wheel");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel")));
+				this.Game.Marshal(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel")));
 			}
 			else
 			{
@@ -352,7 +352,7 @@ namespace Solrivex.BaseViews
 		public void BonusWin_12_new_coins()
 		{
 			Log.Info("Sending event BonusWin_12_new coins");
-			((GameComponent)this).Game.MarshalAsync(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("coins")));
+			this.Game.MarshalAsync(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("coins")));
 		}
 
 		public void BonusWin_12_new_coins_Sync(bool marshal = true)
@@ -360,7 +360,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_12_new coins");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("coins")));
+				this.Game.Marshal(() => _bonusWin_12_new.StateMachine.SendEvent(new ParamEvent<string>("coins")));
 			}
 			else
 			{
@@ -377,7 +377,7 @@ namespace Solrivex.BaseViews
 		public void BonusWin_12_newXPDuration_hours()
 		{
 			Log.Info("Sending event BonusWin_12_newXPDuration hours");
-			((GameComponent)this).Game.MarshalAsync(() => _bonusWin_12_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours")));
+			this.Game.MarshalAsync(() => _bonusWin_12_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours")));
 		}
 
 		public void BonusWin_12_newXPDuration_hours_Sync(bool marshal = true)
@@ -385,7 +385,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_12_newXPDuration hours");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_12_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours")));
+				this.Game.Marshal(() => _bonusWin_12_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours")));
 			}
 			else
 			{
@@ -396,7 +396,7 @@ namespace Solrivex.BaseViews
 		public void BonusWin_12_newXPDuration_minutes()
 		{
 			Log.Info("Sending event BonusWin_12_newXPDuration minutes");
-			((GameComponent)this).Game.MarshalAsync(() => _bonusWin_12_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes")));
+			this.Game.MarshalAsync(() => _bonusWin_12_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes")));
 		}
 
 		public void BonusWin_12_newXPDuration_minutes_Sync(bool marshal = true)
@@ -404,7 +404,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_12_newXPDuration minutes");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_12_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes")));
+				this.Game.Marshal(() => _bonusWin_12_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes")));
 			}
 			else
 			{
@@ -421,7 +421,7 @@ namespace Solrivex.BaseViews
 		public void BonusWin_11_new_jackpot()
 		{
 			Log.Info("Sending event BonusWin_11_new jackpot");
-			((GameComponent)this).Game.MarshalAsync(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("jackpot")));
+			this.Game.MarshalAsync(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("jackpot")));
 		}
 
 		public void BonusWin_11_new_jackpot_Sync(bool marshal = true)
@@ -429,7 +429,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_11_new jackpot");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("jackpot")));
+				this.Game.Marshal(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("jackpot")));
 			}
 			else
 			{
@@ -440,7 +440,7 @@ namespace Solrivex.BaseViews
 		public void BonusWin_11_new_xp_booster()
 		{
 			Log.Info("Sending event BonusWin_11_new xp_booster");
-			((GameComponent)this).Game.MarshalAsync(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster")));
+			this.Game.MarshalAsync(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster")));
 		}
 
 		public void BonusWin_11_new_xp_booster_Sync(bool marshal = true)
@@ -448,7 +448,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_11_new xp_booster");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster")));
+				this.Game.Marshal(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster")));
 			}
 			else
 			{
@@ -459,7 +459,7 @@ namespace Solrivex.BaseViews
 		public void BonusWin_11_new_xp_booster_multiplier()
 		{
 			Log.Info("Sending event BonusWin_11_new xp_booster_multiplier");
-			((GameComponent)this).Game.MarshalAsync(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier")));
+			this.Game.MarshalAsync(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier")));
 		}
 
 		public void BonusWin_11_new_xp_booster_multiplier_Sync(bool marshal = true)
@@ -467,7 +467,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_11_new xp_booster_multiplier");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier")));
+				this.Game.Marshal(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier")));
 			}
 			else
 			{
@@ -478,7 +478,7 @@ namespace Solrivex.BaseViews
 		public void BonusWin_11_new_bonus_wheel()
 		{
 			Log.Info("Sending event BonusWin_11_new bonus_wheel");
-			((GameComponent)this).Game.MarshalAsync(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel")));
+			this.Game.MarshalAsync(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel")));
 		}
 
 		public void BonusWin_11_new_bonus_wheel_Sync(bool marshal = true)
@@ -486,7 +486,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_11_new bonus_wheel");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel")));
+				this.Game.Marshal(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel")));
 			}
 			else
 			{
@@ -497,7 +497,7 @@ namespace Solrivex.BaseViews
 		public void BonusWin_11_new_epic_wheel()
 		{
 			Log.Info("Sending event BonusWin_11_new epic_wheel");
-			((GameComponent)this).Game.MarshalAsync(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel")));
+			this.Game.MarshalAsync(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel")));
 		}
 
 		public void BonusWin_11_new_epic_wheel_Sync(bool marshal = true)
@@ -505,7 +505,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_11_new epic_wheel");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel")));
+				this.Game.Marshal(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel")));
 			}
 			else
 			{
@@ -516,7 +516,7 @@ namespace Solrivex.BaseViews
 		public void BonusWin_11_new_contest_booster()
 		{
 			Log.Info("Sending event BonusWin_11_new contest_booster");
-			((GameComponent)this).Game.MarshalAsync(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster")));
+			this.Game.MarshalAsync(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster")));
 		}
 
 		public void BonusWin_11_new_contest_booster_Sync(bool marshal = true)
@@ -524,7 +524,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_11_new contest_booster");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster")));
+				this.Game.Marshal(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster")));
 			}
 			else
 			{
@@ -535,7 +535,7 @@ namespace Solrivex.BaseViews
 		public void BonusWin_11_new_xp_booster_timer()
 		{
 			Log.Info("Sending event BonusWin_11_new xp_booster_timer");
-			((GameComponent)this).Game.MarshalAsync(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer")));
+			this.Game.MarshalAsync(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer")));
 		}
 
 		public void BonusWin_11_new_xp_booster_timer_Sync(bool marshal = true)
@@ -543,7 +543,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_11_new xp_booster_timer");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer")));
+				this.Game.Marshal(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer")));
 			}
 			else
 			{
@@ -554,7 +554,7 @@ namespace Solrivex.BaseViews
 		public void BonusWin_11_new_contest_booster_multiplier()
 		{
 			Log.Info("Sending event BonusWin_11_new contest_booster_multiplier");
-			((GameComponent)this).Game.MarshalAsync(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier")));
+			this.Game.MarshalAsync(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier")));
 		}
 
 		public void BonusWin_11_new_contest_booster_multiplier_Sync(bool marshal = true)
@@ -562,7 +562,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_11_new contest_booster_multiplier");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier")));
+				this.Game.Marshal(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier")));
 			}
 			else
 			{
@@ -573,7 +573,7 @@ namespace Solrivex.BaseViews
 		public void BonusWin_11_new_mega_wheel()
 		{
 			Log.Info("Sending event BonusWin_11_new mega_wheel");
-			((GameComponent)this).Game.MarshalAsync(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel")));
+			this.Game.MarshalAsync(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel")));
 		}
 
 		public void BonusWin_11_new_mega_wheel_Sync(bool marshal = true)
@@ -581,7 +581,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_11_new mega_wheel");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel")));
+				this.Game.Marshal(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel")));
 			}
 			else
 			{
@@ -592,7 +592,7 @@ namespace Solrivex.BaseViews
 		public void BonusWin_11_new_coins()
 		{
 			Log.Info("Sending event BonusWin_11_new coins");
-			((GameComponent)this).Game.MarshalAsync(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("coins")));
+			this.Game.MarshalAsync(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("coins")));
 		}
 
 		public void BonusWin_11_new_coins_Sync(bool marshal = true)
@@ -600,7 +600,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_11_new coins");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("coins")));
+				this.Game.Marshal(() => _bonusWin_11_new.StateMachine.SendEvent(new ParamEvent<string>("coins")));
 			}
 			else
 			{
@@ -617,7 +617,7 @@ namespace Solrivex.BaseViews
 		public void BonusWin_11_newXPDuration_hours()
 		{
 			Log.Info("Sending event BonusWin_11_newXPDuration hours");
-			((GameComponent)this).Game.MarshalAsync(() => _bonusWin_11_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours")));
+			this.Game.MarshalAsync(() => _bonusWin_11_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours")));
 		}
 
 		public void BonusWin_11_newXPDuration_hours_Sync(bool marshal = true)
@@ -625,7 +625,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_11_newXPDuration hours");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_11_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours")));
+				this.Game.Marshal(() => _bonusWin_11_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours")));
 			}
 			else
 			{
@@ -636,7 +636,7 @@ namespace Solrivex.BaseViews
 		public void BonusWin_11_newXPDuration_minutes()
 		{
 			Log.Info("Sending event BonusWin_11_newXPDuration minutes");
-			((GameComponent)this).Game.MarshalAsync(() => _bonusWin_11_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes")));
+			this.Game.MarshalAsync(() => _bonusWin_11_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes")));
 		}
 
 		/// <summary>
@@ -648,7 +648,7 @@ namespace Solrivex.BaseViews
 			if(marshal)
 			{
 				Log.Info("Sending event BonusWin_11_newXPDuration minutes");
-				((GameComponent)this).Game.Marshal(() => _bonusWin_11_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes")));
+				this.Game.Marshal(() => _bonusWin_11_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes")));
 			}
 			else
 			{

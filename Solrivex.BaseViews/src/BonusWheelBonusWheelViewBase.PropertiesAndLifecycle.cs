@@ -155,7 +155,7 @@ namespace Solrivex.BaseViews
         /// node type fails with an InvalidCastException before the body runs.
         /// </summary>
         public BonusWheelBonusWheelViewBase(Node root)
-            : base(((Pulse.Components.GameComponent)root).Game, root.ContentManager)
+            : base(root.Game, root.ContentManager)
         {
             Log.Trace("Constructor");
             // The view's bounds are copied from the root before it is attached. The view then

@@ -27,7 +27,7 @@ namespace Solrivex.BaseViews
 			// argument only selects the Log.Info overload that takes one.
 			Log.Info("Sending event BonusWin_1_newXPDuration hours"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -57,7 +57,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_1_newXPDuration hours"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -89,7 +89,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_1_newXPDuration minutes"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -109,7 +109,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_1_newXPDuration minutes"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -132,7 +132,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_0 jackpot"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -152,7 +152,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_0 jackpot"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -175,7 +175,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_0 xp_booster"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -191,7 +191,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_0 xp_booster"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -210,7 +210,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_0 xp_booster_multiplier"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -226,7 +226,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_0 xp_booster_multiplier"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -249,7 +249,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_0 bonus_wheel"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -265,7 +265,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_0 bonus_wheel"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -284,7 +284,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_0 epic_wheel"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -300,7 +300,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_0 epic_wheel"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -319,7 +319,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_0 contest_booster"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -335,7 +335,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_0 contest_booster"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -358,7 +358,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_0 xp_booster_timer"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -374,7 +374,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_0 xp_booster_timer"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -393,7 +393,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_0 contest_booster_multiplier"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -409,7 +409,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_0 contest_booster_multiplier"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -428,7 +428,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_0 mega_wheel"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -444,7 +444,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_0 mega_wheel"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -467,7 +467,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_0 coins"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -483,7 +483,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_0 coins"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -507,7 +507,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_0XPDuration hours"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -523,7 +523,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_0XPDuration hours"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -542,7 +542,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_0XPDuration minutes"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -558,7 +558,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_0XPDuration minutes"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -581,7 +581,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_15 jackpot"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -597,7 +597,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_15 jackpot"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -616,7 +616,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_15 xp_booster"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -632,7 +632,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_15 xp_booster"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -651,7 +651,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_15 xp_booster_multiplier"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -667,7 +667,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_15 xp_booster_multiplier"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -686,7 +686,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_15 bonus_wheel"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -702,7 +702,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_15 bonus_wheel"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -721,7 +721,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_15 epic_wheel"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -737,7 +737,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_15 epic_wheel"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -756,7 +756,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_15 contest_booster"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -772,7 +772,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_15 contest_booster"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -791,7 +791,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_15 xp_booster_timer"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -807,7 +807,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_15 xp_booster_timer"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -826,7 +826,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_15 contest_booster_multiplier"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -842,7 +842,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_15 contest_booster_multiplier"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -861,7 +861,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_15 mega_wheel"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -877,7 +877,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_15 mega_wheel"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -896,7 +896,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_15 coins"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -912,7 +912,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_15 coins"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -934,7 +934,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_15XPDuration hours"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -950,7 +950,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_15XPDuration hours"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -969,7 +969,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_15XPDuration minutes"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -985,7 +985,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_15XPDuration minutes"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -1007,7 +1007,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_14 jackpot"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -1023,7 +1023,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_14 jackpot"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -1042,7 +1042,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_14 xp_booster"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -1058,7 +1058,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_14 xp_booster"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -1077,7 +1077,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_14 xp_booster_multiplier"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -1093,7 +1093,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_14 xp_booster_multiplier"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -1112,7 +1112,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_14 bonus_wheel"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 
@@ -1128,7 +1128,7 @@ namespace Solrivex.BaseViews
 			{
 				Log.Info("Sending event BonusWin_14 bonus_wheel"
 				#region SENDEVENT_EXCEPTION
-                , (Exception)null
+                , null
                 #endregion
 				);
 
@@ -1151,7 +1151,7 @@ namespace Solrivex.BaseViews
 		{
 			Log.Info("Sending event BonusWin_14 epic_wheel"
 			#region SENDEVENT_EXCEPTION
-            , (Exception)null
+            , null
             #endregion
 			);
 

@@ -14,7 +14,7 @@ namespace Solrivex.BaseViews
 			// string must match an event name that the slot's state machine handles. Renaming a
 			// state in the scene without changing it here would break this, and nothing in this
 			// file checks for it.
-			_bonusWin_13.StateMachine.SendEvent((Event)new ParamEvent<string>("epic_wheel"));
+			_bonusWin_13.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel"));
 		}
 
 		/// <summary>
@@ -23,12 +23,12 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		private void SendBonusWin13EpicWheel2()
 		{
-			_bonusWin_13.StateMachine.SendEvent((Event)new ParamEvent<string>("epic_wheel"));
+			_bonusWin_13.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel"));
 		}
 
 		private void SendBonusWin13ContestBooster()
 		{
-			_bonusWin_13.StateMachine.SendEvent((Event)new ParamEvent<string>("contest_booster"));
+			_bonusWin_13.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
 		}
 
 		/// <summary>
@@ -38,7 +38,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		private void SendBonusWin13ContestBooster2()
 		{
-			_bonusWin_13.StateMachine.SendEvent((Event)new ParamEvent<string>("contest_booster"));
+			_bonusWin_13.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
 		}
 
 		/// <summary>
@@ -47,12 +47,12 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		private void SendBonusWin13XpBoosterTimer()
 		{
-			_bonusWin_13.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster_timer"));
+			_bonusWin_13.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
 		}
 
 		private void SendBonusWin13XpBoosterTimer2()
 		{
-			_bonusWin_13.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster_timer"));
+			_bonusWin_13.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
 		}
 
 		/// <summary>
@@ -61,12 +61,12 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		private void SendBonusWin13ContestBoosterMultiplier()
 		{
-			_bonusWin_13.StateMachine.SendEvent((Event)new ParamEvent<string>("contest_booster_multiplier"));
+			_bonusWin_13.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
 		}
 
 		private void SendBonusWin13ContestBoosterMultiplier2()
 		{
-			_bonusWin_13.StateMachine.SendEvent((Event)new ParamEvent<string>("contest_booster_multiplier"));
+			_bonusWin_13.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
 		}
 
 		/// <summary>
@@ -75,12 +75,12 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		private void SendBonusWin13MegaWheel()
 		{
-			_bonusWin_13.StateMachine.SendEvent((Event)new ParamEvent<string>("mega_wheel"));
+			_bonusWin_13.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
 		}
 
 		private void SendBonusWin13MegaWheel2()
 		{
-			_bonusWin_13.StateMachine.SendEvent((Event)new ParamEvent<string>("mega_wheel"));
+			_bonusWin_13.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
 		}
 
 		/// <summary>
@@ -89,12 +89,12 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		private void SendBonusWin13Coins()
 		{
-			_bonusWin_13.StateMachine.SendEvent((Event)new ParamEvent<string>("coins"));
+			_bonusWin_13.StateMachine.SendEvent(new ParamEvent<string>("coins"));
 		}
 
 		private void SendBonusWin13Coins2()
 		{
-			_bonusWin_13.StateMachine.SendEvent((Event)new ParamEvent<string>("coins"));
+			_bonusWin_13.StateMachine.SendEvent(new ParamEvent<string>("coins"));
 		}
 
 		/// <summary>
@@ -106,12 +106,12 @@ namespace Solrivex.BaseViews
 		{
 			// The string must match an event name that the duration display's state machine
 			// handles. A misspelt name is not checked here at compile time.
-			_bonusWin_13XPDuration.StateMachine.SendEvent((Event)new ParamEvent<string>("hours"));
+			_bonusWin_13XPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
 		}
 
 		private void SendBonusWin13XPDurationHours2()
 		{
-			_bonusWin_13XPDuration.StateMachine.SendEvent((Event)new ParamEvent<string>("hours"));
+			_bonusWin_13XPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
 		}
 
 		/// <summary>
@@ -121,12 +121,12 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		private void SendBonusWin13XPDurationMinutes()
 		{
-			_bonusWin_13XPDuration.StateMachine.SendEvent((Event)new ParamEvent<string>("minutes"));
+			_bonusWin_13XPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
 		}
 
 		private void SendBonusWin13XPDurationMinutes2()
 		{
-			_bonusWin_13XPDuration.StateMachine.SendEvent((Event)new ParamEvent<string>("minutes"));
+			_bonusWin_13XPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
 		}
 
 		/// <summary>
@@ -136,12 +136,12 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		private void SendBonusWin12Jackpot()
 		{
-			_bonusWin_12.StateMachine.SendEvent((Event)new ParamEvent<string>("jackpot"));
+			_bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
 		}
 
 		private void SendBonusWin12Jackpot2()
 		{
-			_bonusWin_12.StateMachine.SendEvent((Event)new ParamEvent<string>("jackpot"));
+			_bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
 		}
 
 		/// <summary>
@@ -150,92 +150,92 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		private void SendBonusWin12XpBooster()
 		{
-			_bonusWin_12.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster"));
+			_bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
 		}
 
 		private void SendBonusWin12XpBooster2()
 		{
-			_bonusWin_12.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster"));
+			_bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
 		}
 
 		private void SendBonusWin12XpBoosterMultiplier()
 		{
-			_bonusWin_12.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster_multiplier"));
+			_bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier"));
 		}
 
 		private void SendBonusWin12XpBoosterMultiplier2()
 		{
-			_bonusWin_12.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster_multiplier"));
+			_bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier"));
 		}
 
 		private void SendBonusWin12BonusWheel()
 		{
-			_bonusWin_12.StateMachine.SendEvent((Event)new ParamEvent<string>("bonus_wheel"));
+			_bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel"));
 		}
 
 		private void SendBonusWin12BonusWheel2()
 		{
-			_bonusWin_12.StateMachine.SendEvent((Event)new ParamEvent<string>("bonus_wheel"));
+			_bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel"));
 		}
 
 		private void SendBonusWin12EpicWheel()
 		{
-			_bonusWin_12.StateMachine.SendEvent((Event)new ParamEvent<string>("epic_wheel"));
+			_bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel"));
 		}
 
 		private void SendBonusWin12EpicWheel2()
 		{
-			_bonusWin_12.StateMachine.SendEvent((Event)new ParamEvent<string>("epic_wheel"));
+			_bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel"));
 		}
 
 		private void SendBonusWin12ContestBooster()
 		{
-			_bonusWin_12.StateMachine.SendEvent((Event)new ParamEvent<string>("contest_booster"));
+			_bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
 		}
 
 		private void SendBonusWin12ContestBooster2()
 		{
-			_bonusWin_12.StateMachine.SendEvent((Event)new ParamEvent<string>("contest_booster"));
+			_bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
 		}
 
 		private void SendBonusWin12XpBoosterTimer()
 		{
-			_bonusWin_12.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster_timer"));
+			_bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
 		}
 
 		private void SendBonusWin12XpBoosterTimer2()
 		{
-			_bonusWin_12.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster_timer"));
+			_bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
 		}
 
 		private void SendBonusWin12ContestBoosterMultiplier()
 		{
-			_bonusWin_12.StateMachine.SendEvent((Event)new ParamEvent<string>("contest_booster_multiplier"));
+			_bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
 		}
 
 		private void SendBonusWin12ContestBoosterMultiplier2()
 		{
-			_bonusWin_12.StateMachine.SendEvent((Event)new ParamEvent<string>("contest_booster_multiplier"));
+			_bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
 		}
 
 		private void SendBonusWin12MegaWheel()
 		{
-			_bonusWin_12.StateMachine.SendEvent((Event)new ParamEvent<string>("mega_wheel"));
+			_bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
 		}
 
 		private void SendBonusWin12MegaWheel2()
 		{
-			_bonusWin_12.StateMachine.SendEvent((Event)new ParamEvent<string>("mega_wheel"));
+			_bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
 		}
 
 		private void SendBonusWin12Coins()
 		{
-			_bonusWin_12.StateMachine.SendEvent((Event)new ParamEvent<string>("coins"));
+			_bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("coins"));
 		}
 
 		private void SendBonusWin12Coins2()
 		{
-			_bonusWin_12.StateMachine.SendEvent((Event)new ParamEvent<string>("coins"));
+			_bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("coins"));
 		}
 
 		/// <summary>
@@ -244,22 +244,22 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		private void SendBonusWin12XPDurationHours()
 		{
-			_bonusWin_12XPDuration.StateMachine.SendEvent((Event)new ParamEvent<string>("hours"));
+			_bonusWin_12XPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
 		}
 
 		private void SendBonusWin12XPDurationHours2()
 		{
-			_bonusWin_12XPDuration.StateMachine.SendEvent((Event)new ParamEvent<string>("hours"));
+			_bonusWin_12XPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
 		}
 
 		private void SendBonusWin12XPDurationMinutes()
 		{
-			_bonusWin_12XPDuration.StateMachine.SendEvent((Event)new ParamEvent<string>("minutes"));
+			_bonusWin_12XPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
 		}
 
 		private void SendBonusWin12XPDurationMinutes2()
 		{
-			_bonusWin_12XPDuration.StateMachine.SendEvent((Event)new ParamEvent<string>("minutes"));
+			_bonusWin_12XPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
 		}
 
 		/// <summary>
@@ -267,102 +267,102 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		private void SendBonusWin11Jackpot()
 		{
-			_bonusWin_11.StateMachine.SendEvent((Event)new ParamEvent<string>("jackpot"));
+			_bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
 		}
 
 		private void SendBonusWin11Jackpot2()
 		{
-			_bonusWin_11.StateMachine.SendEvent((Event)new ParamEvent<string>("jackpot"));
+			_bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
 		}
 
 		private void SendBonusWin11XpBooster()
 		{
-			_bonusWin_11.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster"));
+			_bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
 		}
 
 		private void SendBonusWin11XpBooster2()
 		{
-			_bonusWin_11.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster"));
+			_bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
 		}
 
 		private void SendBonusWin11XpBoosterMultiplier()
 		{
-			_bonusWin_11.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster_multiplier"));
+			_bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier"));
 		}
 
 		private void SendBonusWin11XpBoosterMultiplier2()
 		{
-			_bonusWin_11.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster_multiplier"));
+			_bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier"));
 		}
 
 		private void SendBonusWin11BonusWheel()
 		{
-			_bonusWin_11.StateMachine.SendEvent((Event)new ParamEvent<string>("bonus_wheel"));
+			_bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel"));
 		}
 
 		private void SendBonusWin11BonusWheel2()
 		{
-			_bonusWin_11.StateMachine.SendEvent((Event)new ParamEvent<string>("bonus_wheel"));
+			_bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel"));
 		}
 
 		private void SendBonusWin11EpicWheel()
 		{
-			_bonusWin_11.StateMachine.SendEvent((Event)new ParamEvent<string>("epic_wheel"));
+			_bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel"));
 		}
 
 		private void SendBonusWin11EpicWheel2()
 		{
-			_bonusWin_11.StateMachine.SendEvent((Event)new ParamEvent<string>("epic_wheel"));
+			_bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel"));
 		}
 
 		private void SendBonusWin11ContestBooster()
 		{
-			_bonusWin_11.StateMachine.SendEvent((Event)new ParamEvent<string>("contest_booster"));
+			_bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
 		}
 
 		private void SendBonusWin11ContestBooster2()
 		{
-			_bonusWin_11.StateMachine.SendEvent((Event)new ParamEvent<string>("contest_booster"));
+			_bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
 		}
 
 		private void SendBonusWin11XpBoosterTimer()
 		{
-			_bonusWin_11.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster_timer"));
+			_bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
 		}
 
 		private void SendBonusWin11XpBoosterTimer2()
 		{
-			_bonusWin_11.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster_timer"));
+			_bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
 		}
 
 		private void SendBonusWin11ContestBoosterMultiplier()
 		{
-			_bonusWin_11.StateMachine.SendEvent((Event)new ParamEvent<string>("contest_booster_multiplier"));
+			_bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
 		}
 
 		private void SendBonusWin11ContestBoosterMultiplier2()
 		{
-			_bonusWin_11.StateMachine.SendEvent((Event)new ParamEvent<string>("contest_booster_multiplier"));
+			_bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
 		}
 
 		private void SendBonusWin11MegaWheel()
 		{
-			_bonusWin_11.StateMachine.SendEvent((Event)new ParamEvent<string>("mega_wheel"));
+			_bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
 		}
 
 		private void SendBonusWin11MegaWheel2()
 		{
-			_bonusWin_11.StateMachine.SendEvent((Event)new ParamEvent<string>("mega_wheel"));
+			_bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
 		}
 
 		private void SendBonusWin11Coins()
 		{
-			_bonusWin_11.StateMachine.SendEvent((Event)new ParamEvent<string>("coins"));
+			_bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("coins"));
 		}
 
 		private void SendBonusWin11Coins2()
 		{
-			_bonusWin_11.StateMachine.SendEvent((Event)new ParamEvent<string>("coins"));
+			_bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("coins"));
 		}
 
 		/// <summary>
@@ -371,22 +371,22 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		private void SendBonusWin11XPDurationHours()
 		{
-			_bonusWin_11XPDuration.StateMachine.SendEvent((Event)new ParamEvent<string>("hours"));
+			_bonusWin_11XPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
 		}
 
 		private void SendBonusWin11XPDurationHours2()
 		{
-			_bonusWin_11XPDuration.StateMachine.SendEvent((Event)new ParamEvent<string>("hours"));
+			_bonusWin_11XPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
 		}
 
 		private void SendBonusWin11XPDurationMinutes()
 		{
-			_bonusWin_11XPDuration.StateMachine.SendEvent((Event)new ParamEvent<string>("minutes"));
+			_bonusWin_11XPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
 		}
 
 		private void SendBonusWin11XPDurationMinutes2()
 		{
-			_bonusWin_11XPDuration.StateMachine.SendEvent((Event)new ParamEvent<string>("minutes"));
+			_bonusWin_11XPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
 		}
 
 		/// <summary>
@@ -394,102 +394,102 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		private void SendBonusWin10Jackpot()
 		{
-			_bonusWin_10.StateMachine.SendEvent((Event)new ParamEvent<string>("jackpot"));
+			_bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
 		}
 
 		private void SendBonusWin10Jackpot2()
 		{
-			_bonusWin_10.StateMachine.SendEvent((Event)new ParamEvent<string>("jackpot"));
+			_bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
 		}
 
 		private void SendBonusWin10XpBooster()
 		{
-			_bonusWin_10.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster"));
+			_bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
 		}
 
 		private void SendBonusWin10XpBooster2()
 		{
-			_bonusWin_10.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster"));
+			_bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
 		}
 
 		private void SendBonusWin10XpBoosterMultiplier()
 		{
-			_bonusWin_10.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster_multiplier"));
+			_bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier"));
 		}
 
 		private void SendBonusWin10XpBoosterMultiplier2()
 		{
-			_bonusWin_10.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster_multiplier"));
+			_bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier"));
 		}
 
 		private void SendBonusWin10BonusWheel()
 		{
-			_bonusWin_10.StateMachine.SendEvent((Event)new ParamEvent<string>("bonus_wheel"));
+			_bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel"));
 		}
 
 		private void SendBonusWin10BonusWheel2()
 		{
-			_bonusWin_10.StateMachine.SendEvent((Event)new ParamEvent<string>("bonus_wheel"));
+			_bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel"));
 		}
 
 		private void SendBonusWin10EpicWheel()
 		{
-			_bonusWin_10.StateMachine.SendEvent((Event)new ParamEvent<string>("epic_wheel"));
+			_bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel"));
 		}
 
 		private void SendBonusWin10EpicWheel2()
 		{
-			_bonusWin_10.StateMachine.SendEvent((Event)new ParamEvent<string>("epic_wheel"));
+			_bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel"));
 		}
 
 		private void SendBonusWin10ContestBooster()
 		{
-			_bonusWin_10.StateMachine.SendEvent((Event)new ParamEvent<string>("contest_booster"));
+			_bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
 		}
 
 		private void SendBonusWin10ContestBooster2()
 		{
-			_bonusWin_10.StateMachine.SendEvent((Event)new ParamEvent<string>("contest_booster"));
+			_bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
 		}
 
 		private void SendBonusWin10XpBoosterTimer()
 		{
-			_bonusWin_10.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster_timer"));
+			_bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
 		}
 
 		private void SendBonusWin10XpBoosterTimer2()
 		{
-			_bonusWin_10.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster_timer"));
+			_bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
 		}
 
 		private void SendBonusWin10ContestBoosterMultiplier()
 		{
-			_bonusWin_10.StateMachine.SendEvent((Event)new ParamEvent<string>("contest_booster_multiplier"));
+			_bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
 		}
 
 		private void SendBonusWin10ContestBoosterMultiplier2()
 		{
-			_bonusWin_10.StateMachine.SendEvent((Event)new ParamEvent<string>("contest_booster_multiplier"));
+			_bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
 		}
 
 		private void SendBonusWin10MegaWheel()
 		{
-			_bonusWin_10.StateMachine.SendEvent((Event)new ParamEvent<string>("mega_wheel"));
+			_bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
 		}
 
 		private void SendBonusWin10MegaWheel2()
 		{
-			_bonusWin_10.StateMachine.SendEvent((Event)new ParamEvent<string>("mega_wheel"));
+			_bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
 		}
 
 		private void SendBonusWin10Coins()
 		{
-			_bonusWin_10.StateMachine.SendEvent((Event)new ParamEvent<string>("coins"));
+			_bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("coins"));
 		}
 
 		private void SendBonusWin10Coins2()
 		{
-			_bonusWin_10.StateMachine.SendEvent((Event)new ParamEvent<string>("coins"));
+			_bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("coins"));
 		}
 
 		/// <summary>
@@ -497,22 +497,22 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		private void SendBonusWin10XPDurationHours()
 		{
-			_bonusWin_10XPDuration.StateMachine.SendEvent((Event)new ParamEvent<string>("hours"));
+			_bonusWin_10XPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
 		}
 
 		private void SendBonusWin10XPDurationHours2()
 		{
-			_bonusWin_10XPDuration.StateMachine.SendEvent((Event)new ParamEvent<string>("hours"));
+			_bonusWin_10XPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
 		}
 
 		private void SendBonusWin10XPDurationMinutes()
 		{
-			_bonusWin_10XPDuration.StateMachine.SendEvent((Event)new ParamEvent<string>("minutes"));
+			_bonusWin_10XPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
 		}
 
 		private void SendBonusWin10XPDurationMinutes2()
 		{
-			_bonusWin_10XPDuration.StateMachine.SendEvent((Event)new ParamEvent<string>("minutes"));
+			_bonusWin_10XPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
 		}
 
 		/// <summary>
@@ -520,102 +520,102 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		private void SendBonusWin9Jackpot()
 		{
-			_bonusWin_9.StateMachine.SendEvent((Event)new ParamEvent<string>("jackpot"));
+			_bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
 		}
 
 		private void SendBonusWin9Jackpot2()
 		{
-			_bonusWin_9.StateMachine.SendEvent((Event)new ParamEvent<string>("jackpot"));
+			_bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
 		}
 
 		private void SendBonusWin9XpBooster()
 		{
-			_bonusWin_9.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster"));
+			_bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
 		}
 
 		private void SendBonusWin9XpBooster2()
 		{
-			_bonusWin_9.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster"));
+			_bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
 		}
 
 		private void SendBonusWin9XpBoosterMultiplier()
 		{
-			_bonusWin_9.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster_multiplier"));
+			_bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier"));
 		}
 
 		private void SendBonusWin9XpBoosterMultiplier2()
 		{
-			_bonusWin_9.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster_multiplier"));
+			_bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier"));
 		}
 
 		private void SendBonusWin9BonusWheel()
 		{
-			_bonusWin_9.StateMachine.SendEvent((Event)new ParamEvent<string>("bonus_wheel"));
+			_bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel"));
 		}
 
 		private void SendBonusWin9BonusWheel2()
 		{
-			_bonusWin_9.StateMachine.SendEvent((Event)new ParamEvent<string>("bonus_wheel"));
+			_bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel"));
 		}
 
 		private void SendBonusWin9EpicWheel()
 		{
-			_bonusWin_9.StateMachine.SendEvent((Event)new ParamEvent<string>("epic_wheel"));
+			_bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel"));
 		}
 
 		private void SendBonusWin9EpicWheel2()
 		{
-			_bonusWin_9.StateMachine.SendEvent((Event)new ParamEvent<string>("epic_wheel"));
+			_bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel"));
 		}
 
 		private void SendBonusWin9ContestBooster()
 		{
-			_bonusWin_9.StateMachine.SendEvent((Event)new ParamEvent<string>("contest_booster"));
+			_bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
 		}
 
 		private void SendBonusWin9ContestBooster2()
 		{
-			_bonusWin_9.StateMachine.SendEvent((Event)new ParamEvent<string>("contest_booster"));
+			_bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
 		}
 
 		private void SendBonusWin9XpBoosterTimer()
 		{
-			_bonusWin_9.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster_timer"));
+			_bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
 		}
 
 		private void SendBonusWin9XpBoosterTimer2()
 		{
-			_bonusWin_9.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster_timer"));
+			_bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
 		}
 
 		private void SendBonusWin9ContestBoosterMultiplier()
 		{
-			_bonusWin_9.StateMachine.SendEvent((Event)new ParamEvent<string>("contest_booster_multiplier"));
+			_bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
 		}
 
 		private void SendBonusWin9ContestBoosterMultiplier2()
 		{
-			_bonusWin_9.StateMachine.SendEvent((Event)new ParamEvent<string>("contest_booster_multiplier"));
+			_bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
 		}
 
 		private void SendBonusWin9MegaWheel()
 		{
-			_bonusWin_9.StateMachine.SendEvent((Event)new ParamEvent<string>("mega_wheel"));
+			_bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
 		}
 
 		private void SendBonusWin9MegaWheel2()
 		{
-			_bonusWin_9.StateMachine.SendEvent((Event)new ParamEvent<string>("mega_wheel"));
+			_bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
 		}
 
 		private void SendBonusWin9Coins()
 		{
-			_bonusWin_9.StateMachine.SendEvent((Event)new ParamEvent<string>("coins"));
+			_bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("coins"));
 		}
 
 		private void SendBonusWin9Coins2()
 		{
-			_bonusWin_9.StateMachine.SendEvent((Event)new ParamEvent<string>("coins"));
+			_bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("coins"));
 		}
 
 		/// <summary>
@@ -623,22 +623,22 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		private void SendBonusWin9XPDurationHours()
 		{
-			_bonusWin_9XPDuration.StateMachine.SendEvent((Event)new ParamEvent<string>("hours"));
+			_bonusWin_9XPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
 		}
 
 		private void SendBonusWin9XPDurationHours2()
 		{
-			_bonusWin_9XPDuration.StateMachine.SendEvent((Event)new ParamEvent<string>("hours"));
+			_bonusWin_9XPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
 		}
 
 		private void SendBonusWin9XPDurationMinutes()
 		{
-			_bonusWin_9XPDuration.StateMachine.SendEvent((Event)new ParamEvent<string>("minutes"));
+			_bonusWin_9XPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
 		}
 
 		private void SendBonusWin9XPDurationMinutes2()
 		{
-			_bonusWin_9XPDuration.StateMachine.SendEvent((Event)new ParamEvent<string>("minutes"));
+			_bonusWin_9XPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
 		}
 
 		/// <summary>
@@ -646,102 +646,102 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		private void SendBonusWin8Jackpot()
 		{
-			_bonusWin_8.StateMachine.SendEvent((Event)new ParamEvent<string>("jackpot"));
+			_bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
 		}
 
 		private void SendBonusWin8Jackpot2()
 		{
-			_bonusWin_8.StateMachine.SendEvent((Event)new ParamEvent<string>("jackpot"));
+			_bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
 		}
 
 		private void SendBonusWin8XpBooster()
 		{
-			_bonusWin_8.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster"));
+			_bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
 		}
 
 		private void SendBonusWin8XpBooster2()
 		{
-			_bonusWin_8.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster"));
+			_bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
 		}
 
 		private void SendBonusWin8XpBoosterMultiplier()
 		{
-			_bonusWin_8.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster_multiplier"));
+			_bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier"));
 		}
 
 		private void SendBonusWin8XpBoosterMultiplier2()
 		{
-			_bonusWin_8.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster_multiplier"));
+			_bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier"));
 		}
 
 		private void SendBonusWin8BonusWheel()
 		{
-			_bonusWin_8.StateMachine.SendEvent((Event)new ParamEvent<string>("bonus_wheel"));
+			_bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel"));
 		}
 
 		private void SendBonusWin8BonusWheel2()
 		{
-			_bonusWin_8.StateMachine.SendEvent((Event)new ParamEvent<string>("bonus_wheel"));
+			_bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel"));
 		}
 
 		private void SendBonusWin8EpicWheel()
 		{
-			_bonusWin_8.StateMachine.SendEvent((Event)new ParamEvent<string>("epic_wheel"));
+			_bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel"));
 		}
 
 		private void SendBonusWin8EpicWheel2()
 		{
-			_bonusWin_8.StateMachine.SendEvent((Event)new ParamEvent<string>("epic_wheel"));
+			_bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel"));
 		}
 
 		private void SendBonusWin8ContestBooster()
 		{
-			_bonusWin_8.StateMachine.SendEvent((Event)new ParamEvent<string>("contest_booster"));
+			_bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
 		}
 
 		private void SendBonusWin8ContestBooster2()
 		{
-			_bonusWin_8.StateMachine.SendEvent((Event)new ParamEvent<string>("contest_booster"));
+			_bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
 		}
 
 		private void SendBonusWin8XpBoosterTimer()
 		{
-			_bonusWin_8.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster_timer"));
+			_bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
 		}
 
 		private void SendBonusWin8XpBoosterTimer2()
 		{
-			_bonusWin_8.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster_timer"));
+			_bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
 		}
 
 		private void SendBonusWin8ContestBoosterMultiplier()
 		{
-			_bonusWin_8.StateMachine.SendEvent((Event)new ParamEvent<string>("contest_booster_multiplier"));
+			_bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
 		}
 
 		private void SendBonusWin8ContestBoosterMultiplier2()
 		{
-			_bonusWin_8.StateMachine.SendEvent((Event)new ParamEvent<string>("contest_booster_multiplier"));
+			_bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
 		}
 
 		private void SendBonusWin8MegaWheel()
 		{
-			_bonusWin_8.StateMachine.SendEvent((Event)new ParamEvent<string>("mega_wheel"));
+			_bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
 		}
 
 		private void SendBonusWin8MegaWheel2()
 		{
-			_bonusWin_8.StateMachine.SendEvent((Event)new ParamEvent<string>("mega_wheel"));
+			_bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
 		}
 
 		private void SendBonusWin8Coins()
 		{
-			_bonusWin_8.StateMachine.SendEvent((Event)new ParamEvent<string>("coins"));
+			_bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("coins"));
 		}
 
 		private void SendBonusWin8Coins2()
 		{
-			_bonusWin_8.StateMachine.SendEvent((Event)new ParamEvent<string>("coins"));
+			_bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("coins"));
 		}
 
 		/// <summary>
@@ -749,22 +749,22 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		private void SendBonusWin8XPDurationHours()
 		{
-			_bonusWin_8XPDuration.StateMachine.SendEvent((Event)new ParamEvent<string>("hours"));
+			_bonusWin_8XPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
 		}
 
 		private void SendBonusWin8XPDurationHours2()
 		{
-			_bonusWin_8XPDuration.StateMachine.SendEvent((Event)new ParamEvent<string>("hours"));
+			_bonusWin_8XPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
 		}
 
 		private void SendBonusWin8XPDurationMinutes()
 		{
-			_bonusWin_8XPDuration.StateMachine.SendEvent((Event)new ParamEvent<string>("minutes"));
+			_bonusWin_8XPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
 		}
 
 		private void SendBonusWin8XPDurationMinutes2()
 		{
-			_bonusWin_8XPDuration.StateMachine.SendEvent((Event)new ParamEvent<string>("minutes"));
+			_bonusWin_8XPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
 		}
 
 		/// <summary>
@@ -772,22 +772,22 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		private void SendBonusWin7Jackpot()
 		{
-			_bonusWin_7.StateMachine.SendEvent((Event)new ParamEvent<string>("jackpot"));
+			_bonusWin_7.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
 		}
 
 		private void SendBonusWin7Jackpot2()
 		{
-			_bonusWin_7.StateMachine.SendEvent((Event)new ParamEvent<string>("jackpot"));
+			_bonusWin_7.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
 		}
 
 		private void SendBonusWin7XpBooster()
 		{
-			_bonusWin_7.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster"));
+			_bonusWin_7.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
 		}
 
 		private void SendBonusWin7XpBooster2()
 		{
-			_bonusWin_7.StateMachine.SendEvent((Event)new ParamEvent<string>("xp_booster"));
+			_bonusWin_7.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
 		}
 	}
 }

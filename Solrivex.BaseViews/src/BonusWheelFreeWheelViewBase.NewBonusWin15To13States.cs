@@ -18,7 +18,7 @@ namespace Solrivex.BaseViews
 			{
 				// The log uses the same text for the async and the marshalled sync path. The log
 				// alone cannot tell which variant sent the event.
-				Log.Info("Sending event BonusWin_15_new xp_booster", (Exception)null);
+				Log.Info("Sending event BonusWin_15_new xp_booster", null);
 				// The event name is a plain string matched by the state machine. A typo here
 				// compiles fine and only shows up at runtime, so keep it identical to the _Sync
 				// twin and to the other BonusWin elements.
@@ -36,7 +36,7 @@ namespace Solrivex.BaseViews
 				{
 					// The log is written before the send is marshalled, so a logged line does not
 					// prove the state machine accepted the event.
-					Log.Info("Sending event BonusWin_15_new xp_booster", (Exception)null);
+					Log.Info("Sending event BonusWin_15_new xp_booster", null);
 					ContextMarshaller.Marshal(Game, () => _bonusWin_15_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster")));
 				}
 				else
@@ -54,7 +54,7 @@ namespace Solrivex.BaseViews
 			/// </summary>
 			public void BonusWin_15_new_xp_booster_multiplier()
 			{
-				Log.Info("Sending event BonusWin_15_new xp_booster_multiplier", (Exception)null);
+				Log.Info("Sending event BonusWin_15_new xp_booster_multiplier", null);
 				ContextMarshaller.MarshalAsync(Game, () => _bonusWin_15_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier")));
 			}
 
@@ -62,7 +62,7 @@ namespace Solrivex.BaseViews
 			{
 				if(marshal)
 				{
-					Log.Info("Sending event BonusWin_15_new xp_booster_multiplier", (Exception)null);
+					Log.Info("Sending event BonusWin_15_new xp_booster_multiplier", null);
 					ContextMarshaller.Marshal(Game, () => _bonusWin_15_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier")));
 				}
 				else
@@ -77,7 +77,7 @@ namespace Solrivex.BaseViews
 			/// </summary>
 			public void BonusWin_15_new_bonus_wheel()
 			{
-				Log.Info("Sending event BonusWin_15_new bonus_wheel", (Exception)null);
+				Log.Info("Sending event BonusWin_15_new bonus_wheel", null);
 				ContextMarshaller.MarshalAsync(Game, () => _bonusWin_15_new.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel")));
 			}
 
@@ -85,7 +85,7 @@ namespace Solrivex.BaseViews
 			{
 				if(marshal)
 				{
-					Log.Info("Sending event BonusWin_15_new bonus_wheel", (Exception)null);
+					Log.Info("Sending event BonusWin_15_new bonus_wheel", null);
 					ContextMarshaller.Marshal(Game, () => _bonusWin_15_new.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel")));
 				}
 				else
@@ -96,7 +96,7 @@ namespace Solrivex.BaseViews
 
 			public void BonusWin_15_new_epic_wheel()
 			{
-				Log.Info("Sending event BonusWin_15_new epic_wheel", (Exception)null);
+				Log.Info("Sending event BonusWin_15_new epic_wheel", null);
 				ContextMarshaller.MarshalAsync(Game, () => _bonusWin_15_new.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel")));
 			}
 
@@ -104,7 +104,7 @@ namespace Solrivex.BaseViews
 			{
 				if(marshal)
 				{
-					Log.Info("Sending event BonusWin_15_new epic_wheel", (Exception)null);
+					Log.Info("Sending event BonusWin_15_new epic_wheel", null);
 					ContextMarshaller.Marshal(Game, () => _bonusWin_15_new.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel")));
 				}
 				else
@@ -115,7 +115,7 @@ namespace Solrivex.BaseViews
 
 			public void BonusWin_15_new_contest_booster()
 			{
-				Log.Info("Sending event BonusWin_15_new contest_booster", (Exception)null);
+				Log.Info("Sending event BonusWin_15_new contest_booster", null);
 				ContextMarshaller.MarshalAsync(Game, () => _bonusWin_15_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster")));
 			}
 
@@ -123,7 +123,7 @@ namespace Solrivex.BaseViews
 			{
 				if(marshal)
 				{
-					Log.Info("Sending event BonusWin_15_new contest_booster", (Exception)null);
+					Log.Info("Sending event BonusWin_15_new contest_booster", null);
 					ContextMarshaller.Marshal(Game, () => _bonusWin_15_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster")));
 				}
 				else
@@ -138,7 +138,7 @@ namespace Solrivex.BaseViews
 			/// </summary>
 			public void BonusWin_15_new_xp_booster_timer()
 			{
-				Log.Info("Sending event BonusWin_15_new xp_booster_timer", (Exception)null);
+				Log.Info("Sending event BonusWin_15_new xp_booster_timer", null);
 				ContextMarshaller.MarshalAsync(Game, () => _bonusWin_15_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer")));
 			}
 
@@ -146,7 +146,7 @@ namespace Solrivex.BaseViews
 			{
 				if(marshal)
 				{
-					Log.Info("Sending event BonusWin_15_new xp_booster_timer", (Exception)null);
+					Log.Info("Sending event BonusWin_15_new xp_booster_timer", null);
 					ContextMarshaller.Marshal(Game, () => _bonusWin_15_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer")));
 				}
 				else
@@ -160,7 +160,7 @@ namespace Solrivex.BaseViews
 			/// </summary>
 			public void BonusWin_15_new_contest_booster_multiplier()
 			{
-				Log.Info("Sending event BonusWin_15_new contest_booster_multiplier", (Exception)null);
+				Log.Info("Sending event BonusWin_15_new contest_booster_multiplier", null);
 				ContextMarshaller.MarshalAsync(Game, () => _bonusWin_15_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier")));
 			}
 
@@ -168,7 +168,7 @@ namespace Solrivex.BaseViews
 			{
 				if(marshal)
 				{
-					Log.Info("Sending event BonusWin_15_new contest_booster_multiplier", (Exception)null);
+					Log.Info("Sending event BonusWin_15_new contest_booster_multiplier", null);
 					ContextMarshaller.Marshal(Game, () => _bonusWin_15_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier")));
 				}
 				else
@@ -179,7 +179,7 @@ namespace Solrivex.BaseViews
 
 			public void BonusWin_15_new_mega_wheel()
 			{
-				Log.Info("Sending event BonusWin_15_new mega_wheel", (Exception)null);
+				Log.Info("Sending event BonusWin_15_new mega_wheel", null);
 				ContextMarshaller.MarshalAsync(Game, () => _bonusWin_15_new.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel")));
 			}
 
@@ -187,7 +187,7 @@ namespace Solrivex.BaseViews
 			{
 				if(marshal)
 				{
-					Log.Info("Sending event BonusWin_15_new mega_wheel", (Exception)null);
+					Log.Info("Sending event BonusWin_15_new mega_wheel", null);
 					ContextMarshaller.Marshal(Game, () => _bonusWin_15_new.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel")));
 				}
 				else
@@ -202,7 +202,7 @@ namespace Solrivex.BaseViews
 			/// </summary>
 			public void BonusWin_15_new_coins()
 			{
-				Log.Info("Sending event BonusWin_15_new coins", (Exception)null);
+				Log.Info("Sending event BonusWin_15_new coins", null);
 				ContextMarshaller.MarshalAsync(Game, () => _bonusWin_15_new.StateMachine.SendEvent(new ParamEvent<string>("coins")));
 			}
 
@@ -210,7 +210,7 @@ namespace Solrivex.BaseViews
 			{
 				if(marshal)
 				{
-					Log.Info("Sending event BonusWin_15_new coins", (Exception)null);
+					Log.Info("Sending event BonusWin_15_new coins", null);
 					ContextMarshaller.Marshal(Game, () => _bonusWin_15_new.StateMachine.SendEvent(new ParamEvent<string>("coins")));
 				}
 				else
@@ -226,7 +226,7 @@ namespace Solrivex.BaseViews
 			/// </summary>
 			public void BonusWin_15_newXPDuration_hours()
 			{
-				Log.Info("Sending event BonusWin_15_newXPDuration hours", (Exception)null);
+				Log.Info("Sending event BonusWin_15_newXPDuration hours", null);
 				// "hours" and "minutes" pick the unit the duration element shows. Callers choose
 				// one per win.
 				ContextMarshaller.MarshalAsync(Game, () => _bonusWin_15_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours")));
@@ -240,7 +240,7 @@ namespace Solrivex.BaseViews
 			{
 				if(marshal)
 				{
-					Log.Info("Sending event BonusWin_15_newXPDuration hours", (Exception)null);
+					Log.Info("Sending event BonusWin_15_newXPDuration hours", null);
 					ContextMarshaller.Marshal(Game, () => _bonusWin_15_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours")));
 				}
 				else
@@ -251,7 +251,7 @@ namespace Solrivex.BaseViews
 
 			public void BonusWin_15_newXPDuration_minutes()
 			{
-				Log.Info("Sending event BonusWin_15_newXPDuration minutes", (Exception)null);
+				Log.Info("Sending event BonusWin_15_newXPDuration minutes", null);
 				ContextMarshaller.MarshalAsync(Game, () => _bonusWin_15_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes")));
 			}
 
@@ -259,7 +259,7 @@ namespace Solrivex.BaseViews
 			{
 				if(marshal)
 				{
-					Log.Info("Sending event BonusWin_15_newXPDuration minutes", (Exception)null);
+					Log.Info("Sending event BonusWin_15_newXPDuration minutes", null);
 					ContextMarshaller.Marshal(Game, () => _bonusWin_15_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes")));
 				}
 				else
@@ -277,7 +277,7 @@ namespace Solrivex.BaseViews
 			{
 				// Log text is "<element> <event>", separated by a space. It follows the same
 				// pattern as the method name, where an underscore sits in that place.
-				Log.Info("Sending event BonusWin_14_new jackpot", (Exception)null);
+				Log.Info("Sending event BonusWin_14_new jackpot", null);
 				ContextMarshaller.MarshalAsync(Game, () => _bonusWin_14_new.StateMachine.SendEvent(new ParamEvent<string>("jackpot")));
 			}
 
@@ -289,7 +289,7 @@ namespace Solrivex.BaseViews
 			{
 				if(marshal)
 				{
-					Log.Info("Sending event BonusWin_14_new jackpot", (Exception)null);
+					Log.Info("Sending event BonusWin_14_new jackpot", null);
 					ContextMarshaller.Marshal(Game, () => _bonusWin_14_new.StateMachine.SendEvent(new ParamEvent<string>("jackpot")));
 				}
 				else
@@ -301,7 +301,7 @@ namespace Solrivex.BaseViews
 
 			public void BonusWin_14_new_xp_booster()
 			{
-				Log.Info("Sending event BonusWin_14_new xp_booster", (Exception)null);
+				Log.Info("Sending event BonusWin_14_new xp_booster", null);
 				ContextMarshaller.MarshalAsync(Game, () => _bonusWin_14_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster")));
 			}
 
@@ -309,7 +309,7 @@ namespace Solrivex.BaseViews
 			{
 				if(marshal)
 				{
-					Log.Info("Sending event BonusWin_14_new xp_booster", (Exception)null);
+					Log.Info("Sending event BonusWin_14_new xp_booster", null);
 					ContextMarshaller.Marshal(Game, () => _bonusWin_14_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster")));
 				}
 				else
@@ -323,7 +323,7 @@ namespace Solrivex.BaseViews
 			/// </summary>
 			public void BonusWin_14_new_xp_booster_multiplier()
 			{
-				Log.Info("Sending event BonusWin_14_new xp_booster_multiplier", (Exception)null);
+				Log.Info("Sending event BonusWin_14_new xp_booster_multiplier", null);
 				ContextMarshaller.MarshalAsync(Game, () => _bonusWin_14_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier")));
 			}
 
@@ -331,7 +331,7 @@ namespace Solrivex.BaseViews
 			{
 				if(marshal)
 				{
-					Log.Info("Sending event BonusWin_14_new xp_booster_multiplier", (Exception)null);
+					Log.Info("Sending event BonusWin_14_new xp_booster_multiplier", null);
 					ContextMarshaller.Marshal(Game, () => _bonusWin_14_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier")));
 				}
 				else
@@ -342,7 +342,7 @@ namespace Solrivex.BaseViews
 
 			public void BonusWin_14_new_bonus_wheel()
 			{
-				Log.Info("Sending event BonusWin_14_new bonus_wheel", (Exception)null);
+				Log.Info("Sending event BonusWin_14_new bonus_wheel", null);
 				ContextMarshaller.MarshalAsync(Game, () => _bonusWin_14_new.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel")));
 			}
 
@@ -350,7 +350,7 @@ namespace Solrivex.BaseViews
 			{
 				if(marshal)
 				{
-					Log.Info("Sending event BonusWin_14_new bonus_wheel", (Exception)null);
+					Log.Info("Sending event BonusWin_14_new bonus_wheel", null);
 					ContextMarshaller.Marshal(Game, () => _bonusWin_14_new.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel")));
 				}
 				else
@@ -361,7 +361,7 @@ namespace Solrivex.BaseViews
 
 			public void BonusWin_14_new_epic_wheel()
 			{
-				Log.Info("Sending event BonusWin_14_new epic_wheel", (Exception)null);
+				Log.Info("Sending event BonusWin_14_new epic_wheel", null);
 				ContextMarshaller.MarshalAsync(Game, () => _bonusWin_14_new.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel")));
 			}
 
@@ -369,7 +369,7 @@ namespace Solrivex.BaseViews
 			{
 				if(marshal)
 				{
-					Log.Info("Sending event BonusWin_14_new epic_wheel", (Exception)null);
+					Log.Info("Sending event BonusWin_14_new epic_wheel", null);
 					ContextMarshaller.Marshal(Game, () => _bonusWin_14_new.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel")));
 				}
 				else
@@ -380,7 +380,7 @@ namespace Solrivex.BaseViews
 
 			public void BonusWin_14_new_contest_booster()
 			{
-				Log.Info("Sending event BonusWin_14_new contest_booster", (Exception)null);
+				Log.Info("Sending event BonusWin_14_new contest_booster", null);
 				ContextMarshaller.MarshalAsync(Game, () => _bonusWin_14_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster")));
 			}
 
@@ -388,7 +388,7 @@ namespace Solrivex.BaseViews
 			{
 				if(marshal)
 				{
-					Log.Info("Sending event BonusWin_14_new contest_booster", (Exception)null);
+					Log.Info("Sending event BonusWin_14_new contest_booster", null);
 					ContextMarshaller.Marshal(Game, () => _bonusWin_14_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster")));
 				}
 				else
@@ -402,7 +402,7 @@ namespace Solrivex.BaseViews
 			/// </summary>
 			public void BonusWin_14_new_xp_booster_timer()
 			{
-				Log.Info("Sending event BonusWin_14_new xp_booster_timer", (Exception)null);
+				Log.Info("Sending event BonusWin_14_new xp_booster_timer", null);
 				ContextMarshaller.MarshalAsync(Game, () => _bonusWin_14_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer")));
 			}
 
@@ -410,7 +410,7 @@ namespace Solrivex.BaseViews
 			{
 				if(marshal)
 				{
-					Log.Info("Sending event BonusWin_14_new xp_booster_timer", (Exception)null);
+					Log.Info("Sending event BonusWin_14_new xp_booster_timer", null);
 					ContextMarshaller.Marshal(Game, () => _bonusWin_14_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer")));
 				}
 				else
@@ -421,7 +421,7 @@ namespace Solrivex.BaseViews
 
 			public void BonusWin_14_new_contest_booster_multiplier()
 			{
-				Log.Info("Sending event BonusWin_14_new contest_booster_multiplier", (Exception)null);
+				Log.Info("Sending event BonusWin_14_new contest_booster_multiplier", null);
 				ContextMarshaller.MarshalAsync(Game, () => _bonusWin_14_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier")));
 			}
 
@@ -429,7 +429,7 @@ namespace Solrivex.BaseViews
 			{
 				if(marshal)
 				{
-					Log.Info("Sending event BonusWin_14_new contest_booster_multiplier", (Exception)null);
+					Log.Info("Sending event BonusWin_14_new contest_booster_multiplier", null);
 					ContextMarshaller.Marshal(Game, () => _bonusWin_14_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier")));
 				}
 				else
@@ -440,7 +440,7 @@ namespace Solrivex.BaseViews
 
 			public void BonusWin_14_new_mega_wheel()
 			{
-				Log.Info("Sending event BonusWin_14_new mega_wheel", (Exception)null);
+				Log.Info("Sending event BonusWin_14_new mega_wheel", null);
 				ContextMarshaller.MarshalAsync(Game, () => _bonusWin_14_new.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel")));
 			}
 
@@ -448,7 +448,7 @@ namespace Solrivex.BaseViews
 			{
 				if(marshal)
 				{
-					Log.Info("Sending event BonusWin_14_new mega_wheel", (Exception)null);
+					Log.Info("Sending event BonusWin_14_new mega_wheel", null);
 					ContextMarshaller.Marshal(Game, () => _bonusWin_14_new.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel")));
 				}
 				else
@@ -459,7 +459,7 @@ namespace Solrivex.BaseViews
 
 			public void BonusWin_14_new_coins()
 			{
-				Log.Info("Sending event BonusWin_14_new coins", (Exception)null);
+				Log.Info("Sending event BonusWin_14_new coins", null);
 				ContextMarshaller.MarshalAsync(Game, () => _bonusWin_14_new.StateMachine.SendEvent(new ParamEvent<string>("coins")));
 			}
 
@@ -467,7 +467,7 @@ namespace Solrivex.BaseViews
 			{
 				if(marshal)
 				{
-					Log.Info("Sending event BonusWin_14_new coins", (Exception)null);
+					Log.Info("Sending event BonusWin_14_new coins", null);
 					ContextMarshaller.Marshal(Game, () => _bonusWin_14_new.StateMachine.SendEvent(new ParamEvent<string>("coins")));
 				}
 				else
@@ -481,7 +481,7 @@ namespace Solrivex.BaseViews
 			/// </summary>
 			public void BonusWin_14_newXPDuration_hours()
 			{
-				Log.Info("Sending event BonusWin_14_newXPDuration hours", (Exception)null);
+				Log.Info("Sending event BonusWin_14_newXPDuration hours", null);
 				ContextMarshaller.MarshalAsync(Game, () => _bonusWin_14_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours")));
 			}
 
@@ -489,7 +489,7 @@ namespace Solrivex.BaseViews
 			{
 				if(marshal)
 				{
-					Log.Info("Sending event BonusWin_14_newXPDuration hours", (Exception)null);
+					Log.Info("Sending event BonusWin_14_newXPDuration hours", null);
 					ContextMarshaller.Marshal(Game, () => _bonusWin_14_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours")));
 				}
 				else
@@ -503,7 +503,7 @@ namespace Solrivex.BaseViews
 			/// </summary>
 			public void BonusWin_14_newXPDuration_minutes()
 			{
-				Log.Info("Sending event BonusWin_14_newXPDuration minutes", (Exception)null);
+				Log.Info("Sending event BonusWin_14_newXPDuration minutes", null);
 				ContextMarshaller.MarshalAsync(Game, () => _bonusWin_14_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes")));
 			}
 
@@ -511,7 +511,7 @@ namespace Solrivex.BaseViews
 			{
 				if(marshal)
 				{
-					Log.Info("Sending event BonusWin_14_newXPDuration minutes", (Exception)null);
+					Log.Info("Sending event BonusWin_14_newXPDuration minutes", null);
 					ContextMarshaller.Marshal(Game, () => _bonusWin_14_newXPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes")));
 				}
 				else
@@ -526,7 +526,7 @@ namespace Solrivex.BaseViews
 			/// </summary>
 			public void BonusWin_13_new_jackpot()
 			{
-				Log.Info("Sending event BonusWin_13_new jackpot", (Exception)null);
+				Log.Info("Sending event BonusWin_13_new jackpot", null);
 				ContextMarshaller.MarshalAsync(Game, () => _bonusWin_13_new.StateMachine.SendEvent(new ParamEvent<string>("jackpot")));
 			}
 
@@ -537,7 +537,7 @@ namespace Solrivex.BaseViews
 			{
 				if(marshal)
 				{
-					Log.Info("Sending event BonusWin_13_new jackpot", (Exception)null);
+					Log.Info("Sending event BonusWin_13_new jackpot", null);
 					ContextMarshaller.Marshal(Game, () => _bonusWin_13_new.StateMachine.SendEvent(new ParamEvent<string>("jackpot")));
 				}
 				else
@@ -549,7 +549,7 @@ namespace Solrivex.BaseViews
 
 			public void BonusWin_13_new_xp_booster()
 			{
-				Log.Info("Sending event BonusWin_13_new xp_booster", (Exception)null);
+				Log.Info("Sending event BonusWin_13_new xp_booster", null);
 				ContextMarshaller.MarshalAsync(Game, () => _bonusWin_13_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster")));
 			}
 
@@ -557,7 +557,7 @@ namespace Solrivex.BaseViews
 			{
 				if(marshal)
 				{
-					Log.Info("Sending event BonusWin_13_new xp_booster", (Exception)null);
+					Log.Info("Sending event BonusWin_13_new xp_booster", null);
 					ContextMarshaller.Marshal(Game, () => _bonusWin_13_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster")));
 				}
 				else
@@ -568,7 +568,7 @@ namespace Solrivex.BaseViews
 
 			public void BonusWin_13_new_xp_booster_multiplier()
 			{
-				Log.Info("Sending event BonusWin_13_new xp_booster_multiplier", (Exception)null);
+				Log.Info("Sending event BonusWin_13_new xp_booster_multiplier", null);
 				ContextMarshaller.MarshalAsync(Game, () => _bonusWin_13_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier")));
 			}
 
@@ -577,7 +577,7 @@ namespace Solrivex.BaseViews
 				if(marshal)
 				{
 					// Log is written before the marshalled send, as in every _Sync method.
-					Log.Info("Sending event BonusWin_13_new xp_booster_multiplier", (Exception)null);
+					Log.Info("Sending event BonusWin_13_new xp_booster_multiplier", null);
 					ContextMarshaller.Marshal(Game, () => _bonusWin_13_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier")));
 				}
 				else
@@ -588,7 +588,7 @@ namespace Solrivex.BaseViews
 
 			public void BonusWin_13_new_bonus_wheel()
 			{
-				Log.Info("Sending event BonusWin_13_new bonus_wheel", (Exception)null);
+				Log.Info("Sending event BonusWin_13_new bonus_wheel", null);
 				ContextMarshaller.MarshalAsync(Game, () => _bonusWin_13_new.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel")));
 			}
 
@@ -596,7 +596,7 @@ namespace Solrivex.BaseViews
 			{
 				if(marshal)
 				{
-					Log.Info("Sending event BonusWin_13_new bonus_wheel", (Exception)null);
+					Log.Info("Sending event BonusWin_13_new bonus_wheel", null);
 					ContextMarshaller.Marshal(Game, () => _bonusWin_13_new.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel")));
 				}
 				else
@@ -607,7 +607,7 @@ namespace Solrivex.BaseViews
 
 			public void BonusWin_13_new_epic_wheel()
 			{
-				Log.Info("Sending event BonusWin_13_new epic_wheel", (Exception)null);
+				Log.Info("Sending event BonusWin_13_new epic_wheel", null);
 				ContextMarshaller.MarshalAsync(Game, () => _bonusWin_13_new.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel")));
 			}
 
@@ -615,7 +615,7 @@ namespace Solrivex.BaseViews
 			{
 				if(marshal)
 				{
-					Log.Info("Sending event BonusWin_13_new epic_wheel", (Exception)null);
+					Log.Info("Sending event BonusWin_13_new epic_wheel", null);
 					ContextMarshaller.Marshal(Game, () => _bonusWin_13_new.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel")));
 				}
 				else
@@ -626,7 +626,7 @@ namespace Solrivex.BaseViews
 
 			public void BonusWin_13_new_contest_booster()
 			{
-				Log.Info("Sending event BonusWin_13_new contest_booster", (Exception)null);
+				Log.Info("Sending event BonusWin_13_new contest_booster", null);
 				ContextMarshaller.MarshalAsync(Game, () => _bonusWin_13_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster")));
 			}
 
@@ -634,7 +634,7 @@ namespace Solrivex.BaseViews
 			{
 				if(marshal)
 				{
-					Log.Info("Sending event BonusWin_13_new contest_booster", (Exception)null);
+					Log.Info("Sending event BonusWin_13_new contest_booster", null);
 					ContextMarshaller.Marshal(Game, () => _bonusWin_13_new.StateMachine.SendEvent(new ParamEvent<string>("contest_booster")));
 				}
 				else
@@ -651,7 +651,7 @@ namespace Solrivex.BaseViews
 			{
 				// Same log format as the other async senders, so it cannot be told apart from a
 				// synchronous send by text.
-				Log.Info("Sending event BonusWin_13_new xp_booster_timer", (Exception)null);
+				Log.Info("Sending event BonusWin_13_new xp_booster_timer", null);
 				ContextMarshaller.MarshalAsync(Game, () => _bonusWin_13_new.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer")));
 			}
     }

@@ -17,7 +17,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void BonusWin_15_new_xp_booster()
         {
-			Log.Info("Sending event BonusWin_15_new xp_booster", (Exception)null);
+			Log.Info("Sending event BonusWin_15_new xp_booster", null);
 			
 			// MarshalAsync queues the send to run on the game thread. The caller returns without
 			// waiting, so several queued calls in a row reach the state machine in the order they
@@ -42,7 +42,7 @@ namespace Solrivex.BaseViews
 			// log.
 			if (marshal)
 			{
-				Log.Info("Sending event BonusWin_15_new xp_booster", (Exception)null);
+				Log.Info("Sending event BonusWin_15_new xp_booster", null);
 			
 				// Marshal, unlike MarshalAsync, waits for the send to run. This makes it the
 				// choice when the caller needs the state machine to have reacted before moving on.
@@ -65,7 +65,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void BonusWin_15_new_xp_booster_multiplier()
         {
-			Log.Info("Sending event BonusWin_15_new xp_booster_multiplier", (Exception)null);
+			Log.Info("Sending event BonusWin_15_new xp_booster_multiplier", null);
 			
 			ContextMarshaller.MarshalAsync(Game, () =>
 			{
@@ -81,7 +81,7 @@ namespace Solrivex.BaseViews
         {
 			if (marshal)
 			{
-				Log.Info("Sending event BonusWin_15_new xp_booster_multiplier", (Exception)null);
+				Log.Info("Sending event BonusWin_15_new xp_booster_multiplier", null);
 			
 				ContextMarshaller.Marshal(Game, () =>
 				{
@@ -101,7 +101,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void BonusWin_15_new_bonus_wheel()
         {
-			Log.Info("Sending event BonusWin_15_new bonus_wheel", (Exception)null);
+			Log.Info("Sending event BonusWin_15_new bonus_wheel", null);
 			
 			ContextMarshaller.MarshalAsync(Game, () =>
 			{
@@ -113,7 +113,7 @@ namespace Solrivex.BaseViews
         {
 			if (marshal)
 			{
-				Log.Info("Sending event BonusWin_15_new bonus_wheel", (Exception)null);
+				Log.Info("Sending event BonusWin_15_new bonus_wheel", null);
 			
 				ContextMarshaller.Marshal(Game, () =>
 				{
@@ -131,7 +131,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void BonusWin_15_new_epic_wheel()
         {
-			Log.Info("Sending event BonusWin_15_new epic_wheel", (Exception)null);
+			Log.Info("Sending event BonusWin_15_new epic_wheel", null);
 			
 			ContextMarshaller.MarshalAsync(Game, () =>
 			{
@@ -143,7 +143,7 @@ namespace Solrivex.BaseViews
         {
 			if (marshal)
 			{
-				Log.Info("Sending event BonusWin_15_new epic_wheel", (Exception)null);
+				Log.Info("Sending event BonusWin_15_new epic_wheel", null);
 			
 				ContextMarshaller.Marshal(Game, () =>
 				{
@@ -162,7 +162,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void BonusWin_15_new_contest_booster()
         {
-			Log.Info("Sending event BonusWin_15_new contest_booster", (Exception)null);
+			Log.Info("Sending event BonusWin_15_new contest_booster", null);
 			
 			ContextMarshaller.MarshalAsync(Game, () =>
 			{
@@ -174,7 +174,7 @@ namespace Solrivex.BaseViews
         {
 			if (marshal)
 			{
-				Log.Info("Sending event BonusWin_15_new contest_booster", (Exception)null);
+				Log.Info("Sending event BonusWin_15_new contest_booster", null);
 			
 				ContextMarshaller.Marshal(Game, () =>
 				{
@@ -193,7 +193,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void BonusWin_15_new_xp_booster_timer()
         {
-			Log.Info("Sending event BonusWin_15_new xp_booster_timer", (Exception)null);
+			Log.Info("Sending event BonusWin_15_new xp_booster_timer", null);
 			
 			ContextMarshaller.MarshalAsync(Game, () =>
 			{
@@ -205,7 +205,7 @@ namespace Solrivex.BaseViews
         {
 			if (marshal)
 			{
-				Log.Info("Sending event BonusWin_15_new xp_booster_timer", (Exception)null);
+				Log.Info("Sending event BonusWin_15_new xp_booster_timer", null);
 			
 				ContextMarshaller.Marshal(Game, () =>
 				{
@@ -223,7 +223,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void BonusWin_15_new_contest_booster_multiplier()
         {
-			Log.Info("Sending event BonusWin_15_new contest_booster_multiplier", (Exception)null);
+			Log.Info("Sending event BonusWin_15_new contest_booster_multiplier", null);
 			
 			ContextMarshaller.MarshalAsync(Game, () =>
 			{
@@ -235,7 +235,7 @@ namespace Solrivex.BaseViews
         {
 			if (marshal)
 			{
-				Log.Info("Sending event BonusWin_15_new contest_booster_multiplier", (Exception)null);
+				Log.Info("Sending event BonusWin_15_new contest_booster_multiplier", null);
 			
 				ContextMarshaller.Marshal(Game, () =>
 				{
@@ -254,7 +254,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void BonusWin_15_new_mega_wheel()
         {
-			Log.Info("Sending event BonusWin_15_new mega_wheel", (Exception)null);
+			Log.Info("Sending event BonusWin_15_new mega_wheel", null);
 			
 			ContextMarshaller.MarshalAsync(Game, () =>
 			{
@@ -266,7 +266,7 @@ namespace Solrivex.BaseViews
         {
 			if (marshal)
 			{
-				Log.Info("Sending event BonusWin_15_new mega_wheel", (Exception)null);
+				Log.Info("Sending event BonusWin_15_new mega_wheel", null);
 			
 				ContextMarshaller.Marshal(Game, () =>
 				{
@@ -284,7 +284,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void BonusWin_15_new_coins()
         {
-			Log.Info("Sending event BonusWin_15_new coins", (Exception)null);
+			Log.Info("Sending event BonusWin_15_new coins", null);
 			
 			ContextMarshaller.MarshalAsync(Game, () =>
 			{
@@ -296,7 +296,7 @@ namespace Solrivex.BaseViews
         {
 			if (marshal)
 			{
-				Log.Info("Sending event BonusWin_15_new coins", (Exception)null);
+				Log.Info("Sending event BonusWin_15_new coins", null);
 			
 				ContextMarshaller.Marshal(Game, () =>
 				{
@@ -315,7 +315,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void BonusWin_15_newXPDuration_hours()
         {
-			Log.Info("Sending event BonusWin_15_newXPDuration hours", (Exception)null);
+			Log.Info("Sending event BonusWin_15_newXPDuration hours", null);
 			
 			ContextMarshaller.MarshalAsync(Game, () =>
 			{
@@ -331,7 +331,7 @@ namespace Solrivex.BaseViews
         {
 			if (marshal)
 			{
-				Log.Info("Sending event BonusWin_15_newXPDuration hours", (Exception)null);
+				Log.Info("Sending event BonusWin_15_newXPDuration hours", null);
 			
 				ContextMarshaller.Marshal(Game, () =>
 				{
@@ -350,7 +350,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void BonusWin_15_newXPDuration_minutes()
         {
-			Log.Info("Sending event BonusWin_15_newXPDuration minutes", (Exception)null);
+			Log.Info("Sending event BonusWin_15_newXPDuration minutes", null);
 			
 			ContextMarshaller.MarshalAsync(Game, () =>
 			{
@@ -365,7 +365,7 @@ namespace Solrivex.BaseViews
         {
 			if (marshal)
 			{
-				Log.Info("Sending event BonusWin_15_newXPDuration minutes", (Exception)null);
+				Log.Info("Sending event BonusWin_15_newXPDuration minutes", null);
 			
 				ContextMarshaller.Marshal(Game, () =>
 				{
@@ -384,7 +384,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void BonusWin_14_new_jackpot()
         {
-			Log.Info("Sending event BonusWin_14_new jackpot", (Exception)null);
+			Log.Info("Sending event BonusWin_14_new jackpot", null);
 			
 			ContextMarshaller.MarshalAsync(Game, () =>
 			{
@@ -400,7 +400,7 @@ namespace Solrivex.BaseViews
         {
 			if (marshal)
 			{
-				Log.Info("Sending event BonusWin_14_new jackpot", (Exception)null);
+				Log.Info("Sending event BonusWin_14_new jackpot", null);
 			
 				ContextMarshaller.Marshal(Game, () =>
 				{
@@ -419,7 +419,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void BonusWin_14_new_xp_booster()
         {
-			Log.Info("Sending event BonusWin_14_new xp_booster", (Exception)null);
+			Log.Info("Sending event BonusWin_14_new xp_booster", null);
 			
 			ContextMarshaller.MarshalAsync(Game, () =>
 			{
@@ -431,7 +431,7 @@ namespace Solrivex.BaseViews
         {
 			if (marshal)
 			{
-				Log.Info("Sending event BonusWin_14_new xp_booster", (Exception)null);
+				Log.Info("Sending event BonusWin_14_new xp_booster", null);
 			
 				ContextMarshaller.Marshal(Game, () =>
 				{
@@ -446,7 +446,7 @@ namespace Solrivex.BaseViews
 		
 		public void BonusWin_14_new_xp_booster_multiplier()
         {
-			Log.Info("Sending event BonusWin_14_new xp_booster_multiplier", (Exception)null);
+			Log.Info("Sending event BonusWin_14_new xp_booster_multiplier", null);
 			
 			ContextMarshaller.MarshalAsync(Game, () =>
 			{
@@ -458,7 +458,7 @@ namespace Solrivex.BaseViews
         {
 			if (marshal)
 			{
-				Log.Info("Sending event BonusWin_14_new xp_booster_multiplier", (Exception)null);
+				Log.Info("Sending event BonusWin_14_new xp_booster_multiplier", null);
 			
 				ContextMarshaller.Marshal(Game, () =>
 				{
@@ -476,7 +476,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void BonusWin_14_new_bonus_wheel()
         {
-			Log.Info("Sending event BonusWin_14_new bonus_wheel", (Exception)null);
+			Log.Info("Sending event BonusWin_14_new bonus_wheel", null);
 			
 			ContextMarshaller.MarshalAsync(Game, () =>
 			{
@@ -488,7 +488,7 @@ namespace Solrivex.BaseViews
         {
 			if (marshal)
 			{
-				Log.Info("Sending event BonusWin_14_new bonus_wheel", (Exception)null);
+				Log.Info("Sending event BonusWin_14_new bonus_wheel", null);
 			
 				ContextMarshaller.Marshal(Game, () =>
 				{
@@ -503,7 +503,7 @@ namespace Solrivex.BaseViews
 		
 		public void BonusWin_14_new_epic_wheel()
         {
-			Log.Info("Sending event BonusWin_14_new epic_wheel", (Exception)null);
+			Log.Info("Sending event BonusWin_14_new epic_wheel", null);
 			
 			ContextMarshaller.MarshalAsync(Game, () =>
 			{
@@ -515,7 +515,7 @@ namespace Solrivex.BaseViews
         {
 			if (marshal)
 			{
-				Log.Info("Sending event BonusWin_14_new epic_wheel", (Exception)null);
+				Log.Info("Sending event BonusWin_14_new epic_wheel", null);
 			
 				ContextMarshaller.Marshal(Game, () =>
 				{
@@ -530,7 +530,7 @@ namespace Solrivex.BaseViews
 		
 		public void BonusWin_14_new_contest_booster()
         {
-			Log.Info("Sending event BonusWin_14_new contest_booster", (Exception)null);
+			Log.Info("Sending event BonusWin_14_new contest_booster", null);
 			
 			ContextMarshaller.MarshalAsync(Game, () =>
 			{
@@ -542,7 +542,7 @@ namespace Solrivex.BaseViews
         {
 			if (marshal)
 			{
-				Log.Info("Sending event BonusWin_14_new contest_booster", (Exception)null);
+				Log.Info("Sending event BonusWin_14_new contest_booster", null);
 			
 				ContextMarshaller.Marshal(Game, () =>
 				{
@@ -560,7 +560,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void BonusWin_14_new_xp_booster_timer()
         {
-			Log.Info("Sending event BonusWin_14_new xp_booster_timer", (Exception)null);
+			Log.Info("Sending event BonusWin_14_new xp_booster_timer", null);
 			
 			ContextMarshaller.MarshalAsync(Game, () =>
 			{
@@ -572,7 +572,7 @@ namespace Solrivex.BaseViews
         {
 			if (marshal)
 			{
-				Log.Info("Sending event BonusWin_14_new xp_booster_timer", (Exception)null);
+				Log.Info("Sending event BonusWin_14_new xp_booster_timer", null);
 			
 				ContextMarshaller.Marshal(Game, () =>
 				{
@@ -587,7 +587,7 @@ namespace Solrivex.BaseViews
 		
 		public void BonusWin_14_new_contest_booster_multiplier()
         {
-			Log.Info("Sending event BonusWin_14_new contest_booster_multiplier", (Exception)null);
+			Log.Info("Sending event BonusWin_14_new contest_booster_multiplier", null);
 			
 			ContextMarshaller.MarshalAsync(Game, () =>
 			{
@@ -599,7 +599,7 @@ namespace Solrivex.BaseViews
         {
 			if (marshal)
 			{
-				Log.Info("Sending event BonusWin_14_new contest_booster_multiplier", (Exception)null);
+				Log.Info("Sending event BonusWin_14_new contest_booster_multiplier", null);
 			
 				ContextMarshaller.Marshal(Game, () =>
 				{
@@ -614,7 +614,7 @@ namespace Solrivex.BaseViews
 		
 		public void BonusWin_14_new_mega_wheel()
         {
-			Log.Info("Sending event BonusWin_14_new mega_wheel", (Exception)null);
+			Log.Info("Sending event BonusWin_14_new mega_wheel", null);
 			
 			ContextMarshaller.MarshalAsync(Game, () =>
 			{
@@ -626,7 +626,7 @@ namespace Solrivex.BaseViews
         {
 			if (marshal)
 			{
-				Log.Info("Sending event BonusWin_14_new mega_wheel", (Exception)null);
+				Log.Info("Sending event BonusWin_14_new mega_wheel", null);
 			
 				ContextMarshaller.Marshal(Game, () =>
 				{
@@ -641,7 +641,7 @@ namespace Solrivex.BaseViews
 		
 		public void BonusWin_14_new_coins()
         {
-			Log.Info("Sending event BonusWin_14_new coins", (Exception)null);
+			Log.Info("Sending event BonusWin_14_new coins", null);
 			
 			ContextMarshaller.MarshalAsync(Game, () =>
 			{
@@ -653,7 +653,7 @@ namespace Solrivex.BaseViews
         {
 			if (marshal)
 			{
-				Log.Info("Sending event BonusWin_14_new coins", (Exception)null);
+				Log.Info("Sending event BonusWin_14_new coins", null);
 			
 				ContextMarshaller.Marshal(Game, () =>
 				{
@@ -672,7 +672,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void BonusWin_14_newXPDuration_hours()
         {
-			Log.Info("Sending event BonusWin_14_newXPDuration hours", (Exception)null);
+			Log.Info("Sending event BonusWin_14_newXPDuration hours", null);
 			
 			ContextMarshaller.MarshalAsync(Game, () =>
 			{
@@ -684,7 +684,7 @@ namespace Solrivex.BaseViews
         {
 			if (marshal)
 			{
-				Log.Info("Sending event BonusWin_14_newXPDuration hours", (Exception)null);
+				Log.Info("Sending event BonusWin_14_newXPDuration hours", null);
 			
 				ContextMarshaller.Marshal(Game, () =>
 				{
@@ -702,7 +702,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void BonusWin_14_newXPDuration_minutes()
         {
-			Log.Info("Sending event BonusWin_14_newXPDuration minutes", (Exception)null);
+			Log.Info("Sending event BonusWin_14_newXPDuration minutes", null);
 			
 			ContextMarshaller.MarshalAsync(Game, () =>
 			{
@@ -714,7 +714,7 @@ namespace Solrivex.BaseViews
         {
 			if (marshal)
 			{
-				Log.Info("Sending event BonusWin_14_newXPDuration minutes", (Exception)null);
+				Log.Info("Sending event BonusWin_14_newXPDuration minutes", null);
 			
 				ContextMarshaller.Marshal(Game, () =>
 				{
@@ -733,7 +733,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void BonusWin_13_new_jackpot()
         {
-			Log.Info("Sending event BonusWin_13_new jackpot", (Exception)null);
+			Log.Info("Sending event BonusWin_13_new jackpot", null);
 			
 			ContextMarshaller.MarshalAsync(Game, () =>
 			{
@@ -749,7 +749,7 @@ namespace Solrivex.BaseViews
         {
 			if (marshal)
 			{
-				Log.Info("Sending event BonusWin_13_new jackpot", (Exception)null);
+				Log.Info("Sending event BonusWin_13_new jackpot", null);
 			
 				ContextMarshaller.Marshal(Game, () =>
 				{
@@ -764,7 +764,7 @@ namespace Solrivex.BaseViews
 		
 		public void BonusWin_13_new_xp_booster()
         {
-			Log.Info("Sending event BonusWin_13_new xp_booster", (Exception)null);
+			Log.Info("Sending event BonusWin_13_new xp_booster", null);
 			
 			ContextMarshaller.MarshalAsync(Game, () =>
 			{
@@ -776,7 +776,7 @@ namespace Solrivex.BaseViews
         {
 			if (marshal)
 			{
-				Log.Info("Sending event BonusWin_13_new xp_booster", (Exception)null);
+				Log.Info("Sending event BonusWin_13_new xp_booster", null);
 			
 				ContextMarshaller.Marshal(Game, () =>
 				{
@@ -791,7 +791,7 @@ namespace Solrivex.BaseViews
 		
 		public void BonusWin_13_new_xp_booster_multiplier()
         {
-			Log.Info("Sending event BonusWin_13_new xp_booster_multiplier", (Exception)null);
+			Log.Info("Sending event BonusWin_13_new xp_booster_multiplier", null);
 			
 			ContextMarshaller.MarshalAsync(Game, () =>
 			{
@@ -803,7 +803,7 @@ namespace Solrivex.BaseViews
         {
 			if (marshal)
 			{
-				Log.Info("Sending event BonusWin_13_new xp_booster_multiplier", (Exception)null);
+				Log.Info("Sending event BonusWin_13_new xp_booster_multiplier", null);
 			
 				ContextMarshaller.Marshal(Game, () =>
 				{
@@ -821,7 +821,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void BonusWin_13_new_bonus_wheel()
         {
-			Log.Info("Sending event BonusWin_13_new bonus_wheel", (Exception)null);
+			Log.Info("Sending event BonusWin_13_new bonus_wheel", null);
 			
 			ContextMarshaller.MarshalAsync(Game, () =>
 			{
@@ -833,7 +833,7 @@ namespace Solrivex.BaseViews
         {
 			if (marshal)
 			{
-				Log.Info("Sending event BonusWin_13_new bonus_wheel", (Exception)null);
+				Log.Info("Sending event BonusWin_13_new bonus_wheel", null);
 			
 				ContextMarshaller.Marshal(Game, () =>
 				{
@@ -848,7 +848,7 @@ namespace Solrivex.BaseViews
 		
 		public void BonusWin_13_new_epic_wheel()
         {
-			Log.Info("Sending event BonusWin_13_new epic_wheel", (Exception)null);
+			Log.Info("Sending event BonusWin_13_new epic_wheel", null);
 			
 			ContextMarshaller.MarshalAsync(Game, () =>
 			{
@@ -860,7 +860,7 @@ namespace Solrivex.BaseViews
         {
 			if (marshal)
 			{
-				Log.Info("Sending event BonusWin_13_new epic_wheel", (Exception)null);
+				Log.Info("Sending event BonusWin_13_new epic_wheel", null);
 			
 				ContextMarshaller.Marshal(Game, () =>
 				{
@@ -875,7 +875,7 @@ namespace Solrivex.BaseViews
 		
 		public void BonusWin_13_new_contest_booster()
         {
-			Log.Info("Sending event BonusWin_13_new contest_booster", (Exception)null);
+			Log.Info("Sending event BonusWin_13_new contest_booster", null);
 			
 			ContextMarshaller.MarshalAsync(Game, () =>
 			{
@@ -887,7 +887,7 @@ namespace Solrivex.BaseViews
         {
 			if (marshal)
 			{
-				Log.Info("Sending event BonusWin_13_new contest_booster", (Exception)null);
+				Log.Info("Sending event BonusWin_13_new contest_booster", null);
 			
 				ContextMarshaller.Marshal(Game, () =>
 				{
@@ -906,7 +906,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void BonusWin_13_new_xp_booster_timer()
         {
-			Log.Info("Sending event BonusWin_13_new xp_booster_timer", (Exception)null);
+			Log.Info("Sending event BonusWin_13_new xp_booster_timer", null);
 			
 			ContextMarshaller.MarshalAsync(Game, () =>
 			{

@@ -22,9 +22,9 @@ namespace Solrivex.BaseViews
 			// already runs on that context.
 			if (marshal) {
 				Log.Info("Sending event fakeSectorValue sector_6");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_fakeSectorValue.StateMachine.SendEvent(new ParamEvent<string>("sector_6"));
-				}));
+				});
 			} else {
 				// This branch writes no log line, so events sent this way leave no trace in the
 				// log.
@@ -41,9 +41,9 @@ namespace Solrivex.BaseViews
 			Log.Info("Sending event fakeSectorValue sector_5");
 			// The lambda captures only the field, so _fakeSectorValue is read when the action
 			// runs, not when it is queued.
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_fakeSectorValue.StateMachine.SendEvent(new ParamEvent<string>("sector_5"));
-			}));
+			});
 		}
         
         /// <summary>
@@ -54,9 +54,9 @@ namespace Solrivex.BaseViews
         {
 			if (marshal) {
 				Log.Info("Sending event fakeSectorValue sector_5");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_fakeSectorValue.StateMachine.SendEvent(new ParamEvent<string>("sector_5"));
-				}));
+				});
 			} else {
 				_fakeSectorValue.StateMachine.SendEvent(new ParamEvent<string>("sector_5"));
 			}
@@ -65,18 +65,18 @@ namespace Solrivex.BaseViews
 		public void fakeSectorValue_sector_4()
 		{
 			Log.Info("Sending event fakeSectorValue sector_4");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_fakeSectorValue.StateMachine.SendEvent(new ParamEvent<string>("sector_4"));
-			}));
+			});
 		}
         
         public void fakeSectorValue_sector_4_Sync(bool marshal = true)
         {
 			if (marshal) {
 				Log.Info("Sending event fakeSectorValue sector_4");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_fakeSectorValue.StateMachine.SendEvent(new ParamEvent<string>("sector_4"));
-				}));
+				});
 			} else {
 				_fakeSectorValue.StateMachine.SendEvent(new ParamEvent<string>("sector_4"));
 			}
@@ -85,18 +85,18 @@ namespace Solrivex.BaseViews
 		public void fakeSectorValue_sector_3()
 		{
 			Log.Info("Sending event fakeSectorValue sector_3");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_fakeSectorValue.StateMachine.SendEvent(new ParamEvent<string>("sector_3"));
-			}));
+			});
 		}
         
         public void fakeSectorValue_sector_3_Sync(bool marshal = true)
         {
 			if (marshal) {
 				Log.Info("Sending event fakeSectorValue sector_3");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_fakeSectorValue.StateMachine.SendEvent(new ParamEvent<string>("sector_3"));
-				}));
+				});
 			} else {
 				_fakeSectorValue.StateMachine.SendEvent(new ParamEvent<string>("sector_3"));
 			}
@@ -105,18 +105,18 @@ namespace Solrivex.BaseViews
 		public void fakeSectorValue_sector_2()
 		{
 			Log.Info("Sending event fakeSectorValue sector_2");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_fakeSectorValue.StateMachine.SendEvent(new ParamEvent<string>("sector_2"));
-			}));
+			});
 		}
         
         public void fakeSectorValue_sector_2_Sync(bool marshal = true)
         {
 			if (marshal) {
 				Log.Info("Sending event fakeSectorValue sector_2");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_fakeSectorValue.StateMachine.SendEvent(new ParamEvent<string>("sector_2"));
-				}));
+				});
 			} else {
 				_fakeSectorValue.StateMachine.SendEvent(new ParamEvent<string>("sector_2"));
 			}
@@ -125,18 +125,18 @@ namespace Solrivex.BaseViews
 		public void fakeSectorValue_sector_1()
 		{
 			Log.Info("Sending event fakeSectorValue sector_1");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_fakeSectorValue.StateMachine.SendEvent(new ParamEvent<string>("sector_1"));
-			}));
+			});
 		}
         
         public void fakeSectorValue_sector_1_Sync(bool marshal = true)
         {
 			if (marshal) {
 				Log.Info("Sending event fakeSectorValue sector_1");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_fakeSectorValue.StateMachine.SendEvent(new ParamEvent<string>("sector_1"));
-				}));
+				});
 			} else {
 				_fakeSectorValue.StateMachine.SendEvent(new ParamEvent<string>("sector_1"));
 			}
@@ -149,18 +149,18 @@ namespace Solrivex.BaseViews
 		public void fakeSectorValue_sector_0()
 		{
 			Log.Info("Sending event fakeSectorValue sector_0");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_fakeSectorValue.StateMachine.SendEvent(new ParamEvent<string>("sector_0"));
-			}));
+			});
 		}
         
         public void fakeSectorValue_sector_0_Sync(bool marshal = true)
         {
 			if (marshal) {
 				Log.Info("Sending event fakeSectorValue sector_0");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_fakeSectorValue.StateMachine.SendEvent(new ParamEvent<string>("sector_0"));
-				}));
+				});
 			} else {
 				_fakeSectorValue.StateMachine.SendEvent(new ParamEvent<string>("sector_0"));
 			}
@@ -172,9 +172,9 @@ namespace Solrivex.BaseViews
 		public void fakeSectorValue_default()
 		{
 			Log.Info("Sending event fakeSectorValue default");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_fakeSectorValue.StateMachine.SendEvent(new ParamEvent<string>("default"));
-			}));
+			});
 		}
         
         /// <summary>
@@ -184,9 +184,9 @@ namespace Solrivex.BaseViews
         {
 			if (marshal) {
 				Log.Info("Sending event fakeSectorValue default");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_fakeSectorValue.StateMachine.SendEvent(new ParamEvent<string>("default"));
-				}));
+				});
 			} else {
 				_fakeSectorValue.StateMachine.SendEvent(new ParamEvent<string>("default"));
 			}
@@ -204,9 +204,9 @@ namespace Solrivex.BaseViews
         public void NormalWin_jackpot()
 		{
 			Log.Info("Sending event NormalWin jackpot");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_normalWin.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
-			}));
+			});
 		}
         
         /// <summary>
@@ -217,9 +217,9 @@ namespace Solrivex.BaseViews
         {
 			if (marshal) {
 				Log.Info("Sending event NormalWin jackpot");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_normalWin.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
-				}));
+				});
 			} else {
 				_normalWin.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
 			}
@@ -228,18 +228,18 @@ namespace Solrivex.BaseViews
 		public void NormalWin_xp_booster()
 		{
 			Log.Info("Sending event NormalWin xp_booster");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_normalWin.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
-			}));
+			});
 		}
         
         public void NormalWin_xp_booster_Sync(bool marshal = true)
         {
 			if (marshal) {
 				Log.Info("Sending event NormalWin xp_booster");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_normalWin.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
-				}));
+				});
 			} else {
 				_normalWin.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
 			}
@@ -252,18 +252,18 @@ namespace Solrivex.BaseViews
 		public void NormalWin_xp_booster_multiplier()
 		{
 			Log.Info("Sending event NormalWin xp_booster_multiplier");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_normalWin.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier"));
-			}));
+			});
 		}
         
         public void NormalWin_xp_booster_multiplier_Sync(bool marshal = true)
         {
 			if (marshal) {
 				Log.Info("Sending event NormalWin xp_booster_multiplier");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_normalWin.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier"));
-				}));
+				});
 			} else {
 				_normalWin.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier"));
 			}
@@ -272,18 +272,18 @@ namespace Solrivex.BaseViews
 		public void NormalWin_bonus_wheel()
 		{
 			Log.Info("Sending event NormalWin bonus_wheel");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_normalWin.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel"));
-			}));
+			});
 		}
         
         public void NormalWin_bonus_wheel_Sync(bool marshal = true)
         {
 			if (marshal) {
 				Log.Info("Sending event NormalWin bonus_wheel");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_normalWin.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel"));
-				}));
+				});
 			} else {
 				_normalWin.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel"));
 			}
@@ -292,18 +292,18 @@ namespace Solrivex.BaseViews
 		public void NormalWin_epic_wheel()
 		{
 			Log.Info("Sending event NormalWin epic_wheel");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_normalWin.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel"));
-			}));
+			});
 		}
         
         public void NormalWin_epic_wheel_Sync(bool marshal = true)
         {
 			if (marshal) {
 				Log.Info("Sending event NormalWin epic_wheel");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_normalWin.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel"));
-				}));
+				});
 			} else {
 				_normalWin.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel"));
 			}
@@ -312,18 +312,18 @@ namespace Solrivex.BaseViews
 		public void NormalWin_contest_booster()
 		{
 			Log.Info("Sending event NormalWin contest_booster");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_normalWin.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
-			}));
+			});
 		}
         
         public void NormalWin_contest_booster_Sync(bool marshal = true)
         {
 			if (marshal) {
 				Log.Info("Sending event NormalWin contest_booster");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_normalWin.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
-				}));
+				});
 			} else {
 				_normalWin.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
 			}
@@ -336,18 +336,18 @@ namespace Solrivex.BaseViews
 		public void NormalWin_xp_booster_timer()
 		{
 			Log.Info("Sending event NormalWin xp_booster_timer");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_normalWin.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
-			}));
+			});
 		}
         
         public void NormalWin_xp_booster_timer_Sync(bool marshal = true)
         {
 			if (marshal) {
 				Log.Info("Sending event NormalWin xp_booster_timer");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_normalWin.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
-				}));
+				});
 			} else {
 				_normalWin.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
 			}
@@ -356,18 +356,18 @@ namespace Solrivex.BaseViews
 		public void NormalWin_contest_booster_multiplier()
 		{
 			Log.Info("Sending event NormalWin contest_booster_multiplier");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_normalWin.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
-			}));
+			});
 		}
         
         public void NormalWin_contest_booster_multiplier_Sync(bool marshal = true)
         {
 			if (marshal) {
 				Log.Info("Sending event NormalWin contest_booster_multiplier");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_normalWin.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
-				}));
+				});
 			} else {
 				_normalWin.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
 			}
@@ -376,18 +376,18 @@ namespace Solrivex.BaseViews
 		public void NormalWin_mega_wheel()
 		{
 			Log.Info("Sending event NormalWin mega_wheel");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_normalWin.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
-			}));
+			});
 		}
         
         public void NormalWin_mega_wheel_Sync(bool marshal = true)
         {
 			if (marshal) {
 				Log.Info("Sending event NormalWin mega_wheel");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_normalWin.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
-				}));
+				});
 			} else {
 				_normalWin.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
 			}
@@ -399,18 +399,18 @@ namespace Solrivex.BaseViews
 		public void NormalWin_coins()
 		{
 			Log.Info("Sending event NormalWin coins");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_normalWin.StateMachine.SendEvent(new ParamEvent<string>("coins"));
-			}));
+			});
 		}
         
         public void NormalWin_coins_Sync(bool marshal = true)
         {
 			if (marshal) {
 				Log.Info("Sending event NormalWin coins");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_normalWin.StateMachine.SendEvent(new ParamEvent<string>("coins"));
-				}));
+				});
 			} else {
 				_normalWin.StateMachine.SendEvent(new ParamEvent<string>("coins"));
 			}
@@ -428,9 +428,9 @@ namespace Solrivex.BaseViews
         public void NormalWinXPDuration_hours()
 		{
 			Log.Info("Sending event NormalWinXPDuration hours");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_normalWinXPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
-			}));
+			});
 		}
         
         /// <summary>
@@ -440,9 +440,9 @@ namespace Solrivex.BaseViews
         {
 			if (marshal) {
 				Log.Info("Sending event NormalWinXPDuration hours");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_normalWinXPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
-				}));
+				});
 			} else {
 				_normalWinXPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
 			}
@@ -455,18 +455,18 @@ namespace Solrivex.BaseViews
 		public void NormalWinXPDuration_minutes()
 		{
 			Log.Info("Sending event NormalWinXPDuration minutes");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_normalWinXPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
-			}));
+			});
 		}
         
         public void NormalWinXPDuration_minutes_Sync(bool marshal = true)
         {
 			if (marshal) {
 				Log.Info("Sending event NormalWinXPDuration minutes");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_normalWinXPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
-				}));
+				});
 			} else {
 				_normalWinXPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
 			}
@@ -484,9 +484,9 @@ namespace Solrivex.BaseViews
         public void RedWin_jackpot()
 		{
 			Log.Info("Sending event RedWin jackpot");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_redWin.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
-			}));
+			});
 		}
         
         /// <summary>
@@ -496,9 +496,9 @@ namespace Solrivex.BaseViews
         {
 			if (marshal) {
 				Log.Info("Sending event RedWin jackpot");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_redWin.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
-				}));
+				});
 			} else {
 				_redWin.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
 			}
@@ -507,18 +507,18 @@ namespace Solrivex.BaseViews
 		public void RedWin_xp_booster()
 		{
 			Log.Info("Sending event RedWin xp_booster");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_redWin.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
-			}));
+			});
 		}
         
         public void RedWin_xp_booster_Sync(bool marshal = true)
         {
 			if (marshal) {
 				Log.Info("Sending event RedWin xp_booster");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_redWin.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
-				}));
+				});
 			} else {
 				_redWin.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
 			}
@@ -527,18 +527,18 @@ namespace Solrivex.BaseViews
 		public void RedWin_xp_booster_multiplier()
 		{
 			Log.Info("Sending event RedWin xp_booster_multiplier");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_redWin.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier"));
-			}));
+			});
 		}
         
         public void RedWin_xp_booster_multiplier_Sync(bool marshal = true)
         {
 			if (marshal) {
 				Log.Info("Sending event RedWin xp_booster_multiplier");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_redWin.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier"));
-				}));
+				});
 			} else {
 				_redWin.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier"));
 			}
@@ -547,18 +547,18 @@ namespace Solrivex.BaseViews
 		public void RedWin_bonus_wheel()
 		{
 			Log.Info("Sending event RedWin bonus_wheel");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_redWin.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel"));
-			}));
+			});
 		}
         
         public void RedWin_bonus_wheel_Sync(bool marshal = true)
         {
 			if (marshal) {
 				Log.Info("Sending event RedWin bonus_wheel");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_redWin.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel"));
-				}));
+				});
 			} else {
 				_redWin.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel"));
 			}
@@ -567,18 +567,18 @@ namespace Solrivex.BaseViews
 		public void RedWin_epic_wheel()
 		{
 			Log.Info("Sending event RedWin epic_wheel");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_redWin.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel"));
-			}));
+			});
 		}
         
         public void RedWin_epic_wheel_Sync(bool marshal = true)
         {
 			if (marshal) {
 				Log.Info("Sending event RedWin epic_wheel");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_redWin.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel"));
-				}));
+				});
 			} else {
 				_redWin.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel"));
 			}
@@ -587,18 +587,18 @@ namespace Solrivex.BaseViews
 		public void RedWin_contest_booster()
 		{
 			Log.Info("Sending event RedWin contest_booster");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_redWin.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
-			}));
+			});
 		}
         
         public void RedWin_contest_booster_Sync(bool marshal = true)
         {
 			if (marshal) {
 				Log.Info("Sending event RedWin contest_booster");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_redWin.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
-				}));
+				});
 			} else {
 				_redWin.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
 			}
@@ -611,18 +611,18 @@ namespace Solrivex.BaseViews
 		public void RedWin_xp_booster_timer()
 		{
 			Log.Info("Sending event RedWin xp_booster_timer");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_redWin.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
-			}));
+			});
 		}
         
         public void RedWin_xp_booster_timer_Sync(bool marshal = true)
         {
 			if (marshal) {
 				Log.Info("Sending event RedWin xp_booster_timer");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_redWin.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
-				}));
+				});
 			} else {
 				_redWin.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
 			}
@@ -631,18 +631,18 @@ namespace Solrivex.BaseViews
 		public void RedWin_contest_booster_multiplier()
 		{
 			Log.Info("Sending event RedWin contest_booster_multiplier");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_redWin.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
-			}));
+			});
 		}
         
         public void RedWin_contest_booster_multiplier_Sync(bool marshal = true)
         {
 			if (marshal) {
 				Log.Info("Sending event RedWin contest_booster_multiplier");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_redWin.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
-				}));
+				});
 			} else {
 				_redWin.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
 			}
@@ -651,18 +651,18 @@ namespace Solrivex.BaseViews
 		public void RedWin_mega_wheel()
 		{
 			Log.Info("Sending event RedWin mega_wheel");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_redWin.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
-			}));
+			});
 		}
         
         public void RedWin_mega_wheel_Sync(bool marshal = true)
         {
 			if (marshal) {
 				Log.Info("Sending event RedWin mega_wheel");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_redWin.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
-				}));
+				});
 			} else {
 				_redWin.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
 			}
@@ -671,18 +671,18 @@ namespace Solrivex.BaseViews
 		public void RedWin_coins()
 		{
 			Log.Info("Sending event RedWin coins");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_redWin.StateMachine.SendEvent(new ParamEvent<string>("coins"));
-			}));
+			});
 		}
         
         public void RedWin_coins_Sync(bool marshal = true)
         {
 			if (marshal) {
 				Log.Info("Sending event RedWin coins");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_redWin.StateMachine.SendEvent(new ParamEvent<string>("coins"));
-				}));
+				});
 			} else {
 				_redWin.StateMachine.SendEvent(new ParamEvent<string>("coins"));
 			}
@@ -700,18 +700,18 @@ namespace Solrivex.BaseViews
         public void RedWinXPDuration_hours()
 		{
 			Log.Info("Sending event RedWinXPDuration hours");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_redWinXPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
-			}));
+			});
 		}
         
         public void RedWinXPDuration_hours_Sync(bool marshal = true)
         {
 			if (marshal) {
 				Log.Info("Sending event RedWinXPDuration hours");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_redWinXPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
-				}));
+				});
 			} else {
 				_redWinXPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
 			}
@@ -720,9 +720,9 @@ namespace Solrivex.BaseViews
 		public void RedWinXPDuration_minutes()
 		{
 			Log.Info("Sending event RedWinXPDuration minutes");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_redWinXPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
-			}));
+			});
 		}
         
         /// <summary>
@@ -732,9 +732,9 @@ namespace Solrivex.BaseViews
         {
 			if (marshal) {
 				Log.Info("Sending event RedWinXPDuration minutes");
-				ContextMarshaller.Marshal(Game, (Action)(() => {
+				ContextMarshaller.Marshal(Game, () => {
 					_redWinXPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
-				}));
+				});
 			} else {
 				_redWinXPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
 			}
@@ -753,9 +753,9 @@ namespace Solrivex.BaseViews
 		public void fakeSector_sector_12()
 		{
 			Log.Info("Sending event fakeSector sector_12");
-			ContextMarshaller.MarshalAsync(Game, (Action)(() => {
+			ContextMarshaller.MarshalAsync(Game, () => {
 				_fakeSector.StateMachine.SendEvent(new ParamEvent<string>("sector_12"));
-			}));
+			});
 		}
         
         #endregion

@@ -55,7 +55,7 @@ namespace Solrivex.BaseViews
         private void InitializeComponent(Pulse.Scene.Node root)
         {
             // Resolve _root
-            _root = root as Pulse.Scene.Node;
+            _root = root;
 
             // Resolve _modes
             _modes = _root.BfSearch<Pulse.Scene.Node>("Modes");

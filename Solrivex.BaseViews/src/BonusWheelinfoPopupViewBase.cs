@@ -34,7 +34,7 @@ namespace Solrivex.BaseViews {
 		/// </summary>
 		public BonusWheelinfoPopupViewBase(Pulse.Scene.Node root) : base(root.Game, root.ContentManager) {
 			Log.Trace("Constructor");
-			BoundingRect = ((BaseNode)root).BoundingRect;
+			BoundingRect = root.BoundingRect;
 			base.AddChild(root);
 			InitializeComponent(root);
 		}
@@ -55,11 +55,11 @@ namespace Solrivex.BaseViews {
 		/// </summary>
 		void InitializeComponent(Pulse.Scene.Node root) {
 			_root = root;
-			_featureName = ((BaseNode)_root).BfSearch<Pulse.Scene.Node>("FeatureName");
+			_featureName = _root.BfSearch<Pulse.Scene.Node>("FeatureName");
 			if (_featureName == null) throw new ViewVerificationException("Can not find field _featureName");
-			_closeBtn = ((BaseNode)_root).BfSearch<Pulse.Scene.ButtonNode>("CloseBtn");
+			_closeBtn = _root.BfSearch<Pulse.Scene.ButtonNode>("CloseBtn");
 			if (_closeBtn == null) throw new ViewVerificationException("Can not find field _closeBtn");
-			_okBtn = ((BaseNode)_root).BfSearch<Pulse.Scene.ButtonNode>("OkBtn");
+			_okBtn = _root.BfSearch<Pulse.Scene.ButtonNode>("OkBtn");
 			if (_okBtn == null) throw new ViewVerificationException("Can not find field _okBtn");
 			_closeBtn.Clicked += OnCloseBtnClicked;
 			_okBtn.Clicked += OnOkBtnClicked;

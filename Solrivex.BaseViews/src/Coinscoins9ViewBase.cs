@@ -47,7 +47,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public Coinscoins9ViewBase(Node root) : base(root.Game, root.ContentManager)
 		{
-			Log.Trace("Constructor", (Exception)null);
+			Log.Trace("Constructor", null);
 			
 			BoundingRect = root.BoundingRect;
 			AddChild(root);
@@ -58,13 +58,13 @@ namespace Solrivex.BaseViews
 		
 		protected override void OnInitialize()
 		{
-			Log.Trace("OnInitialize", (Exception)null);
+			Log.Trace("OnInitialize", null);
 			base.OnInitialize();
 		}
 		
 		protected override void OnDeinitialize()
 		{
-			Log.Trace("OnDeinitialize", (Exception)null);
+			Log.Trace("OnDeinitialize", null);
 			base.OnDeinitialize();
 		}
 		
@@ -98,7 +98,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void Root_anim()
 		{
-			Log.Info("Sending event Root anim", (Exception)null);
+			Log.Info("Sending event Root anim", null);
 			ContextMarshaller.MarshalAsync(Game, () => _root.StateMachine.SendEvent(new ParamEvent<string>("anim")));
 		}
 		
@@ -110,7 +110,7 @@ namespace Solrivex.BaseViews
 		{
 			if(marshal)
 			{
-				Log.Info("Sending event Root anim", (Exception)null);
+				Log.Info("Sending event Root anim", null);
 				ContextMarshaller.Marshal(Game, () => _root.StateMachine.SendEvent(new ParamEvent<string>("anim")));
 			}
 			else
@@ -119,7 +119,7 @@ namespace Solrivex.BaseViews
 		
 		public void Root_default()
 		{
-			Log.Info("Sending event Root default", (Exception)null);
+			Log.Info("Sending event Root default", null);
 			ContextMarshaller.MarshalAsync(Game, () => _root.StateMachine.SendEvent(new ParamEvent<string>("default")));
 		}
 		
@@ -127,7 +127,7 @@ namespace Solrivex.BaseViews
 		{
 			if(marshal)
 			{
-				Log.Info("Sending event Root default", (Exception)null);
+				Log.Info("Sending event Root default", null);
 				ContextMarshaller.Marshal(Game, () => _root.StateMachine.SendEvent(new ParamEvent<string>("default")));
 			}
 			else

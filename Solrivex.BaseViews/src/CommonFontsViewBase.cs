@@ -31,7 +31,7 @@ namespace Solrivex.BaseViews
 		
 		public CommonFontsViewBase(Node root) : base(root.Game, root.ContentManager)
 		{
-			Log.Trace("Constructor", (Exception)null);
+			Log.Trace("Constructor", null);
 			
 			BoundingRect = root.BoundingRect;
 			AddChild(root);
@@ -42,13 +42,13 @@ namespace Solrivex.BaseViews
 		
 		protected override void OnInitialize()
 		{
-			Log.Trace("OnInitialize", (Exception)null);
+			Log.Trace("OnInitialize", null);
 			base.OnInitialize();
 		}
 		
 		protected override void OnDeinitialize()
 		{
-			Log.Trace("OnDeinitialize", (Exception)null);
+			Log.Trace("OnDeinitialize", null);
 			base.OnDeinitialize();
 		}
 		

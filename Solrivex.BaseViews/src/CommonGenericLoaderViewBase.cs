@@ -31,7 +31,7 @@ namespace Solrivex.BaseViews
 		
 		public CommonGenericLoaderViewBase(Node root) : base(root.Game, root.ContentManager)
 		{
-			Log.Trace("Constructor", (Exception)null);
+			Log.Trace("Constructor", null);
 			
 			BoundingRect = root.BoundingRect;
 			AddChild(root);
@@ -42,13 +42,13 @@ namespace Solrivex.BaseViews
 		
 		protected override void OnInitialize()
 		{
-			Log.Trace("OnInitialize", (Exception)null);
+			Log.Trace("OnInitialize", null);
 			base.OnInitialize();
 		}
 		
 		protected override void OnDeinitialize()
 		{
-			Log.Trace("OnDeinitialize", (Exception)null);
+			Log.Trace("OnDeinitialize", null);
 			base.OnDeinitialize();
 		}
 		
@@ -70,7 +70,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void Mode_show()
 		{
-			Log.Info("Sending event Mode show", (Exception)null);
+			Log.Info("Sending event Mode show", null);
 			ContextMarshaller.MarshalAsync(Game, () => _mode.StateMachine.SendEvent(new ParamEvent<string>("show")));
 		}
 		
@@ -82,7 +82,7 @@ namespace Solrivex.BaseViews
 		{
 			if(marshal)
 			{
-				Log.Info("Sending event Mode show", (Exception)null);
+				Log.Info("Sending event Mode show", null);
 				ContextMarshaller.Marshal(Game, () => _mode.StateMachine.SendEvent(new ParamEvent<string>("show")));
 			}
 			else
@@ -91,7 +91,7 @@ namespace Solrivex.BaseViews
 		
 		public void Mode_hide()
 		{
-			Log.Info("Sending event Mode hide", (Exception)null);
+			Log.Info("Sending event Mode hide", null);
 			ContextMarshaller.MarshalAsync(Game, () => _mode.StateMachine.SendEvent(new ParamEvent<string>("hide")));
 		}
 		
@@ -99,7 +99,7 @@ namespace Solrivex.BaseViews
 		{
 			if(marshal)
 			{
-				Log.Info("Sending event Mode hide", (Exception)null);
+				Log.Info("Sending event Mode hide", null);
 				ContextMarshaller.Marshal(Game, () => _mode.StateMachine.SendEvent(new ParamEvent<string>("hide")));
 			}
 			else

@@ -37,7 +37,7 @@ namespace Solrivex.BaseViews
 		
 		public CommonGenericLoaderWithPercentViewBase(Node root) : base(root.Game, root.ContentManager)
 		{
-			Log.Trace("Constructor", (Exception)null);
+			Log.Trace("Constructor", null);
 			
 			BoundingRect = root.BoundingRect;
 			AddChild(root);
@@ -48,13 +48,13 @@ namespace Solrivex.BaseViews
 		
 		protected override void OnInitialize()
 		{
-			Log.Trace("OnInitialize", (Exception)null);
+			Log.Trace("OnInitialize", null);
 			base.OnInitialize();
 		}
 		
 		protected override void OnDeinitialize()
 		{
-			Log.Trace("OnDeinitialize", (Exception)null);
+			Log.Trace("OnDeinitialize", null);
 			base.OnDeinitialize();
 		}
 		
@@ -84,7 +84,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void Mode_show()
 		{
-			Log.Info("Sending event Mode show", (Exception)null);
+			Log.Info("Sending event Mode show", null);
 			ContextMarshaller.MarshalAsync(Game, () => _mode.StateMachine.SendEvent(new ParamEvent<string>("show")));
 		}
 		
@@ -92,7 +92,7 @@ namespace Solrivex.BaseViews
 		{
 			if(marshal)
 			{
-				Log.Info("Sending event Mode show", (Exception)null);
+				Log.Info("Sending event Mode show", null);
 				ContextMarshaller.Marshal(Game, () => _mode.StateMachine.SendEvent(new ParamEvent<string>("show")));
 			}
 			else
@@ -101,7 +101,7 @@ namespace Solrivex.BaseViews
 		
 		public void Mode_hide()
 		{
-			Log.Info("Sending event Mode hide", (Exception)null);
+			Log.Info("Sending event Mode hide", null);
 			ContextMarshaller.MarshalAsync(Game, () => _mode.StateMachine.SendEvent(new ParamEvent<string>("hide")));
 		}
 		
@@ -113,7 +113,7 @@ namespace Solrivex.BaseViews
 		{
 			if(marshal)
 			{
-				Log.Info("Sending event Mode hide", (Exception)null);
+				Log.Info("Sending event Mode hide", null);
 				ContextMarshaller.Marshal(Game, () => _mode.StateMachine.SendEvent(new ParamEvent<string>("hide")));
 			}
 			else

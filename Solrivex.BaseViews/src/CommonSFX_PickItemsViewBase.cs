@@ -25,7 +25,7 @@ namespace Solrivex.BaseViews
 		
 		public CommonSFX_PickItemsViewBase(Node root) : base(root.Game, root.ContentManager)
 		{
-			Log.Trace("Constructor", (Exception)null);
+			Log.Trace("Constructor", null);
 			
 			BoundingRect = root.BoundingRect;
 			AddChild(root);
@@ -36,13 +36,13 @@ namespace Solrivex.BaseViews
 		
 		protected override void OnInitialize()
 		{
-			Log.Trace("OnInitialize", (Exception)null);
+			Log.Trace("OnInitialize", null);
 			base.OnInitialize();
 		}
 		
 		protected override void OnDeinitialize()
 		{
-			Log.Trace("OnDeinitialize", (Exception)null);
+			Log.Trace("OnDeinitialize", null);
 			base.OnDeinitialize();
 		}
 		
@@ -60,7 +60,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void Root_play()
 		{
-			Log.Info("Sending event Root play", (Exception)null);
+			Log.Info("Sending event Root play", null);
 			ContextMarshaller.MarshalAsync(Game, () => _root.StateMachine.SendEvent(new ParamEvent<string>("play")));
 		}
 		
@@ -72,7 +72,7 @@ namespace Solrivex.BaseViews
 		{
 			if(marshal)
 			{
-				Log.Info("Sending event Root play", (Exception)null);
+				Log.Info("Sending event Root play", null);
 				ContextMarshaller.Marshal(Game, () => _root.StateMachine.SendEvent(new ParamEvent<string>("play")));
 			}
 			else
@@ -81,7 +81,7 @@ namespace Solrivex.BaseViews
 		
 		public void Root_stop()
 		{
-			Log.Info("Sending event Root stop", (Exception)null);
+			Log.Info("Sending event Root stop", null);
 			ContextMarshaller.MarshalAsync(Game, () => _root.StateMachine.SendEvent(new ParamEvent<string>("stop")));
 		}
 		
@@ -89,7 +89,7 @@ namespace Solrivex.BaseViews
 		{
 			if(marshal)
 			{
-				Log.Info("Sending event Root stop", (Exception)null);
+				Log.Info("Sending event Root stop", null);
 				ContextMarshaller.Marshal(Game, () => _root.StateMachine.SendEvent(new ParamEvent<string>("stop")));
 			}
 			else

@@ -31,7 +31,7 @@ namespace Solrivex.BaseViews
 		
 		public CommonSoundsViewBase(Node root) : base(root.Game, root.ContentManager)
 		{
-			Log.Trace("Constructor", (Exception)null);
+			Log.Trace("Constructor", null);
 			
 			BoundingRect = root.BoundingRect;
 			AddChild(root);
@@ -42,13 +42,13 @@ namespace Solrivex.BaseViews
 		
 		protected override void OnInitialize()
 		{
-			Log.Trace("OnInitialize", (Exception)null);
+			Log.Trace("OnInitialize", null);
 			base.OnInitialize();
 		}
 		
 		protected override void OnDeinitialize()
 		{
-			Log.Trace("OnDeinitialize", (Exception)null);
+			Log.Trace("OnDeinitialize", null);
 			base.OnDeinitialize();
 		}
 		
@@ -74,7 +74,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void BtnClickedSound_play()
 		{
-			Log.Info("Sending event BtnClickedSound play", (Exception)null);
+			Log.Info("Sending event BtnClickedSound play", null);
 			ContextMarshaller.MarshalAsync(Game, () => _btnClickedSound.StateMachine.SendEvent(new ParamEvent<string>("play")));
 		}
 		
@@ -82,7 +82,7 @@ namespace Solrivex.BaseViews
 		{
 			if(marshal)
 			{
-				Log.Info("Sending event BtnClickedSound play", (Exception)null);
+				Log.Info("Sending event BtnClickedSound play", null);
 				ContextMarshaller.Marshal(Game, () => _btnClickedSound.StateMachine.SendEvent(new ParamEvent<string>("play")));
 			}
 			else
@@ -91,7 +91,7 @@ namespace Solrivex.BaseViews
 		
 		public void BtnClickedSound_stop()
 		{
-			Log.Info("Sending event BtnClickedSound stop", (Exception)null);
+			Log.Info("Sending event BtnClickedSound stop", null);
 			ContextMarshaller.MarshalAsync(Game, () => _btnClickedSound.StateMachine.SendEvent(new ParamEvent<string>("stop")));
 		}
 		
@@ -103,7 +103,7 @@ namespace Solrivex.BaseViews
 		{
 			if(marshal)
 			{
-				Log.Info("Sending event BtnClickedSound stop", (Exception)null);
+				Log.Info("Sending event BtnClickedSound stop", null);
 				ContextMarshaller.Marshal(Game, () => _btnClickedSound.StateMachine.SendEvent(new ParamEvent<string>("stop")));
 			}
 			else

@@ -34,7 +34,7 @@ namespace Solrivex.BaseViews {
     /// type fails the cast before any lookup runs.
     /// </summary>
     public GiftFeedGabyViewBase(Node root)  
-        : base(((GameComponent) root).Game, root.ContentManager) {
+        : base(root.Game, root.ContentManager) {
       Log.Trace("Constructor");
       BoundingRect = root.BoundingRect;
       AddChild(root);

@@ -20,7 +20,7 @@ namespace Solrivex.BaseViews {
     /// The root must be a GameComponent, since its Game is taken through a cast.
     /// </summary>
     public GiftFeedInfoViewBase(Node root)  
-        : base(((GameComponent) root).Game, root.ContentManager) {
+        : base(root.Game, root.ContentManager) {
       Log.Trace("Constructor");
       BoundingRect = root.BoundingRect;
       AddChild(root);

@@ -34,7 +34,7 @@ namespace Solrivex.BaseViews {
     private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger<GiftFeedItemViewBase>();
 
     public GiftFeedItemViewBase(Node root)  
-        : base(((GameComponent) root).Game, root.ContentManager) {
+        : base(root.Game, root.ContentManager) {
       Log.Trace("Constructor");
       BoundingRect = root.BoundingRect;
       AddChild(root);

@@ -34,7 +34,7 @@ public class LobbyGameIconsLegasyViewBase : Pulse.Scene.Node
 	/// runs.
 	/// </summary>
 	public LobbyGameIconsLegasyViewBase(Pulse.Scene.Node root)
-		: base(((GameComponent)root).Game, root.ContentManager)
+		: base(root.Game, root.ContentManager)
 	{
 		Log.Trace("Constructor");
 		// Size is copied from the root before it is added, so this node takes the root's bounds.

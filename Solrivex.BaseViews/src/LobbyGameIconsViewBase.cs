@@ -82,7 +82,7 @@ public class LobbyGameIconsViewBase : Pulse.Scene.Node
 	/// already added as a child.
 	/// </summary>
 	public LobbyGameIconsViewBase(Pulse.Scene.Node root)
-		: base(((GameComponent)root).Game, root.ContentManager)
+		: base(root.Game, root.ContentManager)
 	{
 		Log.Trace("Constructor");
 		BoundingRect = root.BoundingRect;

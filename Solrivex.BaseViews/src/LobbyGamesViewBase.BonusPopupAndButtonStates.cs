@@ -20,7 +20,7 @@ namespace Solrivex.BaseViews
 		{
 			// The log line is written on the caller's thread before the send is queued. It shows
 			// that the event was requested, not that the state machine got it or accepted it.
-			Log.Info(string.Format("Sending event {0} {1}", (object)"TooltipContent", (object)"min_balance"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "TooltipContent", "min_balance"), null);
 			// MarshalAsync queues the delegate and returns without waiting. Two calls made in a
 			// row from one thread are sent in the order they were queued only if the marshaller
 			// keeps that order.
@@ -43,7 +43,7 @@ namespace Solrivex.BaseViews
 			// run it. Pass false only when the caller is already on that thread.
 			if (marshal)
 			{
-				Log.Info(string.Format("Sending event {0} {1}", (object)"TooltipContent", (object)"min_balance"), (Exception)null);
+				Log.Info(string.Format("Sending event {0} {1}", "TooltipContent", "min_balance"), null);
 				// Unlike MarshalAsync in the method above, this waits for the delegate to run on
 				// the game's thread before returning. Calling it with marshal left true from code
 				// that thread itself is waiting on could stall both sides.
@@ -63,7 +63,7 @@ namespace Solrivex.BaseViews
 
 		public void TooltipContent_unlocked()
 		{
-			Log.Info(string.Format("Sending event {0} {1}", (object)"TooltipContent", (object)"unlocked"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "TooltipContent", "unlocked"), null);
 			ContextMarshaller.MarshalAsync(this.Game, delegate
 			{
 				_tooltipContent.StateMachine.SendEvent(new ParamEvent<string>("unlocked"));
@@ -74,7 +74,7 @@ namespace Solrivex.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info(string.Format("Sending event {0} {1}", (object)"TooltipContent", (object)"unlocked"), (Exception)null);
+				Log.Info(string.Format("Sending event {0} {1}", "TooltipContent", "unlocked"), null);
 				ContextMarshaller.Marshal(this.Game, delegate
 				{
 					_tooltipContent.StateMachine.SendEvent(new ParamEvent<string>("unlocked"));
@@ -93,7 +93,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void BonusPopup_popup_show_play()
 		{
-			Log.Info(string.Format("Sending event {0} {1}", (object)"BonusPopup", (object)"popup_show_play"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "BonusPopup", "popup_show_play"), null);
 			ContextMarshaller.MarshalAsync(this.Game, delegate
 			{
 				_bonusPopup.StateMachine.SendEvent(new ParamEvent<string>("popup_show_play"));
@@ -104,7 +104,7 @@ namespace Solrivex.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info(string.Format("Sending event {0} {1}", (object)"BonusPopup", (object)"popup_show_play"), (Exception)null);
+				Log.Info(string.Format("Sending event {0} {1}", "BonusPopup", "popup_show_play"), null);
 				ContextMarshaller.Marshal(this.Game, delegate
 				{
 					_bonusPopup.StateMachine.SendEvent(new ParamEvent<string>("popup_show_play"));
@@ -118,7 +118,7 @@ namespace Solrivex.BaseViews
 
 		public void BonusPopup_hide_anim_collect()
 		{
-			Log.Info(string.Format("Sending event {0} {1}", (object)"BonusPopup", (object)"hide_anim_collect"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "BonusPopup", "hide_anim_collect"), null);
 			ContextMarshaller.MarshalAsync(this.Game, delegate
 			{
 				_bonusPopup.StateMachine.SendEvent(new ParamEvent<string>("hide_anim_collect"));
@@ -129,7 +129,7 @@ namespace Solrivex.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info(string.Format("Sending event {0} {1}", (object)"BonusPopup", (object)"hide_anim_collect"), (Exception)null);
+				Log.Info(string.Format("Sending event {0} {1}", "BonusPopup", "hide_anim_collect"), null);
 				ContextMarshaller.Marshal(this.Game, delegate
 				{
 					_bonusPopup.StateMachine.SendEvent(new ParamEvent<string>("hide_anim_collect"));
@@ -143,7 +143,7 @@ namespace Solrivex.BaseViews
 
 		public void BonusPopup_hide_anim_play()
 		{
-			Log.Info(string.Format("Sending event {0} {1}", (object)"BonusPopup", (object)"hide_anim_play"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "BonusPopup", "hide_anim_play"), null);
 			ContextMarshaller.MarshalAsync(this.Game, delegate
 			{
 				_bonusPopup.StateMachine.SendEvent(new ParamEvent<string>("hide_anim_play"));
@@ -154,7 +154,7 @@ namespace Solrivex.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info(string.Format("Sending event {0} {1}", (object)"BonusPopup", (object)"hide_anim_play"), (Exception)null);
+				Log.Info(string.Format("Sending event {0} {1}", "BonusPopup", "hide_anim_play"), null);
 				ContextMarshaller.Marshal(this.Game, delegate
 				{
 					_bonusPopup.StateMachine.SendEvent(new ParamEvent<string>("hide_anim_play"));
@@ -168,7 +168,7 @@ namespace Solrivex.BaseViews
 
 		public void BonusPopup_popup_show_collect()
 		{
-			Log.Info(string.Format("Sending event {0} {1}", (object)"BonusPopup", (object)"popup_show_collect"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "BonusPopup", "popup_show_collect"), null);
 			ContextMarshaller.MarshalAsync(this.Game, delegate
 			{
 				_bonusPopup.StateMachine.SendEvent(new ParamEvent<string>("popup_show_collect"));
@@ -179,7 +179,7 @@ namespace Solrivex.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info(string.Format("Sending event {0} {1}", (object)"BonusPopup", (object)"popup_show_collect"), (Exception)null);
+				Log.Info(string.Format("Sending event {0} {1}", "BonusPopup", "popup_show_collect"), null);
 				ContextMarshaller.Marshal(this.Game, delegate
 				{
 					_bonusPopup.StateMachine.SendEvent(new ParamEvent<string>("popup_show_collect"));
@@ -197,7 +197,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void BonusPopup_popup_hide()
 		{
-			Log.Info(string.Format("Sending event {0} {1}", (object)"BonusPopup", (object)"popup_hide"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "BonusPopup", "popup_hide"), null);
 			ContextMarshaller.MarshalAsync(this.Game, delegate
 			{
 				_bonusPopup.StateMachine.SendEvent(new ParamEvent<string>("popup_hide"));
@@ -208,7 +208,7 @@ namespace Solrivex.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info(string.Format("Sending event {0} {1}", (object)"BonusPopup", (object)"popup_hide"), (Exception)null);
+				Log.Info(string.Format("Sending event {0} {1}", "BonusPopup", "popup_hide"), null);
 				ContextMarshaller.Marshal(this.Game, delegate
 				{
 					_bonusPopup.StateMachine.SendEvent(new ParamEvent<string>("popup_hide"));
@@ -227,7 +227,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void ClosePopupBtn_click_sound_play()
 		{
-			Log.Info(string.Format("Sending event {0} {1}", (object)"ClosePopupBtn", (object)"click_sound_play"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "ClosePopupBtn", "click_sound_play"), null);
 			ContextMarshaller.MarshalAsync(this.Game, delegate
 			{
 				_closePopupBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play"));
@@ -238,7 +238,7 @@ namespace Solrivex.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info(string.Format("Sending event {0} {1}", (object)"ClosePopupBtn", (object)"click_sound_play"), (Exception)null);
+				Log.Info(string.Format("Sending event {0} {1}", "ClosePopupBtn", "click_sound_play"), null);
 				ContextMarshaller.Marshal(this.Game, delegate
 				{
 					_closePopupBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play"));
@@ -252,7 +252,7 @@ namespace Solrivex.BaseViews
 
 		public void ClosePopupBtn_click_sound_default()
 		{
-			Log.Info(string.Format("Sending event {0} {1}", (object)"ClosePopupBtn", (object)"click_sound_default"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "ClosePopupBtn", "click_sound_default"), null);
 			ContextMarshaller.MarshalAsync(this.Game, delegate
 			{
 				_closePopupBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default"));
@@ -263,7 +263,7 @@ namespace Solrivex.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info(string.Format("Sending event {0} {1}", (object)"ClosePopupBtn", (object)"click_sound_default"), (Exception)null);
+				Log.Info(string.Format("Sending event {0} {1}", "ClosePopupBtn", "click_sound_default"), null);
 				ContextMarshaller.Marshal(this.Game, delegate
 				{
 					_closePopupBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default"));
@@ -281,7 +281,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void CollcetBtn_click_sound_play()
 		{
-			Log.Info(string.Format("Sending event {0} {1}", (object)"CollcetBtn", (object)"click_sound_play"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "CollcetBtn", "click_sound_play"), null);
 			ContextMarshaller.MarshalAsync(this.Game, delegate
 			{
 				_collcetBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play"));
@@ -292,7 +292,7 @@ namespace Solrivex.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info(string.Format("Sending event {0} {1}", (object)"CollcetBtn", (object)"click_sound_play"), (Exception)null);
+				Log.Info(string.Format("Sending event {0} {1}", "CollcetBtn", "click_sound_play"), null);
 				ContextMarshaller.Marshal(this.Game, delegate
 				{
 					_collcetBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play"));
@@ -306,7 +306,7 @@ namespace Solrivex.BaseViews
 
 		public void CollcetBtn_click_sound_default()
 		{
-			Log.Info(string.Format("Sending event {0} {1}", (object)"CollcetBtn", (object)"click_sound_default"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "CollcetBtn", "click_sound_default"), null);
 			ContextMarshaller.MarshalAsync(this.Game, delegate
 			{
 				_collcetBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default"));
@@ -317,7 +317,7 @@ namespace Solrivex.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info(string.Format("Sending event {0} {1}", (object)"CollcetBtn", (object)"click_sound_default"), (Exception)null);
+				Log.Info(string.Format("Sending event {0} {1}", "CollcetBtn", "click_sound_default"), null);
 				ContextMarshaller.Marshal(this.Game, delegate
 				{
 					_collcetBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default"));
@@ -331,7 +331,7 @@ namespace Solrivex.BaseViews
 
 		public void PlayBtn_click_sound_play()
 		{
-			Log.Info(string.Format("Sending event {0} {1}", (object)"PlayBtn", (object)"click_sound_play"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "PlayBtn", "click_sound_play"), null);
 			ContextMarshaller.MarshalAsync(this.Game, delegate
 			{
 				_playBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play"));
@@ -342,7 +342,7 @@ namespace Solrivex.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info(string.Format("Sending event {0} {1}", (object)"PlayBtn", (object)"click_sound_play"), (Exception)null);
+				Log.Info(string.Format("Sending event {0} {1}", "PlayBtn", "click_sound_play"), null);
 				ContextMarshaller.Marshal(this.Game, delegate
 				{
 					_playBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play"));
@@ -356,7 +356,7 @@ namespace Solrivex.BaseViews
 
 		public void PlayBtn_click_sound_default()
 		{
-			Log.Info(string.Format("Sending event {0} {1}", (object)"PlayBtn", (object)"click_sound_default"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "PlayBtn", "click_sound_default"), null);
 			ContextMarshaller.MarshalAsync(this.Game, delegate
 			{
 				_playBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default"));
@@ -367,7 +367,7 @@ namespace Solrivex.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info(string.Format("Sending event {0} {1}", (object)"PlayBtn", (object)"click_sound_default"), (Exception)null);
+				Log.Info(string.Format("Sending event {0} {1}", "PlayBtn", "click_sound_default"), null);
 				ContextMarshaller.Marshal(this.Game, delegate
 				{
 					_playBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default"));
@@ -385,7 +385,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void CoinAnim_showCoins()
 		{
-			Log.Info(string.Format("Sending event {0} {1}", (object)"CoinAnim", (object)"showCoins"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "CoinAnim", "showCoins"), null);
 			ContextMarshaller.MarshalAsync(this.Game, delegate
 			{
 				_coinAnim.StateMachine.SendEvent(new ParamEvent<string>("showCoins"));
@@ -396,7 +396,7 @@ namespace Solrivex.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info(string.Format("Sending event {0} {1}", (object)"CoinAnim", (object)"showCoins"), (Exception)null);
+				Log.Info(string.Format("Sending event {0} {1}", "CoinAnim", "showCoins"), null);
 				ContextMarshaller.Marshal(this.Game, delegate
 				{
 					_coinAnim.StateMachine.SendEvent(new ParamEvent<string>("showCoins"));
@@ -410,7 +410,7 @@ namespace Solrivex.BaseViews
 
 		public void CoinAnim_hideCoins()
 		{
-			Log.Info(string.Format("Sending event {0} {1}", (object)"CoinAnim", (object)"hideCoins"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "CoinAnim", "hideCoins"), null);
 			ContextMarshaller.MarshalAsync(this.Game, delegate
 			{
 				_coinAnim.StateMachine.SendEvent(new ParamEvent<string>("hideCoins"));
@@ -421,7 +421,7 @@ namespace Solrivex.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info(string.Format("Sending event {0} {1}", (object)"CoinAnim", (object)"hideCoins"), (Exception)null);
+				Log.Info(string.Format("Sending event {0} {1}", "CoinAnim", "hideCoins"), null);
 				ContextMarshaller.Marshal(this.Game, delegate
 				{
 					_coinAnim.StateMachine.SendEvent(new ParamEvent<string>("hideCoins"));
@@ -435,7 +435,7 @@ namespace Solrivex.BaseViews
 
 		public void TermsBtn_click_sound_play()
 		{
-			Log.Info(string.Format("Sending event {0} {1}", (object)"TermsBtn", (object)"click_sound_play"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "TermsBtn", "click_sound_play"), null);
 			ContextMarshaller.MarshalAsync(this.Game, delegate
 			{
 				_termsBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play"));
@@ -446,7 +446,7 @@ namespace Solrivex.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info(string.Format("Sending event {0} {1}", (object)"TermsBtn", (object)"click_sound_play"), (Exception)null);
+				Log.Info(string.Format("Sending event {0} {1}", "TermsBtn", "click_sound_play"), null);
 				ContextMarshaller.Marshal(this.Game, delegate
 				{
 					_termsBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play"));
@@ -460,7 +460,7 @@ namespace Solrivex.BaseViews
 
 		public void TermsBtn_click_sound_default()
 		{
-			Log.Info(string.Format("Sending event {0} {1}", (object)"TermsBtn", (object)"click_sound_default"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "TermsBtn", "click_sound_default"), null);
 			ContextMarshaller.MarshalAsync(this.Game, delegate
 			{
 				_termsBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default"));
@@ -471,7 +471,7 @@ namespace Solrivex.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info(string.Format("Sending event {0} {1}", (object)"TermsBtn", (object)"click_sound_default"), (Exception)null);
+				Log.Info(string.Format("Sending event {0} {1}", "TermsBtn", "click_sound_default"), null);
 				ContextMarshaller.Marshal(this.Game, delegate
 				{
 					_termsBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default"));
@@ -485,7 +485,7 @@ namespace Solrivex.BaseViews
 
 		public void PrivacyBtn_click_sound_play()
 		{
-			Log.Info(string.Format("Sending event {0} {1}", (object)"PrivacyBtn", (object)"click_sound_play"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "PrivacyBtn", "click_sound_play"), null);
 			ContextMarshaller.MarshalAsync(this.Game, delegate
 			{
 				_privacyBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play"));
@@ -496,7 +496,7 @@ namespace Solrivex.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info(string.Format("Sending event {0} {1}", (object)"PrivacyBtn", (object)"click_sound_play"), (Exception)null);
+				Log.Info(string.Format("Sending event {0} {1}", "PrivacyBtn", "click_sound_play"), null);
 				ContextMarshaller.Marshal(this.Game, delegate
 				{
 					_privacyBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play"));
@@ -510,7 +510,7 @@ namespace Solrivex.BaseViews
 
 		public void PrivacyBtn_click_sound_default()
 		{
-			Log.Info(string.Format("Sending event {0} {1}", (object)"PrivacyBtn", (object)"click_sound_default"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "PrivacyBtn", "click_sound_default"), null);
 			ContextMarshaller.MarshalAsync(this.Game, delegate
 			{
 				_privacyBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default"));
@@ -521,7 +521,7 @@ namespace Solrivex.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info(string.Format("Sending event {0} {1}", (object)"PrivacyBtn", (object)"click_sound_default"), (Exception)null);
+				Log.Info(string.Format("Sending event {0} {1}", "PrivacyBtn", "click_sound_default"), null);
 				ContextMarshaller.Marshal(this.Game, delegate
 				{
 					_privacyBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default"));
@@ -539,7 +539,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void special_event_ribbon_show()
 		{
-			Log.Info(string.Format("Sending event {0} {1}", (object)"special_event_ribbon", (object)"show"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "special_event_ribbon", "show"), null);
 			ContextMarshaller.MarshalAsync(this.Game, delegate
 			{
 				_special_event_ribbon.StateMachine.SendEvent(new ParamEvent<string>("show"));
@@ -550,7 +550,7 @@ namespace Solrivex.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info(string.Format("Sending event {0} {1}", (object)"special_event_ribbon", (object)"show"), (Exception)null);
+				Log.Info(string.Format("Sending event {0} {1}", "special_event_ribbon", "show"), null);
 				ContextMarshaller.Marshal(this.Game, delegate
 				{
 					_special_event_ribbon.StateMachine.SendEvent(new ParamEvent<string>("show"));
@@ -564,7 +564,7 @@ namespace Solrivex.BaseViews
 
 		public void special_event_ribbon_hide()
 		{
-			Log.Info(string.Format("Sending event {0} {1}", (object)"special_event_ribbon", (object)"hide"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "special_event_ribbon", "hide"), null);
 			ContextMarshaller.MarshalAsync(this.Game, delegate
 			{
 				_special_event_ribbon.StateMachine.SendEvent(new ParamEvent<string>("hide"));
@@ -575,7 +575,7 @@ namespace Solrivex.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info(string.Format("Sending event {0} {1}", (object)"special_event_ribbon", (object)"hide"), (Exception)null);
+				Log.Info(string.Format("Sending event {0} {1}", "special_event_ribbon", "hide"), null);
 				ContextMarshaller.Marshal(this.Game, delegate
 				{
 					_special_event_ribbon.StateMachine.SendEvent(new ParamEvent<string>("hide"));
@@ -589,7 +589,7 @@ namespace Solrivex.BaseViews
 
 		public void early_access_ribbon_show()
 		{
-			Log.Info(string.Format("Sending event {0} {1}", (object)"early_access_ribbon", (object)"show"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "early_access_ribbon", "show"), null);
 			ContextMarshaller.MarshalAsync(this.Game, delegate
 			{
 				_early_access_ribbon.StateMachine.SendEvent(new ParamEvent<string>("show"));
@@ -600,7 +600,7 @@ namespace Solrivex.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info(string.Format("Sending event {0} {1}", (object)"early_access_ribbon", (object)"show"), (Exception)null);
+				Log.Info(string.Format("Sending event {0} {1}", "early_access_ribbon", "show"), null);
 				ContextMarshaller.Marshal(this.Game, delegate
 				{
 					_early_access_ribbon.StateMachine.SendEvent(new ParamEvent<string>("show"));
@@ -614,7 +614,7 @@ namespace Solrivex.BaseViews
 
 		public void early_access_ribbon_hide()
 		{
-			Log.Info(string.Format("Sending event {0} {1}", (object)"early_access_ribbon", (object)"hide"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "early_access_ribbon", "hide"), null);
 			ContextMarshaller.MarshalAsync(this.Game, delegate
 			{
 				_early_access_ribbon.StateMachine.SendEvent(new ParamEvent<string>("hide"));
@@ -625,7 +625,7 @@ namespace Solrivex.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info(string.Format("Sending event {0} {1}", (object)"early_access_ribbon", (object)"hide"), (Exception)null);
+				Log.Info(string.Format("Sending event {0} {1}", "early_access_ribbon", "hide"), null);
 				ContextMarshaller.Marshal(this.Game, delegate
 				{
 					_early_access_ribbon.StateMachine.SendEvent(new ParamEvent<string>("hide"));
@@ -645,7 +645,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void HighRollerRoomBtn_lock_show()
 		{
-			Log.Info(string.Format("Sending event {0} {1}", (object)"HighRollerRoomBtn", (object)"lock_show"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "HighRollerRoomBtn", "lock_show"), null);
 			ContextMarshaller.MarshalAsync(this.Game, delegate
 			{
 				_highRollerRoomBtn.StateMachine.SendEvent(new ParamEvent<string>("lock_show"));
@@ -656,7 +656,7 @@ namespace Solrivex.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info(string.Format("Sending event {0} {1}", (object)"HighRollerRoomBtn", (object)"lock_show"), (Exception)null);
+				Log.Info(string.Format("Sending event {0} {1}", "HighRollerRoomBtn", "lock_show"), null);
 				ContextMarshaller.Marshal(this.Game, delegate
 				{
 					_highRollerRoomBtn.StateMachine.SendEvent(new ParamEvent<string>("lock_show"));
@@ -670,7 +670,7 @@ namespace Solrivex.BaseViews
 
 		public void HighRollerRoomBtn_lock_hide()
 		{
-			Log.Info(string.Format("Sending event {0} {1}", (object)"HighRollerRoomBtn", (object)"lock_hide"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "HighRollerRoomBtn", "lock_hide"), null);
 			ContextMarshaller.MarshalAsync(this.Game, delegate
 			{
 				_highRollerRoomBtn.StateMachine.SendEvent(new ParamEvent<string>("lock_hide"));
@@ -681,7 +681,7 @@ namespace Solrivex.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info(string.Format("Sending event {0} {1}", (object)"HighRollerRoomBtn", (object)"lock_hide"), (Exception)null);
+				Log.Info(string.Format("Sending event {0} {1}", "HighRollerRoomBtn", "lock_hide"), null);
 				ContextMarshaller.Marshal(this.Game, delegate
 				{
 					_highRollerRoomBtn.StateMachine.SendEvent(new ParamEvent<string>("lock_hide"));
@@ -695,7 +695,7 @@ namespace Solrivex.BaseViews
 
 		public void HighRollerRoomBtn_click_sound_play()
 		{
-			Log.Info(string.Format("Sending event {0} {1}", (object)"HighRollerRoomBtn", (object)"click_sound_play"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "HighRollerRoomBtn", "click_sound_play"), null);
 			ContextMarshaller.MarshalAsync(this.Game, delegate
 			{
 				_highRollerRoomBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play"));
@@ -706,7 +706,7 @@ namespace Solrivex.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info(string.Format("Sending event {0} {1}", (object)"HighRollerRoomBtn", (object)"click_sound_play"), (Exception)null);
+				Log.Info(string.Format("Sending event {0} {1}", "HighRollerRoomBtn", "click_sound_play"), null);
 				ContextMarshaller.Marshal(this.Game, delegate
 				{
 					_highRollerRoomBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play"));
@@ -720,7 +720,7 @@ namespace Solrivex.BaseViews
 
 		public void HighRollerRoomBtn_click_sound_default()
 		{
-			Log.Info(string.Format("Sending event {0} {1}", (object)"HighRollerRoomBtn", (object)"click_sound_default"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "HighRollerRoomBtn", "click_sound_default"), null);
 			ContextMarshaller.MarshalAsync(this.Game, delegate
 			{
 				_highRollerRoomBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default"));
@@ -731,7 +731,7 @@ namespace Solrivex.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info(string.Format("Sending event {0} {1}", (object)"HighRollerRoomBtn", (object)"click_sound_default"), (Exception)null);
+				Log.Info(string.Format("Sending event {0} {1}", "HighRollerRoomBtn", "click_sound_default"), null);
 				ContextMarshaller.Marshal(this.Game, delegate
 				{
 					_highRollerRoomBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default"));
@@ -748,7 +748,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void HighRollerRoomBtn_dis()
 		{
-			Log.Info(string.Format("Sending event {0} {1}", (object)"HighRollerRoomBtn", (object)"dis"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "HighRollerRoomBtn", "dis"), null);
 			ContextMarshaller.MarshalAsync(this.Game, delegate
 			{
 				_highRollerRoomBtn.StateMachine.SendEvent(new ParamEvent<string>("dis"));
@@ -759,7 +759,7 @@ namespace Solrivex.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info(string.Format("Sending event {0} {1}", (object)"HighRollerRoomBtn", (object)"dis"), (Exception)null);
+				Log.Info(string.Format("Sending event {0} {1}", "HighRollerRoomBtn", "dis"), null);
 				ContextMarshaller.Marshal(this.Game, delegate
 				{
 					_highRollerRoomBtn.StateMachine.SendEvent(new ParamEvent<string>("dis"));
@@ -773,7 +773,7 @@ namespace Solrivex.BaseViews
 
 		public void HighRollerRoomBtn_up()
 		{
-			Log.Info(string.Format("Sending event {0} {1}", (object)"HighRollerRoomBtn", (object)"up"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "HighRollerRoomBtn", "up"), null);
 			ContextMarshaller.MarshalAsync(this.Game, delegate
 			{
 				_highRollerRoomBtn.StateMachine.SendEvent(new ParamEvent<string>("up"));
@@ -784,7 +784,7 @@ namespace Solrivex.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info(string.Format("Sending event {0} {1}", (object)"HighRollerRoomBtn", (object)"up"), (Exception)null);
+				Log.Info(string.Format("Sending event {0} {1}", "HighRollerRoomBtn", "up"), null);
 				ContextMarshaller.Marshal(this.Game, delegate
 				{
 					_highRollerRoomBtn.StateMachine.SendEvent(new ParamEvent<string>("up"));
@@ -802,7 +802,7 @@ namespace Solrivex.BaseViews
 		/// </summary>
 		public void ContestsBtn_click_sound_play()
 		{
-			Log.Info(string.Format("Sending event {0} {1}", (object)"ContestsBtn", (object)"click_sound_play"), (Exception)null);
+			Log.Info(string.Format("Sending event {0} {1}", "ContestsBtn", "click_sound_play"), null);
 			ContextMarshaller.MarshalAsync(this.Game, delegate
 			{
 				_contestsBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play"));

@@ -17,7 +17,7 @@ namespace Solrivex.BaseViews
         /// <summary>
         /// The logger is shared by all instances of this view and is named after the class.
         /// </summary>
-        private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("LobbyInviteViewBase", (LoggingConfiguration)null);
+        private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger("LobbyInviteViewBase", null);
         protected Node _root;
         protected Node _inviteStates;
         protected BitmapTextNode _inviteRewardText;
@@ -93,7 +93,7 @@ namespace Solrivex.BaseViews
         public LobbyInviteViewBase(Node root) :
         base(root.Game, root.ContentManager)
         {
-            Log.Trace("Constructor", (Exception)null);
+            Log.Trace("Constructor", null);
             base.BoundingRect = root.BoundingRect;
             base.AddChild(root);
             InitializeComponent(root);
@@ -101,13 +101,13 @@ namespace Solrivex.BaseViews
 
         protected override void OnInitialize()
         {
-            Log.Trace("OnInitialize", (Exception)null);
+            Log.Trace("OnInitialize", null);
             base.OnInitialize();
         }
 
         protected override void OnDeinitialize()
         {
-            Log.Trace("OnDeinitialize", (Exception)null);
+            Log.Trace("OnDeinitialize", null);
             base.OnDeinitialize();
         }
 
@@ -148,7 +148,7 @@ namespace Solrivex.BaseViews
         /// </summary>
         public void InviteStates_invite()
         {
-            Log.Info("Sending event InviteStates invite", (Exception)null);
+            Log.Info("Sending event InviteStates invite", null);
             ContextMarshaller.MarshalAsync(this.Game, () => {
                 this._inviteStates.StateMachine.SendEvent(new ParamEvent<string>("invite"));
             }
@@ -166,7 +166,7 @@ namespace Solrivex.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event InviteStates invite", (Exception)null);
+                Log.Info("Sending event InviteStates invite", null);
                 ContextMarshaller.Marshal(this.Game, () => {
                     this._inviteStates.StateMachine.SendEvent(new ParamEvent<string>("invite"));
                 }
@@ -182,7 +182,7 @@ namespace Solrivex.BaseViews
 
         public void InviteStates_share()
         {
-            Log.Info("Sending event InviteStates share", (Exception)null);
+            Log.Info("Sending event InviteStates share", null);
             ContextMarshaller.MarshalAsync(this.Game, () => {
                 this._inviteStates.StateMachine.SendEvent(new ParamEvent<string>("share"));
             }
@@ -194,7 +194,7 @@ namespace Solrivex.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event InviteStates share", (Exception)null);
+                Log.Info("Sending event InviteStates share", null);
                 ContextMarshaller.Marshal(this.Game, () => {
                     this._inviteStates.StateMachine.SendEvent(new ParamEvent<string>("share"));
                 }
@@ -210,7 +210,7 @@ namespace Solrivex.BaseViews
 
         public void ShareBtn_click_sound_play()
         {
-            Log.Info("Sending event ShareBtn click_sound_play", (Exception)null);
+            Log.Info("Sending event ShareBtn click_sound_play", null);
             ContextMarshaller.MarshalAsync(this.Game, () => {
                 this._shareBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play"));
             }
@@ -222,7 +222,7 @@ namespace Solrivex.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event ShareBtn click_sound_play", (Exception)null);
+                Log.Info("Sending event ShareBtn click_sound_play", null);
                 ContextMarshaller.Marshal(this.Game, () => {
                     this._shareBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play"));
                 }
@@ -238,7 +238,7 @@ namespace Solrivex.BaseViews
 
         public void ShareBtn_click_sound_default()
         {
-            Log.Info("Sending event ShareBtn click_sound_default", (Exception)null);
+            Log.Info("Sending event ShareBtn click_sound_default", null);
             ContextMarshaller.MarshalAsync(this.Game, () => {
                 this._shareBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default"));
             }
@@ -250,7 +250,7 @@ namespace Solrivex.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event ShareBtn click_sound_default", (Exception)null);
+                Log.Info("Sending event ShareBtn click_sound_default", null);
                 ContextMarshaller.Marshal(this.Game, () => {
                     this._shareBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default"));
                 }
@@ -266,7 +266,7 @@ namespace Solrivex.BaseViews
 
         public void InviteBtn_click_sound_play()
         {
-            Log.Info("Sending event InviteBtn click_sound_play", (Exception)null);
+            Log.Info("Sending event InviteBtn click_sound_play", null);
             ContextMarshaller.MarshalAsync(this.Game, () => {
                 this._inviteBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play"));
             }
@@ -278,7 +278,7 @@ namespace Solrivex.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event InviteBtn click_sound_play", (Exception)null);
+                Log.Info("Sending event InviteBtn click_sound_play", null);
                 ContextMarshaller.Marshal(this.Game, () => {
                     this._inviteBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play"));
                 }
@@ -294,7 +294,7 @@ namespace Solrivex.BaseViews
 
         public void InviteBtn_click_sound_default()
         {
-            Log.Info("Sending event InviteBtn click_sound_default", (Exception)null);
+            Log.Info("Sending event InviteBtn click_sound_default", null);
             ContextMarshaller.MarshalAsync(this.Game, () => {
                 this._inviteBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default"));
             }
@@ -306,7 +306,7 @@ namespace Solrivex.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event InviteBtn click_sound_default", (Exception)null);
+                Log.Info("Sending event InviteBtn click_sound_default", null);
                 ContextMarshaller.Marshal(this.Game, () => {
                     this._inviteBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default"));
                 }
@@ -326,7 +326,7 @@ namespace Solrivex.BaseViews
         /// </summary>
         public void LoyaltyPointsBtn_dis()
         {
-            Log.Info("Sending event LoyaltyPointsBtn dis", (Exception)null);
+            Log.Info("Sending event LoyaltyPointsBtn dis", null);
             ContextMarshaller.MarshalAsync(this.Game, () => {
                 this._loyaltyPointsBtn.StateMachine.SendEvent(new ParamEvent<string>("dis"));
             }
@@ -338,7 +338,7 @@ namespace Solrivex.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event LoyaltyPointsBtn dis", (Exception)null);
+                Log.Info("Sending event LoyaltyPointsBtn dis", null);
                 ContextMarshaller.Marshal(this.Game, () => {
                     this._loyaltyPointsBtn.StateMachine.SendEvent(new ParamEvent<string>("dis"));
                 }
@@ -354,7 +354,7 @@ namespace Solrivex.BaseViews
 
         public void LoyaltyPointsBtn_up()
         {
-            Log.Info("Sending event LoyaltyPointsBtn up", (Exception)null);
+            Log.Info("Sending event LoyaltyPointsBtn up", null);
             ContextMarshaller.MarshalAsync(this.Game, () => {
                 this._loyaltyPointsBtn.StateMachine.SendEvent(new ParamEvent<string>("up"));
             }
@@ -366,7 +366,7 @@ namespace Solrivex.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event LoyaltyPointsBtn up", (Exception)null);
+                Log.Info("Sending event LoyaltyPointsBtn up", null);
                 ContextMarshaller.Marshal(this.Game, () => {
                     this._loyaltyPointsBtn.StateMachine.SendEvent(new ParamEvent<string>("up"));
                 }
@@ -386,7 +386,7 @@ namespace Solrivex.BaseViews
         /// </summary>
         protected virtual void OnShareBtnClicked()
         {
-            Log.Info("ShareBtnClicked", (Exception)null);
+            Log.Info("ShareBtnClicked", null);
             if (this.ShareBtnClicked != null)
             {
                 this.ShareBtnClicked();
@@ -396,7 +396,7 @@ namespace Solrivex.BaseViews
 
         protected virtual void OnInviteBtnClicked()
         {
-            Log.Info("InviteBtnClicked", (Exception)null);
+            Log.Info("InviteBtnClicked", null);
             if (this.InviteBtnClicked != null)
             {
                 this.InviteBtnClicked();
@@ -406,7 +406,7 @@ namespace Solrivex.BaseViews
 
         protected virtual void OnLoyaltyPointsBtnClicked()
         {
-            Log.Info("LoyaltyPointsBtnClicked", (Exception)null);
+            Log.Info("LoyaltyPointsBtnClicked", null);
             if (this.LoyaltyPointsBtnClicked != null)
             {
                 this.LoyaltyPointsBtnClicked();
@@ -420,7 +420,7 @@ namespace Solrivex.BaseViews
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            Log.Trace("Dispose", (Exception)null);
+            Log.Trace("Dispose", null);
             if (this._shareBtn != null)
             this._shareBtn.Clicked -= OnShareBtnClicked;
             if (this._inviteBtn != null)

@@ -282,367 +282,367 @@ namespace Solrivex.BaseViews.Bonus {
         /// </summary>
         private void InitializeComponent(Node root) {
             this._root = root;
-            this._sounds = ((Node)(this._root)).BfSearch<Node>("sounds");
+            this._sounds = this._root.BfSearch<Node>("sounds");
             if ((this._sounds == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _sounds");
             }
-            this._reelsStates = ((Node)(this._root)).BfSearch<Node>("ReelsStates");
+            this._reelsStates = this._root.BfSearch<Node>("ReelsStates");
             if ((this._reelsStates == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reelsStates");
             }
-            this._buttonStates = ((Node)(this._reelsStates)).BfSearch<Node>("ButtonStates");
+            this._buttonStates = this._reelsStates.BfSearch<Node>("ButtonStates");
             if ((this._buttonStates == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _buttonStates");
             }
-            this._gReelsBonusText = ((Node)(this._buttonStates)).BfSearch<BitmapTextNode>("GReelsBonusText");
+            this._gReelsBonusText = this._buttonStates.BfSearch<BitmapTextNode>("GReelsBonusText");
             if ((this._gReelsBonusText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _gReelsBonusText");
             }
-            this._tierBonusText = ((Node)(this._buttonStates)).BfSearch<BitmapTextNode>("TierBonusText");
+            this._tierBonusText = this._buttonStates.BfSearch<BitmapTextNode>("TierBonusText");
             if ((this._tierBonusText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _tierBonusText");
             }
-            this._spinBtn = ((Node)(this._buttonStates)).BfSearch<ButtonNode>("SpinBtn");
+            this._spinBtn = this._buttonStates.BfSearch<ButtonNode>("SpinBtn");
             if ((this._spinBtn == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _spinBtn");
             }
-            this._collectBtn = ((Node)(this._buttonStates)).BfSearch<ButtonNode>("CollectBtn");
+            this._collectBtn = this._buttonStates.BfSearch<ButtonNode>("CollectBtn");
             if ((this._collectBtn == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _collectBtn");
             }
-            this._listener = ((Node)(this._reelsStates)).BfSearch<Node>("listener");
+            this._listener = this._reelsStates.BfSearch<Node>("listener");
             if ((this._listener == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _listener");
             }
-            this._closeBtn = ((Node)(this._reelsStates)).BfSearch<ButtonNode>("closeBtn");
+            this._closeBtn = this._reelsStates.BfSearch<ButtonNode>("closeBtn");
             if ((this._closeBtn == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
             }
-            this._totalWin = ((Node)(this._reelsStates)).BfSearch<Node>("TotalWin");
+            this._totalWin = this._reelsStates.BfSearch<Node>("TotalWin");
             if ((this._totalWin == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _totalWin");
             }
-            this._totalwinText = ((Node)(this._totalWin)).BfSearch<BitmapTextNode>("TotalwinText");
+            this._totalwinText = this._totalWin.BfSearch<BitmapTextNode>("TotalwinText");
             if ((this._totalwinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _totalwinText");
             }
-            this._reel_4 = ((Node)(this._reelsStates)).BfSearch<Node>("Reel_4");
+            this._reel_4 = this._reelsStates.BfSearch<Node>("Reel_4");
             if ((this._reel_4 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_4");
             }
-            this._reel_4ItemStates_0 = ((Node)(this._reel_4)).BfSearch<Node>("ItemStates_0");
+            this._reel_4ItemStates_0 = this._reel_4.BfSearch<Node>("ItemStates_0");
             if ((this._reel_4ItemStates_0 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_4ItemStates_0");
             }
-            this._reel_4ItemStates_0WinText = ((Node)(this._reel_4ItemStates_0)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_4ItemStates_0WinText = this._reel_4ItemStates_0.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_4ItemStates_0WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_4ItemStates_0WinText");
             }
-            this._reel_4ItemStates_3 = ((Node)(this._reel_4)).BfSearch<Node>("ItemStates_3");
+            this._reel_4ItemStates_3 = this._reel_4.BfSearch<Node>("ItemStates_3");
             if ((this._reel_4ItemStates_3 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_4ItemStates_3");
             }
-            this._reel_4ItemStates_3WinText = ((Node)(this._reel_4ItemStates_3)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_4ItemStates_3WinText = this._reel_4ItemStates_3.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_4ItemStates_3WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_4ItemStates_3WinText");
             }
-            this._reel_4ItemStates_2 = ((Node)(this._reel_4)).BfSearch<Node>("ItemStates_2");
+            this._reel_4ItemStates_2 = this._reel_4.BfSearch<Node>("ItemStates_2");
             if ((this._reel_4ItemStates_2 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_4ItemStates_2");
             }
-            this._reel_4ItemStates_2WinText = ((Node)(this._reel_4ItemStates_2)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_4ItemStates_2WinText = this._reel_4ItemStates_2.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_4ItemStates_2WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_4ItemStates_2WinText");
             }
-            this._reel_4ItemStates_1 = ((Node)(this._reel_4)).BfSearch<Node>("ItemStates_1");
+            this._reel_4ItemStates_1 = this._reel_4.BfSearch<Node>("ItemStates_1");
             if ((this._reel_4ItemStates_1 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_4ItemStates_1");
             }
-            this._reel_4ItemStates_1WinText = ((Node)(this._reel_4ItemStates_1)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_4ItemStates_1WinText = this._reel_4ItemStates_1.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_4ItemStates_1WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_4ItemStates_1WinText");
             }
-            this._reel_4ItemStates_4 = ((Node)(this._reel_4)).BfSearch<Node>("ItemStates_4");
+            this._reel_4ItemStates_4 = this._reel_4.BfSearch<Node>("ItemStates_4");
             if ((this._reel_4ItemStates_4 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_4ItemStates_4");
             }
-            this._reel_4ItemStates_4WinText = ((Node)(this._reel_4ItemStates_4)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_4ItemStates_4WinText = this._reel_4ItemStates_4.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_4ItemStates_4WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_4ItemStates_4WinText");
             }
-            this._reel_4ItemStates_5 = ((Node)(this._reel_4)).BfSearch<Node>("ItemStates_5");
+            this._reel_4ItemStates_5 = this._reel_4.BfSearch<Node>("ItemStates_5");
             if ((this._reel_4ItemStates_5 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_4ItemStates_5");
             }
-            this._reel_4ItemStates_5WinText = ((Node)(this._reel_4ItemStates_5)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_4ItemStates_5WinText = this._reel_4ItemStates_5.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_4ItemStates_5WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_4ItemStates_5WinText");
             }
-            this._reel_4ItemStates_6 = ((Node)(this._reel_4)).BfSearch<Node>("ItemStates_6");
+            this._reel_4ItemStates_6 = this._reel_4.BfSearch<Node>("ItemStates_6");
             if ((this._reel_4ItemStates_6 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_4ItemStates_6");
             }
-            this._reel_4ItemStates_6WinText = ((Node)(this._reel_4ItemStates_6)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_4ItemStates_6WinText = this._reel_4ItemStates_6.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_4ItemStates_6WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_4ItemStates_6WinText");
             }
-            this._reel_3 = ((Node)(this._reelsStates)).BfSearch<Node>("Reel_3");
+            this._reel_3 = this._reelsStates.BfSearch<Node>("Reel_3");
             if ((this._reel_3 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_3");
             }
-            this._reel_3ItemStates_0 = ((Node)(this._reel_3)).BfSearch<Node>("ItemStates_0");
+            this._reel_3ItemStates_0 = this._reel_3.BfSearch<Node>("ItemStates_0");
             if ((this._reel_3ItemStates_0 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_3ItemStates_0");
             }
-            this._reel_3ItemStates_0WinText = ((Node)(this._reel_3ItemStates_0)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_3ItemStates_0WinText = this._reel_3ItemStates_0.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_3ItemStates_0WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_3ItemStates_0WinText");
             }
-            this._reel_3ItemStates_1 = ((Node)(this._reel_3)).BfSearch<Node>("ItemStates_1");
+            this._reel_3ItemStates_1 = this._reel_3.BfSearch<Node>("ItemStates_1");
             if ((this._reel_3ItemStates_1 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_3ItemStates_1");
             }
-            this._reel_3ItemStates_1WinText = ((Node)(this._reel_3ItemStates_1)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_3ItemStates_1WinText = this._reel_3ItemStates_1.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_3ItemStates_1WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_3ItemStates_1WinText");
             }
-            this._reel_3ItemStates_2 = ((Node)(this._reel_3)).BfSearch<Node>("ItemStates_2");
+            this._reel_3ItemStates_2 = this._reel_3.BfSearch<Node>("ItemStates_2");
             if ((this._reel_3ItemStates_2 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_3ItemStates_2");
             }
-            this._reel_3ItemStates_2WinText = ((Node)(this._reel_3ItemStates_2)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_3ItemStates_2WinText = this._reel_3ItemStates_2.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_3ItemStates_2WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_3ItemStates_2WinText");
             }
-            this._reel_3ItemStates_4 = ((Node)(this._reel_3)).BfSearch<Node>("ItemStates_4");
+            this._reel_3ItemStates_4 = this._reel_3.BfSearch<Node>("ItemStates_4");
             if ((this._reel_3ItemStates_4 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_3ItemStates_4");
             }
-            this._reel_3ItemStates_4WinText = ((Node)(this._reel_3ItemStates_4)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_3ItemStates_4WinText = this._reel_3ItemStates_4.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_3ItemStates_4WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_3ItemStates_4WinText");
             }
-            this._reel_3ItemStates_5 = ((Node)(this._reel_3)).BfSearch<Node>("ItemStates_5");
+            this._reel_3ItemStates_5 = this._reel_3.BfSearch<Node>("ItemStates_5");
             if ((this._reel_3ItemStates_5 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_3ItemStates_5");
             }
-            this._reel_3ItemStates_5WinText = ((Node)(this._reel_3ItemStates_5)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_3ItemStates_5WinText = this._reel_3ItemStates_5.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_3ItemStates_5WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_3ItemStates_5WinText");
             }
-            this._reel_3ItemStates_3 = ((Node)(this._reel_3)).BfSearch<Node>("ItemStates_3");
+            this._reel_3ItemStates_3 = this._reel_3.BfSearch<Node>("ItemStates_3");
             if ((this._reel_3ItemStates_3 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_3ItemStates_3");
             }
-            this._reel_3ItemStates_3WinText = ((Node)(this._reel_3ItemStates_3)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_3ItemStates_3WinText = this._reel_3ItemStates_3.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_3ItemStates_3WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_3ItemStates_3WinText");
             }
-            this._reel_3ItemStates_6 = ((Node)(this._reel_3)).BfSearch<Node>("ItemStates_6");
+            this._reel_3ItemStates_6 = this._reel_3.BfSearch<Node>("ItemStates_6");
             if ((this._reel_3ItemStates_6 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_3ItemStates_6");
             }
-            this._reel_3ItemStates_6WinText = ((Node)(this._reel_3ItemStates_6)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_3ItemStates_6WinText = this._reel_3ItemStates_6.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_3ItemStates_6WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_3ItemStates_6WinText");
             }
-            this._reel_2 = ((Node)(this._reelsStates)).BfSearch<Node>("Reel_2");
+            this._reel_2 = this._reelsStates.BfSearch<Node>("Reel_2");
             if ((this._reel_2 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_2");
             }
-            this._reel_2ItemStates_0 = ((Node)(this._reel_2)).BfSearch<Node>("ItemStates_0");
+            this._reel_2ItemStates_0 = this._reel_2.BfSearch<Node>("ItemStates_0");
             if ((this._reel_2ItemStates_0 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_2ItemStates_0");
             }
-            this._reel_2ItemStates_0WinText = ((Node)(this._reel_2ItemStates_0)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_2ItemStates_0WinText = this._reel_2ItemStates_0.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_2ItemStates_0WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_2ItemStates_0WinText");
             }
-            this._reel_2ItemStates_1 = ((Node)(this._reel_2)).BfSearch<Node>("ItemStates_1");
+            this._reel_2ItemStates_1 = this._reel_2.BfSearch<Node>("ItemStates_1");
             if ((this._reel_2ItemStates_1 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_2ItemStates_1");
             }
-            this._reel_2ItemStates_1WinText = ((Node)(this._reel_2ItemStates_1)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_2ItemStates_1WinText = this._reel_2ItemStates_1.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_2ItemStates_1WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_2ItemStates_1WinText");
             }
-            this._reel_2ItemStates_2 = ((Node)(this._reel_2)).BfSearch<Node>("ItemStates_2");
+            this._reel_2ItemStates_2 = this._reel_2.BfSearch<Node>("ItemStates_2");
             if ((this._reel_2ItemStates_2 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_2ItemStates_2");
             }
-            this._reel_2ItemStates_2WinText = ((Node)(this._reel_2ItemStates_2)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_2ItemStates_2WinText = this._reel_2ItemStates_2.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_2ItemStates_2WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_2ItemStates_2WinText");
             }
-            this._reel_2ItemStates_4 = ((Node)(this._reel_2)).BfSearch<Node>("ItemStates_4");
+            this._reel_2ItemStates_4 = this._reel_2.BfSearch<Node>("ItemStates_4");
             if ((this._reel_2ItemStates_4 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_2ItemStates_4");
             }
-            this._reel_2ItemStates_4WinText = ((Node)(this._reel_2ItemStates_4)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_2ItemStates_4WinText = this._reel_2ItemStates_4.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_2ItemStates_4WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_2ItemStates_4WinText");
             }
-            this._reel_2ItemStates_5 = ((Node)(this._reel_2)).BfSearch<Node>("ItemStates_5");
+            this._reel_2ItemStates_5 = this._reel_2.BfSearch<Node>("ItemStates_5");
             if ((this._reel_2ItemStates_5 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_2ItemStates_5");
             }
-            this._reel_2ItemStates_5WinText = ((Node)(this._reel_2ItemStates_5)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_2ItemStates_5WinText = this._reel_2ItemStates_5.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_2ItemStates_5WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_2ItemStates_5WinText");
             }
-            this._reel_2ItemStates_3 = ((Node)(this._reel_2)).BfSearch<Node>("ItemStates_3");
+            this._reel_2ItemStates_3 = this._reel_2.BfSearch<Node>("ItemStates_3");
             if ((this._reel_2ItemStates_3 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_2ItemStates_3");
             }
-            this._reel_2ItemStates_3WinText = ((Node)(this._reel_2ItemStates_3)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_2ItemStates_3WinText = this._reel_2ItemStates_3.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_2ItemStates_3WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_2ItemStates_3WinText");
             }
-            this._reel_2ItemStates_6 = ((Node)(this._reel_2)).BfSearch<Node>("ItemStates_6");
+            this._reel_2ItemStates_6 = this._reel_2.BfSearch<Node>("ItemStates_6");
             if ((this._reel_2ItemStates_6 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_2ItemStates_6");
             }
-            this._reel_2ItemStates_6WinText = ((Node)(this._reel_2ItemStates_6)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_2ItemStates_6WinText = this._reel_2ItemStates_6.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_2ItemStates_6WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_2ItemStates_6WinText");
             }
-            this._reel_1 = ((Node)(this._reelsStates)).BfSearch<Node>("Reel_1");
+            this._reel_1 = this._reelsStates.BfSearch<Node>("Reel_1");
             if ((this._reel_1 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_1");
             }
-            this._reel_1ItemStates_0 = ((Node)(this._reel_1)).BfSearch<Node>("ItemStates_0");
+            this._reel_1ItemStates_0 = this._reel_1.BfSearch<Node>("ItemStates_0");
             if ((this._reel_1ItemStates_0 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_1ItemStates_0");
             }
-            this._reel_1ItemStates_0WinText = ((Node)(this._reel_1ItemStates_0)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_1ItemStates_0WinText = this._reel_1ItemStates_0.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_1ItemStates_0WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_1ItemStates_0WinText");
             }
-            this._reel_1ItemStates_1 = ((Node)(this._reel_1)).BfSearch<Node>("ItemStates_1");
+            this._reel_1ItemStates_1 = this._reel_1.BfSearch<Node>("ItemStates_1");
             if ((this._reel_1ItemStates_1 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_1ItemStates_1");
             }
-            this._reel_1ItemStates_1WinText = ((Node)(this._reel_1ItemStates_1)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_1ItemStates_1WinText = this._reel_1ItemStates_1.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_1ItemStates_1WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_1ItemStates_1WinText");
             }
-            this._reel_1ItemStates_2 = ((Node)(this._reel_1)).BfSearch<Node>("ItemStates_2");
+            this._reel_1ItemStates_2 = this._reel_1.BfSearch<Node>("ItemStates_2");
             if ((this._reel_1ItemStates_2 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_1ItemStates_2");
             }
-            this._reel_1ItemStates_2WinText = ((Node)(this._reel_1ItemStates_2)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_1ItemStates_2WinText = this._reel_1ItemStates_2.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_1ItemStates_2WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_1ItemStates_2WinText");
             }
-            this._reel_1ItemStates_4 = ((Node)(this._reel_1)).BfSearch<Node>("ItemStates_4");
+            this._reel_1ItemStates_4 = this._reel_1.BfSearch<Node>("ItemStates_4");
             if ((this._reel_1ItemStates_4 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_1ItemStates_4");
             }
-            this._reel_1ItemStates_4WinText = ((Node)(this._reel_1ItemStates_4)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_1ItemStates_4WinText = this._reel_1ItemStates_4.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_1ItemStates_4WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_1ItemStates_4WinText");
             }
-            this._reel_1ItemStates_5 = ((Node)(this._reel_1)).BfSearch<Node>("ItemStates_5");
+            this._reel_1ItemStates_5 = this._reel_1.BfSearch<Node>("ItemStates_5");
             if ((this._reel_1ItemStates_5 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_1ItemStates_5");
             }
-            this._reel_1ItemStates_5WinText = ((Node)(this._reel_1ItemStates_5)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_1ItemStates_5WinText = this._reel_1ItemStates_5.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_1ItemStates_5WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_1ItemStates_5WinText");
             }
-            this._reel_1ItemStates_3 = ((Node)(this._reel_1)).BfSearch<Node>("ItemStates_3");
+            this._reel_1ItemStates_3 = this._reel_1.BfSearch<Node>("ItemStates_3");
             if ((this._reel_1ItemStates_3 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_1ItemStates_3");
             }
-            this._reel_1ItemStates_3WinText = ((Node)(this._reel_1ItemStates_3)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_1ItemStates_3WinText = this._reel_1ItemStates_3.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_1ItemStates_3WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_1ItemStates_3WinText");
             }
-            this._reel_1ItemStates_6 = ((Node)(this._reel_1)).BfSearch<Node>("ItemStates_6");
+            this._reel_1ItemStates_6 = this._reel_1.BfSearch<Node>("ItemStates_6");
             if ((this._reel_1ItemStates_6 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_1ItemStates_6");
             }
-            this._reel_1ItemStates_6WinText = ((Node)(this._reel_1ItemStates_6)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_1ItemStates_6WinText = this._reel_1ItemStates_6.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_1ItemStates_6WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_1ItemStates_6WinText");
             }
-            this._reel_0 = ((Node)(this._reelsStates)).BfSearch<Node>("Reel_0");
+            this._reel_0 = this._reelsStates.BfSearch<Node>("Reel_0");
             if ((this._reel_0 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_0");
             }
-            this._reel_0ItemStates_0 = ((Node)(this._reel_0)).BfSearch<Node>("ItemStates_0");
+            this._reel_0ItemStates_0 = this._reel_0.BfSearch<Node>("ItemStates_0");
             if ((this._reel_0ItemStates_0 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_0ItemStates_0");
             }
-            this._reel_0ItemStates_0WinText = ((Node)(this._reel_0ItemStates_0)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_0ItemStates_0WinText = this._reel_0ItemStates_0.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_0ItemStates_0WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_0ItemStates_0WinText");
             }
-            this._reel_0ItemStates_1 = ((Node)(this._reel_0)).BfSearch<Node>("ItemStates_1");
+            this._reel_0ItemStates_1 = this._reel_0.BfSearch<Node>("ItemStates_1");
             if ((this._reel_0ItemStates_1 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_0ItemStates_1");
             }
-            this._reel_0ItemStates_1WinText = ((Node)(this._reel_0ItemStates_1)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_0ItemStates_1WinText = this._reel_0ItemStates_1.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_0ItemStates_1WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_0ItemStates_1WinText");
             }
-            this._reel_0ItemStates_2 = ((Node)(this._reel_0)).BfSearch<Node>("ItemStates_2");
+            this._reel_0ItemStates_2 = this._reel_0.BfSearch<Node>("ItemStates_2");
             if ((this._reel_0ItemStates_2 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_0ItemStates_2");
             }
-            this._reel_0ItemStates_2WinText = ((Node)(this._reel_0ItemStates_2)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_0ItemStates_2WinText = this._reel_0ItemStates_2.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_0ItemStates_2WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_0ItemStates_2WinText");
             }
-            this._reel_0ItemStates_4 = ((Node)(this._reel_0)).BfSearch<Node>("ItemStates_4");
+            this._reel_0ItemStates_4 = this._reel_0.BfSearch<Node>("ItemStates_4");
             if ((this._reel_0ItemStates_4 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_0ItemStates_4");
             }
-            this._reel_0ItemStates_4WinText = ((Node)(this._reel_0ItemStates_4)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_0ItemStates_4WinText = this._reel_0ItemStates_4.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_0ItemStates_4WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_0ItemStates_4WinText");
             }
-            this._reel_0ItemStates_5 = ((Node)(this._reel_0)).BfSearch<Node>("ItemStates_5");
+            this._reel_0ItemStates_5 = this._reel_0.BfSearch<Node>("ItemStates_5");
             if ((this._reel_0ItemStates_5 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_0ItemStates_5");
             }
-            this._reel_0ItemStates_5WinText = ((Node)(this._reel_0ItemStates_5)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_0ItemStates_5WinText = this._reel_0ItemStates_5.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_0ItemStates_5WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_0ItemStates_5WinText");
             }
-            this._reel_0ItemStates_3 = ((Node)(this._reel_0)).BfSearch<Node>("ItemStates_3");
+            this._reel_0ItemStates_3 = this._reel_0.BfSearch<Node>("ItemStates_3");
             if ((this._reel_0ItemStates_3 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_0ItemStates_3");
             }
-            this._reel_0ItemStates_3WinText = ((Node)(this._reel_0ItemStates_3)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_0ItemStates_3WinText = this._reel_0ItemStates_3.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_0ItemStates_3WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_0ItemStates_3WinText");
             }
-            this._reel_0ItemStates_6 = ((Node)(this._reel_0)).BfSearch<Node>("ItemStates_6");
+            this._reel_0ItemStates_6 = this._reel_0.BfSearch<Node>("ItemStates_6");
             if ((this._reel_0ItemStates_6 == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_0ItemStates_6");
             }
-            this._reel_0ItemStates_6WinText = ((Node)(this._reel_0ItemStates_6)).BfSearch<BitmapTextNode>("WinText");
+            this._reel_0ItemStates_6WinText = this._reel_0ItemStates_6.BfSearch<BitmapTextNode>("WinText");
             if ((this._reel_0ItemStates_6WinText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _reel_0ItemStates_6WinText");
             }
-            this._winAnim = ((Node)(this._reelsStates)).BfSearch<Node>("WinAnim");
+            this._winAnim = this._reelsStates.BfSearch<Node>("WinAnim");
             if ((this._winAnim == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _winAnim");
             }
-            this._labelStates = ((Node)(this._reelsStates)).BfSearch<Node>("LabelStates");
+            this._labelStates = this._reelsStates.BfSearch<Node>("LabelStates");
             if ((this._labelStates == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _labelStates");
             }
-            this._prizeMultiplierText = ((Node)(this._labelStates)).BfSearch<BitmapTextNode>("PrizeMultiplierText");
+            this._prizeMultiplierText = this._labelStates.BfSearch<BitmapTextNode>("PrizeMultiplierText");
             if ((this._prizeMultiplierText == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _prizeMultiplierText");
             }
-            this._stickStates = ((Node)(this._reelsStates)).BfSearch<Node>("StickStates");
+            this._stickStates = this._reelsStates.BfSearch<Node>("StickStates");
             if ((this._stickStates == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _stickStates");
             }
-            this._rays = ((Node)(this._reelsStates)).BfSearch<Node>("Rays");
+            this._rays = this._reelsStates.BfSearch<Node>("Rays");
             if ((this._rays == null)) {
                 throw new global::Solrivex.Common.View.ViewVerificationException("Can not find field _rays");
             }

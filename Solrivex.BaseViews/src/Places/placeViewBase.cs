@@ -21,7 +21,7 @@ namespace Solrivex.BaseViews.Places
 		/// The root must also be a GameComponent, because its Game is passed to the base
 		/// constructor; any other root fails the cast.
 		/// </summary>
-		public placeViewBase(Node root) : base((root as Pulse.Components.GameComponent).Game, root.ContentManager)
+		public placeViewBase(Node root) : base(root.Game, root.ContentManager)
 		{
 			Log.Trace("Constructor");
 

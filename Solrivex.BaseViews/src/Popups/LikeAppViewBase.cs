@@ -66,17 +66,17 @@ public class LikeAppViewBase : Node
     private void InitializeComponent(Node root)
     {
         _root = root; 
-        _starBtn_4 = (ButtonNode)_root.BfSearch<ButtonNode>("starBtn_4");
+        _starBtn_4 = _root.BfSearch<ButtonNode>("starBtn_4");
         if(_starBtn_4 == null) { throw new ViewVerificationException("Can not find field _starBtn_4"); }
-        _starBtn_3 = (ButtonNode)_root.BfSearch<ButtonNode>("starBtn_3");
+        _starBtn_3 = _root.BfSearch<ButtonNode>("starBtn_3");
         if(_starBtn_3 == null) { throw new ViewVerificationException("Can not find field _starBtn_3"); }
-        _starBtn_2 = (ButtonNode)_root.BfSearch<ButtonNode>("starBtn_2");
+        _starBtn_2 = _root.BfSearch<ButtonNode>("starBtn_2");
         if(_starBtn_2 == null) { throw new ViewVerificationException("Can not find field _starBtn_2"); }
-        _starBtn_1 = (ButtonNode)_root.BfSearch<ButtonNode>("starBtn_1");
+        _starBtn_1 = _root.BfSearch<ButtonNode>("starBtn_1");
         if(_starBtn_1 == null) { throw new ViewVerificationException("Can not find field _starBtn_1"); }
-        _starBtn_0 = (ButtonNode)_root.BfSearch<ButtonNode>("starBtn_0");
+        _starBtn_0 = _root.BfSearch<ButtonNode>("starBtn_0");
         if(_starBtn_0 == null) { throw new ViewVerificationException("Can not find field _starBtn_0"); }
-        _closeBtn = (ButtonNode)_root.BfSearch<ButtonNode>("CloseBtn");
+        _closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
         if(_closeBtn == null) { throw new ViewVerificationException("Can not find field _closeBtn"); }
 
 

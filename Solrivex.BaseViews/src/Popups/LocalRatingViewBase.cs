@@ -118,49 +118,49 @@ public class LocalRatingViewBase : Node
     private void InitializeComponent(Node root)
     {
         _root = root; 
-        _line2_text = (BitmapTextNode)_root.BfSearch<BitmapTextNode>("Line2_text");
+        _line2_text = _root.BfSearch<BitmapTextNode>("Line2_text");
         if(_line2_text == null) { throw new ViewVerificationException("Can not find field _line2_text"); }
-        _line3_text = (BitmapTextNode)_root.BfSearch<BitmapTextNode>("Line3_text");
+        _line3_text = _root.BfSearch<BitmapTextNode>("Line3_text");
         if(_line3_text == null) { throw new ViewVerificationException("Can not find field _line3_text"); }
-        _line1_text = (BitmapTextNode)_root.BfSearch<BitmapTextNode>("Line1_text");
+        _line1_text = _root.BfSearch<BitmapTextNode>("Line1_text");
         if(_line1_text == null) { throw new ViewVerificationException("Can not find field _line1_text"); }
-        _star_8 = (ButtonNode)_root.BfSearch<ButtonNode>("star_8");
+        _star_8 = _root.BfSearch<ButtonNode>("star_8");
         if(_star_8 == null) { throw new ViewVerificationException("Can not find field _star_8"); }
-        _noBtn = (ButtonNode)_root.BfSearch<ButtonNode>("NoBtn");
+        _noBtn = _root.BfSearch<ButtonNode>("NoBtn");
         if(_noBtn == null) { throw new ViewVerificationException("Can not find field _noBtn"); }
-        _noBtnBtnName = (BitmapTextNode)_noBtn.BfSearch<BitmapTextNode>("BtnName");
+        _noBtnBtnName = _noBtn.BfSearch<BitmapTextNode>("BtnName");
         if(_noBtnBtnName == null) { throw new ViewVerificationException("Can not find field _noBtnBtnName"); }
-        _star_7 = (ButtonNode)_root.BfSearch<ButtonNode>("star_7");
+        _star_7 = _root.BfSearch<ButtonNode>("star_7");
         if(_star_7 == null) { throw new ViewVerificationException("Can not find field _star_7"); }
-        _agreeBtn = (ButtonNode)_root.BfSearch<ButtonNode>("AgreeBtn");
+        _agreeBtn = _root.BfSearch<ButtonNode>("AgreeBtn");
         if(_agreeBtn == null) { throw new ViewVerificationException("Can not find field _agreeBtn"); }
-        _agreeBtnBtnName = (BitmapTextNode)_agreeBtn.BfSearch<BitmapTextNode>("BtnName");
+        _agreeBtnBtnName = _agreeBtn.BfSearch<BitmapTextNode>("BtnName");
         if(_agreeBtnBtnName == null) { throw new ViewVerificationException("Can not find field _agreeBtnBtnName"); }
-        _yesBtn = (ButtonNode)_root.BfSearch<ButtonNode>("YesBtn");
+        _yesBtn = _root.BfSearch<ButtonNode>("YesBtn");
         if(_yesBtn == null) { throw new ViewVerificationException("Can not find field _yesBtn"); }
-        _yesBtnBtnName = (BitmapTextNode)_yesBtn.BfSearch<BitmapTextNode>("BtnName");
+        _yesBtnBtnName = _yesBtn.BfSearch<BitmapTextNode>("BtnName");
         if(_yesBtnBtnName == null) { throw new ViewVerificationException("Can not find field _yesBtnBtnName"); }
-        _star_6 = (ButtonNode)_root.BfSearch<ButtonNode>("star_6");
+        _star_6 = _root.BfSearch<ButtonNode>("star_6");
         if(_star_6 == null) { throw new ViewVerificationException("Can not find field _star_6"); }
-        _star_5 = (ButtonNode)_root.BfSearch<ButtonNode>("star_5");
+        _star_5 = _root.BfSearch<ButtonNode>("star_5");
         if(_star_5 == null) { throw new ViewVerificationException("Can not find field _star_5"); }
-        _star_4 = (ButtonNode)_root.BfSearch<ButtonNode>("star_4");
+        _star_4 = _root.BfSearch<ButtonNode>("star_4");
         if(_star_4 == null) { throw new ViewVerificationException("Can not find field _star_4"); }
-        _star_3 = (ButtonNode)_root.BfSearch<ButtonNode>("star_3");
+        _star_3 = _root.BfSearch<ButtonNode>("star_3");
         if(_star_3 == null) { throw new ViewVerificationException("Can not find field _star_3"); }
-        _star_2 = (ButtonNode)_root.BfSearch<ButtonNode>("star_2");
+        _star_2 = _root.BfSearch<ButtonNode>("star_2");
         if(_star_2 == null) { throw new ViewVerificationException("Can not find field _star_2"); }
-        _star_1 = (ButtonNode)_root.BfSearch<ButtonNode>("star_1");
+        _star_1 = _root.BfSearch<ButtonNode>("star_1");
         if(_star_1 == null) { throw new ViewVerificationException("Can not find field _star_1"); }
-        _star_9 = (ButtonNode)_root.BfSearch<ButtonNode>("star_9");
+        _star_9 = _root.BfSearch<ButtonNode>("star_9");
         if(_star_9 == null) { throw new ViewVerificationException("Can not find field _star_9"); }
-        _star_0 = (ButtonNode)_root.BfSearch<ButtonNode>("star_0");
+        _star_0 = _root.BfSearch<ButtonNode>("star_0");
         if(_star_0 == null) { throw new ViewVerificationException("Can not find field _star_0"); }
-        _rateUsBtn = (ButtonNode)_root.BfSearch<ButtonNode>("RateUsBtn");
+        _rateUsBtn = _root.BfSearch<ButtonNode>("RateUsBtn");
         if(_rateUsBtn == null) { throw new ViewVerificationException("Can not find field _rateUsBtn"); }
-        _rateUsBtnBtnName = (BitmapTextNode)_rateUsBtn.BfSearch<BitmapTextNode>("BtnName");
+        _rateUsBtnBtnName = _rateUsBtn.BfSearch<BitmapTextNode>("BtnName");
         if(_rateUsBtnBtnName == null) { throw new ViewVerificationException("Can not find field _rateUsBtnBtnName"); }
-        _closeBtn = (ButtonNode)_root.BfSearch<ButtonNode>("CloseBtn");
+        _closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
         if(_closeBtn == null) { throw new ViewVerificationException("Can not find field _closeBtn"); }
 
 

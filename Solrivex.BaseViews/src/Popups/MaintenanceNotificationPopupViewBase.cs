@@ -51,11 +51,11 @@ public class MaintenanceNotificationPopupViewBase : Node
     private void InitializeComponent(Node root)
     {
         _root = root; 
-        _closeBtn = (ButtonNode)_root.BfSearch<ButtonNode>("CloseBtn");
+        _closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
         if(_closeBtn == null) { throw new ViewVerificationException("Can not find field _closeBtn"); }
-        _okBtn = (ButtonNode)_root.BfSearch<ButtonNode>("OkBtn");
+        _okBtn = _root.BfSearch<ButtonNode>("OkBtn");
         if(_okBtn == null) { throw new ViewVerificationException("Can not find field _okBtn"); }
-        _btnName = (BitmapTextNode)_okBtn.BfSearch<BitmapTextNode>("BtnName");
+        _btnName = _okBtn.BfSearch<BitmapTextNode>("BtnName");
         if(_btnName == null) { throw new ViewVerificationException("Can not find field _btnName"); }
 
 

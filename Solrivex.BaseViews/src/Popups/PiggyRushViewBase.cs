@@ -94,7 +94,7 @@ namespace Solrivex.BaseViews.Popups
         /// throws InvalidCastException. The view copies the root's bounds and adopts the root as
         /// its child.
         /// </summary>
-        public PiggyRushViewBase(Node root) : base(((GameComponent)root).Game, root.ContentManager)
+        public PiggyRushViewBase(Node root) : base(root.Game, root.ContentManager)
         {
             Log.Trace("Constructor");
             

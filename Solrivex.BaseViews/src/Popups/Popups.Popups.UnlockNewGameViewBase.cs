@@ -76,7 +76,7 @@ namespace Solrivex.BaseViews.Popups
 		{
 			Log.Trace("Constructor");
 			this.BoundingRect = root.BoundingRect;
-			AddChild((Pulse.Scene.BaseNode)root);
+			AddChild(root);
 			/* Initialize properties */
 			InitializeComponent(root);
 		}
@@ -101,25 +101,25 @@ namespace Solrivex.BaseViews.Popups
 		private void InitializeComponent(Pulse.Scene.Node root)
 		{
             _root = root;
-			_shareCbx = (Pulse.Scene.CheckBoxNode) _root.BfSearch<Pulse.Scene.CheckBoxNode>("ShareCbx");
+			_shareCbx = _root.BfSearch<Pulse.Scene.CheckBoxNode>("ShareCbx");
 			if (_shareCbx == null) throw new ViewVerificationException("Can not find field _shareCbx");
-			_closeBtn = (Pulse.Scene.ButtonNode) _root.BfSearch<Pulse.Scene.ButtonNode>("CloseBtn");
+			_closeBtn = _root.BfSearch<Pulse.Scene.ButtonNode>("CloseBtn");
 			if (_closeBtn == null) throw new ViewVerificationException("Can not find field _closeBtn");
-			_continueBtn = (Pulse.Scene.ButtonNode) _root.BfSearch<Pulse.Scene.ButtonNode>("ContinueBtn");
+			_continueBtn = _root.BfSearch<Pulse.Scene.ButtonNode>("ContinueBtn");
 			if (_continueBtn == null) throw new ViewVerificationException("Can not find field _continueBtn");
-			_btnName = (Pulse.Scene.BitmapTextNode) _continueBtn.BfSearch<Pulse.Scene.BitmapTextNode>("BtnName");
+			_btnName = _continueBtn.BfSearch<Pulse.Scene.BitmapTextNode>("BtnName");
 			if (_btnName == null) throw new ViewVerificationException("Can not find field _btnName");
-			_chain = (Pulse.Scene.Node) _root.BfSearch<Pulse.Scene.Node>("chain");
+			_chain = _root.BfSearch<Pulse.Scene.Node>("chain");
 			if (_chain == null) throw new ViewVerificationException("Can not find field _chain");
-			_featuredicon_holder = (Pulse.Scene.Node) _root.BfSearch<Pulse.Scene.Node>("featuredicon_holder");
+			_featuredicon_holder = _root.BfSearch<Pulse.Scene.Node>("featuredicon_holder");
 			if (_featuredicon_holder == null) throw new ViewVerificationException("Can not find field _featuredicon_holder");
-			_icon_holder = (Pulse.Scene.Node) _root.BfSearch<Pulse.Scene.Node>("icon_holder");
+			_icon_holder = _root.BfSearch<Pulse.Scene.Node>("icon_holder");
 			if (_icon_holder == null) throw new ViewVerificationException("Can not find field _icon_holder");
-			_gameHolder = (Pulse.Scene.Node) _root.BfSearch<Pulse.Scene.Node>("gameHolder");
+			_gameHolder = _root.BfSearch<Pulse.Scene.Node>("gameHolder");
 			if (_gameHolder == null) throw new ViewVerificationException("Can not find field _gameHolder");
-			_background = (Pulse.Scene.NinePatchNode) _root.BfSearch<Pulse.Scene.NinePatchNode>("Background");
+			_background = _root.BfSearch<Pulse.Scene.NinePatchNode>("Background");
 			if (_background == null) throw new ViewVerificationException("Can not find field _background");
-			_closeBtn2 = (Pulse.Scene.ButtonNode) _root.BfSearch<Pulse.Scene.ButtonNode>("CloseBtn2");
+			_closeBtn2 = _root.BfSearch<Pulse.Scene.ButtonNode>("CloseBtn2");
 			if (_closeBtn2 == null) throw new ViewVerificationException("Can not find field _closeBtn2");
 			_shareCbx.Clicked += OnShareCbxClicked;
 			_closeBtn.Clicked += OnCloseBtnClicked;
@@ -137,7 +137,7 @@ namespace Solrivex.BaseViews.Popups
         public void ShareCbx_up()
         {
             Log.Info("Sending event ShareCbx up");
-            ContextMarshaller.MarshalAsync(this.Game, (Action)(() => _shareCbx.StateMachine.SendEvent(new ParamEvent<string>("up"))));
+            ContextMarshaller.MarshalAsync(this.Game, () => _shareCbx.StateMachine.SendEvent(new ParamEvent<string>("up")));
         }
 
         /// <summary>
@@ -150,7 +150,7 @@ namespace Solrivex.BaseViews.Popups
             if (marshal)
             {
                 Log.Info("Sending event ShareCbx up");
-                ContextMarshaller.Marshal(this.Game, (Action)(() => _shareCbx.StateMachine.SendEvent(new ParamEvent<string>("up"))));
+                ContextMarshaller.Marshal(this.Game, () => _shareCbx.StateMachine.SendEvent(new ParamEvent<string>("up")));
             }
             else
             {
@@ -166,7 +166,7 @@ namespace Solrivex.BaseViews.Popups
         public void ShareCbx_hide()
         {
             Log.Info("Sending event ShareCbx hide");
-            ContextMarshaller.MarshalAsync(this.Game, (Action)(() => _shareCbx.StateMachine.SendEvent(new ParamEvent<string>("hide"))));
+            ContextMarshaller.MarshalAsync(this.Game, () => _shareCbx.StateMachine.SendEvent(new ParamEvent<string>("hide")));
         }
 
         public void ShareCbx_hide_Sync(bool marshal=true)
@@ -174,7 +174,7 @@ namespace Solrivex.BaseViews.Popups
             if (marshal)
             {
                 Log.Info("Sending event ShareCbx hide");
-                ContextMarshaller.Marshal(this.Game, (Action)(() => _shareCbx.StateMachine.SendEvent(new ParamEvent<string>("hide"))));
+                ContextMarshaller.Marshal(this.Game, () => _shareCbx.StateMachine.SendEvent(new ParamEvent<string>("hide")));
             }
             else
             {
@@ -185,7 +185,7 @@ namespace Solrivex.BaseViews.Popups
         public void CloseBtn_hide()
         {
             Log.Info("Sending event CloseBtn hide");
-            ContextMarshaller.MarshalAsync(this.Game, (Action)(() => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("hide"))));
+            ContextMarshaller.MarshalAsync(this.Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("hide")));
         }
 
         public void CloseBtn_hide_Sync(bool marshal=true)
@@ -193,7 +193,7 @@ namespace Solrivex.BaseViews.Popups
             if (marshal)
             {
                 Log.Info("Sending event CloseBtn hide");
-                ContextMarshaller.Marshal(this.Game, (Action)(() => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("hide"))));
+                ContextMarshaller.Marshal(this.Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("hide")));
             }
             else
             {
@@ -204,7 +204,7 @@ namespace Solrivex.BaseViews.Popups
         public void CloseBtn_up()
         {
             Log.Info("Sending event CloseBtn up");
-            ContextMarshaller.MarshalAsync(this.Game, (Action)(() => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("up"))));
+            ContextMarshaller.MarshalAsync(this.Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("up")));
         }
 
         public void CloseBtn_up_Sync(bool marshal=true)
@@ -212,7 +212,7 @@ namespace Solrivex.BaseViews.Popups
             if (marshal)
             {
                 Log.Info("Sending event CloseBtn up");
-                ContextMarshaller.Marshal(this.Game, (Action)(() => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("up"))));
+                ContextMarshaller.Marshal(this.Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("up")));
             }
             else
             {
@@ -228,7 +228,7 @@ namespace Solrivex.BaseViews.Popups
         public void CloseBtn_click_sound_play()
         {
             Log.Info("Sending event CloseBtn click_sound_play");
-            ContextMarshaller.MarshalAsync(this.Game, (Action)(() => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play"))));
+            ContextMarshaller.MarshalAsync(this.Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play")));
         }
 
         public void CloseBtn_click_sound_play_Sync(bool marshal=true)
@@ -236,7 +236,7 @@ namespace Solrivex.BaseViews.Popups
             if (marshal)
             {
                 Log.Info("Sending event CloseBtn click_sound_play");
-                ContextMarshaller.Marshal(this.Game, (Action)(() => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play"))));
+                ContextMarshaller.Marshal(this.Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play")));
             }
             else
             {
@@ -247,7 +247,7 @@ namespace Solrivex.BaseViews.Popups
         public void CloseBtn_click_sound_default()
         {
             Log.Info("Sending event CloseBtn click_sound_default");
-            ContextMarshaller.MarshalAsync(this.Game, (Action)(() => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default"))));
+            ContextMarshaller.MarshalAsync(this.Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default")));
         }
 
         public void CloseBtn_click_sound_default_Sync(bool marshal=true)
@@ -255,7 +255,7 @@ namespace Solrivex.BaseViews.Popups
             if (marshal)
             {
                 Log.Info("Sending event CloseBtn click_sound_default");
-                ContextMarshaller.Marshal(this.Game, (Action)(() => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default"))));
+                ContextMarshaller.Marshal(this.Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default")));
             }
             else
             {
@@ -269,7 +269,7 @@ namespace Solrivex.BaseViews.Popups
         public void ContinueBtn_click_sound_play()
         {
             Log.Info("Sending event ContinueBtn click_sound_play");
-            ContextMarshaller.MarshalAsync(this.Game, (Action)(() => _continueBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play"))));
+            ContextMarshaller.MarshalAsync(this.Game, () => _continueBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play")));
         }
 
         public void ContinueBtn_click_sound_play_Sync(bool marshal=true)
@@ -277,7 +277,7 @@ namespace Solrivex.BaseViews.Popups
             if (marshal)
             {
                 Log.Info("Sending event ContinueBtn click_sound_play");
-                ContextMarshaller.Marshal(this.Game, (Action)(() => _continueBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play"))));
+                ContextMarshaller.Marshal(this.Game, () => _continueBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play")));
             }
             else
             {
@@ -288,7 +288,7 @@ namespace Solrivex.BaseViews.Popups
         public void ContinueBtn_click_sound_default()
         {
             Log.Info("Sending event ContinueBtn click_sound_default");
-            ContextMarshaller.MarshalAsync(this.Game, (Action)(() => _continueBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default"))));
+            ContextMarshaller.MarshalAsync(this.Game, () => _continueBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default")));
         }
 
         public void ContinueBtn_click_sound_default_Sync(bool marshal=true)
@@ -296,7 +296,7 @@ namespace Solrivex.BaseViews.Popups
             if (marshal)
             {
                 Log.Info("Sending event ContinueBtn click_sound_default");
-                ContextMarshaller.Marshal(this.Game, (Action)(() => _continueBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default"))));
+                ContextMarshaller.Marshal(this.Game, () => _continueBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default")));
             }
             else
             {
@@ -311,7 +311,7 @@ namespace Solrivex.BaseViews.Popups
         public void chain_anim()
         {
             Log.Info("Sending event chain anim");
-            ContextMarshaller.MarshalAsync(this.Game, (Action)(() => _chain.StateMachine.SendEvent(new ParamEvent<string>("anim"))));
+            ContextMarshaller.MarshalAsync(this.Game, () => _chain.StateMachine.SendEvent(new ParamEvent<string>("anim")));
         }
 
         public void chain_anim_Sync(bool marshal=true)
@@ -319,7 +319,7 @@ namespace Solrivex.BaseViews.Popups
             if (marshal)
             {
                 Log.Info("Sending event chain anim");
-                ContextMarshaller.Marshal(this.Game, (Action)(() => _chain.StateMachine.SendEvent(new ParamEvent<string>("anim"))));
+                ContextMarshaller.Marshal(this.Game, () => _chain.StateMachine.SendEvent(new ParamEvent<string>("anim")));
             }
             else
             {
@@ -333,7 +333,7 @@ namespace Solrivex.BaseViews.Popups
         public void chain_hide()
         {
             Log.Info("Sending event chain hide");
-            ContextMarshaller.MarshalAsync(this.Game, (Action)(() => _chain.StateMachine.SendEvent(new ParamEvent<string>("hide"))));
+            ContextMarshaller.MarshalAsync(this.Game, () => _chain.StateMachine.SendEvent(new ParamEvent<string>("hide")));
         }
 
         public void chain_hide_Sync(bool marshal=true)
@@ -341,7 +341,7 @@ namespace Solrivex.BaseViews.Popups
             if (marshal)
             {
                 Log.Info("Sending event chain hide");
-                ContextMarshaller.Marshal(this.Game, (Action)(() => _chain.StateMachine.SendEvent(new ParamEvent<string>("hide"))));
+                ContextMarshaller.Marshal(this.Game, () => _chain.StateMachine.SendEvent(new ParamEvent<string>("hide")));
             }
             else
             {
@@ -355,7 +355,7 @@ namespace Solrivex.BaseViews.Popups
         public void chain_default()
         {
             Log.Info("Sending event chain default");
-            ContextMarshaller.MarshalAsync(this.Game, (Action)(() => _chain.StateMachine.SendEvent(new ParamEvent<string>("default"))));
+            ContextMarshaller.MarshalAsync(this.Game, () => _chain.StateMachine.SendEvent(new ParamEvent<string>("default")));
         }
 
         public void chain_default_Sync(bool marshal=true)
@@ -363,7 +363,7 @@ namespace Solrivex.BaseViews.Popups
             if (marshal)
             {
                 Log.Info("Sending event chain default");
-                ContextMarshaller.Marshal(this.Game, (Action)(() => _chain.StateMachine.SendEvent(new ParamEvent<string>("default"))));
+                ContextMarshaller.Marshal(this.Game, () => _chain.StateMachine.SendEvent(new ParamEvent<string>("default")));
             }
             else
             {

@@ -362,7 +362,7 @@ namespace Solrivex.BaseViews.Popups
         /// InvalidCastException before any lookup runs.
         /// </summary>
         public PopupsChiliChasePopupsRoundCompleteViewBase(Node root) 
-            : base(((GameComponent)root).Game, root.ContentManager) 
+            : base(root.Game, root.ContentManager) 
         {            
             Log.Trace("Constructor");
             // The bounds are copied from the root, so the view covers the same area as the popup

@@ -95,7 +95,7 @@ namespace Solrivex.BaseViews.Popups
         /// Class constructor
         /// </summary>
         /// <param name="root">Root for scene</param>
-        public PopupsChooseChiliChaseChooseChiliChaseViewBase(Pulse.Scene.Node root) : base( ((Pulse.Scene.Node)root).Game, root.ContentManager)
+        public PopupsChooseChiliChaseChooseChiliChaseViewBase(Pulse.Scene.Node root) : base( root.Game, root.ContentManager)
         {
             Log.Trace("Constructor");
 
@@ -129,7 +129,7 @@ namespace Solrivex.BaseViews.Popups
         /// <param name="root">Root node from which to initialize component</param>
         private void InitializeComponent(Pulse.Scene.Node root)
         {
-            _root = (Pulse.Scene.Node)root;
+            _root = root;
             _chiliChaseStates = _root.BfSearch<Pulse.Scene.Node>("ChiliChaseStates");
             if (_chiliChaseStates == null) throw new ViewVerificationException("Can not find field _chiliChaseStates");
             _infoToolTip = _chiliChaseStates.BfSearch<Pulse.Scene.Node>("infoToolTip");

@@ -133,23 +133,23 @@ namespace Solrivex.BaseViews.Popups
         {
             _root = root;
 
-            _boosterTime = (Node)_root.BfSearch<Node>("BoosterTime");
+            _boosterTime = _root.BfSearch<Node>("BoosterTime");
             if (_boosterTime == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _boosterTime");
 
-            _xPBoosterDuration = (BitmapTextNode)_boosterTime.BfSearch<BitmapTextNode>("XPBoosterDuration");
+            _xPBoosterDuration = _boosterTime.BfSearch<BitmapTextNode>("XPBoosterDuration");
             if (_xPBoosterDuration == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _xPBoosterDuration");
 
-            _compensationText = (BitmapTextNode)_root.BfSearch<BitmapTextNode>("CompensationText");
+            _compensationText = _root.BfSearch<BitmapTextNode>("CompensationText");
             if (_compensationText == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _compensationText");
 
-            _okBtn = (ButtonNode)_root.BfSearch<ButtonNode>("OkBtn");
+            _okBtn = _root.BfSearch<ButtonNode>("OkBtn");
             if (_okBtn == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _okBtn");
 
-            _closeBtn = (ButtonNode)_root.BfSearch<ButtonNode>("CloseBtn");
+            _closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
             if (_closeBtn == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
 

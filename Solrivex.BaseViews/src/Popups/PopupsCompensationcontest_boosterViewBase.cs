@@ -73,7 +73,7 @@ namespace Solrivex.BaseViews.Popups
         {
             _root = root;
 
-            _count = (BitmapTextNode)_root.BfSearch<BitmapTextNode>("count");
+            _count = _root.BfSearch<BitmapTextNode>("count");
             if (_count == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _count");
 

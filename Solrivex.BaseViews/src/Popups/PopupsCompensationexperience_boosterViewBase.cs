@@ -109,19 +109,19 @@ namespace Solrivex.BaseViews.Popups
         {
             _root = root;
 
-            _formatMinutes = (BitmapTextNode)_root.BfSearch<BitmapTextNode>("formatMinutes");
+            _formatMinutes = _root.BfSearch<BitmapTextNode>("formatMinutes");
             if (_formatMinutes == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _formatMinutes");
 
-            _formatHours = (BitmapTextNode)_root.BfSearch<BitmapTextNode>("formatHours");
+            _formatHours = _root.BfSearch<BitmapTextNode>("formatHours");
             if (_formatHours == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _formatHours");
 
-            _count = (BitmapTextNode)_root.BfSearch<BitmapTextNode>("count");
+            _count = _root.BfSearch<BitmapTextNode>("count");
             if (_count == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _count");
 
-            _durationInSeconds = (BitmapTextNode)_root.BfSearch<BitmapTextNode>("durationInSeconds");
+            _durationInSeconds = _root.BfSearch<BitmapTextNode>("durationInSeconds");
             if (_durationInSeconds == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _durationInSeconds");
 

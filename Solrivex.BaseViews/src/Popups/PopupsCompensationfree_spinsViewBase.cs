@@ -83,11 +83,11 @@ namespace Solrivex.BaseViews.Popups
         {
             _root = root;
 
-            _count = (BitmapTextNode)_root.BfSearch<BitmapTextNode>("count");
+            _count = _root.BfSearch<BitmapTextNode>("count");
             if (_count == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _count");
 
-            _round = (Node)_root.BfSearch<Node>("round");
+            _round = _root.BfSearch<Node>("round");
             if (_round == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _round");
 

@@ -23,7 +23,7 @@ namespace Solrivex.BaseViews.Popups
         /// The root must be a GameComponent to supply the Game, or the cast throws. The root's
         /// bounds are copied, and it becomes a child before the lookup.
         /// </summary>
-        public PopupsFreeSpinsSubscribeViewBase(Node root) : base(((GameComponent)root).Game, root.ContentManager)
+        public PopupsFreeSpinsSubscribeViewBase(Node root) : base(root.Game, root.ContentManager)
         {
             Log.Trace("Constructor");
             

@@ -22,7 +22,7 @@ namespace Solrivex.BaseViews.Popups
         /// The root must be a GameComponent, or the cast throws. The root is sized into this view
         /// and added as a child before lookup.
         /// </summary>
-        public PopupsFreeSpinsViewBase(Node root) : base(((GameComponent)root).Game, root.ContentManager)
+        public PopupsFreeSpinsViewBase(Node root) : base(root.Game, root.ContentManager)
         {
             Log.Trace("Constructor");
             

@@ -382,7 +382,7 @@ namespace Solrivex.BaseViews.Popups
         /// attachment takes place.
         /// </summary>
         public PopupsPaymentPagePaymentPageViewBase( Pulse.Scene.Node root )
-            : base( ((Pulse.Components.GameComponent)root).Game, root.ContentManager )
+            : base( root.Game, root.ContentManager )
         {
             // This is logged only after the base constructor has succeeded. A failed cast of root
             // therefore leaves no "Constructor" entry in the log.

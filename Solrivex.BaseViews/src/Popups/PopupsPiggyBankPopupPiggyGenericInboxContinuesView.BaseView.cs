@@ -74,29 +74,29 @@ namespace Solrivex.BaseViews.Popups {
 		void InitializeComponent(Node root)
 		{
 			_root = root;
-			_modes = _root.BfSearch<Node>("Modes") as Node;
+			_modes = _root.BfSearch<Node>("Modes");
 			if (_modes == null) throw new ViewVerificationException("Can not find field _modes");
-			_currentMoreTxt = _modes.BfSearch<BitmapTextNode>("currentMoreTxt") as BitmapTextNode;
+			_currentMoreTxt = _modes.BfSearch<BitmapTextNode>("currentMoreTxt");
 			if (_currentMoreTxt == null) throw new ViewVerificationException("Can not find field _currentMoreTxt");
-			_prizeController = _modes.BfSearch<Node>("prizeController") as Node;
+			_prizeController = _modes.BfSearch<Node>("prizeController");
 			if (_prizeController == null) throw new ViewVerificationException("Can not find field _prizeController");
-			_boosterValueTxt_1 = _prizeController.BfSearch<BitmapTextNode>("boosterValueTxt_1") as BitmapTextNode;
+			_boosterValueTxt_1 = _prizeController.BfSearch<BitmapTextNode>("boosterValueTxt_1");
 			if (_boosterValueTxt_1 == null) throw new ViewVerificationException("Can not find field _boosterValueTxt_1");
-			_boosterHolder_1 = _prizeController.BfSearch<Node>("boosterHolder_1") as Node;
+			_boosterHolder_1 = _prizeController.BfSearch<Node>("boosterHolder_1");
 			if (_boosterHolder_1 == null) throw new ViewVerificationException("Can not find field _boosterHolder_1");
-			_coinsTxt = _prizeController.BfSearch<BitmapTextNode>("coinsTxt") as BitmapTextNode;
+			_coinsTxt = _prizeController.BfSearch<BitmapTextNode>("coinsTxt");
 			if (_coinsTxt == null) throw new ViewVerificationException("Can not find field _coinsTxt");
-			_boosterHolder_0 = _prizeController.BfSearch<Node>("boosterHolder_0") as Node;
+			_boosterHolder_0 = _prizeController.BfSearch<Node>("boosterHolder_0");
 			if (_boosterHolder_0 == null) throw new ViewVerificationException("Can not find field _boosterHolder_0");
-			_nextMoreTxt = _modes.BfSearch<BitmapTextNode>("nextMoreTxt") as BitmapTextNode;
+			_nextMoreTxt = _modes.BfSearch<BitmapTextNode>("nextMoreTxt");
 			if (_nextMoreTxt == null) throw new ViewVerificationException("Can not find field _nextMoreTxt");
-			_moreTxt = _modes.BfSearch<BitmapTextNode>("moreTxt") as BitmapTextNode;
+			_moreTxt = _modes.BfSearch<BitmapTextNode>("moreTxt");
 			if (_moreTxt == null) throw new ViewVerificationException("Can not find field _moreTxt");
-			_buyBtn = _modes.BfSearch<ButtonNode>("buyBtn") as ButtonNode;
+			_buyBtn = _modes.BfSearch<ButtonNode>("buyBtn");
 			if (_buyBtn == null) throw new ViewVerificationException("Can not find field _buyBtn");
-			_ptsTxt = _buyBtn.BfSearch<BitmapTextNode>("ptsTxt") as BitmapTextNode;
+			_ptsTxt = _buyBtn.BfSearch<BitmapTextNode>("ptsTxt");
 			if (_ptsTxt == null) throw new ViewVerificationException("Can not find field _ptsTxt");
-			_priceTxt = _buyBtn.BfSearch<BitmapTextNode>("priceTxt") as BitmapTextNode;
+			_priceTxt = _buyBtn.BfSearch<BitmapTextNode>("priceTxt");
 			if (_priceTxt == null) throw new ViewVerificationException("Can not find field _priceTxt");
 			_buyBtn.Clicked += OnbuyBtnClicked;
 		}

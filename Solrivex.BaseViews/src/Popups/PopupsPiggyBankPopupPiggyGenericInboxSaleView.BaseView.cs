@@ -68,25 +68,25 @@ namespace Solrivex.BaseViews.Popups {
 		void InitializeComponent(Node root)
 		{
 			_root = root;
-			_modes = _root.BfSearch<Node>("Modes") as Node;
+			_modes = _root.BfSearch<Node>("Modes");
 			if (_modes == null) throw new ViewVerificationException("Can not find field _modes");
-			_prizeController = _modes.BfSearch<Node>("prizeController") as Node;
+			_prizeController = _modes.BfSearch<Node>("prizeController");
 			if (_prizeController == null) throw new ViewVerificationException("Can not find field _prizeController");
-			_boosterValueTxt_1 = _prizeController.BfSearch<BitmapTextNode>("boosterValueTxt_1") as BitmapTextNode;
+			_boosterValueTxt_1 = _prizeController.BfSearch<BitmapTextNode>("boosterValueTxt_1");
 			if (_boosterValueTxt_1 == null) throw new ViewVerificationException("Can not find field _boosterValueTxt_1");
-			_boosterHolder_1 = _prizeController.BfSearch<Node>("boosterHolder_1") as Node;
+			_boosterHolder_1 = _prizeController.BfSearch<Node>("boosterHolder_1");
 			if (_boosterHolder_1 == null) throw new ViewVerificationException("Can not find field _boosterHolder_1");
-			_coinsTxt = _prizeController.BfSearch<BitmapTextNode>("coinsTxt") as BitmapTextNode;
+			_coinsTxt = _prizeController.BfSearch<BitmapTextNode>("coinsTxt");
 			if (_coinsTxt == null) throw new ViewVerificationException("Can not find field _coinsTxt");
-			_boosterHolder_0 = _prizeController.BfSearch<Node>("boosterHolder_0") as Node;
+			_boosterHolder_0 = _prizeController.BfSearch<Node>("boosterHolder_0");
 			if (_boosterHolder_0 == null) throw new ViewVerificationException("Can not find field _boosterHolder_0");
-			_saleTxt = _modes.BfSearch<BitmapTextNode>("saleTxt") as BitmapTextNode;
+			_saleTxt = _modes.BfSearch<BitmapTextNode>("saleTxt");
 			if (_saleTxt == null) throw new ViewVerificationException("Can not find field _saleTxt");
-			_buyBtn = _modes.BfSearch<ButtonNode>("buyBtn") as ButtonNode;
+			_buyBtn = _modes.BfSearch<ButtonNode>("buyBtn");
 			if (_buyBtn == null) throw new ViewVerificationException("Can not find field _buyBtn");
-			_ptsTxt = _buyBtn.BfSearch<BitmapTextNode>("ptsTxt") as BitmapTextNode;
+			_ptsTxt = _buyBtn.BfSearch<BitmapTextNode>("ptsTxt");
 			if (_ptsTxt == null) throw new ViewVerificationException("Can not find field _ptsTxt");
-			_priceTxt = _buyBtn.BfSearch<BitmapTextNode>("priceTxt") as BitmapTextNode;
+			_priceTxt = _buyBtn.BfSearch<BitmapTextNode>("priceTxt");
 			if (_priceTxt == null) throw new ViewVerificationException("Can not find field _priceTxt");
 			_buyBtn.Clicked += OnbuyBtnClicked;
 		}

@@ -57,7 +57,7 @@ namespace Solrivex.BaseViews.Popups
         /// Initializes a new instance of the <see cref="PopupsPopupsConnectToCollectViewBase"/> class.
         /// </summary>
         public PopupsPopupsConnectToCollectViewBase(Node root)
-            : base( ((GameComponent)root).Game, root.ContentManager) 
+            : base( root.Game, root.ContentManager) 
         {
             Log.Trace("Constructor");
             

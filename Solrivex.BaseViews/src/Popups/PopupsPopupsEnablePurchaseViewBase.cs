@@ -71,16 +71,16 @@ namespace Solrivex.BaseViews.Popups
         private void InitializeComponent(Node root)
         {
             _root = root;
-            _closeBtn = (_root as Node).BfSearch<ButtonNode>("CloseBtn");
+            _closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
             if (_closeBtn == null)
                 throw new ViewVerificationException("Can not find field _closeBtn");
-            _askSupportBtn = (_root as Node).BfSearch<ButtonNode>("AskSupportBtn");
+            _askSupportBtn = _root.BfSearch<ButtonNode>("AskSupportBtn");
             if (_askSupportBtn == null)
                 throw new ViewVerificationException("Can not find field _askSupportBtn");
-            _okBtn = (_root as Node).BfSearch<ButtonNode>("OkBtn");
+            _okBtn = _root.BfSearch<ButtonNode>("OkBtn");
             if (_okBtn == null)
                 throw new ViewVerificationException("Can not find field _okBtn");
-            _btnName = (_okBtn as Node).BfSearch<BitmapTextNode>("BtnName");
+            _btnName = _okBtn.BfSearch<BitmapTextNode>("BtnName");
             if (_btnName == null)
                 throw new ViewVerificationException("Can not find field _btnName");
             _closeBtn.Clicked += OnCloseBtnClicked;

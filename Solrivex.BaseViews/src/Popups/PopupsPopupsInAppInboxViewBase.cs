@@ -54,7 +54,7 @@ namespace Solrivex.BaseViews.Popups
         /// The root must be a GameComponent, or the cast throws before the base constructor runs;
         /// the view takes the root's bounds and makes the root its own child.
         /// </summary>
-        public PopupsPopupsInAppInboxViewBase (Node root) : base (((GameComponent)root).Game, root.ContentManager)
+        public PopupsPopupsInAppInboxViewBase (Node root) : base (root.Game, root.ContentManager)
         {
             Log.Trace("Constructor");
             BoundingRect = root.BoundingRect;
@@ -107,7 +107,7 @@ namespace Solrivex.BaseViews.Popups
         public void CloseBtn_hide()
         {
             Log.Info("Sending event CloseBtn hide");
-            ContextMarshaller.MarshalAsync(((GameComponent)this).Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("hide")));
+            ContextMarshaller.MarshalAsync(this.Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("hide")));
         }
         /// <summary>
         /// With marshal true the event goes through the game's context using the blocking Marshal
@@ -118,7 +118,7 @@ namespace Solrivex.BaseViews.Popups
         {
             if (marshal) {
                 Log.Info("Sending event CloseBtn hide");
-                ContextMarshaller.Marshal(((GameComponent)this).Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("hide")));
+                ContextMarshaller.Marshal(this.Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("hide")));
             }
             else {
                 _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("hide"));
@@ -127,13 +127,13 @@ namespace Solrivex.BaseViews.Popups
         public void CloseBtn_up()
         {
             Log.Info("Sending event CloseBtn up");
-            ContextMarshaller.MarshalAsync(((GameComponent)this).Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("up")));
+            ContextMarshaller.MarshalAsync(this.Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("up")));
         }
         public void CloseBtn_up_Sync(bool marshal = true)
         {
             if (marshal) {
                 Log.Info("Sending event CloseBtn up");
-                ContextMarshaller.Marshal(((GameComponent)this).Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("up")));
+                ContextMarshaller.Marshal(this.Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("up")));
             }
             else {
                 _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("up"));
@@ -142,13 +142,13 @@ namespace Solrivex.BaseViews.Popups
         public void CloseBtn_click_sound_play()
         {
             Log.Info("Sending event CloseBtn click_sound_play");
-            ContextMarshaller.MarshalAsync(((GameComponent)this).Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play")));
+            ContextMarshaller.MarshalAsync(this.Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play")));
         }
         public void CloseBtn_click_sound_play_Sync(bool marshal = true)
         {
             if (marshal) {
                 Log.Info("Sending event CloseBtn click_sound_play");
-                ContextMarshaller.Marshal(((GameComponent)this).Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play")));
+                ContextMarshaller.Marshal(this.Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play")));
             }
             else {
                 _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play"));
@@ -157,13 +157,13 @@ namespace Solrivex.BaseViews.Popups
         public void CloseBtn_click_sound_default()
         {
             Log.Info("Sending event CloseBtn click_sound_default");
-            ContextMarshaller.MarshalAsync(((GameComponent)this).Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default")));
+            ContextMarshaller.MarshalAsync(this.Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default")));
         }
         public void CloseBtn_click_sound_default_Sync(bool marshal = true)
         {
             if (marshal) {
                 Log.Info("Sending event CloseBtn click_sound_default");
-                ContextMarshaller.Marshal(((GameComponent)this).Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default")));
+                ContextMarshaller.Marshal(this.Game, () => _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default")));
             }
             else {
                 _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default"));
@@ -176,13 +176,13 @@ namespace Solrivex.BaseViews.Popups
         public void InfoButton_click_sound_play()
         {
             Log.Info("Sending event InfoButton click_sound_play");
-            ContextMarshaller.MarshalAsync(((GameComponent)this).Game, () => _infoButton.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play")));
+            ContextMarshaller.MarshalAsync(this.Game, () => _infoButton.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play")));
         }
         public void InfoButton_click_sound_play_Sync(bool marshal = true)
         {
             if (marshal) {
                 Log.Info("Sending event InfoButton click_sound_play");
-                ContextMarshaller.Marshal(((GameComponent)this).Game, () => _infoButton.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play")));
+                ContextMarshaller.Marshal(this.Game, () => _infoButton.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play")));
             }
             else {
                 _infoButton.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play"));
@@ -191,13 +191,13 @@ namespace Solrivex.BaseViews.Popups
         public void InfoButton_click_sound_default()
         {
             Log.Info("Sending event InfoButton click_sound_default");
-            ContextMarshaller.MarshalAsync(((GameComponent)this).Game, () => _infoButton.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default")));
+            ContextMarshaller.MarshalAsync(this.Game, () => _infoButton.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default")));
         }
         public void InfoButton_click_sound_default_Sync(bool marshal = true)
         {
             if (marshal) {
                 Log.Info("Sending event InfoButton click_sound_default");
-                ContextMarshaller.Marshal(((GameComponent)this).Game, () => _infoButton.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default")));
+                ContextMarshaller.Marshal(this.Game, () => _infoButton.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default")));
             }
             else {
                 _infoButton.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default"));
@@ -206,13 +206,13 @@ namespace Solrivex.BaseViews.Popups
         public void OkButton_click_sound_play()
         {
             Log.Info("Sending event OkButton click_sound_play");
-            ContextMarshaller.MarshalAsync(((GameComponent)this).Game, () => _okButton.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play")));
+            ContextMarshaller.MarshalAsync(this.Game, () => _okButton.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play")));
         }
         public void OkButton_click_sound_play_Sync(bool marshal = true)
         {
             if (marshal) {
                 Log.Info("Sending event OkButton click_sound_play");
-                ContextMarshaller.Marshal(((GameComponent)this).Game, () => _okButton.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play")));
+                ContextMarshaller.Marshal(this.Game, () => _okButton.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play")));
             }
             else {
                 _okButton.StateMachine.SendEvent(new ParamEvent<string>("click_sound_play"));
@@ -221,13 +221,13 @@ namespace Solrivex.BaseViews.Popups
         public void OkButton_click_sound_default()
         {
             Log.Info("Sending event OkButton click_sound_default");
-            ContextMarshaller.MarshalAsync(((GameComponent)this).Game, () => _okButton.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default")));
+            ContextMarshaller.MarshalAsync(this.Game, () => _okButton.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default")));
         }
         public void OkButton_click_sound_default_Sync(bool marshal = true)
         {
             if (marshal) {
                 Log.Info("Sending event OkButton click_sound_default");
-                ContextMarshaller.Marshal(((GameComponent)this).Game, () => _okButton.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default")));
+                ContextMarshaller.Marshal(this.Game, () => _okButton.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default")));
             }
             else {
                 _okButton.StateMachine.SendEvent(new ParamEvent<string>("click_sound_default"));

@@ -130,10 +130,10 @@ namespace Solrivex.BaseViews.Popups
         private void InitializeComponent(Node root)
         {
             _root = root;
-            _askSupportBtn = (ButtonNode) _root.BfSearch<ButtonNode>("AskSupportBtn"); if (_askSupportBtn == null) throw new ViewVerificationException("Can not find field _askSupportBtn");
-            _okBtn = (ButtonNode) _root.BfSearch<ButtonNode>("OkBtn"); if (_okBtn == null) throw new ViewVerificationException("Can not find field _okBtn");
-            _btnName = (BitmapTextNode) _okBtn.BfSearch<BitmapTextNode>("BtnName"); if (_btnName == null) throw new ViewVerificationException("Can not find field _btnName");
-            _closeBtn = (ButtonNode) _root.BfSearch<ButtonNode>("CloseBtn"); if (_closeBtn == null) throw new ViewVerificationException("Can not find field _closeBtn");
+            _askSupportBtn = _root.BfSearch<ButtonNode>("AskSupportBtn"); if (_askSupportBtn == null) throw new ViewVerificationException("Can not find field _askSupportBtn");
+            _okBtn = _root.BfSearch<ButtonNode>("OkBtn"); if (_okBtn == null) throw new ViewVerificationException("Can not find field _okBtn");
+            _btnName = _okBtn.BfSearch<BitmapTextNode>("BtnName"); if (_btnName == null) throw new ViewVerificationException("Can not find field _btnName");
+            _closeBtn = _root.BfSearch<ButtonNode>("CloseBtn"); if (_closeBtn == null) throw new ViewVerificationException("Can not find field _closeBtn");
             
             _askSupportBtn.Clicked += OnAskSupportBtnClicked;
             _okBtn.Clicked += OnOkBtnClicked;

@@ -42,7 +42,7 @@ namespace Solrivex.BaseViews.Popups
         {
             Log.Trace("Constructor");
             BoundingRect = root.BoundingRect;
-            AddChild((Pulse.Scene.BaseNode)root);
+            AddChild(root);
             // InitializeComponent runs after AddChild, so a missing button throws only after the
             // root has already been attached to this node.
             InitializeComponent(root);

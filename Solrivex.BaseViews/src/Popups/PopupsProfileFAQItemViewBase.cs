@@ -41,7 +41,7 @@ namespace Solrivex.BaseViews.Popups
         {
             Log.Trace("Constructor");
             BoundingRect = root.BoundingRect;
-            AddChild((Pulse.Scene.BaseNode)root);
+            AddChild(root);
             InitializeComponent(root);
         }
     

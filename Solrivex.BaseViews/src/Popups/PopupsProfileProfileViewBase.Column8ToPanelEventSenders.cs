@@ -16,7 +16,7 @@ namespace Solrivex.BaseViews.Popups
         /// </summary>
         private void column8_tierup_on()
         {
-            (this._column_8_statestierUpStates as Node).StateMachine.SendEvent(new ParamEvent<string>("tierUp_on"));
+            this._column_8_statestierUpStates.StateMachine.SendEvent(new ParamEvent<string>("tierUp_on"));
         }
 
         /// <summary>
@@ -27,12 +27,12 @@ namespace Solrivex.BaseViews.Popups
         /// </summary>
         private void column8_tierup_off_accounts()
         {
-            (this._column_8_statestierUpStates as Node).StateMachine.SendEvent(new ParamEvent<string>("tierUp_off"));
+            this._column_8_statestierUpStates.StateMachine.SendEvent(new ParamEvent<string>("tierUp_off"));
         }
 
         private void column8_tierup_off_tiers()
         {
-            (this._column_8_statestierUpStates as Node).StateMachine.SendEvent(new ParamEvent<string>("tierUp_off"));
+            this._column_8_statestierUpStates.StateMachine.SendEvent(new ParamEvent<string>("tierUp_off"));
         }
 
         /// <summary>
@@ -42,22 +42,22 @@ namespace Solrivex.BaseViews.Popups
         /// </summary>
         private void column8_vip_on_accounts()
         {
-            (this._column_8_statesVIPtierStates as Node).StateMachine.SendEvent(new ParamEvent<string>("on"));
+            this._column_8_statesVIPtierStates.StateMachine.SendEvent(new ParamEvent<string>("on"));
         }
 
         private void column8_vip_on_tiers()
         {
-            (this._column_8_statesVIPtierStates as Node).StateMachine.SendEvent(new ParamEvent<string>("on"));
+            this._column_8_statesVIPtierStates.StateMachine.SendEvent(new ParamEvent<string>("on"));
         }
 
         private void column8_vip_off_accounts()
         {
-            (this._column_8_statesVIPtierStates as Node).StateMachine.SendEvent(new ParamEvent<string>("off"));
+            this._column_8_statesVIPtierStates.StateMachine.SendEvent(new ParamEvent<string>("off"));
         }
 
         private void column8_vip_off_tiers()
         {
-            (this._column_8_statesVIPtierStates as Node).StateMachine.SendEvent(new ParamEvent<string>("off"));
+            this._column_8_statesVIPtierStates.StateMachine.SendEvent(new ParamEvent<string>("off"));
         }
 
         /// <summary>
@@ -68,182 +68,182 @@ namespace Solrivex.BaseViews.Popups
         /// </summary>
         private void column1_golden_tier6_accounts()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_6"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_6"));
         }
 
         private void column1_golden_tier6_tiers()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_6"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_6"));
         }
 
         private void column1_golden_tier7_accounts()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_7"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_7"));
         }
 
         private void column1_golden_tier7_tiers()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_7"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_7"));
         }
 
         private void column1_golden_tier4_accounts()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_4"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_4"));
         }
 
         private void column1_golden_tier4_tiers()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_4"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_4"));
         }
 
         private void column1_golden_tier5_accounts()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_5"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_5"));
         }
 
         private void column1_golden_tier5_tiers()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_5"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_5"));
         }
 
         private void column1_golden_tier2_accounts()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_2"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_2"));
         }
 
         private void column1_golden_tier2_tiers()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_2"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_2"));
         }
 
         private void column1_golden_tier3_accounts()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_3"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_3"));
         }
 
         private void column1_golden_tier3_tiers()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_3"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_3"));
         }
 
         private void column1_golden_tier0_accounts()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_0"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_0"));
         }
 
         private void column1_golden_tier0_tiers()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_0"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_0"));
         }
 
         private void column1_golden_tier1_accounts()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_1"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_1"));
         }
 
         private void column1_golden_tier1_tiers()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_1"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_1"));
         }
 
         private void column1_golden_tier8_accounts()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_8"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_8"));
         }
 
         private void column1_golden_tier8_tiers()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_8"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_8"));
         }
 
         private void column1_tier7_accounts()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_7"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("tier_7"));
         }
 
         private void column1_tier7_tiers()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_7"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("tier_7"));
         }
 
         private void column1_tier6_accounts()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_6"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("tier_6"));
         }
 
         private void column1_tier6_tiers()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_6"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("tier_6"));
         }
 
         private void column1_tier5_accounts()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_5"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("tier_5"));
         }
 
         private void column1_tier5_tiers()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_5"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("tier_5"));
         }
 
         private void column1_tier4_accounts()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_4"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("tier_4"));
         }
 
         private void column1_tier4_tiers()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_4"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("tier_4"));
         }
 
         private void column1_tier3_accounts()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_3"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("tier_3"));
         }
 
         private void column1_tier3_tiers()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_3"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("tier_3"));
         }
 
         private void column1_tier2_accounts()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_2"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("tier_2"));
         }
 
         private void column1_tier2_tiers()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_2"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("tier_2"));
         }
 
         private void column1_tier1_accounts()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_1"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("tier_1"));
         }
 
         private void column1_tier1_tiers()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_1"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("tier_1"));
         }
 
         private void column1_tier0_accounts()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_0"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("tier_0"));
         }
 
         private void column1_tier0_tiers()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_0"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("tier_0"));
         }
 
         private void column1_tier8_accounts()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_8"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("tier_8"));
         }
 
         private void column1_tier8_tiers()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_8"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("tier_8"));
         }
 
         /// <summary>
@@ -252,12 +252,12 @@ namespace Solrivex.BaseViews.Popups
         /// </summary>
         private void column1_default_accounts()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("default"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("default"));
         }
 
         private void column1_default_tiers()
         {
-            (this._column_1_states as Node).StateMachine.SendEvent(new ParamEvent<string>("default"));
+            this._column_1_states.StateMachine.SendEvent(new ParamEvent<string>("default"));
         }
 
         /// <summary>
@@ -267,22 +267,22 @@ namespace Solrivex.BaseViews.Popups
         /// </summary>
         private void column1_tierup_on_accounts()
         {
-            (this._column_1_statestierUpStates as Node).StateMachine.SendEvent(new ParamEvent<string>("tierUp_on"));
+            this._column_1_statestierUpStates.StateMachine.SendEvent(new ParamEvent<string>("tierUp_on"));
         }
 
         private void column1_tierup_on_tiers()
         {
-            (this._column_1_statestierUpStates as Node).StateMachine.SendEvent(new ParamEvent<string>("tierUp_on"));
+            this._column_1_statestierUpStates.StateMachine.SendEvent(new ParamEvent<string>("tierUp_on"));
         }
 
         private void column1_tierup_off_accounts()
         {
-            (this._column_1_statestierUpStates as Node).StateMachine.SendEvent(new ParamEvent<string>("tierUp_off"));
+            this._column_1_statestierUpStates.StateMachine.SendEvent(new ParamEvent<string>("tierUp_off"));
         }
 
         private void column1_tierup_off_tiers()
         {
-            (this._column_1_statestierUpStates as Node).StateMachine.SendEvent(new ParamEvent<string>("tierUp_off"));
+            this._column_1_statestierUpStates.StateMachine.SendEvent(new ParamEvent<string>("tierUp_off"));
         }
 
         /// <summary>
@@ -292,22 +292,22 @@ namespace Solrivex.BaseViews.Popups
         /// </summary>
         private void column1_status_type_vip_accounts()
         {
-            (this._column_1_statesVIPtierStates as Node).StateMachine.SendEvent(new ParamEvent<string>("on"));
+            this._column_1_statesVIPtierStates.StateMachine.SendEvent(new ParamEvent<string>("on"));
         }
 
         private void column1_status_type_vip_tiers()
         {
-            (this._column_1_statesVIPtierStates as Node).StateMachine.SendEvent(new ParamEvent<string>("on"));
+            this._column_1_statesVIPtierStates.StateMachine.SendEvent(new ParamEvent<string>("on"));
         }
 
         private void column1_status_type_regular_accounts()
         {
-            (this._column_1_statesVIPtierStates as Node).StateMachine.SendEvent(new ParamEvent<string>("off"));
+            this._column_1_statesVIPtierStates.StateMachine.SendEvent(new ParamEvent<string>("off"));
         }
 
         private void column1_status_type_regular_tiers()
         {
-            (this._column_1_statesVIPtierStates as Node).StateMachine.SendEvent(new ParamEvent<string>("off"));
+            this._column_1_statesVIPtierStates.StateMachine.SendEvent(new ParamEvent<string>("off"));
         }
 
         /// <summary>
@@ -317,182 +317,182 @@ namespace Solrivex.BaseViews.Popups
         /// </summary>
         private void column0_golden_tier6_accounts()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_6"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_6"));
         }
 
         private void column0_golden_tier6_tiers()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_6"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_6"));
         }
 
         private void column0_golden_tier7_accounts()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_7"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_7"));
         }
 
         private void column0_golden_tier7_tiers()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_7"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_7"));
         }
 
         private void column0_golden_tier4_accounts()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_4"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_4"));
         }
 
         private void column0_golden_tier4_tiers()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_4"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_4"));
         }
 
         private void column0_golden_tier5_accounts()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_5"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_5"));
         }
 
         private void column0_golden_tier5_tiers()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_5"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_5"));
         }
 
         private void column0_golden_tier2_accounts()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_2"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_2"));
         }
 
         private void column0_golden_tier2_tiers()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_2"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_2"));
         }
 
         private void column0_golden_tier3_accounts()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_3"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_3"));
         }
 
         private void column0_golden_tier3_tiers()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_3"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_3"));
         }
 
         private void column0_golden_tier0_accounts()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_0"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_0"));
         }
 
         private void column0_golden_tier0_tiers()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_0"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_0"));
         }
 
         private void column0_golden_tier1_accounts()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_1"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_1"));
         }
 
         private void column0_golden_tier1_tiers()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_1"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_1"));
         }
 
         private void column0_golden_tier8_accounts()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_8"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_8"));
         }
 
         private void column0_golden_tier8_tiers()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("golden_tier_8"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("golden_tier_8"));
         }
 
         private void column0_tier7_accounts()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_7"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("tier_7"));
         }
 
         private void column0_tier7_tiers()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_7"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("tier_7"));
         }
 
         private void column0_tier6_accounts()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_6"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("tier_6"));
         }
 
         private void column0_tier6_tiers()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_6"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("tier_6"));
         }
 
         private void column0_tier5_accounts()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_5"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("tier_5"));
         }
 
         private void column0_tier5_tiers()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_5"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("tier_5"));
         }
 
         private void column0_tier4_accounts()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_4"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("tier_4"));
         }
 
         private void column0_tier4_tiers()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_4"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("tier_4"));
         }
 
         private void column0_tier3_accounts()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_3"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("tier_3"));
         }
 
         private void column0_tier3_tiers()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_3"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("tier_3"));
         }
 
         private void column0_tier2_accounts()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_2"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("tier_2"));
         }
 
         private void column0_tier2_tiers()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_2"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("tier_2"));
         }
 
         private void column0_tier1_accounts()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_1"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("tier_1"));
         }
 
         private void column0_tier1_tiers()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_1"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("tier_1"));
         }
 
         private void column0_tier0_accounts()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_0"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("tier_0"));
         }
 
         private void column0_tier0_tiers()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_0"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("tier_0"));
         }
 
         private void column0_tier8_accounts()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_8"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("tier_8"));
         }
 
         private void column0_tier8_tiers()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("tier_8"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("tier_8"));
         }
 
         /// <summary>
@@ -501,12 +501,12 @@ namespace Solrivex.BaseViews.Popups
         /// </summary>
         private void column0_default_accounts()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("default"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("default"));
         }
 
         private void column0_default_tiers()
         {
-            (this._column_0_states as Node).StateMachine.SendEvent(new ParamEvent<string>("default"));
+            this._column_0_states.StateMachine.SendEvent(new ParamEvent<string>("default"));
         }
 
         /// <summary>
@@ -514,22 +514,22 @@ namespace Solrivex.BaseViews.Popups
         /// </summary>
         private void column0_tierup_on_accounts()
         {
-            (this._column_0_statestierUpStates as Node).StateMachine.SendEvent(new ParamEvent<string>("tierUp_on"));
+            this._column_0_statestierUpStates.StateMachine.SendEvent(new ParamEvent<string>("tierUp_on"));
         }
 
         private void column0_tierup_on_tiers()
         {
-            (this._column_0_statestierUpStates as Node).StateMachine.SendEvent(new ParamEvent<string>("tierUp_on"));
+            this._column_0_statestierUpStates.StateMachine.SendEvent(new ParamEvent<string>("tierUp_on"));
         }
 
         private void column0_tierup_off_accounts()
         {
-            (this._column_0_statestierUpStates as Node).StateMachine.SendEvent(new ParamEvent<string>("tierUp_off"));
+            this._column_0_statestierUpStates.StateMachine.SendEvent(new ParamEvent<string>("tierUp_off"));
         }
 
         private void column0_tierup_off_tiers()
         {
-            (this._column_0_statestierUpStates as Node).StateMachine.SendEvent(new ParamEvent<string>("tierUp_off"));
+            this._column_0_statestierUpStates.StateMachine.SendEvent(new ParamEvent<string>("tierUp_off"));
         }
 
         /// <summary>
@@ -537,22 +537,22 @@ namespace Solrivex.BaseViews.Popups
         /// </summary>
         private void column0_status_type_vip_accounts()
         {
-            (this._column_0_statesVIPtierStates as Node).StateMachine.SendEvent(new ParamEvent<string>("on"));
+            this._column_0_statesVIPtierStates.StateMachine.SendEvent(new ParamEvent<string>("on"));
         }
 
         private void column0_status_type_vip_tiers()
         {
-            (this._column_0_statesVIPtierStates as Node).StateMachine.SendEvent(new ParamEvent<string>("on"));
+            this._column_0_statesVIPtierStates.StateMachine.SendEvent(new ParamEvent<string>("on"));
         }
 
         private void column0_status_type_regular_accounts()
         {
-            (this._column_0_statesVIPtierStates as Node).StateMachine.SendEvent(new ParamEvent<string>("off"));
+            this._column_0_statesVIPtierStates.StateMachine.SendEvent(new ParamEvent<string>("off"));
         }
 
         private void column0_status_type_regular_tiers()
         {
-            (this._column_0_statesVIPtierStates as Node).StateMachine.SendEvent(new ParamEvent<string>("off"));
+            this._column_0_statesVIPtierStates.StateMachine.SendEvent(new ParamEvent<string>("off"));
         }
 
         /// <summary>
@@ -561,12 +561,12 @@ namespace Solrivex.BaseViews.Popups
         /// </summary>
         private void copied_accounts()
         {
-            (this._tooltipCopied as Node).StateMachine.SendEvent(new ParamEvent<string>("tooltip_show"));
+            this._tooltipCopied.StateMachine.SendEvent(new ParamEvent<string>("tooltip_show"));
         }
 
         private void copied_tiers()
         {
-            (this._tooltipCopied as Node).StateMachine.SendEvent(new ParamEvent<string>("tooltip_show"));
+            this._tooltipCopied.StateMachine.SendEvent(new ParamEvent<string>("tooltip_show"));
         }
 
         /// <summary>
@@ -575,12 +575,12 @@ namespace Solrivex.BaseViews.Popups
         /// </summary>
         private void default_accounts()
         {
-            (this._tooltipCopied as Node).StateMachine.SendEvent(new ParamEvent<string>("tooltip_default"));
+            this._tooltipCopied.StateMachine.SendEvent(new ParamEvent<string>("tooltip_default"));
         }
 
         private void default_tiers()
         {
-            (this._tooltipCopied as Node).StateMachine.SendEvent(new ParamEvent<string>("tooltip_default"));
+            this._tooltipCopied.StateMachine.SendEvent(new ParamEvent<string>("tooltip_default"));
         }
 
         /// <summary>
@@ -589,32 +589,32 @@ namespace Solrivex.BaseViews.Popups
         /// </summary>
         private void buttonCloseOn_accounts()
         {
-            (this._closeBtn as Node).StateMachine.SendEvent(new ParamEvent<string>("hover"));
+            this._closeBtn.StateMachine.SendEvent(new ParamEvent<string>("hover"));
         }
 
         private void buttonCloseOn_tiers()
         {
-            (this._closeBtn as Node).StateMachine.SendEvent(new ParamEvent<string>("hover"));
+            this._closeBtn.StateMachine.SendEvent(new ParamEvent<string>("hover"));
         }
 
         private void buttonCloseOff_accounts()
         {
-            (this._closeBtn as Node).StateMachine.SendEvent(new ParamEvent<string>("hide"));
+            this._closeBtn.StateMachine.SendEvent(new ParamEvent<string>("hide"));
         }
 
         private void buttonCloseOff_tiers()
         {
-            (this._closeBtn as Node).StateMachine.SendEvent(new ParamEvent<string>("hide"));
+            this._closeBtn.StateMachine.SendEvent(new ParamEvent<string>("hide"));
         }
 
         private void buttonCloseUp_accounts()
         {
-            (this._closeBtn as Node).StateMachine.SendEvent(new ParamEvent<string>("up"));
+            this._closeBtn.StateMachine.SendEvent(new ParamEvent<string>("up"));
         }
 
         private void buttonCloseUp_tiers()
         {
-            (this._closeBtn as Node).StateMachine.SendEvent(new ParamEvent<string>("up"));
+            this._closeBtn.StateMachine.SendEvent(new ParamEvent<string>("up"));
         }
 
         /// <summary>
@@ -622,22 +622,22 @@ namespace Solrivex.BaseViews.Popups
         /// </summary>
         private void edit_off_accounts()
         {
-            (this._editBtn as Node).StateMachine.SendEvent(new ParamEvent<string>("hide"));
+            this._editBtn.StateMachine.SendEvent(new ParamEvent<string>("hide"));
         }
 
         private void edit_off_tiers()
         {
-            (this._editBtn as Node).StateMachine.SendEvent(new ParamEvent<string>("hide"));
+            this._editBtn.StateMachine.SendEvent(new ParamEvent<string>("hide"));
         }
 
         private void edit_on_accounts()
         {
-            (this._editBtn as Node).StateMachine.SendEvent(new ParamEvent<string>("up"));
+            this._editBtn.StateMachine.SendEvent(new ParamEvent<string>("up"));
         }
 
         private void edit_on_tiers()
         {
-            (this._editBtn as Node).StateMachine.SendEvent(new ParamEvent<string>("up"));
+            this._editBtn.StateMachine.SendEvent(new ParamEvent<string>("up"));
         }
 
         /// <summary>
@@ -646,22 +646,22 @@ namespace Solrivex.BaseViews.Popups
         /// </summary>
         private void on_accounts()
         {
-            (this._vipIconStates as Node).StateMachine.SendEvent(new ParamEvent<string>("on"));
+            this._vipIconStates.StateMachine.SendEvent(new ParamEvent<string>("on"));
         }
 
         private void on_tiers()
         {
-            (this._vipIconStates as Node).StateMachine.SendEvent(new ParamEvent<string>("on"));
+            this._vipIconStates.StateMachine.SendEvent(new ParamEvent<string>("on"));
         }
 
         private void off_accounts()
         {
-            (this._vipIconStates as Node).StateMachine.SendEvent(new ParamEvent<string>("off"));
+            this._vipIconStates.StateMachine.SendEvent(new ParamEvent<string>("off"));
         }
 
         private void off_tiers()
         {
-            (this._vipIconStates as Node).StateMachine.SendEvent(new ParamEvent<string>("off"));
+            this._vipIconStates.StateMachine.SendEvent(new ParamEvent<string>("off"));
         }
 
         /// <summary>
@@ -670,22 +670,22 @@ namespace Solrivex.BaseViews.Popups
         /// </summary>
         private void facebook_disconnected_accounts()
         {
-            (this._fBActivity as Node).StateMachine.SendEvent(new ParamEvent<string>("hide"));
+            this._fBActivity.StateMachine.SendEvent(new ParamEvent<string>("hide"));
         }
 
         private void facebook_disconnected_tiers()
         {
-            (this._fBActivity as Node).StateMachine.SendEvent(new ParamEvent<string>("hide"));
+            this._fBActivity.StateMachine.SendEvent(new ParamEvent<string>("hide"));
         }
 
         private void facebook_connected_accounts()
         {
-            (this._fBActivity as Node).StateMachine.SendEvent(new ParamEvent<string>("connect"));
+            this._fBActivity.StateMachine.SendEvent(new ParamEvent<string>("connect"));
         }
 
         private void facebook_connected_tiers()
         {
-            (this._fBActivity as Node).StateMachine.SendEvent(new ParamEvent<string>("connect"));
+            this._fBActivity.StateMachine.SendEvent(new ParamEvent<string>("connect"));
         }
 
         /// <summary>
@@ -696,32 +696,32 @@ namespace Solrivex.BaseViews.Popups
         /// </summary>
         private void Connected_CelebrateFriends_accounts()
         {
-            (this._panelCelebrateFriends as Node).StateMachine.SendEvent(new ParamEvent<string>("PanelCelebrateFriends_connect"));
+            this._panelCelebrateFriends.StateMachine.SendEvent(new ParamEvent<string>("PanelCelebrateFriends_connect"));
         }
 
         private void Connected_CelebrateFriends_tiers()
         {
-            (this._panelCelebrateFriends as Node).StateMachine.SendEvent(new ParamEvent<string>("PanelCelebrateFriends_connect"));
+            this._panelCelebrateFriends.StateMachine.SendEvent(new ParamEvent<string>("PanelCelebrateFriends_connect"));
         }
 
         private void Disconnected_CelebrateFriends_accounts()
         {
-            (this._panelCelebrateFriends as Node).StateMachine.SendEvent(new ParamEvent<string>("dis"));
+            this._panelCelebrateFriends.StateMachine.SendEvent(new ParamEvent<string>("dis"));
         }
 
         private void Disconnected_CelebrateFriends_tiers()
         {
-            (this._panelCelebrateFriends as Node).StateMachine.SendEvent(new ParamEvent<string>("dis"));
+            this._panelCelebrateFriends.StateMachine.SendEvent(new ParamEvent<string>("dis"));
         }
 
         private void Default_CelebrateFriends_accounts()
         {
-            (this._panelCelebrateFriends as Node).StateMachine.SendEvent(new ParamEvent<string>("default"));
+            this._panelCelebrateFriends.StateMachine.SendEvent(new ParamEvent<string>("default"));
         }
 
         private void Default_CelebrateFriends_tiers()
         {
-            (this._panelCelebrateFriends as Node).StateMachine.SendEvent(new ParamEvent<string>("default"));
+            this._panelCelebrateFriends.StateMachine.SendEvent(new ParamEvent<string>("default"));
         }
 
         /// <summary>
@@ -730,32 +730,32 @@ namespace Solrivex.BaseViews.Popups
         /// </summary>
         private void Disconnected_Ribbon_CelebrateFriends_accounts()
         {
-            (this._panelCelebrateFriends as Node).StateMachine.SendEvent(new ParamEvent<string>("dis_ribbon"));
+            this._panelCelebrateFriends.StateMachine.SendEvent(new ParamEvent<string>("dis_ribbon"));
         }
 
         private void Disconnected_Ribbon_CelebrateFriends_tiers()
         {
-            (this._panelCelebrateFriends as Node).StateMachine.SendEvent(new ParamEvent<string>("dis_ribbon"));
+            this._panelCelebrateFriends.StateMachine.SendEvent(new ParamEvent<string>("dis_ribbon"));
         }
 
         private void Connected_Ribbon_CelebrateFriends_accounts()
         {
-            (this._panelCelebrateFriends as Node).StateMachine.SendEvent(new ParamEvent<string>("connect_ribbon"));
+            this._panelCelebrateFriends.StateMachine.SendEvent(new ParamEvent<string>("connect_ribbon"));
         }
 
         private void Connected_Ribbon_CelebrateFriends_tiers()
         {
-            (this._panelCelebrateFriends as Node).StateMachine.SendEvent(new ParamEvent<string>("connect_ribbon"));
+            this._panelCelebrateFriends.StateMachine.SendEvent(new ParamEvent<string>("connect_ribbon"));
         }
 
         private void Default_Ribbon_CelebrateFriends_accounts()
         {
-            (this._panelCelebrateFriends as Node).StateMachine.SendEvent(new ParamEvent<string>("default_ribbon"));
+            this._panelCelebrateFriends.StateMachine.SendEvent(new ParamEvent<string>("default_ribbon"));
         }
 
         private void Default_Ribbon_CelebrateFriends_tiers()
         {
-            (this._panelCelebrateFriends as Node).StateMachine.SendEvent(new ParamEvent<string>("default_ribbon"));
+            this._panelCelebrateFriends.StateMachine.SendEvent(new ParamEvent<string>("default_ribbon"));
         }
 
         /// <summary>
@@ -765,32 +765,32 @@ namespace Solrivex.BaseViews.Popups
         /// </summary>
         private void FavoriteGames_1_accounts()
         {
-            (this._panelFavoriteGames as Node).StateMachine.SendEvent(new ParamEvent<string>("1_games"));
+            this._panelFavoriteGames.StateMachine.SendEvent(new ParamEvent<string>("1_games"));
         }
 
         private void FavoriteGames_1_tiers()
         {
-            (this._panelFavoriteGames as Node).StateMachine.SendEvent(new ParamEvent<string>("1_games"));
+            this._panelFavoriteGames.StateMachine.SendEvent(new ParamEvent<string>("1_games"));
         }
 
         private void FavoriteGames_3_accounts()
         {
-            (this._panelFavoriteGames as Node).StateMachine.SendEvent(new ParamEvent<string>("3_games"));
+            this._panelFavoriteGames.StateMachine.SendEvent(new ParamEvent<string>("3_games"));
         }
 
         private void FavoriteGames_3_tiers()
         {
-            (this._panelFavoriteGames as Node).StateMachine.SendEvent(new ParamEvent<string>("3_games"));
+            this._panelFavoriteGames.StateMachine.SendEvent(new ParamEvent<string>("3_games"));
         }
 
         private void FavoriteGames_2_accounts()
         {
-            (this._panelFavoriteGames as Node).StateMachine.SendEvent(new ParamEvent<string>("2_games"));
+            this._panelFavoriteGames.StateMachine.SendEvent(new ParamEvent<string>("2_games"));
         }
 
         private void FavoriteGames_2_tiers()
         {
-            (this._panelFavoriteGames as Node).StateMachine.SendEvent(new ParamEvent<string>("2_games"));
+            this._panelFavoriteGames.StateMachine.SendEvent(new ParamEvent<string>("2_games"));
         }
 
         /// <summary>
@@ -799,12 +799,12 @@ namespace Solrivex.BaseViews.Popups
         /// </summary>
         private void FavoriteGames_Default_accounts()
         {
-            (this._panelFavoriteGames as Node).StateMachine.SendEvent(new ParamEvent<string>("default"));
+            this._panelFavoriteGames.StateMachine.SendEvent(new ParamEvent<string>("default"));
         }
 
         private void FavoriteGames_Default_tiers()
         {
-            (this._panelFavoriteGames as Node).StateMachine.SendEvent(new ParamEvent<string>("default"));
+            this._panelFavoriteGames.StateMachine.SendEvent(new ParamEvent<string>("default"));
         }
 
         /// <summary>
@@ -814,7 +814,7 @@ namespace Solrivex.BaseViews.Popups
         /// </summary>
         private void State_lastPlayedGame_accounts()
         {
-            (this._panelLastPlayedGame as Node).StateMachine.SendEvent(new ParamEvent<string>("lastPlayed"));
+            this._panelLastPlayedGame.StateMachine.SendEvent(new ParamEvent<string>("lastPlayed"));
         }
     }
 }

@@ -188,7 +188,7 @@ namespace Solrivex.BaseViews.Popups
 		protected override void Dispose(bool disposing) {
 			// The cast to Exception picks the MetroLog Trace overload that takes a message and an
 			// exception. A bare null would leave the call ambiguous between overloads.
-			Log.Trace("Dispose", (Exception)null);
+			Log.Trace("Dispose", null);
 			// The null checks let Dispose run on a view whose buttons were never bound. Without
 			// them, the first unbound field would throw and the remaining handlers would stay
 			// attached. Removing a delegate that was never added leaves a C# event unchanged, so a

@@ -91,7 +91,7 @@ namespace Solrivex.BaseViews.Popups
 			Log.Info( "Sending event round 3");
 			Pulse.ContextMarshaller.MarshalAsync(_round.Game, () =>
 			{
-				((Node)this._round).StateMachine.SendEvent(new ParamEvent<string>("3"));
+				this._round.StateMachine.SendEvent(new ParamEvent<string>("3"));
 			});
 		}
 		/// <summary>
@@ -104,12 +104,12 @@ namespace Solrivex.BaseViews.Popups
 			{
 				Log.Info( "Sending event round 3");
 				Pulse.ContextMarshaller.Marshal(_round.Game, () => {
-					((Node)this._round).StateMachine.SendEvent(new ParamEvent<string>("3"));
+					this._round.StateMachine.SendEvent(new ParamEvent<string>("3"));
 				});
 			}
 			else
 			{
-				((Node)this._round).StateMachine.SendEvent(new ParamEvent<string>("3"));
+				this._round.StateMachine.SendEvent(new ParamEvent<string>("3"));
 			}
 		}
 		/// <summary>
@@ -120,7 +120,7 @@ namespace Solrivex.BaseViews.Popups
 			Log.Info( "Sending event round 2");
 			Pulse.ContextMarshaller.MarshalAsync(_round.Game, () =>
 			{
-				((Node)this._round).StateMachine.SendEvent(new ParamEvent<string>("2"));
+				this._round.StateMachine.SendEvent(new ParamEvent<string>("2"));
 			});
 		}
 		public void round_2_Sync(bool marshal=true)
@@ -129,12 +129,12 @@ namespace Solrivex.BaseViews.Popups
 			{
 				Log.Info( "Sending event round 2");
 				Pulse.ContextMarshaller.Marshal(_round.Game, () => {
-					((Node)this._round).StateMachine.SendEvent(new ParamEvent<string>("2"));
+					this._round.StateMachine.SendEvent(new ParamEvent<string>("2"));
 				});
 			}
 			else
 			{
-				((Node)this._round).StateMachine.SendEvent(new ParamEvent<string>("2"));
+				this._round.StateMachine.SendEvent(new ParamEvent<string>("2"));
 			}
 		}
 		/// <summary>
@@ -145,7 +145,7 @@ namespace Solrivex.BaseViews.Popups
 			Log.Info( "Sending event round 1");
 			Pulse.ContextMarshaller.MarshalAsync(_round.Game, () =>
 			{
-				((Node)this._round).StateMachine.SendEvent(new ParamEvent<string>("1"));
+				this._round.StateMachine.SendEvent(new ParamEvent<string>("1"));
 			});
 		}
 		public void round_1_Sync(bool marshal=true)
@@ -154,12 +154,12 @@ namespace Solrivex.BaseViews.Popups
 			{
 				Log.Info( "Sending event round 1");
 				Pulse.ContextMarshaller.Marshal(_round.Game, () => {
-					((Node)this._round).StateMachine.SendEvent(new ParamEvent<string>("1"));
+					this._round.StateMachine.SendEvent(new ParamEvent<string>("1"));
 				});
 			}
 			else
 			{
-				((Node)this._round).StateMachine.SendEvent(new ParamEvent<string>("1"));
+				this._round.StateMachine.SendEvent(new ParamEvent<string>("1"));
 			}
 		}
 	}

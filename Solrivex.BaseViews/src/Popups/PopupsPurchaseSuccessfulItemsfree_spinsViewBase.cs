@@ -80,7 +80,7 @@ namespace Solrivex.BaseViews.Popups
 			Log.Info( "Sending event round 3");
 			Pulse.ContextMarshaller.MarshalAsync(_round.Game, () =>
 			{
-				((Node)this._round).StateMachine.SendEvent(new ParamEvent<string>("3"));
+				this._round.StateMachine.SendEvent(new ParamEvent<string>("3"));
 			});
 		}
 		/// <summary>
@@ -93,12 +93,12 @@ namespace Solrivex.BaseViews.Popups
 			{
 				Log.Info( "Sending event round 3");
 				Pulse.ContextMarshaller.Marshal(_round.Game, () => {
-					((Node)this._round).StateMachine.SendEvent(new ParamEvent<string>("3"));
+					this._round.StateMachine.SendEvent(new ParamEvent<string>("3"));
 				});
 			}
 			else
 			{
-				((Node)this._round).StateMachine.SendEvent(new ParamEvent<string>("3"));
+				this._round.StateMachine.SendEvent(new ParamEvent<string>("3"));
 			}
 		}
 		/// <summary>
@@ -109,7 +109,7 @@ namespace Solrivex.BaseViews.Popups
 			Log.Info( "Sending event round 2");
 			Pulse.ContextMarshaller.MarshalAsync(_round.Game, () =>
 			{
-				((Node)this._round).StateMachine.SendEvent(new ParamEvent<string>("2"));
+				this._round.StateMachine.SendEvent(new ParamEvent<string>("2"));
 			});
 		}
 		public void round_2_Sync(bool marshal=true)
@@ -118,12 +118,12 @@ namespace Solrivex.BaseViews.Popups
 			{
 				Log.Info( "Sending event round 2");
 				Pulse.ContextMarshaller.Marshal(_round.Game, () => {
-					((Node)this._round).StateMachine.SendEvent(new ParamEvent<string>("2"));
+					this._round.StateMachine.SendEvent(new ParamEvent<string>("2"));
 				});
 			}
 			else
 			{
-				((Node)this._round).StateMachine.SendEvent(new ParamEvent<string>("2"));
+				this._round.StateMachine.SendEvent(new ParamEvent<string>("2"));
 			}
 		}
 		/// <summary>
@@ -134,7 +134,7 @@ namespace Solrivex.BaseViews.Popups
 			Log.Info( "Sending event round 1");
 			Pulse.ContextMarshaller.MarshalAsync(_round.Game, () =>
 			{
-				((Node)this._round).StateMachine.SendEvent(new ParamEvent<string>("1"));
+				this._round.StateMachine.SendEvent(new ParamEvent<string>("1"));
 			});
 		}
 		public void round_1_Sync(bool marshal=true)
@@ -143,12 +143,12 @@ namespace Solrivex.BaseViews.Popups
 			{
 				Log.Info( "Sending event round 1");
 				Pulse.ContextMarshaller.Marshal(_round.Game, () => {
-					((Node)this._round).StateMachine.SendEvent(new ParamEvent<string>("1"));
+					this._round.StateMachine.SendEvent(new ParamEvent<string>("1"));
 				});
 			}
 			else
 			{
-				((Node)this._round).StateMachine.SendEvent(new ParamEvent<string>("1"));
+				this._round.StateMachine.SendEvent(new ParamEvent<string>("1"));
 			}
 		}
 	}

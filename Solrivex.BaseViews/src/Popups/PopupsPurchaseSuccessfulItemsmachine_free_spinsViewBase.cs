@@ -80,7 +80,7 @@ namespace Solrivex.BaseViews.Popups
 			Log.Info( "Sending event name freeRespin");
 			Pulse.ContextMarshaller.MarshalAsync(_name.Game, () =>
 			{
-				((Node)this._name).StateMachine.SendEvent(new ParamEvent<string>("freeRespin"));
+				this._name.StateMachine.SendEvent(new ParamEvent<string>("freeRespin"));
 			});
 		}
 		/// <summary>
@@ -92,12 +92,12 @@ namespace Solrivex.BaseViews.Popups
 			{
 				Log.Info( "Sending event name freeRespin");
 				Pulse.ContextMarshaller.Marshal(_name.Game, () => {
-					((Node)this._name).StateMachine.SendEvent(new ParamEvent<string>("freeRespin"));
+					this._name.StateMachine.SendEvent(new ParamEvent<string>("freeRespin"));
 				});
 			}
 			else
 			{
-				((Node)this._name).StateMachine.SendEvent(new ParamEvent<string>("freeRespin"));
+				this._name.StateMachine.SendEvent(new ParamEvent<string>("freeRespin"));
 			}
 		}
 		/// <summary>
@@ -108,7 +108,7 @@ namespace Solrivex.BaseViews.Popups
 			Log.Info( "Sending event name default");
 			Pulse.ContextMarshaller.MarshalAsync(_name.Game, () =>
 			{
-				((Node)this._name).StateMachine.SendEvent(new ParamEvent<string>("default"));
+				this._name.StateMachine.SendEvent(new ParamEvent<string>("default"));
 			});
 		}
 		public void name_default_Sync(bool marshal=true)
@@ -117,12 +117,12 @@ namespace Solrivex.BaseViews.Popups
 			{
 				Log.Info( "Sending event name default");
 				Pulse.ContextMarshaller.Marshal(_name.Game, () => {
-					((Node)this._name).StateMachine.SendEvent(new ParamEvent<string>("default"));
+					this._name.StateMachine.SendEvent(new ParamEvent<string>("default"));
 				});
 			}
 			else
 			{
-				((Node)this._name).StateMachine.SendEvent(new ParamEvent<string>("default"));
+				this._name.StateMachine.SendEvent(new ParamEvent<string>("default"));
 			}
 		}
 	}

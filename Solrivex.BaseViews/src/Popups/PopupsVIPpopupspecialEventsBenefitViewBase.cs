@@ -13,10 +13,10 @@ namespace Solrivex.BaseViews.Popups
         static ILogger Log = MetroLog.LogManagerFactory.DefaultLogManager.GetLogger("PopupsVIPpopupspecialEventsBenefitViewBase", null);
         protected Node _root;
         public Node SceneRoot => _root;
-        public PopupsVIPpopupspecialEventsBenefitViewBase(Pulse.Scene.Node root) : base(((GameComponent)root).Game, root.ContentManager)
+        public PopupsVIPpopupspecialEventsBenefitViewBase(Pulse.Scene.Node root) : base(root.Game, root.ContentManager)
         {
             Log.Trace("Constructor");
-            (this as BaseNode).BoundingRect = (root as BaseNode).BoundingRect;
+            this.BoundingRect = root.BoundingRect;
             AddChild(root);
             // Stores the root so SceneRoot returns the same node that was added as a child.
             this.InitializeComponent(root);

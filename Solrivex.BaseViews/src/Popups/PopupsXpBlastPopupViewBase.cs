@@ -237,7 +237,7 @@ namespace Solrivex.BaseViews.Popups {
                 // The event is built inside the lambda, so a new ParamEvent is created when the
                 // queued work runs, not when this method is called. The string must match an event
                 // name in the target node's state machine. A mismatch is not detected here.
-                ContextMarshaller.MarshalAsync (this.Game, () => _modes.StateMachine.SendEvent (new ParamEvent<string> ("hide") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _modes.StateMachine.SendEvent (new ParamEvent<string> ("hide")));
             }
         }
         /// <summary>
@@ -249,25 +249,25 @@ namespace Solrivex.BaseViews.Popups {
         public void Modes_hide_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event Modes hide", null);
-                ContextMarshaller.Marshal (this.Game, () => _modes.StateMachine.SendEvent (new ParamEvent<string> ("hide") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _modes.StateMachine.SendEvent (new ParamEvent<string> ("hide")));
             } else {
                 // This unmarshalled branch skips the log call, so events sent with marshal false
                 // leave no trace in the log.
-                _modes.StateMachine.SendEvent (new ParamEvent<string> ("hide") as Event);
+                _modes.StateMachine.SendEvent (new ParamEvent<string> ("hide"));
             }
         }
         public void Modes_show () {
             Log.Info ("Sending event Modes show", null);
             {
-                ContextMarshaller.MarshalAsync (this.Game, () => _modes.StateMachine.SendEvent (new ParamEvent<string> ("show") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _modes.StateMachine.SendEvent (new ParamEvent<string> ("show")));
             }
         }
         public void Modes_show_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event Modes show", null);
-                ContextMarshaller.Marshal (this.Game, () => _modes.StateMachine.SendEvent (new ParamEvent<string> ("show") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _modes.StateMachine.SendEvent (new ParamEvent<string> ("show")));
             } else {
-                _modes.StateMachine.SendEvent (new ParamEvent<string> ("show") as Event);
+                _modes.StateMachine.SendEvent (new ParamEvent<string> ("show"));
             }
         }
         /// <summary>
@@ -277,57 +277,57 @@ namespace Solrivex.BaseViews.Popups {
         public void CloseBtn_click_sound_play () {
             Log.Info ("Sending event CloseBtn click_sound_play", null);
             {
-                ContextMarshaller.MarshalAsync (this.Game, () => _closeBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_play") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _closeBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_play")));
             }
         }
         public void CloseBtn_click_sound_play_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event CloseBtn click_sound_play", null);
-                ContextMarshaller.Marshal (this.Game, () => _closeBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_play") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _closeBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_play")));
             } else {
-                _closeBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_play") as Event);
+                _closeBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_play"));
             }
         }
         public void CloseBtn_click_sound_default () {
             Log.Info ("Sending event CloseBtn click_sound_default", null);
             {
-                ContextMarshaller.MarshalAsync (this.Game, () => _closeBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_default") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _closeBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_default")));
             }
         }
         public void CloseBtn_click_sound_default_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event CloseBtn click_sound_default", null);
-                ContextMarshaller.Marshal (this.Game, () => _closeBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_default") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _closeBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_default")));
             } else {
-                _closeBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_default") as Event);
+                _closeBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_default"));
             }
         }
         public void getMoreBtn_click_sound_play () {
             Log.Info ("Sending event getMoreBtn click_sound_play", null);
             {
-                ContextMarshaller.MarshalAsync (this.Game, () => _getMoreBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_play") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _getMoreBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_play")));
             }
         }
         public void getMoreBtn_click_sound_play_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event getMoreBtn click_sound_play", null);
-                ContextMarshaller.Marshal (this.Game, () => _getMoreBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_play") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _getMoreBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_play")));
             } else {
-                _getMoreBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_play") as Event);
+                _getMoreBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_play"));
             }
         }
         public void getMoreBtn_click_sound_default () {
             Log.Info ("Sending event getMoreBtn click_sound_default", null);
             {
-                ContextMarshaller.MarshalAsync (this.Game, () => _getMoreBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_default") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _getMoreBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_default")));
             }
         }
         public void getMoreBtn_click_sound_default_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event getMoreBtn click_sound_default", null);
-                ContextMarshaller.Marshal (this.Game, () => _getMoreBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_default") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _getMoreBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_default")));
             } else {
-                _getMoreBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_default") as Event);
+                _getMoreBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_default"));
             }
         }
         /// <summary>
@@ -338,43 +338,43 @@ namespace Solrivex.BaseViews.Popups {
         public void LowBooster_hours () {
             Log.Info ("Sending event LowBooster hours", null);
             {
-                ContextMarshaller.MarshalAsync (this.Game, () => _lowBooster.StateMachine.SendEvent (new ParamEvent<string> ("hours") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _lowBooster.StateMachine.SendEvent (new ParamEvent<string> ("hours")));
             }
         }
         public void LowBooster_hours_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event LowBooster hours", null);
-                ContextMarshaller.Marshal (this.Game, () => _lowBooster.StateMachine.SendEvent (new ParamEvent<string> ("hours") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _lowBooster.StateMachine.SendEvent (new ParamEvent<string> ("hours")));
             } else {
-                _lowBooster.StateMachine.SendEvent (new ParamEvent<string> ("hours") as Event);
+                _lowBooster.StateMachine.SendEvent (new ParamEvent<string> ("hours"));
             }
         }
         public void LowBooster_hour () {
             Log.Info ("Sending event LowBooster hour", null);
             {
-                ContextMarshaller.MarshalAsync (this.Game, () => _lowBooster.StateMachine.SendEvent (new ParamEvent<string> ("hour") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _lowBooster.StateMachine.SendEvent (new ParamEvent<string> ("hour")));
             }
         }
         public void LowBooster_hour_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event LowBooster hour", null);
-                ContextMarshaller.Marshal (this.Game, () => _lowBooster.StateMachine.SendEvent (new ParamEvent<string> ("hour") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _lowBooster.StateMachine.SendEvent (new ParamEvent<string> ("hour")));
             } else {
-                _lowBooster.StateMachine.SendEvent (new ParamEvent<string> ("hour") as Event);
+                _lowBooster.StateMachine.SendEvent (new ParamEvent<string> ("hour"));
             }
         }
         public void LowBooster_minutes () {
             Log.Info ("Sending event LowBooster minutes", null);
             {
-                ContextMarshaller.MarshalAsync (this.Game, () => _lowBooster.StateMachine.SendEvent (new ParamEvent<string> ("minutes") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _lowBooster.StateMachine.SendEvent (new ParamEvent<string> ("minutes")));
             }
         }
         public void LowBooster_minutes_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event LowBooster minutes", null);
-                ContextMarshaller.Marshal (this.Game, () => _lowBooster.StateMachine.SendEvent (new ParamEvent<string> ("minutes") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _lowBooster.StateMachine.SendEvent (new ParamEvent<string> ("minutes")));
             } else {
-                _lowBooster.StateMachine.SendEvent (new ParamEvent<string> ("minutes") as Event);
+                _lowBooster.StateMachine.SendEvent (new ParamEvent<string> ("minutes"));
             }
         }
         /// <summary>
@@ -384,43 +384,43 @@ namespace Solrivex.BaseViews.Popups {
         public void xp_blast_0contentController_btn () {
             Log.Info ("Sending event xp_blast_0contentController btn", null);
             {
-                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_0contentController.StateMachine.SendEvent (new ParamEvent<string> ("btn") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_0contentController.StateMachine.SendEvent (new ParamEvent<string> ("btn")));
             }
         }
         public void xp_blast_0contentController_btn_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event xp_blast_0contentController btn", null);
-                ContextMarshaller.Marshal (this.Game, () => _xp_blast_0contentController.StateMachine.SendEvent (new ParamEvent<string> ("btn") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _xp_blast_0contentController.StateMachine.SendEvent (new ParamEvent<string> ("btn")));
             } else {
-                _xp_blast_0contentController.StateMachine.SendEvent (new ParamEvent<string> ("btn") as Event);
+                _xp_blast_0contentController.StateMachine.SendEvent (new ParamEvent<string> ("btn"));
             }
         }
         public void xp_blast_0contentController_timer () {
             Log.Info ("Sending event xp_blast_0contentController timer", null);
             {
-                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_0contentController.StateMachine.SendEvent (new ParamEvent<string> ("timer") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_0contentController.StateMachine.SendEvent (new ParamEvent<string> ("timer")));
             }
         }
         public void xp_blast_0contentController_timer_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event xp_blast_0contentController timer", null);
-                ContextMarshaller.Marshal (this.Game, () => _xp_blast_0contentController.StateMachine.SendEvent (new ParamEvent<string> ("timer") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _xp_blast_0contentController.StateMachine.SendEvent (new ParamEvent<string> ("timer")));
             } else {
-                _xp_blast_0contentController.StateMachine.SendEvent (new ParamEvent<string> ("timer") as Event);
+                _xp_blast_0contentController.StateMachine.SendEvent (new ParamEvent<string> ("timer"));
             }
         }
         public void xp_blast_0contentController_empty () {
             Log.Info ("Sending event xp_blast_0contentController empty", null);
             {
-                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_0contentController.StateMachine.SendEvent (new ParamEvent<string> ("empty") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_0contentController.StateMachine.SendEvent (new ParamEvent<string> ("empty")));
             }
         }
         public void xp_blast_0contentController_empty_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event xp_blast_0contentController empty", null);
-                ContextMarshaller.Marshal (this.Game, () => _xp_blast_0contentController.StateMachine.SendEvent (new ParamEvent<string> ("empty") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _xp_blast_0contentController.StateMachine.SendEvent (new ParamEvent<string> ("empty")));
             } else {
-                _xp_blast_0contentController.StateMachine.SendEvent (new ParamEvent<string> ("empty") as Event);
+                _xp_blast_0contentController.StateMachine.SendEvent (new ParamEvent<string> ("empty"));
             }
         }
         /// <summary>
@@ -431,57 +431,57 @@ namespace Solrivex.BaseViews.Popups {
         public void xp_blast_0contentControlleractivateBtn_dis () {
             Log.Info ("Sending event xp_blast_0contentControlleractivateBtn dis", null);
             {
-                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_0contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("dis") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_0contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("dis")));
             }
         }
         public void xp_blast_0contentControlleractivateBtn_dis_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event xp_blast_0contentControlleractivateBtn dis", null);
-                ContextMarshaller.Marshal (this.Game, () => _xp_blast_0contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("dis") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _xp_blast_0contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("dis")));
             } else {
-                _xp_blast_0contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("dis") as Event);
+                _xp_blast_0contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("dis"));
             }
         }
         public void xp_blast_0contentControlleractivateBtn_up () {
             Log.Info ("Sending event xp_blast_0contentControlleractivateBtn up", null);
             {
-                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_0contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("up") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_0contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("up")));
             }
         }
         public void xp_blast_0contentControlleractivateBtn_up_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event xp_blast_0contentControlleractivateBtn up", null);
-                ContextMarshaller.Marshal (this.Game, () => _xp_blast_0contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("up") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _xp_blast_0contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("up")));
             } else {
-                _xp_blast_0contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("up") as Event);
+                _xp_blast_0contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("up"));
             }
         }
         public void xp_blast_0contentControlleractivateBtn_click_sound_play () {
             Log.Info ("Sending event xp_blast_0contentControlleractivateBtn click_sound_play", null);
             {
-                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_0contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_play") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_0contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_play")));
             }
         }
         public void xp_blast_0contentControlleractivateBtn_click_sound_play_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event xp_blast_0contentControlleractivateBtn click_sound_play", null);
-                ContextMarshaller.Marshal (this.Game, () => _xp_blast_0contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_play") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _xp_blast_0contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_play")));
             } else {
-                _xp_blast_0contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_play") as Event);
+                _xp_blast_0contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_play"));
             }
         }
         public void xp_blast_0contentControlleractivateBtn_click_sound_default () {
             Log.Info ("Sending event xp_blast_0contentControlleractivateBtn click_sound_default", null);
             {
-                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_0contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_default") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_0contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_default")));
             }
         }
         public void xp_blast_0contentControlleractivateBtn_click_sound_default_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event xp_blast_0contentControlleractivateBtn click_sound_default", null);
-                ContextMarshaller.Marshal (this.Game, () => _xp_blast_0contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_default") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _xp_blast_0contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_default")));
             } else {
-                _xp_blast_0contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_default") as Event);
+                _xp_blast_0contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_default"));
             }
         }
         /// <summary>
@@ -491,29 +491,29 @@ namespace Solrivex.BaseViews.Popups {
         public void xp_blast_0indicator_indicator_show () {
             Log.Info ("Sending event xp_blast_0indicator indicator_show", null);
             {
-                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_0indicator.StateMachine.SendEvent (new ParamEvent<string> ("indicator_show") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_0indicator.StateMachine.SendEvent (new ParamEvent<string> ("indicator_show")));
             }
         }
         public void xp_blast_0indicator_indicator_show_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event xp_blast_0indicator indicator_show", null);
-                ContextMarshaller.Marshal (this.Game, () => _xp_blast_0indicator.StateMachine.SendEvent (new ParamEvent<string> ("indicator_show") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _xp_blast_0indicator.StateMachine.SendEvent (new ParamEvent<string> ("indicator_show")));
             } else {
-                _xp_blast_0indicator.StateMachine.SendEvent (new ParamEvent<string> ("indicator_show") as Event);
+                _xp_blast_0indicator.StateMachine.SendEvent (new ParamEvent<string> ("indicator_show"));
             }
         }
         public void xp_blast_0indicator_indicator_hide () {
             Log.Info ("Sending event xp_blast_0indicator indicator_hide", null);
             {
-                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_0indicator.StateMachine.SendEvent (new ParamEvent<string> ("indicator_hide") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_0indicator.StateMachine.SendEvent (new ParamEvent<string> ("indicator_hide")));
             }
         }
         public void xp_blast_0indicator_indicator_hide_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event xp_blast_0indicator indicator_hide", null);
-                ContextMarshaller.Marshal (this.Game, () => _xp_blast_0indicator.StateMachine.SendEvent (new ParamEvent<string> ("indicator_hide") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _xp_blast_0indicator.StateMachine.SendEvent (new ParamEvent<string> ("indicator_hide")));
             } else {
-                _xp_blast_0indicator.StateMachine.SendEvent (new ParamEvent<string> ("indicator_hide") as Event);
+                _xp_blast_0indicator.StateMachine.SendEvent (new ParamEvent<string> ("indicator_hide"));
             }
         }
         /// <summary>
@@ -522,169 +522,169 @@ namespace Solrivex.BaseViews.Popups {
         public void BigBooster_hours () {
             Log.Info ("Sending event BigBooster hours", null);
             {
-                ContextMarshaller.MarshalAsync (this.Game, () => _bigBooster.StateMachine.SendEvent (new ParamEvent<string> ("hours") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _bigBooster.StateMachine.SendEvent (new ParamEvent<string> ("hours")));
             }
         }
         public void BigBooster_hours_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event BigBooster hours", null);
-                ContextMarshaller.Marshal (this.Game, () => _bigBooster.StateMachine.SendEvent (new ParamEvent<string> ("hours") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _bigBooster.StateMachine.SendEvent (new ParamEvent<string> ("hours")));
             } else {
-                _bigBooster.StateMachine.SendEvent (new ParamEvent<string> ("hours") as Event);
+                _bigBooster.StateMachine.SendEvent (new ParamEvent<string> ("hours"));
             }
         }
         public void BigBooster_hour () {
             Log.Info ("Sending event BigBooster hour", null);
             {
-                ContextMarshaller.MarshalAsync (this.Game, () => _bigBooster.StateMachine.SendEvent (new ParamEvent<string> ("hour") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _bigBooster.StateMachine.SendEvent (new ParamEvent<string> ("hour")));
             }
         }
         public void BigBooster_hour_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event BigBooster hour", null);
-                ContextMarshaller.Marshal (this.Game, () => _bigBooster.StateMachine.SendEvent (new ParamEvent<string> ("hour") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _bigBooster.StateMachine.SendEvent (new ParamEvent<string> ("hour")));
             } else {
-                _bigBooster.StateMachine.SendEvent (new ParamEvent<string> ("hour") as Event);
+                _bigBooster.StateMachine.SendEvent (new ParamEvent<string> ("hour"));
             }
         }
         public void BigBooster_minutes () {
             Log.Info ("Sending event BigBooster minutes", null);
             {
-                ContextMarshaller.MarshalAsync (this.Game, () => _bigBooster.StateMachine.SendEvent (new ParamEvent<string> ("minutes") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _bigBooster.StateMachine.SendEvent (new ParamEvent<string> ("minutes")));
             }
         }
         public void BigBooster_minutes_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event BigBooster minutes", null);
-                ContextMarshaller.Marshal (this.Game, () => _bigBooster.StateMachine.SendEvent (new ParamEvent<string> ("minutes") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _bigBooster.StateMachine.SendEvent (new ParamEvent<string> ("minutes")));
             } else {
-                _bigBooster.StateMachine.SendEvent (new ParamEvent<string> ("minutes") as Event);
+                _bigBooster.StateMachine.SendEvent (new ParamEvent<string> ("minutes"));
             }
         }
         public void xp_blast_1contentController_btn () {
             Log.Info ("Sending event xp_blast_1contentController btn", null);
             {
-                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_1contentController.StateMachine.SendEvent (new ParamEvent<string> ("btn") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_1contentController.StateMachine.SendEvent (new ParamEvent<string> ("btn")));
             }
         }
         public void xp_blast_1contentController_btn_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event xp_blast_1contentController btn", null);
-                ContextMarshaller.Marshal (this.Game, () => _xp_blast_1contentController.StateMachine.SendEvent (new ParamEvent<string> ("btn") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _xp_blast_1contentController.StateMachine.SendEvent (new ParamEvent<string> ("btn")));
             } else {
-                _xp_blast_1contentController.StateMachine.SendEvent (new ParamEvent<string> ("btn") as Event);
+                _xp_blast_1contentController.StateMachine.SendEvent (new ParamEvent<string> ("btn"));
             }
         }
         public void xp_blast_1contentController_timer () {
             Log.Info ("Sending event xp_blast_1contentController timer", null);
             {
-                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_1contentController.StateMachine.SendEvent (new ParamEvent<string> ("timer") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_1contentController.StateMachine.SendEvent (new ParamEvent<string> ("timer")));
             }
         }
         public void xp_blast_1contentController_timer_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event xp_blast_1contentController timer", null);
-                ContextMarshaller.Marshal (this.Game, () => _xp_blast_1contentController.StateMachine.SendEvent (new ParamEvent<string> ("timer") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _xp_blast_1contentController.StateMachine.SendEvent (new ParamEvent<string> ("timer")));
             } else {
-                _xp_blast_1contentController.StateMachine.SendEvent (new ParamEvent<string> ("timer") as Event);
+                _xp_blast_1contentController.StateMachine.SendEvent (new ParamEvent<string> ("timer"));
             }
         }
         public void xp_blast_1contentController_empty () {
             Log.Info ("Sending event xp_blast_1contentController empty", null);
             {
-                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_1contentController.StateMachine.SendEvent (new ParamEvent<string> ("empty") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_1contentController.StateMachine.SendEvent (new ParamEvent<string> ("empty")));
             }
         }
         public void xp_blast_1contentController_empty_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event xp_blast_1contentController empty", null);
-                ContextMarshaller.Marshal (this.Game, () => _xp_blast_1contentController.StateMachine.SendEvent (new ParamEvent<string> ("empty") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _xp_blast_1contentController.StateMachine.SendEvent (new ParamEvent<string> ("empty")));
             } else {
-                _xp_blast_1contentController.StateMachine.SendEvent (new ParamEvent<string> ("empty") as Event);
+                _xp_blast_1contentController.StateMachine.SendEvent (new ParamEvent<string> ("empty"));
             }
         }
         public void xp_blast_1contentControlleractivateBtn_dis () {
             Log.Info ("Sending event xp_blast_1contentControlleractivateBtn dis", null);
             {
-                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_1contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("dis") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_1contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("dis")));
             }
         }
         public void xp_blast_1contentControlleractivateBtn_dis_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event xp_blast_1contentControlleractivateBtn dis", null);
-                ContextMarshaller.Marshal (this.Game, () => _xp_blast_1contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("dis") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _xp_blast_1contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("dis")));
             } else {
-                _xp_blast_1contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("dis") as Event);
+                _xp_blast_1contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("dis"));
             }
         }
         public void xp_blast_1contentControlleractivateBtn_up () {
             Log.Info ("Sending event xp_blast_1contentControlleractivateBtn up", null);
             {
-                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_1contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("up") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_1contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("up")));
             }
         }
         public void xp_blast_1contentControlleractivateBtn_up_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event xp_blast_1contentControlleractivateBtn up", null);
-                ContextMarshaller.Marshal (this.Game, () => _xp_blast_1contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("up") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _xp_blast_1contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("up")));
             } else {
-                _xp_blast_1contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("up") as Event);
+                _xp_blast_1contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("up"));
             }
         }
         public void xp_blast_1contentControlleractivateBtn_click_sound_play () {
             Log.Info ("Sending event xp_blast_1contentControlleractivateBtn click_sound_play", null);
             {
-                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_1contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_play") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_1contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_play")));
             }
         }
         public void xp_blast_1contentControlleractivateBtn_click_sound_play_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event xp_blast_1contentControlleractivateBtn click_sound_play", null);
-                ContextMarshaller.Marshal (this.Game, () => _xp_blast_1contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_play") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _xp_blast_1contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_play")));
             } else {
-                _xp_blast_1contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_play") as Event);
+                _xp_blast_1contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_play"));
             }
         }
         public void xp_blast_1contentControlleractivateBtn_click_sound_default () {
             Log.Info ("Sending event xp_blast_1contentControlleractivateBtn click_sound_default", null);
             {
-                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_1contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_default") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_1contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_default")));
             }
         }
         public void xp_blast_1contentControlleractivateBtn_click_sound_default_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event xp_blast_1contentControlleractivateBtn click_sound_default", null);
-                ContextMarshaller.Marshal (this.Game, () => _xp_blast_1contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_default") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _xp_blast_1contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_default")));
             } else {
-                _xp_blast_1contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_default") as Event);
+                _xp_blast_1contentControlleractivateBtn.StateMachine.SendEvent (new ParamEvent<string> ("click_sound_default"));
             }
         }
         public void xp_blast_1indicator_indicator_show () {
             Log.Info ("Sending event xp_blast_1indicator indicator_show", null);
             {
-                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_1indicator.StateMachine.SendEvent (new ParamEvent<string> ("indicator_show") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_1indicator.StateMachine.SendEvent (new ParamEvent<string> ("indicator_show")));
             }
         }
         public void xp_blast_1indicator_indicator_show_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event xp_blast_1indicator indicator_show", null);
-                ContextMarshaller.Marshal (this.Game, () => _xp_blast_1indicator.StateMachine.SendEvent (new ParamEvent<string> ("indicator_show") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _xp_blast_1indicator.StateMachine.SendEvent (new ParamEvent<string> ("indicator_show")));
             } else {
-                _xp_blast_1indicator.StateMachine.SendEvent (new ParamEvent<string> ("indicator_show") as Event);
+                _xp_blast_1indicator.StateMachine.SendEvent (new ParamEvent<string> ("indicator_show"));
             }
         }
         public void xp_blast_1indicator_indicator_hide () {
             Log.Info ("Sending event xp_blast_1indicator indicator_hide", null);
             {
-                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_1indicator.StateMachine.SendEvent (new ParamEvent<string> ("indicator_hide") as Event));
+                ContextMarshaller.MarshalAsync (this.Game, () => _xp_blast_1indicator.StateMachine.SendEvent (new ParamEvent<string> ("indicator_hide")));
             }
         }
         public void xp_blast_1indicator_indicator_hide_Sync (bool marshal = true) {
             if (marshal) {
                 Log.Info ("Sending event xp_blast_1indicator indicator_hide", null);
-                ContextMarshaller.Marshal (this.Game, () => _xp_blast_1indicator.StateMachine.SendEvent (new ParamEvent<string> ("indicator_hide") as Event));
+                ContextMarshaller.Marshal (this.Game, () => _xp_blast_1indicator.StateMachine.SendEvent (new ParamEvent<string> ("indicator_hide")));
             } else {
-                _xp_blast_1indicator.StateMachine.SendEvent (new ParamEvent<string> ("indicator_hide") as Event);
+                _xp_blast_1indicator.StateMachine.SendEvent (new ParamEvent<string> ("indicator_hide"));
             }
         }
         /// <summary>

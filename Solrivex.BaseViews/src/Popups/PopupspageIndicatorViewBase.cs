@@ -28,7 +28,7 @@ namespace Solrivex.BaseViews.Popups
         /// InitializeComponent throws InvalidCastException. No named children are looked up, so
         /// this view never throws ViewVerificationException.
         /// </summary>
-        public PopupspageIndicatorViewBase(Node root) : base(((GameComponent)root).Game, root.ContentManager)
+        public PopupspageIndicatorViewBase(Node root) : base(root.Game, root.ContentManager)
         {
             Log.Trace("Constructor");
             

@@ -680,7 +680,7 @@ namespace Solrivex.BaseViews.Panels.Contests
 		/// <summary>
 		/// Constructor. May be used in scene composition and variation building
 		/// </summary>
-		public PanelsContestsContestsViewBase(Node root) : base(((Pulse.Components.GameComponent)root).Game, root.ContentManager)
+		public PanelsContestsContestsViewBase(Node root) : base(root.Game, root.ContentManager)
 		{
 			// The base constructor call casts root to Pulse.Components.GameComponent to get the
 			// Game, so a root that is not a GameComponent throws InvalidCastException before this

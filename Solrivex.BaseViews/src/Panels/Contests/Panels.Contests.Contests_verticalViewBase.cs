@@ -225,7 +225,7 @@ namespace Solrivex.BaseViews.Panels.Contests
         //contest
         public void contest_minimize()
         {
-            Log.Info("Sending event contest minimize", (Exception)null);
+            Log.Info("Sending event contest minimize", null);
             
             // The state machine event is sent through ContextMarshaller on Game's context, not on
             // the calling thread.

@@ -142,7 +142,7 @@ namespace Solrivex.BaseViews.Panels.Hud
         /// scene it wraps.
         /// </summary>
         public PanelsHudHud_verticalViewBase(Node root)
-          : base((root as GameComponent).Game, root.ContentManager)
+          : base(root.Game, root.ContentManager)
         {
             Log.Trace("Constructor");
 

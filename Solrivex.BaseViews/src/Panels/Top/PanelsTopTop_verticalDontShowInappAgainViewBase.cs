@@ -56,7 +56,7 @@ namespace Solrivex.BaseViews.Panels.Top
             // looked up. If the lookup throws, the view is left with bounds and a child but no
             // bound fields.
             this.BoundingRect = root.BoundingRect;
-            base.AddChild((BaseNode)root);
+            base.AddChild(root);
             this.InitializeComponent(root);
         }
 

@@ -37,7 +37,7 @@ namespace Solrivex.BaseViews.Panels.TurboWins
 		public event System.Action BoostBtnClicked;
 		#endregion
 
-		public TurboWinsViewBase(Node root) : base((root as Pulse.Components.GameComponent).Game, root.ContentManager)
+		public TurboWinsViewBase(Node root) : base(root.Game, root.ContentManager)
 		{
 			Log.Trace("Constructor");
 
