@@ -387,7 +387,7 @@ namespace Solrivex.Common
                             stateMachineNode.StateMachine.SendEvent(new ParamEvent<string>("anim"));
                         }),
                     new Pulse.Actions.Interval.InterpolateIntervalAction<Vector2D>().WithParameters(
-                        (int) _coinAnimDuration,
+                        _coinAnimDuration,
                         startPosition,
                         endPosition,
                         Vector2D.LinearInterpolation, p =>

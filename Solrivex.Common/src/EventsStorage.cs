@@ -26,7 +26,7 @@ namespace Solrivex.Common
 
         public EventsStorage(IClientEventsTrackerSettings settings, ILocalFileSystem fileSystem)
         {
-            _innerStream = GetStream(fileSystem, (int)settings.MaxContentSize);
+            _innerStream = GetStream(fileSystem, settings.MaxContentSize);
             _separator = settings.Separator;
         }
 

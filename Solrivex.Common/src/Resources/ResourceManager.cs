@@ -55,7 +55,7 @@ namespace Solrivex.Common.Resources
         public void Dispose()
         {
             // The content tree is disposed through ContextMarshaller.Marshal with the game.
-            ContextMarshaller.Marshal(_game, () => ((IDisposable)_rootContent).Dispose());
+            ContextMarshaller.Marshal(_game, () => _rootContent.Dispose());
         }
     }
 }

@@ -52,9 +52,9 @@ namespace Solrivex.Common.Services
             string authorizationKey;
             string type;
             string jwt;
-            authorizationKey = _settings.GetSafe(AuthorizationKey, (string) null);
-            type = _settings.GetSafe(TypeKey, (string) null);
-            jwt = _settings.GetSafe(JwtKey, (string) null);
+            authorizationKey = _settings.GetSafe(AuthorizationKey, null);
+            type = _settings.GetSafe(TypeKey, null);
+            jwt = _settings.GetSafe(JwtKey, null);
 
             return string.IsNullOrEmpty(authorizationKey) ? null : new StoredAuthorization(authorizationKey, type, jwt);
         }

@@ -362,7 +362,7 @@ namespace Solrivex.Common.Services {
                         IncrementSequenceNumber),
                     GetRetryingParams(addr), addr))
                 .ConfigureAwait(false);
-            await _userInfoHolder.UpdateUserInfoSafe(((BonusInfoResponseDTO) res).UserInfo).ConfigureAwait(false);
+            await _userInfoHolder.UpdateUserInfoSafe(res.UserInfo).ConfigureAwait(false);
 
             var listeners = GetListeners();
 

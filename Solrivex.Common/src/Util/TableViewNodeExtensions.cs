@@ -41,7 +41,7 @@ namespace Solrivex.Common.Util
             {
                 tableViewNode.ScrollBehaviour.Cancel();
                 // E.g. content 300 high in a 200 view gives offset 100.
-                tableViewNode.ContentOffset = new Vector2D(tableViewNode.ContentOffset.X, (float)Math.Max(0, tableViewNode.ContentSize.Height - tableViewNode.BoundingRect.Height));
+                tableViewNode.ContentOffset = new Vector2D(tableViewNode.ContentOffset.X, Math.Max(0, tableViewNode.ContentSize.Height - tableViewNode.BoundingRect.Height));
             }
         }
 

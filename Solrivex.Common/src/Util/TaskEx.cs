@@ -100,7 +100,7 @@ namespace Solrivex.Common.Util
 
         public static void FireAndForget<T>(this Task<T> task, ILogger logger)
         {
-	        ((Task) task).FireAndForget(ex => LogException(ex, logger));
+	        task.FireAndForget(ex => LogException(ex, logger));
         }
 
 	    /// <summary>

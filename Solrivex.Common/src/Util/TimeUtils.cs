@@ -279,7 +279,7 @@ namespace Solrivex.Common.Util
             if (time.TotalHours >= 48)
             {
                 var days = (int)Math.Floor(time.TotalDays);
-                var hours = (int)time.Hours;
+                var hours = time.Hours;
                 return string.Format("{0}d {1:D2}h", days, hours);
             }
 

@@ -31,12 +31,12 @@ namespace Solrivex.Features.Shop.Services
             {
                 // The transaction id is null when purchase is null, so the event is still recorded
                 // without an id.
-                TrackEvent(PurchaseValue.Fail, product, "Can't finish transaction", (long?) purchase?.PurchaseTransaction.TransactionId);
+                TrackEvent(PurchaseValue.Fail, product, "Can't finish transaction", purchase?.PurchaseTransaction.TransactionId);
             }
             else 
             if (status == TransactionStatus.Success)
             {
-                TrackEvent(PurchaseValue.Finished, product, null, (long?) purchase?.PurchaseTransaction.TransactionId);
+                TrackEvent(PurchaseValue.Finished, product, null, purchase?.PurchaseTransaction.TransactionId);
                 TrackFbPurchase();
             }
         }
