@@ -106,7 +106,7 @@ namespace Solrivex.FeaturePlugins.CandylandMagic
                             false,
                             (clientProperties, downloadadbleManager) => IsEnabled(clientProperties) && IsResourcesReady(downloadadbleManager)),
                         RootViewFinder =
-                            controller => ((GameController) controller.GetChild<GameController>()).View
+                            controller => controller.GetChild<GameController>().View
                     };
                 }
                 return _gameCompositeChildConfig;
@@ -129,7 +129,7 @@ namespace Solrivex.FeaturePlugins.CandylandMagic
                             false,
                             (clientProperties, downloadadbleManager) => IsEnabled(clientProperties) && IsResourcesReady(downloadadbleManager)),
                         RootViewFinder = null,
-                        GetView = controller => ((CandylandMagicLobbyPanelController) controller.GetChild<CandylandMagicLobbyPanelController>()).View
+                        GetView = controller => controller.GetChild<CandylandMagicLobbyPanelController>().View
                     };
                 }
 

@@ -78,7 +78,7 @@ namespace Solrivex.FeaturePlugins.CloverChase
                             typeof(CloverChasePanelController),
                             false,
                             (clientProperties, downloadadbleManager) => IsEnabled(clientProperties) && IsResourcesReady(downloadadbleManager)),
-                        RootViewFinder = controller => ((OperationControllerBase<GameOperation, Node>) controller.GetChild<GameController>()).View
+                        RootViewFinder = controller => controller.GetChild<GameController>().View
                     };
                 }
 

@@ -50,9 +50,8 @@ namespace Solrivex.FeaturePlugins.Competition
 				            (clientProperties, downloadadbleManager) => IsEnabled(clientProperties) && IsResourcesReady(downloadadbleManager)),
 
 			            RootViewFinder = (controller) =>
-			            (
-				            (OperationControllerBase<GameOperation, Pulse.Scene.Node>) controller
-					            .GetChild<GameController>()).View
+			            controller
+					            .GetChild<GameController>().View
 		            };
 	            }
 

@@ -85,7 +85,7 @@ namespace Solrivex.FeaturePlugins.Galactic
                 Registration = new CompositeChildRegistration(typeof(GalacticSlotPanelController), false,
                     (clientProperties, downloadadbleManager) =>
                         IsEnabled(clientProperties) && IsResourcesReady(downloadadbleManager)),
-                RootViewFinder = controller => ((GameController)controller.GetChild<GameController>()).View
+                RootViewFinder = controller => controller.GetChild<GameController>().View
             };
 
         /// <summary>
@@ -97,7 +97,7 @@ namespace Solrivex.FeaturePlugins.Galactic
                     (clientProperties, downloadadbleManager) =>
                         IsEnabled(clientProperties) && IsResourcesReady(downloadadbleManager)),
                 RootViewFinder = null,
-                GetView = controller => ((GalacticLobbyPanelController)controller.GetChild<GalacticLobbyPanelController>()).View
+                GetView = controller => controller.GetChild<GalacticLobbyPanelController>().View
             };
 
         public override Type InitOperationType => typeof(InitGalacticOperation);

@@ -87,7 +87,7 @@ namespace Solrivex.FeaturePlugins.GoldAdventureGame
 					(clientProperties, downloadadbleManager) => IsEnabled(clientProperties) && IsResourcesReady(downloadadbleManager)
 					),
 
-				RootViewFinder = controller => ((OperationControllerBase<GameOperation, Node>) controller.GetChild<GameController>()).View
+				RootViewFinder = controller => controller.GetChild<GameController>().View
 			});
 
 		/// <summary>

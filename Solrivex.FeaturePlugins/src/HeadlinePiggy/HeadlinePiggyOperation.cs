@@ -65,7 +65,7 @@ namespace Solrivex.FeaturePlugins.HeadlinePiggy
                 // Either the hide or the empty state counts as hidden, so the indicator gets a
                 // Show event before its value appears.
                 var indicatorHidden = indicator.StateMachine.AnyActiveState(states.Hide) || indicator.StateMachine.AnyActiveState(states.Empty);
-                var indicatorValue = NumberFormatter.Format((double)chips, 2);
+                var indicatorValue = NumberFormatter.Format(chips, 2);
                 var indicatorTextNode = indicator.FindById<BitmapTextNode>("value");
                 var addState = chipButton.Value.StateMachine.FindStateByIdInChildren("add");
 

@@ -58,7 +58,7 @@ namespace Solrivex.FeaturePlugins.LevelUpChallenge
                     enableCheckFunc: (clientProperties, downloadadbleManager) => 
                         IsEnabled(clientProperties) && IsResourcesReady(downloadadbleManager)),
                 RootViewFinder = (child) => child.GetChild<ITopPanelController>().GetView().FindById("levelUpChallengeHolder") 
-                    ?? (child.GetChild<GameController>()).View as Node
+                    ?? (child.GetChild<GameController>()).View
             });
 
         /// <summary>
@@ -73,7 +73,7 @@ namespace Solrivex.FeaturePlugins.LevelUpChallenge
                     enableCheckFunc: (clientProperties, downloadadbleManager) =>
                         IsEnabled(clientProperties) && IsResourcesReady(downloadadbleManager)),
                 RootViewFinder = (child) => child.GetChild<ITopPanelController>().GetView().FindById("levelUpChallengeHolder"),
-                GetView = (child) => child.GetChild<LevelUpChallengeLobbyController>().View as Node
+                GetView = (child) => child.GetChild<LevelUpChallengeLobbyController>().View
             });
 
         public override InboxItemConfiguration InboxItemConfiguration { get; } = new InboxItemConfiguration

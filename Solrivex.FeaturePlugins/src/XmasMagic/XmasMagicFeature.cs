@@ -122,7 +122,7 @@ namespace Solrivex.FeaturePlugins.XmasMagic
                     false,
                     (clientProperties, downloadable) => IsEnabled(clientProperties) &&
                                                         IsResourcesReady(downloadable)),
-                RootViewFinder = c => ((GameController)c.GetChild<GameController>()).View
+                RootViewFinder = c => c.GetChild<GameController>().View
             });
 
         /// <summary>
@@ -138,7 +138,7 @@ namespace Solrivex.FeaturePlugins.XmasMagic
                     (clientProperties, downloadable) => IsEnabled(clientProperties) &&
                                                         IsResourcesReady(downloadable)),
                 RootViewFinder = null,
-                GetView = c => ((XmasMagicLobbyPanelController)c.GetChild<XmasMagicLobbyPanelController>()).View
+                GetView = c => c.GetChild<XmasMagicLobbyPanelController>().View
             });
 
         public override Type PaymentSuccessHandler => typeof(XmasMagicSuccessHandler);

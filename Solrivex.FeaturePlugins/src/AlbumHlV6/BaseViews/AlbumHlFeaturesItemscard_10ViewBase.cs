@@ -92,19 +92,19 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
         private void InitializeComponent(Pulse.Scene.Node root)
         {
             _root = root; 
-            _modes = (Pulse.Scene.Node)_root.BfSearch<Pulse.Scene.Node>("Modes");
+            _modes = _root.BfSearch<Pulse.Scene.Node>("Modes");
             if(_modes == null) throw new ViewVerificationException("Can not find field _modes"); 
              
-            _rareType = (Pulse.Scene.Node)_modes.BfSearch<Pulse.Scene.Node>("rareType");
+            _rareType = _modes.BfSearch<Pulse.Scene.Node>("rareType");
             if(_rareType == null) throw new ViewVerificationException("Can not find field _rareType"); 
              
-            _badgeNew = (Pulse.Scene.Node)_modes.BfSearch<Pulse.Scene.Node>("badgeNew");
+            _badgeNew = _modes.BfSearch<Pulse.Scene.Node>("badgeNew");
             if(_badgeNew == null) throw new ViewVerificationException("Can not find field _badgeNew"); 
              
-            _cardNames = (Pulse.Scene.Node)_modes.BfSearch<Pulse.Scene.Node>("cardNames");
+            _cardNames = _modes.BfSearch<Pulse.Scene.Node>("cardNames");
             if(_cardNames == null) throw new ViewVerificationException("Can not find field _cardNames"); 
              
-            _cardImg = (Pulse.Scene.Node)_modes.BfSearch<Pulse.Scene.Node>("cardImg");
+            _cardImg = _modes.BfSearch<Pulse.Scene.Node>("cardImg");
             if(_cardImg == null) throw new ViewVerificationException("Can not find field _cardImg"); 
              
         }

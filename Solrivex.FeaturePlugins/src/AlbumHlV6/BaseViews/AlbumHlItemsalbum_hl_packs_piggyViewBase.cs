@@ -105,13 +105,13 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
             _type = _root.BfSearch<Pulse.Scene.Node>("type");
             if(_type == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _type");
-            _packsCount = (BitmapTextNode)_type.BfSearch<BitmapTextNode>("packsCount");
+            _packsCount = _type.BfSearch<BitmapTextNode>("packsCount");
             if(_packsCount == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _packsCount");
-            _forceWild = (Pulse.Scene.Node)_type.BfSearch<Pulse.Scene.Node>("forceWild");
+            _forceWild = _type.BfSearch<Pulse.Scene.Node>("forceWild");
             if(_forceWild == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _forceWild");
-            _rank = (Pulse.Scene.Node)_type.BfSearch<Pulse.Scene.Node>("rank");
+            _rank = _type.BfSearch<Pulse.Scene.Node>("rank");
             if(_rank == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _rank");
    

@@ -119,22 +119,22 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
             _type = _root.BfSearch<Pulse.Scene.Node>("type");
             if(_type == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _type");
-            _packsCount = (BitmapTextNode)_type.BfSearch<BitmapTextNode>("packsCount");
+            _packsCount = _type.BfSearch<BitmapTextNode>("packsCount");
             if(_packsCount == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _packsCount");
             _textItemStates = _type.BfSearch<Pulse.Scene.Node>("textItemStates");
             if(_textItemStates == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _textItemStates");
-            _cardRT = (RenderTargetOutputNode)_type.BfSearch<RenderTargetOutputNode>("cardRT");
+            _cardRT = _type.BfSearch<RenderTargetOutputNode>("cardRT");
             if(_cardRT == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _cardRT");
             _cardHolder = _cardRT.BfSearch<Pulse.Scene.Node>("cardHolder");
             if(_cardHolder == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _cardHolder");
-            _rank = (Pulse.Scene.Node)_type.BfSearch<Pulse.Scene.Node>("rank");
+            _rank = _type.BfSearch<Pulse.Scene.Node>("rank");
             if(_rank == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _rank");
-            _forceWild = (Pulse.Scene.Node)_type.BfSearch<Pulse.Scene.Node>("forceWild");
+            _forceWild = _type.BfSearch<Pulse.Scene.Node>("forceWild");
             if(_forceWild == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _forceWild");
    

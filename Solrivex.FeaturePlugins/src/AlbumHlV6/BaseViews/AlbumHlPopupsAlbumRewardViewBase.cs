@@ -119,8 +119,8 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
             _albumHolder = _modes.BfSearch<Node>("albumHolder");
 			if (_albumHolder == null) throw new ViewVerificationException("Can not find field _albumHolder");
             		
-			((AbstractButtonNode)_shareChb).Clicked += OnShareChbClicked;
-			((AbstractButtonNode)_collectBtn).Clicked += OncollectBtnClicked;
+			_shareChb.Clicked += OnShareChbClicked;
+			_collectBtn.Clicked += OncollectBtnClicked;
         }
 
         /// <summary>
@@ -371,8 +371,8 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 			// The null checks cover a constructor that threw partway, where later fields were
 			// never assigned. The casts match the ones used when subscribing, so the same handlers
 			// are removed.
-			if (_shareChb != null) ((AbstractButtonNode)_shareChb).Clicked -= OnShareChbClicked;
-			if (_collectBtn != null) ((AbstractButtonNode)_collectBtn).Clicked -= OncollectBtnClicked;
+			if (_shareChb != null) _shareChb.Clicked -= OnShareChbClicked;
+			if (_collectBtn != null) _collectBtn.Clicked -= OncollectBtnClicked;
 			
             // Handlers are removed before base disposal, so no click reaches this view while its
             // children are torn down.

@@ -112,8 +112,8 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
             _bg = _modes.BfSearch<Node>("bg");
 			if (_bg == null) throw new ViewVerificationException("Can not find field _bg");
             		
-			((AbstractButtonNode)_shareChb).Clicked += OnShareChbClicked;
-			((AbstractButtonNode)_collectBtn).Clicked += OncollectBtnClicked;
+			_shareChb.Clicked += OnShareChbClicked;
+			_collectBtn.Clicked += OncollectBtnClicked;
         }
 
         /// <summary>
@@ -426,8 +426,8 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
             
 			// The null guards handle disposal after a constructor that failed partway, when later
 			// fields are still unassigned.
-			if (_shareChb != null) ((AbstractButtonNode)_shareChb).Clicked -= OnShareChbClicked;
-			if (_collectBtn != null) ((AbstractButtonNode)_collectBtn).Clicked -= OncollectBtnClicked;
+			if (_shareChb != null) _shareChb.Clicked -= OnShareChbClicked;
+			if (_collectBtn != null) _collectBtn.Clicked -= OncollectBtnClicked;
 			
             // Unsubscribing first keeps clicks from reaching this view during base disposal.
             base.Dispose(disposing);

@@ -358,7 +358,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
         public void popupFakeBtn_dis()
         {
             Log.Info("Sending event popupFakeBtn dis");
-            Pulse.ContextMarshaller.MarshalAsync(Game, () => ((Node)_popupFakeBtn).StateMachine.SendEvent(new ParamEvent<string>("dis")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _popupFakeBtn.StateMachine.SendEvent(new ParamEvent<string>("dis")));
         }
 
         public void popupFakeBtn_dis_Sync(bool marshal = true)
@@ -368,11 +368,11 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
                 Log.Info("Sending event popupFakeBtn dis");
                 // The same Node cast applies on every branch. Keep the cast in step if the field's
                 // type changes.
-                Pulse.ContextMarshaller.Marshal(Game, () => ((Node)_popupFakeBtn).StateMachine.SendEvent(new ParamEvent<string>("dis")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _popupFakeBtn.StateMachine.SendEvent(new ParamEvent<string>("dis")));
             }
             else
             {
-                ((Node)_popupFakeBtn).StateMachine.SendEvent(new ParamEvent<string>("dis"));
+                _popupFakeBtn.StateMachine.SendEvent(new ParamEvent<string>("dis"));
             }
         }
         
@@ -383,7 +383,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
         public void popupFakeBtn_up()
         {
             Log.Info("Sending event popupFakeBtn up");
-            Pulse.ContextMarshaller.MarshalAsync(Game, () => ((Node)_popupFakeBtn).StateMachine.SendEvent(new ParamEvent<string>("up")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _popupFakeBtn.StateMachine.SendEvent(new ParamEvent<string>("up")));
         }
 
         public void popupFakeBtn_up_Sync(bool marshal = true)
@@ -391,11 +391,11 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event popupFakeBtn up");
-                Pulse.ContextMarshaller.Marshal(Game, () => ((Node)_popupFakeBtn).StateMachine.SendEvent(new ParamEvent<string>("up")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _popupFakeBtn.StateMachine.SendEvent(new ParamEvent<string>("up")));
             }
             else
             {
-                ((Node)_popupFakeBtn).StateMachine.SendEvent(new ParamEvent<string>("up"));
+                _popupFakeBtn.StateMachine.SendEvent(new ParamEvent<string>("up"));
             }
         }
         
@@ -656,7 +656,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
         public void buyBtn_play_sound()
         {
             Log.Info("Sending event buyBtn play_sound");
-            Pulse.ContextMarshaller.MarshalAsync(Game, () => ((Node)_buyBtn).StateMachine.SendEvent(new ParamEvent<string>("play_sound")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _buyBtn.StateMachine.SendEvent(new ParamEvent<string>("play_sound")));
         }
 
         public void buyBtn_play_sound_Sync(bool marshal = true)
@@ -664,11 +664,11 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event buyBtn play_sound");
-                Pulse.ContextMarshaller.Marshal(Game, () => ((Node)_buyBtn).StateMachine.SendEvent(new ParamEvent<string>("play_sound")));
+                Pulse.ContextMarshaller.Marshal(Game, () => _buyBtn.StateMachine.SendEvent(new ParamEvent<string>("play_sound")));
             }
             else
             {
-                ((Node)_buyBtn).StateMachine.SendEvent(new ParamEvent<string>("play_sound"));
+                _buyBtn.StateMachine.SendEvent(new ParamEvent<string>("play_sound"));
             }
         }
         
@@ -681,7 +681,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
             Log.Info("Sending event buyBtn stop_sound");
             // When stop_sound is sent right after a play_sound through _Sync, the play has already
             // run by this point. If play_sound was also queued, both run in queue order.
-            Pulse.ContextMarshaller.MarshalAsync(Game, () => ((Node)_buyBtn).StateMachine.SendEvent(new ParamEvent<string>("stop_sound")));
+            Pulse.ContextMarshaller.MarshalAsync(Game, () => _buyBtn.StateMachine.SendEvent(new ParamEvent<string>("stop_sound")));
         }
         #endregion
 

@@ -22,11 +22,11 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
                 Log.Info("Sending event buyBtn stop_sound", null);
                 // The cast makes the send go to the Node's StateMachine. If _buyBtn does not hold
                 // a Node, the cast throws at run time instead of sending.
-                ContextMarshaller.Marshal(Game, () => { ((Node)_buyBtn).StateMachine.SendEvent(new ParamEvent<string>("stop_sound")); });
+                ContextMarshaller.Marshal(Game, () => { _buyBtn.StateMachine.SendEvent(new ParamEvent<string>("stop_sound")); });
             }
             else
             {
-                ((Node)_buyBtn).StateMachine.SendEvent(new ParamEvent<string>("stop_sound"));
+                _buyBtn.StateMachine.SendEvent(new ParamEvent<string>("stop_sound"));
             }
 		}
 		/// <summary>
@@ -198,7 +198,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void infoBtn_play_sound()
 		{
             Log.Info("Sending event infoBtn play_sound", null);
-            ContextMarshaller.MarshalAsync(Game, () => { ((Node)_infoBtn).StateMachine.SendEvent(new ParamEvent<string>("play_sound")); });
+            ContextMarshaller.MarshalAsync(Game, () => { _infoBtn.StateMachine.SendEvent(new ParamEvent<string>("play_sound")); });
 		}
 		/// <summary>
 		/// With marshal false the event goes straight to the info button's state machine, unlogged,
@@ -209,11 +209,11 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event infoBtn play_sound", null);
-                ContextMarshaller.Marshal(Game, () => { ((Node)_infoBtn).StateMachine.SendEvent(new ParamEvent<string>("play_sound")); });
+                ContextMarshaller.Marshal(Game, () => { _infoBtn.StateMachine.SendEvent(new ParamEvent<string>("play_sound")); });
             }
             else
             {
-                ((Node)_infoBtn).StateMachine.SendEvent(new ParamEvent<string>("play_sound"));
+                _infoBtn.StateMachine.SendEvent(new ParamEvent<string>("play_sound"));
             }
 		}
 		/// <summary>
@@ -223,18 +223,18 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void infoBtn_stop_sound()
 		{
             Log.Info("Sending event infoBtn stop_sound", null);
-            ContextMarshaller.MarshalAsync(Game, () => { ((Node)_infoBtn).StateMachine.SendEvent(new ParamEvent<string>("stop_sound")); });
+            ContextMarshaller.MarshalAsync(Game, () => { _infoBtn.StateMachine.SendEvent(new ParamEvent<string>("stop_sound")); });
 		}
 		public void infoBtn_stop_sound_Sync(bool marshal=true)
 		{
             if (marshal)
             {
                 Log.Info("Sending event infoBtn stop_sound", null);
-                ContextMarshaller.Marshal(Game, () => { ((Node)_infoBtn).StateMachine.SendEvent(new ParamEvent<string>("stop_sound")); });
+                ContextMarshaller.Marshal(Game, () => { _infoBtn.StateMachine.SendEvent(new ParamEvent<string>("stop_sound")); });
             }
             else
             {
-                ((Node)_infoBtn).StateMachine.SendEvent(new ParamEvent<string>("stop_sound"));
+                _infoBtn.StateMachine.SendEvent(new ParamEvent<string>("stop_sound"));
             }
 		}
 		/// <summary>
@@ -244,18 +244,18 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void closeBtn_play_sound()
 		{
             Log.Info("Sending event closeBtn play_sound", null);
-            ContextMarshaller.MarshalAsync(Game, () => { ((Node)_closeBtn).StateMachine.SendEvent(new ParamEvent<string>("play_sound")); });
+            ContextMarshaller.MarshalAsync(Game, () => { _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("play_sound")); });
 		}
 		public void closeBtn_play_sound_Sync(bool marshal=true)
 		{
             if (marshal)
             {
                 Log.Info("Sending event closeBtn play_sound", null);
-                ContextMarshaller.Marshal(Game, () => { ((Node)_closeBtn).StateMachine.SendEvent(new ParamEvent<string>("play_sound")); });
+                ContextMarshaller.Marshal(Game, () => { _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("play_sound")); });
             }
             else
             {
-                ((Node)_closeBtn).StateMachine.SendEvent(new ParamEvent<string>("play_sound"));
+                _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("play_sound"));
             }
 		}
 		/// <summary>
@@ -264,18 +264,18 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void closeBtn_stop_sound()
 		{
             Log.Info("Sending event closeBtn stop_sound", null);
-            ContextMarshaller.MarshalAsync(Game, () => { ((Node)_closeBtn).StateMachine.SendEvent(new ParamEvent<string>("stop_sound")); });
+            ContextMarshaller.MarshalAsync(Game, () => { _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("stop_sound")); });
 		}
 		public void closeBtn_stop_sound_Sync(bool marshal=true)
 		{
             if (marshal)
             {
                 Log.Info("Sending event closeBtn stop_sound", null);
-                ContextMarshaller.Marshal(Game, () => { ((Node)_closeBtn).StateMachine.SendEvent(new ParamEvent<string>("stop_sound")); });
+                ContextMarshaller.Marshal(Game, () => { _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("stop_sound")); });
             }
             else
             {
-                ((Node)_closeBtn).StateMachine.SendEvent(new ParamEvent<string>("stop_sound"));
+                _closeBtn.StateMachine.SendEvent(new ParamEvent<string>("stop_sound"));
             }
 		}
 		/// <summary>
@@ -285,35 +285,35 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void pack_4_btn_hide_pack()
 		{
             Log.Info("Sending event pack_4_btn hide_pack", null);
-            ContextMarshaller.MarshalAsync(Game, () => { ((Node)_pack_4_btn).StateMachine.SendEvent(new ParamEvent<string>("hide_pack")); });
+            ContextMarshaller.MarshalAsync(Game, () => { _pack_4_btn.StateMachine.SendEvent(new ParamEvent<string>("hide_pack")); });
 		}
 		public void pack_4_btn_hide_pack_Sync(bool marshal=true)
 		{
             if (marshal)
             {
                 Log.Info("Sending event pack_4_btn hide_pack", null);
-                ContextMarshaller.Marshal(Game, () => { ((Node)_pack_4_btn).StateMachine.SendEvent(new ParamEvent<string>("hide_pack")); });
+                ContextMarshaller.Marshal(Game, () => { _pack_4_btn.StateMachine.SendEvent(new ParamEvent<string>("hide_pack")); });
             }
             else
             {
-                ((Node)_pack_4_btn).StateMachine.SendEvent(new ParamEvent<string>("hide_pack"));
+                _pack_4_btn.StateMachine.SendEvent(new ParamEvent<string>("hide_pack"));
             }
 		}
 		public void pack_4_btn_show_pack()
 		{
             Log.Info("Sending event pack_4_btn show_pack", null);
-            ContextMarshaller.MarshalAsync(Game, () => { ((Node)_pack_4_btn).StateMachine.SendEvent(new ParamEvent<string>("show_pack")); });
+            ContextMarshaller.MarshalAsync(Game, () => { _pack_4_btn.StateMachine.SendEvent(new ParamEvent<string>("show_pack")); });
 		}
 		public void pack_4_btn_show_pack_Sync(bool marshal=true)
 		{
             if (marshal)
             {
                 Log.Info("Sending event pack_4_btn show_pack", null);
-                ContextMarshaller.Marshal(Game, () => { ((Node)_pack_4_btn).StateMachine.SendEvent(new ParamEvent<string>("show_pack")); });
+                ContextMarshaller.Marshal(Game, () => { _pack_4_btn.StateMachine.SendEvent(new ParamEvent<string>("show_pack")); });
             }
             else
             {
-                ((Node)_pack_4_btn).StateMachine.SendEvent(new ParamEvent<string>("show_pack"));
+                _pack_4_btn.StateMachine.SendEvent(new ParamEvent<string>("show_pack"));
             }
 		}
 		/// <summary>
@@ -323,35 +323,35 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void pack_4_btn_shake()
 		{
             Log.Info("Sending event pack_4_btn shake", null);
-            ContextMarshaller.MarshalAsync(Game, () => { ((Node)_pack_4_btn).StateMachine.SendEvent(new ParamEvent<string>("shake")); });
+            ContextMarshaller.MarshalAsync(Game, () => { _pack_4_btn.StateMachine.SendEvent(new ParamEvent<string>("shake")); });
 		}
 		public void pack_4_btn_shake_Sync(bool marshal=true)
 		{
             if (marshal)
             {
                 Log.Info("Sending event pack_4_btn shake", null);
-                ContextMarshaller.Marshal(Game, () => { ((Node)_pack_4_btn).StateMachine.SendEvent(new ParamEvent<string>("shake")); });
+                ContextMarshaller.Marshal(Game, () => { _pack_4_btn.StateMachine.SendEvent(new ParamEvent<string>("shake")); });
             }
             else
             {
-                ((Node)_pack_4_btn).StateMachine.SendEvent(new ParamEvent<string>("shake"));
+                _pack_4_btn.StateMachine.SendEvent(new ParamEvent<string>("shake"));
             }
 		}
 		public void pack_4_btn_jump()
 		{
             Log.Info("Sending event pack_4_btn jump", null);
-            ContextMarshaller.MarshalAsync(Game, () => { ((Node)_pack_4_btn).StateMachine.SendEvent(new ParamEvent<string>("jump")); });
+            ContextMarshaller.MarshalAsync(Game, () => { _pack_4_btn.StateMachine.SendEvent(new ParamEvent<string>("jump")); });
 		}
 		public void pack_4_btn_jump_Sync(bool marshal=true)
 		{
             if (marshal)
             {
                 Log.Info("Sending event pack_4_btn jump", null);
-                ContextMarshaller.Marshal(Game, () => { ((Node)_pack_4_btn).StateMachine.SendEvent(new ParamEvent<string>("jump")); });
+                ContextMarshaller.Marshal(Game, () => { _pack_4_btn.StateMachine.SendEvent(new ParamEvent<string>("jump")); });
             }
             else
             {
-                ((Node)_pack_4_btn).StateMachine.SendEvent(new ParamEvent<string>("jump"));
+                _pack_4_btn.StateMachine.SendEvent(new ParamEvent<string>("jump"));
             }
 		}
 		/// <summary>
@@ -361,18 +361,18 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void pack_4_btn_up()
 		{
             Log.Info("Sending event pack_4_btn up", null);
-            ContextMarshaller.MarshalAsync(Game, () => { ((Node)_pack_4_btn).StateMachine.SendEvent(new ParamEvent<string>("up")); });
+            ContextMarshaller.MarshalAsync(Game, () => { _pack_4_btn.StateMachine.SendEvent(new ParamEvent<string>("up")); });
 		}
 		public void pack_4_btn_up_Sync(bool marshal=true)
 		{
             if (marshal)
             {
                 Log.Info("Sending event pack_4_btn up", null);
-                ContextMarshaller.Marshal(Game, () => { ((Node)_pack_4_btn).StateMachine.SendEvent(new ParamEvent<string>("up")); });
+                ContextMarshaller.Marshal(Game, () => { _pack_4_btn.StateMachine.SendEvent(new ParamEvent<string>("up")); });
             }
             else
             {
-                ((Node)_pack_4_btn).StateMachine.SendEvent(new ParamEvent<string>("up"));
+                _pack_4_btn.StateMachine.SendEvent(new ParamEvent<string>("up"));
             }
 		}
 		/// <summary>
@@ -424,86 +424,86 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void pack_3_btn_hide_pack()
 		{
             Log.Info("Sending event pack_3_btn hide_pack", null);
-            ContextMarshaller.MarshalAsync(Game, () => { ((Node)_pack_3_btn).StateMachine.SendEvent(new ParamEvent<string>("hide_pack")); });
+            ContextMarshaller.MarshalAsync(Game, () => { _pack_3_btn.StateMachine.SendEvent(new ParamEvent<string>("hide_pack")); });
 		}
 		public void pack_3_btn_hide_pack_Sync(bool marshal=true)
 		{
             if (marshal)
             {
                 Log.Info("Sending event pack_3_btn hide_pack", null);
-                ContextMarshaller.Marshal(Game, () => { ((Node)_pack_3_btn).StateMachine.SendEvent(new ParamEvent<string>("hide_pack")); });
+                ContextMarshaller.Marshal(Game, () => { _pack_3_btn.StateMachine.SendEvent(new ParamEvent<string>("hide_pack")); });
             }
             else
             {
-                ((Node)_pack_3_btn).StateMachine.SendEvent(new ParamEvent<string>("hide_pack"));
+                _pack_3_btn.StateMachine.SendEvent(new ParamEvent<string>("hide_pack"));
             }
 		}
 		public void pack_3_btn_show_pack()
 		{
             Log.Info("Sending event pack_3_btn show_pack", null);
-            ContextMarshaller.MarshalAsync(Game, () => { ((Node)_pack_3_btn).StateMachine.SendEvent(new ParamEvent<string>("show_pack")); });
+            ContextMarshaller.MarshalAsync(Game, () => { _pack_3_btn.StateMachine.SendEvent(new ParamEvent<string>("show_pack")); });
 		}
 		public void pack_3_btn_show_pack_Sync(bool marshal=true)
 		{
             if (marshal)
             {
                 Log.Info("Sending event pack_3_btn show_pack", null);
-                ContextMarshaller.Marshal(Game, () => { ((Node)_pack_3_btn).StateMachine.SendEvent(new ParamEvent<string>("show_pack")); });
+                ContextMarshaller.Marshal(Game, () => { _pack_3_btn.StateMachine.SendEvent(new ParamEvent<string>("show_pack")); });
             }
             else
             {
-                ((Node)_pack_3_btn).StateMachine.SendEvent(new ParamEvent<string>("show_pack"));
+                _pack_3_btn.StateMachine.SendEvent(new ParamEvent<string>("show_pack"));
             }
 		}
 		public void pack_3_btn_shake()
 		{
             Log.Info("Sending event pack_3_btn shake", null);
-            ContextMarshaller.MarshalAsync(Game, () => { ((Node)_pack_3_btn).StateMachine.SendEvent(new ParamEvent<string>("shake")); });
+            ContextMarshaller.MarshalAsync(Game, () => { _pack_3_btn.StateMachine.SendEvent(new ParamEvent<string>("shake")); });
 		}
 		public void pack_3_btn_shake_Sync(bool marshal=true)
 		{
             if (marshal)
             {
                 Log.Info("Sending event pack_3_btn shake", null);
-                ContextMarshaller.Marshal(Game, () => { ((Node)_pack_3_btn).StateMachine.SendEvent(new ParamEvent<string>("shake")); });
+                ContextMarshaller.Marshal(Game, () => { _pack_3_btn.StateMachine.SendEvent(new ParamEvent<string>("shake")); });
             }
             else
             {
-                ((Node)_pack_3_btn).StateMachine.SendEvent(new ParamEvent<string>("shake"));
+                _pack_3_btn.StateMachine.SendEvent(new ParamEvent<string>("shake"));
             }
 		}
 		public void pack_3_btn_jump()
 		{
             Log.Info("Sending event pack_3_btn jump", null);
-            ContextMarshaller.MarshalAsync(Game, () => { ((Node)_pack_3_btn).StateMachine.SendEvent(new ParamEvent<string>("jump")); });
+            ContextMarshaller.MarshalAsync(Game, () => { _pack_3_btn.StateMachine.SendEvent(new ParamEvent<string>("jump")); });
 		}
 		public void pack_3_btn_jump_Sync(bool marshal=true)
 		{
             if (marshal)
             {
                 Log.Info("Sending event pack_3_btn jump", null);
-                ContextMarshaller.Marshal(Game, () => { ((Node)_pack_3_btn).StateMachine.SendEvent(new ParamEvent<string>("jump")); });
+                ContextMarshaller.Marshal(Game, () => { _pack_3_btn.StateMachine.SendEvent(new ParamEvent<string>("jump")); });
             }
             else
             {
-                ((Node)_pack_3_btn).StateMachine.SendEvent(new ParamEvent<string>("jump"));
+                _pack_3_btn.StateMachine.SendEvent(new ParamEvent<string>("jump"));
             }
 		}
 		public void pack_3_btn_up()
 		{
             Log.Info("Sending event pack_3_btn up", null);
-            ContextMarshaller.MarshalAsync(Game, () => { ((Node)_pack_3_btn).StateMachine.SendEvent(new ParamEvent<string>("up")); });
+            ContextMarshaller.MarshalAsync(Game, () => { _pack_3_btn.StateMachine.SendEvent(new ParamEvent<string>("up")); });
 		}
 		public void pack_3_btn_up_Sync(bool marshal=true)
 		{
             if (marshal)
             {
                 Log.Info("Sending event pack_3_btn up", null);
-                ContextMarshaller.Marshal(Game, () => { ((Node)_pack_3_btn).StateMachine.SendEvent(new ParamEvent<string>("up")); });
+                ContextMarshaller.Marshal(Game, () => { _pack_3_btn.StateMachine.SendEvent(new ParamEvent<string>("up")); });
             }
             else
             {
-                ((Node)_pack_3_btn).StateMachine.SendEvent(new ParamEvent<string>("up"));
+                _pack_3_btn.StateMachine.SendEvent(new ParamEvent<string>("up"));
             }
 		}
 		/// <summary>
@@ -550,86 +550,86 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 		public void pack_2_btn_hide_pack()
 		{
             Log.Info("Sending event pack_2_btn hide_pack", null);
-            ContextMarshaller.MarshalAsync(Game, () => { ((Node)_pack_2_btn).StateMachine.SendEvent(new ParamEvent<string>("hide_pack")); });
+            ContextMarshaller.MarshalAsync(Game, () => { _pack_2_btn.StateMachine.SendEvent(new ParamEvent<string>("hide_pack")); });
 		}
 		public void pack_2_btn_hide_pack_Sync(bool marshal=true)
 		{
             if (marshal)
             {
                 Log.Info("Sending event pack_2_btn hide_pack", null);
-                ContextMarshaller.Marshal(Game, () => { ((Node)_pack_2_btn).StateMachine.SendEvent(new ParamEvent<string>("hide_pack")); });
+                ContextMarshaller.Marshal(Game, () => { _pack_2_btn.StateMachine.SendEvent(new ParamEvent<string>("hide_pack")); });
             }
             else
             {
-                ((Node)_pack_2_btn).StateMachine.SendEvent(new ParamEvent<string>("hide_pack"));
+                _pack_2_btn.StateMachine.SendEvent(new ParamEvent<string>("hide_pack"));
             }
 		}
 		public void pack_2_btn_show_pack()
 		{
             Log.Info("Sending event pack_2_btn show_pack", null);
-            ContextMarshaller.MarshalAsync(Game, () => { ((Node)_pack_2_btn).StateMachine.SendEvent(new ParamEvent<string>("show_pack")); });
+            ContextMarshaller.MarshalAsync(Game, () => { _pack_2_btn.StateMachine.SendEvent(new ParamEvent<string>("show_pack")); });
 		}
 		public void pack_2_btn_show_pack_Sync(bool marshal=true)
 		{
             if (marshal)
             {
                 Log.Info("Sending event pack_2_btn show_pack", null);
-                ContextMarshaller.Marshal(Game, () => { ((Node)_pack_2_btn).StateMachine.SendEvent(new ParamEvent<string>("show_pack")); });
+                ContextMarshaller.Marshal(Game, () => { _pack_2_btn.StateMachine.SendEvent(new ParamEvent<string>("show_pack")); });
             }
             else
             {
-                ((Node)_pack_2_btn).StateMachine.SendEvent(new ParamEvent<string>("show_pack"));
+                _pack_2_btn.StateMachine.SendEvent(new ParamEvent<string>("show_pack"));
             }
 		}
 		public void pack_2_btn_shake()
 		{
             Log.Info("Sending event pack_2_btn shake", null);
-            ContextMarshaller.MarshalAsync(Game, () => { ((Node)_pack_2_btn).StateMachine.SendEvent(new ParamEvent<string>("shake")); });
+            ContextMarshaller.MarshalAsync(Game, () => { _pack_2_btn.StateMachine.SendEvent(new ParamEvent<string>("shake")); });
 		}
 		public void pack_2_btn_shake_Sync(bool marshal=true)
 		{
             if (marshal)
             {
                 Log.Info("Sending event pack_2_btn shake", null);
-                ContextMarshaller.Marshal(Game, () => { ((Node)_pack_2_btn).StateMachine.SendEvent(new ParamEvent<string>("shake")); });
+                ContextMarshaller.Marshal(Game, () => { _pack_2_btn.StateMachine.SendEvent(new ParamEvent<string>("shake")); });
             }
             else
             {
-                ((Node)_pack_2_btn).StateMachine.SendEvent(new ParamEvent<string>("shake"));
+                _pack_2_btn.StateMachine.SendEvent(new ParamEvent<string>("shake"));
             }
 		}
 		public void pack_2_btn_jump()
 		{
             Log.Info("Sending event pack_2_btn jump", null);
-            ContextMarshaller.MarshalAsync(Game, () => { ((Node)_pack_2_btn).StateMachine.SendEvent(new ParamEvent<string>("jump")); });
+            ContextMarshaller.MarshalAsync(Game, () => { _pack_2_btn.StateMachine.SendEvent(new ParamEvent<string>("jump")); });
 		}
 		public void pack_2_btn_jump_Sync(bool marshal=true)
 		{
             if (marshal)
             {
                 Log.Info("Sending event pack_2_btn jump", null);
-                ContextMarshaller.Marshal(Game, () => { ((Node)_pack_2_btn).StateMachine.SendEvent(new ParamEvent<string>("jump")); });
+                ContextMarshaller.Marshal(Game, () => { _pack_2_btn.StateMachine.SendEvent(new ParamEvent<string>("jump")); });
             }
             else
             {
-                ((Node)_pack_2_btn).StateMachine.SendEvent(new ParamEvent<string>("jump"));
+                _pack_2_btn.StateMachine.SendEvent(new ParamEvent<string>("jump"));
             }
 		}
 		public void pack_2_btn_up()
 		{
             Log.Info("Sending event pack_2_btn up", null);
-            ContextMarshaller.MarshalAsync(Game, () => { ((Node)_pack_2_btn).StateMachine.SendEvent(new ParamEvent<string>("up")); });
+            ContextMarshaller.MarshalAsync(Game, () => { _pack_2_btn.StateMachine.SendEvent(new ParamEvent<string>("up")); });
 		}
 		public void pack_2_btn_up_Sync(bool marshal=true)
 		{
             if (marshal)
             {
                 Log.Info("Sending event pack_2_btn up", null);
-                ContextMarshaller.Marshal(Game, () => { ((Node)_pack_2_btn).StateMachine.SendEvent(new ParamEvent<string>("up")); });
+                ContextMarshaller.Marshal(Game, () => { _pack_2_btn.StateMachine.SendEvent(new ParamEvent<string>("up")); });
             }
             else
             {
-                ((Node)_pack_2_btn).StateMachine.SendEvent(new ParamEvent<string>("up"));
+                _pack_2_btn.StateMachine.SendEvent(new ParamEvent<string>("up"));
             }
 		}
 		/// <summary>

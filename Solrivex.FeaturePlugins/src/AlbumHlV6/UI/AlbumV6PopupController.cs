@@ -196,7 +196,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.UI
         {
             // With no duplicate info, the store button shows 0.
             if (_shopBtnView != null)
-                _shopBtnView.StoreBtnText.Text = NumberFormatter.Format((double?)(_albumManager.State?.DuplicateInfo != null ? _albumManager.State.DuplicateInfo.StoreBalance : 0));
+                _shopBtnView.StoreBtnText.Text = NumberFormatter.Format(_albumManager.State?.DuplicateInfo != null ? _albumManager.State.DuplicateInfo.StoreBalance : 0);
         }
 
         private async Task DuplicateShopClicked()
@@ -618,7 +618,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.UI
                 return await _paymentService.Purchase(
                                     paymentOption,
                                     _albumManager.State.PaymentOptionWrapper.Source,
-                                    (long)paymentOption.Id
+                                    paymentOption.Id
                                 ).ConfigureAwait(false);
         }
 

@@ -136,8 +136,8 @@ namespace Solrivex.FeaturePlugins.CandylandMagic.BaseViews
             if (_multiplierFlagStatesLogomultiplierFlagText == null)  throw new ViewVerificationException("Can not find field _multiplierFlagStatesLogomultiplierFlagText");
             _maxedOutStates = _root.BfSearch<Node>("maxedOutStates");
             if (_maxedOutStates == null)  throw new ViewVerificationException("Can not find field _maxedOutStates");
-            ((AbstractButtonNode)_closeBtn).Clicked += OnCloseBtnClicked;
-            ((AbstractButtonNode)_buyBtn).Clicked += OnbuyBtnClicked;
+            _closeBtn.Clicked += OnCloseBtnClicked;
+            _buyBtn.Clicked += OnbuyBtnClicked;
         }
 
         /// <summary>
@@ -507,8 +507,8 @@ namespace Solrivex.FeaturePlugins.CandylandMagic.BaseViews
         protected override void Dispose(bool disposing)
         {
             Log.Trace("Dispose");
-            if (_closeBtn != null) ((AbstractButtonNode)_closeBtn).Clicked -= OnCloseBtnClicked;
-            if (_buyBtn != null) ((AbstractButtonNode)_buyBtn).Clicked -= OnbuyBtnClicked;
+            if (_closeBtn != null) _closeBtn.Clicked -= OnCloseBtnClicked;
+            if (_buyBtn != null) _buyBtn.Clicked -= OnbuyBtnClicked;
             base.Dispose(disposing);
         }
     }

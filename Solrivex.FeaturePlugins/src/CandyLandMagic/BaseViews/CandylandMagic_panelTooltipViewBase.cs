@@ -54,7 +54,7 @@ namespace Solrivex.FeaturePlugins.CandylandMagic.BaseViews {
         /// exists elsewhere.
         /// </summary>
         void InitializeComponent(Pulse.Scene.Node root){
-            _root = (Pulse.Scene.Node)root;
+            _root = root;
             _halloweenTooltip = _root.BfSearch<Pulse.Scene.Node>("halloweenTooltip");
             if(_halloweenTooltip == null) {
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _halloweenTooltip");

@@ -56,10 +56,10 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
 		/// click subscription run after the root has been added as a child.
 		/// </summary>
 		public CIVItemsInboxDailyCompensationViewBase (Pulse.Scene.Node root)
-			: base(((GameComponent)root).Game, root.ContentManager) 
+			: base(root.Game, root.ContentManager) 
 		{
 			Log.Trace("Constructor");
-			BoundingRect = ((BaseNode)root).BoundingRect;
+			BoundingRect = root.BoundingRect;
 			AddChild(root);
 			InitializeComponent(root);
 		}
@@ -86,11 +86,11 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
 		private void InitializeComponent(Pulse.Scene.Node root)
 		{
 			_root = root;
-			_okBtn = ((BaseNode)_root).BfSearch<Pulse.Scene.ButtonNode>("OkBtn");
+			_okBtn = _root.BfSearch<Pulse.Scene.ButtonNode>("OkBtn");
 			if (_okBtn == null) throw new ViewVerificationException("Can not find field _okBtn");
-			_amount = ((BaseNode)_root).BfSearch<Pulse.Scene.BitmapTextNode>("amount");
+			_amount = _root.BfSearch<Pulse.Scene.BitmapTextNode>("amount");
 			if (_amount == null) throw new ViewVerificationException("Can not find field _amount");
-			_chip_type = ((BaseNode)_root).BfSearch<Pulse.Scene.Node>("chip_type");
+			_chip_type = _root.BfSearch<Pulse.Scene.Node>("chip_type");
 			if (_chip_type == null) throw new ViewVerificationException("Can not find field _chip_type");
 			_okBtn.Clicked += OnOkBtnClicked;
 		}

@@ -41,10 +41,10 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
 		/// child before the lookups run, so a failed lookup leaves it already added.
 		/// </summary>
 		public CIVItemscash_in_vegas_piggy_bank_break_inbox_notificationViewBase (Pulse.Scene.Node root)
-			: base(((GameComponent)root).Game, root.ContentManager) 
+			: base(root.Game, root.ContentManager) 
 		{
 			Log.Trace("Constructor");
-			BoundingRect = ((BaseNode)root).BoundingRect;
+			BoundingRect = root.BoundingRect;
 			AddChild(root);
 			InitializeComponent(root);
 		}
@@ -71,9 +71,9 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
 		private void InitializeComponent(Pulse.Scene.Node root)
 		{
 			_root = root;
-			_rootModes = ((BaseNode)_root).BfSearch<Pulse.Scene.Node>("Modes");
+			_rootModes = _root.BfSearch<Pulse.Scene.Node>("Modes");
 			if (_rootModes == null) throw new ViewVerificationException("Can not find field _rootModes");
-			_modesModes = ((BaseNode)_rootModes).BfSearch<Pulse.Scene.Node>("Modes");
+			_modesModes = _rootModes.BfSearch<Pulse.Scene.Node>("Modes");
 			if (_modesModes == null) throw new ViewVerificationException("Can not find field _modesModes");
 		}
 

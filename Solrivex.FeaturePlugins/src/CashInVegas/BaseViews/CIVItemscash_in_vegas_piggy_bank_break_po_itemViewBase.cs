@@ -36,10 +36,10 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
 		/// after the root has been added as a child.
 		/// </summary>
 		public CIVItemscash_in_vegas_piggy_bank_break_po_itemViewBase (Pulse.Scene.Node root)
-			: base(((GameComponent)root).Game, root.ContentManager) 
+			: base(root.Game, root.ContentManager) 
 		{
 			Log.Trace("Constructor");
-			BoundingRect = ((BaseNode)root).BoundingRect;
+			BoundingRect = root.BoundingRect;
 			AddChild(root);
 			InitializeComponent(root);
 		}
@@ -66,7 +66,7 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
 		private void InitializeComponent(Pulse.Scene.Node root)
 		{
 			_root = root;
-			_textItemStates = ((BaseNode)_root).BfSearch<Pulse.Scene.Node>("textItemStates");
+			_textItemStates = _root.BfSearch<Pulse.Scene.Node>("textItemStates");
 			if (_textItemStates == null) throw new ViewVerificationException("Can not find field _textItemStates");
 		}
 

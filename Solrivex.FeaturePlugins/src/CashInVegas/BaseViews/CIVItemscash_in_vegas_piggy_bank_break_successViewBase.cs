@@ -31,10 +31,10 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
 		/// bounds from the root and adds the root as its child.
 		/// </summary>
 		public CIVItemscash_in_vegas_piggy_bank_break_successViewBase (Pulse.Scene.Node root)
-			: base(((GameComponent)root).Game, root.ContentManager) 
+			: base(root.Game, root.ContentManager) 
 		{
 			Log.Trace("Constructor");
-			BoundingRect = ((BaseNode)root).BoundingRect;
+			BoundingRect = root.BoundingRect;
 			AddChild(root);
 			InitializeComponent(root);
 		}

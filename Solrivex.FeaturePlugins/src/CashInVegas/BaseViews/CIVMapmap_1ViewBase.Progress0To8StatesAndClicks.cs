@@ -33,14 +33,14 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
 				// Events go through as ParamEvent<string> cast to Event; the string must match a
 				// trigger name in the indicator's state machine exactly, including case, or the
 				// event has no matching transition.
-				ContextMarshaller.Marshal( Game, () => _progress_8progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("play")) );
+				ContextMarshaller.Marshal( Game, () => _progress_8progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("play")) );
 			}
 			else
 			{
 				// With marshal set to false the event is sent on the calling thread with no hop,
 				// so the caller must already be on the Game context. Only the marshalled branch
 				// writes the log line.
-				_progress_8progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("play"));
+				_progress_8progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("play"));
 			}
         }
         /// <summary>
@@ -53,7 +53,7 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
         	// MarshalAsync queues the send and returns at once, so the state machine may not have
         	// seen "empty" yet when this method returns. Calls queued from one thread run in the
         	// order they were queued only if the marshaller keeps that order.
-        	ContextMarshaller.MarshalAsync( Game, () => _progress_8progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("empty")) );
+        	ContextMarshaller.MarshalAsync( Game, () => _progress_8progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("empty")) );
         }
         /// <summary>
         /// Blocking or direct form of the "empty" send; the marshal flag chooses between a hop to
@@ -64,11 +64,11 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
 			if ( marshal )
 			{
 				Log.Info( "Sending event progress_8progressAnticipation empty" );
-				ContextMarshaller.Marshal( Game, () => _progress_8progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("empty")) );
+				ContextMarshaller.Marshal( Game, () => _progress_8progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("empty")) );
 			}
 			else
 			{
-				_progress_8progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("empty"));
+				_progress_8progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("empty"));
 			}
         }
         /// <summary>
@@ -78,7 +78,7 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
         public void progress_7progressAnticipation_play()
         {
             Log.Info( "Sending event progress_7progressAnticipation play" );
-        	ContextMarshaller.MarshalAsync( Game, () => _progress_7progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("play")) );
+        	ContextMarshaller.MarshalAsync( Game, () => _progress_7progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("play")) );
         }
         /// <summary>
         /// Same as the queued "play" but waits for the send to finish; calling it with marshal true
@@ -90,266 +90,266 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
 			if ( marshal )
 			{
 				Log.Info( "Sending event progress_7progressAnticipation play" );
-				ContextMarshaller.Marshal( Game, () => _progress_7progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("play")) );
+				ContextMarshaller.Marshal( Game, () => _progress_7progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("play")) );
 			}
 			else
 			{
-				_progress_7progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("play"));
+				_progress_7progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("play"));
 			}
         }
         public void progress_7progressAnticipation_empty()
         {
             Log.Info( "Sending event progress_7progressAnticipation empty" );
-        	ContextMarshaller.MarshalAsync( Game, () => _progress_7progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("empty")) );
+        	ContextMarshaller.MarshalAsync( Game, () => _progress_7progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("empty")) );
         }
         public void progress_7progressAnticipation_empty_Sync( bool marshal = true )
         {
 			if ( marshal )
 			{
 				Log.Info( "Sending event progress_7progressAnticipation empty" );
-				ContextMarshaller.Marshal( Game, () => _progress_7progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("empty")) );
+				ContextMarshaller.Marshal( Game, () => _progress_7progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("empty")) );
 			}
 			else
 			{
-				_progress_7progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("empty"));
+				_progress_7progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("empty"));
 			}
         }
         public void progress_6progressAnticipation_play()
         {
             Log.Info( "Sending event progress_6progressAnticipation play" );
-        	ContextMarshaller.MarshalAsync( Game, () => _progress_6progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("play")) );
+        	ContextMarshaller.MarshalAsync( Game, () => _progress_6progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("play")) );
         }
         public void progress_6progressAnticipation_play_Sync( bool marshal = true )
         {
 			if ( marshal )
 			{
 				Log.Info( "Sending event progress_6progressAnticipation play" );
-				ContextMarshaller.Marshal( Game, () => _progress_6progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("play")) );
+				ContextMarshaller.Marshal( Game, () => _progress_6progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("play")) );
 			}
 			else
 			{
-				_progress_6progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("play"));
+				_progress_6progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("play"));
 			}
         }
         public void progress_6progressAnticipation_empty()
         {
             Log.Info( "Sending event progress_6progressAnticipation empty" );
-        	ContextMarshaller.MarshalAsync( Game, () => _progress_6progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("empty")) );
+        	ContextMarshaller.MarshalAsync( Game, () => _progress_6progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("empty")) );
         }
         public void progress_6progressAnticipation_empty_Sync( bool marshal = true )
         {
 			if ( marshal )
 			{
 				Log.Info( "Sending event progress_6progressAnticipation empty" );
-				ContextMarshaller.Marshal( Game, () => _progress_6progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("empty")) );
+				ContextMarshaller.Marshal( Game, () => _progress_6progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("empty")) );
 			}
 			else
 			{
-				_progress_6progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("empty"));
+				_progress_6progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("empty"));
 			}
         }
         public void progress_5progressAnticipation_play()
         {
             Log.Info( "Sending event progress_5progressAnticipation play" );
-        	ContextMarshaller.MarshalAsync( Game, () => _progress_5progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("play")) );
+        	ContextMarshaller.MarshalAsync( Game, () => _progress_5progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("play")) );
         }
         public void progress_5progressAnticipation_play_Sync( bool marshal = true )
         {
 			if ( marshal )
 			{
 				Log.Info( "Sending event progress_5progressAnticipation play" );
-				ContextMarshaller.Marshal( Game, () => _progress_5progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("play")) );
+				ContextMarshaller.Marshal( Game, () => _progress_5progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("play")) );
 			}
 			else
 			{
-				_progress_5progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("play"));
+				_progress_5progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("play"));
 			}
         }
         public void progress_5progressAnticipation_empty()
         {
             Log.Info( "Sending event progress_5progressAnticipation empty" );
-        	ContextMarshaller.MarshalAsync( Game, () => _progress_5progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("empty")) );
+        	ContextMarshaller.MarshalAsync( Game, () => _progress_5progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("empty")) );
         }
         public void progress_5progressAnticipation_empty_Sync( bool marshal = true )
         {
 			if ( marshal )
 			{
 				Log.Info( "Sending event progress_5progressAnticipation empty" );
-				ContextMarshaller.Marshal( Game, () => _progress_5progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("empty")) );
+				ContextMarshaller.Marshal( Game, () => _progress_5progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("empty")) );
 			}
 			else
 			{
-				_progress_5progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("empty"));
+				_progress_5progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("empty"));
 			}
         }
         public void progress_4progressAnticipation_play()
         {
             Log.Info( "Sending event progress_4progressAnticipation play" );
-        	ContextMarshaller.MarshalAsync( Game, () => _progress_4progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("play")) );
+        	ContextMarshaller.MarshalAsync( Game, () => _progress_4progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("play")) );
         }
         public void progress_4progressAnticipation_play_Sync( bool marshal = true )
         {
 			if ( marshal )
 			{
 				Log.Info( "Sending event progress_4progressAnticipation play" );
-				ContextMarshaller.Marshal( Game, () => _progress_4progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("play")) );
+				ContextMarshaller.Marshal( Game, () => _progress_4progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("play")) );
 			}
 			else
 			{
-				_progress_4progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("play"));
+				_progress_4progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("play"));
 			}
         }
         public void progress_4progressAnticipation_empty()
         {
             Log.Info( "Sending event progress_4progressAnticipation empty" );
-        	ContextMarshaller.MarshalAsync( Game, () => _progress_4progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("empty")) );
+        	ContextMarshaller.MarshalAsync( Game, () => _progress_4progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("empty")) );
         }
         public void progress_4progressAnticipation_empty_Sync( bool marshal = true )
         {
 			if ( marshal )
 			{
 				Log.Info( "Sending event progress_4progressAnticipation empty" );
-				ContextMarshaller.Marshal( Game, () => _progress_4progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("empty")) );
+				ContextMarshaller.Marshal( Game, () => _progress_4progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("empty")) );
 			}
 			else
 			{
-				_progress_4progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("empty"));
+				_progress_4progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("empty"));
 			}
         }
         public void progress_3progressAnticipation_play()
         {
             Log.Info( "Sending event progress_3progressAnticipation play" );
-        	ContextMarshaller.MarshalAsync( Game, () => _progress_3progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("play")) );
+        	ContextMarshaller.MarshalAsync( Game, () => _progress_3progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("play")) );
         }
         public void progress_3progressAnticipation_play_Sync( bool marshal = true )
         {
 			if ( marshal )
 			{
 				Log.Info( "Sending event progress_3progressAnticipation play" );
-				ContextMarshaller.Marshal( Game, () => _progress_3progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("play")) );
+				ContextMarshaller.Marshal( Game, () => _progress_3progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("play")) );
 			}
 			else
 			{
-				_progress_3progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("play"));
+				_progress_3progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("play"));
 			}
         }
         public void progress_3progressAnticipation_empty()
         {
             Log.Info( "Sending event progress_3progressAnticipation empty" );
-        	ContextMarshaller.MarshalAsync( Game, () => _progress_3progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("empty")) );
+        	ContextMarshaller.MarshalAsync( Game, () => _progress_3progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("empty")) );
         }
         public void progress_3progressAnticipation_empty_Sync( bool marshal = true )
         {
 			if ( marshal )
 			{
 				Log.Info( "Sending event progress_3progressAnticipation empty" );
-				ContextMarshaller.Marshal( Game, () => _progress_3progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("empty")) );
+				ContextMarshaller.Marshal( Game, () => _progress_3progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("empty")) );
 			}
 			else
 			{
-				_progress_3progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("empty"));
+				_progress_3progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("empty"));
 			}
         }
         public void progress_2progressAnticipation_play()
         {
             Log.Info( "Sending event progress_2progressAnticipation play" );
-        	ContextMarshaller.MarshalAsync( Game, () => _progress_2progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("play")) );
+        	ContextMarshaller.MarshalAsync( Game, () => _progress_2progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("play")) );
         }
         public void progress_2progressAnticipation_play_Sync( bool marshal = true )
         {
 			if ( marshal )
 			{
 				Log.Info( "Sending event progress_2progressAnticipation play" );
-				ContextMarshaller.Marshal( Game, () => _progress_2progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("play")) );
+				ContextMarshaller.Marshal( Game, () => _progress_2progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("play")) );
 			}
 			else
 			{
-				_progress_2progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("play"));
+				_progress_2progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("play"));
 			}
         }
         public void progress_2progressAnticipation_empty()
         {
             Log.Info( "Sending event progress_2progressAnticipation empty" );
-        	ContextMarshaller.MarshalAsync( Game, () => _progress_2progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("empty")) );
+        	ContextMarshaller.MarshalAsync( Game, () => _progress_2progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("empty")) );
         }
         public void progress_2progressAnticipation_empty_Sync( bool marshal = true )
         {
 			if ( marshal )
 			{
 				Log.Info( "Sending event progress_2progressAnticipation empty" );
-				ContextMarshaller.Marshal( Game, () => _progress_2progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("empty")) );
+				ContextMarshaller.Marshal( Game, () => _progress_2progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("empty")) );
 			}
 			else
 			{
-				_progress_2progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("empty"));
+				_progress_2progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("empty"));
 			}
         }
         public void progress_1progressAnticipation_play()
         {
             Log.Info( "Sending event progress_1progressAnticipation play" );
-        	ContextMarshaller.MarshalAsync( Game, () => _progress_1progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("play")) );
+        	ContextMarshaller.MarshalAsync( Game, () => _progress_1progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("play")) );
         }
         public void progress_1progressAnticipation_play_Sync( bool marshal = true )
         {
 			if ( marshal )
 			{
 				Log.Info( "Sending event progress_1progressAnticipation play" );
-				ContextMarshaller.Marshal( Game, () => _progress_1progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("play")) );
+				ContextMarshaller.Marshal( Game, () => _progress_1progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("play")) );
 			}
 			else
 			{
-				_progress_1progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("play"));
+				_progress_1progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("play"));
 			}
         }
         public void progress_1progressAnticipation_empty()
         {
             Log.Info( "Sending event progress_1progressAnticipation empty" );
-        	ContextMarshaller.MarshalAsync( Game, () => _progress_1progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("empty")) );
+        	ContextMarshaller.MarshalAsync( Game, () => _progress_1progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("empty")) );
         }
         public void progress_1progressAnticipation_empty_Sync( bool marshal = true )
         {
 			if ( marshal )
 			{
 				Log.Info( "Sending event progress_1progressAnticipation empty" );
-				ContextMarshaller.Marshal( Game, () => _progress_1progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("empty")) );
+				ContextMarshaller.Marshal( Game, () => _progress_1progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("empty")) );
 			}
 			else
 			{
-				_progress_1progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("empty"));
+				_progress_1progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("empty"));
 			}
         }
         public void progress_0progressAnticipation_play()
         {
             Log.Info( "Sending event progress_0progressAnticipation play" );
-        	ContextMarshaller.MarshalAsync( Game, () => _progress_0progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("play")) );
+        	ContextMarshaller.MarshalAsync( Game, () => _progress_0progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("play")) );
         }
         public void progress_0progressAnticipation_play_Sync( bool marshal = true )
         {
 			if ( marshal )
 			{
 				Log.Info( "Sending event progress_0progressAnticipation play" );
-				ContextMarshaller.Marshal( Game, () => _progress_0progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("play")) );
+				ContextMarshaller.Marshal( Game, () => _progress_0progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("play")) );
 			}
 			else
 			{
-				_progress_0progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("play"));
+				_progress_0progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("play"));
 			}
         }
         public void progress_0progressAnticipation_empty()
         {
             Log.Info( "Sending event progress_0progressAnticipation empty" );
-        	ContextMarshaller.MarshalAsync( Game, () => _progress_0progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("empty")) );
+        	ContextMarshaller.MarshalAsync( Game, () => _progress_0progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("empty")) );
         }
         public void progress_0progressAnticipation_empty_Sync( bool marshal = true )
         {
 			if ( marshal )
 			{
 				Log.Info( "Sending event progress_0progressAnticipation empty" );
-				ContextMarshaller.Marshal( Game, () => _progress_0progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("empty")) );
+				ContextMarshaller.Marshal( Game, () => _progress_0progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("empty")) );
 			}
 			else
 			{
-				_progress_0progressAnticipation.StateMachine.SendEvent((Event)new ParamEvent<string>("empty"));
+				_progress_0progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("empty"));
 			}
         }
 		/// <summary>

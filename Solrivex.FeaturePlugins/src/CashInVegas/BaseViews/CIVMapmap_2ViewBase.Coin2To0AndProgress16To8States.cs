@@ -16,7 +16,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
         {
             // The log line is written before the event is handed to the context, so it records the
             // request even if the send itself fails.
-            Log.Info("Sending event coin_2 anim_wheel", (Exception)null);
+            Log.Info("Sending event coin_2 anim_wheel", null);
             // Marshal is used here and MarshalAsync in the plain variant, so this overload is the
             // one to use when the caller needs the blocking call; the lambda captures the field,
             // so it reads _coin_2 when it runs, not when it is queued.
@@ -38,7 +38,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void coin_2_active()
     {
-        Log.Info("Sending event coin_2 active", (Exception)null);
+        Log.Info("Sending event coin_2 active", null);
         // A new ParamEvent is built inside the lambda on each call, so no event instance is shared
         // between sends.
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _coin_2.StateMachine.SendEvent(
@@ -53,7 +53,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event coin_2 active", (Exception)null);
+            Log.Info("Sending event coin_2 active", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _coin_2.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("active")));
         }
@@ -70,7 +70,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void coin_2_dis_wheel()
     {
-        Log.Info("Sending event coin_2 dis_wheel", (Exception)null);
+        Log.Info("Sending event coin_2 dis_wheel", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _coin_2.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("dis_wheel")));
     }
@@ -83,7 +83,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event coin_2 dis_wheel", (Exception)null);
+            Log.Info("Sending event coin_2 dis_wheel", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _coin_2.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("dis_wheel")));
         }
@@ -98,7 +98,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void coin_2_active_wheel()
     {
-        Log.Info("Sending event coin_2 active_wheel", (Exception)null);
+        Log.Info("Sending event coin_2 active_wheel", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _coin_2.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("active_wheel")));
     }
@@ -110,7 +110,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event coin_2 active_wheel", (Exception)null);
+            Log.Info("Sending event coin_2 active_wheel", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _coin_2.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("active_wheel")));
         }
@@ -125,7 +125,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void coin_2_dis()
     {
-        Log.Info("Sending event coin_2 dis", (Exception)null);
+        Log.Info("Sending event coin_2 dis", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _coin_2.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("dis")));
     }
@@ -137,7 +137,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event coin_2 dis", (Exception)null);
+            Log.Info("Sending event coin_2 dis", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _coin_2.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("dis")));
         }
@@ -153,7 +153,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void coin_1_active_static()
     {
-        Log.Info("Sending event coin_1 active_static", (Exception)null);
+        Log.Info("Sending event coin_1 active_static", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _coin_1.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("active_static")));
     }
@@ -166,7 +166,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event coin_1 active_static", (Exception)null);
+            Log.Info("Sending event coin_1 active_static", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _coin_1.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("active_static")));
         }
@@ -181,7 +181,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void coin_1_active_static_wheel()
     {
-        Log.Info("Sending event coin_1 active_static_wheel", (Exception)null);
+        Log.Info("Sending event coin_1 active_static_wheel", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _coin_1.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("active_static_wheel")));
     }
@@ -194,7 +194,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event coin_1 active_static_wheel", (Exception)null);
+            Log.Info("Sending event coin_1 active_static_wheel", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _coin_1.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("active_static_wheel")));
         }
@@ -209,7 +209,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void coin_1_anim_wheel()
     {
-        Log.Info("Sending event coin_1 anim_wheel", (Exception)null);
+        Log.Info("Sending event coin_1 anim_wheel", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _coin_1.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("anim_wheel")));
     }
@@ -221,7 +221,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event coin_1 anim_wheel", (Exception)null);
+            Log.Info("Sending event coin_1 anim_wheel", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _coin_1.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("anim_wheel")));
         }
@@ -236,7 +236,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void coin_1_active()
     {
-        Log.Info("Sending event coin_1 active", (Exception)null);
+        Log.Info("Sending event coin_1 active", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _coin_1.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("active")));
     }
@@ -248,7 +248,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event coin_1 active", (Exception)null);
+            Log.Info("Sending event coin_1 active", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _coin_1.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("active")));
         }
@@ -263,7 +263,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void coin_1_dis_wheel()
     {
-        Log.Info("Sending event coin_1 dis_wheel", (Exception)null);
+        Log.Info("Sending event coin_1 dis_wheel", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _coin_1.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("dis_wheel")));
     }
@@ -275,7 +275,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event coin_1 dis_wheel", (Exception)null);
+            Log.Info("Sending event coin_1 dis_wheel", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _coin_1.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("dis_wheel")));
         }
@@ -290,7 +290,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void coin_1_active_wheel()
     {
-        Log.Info("Sending event coin_1 active_wheel", (Exception)null);
+        Log.Info("Sending event coin_1 active_wheel", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _coin_1.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("active_wheel")));
     }
@@ -302,7 +302,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event coin_1 active_wheel", (Exception)null);
+            Log.Info("Sending event coin_1 active_wheel", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _coin_1.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("active_wheel")));
         }
@@ -317,7 +317,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void coin_1_dis()
     {
-        Log.Info("Sending event coin_1 dis", (Exception)null);
+        Log.Info("Sending event coin_1 dis", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _coin_1.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("dis")));
     }
@@ -329,7 +329,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event coin_1 dis", (Exception)null);
+            Log.Info("Sending event coin_1 dis", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _coin_1.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("dis")));
         }
@@ -344,7 +344,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void coin_0_active_static()
     {
-        Log.Info("Sending event coin_0 active_static", (Exception)null);
+        Log.Info("Sending event coin_0 active_static", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _coin_0.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("active_static")));
     }
@@ -357,7 +357,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event coin_0 active_static", (Exception)null);
+            Log.Info("Sending event coin_0 active_static", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _coin_0.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("active_static")));
         }
@@ -372,7 +372,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void coin_0_active_static_wheel()
     {
-        Log.Info("Sending event coin_0 active_static_wheel", (Exception)null);
+        Log.Info("Sending event coin_0 active_static_wheel", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _coin_0.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("active_static_wheel")));
     }
@@ -385,7 +385,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event coin_0 active_static_wheel", (Exception)null);
+            Log.Info("Sending event coin_0 active_static_wheel", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _coin_0.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("active_static_wheel")));
         }
@@ -400,7 +400,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void coin_0_anim_wheel()
     {
-        Log.Info("Sending event coin_0 anim_wheel", (Exception)null);
+        Log.Info("Sending event coin_0 anim_wheel", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _coin_0.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("anim_wheel")));
     }
@@ -412,7 +412,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event coin_0 anim_wheel", (Exception)null);
+            Log.Info("Sending event coin_0 anim_wheel", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _coin_0.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("anim_wheel")));
         }
@@ -427,7 +427,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void coin_0_active()
     {
-        Log.Info("Sending event coin_0 active", (Exception)null);
+        Log.Info("Sending event coin_0 active", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _coin_0.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("active")));
     }
@@ -439,7 +439,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event coin_0 active", (Exception)null);
+            Log.Info("Sending event coin_0 active", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _coin_0.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("active")));
         }
@@ -454,7 +454,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void coin_0_dis_wheel()
     {
-        Log.Info("Sending event coin_0 dis_wheel", (Exception)null);
+        Log.Info("Sending event coin_0 dis_wheel", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _coin_0.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("dis_wheel")));
     }
@@ -466,7 +466,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event coin_0 dis_wheel", (Exception)null);
+            Log.Info("Sending event coin_0 dis_wheel", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _coin_0.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("dis_wheel")));
         }
@@ -481,7 +481,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void coin_0_active_wheel()
     {
-        Log.Info("Sending event coin_0 active_wheel", (Exception)null);
+        Log.Info("Sending event coin_0 active_wheel", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _coin_0.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("active_wheel")));
     }
@@ -493,7 +493,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event coin_0 active_wheel", (Exception)null);
+            Log.Info("Sending event coin_0 active_wheel", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _coin_0.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("active_wheel")));
         }
@@ -508,7 +508,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void coin_0_dis()
     {
-        Log.Info("Sending event coin_0 dis", (Exception)null);
+        Log.Info("Sending event coin_0 dis", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _coin_0.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("dis")));
     }
@@ -520,7 +520,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event coin_0 dis", (Exception)null);
+            Log.Info("Sending event coin_0 dis", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _coin_0.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("dis")));
         }
@@ -536,7 +536,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void progress_16progressAnticipation_play()
     {
-        Log.Info("Sending event progress_16progressAnticipation play", (Exception)null);
+        Log.Info("Sending event progress_16progressAnticipation play", null);
         // The log text puts the marker name and the event in separate words, for example
         // "progress_16progressAnticipation play", so one search string finds every event for one
         // marker.
@@ -552,7 +552,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event progress_16progressAnticipation play", (Exception)null);
+            Log.Info("Sending event progress_16progressAnticipation play", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _progress_16progressAnticipation.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("play")));
         }
@@ -567,7 +567,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void progress_16progressAnticipation_empty()
     {
-        Log.Info("Sending event progress_16progressAnticipation empty", (Exception)null);
+        Log.Info("Sending event progress_16progressAnticipation empty", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _progress_16progressAnticipation.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("empty")));
     }
@@ -580,7 +580,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event progress_16progressAnticipation empty", (Exception)null);
+            Log.Info("Sending event progress_16progressAnticipation empty", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _progress_16progressAnticipation.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("empty")));
         }
@@ -595,7 +595,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void progress_15progressAnticipation_play()
     {
-        Log.Info("Sending event progress_15progressAnticipation play", (Exception)null);
+        Log.Info("Sending event progress_15progressAnticipation play", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _progress_15progressAnticipation.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("play")));
     }
@@ -607,7 +607,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event progress_15progressAnticipation play", (Exception)null);
+            Log.Info("Sending event progress_15progressAnticipation play", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _progress_15progressAnticipation.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("play")));
         }
@@ -622,7 +622,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void progress_15progressAnticipation_empty()
     {
-        Log.Info("Sending event progress_15progressAnticipation empty", (Exception)null);
+        Log.Info("Sending event progress_15progressAnticipation empty", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _progress_15progressAnticipation.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("empty")));
     }
@@ -634,7 +634,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event progress_15progressAnticipation empty", (Exception)null);
+            Log.Info("Sending event progress_15progressAnticipation empty", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _progress_15progressAnticipation.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("empty")));
         }
@@ -649,7 +649,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void progress_14progressAnticipation_play()
     {
-        Log.Info("Sending event progress_14progressAnticipation play", (Exception)null);
+        Log.Info("Sending event progress_14progressAnticipation play", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _progress_14progressAnticipation.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("play")));
     }
@@ -661,7 +661,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event progress_14progressAnticipation play", (Exception)null);
+            Log.Info("Sending event progress_14progressAnticipation play", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _progress_14progressAnticipation.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("play")));
         }
@@ -676,7 +676,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void progress_14progressAnticipation_empty()
     {
-        Log.Info("Sending event progress_14progressAnticipation empty", (Exception)null);
+        Log.Info("Sending event progress_14progressAnticipation empty", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _progress_14progressAnticipation.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("empty")));
     }
@@ -688,7 +688,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event progress_14progressAnticipation empty", (Exception)null);
+            Log.Info("Sending event progress_14progressAnticipation empty", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _progress_14progressAnticipation.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("empty")));
         }
@@ -703,7 +703,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void progress_13progressAnticipation_play()
     {
-        Log.Info("Sending event progress_13progressAnticipation play", (Exception)null);
+        Log.Info("Sending event progress_13progressAnticipation play", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _progress_13progressAnticipation.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("play")));
     }
@@ -715,7 +715,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event progress_13progressAnticipation play", (Exception)null);
+            Log.Info("Sending event progress_13progressAnticipation play", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _progress_13progressAnticipation.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("play")));
         }
@@ -730,7 +730,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void progress_13progressAnticipation_empty()
     {
-        Log.Info("Sending event progress_13progressAnticipation empty", (Exception)null);
+        Log.Info("Sending event progress_13progressAnticipation empty", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _progress_13progressAnticipation.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("empty")));
     }
@@ -742,7 +742,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event progress_13progressAnticipation empty", (Exception)null);
+            Log.Info("Sending event progress_13progressAnticipation empty", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _progress_13progressAnticipation.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("empty")));
         }
@@ -757,7 +757,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void progress_12progressAnticipation_play()
     {
-        Log.Info("Sending event progress_12progressAnticipation play", (Exception)null);
+        Log.Info("Sending event progress_12progressAnticipation play", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _progress_12progressAnticipation.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("play")));
     }
@@ -769,7 +769,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event progress_12progressAnticipation play", (Exception)null);
+            Log.Info("Sending event progress_12progressAnticipation play", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _progress_12progressAnticipation.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("play")));
         }
@@ -784,7 +784,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void progress_12progressAnticipation_empty()
     {
-        Log.Info("Sending event progress_12progressAnticipation empty", (Exception)null);
+        Log.Info("Sending event progress_12progressAnticipation empty", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _progress_12progressAnticipation.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("empty")));
     }
@@ -796,7 +796,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event progress_12progressAnticipation empty", (Exception)null);
+            Log.Info("Sending event progress_12progressAnticipation empty", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _progress_12progressAnticipation.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("empty")));
         }
@@ -811,7 +811,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void progress_11progressAnticipation_play()
     {
-        Log.Info("Sending event progress_11progressAnticipation play", (Exception)null);
+        Log.Info("Sending event progress_11progressAnticipation play", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _progress_11progressAnticipation.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("play")));
     }
@@ -823,7 +823,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event progress_11progressAnticipation play", (Exception)null);
+            Log.Info("Sending event progress_11progressAnticipation play", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _progress_11progressAnticipation.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("play")));
         }
@@ -838,7 +838,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void progress_11progressAnticipation_empty()
     {
-        Log.Info("Sending event progress_11progressAnticipation empty", (Exception)null);
+        Log.Info("Sending event progress_11progressAnticipation empty", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _progress_11progressAnticipation.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("empty")));
     }
@@ -850,7 +850,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event progress_11progressAnticipation empty", (Exception)null);
+            Log.Info("Sending event progress_11progressAnticipation empty", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _progress_11progressAnticipation.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("empty")));
         }
@@ -865,7 +865,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void progress_10progressAnticipation_play()
     {
-        Log.Info("Sending event progress_10progressAnticipation play", (Exception)null);
+        Log.Info("Sending event progress_10progressAnticipation play", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _progress_10progressAnticipation.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("play")));
     }
@@ -877,7 +877,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event progress_10progressAnticipation play", (Exception)null);
+            Log.Info("Sending event progress_10progressAnticipation play", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _progress_10progressAnticipation.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("play")));
         }
@@ -892,7 +892,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void progress_10progressAnticipation_empty()
     {
-        Log.Info("Sending event progress_10progressAnticipation empty", (Exception)null);
+        Log.Info("Sending event progress_10progressAnticipation empty", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _progress_10progressAnticipation.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("empty")));
     }
@@ -904,7 +904,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event progress_10progressAnticipation empty", (Exception)null);
+            Log.Info("Sending event progress_10progressAnticipation empty", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _progress_10progressAnticipation.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("empty")));
         }
@@ -919,7 +919,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void progress_9progressAnticipation_play()
     {
-        Log.Info("Sending event progress_9progressAnticipation play", (Exception)null);
+        Log.Info("Sending event progress_9progressAnticipation play", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _progress_9progressAnticipation.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("play")));
     }
@@ -931,7 +931,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event progress_9progressAnticipation play", (Exception)null);
+            Log.Info("Sending event progress_9progressAnticipation play", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _progress_9progressAnticipation.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("play")));
         }
@@ -946,7 +946,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void progress_9progressAnticipation_empty()
     {
-        Log.Info("Sending event progress_9progressAnticipation empty", (Exception)null);
+        Log.Info("Sending event progress_9progressAnticipation empty", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _progress_9progressAnticipation.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("empty")));
     }
@@ -958,7 +958,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     {
         if (marshal)
         {
-            Log.Info("Sending event progress_9progressAnticipation empty", (Exception)null);
+            Log.Info("Sending event progress_9progressAnticipation empty", null);
             Pulse.ContextMarshaller.Marshal(this.Game, () => _progress_9progressAnticipation.StateMachine.SendEvent(
                 new Pulse.Events.ParamEvent<string>("empty")));
         }
@@ -973,7 +973,7 @@ public partial class CIVMapmap_2ViewBase : Pulse.Scene.Node
     /// </summary>
     public void progress_8progressAnticipation_play()
     {
-        Log.Info("Sending event progress_8progressAnticipation play", (Exception)null);
+        Log.Info("Sending event progress_8progressAnticipation play", null);
         Pulse.ContextMarshaller.MarshalAsync(this.Game, () => _progress_8progressAnticipation.StateMachine.SendEvent(
             new Pulse.Events.ParamEvent<string>("play")));
     }

@@ -201,7 +201,7 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews {
         /// to reach its Game, so a root that is not a GameComponent throws InvalidCastException
         /// before anything else runs.
         /// </summary>
-        public CIVMapmap_2ViewBase(Pulse.Scene.Node root) : base(((Pulse.Components.GameComponent)root).Game, root.ContentManager) {
+        public CIVMapmap_2ViewBase(Pulse.Scene.Node root) : base(root.Game, root.ContentManager) {
 			Log.Trace("Constructor");
             // Copy the root's bounds before adding it as a child, so this wrapper occupies the
             // same area as the scene it wraps and layout or hit tests see matching sizes.

@@ -62,13 +62,13 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
         /// cast. Any other Node type makes that cast null and the constructor throws before any
         /// binding happens.
         /// </summary>
-        public CIVPopupsPopupMapCompletionViewBase(Node root) : base((root as BaseNode).Game, root.ContentManager) 
+        public CIVPopupsPopupMapCompletionViewBase(Node root) : base(root.Game, root.ContentManager) 
         {
             Log.Trace("Constructor", null);
             
             // The wrapper copies the root's bounds, so it covers the same area as the scene it
             // adopts.
-            base.BoundingRect = (root as BaseNode).BoundingRect;
+            base.BoundingRect = root.BoundingRect;
 
             // The root is added as a child before the lookups, so the wrapper owns the subtree
             // from here on. If a lookup then throws, the root has still been attached.

@@ -69,13 +69,13 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
         /// The root must be a BaseNode. The "as" cast reads Game and BoundingRect, so a root of any
         /// other type fails with a null reference before any binding.
         /// </summary>
-        public CIVPopupsPopupStationCompletionViewBase(Node root) : base((root as BaseNode).Game, root.ContentManager) 
+        public CIVPopupsPopupStationCompletionViewBase(Node root) : base(root.Game, root.ContentManager) 
         {
             Log.Trace("Constructor", null);
             
             // The wrapper takes the root's bounds, so hit-testing and layout match the adopted
             // scene.
-            base.BoundingRect = (root as BaseNode).BoundingRect;
+            base.BoundingRect = root.BoundingRect;
 
             // The root is attached before binding, so it stays attached even if a lookup later
             // throws.

@@ -34,7 +34,7 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
 		/// The root must be both a GameComponent and a ScreenAlignmentNode, otherwise one of the
 		/// casts throws InvalidCastException before any lookup runs.
 		/// </summary>
-		public CIVTooltip_verticalViewBase(Node root) : base(((GameComponent)root).Game, root.ContentManager)
+		public CIVTooltip_verticalViewBase(Node root) : base(root.Game, root.ContentManager)
 		{
 			Log?.Trace("Constructor");
 		
@@ -42,7 +42,7 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
 			// size.
 			BoundingRect = root.BoundingRect;
 			AddChild(root);			
-			InitializeComponent ((Node)root);
+			InitializeComponent (root);
 		}
 		
 		protected override void OnInitialize()

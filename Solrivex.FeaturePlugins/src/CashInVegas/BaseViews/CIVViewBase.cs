@@ -111,13 +111,13 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews {
         /// Otherwise one of the casts throws InvalidCastException before any lookup runs.
         /// </summary>
         public CIVViewBase(Node root)
-            : base(((GameComponent) root).Game, root.ContentManager)
+            : base(root.Game, root.ContentManager)
         {
             Log.Trace("Constructor");
 
             // The bounding rect is copied from the root once. Later size changes on the root are
             // not carried over to this wrapper.
-            this.BoundingRect = ((BaseNode) root).BoundingRect;
+            this.BoundingRect = root.BoundingRect;
             // The root is attached before InitializeComponent runs. So if a lookup throws, the
             // root has already been parented to this node.
             this.AddChild(root);

@@ -459,7 +459,7 @@ namespace Solrivex.FeaturePlugins.CashInVegas.Services
                 // fetch, so the end time is anchored on UpdateTime. For example, with TimeToEnd
                 // 90000 read 30 s ago, about 60 s remain. The result goes negative once the end
                 // has passed, and callers compare with zero.
-                return UpdateTime.AddMilliseconds((double)state.TimeToEnd.GetValueOrDefault()) - DateTime.Now;
+                return UpdateTime.AddMilliseconds(state.TimeToEnd.GetValueOrDefault()) - DateTime.Now;
             }
         }
 
@@ -555,7 +555,7 @@ namespace Solrivex.FeaturePlugins.CashInVegas.Services
                 return TimeSpan.Zero;
             }
 
-            return UpdateTime.AddMilliseconds((double)timeToEndMs) - DateTime.Now;
+            return UpdateTime.AddMilliseconds(timeToEndMs) - DateTime.Now;
         }
         
         public DateTime ChipChallengeShownLastTime { get; set; }

@@ -11,7 +11,7 @@ namespace Solrivex.FeaturePlugins.CashInVegas.UI
         /// </summary>
         public static void SetChipsCount(this ICashInVegasPanel cashInVegasPanel, int count, bool chipsCollected)
         {
-            (cashInVegasPanel.Indicatorvalue as TextRendererNode).Text = count < 99 ? NumberFormatter.Format(count) : "99+";
+            cashInVegasPanel.Indicatorvalue.Text = count < 99 ? NumberFormatter.Format(count) : "99+";
             // The collect animation plays even when the count is zero and the indicator is about
             // to hide.
             if (chipsCollected)
@@ -33,7 +33,7 @@ namespace Solrivex.FeaturePlugins.CashInVegas.UI
         /// </summary>
         public static void SetChallengeChipsCount(this ICashInVegasPanel cashInVegasPanel, int count)
         {
-            (cashInVegasPanel.IndicatorChallengevalue as TextRendererNode).Text = count < 99 ? NumberFormatter.Format(count) : "99+";
+            cashInVegasPanel.IndicatorChallengevalue.Text = count < 99 ? NumberFormatter.Format(count) : "99+";
             if (count <= 0)
             {
                 cashInVegasPanel.indicatorChallenge_hide();

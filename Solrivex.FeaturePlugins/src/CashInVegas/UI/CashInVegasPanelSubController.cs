@@ -183,7 +183,7 @@ namespace Solrivex.FeaturePlugins.CashInVegas.UI
                 ShowRegular();
 
             Panel.Chip_type.SendEventIfNeeded(challenge.ChipType);
-            (Panel.TimerChallengeText as TextRendererNode).Text = TimeUtils.FormatFeatureTimer(timeToEnd, "");
+            Panel.TimerChallengeText.Text = TimeUtils.FormatFeatureTimer(timeToEnd, "");
         }
 
         public void ShowRegular()
@@ -312,7 +312,7 @@ namespace Solrivex.FeaturePlugins.CashInVegas.UI
                 return;
             }
 
-            (Panel.MinstimerMinsTooltip as TextRendererNode).Text = Math.Floor((decimal)(showFirstWarningTooltipInSeconds / 60)).ToString(CultureInfo.InvariantCulture);
+            Panel.MinstimerMinsTooltip.Text = Math.Floor((decimal)(showFirstWarningTooltipInSeconds / 60)).ToString(CultureInfo.InvariantCulture);
             Panel.chipsTooltip_show_game_endMinsTooltip();
             await Task.Delay(4000);
         }
@@ -333,7 +333,7 @@ namespace Solrivex.FeaturePlugins.CashInVegas.UI
                 return;
             }
 
-            (Panel.TimerLastMinsTooltip as TextRendererNode).Text = Math.Floor((decimal)(showSecondWarningTooltipInSeconds / 60)).ToString(CultureInfo.InvariantCulture);
+            Panel.TimerLastMinsTooltip.Text = Math.Floor((decimal)(showSecondWarningTooltipInSeconds / 60)).ToString(CultureInfo.InvariantCulture);
 
             // Below 120 s the singular last-minute variant is used; the default of 300 gives "5"
             // with the plural variant.

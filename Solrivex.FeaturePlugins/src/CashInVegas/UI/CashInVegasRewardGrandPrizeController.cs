@@ -44,7 +44,7 @@ namespace Solrivex.FeaturePlugins.CashInVegas.UI
             // Credited locally on display, not on collect, so closing the popup does not undo the
             // credit.
             _userInfoHolder.User.Balance += prizeSum;
-            (View.PrizeTxt as TextRendererNode).Text = NumberFormatter.Format(prizeSum);
+            View.PrizeTxt.Text = NumberFormatter.Format(prizeSum);
             // The checkbox appears only when sharing is enabled, the app is not stand-alone, and
             // there is a non-blank gift id.
             if (_sharingManager.Enabled && !_authorizationHolder.IsStandAlone && !string.IsNullOrWhiteSpace(_reward.SocialGiftId))

@@ -58,7 +58,7 @@ namespace Solrivex.FeaturePlugins.CloverChase.BaseViews
         /// The root is cast to GameComponent to reach Game, so a root that is not a GameComponent
         /// fails here with an InvalidCastException before any lookup runs.
         /// </summary>
-        public CloverChasePopupsCloverInfoPopupViewBase(Node root) : base(((GameComponent)root).Game, root.ContentManager)
+        public CloverChasePopupsCloverInfoPopupViewBase(Node root) : base(root.Game, root.ContentManager)
         {
             Log.Trace("Constructor");
 

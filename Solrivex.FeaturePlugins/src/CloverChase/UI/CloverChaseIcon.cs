@@ -69,8 +69,8 @@ namespace Solrivex.FeaturePlugins.CloverChase.UI
             Timer_red.Text = TimeUtils.FormatFeatureTimer(ts, "");
             
             // A missing round number shows as 0.
-            RoundGreenTxt.Text = NumberFormatter.Format((double) (state.RoundNumber ?? 0), 2);
-            RoundRedTxt.Text = NumberFormatter.Format((double) (state.RoundNumber ?? 0), 2);
+            RoundGreenTxt.Text = NumberFormatter.Format(state.RoundNumber ?? 0, 2);
+            RoundRedTxt.Text = NumberFormatter.Format(state.RoundNumber ?? 0, 2);
             
             // Minutes are truncated: 59.9 minutes left counts as 59, which is red against the
             // default of 60.

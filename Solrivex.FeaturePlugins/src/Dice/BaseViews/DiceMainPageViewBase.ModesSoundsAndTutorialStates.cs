@@ -16,7 +16,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
             // The (Exception)null cast picks the Log.Info overload that takes a message and an
             // exception. The text after "Sending event" is the target name and the event string,
             // kept identical to what is sent so log lines can be matched to state changes.
-            Log.Info("Sending event Modes modes_static", (Exception)null);
+            Log.Info("Sending event Modes modes_static", null);
             // _modes is read inside the lambda, so the field's value when the lambda runs is used,
             // not its value when the call was made. The event object is also created there, on the
             // Game context.
@@ -34,7 +34,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
             // for this event.
             if (marshal)
             {
-                Log.Info("Sending event Modes modes_static", (Exception)null);
+                Log.Info("Sending event Modes modes_static", null);
                 ContextMarshaller.Marshal(Game, () => _modes.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("modes_static")));
             }
             else
@@ -51,7 +51,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void Modes_modes_show()
         {
-            Log.Info("Sending event Modes modes_show", (Exception)null);
+            Log.Info("Sending event Modes modes_show", null);
             ContextMarshaller.MarshalAsync(Game, () => _modes.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("modes_show")));
         }
 
@@ -63,7 +63,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event Modes modes_show", (Exception)null);
+                Log.Info("Sending event Modes modes_show", null);
                 ContextMarshaller.Marshal(Game, () => _modes.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("modes_show")));
             }
             else
@@ -78,7 +78,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void Modes_modes_hide()
         {
-            Log.Info("Sending event Modes modes_hide", (Exception)null);
+            Log.Info("Sending event Modes modes_hide", null);
             ContextMarshaller.MarshalAsync(Game, () => _modes.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("modes_hide")));
         }
 
@@ -90,7 +90,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event Modes modes_hide", (Exception)null);
+                Log.Info("Sending event Modes modes_hide", null);
                 ContextMarshaller.Marshal(Game, () => _modes.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("modes_hide")));
             }
             else
@@ -104,7 +104,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void Modes_modes_empty()
         {
-            Log.Info("Sending event Modes modes_empty", (Exception)null);
+            Log.Info("Sending event Modes modes_empty", null);
             ContextMarshaller.MarshalAsync(Game, () => _modes.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("modes_empty")));
         }
 
@@ -115,7 +115,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event Modes modes_empty", (Exception)null);
+                Log.Info("Sending event Modes modes_empty", null);
                 ContextMarshaller.Marshal(Game, () => _modes.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("modes_empty")));
             }
             else
@@ -130,7 +130,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void soundsStates_flyPotion_sound_play()
         {
-            Log.Info("Sending event soundsStates flyPotion_sound_play", (Exception)null);
+            Log.Info("Sending event soundsStates flyPotion_sound_play", null);
             ContextMarshaller.MarshalAsync(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("flyPotion_sound_play")));
         }
 
@@ -142,7 +142,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event soundsStates flyPotion_sound_play", (Exception)null);
+                Log.Info("Sending event soundsStates flyPotion_sound_play", null);
                 ContextMarshaller.Marshal(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("flyPotion_sound_play")));
             }
             else
@@ -158,7 +158,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void soundsStates_flyPotion_sound_stop()
         {
-            Log.Info("Sending event soundsStates flyPotion_sound_stop", (Exception)null);
+            Log.Info("Sending event soundsStates flyPotion_sound_stop", null);
             ContextMarshaller.MarshalAsync(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("flyPotion_sound_stop")));
         }
 
@@ -166,7 +166,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event soundsStates flyPotion_sound_stop", (Exception)null);
+                Log.Info("Sending event soundsStates flyPotion_sound_stop", null);
                 ContextMarshaller.Marshal(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("flyPotion_sound_stop")));
             }
             else
@@ -180,7 +180,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void soundsStates_sectorCollect_sound_play()
         {
-            Log.Info("Sending event soundsStates sectorCollect_sound_play", (Exception)null);
+            Log.Info("Sending event soundsStates sectorCollect_sound_play", null);
             ContextMarshaller.MarshalAsync(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("sectorCollect_sound_play")));
         }
 
@@ -188,7 +188,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event soundsStates sectorCollect_sound_play", (Exception)null);
+                Log.Info("Sending event soundsStates sectorCollect_sound_play", null);
                 ContextMarshaller.Marshal(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("sectorCollect_sound_play")));
             }
             else
@@ -202,7 +202,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void soundsStates_sectorCollect_sound_stop()
         {
-            Log.Info("Sending event soundsStates sectorCollect_sound_stop", (Exception)null);
+            Log.Info("Sending event soundsStates sectorCollect_sound_stop", null);
             ContextMarshaller.MarshalAsync(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("sectorCollect_sound_stop")));
         }
 
@@ -210,7 +210,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event soundsStates sectorCollect_sound_stop", (Exception)null);
+                Log.Info("Sending event soundsStates sectorCollect_sound_stop", null);
                 ContextMarshaller.Marshal(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("sectorCollect_sound_stop")));
             }
             else
@@ -224,7 +224,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void soundsStates_flyItem_sound_play()
         {
-            Log.Info("Sending event soundsStates flyItem_sound_play", (Exception)null);
+            Log.Info("Sending event soundsStates flyItem_sound_play", null);
             ContextMarshaller.MarshalAsync(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("flyItem_sound_play")));
         }
 
@@ -232,7 +232,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event soundsStates flyItem_sound_play", (Exception)null);
+                Log.Info("Sending event soundsStates flyItem_sound_play", null);
                 ContextMarshaller.Marshal(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("flyItem_sound_play")));
             }
             else
@@ -246,7 +246,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void soundsStates_flyItem_sound_stop()
         {
-            Log.Info("Sending event soundsStates flyItem_sound_stop", (Exception)null);
+            Log.Info("Sending event soundsStates flyItem_sound_stop", null);
             ContextMarshaller.MarshalAsync(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("flyItem_sound_stop")));
         }
 
@@ -254,7 +254,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event soundsStates flyItem_sound_stop", (Exception)null);
+                Log.Info("Sending event soundsStates flyItem_sound_stop", null);
                 ContextMarshaller.Marshal(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("flyItem_sound_stop")));
             }
             else
@@ -268,7 +268,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void soundsStates_flyHeart_sound_play()
         {
-            Log.Info("Sending event soundsStates flyHeart_sound_play", (Exception)null);
+            Log.Info("Sending event soundsStates flyHeart_sound_play", null);
             ContextMarshaller.MarshalAsync(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("flyHeart_sound_play")));
         }
 
@@ -276,7 +276,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event soundsStates flyHeart_sound_play", (Exception)null);
+                Log.Info("Sending event soundsStates flyHeart_sound_play", null);
                 ContextMarshaller.Marshal(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("flyHeart_sound_play")));
             }
             else
@@ -290,7 +290,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void soundsStates_flyHeart_sound_stop()
         {
-            Log.Info("Sending event soundsStates flyHeart_sound_stop", (Exception)null);
+            Log.Info("Sending event soundsStates flyHeart_sound_stop", null);
             ContextMarshaller.MarshalAsync(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("flyHeart_sound_stop")));
         }
 
@@ -298,7 +298,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event soundsStates flyHeart_sound_stop", (Exception)null);
+                Log.Info("Sending event soundsStates flyHeart_sound_stop", null);
                 ContextMarshaller.Marshal(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("flyHeart_sound_stop")));
             }
             else
@@ -313,7 +313,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void soundsStates_bg_sound_fadeOutStop()
         {
-            Log.Info("Sending event soundsStates bg_sound_fadeOutStop", (Exception)null);
+            Log.Info("Sending event soundsStates bg_sound_fadeOutStop", null);
             ContextMarshaller.MarshalAsync(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("bg_sound_fadeOutStop")));
         }
 
@@ -324,7 +324,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event soundsStates bg_sound_fadeOutStop", (Exception)null);
+                Log.Info("Sending event soundsStates bg_sound_fadeOutStop", null);
                 ContextMarshaller.Marshal(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("bg_sound_fadeOutStop")));
             }
             else
@@ -338,7 +338,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void soundsStates_bg_sound_stop()
         {
-            Log.Info("Sending event soundsStates bg_sound_stop", (Exception)null);
+            Log.Info("Sending event soundsStates bg_sound_stop", null);
             ContextMarshaller.MarshalAsync(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("bg_sound_stop")));
         }
 
@@ -346,7 +346,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event soundsStates bg_sound_stop", (Exception)null);
+                Log.Info("Sending event soundsStates bg_sound_stop", null);
                 ContextMarshaller.Marshal(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("bg_sound_stop")));
             }
             else
@@ -360,7 +360,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void soundsStates_bg_sound_fadeIn()
         {
-            Log.Info("Sending event soundsStates bg_sound_fadeIn", (Exception)null);
+            Log.Info("Sending event soundsStates bg_sound_fadeIn", null);
             ContextMarshaller.MarshalAsync(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("bg_sound_fadeIn")));
         }
 
@@ -368,7 +368,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event soundsStates bg_sound_fadeIn", (Exception)null);
+                Log.Info("Sending event soundsStates bg_sound_fadeIn", null);
                 ContextMarshaller.Marshal(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("bg_sound_fadeIn")));
             }
             else
@@ -382,7 +382,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void soundsStates_bg_sound_fadeOut()
         {
-            Log.Info("Sending event soundsStates bg_sound_fadeOut", (Exception)null);
+            Log.Info("Sending event soundsStates bg_sound_fadeOut", null);
             ContextMarshaller.MarshalAsync(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("bg_sound_fadeOut")));
         }
 
@@ -390,7 +390,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event soundsStates bg_sound_fadeOut", (Exception)null);
+                Log.Info("Sending event soundsStates bg_sound_fadeOut", null);
                 ContextMarshaller.Marshal(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("bg_sound_fadeOut")));
             }
             else
@@ -404,7 +404,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void soundsStates_bg_sound_pause()
         {
-            Log.Info("Sending event soundsStates bg_sound_pause", (Exception)null);
+            Log.Info("Sending event soundsStates bg_sound_pause", null);
             ContextMarshaller.MarshalAsync(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("bg_sound_pause")));
         }
 
@@ -412,7 +412,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event soundsStates bg_sound_pause", (Exception)null);
+                Log.Info("Sending event soundsStates bg_sound_pause", null);
                 ContextMarshaller.Marshal(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("bg_sound_pause")));
             }
             else
@@ -426,7 +426,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void soundsStates_bg_sound_play()
         {
-            Log.Info("Sending event soundsStates bg_sound_play", (Exception)null);
+            Log.Info("Sending event soundsStates bg_sound_play", null);
             ContextMarshaller.MarshalAsync(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("bg_sound_play")));
         }
 
@@ -434,7 +434,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event soundsStates bg_sound_play", (Exception)null);
+                Log.Info("Sending event soundsStates bg_sound_play", null);
                 ContextMarshaller.Marshal(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("bg_sound_play")));
             }
             else
@@ -448,7 +448,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void soundsStates_btn_sound_play()
         {
-            Log.Info("Sending event soundsStates btn_sound_play", (Exception)null);
+            Log.Info("Sending event soundsStates btn_sound_play", null);
             ContextMarshaller.MarshalAsync(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("btn_sound_play")));
         }
 
@@ -456,7 +456,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event soundsStates btn_sound_play", (Exception)null);
+                Log.Info("Sending event soundsStates btn_sound_play", null);
                 ContextMarshaller.Marshal(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("btn_sound_play")));
             }
             else
@@ -470,7 +470,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void soundsStates_btn_sound_stop()
         {
-            Log.Info("Sending event soundsStates btn_sound_stop", (Exception)null);
+            Log.Info("Sending event soundsStates btn_sound_stop", null);
             ContextMarshaller.MarshalAsync(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("btn_sound_stop")));
         }
 
@@ -478,7 +478,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event soundsStates btn_sound_stop", (Exception)null);
+                Log.Info("Sending event soundsStates btn_sound_stop", null);
                 ContextMarshaller.Marshal(Game, () => _soundsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("btn_sound_stop")));
             }
             else
@@ -493,7 +493,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void tutorial_hide_tutorial_1()
         {
-            Log.Info("Sending event tutorial hide_tutorial_1", (Exception)null);
+            Log.Info("Sending event tutorial hide_tutorial_1", null);
             ContextMarshaller.MarshalAsync(Game, () => _tutorial.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("hide_tutorial_1")));
         }
 
@@ -504,7 +504,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event tutorial hide_tutorial_1", (Exception)null);
+                Log.Info("Sending event tutorial hide_tutorial_1", null);
                 ContextMarshaller.Marshal(Game, () => _tutorial.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("hide_tutorial_1")));
             }
             else
@@ -518,7 +518,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void tutorial_show_tutorial_1()
         {
-            Log.Info("Sending event tutorial show_tutorial_1", (Exception)null);
+            Log.Info("Sending event tutorial show_tutorial_1", null);
             ContextMarshaller.MarshalAsync(Game, () => _tutorial.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("show_tutorial_1")));
         }
 
@@ -526,7 +526,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event tutorial show_tutorial_1", (Exception)null);
+                Log.Info("Sending event tutorial show_tutorial_1", null);
                 ContextMarshaller.Marshal(Game, () => _tutorial.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("show_tutorial_1")));
             }
             else
@@ -541,7 +541,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void tutorial_empty_tutorial_1()
         {
-            Log.Info("Sending event tutorial empty_tutorial_1", (Exception)null);
+            Log.Info("Sending event tutorial empty_tutorial_1", null);
             ContextMarshaller.MarshalAsync(Game, () => _tutorial.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("empty_tutorial_1")));
         }
 
@@ -549,7 +549,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event tutorial empty_tutorial_1", (Exception)null);
+                Log.Info("Sending event tutorial empty_tutorial_1", null);
                 ContextMarshaller.Marshal(Game, () => _tutorial.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("empty_tutorial_1")));
             }
             else
@@ -563,7 +563,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void tutorial_hide_hand()
         {
-            Log.Info("Sending event tutorial hide_hand", (Exception)null);
+            Log.Info("Sending event tutorial hide_hand", null);
             ContextMarshaller.MarshalAsync(Game, () => _tutorial.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("hide_hand")));
         }
 
@@ -571,7 +571,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event tutorial hide_hand", (Exception)null);
+                Log.Info("Sending event tutorial hide_hand", null);
                 ContextMarshaller.Marshal(Game, () => _tutorial.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("hide_hand")));
             }
             else
@@ -585,7 +585,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void tutorial_show_hand()
         {
-            Log.Info("Sending event tutorial show_hand", (Exception)null);
+            Log.Info("Sending event tutorial show_hand", null);
             ContextMarshaller.MarshalAsync(Game, () => _tutorial.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("show_hand")));
         }
 
@@ -593,7 +593,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event tutorial show_hand", (Exception)null);
+                Log.Info("Sending event tutorial show_hand", null);
                 ContextMarshaller.Marshal(Game, () => _tutorial.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("show_hand")));
             }
             else
@@ -607,7 +607,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void tutorial_empty_hand()
         {
-            Log.Info("Sending event tutorial empty_hand", (Exception)null);
+            Log.Info("Sending event tutorial empty_hand", null);
             ContextMarshaller.MarshalAsync(Game, () => _tutorial.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("empty_hand")));
         }
 
@@ -615,7 +615,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event tutorial empty_hand", (Exception)null);
+                Log.Info("Sending event tutorial empty_hand", null);
                 ContextMarshaller.Marshal(Game, () => _tutorial.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("empty_hand")));
             }
             else
@@ -630,7 +630,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void tutorial_show_tutorial_yeti_0()
         {
-            Log.Info("Sending event tutorial show_tutorial_yeti_0", (Exception)null);
+            Log.Info("Sending event tutorial show_tutorial_yeti_0", null);
             ContextMarshaller.MarshalAsync(Game, () => _tutorial.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("show_tutorial_yeti_0")));
         }
 
@@ -638,7 +638,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event tutorial show_tutorial_yeti_0", (Exception)null);
+                Log.Info("Sending event tutorial show_tutorial_yeti_0", null);
                 ContextMarshaller.Marshal(Game, () => _tutorial.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("show_tutorial_yeti_0")));
             }
             else
@@ -652,7 +652,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void tutorial_hide_tutorial_yeti_0()
         {
-            Log.Info("Sending event tutorial hide_tutorial_yeti_0", (Exception)null);
+            Log.Info("Sending event tutorial hide_tutorial_yeti_0", null);
             ContextMarshaller.MarshalAsync(Game, () => _tutorial.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("hide_tutorial_yeti_0")));
         }
 
@@ -660,7 +660,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event tutorial hide_tutorial_yeti_0", (Exception)null);
+                Log.Info("Sending event tutorial hide_tutorial_yeti_0", null);
                 ContextMarshaller.Marshal(Game, () => _tutorial.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("hide_tutorial_yeti_0")));
             }
             else
@@ -674,7 +674,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void tutorial_empty_tutorial_yeti_0()
         {
-            Log.Info("Sending event tutorial empty_tutorial_yeti_0", (Exception)null);
+            Log.Info("Sending event tutorial empty_tutorial_yeti_0", null);
             ContextMarshaller.MarshalAsync(Game, () => _tutorial.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("empty_tutorial_yeti_0")));
         }
 
@@ -682,7 +682,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event tutorial empty_tutorial_yeti_0", (Exception)null);
+                Log.Info("Sending event tutorial empty_tutorial_yeti_0", null);
                 ContextMarshaller.Marshal(Game, () => _tutorial.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("empty_tutorial_yeti_0")));
             }
             else
@@ -696,7 +696,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void tutorial_show_tutorial_yeti_1()
         {
-            Log.Info("Sending event tutorial show_tutorial_yeti_1", (Exception)null);
+            Log.Info("Sending event tutorial show_tutorial_yeti_1", null);
             ContextMarshaller.MarshalAsync(Game, () => _tutorial.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("show_tutorial_yeti_1")));
         }
 
@@ -704,7 +704,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event tutorial show_tutorial_yeti_1", (Exception)null);
+                Log.Info("Sending event tutorial show_tutorial_yeti_1", null);
                 ContextMarshaller.Marshal(Game, () => _tutorial.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("show_tutorial_yeti_1")));
             }
             else
@@ -718,7 +718,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void tutorial_hide_tutorial_yeti_1()
         {
-            Log.Info("Sending event tutorial hide_tutorial_yeti_1", (Exception)null);
+            Log.Info("Sending event tutorial hide_tutorial_yeti_1", null);
             ContextMarshaller.MarshalAsync(Game, () => _tutorial.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("hide_tutorial_yeti_1")));
         }
 
@@ -726,7 +726,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event tutorial hide_tutorial_yeti_1", (Exception)null);
+                Log.Info("Sending event tutorial hide_tutorial_yeti_1", null);
                 ContextMarshaller.Marshal(Game, () => _tutorial.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("hide_tutorial_yeti_1")));
             }
             else
@@ -740,7 +740,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void tutorial_empty_tutorial_yeti_1()
         {
-            Log.Info("Sending event tutorial empty_tutorial_yeti_1", (Exception)null);
+            Log.Info("Sending event tutorial empty_tutorial_yeti_1", null);
             ContextMarshaller.MarshalAsync(Game, () => _tutorial.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("empty_tutorial_yeti_1")));
         }
 
@@ -748,7 +748,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event tutorial empty_tutorial_yeti_1", (Exception)null);
+                Log.Info("Sending event tutorial empty_tutorial_yeti_1", null);
                 ContextMarshaller.Marshal(Game, () => _tutorial.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("empty_tutorial_yeti_1")));
             }
             else
@@ -763,7 +763,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void panelDiceCollect_dice_collect_1()
         {
-            Log.Info("Sending event panelDiceCollect dice_collect_1", (Exception)null);
+            Log.Info("Sending event panelDiceCollect dice_collect_1", null);
             ContextMarshaller.MarshalAsync(Game, () => _panelDiceCollect.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("dice_collect_1")));
         }
 
@@ -775,7 +775,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event panelDiceCollect dice_collect_1", (Exception)null);
+                Log.Info("Sending event panelDiceCollect dice_collect_1", null);
                 ContextMarshaller.Marshal(Game, () => _panelDiceCollect.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("dice_collect_1")));
             }
             else
@@ -790,7 +790,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void panelDiceCollect_dice_collect_2()
         {
-            Log.Info("Sending event panelDiceCollect dice_collect_2", (Exception)null);
+            Log.Info("Sending event panelDiceCollect dice_collect_2", null);
             ContextMarshaller.MarshalAsync(Game, () => _panelDiceCollect.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("dice_collect_2")));
         }
     }

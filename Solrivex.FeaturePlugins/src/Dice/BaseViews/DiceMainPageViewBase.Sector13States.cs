@@ -17,7 +17,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
                 // The log line is written before the event is handed over. It records that the
                 // event was requested, not that the state machine accepted it or that the handler
                 // ran.
-                Log.Info("Sending event sector_10sectorPrizeStatesprizeStates prize_flask", (Exception)null); 
+                Log.Info("Sending event sector_10sectorPrizeStatesprizeStates prize_flask", null); 
                 // The lambda reads the _sector_10sectorPrizeStatesprizeStates field when the
                 // delegate runs, not when it is created. If the field is reassigned before then,
                 // the newer node gets the event. If it is null at that point, the exception is
@@ -37,7 +37,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// changed state when this method returns.
         /// </summary>
         public void sector_10sectorPrizeStatesprizeStates_prize_wheel() { 
-            Log.Info("Sending event sector_10sectorPrizeStatesprizeStates prize_wheel", (Exception)null); 
+            Log.Info("Sending event sector_10sectorPrizeStatesprizeStates prize_wheel", null); 
             // The event name is a plain string matched by the state machine at run time. A
             // spelling mismatch with the configured event is not caught by the compiler. The log
             // text above must be kept in step by hand, or the log will name a different event from
@@ -47,7 +47,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
 
         public void sector_10sectorPrizeStatesprizeStates_prize_wheel_Sync(bool marshal = true) { 
             if (marshal) {
-                Log.Info("Sending event sector_10sectorPrizeStatesprizeStates prize_wheel", (Exception)null); 
+                Log.Info("Sending event sector_10sectorPrizeStatesprizeStates prize_wheel", null); 
                 global::Pulse.ContextMarshaller.Marshal(Game, () => _sector_10sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_wheel"))); 
             } else {
                 _sector_10sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_wheel"));
@@ -60,13 +60,13 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// flag.
         /// </summary>
         public void sector_10sectorPrizeStatesprizeStates_prize_flask_upgrade() { 
-            Log.Info("Sending event sector_10sectorPrizeStatesprizeStates prize_flask_upgrade", (Exception)null); 
+            Log.Info("Sending event sector_10sectorPrizeStatesprizeStates prize_flask_upgrade", null); 
             global::Pulse.ContextMarshaller.MarshalAsync(Game, () => _sector_10sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_flask_upgrade"))); 
         }
 
         public void sector_10sectorPrizeStatesprizeStates_prize_flask_upgrade_Sync(bool marshal = true) { 
             if (marshal) {
-                Log.Info("Sending event sector_10sectorPrizeStatesprizeStates prize_flask_upgrade", (Exception)null); 
+                Log.Info("Sending event sector_10sectorPrizeStatesprizeStates prize_flask_upgrade", null); 
                 global::Pulse.ContextMarshaller.Marshal(Game, () => _sector_10sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_flask_upgrade"))); 
             } else {
                 _sector_10sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_flask_upgrade"));
@@ -74,13 +74,13 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         }
 
         public void sector_10sectorPrizeStatesprizeStates_prize_coins() { 
-            Log.Info("Sending event sector_10sectorPrizeStatesprizeStates prize_coins", (Exception)null); 
+            Log.Info("Sending event sector_10sectorPrizeStatesprizeStates prize_coins", null); 
             global::Pulse.ContextMarshaller.MarshalAsync(Game, () => _sector_10sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_coins"))); 
         }
 
         public void sector_10sectorPrizeStatesprizeStates_prize_coins_Sync(bool marshal = true) { 
             if (marshal) {
-                Log.Info("Sending event sector_10sectorPrizeStatesprizeStates prize_coins", (Exception)null); 
+                Log.Info("Sending event sector_10sectorPrizeStatesprizeStates prize_coins", null); 
                 global::Pulse.ContextMarshaller.Marshal(Game, () => _sector_10sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_coins"))); 
             } else {
                 _sector_10sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_coins"));
@@ -93,7 +93,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// state, and the reverse is also true.
         /// </summary>
         public void sector_10sectorColorStates_sectorColor_2() { 
-            Log.Info("Sending event sector_10sectorColorStates sectorColor_2", (Exception)null); 
+            Log.Info("Sending event sector_10sectorColorStates sectorColor_2", null); 
             // Each call builds a new ParamEvent<string>, so an event is never shared between
             // sends. Queued sends that are issued one after another each carry their own instance.
             global::Pulse.ContextMarshaller.MarshalAsync(Game, () => _sector_10sectorColorStates.StateMachine.SendEvent(new ParamEvent<string>("sectorColor_2"))); 
@@ -101,7 +101,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
 
         public void sector_10sectorColorStates_sectorColor_2_Sync(bool marshal = true) { 
             if (marshal) {
-                Log.Info("Sending event sector_10sectorColorStates sectorColor_2", (Exception)null); 
+                Log.Info("Sending event sector_10sectorColorStates sectorColor_2", null); 
                 global::Pulse.ContextMarshaller.Marshal(Game, () => _sector_10sectorColorStates.StateMachine.SendEvent(new ParamEvent<string>("sectorColor_2"))); 
             } else {
                 _sector_10sectorColorStates.StateMachine.SendEvent(new ParamEvent<string>("sectorColor_2"));
@@ -109,13 +109,13 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         }
 
         public void sector_10sectorColorStates_sectorColor_1() { 
-            Log.Info("Sending event sector_10sectorColorStates sectorColor_1", (Exception)null); 
+            Log.Info("Sending event sector_10sectorColorStates sectorColor_1", null); 
             global::Pulse.ContextMarshaller.MarshalAsync(Game, () => _sector_10sectorColorStates.StateMachine.SendEvent(new ParamEvent<string>("sectorColor_1"))); 
         }
 
         public void sector_10sectorColorStates_sectorColor_1_Sync(bool marshal = true) { 
             if (marshal) {
-                Log.Info("Sending event sector_10sectorColorStates sectorColor_1", (Exception)null); 
+                Log.Info("Sending event sector_10sectorColorStates sectorColor_1", null); 
                 global::Pulse.ContextMarshaller.Marshal(Game, () => _sector_10sectorColorStates.StateMachine.SendEvent(new ParamEvent<string>("sectorColor_1"))); 
             } else {
                 _sector_10sectorColorStates.StateMachine.SendEvent(new ParamEvent<string>("sectorColor_1"));
@@ -123,13 +123,13 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         }
 
         public void sector_10sectorColorStates_sectorColor_0() { 
-            Log.Info("Sending event sector_10sectorColorStates sectorColor_0", (Exception)null); 
+            Log.Info("Sending event sector_10sectorColorStates sectorColor_0", null); 
             global::Pulse.ContextMarshaller.MarshalAsync(Game, () => _sector_10sectorColorStates.StateMachine.SendEvent(new ParamEvent<string>("sectorColor_0"))); 
         }
 
         public void sector_10sectorColorStates_sectorColor_0_Sync(bool marshal = true) { 
             if (marshal) {
-                Log.Info("Sending event sector_10sectorColorStates sectorColor_0", (Exception)null); 
+                Log.Info("Sending event sector_10sectorColorStates sectorColor_0", null); 
                 global::Pulse.ContextMarshaller.Marshal(Game, () => _sector_10sectorColorStates.StateMachine.SendEvent(new ParamEvent<string>("sectorColor_0"))); 
             } else {
                 _sector_10sectorColorStates.StateMachine.SendEvent(new ParamEvent<string>("sectorColor_0"));
@@ -143,7 +143,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// defines the event.
         /// </summary>
         public void sector_13_sector_win_anim() { 
-            Log.Info("Sending event sector_13 sector_win_anim", (Exception)null); 
+            Log.Info("Sending event sector_13 sector_win_anim", null); 
             // Because this is queued, a win animation requested here may start after work the
             // caller does next. Use the _Sync form when the animation has to be in place before
             // the following step.
@@ -152,7 +152,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
 
         public void sector_13_sector_win_anim_Sync(bool marshal = true) { 
             if (marshal) {
-                Log.Info("Sending event sector_13 sector_win_anim", (Exception)null); 
+                Log.Info("Sending event sector_13 sector_win_anim", null); 
                 global::Pulse.ContextMarshaller.Marshal(Game, () => _sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_win_anim"))); 
             } else {
                 _sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_win_anim"));
@@ -165,7 +165,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// being sent twice.
         /// </summary>
         public void sector_13_sector_change_start() { 
-            Log.Info("Sending event sector_13 sector_change_start", (Exception)null); 
+            Log.Info("Sending event sector_13 sector_change_start", null); 
             // When change_start and change_end are both sent through the queued form from the same
             // thread, they are issued in call order. Mixing the queued form with the _Sync form or
             // direct calls gives no ordering guarantee from this code.
@@ -179,7 +179,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void sector_13_sector_change_start_Sync(bool marshal = true) { 
             if (marshal) {
-                Log.Info("Sending event sector_13 sector_change_start", (Exception)null); 
+                Log.Info("Sending event sector_13 sector_change_start", null); 
                 global::Pulse.ContextMarshaller.Marshal(Game, () => _sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_change_start"))); 
             } else {
                 _sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_change_start"));
@@ -187,13 +187,13 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         }
 
         public void sector_13_sector_change_end() { 
-            Log.Info("Sending event sector_13 sector_change_end", (Exception)null); 
+            Log.Info("Sending event sector_13 sector_change_end", null); 
             global::Pulse.ContextMarshaller.MarshalAsync(Game, () => _sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_change_end"))); 
         }
 
         public void sector_13_sector_change_end_Sync(bool marshal = true) { 
             if (marshal) {
-                Log.Info("Sending event sector_13 sector_change_end", (Exception)null); 
+                Log.Info("Sending event sector_13 sector_change_end", null); 
                 global::Pulse.ContextMarshaller.Marshal(Game, () => _sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_change_end"))); 
             } else {
                 _sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_change_end"));
@@ -205,13 +205,13 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// does comes from the state machine's own handling, not from this method.
         /// </summary>
         public void sector_13_sector_static() { 
-            Log.Info("Sending event sector_13 sector_static", (Exception)null); 
+            Log.Info("Sending event sector_13 sector_static", null); 
             global::Pulse.ContextMarshaller.MarshalAsync(Game, () => _sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_static"))); 
         }
 
         public void sector_13_sector_static_Sync(bool marshal = true) { 
             if (marshal) {
-                Log.Info("Sending event sector_13 sector_static", (Exception)null); 
+                Log.Info("Sending event sector_13 sector_static", null); 
                 global::Pulse.ContextMarshaller.Marshal(Game, () => _sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_static"))); 
             } else {
                 _sector_13.StateMachine.SendEvent(new ParamEvent<string>("sector_static"));
@@ -225,13 +225,13 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// shown.
         /// </summary>
         public void sector_13sectorPrizeStates_sectorPrize_hide() { 
-            Log.Info("Sending event sector_13sectorPrizeStates sectorPrize_hide", (Exception)null); 
+            Log.Info("Sending event sector_13sectorPrizeStates sectorPrize_hide", null); 
             global::Pulse.ContextMarshaller.MarshalAsync(Game, () => _sector_13sectorPrizeStates.StateMachine.SendEvent(new ParamEvent<string>("sectorPrize_hide"))); 
         }
 
         public void sector_13sectorPrizeStates_sectorPrize_hide_Sync(bool marshal = true) { 
             if (marshal) {
-                Log.Info("Sending event sector_13sectorPrizeStates sectorPrize_hide", (Exception)null); 
+                Log.Info("Sending event sector_13sectorPrizeStates sectorPrize_hide", null); 
                 global::Pulse.ContextMarshaller.Marshal(Game, () => _sector_13sectorPrizeStates.StateMachine.SendEvent(new ParamEvent<string>("sectorPrize_hide"))); 
             } else {
                 _sector_13sectorPrizeStates.StateMachine.SendEvent(new ParamEvent<string>("sectorPrize_hide"));
@@ -243,13 +243,13 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// them as two unrelated strings and does not turn one into the other.
         /// </summary>
         public void sector_13sectorPrizeStates_sectorPrize_empty() { 
-            Log.Info("Sending event sector_13sectorPrizeStates sectorPrize_empty", (Exception)null); 
+            Log.Info("Sending event sector_13sectorPrizeStates sectorPrize_empty", null); 
             global::Pulse.ContextMarshaller.MarshalAsync(Game, () => _sector_13sectorPrizeStates.StateMachine.SendEvent(new ParamEvent<string>("sectorPrize_empty"))); 
         }
 
         public void sector_13sectorPrizeStates_sectorPrize_empty_Sync(bool marshal = true) { 
             if (marshal) {
-                Log.Info("Sending event sector_13sectorPrizeStates sectorPrize_empty", (Exception)null); 
+                Log.Info("Sending event sector_13sectorPrizeStates sectorPrize_empty", null); 
                 global::Pulse.ContextMarshaller.Marshal(Game, () => _sector_13sectorPrizeStates.StateMachine.SendEvent(new ParamEvent<string>("sectorPrize_empty"))); 
             } else {
                 _sector_13sectorPrizeStates.StateMachine.SendEvent(new ParamEvent<string>("sectorPrize_empty"));
@@ -257,13 +257,13 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         }
 
         public void sector_13sectorPrizeStates_sectorPrize_show() { 
-            Log.Info("Sending event sector_13sectorPrizeStates sectorPrize_show", (Exception)null); 
+            Log.Info("Sending event sector_13sectorPrizeStates sectorPrize_show", null); 
             global::Pulse.ContextMarshaller.MarshalAsync(Game, () => _sector_13sectorPrizeStates.StateMachine.SendEvent(new ParamEvent<string>("sectorPrize_show"))); 
         }
 
         public void sector_13sectorPrizeStates_sectorPrize_show_Sync(bool marshal = true) { 
             if (marshal) {
-                Log.Info("Sending event sector_13sectorPrizeStates sectorPrize_show", (Exception)null); 
+                Log.Info("Sending event sector_13sectorPrizeStates sectorPrize_show", null); 
                 global::Pulse.ContextMarshaller.Marshal(Game, () => _sector_13sectorPrizeStates.StateMachine.SendEvent(new ParamEvent<string>("sectorPrize_show"))); 
             } else {
                 _sector_13sectorPrizeStates.StateMachine.SendEvent(new ParamEvent<string>("sectorPrize_show"));
@@ -275,13 +275,13 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// independent calls. Any pairing between them is up to the caller.
         /// </summary>
         public void sector_13sectorPrizeStates_sectorPrize_change_start() { 
-            Log.Info("Sending event sector_13sectorPrizeStates sectorPrize_change_start", (Exception)null); 
+            Log.Info("Sending event sector_13sectorPrizeStates sectorPrize_change_start", null); 
             global::Pulse.ContextMarshaller.MarshalAsync(Game, () => _sector_13sectorPrizeStates.StateMachine.SendEvent(new ParamEvent<string>("sectorPrize_change_start"))); 
         }
 
         public void sector_13sectorPrizeStates_sectorPrize_change_start_Sync(bool marshal = true) { 
             if (marshal) {
-                Log.Info("Sending event sector_13sectorPrizeStates sectorPrize_change_start", (Exception)null); 
+                Log.Info("Sending event sector_13sectorPrizeStates sectorPrize_change_start", null); 
                 global::Pulse.ContextMarshaller.Marshal(Game, () => _sector_13sectorPrizeStates.StateMachine.SendEvent(new ParamEvent<string>("sectorPrize_change_start"))); 
             } else {
                 _sector_13sectorPrizeStates.StateMachine.SendEvent(new ParamEvent<string>("sectorPrize_change_start"));
@@ -289,13 +289,13 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         }
 
         public void sector_13sectorPrizeStates_sectorPrize_change_end() { 
-            Log.Info("Sending event sector_13sectorPrizeStates sectorPrize_change_end", (Exception)null); 
+            Log.Info("Sending event sector_13sectorPrizeStates sectorPrize_change_end", null); 
             global::Pulse.ContextMarshaller.MarshalAsync(Game, () => _sector_13sectorPrizeStates.StateMachine.SendEvent(new ParamEvent<string>("sectorPrize_change_end"))); 
         }
 
         public void sector_13sectorPrizeStates_sectorPrize_change_end_Sync(bool marshal = true) { 
             if (marshal) {
-                Log.Info("Sending event sector_13sectorPrizeStates sectorPrize_change_end", (Exception)null); 
+                Log.Info("Sending event sector_13sectorPrizeStates sectorPrize_change_end", null); 
                 global::Pulse.ContextMarshaller.Marshal(Game, () => _sector_13sectorPrizeStates.StateMachine.SendEvent(new ParamEvent<string>("sectorPrize_change_end"))); 
             } else {
                 _sector_13sectorPrizeStates.StateMachine.SendEvent(new ParamEvent<string>("sectorPrize_change_end"));
@@ -303,13 +303,13 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         }
 
         public void sector_13sectorPrizeStates_sectorPrize_static() { 
-            Log.Info("Sending event sector_13sectorPrizeStates sectorPrize_static", (Exception)null); 
+            Log.Info("Sending event sector_13sectorPrizeStates sectorPrize_static", null); 
             global::Pulse.ContextMarshaller.MarshalAsync(Game, () => _sector_13sectorPrizeStates.StateMachine.SendEvent(new ParamEvent<string>("sectorPrize_static"))); 
         }
 
         public void sector_13sectorPrizeStates_sectorPrize_static_Sync(bool marshal = true) { 
             if (marshal) {
-                Log.Info("Sending event sector_13sectorPrizeStates sectorPrize_static", (Exception)null); 
+                Log.Info("Sending event sector_13sectorPrizeStates sectorPrize_static", null); 
                 global::Pulse.ContextMarshaller.Marshal(Game, () => _sector_13sectorPrizeStates.StateMachine.SendEvent(new ParamEvent<string>("sectorPrize_static"))); 
             } else {
                 _sector_13sectorPrizeStates.StateMachine.SendEvent(new ParamEvent<string>("sectorPrize_static"));
@@ -322,13 +322,13 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// changed.
         /// </summary>
         public void sector_13sectorPrizeStatesprizeStates_prize_dice() { 
-            Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_dice", (Exception)null); 
+            Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_dice", null); 
             global::Pulse.ContextMarshaller.MarshalAsync(Game, () => _sector_13sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_dice"))); 
         }
 
         public void sector_13sectorPrizeStatesprizeStates_prize_dice_Sync(bool marshal = true) { 
             if (marshal) {
-                Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_dice", (Exception)null); 
+                Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_dice", null); 
                 global::Pulse.ContextMarshaller.Marshal(Game, () => _sector_13sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_dice"))); 
             } else {
                 _sector_13sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_dice"));
@@ -336,13 +336,13 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         }
 
         public void sector_13sectorPrizeStatesprizeStates_prize_cake() { 
-            Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_cake", (Exception)null); 
+            Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_cake", null); 
             global::Pulse.ContextMarshaller.MarshalAsync(Game, () => _sector_13sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_cake"))); 
         }
 
         public void sector_13sectorPrizeStatesprizeStates_prize_cake_Sync(bool marshal = true) { 
             if (marshal) {
-                Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_cake", (Exception)null); 
+                Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_cake", null); 
                 global::Pulse.ContextMarshaller.Marshal(Game, () => _sector_13sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_cake"))); 
             } else {
                 _sector_13sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_cake"));
@@ -350,13 +350,13 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         }
 
         public void sector_13sectorPrizeStatesprizeStates_prize_cake_upgrade() { 
-            Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_cake_upgrade", (Exception)null); 
+            Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_cake_upgrade", null); 
             global::Pulse.ContextMarshaller.MarshalAsync(Game, () => _sector_13sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_cake_upgrade"))); 
         }
 
         public void sector_13sectorPrizeStatesprizeStates_prize_cake_upgrade_Sync(bool marshal = true) { 
             if (marshal) {
-                Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_cake_upgrade", (Exception)null); 
+                Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_cake_upgrade", null); 
                 global::Pulse.ContextMarshaller.Marshal(Game, () => _sector_13sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_cake_upgrade"))); 
             } else {
                 _sector_13sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_cake_upgrade"));
@@ -368,13 +368,13 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// names. Keep that exact casing, since the string is matched as written.
         /// </summary>
         public void sector_13sectorPrizeStatesprizeStates_prize_doubleCharge() { 
-            Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_doubleCharge", (Exception)null); 
+            Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_doubleCharge", null); 
             global::Pulse.ContextMarshaller.MarshalAsync(Game, () => _sector_13sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_doubleCharge"))); 
         }
 
         public void sector_13sectorPrizeStatesprizeStates_prize_doubleCharge_Sync(bool marshal = true) { 
             if (marshal) {
-                Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_doubleCharge", (Exception)null); 
+                Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_doubleCharge", null); 
                 global::Pulse.ContextMarshaller.Marshal(Game, () => _sector_13sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_doubleCharge"))); 
             } else {
                 _sector_13sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_doubleCharge"));
@@ -382,13 +382,13 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         }
 
         public void sector_13sectorPrizeStatesprizeStates_prize_dice_upgrade() { 
-            Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_dice_upgrade", (Exception)null); 
+            Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_dice_upgrade", null); 
             global::Pulse.ContextMarshaller.MarshalAsync(Game, () => _sector_13sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_dice_upgrade"))); 
         }
 
         public void sector_13sectorPrizeStatesprizeStates_prize_dice_upgrade_Sync(bool marshal = true) { 
             if (marshal) {
-                Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_dice_upgrade", (Exception)null); 
+                Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_dice_upgrade", null); 
                 global::Pulse.ContextMarshaller.Marshal(Game, () => _sector_13sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_dice_upgrade"))); 
             } else {
                 _sector_13sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_dice_upgrade"));
@@ -396,13 +396,13 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         }
 
         public void sector_13sectorPrizeStatesprizeStates_prize_flask() { 
-            Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_flask", (Exception)null); 
+            Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_flask", null); 
             global::Pulse.ContextMarshaller.MarshalAsync(Game, () => _sector_13sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_flask"))); 
         }
 
         public void sector_13sectorPrizeStatesprizeStates_prize_flask_Sync(bool marshal = true) { 
             if (marshal) {
-                Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_flask", (Exception)null); 
+                Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_flask", null); 
                 global::Pulse.ContextMarshaller.Marshal(Game, () => _sector_13sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_flask"))); 
             } else {
                 _sector_13sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_flask"));
@@ -410,13 +410,13 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         }
 
         public void sector_13sectorPrizeStatesprizeStates_prize_wheel() { 
-            Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_wheel", (Exception)null); 
+            Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_wheel", null); 
             global::Pulse.ContextMarshaller.MarshalAsync(Game, () => _sector_13sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_wheel"))); 
         }
 
         public void sector_13sectorPrizeStatesprizeStates_prize_wheel_Sync(bool marshal = true) { 
             if (marshal) {
-                Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_wheel", (Exception)null); 
+                Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_wheel", null); 
                 global::Pulse.ContextMarshaller.Marshal(Game, () => _sector_13sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_wheel"))); 
             } else {
                 _sector_13sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_wheel"));
@@ -424,13 +424,13 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         }
 
         public void sector_13sectorPrizeStatesprizeStates_prize_flask_upgrade() { 
-            Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_flask_upgrade", (Exception)null); 
+            Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_flask_upgrade", null); 
             global::Pulse.ContextMarshaller.MarshalAsync(Game, () => _sector_13sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_flask_upgrade"))); 
         }
 
         public void sector_13sectorPrizeStatesprizeStates_prize_flask_upgrade_Sync(bool marshal = true) { 
             if (marshal) {
-                Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_flask_upgrade", (Exception)null); 
+                Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_flask_upgrade", null); 
                 global::Pulse.ContextMarshaller.Marshal(Game, () => _sector_13sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_flask_upgrade"))); 
             } else {
                 _sector_13sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_flask_upgrade"));
@@ -438,13 +438,13 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         }
 
         public void sector_13sectorPrizeStatesprizeStates_prize_coins() { 
-            Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_coins", (Exception)null); 
+            Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_coins", null); 
             global::Pulse.ContextMarshaller.MarshalAsync(Game, () => _sector_13sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_coins"))); 
         }
 
         public void sector_13sectorPrizeStatesprizeStates_prize_coins_Sync(bool marshal = true) { 
             if (marshal) {
-                Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_coins", (Exception)null); 
+                Log.Info("Sending event sector_13sectorPrizeStatesprizeStates prize_coins", null); 
                 global::Pulse.ContextMarshaller.Marshal(Game, () => _sector_13sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_coins"))); 
             } else {
                 _sector_13sectorPrizeStatesprizeStates.StateMachine.SendEvent(new ParamEvent<string>("prize_coins"));
@@ -457,13 +457,13 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// other.
         /// </summary>
         public void sector_13sectorColorStates_sectorColor_2() { 
-            Log.Info("Sending event sector_13sectorColorStates sectorColor_2", (Exception)null); 
+            Log.Info("Sending event sector_13sectorColorStates sectorColor_2", null); 
             global::Pulse.ContextMarshaller.MarshalAsync(Game, () => _sector_13sectorColorStates.StateMachine.SendEvent(new ParamEvent<string>("sectorColor_2"))); 
         }
 
         public void sector_13sectorColorStates_sectorColor_2_Sync(bool marshal = true) { 
             if (marshal) {
-                Log.Info("Sending event sector_13sectorColorStates sectorColor_2", (Exception)null); 
+                Log.Info("Sending event sector_13sectorColorStates sectorColor_2", null); 
                 global::Pulse.ContextMarshaller.Marshal(Game, () => _sector_13sectorColorStates.StateMachine.SendEvent(new ParamEvent<string>("sectorColor_2"))); 
             } else {
                 _sector_13sectorColorStates.StateMachine.SendEvent(new ParamEvent<string>("sectorColor_2"));
@@ -471,13 +471,13 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         }
 
         public void sector_13sectorColorStates_sectorColor_1() { 
-            Log.Info("Sending event sector_13sectorColorStates sectorColor_1", (Exception)null); 
+            Log.Info("Sending event sector_13sectorColorStates sectorColor_1", null); 
             global::Pulse.ContextMarshaller.MarshalAsync(Game, () => _sector_13sectorColorStates.StateMachine.SendEvent(new ParamEvent<string>("sectorColor_1"))); 
         }
 
         public void sector_13sectorColorStates_sectorColor_1_Sync(bool marshal = true) { 
             if (marshal) {
-                Log.Info("Sending event sector_13sectorColorStates sectorColor_1", (Exception)null); 
+                Log.Info("Sending event sector_13sectorColorStates sectorColor_1", null); 
                 global::Pulse.ContextMarshaller.Marshal(Game, () => _sector_13sectorColorStates.StateMachine.SendEvent(new ParamEvent<string>("sectorColor_1"))); 
             } else {
                 _sector_13sectorColorStates.StateMachine.SendEvent(new ParamEvent<string>("sectorColor_1"));
@@ -485,13 +485,13 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         }
 
         public void sector_13sectorColorStates_sectorColor_0() { 
-            Log.Info("Sending event sector_13sectorColorStates sectorColor_0", (Exception)null); 
+            Log.Info("Sending event sector_13sectorColorStates sectorColor_0", null); 
             global::Pulse.ContextMarshaller.MarshalAsync(Game, () => _sector_13sectorColorStates.StateMachine.SendEvent(new ParamEvent<string>("sectorColor_0"))); 
         }
 
         public void sector_13sectorColorStates_sectorColor_0_Sync(bool marshal = true) { 
             if (marshal) {
-                Log.Info("Sending event sector_13sectorColorStates sectorColor_0", (Exception)null); 
+                Log.Info("Sending event sector_13sectorColorStates sectorColor_0", null); 
                 global::Pulse.ContextMarshaller.Marshal(Game, () => _sector_13sectorColorStates.StateMachine.SendEvent(new ParamEvent<string>("sectorColor_0"))); 
             } else {
                 _sector_13sectorColorStates.StateMachine.SendEvent(new ParamEvent<string>("sectorColor_0"));
@@ -503,7 +503,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// It follows the same pattern as sector_13_sector_win_anim, with _sector_11 as the target.
         /// </summary>
         public void sector_11_sector_win_anim() { 
-            Log.Info("Sending event sector_11 sector_win_anim", (Exception)null); 
+            Log.Info("Sending event sector_11 sector_win_anim", null); 
             // The _sector_11 field is read on the game thread when the queued delegate runs. It
             // must be assigned by then, or the send fails there instead of in the caller.
             global::Pulse.ContextMarshaller.MarshalAsync(Game, () => _sector_11.StateMachine.SendEvent(new ParamEvent<string>("sector_win_anim"))); 

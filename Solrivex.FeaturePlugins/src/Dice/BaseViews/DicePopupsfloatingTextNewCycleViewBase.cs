@@ -43,7 +43,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
             /// before any check runs. The root also takes the wrapper's place as a child.
             /// </summary>
             public DicePopupsfloatingTextNewCycleViewBase(Node root) :
-		        base(((GameComponent)root).Game, root.ContentManager)
+		        base(root.Game, root.ContentManager)
             {
                 Log.Trace("Constructor");
                 

@@ -145,7 +145,7 @@ namespace Solrivex.FeaturePlugins.EndlessOffer.Services
             if (string.IsNullOrEmpty(CustomScene))
                 return;
             
-            ((PopupResourceLoader<string, Node>)this).StartLoadingResource(CustomScene);
+            this.StartLoadingResource(CustomScene);
         }
 
         public bool CustomSceneExists()

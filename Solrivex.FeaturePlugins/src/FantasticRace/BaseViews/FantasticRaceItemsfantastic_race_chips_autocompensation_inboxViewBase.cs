@@ -75,19 +75,19 @@ namespace Solrivex.FeaturePlugins.FantasticRace.BaseViews
 		void InitializeComponent(Node root)
 		{
 			_root = root;
-			_closeBtn = ((Node)_root).BfSearch<ButtonNode>("CloseBtn");
+			_closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
 			if (_closeBtn == null)
 				throw new ViewVerificationException("Can not find field _closeBtn");
-			_amount = ((Node)_root).BfSearch<BitmapTextNode>("amount");
+			_amount = _root.BfSearch<BitmapTextNode>("amount");
 			if (_amount == null)
 				throw new ViewVerificationException("Can not find field _amount");
-			_okBtn = ((Node)_root).BfSearch<ButtonNode>("OkBtn");
+			_okBtn = _root.BfSearch<ButtonNode>("OkBtn");
 			if (_okBtn == null)
 				throw new ViewVerificationException("Can not find field _okBtn");
-			_infoBtn = ((Node)_root).BfSearch<ButtonNode>("InfoBtn");
+			_infoBtn = _root.BfSearch<ButtonNode>("InfoBtn");
 			if (_infoBtn == null)
 				throw new ViewVerificationException("Can not find field _infoBtn");
-			_chip_type = ((Node)_root).BfSearch<Node>("chip_type");
+			_chip_type = _root.BfSearch<Node>("chip_type");
 			if (_chip_type == null)
 				throw new ViewVerificationException("Can not find field _chip_type");
 

@@ -59,13 +59,13 @@ namespace Solrivex.FeaturePlugins.FantasticRace.BaseViews
 		void InitializeComponent(Node root)
 		{
 			_root = root;
-			_itemTextStates = ((Node)_root).BfSearch<Node>("itemTextStates");
+			_itemTextStates = _root.BfSearch<Node>("itemTextStates");
 			if (_itemTextStates == null)
 				throw new ViewVerificationException("Can not find field _itemTextStates");
-			_amount = ((Node)_itemTextStates).BfSearch<BitmapTextNode>("amount");
+			_amount = _itemTextStates.BfSearch<BitmapTextNode>("amount");
 			if (_amount == null)
 				throw new ViewVerificationException("Can not find field _amount");
-			_chip_type = ((Node)_root).BfSearch<Node>("chip_type");
+			_chip_type = _root.BfSearch<Node>("chip_type");
 			if (_chip_type == null)
 				throw new ViewVerificationException("Can not find field _chip_type");
 		}

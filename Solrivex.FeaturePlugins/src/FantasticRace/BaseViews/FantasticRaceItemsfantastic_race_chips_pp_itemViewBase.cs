@@ -59,10 +59,10 @@ namespace Solrivex.FeaturePlugins.FantasticRace.BaseViews
         private void InitializeComponent(Node root)
         {
             _root = root;
-            _amount = (BitmapTextNode)_root.BfSearch<BitmapTextNode>("amount");
+            _amount = _root.BfSearch<BitmapTextNode>("amount");
             if (_amount == null) throw new ViewVerificationException("Can not find field _amount");
 
-            _chip_type = (Node)_root.BfSearch<Node>("chip_type");
+            _chip_type = _root.BfSearch<Node>("chip_type");
             if (_chip_type == null) throw new ViewVerificationException("Can not find field _chip_type");
         }
 

@@ -53,7 +53,7 @@ namespace Solrivex.FeaturePlugins.FantasticRace.BaseViews
         private void InitializeComponent(Node root)
         {
             _root = root;
-            _chip_type = (Node)_root.BfSearch<Node>("chip_type");
+            _chip_type = _root.BfSearch<Node>("chip_type");
             if (_chip_type == null) throw new ViewVerificationException("Can not find field _chip_type");
         }
 

@@ -91,25 +91,25 @@ namespace Solrivex.FeaturePlugins.FantasticRace.BaseViews
         private void InitializeComponent(Node root)
         {
             _root = root;
-            _closeBtn = (ButtonNode)_root.BfSearch<ButtonNode>("CloseBtn");
+            _closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
             if (_closeBtn == null) throw new ViewVerificationException("Can not find field _closeBtn");
 
-            _boosterStates = (Node)_root.BfSearch<Node>("boosterStates");
+            _boosterStates = _root.BfSearch<Node>("boosterStates");
             if (_boosterStates == null) throw new ViewVerificationException("Can not find field _boosterStates");
 
-            _boosterHolder = (Node)_boosterStates.BfSearch<Node>("boosterHolder");
+            _boosterHolder = _boosterStates.BfSearch<Node>("boosterHolder");
             if (_boosterHolder == null) throw new ViewVerificationException("Can not find field _boosterHolder");
 
-            _boosterText = (BitmapTextNode)_boosterStates.BfSearch<BitmapTextNode>("boosterText");
+            _boosterText = _boosterStates.BfSearch<BitmapTextNode>("boosterText");
             if (_boosterText == null) throw new ViewVerificationException("Can not find field _boosterText");
 
-            _wheelText = (BitmapTextNode)_boosterStates.BfSearch<BitmapTextNode>("wheelText");
+            _wheelText = _boosterStates.BfSearch<BitmapTextNode>("wheelText");
             if (_wheelText == null) throw new ViewVerificationException("Can not find field _wheelText");
 
-            _okBtn = (ButtonNode)_boosterStates.BfSearch<ButtonNode>("OkBtn");
+            _okBtn = _boosterStates.BfSearch<ButtonNode>("OkBtn");
             if (_okBtn == null) throw new ViewVerificationException("Can not find field _okBtn");
 
-            _infoBtn = (ButtonNode)_root.BfSearch<ButtonNode>("InfoBtn");
+            _infoBtn = _root.BfSearch<ButtonNode>("InfoBtn");
             if (_infoBtn == null) throw new ViewVerificationException("Can not find field _infoBtn");
 
             _closeBtn.Clicked += OnCloseBtnClicked;

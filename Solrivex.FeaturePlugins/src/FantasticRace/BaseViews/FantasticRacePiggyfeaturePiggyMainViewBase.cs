@@ -186,7 +186,7 @@ namespace Solrivex.FeaturePlugins.FantasticRace.BaseViews
       
          if (_modes == null) throw new ViewVerificationException($"Can not find field _modes");
       
-         _giftsCollect = (Node) _modes.BfSearch<Node>("giftsCollect");
+         _giftsCollect = _modes.BfSearch<Node>("giftsCollect");
          if (_giftsCollect == null) throw new ViewVerificationException($"Can not find field _giftsCollect");
       
          _giftsCollectamount_4 = _giftsCollect.BfSearch<BitmapTextNode>(@"amount_4");
@@ -229,16 +229,16 @@ namespace Solrivex.FeaturePlugins.FantasticRace.BaseViews
       
          if (_giftsCollectitemHolder_4 == null) throw new ViewVerificationException($"Can not find field _giftsCollectitemHolder_4");
       
-         _collectBtn = (ButtonNode) _modes.BfSearch<ButtonNode>("collectBtn");
+         _collectBtn = _modes.BfSearch<ButtonNode>("collectBtn");
          if (_collectBtn == null) throw new ViewVerificationException($"Can not find field _collectBtn");
       
-         _pigBtn = (ButtonNode) _modes.BfSearch<ButtonNode>("PigBtn");
+         _pigBtn = _modes.BfSearch<ButtonNode>("PigBtn");
          if (_pigBtn == null) throw new ViewVerificationException($"Can not find field _pigBtn");
       
-         _maxedOutStates = (Node) _modes.BfSearch<Node>("maxedOutStates");
+         _maxedOutStates = _modes.BfSearch<Node>("maxedOutStates");
          if (_maxedOutStates == null) throw new ViewVerificationException($"Can not find field _maxedOutStates");
       
-         _gifts = (Node) _modes.BfSearch<Node>("gifts");
+         _gifts = _modes.BfSearch<Node>("gifts");
          if (_gifts == null) throw new ViewVerificationException($"Can not find field _gifts");
       
          _toturialTooltip = _gifts.BfSearch<Node>(@"toturialTooltip");
@@ -325,20 +325,20 @@ namespace Solrivex.FeaturePlugins.FantasticRace.BaseViews
       
          if (_multiplierFlagStates_4multiplierFlagText == null) throw new ViewVerificationException($"Can not find field _multiplierFlagStates_4multiplierFlagText");
       
-         _closeBtn = (ButtonNode) _modes.BfSearch<ButtonNode>("closeBtn");
+         _closeBtn = _modes.BfSearch<ButtonNode>("closeBtn");
          if (_closeBtn == null) throw new ViewVerificationException($"Can not find field _closeBtn");
       
-         _infoBtn = (ButtonNode) _modes.BfSearch<ButtonNode>("infoBtn");
+         _infoBtn = _modes.BfSearch<ButtonNode>("infoBtn");
          if (_infoBtn == null) throw new ViewVerificationException($"Can not find field _infoBtn");
       
          _loyaltyPointsText = _modes.BfSearch<BitmapTextNode>(@"LoyaltyPointsText");
       
          if (_loyaltyPointsText == null) throw new ViewVerificationException($"Can not find field _loyaltyPointsText");
       
-         _buyBtn = (ButtonNode) _modes.BfSearch<ButtonNode>("BuyBtn");
+         _buyBtn = _modes.BfSearch<ButtonNode>("BuyBtn");
          if (_buyBtn == null) throw new ViewVerificationException($"Can not find field _buyBtn");
       
-         _saleBadgeStates = (Node) _buyBtn.BfSearch<Node>("saleBadgeStates");
+         _saleBadgeStates = _buyBtn.BfSearch<Node>("saleBadgeStates");
          if (_saleBadgeStates == null) throw new ViewVerificationException($"Can not find field _saleBadgeStates");
       
          _oldPriceText = _saleBadgeStates.BfSearch<BitmapTextNode>(@"OldPriceText");

@@ -33,7 +33,7 @@ namespace Solrivex.FeaturePlugins.FantasticRace.BaseViews
         /// The root must be a GameComponent, because its Game is passed to the base constructor;
         /// any other Node type throws InvalidCastException before any lookup runs.
         /// </summary>
-        public FantasticRace_panelPackCollectViewBase(Node root) : base(((GameComponent)root).Game,
+        public FantasticRace_panelPackCollectViewBase(Node root) : base(root.Game,
             root.ContentManager)
         {
             Log.Trace("Constructor");

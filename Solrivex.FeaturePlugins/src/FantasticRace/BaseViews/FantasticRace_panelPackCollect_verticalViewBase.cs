@@ -30,7 +30,7 @@ namespace Solrivex.FeaturePlugins.FantasticRace.BaseViews
         /// As in the horizontal view, the root must be a GameComponent, or the cast throws before
         /// any lookup runs.
         /// </summary>
-        public FantasticRace_panelPackCollect_verticalViewBase(Node root) : base(((GameComponent)root).Game,
+        public FantasticRace_panelPackCollect_verticalViewBase(Node root) : base(root.Game,
             root.ContentManager)
         {
             Log.Trace("Constructor");

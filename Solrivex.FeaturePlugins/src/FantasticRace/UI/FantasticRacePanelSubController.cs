@@ -79,8 +79,8 @@ namespace Solrivex.FeaturePlugins.FantasticRace.UI
         private FantasticRace_panelTooltipEndViewBase CreateTooltip()
         {
             var tooltip = _viewFactory.CreateView<FantasticRace_panelTooltipEndViewBase>();
-            ((GameComponent)tooltip).Initialize();
-            ((GameComponent)tooltip).DrawOrder = int.MaxValue;
+            tooltip.Initialize();
+            tooltip.DrawOrder = int.MaxValue;
             var root = View.GetRoot();
             View.Marshal(() => root.AddChild(tooltip));
             return tooltip;

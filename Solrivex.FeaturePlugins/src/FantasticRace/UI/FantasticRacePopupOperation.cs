@@ -25,7 +25,7 @@ namespace Solrivex.FeaturePlugins.FantasticRace.UI
         /// </summary>
         public override bool HandleBackKey()
         {
-            if (((BaseNode)View).BlockEvents)
+            if (View.BlockEvents)
             {
                 return true;
             }

@@ -86,9 +86,9 @@ namespace Solrivex.FeaturePlugins.FarmHl.BaseViews
             _infoBtn = _root.BfSearch<Pulse.Scene.ButtonNode>("InfoBtn");
             if (_infoBtn == null)
                 throw new ViewVerificationException($"Can not find field {nameof(_infoBtn)}");
-            _closeBtn.Clicked += (Action)OnCloseBtnClicked;
-            _okBtn.Clicked += (Action)OnOkBtnClicked;
-            _infoBtn.Clicked += (Action)OnInfoBtnClicked;
+            _closeBtn.Clicked += OnCloseBtnClicked;
+            _okBtn.Clicked += OnOkBtnClicked;
+            _infoBtn.Clicked += OnInfoBtnClicked;
         }
         /// <summary>
         /// Queues the "hover" event through ContextMarshaller.MarshalAsync and returns without
@@ -179,9 +179,9 @@ namespace Solrivex.FeaturePlugins.FarmHl.BaseViews
             Log.Trace(nameof(Dispose));
             // Removal succeeds because the same method-group delegate was added in
             // InitializeComponent.
-            if(_closeBtn != null) _closeBtn.Clicked -= (Action)OnCloseBtnClicked;
-            if(_okBtn != null) _okBtn.Clicked -= (Action)OnOkBtnClicked;
-            if(_infoBtn != null) _infoBtn.Clicked -= (Action)OnInfoBtnClicked;
+            if(_closeBtn != null) _closeBtn.Clicked -= OnCloseBtnClicked;
+            if(_okBtn != null) _okBtn.Clicked -= OnOkBtnClicked;
+            if(_infoBtn != null) _infoBtn.Clicked -= OnInfoBtnClicked;
             base.Dispose(disposing);
         }
     }

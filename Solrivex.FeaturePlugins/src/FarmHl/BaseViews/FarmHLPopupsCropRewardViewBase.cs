@@ -83,7 +83,7 @@ namespace Solrivex.FeaturePlugins.FarmHl.BaseViews
             _prizeTxt = _modes.BfSearch<Pulse.Scene.BitmapTextNode>("prizeTxt");
             if (_prizeTxt == null)
                 throw new ViewVerificationException($"Can not find field {nameof(_prizeTxt)}");
-            _collectBtn.Clicked += (Action)OncollectBtnClicked;
+            _collectBtn.Clicked += OncollectBtnClicked;
         }
         /// <summary>
         /// "show" and "hide" go to the Modes state machine, which holds the popup's visible states.
@@ -147,7 +147,7 @@ namespace Solrivex.FeaturePlugins.FarmHl.BaseViews
         protected override void Dispose(bool disposing)
         {
             Log.Trace(nameof(Dispose));
-            if(_collectBtn != null) _collectBtn.Clicked -= (Action)OncollectBtnClicked;
+            if(_collectBtn != null) _collectBtn.Clicked -= OncollectBtnClicked;
             base.Dispose(disposing);
         }
     }

@@ -84,8 +84,8 @@ namespace Solrivex.FeaturePlugins.FarmHl.BaseViews
             _grandPrizeTxt = _modes.BfSearch<Pulse.Scene.BitmapTextNode>("grandPrizeTxt");
             if (_grandPrizeTxt == null)
                 throw new ViewVerificationException($"Can not find field {nameof(_grandPrizeTxt)}");
-            _shareChb.Clicked += (Action)OnShareChbClicked;
-            _collectBtn.Clicked += (Action)OncollectBtnClicked;
+            _shareChb.Clicked += OnShareChbClicked;
+            _collectBtn.Clicked += OncollectBtnClicked;
         }
         /// <summary>
         /// Queued through MarshalAsync; the call returns before the state machine has processed
@@ -181,8 +181,8 @@ namespace Solrivex.FeaturePlugins.FarmHl.BaseViews
         protected override void Dispose(bool disposing)
         {
             Log.Trace(nameof(Dispose));
-            if(_shareChb != null) _shareChb.Clicked -= (Action)OnShareChbClicked;
-            if(_collectBtn != null) _collectBtn.Clicked -= (Action)OncollectBtnClicked;
+            if(_shareChb != null) _shareChb.Clicked -= OnShareChbClicked;
+            if(_collectBtn != null) _collectBtn.Clicked -= OncollectBtnClicked;
             base.Dispose(disposing);
         }
     }

@@ -52,7 +52,7 @@ namespace Solrivex.FeaturePlugins.FarmHl.UI
 
             for (var i = 0; i < _fields.Count; i++)
             {
-                ((BaseNode)FindById("cropHolder_" + i)).AddChild(_fields[i]);
+                FindById("cropHolder_" + i).AddChild(_fields[i]);
             }
         }
 

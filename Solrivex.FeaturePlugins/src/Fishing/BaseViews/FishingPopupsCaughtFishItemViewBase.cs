@@ -18,11 +18,11 @@ namespace Solrivex.FeaturePlugins.Fishing.BaseViews
         protected Pulse.Scene.Node _cardHolder;
         protected Pulse.Scene.BitmapTextNode _fishWeightText;
         
-        public Pulse.Scene.Node SceneRoot { get { return (Pulse.Scene.Node)_root; } }
-        public Pulse.Scene.Node Modes { get { return (Pulse.Scene.Node)_modes; } }
-        public Pulse.Scene.BitmapTextNode CardMultiplierText { get { return (Pulse.Scene.BitmapTextNode)_cardMultiplierText; } }
-        public Pulse.Scene.Node CardHolder { get { return (Pulse.Scene.Node)_cardHolder; } }
-        public Pulse.Scene.BitmapTextNode FishWeightText { get { return (Pulse.Scene.BitmapTextNode)_fishWeightText; } }
+        public Pulse.Scene.Node SceneRoot { get { return _root; } }
+        public Pulse.Scene.Node Modes { get { return _modes; } }
+        public Pulse.Scene.BitmapTextNode CardMultiplierText { get { return _cardMultiplierText; } }
+        public Pulse.Scene.Node CardHolder { get { return _cardHolder; } }
+        public Pulse.Scene.BitmapTextNode FishWeightText { get { return _fishWeightText; } }
         #endregion
         public FishingPopupsCaughtFishItemViewBase(Pulse.Scene.Node root)
             : base(root.Game, root.ContentManager)
@@ -57,7 +57,7 @@ namespace Solrivex.FeaturePlugins.Fishing.BaseViews
         /// </summary>
         private void InitializeComponent(Pulse.Scene.Node root)
         {
-            _root = (Pulse.Scene.Node)root;
+            _root = root;
             if (null == (_modes = _root.BfSearch<Pulse.Scene.Node>("Modes")))
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _modes");
             if (null == (_cardMultiplierText = _modes.BfSearch<Pulse.Scene.BitmapTextNode>("cardMultiplierText")))

@@ -43,28 +43,28 @@ namespace Solrivex.FeaturePlugins.Fishing.BaseViews
         protected Pulse.Scene.BitmapTextNode _totalWeightText;
         protected Pulse.Scene.BitmapTextNode _caughtFishText;
         
-        public Pulse.Scene.Node SceneRoot { get { return (Pulse.Scene.Node)_root; } }
-        public Pulse.Scene.Node Modes { get { return (Pulse.Scene.Node)_modes; } }
-        public Pulse.Scene.Node CenterHolder { get { return (Pulse.Scene.Node)_centerHolder; } }
-        public Pulse.Scene.Node PopupStates { get { return (Pulse.Scene.Node)_popupStates; } }
-        public Pulse.Scene.Node Item_2 { get { return (Pulse.Scene.Node)_item_2; } }
-        public Pulse.Scene.BitmapTextNode Item_2cardMultiplierText { get { return (Pulse.Scene.BitmapTextNode)_item_2cardMultiplierText; } }
-        public Pulse.Scene.Node Item_2cardHolder { get { return (Pulse.Scene.Node)_item_2cardHolder; } }
-        public Pulse.Scene.BitmapTextNode Item_2fishWeightText { get { return (Pulse.Scene.BitmapTextNode)_item_2fishWeightText; } }
-        public Pulse.Scene.Node Slider { get { return (Pulse.Scene.Node)_slider; } }
-        public Pulse.Scene.ButtonNode CloseBtn { get { return (Pulse.Scene.ButtonNode)_closeBtn; } }
-        public Pulse.Scene.Node Item_1 { get { return (Pulse.Scene.Node)_item_1; } }
-        public Pulse.Scene.BitmapTextNode Item_1cardMultiplierText { get { return (Pulse.Scene.BitmapTextNode)_item_1cardMultiplierText; } }
-        public Pulse.Scene.Node Item_1cardHolder { get { return (Pulse.Scene.Node)_item_1cardHolder; } }
-        public Pulse.Scene.BitmapTextNode Item_1fishWeightText { get { return (Pulse.Scene.BitmapTextNode)_item_1fishWeightText; } }
-        public Pulse.Scene.Node ItemScrollArea { get { return (Pulse.Scene.Node)_itemScrollArea; } }
-        public Pulse.Scene.ButtonNode OkBtn { get { return (Pulse.Scene.ButtonNode)_okBtn; } }
-        public Pulse.Scene.Node Item_0 { get { return (Pulse.Scene.Node)_item_0; } }
-        public Pulse.Scene.BitmapTextNode Item_0cardMultiplierText { get { return (Pulse.Scene.BitmapTextNode)_item_0cardMultiplierText; } }
-        public Pulse.Scene.Node Item_0cardHolder { get { return (Pulse.Scene.Node)_item_0cardHolder; } }
-        public Pulse.Scene.BitmapTextNode Item_0fishWeightText { get { return (Pulse.Scene.BitmapTextNode)_item_0fishWeightText; } }
-        public Pulse.Scene.BitmapTextNode TotalWeightText { get { return (Pulse.Scene.BitmapTextNode)_totalWeightText; } }
-        public Pulse.Scene.BitmapTextNode CaughtFishText { get { return (Pulse.Scene.BitmapTextNode)_caughtFishText; } }
+        public Pulse.Scene.Node SceneRoot { get { return _root; } }
+        public Pulse.Scene.Node Modes { get { return _modes; } }
+        public Pulse.Scene.Node CenterHolder { get { return _centerHolder; } }
+        public Pulse.Scene.Node PopupStates { get { return _popupStates; } }
+        public Pulse.Scene.Node Item_2 { get { return _item_2; } }
+        public Pulse.Scene.BitmapTextNode Item_2cardMultiplierText { get { return _item_2cardMultiplierText; } }
+        public Pulse.Scene.Node Item_2cardHolder { get { return _item_2cardHolder; } }
+        public Pulse.Scene.BitmapTextNode Item_2fishWeightText { get { return _item_2fishWeightText; } }
+        public Pulse.Scene.Node Slider { get { return _slider; } }
+        public Pulse.Scene.ButtonNode CloseBtn { get { return _closeBtn; } }
+        public Pulse.Scene.Node Item_1 { get { return _item_1; } }
+        public Pulse.Scene.BitmapTextNode Item_1cardMultiplierText { get { return _item_1cardMultiplierText; } }
+        public Pulse.Scene.Node Item_1cardHolder { get { return _item_1cardHolder; } }
+        public Pulse.Scene.BitmapTextNode Item_1fishWeightText { get { return _item_1fishWeightText; } }
+        public Pulse.Scene.Node ItemScrollArea { get { return _itemScrollArea; } }
+        public Pulse.Scene.ButtonNode OkBtn { get { return _okBtn; } }
+        public Pulse.Scene.Node Item_0 { get { return _item_0; } }
+        public Pulse.Scene.BitmapTextNode Item_0cardMultiplierText { get { return _item_0cardMultiplierText; } }
+        public Pulse.Scene.Node Item_0cardHolder { get { return _item_0cardHolder; } }
+        public Pulse.Scene.BitmapTextNode Item_0fishWeightText { get { return _item_0fishWeightText; } }
+        public Pulse.Scene.BitmapTextNode TotalWeightText { get { return _totalWeightText; } }
+        public Pulse.Scene.BitmapTextNode CaughtFishText { get { return _caughtFishText; } }
         #endregion
         public FishingPopupscaughtFishPopupViewBase(Pulse.Scene.Node root)
             : base(root.Game, root.ContentManager)
@@ -99,7 +99,7 @@ namespace Solrivex.FeaturePlugins.Fishing.BaseViews
         /// </summary>
         private void InitializeComponent(Pulse.Scene.Node root)
         {
-            _root = (Pulse.Scene.Node)root;
+            _root = root;
             if (null == (_modes = _root.BfSearch<Pulse.Scene.Node>("Modes")))
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _modes");
             if (null == (_centerHolder = _modes.BfSearch<Pulse.Scene.Node>("centerHolder")))

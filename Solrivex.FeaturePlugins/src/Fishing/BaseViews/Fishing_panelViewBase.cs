@@ -113,35 +113,35 @@ namespace Solrivex.FeaturePlugins.Fishing.BaseViews
         /// </summary>
         private void InitializeComponent(Node root)
         {
-            _root = (Node)root;
-            _flyHolder = (Node)_root.BfSearch<Node>("flyHolder");
+            _root = root;
+            _flyHolder = _root.BfSearch<Node>("flyHolder");
             if(_flyHolder == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _flyHolder");
-            _modes = (Node)_root.BfSearch<Node>("Modes");
+            _modes = _root.BfSearch<Node>("Modes");
             if(_modes == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _modes");
-            _panelBtn = (ButtonNode)_modes.BfSearch<ButtonNode>("panelBtn");
+            _panelBtn = _modes.BfSearch<ButtonNode>("panelBtn");
             if(_panelBtn == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _panelBtn");
-            _panelStates = (Node)_panelBtn.BfSearch<Node>("panelStates");
+            _panelStates = _panelBtn.BfSearch<Node>("panelStates");
             if(_panelStates == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _panelStates");
-            _indicator = (Node)_panelStates.BfSearch<Node>("indicator");
+            _indicator = _panelStates.BfSearch<Node>("indicator");
             if(_indicator == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _indicator");
-            _value = (BitmapTextNode)_indicator.BfSearch<BitmapTextNode>("value");
+            _value = _indicator.BfSearch<BitmapTextNode>("value");
             if(_value == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _value");
-            _timerPanelStates = (Node)_panelStates.BfSearch<Node>("timerPanelStates");
+            _timerPanelStates = _panelStates.BfSearch<Node>("timerPanelStates");
             if(_timerPanelStates == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _timerPanelStates");
-            _timerStates = (Node)_timerPanelStates.BfSearch<Node>("timerStates");
+            _timerStates = _timerPanelStates.BfSearch<Node>("timerStates");
             if(_timerStates == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _timerStates");
-            _timerText = (BitmapTextNode)_timerStates.BfSearch<BitmapTextNode>("timerText");
+            _timerText = _timerStates.BfSearch<BitmapTextNode>("timerText");
             if(_timerText == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _timerText");
-            _indicatorTypeStates = (Node)_panelStates.BfSearch<Node>("indicatorTypeStates");
+            _indicatorTypeStates = _panelStates.BfSearch<Node>("indicatorTypeStates");
             if(_indicatorTypeStates == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _indicatorTypeStates");
             _panelBtn.Clicked += OnpanelBtnClicked;

@@ -73,13 +73,13 @@ namespace  Solrivex.FeaturePlugins.Fishing.BaseViews
         private void InitializeComponent( Pulse.Scene.Node root ) 
         {
             _root = (Pulse.Scene.ScreenAlignmentNode)root;
-            _halloweenTooltip = (Pulse.Scene.Node)_root.BfSearch<Pulse.Scene.Node>("halloweenTooltip");
+            _halloweenTooltip = _root.BfSearch<Pulse.Scene.Node>("halloweenTooltip");
                if (_halloweenTooltip == null)
                    throw new Solrivex.Common.View.ViewVerificationException("Can not find field _halloweenTooltip");
-            _halloweenTooltipStates = (Pulse.Scene.Node)_halloweenTooltip.BfSearch<Pulse.Scene.Node>("halloweenTooltipStates");
+            _halloweenTooltipStates = _halloweenTooltip.BfSearch<Pulse.Scene.Node>("halloweenTooltipStates");
                if (_halloweenTooltipStates == null)
                    throw new Solrivex.Common.View.ViewVerificationException("Can not find field _halloweenTooltipStates");
-            _candyProgress = (Pulse.Scene.ProgressBarNode)_halloweenTooltipStates.BfSearch<Pulse.Scene.ProgressBarNode>("candyProgress");
+            _candyProgress = _halloweenTooltipStates.BfSearch<Pulse.Scene.ProgressBarNode>("candyProgress");
                if (_candyProgress == null)
                    throw new Solrivex.Common.View.ViewVerificationException("Can not find field _candyProgress");
         }

@@ -19,7 +19,7 @@ namespace Solrivex.FeaturePlugins.FreeSpinsLevelUp.Inbox
             {
                 return lifetimeScope.Resolve<InboxCompensationViewController>(
                     new PositionalParameter(0, inboxController),
-                    new PositionalParameter(1, (IInboxCompensationView)view));
+                    new PositionalParameter(1, view));
             }
 
             return null;

@@ -77,7 +77,7 @@ namespace Solrivex.FeaturePlugins.Galactic.BaseViews {
 	  // log entry therefore does not prove the event was processed.
 	  Log.Info("Sending event Modes tutorial_4");
       // Here we marshall the call, because game thread must be blocked while processing this event
-      ContextMarshaller.MarshalAsync(this.Game, () => _modes.StateMachine.SendEvent((Event) new ParamEvent<string>("tutorial_4")));
+      ContextMarshaller.MarshalAsync(this.Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("tutorial_4")));
 	}
 
 	/// <summary>
@@ -89,11 +89,11 @@ namespace Solrivex.FeaturePlugins.Galactic.BaseViews {
       if(marshal) {
         Log.Info("Sending event Modes tutorial_4");
         // Here we marshall the call, because game thread must be blocked while processing this event
-        ContextMarshaller.Marshal(this.Game, () => _modes.StateMachine.SendEvent((Event) new ParamEvent<string>("tutorial_4")));
+        ContextMarshaller.Marshal(this.Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("tutorial_4")));
       }else{
         // This branch neither marshals nor logs, so it must already be on the game thread, and its
         // sends leave no trace in the log.
-        _modes.StateMachine.SendEvent((Event) new ParamEvent<string>("tutorial_4"));
+        _modes.StateMachine.SendEvent(new ParamEvent<string>("tutorial_4"));
       }
 	}
 
@@ -105,7 +105,7 @@ namespace Solrivex.FeaturePlugins.Galactic.BaseViews {
 	  // match a transition name in the Modes state machine.
 	  Log.Info("Sending event Modes tutorial_1");
       // Here we marshall the call, because game thread must be blocked while processing this event
-      ContextMarshaller.MarshalAsync(this.Game, () => _modes.StateMachine.SendEvent((Event) new ParamEvent<string>("tutorial_1")));
+      ContextMarshaller.MarshalAsync(this.Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("tutorial_1")));
 	}
 
 	/// <summary>
@@ -117,9 +117,9 @@ namespace Solrivex.FeaturePlugins.Galactic.BaseViews {
       if(marshal) {
         Log.Info("Sending event Modes tutorial_1");
         // Here we marshall the call, because game thread must be blocked while processing this event
-        ContextMarshaller.Marshal(this.Game, () => _modes.StateMachine.SendEvent((Event) new ParamEvent<string>("tutorial_1")));
+        ContextMarshaller.Marshal(this.Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("tutorial_1")));
       }else{
-        _modes.StateMachine.SendEvent((Event) new ParamEvent<string>("tutorial_1"));
+        _modes.StateMachine.SendEvent(new ParamEvent<string>("tutorial_1"));
       }
 	}
 
@@ -129,7 +129,7 @@ namespace Solrivex.FeaturePlugins.Galactic.BaseViews {
 	public void Modes_tutorial_1_end() {
 	  Log.Info("Sending event Modes tutorial_1_end");
       // Here we marshall the call, because game thread must be blocked while processing this event
-      ContextMarshaller.MarshalAsync(this.Game, () => _modes.StateMachine.SendEvent((Event) new ParamEvent<string>("tutorial_1_end")));
+      ContextMarshaller.MarshalAsync(this.Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("tutorial_1_end")));
 	}
 
 	/// <summary>
@@ -139,9 +139,9 @@ namespace Solrivex.FeaturePlugins.Galactic.BaseViews {
       if(marshal) {
         Log.Info("Sending event Modes tutorial_1_end");
         // Here we marshall the call, because game thread must be blocked while processing this event
-        ContextMarshaller.Marshal(this.Game, () => _modes.StateMachine.SendEvent((Event) new ParamEvent<string>("tutorial_1_end")));
+        ContextMarshaller.Marshal(this.Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("tutorial_1_end")));
       }else{
-        _modes.StateMachine.SendEvent((Event) new ParamEvent<string>("tutorial_1_end"));
+        _modes.StateMachine.SendEvent(new ParamEvent<string>("tutorial_1_end"));
       }
 	}
 
@@ -151,7 +151,7 @@ namespace Solrivex.FeaturePlugins.Galactic.BaseViews {
 	public void Modes_tutorial_3() {
 	  Log.Info("Sending event Modes tutorial_3");
       // Here we marshall the call, because game thread must be blocked while processing this event
-      ContextMarshaller.MarshalAsync(this.Game, () => _modes.StateMachine.SendEvent((Event) new ParamEvent<string>("tutorial_3")));
+      ContextMarshaller.MarshalAsync(this.Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("tutorial_3")));
 	}
 
 	/// <summary>
@@ -161,9 +161,9 @@ namespace Solrivex.FeaturePlugins.Galactic.BaseViews {
       if(marshal) {
         Log.Info("Sending event Modes tutorial_3");
         // Here we marshall the call, because game thread must be blocked while processing this event
-        ContextMarshaller.Marshal(this.Game, () => _modes.StateMachine.SendEvent((Event) new ParamEvent<string>("tutorial_3")));
+        ContextMarshaller.Marshal(this.Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("tutorial_3")));
       }else{
-        _modes.StateMachine.SendEvent((Event) new ParamEvent<string>("tutorial_3"));
+        _modes.StateMachine.SendEvent(new ParamEvent<string>("tutorial_3"));
       }
 	}
 
@@ -173,7 +173,7 @@ namespace Solrivex.FeaturePlugins.Galactic.BaseViews {
 	public void Modes_tutorial_0() {
 	  Log.Info("Sending event Modes tutorial_0");
       // Here we marshall the call, because game thread must be blocked while processing this event
-      ContextMarshaller.MarshalAsync(this.Game, () => _modes.StateMachine.SendEvent((Event) new ParamEvent<string>("tutorial_0")));
+      ContextMarshaller.MarshalAsync(this.Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("tutorial_0")));
 	}
 
 	/// <summary>
@@ -183,9 +183,9 @@ namespace Solrivex.FeaturePlugins.Galactic.BaseViews {
       if(marshal) {
         Log.Info("Sending event Modes tutorial_0");
         // Here we marshall the call, because game thread must be blocked while processing this event
-        ContextMarshaller.Marshal(this.Game, () => _modes.StateMachine.SendEvent((Event) new ParamEvent<string>("tutorial_0")));
+        ContextMarshaller.Marshal(this.Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("tutorial_0")));
       }else{
-        _modes.StateMachine.SendEvent((Event) new ParamEvent<string>("tutorial_0"));
+        _modes.StateMachine.SendEvent(new ParamEvent<string>("tutorial_0"));
       }
 	}
 
@@ -195,7 +195,7 @@ namespace Solrivex.FeaturePlugins.Galactic.BaseViews {
 	public void Modes_tutorial_2() {
 	  Log.Info("Sending event Modes tutorial_2");
       // Here we marshall the call, because game thread must be blocked while processing this event
-      ContextMarshaller.MarshalAsync(this.Game, () => _modes.StateMachine.SendEvent((Event) new ParamEvent<string>("tutorial_2")));
+      ContextMarshaller.MarshalAsync(this.Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("tutorial_2")));
 	}
 
 	/// <summary>
@@ -205,9 +205,9 @@ namespace Solrivex.FeaturePlugins.Galactic.BaseViews {
       if(marshal) {
         Log.Info("Sending event Modes tutorial_2");
         // Here we marshall the call, because game thread must be blocked while processing this event
-        ContextMarshaller.Marshal(this.Game, () => _modes.StateMachine.SendEvent((Event) new ParamEvent<string>("tutorial_2")));
+        ContextMarshaller.Marshal(this.Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("tutorial_2")));
       }else{
-        _modes.StateMachine.SendEvent((Event) new ParamEvent<string>("tutorial_2"));
+        _modes.StateMachine.SendEvent(new ParamEvent<string>("tutorial_2"));
       }
 	}
 
@@ -219,7 +219,7 @@ namespace Solrivex.FeaturePlugins.Galactic.BaseViews {
 	  // state machine.
 	  Log.Info("Sending event Modes tutorial_empty");
       // Here we marshall the call, because game thread must be blocked while processing this event
-      ContextMarshaller.MarshalAsync(this.Game, () => _modes.StateMachine.SendEvent((Event) new ParamEvent<string>("tutorial_empty")));
+      ContextMarshaller.MarshalAsync(this.Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("tutorial_empty")));
 	}
 
 	/// <summary>
@@ -229,9 +229,9 @@ namespace Solrivex.FeaturePlugins.Galactic.BaseViews {
       if(marshal) {
         Log.Info("Sending event Modes tutorial_empty");
         // Here we marshall the call, because game thread must be blocked while processing this event
-        ContextMarshaller.Marshal(this.Game, () => _modes.StateMachine.SendEvent((Event) new ParamEvent<string>("tutorial_empty")));
+        ContextMarshaller.Marshal(this.Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("tutorial_empty")));
       }else{
-        _modes.StateMachine.SendEvent((Event) new ParamEvent<string>("tutorial_empty"));
+        _modes.StateMachine.SendEvent(new ParamEvent<string>("tutorial_empty"));
       }
 	}
   }

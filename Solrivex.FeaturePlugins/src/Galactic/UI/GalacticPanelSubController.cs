@@ -75,8 +75,8 @@ namespace Solrivex.FeaturePlugins.Galactic.UI
         private GalacticAdventure_panelTooltipEndViewBase CreateTooltip()
         {
             var tooltip = _viewFactory.CreateView<GalacticAdventure_panelTooltipEndViewBase>();
-            ((GameComponent)tooltip).Initialize();
-            ((GameComponent)tooltip).DrawOrder = int.MaxValue;
+            tooltip.Initialize();
+            tooltip.DrawOrder = int.MaxValue;
             var root = GetRootNode(View);
             // The child is added through View.Marshal, so the tooltip may not be in the scene yet
             // when it is returned.

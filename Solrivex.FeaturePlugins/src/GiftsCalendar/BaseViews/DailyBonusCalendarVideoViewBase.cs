@@ -24,7 +24,7 @@ namespace Solrivex.FeaturePlugins.GiftsCalendar.BaseViews
 
         public DailyBonusCalendarVideoViewBase(Node root) : base(root.Game, root.ContentManager)
         {
-            Log.Trace("Constructor", (Exception)null);
+            Log.Trace("Constructor", null);
             BoundingRect = root.BoundingRect;
             AddChild(root);
             InitializeComponent(root);
@@ -32,13 +32,13 @@ namespace Solrivex.FeaturePlugins.GiftsCalendar.BaseViews
 
         protected override void OnInitialize()
         {
-            Log.Trace("OnInitialize", (Exception)null);
+            Log.Trace("OnInitialize", null);
             base.OnInitialize();
         }
 
         protected override void OnDeinitialize()
         {
-            Log.Trace("OnDeinitialize", (Exception)null);
+            Log.Trace("OnDeinitialize", null);
             base.OnDeinitialize();
         }
 
@@ -59,7 +59,7 @@ namespace Solrivex.FeaturePlugins.GiftsCalendar.BaseViews
         /// </summary>
         public void Modes_idle_anim()
         {
-            Log.Info("Sending event Modes idle_anim", (Exception)null);
+            Log.Info("Sending event Modes idle_anim", null);
             ContextMarshaller.MarshalAsync(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("idle_anim")));
         }
 
@@ -71,7 +71,7 @@ namespace Solrivex.FeaturePlugins.GiftsCalendar.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event Modes idle_anim", (Exception)null);
+                Log.Info("Sending event Modes idle_anim", null);
                 ContextMarshaller.Marshal(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("idle_anim")));
             }
             else
@@ -86,7 +86,7 @@ namespace Solrivex.FeaturePlugins.GiftsCalendar.BaseViews
         /// </summary>
         public void Modes_static()
         {
-            Log.Info("Sending event Modes static", (Exception)null);
+            Log.Info("Sending event Modes static", null);
             ContextMarshaller.MarshalAsync(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("static")));
         }
 
@@ -98,7 +98,7 @@ namespace Solrivex.FeaturePlugins.GiftsCalendar.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event Modes static", (Exception)null);
+                Log.Info("Sending event Modes static", null);
                 ContextMarshaller.Marshal(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("static")));
             }
             else
@@ -113,7 +113,7 @@ namespace Solrivex.FeaturePlugins.GiftsCalendar.BaseViews
         /// </summary>
         public void Modes_empty()
         {
-            Log.Info("Sending event Modes empty", (Exception)null);
+            Log.Info("Sending event Modes empty", null);
             ContextMarshaller.MarshalAsync(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("empty")));
         }
 
@@ -125,7 +125,7 @@ namespace Solrivex.FeaturePlugins.GiftsCalendar.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event Modes empty", (Exception)null);
+                Log.Info("Sending event Modes empty", null);
                 ContextMarshaller.Marshal(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("empty")));
             }
             else

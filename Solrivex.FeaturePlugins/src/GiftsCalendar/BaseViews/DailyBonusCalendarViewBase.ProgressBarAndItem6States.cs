@@ -468,7 +468,7 @@ namespace Solrivex.FeaturePlugins.GiftsCalendar.BaseViews
             // this class. The cast fails at run time if the field ever holds an object that is not
             // a Node.
             ContextMarshaller.MarshalAsync(Game, delegate {
-                ((Node)_item_6).StateMachine.SendEvent(new ParamEvent<string>("dis"));
+                _item_6.StateMachine.SendEvent(new ParamEvent<string>("dis"));
             });
         }
 
@@ -484,12 +484,12 @@ namespace Solrivex.FeaturePlugins.GiftsCalendar.BaseViews
             {
                 Log.Info("Sending event item_6 dis");
                 ContextMarshaller.Marshal(Game, delegate {
-                    ((Node)_item_6).StateMachine.SendEvent(new ParamEvent<string>("dis"));
+                    _item_6.StateMachine.SendEvent(new ParamEvent<string>("dis"));
                 });
             }
             else
             {
-                ((Node)_item_6).StateMachine.SendEvent(new ParamEvent<string>("dis"));
+                _item_6.StateMachine.SendEvent(new ParamEvent<string>("dis"));
             }
         }
 
@@ -501,7 +501,7 @@ namespace Solrivex.FeaturePlugins.GiftsCalendar.BaseViews
         {
             Log.Info("Sending event item_6 up");
             ContextMarshaller.MarshalAsync(Game, delegate {
-                ((Node)_item_6).StateMachine.SendEvent(new ParamEvent<string>("up"));
+                _item_6.StateMachine.SendEvent(new ParamEvent<string>("up"));
             });
         }
 
@@ -512,12 +512,12 @@ namespace Solrivex.FeaturePlugins.GiftsCalendar.BaseViews
             {
                 Log.Info("Sending event item_6 up");
                 ContextMarshaller.Marshal(Game, delegate {
-                    ((Node)_item_6).StateMachine.SendEvent(new ParamEvent<string>("up"));
+                    _item_6.StateMachine.SendEvent(new ParamEvent<string>("up"));
                 });
             }
             else
             {
-                ((Node)_item_6).StateMachine.SendEvent(new ParamEvent<string>("up"));
+                _item_6.StateMachine.SendEvent(new ParamEvent<string>("up"));
             }
         }
 

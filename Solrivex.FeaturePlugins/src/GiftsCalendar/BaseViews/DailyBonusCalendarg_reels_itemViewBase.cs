@@ -19,7 +19,7 @@ namespace Solrivex.FeaturePlugins.GiftsCalendar.BaseViews
 
         public DailyBonusCalendarg_reels_itemViewBase(Node root) : base(root.Game, root.ContentManager)
         {
-            Log.Trace("Constructor", (Exception)null);
+            Log.Trace("Constructor", null);
             BoundingRect = root.BoundingRect;
             AddChild(root);
             InitializeComponent(root);
@@ -27,13 +27,13 @@ namespace Solrivex.FeaturePlugins.GiftsCalendar.BaseViews
 
         protected override void OnInitialize()
         {
-            Log.Trace("OnInitialize", (Exception)null);
+            Log.Trace("OnInitialize", null);
             base.OnInitialize();
         }
 
         protected override void OnDeinitialize()
         {
-            Log.Trace("OnDeinitialize", (Exception)null);
+            Log.Trace("OnDeinitialize", null);
             base.OnDeinitialize();
         }
 

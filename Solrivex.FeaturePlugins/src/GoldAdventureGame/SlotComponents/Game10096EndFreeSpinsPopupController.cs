@@ -92,7 +92,7 @@ namespace Solrivex.FeaturePlugins.GoldAdventureGame.SlotComponents
         {
             var button = View.View.FindById<CheckBoxNode>("ShareChb");
             // Null when the checkbox node is absent, which counts as not ticked.
-            var petDecided = (bool?) button?.Down;
+            var petDecided = button?.Down;
             
             // Sharing needs all four: sharing enabled, a non-standalone login, a gift token from
             // the last round reward, and a ticked box.

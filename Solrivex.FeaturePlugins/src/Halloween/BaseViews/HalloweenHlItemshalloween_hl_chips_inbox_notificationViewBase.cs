@@ -35,8 +35,8 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
             : base(root.Game, root.ContentManager)
         {
             Log.Trace("Constructor");
-            this.BoundingRect = ((BaseNode)root).BoundingRect;
-            this.AddChild((BaseNode)root);
+            this.BoundingRect = root.BoundingRect;
+            this.AddChild(root);
             // Binding runs last, after the root is attached. A missing node throws out of the
             // constructor, after AddChild has already parented the root.
             InitializeComponent(root);
@@ -63,11 +63,11 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         private void InitializeComponent(Node root)
         {
             _root = root;
-            _rootModes = (Node)((BaseNode)_root).BfSearch<Node>("Modes");
+            _rootModes = _root.BfSearch<Node>("Modes");
             if (_rootModes == null) throw new ViewVerificationException("Can not find field _rootModes");
-            _modesModes = (Node)((BaseNode)_rootModes).BfSearch<Node>("Modes");
+            _modesModes = _rootModes.BfSearch<Node>("Modes");
             if (_modesModes == null) throw new ViewVerificationException("Can not find field _modesModes");
-            _chip_type = (Node)((BaseNode)_modesModes).BfSearch<Node>("chip_type");
+            _chip_type = _modesModes.BfSearch<Node>("chip_type");
             if (_chip_type == null) throw new ViewVerificationException("Can not find field _chip_type");
         }
 

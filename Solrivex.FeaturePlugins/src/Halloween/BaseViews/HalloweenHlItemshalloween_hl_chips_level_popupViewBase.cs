@@ -32,8 +32,8 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
             : base(root.Game, root.ContentManager)
         {
             Log.Trace("Constructor");
-            this.BoundingRect = ((BaseNode)root).BoundingRect;
-            this.AddChild((BaseNode)root);
+            this.BoundingRect = root.BoundingRect;
+            this.AddChild(root);
             InitializeComponent(root);
         }
 
@@ -56,9 +56,9 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         private void InitializeComponent(Node root)
         {
             _root = root;
-            _amount = (BitmapTextNode)((BaseNode)_root).BfSearch<BitmapTextNode>("amount");
+            _amount = _root.BfSearch<BitmapTextNode>("amount");
             if (_amount == null) throw new ViewVerificationException("Can not find field _amount");
-            _chip_type = (Node)((BaseNode)_root).BfSearch<Node>("chip_type");
+            _chip_type = _root.BfSearch<Node>("chip_type");
             if (_chip_type == null) throw new ViewVerificationException("Can not find field _chip_type");
         }
 

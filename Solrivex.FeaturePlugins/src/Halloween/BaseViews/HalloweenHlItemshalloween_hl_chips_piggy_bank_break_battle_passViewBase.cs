@@ -26,8 +26,8 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
             : base(root.Game, root.ContentManager)
         {
             Log.Trace("Constructor");
-            this.BoundingRect = ((BaseNode)root).BoundingRect;
-            this.AddChild((BaseNode)root);
+            this.BoundingRect = root.BoundingRect;
+            this.AddChild(root);
             InitializeComponent(root);
         }
 
@@ -50,7 +50,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         private void InitializeComponent(Node root)
         {
             _root = root;
-            _itemTextStates = (Node)((BaseNode)_root).BfSearch<Node>("itemTextStates");
+            _itemTextStates = _root.BfSearch<Node>("itemTextStates");
             if (_itemTextStates == null) throw new ViewVerificationException("Can not find field _itemTextStates");
         }
 

@@ -27,8 +27,8 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
             : base(root.Game, root.ContentManager)
         {
             Log.Trace("Constructor");
-            this.BoundingRect = ((BaseNode)root).BoundingRect;
-            this.AddChild((BaseNode)root);
+            this.BoundingRect = root.BoundingRect;
+            this.AddChild(root);
             InitializeComponent(root);
         }
 

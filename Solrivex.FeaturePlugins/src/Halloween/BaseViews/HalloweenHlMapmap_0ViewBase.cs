@@ -709,16 +709,16 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 		/// manager passed to the base constructor are taken from the root, so this view shares them
 		/// with the scene it wraps.
 		/// </summary>
-		public HalloweenHlMapmap_0ViewBase(Pulse.Scene.Node root) : base(((Pulse.Components.GameComponent)root).Game, root.ContentManager)
+		public HalloweenHlMapmap_0ViewBase(Pulse.Scene.Node root) : base(root.Game, root.ContentManager)
 		{
 			Log.Trace("Constructor");
 			// The bounds are copied from the root before it is attached, so this wrapper reports
 			// the same rectangle as the scene it holds. The value is copied once and is not kept
 			// in step with later changes to the root's bounds.
-			this.BoundingRect = ((Pulse.Scene.BaseNode)root).BoundingRect;
+			this.BoundingRect = root.BoundingRect;
 			// The root becomes the only child added here. Every node exposed below is expected to
 			// sit somewhere under it.
-			base.AddChild((Pulse.Scene.BaseNode)root);
+			base.AddChild(root);
 			
 			// This runs last, after the root is attached and the bounds are set, so setup that
 			// walks the tree can find the root's children through this node.

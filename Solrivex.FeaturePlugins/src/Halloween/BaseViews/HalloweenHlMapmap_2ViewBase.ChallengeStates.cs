@@ -574,7 +574,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 		{
 			Log.Info("Sending event challengeChipAnimStates dis", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, delegate{
-				((Node)_challengeChipAnimStates).StateMachine.SendEvent(new ParamEvent<string>("dis"));
+				_challengeChipAnimStates.StateMachine.SendEvent(new ParamEvent<string>("dis"));
 			});
 		}
 
@@ -588,12 +588,12 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 			{
 				Log.Info("Sending event challengeChipAnimStates dis", null);
 				Pulse.ContextMarshaller.Marshal(Game, delegate{
-					((Node)_challengeChipAnimStates).StateMachine.SendEvent(new ParamEvent<string>("dis"));
+					_challengeChipAnimStates.StateMachine.SendEvent(new ParamEvent<string>("dis"));
 				});
 			}
 			else
 			{
-				((Node)_challengeChipAnimStates).StateMachine.SendEvent(new ParamEvent<string>("dis"));
+				_challengeChipAnimStates.StateMachine.SendEvent(new ParamEvent<string>("dis"));
 			}
 		}
 
@@ -605,7 +605,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 		{
 			Log.Info("Sending event challengeChipAnimStates up", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, delegate{
-				((Node)_challengeChipAnimStates).StateMachine.SendEvent(new ParamEvent<string>("up"));
+				_challengeChipAnimStates.StateMachine.SendEvent(new ParamEvent<string>("up"));
 			});
 		}
 
@@ -615,12 +615,12 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 			{
 				Log.Info("Sending event challengeChipAnimStates up", null);
 				Pulse.ContextMarshaller.Marshal(Game, delegate{
-					((Node)_challengeChipAnimStates).StateMachine.SendEvent(new ParamEvent<string>("up"));
+					_challengeChipAnimStates.StateMachine.SendEvent(new ParamEvent<string>("up"));
 				});
 			}
 			else
 			{
-				((Node)_challengeChipAnimStates).StateMachine.SendEvent(new ParamEvent<string>("up"));
+				_challengeChipAnimStates.StateMachine.SendEvent(new ParamEvent<string>("up"));
 			}
 		}
 
@@ -632,7 +632,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 		{
 			Log.Info("Sending event challengeChipAnimStates chip_show_anim", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, delegate{
-				((Node)_challengeChipAnimStates).StateMachine.SendEvent(new ParamEvent<string>("chip_show_anim"));
+				_challengeChipAnimStates.StateMachine.SendEvent(new ParamEvent<string>("chip_show_anim"));
 			});
 		}
 
@@ -642,12 +642,12 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 			{
 				Log.Info("Sending event challengeChipAnimStates chip_show_anim", null);
 				Pulse.ContextMarshaller.Marshal(Game, delegate{
-					((Node)_challengeChipAnimStates).StateMachine.SendEvent(new ParamEvent<string>("chip_show_anim"));
+					_challengeChipAnimStates.StateMachine.SendEvent(new ParamEvent<string>("chip_show_anim"));
 				});
 			}
 			else
 			{
-				((Node)_challengeChipAnimStates).StateMachine.SendEvent(new ParamEvent<string>("chip_show_anim"));
+				_challengeChipAnimStates.StateMachine.SendEvent(new ParamEvent<string>("chip_show_anim"));
 			}
 		}
 
@@ -655,7 +655,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 		{
 			Log.Info("Sending event challengeChipAnimStates chip_win_anim", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, delegate{
-				((Node)_challengeChipAnimStates).StateMachine.SendEvent(new ParamEvent<string>("chip_win_anim"));
+				_challengeChipAnimStates.StateMachine.SendEvent(new ParamEvent<string>("chip_win_anim"));
 			});
 		}
 
@@ -665,12 +665,12 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 			{
 				Log.Info("Sending event challengeChipAnimStates chip_win_anim", null);
 				Pulse.ContextMarshaller.Marshal(Game, delegate{
-					((Node)_challengeChipAnimStates).StateMachine.SendEvent(new ParamEvent<string>("chip_win_anim"));
+					_challengeChipAnimStates.StateMachine.SendEvent(new ParamEvent<string>("chip_win_anim"));
 				});
 			}
 			else
 			{
-				((Node)_challengeChipAnimStates).StateMachine.SendEvent(new ParamEvent<string>("chip_win_anim"));
+				_challengeChipAnimStates.StateMachine.SendEvent(new ParamEvent<string>("chip_win_anim"));
 			}
 		}
 
@@ -682,7 +682,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 		{
 			Log.Info("Sending event challengeChipAnimStates chip_idle", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, delegate{
-				((Node)_challengeChipAnimStates).StateMachine.SendEvent(new ParamEvent<string>("chip_idle"));
+				_challengeChipAnimStates.StateMachine.SendEvent(new ParamEvent<string>("chip_idle"));
 			});
 		}
 
@@ -692,12 +692,12 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 			{
 				Log.Info("Sending event challengeChipAnimStates chip_idle", null);
 				Pulse.ContextMarshaller.Marshal(Game, delegate{
-					((Node)_challengeChipAnimStates).StateMachine.SendEvent(new ParamEvent<string>("chip_idle"));
+					_challengeChipAnimStates.StateMachine.SendEvent(new ParamEvent<string>("chip_idle"));
 				});
 			}
 			else
 			{
-				((Node)_challengeChipAnimStates).StateMachine.SendEvent(new ParamEvent<string>("chip_idle"));
+				_challengeChipAnimStates.StateMachine.SendEvent(new ParamEvent<string>("chip_idle"));
 			}
 		}
 
@@ -705,7 +705,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 		{
 			Log.Info("Sending event challengeChipAnimStates chip_hide_anim", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, delegate{
-				((Node)_challengeChipAnimStates).StateMachine.SendEvent(new ParamEvent<string>("chip_hide_anim"));
+				_challengeChipAnimStates.StateMachine.SendEvent(new ParamEvent<string>("chip_hide_anim"));
 			});
 		}
 
@@ -715,12 +715,12 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 			{
 				Log.Info("Sending event challengeChipAnimStates chip_hide_anim", null);
 				Pulse.ContextMarshaller.Marshal(Game, delegate{
-					((Node)_challengeChipAnimStates).StateMachine.SendEvent(new ParamEvent<string>("chip_hide_anim"));
+					_challengeChipAnimStates.StateMachine.SendEvent(new ParamEvent<string>("chip_hide_anim"));
 				});
 			}
 			else
 			{
-				((Node)_challengeChipAnimStates).StateMachine.SendEvent(new ParamEvent<string>("chip_hide_anim"));
+				_challengeChipAnimStates.StateMachine.SendEvent(new ParamEvent<string>("chip_hide_anim"));
 			}
 		}
 
@@ -728,7 +728,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 		{
 			Log.Info("Sending event challengeChipAnimStates chip_static", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, delegate{
-				((Node)_challengeChipAnimStates).StateMachine.SendEvent(new ParamEvent<string>("chip_static"));
+				_challengeChipAnimStates.StateMachine.SendEvent(new ParamEvent<string>("chip_static"));
 			});
 		}
 
@@ -738,12 +738,12 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 			{
 				Log.Info("Sending event challengeChipAnimStates chip_static", null);
 				Pulse.ContextMarshaller.Marshal(Game, delegate{
-					((Node)_challengeChipAnimStates).StateMachine.SendEvent(new ParamEvent<string>("chip_static"));
+					_challengeChipAnimStates.StateMachine.SendEvent(new ParamEvent<string>("chip_static"));
 				});
 			}
 			else
 			{
-				((Node)_challengeChipAnimStates).StateMachine.SendEvent(new ParamEvent<string>("chip_static"));
+				_challengeChipAnimStates.StateMachine.SendEvent(new ParamEvent<string>("chip_static"));
 			}
 		}
 
@@ -755,7 +755,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 		{
 			Log.Info("Sending event challengeChipAnimStates chip_hide", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, delegate{
-				((Node)_challengeChipAnimStates).StateMachine.SendEvent(new ParamEvent<string>("chip_hide"));
+				_challengeChipAnimStates.StateMachine.SendEvent(new ParamEvent<string>("chip_hide"));
 			});
 		}
 
@@ -765,12 +765,12 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 			{
 				Log.Info("Sending event challengeChipAnimStates chip_hide", null);
 				Pulse.ContextMarshaller.Marshal(Game, delegate{
-					((Node)_challengeChipAnimStates).StateMachine.SendEvent(new ParamEvent<string>("chip_hide"));
+					_challengeChipAnimStates.StateMachine.SendEvent(new ParamEvent<string>("chip_hide"));
 				});
 			}
 			else
 			{
-				((Node)_challengeChipAnimStates).StateMachine.SendEvent(new ParamEvent<string>("chip_hide"));
+				_challengeChipAnimStates.StateMachine.SendEvent(new ParamEvent<string>("chip_hide"));
 			}
 		}
 

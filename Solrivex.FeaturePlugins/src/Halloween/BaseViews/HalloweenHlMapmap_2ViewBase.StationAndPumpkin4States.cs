@@ -90,7 +90,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
        // The cast to Node is needed because _chip_type is reached through its Node StateMachine
        // here; every chip_type method repeats this cast. The event names CHIP_1 to CHIP_5 must
        // match the state names defined on that element, because only the string is sent.
-       ContextMarshaller.MarshalAsync(Game, () => ((Node)_chip_type).StateMachine.SendEvent(new ParamEvent<string>("CHIP_3")));
+       ContextMarshaller.MarshalAsync(Game, () => _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_3")));
     }
     
     public void chip_type_CHIP_3_Sync(bool marshal = true) {
@@ -98,65 +98,65 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
           Log.Info("Sending event chip_type CHIP_3");
           // The cast sits inside the lambda, so it is evaluated on the game context when the
           // queued call runs, not when this method is called.
-          ContextMarshaller.Marshal(Game, () => ((Node)_chip_type).StateMachine.SendEvent(new ParamEvent<string>("CHIP_3")));
+          ContextMarshaller.Marshal(Game, () => _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_3")));
         } else {
-          ((Node)_chip_type).StateMachine.SendEvent(new ParamEvent<string>("CHIP_3"));
+          _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_3"));
         }
     }
 
     public void chip_type_CHIP_2() {
        Log.Info("Sending event chip_type CHIP_2");
-       ContextMarshaller.MarshalAsync(Game, () => ((Node)_chip_type).StateMachine.SendEvent(new ParamEvent<string>("CHIP_2")));
+       ContextMarshaller.MarshalAsync(Game, () => _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_2")));
     }
     
     public void chip_type_CHIP_2_Sync(bool marshal = true) {
         if (marshal) {
           Log.Info("Sending event chip_type CHIP_2");
-          ContextMarshaller.Marshal(Game, () => ((Node)_chip_type).StateMachine.SendEvent(new ParamEvent<string>("CHIP_2")));
+          ContextMarshaller.Marshal(Game, () => _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_2")));
         } else {
-          ((Node)_chip_type).StateMachine.SendEvent(new ParamEvent<string>("CHIP_2"));
+          _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_2"));
         }
     }
 
     public void chip_type_CHIP_5() {
        Log.Info("Sending event chip_type CHIP_5");
-       ContextMarshaller.MarshalAsync(Game, () => ((Node)_chip_type).StateMachine.SendEvent(new ParamEvent<string>("CHIP_5")));
+       ContextMarshaller.MarshalAsync(Game, () => _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_5")));
     }
     
     public void chip_type_CHIP_5_Sync(bool marshal = true) {
         if (marshal) {
           Log.Info("Sending event chip_type CHIP_5");
-          ContextMarshaller.Marshal(Game, () => ((Node)_chip_type).StateMachine.SendEvent(new ParamEvent<string>("CHIP_5")));
+          ContextMarshaller.Marshal(Game, () => _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_5")));
         } else {
-          ((Node)_chip_type).StateMachine.SendEvent(new ParamEvent<string>("CHIP_5"));
+          _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_5"));
         }
     }
 
     public void chip_type_CHIP_4() {
        Log.Info("Sending event chip_type CHIP_4");
-       ContextMarshaller.MarshalAsync(Game, () => ((Node)_chip_type).StateMachine.SendEvent(new ParamEvent<string>("CHIP_4")));
+       ContextMarshaller.MarshalAsync(Game, () => _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_4")));
     }
     
     public void chip_type_CHIP_4_Sync(bool marshal = true) {
         if (marshal) {
           Log.Info("Sending event chip_type CHIP_4");
-          ContextMarshaller.Marshal(Game, () => ((Node)_chip_type).StateMachine.SendEvent(new ParamEvent<string>("CHIP_4")));
+          ContextMarshaller.Marshal(Game, () => _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_4")));
         } else {
-          ((Node)_chip_type).StateMachine.SendEvent(new ParamEvent<string>("CHIP_4"));
+          _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_4"));
         }
     }
 
     public void chip_type_CHIP_1() {
        Log.Info("Sending event chip_type CHIP_1");
-       ContextMarshaller.MarshalAsync(Game, () => ((Node)_chip_type).StateMachine.SendEvent(new ParamEvent<string>("CHIP_1")));
+       ContextMarshaller.MarshalAsync(Game, () => _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_1")));
     }
     
     public void chip_type_CHIP_1_Sync(bool marshal = true) {
         if (marshal) {
           Log.Info("Sending event chip_type CHIP_1");
-          ContextMarshaller.Marshal(Game, () => ((Node)_chip_type).StateMachine.SendEvent(new ParamEvent<string>("CHIP_1")));
+          ContextMarshaller.Marshal(Game, () => _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_1")));
         } else {
-          ((Node)_chip_type).StateMachine.SendEvent(new ParamEvent<string>("CHIP_1"));
+          _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_1"));
         }
     }
 

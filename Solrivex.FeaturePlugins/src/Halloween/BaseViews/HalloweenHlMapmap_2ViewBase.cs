@@ -595,7 +595,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// before anything is logged or attached.
         /// </summary>
         public HalloweenHlMapmap_2ViewBase(Node root)
-            : base(((GameComponent) root).Game, root.ContentManager)
+            : base(root.Game, root.ContentManager)
         {
             // The trace goes out before the root is touched beyond the base call. A missing entry
             // points to a failure in the base constructor, including the cast above.

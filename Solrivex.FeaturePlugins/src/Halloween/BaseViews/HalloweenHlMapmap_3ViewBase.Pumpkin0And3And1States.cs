@@ -19,7 +19,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             // The log line is written on the calling thread before the hand-off, so it records the
             // request. It does not confirm that the state machine has handled the event.
-            Log.Info("Sending event pumpkin_0 miniGame_pumpkin", (System.Exception) null);
+            Log.Info("Sending event pumpkin_0 miniGame_pumpkin", null);
             // The lambda reads the _pumpkin_0 field when it runs, not when this method is called.
             // If the field is reassigned before the queued work runs, the new element gets the
             // event.
@@ -38,7 +38,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
             // leave no "Sending event" entry, so the log undercounts those sends.
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_0 miniGame_pumpkin", (System.Exception) null);
+                Log.Info("Sending event pumpkin_0 miniGame_pumpkin", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_0.StateMachine.SendEvent(new ParamEvent<string>("miniGame_pumpkin")));
             }
@@ -56,7 +56,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_0_active()
         {
-            Log.Info("Sending event pumpkin_0 active", (System.Exception) null);
+            Log.Info("Sending event pumpkin_0 active", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_0.StateMachine.SendEvent(new ParamEvent<string>("active")));
         }
@@ -69,7 +69,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_0 active", (System.Exception) null);
+                Log.Info("Sending event pumpkin_0 active", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_0.StateMachine.SendEvent(new ParamEvent<string>("active")));
             }
@@ -86,7 +86,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_0_miniGame()
         {
-            Log.Info("Sending event pumpkin_0 miniGame", (System.Exception) null);
+            Log.Info("Sending event pumpkin_0 miniGame", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_0.StateMachine.SendEvent(new ParamEvent<string>("miniGame")));
         }
@@ -98,7 +98,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_0 miniGame", (System.Exception) null);
+                Log.Info("Sending event pumpkin_0 miniGame", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_0.StateMachine.SendEvent(new ParamEvent<string>("miniGame")));
             }
@@ -114,7 +114,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_0_dis()
         {
-            Log.Info("Sending event pumpkin_0 dis", (System.Exception) null);
+            Log.Info("Sending event pumpkin_0 dis", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_0.StateMachine.SendEvent(new ParamEvent<string>("dis")));
         }
@@ -127,7 +127,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_0 dis", (System.Exception) null);
+                Log.Info("Sending event pumpkin_0 dis", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_0.StateMachine.SendEvent(new ParamEvent<string>("dis")));
             }
@@ -146,7 +146,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             // The log text has no separator between "pumpkin_0" and "ghostTimerStates", matching
             // the field name. Searches over logs must use that exact spelling.
-            Log.Info("Sending event pumpkin_0ghostTimerStates timer_on", (System.Exception) null);
+            Log.Info("Sending event pumpkin_0ghostTimerStates timer_on", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_0ghostTimerStates.StateMachine.SendEvent(new ParamEvent<string>("timer_on")));
         }
@@ -159,7 +159,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_0ghostTimerStates timer_on", (System.Exception) null);
+                Log.Info("Sending event pumpkin_0ghostTimerStates timer_on", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_0ghostTimerStates.StateMachine.SendEvent(new ParamEvent<string>("timer_on")));
             }
@@ -176,7 +176,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_0ghostTimerStates_timer_anim()
         {
-            Log.Info("Sending event pumpkin_0ghostTimerStates timer_anim", (System.Exception) null);
+            Log.Info("Sending event pumpkin_0ghostTimerStates timer_anim", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_0ghostTimerStates.StateMachine.SendEvent(new ParamEvent<string>("timer_anim")));
         }
@@ -189,7 +189,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_0ghostTimerStates timer_anim", (System.Exception) null);
+                Log.Info("Sending event pumpkin_0ghostTimerStates timer_anim", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_0ghostTimerStates.StateMachine.SendEvent(new ParamEvent<string>("timer_anim")));
             }
@@ -205,7 +205,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_0ghostTimerStates_timer_off()
         {
-            Log.Info("Sending event pumpkin_0ghostTimerStates timer_off", (System.Exception) null);
+            Log.Info("Sending event pumpkin_0ghostTimerStates timer_off", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_0ghostTimerStates.StateMachine.SendEvent(new ParamEvent<string>("timer_off")));
         }
@@ -218,7 +218,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_0ghostTimerStates timer_off", (System.Exception) null);
+                Log.Info("Sending event pumpkin_0ghostTimerStates timer_off", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_0ghostTimerStates.StateMachine.SendEvent(new ParamEvent<string>("timer_off")));
             }
@@ -234,7 +234,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_0ghostLightStates_light_hide()
         {
-            Log.Info("Sending event pumpkin_0ghostLightStates light_hide", (System.Exception) null);
+            Log.Info("Sending event pumpkin_0ghostLightStates light_hide", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_0ghostLightStates.StateMachine.SendEvent(new ParamEvent<string>("light_hide")));
         }
@@ -246,7 +246,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_0ghostLightStates light_hide", (System.Exception) null);
+                Log.Info("Sending event pumpkin_0ghostLightStates light_hide", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_0ghostLightStates.StateMachine.SendEvent(new ParamEvent<string>("light_hide")));
             }
@@ -262,7 +262,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_0ghostLightStates_light_show()
         {
-            Log.Info("Sending event pumpkin_0ghostLightStates light_show", (System.Exception) null);
+            Log.Info("Sending event pumpkin_0ghostLightStates light_show", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_0ghostLightStates.StateMachine.SendEvent(new ParamEvent<string>("light_show")));
         }
@@ -274,7 +274,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_0ghostLightStates light_show", (System.Exception) null);
+                Log.Info("Sending event pumpkin_0ghostLightStates light_show", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_0ghostLightStates.StateMachine.SendEvent(new ParamEvent<string>("light_show")));
             }
@@ -290,7 +290,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_0ghostLightStates_light_off()
         {
-            Log.Info("Sending event pumpkin_0ghostLightStates light_off", (System.Exception) null);
+            Log.Info("Sending event pumpkin_0ghostLightStates light_off", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_0ghostLightStates.StateMachine.SendEvent(new ParamEvent<string>("light_off")));
         }
@@ -302,7 +302,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_0ghostLightStates light_off", (System.Exception) null);
+                Log.Info("Sending event pumpkin_0ghostLightStates light_off", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_0ghostLightStates.StateMachine.SendEvent(new ParamEvent<string>("light_off")));
             }
@@ -320,7 +320,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             // "miniGame_active" is its own literal and is distinct from "miniGame" and "active".
             // The state machine receives the whole string.
-            Log.Info("Sending event pumpkin_3 miniGame_active", (System.Exception) null);
+            Log.Info("Sending event pumpkin_3 miniGame_active", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_3.StateMachine.SendEvent(new ParamEvent<string>("miniGame_active")));
         }
@@ -333,7 +333,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_3 miniGame_active", (System.Exception) null);
+                Log.Info("Sending event pumpkin_3 miniGame_active", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_3.StateMachine.SendEvent(new ParamEvent<string>("miniGame_active")));
             }
@@ -348,7 +348,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_3_active_static()
         {
-            Log.Info("Sending event pumpkin_3 active_static", (System.Exception) null);
+            Log.Info("Sending event pumpkin_3 active_static", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_3.StateMachine.SendEvent(new ParamEvent<string>("active_static")));
         }
@@ -360,7 +360,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_3 active_static", (System.Exception) null);
+                Log.Info("Sending event pumpkin_3 active_static", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_3.StateMachine.SendEvent(new ParamEvent<string>("active_static")));
             }
@@ -376,7 +376,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_3_pumpkin_miniGame()
         {
-            Log.Info("Sending event pumpkin_3 pumpkin_miniGame", (System.Exception) null);
+            Log.Info("Sending event pumpkin_3 pumpkin_miniGame", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_3.StateMachine.SendEvent(new ParamEvent<string>("pumpkin_miniGame")));
         }
@@ -388,7 +388,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_3 pumpkin_miniGame", (System.Exception) null);
+                Log.Info("Sending event pumpkin_3 pumpkin_miniGame", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_3.StateMachine.SendEvent(new ParamEvent<string>("pumpkin_miniGame")));
             }
@@ -403,7 +403,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_3_miniGame_pumpkin()
         {
-            Log.Info("Sending event pumpkin_3 miniGame_pumpkin", (System.Exception) null);
+            Log.Info("Sending event pumpkin_3 miniGame_pumpkin", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_3.StateMachine.SendEvent(new ParamEvent<string>("miniGame_pumpkin")));
         }
@@ -415,7 +415,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_3 miniGame_pumpkin", (System.Exception) null);
+                Log.Info("Sending event pumpkin_3 miniGame_pumpkin", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_3.StateMachine.SendEvent(new ParamEvent<string>("miniGame_pumpkin")));
             }
@@ -430,7 +430,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_3_active()
         {
-            Log.Info("Sending event pumpkin_3 active", (System.Exception) null);
+            Log.Info("Sending event pumpkin_3 active", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_3.StateMachine.SendEvent(new ParamEvent<string>("active")));
         }
@@ -442,7 +442,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_3 active", (System.Exception) null);
+                Log.Info("Sending event pumpkin_3 active", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_3.StateMachine.SendEvent(new ParamEvent<string>("active")));
             }
@@ -457,7 +457,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_3_miniGame()
         {
-            Log.Info("Sending event pumpkin_3 miniGame", (System.Exception) null);
+            Log.Info("Sending event pumpkin_3 miniGame", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_3.StateMachine.SendEvent(new ParamEvent<string>("miniGame")));
         }
@@ -469,7 +469,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_3 miniGame", (System.Exception) null);
+                Log.Info("Sending event pumpkin_3 miniGame", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_3.StateMachine.SendEvent(new ParamEvent<string>("miniGame")));
             }
@@ -484,7 +484,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_3_dis()
         {
-            Log.Info("Sending event pumpkin_3 dis", (System.Exception) null);
+            Log.Info("Sending event pumpkin_3 dis", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_3.StateMachine.SendEvent(new ParamEvent<string>("dis")));
         }
@@ -496,7 +496,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_3 dis", (System.Exception) null);
+                Log.Info("Sending event pumpkin_3 dis", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_3.StateMachine.SendEvent(new ParamEvent<string>("dis")));
             }
@@ -512,7 +512,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_3ghostTimerStates_timer_on()
         {
-            Log.Info("Sending event pumpkin_3ghostTimerStates timer_on", (System.Exception) null);
+            Log.Info("Sending event pumpkin_3ghostTimerStates timer_on", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_3ghostTimerStates.StateMachine.SendEvent(new ParamEvent<string>("timer_on")));
         }
@@ -524,7 +524,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_3ghostTimerStates timer_on", (System.Exception) null);
+                Log.Info("Sending event pumpkin_3ghostTimerStates timer_on", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_3ghostTimerStates.StateMachine.SendEvent(new ParamEvent<string>("timer_on")));
             }
@@ -539,7 +539,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_3ghostTimerStates_timer_anim()
         {
-            Log.Info("Sending event pumpkin_3ghostTimerStates timer_anim", (System.Exception) null);
+            Log.Info("Sending event pumpkin_3ghostTimerStates timer_anim", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_3ghostTimerStates.StateMachine.SendEvent(new ParamEvent<string>("timer_anim")));
         }
@@ -551,7 +551,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_3ghostTimerStates timer_anim", (System.Exception) null);
+                Log.Info("Sending event pumpkin_3ghostTimerStates timer_anim", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_3ghostTimerStates.StateMachine.SendEvent(new ParamEvent<string>("timer_anim")));
             }
@@ -566,7 +566,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_3ghostTimerStates_timer_off()
         {
-            Log.Info("Sending event pumpkin_3ghostTimerStates timer_off", (System.Exception) null);
+            Log.Info("Sending event pumpkin_3ghostTimerStates timer_off", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_3ghostTimerStates.StateMachine.SendEvent(new ParamEvent<string>("timer_off")));
         }
@@ -578,7 +578,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_3ghostTimerStates timer_off", (System.Exception) null);
+                Log.Info("Sending event pumpkin_3ghostTimerStates timer_off", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_3ghostTimerStates.StateMachine.SendEvent(new ParamEvent<string>("timer_off")));
             }
@@ -594,7 +594,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_3ghostLightStates_light_hide()
         {
-            Log.Info("Sending event pumpkin_3ghostLightStates light_hide", (System.Exception) null);
+            Log.Info("Sending event pumpkin_3ghostLightStates light_hide", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_3ghostLightStates.StateMachine.SendEvent(new ParamEvent<string>("light_hide")));
         }
@@ -606,7 +606,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_3ghostLightStates light_hide", (System.Exception) null);
+                Log.Info("Sending event pumpkin_3ghostLightStates light_hide", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_3ghostLightStates.StateMachine.SendEvent(new ParamEvent<string>("light_hide")));
             }
@@ -621,7 +621,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_3ghostLightStates_light_show()
         {
-            Log.Info("Sending event pumpkin_3ghostLightStates light_show", (System.Exception) null);
+            Log.Info("Sending event pumpkin_3ghostLightStates light_show", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_3ghostLightStates.StateMachine.SendEvent(new ParamEvent<string>("light_show")));
         }
@@ -633,7 +633,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_3ghostLightStates light_show", (System.Exception) null);
+                Log.Info("Sending event pumpkin_3ghostLightStates light_show", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_3ghostLightStates.StateMachine.SendEvent(new ParamEvent<string>("light_show")));
             }
@@ -648,7 +648,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_3ghostLightStates_light_off()
         {
-            Log.Info("Sending event pumpkin_3ghostLightStates light_off", (System.Exception) null);
+            Log.Info("Sending event pumpkin_3ghostLightStates light_off", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_3ghostLightStates.StateMachine.SendEvent(new ParamEvent<string>("light_off")));
         }
@@ -660,7 +660,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_3ghostLightStates light_off", (System.Exception) null);
+                Log.Info("Sending event pumpkin_3ghostLightStates light_off", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_3ghostLightStates.StateMachine.SendEvent(new ParamEvent<string>("light_off")));
             }
@@ -676,7 +676,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_1_miniGame_active()
         {
-            Log.Info("Sending event pumpkin_1 miniGame_active", (System.Exception) null);
+            Log.Info("Sending event pumpkin_1 miniGame_active", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_1.StateMachine.SendEvent(new ParamEvent<string>("miniGame_active")));
         }
@@ -688,7 +688,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_1 miniGame_active", (System.Exception) null);
+                Log.Info("Sending event pumpkin_1 miniGame_active", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_1.StateMachine.SendEvent(new ParamEvent<string>("miniGame_active")));
             }
@@ -703,7 +703,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_1_active_static()
         {
-            Log.Info("Sending event pumpkin_1 active_static", (System.Exception) null);
+            Log.Info("Sending event pumpkin_1 active_static", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_1.StateMachine.SendEvent(new ParamEvent<string>("active_static")));
         }
@@ -712,7 +712,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_1 active_static", (System.Exception) null);
+                Log.Info("Sending event pumpkin_1 active_static", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_1.StateMachine.SendEvent(new ParamEvent<string>("active_static")));
             }
@@ -727,7 +727,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_1_pumpkin_miniGame()
         {
-            Log.Info("Sending event pumpkin_1 pumpkin_miniGame", (System.Exception) null);
+            Log.Info("Sending event pumpkin_1 pumpkin_miniGame", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_1.StateMachine.SendEvent(new ParamEvent<string>("pumpkin_miniGame")));
         }
@@ -736,7 +736,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_1 pumpkin_miniGame", (System.Exception) null);
+                Log.Info("Sending event pumpkin_1 pumpkin_miniGame", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_1.StateMachine.SendEvent(new ParamEvent<string>("pumpkin_miniGame")));
             }
@@ -751,7 +751,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_1_miniGame_pumpkin()
         {
-            Log.Info("Sending event pumpkin_1 miniGame_pumpkin", (System.Exception) null);
+            Log.Info("Sending event pumpkin_1 miniGame_pumpkin", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_1.StateMachine.SendEvent(new ParamEvent<string>("miniGame_pumpkin")));
         }
@@ -760,7 +760,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_1 miniGame_pumpkin", (System.Exception) null);
+                Log.Info("Sending event pumpkin_1 miniGame_pumpkin", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_1.StateMachine.SendEvent(new ParamEvent<string>("miniGame_pumpkin")));
             }
@@ -775,7 +775,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_1_active()
         {
-            Log.Info("Sending event pumpkin_1 active", (System.Exception) null);
+            Log.Info("Sending event pumpkin_1 active", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_1.StateMachine.SendEvent(new ParamEvent<string>("active")));
         }
@@ -784,7 +784,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_1 active", (System.Exception) null);
+                Log.Info("Sending event pumpkin_1 active", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_1.StateMachine.SendEvent(new ParamEvent<string>("active")));
             }
@@ -799,7 +799,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_1_miniGame()
         {
-            Log.Info("Sending event pumpkin_1 miniGame", (System.Exception) null);
+            Log.Info("Sending event pumpkin_1 miniGame", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_1.StateMachine.SendEvent(new ParamEvent<string>("miniGame")));
         }
@@ -808,7 +808,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_1 miniGame", (System.Exception) null);
+                Log.Info("Sending event pumpkin_1 miniGame", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_1.StateMachine.SendEvent(new ParamEvent<string>("miniGame")));
             }
@@ -823,7 +823,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_1_dis()
         {
-            Log.Info("Sending event pumpkin_1 dis", (System.Exception) null);
+            Log.Info("Sending event pumpkin_1 dis", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_1.StateMachine.SendEvent(new ParamEvent<string>("dis")));
         }
@@ -832,7 +832,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_1 dis", (System.Exception) null);
+                Log.Info("Sending event pumpkin_1 dis", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_1.StateMachine.SendEvent(new ParamEvent<string>("dis")));
             }
@@ -848,7 +848,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_1ghostTimerStates_timer_on()
         {
-            Log.Info("Sending event pumpkin_1ghostTimerStates timer_on", (System.Exception) null);
+            Log.Info("Sending event pumpkin_1ghostTimerStates timer_on", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_1ghostTimerStates.StateMachine.SendEvent(new ParamEvent<string>("timer_on")));
         }
@@ -860,7 +860,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_1ghostTimerStates timer_on", (System.Exception) null);
+                Log.Info("Sending event pumpkin_1ghostTimerStates timer_on", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_1ghostTimerStates.StateMachine.SendEvent(new ParamEvent<string>("timer_on")));
             }
@@ -875,7 +875,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_1ghostTimerStates_timer_anim()
         {
-            Log.Info("Sending event pumpkin_1ghostTimerStates timer_anim", (System.Exception) null);
+            Log.Info("Sending event pumpkin_1ghostTimerStates timer_anim", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_1ghostTimerStates.StateMachine.SendEvent(new ParamEvent<string>("timer_anim")));
         }
@@ -884,7 +884,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event pumpkin_1ghostTimerStates timer_anim", (System.Exception) null);
+                Log.Info("Sending event pumpkin_1ghostTimerStates timer_anim", null);
                 ContextMarshaller.Marshal(Game, () =>
                     _pumpkin_1ghostTimerStates.StateMachine.SendEvent(new ParamEvent<string>("timer_anim")));
             }
@@ -899,7 +899,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         /// </summary>
         public void pumpkin_1ghostTimerStates_timer_off()
         {
-            Log.Info("Sending event pumpkin_1ghostTimerStates timer_off", (System.Exception) null);
+            Log.Info("Sending event pumpkin_1ghostTimerStates timer_off", null);
             ContextMarshaller.MarshalAsync(Game, () =>
                 _pumpkin_1ghostTimerStates.StateMachine.SendEvent(new ParamEvent<string>("timer_off")));
         }

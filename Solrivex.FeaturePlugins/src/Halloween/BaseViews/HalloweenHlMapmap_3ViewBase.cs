@@ -287,7 +287,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 
 			// The bounds are copied before the root is attached, so this node reports the same
 			// rectangle as the content it wraps. The cast to BaseNode picks the BaseNode member.
-			this.BoundingRect = ((BaseNode)(root)).BoundingRect;
+			this.BoundingRect = root.BoundingRect;
 			// The root becomes a child of this view, so it is added to and removed from the scene
 			// together with the view.
 			this.AddChild(root);

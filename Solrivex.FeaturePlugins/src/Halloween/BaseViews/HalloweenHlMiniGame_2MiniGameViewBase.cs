@@ -140,7 +140,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 		/// throws InvalidCastException before anything is logged or attached, so the view cannot be
 		/// built over a plain node.
 		/// </summary>
-		public HalloweenHlMiniGame_2MiniGameViewBase(Pulse.Scene.Node root) : base(((Pulse.Components.GameComponent)root).Game, root.ContentManager)
+		public HalloweenHlMiniGame_2MiniGameViewBase(Pulse.Scene.Node root) : base(root.Game, root.ContentManager)
 		{
 			Log.Trace("Constructor");
 			// The bounds are copied once at construction, so a later change to root's BoundingRect

@@ -46,7 +46,7 @@ public class HalloweenHlPopupsPopupStationCompletionViewBase : Node
 			BoundingRect = root.BoundingRect;
 			// The root becomes a child before the lookup, so the searches below run on a node
 			// already attached under this view.
-			AddChild((BaseNode)root);
+			AddChild(root);
 			InitializeComponent(root);
 		}
 

@@ -46,7 +46,7 @@ public class HalloweenHlPopupsPopupWinViewBase : Node
 			BoundingRect = root.BoundingRect;
 			// The root is attached as a child first, and the name lookups then run beneath this
 			// view.
-			AddChild((BaseNode)root);
+			AddChild(root);
 			InitializeComponent(root);
 		}
 

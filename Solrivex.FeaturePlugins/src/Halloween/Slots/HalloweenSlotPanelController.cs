@@ -131,11 +131,11 @@ namespace Solrivex.FeaturePlugins.Halloween.Slots
                 if (gameResources is not null && !gameResources.IsCustomHud)
                 {
                     HalloweenHlTooltipViewBase slot = _viewFactory.CreateView<HalloweenHlTooltipViewBase>();
-                    ((GameComponent)slot).DrawOrder = 849;
-                    ((GameComponent)slot).Initialize();
+                    slot.DrawOrder = 849;
+                    slot.Initialize();
                     // The view is attached on the game context because this method may resume off
                     // that thread after ConfigureAwait(false).
-                    ContextMarshaller.Marshal(((GameComponent)View).Game, () => ((BaseNode)Operation.GameView.FindById("hudMovingNode")).AddChild((BaseNode)slot));
+                    ContextMarshaller.Marshal(View.Game, () => Operation.GameView.FindById("hudMovingNode").AddChild(slot));
                 }
                 _qbBehavior = new QualifyingBetBehavior(Operation, this, _qualifyingBetService);
             }

@@ -33,14 +33,14 @@ namespace Solrivex.FeaturePlugins.HotReels.BaseViews {
             }
         }
         public HotReelsPopupsEndCrmViewBase(Pulse.Scene.Node root) : 
-                base(((Pulse.Components.GameComponent)(root)).Game, root.ContentManager) {
+                base(root.Game, root.ContentManager) {
             Log.Trace("Constructor", null);
             // The wrapper takes the root's bounds before adopting it, so layout and hit tests see
             // the same rectangle as the wrapped scene.
-            this.BoundingRect = ((Pulse.Scene.BaseNode)(root)).BoundingRect;
+            this.BoundingRect = root.BoundingRect;
             // The root becomes a child of this wrapper. Node lookups below start from the root,
             // not from this wrapper.
-            this.AddChild(((Pulse.Scene.BaseNode)(root)));
+            this.AddChild(root);
             // This must run after AddChild and before any event method is used, since every sender
             // dereferences the fields set here.
             this.InitializeComponent(root);
@@ -55,11 +55,11 @@ namespace Solrivex.FeaturePlugins.HotReels.BaseViews {
         }
         private void InitializeComponent(Pulse.Scene.Node root) {
             _root = root;
-            _modes = ((Pulse.Scene.BaseNode)(_root)).BfSearch<Pulse.Scene.Node>("Modes");
+            _modes = _root.BfSearch<Pulse.Scene.Node>("Modes");
             if ((_modes == null)) {
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _modes");
             }
-            _closeBtn = ((Pulse.Scene.BaseNode)(_modes)).BfSearch<Pulse.Scene.ButtonNode>("closeBtn");
+            _closeBtn = _modes.BfSearch<Pulse.Scene.ButtonNode>("closeBtn");
             if ((_closeBtn == null)) {
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _closeBtn");
             }

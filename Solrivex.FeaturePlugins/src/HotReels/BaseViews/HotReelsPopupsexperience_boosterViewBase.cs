@@ -31,12 +31,12 @@ namespace Solrivex.FeaturePlugins.HotReels.BaseViews {
             }
         }
         public HotReelsPopupsexperience_boosterViewBase(Pulse.Scene.Node root) : 
-                base(((Pulse.Components.GameComponent)(root)).Game, root.ContentManager) {
+                base(root.Game, root.ContentManager) {
             Log.Trace("Constructor", null);
             // The bounds are copied from the root before it is adopted as a child, so this node
             // matches the scene's size.
-            this.BoundingRect = ((Pulse.Scene.BaseNode)(root)).BoundingRect;
-            this.AddChild(((Pulse.Scene.BaseNode)(root)));
+            this.BoundingRect = root.BoundingRect;
+            this.AddChild(root);
             this.InitializeComponent(root);
         }
         protected override void OnInitialize() {
@@ -49,11 +49,11 @@ namespace Solrivex.FeaturePlugins.HotReels.BaseViews {
         }
         private void InitializeComponent(Pulse.Scene.Node root) {
             _root = root;
-            _count = ((Pulse.Scene.BaseNode)(_root)).BfSearch<Pulse.Scene.BitmapTextNode>("count");
+            _count = _root.BfSearch<Pulse.Scene.BitmapTextNode>("count");
             if ((_count == null)) {
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _count");
             }
-            _xp_booster_type = ((Pulse.Scene.BaseNode)(_root)).BfSearch<Pulse.Scene.Node>("xp_booster_type");
+            _xp_booster_type = _root.BfSearch<Pulse.Scene.Node>("xp_booster_type");
             if ((_xp_booster_type == null)) {
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _xp_booster_type");
             }

@@ -31,12 +31,12 @@ namespace Solrivex.FeaturePlugins.HotReels.BaseViews {
             }
         }
         public HotReelsPopupsfree_spinsViewBase(Pulse.Scene.Node root) : 
-                base(((Pulse.Components.GameComponent)(root)).Game, root.ContentManager) {
+                base(root.Game, root.ContentManager) {
             Log.Trace("Constructor", null);
             // Bounds are taken from the root so that this wrapper occupies the same area as the
             // wrapped scene.
-            this.BoundingRect = ((Pulse.Scene.BaseNode)(root)).BoundingRect;
-            this.AddChild(((Pulse.Scene.BaseNode)(root)));
+            this.BoundingRect = root.BoundingRect;
+            this.AddChild(root);
             this.InitializeComponent(root);
         }
         protected override void OnInitialize() {
@@ -49,11 +49,11 @@ namespace Solrivex.FeaturePlugins.HotReels.BaseViews {
         }
         private void InitializeComponent(Pulse.Scene.Node root) {
             _root = root;
-            _count = ((Pulse.Scene.BaseNode)(_root)).BfSearch<Pulse.Scene.BitmapTextNode>("count");
+            _count = _root.BfSearch<Pulse.Scene.BitmapTextNode>("count");
             if ((_count == null)) {
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _count");
             }
-            _round = ((Pulse.Scene.BaseNode)(_root)).BfSearch<Pulse.Scene.Node>("round");
+            _round = _root.BfSearch<Pulse.Scene.Node>("round");
             if ((_round == null)) {
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _round");
             }

@@ -26,11 +26,11 @@ namespace Solrivex.FeaturePlugins.HotReels.BaseViews {
             }
         }
         public HotReelsPopupsvaldaria_drawsViewBase(Pulse.Scene.Node root) : 
-                base(((Pulse.Components.GameComponent)(root)).Game, root.ContentManager) {
+                base(root.Game, root.ContentManager) {
             Log.Trace("Constructor", null);
             // Copies the root's bounds before the root is added as a child.
-            this.BoundingRect = ((Pulse.Scene.BaseNode)(root)).BoundingRect;
-            this.AddChild(((Pulse.Scene.BaseNode)(root)));
+            this.BoundingRect = root.BoundingRect;
+            this.AddChild(root);
             this.InitializeComponent(root);
         }
         protected override void OnInitialize() {
@@ -43,7 +43,7 @@ namespace Solrivex.FeaturePlugins.HotReels.BaseViews {
         }
         private void InitializeComponent(Pulse.Scene.Node root) {
             _root = root;
-            _draws = ((Pulse.Scene.BaseNode)(_root)).BfSearch<Pulse.Scene.BitmapTextNode>("draws");
+            _draws = _root.BfSearch<Pulse.Scene.BitmapTextNode>("draws");
             if ((_draws == null)) {
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _draws");
             }

@@ -72,14 +72,14 @@ namespace Solrivex.FeaturePlugins.HotReels.BaseViews
         private void InitializeComponent(Pulse.Scene.Node root)
         {
 
-            _root = (Pulse.Scene.Node)root;
-            _packsCount = (Pulse.Scene.BitmapTextNode)_root.BfSearch<Pulse.Scene.BitmapTextNode>("packsCount");
+            _root = root;
+            _packsCount = _root.BfSearch<Pulse.Scene.BitmapTextNode>("packsCount");
             if (_packsCount == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _packsCount");
-            _forceWild = (Pulse.Scene.Node)_root.BfSearch<Pulse.Scene.Node>("forceWild");
+            _forceWild = _root.BfSearch<Pulse.Scene.Node>("forceWild");
             if (_forceWild == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _forceWild");
-            _rank = (Pulse.Scene.Node)_root.BfSearch<Pulse.Scene.Node>("rank");
+            _rank = _root.BfSearch<Pulse.Scene.Node>("rank");
             if (_rank == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _rank");
         }

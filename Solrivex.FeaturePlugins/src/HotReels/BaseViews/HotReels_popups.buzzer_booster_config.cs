@@ -59,11 +59,11 @@ namespace Solrivex.FeaturePlugins.HotReels.BaseViews
         private void InitializeComponent(Pulse.Scene.Node root)
         {
 
-            _root = (Pulse.Scene.Node)root;
-            _multiplier = (Pulse.Scene.BitmapTextNode)_root.BfSearch<Pulse.Scene.BitmapTextNode>("multiplier");
+            _root = root;
+            _multiplier = _root.BfSearch<Pulse.Scene.BitmapTextNode>("multiplier");
             if (_multiplier == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _multiplier");
-            _durationInSeconds = (Pulse.Scene.BitmapTextNode)_root.BfSearch<Pulse.Scene.BitmapTextNode>("durationInSeconds");
+            _durationInSeconds = _root.BfSearch<Pulse.Scene.BitmapTextNode>("durationInSeconds");
             if (_durationInSeconds == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _durationInSeconds");
         }

@@ -59,11 +59,11 @@ namespace Solrivex.FeaturePlugins.HotReels.BaseViews
         private void InitializeComponent(Pulse.Scene.Node root)
         {
 
-            _root = (Pulse.Scene.Node)root;
-            _amount = (Pulse.Scene.BitmapTextNode)_root.BfSearch<Pulse.Scene.BitmapTextNode>("amount");
+            _root = root;
+            _amount = _root.BfSearch<Pulse.Scene.BitmapTextNode>("amount");
             if (_amount == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _amount");
-            _chip_type = (Pulse.Scene.Node)_root.BfSearch<Pulse.Scene.Node>("chip_type");
+            _chip_type = _root.BfSearch<Pulse.Scene.Node>("chip_type");
             if (_chip_type == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _chip_type");
         }

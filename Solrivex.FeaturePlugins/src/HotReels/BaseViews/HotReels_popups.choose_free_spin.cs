@@ -53,8 +53,8 @@ namespace Solrivex.FeaturePlugins.HotReels.BaseViews
         private void InitializeComponent(Pulse.Scene.Node root)
         {
 
-            _root = (Pulse.Scene.Node)root;
-            _count = (Pulse.Scene.BitmapTextNode)_root.BfSearch<Pulse.Scene.BitmapTextNode>("count");
+            _root = root;
+            _count = _root.BfSearch<Pulse.Scene.BitmapTextNode>("count");
             if (_count == null)
                 throw new Solrivex.Common.View.ViewVerificationException("Can not find field _count");
         }

@@ -109,7 +109,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// Constructor.
         /// </summary>
         public RedBeardTreasureItemsInboxDailyViewBase(Node root) : 
-                base(((GameComponent)(root)).Game, root.ContentManager) {
+                base(root.Game, root.ContentManager) {
             // The scene root becomes this node's only child, so this view takes the root's bounds
             // and its place in the tree.
             Log.Trace("Constructor");
@@ -147,15 +147,15 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         private void InitializeComponent(Node root) {
             _root = root;
-            _amount = (BitmapTextNode) _root.BfSearch<BitmapTextNode>("amount");
+            _amount = _root.BfSearch<BitmapTextNode>("amount");
             if ((_amount == null)) {
                 throw (new ViewVerificationException("Can not find field _amount"));
             }
-            _okBtn = (ButtonNode) _root.BfSearch<ButtonNode>("OkBtn");
+            _okBtn = _root.BfSearch<ButtonNode>("OkBtn");
             if ((_okBtn == null)) {
                 throw (new ViewVerificationException("Can not find field _okBtn"));
             }
-            _titleController = (Node) _root.BfSearch<Node>("titleController");
+            _titleController = _root.BfSearch<Node>("titleController");
             if ((_titleController == null)) {
                 throw (new ViewVerificationException("Can not find field _titleController"));
             }

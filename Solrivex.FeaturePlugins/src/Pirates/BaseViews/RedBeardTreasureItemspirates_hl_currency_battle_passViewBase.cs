@@ -86,7 +86,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// Constructor.
         /// </summary>
         public RedBeardTreasureItemspirates_hl_currency_battle_passViewBase(Node root) : 
-                base(((GameComponent)(root)).Game, root.ContentManager) {
+                base(root.Game, root.ContentManager) {
             Log.Trace("Constructor");
             // Bounds are copied once from the root; the root is then attached as this node's
             // child.
@@ -122,11 +122,11 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         private void InitializeComponent(Node root) {
             _root = root;
-            _itemTextStates = (Node) _root.BfSearch<Node>("itemTextStates");
+            _itemTextStates = _root.BfSearch<Node>("itemTextStates");
             if ((_itemTextStates == null)) {
                 throw (new ViewVerificationException("Can not find field _itemTextStates"));
             }
-            _amount = (BitmapTextNode) _itemTextStates.BfSearch<BitmapTextNode>("amount");
+            _amount = _itemTextStates.BfSearch<BitmapTextNode>("amount");
             if ((_amount == null)) {
                 throw (new ViewVerificationException("Can not find field _amount"));
             }

@@ -72,7 +72,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// Constructor.
         /// </summary>
         public RedBeardTreasureItemspirates_hl_currency_booster_pageViewBase(Node root) : 
-                base(((GameComponent)(root)).Game, root.ContentManager) {
+                base(root.Game, root.ContentManager) {
             Log.Trace("Constructor");
             // Bounds are copied once from the root before it is attached as the only child.
             BoundingRect = root.BoundingRect;
@@ -108,7 +108,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         private void InitializeComponent(Node root) {
             _root = root;
-            _amount = (BitmapTextNode) _root.BfSearch<BitmapTextNode>("amount");
+            _amount = _root.BfSearch<BitmapTextNode>("amount");
             if ((_amount == null)) {
                 throw (new ViewVerificationException("Can not find field _amount"));
             }

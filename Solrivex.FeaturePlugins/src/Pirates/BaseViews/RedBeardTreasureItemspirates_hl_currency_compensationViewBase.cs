@@ -113,7 +113,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// Constructor.
         /// </summary>
         public RedBeardTreasureItemspirates_hl_currency_compensationViewBase(Node root) : 
-                base(((GameComponent)(root)).Game, root.ContentManager) {
+                base(root.Game, root.ContentManager) {
             Log.Trace("Constructor");
             BoundingRect = root.BoundingRect;
             // The scene root becomes this view's child; its bounds were copied just before.
@@ -148,15 +148,15 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         private void InitializeComponent(Node root) {
             _root = root;
-            _amount = (BitmapTextNode) _root.BfSearch<BitmapTextNode>("amount");
+            _amount = _root.BfSearch<BitmapTextNode>("amount");
             if ((_amount == null)) {
                 throw (new ViewVerificationException("Can not find field _amount"));
             }
-            _okBtn = (ButtonNode) _root.BfSearch<ButtonNode>("OkBtn");
+            _okBtn = _root.BfSearch<ButtonNode>("OkBtn");
             if ((_okBtn == null)) {
                 throw (new ViewVerificationException("Can not find field _okBtn"));
             }
-            _closeBtn = (ButtonNode) _root.BfSearch<ButtonNode>("CloseBtn");
+            _closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
             if ((_closeBtn == null)) {
                 throw (new ViewVerificationException("Can not find field _closeBtn"));
             }

@@ -132,7 +132,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// Constructor.
         /// </summary>
         public RedBeardTreasureItemspirates_hl_currency_compensation_inboxViewBase(Node root) : 
-                base(((GameComponent)(root)).Game, root.ContentManager) {
+                base(root.Game, root.ContentManager) {
             Log.Trace("Constructor");
             BoundingRect = root.BoundingRect;
             // The root is attached as the only child after its bounds are copied once.
@@ -167,19 +167,19 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         private void InitializeComponent(Node root) {
             _root = root;
-            _amount = (BitmapTextNode) _root.BfSearch<BitmapTextNode>("amount");
+            _amount = _root.BfSearch<BitmapTextNode>("amount");
             if ((_amount == null)) {
                 throw (new ViewVerificationException("Can not find field _amount"));
             }
-            _closeBtn = (ButtonNode) _root.BfSearch<ButtonNode>("CloseBtn");
+            _closeBtn = _root.BfSearch<ButtonNode>("CloseBtn");
             if ((_closeBtn == null)) {
                 throw (new ViewVerificationException("Can not find field _closeBtn"));
             }
-            _okBtn = (ButtonNode) _root.BfSearch<ButtonNode>("OkBtn");
+            _okBtn = _root.BfSearch<ButtonNode>("OkBtn");
             if ((_okBtn == null)) {
                 throw (new ViewVerificationException("Can not find field _okBtn"));
             }
-            _infoBtn = (ButtonNode) _root.BfSearch<ButtonNode>("InfoBtn");
+            _infoBtn = _root.BfSearch<ButtonNode>("InfoBtn");
             if ((_infoBtn == null)) {
                 throw (new ViewVerificationException("Can not find field _infoBtn"));
             }

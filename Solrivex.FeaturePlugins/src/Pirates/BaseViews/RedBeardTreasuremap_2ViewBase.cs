@@ -314,7 +314,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews
 		/// constructor; any other Node type fails with InvalidCastException before anything is
 		/// built. The content manager is taken from the same root.
 		/// </summary>
-		public RedBeardTreasuremap_2ViewBase( Node root ): base(((GameComponent)root).Game, root.ContentManager)
+		public RedBeardTreasuremap_2ViewBase( Node root ): base(root.Game, root.ContentManager)
 		{
 			Log.Trace("Constructor");
 

@@ -16,7 +16,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		{
 			// Logging happens on the caller's thread before the event is queued, so this log line
 			// can appear well before the state machine reacts to the event.
-			Log.Info("Sending event enemyController_5 enemyController_getDamage", (System.Exception)null);
+			Log.Info("Sending event enemyController_5 enemyController_getDamage", null);
 			// MarshalAsync queues the send onto the Game context and returns at once, so the
 			// caller cannot assume the state machine has changed state when this method returns.
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _enemyController_5.StateMachine.SendEvent(new ParamEvent<string>("enemyController_getDamage")));
@@ -32,7 +32,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 			// straight to the state machine.
 			if (marshal == true) 
 			{
-				Log.Info("Sending event enemyController_5 enemyController_getDamage", (System.Exception)null);
+				Log.Info("Sending event enemyController_5 enemyController_getDamage", null);
 				Pulse.ContextMarshaller.Marshal(Game, () => _enemyController_5.StateMachine.SendEvent(new ParamEvent<string>("enemyController_getDamage")));
 			}
 			else 
@@ -49,14 +49,14 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		/// </summary>
 		public void enemyController_5_enemyController_idle()
 		{
-			Log.Info("Sending event enemyController_5 enemyController_idle", (System.Exception)null);
+			Log.Info("Sending event enemyController_5 enemyController_idle", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _enemyController_5.StateMachine.SendEvent(new ParamEvent<string>("enemyController_idle")));
 		}
 		public void enemyController_5_enemyController_idle_Sync(bool marshal = true)
 		{
 			if (marshal == true) 
 			{
-				Log.Info("Sending event enemyController_5 enemyController_idle", (System.Exception)null);
+				Log.Info("Sending event enemyController_5 enemyController_idle", null);
 				Pulse.ContextMarshaller.Marshal(Game, () => _enemyController_5.StateMachine.SendEvent(new ParamEvent<string>("enemyController_idle")));
 			}
 			else 
@@ -72,7 +72,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		/// </summary>
 		public void enemyController_5enemyStates_enemyStates_2_damage_0()
 		{
-			Log.Info("Sending event enemyController_5enemyStates enemyStates_2_damage_0", (System.Exception)null);
+			Log.Info("Sending event enemyController_5enemyStates enemyStates_2_damage_0", null);
 			// Each call builds a new ParamEvent, so repeated calls deliver separate events rather
 			// than sharing one instance.
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _enemyController_5enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_2_damage_0")));
@@ -81,7 +81,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		{
 			if (marshal == true) 
 			{
-				Log.Info("Sending event enemyController_5enemyStates enemyStates_2_damage_0", (System.Exception)null);
+				Log.Info("Sending event enemyController_5enemyStates enemyStates_2_damage_0", null);
 				Pulse.ContextMarshaller.Marshal(Game, () => _enemyController_5enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_2_damage_0")));
 			}
 			else 
@@ -91,14 +91,14 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		}
 		public void enemyController_5enemyStates_enemyStates_2_damage_1()
 		{
-			Log.Info("Sending event enemyController_5enemyStates enemyStates_2_damage_1", (System.Exception)null);
+			Log.Info("Sending event enemyController_5enemyStates enemyStates_2_damage_1", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _enemyController_5enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_2_damage_1")));
 		}
 		public void enemyController_5enemyStates_enemyStates_2_damage_1_Sync(bool marshal = true)
 		{
 			if (marshal == true) 
 			{
-				Log.Info("Sending event enemyController_5enemyStates enemyStates_2_damage_1", (System.Exception)null);
+				Log.Info("Sending event enemyController_5enemyStates enemyStates_2_damage_1", null);
 				Pulse.ContextMarshaller.Marshal(Game, () => _enemyController_5enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_2_damage_1")));
 			}
 			else 
@@ -108,14 +108,14 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		}
 		public void enemyController_5enemyStates_enemyStates_2_damage_2()
 		{
-			Log.Info("Sending event enemyController_5enemyStates enemyStates_2_damage_2", (System.Exception)null);
+			Log.Info("Sending event enemyController_5enemyStates enemyStates_2_damage_2", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _enemyController_5enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_2_damage_2")));
 		}
 		public void enemyController_5enemyStates_enemyStates_2_damage_2_Sync(bool marshal = true)
 		{
 			if (marshal == true) 
 			{
-				Log.Info("Sending event enemyController_5enemyStates enemyStates_2_damage_2", (System.Exception)null);
+				Log.Info("Sending event enemyController_5enemyStates enemyStates_2_damage_2", null);
 				Pulse.ContextMarshaller.Marshal(Game, () => _enemyController_5enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_2_damage_2")));
 			}
 			else 
@@ -125,14 +125,14 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		}
 		public void enemyController_5enemyStates_enemyStates_2_hide()
 		{
-			Log.Info("Sending event enemyController_5enemyStates enemyStates_2_hide", (System.Exception)null);
+			Log.Info("Sending event enemyController_5enemyStates enemyStates_2_hide", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _enemyController_5enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_2_hide")));
 		}
 		public void enemyController_5enemyStates_enemyStates_2_hide_Sync(bool marshal = true)
 		{
 			if (marshal == true) 
 			{
-				Log.Info("Sending event enemyController_5enemyStates enemyStates_2_hide", (System.Exception)null);
+				Log.Info("Sending event enemyController_5enemyStates enemyStates_2_hide", null);
 				Pulse.ContextMarshaller.Marshal(Game, () => _enemyController_5enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_2_hide")));
 			}
 			else 
@@ -146,14 +146,14 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		/// </summary>
 		public void enemyController_5enemyStates_enemyStates_1_damage_0()
 		{
-			Log.Info("Sending event enemyController_5enemyStates enemyStates_1_damage_0", (System.Exception)null);
+			Log.Info("Sending event enemyController_5enemyStates enemyStates_1_damage_0", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _enemyController_5enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_1_damage_0")));
 		}
 		public void enemyController_5enemyStates_enemyStates_1_damage_0_Sync(bool marshal = true)
 		{
 			if (marshal == true) 
 			{
-				Log.Info("Sending event enemyController_5enemyStates enemyStates_1_damage_0", (System.Exception)null);
+				Log.Info("Sending event enemyController_5enemyStates enemyStates_1_damage_0", null);
 				Pulse.ContextMarshaller.Marshal(Game, () => _enemyController_5enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_1_damage_0")));
 			}
 			else 
@@ -163,14 +163,14 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		}
 		public void enemyController_5enemyStates_enemyStates_1_damage_1()
 		{
-			Log.Info("Sending event enemyController_5enemyStates enemyStates_1_damage_1", (System.Exception)null);
+			Log.Info("Sending event enemyController_5enemyStates enemyStates_1_damage_1", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _enemyController_5enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_1_damage_1")));
 		}
 		public void enemyController_5enemyStates_enemyStates_1_damage_1_Sync(bool marshal = true)
 		{
 			if (marshal == true) 
 			{
-				Log.Info("Sending event enemyController_5enemyStates enemyStates_1_damage_1", (System.Exception)null);
+				Log.Info("Sending event enemyController_5enemyStates enemyStates_1_damage_1", null);
 				Pulse.ContextMarshaller.Marshal(Game, () => _enemyController_5enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_1_damage_1")));
 			}
 			else 
@@ -180,14 +180,14 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		}
 		public void enemyController_5enemyStates_enemyStates_1_damage_2()
 		{
-			Log.Info("Sending event enemyController_5enemyStates enemyStates_1_damage_2", (System.Exception)null);
+			Log.Info("Sending event enemyController_5enemyStates enemyStates_1_damage_2", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _enemyController_5enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_1_damage_2")));
 		}
 		public void enemyController_5enemyStates_enemyStates_1_damage_2_Sync(bool marshal = true)
 		{
 			if (marshal == true) 
 			{
-				Log.Info("Sending event enemyController_5enemyStates enemyStates_1_damage_2", (System.Exception)null);
+				Log.Info("Sending event enemyController_5enemyStates enemyStates_1_damage_2", null);
 				Pulse.ContextMarshaller.Marshal(Game, () => _enemyController_5enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_1_damage_2")));
 			}
 			else 
@@ -197,14 +197,14 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		}
 		public void enemyController_5enemyStates_enemyStates_1_hide()
 		{
-			Log.Info("Sending event enemyController_5enemyStates enemyStates_1_hide", (System.Exception)null);
+			Log.Info("Sending event enemyController_5enemyStates enemyStates_1_hide", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _enemyController_5enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_1_hide")));
 		}
 		public void enemyController_5enemyStates_enemyStates_1_hide_Sync(bool marshal = true)
 		{
 			if (marshal == true) 
 			{
-				Log.Info("Sending event enemyController_5enemyStates enemyStates_1_hide", (System.Exception)null);
+				Log.Info("Sending event enemyController_5enemyStates enemyStates_1_hide", null);
 				Pulse.ContextMarshaller.Marshal(Game, () => _enemyController_5enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_1_hide")));
 			}
 			else 
@@ -218,14 +218,14 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		/// </summary>
 		public void enemyController_5enemyStates_enemyStates_destoyed()
 		{
-			Log.Info("Sending event enemyController_5enemyStates enemyStates_destoyed", (System.Exception)null);
+			Log.Info("Sending event enemyController_5enemyStates enemyStates_destoyed", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _enemyController_5enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_destoyed")));
 		}
 		public void enemyController_5enemyStates_enemyStates_destoyed_Sync(bool marshal = true)
 		{
 			if (marshal == true) 
 			{
-				Log.Info("Sending event enemyController_5enemyStates enemyStates_destoyed", (System.Exception)null);
+				Log.Info("Sending event enemyController_5enemyStates enemyStates_destoyed", null);
 				Pulse.ContextMarshaller.Marshal(Game, () => _enemyController_5enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_destoyed")));
 			}
 			else 
@@ -239,14 +239,14 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		/// </summary>
 		public void enemyController_5enemyStates_enemyStates_base()
 		{
-			Log.Info("Sending event enemyController_5enemyStates enemyStates_base", (System.Exception)null);
+			Log.Info("Sending event enemyController_5enemyStates enemyStates_base", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _enemyController_5enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_base")));
 		}
 		public void enemyController_5enemyStates_enemyStates_base_Sync(bool marshal = true)
 		{
 			if (marshal == true) 
 			{
-				Log.Info("Sending event enemyController_5enemyStates enemyStates_base", (System.Exception)null);
+				Log.Info("Sending event enemyController_5enemyStates enemyStates_base", null);
 				Pulse.ContextMarshaller.Marshal(Game, () => _enemyController_5enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_base")));
 			}
 			else 
@@ -256,14 +256,14 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		}
 		public void enemyController_5enemyStates_enemyStates_0_damage_0()
 		{
-			Log.Info("Sending event enemyController_5enemyStates enemyStates_0_damage_0", (System.Exception)null);
+			Log.Info("Sending event enemyController_5enemyStates enemyStates_0_damage_0", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _enemyController_5enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_0_damage_0")));
 		}
 		public void enemyController_5enemyStates_enemyStates_0_damage_0_Sync(bool marshal = true)
 		{
 			if (marshal == true) 
 			{
-				Log.Info("Sending event enemyController_5enemyStates enemyStates_0_damage_0", (System.Exception)null);
+				Log.Info("Sending event enemyController_5enemyStates enemyStates_0_damage_0", null);
 				Pulse.ContextMarshaller.Marshal(Game, () => _enemyController_5enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_0_damage_0")));
 			}
 			else 
@@ -273,14 +273,14 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		}
 		public void enemyController_5enemyStates_enemyStates_0_damage_1()
 		{
-			Log.Info("Sending event enemyController_5enemyStates enemyStates_0_damage_1", (System.Exception)null);
+			Log.Info("Sending event enemyController_5enemyStates enemyStates_0_damage_1", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _enemyController_5enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_0_damage_1")));
 		}
 		public void enemyController_5enemyStates_enemyStates_0_damage_1_Sync(bool marshal = true)
 		{
 			if (marshal == true) 
 			{
-				Log.Info("Sending event enemyController_5enemyStates enemyStates_0_damage_1", (System.Exception)null);
+				Log.Info("Sending event enemyController_5enemyStates enemyStates_0_damage_1", null);
 				Pulse.ContextMarshaller.Marshal(Game, () => _enemyController_5enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_0_damage_1")));
 			}
 			else 
@@ -290,14 +290,14 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		}
 		public void enemyController_5enemyStates_enemyStates_0_damage_2()
 		{
-			Log.Info("Sending event enemyController_5enemyStates enemyStates_0_damage_2", (System.Exception)null);
+			Log.Info("Sending event enemyController_5enemyStates enemyStates_0_damage_2", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _enemyController_5enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_0_damage_2")));
 		}
 		public void enemyController_5enemyStates_enemyStates_0_damage_2_Sync(bool marshal = true)
 		{
 			if (marshal == true) 
 			{
-				Log.Info("Sending event enemyController_5enemyStates enemyStates_0_damage_2", (System.Exception)null);
+				Log.Info("Sending event enemyController_5enemyStates enemyStates_0_damage_2", null);
 				Pulse.ContextMarshaller.Marshal(Game, () => _enemyController_5enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_0_damage_2")));
 			}
 			else 
@@ -307,14 +307,14 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		}
 		public void enemyController_5enemyStates_enemyStates_0_hide()
 		{
-			Log.Info("Sending event enemyController_5enemyStates enemyStates_0_hide", (System.Exception)null);
+			Log.Info("Sending event enemyController_5enemyStates enemyStates_0_hide", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _enemyController_5enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_0_hide")));
 		}
 		public void enemyController_5enemyStates_enemyStates_0_hide_Sync(bool marshal = true)
 		{
 			if (marshal == true) 
 			{
-				Log.Info("Sending event enemyController_5enemyStates enemyStates_0_hide", (System.Exception)null);
+				Log.Info("Sending event enemyController_5enemyStates enemyStates_0_hide", null);
 				Pulse.ContextMarshaller.Marshal(Game, () => _enemyController_5enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_0_hide")));
 			}
 			else 
@@ -329,14 +329,14 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		/// </summary>
 		public void enemyController_5shipGlowController_shipGlowController_hide_anim()
 		{
-			Log.Info("Sending event enemyController_5shipGlowController shipGlowController_hide_anim", (System.Exception)null);
+			Log.Info("Sending event enemyController_5shipGlowController shipGlowController_hide_anim", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _enemyController_5shipGlowController.StateMachine.SendEvent(new ParamEvent<string>("shipGlowController_hide_anim")));
 		}
 		public void enemyController_5shipGlowController_shipGlowController_hide_anim_Sync(bool marshal = true)
 		{
 			if (marshal == true) 
 			{
-				Log.Info("Sending event enemyController_5shipGlowController shipGlowController_hide_anim", (System.Exception)null);
+				Log.Info("Sending event enemyController_5shipGlowController shipGlowController_hide_anim", null);
 				Pulse.ContextMarshaller.Marshal(Game, () => _enemyController_5shipGlowController.StateMachine.SendEvent(new ParamEvent<string>("shipGlowController_hide_anim")));
 			}
 			else 
@@ -346,14 +346,14 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		}
 		public void enemyController_5shipGlowController_shipGlowController_show_anim()
 		{
-			Log.Info("Sending event enemyController_5shipGlowController shipGlowController_show_anim", (System.Exception)null);
+			Log.Info("Sending event enemyController_5shipGlowController shipGlowController_show_anim", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _enemyController_5shipGlowController.StateMachine.SendEvent(new ParamEvent<string>("shipGlowController_show_anim")));
 		}
 		public void enemyController_5shipGlowController_shipGlowController_show_anim_Sync(bool marshal = true)
 		{
 			if (marshal == true) 
 			{
-				Log.Info("Sending event enemyController_5shipGlowController shipGlowController_show_anim", (System.Exception)null);
+				Log.Info("Sending event enemyController_5shipGlowController shipGlowController_show_anim", null);
 				Pulse.ContextMarshaller.Marshal(Game, () => _enemyController_5shipGlowController.StateMachine.SendEvent(new ParamEvent<string>("shipGlowController_show_anim")));
 			}
 			else 
@@ -363,14 +363,14 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		}
 		public void enemyController_5shipGlowController_shipGlowController_show()
 		{
-			Log.Info("Sending event enemyController_5shipGlowController shipGlowController_show", (System.Exception)null);
+			Log.Info("Sending event enemyController_5shipGlowController shipGlowController_show", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _enemyController_5shipGlowController.StateMachine.SendEvent(new ParamEvent<string>("shipGlowController_show")));
 		}
 		public void enemyController_5shipGlowController_shipGlowController_show_Sync(bool marshal = true)
 		{
 			if (marshal == true) 
 			{
-				Log.Info("Sending event enemyController_5shipGlowController shipGlowController_show", (System.Exception)null);
+				Log.Info("Sending event enemyController_5shipGlowController shipGlowController_show", null);
 				Pulse.ContextMarshaller.Marshal(Game, () => _enemyController_5shipGlowController.StateMachine.SendEvent(new ParamEvent<string>("shipGlowController_show")));
 			}
 			else 
@@ -384,14 +384,14 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		/// </summary>
 		public void enemyController_5shipGlowController_shipGlowController_empty()
 		{
-			Log.Info("Sending event enemyController_5shipGlowController shipGlowController_empty", (System.Exception)null);
+			Log.Info("Sending event enemyController_5shipGlowController shipGlowController_empty", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _enemyController_5shipGlowController.StateMachine.SendEvent(new ParamEvent<string>("shipGlowController_empty")));
 		}
 		public void enemyController_5shipGlowController_shipGlowController_empty_Sync(bool marshal = true)
 		{
 			if (marshal == true) 
 			{
-				Log.Info("Sending event enemyController_5shipGlowController shipGlowController_empty", (System.Exception)null);
+				Log.Info("Sending event enemyController_5shipGlowController shipGlowController_empty", null);
 				Pulse.ContextMarshaller.Marshal(Game, () => _enemyController_5shipGlowController.StateMachine.SendEvent(new ParamEvent<string>("shipGlowController_empty")));
 			}
 			else 
@@ -405,14 +405,14 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		/// </summary>
 		public void enemyController_6_enemyController_shot_front()
 		{
-			Log.Info("Sending event enemyController_6 enemyController_shot_front", (System.Exception)null);
+			Log.Info("Sending event enemyController_6 enemyController_shot_front", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _enemyController_6.StateMachine.SendEvent(new ParamEvent<string>("enemyController_shot_front")));
 		}
 		public void enemyController_6_enemyController_shot_front_Sync(bool marshal = true)
 		{
 			if (marshal == true) 
 			{
-				Log.Info("Sending event enemyController_6 enemyController_shot_front", (System.Exception)null);
+				Log.Info("Sending event enemyController_6 enemyController_shot_front", null);
 				Pulse.ContextMarshaller.Marshal(Game, () => _enemyController_6.StateMachine.SendEvent(new ParamEvent<string>("enemyController_shot_front")));
 			}
 			else 
@@ -422,14 +422,14 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		}
 		public void enemyController_6_enemyController_getDamage()
 		{
-			Log.Info("Sending event enemyController_6 enemyController_getDamage", (System.Exception)null);
+			Log.Info("Sending event enemyController_6 enemyController_getDamage", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _enemyController_6.StateMachine.SendEvent(new ParamEvent<string>("enemyController_getDamage")));
 		}
 		public void enemyController_6_enemyController_getDamage_Sync(bool marshal = true)
 		{
 			if (marshal == true) 
 			{
-				Log.Info("Sending event enemyController_6 enemyController_getDamage", (System.Exception)null);
+				Log.Info("Sending event enemyController_6 enemyController_getDamage", null);
 				Pulse.ContextMarshaller.Marshal(Game, () => _enemyController_6.StateMachine.SendEvent(new ParamEvent<string>("enemyController_getDamage")));
 			}
 			else 
@@ -439,14 +439,14 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		}
 		public void enemyController_6_enemyController_idle()
 		{
-			Log.Info("Sending event enemyController_6 enemyController_idle", (System.Exception)null);
+			Log.Info("Sending event enemyController_6 enemyController_idle", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _enemyController_6.StateMachine.SendEvent(new ParamEvent<string>("enemyController_idle")));
 		}
 		public void enemyController_6_enemyController_idle_Sync(bool marshal = true)
 		{
 			if (marshal == true) 
 			{
-				Log.Info("Sending event enemyController_6 enemyController_idle", (System.Exception)null);
+				Log.Info("Sending event enemyController_6 enemyController_idle", null);
 				Pulse.ContextMarshaller.Marshal(Game, () => _enemyController_6.StateMachine.SendEvent(new ParamEvent<string>("enemyController_idle")));
 			}
 			else 
@@ -461,14 +461,14 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		/// </summary>
 		public void islandWinPanel_islandPanel_hide()
 		{
-			Log.Info("Sending event islandWinPanel islandPanel_hide", (System.Exception)null);
+			Log.Info("Sending event islandWinPanel islandPanel_hide", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _islandWinPanel.StateMachine.SendEvent(new ParamEvent<string>("islandPanel_hide")));
 		}
 		public void islandWinPanel_islandPanel_hide_Sync(bool marshal = true)
 		{
 			if (marshal == true) 
 			{
-				Log.Info("Sending event islandWinPanel islandPanel_hide", (System.Exception)null);
+				Log.Info("Sending event islandWinPanel islandPanel_hide", null);
 				Pulse.ContextMarshaller.Marshal(Game, () => _islandWinPanel.StateMachine.SendEvent(new ParamEvent<string>("islandPanel_hide")));
 			}
 			else 
@@ -478,14 +478,14 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		}
 		public void islandWinPanel_islandPanel_default()
 		{
-			Log.Info("Sending event islandWinPanel islandPanel_default", (System.Exception)null);
+			Log.Info("Sending event islandWinPanel islandPanel_default", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _islandWinPanel.StateMachine.SendEvent(new ParamEvent<string>("islandPanel_default")));
 		}
 		public void islandWinPanel_islandPanel_default_Sync(bool marshal = true)
 		{
 			if (marshal == true) 
 			{
-				Log.Info("Sending event islandWinPanel islandPanel_default", (System.Exception)null);
+				Log.Info("Sending event islandWinPanel islandPanel_default", null);
 				Pulse.ContextMarshaller.Marshal(Game, () => _islandWinPanel.StateMachine.SendEvent(new ParamEvent<string>("islandPanel_default")));
 			}
 			else 
@@ -500,14 +500,14 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		/// </summary>
 		public void enemyController_6enemyStates_enemyStates_3_damage_2()
 		{
-			Log.Info("Sending event enemyController_6enemyStates enemyStates_3_damage_2", (System.Exception)null);
+			Log.Info("Sending event enemyController_6enemyStates enemyStates_3_damage_2", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _enemyController_6enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_3_damage_2")));
 		}
 		public void enemyController_6enemyStates_enemyStates_3_damage_2_Sync(bool marshal = true)
 		{
 			if (marshal == true) 
 			{
-				Log.Info("Sending event enemyController_6enemyStates enemyStates_3_damage_2", (System.Exception)null);
+				Log.Info("Sending event enemyController_6enemyStates enemyStates_3_damage_2", null);
 				Pulse.ContextMarshaller.Marshal(Game, () => _enemyController_6enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_3_damage_2")));
 			}
 			else 
@@ -517,14 +517,14 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		}
 		public void enemyController_6enemyStates_enemyStates_3_damage_1()
 		{
-			Log.Info("Sending event enemyController_6enemyStates enemyStates_3_damage_1", (System.Exception)null);
+			Log.Info("Sending event enemyController_6enemyStates enemyStates_3_damage_1", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _enemyController_6enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_3_damage_1")));
 		}
 		public void enemyController_6enemyStates_enemyStates_3_damage_1_Sync(bool marshal = true)
 		{
 			if (marshal == true) 
 			{
-				Log.Info("Sending event enemyController_6enemyStates enemyStates_3_damage_1", (System.Exception)null);
+				Log.Info("Sending event enemyController_6enemyStates enemyStates_3_damage_1", null);
 				Pulse.ContextMarshaller.Marshal(Game, () => _enemyController_6enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_3_damage_1")));
 			}
 			else 
@@ -534,14 +534,14 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		}
 		public void enemyController_6enemyStates_enemyStates_3_damage_0()
 		{
-			Log.Info("Sending event enemyController_6enemyStates enemyStates_3_damage_0", (System.Exception)null);
+			Log.Info("Sending event enemyController_6enemyStates enemyStates_3_damage_0", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _enemyController_6enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_3_damage_0")));
 		}
 		public void enemyController_6enemyStates_enemyStates_3_damage_0_Sync(bool marshal = true)
 		{
 			if (marshal == true) 
 			{
-				Log.Info("Sending event enemyController_6enemyStates enemyStates_3_damage_0", (System.Exception)null);
+				Log.Info("Sending event enemyController_6enemyStates enemyStates_3_damage_0", null);
 				Pulse.ContextMarshaller.Marshal(Game, () => _enemyController_6enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_3_damage_0")));
 			}
 			else 
@@ -551,14 +551,14 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		}
 		public void enemyController_6enemyStates_enemyStates_3_hide()
 		{
-			Log.Info("Sending event enemyController_6enemyStates enemyStates_3_hide", (System.Exception)null);
+			Log.Info("Sending event enemyController_6enemyStates enemyStates_3_hide", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _enemyController_6enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_3_hide")));
 		}
 		public void enemyController_6enemyStates_enemyStates_3_hide_Sync(bool marshal = true)
 		{
 			if (marshal == true) 
 			{
-				Log.Info("Sending event enemyController_6enemyStates enemyStates_3_hide", (System.Exception)null);
+				Log.Info("Sending event enemyController_6enemyStates enemyStates_3_hide", null);
 				Pulse.ContextMarshaller.Marshal(Game, () => _enemyController_6enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_3_hide")));
 			}
 			else 
@@ -572,7 +572,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
 		/// </summary>
 		public void enemyController_6enemyStates_enemyStates_3_default()
 		{
-			Log.Info("Sending event enemyController_6enemyStates enemyStates_3_default", (System.Exception)null);
+			Log.Info("Sending event enemyController_6enemyStates enemyStates_3_default", null);
 			Pulse.ContextMarshaller.MarshalAsync(Game, () => _enemyController_6enemyStates.StateMachine.SendEvent(new ParamEvent<string>("enemyStates_3_default")));
 		}
     }

@@ -12,7 +12,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void tooltipsWheel_tooltipsWheel_bottom_hide_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event tooltipsWheel tooltipsWheel_bottom_hide", (Exception)null);
+                Log.Info("Sending event tooltipsWheel tooltipsWheel_bottom_hide", null);
                 // The event name is built inside the lambda, so the ParamEvent is created when
                 // Game runs the callback, not when this method is entered.
                 ContextMarshaller.Marshal(Game, () => _tooltipsWheel.StateMachine.SendEvent(new ParamEvent<String>("tooltipsWheel_bottom_hide")));
@@ -27,7 +27,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// always logs, because this variant has no marshal flag.
         /// </summary>
         public void tooltipsWheel_tooltipsWheel_bottom_show() {
-            Log.Info("Sending event tooltipsWheel tooltipsWheel_bottom_show", (Exception)null);
+            Log.Info("Sending event tooltipsWheel tooltipsWheel_bottom_show", null);
             ContextMarshaller.MarshalAsync(Game, () => _tooltipsWheel.StateMachine.SendEvent(new ParamEvent<String>("tooltipsWheel_bottom_show")));
         }
                         
@@ -37,7 +37,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void tooltipsWheel_tooltipsWheel_bottom_show_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event tooltipsWheel tooltipsWheel_bottom_show", (Exception)null);
+                Log.Info("Sending event tooltipsWheel tooltipsWheel_bottom_show", null);
                 ContextMarshaller.Marshal(Game, () => _tooltipsWheel.StateMachine.SendEvent(new ParamEvent<String>("tooltipsWheel_bottom_show")));
             } else {
                 _tooltipsWheel.StateMachine.SendEvent(new ParamEvent<String>("tooltipsWheel_bottom_show"));
@@ -49,7 +49,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// suffix is: log once, then hand the send to MarshalAsync.
         /// </summary>
         public void tooltipsWheel_tooltipsWheel_empty() {
-            Log.Info("Sending event tooltipsWheel tooltipsWheel_empty", (Exception)null);
+            Log.Info("Sending event tooltipsWheel tooltipsWheel_empty", null);
             ContextMarshaller.MarshalAsync(Game, () => _tooltipsWheel.StateMachine.SendEvent(new ParamEvent<String>("tooltipsWheel_empty")));
         }
                         
@@ -59,7 +59,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void tooltipsWheel_tooltipsWheel_empty_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event tooltipsWheel tooltipsWheel_empty", (Exception)null);
+                Log.Info("Sending event tooltipsWheel tooltipsWheel_empty", null);
                 ContextMarshaller.Marshal(Game, () => _tooltipsWheel.StateMachine.SendEvent(new ParamEvent<String>("tooltipsWheel_empty")));
             } else {
                 _tooltipsWheel.StateMachine.SendEvent(new ParamEvent<String>("tooltipsWheel_empty"));
@@ -71,7 +71,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// the _Sync variant, it cannot run inline.
         /// </summary>
         public void playerController_playerController_shot_front() {
-            Log.Info("Sending event playerController playerController_shot_front", (Exception)null);
+            Log.Info("Sending event playerController playerController_shot_front", null);
             ContextMarshaller.MarshalAsync(Game, () => _playerController.StateMachine.SendEvent(new ParamEvent<String>("playerController_shot_front")));
         }
                         
@@ -81,7 +81,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void playerController_playerController_shot_front_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event playerController playerController_shot_front", (Exception)null);
+                Log.Info("Sending event playerController playerController_shot_front", null);
                 ContextMarshaller.Marshal(Game, () => _playerController.StateMachine.SendEvent(new ParamEvent<String>("playerController_shot_front")));
             } else {
                 _playerController.StateMachine.SendEvent(new ParamEvent<String>("playerController_shot_front"));
@@ -93,7 +93,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// separate events, so the target state machine must handle each name.
         /// </summary>
         public void playerController_playerController_shot_back() {
-            Log.Info("Sending event playerController playerController_shot_back", (Exception)null);
+            Log.Info("Sending event playerController playerController_shot_back", null);
             ContextMarshaller.MarshalAsync(Game, () => _playerController.StateMachine.SendEvent(new ParamEvent<String>("playerController_shot_back")));
         }
                         
@@ -103,7 +103,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void playerController_playerController_shot_back_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event playerController playerController_shot_back", (Exception)null);
+                Log.Info("Sending event playerController playerController_shot_back", null);
                 ContextMarshaller.Marshal(Game, () => _playerController.StateMachine.SendEvent(new ParamEvent<String>("playerController_shot_back")));
             } else {
                 _playerController.StateMachine.SendEvent(new ParamEvent<String>("playerController_shot_back"));
@@ -115,7 +115,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// damage events further down, which go to _playerStates instead.
         /// </summary>
         public void playerController_playerController_getDamage() {
-            Log.Info("Sending event playerController playerController_getDamage", (Exception)null);
+            Log.Info("Sending event playerController playerController_getDamage", null);
             ContextMarshaller.MarshalAsync(Game, () => _playerController.StateMachine.SendEvent(new ParamEvent<String>("playerController_getDamage")));
         }
                         
@@ -125,7 +125,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void playerController_playerController_getDamage_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event playerController playerController_getDamage", (Exception)null);
+                Log.Info("Sending event playerController playerController_getDamage", null);
                 ContextMarshaller.Marshal(Game, () => _playerController.StateMachine.SendEvent(new ParamEvent<String>("playerController_getDamage")));
             } else {
                 _playerController.StateMachine.SendEvent(new ParamEvent<String>("playerController_getDamage"));
@@ -136,7 +136,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// Queues "playerController_move" for the player ship on Game.
         /// </summary>
         public void playerController_playerController_move() {
-            Log.Info("Sending event playerController playerController_move", (Exception)null);
+            Log.Info("Sending event playerController playerController_move", null);
             ContextMarshaller.MarshalAsync(Game, () => _playerController.StateMachine.SendEvent(new ParamEvent<String>("playerController_move")));
         }
                         
@@ -146,7 +146,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void playerController_playerController_move_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event playerController playerController_move", (Exception)null);
+                Log.Info("Sending event playerController playerController_move", null);
                 ContextMarshaller.Marshal(Game, () => _playerController.StateMachine.SendEvent(new ParamEvent<String>("playerController_move")));
             } else {
                 _playerController.StateMachine.SendEvent(new ParamEvent<String>("playerController_move"));
@@ -158,7 +158,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// event name, not an alias for this one.
         /// </summary>
         public void playerController_playerController_repair() {
-            Log.Info("Sending event playerController playerController_repair", (Exception)null);
+            Log.Info("Sending event playerController playerController_repair", null);
             ContextMarshaller.MarshalAsync(Game, () => _playerController.StateMachine.SendEvent(new ParamEvent<String>("playerController_repair")));
         }
                         
@@ -168,7 +168,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void playerController_playerController_repair_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event playerController playerController_repair", (Exception)null);
+                Log.Info("Sending event playerController playerController_repair", null);
                 ContextMarshaller.Marshal(Game, () => _playerController.StateMachine.SendEvent(new ParamEvent<String>("playerController_repair")));
             } else {
                 _playerController.StateMachine.SendEvent(new ParamEvent<String>("playerController_repair"));
@@ -179,7 +179,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// Queues "playerController_repair_cycle" for the player ship through MarshalAsync.
         /// </summary>
         public void playerController_playerController_repair_cycle() {
-            Log.Info("Sending event playerController playerController_repair_cycle", (Exception)null);
+            Log.Info("Sending event playerController playerController_repair_cycle", null);
             ContextMarshaller.MarshalAsync(Game, () => _playerController.StateMachine.SendEvent(new ParamEvent<String>("playerController_repair_cycle")));
         }
                         
@@ -189,7 +189,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void playerController_playerController_repair_cycle_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event playerController playerController_repair_cycle", (Exception)null);
+                Log.Info("Sending event playerController playerController_repair_cycle", null);
                 ContextMarshaller.Marshal(Game, () => _playerController.StateMachine.SendEvent(new ParamEvent<String>("playerController_repair_cycle")));
             } else {
                 _playerController.StateMachine.SendEvent(new ParamEvent<String>("playerController_repair_cycle"));
@@ -200,7 +200,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// Queues "playerController_hide" for the player ship.
         /// </summary>
         public void playerController_playerController_hide() {
-            Log.Info("Sending event playerController playerController_hide", (Exception)null);
+            Log.Info("Sending event playerController playerController_hide", null);
             ContextMarshaller.MarshalAsync(Game, () => _playerController.StateMachine.SendEvent(new ParamEvent<String>("playerController_hide")));
         }
                         
@@ -209,7 +209,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void playerController_playerController_hide_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event playerController playerController_hide", (Exception)null);
+                Log.Info("Sending event playerController playerController_hide", null);
                 ContextMarshaller.Marshal(Game, () => _playerController.StateMachine.SendEvent(new ParamEvent<String>("playerController_hide")));
             } else {
                 _playerController.StateMachine.SendEvent(new ParamEvent<String>("playerController_hide"));
@@ -220,7 +220,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// Queues "playerController_default" for the player ship.
         /// </summary>
         public void playerController_playerController_default() {
-            Log.Info("Sending event playerController playerController_default", (Exception)null);
+            Log.Info("Sending event playerController playerController_default", null);
             ContextMarshaller.MarshalAsync(Game, () => _playerController.StateMachine.SendEvent(new ParamEvent<String>("playerController_default")));
         }
                         
@@ -229,7 +229,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void playerController_playerController_default_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event playerController playerController_default", (Exception)null);
+                Log.Info("Sending event playerController playerController_default", null);
                 ContextMarshaller.Marshal(Game, () => _playerController.StateMachine.SendEvent(new ParamEvent<String>("playerController_default")));
             } else {
                 _playerController.StateMachine.SendEvent(new ParamEvent<String>("playerController_default"));
@@ -241,7 +241,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// (static, show, hide) are separate names from the plain progress ones.
         /// </summary>
         public void userAvatarController_userAvatarController_staticTopProgress() {
-            Log.Info("Sending event userAvatarController userAvatarController_staticTopProgress", (Exception)null);
+            Log.Info("Sending event userAvatarController userAvatarController_staticTopProgress", null);
             ContextMarshaller.MarshalAsync(Game, () => _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_staticTopProgress")));
         }
                         
@@ -251,7 +251,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void userAvatarController_userAvatarController_staticTopProgress_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event userAvatarController userAvatarController_staticTopProgress", (Exception)null);
+                Log.Info("Sending event userAvatarController userAvatarController_staticTopProgress", null);
                 ContextMarshaller.Marshal(Game, () => _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_staticTopProgress")));
             } else {
                 _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_staticTopProgress"));
@@ -262,7 +262,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// Queues "userAvatarController_showProgress" to the avatar.
         /// </summary>
         public void userAvatarController_userAvatarController_showProgress() {
-            Log.Info("Sending event userAvatarController userAvatarController_showProgress", (Exception)null);
+            Log.Info("Sending event userAvatarController userAvatarController_showProgress", null);
             ContextMarshaller.MarshalAsync(Game, () => _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_showProgress")));
         }
                         
@@ -271,7 +271,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void userAvatarController_userAvatarController_showProgress_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event userAvatarController userAvatarController_showProgress", (Exception)null);
+                Log.Info("Sending event userAvatarController userAvatarController_showProgress", null);
                 ContextMarshaller.Marshal(Game, () => _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_showProgress")));
             } else {
                 _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_showProgress"));
@@ -283,7 +283,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// "userAvatarController_hide" below.
         /// </summary>
         public void userAvatarController_userAvatarController_hideAnim() {
-            Log.Info("Sending event userAvatarController userAvatarController_hideAnim", (Exception)null);
+            Log.Info("Sending event userAvatarController userAvatarController_hideAnim", null);
             ContextMarshaller.MarshalAsync(Game, () => _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_hideAnim")));
         }
 
@@ -293,7 +293,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void userAvatarController_userAvatarController_hideAnim_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event userAvatarController userAvatarController_hideAnim", (Exception)null);
+                Log.Info("Sending event userAvatarController userAvatarController_hideAnim", null);
                 ContextMarshaller.Marshal(Game, () => _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_hideAnim")));
             } else {
                 _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_hideAnim"));
@@ -304,7 +304,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// Queues "userAvatarController_hideTopProgress" to the avatar.
         /// </summary>
         public void userAvatarController_userAvatarController_hideTopProgress() {
-            Log.Info("Sending event userAvatarController userAvatarController_hideTopProgress", (Exception)null);
+            Log.Info("Sending event userAvatarController userAvatarController_hideTopProgress", null);
             ContextMarshaller.MarshalAsync(Game, () => _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_hideTopProgress")));
         }
                         
@@ -314,7 +314,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void userAvatarController_userAvatarController_hideTopProgress_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event userAvatarController userAvatarController_hideTopProgress", (Exception)null);
+                Log.Info("Sending event userAvatarController userAvatarController_hideTopProgress", null);
                 ContextMarshaller.Marshal(Game, () => _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_hideTopProgress")));
             } else {
                 _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_hideTopProgress"));
@@ -325,7 +325,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// Queues "userAvatarController_showAnim". It pairs by name with hideAnim above.
         /// </summary>
         public void userAvatarController_userAvatarController_showAnim() {
-            Log.Info("Sending event userAvatarController userAvatarController_showAnim", (Exception)null);
+            Log.Info("Sending event userAvatarController userAvatarController_showAnim", null);
             ContextMarshaller.MarshalAsync(Game, () => _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_showAnim")));
         }
                         
@@ -334,7 +334,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void userAvatarController_userAvatarController_showAnim_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event userAvatarController userAvatarController_showAnim", (Exception)null);
+                Log.Info("Sending event userAvatarController userAvatarController_showAnim", null);
                 ContextMarshaller.Marshal(Game, () => _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_showAnim")));
             } else {
                 _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_showAnim"));
@@ -345,7 +345,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// Queues "userAvatarController_win" to the avatar.
         /// </summary>
         public void userAvatarController_userAvatarController_win() {
-            Log.Info("Sending event userAvatarController userAvatarController_win", (Exception)null);
+            Log.Info("Sending event userAvatarController userAvatarController_win", null);
             ContextMarshaller.MarshalAsync(Game, () => _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_win")));
         }
                         
@@ -355,7 +355,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void userAvatarController_userAvatarController_win_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event userAvatarController userAvatarController_win", (Exception)null);
+                Log.Info("Sending event userAvatarController userAvatarController_win", null);
                 ContextMarshaller.Marshal(Game, () => _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_win")));
             } else {
                 _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_win"));
@@ -366,7 +366,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// Queues "userAvatarController_showTopProgress" to the avatar.
         /// </summary>
         public void userAvatarController_userAvatarController_showTopProgress() {
-            Log.Info("Sending event userAvatarController userAvatarController_showTopProgress", (Exception)null);
+            Log.Info("Sending event userAvatarController userAvatarController_showTopProgress", null);
             ContextMarshaller.MarshalAsync(Game, () => _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_showTopProgress")));
         }
                         
@@ -376,7 +376,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void userAvatarController_userAvatarController_showTopProgress_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event userAvatarController userAvatarController_showTopProgress", (Exception)null);
+                Log.Info("Sending event userAvatarController userAvatarController_showTopProgress", null);
                 ContextMarshaller.Marshal(Game, () => _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_showTopProgress")));
             } else {
                 _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_showTopProgress"));
@@ -387,7 +387,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// Queues "userAvatarController_hide" to the avatar.
         /// </summary>
         public void userAvatarController_userAvatarController_hide() {
-            Log.Info("Sending event userAvatarController userAvatarController_hide", (Exception)null);
+            Log.Info("Sending event userAvatarController userAvatarController_hide", null);
             ContextMarshaller.MarshalAsync(Game, () => _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_hide")));
         }
                         
@@ -397,7 +397,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void userAvatarController_userAvatarController_hide_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event userAvatarController userAvatarController_hide", (Exception)null);
+                Log.Info("Sending event userAvatarController userAvatarController_hide", null);
                 ContextMarshaller.Marshal(Game, () => _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_hide")));
             } else {
                 _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_hide"));
@@ -408,7 +408,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// Queues "userAvatarController_hideProgress" to the avatar.
         /// </summary>
         public void userAvatarController_userAvatarController_hideProgress() {
-            Log.Info("Sending event userAvatarController userAvatarController_hideProgress", (Exception)null);
+            Log.Info("Sending event userAvatarController userAvatarController_hideProgress", null);
             ContextMarshaller.MarshalAsync(Game, () => _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_hideProgress")));
         }
                         
@@ -418,7 +418,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void userAvatarController_userAvatarController_hideProgress_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event userAvatarController userAvatarController_hideProgress", (Exception)null);
+                Log.Info("Sending event userAvatarController userAvatarController_hideProgress", null);
                 ContextMarshaller.Marshal(Game, () => _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_hideProgress")));
             } else {
                 _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_hideProgress"));
@@ -429,7 +429,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// Queues "userAvatarController_staticProgress" to the avatar.
         /// </summary>
         public void userAvatarController_userAvatarController_staticProgress() {
-            Log.Info("Sending event userAvatarController userAvatarController_staticProgress", (Exception)null);
+            Log.Info("Sending event userAvatarController userAvatarController_staticProgress", null);
             ContextMarshaller.MarshalAsync(Game, () => _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_staticProgress")));
         }
                         
@@ -438,7 +438,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void userAvatarController_userAvatarController_staticProgress_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event userAvatarController userAvatarController_staticProgress", (Exception)null);
+                Log.Info("Sending event userAvatarController userAvatarController_staticProgress", null);
                 ContextMarshaller.Marshal(Game, () => _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_staticProgress")));
             } else {
                 _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_staticProgress"));
@@ -449,7 +449,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// Queues "userAvatarController_default" to the avatar.
         /// </summary>
         public void userAvatarController_userAvatarController_default() {
-            Log.Info("Sending event userAvatarController userAvatarController_default", (Exception)null);
+            Log.Info("Sending event userAvatarController userAvatarController_default", null);
             ContextMarshaller.MarshalAsync(Game, () => _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_default")));
         }
                         
@@ -458,7 +458,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void userAvatarController_userAvatarController_default_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event userAvatarController userAvatarController_default", (Exception)null);
+                Log.Info("Sending event userAvatarController userAvatarController_default", null);
                 ContextMarshaller.Marshal(Game, () => _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_default")));
             } else {
                 _userAvatarController.StateMachine.SendEvent(new ParamEvent<String>("userAvatarController_default"));
@@ -470,7 +470,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// because it joins the target field name and the event name.
         /// </summary>
         public void expSts_expSts_anim() {
-            Log.Info("Sending event expSts expSts_anim", (Exception)null);
+            Log.Info("Sending event expSts expSts_anim", null);
             ContextMarshaller.MarshalAsync(Game, () => _expSts.StateMachine.SendEvent(new ParamEvent<String>("expSts_anim")));
         }
                         
@@ -479,7 +479,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void expSts_expSts_anim_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event expSts expSts_anim", (Exception)null);
+                Log.Info("Sending event expSts expSts_anim", null);
                 ContextMarshaller.Marshal(Game, () => _expSts.StateMachine.SendEvent(new ParamEvent<String>("expSts_anim")));
             } else {
                 _expSts.StateMachine.SendEvent(new ParamEvent<String>("expSts_anim"));
@@ -490,7 +490,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// Queues "expSts_default" to _expSts.
         /// </summary>
         public void expSts_expSts_default() {
-            Log.Info("Sending event expSts expSts_default", (Exception)null);
+            Log.Info("Sending event expSts expSts_default", null);
             ContextMarshaller.MarshalAsync(Game, () => _expSts.StateMachine.SendEvent(new ParamEvent<String>("expSts_default")));
         }
                         
@@ -499,7 +499,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void expSts_expSts_default_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event expSts expSts_default", (Exception)null);
+                Log.Info("Sending event expSts expSts_default", null);
                 ContextMarshaller.Marshal(Game, () => _expSts.StateMachine.SendEvent(new ParamEvent<String>("expSts_default")));
             } else {
                 _expSts.StateMachine.SendEvent(new ParamEvent<String>("expSts_default"));
@@ -511,7 +511,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// its own event name, so a new level needs a new pair of methods.
         /// </summary>
         public void playerStates_playerStates_damage_2() {
-            Log.Info("Sending event playerStates playerStates_damage_2", (Exception)null);
+            Log.Info("Sending event playerStates playerStates_damage_2", null);
             ContextMarshaller.MarshalAsync(Game, () => _playerStates.StateMachine.SendEvent(new ParamEvent<String>("playerStates_damage_2")));
         }
                         
@@ -520,7 +520,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void playerStates_playerStates_damage_2_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event playerStates playerStates_damage_2", (Exception)null);
+                Log.Info("Sending event playerStates playerStates_damage_2", null);
                 ContextMarshaller.Marshal(Game, () => _playerStates.StateMachine.SendEvent(new ParamEvent<String>("playerStates_damage_2")));
             } else {
                 _playerStates.StateMachine.SendEvent(new ParamEvent<String>("playerStates_damage_2"));
@@ -531,7 +531,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// Queues "playerStates_damage_1" to _playerStates.
         /// </summary>
         public void playerStates_playerStates_damage_1() {
-            Log.Info("Sending event playerStates playerStates_damage_1", (Exception)null);
+            Log.Info("Sending event playerStates playerStates_damage_1", null);
             ContextMarshaller.MarshalAsync(Game, () => _playerStates.StateMachine.SendEvent(new ParamEvent<String>("playerStates_damage_1")));
         }
                         
@@ -541,7 +541,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void playerStates_playerStates_damage_1_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event playerStates playerStates_damage_1", (Exception)null);
+                Log.Info("Sending event playerStates playerStates_damage_1", null);
                 ContextMarshaller.Marshal(Game, () => _playerStates.StateMachine.SendEvent(new ParamEvent<String>("playerStates_damage_1")));
             } else {
                 _playerStates.StateMachine.SendEvent(new ParamEvent<String>("playerStates_damage_1"));
@@ -552,7 +552,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// Queues "playerStates_damage_0" to _playerStates.
         /// </summary>
         public void playerStates_playerStates_damage_0() {
-            Log.Info("Sending event playerStates playerStates_damage_0", (Exception)null);
+            Log.Info("Sending event playerStates playerStates_damage_0", null);
             ContextMarshaller.MarshalAsync(Game, () => _playerStates.StateMachine.SendEvent(new ParamEvent<String>("playerStates_damage_0")));
         }
                         
@@ -561,7 +561,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void playerStates_playerStates_damage_0_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event playerStates playerStates_damage_0", (Exception)null);
+                Log.Info("Sending event playerStates playerStates_damage_0", null);
                 ContextMarshaller.Marshal(Game, () => _playerStates.StateMachine.SendEvent(new ParamEvent<String>("playerStates_damage_0")));
             } else {
                 _playerStates.StateMachine.SendEvent(new ParamEvent<String>("playerStates_damage_0"));
@@ -572,7 +572,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// Queues "playerStates_default" to _playerStates.
         /// </summary>
         public void playerStates_playerStates_default() {
-            Log.Info("Sending event playerStates playerStates_default", (Exception)null);
+            Log.Info("Sending event playerStates playerStates_default", null);
             ContextMarshaller.MarshalAsync(Game, () => _playerStates.StateMachine.SendEvent(new ParamEvent<String>("playerStates_default")));
         }
                         
@@ -581,7 +581,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void playerStates_playerStates_default_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event playerStates playerStates_default", (Exception)null);
+                Log.Info("Sending event playerStates playerStates_default", null);
                 ContextMarshaller.Marshal(Game, () => _playerStates.StateMachine.SendEvent(new ParamEvent<String>("playerStates_default")));
             } else {
                 _playerStates.StateMachine.SendEvent(new ParamEvent<String>("playerStates_default"));
@@ -594,7 +594,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// used to build the event string.
         /// </summary>
         public void playerControllershipGlowController_shipGlowController_hide_anim() {
-            Log.Info("Sending event playerControllershipGlowController shipGlowController_hide_anim", (Exception)null);
+            Log.Info("Sending event playerControllershipGlowController shipGlowController_hide_anim", null);
             ContextMarshaller.MarshalAsync(Game, () => _playerControllershipGlowController.StateMachine.SendEvent(new ParamEvent<String>("shipGlowController_hide_anim")));
         }
                         
@@ -603,7 +603,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void playerControllershipGlowController_shipGlowController_hide_anim_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event playerControllershipGlowController shipGlowController_hide_anim", (Exception)null);
+                Log.Info("Sending event playerControllershipGlowController shipGlowController_hide_anim", null);
                 ContextMarshaller.Marshal(Game, () => _playerControllershipGlowController.StateMachine.SendEvent(new ParamEvent<String>("shipGlowController_hide_anim")));
             } else {
                 _playerControllershipGlowController.StateMachine.SendEvent(new ParamEvent<String>("shipGlowController_hide_anim"));
@@ -615,7 +615,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// "shipGlowController_show" below.
         /// </summary>
         public void playerControllershipGlowController_shipGlowController_show_anim() {
-            Log.Info("Sending event playerControllershipGlowController shipGlowController_show_anim", (Exception)null);
+            Log.Info("Sending event playerControllershipGlowController shipGlowController_show_anim", null);
             ContextMarshaller.MarshalAsync(Game, () => _playerControllershipGlowController.StateMachine.SendEvent(new ParamEvent<String>("shipGlowController_show_anim")));
         }
                         
@@ -625,7 +625,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void playerControllershipGlowController_shipGlowController_show_anim_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event playerControllershipGlowController shipGlowController_show_anim", (Exception)null);
+                Log.Info("Sending event playerControllershipGlowController shipGlowController_show_anim", null);
                 ContextMarshaller.Marshal(Game, () => _playerControllershipGlowController.StateMachine.SendEvent(new ParamEvent<String>("shipGlowController_show_anim")));
             } else {
                 _playerControllershipGlowController.StateMachine.SendEvent(new ParamEvent<String>("shipGlowController_show_anim"));
@@ -636,7 +636,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// Queues "shipGlowController_show" to the ship glow.
         /// </summary>
         public void playerControllershipGlowController_shipGlowController_show() {
-            Log.Info("Sending event playerControllershipGlowController shipGlowController_show", (Exception)null);
+            Log.Info("Sending event playerControllershipGlowController shipGlowController_show", null);
             ContextMarshaller.MarshalAsync(Game, () => _playerControllershipGlowController.StateMachine.SendEvent(new ParamEvent<String>("shipGlowController_show")));
         }
                         
@@ -645,7 +645,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void playerControllershipGlowController_shipGlowController_show_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event playerControllershipGlowController shipGlowController_show", (Exception)null);
+                Log.Info("Sending event playerControllershipGlowController shipGlowController_show", null);
                 ContextMarshaller.Marshal(Game, () => _playerControllershipGlowController.StateMachine.SendEvent(new ParamEvent<String>("shipGlowController_show")));
             } else {
                 _playerControllershipGlowController.StateMachine.SendEvent(new ParamEvent<String>("shipGlowController_show"));
@@ -656,7 +656,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// Queues "shipGlowController_empty" to the ship glow.
         /// </summary>
         public void playerControllershipGlowController_shipGlowController_empty() {
-            Log.Info("Sending event playerControllershipGlowController shipGlowController_empty", (Exception)null);
+            Log.Info("Sending event playerControllershipGlowController shipGlowController_empty", null);
             ContextMarshaller.MarshalAsync(Game, () => _playerControllershipGlowController.StateMachine.SendEvent(new ParamEvent<String>("shipGlowController_empty")));
         }
                         
@@ -665,7 +665,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// </summary>
         public void playerControllershipGlowController_shipGlowController_empty_Sync(bool marshal = true) {
             if (marshal) {
-                Log.Info("Sending event playerControllershipGlowController shipGlowController_empty", (Exception)null);
+                Log.Info("Sending event playerControllershipGlowController shipGlowController_empty", null);
                 ContextMarshaller.Marshal(Game, () => _playerControllershipGlowController.StateMachine.SendEvent(new ParamEvent<String>("shipGlowController_empty")));
             } else {
                 _playerControllershipGlowController.StateMachine.SendEvent(new ParamEvent<String>("shipGlowController_empty"));
@@ -678,7 +678,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews {
         /// form and no _Sync variant.
         /// </summary>
         public void enemyController_0_enemyController_shot_back() {
-            Log.Info("Sending event enemyController_0 enemyController_shot_back", (Exception)null);
+            Log.Info("Sending event enemyController_0 enemyController_shot_back", null);
             ContextMarshaller.MarshalAsync(Game, () => _enemyController_0.StateMachine.SendEvent(new ParamEvent<String>("enemyController_shot_back")));
         }
     }

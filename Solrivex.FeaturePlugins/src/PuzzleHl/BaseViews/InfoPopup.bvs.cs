@@ -74,7 +74,7 @@ namespace Solrivex.FeaturePlugins.PuzzleHl.BaseViews {
 		/// the Game; any other node type throws InvalidCastException before any lookup runs.
 		/// </summary>
 		public PuzzleHlPopupsInfoPopupViewBase(Node root)
-			: base(((GameComponent)root).Game, root.ContentManager) {
+			: base(root.Game, root.ContentManager) {
 			Log.Trace("Constructor");
 			// copy bounding rectangle from root
 			BoundingRect = root.BoundingRect;

@@ -45,7 +45,7 @@ namespace Solrivex.FeaturePlugins.PuzzleHl.BaseViews {
 		/// node type.
 		/// </summary>
 		public PuzzleHlPopupsPlayAgainViewBase(Node root)
-			: base(((GameComponent)root).Game, root.ContentManager) {
+			: base(root.Game, root.ContentManager) {
 			Log.Trace("Constructor");
 			// copy bounding rectangle from root
 			BoundingRect = root.BoundingRect;

@@ -83,7 +83,7 @@ namespace Solrivex.FeaturePlugins.PuzzleHl.UI
             // present; otherwise the checkbox is hidden.
             if (!_authorizationHolder.IsStandAlone && !string.IsNullOrWhiteSpace(Operation.Reward.SocialGiftId))
             {
-                View.ShowSharingCheckbox(((ICommonSharingManager)_sharingManager).DefaultCheckState);
+                View.ShowSharingCheckbox(_sharingManager.DefaultCheckState);
             }
             else
             {

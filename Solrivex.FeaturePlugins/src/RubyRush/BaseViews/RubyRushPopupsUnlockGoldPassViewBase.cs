@@ -33,7 +33,7 @@ public class RubyRushPopupsUnlockGoldPassViewBase : Node
     /// this node before its parts are looked up.
     /// </summary>
     public RubyRushPopupsUnlockGoldPassViewBase(Node root)
-        : base(((GameComponent)root).Game, root.ContentManager)
+        : base(root.Game, root.ContentManager)
     {
         Log.Trace("Constructor");
         // Copies root's bounds so this node covers the same area as the scene it wraps.

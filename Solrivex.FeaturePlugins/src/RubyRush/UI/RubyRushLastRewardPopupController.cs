@@ -85,7 +85,7 @@ namespace Solrivex.FeaturePlugins.RubyRush.UI
             if (!_authorizationHolder.IsStandAlone && !string.IsNullOrWhiteSpace(Operation.Reward?.GiftToken))
             {
                 View.ShareChb_up();
-                ContextMarshaller.MarshalAsync(View.Game, () => View.ShareChb.Down = ((ICommonSharingManager)_sharingManager).DefaultCheckState);
+                ContextMarshaller.MarshalAsync(View.Game, () => View.ShareChb.Down = _sharingManager.DefaultCheckState);
             }
             else
             {

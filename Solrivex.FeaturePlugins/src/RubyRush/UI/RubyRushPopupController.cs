@@ -310,7 +310,7 @@ namespace Solrivex.FeaturePlugins.RubyRush.UI
             var rewards = step.FreeRewards ?? new List<ChallengeRubyRushRewardDTO>();
             var big = rewards.Count > 1;
             Node view = big
-                ? (Node)_viewFactory.CreateView<RubyRushFreeBigRewardItemView>()
+                ? _viewFactory.CreateView<RubyRushFreeBigRewardItemView>()
                 : _viewFactory.CreateView<RubyRushFreeRewardItemView>();
 
             var item = (IRubyRushRewardItem)view;
@@ -325,7 +325,7 @@ namespace Solrivex.FeaturePlugins.RubyRush.UI
             var rewards = step.GoldenRewards ?? new List<ChallengeRubyRushRewardDTO>();
             var big = rewards.Count > 1;
             Node view = big
-                ? (Node)_viewFactory.CreateView<RubyRushGoldBigRewardItemView>()
+                ? _viewFactory.CreateView<RubyRushGoldBigRewardItemView>()
                 : _viewFactory.CreateView<RubyRushGoldRewardItemView>();
 
             var item = (IRubyRushGoldRewardItem)view;

@@ -26,15 +26,15 @@ public BitmapTextNode NewRoundText{get=>_newRoundText;}
 // -------------- Output events -------------- //
 public event Action closeBtnClicked;public event Action okBtnClicked;
 // ------------------------------------------- //
-public ScratchCardPopupsNewRoundViewBase(Node root):base(((GameComponent)root).Game,root.ContentManager){Log.Trace("Constructor",(Exception)null);BoundingRect=root.BoundingRect;AddChild(root);InitializeComponent(root);}
+public ScratchCardPopupsNewRoundViewBase(Node root):base(root.Game,root.ContentManager){Log.Trace("Constructor",null);BoundingRect=root.BoundingRect;AddChild(root);InitializeComponent(root);}
 //
 // OnInitialize 
 //
-protected override void OnInitialize(){Log.Trace("OnInitialize",(Exception)null);base.OnInitialize();}
+protected override void OnInitialize(){Log.Trace("OnInitialize",null);base.OnInitialize();}
 //
 // OnDeinitialize 
 //
-protected override void OnDeinitialize(){Log.Trace("OnDeinitialize",(Exception)null);base.OnDeinitialize();}
+protected override void OnDeinitialize(){Log.Trace("OnDeinitialize",null);base.OnDeinitialize();}
 //
 // InitializeComponent 
 //
@@ -45,63 +45,63 @@ private void InitializeComponent(Node root){_root=root;_modes=_root.BfSearch<Nod
 /// <summary>
 /// Sends event hide to line Modes
 /// </summary>
-public void Modes_hide(){Log.Info("Sending event Modes hide",(Exception)null);ContextMarshaller.MarshalAsync(Game,(()=>_modes.StateMachine.SendEvent(new ParamEvent<string>("hide"))));}
+public void Modes_hide(){Log.Info("Sending event Modes hide",null);ContextMarshaller.MarshalAsync(Game,(()=>_modes.StateMachine.SendEvent(new ParamEvent<string>("hide"))));}
 /// <summary>
 /// Sends event hide to line Modes
 /// </summary>
-public void Modes_hide_Sync(bool marshal=true){if(marshal){Log.Info("Sending event Modes hide",(Exception)null);ContextMarshaller.Marshal(Game,(()=>_modes.StateMachine.SendEvent(new ParamEvent<string>("hide"))));}else{_modes.StateMachine.SendEvent(new ParamEvent<string>("hide"));}}
+public void Modes_hide_Sync(bool marshal=true){if(marshal){Log.Info("Sending event Modes hide",null);ContextMarshaller.Marshal(Game,(()=>_modes.StateMachine.SendEvent(new ParamEvent<string>("hide"))));}else{_modes.StateMachine.SendEvent(new ParamEvent<string>("hide"));}}
 /// <summary>
 /// Sends event show to line Modes
 /// </summary>
-public void Modes_show(){Log.Info("Sending event Modes show",(Exception)null);ContextMarshaller.MarshalAsync(Game,(()=>_modes.StateMachine.SendEvent(new ParamEvent<string>("show"))));}
+public void Modes_show(){Log.Info("Sending event Modes show",null);ContextMarshaller.MarshalAsync(Game,(()=>_modes.StateMachine.SendEvent(new ParamEvent<string>("show"))));}
 /// <summary>
 /// Sends event show to line Modes
 /// </summary>
-public void Modes_show_Sync(bool marshal=true){if(marshal){Log.Info("Sending event Modes show",(Exception)null);ContextMarshaller.Marshal(Game,(()=>_modes.StateMachine.SendEvent(new ParamEvent<string>("show"))));}else{_modes.StateMachine.SendEvent(new ParamEvent<string>("show"));}}
+public void Modes_show_Sync(bool marshal=true){if(marshal){Log.Info("Sending event Modes show",null);ContextMarshaller.Marshal(Game,(()=>_modes.StateMachine.SendEvent(new ParamEvent<string>("show"))));}else{_modes.StateMachine.SendEvent(new ParamEvent<string>("show"));}}
 /// <summary>
 /// Sends event empty to line Modes
 /// </summary>
-public void Modes_empty(){Log.Info("Sending event Modes empty",(Exception)null);ContextMarshaller.MarshalAsync(Game,(()=>_modes.StateMachine.SendEvent(new ParamEvent<string>("empty"))));}
+public void Modes_empty(){Log.Info("Sending event Modes empty",null);ContextMarshaller.MarshalAsync(Game,(()=>_modes.StateMachine.SendEvent(new ParamEvent<string>("empty"))));}
 /// <summary>
 /// Sends event empty to line Modes
 /// </summary>
-public void Modes_empty_Sync(bool marshal=true){if(marshal){Log.Info("Sending event Modes empty",(Exception)null);ContextMarshaller.Marshal(Game,(()=>_modes.StateMachine.SendEvent(new ParamEvent<string>("empty"))));}else{_modes.StateMachine.SendEvent(new ParamEvent<string>("empty"));}}
+public void Modes_empty_Sync(bool marshal=true){if(marshal){Log.Info("Sending event Modes empty",null);ContextMarshaller.Marshal(Game,(()=>_modes.StateMachine.SendEvent(new ParamEvent<string>("empty"))));}else{_modes.StateMachine.SendEvent(new ParamEvent<string>("empty"));}}
 /// <summary>
 /// Sends event sound_play to line closeBtn
 /// </summary>
-public void closeBtn_sound_play(){Log.Info("Sending event closeBtn sound_play",(Exception)null);ContextMarshaller.MarshalAsync(Game,(()=>_closeBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_play"))));}
+public void closeBtn_sound_play(){Log.Info("Sending event closeBtn sound_play",null);ContextMarshaller.MarshalAsync(Game,(()=>_closeBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_play"))));}
 /// <summary>
 /// Sends event sound_play to line closeBtn
 /// </summary>
-public void closeBtn_sound_play_Sync(bool marshal=true){if(marshal){Log.Info("Sending event closeBtn sound_play",(Exception)null);ContextMarshaller.Marshal(Game,(()=>_closeBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_play"))));}else{_closeBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_play"));}}
+public void closeBtn_sound_play_Sync(bool marshal=true){if(marshal){Log.Info("Sending event closeBtn sound_play",null);ContextMarshaller.Marshal(Game,(()=>_closeBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_play"))));}else{_closeBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_play"));}}
 /// <summary>
 /// Sends event sound_stop to line closeBtn
 /// </summary>
-public void closeBtn_sound_stop(){Log.Info("Sending event closeBtn sound_stop",(Exception)null);ContextMarshaller.MarshalAsync(Game,(()=>_closeBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_stop"))));}
+public void closeBtn_sound_stop(){Log.Info("Sending event closeBtn sound_stop",null);ContextMarshaller.MarshalAsync(Game,(()=>_closeBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_stop"))));}
 /// <summary>
 /// Sends event sound_stop to line closeBtn
 /// </summary>
-public void closeBtn_sound_stop_Sync(bool marshal=true){if(marshal){Log.Info("Sending event closeBtn sound_stop",(Exception)null);ContextMarshaller.Marshal(Game,(()=>_closeBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_stop"))));}else{_closeBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_stop"));}}
+public void closeBtn_sound_stop_Sync(bool marshal=true){if(marshal){Log.Info("Sending event closeBtn sound_stop",null);ContextMarshaller.Marshal(Game,(()=>_closeBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_stop"))));}else{_closeBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_stop"));}}
 /// <summary>
 /// Sends event sound_play to line okBtn
 /// </summary>
-public void okBtn_sound_play(){Log.Info("Sending event okBtn sound_play",(Exception)null);ContextMarshaller.MarshalAsync(Game,(()=>_okBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_play"))));}
+public void okBtn_sound_play(){Log.Info("Sending event okBtn sound_play",null);ContextMarshaller.MarshalAsync(Game,(()=>_okBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_play"))));}
 /// <summary>
 /// Sends event sound_play to line okBtn
 /// </summary>
-public void okBtn_sound_play_Sync(bool marshal=true){if(marshal){Log.Info("Sending event okBtn sound_play",(Exception)null);ContextMarshaller.Marshal(Game,(()=>_okBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_play"))));}else{_okBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_play"));}}
+public void okBtn_sound_play_Sync(bool marshal=true){if(marshal){Log.Info("Sending event okBtn sound_play",null);ContextMarshaller.Marshal(Game,(()=>_okBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_play"))));}else{_okBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_play"));}}
 /// <summary>
 /// Sends event sound_stop to line okBtn
 /// </summary>
-public void okBtn_sound_stop(){Log.Info("Sending event okBtn sound_stop",(Exception)null);ContextMarshaller.MarshalAsync(Game,(()=>_okBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_stop"))));}
+public void okBtn_sound_stop(){Log.Info("Sending event okBtn sound_stop",null);ContextMarshaller.MarshalAsync(Game,(()=>_okBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_stop"))));}
 /// <summary>
 /// Sends event sound_stop to line okBtn
 /// </summary>
-public void okBtn_sound_stop_Sync(bool marshal=true){if(marshal){Log.Info("Sending event okBtn sound_stop",(Exception)null);ContextMarshaller.Marshal(Game,(()=>_okBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_stop"))));}else{_okBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_stop"));}}
+public void okBtn_sound_stop_Sync(bool marshal=true){if(marshal){Log.Info("Sending event okBtn sound_stop",null);ContextMarshaller.Marshal(Game,(()=>_okBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_stop"))));}else{_okBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_stop"));}}
 //
 // Output events invokers
 //
-protected virtual void OncloseBtnClicked(){Log.Info("closeBtnClicked",(Exception)null);if(closeBtnClicked!=null){closeBtnClicked();}}protected virtual void OnokBtnClicked(){Log.Info("okBtnClicked",(Exception)null);if(okBtnClicked!=null){okBtnClicked();}}
+protected virtual void OncloseBtnClicked(){Log.Info("closeBtnClicked",null);if(closeBtnClicked!=null){closeBtnClicked();}}protected virtual void OnokBtnClicked(){Log.Info("okBtnClicked",null);if(okBtnClicked!=null){okBtnClicked();}}
 /// <summary>
 /// Dispose removes the Clicked handlers that InitializeComponent attached to closeBtn and okBtn, so
 /// the buttons no longer hold a reference back to this view or raise its events after it is gone.
@@ -112,7 +112,7 @@ protected virtual void OncloseBtnClicked(){Log.Info("closeBtnClicked",(Exception
 /// OncloseBtnClicked or OnokBtnClicked while the base node is tearing down its children, including
 /// the root passed to the constructor.
 /// </summary>
-protected override void Dispose(bool disposing){Log.Trace ("Dispose", (Exception)null);if(_closeBtn!=null)_closeBtn.Clicked-=OncloseBtnClicked;if(_okBtn!=null)_okBtn.Clicked-=OnokBtnClicked;base.Dispose(disposing);}
+protected override void Dispose(bool disposing){Log.Trace ("Dispose", null);if(_closeBtn!=null)_closeBtn.Clicked-=OncloseBtnClicked;if(_okBtn!=null)_okBtn.Clicked-=OnokBtnClicked;base.Dispose(disposing);}
 /// <summary>
 /// The logger is static and shared by every instance of this view, and its name matches the class
 /// name so log lines can be filtered per popup. It is created when the type is first used, which is
@@ -121,4 +121,4 @@ protected override void Dispose(bool disposing){Log.Trace ("Dispose", (Exception
 /// marshal set to false send the event directly and write nothing, so they will not appear in the
 /// log when tracing a popup's event sequence.
 /// </summary>
-private static readonly ILogger Log=LogManagerFactory.DefaultLogManager.GetLogger("ScratchCardPopupsNewRoundViewBase",(LoggingConfiguration)null);}}
+private static readonly ILogger Log=LogManagerFactory.DefaultLogManager.GetLogger("ScratchCardPopupsNewRoundViewBase",null);}}

@@ -29,15 +29,15 @@ public BitmapTextNode PrizeTxt{get=>_prizeTxt;}
 // -------------- Output events -------------- //
 public event Action closeBtnClicked;public event Action buyBtnClicked;
 // ------------------------------------------- //
-public ScratchCardPopupsOutOfBalanceViewBase(Node root):base(((GameComponent)root).Game,root.ContentManager){Log.Trace("Constructor",(Exception)null);BoundingRect=root.BoundingRect;AddChild(root);InitializeComponent(root);}
+public ScratchCardPopupsOutOfBalanceViewBase(Node root):base(root.Game,root.ContentManager){Log.Trace("Constructor",null);BoundingRect=root.BoundingRect;AddChild(root);InitializeComponent(root);}
 //
 // OnInitialize 
 //
-protected override void OnInitialize(){Log.Trace("OnInitialize",(Exception)null);base.OnInitialize();}
+protected override void OnInitialize(){Log.Trace("OnInitialize",null);base.OnInitialize();}
 //
 // OnDeinitialize 
 //
-protected override void OnDeinitialize(){Log.Trace("OnDeinitialize",(Exception)null);base.OnDeinitialize();}
+protected override void OnDeinitialize(){Log.Trace("OnDeinitialize",null);base.OnDeinitialize();}
 //
 // InitializeComponent 
 //
@@ -48,63 +48,63 @@ private void InitializeComponent(Node root){_root=root;_modes=_root.BfSearch<Nod
 /// <summary>
 /// Sends event hide to line Modes
 /// </summary>
-public void Modes_hide(){Log.Info("Sending event Modes hide",(Exception)null);ContextMarshaller.MarshalAsync(Game,(()=>_modes.StateMachine.SendEvent(new ParamEvent<string>("hide"))));}
+public void Modes_hide(){Log.Info("Sending event Modes hide",null);ContextMarshaller.MarshalAsync(Game,(()=>_modes.StateMachine.SendEvent(new ParamEvent<string>("hide"))));}
 /// <summary>
 /// Sends event hide to line Modes
 /// </summary>
-public void Modes_hide_Sync(bool marshal=true){if(marshal){Log.Info("Sending event Modes hide",(Exception)null);ContextMarshaller.Marshal(Game,(()=>_modes.StateMachine.SendEvent(new ParamEvent<string>("hide"))));}else{_modes.StateMachine.SendEvent(new ParamEvent<string>("hide"));}}
+public void Modes_hide_Sync(bool marshal=true){if(marshal){Log.Info("Sending event Modes hide",null);ContextMarshaller.Marshal(Game,(()=>_modes.StateMachine.SendEvent(new ParamEvent<string>("hide"))));}else{_modes.StateMachine.SendEvent(new ParamEvent<string>("hide"));}}
 /// <summary>
 /// Sends event show to line Modes
 /// </summary>
-public void Modes_show(){Log.Info("Sending event Modes show",(Exception)null);ContextMarshaller.MarshalAsync(Game,(()=>_modes.StateMachine.SendEvent(new ParamEvent<string>("show"))));}
+public void Modes_show(){Log.Info("Sending event Modes show",null);ContextMarshaller.MarshalAsync(Game,(()=>_modes.StateMachine.SendEvent(new ParamEvent<string>("show"))));}
 /// <summary>
 /// Sends event show to line Modes
 /// </summary>
-public void Modes_show_Sync(bool marshal=true){if(marshal){Log.Info("Sending event Modes show",(Exception)null);ContextMarshaller.Marshal(Game,(()=>_modes.StateMachine.SendEvent(new ParamEvent<string>("show"))));}else{_modes.StateMachine.SendEvent(new ParamEvent<string>("show"));}}
+public void Modes_show_Sync(bool marshal=true){if(marshal){Log.Info("Sending event Modes show",null);ContextMarshaller.Marshal(Game,(()=>_modes.StateMachine.SendEvent(new ParamEvent<string>("show"))));}else{_modes.StateMachine.SendEvent(new ParamEvent<string>("show"));}}
 /// <summary>
 /// Sends event empty to line Modes
 /// </summary>
-public void Modes_empty(){Log.Info("Sending event Modes empty",(Exception)null);ContextMarshaller.MarshalAsync(Game,(()=>_modes.StateMachine.SendEvent(new ParamEvent<string>("empty"))));}
+public void Modes_empty(){Log.Info("Sending event Modes empty",null);ContextMarshaller.MarshalAsync(Game,(()=>_modes.StateMachine.SendEvent(new ParamEvent<string>("empty"))));}
 /// <summary>
 /// Sends event empty to line Modes
 /// </summary>
-public void Modes_empty_Sync(bool marshal=true){if(marshal){Log.Info("Sending event Modes empty",(Exception)null);ContextMarshaller.Marshal(Game,(()=>_modes.StateMachine.SendEvent(new ParamEvent<string>("empty"))));}else{_modes.StateMachine.SendEvent(new ParamEvent<string>("empty"));}}
+public void Modes_empty_Sync(bool marshal=true){if(marshal){Log.Info("Sending event Modes empty",null);ContextMarshaller.Marshal(Game,(()=>_modes.StateMachine.SendEvent(new ParamEvent<string>("empty"))));}else{_modes.StateMachine.SendEvent(new ParamEvent<string>("empty"));}}
 /// <summary>
 /// Sends event sound_play to line closeBtn
 /// </summary>
-public void closeBtn_sound_play(){Log.Info("Sending event closeBtn sound_play",(Exception)null);ContextMarshaller.MarshalAsync(Game,(()=>_closeBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_play"))));}
+public void closeBtn_sound_play(){Log.Info("Sending event closeBtn sound_play",null);ContextMarshaller.MarshalAsync(Game,(()=>_closeBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_play"))));}
 /// <summary>
 /// Sends event sound_play to line closeBtn
 /// </summary>
-public void closeBtn_sound_play_Sync(bool marshal=true){if(marshal){Log.Info("Sending event closeBtn sound_play",(Exception)null);ContextMarshaller.Marshal(Game,(()=>_closeBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_play"))));}else{_closeBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_play"));}}
+public void closeBtn_sound_play_Sync(bool marshal=true){if(marshal){Log.Info("Sending event closeBtn sound_play",null);ContextMarshaller.Marshal(Game,(()=>_closeBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_play"))));}else{_closeBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_play"));}}
 /// <summary>
 /// Sends event sound_stop to line closeBtn
 /// </summary>
-public void closeBtn_sound_stop(){Log.Info("Sending event closeBtn sound_stop",(Exception)null);ContextMarshaller.MarshalAsync(Game,(()=>_closeBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_stop"))));}
+public void closeBtn_sound_stop(){Log.Info("Sending event closeBtn sound_stop",null);ContextMarshaller.MarshalAsync(Game,(()=>_closeBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_stop"))));}
 /// <summary>
 /// Sends event sound_stop to line closeBtn
 /// </summary>
-public void closeBtn_sound_stop_Sync(bool marshal=true){if(marshal){Log.Info("Sending event closeBtn sound_stop",(Exception)null);ContextMarshaller.Marshal(Game,(()=>_closeBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_stop"))));}else{_closeBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_stop"));}}
+public void closeBtn_sound_stop_Sync(bool marshal=true){if(marshal){Log.Info("Sending event closeBtn sound_stop",null);ContextMarshaller.Marshal(Game,(()=>_closeBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_stop"))));}else{_closeBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_stop"));}}
 /// <summary>
 /// Sends event sound_play to line buyBtn
 /// </summary>
-public void buyBtn_sound_play(){Log.Info("Sending event buyBtn sound_play",(Exception)null);ContextMarshaller.MarshalAsync(Game,(()=>_buyBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_play"))));}
+public void buyBtn_sound_play(){Log.Info("Sending event buyBtn sound_play",null);ContextMarshaller.MarshalAsync(Game,(()=>_buyBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_play"))));}
 /// <summary>
 /// Sends event sound_play to line buyBtn
 /// </summary>
-public void buyBtn_sound_play_Sync(bool marshal=true){if(marshal){Log.Info("Sending event buyBtn sound_play",(Exception)null);ContextMarshaller.Marshal(Game,(()=>_buyBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_play"))));}else{_buyBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_play"));}}
+public void buyBtn_sound_play_Sync(bool marshal=true){if(marshal){Log.Info("Sending event buyBtn sound_play",null);ContextMarshaller.Marshal(Game,(()=>_buyBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_play"))));}else{_buyBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_play"));}}
 /// <summary>
 /// Sends event sound_stop to line buyBtn
 /// </summary>
-public void buyBtn_sound_stop(){Log.Info("Sending event buyBtn sound_stop",(Exception)null);ContextMarshaller.MarshalAsync(Game,(()=>_buyBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_stop"))));}
+public void buyBtn_sound_stop(){Log.Info("Sending event buyBtn sound_stop",null);ContextMarshaller.MarshalAsync(Game,(()=>_buyBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_stop"))));}
 /// <summary>
 /// Sends event sound_stop to line buyBtn
 /// </summary>
-public void buyBtn_sound_stop_Sync(bool marshal=true){if(marshal){Log.Info("Sending event buyBtn sound_stop",(Exception)null);ContextMarshaller.Marshal(Game,(()=>_buyBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_stop"))));}else{_buyBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_stop"));}}
+public void buyBtn_sound_stop_Sync(bool marshal=true){if(marshal){Log.Info("Sending event buyBtn sound_stop",null);ContextMarshaller.Marshal(Game,(()=>_buyBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_stop"))));}else{_buyBtn.StateMachine.SendEvent(new ParamEvent<string>("sound_stop"));}}
 //
 // Output events invokers
 //
-protected virtual void OncloseBtnClicked(){Log.Info("closeBtnClicked",(Exception)null);if(closeBtnClicked!=null){closeBtnClicked();}}protected virtual void OnbuyBtnClicked(){Log.Info("buyBtnClicked",(Exception)null);if(buyBtnClicked!=null){buyBtnClicked();}}
+protected virtual void OncloseBtnClicked(){Log.Info("closeBtnClicked",null);if(closeBtnClicked!=null){closeBtnClicked();}}protected virtual void OnbuyBtnClicked(){Log.Info("buyBtnClicked",null);if(buyBtnClicked!=null){buyBtnClicked();}}
 /// <summary>
 /// Dispose removes the Clicked handlers attached to closeBtn and buyBtn, so the buttons stop
 /// referencing this view and cannot raise closeBtnClicked or buyBtnClicked after disposal. The null
@@ -115,7 +115,7 @@ protected virtual void OncloseBtnClicked(){Log.Info("closeBtnClicked",(Exception
 /// base.Dispose so no click is handled while the base node disposes its children, including the
 /// root passed to the constructor.
 /// </summary>
-protected override void Dispose(bool disposing){Log.Trace ("Dispose", (Exception)null);if(_closeBtn!=null)_closeBtn.Clicked-=OncloseBtnClicked;if(_buyBtn!=null)_buyBtn.Clicked-=OnbuyBtnClicked;base.Dispose(disposing);}
+protected override void Dispose(bool disposing){Log.Trace ("Dispose", null);if(_closeBtn!=null)_closeBtn.Clicked-=OncloseBtnClicked;if(_buyBtn!=null)_buyBtn.Clicked-=OnbuyBtnClicked;base.Dispose(disposing);}
 /// <summary>
 /// The logger is static, shared by all instances, and named after the class so its output can be
 /// told apart from the new-round popup. It is initialized when the type is first used, before any
@@ -123,4 +123,4 @@ protected override void Dispose(bool disposing){Log.Trace ("Dispose", (Exception
 /// of the show, hide, empty and sound methods log at Info; calls with marshal set to false send
 /// straight to the state machine on the caller's thread and leave no log entry.
 /// </summary>
-private static readonly ILogger Log=LogManagerFactory.DefaultLogManager.GetLogger("ScratchCardPopupsOutOfBalanceViewBase",(LoggingConfiguration)null);}}
+private static readonly ILogger Log=LogManagerFactory.DefaultLogManager.GetLogger("ScratchCardPopupsOutOfBalanceViewBase",null);}}

@@ -743,7 +743,7 @@ namespace Solrivex.FeaturePlugins.SnakesAndLadders.BaseViews
       /// root, so the view shares them.
       /// </summary>
       public SnakesAndLaddersLevel_2ViewBase(Node root)
-         : base (((GameComponent) root).Game, root.ContentManager)
+         : base (root.Game, root.ContentManager)
       {
          Log.Trace("Constructor");
          // The bounds are copied from the root once, at construction. Later changes to the root's

@@ -98,61 +98,61 @@ namespace Solrivex.FeaturePlugins.SnakesAndLadders.BaseViews
         {
             _root = root;
 
-            _modes = (Node)_root.BfSearch<Node>("Modes");
+            _modes = _root.BfSearch<Node>("Modes");
             if (_modes == null)
                 throw new ViewVerificationException("Can not find field _modes");
-            _closeBtn = (ButtonNode)_root.BfSearch<ButtonNode>("closeBtn");
+            _closeBtn = _root.BfSearch<ButtonNode>("closeBtn");
             if (_closeBtn == null)
                 throw new ViewVerificationException("Can not find field _closeBtn");
-            _buyBtn = (ButtonNode)_root.BfSearch<ButtonNode>("buyBtn");
+            _buyBtn = _root.BfSearch<ButtonNode>("buyBtn");
             if (_buyBtn == null)
                 throw new ViewVerificationException("Can not find field _buyBtn");
-            _priceTxt = (BitmapTextNode)_root.BfSearch<BitmapTextNode>("priceTxt");
+            _priceTxt = _root.BfSearch<BitmapTextNode>("priceTxt");
             if (_priceTxt == null)
                 throw new ViewVerificationException("Can not find field _priceTxt");
-            _loyaltyTxt = (BitmapTextNode)_root.BfSearch<BitmapTextNode>("loyaltyTxt");
+            _loyaltyTxt = _root.BfSearch<BitmapTextNode>("loyaltyTxt");
             if (_loyaltyTxt == null)
                 throw new ViewVerificationException("Can not find field _loyaltyTxt");
-            _boosterController = (Node)_root.BfSearch<Node>("boosterController");
+            _boosterController = _root.BfSearch<Node>("boosterController");
             if (_boosterController == null)
                 throw new ViewVerificationException("Can not find field _boosterController");
-            _itemFieldSize_2 = (Node)_root.BfSearch<Node>("itemFieldSize_2");
+            _itemFieldSize_2 = _root.BfSearch<Node>("itemFieldSize_2");
             if (_itemFieldSize_2 == null)
                 throw new ViewVerificationException("Can not find field _itemFieldSize_2");
-            _itemFieldSize_2amount = (BitmapTextNode)_itemFieldSize_2.BfSearch<BitmapTextNode>("amount");
+            _itemFieldSize_2amount = _itemFieldSize_2.BfSearch<BitmapTextNode>("amount");
             if (_itemFieldSize_2amount == null)
                 throw new ViewVerificationException("Can not find field _itemFieldSize_2amount");
-            _itemFieldSize_2boosterHolder = (Node)_itemFieldSize_2.BfSearch<Node>("boosterHolder");
+            _itemFieldSize_2boosterHolder = _itemFieldSize_2.BfSearch<Node>("boosterHolder");
             if (_itemFieldSize_2boosterHolder == null)
                 throw new ViewVerificationException("Can not find field _itemFieldSize_2boosterHolder");
-            _diceAmount_0 = (BitmapTextNode)_root.BfSearch<BitmapTextNode>("diceAmount_0");
+            _diceAmount_0 = _root.BfSearch<BitmapTextNode>("diceAmount_0");
             if (_diceAmount_0 == null)
                 throw new ViewVerificationException("Can not find field _diceAmount_0");
-            _itemFieldSize_1 = (Node)_root.BfSearch<Node>("itemFieldSize_1");
+            _itemFieldSize_1 = _root.BfSearch<Node>("itemFieldSize_1");
             if (_itemFieldSize_1 == null)
                 throw new ViewVerificationException("Can not find field _itemFieldSize_1");
-            _itemFieldSize_1amount = (BitmapTextNode)_itemFieldSize_1.BfSearch<BitmapTextNode>("amount");
+            _itemFieldSize_1amount = _itemFieldSize_1.BfSearch<BitmapTextNode>("amount");
             if (_itemFieldSize_1amount == null)
                 throw new ViewVerificationException("Can not find field _itemFieldSize_1amount");
-            _itemFieldSize_1boosterHolder = (Node)_itemFieldSize_1.BfSearch<Node>("boosterHolder");
+            _itemFieldSize_1boosterHolder = _itemFieldSize_1.BfSearch<Node>("boosterHolder");
             if (_itemFieldSize_1boosterHolder == null)
                 throw new ViewVerificationException("Can not find field _itemFieldSize_1boosterHolder");
-            _itemFieldSize = (Node)_root.BfSearch<Node>("itemFieldSize");
+            _itemFieldSize = _root.BfSearch<Node>("itemFieldSize");
             if (_itemFieldSize == null)
                 throw new ViewVerificationException("Can not find field _itemFieldSize");
-            _itemFieldSizeamount = (BitmapTextNode)_itemFieldSize.BfSearch<BitmapTextNode>("amount");
+            _itemFieldSizeamount = _itemFieldSize.BfSearch<BitmapTextNode>("amount");
             if (_itemFieldSizeamount == null)
                 throw new ViewVerificationException("Can not find field _itemFieldSizeamount");
-            _itemFieldSizeboosterHolder = (Node)_itemFieldSize.BfSearch<Node>("boosterHolder");
+            _itemFieldSizeboosterHolder = _itemFieldSize.BfSearch<Node>("boosterHolder");
             if (_itemFieldSizeboosterHolder == null)
                 throw new ViewVerificationException("Can not find field _itemFieldSizeboosterHolder");
-            _prizeTxt = (BitmapTextNode)_root.BfSearch<BitmapTextNode>("prizeTxt");
+            _prizeTxt = _root.BfSearch<BitmapTextNode>("prizeTxt");
             if (_prizeTxt == null)
                 throw new ViewVerificationException("Can not find field _prizeTxt");
-            _bgFieldSize = (Node)_root.BfSearch<Node>("bgFieldSize");
+            _bgFieldSize = _root.BfSearch<Node>("bgFieldSize");
             if (_bgFieldSize == null)
                 throw new ViewVerificationException("Can not find field _bgFieldSize");
-            _goBtn = (ButtonNode)_root.BfSearch<ButtonNode>("goBtn");
+            _goBtn = _root.BfSearch<ButtonNode>("goBtn");
             if (_goBtn == null)
                 throw new ViewVerificationException("Can not find field _goBtn");
 

@@ -63,13 +63,13 @@ namespace Solrivex.FeaturePlugins.SnakesAndLadders.BaseViews
         {
             _root = root;
 
-            _modes = (Node)_root.BfSearch<Node>("Modes");
+            _modes = _root.BfSearch<Node>("Modes");
             if (_modes == null)
                 throw new ViewVerificationException("Can not find field _modes");
-            _okBtn = (ButtonNode)_root.BfSearch<ButtonNode>("okBtn");
+            _okBtn = _root.BfSearch<ButtonNode>("okBtn");
             if (_okBtn == null)
                 throw new ViewVerificationException("Can not find field _okBtn");
-            _closeBtn = (ButtonNode)_root.BfSearch<ButtonNode>("closeBtn");
+            _closeBtn = _root.BfSearch<ButtonNode>("closeBtn");
             if (_closeBtn == null)
                 throw new ViewVerificationException("Can not find field _closeBtn");
 

@@ -80,7 +80,7 @@ namespace Solrivex.FeaturePlugins.Tournaments.Inbox
             // The cast assumes both card types are Nodes and GameComponents, which the two view
             // classes are.
             var itemViewNode = (Node) itemView;
-            ((GameComponent)itemViewNode).Initialize();
+            itemViewNode.Initialize();
             
             itemView.Gift = compensation;
 
@@ -117,12 +117,12 @@ namespace Solrivex.FeaturePlugins.Tournaments.Inbox
             // Coins use the fixed coin view; any other currency loads the "universal_item_cut"
             // scene by currency type.
             var view = type == CurrencyType.Coins.GetDescription()
-                ? (Node) _viewFactory.CreateView<TournamentsItemscoinsItem_mainViewBase>()
+                ? _viewFactory.CreateView<TournamentsItemscoinsItem_mainViewBase>()
                 : _defaultSceneLoaderConfiguration.LoadDefaultScene("universal_item_cut", type);
 
             if (view != null)
             {
-                ((GameComponent) view).Initialize();
+                view.Initialize();
                 var parameterList =
                     _bundleItemParameterHelper.TryExtractParamsFromJson(gift.CurrencyParams);
                 _bundleItemParameterHelper.SetupParameters(type, view, parameterList, false);
@@ -130,7 +130,7 @@ namespace Solrivex.FeaturePlugins.Tournaments.Inbox
                 var giftHolder = itemView.FindById($"giftHolder_{i}");
                 // Adding the child is marshalled onto the game's context because this code can run
                 // after ConfigureAwait(false) off that thread.
-                ContextMarshaller.Marshal(((GameComponent) itemView).Game, () => giftHolder.AddChild(view));
+                ContextMarshaller.Marshal(itemView.Game, () => giftHolder.AddChild(view));
             }
 
             var giftTextStates = itemView.FindById($"giftTextStates_{i}");
@@ -143,7 +143,7 @@ namespace Solrivex.FeaturePlugins.Tournaments.Inbox
         {
             return place != null
                 ? _viewFactory.CreateView<TournamentsInboxCompensationItemView>()
-                : (ITournamentsInboxView) _viewFactory.CreateView<TournamentsInboxPersonalCompensationItemView>();
+                : _viewFactory.CreateView<TournamentsInboxPersonalCompensationItemView>();
         }
     }
 }

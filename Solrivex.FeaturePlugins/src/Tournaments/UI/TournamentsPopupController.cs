@@ -104,7 +104,7 @@ namespace Solrivex.FeaturePlugins.Tournaments.UI
             foreach (var user in users)
             {
                 ITournamentsItemView item = user == player
-                    ? (ITournamentsItemView)_viewFactory.CreateView<TournamentsPlayerItemView>()
+                    ? _viewFactory.CreateView<TournamentsPlayerItemView>()
                     : _viewFactory.CreateView<TournamentsItemView>();
                 FillItem(item, user);
                 items.Add(item);

@@ -97,19 +97,19 @@ namespace Solrivex.FeaturePlugins.TurboWins.UI
             if (leftTime.TotalSeconds >= 0 && turboWinInfo.State == TurboWinState.Active.GetDescription())
             {
                 TurboStates.SendEventIfNeeded("turbo_purchase");
-                ((Node)BoostBtn).SendEventIfNeeded((turboWinInfo.Source == TurboWinSource.FreeTurboPromotion.GetDescription())
+                BoostBtn.SendEventIfNeeded((turboWinInfo.Source == TurboWinSource.FreeTurboPromotion.GetDescription())
                     ? "dis"
                     : "upPurchase");
                 TimerStates.SendEventIfNeeded(leftTime.TotalSeconds <= LeftSecondsTillShowTimerFlicker
                     ? "timer_flicker"
                     : "timer_default");
 
-                ((TextRendererNode)_turboTimer).Text = TimeUtils.FormatFeatureTimer(leftTime, "");
+                _turboTimer.Text = TimeUtils.FormatFeatureTimer(leftTime, "");
             }
             else
             {
                 TurboStates.SendEventIfNeeded("turbo_default");
-                ((Node)BoostBtn).SendEventIfNeeded((turboWinInfo.Source == TurboWinSource.FreeTurboPromotion.GetDescription()) 
+                BoostBtn.SendEventIfNeeded((turboWinInfo.Source == TurboWinSource.FreeTurboPromotion.GetDescription()) 
                     ? "dis"
                     : "up");
 
@@ -145,7 +145,7 @@ namespace Solrivex.FeaturePlugins.TurboWins.UI
             if (turboWinInfoAggregateResponse.Value?.RestBoostersCount.GetValueOrDefault() > 0)
             {
                 Indicator.SendEventIfNeeded("show");
-                ((TextRendererNode)Value).Text = turboWinInfoAggregateResponse.Value.RestBoostersCount.ToString();
+                Value.Text = turboWinInfoAggregateResponse.Value.RestBoostersCount.ToString();
             }
             else
             {
@@ -158,7 +158,7 @@ namespace Solrivex.FeaturePlugins.TurboWins.UI
             // Multiplier is shown as a bonus percentage: 1.25 becomes "25%" and 2.0 becomes
             // "100%".
             var multiplierStr = $"{(int)(System.Math.Round((multiplier - 1) * 100))}%";
-            ((TextRendererNode)_boostTxt).Text = multiplierStr;
+            _boostTxt.Text = multiplierStr;
         }
 
         protected override void OnBoostBtnClicked()

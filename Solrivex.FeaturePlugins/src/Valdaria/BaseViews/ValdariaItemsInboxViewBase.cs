@@ -53,7 +53,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
         private void InitializeComponent(Pulse.Scene.Node root) {
             _root = root;
             
-            _modes = ((Pulse.Scene.BaseNode) _root).BfSearch<Pulse.Scene.Node>("Modes");
+            _modes = _root.BfSearch<Pulse.Scene.Node>("Modes");
             if (_modes == null)
             {
                 throw new ViewVerificationException("Can not find field _modes");

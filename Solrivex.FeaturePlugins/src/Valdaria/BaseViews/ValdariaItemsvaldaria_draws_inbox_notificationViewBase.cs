@@ -59,13 +59,13 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
         private void InitializeComponent(Pulse.Scene.Node root) {
             _root = root;
             
-            _rootModes = ((Pulse.Scene.BaseNode) _root).BfSearch<Pulse.Scene.Node>("Modes");
+            _rootModes = _root.BfSearch<Pulse.Scene.Node>("Modes");
             if (_rootModes == null)
             {
                 throw new ViewVerificationException("Can not find field _rootModes");
             }
             
-            _modesModes = ((Pulse.Scene.BaseNode) (Pulse.Scene.BaseNode) _rootModes).BfSearch<Pulse.Scene.Node>("Modes");
+            _modesModes = _rootModes.BfSearch<Pulse.Scene.Node>("Modes");
             if (_modesModes == null)
             {
                 throw new ViewVerificationException("Can not find field _modesModes");

@@ -58,13 +58,13 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
         private void InitializeComponent(Pulse.Scene.Node root) {
             _root = root;
             
-            _draws = ((Pulse.Scene.BaseNode) _root).BfSearch<Pulse.Scene.BitmapTextNode>("draws");
+            _draws = _root.BfSearch<Pulse.Scene.BitmapTextNode>("draws");
             if (_draws == null)
             {
                 throw new ViewVerificationException("Can not find field _draws");
             }
             
-            _textItemStates = ((Pulse.Scene.BaseNode) _root).BfSearch<Pulse.Scene.Node>("textItemStates");
+            _textItemStates = _root.BfSearch<Pulse.Scene.Node>("textItemStates");
             if (_textItemStates == null)
             {
                 throw new ViewVerificationException("Can not find field _textItemStates");

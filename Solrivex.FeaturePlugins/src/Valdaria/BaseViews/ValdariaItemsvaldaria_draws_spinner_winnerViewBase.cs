@@ -53,7 +53,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
         private void InitializeComponent(Pulse.Scene.Node root) {
             _root = root;
             
-            _draws = ((Pulse.Scene.BaseNode) _root).BfSearch<Pulse.Scene.BitmapTextNode>("draws");
+            _draws = _root.BfSearch<Pulse.Scene.BitmapTextNode>("draws");
             if (_draws == null)
             {
                 throw new ViewVerificationException("Can not find field _draws");

@@ -60,19 +60,19 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
         private void InitializeComponent(Pulse.Scene.Node root) {
             _root = root;
             
-            _modes = ((Pulse.Scene.BaseNode) _root).BfSearch<Pulse.Scene.Node>("Modes");
+            _modes = _root.BfSearch<Pulse.Scene.Node>("Modes");
             if (_modes == null)
             {
                 throw new ViewVerificationException("Can not find field _modes");
             }
             
-            _prizeTxt = ((Pulse.Scene.BaseNode) (Pulse.Scene.BaseNode) _modes).BfSearch<Pulse.Scene.BitmapTextNode>("prizeTxt");
+            _prizeTxt = _modes.BfSearch<Pulse.Scene.BitmapTextNode>("prizeTxt");
             if (_prizeTxt == null)
             {
                 throw new ViewVerificationException("Can not find field _prizeTxt");
             }
             
-            _coinHolder = ((Pulse.Scene.BaseNode) (Pulse.Scene.BaseNode) _modes).BfSearch<Pulse.Scene.Node>("coinHolder");
+            _coinHolder = _modes.BfSearch<Pulse.Scene.Node>("coinHolder");
             if (_coinHolder == null)
             {
                 throw new ViewVerificationException("Can not find field _coinHolder");

@@ -19,7 +19,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 			// logs will miss any event sent that way.
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_2 present_hit_number", (Exception)null);
+				Log.Info("Sending event element_1_2 present_hit_number", null);
 				// The delegate reads the _element_1_2 field when it runs, not when it is handed
 				// over. A field swapped in between receives the event in its place.
 				ContextMarshaller.Marshal(base.Game, delegate
@@ -45,7 +45,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_2_present_number()
 		{
-			Log.Info("Sending event element_1_2 present_number", (Exception)null);
+			Log.Info("Sending event element_1_2 present_number", null);
 			// Each call queues its own delegate. Two calls queue two events, and nothing here
 			// drops duplicates.
 			ContextMarshaller.MarshalAsync(base.Game, delegate
@@ -62,7 +62,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_2 present_number", (Exception)null);
+				Log.Info("Sending event element_1_2 present_number", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_2.StateMachine.SendEvent(new ParamEvent<string>("present_number"));
@@ -81,7 +81,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_2_anticipating_number_last_present()
 		{
-			Log.Info("Sending event element_1_2 anticipating_number_last_present", (Exception)null);
+			Log.Info("Sending event element_1_2 anticipating_number_last_present", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_2.StateMachine.SendEvent(new ParamEvent<string>("anticipating_number_last_present"));
@@ -96,7 +96,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_2 anticipating_number_last_present", (Exception)null);
+				Log.Info("Sending event element_1_2 anticipating_number_last_present", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_2.StateMachine.SendEvent(new ParamEvent<string>("anticipating_number_last_present"));
@@ -114,7 +114,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_2_hide_number()
 		{
-			Log.Info("Sending event element_1_2 hide_number", (Exception)null);
+			Log.Info("Sending event element_1_2 hide_number", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_2.StateMachine.SendEvent(new ParamEvent<string>("hide_number"));
@@ -128,7 +128,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_2 hide_number", (Exception)null);
+				Log.Info("Sending event element_1_2 hide_number", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_2.StateMachine.SendEvent(new ParamEvent<string>("hide_number"));
@@ -145,7 +145,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_2_hit_static_number()
 		{
-			Log.Info("Sending event element_1_2 hit_static_number", (Exception)null);
+			Log.Info("Sending event element_1_2 hit_static_number", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_2.StateMachine.SendEvent(new ParamEvent<string>("hit_static_number"));
@@ -160,7 +160,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_2 hit_static_number", (Exception)null);
+				Log.Info("Sending event element_1_2 hit_static_number", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_2.StateMachine.SendEvent(new ParamEvent<string>("hit_static_number"));
@@ -177,7 +177,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_2_default_number()
 		{
-			Log.Info("Sending event element_1_2 default_number", (Exception)null);
+			Log.Info("Sending event element_1_2 default_number", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_2.StateMachine.SendEvent(new ParamEvent<string>("default_number"));
@@ -191,7 +191,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_2 default_number", (Exception)null);
+				Log.Info("Sending event element_1_2 default_number", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_2.StateMachine.SendEvent(new ParamEvent<string>("default_number"));
@@ -209,7 +209,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_2elementlColor_elementColor_yellow()
 		{
-			Log.Info("Sending event element_1_2elementlColor elementColor_yellow", (Exception)null);
+			Log.Info("Sending event element_1_2elementlColor elementColor_yellow", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				// The event string must match a state machine event of the colour node, not of the
@@ -226,7 +226,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_2elementlColor elementColor_yellow", (Exception)null);
+				Log.Info("Sending event element_1_2elementlColor elementColor_yellow", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_2elementlColor.StateMachine.SendEvent(new ParamEvent<string>("elementColor_yellow"));
@@ -243,7 +243,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_2elementlColor_elementColor_default()
 		{
-			Log.Info("Sending event element_1_2elementlColor elementColor_default", (Exception)null);
+			Log.Info("Sending event element_1_2elementlColor elementColor_default", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_2elementlColor.StateMachine.SendEvent(new ParamEvent<string>("elementColor_default"));
@@ -257,7 +257,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_2elementlColor elementColor_default", (Exception)null);
+				Log.Info("Sending event element_1_2elementlColor elementColor_default", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_2elementlColor.StateMachine.SendEvent(new ParamEvent<string>("elementColor_default"));
@@ -275,7 +275,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_1_hit_bingo()
 		{
-			Log.Info("Sending event element_1_1 hit_bingo", (Exception)null);
+			Log.Info("Sending event element_1_1 hit_bingo", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_1.StateMachine.SendEvent(new ParamEvent<string>("hit_bingo"));
@@ -290,7 +290,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_1 hit_bingo", (Exception)null);
+				Log.Info("Sending event element_1_1 hit_bingo", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_1.StateMachine.SendEvent(new ParamEvent<string>("hit_bingo"));
@@ -307,7 +307,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_1_hit_number()
 		{
-			Log.Info("Sending event element_1_1 hit_number", (Exception)null);
+			Log.Info("Sending event element_1_1 hit_number", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_1.StateMachine.SendEvent(new ParamEvent<string>("hit_number"));
@@ -321,7 +321,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_1 hit_number", (Exception)null);
+				Log.Info("Sending event element_1_1 hit_number", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_1.StateMachine.SendEvent(new ParamEvent<string>("hit_number"));
@@ -339,7 +339,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_1_present_hit_number_big()
 		{
-			Log.Info("Sending event element_1_1 present_hit_number_big", (Exception)null);
+			Log.Info("Sending event element_1_1 present_hit_number_big", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_1.StateMachine.SendEvent(new ParamEvent<string>("present_hit_number_big"));
@@ -353,7 +353,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_1 present_hit_number_big", (Exception)null);
+				Log.Info("Sending event element_1_1 present_hit_number_big", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_1.StateMachine.SendEvent(new ParamEvent<string>("present_hit_number_big"));
@@ -371,7 +371,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_1_anticipating_number_last()
 		{
-			Log.Info("Sending event element_1_1 anticipating_number_last", (Exception)null);
+			Log.Info("Sending event element_1_1 anticipating_number_last", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_1.StateMachine.SendEvent(new ParamEvent<string>("anticipating_number_last"));
@@ -385,7 +385,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_1 anticipating_number_last", (Exception)null);
+				Log.Info("Sending event element_1_1 anticipating_number_last", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_1.StateMachine.SendEvent(new ParamEvent<string>("anticipating_number_last"));
@@ -402,7 +402,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_1_present_static_number()
 		{
-			Log.Info("Sending event element_1_1 present_static_number", (Exception)null);
+			Log.Info("Sending event element_1_1 present_static_number", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_1.StateMachine.SendEvent(new ParamEvent<string>("present_static_number"));
@@ -416,7 +416,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_1 present_static_number", (Exception)null);
+				Log.Info("Sending event element_1_1 present_static_number", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_1.StateMachine.SendEvent(new ParamEvent<string>("present_static_number"));
@@ -433,7 +433,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_1_anticipating_number()
 		{
-			Log.Info("Sending event element_1_1 anticipating_number", (Exception)null);
+			Log.Info("Sending event element_1_1 anticipating_number", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_1.StateMachine.SendEvent(new ParamEvent<string>("anticipating_number"));
@@ -447,7 +447,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_1 anticipating_number", (Exception)null);
+				Log.Info("Sending event element_1_1 anticipating_number", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_1.StateMachine.SendEvent(new ParamEvent<string>("anticipating_number"));
@@ -464,7 +464,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_1_present_hit_number()
 		{
-			Log.Info("Sending event element_1_1 present_hit_number", (Exception)null);
+			Log.Info("Sending event element_1_1 present_hit_number", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_1.StateMachine.SendEvent(new ParamEvent<string>("present_hit_number"));
@@ -478,7 +478,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_1 present_hit_number", (Exception)null);
+				Log.Info("Sending event element_1_1 present_hit_number", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_1.StateMachine.SendEvent(new ParamEvent<string>("present_hit_number"));
@@ -495,7 +495,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_1_present_number()
 		{
-			Log.Info("Sending event element_1_1 present_number", (Exception)null);
+			Log.Info("Sending event element_1_1 present_number", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_1.StateMachine.SendEvent(new ParamEvent<string>("present_number"));
@@ -509,7 +509,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_1 present_number", (Exception)null);
+				Log.Info("Sending event element_1_1 present_number", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_1.StateMachine.SendEvent(new ParamEvent<string>("present_number"));
@@ -526,7 +526,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_1_anticipating_number_last_present()
 		{
-			Log.Info("Sending event element_1_1 anticipating_number_last_present", (Exception)null);
+			Log.Info("Sending event element_1_1 anticipating_number_last_present", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_1.StateMachine.SendEvent(new ParamEvent<string>("anticipating_number_last_present"));
@@ -540,7 +540,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_1 anticipating_number_last_present", (Exception)null);
+				Log.Info("Sending event element_1_1 anticipating_number_last_present", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_1.StateMachine.SendEvent(new ParamEvent<string>("anticipating_number_last_present"));
@@ -557,7 +557,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_1_hide_number()
 		{
-			Log.Info("Sending event element_1_1 hide_number", (Exception)null);
+			Log.Info("Sending event element_1_1 hide_number", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_1.StateMachine.SendEvent(new ParamEvent<string>("hide_number"));
@@ -571,7 +571,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_1 hide_number", (Exception)null);
+				Log.Info("Sending event element_1_1 hide_number", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_1.StateMachine.SendEvent(new ParamEvent<string>("hide_number"));
@@ -588,7 +588,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_1_hit_static_number()
 		{
-			Log.Info("Sending event element_1_1 hit_static_number", (Exception)null);
+			Log.Info("Sending event element_1_1 hit_static_number", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_1.StateMachine.SendEvent(new ParamEvent<string>("hit_static_number"));
@@ -602,7 +602,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_1 hit_static_number", (Exception)null);
+				Log.Info("Sending event element_1_1 hit_static_number", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_1.StateMachine.SendEvent(new ParamEvent<string>("hit_static_number"));
@@ -619,7 +619,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_1_default_number()
 		{
-			Log.Info("Sending event element_1_1 default_number", (Exception)null);
+			Log.Info("Sending event element_1_1 default_number", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_1.StateMachine.SendEvent(new ParamEvent<string>("default_number"));
@@ -633,7 +633,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_1 default_number", (Exception)null);
+				Log.Info("Sending event element_1_1 default_number", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_1.StateMachine.SendEvent(new ParamEvent<string>("default_number"));
@@ -651,7 +651,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_1elementlColor_elementColor_yellow()
 		{
-			Log.Info("Sending event element_1_1elementlColor elementColor_yellow", (Exception)null);
+			Log.Info("Sending event element_1_1elementlColor elementColor_yellow", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_1elementlColor.StateMachine.SendEvent(new ParamEvent<string>("elementColor_yellow"));
@@ -665,7 +665,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_1elementlColor elementColor_yellow", (Exception)null);
+				Log.Info("Sending event element_1_1elementlColor elementColor_yellow", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_1elementlColor.StateMachine.SendEvent(new ParamEvent<string>("elementColor_yellow"));
@@ -682,7 +682,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_1elementlColor_elementColor_default()
 		{
-			Log.Info("Sending event element_1_1elementlColor elementColor_default", (Exception)null);
+			Log.Info("Sending event element_1_1elementlColor elementColor_default", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_1elementlColor.StateMachine.SendEvent(new ParamEvent<string>("elementColor_default"));
@@ -696,7 +696,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_1elementlColor elementColor_default", (Exception)null);
+				Log.Info("Sending event element_1_1elementlColor elementColor_default", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_1elementlColor.StateMachine.SendEvent(new ParamEvent<string>("elementColor_default"));
@@ -713,7 +713,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_0_hit_bingo()
 		{
-			Log.Info("Sending event element_1_0 hit_bingo", (Exception)null);
+			Log.Info("Sending event element_1_0 hit_bingo", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_0.StateMachine.SendEvent(new ParamEvent<string>("hit_bingo"));
@@ -727,7 +727,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_0 hit_bingo", (Exception)null);
+				Log.Info("Sending event element_1_0 hit_bingo", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_0.StateMachine.SendEvent(new ParamEvent<string>("hit_bingo"));
@@ -744,7 +744,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_0_hit_number()
 		{
-			Log.Info("Sending event element_1_0 hit_number", (Exception)null);
+			Log.Info("Sending event element_1_0 hit_number", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_0.StateMachine.SendEvent(new ParamEvent<string>("hit_number"));
@@ -758,7 +758,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_0 hit_number", (Exception)null);
+				Log.Info("Sending event element_1_0 hit_number", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_0.StateMachine.SendEvent(new ParamEvent<string>("hit_number"));
@@ -775,7 +775,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_0_present_hit_number_big()
 		{
-			Log.Info("Sending event element_1_0 present_hit_number_big", (Exception)null);
+			Log.Info("Sending event element_1_0 present_hit_number_big", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_0.StateMachine.SendEvent(new ParamEvent<string>("present_hit_number_big"));
@@ -789,7 +789,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_0 present_hit_number_big", (Exception)null);
+				Log.Info("Sending event element_1_0 present_hit_number_big", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_0.StateMachine.SendEvent(new ParamEvent<string>("present_hit_number_big"));
@@ -806,7 +806,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_0_anticipating_number_last()
 		{
-			Log.Info("Sending event element_1_0 anticipating_number_last", (Exception)null);
+			Log.Info("Sending event element_1_0 anticipating_number_last", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_0.StateMachine.SendEvent(new ParamEvent<string>("anticipating_number_last"));
@@ -820,7 +820,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_0 anticipating_number_last", (Exception)null);
+				Log.Info("Sending event element_1_0 anticipating_number_last", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_0.StateMachine.SendEvent(new ParamEvent<string>("anticipating_number_last"));
@@ -837,7 +837,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_0_present_static_number()
 		{
-			Log.Info("Sending event element_1_0 present_static_number", (Exception)null);
+			Log.Info("Sending event element_1_0 present_static_number", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_0.StateMachine.SendEvent(new ParamEvent<string>("present_static_number"));
@@ -851,7 +851,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_0 present_static_number", (Exception)null);
+				Log.Info("Sending event element_1_0 present_static_number", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_0.StateMachine.SendEvent(new ParamEvent<string>("present_static_number"));
@@ -868,7 +868,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_0_anticipating_number()
 		{
-			Log.Info("Sending event element_1_0 anticipating_number", (Exception)null);
+			Log.Info("Sending event element_1_0 anticipating_number", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_0.StateMachine.SendEvent(new ParamEvent<string>("anticipating_number"));
@@ -882,7 +882,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_0 anticipating_number", (Exception)null);
+				Log.Info("Sending event element_1_0 anticipating_number", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_0.StateMachine.SendEvent(new ParamEvent<string>("anticipating_number"));
@@ -899,7 +899,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_0_present_hit_number()
 		{
-			Log.Info("Sending event element_1_0 present_hit_number", (Exception)null);
+			Log.Info("Sending event element_1_0 present_hit_number", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_0.StateMachine.SendEvent(new ParamEvent<string>("present_hit_number"));
@@ -913,7 +913,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_0 present_hit_number", (Exception)null);
+				Log.Info("Sending event element_1_0 present_hit_number", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_0.StateMachine.SendEvent(new ParamEvent<string>("present_hit_number"));
@@ -930,7 +930,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_0_present_number()
 		{
-			Log.Info("Sending event element_1_0 present_number", (Exception)null);
+			Log.Info("Sending event element_1_0 present_number", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_0.StateMachine.SendEvent(new ParamEvent<string>("present_number"));
@@ -944,7 +944,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_0 present_number", (Exception)null);
+				Log.Info("Sending event element_1_0 present_number", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_0.StateMachine.SendEvent(new ParamEvent<string>("present_number"));
@@ -961,7 +961,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_0_anticipating_number_last_present()
 		{
-			Log.Info("Sending event element_1_0 anticipating_number_last_present", (Exception)null);
+			Log.Info("Sending event element_1_0 anticipating_number_last_present", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_0.StateMachine.SendEvent(new ParamEvent<string>("anticipating_number_last_present"));
@@ -975,7 +975,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_0 anticipating_number_last_present", (Exception)null);
+				Log.Info("Sending event element_1_0 anticipating_number_last_present", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_0.StateMachine.SendEvent(new ParamEvent<string>("anticipating_number_last_present"));
@@ -992,7 +992,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_0_hide_number()
 		{
-			Log.Info("Sending event element_1_0 hide_number", (Exception)null);
+			Log.Info("Sending event element_1_0 hide_number", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_0.StateMachine.SendEvent(new ParamEvent<string>("hide_number"));
@@ -1006,7 +1006,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_0 hide_number", (Exception)null);
+				Log.Info("Sending event element_1_0 hide_number", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_0.StateMachine.SendEvent(new ParamEvent<string>("hide_number"));
@@ -1023,7 +1023,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_0_hit_static_number()
 		{
-			Log.Info("Sending event element_1_0 hit_static_number", (Exception)null);
+			Log.Info("Sending event element_1_0 hit_static_number", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_0.StateMachine.SendEvent(new ParamEvent<string>("hit_static_number"));
@@ -1037,7 +1037,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_0 hit_static_number", (Exception)null);
+				Log.Info("Sending event element_1_0 hit_static_number", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_0.StateMachine.SendEvent(new ParamEvent<string>("hit_static_number"));
@@ -1054,7 +1054,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_0_default_number()
 		{
-			Log.Info("Sending event element_1_0 default_number", (Exception)null);
+			Log.Info("Sending event element_1_0 default_number", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_0.StateMachine.SendEvent(new ParamEvent<string>("default_number"));
@@ -1068,7 +1068,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_1_0 default_number", (Exception)null);
+				Log.Info("Sending event element_1_0 default_number", null);
 				ContextMarshaller.Marshal(base.Game, delegate
 				{
 					_element_1_0.StateMachine.SendEvent(new ParamEvent<string>("default_number"));
@@ -1086,7 +1086,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_1_0elementlColor_elementColor_yellow()
 		{
-			Log.Info("Sending event element_1_0elementlColor elementColor_yellow", (Exception)null);
+			Log.Info("Sending event element_1_0elementlColor elementColor_yellow", null);
 			ContextMarshaller.MarshalAsync(base.Game, delegate
 			{
 				_element_1_0elementlColor.StateMachine.SendEvent(new ParamEvent<string>("elementColor_yellow"));

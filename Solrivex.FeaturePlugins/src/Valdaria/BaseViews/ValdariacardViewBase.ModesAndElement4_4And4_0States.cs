@@ -20,7 +20,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			// The log is written when the call is requested, before the queued event has been
 			// delivered. A log entry does not prove the state machine has handled the event.
-			Log.Info("Sending event Modes tutorial_end", (Exception)null);
+			Log.Info("Sending event Modes tutorial_end", null);
 			// The event is identified only by the string passed to ParamEvent. It must match the
 			// event name the modes state machine defines, character for character.
 			ContextMarshaller.MarshalAsync(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("tutorial_end")));
@@ -35,7 +35,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event Modes tutorial_end", (Exception)null);
+				Log.Info("Sending event Modes tutorial_end", null);
 				// The log entry comes before Marshal, so it appears even if the marshalled send
 				// never completes.
 				ContextMarshaller.Marshal(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("tutorial_end")));
@@ -55,7 +55,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void Modes_bingo()
 		{
-			Log.Info("Sending event Modes bingo", (Exception)null);
+			Log.Info("Sending event Modes bingo", null);
 			ContextMarshaller.MarshalAsync(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("bingo")));
 		}
 
@@ -67,7 +67,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event Modes bingo", (Exception)null);
+				Log.Info("Sending event Modes bingo", null);
 				ContextMarshaller.Marshal(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("bingo")));
 			}
 			else
@@ -82,7 +82,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void Modes_hide()
 		{
-			Log.Info("Sending event Modes hide", (Exception)null);
+			Log.Info("Sending event Modes hide", null);
 			ContextMarshaller.MarshalAsync(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("hide")));
 		}
 
@@ -93,7 +93,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event Modes hide", (Exception)null);
+				Log.Info("Sending event Modes hide", null);
 				ContextMarshaller.Marshal(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("hide")));
 			}
 			else
@@ -108,7 +108,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void Modes_darked()
 		{
-			Log.Info("Sending event Modes darked", (Exception)null);
+			Log.Info("Sending event Modes darked", null);
 			ContextMarshaller.MarshalAsync(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("darked")));
 		}
 
@@ -119,7 +119,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event Modes darked", (Exception)null);
+				Log.Info("Sending event Modes darked", null);
 				ContextMarshaller.Marshal(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("darked")));
 			}
 			else
@@ -134,7 +134,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void Modes_bingo_static()
 		{
-			Log.Info("Sending event Modes bingo_static", (Exception)null);
+			Log.Info("Sending event Modes bingo_static", null);
 			ContextMarshaller.MarshalAsync(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("bingo_static")));
 		}
 
@@ -145,7 +145,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event Modes bingo_static", (Exception)null);
+				Log.Info("Sending event Modes bingo_static", null);
 				ContextMarshaller.Marshal(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("bingo_static")));
 			}
 			else
@@ -160,7 +160,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void Modes_tutorial()
 		{
-			Log.Info("Sending event Modes tutorial", (Exception)null);
+			Log.Info("Sending event Modes tutorial", null);
 			ContextMarshaller.MarshalAsync(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("tutorial")));
 		}
 
@@ -171,7 +171,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event Modes tutorial", (Exception)null);
+				Log.Info("Sending event Modes tutorial", null);
 				ContextMarshaller.Marshal(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("tutorial")));
 			}
 			else
@@ -185,7 +185,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void Modes_default()
 		{
-			Log.Info("Sending event Modes default", (Exception)null);
+			Log.Info("Sending event Modes default", null);
 			ContextMarshaller.MarshalAsync(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("default")));
 		}
 
@@ -196,7 +196,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event Modes default", (Exception)null);
+				Log.Info("Sending event Modes default", null);
 				ContextMarshaller.Marshal(Game, () => _modes.StateMachine.SendEvent(new ParamEvent<string>("default")));
 			}
 			else
@@ -211,7 +211,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void bingoLabel_bingo_show()
 		{
-			Log.Info("Sending event bingoLabel bingo_show", (Exception)null);
+			Log.Info("Sending event bingoLabel bingo_show", null);
 			ContextMarshaller.MarshalAsync(Game, () => _bingoLabel.StateMachine.SendEvent(new ParamEvent<string>("bingo_show")));
 		}
 
@@ -223,7 +223,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event bingoLabel bingo_show", (Exception)null);
+				Log.Info("Sending event bingoLabel bingo_show", null);
 				ContextMarshaller.Marshal(Game, () => _bingoLabel.StateMachine.SendEvent(new ParamEvent<string>("bingo_show")));
 			}
 			else
@@ -237,7 +237,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void bingoLabel_bingo_hide()
 		{
-			Log.Info("Sending event bingoLabel bingo_hide", (Exception)null);
+			Log.Info("Sending event bingoLabel bingo_hide", null);
 			ContextMarshaller.MarshalAsync(Game, () => _bingoLabel.StateMachine.SendEvent(new ParamEvent<string>("bingo_hide")));
 		}
 
@@ -248,7 +248,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event bingoLabel bingo_hide", (Exception)null);
+				Log.Info("Sending event bingoLabel bingo_hide", null);
 				ContextMarshaller.Marshal(Game, () => _bingoLabel.StateMachine.SendEvent(new ParamEvent<string>("bingo_hide")));
 			}
 			else
@@ -264,7 +264,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_4_4_hit_bingo()
 		{
-			Log.Info("Sending event element_4_4 hit_bingo", (Exception)null);
+			Log.Info("Sending event element_4_4 hit_bingo", null);
 			ContextMarshaller.MarshalAsync(Game, () => _element_4_4.StateMachine.SendEvent(new ParamEvent<string>("hit_bingo")));
 		}
 
@@ -275,7 +275,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_4_4 hit_bingo", (Exception)null);
+				Log.Info("Sending event element_4_4 hit_bingo", null);
 				ContextMarshaller.Marshal(Game, () => _element_4_4.StateMachine.SendEvent(new ParamEvent<string>("hit_bingo")));
 			}
 			else
@@ -290,7 +290,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_4_4_hit_number()
 		{
-			Log.Info("Sending event element_4_4 hit_number", (Exception)null);
+			Log.Info("Sending event element_4_4 hit_number", null);
 			ContextMarshaller.MarshalAsync(Game, () => _element_4_4.StateMachine.SendEvent(new ParamEvent<string>("hit_number")));
 		}
 
@@ -301,7 +301,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_4_4 hit_number", (Exception)null);
+				Log.Info("Sending event element_4_4 hit_number", null);
 				ContextMarshaller.Marshal(Game, () => _element_4_4.StateMachine.SendEvent(new ParamEvent<string>("hit_number")));
 			}
 			else
@@ -316,7 +316,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_4_4_present_hit_number_big()
 		{
-			Log.Info("Sending event element_4_4 present_hit_number_big", (Exception)null);
+			Log.Info("Sending event element_4_4 present_hit_number_big", null);
 			ContextMarshaller.MarshalAsync(Game, () => _element_4_4.StateMachine.SendEvent(new ParamEvent<string>("present_hit_number_big")));
 		}
 
@@ -327,7 +327,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_4_4 present_hit_number_big", (Exception)null);
+				Log.Info("Sending event element_4_4 present_hit_number_big", null);
 				ContextMarshaller.Marshal(Game, () => _element_4_4.StateMachine.SendEvent(new ParamEvent<string>("present_hit_number_big")));
 			}
 			else
@@ -343,7 +343,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_4_4_anticipating_number_last()
 		{
-			Log.Info("Sending event element_4_4 anticipating_number_last", (Exception)null);
+			Log.Info("Sending event element_4_4 anticipating_number_last", null);
 			ContextMarshaller.MarshalAsync(Game, () => _element_4_4.StateMachine.SendEvent(new ParamEvent<string>("anticipating_number_last")));
 		}
 
@@ -354,7 +354,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_4_4 anticipating_number_last", (Exception)null);
+				Log.Info("Sending event element_4_4 anticipating_number_last", null);
 				ContextMarshaller.Marshal(Game, () => _element_4_4.StateMachine.SendEvent(new ParamEvent<string>("anticipating_number_last")));
 			}
 			else
@@ -368,7 +368,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_4_4_present_static_number()
 		{
-			Log.Info("Sending event element_4_4 present_static_number", (Exception)null);
+			Log.Info("Sending event element_4_4 present_static_number", null);
 			ContextMarshaller.MarshalAsync(Game, () => _element_4_4.StateMachine.SendEvent(new ParamEvent<string>("present_static_number")));
 		}
 
@@ -379,7 +379,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_4_4 present_static_number", (Exception)null);
+				Log.Info("Sending event element_4_4 present_static_number", null);
 				ContextMarshaller.Marshal(Game, () => _element_4_4.StateMachine.SendEvent(new ParamEvent<string>("present_static_number")));
 			}
 			else
@@ -393,7 +393,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_4_4_anticipating_number()
 		{
-			Log.Info("Sending event element_4_4 anticipating_number", (Exception)null);
+			Log.Info("Sending event element_4_4 anticipating_number", null);
 			ContextMarshaller.MarshalAsync(Game, () => _element_4_4.StateMachine.SendEvent(new ParamEvent<string>("anticipating_number")));
 		}
 
@@ -404,7 +404,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_4_4 anticipating_number", (Exception)null);
+				Log.Info("Sending event element_4_4 anticipating_number", null);
 				ContextMarshaller.Marshal(Game, () => _element_4_4.StateMachine.SendEvent(new ParamEvent<string>("anticipating_number")));
 			}
 			else
@@ -418,7 +418,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_4_4_present_hit_number()
 		{
-			Log.Info("Sending event element_4_4 present_hit_number", (Exception)null);
+			Log.Info("Sending event element_4_4 present_hit_number", null);
 			ContextMarshaller.MarshalAsync(Game, () => _element_4_4.StateMachine.SendEvent(new ParamEvent<string>("present_hit_number")));
 		}
 
@@ -429,7 +429,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_4_4 present_hit_number", (Exception)null);
+				Log.Info("Sending event element_4_4 present_hit_number", null);
 				ContextMarshaller.Marshal(Game, () => _element_4_4.StateMachine.SendEvent(new ParamEvent<string>("present_hit_number")));
 			}
 			else
@@ -443,7 +443,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_4_4_present_number()
 		{
-			Log.Info("Sending event element_4_4 present_number", (Exception)null);
+			Log.Info("Sending event element_4_4 present_number", null);
 			ContextMarshaller.MarshalAsync(Game, () => _element_4_4.StateMachine.SendEvent(new ParamEvent<string>("present_number")));
 		}
 
@@ -454,7 +454,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_4_4 present_number", (Exception)null);
+				Log.Info("Sending event element_4_4 present_number", null);
 				ContextMarshaller.Marshal(Game, () => _element_4_4.StateMachine.SendEvent(new ParamEvent<string>("present_number")));
 			}
 			else
@@ -468,7 +468,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_4_4_anticipating_number_last_present()
 		{
-			Log.Info("Sending event element_4_4 anticipating_number_last_present", (Exception)null);
+			Log.Info("Sending event element_4_4 anticipating_number_last_present", null);
 			ContextMarshaller.MarshalAsync(Game, () => _element_4_4.StateMachine.SendEvent(new ParamEvent<string>("anticipating_number_last_present")));
 		}
 
@@ -479,7 +479,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_4_4 anticipating_number_last_present", (Exception)null);
+				Log.Info("Sending event element_4_4 anticipating_number_last_present", null);
 				ContextMarshaller.Marshal(Game, () => _element_4_4.StateMachine.SendEvent(new ParamEvent<string>("anticipating_number_last_present")));
 			}
 			else
@@ -493,7 +493,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_4_4_hide_number()
 		{
-			Log.Info("Sending event element_4_4 hide_number", (Exception)null);
+			Log.Info("Sending event element_4_4 hide_number", null);
 			ContextMarshaller.MarshalAsync(Game, () => _element_4_4.StateMachine.SendEvent(new ParamEvent<string>("hide_number")));
 		}
 
@@ -504,7 +504,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_4_4 hide_number", (Exception)null);
+				Log.Info("Sending event element_4_4 hide_number", null);
 				ContextMarshaller.Marshal(Game, () => _element_4_4.StateMachine.SendEvent(new ParamEvent<string>("hide_number")));
 			}
 			else
@@ -518,7 +518,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_4_4_hit_static_number()
 		{
-			Log.Info("Sending event element_4_4 hit_static_number", (Exception)null);
+			Log.Info("Sending event element_4_4 hit_static_number", null);
 			ContextMarshaller.MarshalAsync(Game, () => _element_4_4.StateMachine.SendEvent(new ParamEvent<string>("hit_static_number")));
 		}
 
@@ -529,7 +529,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_4_4 hit_static_number", (Exception)null);
+				Log.Info("Sending event element_4_4 hit_static_number", null);
 				ContextMarshaller.Marshal(Game, () => _element_4_4.StateMachine.SendEvent(new ParamEvent<string>("hit_static_number")));
 			}
 			else
@@ -544,7 +544,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_4_4_default_number()
 		{
-			Log.Info("Sending event element_4_4 default_number", (Exception)null);
+			Log.Info("Sending event element_4_4 default_number", null);
 			ContextMarshaller.MarshalAsync(Game, () => _element_4_4.StateMachine.SendEvent(new ParamEvent<string>("default_number")));
 		}
 
@@ -555,7 +555,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_4_4 default_number", (Exception)null);
+				Log.Info("Sending event element_4_4 default_number", null);
 				ContextMarshaller.Marshal(Game, () => _element_4_4.StateMachine.SendEvent(new ParamEvent<string>("default_number")));
 			}
 			else
@@ -571,7 +571,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_4_4elementlColor_elementColor_yellow()
 		{
-			Log.Info("Sending event element_4_4elementlColor elementColor_yellow", (Exception)null);
+			Log.Info("Sending event element_4_4elementlColor elementColor_yellow", null);
 			ContextMarshaller.MarshalAsync(Game, () => _element_4_4elementlColor.StateMachine.SendEvent(new ParamEvent<string>("elementColor_yellow")));
 		}
 
@@ -582,7 +582,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_4_4elementlColor elementColor_yellow", (Exception)null);
+				Log.Info("Sending event element_4_4elementlColor elementColor_yellow", null);
 				ContextMarshaller.Marshal(Game, () => _element_4_4elementlColor.StateMachine.SendEvent(new ParamEvent<string>("elementColor_yellow")));
 			}
 			else
@@ -596,7 +596,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_4_4elementlColor_elementColor_default()
 		{
-			Log.Info("Sending event element_4_4elementlColor elementColor_default", (Exception)null);
+			Log.Info("Sending event element_4_4elementlColor elementColor_default", null);
 			ContextMarshaller.MarshalAsync(Game, () => _element_4_4elementlColor.StateMachine.SendEvent(new ParamEvent<string>("elementColor_default")));
 		}
 
@@ -607,7 +607,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_4_4elementlColor elementColor_default", (Exception)null);
+				Log.Info("Sending event element_4_4elementlColor elementColor_default", null);
 				ContextMarshaller.Marshal(Game, () => _element_4_4elementlColor.StateMachine.SendEvent(new ParamEvent<string>("elementColor_default")));
 			}
 			else
@@ -621,7 +621,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_4_0_hit_bingo()
 		{
-			Log.Info("Sending event element_4_0 hit_bingo", (Exception)null);
+			Log.Info("Sending event element_4_0 hit_bingo", null);
 			ContextMarshaller.MarshalAsync(Game, () => _element_4_0.StateMachine.SendEvent(new ParamEvent<string>("hit_bingo")));
 		}
 
@@ -632,7 +632,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_4_0 hit_bingo", (Exception)null);
+				Log.Info("Sending event element_4_0 hit_bingo", null);
 				ContextMarshaller.Marshal(Game, () => _element_4_0.StateMachine.SendEvent(new ParamEvent<string>("hit_bingo")));
 			}
 			else
@@ -646,7 +646,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_4_0_hit_number()
 		{
-			Log.Info("Sending event element_4_0 hit_number", (Exception)null);
+			Log.Info("Sending event element_4_0 hit_number", null);
 			ContextMarshaller.MarshalAsync(Game, () => _element_4_0.StateMachine.SendEvent(new ParamEvent<string>("hit_number")));
 		}
 
@@ -657,7 +657,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_4_0 hit_number", (Exception)null);
+				Log.Info("Sending event element_4_0 hit_number", null);
 				ContextMarshaller.Marshal(Game, () => _element_4_0.StateMachine.SendEvent(new ParamEvent<string>("hit_number")));
 			}
 			else
@@ -671,7 +671,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_4_0_present_hit_number_big()
 		{
-			Log.Info("Sending event element_4_0 present_hit_number_big", (Exception)null);
+			Log.Info("Sending event element_4_0 present_hit_number_big", null);
 			ContextMarshaller.MarshalAsync(Game, () => _element_4_0.StateMachine.SendEvent(new ParamEvent<string>("present_hit_number_big")));
 		}
 
@@ -682,7 +682,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_4_0 present_hit_number_big", (Exception)null);
+				Log.Info("Sending event element_4_0 present_hit_number_big", null);
 				ContextMarshaller.Marshal(Game, () => _element_4_0.StateMachine.SendEvent(new ParamEvent<string>("present_hit_number_big")));
 			}
 			else
@@ -696,7 +696,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_4_0_anticipating_number_last()
 		{
-			Log.Info("Sending event element_4_0 anticipating_number_last", (Exception)null);
+			Log.Info("Sending event element_4_0 anticipating_number_last", null);
 			ContextMarshaller.MarshalAsync(Game, () => _element_4_0.StateMachine.SendEvent(new ParamEvent<string>("anticipating_number_last")));
 		}
 
@@ -707,7 +707,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_4_0 anticipating_number_last", (Exception)null);
+				Log.Info("Sending event element_4_0 anticipating_number_last", null);
 				ContextMarshaller.Marshal(Game, () => _element_4_0.StateMachine.SendEvent(new ParamEvent<string>("anticipating_number_last")));
 			}
 			else
@@ -721,7 +721,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_4_0_present_static_number()
 		{
-			Log.Info("Sending event element_4_0 present_static_number", (Exception)null);
+			Log.Info("Sending event element_4_0 present_static_number", null);
 			ContextMarshaller.MarshalAsync(Game, () => _element_4_0.StateMachine.SendEvent(new ParamEvent<string>("present_static_number")));
 		}
 
@@ -732,7 +732,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_4_0 present_static_number", (Exception)null);
+				Log.Info("Sending event element_4_0 present_static_number", null);
 				ContextMarshaller.Marshal(Game, () => _element_4_0.StateMachine.SendEvent(new ParamEvent<string>("present_static_number")));
 			}
 			else
@@ -746,7 +746,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_4_0_anticipating_number()
 		{
-			Log.Info("Sending event element_4_0 anticipating_number", (Exception)null);
+			Log.Info("Sending event element_4_0 anticipating_number", null);
 			ContextMarshaller.MarshalAsync(Game, () => _element_4_0.StateMachine.SendEvent(new ParamEvent<string>("anticipating_number")));
 		}
 
@@ -757,7 +757,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_4_0 anticipating_number", (Exception)null);
+				Log.Info("Sending event element_4_0 anticipating_number", null);
 				ContextMarshaller.Marshal(Game, () => _element_4_0.StateMachine.SendEvent(new ParamEvent<string>("anticipating_number")));
 			}
 			else
@@ -771,7 +771,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_4_0_present_hit_number()
 		{
-			Log.Info("Sending event element_4_0 present_hit_number", (Exception)null);
+			Log.Info("Sending event element_4_0 present_hit_number", null);
 			ContextMarshaller.MarshalAsync(Game, () => _element_4_0.StateMachine.SendEvent(new ParamEvent<string>("present_hit_number")));
 		}
 
@@ -782,7 +782,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_4_0 present_hit_number", (Exception)null);
+				Log.Info("Sending event element_4_0 present_hit_number", null);
 				ContextMarshaller.Marshal(Game, () => _element_4_0.StateMachine.SendEvent(new ParamEvent<string>("present_hit_number")));
 			}
 			else
@@ -796,7 +796,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_4_0_present_number()
 		{
-			Log.Info("Sending event element_4_0 present_number", (Exception)null);
+			Log.Info("Sending event element_4_0 present_number", null);
 			ContextMarshaller.MarshalAsync(Game, () => _element_4_0.StateMachine.SendEvent(new ParamEvent<string>("present_number")));
 		}
 
@@ -807,7 +807,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_4_0 present_number", (Exception)null);
+				Log.Info("Sending event element_4_0 present_number", null);
 				ContextMarshaller.Marshal(Game, () => _element_4_0.StateMachine.SendEvent(new ParamEvent<string>("present_number")));
 			}
 			else
@@ -821,7 +821,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_4_0_anticipating_number_last_present()
 		{
-			Log.Info("Sending event element_4_0 anticipating_number_last_present", (Exception)null);
+			Log.Info("Sending event element_4_0 anticipating_number_last_present", null);
 			ContextMarshaller.MarshalAsync(Game, () => _element_4_0.StateMachine.SendEvent(new ParamEvent<string>("anticipating_number_last_present")));
 		}
 
@@ -832,7 +832,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_4_0 anticipating_number_last_present", (Exception)null);
+				Log.Info("Sending event element_4_0 anticipating_number_last_present", null);
 				ContextMarshaller.Marshal(Game, () => _element_4_0.StateMachine.SendEvent(new ParamEvent<string>("anticipating_number_last_present")));
 			}
 			else
@@ -846,7 +846,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_4_0_hide_number()
 		{
-			Log.Info("Sending event element_4_0 hide_number", (Exception)null);
+			Log.Info("Sending event element_4_0 hide_number", null);
 			ContextMarshaller.MarshalAsync(Game, () => _element_4_0.StateMachine.SendEvent(new ParamEvent<string>("hide_number")));
 		}
 
@@ -857,7 +857,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_4_0 hide_number", (Exception)null);
+				Log.Info("Sending event element_4_0 hide_number", null);
 				ContextMarshaller.Marshal(Game, () => _element_4_0.StateMachine.SendEvent(new ParamEvent<string>("hide_number")));
 			}
 			else
@@ -871,7 +871,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_4_0_hit_static_number()
 		{
-			Log.Info("Sending event element_4_0 hit_static_number", (Exception)null);
+			Log.Info("Sending event element_4_0 hit_static_number", null);
 			ContextMarshaller.MarshalAsync(Game, () => _element_4_0.StateMachine.SendEvent(new ParamEvent<string>("hit_static_number")));
 		}
 
@@ -882,7 +882,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_4_0 hit_static_number", (Exception)null);
+				Log.Info("Sending event element_4_0 hit_static_number", null);
 				ContextMarshaller.Marshal(Game, () => _element_4_0.StateMachine.SendEvent(new ParamEvent<string>("hit_static_number")));
 			}
 			else
@@ -896,7 +896,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// </summary>
 		public void element_4_0_default_number()
 		{
-			Log.Info("Sending event element_4_0 default_number", (Exception)null);
+			Log.Info("Sending event element_4_0 default_number", null);
 			ContextMarshaller.MarshalAsync(Game, () => _element_4_0.StateMachine.SendEvent(new ParamEvent<string>("default_number")));
 		}
 
@@ -907,7 +907,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event element_4_0 default_number", (Exception)null);
+				Log.Info("Sending event element_4_0 default_number", null);
 				ContextMarshaller.Marshal(Game, () => _element_4_0.StateMachine.SendEvent(new ParamEvent<string>("default_number")));
 			}
 			else

@@ -334,17 +334,17 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		/// type throws InvalidCastException before InitializeComponent runs. A null root throws at
 		/// the first cast, and no part of the view is built.
 		/// </summary>
-		public ValdariacardViewBase(Pulse.Scene.Node root) : base(((Pulse.Components.GameComponent)root).Game, root.ContentManager)
+		public ValdariacardViewBase(Pulse.Scene.Node root) : base(root.Game, root.ContentManager)
 		{
 			Log.Trace("Constructor");
 			// The bounds are copied from the root before it is attached, so this view reports the
 			// same rectangle as the loaded scene. The copy is taken once, so later changes to the
 			// root's BoundingRect are not carried over by this line.
-			this.BoundingRect = ((BaseNode)root).BoundingRect;
+			this.BoundingRect = root.BoundingRect;
 			// The root is attached as a child before InitializeComponent, so the scene is already
 			// part of this node's tree when the fields are filled from it. Moving this line below
 			// InitializeComponent changes that order.
-			base.AddChild((Pulse.Scene.BaseNode)root);
+			base.AddChild(root);
 			// InitializeComponent belongs to another part of this partial class and fills the
 			// protected fields from root. Until it has run, every property below returns whatever
 			// the field holds, which is null by default for these reference types.

@@ -348,7 +348,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.Slots
 
                 var progressAnimateStep1Action = new InterpolateIntervalAction<float>
                 {
-                    StartValue = (float) View.ValdariaProgress.Numeric.Value,
+                    StartValue = View.ValdariaProgress.Numeric.Value,
                     EndValue = (float) step1Goal, Duration = 500,
                     InterpolateFunction = (start, end, amount) => start + (end - start) * amount
                 };

@@ -14,7 +14,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		/// </summary>
 		public void dot_Diamonds_4_dot_silver()
 		{
-			Log.Info("Sending event dot_Diamonds_4 dot_silver", (Exception)null);
+			Log.Info("Sending event dot_Diamonds_4 dot_silver", null);
 			// The lambda reads _dot_Diamonds_4 when it runs, not when it is queued, so it uses
 			// whatever the field holds at that later moment.
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Diamonds_4.StateMachine.SendEvent(new ParamEvent<string>("dot_silver")));
@@ -31,7 +31,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 			// entry in the log.
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Diamonds_4 dot_silver", (Exception)null);
+				Log.Info("Sending event dot_Diamonds_4 dot_silver", null);
 				// Marshal is used here instead of MarshalAsync, so this branch is the one to use
 				// when a later step needs the dot already switched.
 				ContextMarshaller.Marshal(Game, () => _dot_Diamonds_4.StateMachine.SendEvent(new ParamEvent<string>("dot_silver")));
@@ -50,7 +50,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		/// </summary>
 		public void dot_Diamonds_4_gift_active()
 		{
-			Log.Info("Sending event dot_Diamonds_4 gift_active", (Exception)null);
+			Log.Info("Sending event dot_Diamonds_4 gift_active", null);
 			// The event name is passed as a string to ParamEvent and must match a name known to
 			// this dot's state machine exactly, including case.
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Diamonds_4.StateMachine.SendEvent(new ParamEvent<string>("gift_active")));
@@ -60,7 +60,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Diamonds_4 gift_active", (Exception)null);
+				Log.Info("Sending event dot_Diamonds_4 gift_active", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Diamonds_4.StateMachine.SendEvent(new ParamEvent<string>("gift_active")));
 			}
 			else
@@ -75,7 +75,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		/// </summary>
 		public void dot_Diamonds_4_gift_basic()
 		{
-			Log.Info("Sending event dot_Diamonds_4 gift_basic", (Exception)null);
+			Log.Info("Sending event dot_Diamonds_4 gift_basic", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Diamonds_4.StateMachine.SendEvent(new ParamEvent<string>("gift_basic")));
 		}
 
@@ -83,7 +83,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Diamonds_4 gift_basic", (Exception)null);
+				Log.Info("Sending event dot_Diamonds_4 gift_basic", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Diamonds_4.StateMachine.SendEvent(new ParamEvent<string>("gift_basic")));
 			}
 			else
@@ -98,7 +98,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		/// </summary>
 		public void dot_Diamonds_4_dot_basic()
 		{
-			Log.Info("Sending event dot_Diamonds_4 dot_basic", (Exception)null);
+			Log.Info("Sending event dot_Diamonds_4 dot_basic", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Diamonds_4.StateMachine.SendEvent(new ParamEvent<string>("dot_basic")));
 		}
 
@@ -106,7 +106,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Diamonds_4 dot_basic", (Exception)null);
+				Log.Info("Sending event dot_Diamonds_4 dot_basic", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Diamonds_4.StateMachine.SendEvent(new ParamEvent<string>("dot_basic")));
 			}
 			else
@@ -122,7 +122,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		/// </summary>
 		public void dot_Hearts_4_dot_hide()
 		{
-			Log.Info("Sending event dot_Hearts_4 dot_hide", (Exception)null);
+			Log.Info("Sending event dot_Hearts_4 dot_hide", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Hearts_4.StateMachine.SendEvent(new ParamEvent<string>("dot_hide")));
 		}
 
@@ -130,7 +130,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Hearts_4 dot_hide", (Exception)null);
+				Log.Info("Sending event dot_Hearts_4 dot_hide", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Hearts_4.StateMachine.SendEvent(new ParamEvent<string>("dot_hide")));
 			}
 			else
@@ -145,7 +145,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		/// </summary>
 		public void dot_Hearts_4_dot_silver_static()
 		{
-			Log.Info("Sending event dot_Hearts_4 dot_silver_static", (Exception)null);
+			Log.Info("Sending event dot_Hearts_4 dot_silver_static", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Hearts_4.StateMachine.SendEvent(new ParamEvent<string>("dot_silver_static")));
 		}
 
@@ -153,7 +153,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Hearts_4 dot_silver_static", (Exception)null);
+				Log.Info("Sending event dot_Hearts_4 dot_silver_static", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Hearts_4.StateMachine.SendEvent(new ParamEvent<string>("dot_silver_static")));
 			}
 			else
@@ -168,7 +168,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		/// </summary>
 		public void dot_Hearts_4_gift_active_static()
 		{
-			Log.Info("Sending event dot_Hearts_4 gift_active_static", (Exception)null);
+			Log.Info("Sending event dot_Hearts_4 gift_active_static", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Hearts_4.StateMachine.SendEvent(new ParamEvent<string>("gift_active_static")));
 		}
 
@@ -176,7 +176,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Hearts_4 gift_active_static", (Exception)null);
+				Log.Info("Sending event dot_Hearts_4 gift_active_static", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Hearts_4.StateMachine.SendEvent(new ParamEvent<string>("gift_active_static")));
 			}
 			else
@@ -187,7 +187,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 
 		public void dot_Hearts_4_dot_silver()
 		{
-			Log.Info("Sending event dot_Hearts_4 dot_silver", (Exception)null);
+			Log.Info("Sending event dot_Hearts_4 dot_silver", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Hearts_4.StateMachine.SendEvent(new ParamEvent<string>("dot_silver")));
 		}
 
@@ -195,7 +195,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Hearts_4 dot_silver", (Exception)null);
+				Log.Info("Sending event dot_Hearts_4 dot_silver", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Hearts_4.StateMachine.SendEvent(new ParamEvent<string>("dot_silver")));
 			}
 			else
@@ -206,7 +206,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 
 		public void dot_Hearts_4_gift_active()
 		{
-			Log.Info("Sending event dot_Hearts_4 gift_active", (Exception)null);
+			Log.Info("Sending event dot_Hearts_4 gift_active", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Hearts_4.StateMachine.SendEvent(new ParamEvent<string>("gift_active")));
 		}
 
@@ -214,7 +214,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Hearts_4 gift_active", (Exception)null);
+				Log.Info("Sending event dot_Hearts_4 gift_active", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Hearts_4.StateMachine.SendEvent(new ParamEvent<string>("gift_active")));
 			}
 			else
@@ -225,7 +225,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 
 		public void dot_Hearts_4_gift_basic()
 		{
-			Log.Info("Sending event dot_Hearts_4 gift_basic", (Exception)null);
+			Log.Info("Sending event dot_Hearts_4 gift_basic", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Hearts_4.StateMachine.SendEvent(new ParamEvent<string>("gift_basic")));
 		}
 
@@ -233,7 +233,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Hearts_4 gift_basic", (Exception)null);
+				Log.Info("Sending event dot_Hearts_4 gift_basic", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Hearts_4.StateMachine.SendEvent(new ParamEvent<string>("gift_basic")));
 			}
 			else
@@ -244,7 +244,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 
 		public void dot_Hearts_4_dot_basic()
 		{
-			Log.Info("Sending event dot_Hearts_4 dot_basic", (Exception)null);
+			Log.Info("Sending event dot_Hearts_4 dot_basic", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Hearts_4.StateMachine.SendEvent(new ParamEvent<string>("dot_basic")));
 		}
 
@@ -252,7 +252,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Hearts_4 dot_basic", (Exception)null);
+				Log.Info("Sending event dot_Hearts_4 dot_basic", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Hearts_4.StateMachine.SendEvent(new ParamEvent<string>("dot_basic")));
 			}
 			else
@@ -267,7 +267,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		/// </summary>
 		public void dot_Clubs_4_dot_hide()
 		{
-			Log.Info("Sending event dot_Clubs_4 dot_hide", (Exception)null);
+			Log.Info("Sending event dot_Clubs_4 dot_hide", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Clubs_4.StateMachine.SendEvent(new ParamEvent<string>("dot_hide")));
 		}
 
@@ -275,7 +275,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Clubs_4 dot_hide", (Exception)null);
+				Log.Info("Sending event dot_Clubs_4 dot_hide", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Clubs_4.StateMachine.SendEvent(new ParamEvent<string>("dot_hide")));
 			}
 			else
@@ -286,7 +286,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 
 		public void dot_Clubs_4_dot_silver_static()
 		{
-			Log.Info("Sending event dot_Clubs_4 dot_silver_static", (Exception)null);
+			Log.Info("Sending event dot_Clubs_4 dot_silver_static", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Clubs_4.StateMachine.SendEvent(new ParamEvent<string>("dot_silver_static")));
 		}
 
@@ -294,7 +294,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Clubs_4 dot_silver_static", (Exception)null);
+				Log.Info("Sending event dot_Clubs_4 dot_silver_static", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Clubs_4.StateMachine.SendEvent(new ParamEvent<string>("dot_silver_static")));
 			}
 			else
@@ -305,7 +305,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 
 		public void dot_Clubs_4_gift_active_static()
 		{
-			Log.Info("Sending event dot_Clubs_4 gift_active_static", (Exception)null);
+			Log.Info("Sending event dot_Clubs_4 gift_active_static", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Clubs_4.StateMachine.SendEvent(new ParamEvent<string>("gift_active_static")));
 		}
 
@@ -313,7 +313,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Clubs_4 gift_active_static", (Exception)null);
+				Log.Info("Sending event dot_Clubs_4 gift_active_static", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Clubs_4.StateMachine.SendEvent(new ParamEvent<string>("gift_active_static")));
 			}
 			else
@@ -324,7 +324,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 
 		public void dot_Clubs_4_dot_silver()
 		{
-			Log.Info("Sending event dot_Clubs_4 dot_silver", (Exception)null);
+			Log.Info("Sending event dot_Clubs_4 dot_silver", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Clubs_4.StateMachine.SendEvent(new ParamEvent<string>("dot_silver")));
 		}
 
@@ -332,7 +332,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Clubs_4 dot_silver", (Exception)null);
+				Log.Info("Sending event dot_Clubs_4 dot_silver", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Clubs_4.StateMachine.SendEvent(new ParamEvent<string>("dot_silver")));
 			}
 			else
@@ -343,7 +343,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 
 		public void dot_Clubs_4_gift_active()
 		{
-			Log.Info("Sending event dot_Clubs_4 gift_active", (Exception)null);
+			Log.Info("Sending event dot_Clubs_4 gift_active", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Clubs_4.StateMachine.SendEvent(new ParamEvent<string>("gift_active")));
 		}
 
@@ -351,7 +351,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Clubs_4 gift_active", (Exception)null);
+				Log.Info("Sending event dot_Clubs_4 gift_active", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Clubs_4.StateMachine.SendEvent(new ParamEvent<string>("gift_active")));
 			}
 			else
@@ -362,7 +362,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 
 		public void dot_Clubs_4_gift_basic()
 		{
-			Log.Info("Sending event dot_Clubs_4 gift_basic", (Exception)null);
+			Log.Info("Sending event dot_Clubs_4 gift_basic", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Clubs_4.StateMachine.SendEvent(new ParamEvent<string>("gift_basic")));
 		}
 
@@ -370,7 +370,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Clubs_4 gift_basic", (Exception)null);
+				Log.Info("Sending event dot_Clubs_4 gift_basic", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Clubs_4.StateMachine.SendEvent(new ParamEvent<string>("gift_basic")));
 			}
 			else
@@ -381,7 +381,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 
 		public void dot_Clubs_4_dot_basic()
 		{
-			Log.Info("Sending event dot_Clubs_4 dot_basic", (Exception)null);
+			Log.Info("Sending event dot_Clubs_4 dot_basic", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Clubs_4.StateMachine.SendEvent(new ParamEvent<string>("dot_basic")));
 		}
 
@@ -389,7 +389,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Clubs_4 dot_basic", (Exception)null);
+				Log.Info("Sending event dot_Clubs_4 dot_basic", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Clubs_4.StateMachine.SendEvent(new ParamEvent<string>("dot_basic")));
 			}
 			else
@@ -404,7 +404,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		/// </summary>
 		public void dot_Spades_4_dot_hide()
 		{
-			Log.Info("Sending event dot_Spades_4 dot_hide", (Exception)null);
+			Log.Info("Sending event dot_Spades_4 dot_hide", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Spades_4.StateMachine.SendEvent(new ParamEvent<string>("dot_hide")));
 		}
 
@@ -412,7 +412,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Spades_4 dot_hide", (Exception)null);
+				Log.Info("Sending event dot_Spades_4 dot_hide", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Spades_4.StateMachine.SendEvent(new ParamEvent<string>("dot_hide")));
 			}
 			else
@@ -423,7 +423,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 
 		public void dot_Spades_4_dot_silver_static()
 		{
-			Log.Info("Sending event dot_Spades_4 dot_silver_static", (Exception)null);
+			Log.Info("Sending event dot_Spades_4 dot_silver_static", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Spades_4.StateMachine.SendEvent(new ParamEvent<string>("dot_silver_static")));
 		}
 
@@ -431,7 +431,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Spades_4 dot_silver_static", (Exception)null);
+				Log.Info("Sending event dot_Spades_4 dot_silver_static", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Spades_4.StateMachine.SendEvent(new ParamEvent<string>("dot_silver_static")));
 			}
 			else
@@ -442,7 +442,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 
 		public void dot_Spades_4_gift_active_static()
 		{
-			Log.Info("Sending event dot_Spades_4 gift_active_static", (Exception)null);
+			Log.Info("Sending event dot_Spades_4 gift_active_static", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Spades_4.StateMachine.SendEvent(new ParamEvent<string>("gift_active_static")));
 		}
 
@@ -450,7 +450,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Spades_4 gift_active_static", (Exception)null);
+				Log.Info("Sending event dot_Spades_4 gift_active_static", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Spades_4.StateMachine.SendEvent(new ParamEvent<string>("gift_active_static")));
 			}
 			else
@@ -461,7 +461,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 
 		public void dot_Spades_4_dot_silver()
 		{
-			Log.Info("Sending event dot_Spades_4 dot_silver", (Exception)null);
+			Log.Info("Sending event dot_Spades_4 dot_silver", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Spades_4.StateMachine.SendEvent(new ParamEvent<string>("dot_silver")));
 		}
 
@@ -469,7 +469,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Spades_4 dot_silver", (Exception)null);
+				Log.Info("Sending event dot_Spades_4 dot_silver", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Spades_4.StateMachine.SendEvent(new ParamEvent<string>("dot_silver")));
 			}
 			else
@@ -480,7 +480,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 
 		public void dot_Spades_4_gift_active()
 		{
-			Log.Info("Sending event dot_Spades_4 gift_active", (Exception)null);
+			Log.Info("Sending event dot_Spades_4 gift_active", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Spades_4.StateMachine.SendEvent(new ParamEvent<string>("gift_active")));
 		}
 
@@ -488,7 +488,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Spades_4 gift_active", (Exception)null);
+				Log.Info("Sending event dot_Spades_4 gift_active", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Spades_4.StateMachine.SendEvent(new ParamEvent<string>("gift_active")));
 			}
 			else
@@ -499,7 +499,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 
 		public void dot_Spades_4_gift_basic()
 		{
-			Log.Info("Sending event dot_Spades_4 gift_basic", (Exception)null);
+			Log.Info("Sending event dot_Spades_4 gift_basic", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Spades_4.StateMachine.SendEvent(new ParamEvent<string>("gift_basic")));
 		}
 
@@ -507,7 +507,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Spades_4 gift_basic", (Exception)null);
+				Log.Info("Sending event dot_Spades_4 gift_basic", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Spades_4.StateMachine.SendEvent(new ParamEvent<string>("gift_basic")));
 			}
 			else
@@ -518,7 +518,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 
 		public void dot_Spades_4_dot_basic()
 		{
-			Log.Info("Sending event dot_Spades_4 dot_basic", (Exception)null);
+			Log.Info("Sending event dot_Spades_4 dot_basic", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Spades_4.StateMachine.SendEvent(new ParamEvent<string>("dot_basic")));
 		}
 
@@ -526,7 +526,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Spades_4 dot_basic", (Exception)null);
+				Log.Info("Sending event dot_Spades_4 dot_basic", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Spades_4.StateMachine.SendEvent(new ParamEvent<string>("dot_basic")));
 			}
 			else
@@ -541,7 +541,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		/// </summary>
 		public void dot_Diamonds_3_dot_hide()
 		{
-			Log.Info("Sending event dot_Diamonds_3 dot_hide", (Exception)null);
+			Log.Info("Sending event dot_Diamonds_3 dot_hide", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Diamonds_3.StateMachine.SendEvent(new ParamEvent<string>("dot_hide")));
 		}
 
@@ -549,7 +549,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Diamonds_3 dot_hide", (Exception)null);
+				Log.Info("Sending event dot_Diamonds_3 dot_hide", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Diamonds_3.StateMachine.SendEvent(new ParamEvent<string>("dot_hide")));
 			}
 			else
@@ -560,7 +560,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 
 		public void dot_Diamonds_3_dot_silver_static()
 		{
-			Log.Info("Sending event dot_Diamonds_3 dot_silver_static", (Exception)null);
+			Log.Info("Sending event dot_Diamonds_3 dot_silver_static", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Diamonds_3.StateMachine.SendEvent(new ParamEvent<string>("dot_silver_static")));
 		}
 
@@ -568,7 +568,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Diamonds_3 dot_silver_static", (Exception)null);
+				Log.Info("Sending event dot_Diamonds_3 dot_silver_static", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Diamonds_3.StateMachine.SendEvent(new ParamEvent<string>("dot_silver_static")));
 			}
 			else
@@ -579,7 +579,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 
 		public void dot_Diamonds_3_gift_active_static()
 		{
-			Log.Info("Sending event dot_Diamonds_3 gift_active_static", (Exception)null);
+			Log.Info("Sending event dot_Diamonds_3 gift_active_static", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Diamonds_3.StateMachine.SendEvent(new ParamEvent<string>("gift_active_static")));
 		}
 
@@ -587,7 +587,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Diamonds_3 gift_active_static", (Exception)null);
+				Log.Info("Sending event dot_Diamonds_3 gift_active_static", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Diamonds_3.StateMachine.SendEvent(new ParamEvent<string>("gift_active_static")));
 			}
 			else
@@ -598,7 +598,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 
 		public void dot_Diamonds_3_dot_silver()
 		{
-			Log.Info("Sending event dot_Diamonds_3 dot_silver", (Exception)null);
+			Log.Info("Sending event dot_Diamonds_3 dot_silver", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Diamonds_3.StateMachine.SendEvent(new ParamEvent<string>("dot_silver")));
 		}
 
@@ -606,7 +606,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Diamonds_3 dot_silver", (Exception)null);
+				Log.Info("Sending event dot_Diamonds_3 dot_silver", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Diamonds_3.StateMachine.SendEvent(new ParamEvent<string>("dot_silver")));
 			}
 			else
@@ -617,7 +617,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 
 		public void dot_Diamonds_3_gift_active()
 		{
-			Log.Info("Sending event dot_Diamonds_3 gift_active", (Exception)null);
+			Log.Info("Sending event dot_Diamonds_3 gift_active", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Diamonds_3.StateMachine.SendEvent(new ParamEvent<string>("gift_active")));
 		}
 
@@ -625,7 +625,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Diamonds_3 gift_active", (Exception)null);
+				Log.Info("Sending event dot_Diamonds_3 gift_active", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Diamonds_3.StateMachine.SendEvent(new ParamEvent<string>("gift_active")));
 			}
 			else
@@ -636,7 +636,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 
 		public void dot_Diamonds_3_gift_basic()
 		{
-			Log.Info("Sending event dot_Diamonds_3 gift_basic", (Exception)null);
+			Log.Info("Sending event dot_Diamonds_3 gift_basic", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Diamonds_3.StateMachine.SendEvent(new ParamEvent<string>("gift_basic")));
 		}
 
@@ -644,7 +644,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Diamonds_3 gift_basic", (Exception)null);
+				Log.Info("Sending event dot_Diamonds_3 gift_basic", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Diamonds_3.StateMachine.SendEvent(new ParamEvent<string>("gift_basic")));
 			}
 			else
@@ -655,7 +655,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 
 		public void dot_Diamonds_3_dot_basic()
 		{
-			Log.Info("Sending event dot_Diamonds_3 dot_basic", (Exception)null);
+			Log.Info("Sending event dot_Diamonds_3 dot_basic", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Diamonds_3.StateMachine.SendEvent(new ParamEvent<string>("dot_basic")));
 		}
 
@@ -663,7 +663,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event dot_Diamonds_3 dot_basic", (Exception)null);
+				Log.Info("Sending event dot_Diamonds_3 dot_basic", null);
 				ContextMarshaller.Marshal(Game, () => _dot_Diamonds_3.StateMachine.SendEvent(new ParamEvent<string>("dot_basic")));
 			}
 			else
@@ -678,7 +678,7 @@ namespace Solrivex.FeaturePlugins.War.BaseViews
 		/// </summary>
 		public void dot_Hearts_3_dot_hide()
 		{
-			Log.Info("Sending event dot_Hearts_3 dot_hide", (Exception)null);
+			Log.Info("Sending event dot_Hearts_3 dot_hide", null);
 			ContextMarshaller.MarshalAsync(Game, () => _dot_Hearts_3.StateMachine.SendEvent(new ParamEvent<string>("dot_hide")));
 		}
 	}

@@ -22,13 +22,13 @@ public void seg_16_sector_4_valueAdd_red_Sync(bool marshal = true)
 	if (marshal)
 	{
 		Log.Info("Sending event seg_16_sector_4 valueAdd_red");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_16_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("valueAdd_red")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_16_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("valueAdd_red")));
 	}
 	else
 	{
 		// This branch writes no log line, so a send made with marshal false leaves no trace in the
 		// log.
-		_seg_16_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("valueAdd_red"));
+		_seg_16_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("valueAdd_red"));
 	}
 }
 		/// <summary>
@@ -53,11 +53,11 @@ public void seg_16_sector_4_value_red_Sync(bool marshal = true)
 	if (marshal)
 	{
 		Log.Info("Sending event seg_16_sector_4 value_red");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_16_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("value_red")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_16_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("value_red")));
 	}
 	else
 	{
-		_seg_16_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("value_red"));
+		_seg_16_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("value_red"));
 	}
 }
 		/// <summary>
@@ -74,11 +74,11 @@ public void seg_16_sector_4_valueAdd_white_Sync(bool marshal = true)
 	if (marshal)
 	{
 		Log.Info("Sending event seg_16_sector_4 valueAdd_white");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_16_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("valueAdd_white")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_16_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("valueAdd_white")));
 	}
 	else
 	{
-		_seg_16_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("valueAdd_white"));
+		_seg_16_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("valueAdd_white"));
 	}
 }
 		/// <summary>
@@ -95,11 +95,11 @@ public void seg_16_sector_4_value_black_Sync(bool marshal = true)
 	if (marshal)
 	{
 		Log.Info("Sending event seg_16_sector_4 value_black");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_16_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("value_black")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_16_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("value_black")));
 	}
 	else
 	{
-		_seg_16_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("value_black"));
+		_seg_16_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("value_black"));
 	}
 }
 		/// <summary>
@@ -120,11 +120,11 @@ public void seg_16_sector_4sectroController_sectroController_increase_prize_Sync
 	if (marshal)
 	{
 		Log.Info("Sending event seg_16_sector_4sectroController sectroController_increase_prize");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_16_sector_4sectroController.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("sectroController_increase_prize")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_16_sector_4sectroController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("sectroController_increase_prize")));
 	}
 	else
 	{
-		_seg_16_sector_4sectroController.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("sectroController_increase_prize"));
+		_seg_16_sector_4sectroController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("sectroController_increase_prize"));
 	}
 }
 		/// <summary>
@@ -141,11 +141,11 @@ public void seg_16_sector_4sectroController_sectroController_default_Sync(bool m
 	if (marshal)
 	{
 		Log.Info("Sending event seg_16_sector_4sectroController sectroController_default");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_16_sector_4sectroController.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("sectroController_default")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_16_sector_4sectroController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("sectroController_default")));
 	}
 	else
 	{
-		_seg_16_sector_4sectroController.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("sectroController_default"));
+		_seg_16_sector_4sectroController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("sectroController_default"));
 	}
 }
 		/// <summary>
@@ -166,11 +166,11 @@ public void seg_20_sector_4_sector_red_Sync(bool marshal = true)
 	if (marshal)
 	{
 		Log.Info("Sending event seg_20_sector_4 sector_red");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_20_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("sector_red")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_20_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("sector_red")));
 	}
 	else
 	{
-		_seg_20_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("sector_red"));
+		_seg_20_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("sector_red"));
 	}
 }
 		public void seg_20_sector_4_sector_yellow()
@@ -182,11 +182,11 @@ public void seg_20_sector_4_sector_yellow_Sync(bool marshal = true)
 	if (marshal)
 	{
 		Log.Info("Sending event seg_20_sector_4 sector_yellow");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_20_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("sector_yellow")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_20_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("sector_yellow")));
 	}
 	else
 	{
-		_seg_20_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("sector_yellow"));
+		_seg_20_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("sector_yellow"));
 	}
 }
 		public void seg_20_sector_4_sector_white()
@@ -198,11 +198,11 @@ public void seg_20_sector_4_sector_white_Sync(bool marshal = true)
 	if (marshal)
 	{
 		Log.Info("Sending event seg_20_sector_4 sector_white");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_20_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("sector_white")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_20_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("sector_white")));
 	}
 	else
 	{
-		_seg_20_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("sector_white"));
+		_seg_20_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("sector_white"));
 	}
 }
 		public void seg_20_sector_4_sector_black()
@@ -214,11 +214,11 @@ public void seg_20_sector_4_sector_black_Sync(bool marshal = true)
 	if (marshal)
 	{
 		Log.Info("Sending event seg_20_sector_4 sector_black");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_20_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("sector_black")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_20_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("sector_black")));
 	}
 	else
 	{
-		_seg_20_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("sector_black"));
+		_seg_20_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("sector_black"));
 	}
 }
 		public void seg_20_sector_4_valueAdd_black()
@@ -230,11 +230,11 @@ public void seg_20_sector_4_valueAdd_black_Sync(bool marshal = true)
 	if (marshal)
 	{
 		Log.Info("Sending event seg_20_sector_4 valueAdd_black");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_20_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("valueAdd_black")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_20_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("valueAdd_black")));
 	}
 	else
 	{
-		_seg_20_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("valueAdd_black"));
+		_seg_20_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("valueAdd_black"));
 	}
 }
 		public void seg_20_sector_4_value_white()
@@ -246,11 +246,11 @@ public void seg_20_sector_4_value_white_Sync(bool marshal = true)
 	if (marshal)
 	{
 		Log.Info("Sending event seg_20_sector_4 value_white");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_20_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("value_white")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_20_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("value_white")));
 	}
 	else
 	{
-		_seg_20_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("value_white"));
+		_seg_20_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("value_white"));
 	}
 }
 		public void seg_20_sector_4_valueAdd_yellow()
@@ -262,11 +262,11 @@ public void seg_20_sector_4_valueAdd_yellow_Sync(bool marshal = true)
 	if (marshal)
 	{
 		Log.Info("Sending event seg_20_sector_4 valueAdd_yellow");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_20_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("valueAdd_yellow")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_20_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("valueAdd_yellow")));
 	}
 	else
 	{
-		_seg_20_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("valueAdd_yellow"));
+		_seg_20_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("valueAdd_yellow"));
 	}
 }
 		public void seg_20_sector_4_value_yellow()
@@ -278,11 +278,11 @@ public void seg_20_sector_4_value_yellow_Sync(bool marshal = true)
 	if (marshal)
 	{
 		Log.Info("Sending event seg_20_sector_4 value_yellow");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_20_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("value_yellow")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_20_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("value_yellow")));
 	}
 	else
 	{
-		_seg_20_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("value_yellow"));
+		_seg_20_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("value_yellow"));
 	}
 }
 		/// <summary>
@@ -298,11 +298,11 @@ public void seg_20_sector_4_valueAdd_red_Sync(bool marshal = true)
 	if (marshal)
 	{
 		Log.Info("Sending event seg_20_sector_4 valueAdd_red");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_20_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("valueAdd_red")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_20_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("valueAdd_red")));
 	}
 	else
 	{
-		_seg_20_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("valueAdd_red"));
+		_seg_20_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("valueAdd_red"));
 	}
 }
 		public void seg_20_sector_4_value_red()
@@ -314,11 +314,11 @@ public void seg_20_sector_4_value_red_Sync(bool marshal = true)
 	if (marshal)
 	{
 		Log.Info("Sending event seg_20_sector_4 value_red");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_20_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("value_red")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_20_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("value_red")));
 	}
 	else
 	{
-		_seg_20_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("value_red"));
+		_seg_20_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("value_red"));
 	}
 }
 		public void seg_20_sector_4_valueAdd_white()
@@ -330,11 +330,11 @@ public void seg_20_sector_4_valueAdd_white_Sync(bool marshal = true)
 	if (marshal)
 	{
 		Log.Info("Sending event seg_20_sector_4 valueAdd_white");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_20_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("valueAdd_white")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_20_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("valueAdd_white")));
 	}
 	else
 	{
-		_seg_20_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("valueAdd_white"));
+		_seg_20_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("valueAdd_white"));
 	}
 }
 		public void seg_20_sector_4_value_black()
@@ -346,11 +346,11 @@ public void seg_20_sector_4_value_black_Sync(bool marshal = true)
 	if (marshal)
 	{
 		Log.Info("Sending event seg_20_sector_4 value_black");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_20_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("value_black")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_20_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("value_black")));
 	}
 	else
 	{
-		_seg_20_sector_4.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("value_black"));
+		_seg_20_sector_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("value_black"));
 	}
 }
 		/// <summary>
@@ -367,11 +367,11 @@ public void seg_20_sector_4sectroController_sectroController_increase_prize_Sync
 	if (marshal)
 	{
 		Log.Info("Sending event seg_20_sector_4sectroController sectroController_increase_prize");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_20_sector_4sectroController.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("sectroController_increase_prize")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_20_sector_4sectroController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("sectroController_increase_prize")));
 	}
 	else
 	{
-		_seg_20_sector_4sectroController.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("sectroController_increase_prize"));
+		_seg_20_sector_4sectroController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("sectroController_increase_prize"));
 	}
 }
 		public void seg_20_sector_4sectroController_sectroController_default()
@@ -387,11 +387,11 @@ public void seg_20_sector_4sectroController_sectroController_default_Sync(bool m
 	if (marshal)
 	{
 		Log.Info("Sending event seg_20_sector_4sectroController sectroController_default");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_20_sector_4sectroController.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("sectroController_default")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_20_sector_4sectroController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("sectroController_default")));
 	}
 	else
 	{
-		_seg_20_sector_4sectroController.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("sectroController_default"));
+		_seg_20_sector_4sectroController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("sectroController_default"));
 	}
 }
 		/// <summary>
@@ -408,11 +408,11 @@ public void seg_8_sector_3_sector_red_Sync(bool marshal = true)
 	if (marshal)
 	{
 		Log.Info("Sending event seg_8_sector_3 sector_red");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_8_sector_3.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("sector_red")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_8_sector_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("sector_red")));
 	}
 	else
 	{
-		_seg_8_sector_3.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("sector_red"));
+		_seg_8_sector_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("sector_red"));
 	}
 }
 		public void seg_8_sector_3_sector_yellow()
@@ -424,11 +424,11 @@ public void seg_8_sector_3_sector_yellow_Sync(bool marshal = true)
 	if (marshal)
 	{
 		Log.Info("Sending event seg_8_sector_3 sector_yellow");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_8_sector_3.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("sector_yellow")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_8_sector_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("sector_yellow")));
 	}
 	else
 	{
-		_seg_8_sector_3.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("sector_yellow"));
+		_seg_8_sector_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("sector_yellow"));
 	}
 }
 		public void seg_8_sector_3_sector_white()
@@ -440,11 +440,11 @@ public void seg_8_sector_3_sector_white_Sync(bool marshal = true)
 	if (marshal)
 	{
 		Log.Info("Sending event seg_8_sector_3 sector_white");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_8_sector_3.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("sector_white")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_8_sector_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("sector_white")));
 	}
 	else
 	{
-		_seg_8_sector_3.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("sector_white"));
+		_seg_8_sector_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("sector_white"));
 	}
 }
 		public void seg_8_sector_3_sector_black()
@@ -456,11 +456,11 @@ public void seg_8_sector_3_sector_black_Sync(bool marshal = true)
 	if (marshal)
 	{
 		Log.Info("Sending event seg_8_sector_3 sector_black");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_8_sector_3.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("sector_black")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_8_sector_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("sector_black")));
 	}
 	else
 	{
-		_seg_8_sector_3.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("sector_black"));
+		_seg_8_sector_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("sector_black"));
 	}
 }
 		public void seg_8_sector_3_valueAdd_black()
@@ -472,11 +472,11 @@ public void seg_8_sector_3_valueAdd_black_Sync(bool marshal = true)
 	if (marshal)
 	{
 		Log.Info("Sending event seg_8_sector_3 valueAdd_black");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_8_sector_3.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("valueAdd_black")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_8_sector_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("valueAdd_black")));
 	}
 	else
 	{
-		_seg_8_sector_3.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("valueAdd_black"));
+		_seg_8_sector_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("valueAdd_black"));
 	}
 }
 		public void seg_8_sector_3_value_white()
@@ -488,11 +488,11 @@ public void seg_8_sector_3_value_white_Sync(bool marshal = true)
 	if (marshal)
 	{
 		Log.Info("Sending event seg_8_sector_3 value_white");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_8_sector_3.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("value_white")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_8_sector_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("value_white")));
 	}
 	else
 	{
-		_seg_8_sector_3.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("value_white"));
+		_seg_8_sector_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("value_white"));
 	}
 }
 		public void seg_8_sector_3_valueAdd_yellow()
@@ -504,11 +504,11 @@ public void seg_8_sector_3_valueAdd_yellow_Sync(bool marshal = true)
 	if (marshal)
 	{
 		Log.Info("Sending event seg_8_sector_3 valueAdd_yellow");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_8_sector_3.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("valueAdd_yellow")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_8_sector_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("valueAdd_yellow")));
 	}
 	else
 	{
-		_seg_8_sector_3.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("valueAdd_yellow"));
+		_seg_8_sector_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("valueAdd_yellow"));
 	}
 }
 		public void seg_8_sector_3_value_yellow()
@@ -520,11 +520,11 @@ public void seg_8_sector_3_value_yellow_Sync(bool marshal = true)
 	if (marshal)
 	{
 		Log.Info("Sending event seg_8_sector_3 value_yellow");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_8_sector_3.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("value_yellow")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_8_sector_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("value_yellow")));
 	}
 	else
 	{
-		_seg_8_sector_3.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("value_yellow"));
+		_seg_8_sector_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("value_yellow"));
 	}
 }
 		public void seg_8_sector_3_valueAdd_red()
@@ -536,11 +536,11 @@ public void seg_8_sector_3_valueAdd_red_Sync(bool marshal = true)
 	if (marshal)
 	{
 		Log.Info("Sending event seg_8_sector_3 valueAdd_red");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_8_sector_3.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("valueAdd_red")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_8_sector_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("valueAdd_red")));
 	}
 	else
 	{
-		_seg_8_sector_3.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("valueAdd_red"));
+		_seg_8_sector_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("valueAdd_red"));
 	}
 }
 		public void seg_8_sector_3_value_red()
@@ -552,11 +552,11 @@ public void seg_8_sector_3_value_red_Sync(bool marshal = true)
 	if (marshal)
 	{
 		Log.Info("Sending event seg_8_sector_3 value_red");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_8_sector_3.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("value_red")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_8_sector_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("value_red")));
 	}
 	else
 	{
-		_seg_8_sector_3.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("value_red"));
+		_seg_8_sector_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("value_red"));
 	}
 }
 		public void seg_8_sector_3_valueAdd_white()
@@ -568,11 +568,11 @@ public void seg_8_sector_3_valueAdd_white_Sync(bool marshal = true)
 	if (marshal)
 	{
 		Log.Info("Sending event seg_8_sector_3 valueAdd_white");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_8_sector_3.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("valueAdd_white")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_8_sector_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("valueAdd_white")));
 	}
 	else
 	{
-		_seg_8_sector_3.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("valueAdd_white"));
+		_seg_8_sector_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("valueAdd_white"));
 	}
 }
 		public void seg_8_sector_3_value_black()
@@ -584,11 +584,11 @@ public void seg_8_sector_3_value_black_Sync(bool marshal = true)
 	if (marshal)
 	{
 		Log.Info("Sending event seg_8_sector_3 value_black");
-		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_8_sector_3.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("value_black")));
+		Pulse.ContextMarshaller.Marshal(this.Game, () => _seg_8_sector_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("value_black")));
 	}
 	else
 	{
-		_seg_8_sector_3.StateMachine.SendEvent((Pulse.Events.Event)new Pulse.Events.ParamEvent<string>("value_black"));
+		_seg_8_sector_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("value_black"));
 	}
 }
 		/// <summary>

@@ -25,7 +25,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
                 // The log is written before the send is dispatched. A line here only means the
                 // request was made, not that the state machine accepted the event or that the
                 // event has run yet.
-                Log.Info("Sending event seg_8_sector_7sectroController sectroController_increase_prize", (Exception)null);
+                Log.Info("Sending event seg_8_sector_7sectroController sectroController_increase_prize", null);
                 // The lambda reads the _seg_8_sector_7sectroController field when the delegate
                 // runs, not when this method is called. If that field is reassigned before the
                 // marshalled call executes, the new node gets the event.
@@ -44,7 +44,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
             // The logged text repeats the node name and event name by hand. If the event string in
             // the send is renamed, this message has to change with it, or the log will report a
             // different event than the one actually sent.
-            Log.Info("Sending event seg_8_sector_7sectroController sectroController_default", (Exception)null);
+            Log.Info("Sending event seg_8_sector_7sectroController sectroController_default", null);
             // When this method returns, the event may still be queued. Code that reads the node's
             // state right after calling it may see the old state. Callers that need the change to
             // have taken effect should use the _Sync form.
@@ -58,7 +58,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_8_sector_7sectroController sectroController_default", (Exception)null);
+                Log.Info("Sending event seg_8_sector_7sectroController sectroController_default", null);
                 // A new ParamEvent is built inside the delegate each time it runs, so no event
                 // instance is shared between calls.
                 ContextMarshaller.Marshal(Game, () => _seg_8_sector_7sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_default")));
@@ -74,7 +74,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         /// </summary>
         public void seg_12_sector_7_sector_red()
         {
-            Log.Info("Sending event seg_12_sector_7 sector_red", (Exception)null);
+            Log.Info("Sending event seg_12_sector_7 sector_red", null);
             // The send is queued, so two colour calls made back to back reach the node in whatever
             // order the marshaller runs them. The code here does not enforce any ordering between
             // separate calls.
@@ -88,7 +88,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_12_sector_7 sector_red", (Exception)null);
+                Log.Info("Sending event seg_12_sector_7 sector_red", null);
                 ContextMarshaller.Marshal(Game, () => _seg_12_sector_7.StateMachine.SendEvent(new ParamEvent<string>("sector_red")));
             }
             else
@@ -100,14 +100,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         /// </summary>
         public void seg_12_sector_7_sector_yellow()
         {
-            Log.Info("Sending event seg_12_sector_7 sector_yellow", (Exception)null);
+            Log.Info("Sending event seg_12_sector_7 sector_yellow", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_12_sector_7.StateMachine.SendEvent(new ParamEvent<string>("sector_yellow")));
         }
         public void seg_12_sector_7_sector_yellow_Sync(bool marshal = true)
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_12_sector_7 sector_yellow", (Exception)null);
+                Log.Info("Sending event seg_12_sector_7 sector_yellow", null);
                 ContextMarshaller.Marshal(Game, () => _seg_12_sector_7.StateMachine.SendEvent(new ParamEvent<string>("sector_yellow")));
             }
             else
@@ -119,14 +119,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         /// </summary>
         public void seg_12_sector_7_sector_white()
         {
-            Log.Info("Sending event seg_12_sector_7 sector_white", (Exception)null);
+            Log.Info("Sending event seg_12_sector_7 sector_white", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_12_sector_7.StateMachine.SendEvent(new ParamEvent<string>("sector_white")));
         }
         public void seg_12_sector_7_sector_white_Sync(bool marshal = true)
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_12_sector_7 sector_white", (Exception)null);
+                Log.Info("Sending event seg_12_sector_7 sector_white", null);
                 ContextMarshaller.Marshal(Game, () => _seg_12_sector_7.StateMachine.SendEvent(new ParamEvent<string>("sector_white")));
             }
             else
@@ -137,14 +137,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         /// </summary>
         public void seg_12_sector_7_sector_black()
         {
-            Log.Info("Sending event seg_12_sector_7 sector_black", (Exception)null);
+            Log.Info("Sending event seg_12_sector_7 sector_black", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_12_sector_7.StateMachine.SendEvent(new ParamEvent<string>("sector_black")));
         }
         public void seg_12_sector_7_sector_black_Sync(bool marshal = true)
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_12_sector_7 sector_black", (Exception)null);
+                Log.Info("Sending event seg_12_sector_7 sector_black", null);
                 ContextMarshaller.Marshal(Game, () => _seg_12_sector_7.StateMachine.SendEvent(new ParamEvent<string>("sector_black")));
             }
             else
@@ -157,7 +157,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         /// </summary>
         public void seg_12_sector_7_valueAdd_black()
         {
-            Log.Info("Sending event seg_12_sector_7 valueAdd_black", (Exception)null);
+            Log.Info("Sending event seg_12_sector_7 valueAdd_black", null);
             // This is queued like the colour events. A value event and a colour event sent in the
             // same frame are not guaranteed to arrive together.
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_12_sector_7.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_black")));
@@ -166,7 +166,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_12_sector_7 valueAdd_black", (Exception)null);
+                Log.Info("Sending event seg_12_sector_7 valueAdd_black", null);
                 ContextMarshaller.Marshal(Game, () => _seg_12_sector_7.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_black")));
             }
             else
@@ -179,14 +179,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         /// </summary>
         public void seg_12_sector_7_value_white()
         {
-            Log.Info("Sending event seg_12_sector_7 value_white", (Exception)null);
+            Log.Info("Sending event seg_12_sector_7 value_white", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_12_sector_7.StateMachine.SendEvent(new ParamEvent<string>("value_white")));
         }
         public void seg_12_sector_7_value_white_Sync(bool marshal = true)
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_12_sector_7 value_white", (Exception)null);
+                Log.Info("Sending event seg_12_sector_7 value_white", null);
                 ContextMarshaller.Marshal(Game, () => _seg_12_sector_7.StateMachine.SendEvent(new ParamEvent<string>("value_white")));
             }
             else
@@ -198,14 +198,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         /// </summary>
         public void seg_12_sector_7_valueAdd_yellow()
         {
-            Log.Info("Sending event seg_12_sector_7 valueAdd_yellow", (Exception)null);
+            Log.Info("Sending event seg_12_sector_7 valueAdd_yellow", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_12_sector_7.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_yellow")));
         }
         public void seg_12_sector_7_valueAdd_yellow_Sync(bool marshal = true)
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_12_sector_7 valueAdd_yellow", (Exception)null);
+                Log.Info("Sending event seg_12_sector_7 valueAdd_yellow", null);
                 ContextMarshaller.Marshal(Game, () => _seg_12_sector_7.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_yellow")));
             }
             else
@@ -216,14 +216,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         /// </summary>
         public void seg_12_sector_7_value_yellow()
         {
-            Log.Info("Sending event seg_12_sector_7 value_yellow", (Exception)null);
+            Log.Info("Sending event seg_12_sector_7 value_yellow", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_12_sector_7.StateMachine.SendEvent(new ParamEvent<string>("value_yellow")));
         }
         public void seg_12_sector_7_value_yellow_Sync(bool marshal = true)
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_12_sector_7 value_yellow", (Exception)null);
+                Log.Info("Sending event seg_12_sector_7 value_yellow", null);
                 ContextMarshaller.Marshal(Game, () => _seg_12_sector_7.StateMachine.SendEvent(new ParamEvent<string>("value_yellow")));
             }
             else
@@ -234,14 +234,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         /// </summary>
         public void seg_12_sector_7_valueAdd_red()
         {
-            Log.Info("Sending event seg_12_sector_7 valueAdd_red", (Exception)null);
+            Log.Info("Sending event seg_12_sector_7 valueAdd_red", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_12_sector_7.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_red")));
         }
         public void seg_12_sector_7_valueAdd_red_Sync(bool marshal = true)
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_12_sector_7 valueAdd_red", (Exception)null);
+                Log.Info("Sending event seg_12_sector_7 valueAdd_red", null);
                 ContextMarshaller.Marshal(Game, () => _seg_12_sector_7.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_red")));
             }
             else
@@ -252,14 +252,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         /// </summary>
         public void seg_12_sector_7_value_red()
         {
-            Log.Info("Sending event seg_12_sector_7 value_red", (Exception)null);
+            Log.Info("Sending event seg_12_sector_7 value_red", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_12_sector_7.StateMachine.SendEvent(new ParamEvent<string>("value_red")));
         }
         public void seg_12_sector_7_value_red_Sync(bool marshal = true)
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_12_sector_7 value_red", (Exception)null);
+                Log.Info("Sending event seg_12_sector_7 value_red", null);
                 ContextMarshaller.Marshal(Game, () => _seg_12_sector_7.StateMachine.SendEvent(new ParamEvent<string>("value_red")));
             }
             else
@@ -270,14 +270,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         /// </summary>
         public void seg_12_sector_7_valueAdd_white()
         {
-            Log.Info("Sending event seg_12_sector_7 valueAdd_white", (Exception)null);
+            Log.Info("Sending event seg_12_sector_7 valueAdd_white", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_12_sector_7.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_white")));
         }
         public void seg_12_sector_7_valueAdd_white_Sync(bool marshal = true)
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_12_sector_7 valueAdd_white", (Exception)null);
+                Log.Info("Sending event seg_12_sector_7 valueAdd_white", null);
                 ContextMarshaller.Marshal(Game, () => _seg_12_sector_7.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_white")));
             }
             else
@@ -288,14 +288,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         /// </summary>
         public void seg_12_sector_7_value_black()
         {
-            Log.Info("Sending event seg_12_sector_7 value_black", (Exception)null);
+            Log.Info("Sending event seg_12_sector_7 value_black", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_12_sector_7.StateMachine.SendEvent(new ParamEvent<string>("value_black")));
         }
         public void seg_12_sector_7_value_black_Sync(bool marshal = true)
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_12_sector_7 value_black", (Exception)null);
+                Log.Info("Sending event seg_12_sector_7 value_black", null);
                 ContextMarshaller.Marshal(Game, () => _seg_12_sector_7.StateMachine.SendEvent(new ParamEvent<string>("value_black")));
             }
             else
@@ -308,7 +308,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         /// </summary>
         public void seg_12_sector_7sectroController_sectroController_increase_prize()
         {
-            Log.Info("Sending event seg_12_sector_7sectroController sectroController_increase_prize", (Exception)null);
+            Log.Info("Sending event seg_12_sector_7sectroController sectroController_increase_prize", null);
             // The delegate reads the controller field when it runs. If the field is null at that
             // moment, the failure happens inside the marshalled call, not at this call site.
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_12_sector_7sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_increase_prize")));
@@ -317,7 +317,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_12_sector_7sectroController sectroController_increase_prize", (Exception)null);
+                Log.Info("Sending event seg_12_sector_7sectroController sectroController_increase_prize", null);
                 ContextMarshaller.Marshal(Game, () => _seg_12_sector_7sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_increase_prize")));
             }
             else
@@ -328,7 +328,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         /// </summary>
         public void seg_12_sector_7sectroController_sectroController_default()
         {
-            Log.Info("Sending event seg_12_sector_7sectroController sectroController_default", (Exception)null);
+            Log.Info("Sending event seg_12_sector_7sectroController sectroController_default", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_12_sector_7sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_default")));
         }
         /// <summary>
@@ -338,7 +338,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_12_sector_7sectroController sectroController_default", (Exception)null);
+                Log.Info("Sending event seg_12_sector_7sectroController sectroController_default", null);
                 ContextMarshaller.Marshal(Game, () => _seg_12_sector_7sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_default")));
             }
             else
@@ -350,7 +350,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         /// </summary>
         public void seg_16_sector_7_sector_red()
         {
-            Log.Info("Sending event seg_16_sector_7 sector_red", (Exception)null);
+            Log.Info("Sending event seg_16_sector_7 sector_red", null);
             // Same as the seg_12 version except for the target field. Copy-paste edits must change
             // the field, the log text and the method name together.
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_7.StateMachine.SendEvent(new ParamEvent<string>("sector_red")));
@@ -359,7 +359,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_16_sector_7 sector_red", (Exception)null);
+                Log.Info("Sending event seg_16_sector_7 sector_red", null);
                 ContextMarshaller.Marshal(Game, () => _seg_16_sector_7.StateMachine.SendEvent(new ParamEvent<string>("sector_red")));
             }
             else
@@ -367,14 +367,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         }
         public void seg_16_sector_7_sector_yellow()
         {
-            Log.Info("Sending event seg_16_sector_7 sector_yellow", (Exception)null);
+            Log.Info("Sending event seg_16_sector_7 sector_yellow", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_7.StateMachine.SendEvent(new ParamEvent<string>("sector_yellow")));
         }
         public void seg_16_sector_7_sector_yellow_Sync(bool marshal = true)
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_16_sector_7 sector_yellow", (Exception)null);
+                Log.Info("Sending event seg_16_sector_7 sector_yellow", null);
                 ContextMarshaller.Marshal(Game, () => _seg_16_sector_7.StateMachine.SendEvent(new ParamEvent<string>("sector_yellow")));
             }
             else
@@ -382,14 +382,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         }
         public void seg_16_sector_7_sector_white()
         {
-            Log.Info("Sending event seg_16_sector_7 sector_white", (Exception)null);
+            Log.Info("Sending event seg_16_sector_7 sector_white", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_7.StateMachine.SendEvent(new ParamEvent<string>("sector_white")));
         }
         public void seg_16_sector_7_sector_white_Sync(bool marshal = true)
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_16_sector_7 sector_white", (Exception)null);
+                Log.Info("Sending event seg_16_sector_7 sector_white", null);
                 ContextMarshaller.Marshal(Game, () => _seg_16_sector_7.StateMachine.SendEvent(new ParamEvent<string>("sector_white")));
             }
             else
@@ -397,14 +397,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         }
         public void seg_16_sector_7_sector_black()
         {
-            Log.Info("Sending event seg_16_sector_7 sector_black", (Exception)null);
+            Log.Info("Sending event seg_16_sector_7 sector_black", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_7.StateMachine.SendEvent(new ParamEvent<string>("sector_black")));
         }
         public void seg_16_sector_7_sector_black_Sync(bool marshal = true)
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_16_sector_7 sector_black", (Exception)null);
+                Log.Info("Sending event seg_16_sector_7 sector_black", null);
                 ContextMarshaller.Marshal(Game, () => _seg_16_sector_7.StateMachine.SendEvent(new ParamEvent<string>("sector_black")));
             }
             else
@@ -415,14 +415,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         /// </summary>
         public void seg_16_sector_7_valueAdd_black()
         {
-            Log.Info("Sending event seg_16_sector_7 valueAdd_black", (Exception)null);
+            Log.Info("Sending event seg_16_sector_7 valueAdd_black", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_7.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_black")));
         }
         public void seg_16_sector_7_valueAdd_black_Sync(bool marshal = true)
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_16_sector_7 valueAdd_black", (Exception)null);
+                Log.Info("Sending event seg_16_sector_7 valueAdd_black", null);
                 ContextMarshaller.Marshal(Game, () => _seg_16_sector_7.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_black")));
             }
             else
@@ -430,14 +430,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         }
         public void seg_16_sector_7_value_white()
         {
-            Log.Info("Sending event seg_16_sector_7 value_white", (Exception)null);
+            Log.Info("Sending event seg_16_sector_7 value_white", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_7.StateMachine.SendEvent(new ParamEvent<string>("value_white")));
         }
         public void seg_16_sector_7_value_white_Sync(bool marshal = true)
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_16_sector_7 value_white", (Exception)null);
+                Log.Info("Sending event seg_16_sector_7 value_white", null);
                 ContextMarshaller.Marshal(Game, () => _seg_16_sector_7.StateMachine.SendEvent(new ParamEvent<string>("value_white")));
             }
             else
@@ -445,14 +445,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         }
         public void seg_16_sector_7_valueAdd_yellow()
         {
-            Log.Info("Sending event seg_16_sector_7 valueAdd_yellow", (Exception)null);
+            Log.Info("Sending event seg_16_sector_7 valueAdd_yellow", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_7.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_yellow")));
         }
         public void seg_16_sector_7_valueAdd_yellow_Sync(bool marshal = true)
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_16_sector_7 valueAdd_yellow", (Exception)null);
+                Log.Info("Sending event seg_16_sector_7 valueAdd_yellow", null);
                 ContextMarshaller.Marshal(Game, () => _seg_16_sector_7.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_yellow")));
             }
             else
@@ -460,14 +460,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         }
         public void seg_16_sector_7_value_yellow()
         {
-            Log.Info("Sending event seg_16_sector_7 value_yellow", (Exception)null);
+            Log.Info("Sending event seg_16_sector_7 value_yellow", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_7.StateMachine.SendEvent(new ParamEvent<string>("value_yellow")));
         }
         public void seg_16_sector_7_value_yellow_Sync(bool marshal = true)
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_16_sector_7 value_yellow", (Exception)null);
+                Log.Info("Sending event seg_16_sector_7 value_yellow", null);
                 ContextMarshaller.Marshal(Game, () => _seg_16_sector_7.StateMachine.SendEvent(new ParamEvent<string>("value_yellow")));
             }
             else
@@ -475,14 +475,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         }
         public void seg_16_sector_7_valueAdd_red()
         {
-            Log.Info("Sending event seg_16_sector_7 valueAdd_red", (Exception)null);
+            Log.Info("Sending event seg_16_sector_7 valueAdd_red", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_7.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_red")));
         }
         public void seg_16_sector_7_valueAdd_red_Sync(bool marshal = true)
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_16_sector_7 valueAdd_red", (Exception)null);
+                Log.Info("Sending event seg_16_sector_7 valueAdd_red", null);
                 ContextMarshaller.Marshal(Game, () => _seg_16_sector_7.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_red")));
             }
             else
@@ -490,14 +490,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         }
         public void seg_16_sector_7_value_red()
         {
-            Log.Info("Sending event seg_16_sector_7 value_red", (Exception)null);
+            Log.Info("Sending event seg_16_sector_7 value_red", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_7.StateMachine.SendEvent(new ParamEvent<string>("value_red")));
         }
         public void seg_16_sector_7_value_red_Sync(bool marshal = true)
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_16_sector_7 value_red", (Exception)null);
+                Log.Info("Sending event seg_16_sector_7 value_red", null);
                 ContextMarshaller.Marshal(Game, () => _seg_16_sector_7.StateMachine.SendEvent(new ParamEvent<string>("value_red")));
             }
             else
@@ -505,14 +505,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         }
         public void seg_16_sector_7_valueAdd_white()
         {
-            Log.Info("Sending event seg_16_sector_7 valueAdd_white", (Exception)null);
+            Log.Info("Sending event seg_16_sector_7 valueAdd_white", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_7.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_white")));
         }
         public void seg_16_sector_7_valueAdd_white_Sync(bool marshal = true)
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_16_sector_7 valueAdd_white", (Exception)null);
+                Log.Info("Sending event seg_16_sector_7 valueAdd_white", null);
                 ContextMarshaller.Marshal(Game, () => _seg_16_sector_7.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_white")));
             }
             else
@@ -520,14 +520,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         }
         public void seg_16_sector_7_value_black()
         {
-            Log.Info("Sending event seg_16_sector_7 value_black", (Exception)null);
+            Log.Info("Sending event seg_16_sector_7 value_black", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_7.StateMachine.SendEvent(new ParamEvent<string>("value_black")));
         }
         public void seg_16_sector_7_value_black_Sync(bool marshal = true)
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_16_sector_7 value_black", (Exception)null);
+                Log.Info("Sending event seg_16_sector_7 value_black", null);
                 ContextMarshaller.Marshal(Game, () => _seg_16_sector_7.StateMachine.SendEvent(new ParamEvent<string>("value_black")));
             }
             else
@@ -539,14 +539,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         /// </summary>
         public void seg_16_sector_7sectroController_sectroController_increase_prize()
         {
-            Log.Info("Sending event seg_16_sector_7sectroController sectroController_increase_prize", (Exception)null);
+            Log.Info("Sending event seg_16_sector_7sectroController sectroController_increase_prize", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_7sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_increase_prize")));
         }
         public void seg_16_sector_7sectroController_sectroController_increase_prize_Sync(bool marshal = true)
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_16_sector_7sectroController sectroController_increase_prize", (Exception)null);
+                Log.Info("Sending event seg_16_sector_7sectroController sectroController_increase_prize", null);
                 ContextMarshaller.Marshal(Game, () => _seg_16_sector_7sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_increase_prize")));
             }
             else
@@ -557,14 +557,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         /// </summary>
         public void seg_16_sector_7sectroController_sectroController_default()
         {
-            Log.Info("Sending event seg_16_sector_7sectroController sectroController_default", (Exception)null);
+            Log.Info("Sending event seg_16_sector_7sectroController sectroController_default", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_16_sector_7sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_default")));
         }
         public void seg_16_sector_7sectroController_sectroController_default_Sync(bool marshal = true)
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_16_sector_7sectroController sectroController_default", (Exception)null);
+                Log.Info("Sending event seg_16_sector_7sectroController sectroController_default", null);
                 ContextMarshaller.Marshal(Game, () => _seg_16_sector_7sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_default")));
             }
             else
@@ -576,7 +576,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         /// </summary>
         public void seg_20_sector_7_sector_red()
         {
-            Log.Info("Sending event seg_20_sector_7 sector_red", (Exception)null);
+            Log.Info("Sending event seg_20_sector_7 sector_red", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_7.StateMachine.SendEvent(new ParamEvent<string>("sector_red")));
         }
         /// <summary>
@@ -587,7 +587,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_20_sector_7 sector_red", (Exception)null);
+                Log.Info("Sending event seg_20_sector_7 sector_red", null);
                 ContextMarshaller.Marshal(Game, () => _seg_20_sector_7.StateMachine.SendEvent(new ParamEvent<string>("sector_red")));
             }
             else
@@ -595,14 +595,14 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         }
         public void seg_20_sector_7_sector_yellow()
         {
-            Log.Info("Sending event seg_20_sector_7 sector_yellow", (Exception)null);
+            Log.Info("Sending event seg_20_sector_7 sector_yellow", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_7.StateMachine.SendEvent(new ParamEvent<string>("sector_yellow")));
         }
         public void seg_20_sector_7_sector_yellow_Sync(bool marshal = true)
         {
             if (marshal)
             {
-                Log.Info("Sending event seg_20_sector_7 sector_yellow", (Exception)null);
+                Log.Info("Sending event seg_20_sector_7 sector_yellow", null);
                 ContextMarshaller.Marshal(Game, () => _seg_20_sector_7.StateMachine.SendEvent(new ParamEvent<string>("sector_yellow")));
             }
             else
@@ -613,7 +613,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWins.BaseViews
         /// </summary>
         public void seg_20_sector_7_sector_white()
         {
-            Log.Info("Sending event seg_20_sector_7 sector_white", (Exception)null);
+            Log.Info("Sending event seg_20_sector_7 sector_white", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_7.StateMachine.SendEvent(new ParamEvent<string>("sector_white")));
         }
     }

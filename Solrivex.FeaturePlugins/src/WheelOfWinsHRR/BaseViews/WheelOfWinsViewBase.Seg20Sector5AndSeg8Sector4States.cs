@@ -26,10 +26,10 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 			{
 				// The log line is written only on the marshalled path. A call with marshal false
 				// leaves no "Sending event" trace, so log-based debugging will miss those sends.
-				Log.Info("Sending event seg_16_sector_5 valueAdd_red", (Exception)null);
+				Log.Info("Sending event seg_16_sector_5 valueAdd_red", null);
 				// The cast to Action picks the Marshal overload that takes a plain delegate.
 				// Dropping it can make the anonymous delegate ambiguous between overloads.
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					// The event name is a plain string matched by the sector's state machine. It
 					// must stay identical to the name used by the direct branch below and by the
@@ -51,7 +51,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		/// </summary>
 		public void seg_16_sector_5_value_red()
 		{
-			Log.Info("Sending event seg_16_sector_5 value_red", (Exception)null);
+			Log.Info("Sending event seg_16_sector_5 value_red", null);
 			// MarshalAsync is given the delegate without a cast, unlike the Marshal calls in the
 			// _Sync variants. Keep the two variants on their own marshaller methods when editing.
 			ContextMarshaller.MarshalAsync(Game, delegate
@@ -63,8 +63,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_16_sector_5 value_red", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_16_sector_5 value_red", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_16_sector_5.StateMachine.SendEvent(new ParamEvent<string>("value_red"));
 				});
@@ -80,7 +80,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		/// </summary>
 		public void seg_16_sector_5_valueAdd_white()
 		{
-			Log.Info("Sending event seg_16_sector_5 valueAdd_white", (Exception)null);
+			Log.Info("Sending event seg_16_sector_5 valueAdd_white", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_16_sector_5.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_white"));
@@ -90,8 +90,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_16_sector_5 valueAdd_white", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_16_sector_5 valueAdd_white", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_16_sector_5.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_white"));
 				});
@@ -103,7 +103,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		}
 		public void seg_16_sector_5_value_black()
 		{
-			Log.Info("Sending event seg_16_sector_5 value_black", (Exception)null);
+			Log.Info("Sending event seg_16_sector_5 value_black", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_16_sector_5.StateMachine.SendEvent(new ParamEvent<string>("value_black"));
@@ -113,8 +113,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_16_sector_5 value_black", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_16_sector_5 value_black", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_16_sector_5.StateMachine.SendEvent(new ParamEvent<string>("value_black"));
 				});
@@ -130,7 +130,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		/// </summary>
 		public void seg_16_sector_5sectroController_sectroController_increase_prize()
 		{
-			Log.Info("Sending event seg_16_sector_5sectroController sectroController_increase_prize", (Exception)null);
+			Log.Info("Sending event seg_16_sector_5sectroController sectroController_increase_prize", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				// "sectroController" is spelled this way in the node field, the method name and
@@ -147,8 +147,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_16_sector_5sectroController sectroController_increase_prize", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_16_sector_5sectroController sectroController_increase_prize", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_16_sector_5sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_increase_prize"));
 				});
@@ -165,7 +165,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		/// </summary>
 		public void seg_16_sector_5sectroController_sectroController_default()
 		{
-			Log.Info("Sending event seg_16_sector_5sectroController sectroController_default", (Exception)null);
+			Log.Info("Sending event seg_16_sector_5sectroController sectroController_default", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_16_sector_5sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_default"));
@@ -175,8 +175,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_16_sector_5sectroController sectroController_default", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_16_sector_5sectroController sectroController_default", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_16_sector_5sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_default"));
 				});
@@ -193,7 +193,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		/// </summary>
 		public void seg_20_sector_5_sector_red()
 		{
-			Log.Info("Sending event seg_20_sector_5 sector_red", (Exception)null);
+			Log.Info("Sending event seg_20_sector_5 sector_red", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_20_sector_5.StateMachine.SendEvent(new ParamEvent<string>("sector_red"));
@@ -203,8 +203,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_20_sector_5 sector_red", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_20_sector_5 sector_red", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_20_sector_5.StateMachine.SendEvent(new ParamEvent<string>("sector_red"));
 				});
@@ -216,7 +216,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		}
 		public void seg_20_sector_5_sector_yellow()
 		{
-			Log.Info("Sending event seg_20_sector_5 sector_yellow", (Exception)null);
+			Log.Info("Sending event seg_20_sector_5 sector_yellow", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_20_sector_5.StateMachine.SendEvent(new ParamEvent<string>("sector_yellow"));
@@ -226,8 +226,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_20_sector_5 sector_yellow", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_20_sector_5 sector_yellow", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_20_sector_5.StateMachine.SendEvent(new ParamEvent<string>("sector_yellow"));
 				});
@@ -239,7 +239,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		}
 		public void seg_20_sector_5_sector_white()
 		{
-			Log.Info("Sending event seg_20_sector_5 sector_white", (Exception)null);
+			Log.Info("Sending event seg_20_sector_5 sector_white", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_20_sector_5.StateMachine.SendEvent(new ParamEvent<string>("sector_white"));
@@ -249,8 +249,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_20_sector_5 sector_white", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_20_sector_5 sector_white", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_20_sector_5.StateMachine.SendEvent(new ParamEvent<string>("sector_white"));
 				});
@@ -262,7 +262,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		}
 		public void seg_20_sector_5_sector_black()
 		{
-			Log.Info("Sending event seg_20_sector_5 sector_black", (Exception)null);
+			Log.Info("Sending event seg_20_sector_5 sector_black", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_20_sector_5.StateMachine.SendEvent(new ParamEvent<string>("sector_black"));
@@ -272,8 +272,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_20_sector_5 sector_black", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_20_sector_5 sector_black", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_20_sector_5.StateMachine.SendEvent(new ParamEvent<string>("sector_black"));
 				});
@@ -289,7 +289,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		/// </summary>
 		public void seg_20_sector_5_valueAdd_black()
 		{
-			Log.Info("Sending event seg_20_sector_5 valueAdd_black", (Exception)null);
+			Log.Info("Sending event seg_20_sector_5 valueAdd_black", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_20_sector_5.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_black"));
@@ -299,8 +299,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_20_sector_5 valueAdd_black", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_20_sector_5 valueAdd_black", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_20_sector_5.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_black"));
 				});
@@ -312,7 +312,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		}
 		public void seg_20_sector_5_value_white()
 		{
-			Log.Info("Sending event seg_20_sector_5 value_white", (Exception)null);
+			Log.Info("Sending event seg_20_sector_5 value_white", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_20_sector_5.StateMachine.SendEvent(new ParamEvent<string>("value_white"));
@@ -322,8 +322,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_20_sector_5 value_white", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_20_sector_5 value_white", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_20_sector_5.StateMachine.SendEvent(new ParamEvent<string>("value_white"));
 				});
@@ -335,7 +335,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		}
 		public void seg_20_sector_5_valueAdd_yellow()
 		{
-			Log.Info("Sending event seg_20_sector_5 valueAdd_yellow", (Exception)null);
+			Log.Info("Sending event seg_20_sector_5 valueAdd_yellow", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_20_sector_5.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_yellow"));
@@ -345,8 +345,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_20_sector_5 valueAdd_yellow", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_20_sector_5 valueAdd_yellow", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_20_sector_5.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_yellow"));
 				});
@@ -358,7 +358,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		}
 		public void seg_20_sector_5_value_yellow()
 		{
-			Log.Info("Sending event seg_20_sector_5 value_yellow", (Exception)null);
+			Log.Info("Sending event seg_20_sector_5 value_yellow", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_20_sector_5.StateMachine.SendEvent(new ParamEvent<string>("value_yellow"));
@@ -368,8 +368,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_20_sector_5 value_yellow", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_20_sector_5 value_yellow", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_20_sector_5.StateMachine.SendEvent(new ParamEvent<string>("value_yellow"));
 				});
@@ -381,7 +381,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		}
 		public void seg_20_sector_5_valueAdd_red()
 		{
-			Log.Info("Sending event seg_20_sector_5 valueAdd_red", (Exception)null);
+			Log.Info("Sending event seg_20_sector_5 valueAdd_red", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_20_sector_5.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_red"));
@@ -391,8 +391,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_20_sector_5 valueAdd_red", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_20_sector_5 valueAdd_red", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_20_sector_5.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_red"));
 				});
@@ -404,7 +404,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		}
 		public void seg_20_sector_5_value_red()
 		{
-			Log.Info("Sending event seg_20_sector_5 value_red", (Exception)null);
+			Log.Info("Sending event seg_20_sector_5 value_red", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_20_sector_5.StateMachine.SendEvent(new ParamEvent<string>("value_red"));
@@ -414,8 +414,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_20_sector_5 value_red", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_20_sector_5 value_red", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_20_sector_5.StateMachine.SendEvent(new ParamEvent<string>("value_red"));
 				});
@@ -427,7 +427,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		}
 		public void seg_20_sector_5_valueAdd_white()
 		{
-			Log.Info("Sending event seg_20_sector_5 valueAdd_white", (Exception)null);
+			Log.Info("Sending event seg_20_sector_5 valueAdd_white", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_20_sector_5.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_white"));
@@ -437,8 +437,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_20_sector_5 valueAdd_white", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_20_sector_5 valueAdd_white", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_20_sector_5.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_white"));
 				});
@@ -450,7 +450,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		}
 		public void seg_20_sector_5_value_black()
 		{
-			Log.Info("Sending event seg_20_sector_5 value_black", (Exception)null);
+			Log.Info("Sending event seg_20_sector_5 value_black", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_20_sector_5.StateMachine.SendEvent(new ParamEvent<string>("value_black"));
@@ -460,8 +460,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_20_sector_5 value_black", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_20_sector_5 value_black", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_20_sector_5.StateMachine.SendEvent(new ParamEvent<string>("value_black"));
 				});
@@ -477,7 +477,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		/// </summary>
 		public void seg_20_sector_5sectroController_sectroController_increase_prize()
 		{
-			Log.Info("Sending event seg_20_sector_5sectroController sectroController_increase_prize", (Exception)null);
+			Log.Info("Sending event seg_20_sector_5sectroController sectroController_increase_prize", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_20_sector_5sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_increase_prize"));
@@ -487,8 +487,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_20_sector_5sectroController sectroController_increase_prize", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_20_sector_5sectroController sectroController_increase_prize", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_20_sector_5sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_increase_prize"));
 				});
@@ -504,7 +504,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		/// </summary>
 		public void seg_20_sector_5sectroController_sectroController_default()
 		{
-			Log.Info("Sending event seg_20_sector_5sectroController sectroController_default", (Exception)null);
+			Log.Info("Sending event seg_20_sector_5sectroController sectroController_default", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_20_sector_5sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_default"));
@@ -514,8 +514,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_20_sector_5sectroController sectroController_default", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_20_sector_5sectroController sectroController_default", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_20_sector_5sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_default"));
 				});
@@ -532,7 +532,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		/// </summary>
 		public void seg_8_sector_4_valueAdd_black()
 		{
-			Log.Info("Sending event seg_8_sector_4 valueAdd_black", (Exception)null);
+			Log.Info("Sending event seg_8_sector_4 valueAdd_black", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_8_sector_4.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_black"));
@@ -542,8 +542,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_8_sector_4 valueAdd_black", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_8_sector_4 valueAdd_black", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_8_sector_4.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_black"));
 				});
@@ -555,7 +555,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		}
 		public void seg_8_sector_4_value_white()
 		{
-			Log.Info("Sending event seg_8_sector_4 value_white", (Exception)null);
+			Log.Info("Sending event seg_8_sector_4 value_white", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_8_sector_4.StateMachine.SendEvent(new ParamEvent<string>("value_white"));
@@ -565,8 +565,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_8_sector_4 value_white", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_8_sector_4 value_white", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_8_sector_4.StateMachine.SendEvent(new ParamEvent<string>("value_white"));
 				});
@@ -578,7 +578,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		}
 		public void seg_8_sector_4_valueAdd_yellow()
 		{
-			Log.Info("Sending event seg_8_sector_4 valueAdd_yellow", (Exception)null);
+			Log.Info("Sending event seg_8_sector_4 valueAdd_yellow", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_8_sector_4.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_yellow"));
@@ -588,8 +588,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_8_sector_4 valueAdd_yellow", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_8_sector_4 valueAdd_yellow", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_8_sector_4.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_yellow"));
 				});
@@ -601,7 +601,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		}
 		public void seg_8_sector_4_value_yellow()
 		{
-			Log.Info("Sending event seg_8_sector_4 value_yellow", (Exception)null);
+			Log.Info("Sending event seg_8_sector_4 value_yellow", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_8_sector_4.StateMachine.SendEvent(new ParamEvent<string>("value_yellow"));
@@ -611,8 +611,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_8_sector_4 value_yellow", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_8_sector_4 value_yellow", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_8_sector_4.StateMachine.SendEvent(new ParamEvent<string>("value_yellow"));
 				});
@@ -624,7 +624,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		}
 		public void seg_8_sector_4_valueAdd_red()
 		{
-			Log.Info("Sending event seg_8_sector_4 valueAdd_red", (Exception)null);
+			Log.Info("Sending event seg_8_sector_4 valueAdd_red", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_8_sector_4.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_red"));
@@ -634,8 +634,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_8_sector_4 valueAdd_red", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_8_sector_4 valueAdd_red", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_8_sector_4.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_red"));
 				});
@@ -647,7 +647,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		}
 		public void seg_8_sector_4_value_red()
 		{
-			Log.Info("Sending event seg_8_sector_4 value_red", (Exception)null);
+			Log.Info("Sending event seg_8_sector_4 value_red", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_8_sector_4.StateMachine.SendEvent(new ParamEvent<string>("value_red"));
@@ -657,8 +657,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_8_sector_4 value_red", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_8_sector_4 value_red", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_8_sector_4.StateMachine.SendEvent(new ParamEvent<string>("value_red"));
 				});
@@ -670,7 +670,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		}
 		public void seg_8_sector_4_valueAdd_white()
 		{
-			Log.Info("Sending event seg_8_sector_4 valueAdd_white", (Exception)null);
+			Log.Info("Sending event seg_8_sector_4 valueAdd_white", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_8_sector_4.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_white"));
@@ -680,8 +680,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_8_sector_4 valueAdd_white", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_8_sector_4 valueAdd_white", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_8_sector_4.StateMachine.SendEvent(new ParamEvent<string>("valueAdd_white"));
 				});
@@ -693,7 +693,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		}
 		public void seg_8_sector_4_value_black()
 		{
-			Log.Info("Sending event seg_8_sector_4 value_black", (Exception)null);
+			Log.Info("Sending event seg_8_sector_4 value_black", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_8_sector_4.StateMachine.SendEvent(new ParamEvent<string>("value_black"));
@@ -703,8 +703,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_8_sector_4 value_black", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_8_sector_4 value_black", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_8_sector_4.StateMachine.SendEvent(new ParamEvent<string>("value_black"));
 				});
@@ -720,7 +720,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		/// </summary>
 		public void seg_8_sector_4_sector_red()
 		{
-			Log.Info("Sending event seg_8_sector_4 sector_red", (Exception)null);
+			Log.Info("Sending event seg_8_sector_4 sector_red", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_8_sector_4.StateMachine.SendEvent(new ParamEvent<string>("sector_red"));
@@ -730,8 +730,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_8_sector_4 sector_red", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_8_sector_4 sector_red", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_8_sector_4.StateMachine.SendEvent(new ParamEvent<string>("sector_red"));
 				});
@@ -743,7 +743,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		}
 		public void seg_8_sector_4_sector_yellow()
 		{
-			Log.Info("Sending event seg_8_sector_4 sector_yellow", (Exception)null);
+			Log.Info("Sending event seg_8_sector_4 sector_yellow", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_8_sector_4.StateMachine.SendEvent(new ParamEvent<string>("sector_yellow"));
@@ -753,8 +753,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_8_sector_4 sector_yellow", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_8_sector_4 sector_yellow", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_8_sector_4.StateMachine.SendEvent(new ParamEvent<string>("sector_yellow"));
 				});
@@ -766,7 +766,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		}
 		public void seg_8_sector_4_sector_white()
 		{
-			Log.Info("Sending event seg_8_sector_4 sector_white", (Exception)null);
+			Log.Info("Sending event seg_8_sector_4 sector_white", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_8_sector_4.StateMachine.SendEvent(new ParamEvent<string>("sector_white"));
@@ -776,8 +776,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_8_sector_4 sector_white", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_8_sector_4 sector_white", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_8_sector_4.StateMachine.SendEvent(new ParamEvent<string>("sector_white"));
 				});
@@ -789,7 +789,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		}
 		public void seg_8_sector_4_sector_black()
 		{
-			Log.Info("Sending event seg_8_sector_4 sector_black", (Exception)null);
+			Log.Info("Sending event seg_8_sector_4 sector_black", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_8_sector_4.StateMachine.SendEvent(new ParamEvent<string>("sector_black"));
@@ -799,8 +799,8 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			if (marshal)
 			{
-				Log.Info("Sending event seg_8_sector_4 sector_black", (Exception)null);
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				Log.Info("Sending event seg_8_sector_4 sector_black", null);
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_seg_8_sector_4.StateMachine.SendEvent(new ParamEvent<string>("sector_black"));
 				});
@@ -817,7 +817,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		/// </summary>
 		public void seg_8_sector_4sectroController_sectroController_increase_prize()
 		{
-			Log.Info("Sending event seg_8_sector_4sectroController sectroController_increase_prize", (Exception)null);
+			Log.Info("Sending event seg_8_sector_4sectroController sectroController_increase_prize", null);
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_8_sector_4sectroController.StateMachine.SendEvent(new ParamEvent<string>("sectroController_increase_prize"));

@@ -52,7 +52,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			_root = root;
 			_modes = _root.BfSearch<Node>("Modes");
-			if ((object)_modes == null)
+			if (_modes == null)
 			{
 				throw new ViewVerificationException("Can not find field _modes");
 			}
@@ -63,7 +63,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 			Log.Info("Sending event Modes hide");
 			// MarshalAsync queues the send on the game's context and returns at once, so the state
 			// may not have changed yet when this method returns.
-			ContextMarshaller.MarshalAsync(Game, (Action)delegate
+			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_modes.StateMachine.SendEvent(new ParamEvent<string>("hide"));
 			});
@@ -80,7 +80,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 				Log.Info("Sending event Modes hide");
 				// Marshal, unlike MarshalAsync, is used where the caller wants the send done
 				// before returning.
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_modes.StateMachine.SendEvent(new ParamEvent<string>("hide"));
 				});
@@ -94,7 +94,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		public void Modes_show()
 		{
 			Log.Info("Sending event Modes show");
-			ContextMarshaller.MarshalAsync(Game, (Action)delegate
+			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_modes.StateMachine.SendEvent(new ParamEvent<string>("show"));
 			});
@@ -105,7 +105,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 			if (marshal)
 			{
 				Log.Info("Sending event Modes show");
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_modes.StateMachine.SendEvent(new ParamEvent<string>("show"));
 				});

@@ -60,17 +60,17 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			_root = root;
 			_modes = _root.BfSearch<Node>("Modes");
-			if ((object)_modes == null)
+			if (_modes == null)
 			{
 				throw new ViewVerificationException("Can not find field _modes");
 			}
 			_tooltipType = _modes.BfSearch<Node>("tooltipType");
-			if ((object)_tooltipType == null)
+			if (_tooltipType == null)
 			{
 				throw new ViewVerificationException("Can not find field _tooltipType");
 			}
 			_timerTxt = _tooltipType.BfSearch<BitmapTextNode>("timerTxt");
-			if ((object)_timerTxt == null)
+			if (_timerTxt == null)
 			{
 				throw new ViewVerificationException("Can not find field _timerTxt");
 			}
@@ -81,7 +81,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 			Log.Info("Sending event Modes show");
 			// Queued on the game's context; callers that need the tooltip shown before continuing
 			// should use Modes_show_Sync.
-			ContextMarshaller.MarshalAsync(Game, (Action)delegate
+			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_modes.StateMachine.SendEvent(new ParamEvent<string>("show"));
 			});
@@ -96,7 +96,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 			if (marshal)
 			{
 				Log.Info("Sending event Modes show");
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_modes.StateMachine.SendEvent(new ParamEvent<string>("show"));
 				});
@@ -110,7 +110,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		public void Modes_hide()
 		{
 			Log.Info("Sending event Modes hide");
-			ContextMarshaller.MarshalAsync(Game, (Action)delegate
+			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_modes.StateMachine.SendEvent(new ParamEvent<string>("hide"));
 			});
@@ -121,7 +121,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 			if (marshal)
 			{
 				Log.Info("Sending event Modes hide");
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_modes.StateMachine.SendEvent(new ParamEvent<string>("hide"));
 				});

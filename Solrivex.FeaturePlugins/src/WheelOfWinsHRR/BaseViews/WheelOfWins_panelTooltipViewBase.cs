@@ -60,17 +60,17 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			_root = root;
 			_halloweenTooltip = _root.BfSearch<Node>("halloweenTooltip");
-			if ((object)_halloweenTooltip == null)
+			if (_halloweenTooltip == null)
 			{
 				throw new ViewVerificationException("Can not find field _halloweenTooltip");
 			}
 			_halloweenTooltipStates = _halloweenTooltip.BfSearch<Node>("halloweenTooltipStates");
-			if ((object)_halloweenTooltipStates == null)
+			if (_halloweenTooltipStates == null)
 			{
 				throw new ViewVerificationException("Can not find field _halloweenTooltipStates");
 			}
 			_candyProgress = _halloweenTooltipStates.BfSearch<ProgressBarNode>("candyProgress");
-			if ((object)_candyProgress == null)
+			if (_candyProgress == null)
 			{
 				throw new ViewVerificationException("Can not find field _candyProgress");
 			}
@@ -85,7 +85,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 			Log.Info("Sending event halloweenTooltip hide");
 			// Queued asynchronously, so several calls run in the order they were queued, not when
 			// each method returns.
-			ContextMarshaller.MarshalAsync(Game, (Action)delegate
+			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_halloweenTooltip.StateMachine.SendEvent(new ParamEvent<string>("hide"));
 			});
@@ -100,7 +100,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 			if (marshal)
 			{
 				Log.Info("Sending event halloweenTooltip hide");
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_halloweenTooltip.StateMachine.SendEvent(new ParamEvent<string>("hide"));
 				});
@@ -114,7 +114,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		public void halloweenTooltip_show()
 		{
 			Log.Info("Sending event halloweenTooltip show");
-			ContextMarshaller.MarshalAsync(Game, (Action)delegate
+			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_halloweenTooltip.StateMachine.SendEvent(new ParamEvent<string>("show"));
 			});
@@ -125,7 +125,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 			if (marshal)
 			{
 				Log.Info("Sending event halloweenTooltip show");
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_halloweenTooltip.StateMachine.SendEvent(new ParamEvent<string>("show"));
 				});
@@ -142,7 +142,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		public void halloweenTooltip_empty()
 		{
 			Log.Info("Sending event halloweenTooltip empty");
-			ContextMarshaller.MarshalAsync(Game, (Action)delegate
+			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_halloweenTooltip.StateMachine.SendEvent(new ParamEvent<string>("empty"));
 			});
@@ -153,7 +153,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 			if (marshal)
 			{
 				Log.Info("Sending event halloweenTooltip empty");
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_halloweenTooltip.StateMachine.SendEvent(new ParamEvent<string>("empty"));
 				});
@@ -171,7 +171,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		public void halloweenTooltipStates_text_1()
 		{
 			Log.Info("Sending event halloweenTooltipStates text_1");
-			ContextMarshaller.MarshalAsync(Game, (Action)delegate
+			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_halloweenTooltipStates.StateMachine.SendEvent(new ParamEvent<string>("text_1"));
 			});
@@ -186,7 +186,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 			if (marshal)
 			{
 				Log.Info("Sending event halloweenTooltipStates text_1");
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_halloweenTooltipStates.StateMachine.SendEvent(new ParamEvent<string>("text_1"));
 				});
@@ -200,7 +200,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		public void halloweenTooltipStates_text_0()
 		{
 			Log.Info("Sending event halloweenTooltipStates text_0");
-			ContextMarshaller.MarshalAsync(Game, (Action)delegate
+			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_halloweenTooltipStates.StateMachine.SendEvent(new ParamEvent<string>("text_0"));
 			});
@@ -211,7 +211,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 			if (marshal)
 			{
 				Log.Info("Sending event halloweenTooltipStates text_0");
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_halloweenTooltipStates.StateMachine.SendEvent(new ParamEvent<string>("text_0"));
 				});

@@ -60,17 +60,17 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			_root = root;
 			_halloweenTooltip = _root.BfSearch<Node>("halloweenTooltip");
-			if ((object)_halloweenTooltip == null)
+			if (_halloweenTooltip == null)
 			{
 				throw new ViewVerificationException("Can not find field _halloweenTooltip");
 			}
 			_halloweenTooltipStates = _halloweenTooltip.BfSearch<Node>("halloweenTooltipStates");
-			if ((object)_halloweenTooltipStates == null)
+			if (_halloweenTooltipStates == null)
 			{
 				throw new ViewVerificationException("Can not find field _halloweenTooltipStates");
 			}
 			_candyProgress = _halloweenTooltipStates.BfSearch<ProgressBarNode>("candyProgress");
-			if ((object)_candyProgress == null)
+			if (_candyProgress == null)
 			{
 				throw new ViewVerificationException("Can not find field _candyProgress");
 			}
@@ -84,7 +84,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		{
 			Log.Info("Sending event halloweenTooltip hide");
 			// Asynchronous, so the hide may still be pending when this returns.
-			ContextMarshaller.MarshalAsync(Game, (Action)delegate
+			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_halloweenTooltip.StateMachine.SendEvent(new ParamEvent<string>("hide"));
 			});
@@ -99,7 +99,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 			if (marshal)
 			{
 				Log.Info("Sending event halloweenTooltip hide");
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_halloweenTooltip.StateMachine.SendEvent(new ParamEvent<string>("hide"));
 				});
@@ -113,7 +113,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		public void halloweenTooltip_show()
 		{
 			Log.Info("Sending event halloweenTooltip show");
-			ContextMarshaller.MarshalAsync(Game, (Action)delegate
+			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_halloweenTooltip.StateMachine.SendEvent(new ParamEvent<string>("show"));
 			});
@@ -124,7 +124,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 			if (marshal)
 			{
 				Log.Info("Sending event halloweenTooltip show");
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_halloweenTooltip.StateMachine.SendEvent(new ParamEvent<string>("show"));
 				});
@@ -138,7 +138,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		public void halloweenTooltip_empty()
 		{
 			Log.Info("Sending event halloweenTooltip empty");
-			ContextMarshaller.MarshalAsync(Game, (Action)delegate
+			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_halloweenTooltip.StateMachine.SendEvent(new ParamEvent<string>("empty"));
 			});
@@ -149,7 +149,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 			if (marshal)
 			{
 				Log.Info("Sending event halloweenTooltip empty");
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_halloweenTooltip.StateMachine.SendEvent(new ParamEvent<string>("empty"));
 				});
@@ -167,7 +167,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		public void halloweenTooltipStates_text_1()
 		{
 			Log.Info("Sending event halloweenTooltipStates text_1");
-			ContextMarshaller.MarshalAsync(Game, (Action)delegate
+			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_halloweenTooltipStates.StateMachine.SendEvent(new ParamEvent<string>("text_1"));
 			});
@@ -182,7 +182,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 			if (marshal)
 			{
 				Log.Info("Sending event halloweenTooltipStates text_1");
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_halloweenTooltipStates.StateMachine.SendEvent(new ParamEvent<string>("text_1"));
 				});
@@ -196,7 +196,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		public void halloweenTooltipStates_text_0()
 		{
 			Log.Info("Sending event halloweenTooltipStates text_0");
-			ContextMarshaller.MarshalAsync(Game, (Action)delegate
+			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_halloweenTooltipStates.StateMachine.SendEvent(new ParamEvent<string>("text_0"));
 			});
@@ -207,7 +207,7 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 			if (marshal)
 			{
 				Log.Info("Sending event halloweenTooltipStates text_0");
-				ContextMarshaller.Marshal(Game, (Action)delegate
+				ContextMarshaller.Marshal(Game, delegate
 				{
 					_halloweenTooltipStates.StateMachine.SendEvent(new ParamEvent<string>("text_0"));
 				});

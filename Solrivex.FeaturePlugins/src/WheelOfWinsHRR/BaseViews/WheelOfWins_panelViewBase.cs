@@ -55,7 +55,7 @@ public class WheelOfWins_panelViewBase : Node
     /// </summary>
     private void InitializeComponent(Node root)
 {
-        _root = root as Node;
+        _root = root;
         _modes = _root.BfSearch<Node>("Modes");
         if (_modes == null) throw new ViewVerificationException("Can not find field _modes");
             _panelModes = _modes.BfSearch<Node>("panelModes");

@@ -60,10 +60,10 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
 		{
 			_root = root;
 
-			_modes = (Pulse.Scene.Node)_root.BfSearch<Node>("Modes");
+			_modes = _root.BfSearch<Node>("Modes");
 			if (null == _modes) throw new ViewVerificationException("Can not find field _modes");
 
-			_tooltipText = (Pulse.Scene.BitmapTextNode)_modes.BfSearch<BitmapTextNode>("tooltipText");
+			_tooltipText = _modes.BfSearch<BitmapTextNode>("tooltipText");
 			if (null == _tooltipText) throw new ViewVerificationException("Can not find field _tooltipText");
 		}
 

@@ -21,7 +21,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             // The log text must keep the node name and event string in step with the literal
             // below. It is the only record of which event each queued call sent.
-            Log.Info("Sending event cell_46miniGiftStates anim_gift_tutorial", (Exception)null);
+            Log.Info("Sending event cell_46miniGiftStates anim_gift_tutorial", null);
             // MarshalAsync queues the send on Game's context and returns without waiting. The log
             // line above is written at call time, so it can appear before the event has reached
             // the state machine. It is also written if the send later fails.
@@ -44,7 +44,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             // Otherwise the cell's state machine receives the event from a foreign thread.
             if (marshal)
             {
-                Log.Info("Sending event cell_46miniGiftStates anim_gift_tutorial", (Exception)null);
+                Log.Info("Sending event cell_46miniGiftStates anim_gift_tutorial", null);
                 // This variant goes through Marshal instead of MarshalAsync, so the tutorial
                 // animation event is not queued behind earlier async sends from this class. A
                 // caller that mixes the two variants for one cell cannot assume the events arrive
@@ -67,7 +67,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_46miniGiftStates_anim_gift()
         {
-            Log.Info("Sending event cell_46miniGiftStates anim_gift", (Exception)null);
+            Log.Info("Sending event cell_46miniGiftStates anim_gift", null);
             // This is the queued variant for the regular gift animation. Its Sync twin below can
             // run ahead of it if both are called close together.
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
@@ -85,7 +85,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             // correct from code that already runs there.
             if (marshal)
             {
-                Log.Info("Sending event cell_46miniGiftStates anim_gift", (Exception)null);
+                Log.Info("Sending event cell_46miniGiftStates anim_gift", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_46miniGiftStates.StateMachine.SendEvent(new ParamEvent<string>("anim_gift"));
@@ -104,7 +104,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             // Hiding is queued like the other async sends. A show or anim sent later through the
             // Sync variant may be processed before this hide.
-            Log.Info("Sending event cell_46miniGiftStates hide_gift", (Exception)null);
+            Log.Info("Sending event cell_46miniGiftStates hide_gift", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_46miniGiftStates.StateMachine.SendEvent(new ParamEvent<string>("hide_gift"));
@@ -120,7 +120,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             // caller's thread with no log.
             if (marshal)
             {
-                Log.Info("Sending event cell_46miniGiftStates hide_gift", (Exception)null);
+                Log.Info("Sending event cell_46miniGiftStates hide_gift", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_46miniGiftStates.StateMachine.SendEvent(new ParamEvent<string>("hide_gift"));
@@ -140,7 +140,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             // The blackout_turn_on / blackout_turn_off pair dims and undims cell_37. Both sends
             // are queued, so two quick calls reach the state machine in the order they were
             // queued. Mixing them with Sync calls breaks that guarantee.
-            Log.Info("Sending event cell_37 blackout_turn_on", (Exception)null);
+            Log.Info("Sending event cell_37 blackout_turn_on", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_37.StateMachine.SendEvent(new ParamEvent<string>("blackout_turn_on"));
@@ -156,7 +156,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             // on Game's context.
             if (marshal)
             {
-                Log.Info("Sending event cell_37 blackout_turn_on", (Exception)null);
+                Log.Info("Sending event cell_37 blackout_turn_on", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_37.StateMachine.SendEvent(new ParamEvent<string>("blackout_turn_on"));
@@ -175,7 +175,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             // This queues the undim for cell_37. Its effect depends on which state the cell's
             // state machine is in when the event is processed, not when it is sent.
-            Log.Info("Sending event cell_37 blackout_turn_off", (Exception)null);
+            Log.Info("Sending event cell_37 blackout_turn_off", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_37.StateMachine.SendEvent(new ParamEvent<string>("blackout_turn_off"));
@@ -189,7 +189,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event cell_37 blackout_turn_off", (Exception)null);
+                Log.Info("Sending event cell_37 blackout_turn_off", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_37.StateMachine.SendEvent(new ParamEvent<string>("blackout_turn_off"));
@@ -208,7 +208,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             // holder_on is sent to the cell node itself, _cell_37. It is not sent to its
             // miniGiftStates child, which only takes the gift events.
-            Log.Info("Sending event cell_37 holder_on", (Exception)null);
+            Log.Info("Sending event cell_37 holder_on", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_37.StateMachine.SendEvent(new ParamEvent<string>("holder_on"));
@@ -224,7 +224,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             // not logged.
             if (marshal)
             {
-                Log.Info("Sending event cell_37 holder_on", (Exception)null);
+                Log.Info("Sending event cell_37 holder_on", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_37.StateMachine.SendEvent(new ParamEvent<string>("holder_on"));
@@ -243,7 +243,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             // holder_show is a separate event string from holder_on. The state machine, not this
             // method, decides what each does.
-            Log.Info("Sending event cell_37 holder_show", (Exception)null);
+            Log.Info("Sending event cell_37 holder_show", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_37.StateMachine.SendEvent(new ParamEvent<string>("holder_show"));
@@ -257,7 +257,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event cell_37 holder_show", (Exception)null);
+                Log.Info("Sending event cell_37 holder_show", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_37.StateMachine.SendEvent(new ParamEvent<string>("holder_show"));
@@ -276,7 +276,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             // "default" is passed as a plain event string to cell_37's state machine to reset it.
             // It has no link to the C# default keyword.
-            Log.Info("Sending event cell_37 default", (Exception)null);
+            Log.Info("Sending event cell_37 default", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_37.StateMachine.SendEvent(new ParamEvent<string>("default"));
@@ -292,7 +292,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             // made that way cannot be traced in the log.
             if (marshal)
             {
-                Log.Info("Sending event cell_37 default", (Exception)null);
+                Log.Info("Sending event cell_37 default", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_37.StateMachine.SendEvent(new ParamEvent<string>("default"));
@@ -311,7 +311,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             // Gift events go to _cell_37miniGiftStates, a separate node with its own state
             // machine. Resetting cell_37 with "default" does not send anything to it.
-            Log.Info("Sending event cell_37miniGiftStates show_gift", (Exception)null);
+            Log.Info("Sending event cell_37miniGiftStates show_gift", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_37miniGiftStates.StateMachine.SendEvent(new ParamEvent<string>("show_gift"));
@@ -326,7 +326,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             // marshal = true sends through Game's context. False sends directly and skips logging.
             if (marshal)
             {
-                Log.Info("Sending event cell_37miniGiftStates show_gift", (Exception)null);
+                Log.Info("Sending event cell_37miniGiftStates show_gift", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_37miniGiftStates.StateMachine.SendEvent(new ParamEvent<string>("show_gift"));
@@ -345,7 +345,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             // The tutorial variant of the gift animation uses its own event string,
             // anim_gift_tutorial, distinct from anim_gift.
-            Log.Info("Sending event cell_37miniGiftStates anim_gift_tutorial", (Exception)null);
+            Log.Info("Sending event cell_37miniGiftStates anim_gift_tutorial", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_37miniGiftStates.StateMachine.SendEvent(new ParamEvent<string>("anim_gift_tutorial"));
@@ -361,7 +361,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             // log.
             if (marshal)
             {
-                Log.Info("Sending event cell_37miniGiftStates anim_gift_tutorial", (Exception)null);
+                Log.Info("Sending event cell_37miniGiftStates anim_gift_tutorial", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_37miniGiftStates.StateMachine.SendEvent(new ParamEvent<string>("anim_gift_tutorial"));
@@ -378,7 +378,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_37miniGiftStates_anim_gift()
         {
-            Log.Info("Sending event cell_37miniGiftStates anim_gift", (Exception)null);
+            Log.Info("Sending event cell_37miniGiftStates anim_gift", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_37miniGiftStates.StateMachine.SendEvent(new ParamEvent<string>("anim_gift"));
@@ -392,7 +392,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event cell_37miniGiftStates anim_gift", (Exception)null);
+                Log.Info("Sending event cell_37miniGiftStates anim_gift", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_37miniGiftStates.StateMachine.SendEvent(new ParamEvent<string>("anim_gift"));
@@ -409,7 +409,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_37miniGiftStates_hide_gift()
         {
-            Log.Info("Sending event cell_37miniGiftStates hide_gift", (Exception)null);
+            Log.Info("Sending event cell_37miniGiftStates hide_gift", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_37miniGiftStates.StateMachine.SendEvent(new ParamEvent<string>("hide_gift"));
@@ -423,7 +423,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event cell_37miniGiftStates hide_gift", (Exception)null);
+                Log.Info("Sending event cell_37miniGiftStates hide_gift", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_37miniGiftStates.StateMachine.SendEvent(new ParamEvent<string>("hide_gift"));
@@ -442,7 +442,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             // cell_28 takes the same event set as cell_37. The methods differ only in the target
             // field and the strings in the log text.
-            Log.Info("Sending event cell_28 blackout_turn_on", (Exception)null);
+            Log.Info("Sending event cell_28 blackout_turn_on", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_28.StateMachine.SendEvent(new ParamEvent<string>("blackout_turn_on"));
@@ -457,7 +457,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             // When marshal is false, this sends on the caller's thread without logging.
             if (marshal)
             {
-                Log.Info("Sending event cell_28 blackout_turn_on", (Exception)null);
+                Log.Info("Sending event cell_28 blackout_turn_on", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_28.StateMachine.SendEvent(new ParamEvent<string>("blackout_turn_on"));
@@ -474,7 +474,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_28_blackout_turn_off()
         {
-            Log.Info("Sending event cell_28 blackout_turn_off", (Exception)null);
+            Log.Info("Sending event cell_28 blackout_turn_off", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_28.StateMachine.SendEvent(new ParamEvent<string>("blackout_turn_off"));
@@ -488,7 +488,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event cell_28 blackout_turn_off", (Exception)null);
+                Log.Info("Sending event cell_28 blackout_turn_off", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_28.StateMachine.SendEvent(new ParamEvent<string>("blackout_turn_off"));
@@ -505,7 +505,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_28_holder_on()
         {
-            Log.Info("Sending event cell_28 holder_on", (Exception)null);
+            Log.Info("Sending event cell_28 holder_on", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_28.StateMachine.SendEvent(new ParamEvent<string>("holder_on"));
@@ -519,7 +519,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event cell_28 holder_on", (Exception)null);
+                Log.Info("Sending event cell_28 holder_on", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_28.StateMachine.SendEvent(new ParamEvent<string>("holder_on"));
@@ -536,7 +536,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_28_holder_show()
         {
-            Log.Info("Sending event cell_28 holder_show", (Exception)null);
+            Log.Info("Sending event cell_28 holder_show", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_28.StateMachine.SendEvent(new ParamEvent<string>("holder_show"));
@@ -550,7 +550,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event cell_28 holder_show", (Exception)null);
+                Log.Info("Sending event cell_28 holder_show", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_28.StateMachine.SendEvent(new ParamEvent<string>("holder_show"));
@@ -568,7 +568,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         public void cell_28_default()
         {
             // The reset event for cell_28 is queued and processed later on Game's context.
-            Log.Info("Sending event cell_28 default", (Exception)null);
+            Log.Info("Sending event cell_28 default", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_28.StateMachine.SendEvent(new ParamEvent<string>("default"));
@@ -582,7 +582,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event cell_28 default", (Exception)null);
+                Log.Info("Sending event cell_28 default", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_28.StateMachine.SendEvent(new ParamEvent<string>("default"));
@@ -601,7 +601,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             // The gift marker for cell_28 has its own state machine, so cell events do not affect
             // it.
-            Log.Info("Sending event cell_28miniGiftStates show_gift", (Exception)null);
+            Log.Info("Sending event cell_28miniGiftStates show_gift", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_28miniGiftStates.StateMachine.SendEvent(new ParamEvent<string>("show_gift"));
@@ -615,7 +615,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event cell_28miniGiftStates show_gift", (Exception)null);
+                Log.Info("Sending event cell_28miniGiftStates show_gift", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_28miniGiftStates.StateMachine.SendEvent(new ParamEvent<string>("show_gift"));
@@ -632,7 +632,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_28miniGiftStates_anim_gift_tutorial()
         {
-            Log.Info("Sending event cell_28miniGiftStates anim_gift_tutorial", (Exception)null);
+            Log.Info("Sending event cell_28miniGiftStates anim_gift_tutorial", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_28miniGiftStates.StateMachine.SendEvent(new ParamEvent<string>("anim_gift_tutorial"));
@@ -646,7 +646,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event cell_28miniGiftStates anim_gift_tutorial", (Exception)null);
+                Log.Info("Sending event cell_28miniGiftStates anim_gift_tutorial", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_28miniGiftStates.StateMachine.SendEvent(new ParamEvent<string>("anim_gift_tutorial"));
@@ -663,7 +663,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_28miniGiftStates_anim_gift()
         {
-            Log.Info("Sending event cell_28miniGiftStates anim_gift", (Exception)null);
+            Log.Info("Sending event cell_28miniGiftStates anim_gift", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_28miniGiftStates.StateMachine.SendEvent(new ParamEvent<string>("anim_gift"));
@@ -677,7 +677,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event cell_28miniGiftStates anim_gift", (Exception)null);
+                Log.Info("Sending event cell_28miniGiftStates anim_gift", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_28miniGiftStates.StateMachine.SendEvent(new ParamEvent<string>("anim_gift"));
@@ -694,7 +694,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_28miniGiftStates_hide_gift()
         {
-            Log.Info("Sending event cell_28miniGiftStates hide_gift", (Exception)null);
+            Log.Info("Sending event cell_28miniGiftStates hide_gift", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_28miniGiftStates.StateMachine.SendEvent(new ParamEvent<string>("hide_gift"));
@@ -708,7 +708,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event cell_28miniGiftStates hide_gift", (Exception)null);
+                Log.Info("Sending event cell_28miniGiftStates hide_gift", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_28miniGiftStates.StateMachine.SendEvent(new ParamEvent<string>("hide_gift"));
@@ -727,7 +727,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             // cell_19 follows the same pattern: queued sends through MarshalAsync, with a Sync
             // twin for each event.
-            Log.Info("Sending event cell_19 blackout_turn_on", (Exception)null);
+            Log.Info("Sending event cell_19 blackout_turn_on", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_19.StateMachine.SendEvent(new ParamEvent<string>("blackout_turn_on"));
@@ -743,7 +743,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             // thread with no log.
             if (marshal)
             {
-                Log.Info("Sending event cell_19 blackout_turn_on", (Exception)null);
+                Log.Info("Sending event cell_19 blackout_turn_on", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_19.StateMachine.SendEvent(new ParamEvent<string>("blackout_turn_on"));
@@ -760,7 +760,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_19_blackout_turn_off()
         {
-            Log.Info("Sending event cell_19 blackout_turn_off", (Exception)null);
+            Log.Info("Sending event cell_19 blackout_turn_off", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_19.StateMachine.SendEvent(new ParamEvent<string>("blackout_turn_off"));
@@ -774,7 +774,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event cell_19 blackout_turn_off", (Exception)null);
+                Log.Info("Sending event cell_19 blackout_turn_off", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_19.StateMachine.SendEvent(new ParamEvent<string>("blackout_turn_off"));
@@ -791,7 +791,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_19_holder_on()
         {
-            Log.Info("Sending event cell_19 holder_on", (Exception)null);
+            Log.Info("Sending event cell_19 holder_on", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_19.StateMachine.SendEvent(new ParamEvent<string>("holder_on"));
@@ -805,7 +805,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event cell_19 holder_on", (Exception)null);
+                Log.Info("Sending event cell_19 holder_on", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_19.StateMachine.SendEvent(new ParamEvent<string>("holder_on"));
@@ -822,7 +822,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_19_holder_show()
         {
-            Log.Info("Sending event cell_19 holder_show", (Exception)null);
+            Log.Info("Sending event cell_19 holder_show", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_19.StateMachine.SendEvent(new ParamEvent<string>("holder_show"));
@@ -836,7 +836,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event cell_19 holder_show", (Exception)null);
+                Log.Info("Sending event cell_19 holder_show", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_19.StateMachine.SendEvent(new ParamEvent<string>("holder_show"));
@@ -854,7 +854,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         public void cell_19_default()
         {
             // The reset for cell_19 is queued. It does not reset _cell_19miniGiftStates.
-            Log.Info("Sending event cell_19 default", (Exception)null);
+            Log.Info("Sending event cell_19 default", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_19.StateMachine.SendEvent(new ParamEvent<string>("default"));
@@ -868,7 +868,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event cell_19 default", (Exception)null);
+                Log.Info("Sending event cell_19 default", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_19.StateMachine.SendEvent(new ParamEvent<string>("default"));
@@ -886,7 +886,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         public void cell_19miniGiftStates_show_gift()
         {
             // The gift marker for cell_19 is driven separately from the cell.
-            Log.Info("Sending event cell_19miniGiftStates show_gift", (Exception)null);
+            Log.Info("Sending event cell_19miniGiftStates show_gift", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_19miniGiftStates.StateMachine.SendEvent(new ParamEvent<string>("show_gift"));
@@ -900,7 +900,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event cell_19miniGiftStates show_gift", (Exception)null);
+                Log.Info("Sending event cell_19miniGiftStates show_gift", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_19miniGiftStates.StateMachine.SendEvent(new ParamEvent<string>("show_gift"));
@@ -917,7 +917,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_19miniGiftStates_anim_gift_tutorial()
         {
-            Log.Info("Sending event cell_19miniGiftStates anim_gift_tutorial", (Exception)null);
+            Log.Info("Sending event cell_19miniGiftStates anim_gift_tutorial", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_19miniGiftStates.StateMachine.SendEvent(new ParamEvent<string>("anim_gift_tutorial"));
@@ -931,7 +931,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event cell_19miniGiftStates anim_gift_tutorial", (Exception)null);
+                Log.Info("Sending event cell_19miniGiftStates anim_gift_tutorial", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_19miniGiftStates.StateMachine.SendEvent(new ParamEvent<string>("anim_gift_tutorial"));
@@ -948,7 +948,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_19miniGiftStates_anim_gift()
         {
-            Log.Info("Sending event cell_19miniGiftStates anim_gift", (Exception)null);
+            Log.Info("Sending event cell_19miniGiftStates anim_gift", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_19miniGiftStates.StateMachine.SendEvent(new ParamEvent<string>("anim_gift"));
@@ -962,7 +962,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event cell_19miniGiftStates anim_gift", (Exception)null);
+                Log.Info("Sending event cell_19miniGiftStates anim_gift", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_19miniGiftStates.StateMachine.SendEvent(new ParamEvent<string>("anim_gift"));
@@ -979,7 +979,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_19miniGiftStates_hide_gift()
         {
-            Log.Info("Sending event cell_19miniGiftStates hide_gift", (Exception)null);
+            Log.Info("Sending event cell_19miniGiftStates hide_gift", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_19miniGiftStates.StateMachine.SendEvent(new ParamEvent<string>("hide_gift"));
@@ -993,7 +993,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event cell_19miniGiftStates hide_gift", (Exception)null);
+                Log.Info("Sending event cell_19miniGiftStates hide_gift", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_19miniGiftStates.StateMachine.SendEvent(new ParamEvent<string>("hide_gift"));
@@ -1012,7 +1012,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             // cell_10 uses the same event strings as the other cells. Only holder_show exists here
             // without a Sync twin, so it is always queued.
-            Log.Info("Sending event cell_10 blackout_turn_on", (Exception)null);
+            Log.Info("Sending event cell_10 blackout_turn_on", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_10.StateMachine.SendEvent(new ParamEvent<string>("blackout_turn_on"));
@@ -1028,7 +1028,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             // Game's context.
             if (marshal)
             {
-                Log.Info("Sending event cell_10 blackout_turn_on", (Exception)null);
+                Log.Info("Sending event cell_10 blackout_turn_on", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_10.StateMachine.SendEvent(new ParamEvent<string>("blackout_turn_on"));
@@ -1045,7 +1045,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_10_blackout_turn_off()
         {
-            Log.Info("Sending event cell_10 blackout_turn_off", (Exception)null);
+            Log.Info("Sending event cell_10 blackout_turn_off", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_10.StateMachine.SendEvent(new ParamEvent<string>("blackout_turn_off"));
@@ -1059,7 +1059,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event cell_10 blackout_turn_off", (Exception)null);
+                Log.Info("Sending event cell_10 blackout_turn_off", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_10.StateMachine.SendEvent(new ParamEvent<string>("blackout_turn_off"));
@@ -1076,7 +1076,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_10_holder_on()
         {
-            Log.Info("Sending event cell_10 holder_on", (Exception)null);
+            Log.Info("Sending event cell_10 holder_on", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_10.StateMachine.SendEvent(new ParamEvent<string>("holder_on"));
@@ -1090,7 +1090,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             if (marshal)
             {
-                Log.Info("Sending event cell_10 holder_on", (Exception)null);
+                Log.Info("Sending event cell_10 holder_on", null);
                 Pulse.ContextMarshaller.Marshal(Game, delegate
                 {
                     _cell_10.StateMachine.SendEvent(new ParamEvent<string>("holder_on"));
@@ -1109,7 +1109,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         {
             // There is no _Sync variant for cell_10 holder_show. A caller cannot run this event
             // immediately and must accept queued delivery.
-            Log.Info("Sending event cell_10 holder_show", (Exception)null);
+            Log.Info("Sending event cell_10 holder_show", null);
             Pulse.ContextMarshaller.MarshalAsync(Game, delegate
             {
                 _cell_10.StateMachine.SendEvent(new ParamEvent<string>("holder_show"));

@@ -16,19 +16,19 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// ContextMarshaller.Marshal. Only an explicit false takes the direct path, which skips the
         /// log.
         /// </summary>
-        public void cell_5_blackout_turn_on_Sync(bool marshal = (bool) ( true ) )
+        public void cell_5_blackout_turn_on_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
                 // The log text repeats the cell name and event name by hand. If an event string
                 // below is renamed, change this message too, or the logs will name an event that
                 // was never sent.
-                Log.Info("Sending event cell_5 blackout_turn_on", (Exception)null);
+                Log.Info("Sending event cell_5 blackout_turn_on", null);
                 // The lambda reads the _cell_5 field when it runs, not when it is handed over, so
                 // if that field is replaced in between, the event reaches the newer cell's state
                 // machine.
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_5.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_on"))));
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_5.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_on")));
             }
             else
             {
@@ -44,20 +44,20 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_5_blackout_turn_off()
         {
-            Log.Info("Sending event cell_5 blackout_turn_off", (Exception)null);
+            Log.Info("Sending event cell_5 blackout_turn_off", null);
             // The lambda is handed to MarshalAsync, so the cell field is read only when the action
             // runs. Callers should not assume the event has reached the state machine when this
             // method returns.
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_5.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_off"))));
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_5.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_off")));
         }
-        public void cell_5_blackout_turn_off_Sync(bool marshal = (bool) ( true ) )
+        public void cell_5_blackout_turn_off_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_5 blackout_turn_off", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_5.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_off"))));
+                Log.Info("Sending event cell_5 blackout_turn_off", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_5.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_off")));
             }
             else
             {
@@ -68,17 +68,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         }
         public void cell_5_holder_on()
         {
-            Log.Info("Sending event cell_5 holder_on", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_5.StateMachine.SendEvent(new ParamEvent<String>("holder_on"))));
+            Log.Info("Sending event cell_5 holder_on", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_5.StateMachine.SendEvent(new ParamEvent<String>("holder_on")));
         }
-        public void cell_5_holder_on_Sync(bool marshal = (bool) ( true ) )
+        public void cell_5_holder_on_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_5 holder_on", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_5.StateMachine.SendEvent(new ParamEvent<String>("holder_on"))));
+                Log.Info("Sending event cell_5 holder_on", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_5.StateMachine.SendEvent(new ParamEvent<String>("holder_on")));
             }
             else
             {
@@ -91,17 +91,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_5_holder_show()
         {
-            Log.Info("Sending event cell_5 holder_show", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_5.StateMachine.SendEvent(new ParamEvent<String>("holder_show"))));
+            Log.Info("Sending event cell_5 holder_show", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_5.StateMachine.SendEvent(new ParamEvent<String>("holder_show")));
         }
-        public void cell_5_holder_show_Sync(bool marshal = (bool) ( true ) )
+        public void cell_5_holder_show_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_5 holder_show", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_5.StateMachine.SendEvent(new ParamEvent<String>("holder_show"))));
+                Log.Info("Sending event cell_5 holder_show", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_5.StateMachine.SendEvent(new ParamEvent<String>("holder_show")));
             }
             else
             {
@@ -114,17 +114,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_5_default()
         {
-            Log.Info("Sending event cell_5 default", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_5.StateMachine.SendEvent(new ParamEvent<String>("default"))));
+            Log.Info("Sending event cell_5 default", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_5.StateMachine.SendEvent(new ParamEvent<String>("default")));
         }
-        public void cell_5_default_Sync(bool marshal = (bool) ( true ) )
+        public void cell_5_default_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_5 default", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_5.StateMachine.SendEvent(new ParamEvent<String>("default"))));
+                Log.Info("Sending event cell_5 default", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_5.StateMachine.SendEvent(new ParamEvent<String>("default")));
             }
             else
             {
@@ -137,22 +137,22 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_5miniGiftStates_show_gift()
         {
-            Log.Info("Sending event cell_5miniGiftStates show_gift", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_5miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("show_gift"))));
+            Log.Info("Sending event cell_5miniGiftStates show_gift", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_5miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("show_gift")));
         }
         /// <summary>
         /// Each call builds a new ParamEvent, so two calls in a row send two separate events.
         /// Nothing here drops a repeat, and whether a duplicate changes state is left to the state
         /// machine.
         /// </summary>
-        public void cell_5miniGiftStates_show_gift_Sync(bool marshal = (bool) ( true ) )
+        public void cell_5miniGiftStates_show_gift_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_5miniGiftStates show_gift", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_5miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("show_gift"))));
+                Log.Info("Sending event cell_5miniGiftStates show_gift", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_5miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("show_gift")));
             }
             else
             {
@@ -163,17 +163,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         }
         public void cell_5miniGiftStates_anim_gift_tutorial()
         {
-            Log.Info("Sending event cell_5miniGiftStates anim_gift_tutorial", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_5miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift_tutorial"))));
+            Log.Info("Sending event cell_5miniGiftStates anim_gift_tutorial", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_5miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift_tutorial")));
         }
-        public void cell_5miniGiftStates_anim_gift_tutorial_Sync(bool marshal = (bool) ( true ) )
+        public void cell_5miniGiftStates_anim_gift_tutorial_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_5miniGiftStates anim_gift_tutorial", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_5miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift_tutorial"))));
+                Log.Info("Sending event cell_5miniGiftStates anim_gift_tutorial", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_5miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift_tutorial")));
             }
             else
             {
@@ -186,17 +186,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_5miniGiftStates_anim_gift()
         {
-            Log.Info("Sending event cell_5miniGiftStates anim_gift", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_5miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift"))));
+            Log.Info("Sending event cell_5miniGiftStates anim_gift", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_5miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift")));
         }
-        public void cell_5miniGiftStates_anim_gift_Sync(bool marshal = (bool) ( true ) )
+        public void cell_5miniGiftStates_anim_gift_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_5miniGiftStates anim_gift", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_5miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift"))));
+                Log.Info("Sending event cell_5miniGiftStates anim_gift", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_5miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift")));
             }
             else
             {
@@ -209,17 +209,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_5miniGiftStates_hide_gift()
         {
-            Log.Info("Sending event cell_5miniGiftStates hide_gift", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_5miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("hide_gift"))));
+            Log.Info("Sending event cell_5miniGiftStates hide_gift", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_5miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("hide_gift")));
         }
-        public void cell_5miniGiftStates_hide_gift_Sync(bool marshal = (bool) ( true ) )
+        public void cell_5miniGiftStates_hide_gift_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_5miniGiftStates hide_gift", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_5miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("hide_gift"))));
+                Log.Info("Sending event cell_5miniGiftStates hide_gift", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_5miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("hide_gift")));
             }
             else
             {
@@ -233,17 +233,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_15_blackout_turn_on()
         {
-            Log.Info("Sending event cell_15 blackout_turn_on", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_15.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_on"))));
+            Log.Info("Sending event cell_15 blackout_turn_on", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_15.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_on")));
         }
-        public void cell_15_blackout_turn_on_Sync(bool marshal = (bool) ( true ) )
+        public void cell_15_blackout_turn_on_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_15 blackout_turn_on", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_15.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_on"))));
+                Log.Info("Sending event cell_15 blackout_turn_on", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_15.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_on")));
             }
             else
             {
@@ -254,17 +254,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         }
         public void cell_15_blackout_turn_off()
         {
-            Log.Info("Sending event cell_15 blackout_turn_off", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_15.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_off"))));
+            Log.Info("Sending event cell_15 blackout_turn_off", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_15.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_off")));
         }
-        public void cell_15_blackout_turn_off_Sync(bool marshal = (bool) ( true ) )
+        public void cell_15_blackout_turn_off_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_15 blackout_turn_off", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_15.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_off"))));
+                Log.Info("Sending event cell_15 blackout_turn_off", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_15.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_off")));
             }
             else
             {
@@ -273,17 +273,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         }
         public void cell_15_holder_on()
         {
-            Log.Info("Sending event cell_15 holder_on", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_15.StateMachine.SendEvent(new ParamEvent<String>("holder_on"))));
+            Log.Info("Sending event cell_15 holder_on", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_15.StateMachine.SendEvent(new ParamEvent<String>("holder_on")));
         }
-        public void cell_15_holder_on_Sync(bool marshal = (bool) ( true ) )
+        public void cell_15_holder_on_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_15 holder_on", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_15.StateMachine.SendEvent(new ParamEvent<String>("holder_on"))));
+                Log.Info("Sending event cell_15 holder_on", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_15.StateMachine.SendEvent(new ParamEvent<String>("holder_on")));
             }
             else
             {
@@ -292,17 +292,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         }
         public void cell_15_holder_show()
         {
-            Log.Info("Sending event cell_15 holder_show", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_15.StateMachine.SendEvent(new ParamEvent<String>("holder_show"))));
+            Log.Info("Sending event cell_15 holder_show", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_15.StateMachine.SendEvent(new ParamEvent<String>("holder_show")));
         }
-        public void cell_15_holder_show_Sync(bool marshal = (bool) ( true ) )
+        public void cell_15_holder_show_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_15 holder_show", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_15.StateMachine.SendEvent(new ParamEvent<String>("holder_show"))));
+                Log.Info("Sending event cell_15 holder_show", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_15.StateMachine.SendEvent(new ParamEvent<String>("holder_show")));
             }
             else
             {
@@ -311,17 +311,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         }
         public void cell_15_default()
         {
-            Log.Info("Sending event cell_15 default", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_15.StateMachine.SendEvent(new ParamEvent<String>("default"))));
+            Log.Info("Sending event cell_15 default", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_15.StateMachine.SendEvent(new ParamEvent<String>("default")));
         }
-        public void cell_15_default_Sync(bool marshal = (bool) ( true ) )
+        public void cell_15_default_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_15 default", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_15.StateMachine.SendEvent(new ParamEvent<String>("default"))));
+                Log.Info("Sending event cell_15 default", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_15.StateMachine.SendEvent(new ParamEvent<String>("default")));
             }
             else
             {
@@ -334,17 +334,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_15miniGiftStates_show_gift()
         {
-            Log.Info("Sending event cell_15miniGiftStates show_gift", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_15miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("show_gift"))));
+            Log.Info("Sending event cell_15miniGiftStates show_gift", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_15miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("show_gift")));
         }
-        public void cell_15miniGiftStates_show_gift_Sync(bool marshal = (bool) ( true ) )
+        public void cell_15miniGiftStates_show_gift_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_15miniGiftStates show_gift", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_15miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("show_gift"))));
+                Log.Info("Sending event cell_15miniGiftStates show_gift", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_15miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("show_gift")));
             }
             else
             {
@@ -353,17 +353,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         }
         public void cell_15miniGiftStates_anim_gift_tutorial()
         {
-            Log.Info("Sending event cell_15miniGiftStates anim_gift_tutorial", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_15miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift_tutorial"))));
+            Log.Info("Sending event cell_15miniGiftStates anim_gift_tutorial", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_15miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift_tutorial")));
         }
-        public void cell_15miniGiftStates_anim_gift_tutorial_Sync(bool marshal = (bool) ( true ) )
+        public void cell_15miniGiftStates_anim_gift_tutorial_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_15miniGiftStates anim_gift_tutorial", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_15miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift_tutorial"))));
+                Log.Info("Sending event cell_15miniGiftStates anim_gift_tutorial", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_15miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift_tutorial")));
             }
             else
             {
@@ -372,17 +372,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         }
         public void cell_15miniGiftStates_anim_gift()
         {
-            Log.Info("Sending event cell_15miniGiftStates anim_gift", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_15miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift"))));
+            Log.Info("Sending event cell_15miniGiftStates anim_gift", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_15miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift")));
         }
-        public void cell_15miniGiftStates_anim_gift_Sync(bool marshal = (bool) ( true ) )
+        public void cell_15miniGiftStates_anim_gift_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_15miniGiftStates anim_gift", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_15miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift"))));
+                Log.Info("Sending event cell_15miniGiftStates anim_gift", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_15miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift")));
             }
             else
             {
@@ -391,17 +391,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         }
         public void cell_15miniGiftStates_hide_gift()
         {
-            Log.Info("Sending event cell_15miniGiftStates hide_gift", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_15miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("hide_gift"))));
+            Log.Info("Sending event cell_15miniGiftStates hide_gift", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_15miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("hide_gift")));
         }
-        public void cell_15miniGiftStates_hide_gift_Sync(bool marshal = (bool) ( true ) )
+        public void cell_15miniGiftStates_hide_gift_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_15miniGiftStates hide_gift", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_15miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("hide_gift"))));
+                Log.Info("Sending event cell_15miniGiftStates hide_gift", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_15miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("hide_gift")));
             }
             else
             {
@@ -414,17 +414,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_6_blackout_turn_on()
         {
-            Log.Info("Sending event cell_6 blackout_turn_on", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_6.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_on"))));
+            Log.Info("Sending event cell_6 blackout_turn_on", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_6.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_on")));
         }
-        public void cell_6_blackout_turn_on_Sync(bool marshal = (bool) ( true ) )
+        public void cell_6_blackout_turn_on_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_6 blackout_turn_on", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_6.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_on"))));
+                Log.Info("Sending event cell_6 blackout_turn_on", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_6.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_on")));
             }
             else
             {
@@ -433,17 +433,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         }
         public void cell_6_blackout_turn_off()
         {
-            Log.Info("Sending event cell_6 blackout_turn_off", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_6.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_off"))));
+            Log.Info("Sending event cell_6 blackout_turn_off", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_6.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_off")));
         }
-        public void cell_6_blackout_turn_off_Sync(bool marshal = (bool) ( true ) )
+        public void cell_6_blackout_turn_off_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_6 blackout_turn_off", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_6.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_off"))));
+                Log.Info("Sending event cell_6 blackout_turn_off", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_6.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_off")));
             }
             else
             {
@@ -454,17 +454,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         }
         public void cell_6_holder_on()
         {
-            Log.Info("Sending event cell_6 holder_on", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_6.StateMachine.SendEvent(new ParamEvent<String>("holder_on"))));
+            Log.Info("Sending event cell_6 holder_on", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_6.StateMachine.SendEvent(new ParamEvent<String>("holder_on")));
         }
-        public void cell_6_holder_on_Sync(bool marshal = (bool) ( true ) )
+        public void cell_6_holder_on_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_6 holder_on", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_6.StateMachine.SendEvent(new ParamEvent<String>("holder_on"))));
+                Log.Info("Sending event cell_6 holder_on", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_6.StateMachine.SendEvent(new ParamEvent<String>("holder_on")));
             }
             else
             {
@@ -473,17 +473,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         }
         public void cell_6_holder_show()
         {
-            Log.Info("Sending event cell_6 holder_show", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_6.StateMachine.SendEvent(new ParamEvent<String>("holder_show"))));
+            Log.Info("Sending event cell_6 holder_show", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_6.StateMachine.SendEvent(new ParamEvent<String>("holder_show")));
         }
-        public void cell_6_holder_show_Sync(bool marshal = (bool) ( true ) )
+        public void cell_6_holder_show_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_6 holder_show", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_6.StateMachine.SendEvent(new ParamEvent<String>("holder_show"))));
+                Log.Info("Sending event cell_6 holder_show", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_6.StateMachine.SendEvent(new ParamEvent<String>("holder_show")));
             }
             else
             {
@@ -492,17 +492,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         }
         public void cell_6_default()
         {
-            Log.Info("Sending event cell_6 default", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_6.StateMachine.SendEvent(new ParamEvent<String>("default"))));
+            Log.Info("Sending event cell_6 default", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_6.StateMachine.SendEvent(new ParamEvent<String>("default")));
         }
-        public void cell_6_default_Sync(bool marshal = (bool) ( true ) )
+        public void cell_6_default_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_6 default", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_6.StateMachine.SendEvent(new ParamEvent<String>("default"))));
+                Log.Info("Sending event cell_6 default", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_6.StateMachine.SendEvent(new ParamEvent<String>("default")));
             }
             else
             {
@@ -515,17 +515,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_6miniGiftStates_show_gift()
         {
-            Log.Info("Sending event cell_6miniGiftStates show_gift", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_6miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("show_gift"))));
+            Log.Info("Sending event cell_6miniGiftStates show_gift", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_6miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("show_gift")));
         }
-        public void cell_6miniGiftStates_show_gift_Sync(bool marshal = (bool) ( true ) )
+        public void cell_6miniGiftStates_show_gift_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_6miniGiftStates show_gift", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_6miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("show_gift"))));
+                Log.Info("Sending event cell_6miniGiftStates show_gift", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_6miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("show_gift")));
             }
             else
             {
@@ -534,17 +534,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         }
         public void cell_6miniGiftStates_anim_gift_tutorial()
         {
-            Log.Info("Sending event cell_6miniGiftStates anim_gift_tutorial", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_6miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift_tutorial"))));
+            Log.Info("Sending event cell_6miniGiftStates anim_gift_tutorial", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_6miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift_tutorial")));
         }
-        public void cell_6miniGiftStates_anim_gift_tutorial_Sync(bool marshal = (bool) ( true ) )
+        public void cell_6miniGiftStates_anim_gift_tutorial_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_6miniGiftStates anim_gift_tutorial", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_6miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift_tutorial"))));
+                Log.Info("Sending event cell_6miniGiftStates anim_gift_tutorial", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_6miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift_tutorial")));
             }
             else
             {
@@ -553,17 +553,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         }
         public void cell_6miniGiftStates_anim_gift()
         {
-            Log.Info("Sending event cell_6miniGiftStates anim_gift", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_6miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift"))));
+            Log.Info("Sending event cell_6miniGiftStates anim_gift", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_6miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift")));
         }
-        public void cell_6miniGiftStates_anim_gift_Sync(bool marshal = (bool) ( true ) )
+        public void cell_6miniGiftStates_anim_gift_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_6miniGiftStates anim_gift", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_6miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift"))));
+                Log.Info("Sending event cell_6miniGiftStates anim_gift", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_6miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift")));
             }
             else
             {
@@ -572,17 +572,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         }
         public void cell_6miniGiftStates_hide_gift()
         {
-            Log.Info("Sending event cell_6miniGiftStates hide_gift", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_6miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("hide_gift"))));
+            Log.Info("Sending event cell_6miniGiftStates hide_gift", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_6miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("hide_gift")));
         }
-        public void cell_6miniGiftStates_hide_gift_Sync(bool marshal = (bool) ( true ) )
+        public void cell_6miniGiftStates_hide_gift_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_6miniGiftStates hide_gift", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_6miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("hide_gift"))));
+                Log.Info("Sending event cell_6miniGiftStates hide_gift", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_6miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("hide_gift")));
             }
             else
             {
@@ -595,17 +595,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_7_blackout_turn_on()
         {
-            Log.Info("Sending event cell_7 blackout_turn_on", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_7.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_on"))));
+            Log.Info("Sending event cell_7 blackout_turn_on", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_7.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_on")));
         }
-        public void cell_7_blackout_turn_on_Sync(bool marshal = (bool) ( true ) )
+        public void cell_7_blackout_turn_on_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_7 blackout_turn_on", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_7.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_on"))));
+                Log.Info("Sending event cell_7 blackout_turn_on", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_7.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_on")));
             }
             else
             {
@@ -616,17 +616,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         }
         public void cell_7_blackout_turn_off()
         {
-            Log.Info("Sending event cell_7 blackout_turn_off", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_7.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_off"))));
+            Log.Info("Sending event cell_7 blackout_turn_off", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_7.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_off")));
         }
-        public void cell_7_blackout_turn_off_Sync(bool marshal = (bool) ( true ) )
+        public void cell_7_blackout_turn_off_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_7 blackout_turn_off", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_7.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_off"))));
+                Log.Info("Sending event cell_7 blackout_turn_off", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_7.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_off")));
             }
             else
             {
@@ -635,17 +635,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         }
         public void cell_7_holder_on()
         {
-            Log.Info("Sending event cell_7 holder_on", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_7.StateMachine.SendEvent(new ParamEvent<String>("holder_on"))));
+            Log.Info("Sending event cell_7 holder_on", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_7.StateMachine.SendEvent(new ParamEvent<String>("holder_on")));
         }
-        public void cell_7_holder_on_Sync(bool marshal = (bool) ( true ) )
+        public void cell_7_holder_on_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_7 holder_on", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_7.StateMachine.SendEvent(new ParamEvent<String>("holder_on"))));
+                Log.Info("Sending event cell_7 holder_on", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_7.StateMachine.SendEvent(new ParamEvent<String>("holder_on")));
             }
             else
             {
@@ -654,17 +654,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         }
         public void cell_7_holder_show()
         {
-            Log.Info("Sending event cell_7 holder_show", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_7.StateMachine.SendEvent(new ParamEvent<String>("holder_show"))));
+            Log.Info("Sending event cell_7 holder_show", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_7.StateMachine.SendEvent(new ParamEvent<String>("holder_show")));
         }
-        public void cell_7_holder_show_Sync(bool marshal = (bool) ( true ) )
+        public void cell_7_holder_show_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_7 holder_show", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_7.StateMachine.SendEvent(new ParamEvent<String>("holder_show"))));
+                Log.Info("Sending event cell_7 holder_show", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_7.StateMachine.SendEvent(new ParamEvent<String>("holder_show")));
             }
             else
             {
@@ -673,17 +673,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         }
         public void cell_7_default()
         {
-            Log.Info("Sending event cell_7 default", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_7.StateMachine.SendEvent(new ParamEvent<String>("default"))));
+            Log.Info("Sending event cell_7 default", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_7.StateMachine.SendEvent(new ParamEvent<String>("default")));
         }
-        public void cell_7_default_Sync(bool marshal = (bool) ( true ) )
+        public void cell_7_default_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_7 default", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_7.StateMachine.SendEvent(new ParamEvent<String>("default"))));
+                Log.Info("Sending event cell_7 default", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_7.StateMachine.SendEvent(new ParamEvent<String>("default")));
             }
             else
             {
@@ -695,17 +695,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_7miniGiftStates_show_gift()
         {
-            Log.Info("Sending event cell_7miniGiftStates show_gift", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_7miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("show_gift"))));
+            Log.Info("Sending event cell_7miniGiftStates show_gift", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_7miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("show_gift")));
         }
-        public void cell_7miniGiftStates_show_gift_Sync(bool marshal = (bool) ( true ) )
+        public void cell_7miniGiftStates_show_gift_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_7miniGiftStates show_gift", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_7miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("show_gift"))));
+                Log.Info("Sending event cell_7miniGiftStates show_gift", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_7miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("show_gift")));
             }
             else
             {
@@ -718,17 +718,17 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// </summary>
         public void cell_7miniGiftStates_anim_gift_tutorial()
         {
-            Log.Info("Sending event cell_7miniGiftStates anim_gift_tutorial", (Exception)null);
-            ContextMarshaller.MarshalAsync(Game, (Action)(() =>
-                _cell_7miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift_tutorial"))));
+            Log.Info("Sending event cell_7miniGiftStates anim_gift_tutorial", null);
+            ContextMarshaller.MarshalAsync(Game, () =>
+                _cell_7miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift_tutorial")));
         }
-        public void cell_7miniGiftStates_anim_gift_tutorial_Sync(bool marshal = (bool) ( true ) )
+        public void cell_7miniGiftStates_anim_gift_tutorial_Sync(bool marshal =  true  )
         {
             if ( marshal )
             {
-                Log.Info("Sending event cell_7miniGiftStates anim_gift_tutorial", (Exception)null);
-                ContextMarshaller.Marshal(Game, (Action)(() =>
-                    _cell_7miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift_tutorial"))));
+                Log.Info("Sending event cell_7miniGiftStates anim_gift_tutorial", null);
+                ContextMarshaller.Marshal(Game, () =>
+                    _cell_7miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift_tutorial")));
             }
             else
             {

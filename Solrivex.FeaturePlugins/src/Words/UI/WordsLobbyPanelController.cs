@@ -71,7 +71,7 @@ namespace Solrivex.FeaturePlugins.Words.UI
 
         private Words_panelTooltipEndViewBase CreateEndTooltip()
         {
-            Words_panelTooltipEndViewBase tooltip = _viewFactory.CreateView<Words_panelTooltipEndViewBase>() as Words_panelTooltipEndViewBase;
+            Words_panelTooltipEndViewBase tooltip = _viewFactory.CreateView<Words_panelTooltipEndViewBase>();
             tooltip.Initialize();
             // Maximum draw order, so the tooltip is drawn above the other nodes.
             tooltip.DrawOrder = int.MaxValue;
@@ -81,7 +81,7 @@ namespace Solrivex.FeaturePlugins.Words.UI
             // when this method returns.
             View.Marshal(() =>
             {
-                root?.AddChild((BaseNode) tooltip);
+                root?.AddChild(tooltip);
             });
 
             return tooltip;

@@ -64,7 +64,7 @@ namespace Solrivex.FeaturePlugins.XmasMagic.BaseViews
     /// calls use. Any other node fails with InvalidCastException before anything is logged.
     /// </summary>
     public ChristmasMagicItemxmas_magic_chips_autocompensation_inboxViewBase(Node root)
-      : base(((GameComponent)root).Game, root.ContentManager)
+      : base(root.Game, root.ContentManager)
     {
       Log.Trace("Constructor");
 

@@ -40,7 +40,7 @@ namespace Solrivex.FeaturePlugins.XmasMagic.BaseViews
     /// The root is attached as a child before the lookups, which may throw.
     /// </summary>
     public ChristmasMagicItemxmas_magic_chips_battle_passViewBase(Node root)
-      : base(((GameComponent)root).Game, root.ContentManager)
+      : base(root.Game, root.ContentManager)
     {
       Log.Trace("Constructor");
 

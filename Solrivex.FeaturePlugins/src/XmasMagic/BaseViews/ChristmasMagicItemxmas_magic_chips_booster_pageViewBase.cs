@@ -35,7 +35,7 @@ namespace Solrivex.FeaturePlugins.XmasMagic.BaseViews
     /// "amount" is missing, and by that point the root has already been added as a child.
     /// </summary>
     public ChristmasMagicItemxmas_magic_chips_booster_pageViewBase(Node root)
-      : base(((GameComponent)root).Game, root.ContentManager)
+      : base(root.Game, root.ContentManager)
     {
       Log.Trace("Constructor");
 

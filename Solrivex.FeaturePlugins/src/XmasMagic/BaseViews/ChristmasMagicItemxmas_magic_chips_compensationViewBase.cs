@@ -51,7 +51,7 @@ namespace Solrivex.FeaturePlugins.XmasMagic.BaseViews
     /// unreturned view.
     /// </summary>
     public ChristmasMagicItemxmas_magic_chips_compensationViewBase(Node root)
-      : base(((GameComponent)root).Game, root.ContentManager)
+      : base(root.Game, root.ContentManager)
     {
       Log.Trace("Constructor");
 

@@ -93,7 +93,7 @@ namespace Solrivex.FeaturePlugins.XmasMagic.BaseViews
         /// <summary>Initializes a new instance of the <see cref="ChristmasMagicPiggyInfoPopupViewBase"/> class.</summary>
 		public ChristmasMagicPiggyInfoPopupViewBase(Pulse.Scene.Node root)
         :
-base(((Pulse.Components.GameComponent)root).Game, root.ContentManager)
+base(root.Game, root.ContentManager)
 
         {
             Log.Trace("Constructor");

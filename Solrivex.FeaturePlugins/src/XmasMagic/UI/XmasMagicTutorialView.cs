@@ -206,7 +206,7 @@ namespace Solrivex.FeaturePlugins.XmasMagic.UI
                 if(_completable.IsCompleted || !IsTutorialState("tutorial_4")) return;
                 SetTutorialStep(8);
                 Modes_tutorial_5();
-                ((Node) _parentView.PlayBtn).IsTouchable = true;
+                _parentView.PlayBtn.IsTouchable = true;
             }
             finally
             {
@@ -222,7 +222,7 @@ namespace Solrivex.FeaturePlugins.XmasMagic.UI
                 if(_completable.IsCompleted || !IsTutorialState("tutorial_5")) return;
                 SetTutorialStep(9);
                 Modes_tutorial_5_end();
-                ((Node) _parentView.PlayBtn).IsTouchable = false;
+                _parentView.PlayBtn.IsTouchable = false;
             }
             finally
             {
@@ -287,17 +287,17 @@ namespace Solrivex.FeaturePlugins.XmasMagic.UI
             // With no parent view set, nothing is locked or unlocked; the Play button lines in
             // steps 8 and 9 have no such guard.
             if(_parentView == null) return;
-            ((Node) _parentView.CloseBtn).IsTouchable = enable;
-            ((Node) _parentView.InfoBtn).IsTouchable = enable;
-            ((Node) _parentView.PlayBtn).IsTouchable = enable;
-            ((Node) _parentView.BuyBtn).IsTouchable = enable;
-            ((Node) _parentView.GrandPrizeTooltipBtn).IsTouchable = enable;
-            ((Node) _parentView.BackBtn).IsTouchable = enable;
-            ((Node) _parentView.NextBtn).IsTouchable = enable;
+            _parentView.CloseBtn.IsTouchable = enable;
+            _parentView.InfoBtn.IsTouchable = enable;
+            _parentView.PlayBtn.IsTouchable = enable;
+            _parentView.BuyBtn.IsTouchable = enable;
+            _parentView.GrandPrizeTooltipBtn.IsTouchable = enable;
+            _parentView.BackBtn.IsTouchable = enable;
+            _parentView.NextBtn.IsTouchable = enable;
             // The piggy bank may be absent from the popup, so its button is touched only when it
             // exists.
             if(_parentView.PiggyBank != null)
-                ((Node) _parentView.PiggyBank.OpenBtn).IsTouchable = enable;
+                _parentView.PiggyBank.OpenBtn.IsTouchable = enable;
         }
     }
 }
