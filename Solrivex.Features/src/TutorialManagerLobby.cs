@@ -229,7 +229,7 @@ namespace Solrivex.Features
                 {
                     _tutorialEnabled = false;
                     _analyticsService.LogException(e);
-                    Log.Warn("Error during parsing tutorial config lobby", (Exception)null);
+                    Log.Warn("Error during parsing tutorial config lobby", null);
                 }
             }
         }

@@ -121,7 +121,7 @@ namespace Solrivex.Features.Bonus
             // Draw order 1000 places the bonus content above the view's other children; the node
             // is added under the view and removed again in DisposeInternal.
             _bonusNode = new Node(View.Game, null) { DrawOrder = 1000 };
-            ((BaseNode)View).AddChild(_bonusNode);
+            View.AddChild(_bonusNode);
 
             IHierarchicContentManager contentManager = _resourceManager.GetContentManager("Bonus");
 
@@ -436,7 +436,7 @@ namespace Solrivex.Features.Bonus
 
             if (_bonusNode != null)
             {
-                ((BaseNode)View).RemoveChild(_bonusNode, ComponentRemoveMode.Remove);
+                View.RemoveChild(_bonusNode, ComponentRemoveMode.Remove);
                 _bonusNode = null;
             }
         }

@@ -20,7 +20,7 @@ namespace Solrivex.Features.DoubleXP
         /// </summary>
         public static TimeSpan GetLeftTime(this TimedValue<ExperienceBoosterStateDTO> boosterState)
         {
-            var leftTime = boosterState.Time.AddMilliseconds((double) boosterState.Value.TimeToEnd.GetValueOrDefault()) - DateTime.UtcNow;
+            var leftTime = boosterState.Time.AddMilliseconds(boosterState.Value.TimeToEnd.GetValueOrDefault()) - DateTime.UtcNow;
             return leftTime;
         }
         

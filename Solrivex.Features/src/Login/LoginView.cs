@@ -68,7 +68,7 @@ namespace Solrivex.Features.Login
             _progressBarStepValue = 1.0m / _progressBarStepsCount;
             Node scene = GetCoinScene();
             Node stateMachineNode = scene.FindById(CoinStateMachineNode);
-            _coinAnimDuration = (((AbstractState)stateMachineNode.StateMachine).FindStateById(CoinAnimStateName).EnterAction as AbstractIntervalAction).Duration;
+            _coinAnimDuration = (stateMachineNode.StateMachine.FindStateById(CoinAnimStateName).EnterAction as AbstractIntervalAction).Duration;
             // Coins launch half an animation apart, so consecutive flights overlap.
             _coinFlyDelayInMilliseconds = _coinAnimDuration / 2;
             // The scene built only to read the animation length is returned to the pool for reuse.

@@ -184,7 +184,7 @@ namespace Solrivex.Features.Settings
                 return;
             }
 
-            var loginText = ((Node)View).FindAllById<TextRendererNode>("Line1").FirstOrDefault(arg => arg.Text == "LOGIN");
+            var loginText = View.FindAllById<TextRendererNode>("Line1").FirstOrDefault(arg => arg.Text == "LOGIN");
 
             if (View.ConnectBtn != null) View.ConnectBtn.Hidden = !socialLoginEnabled;
             if (loginText != null) loginText.Hidden = !socialLoginEnabled;

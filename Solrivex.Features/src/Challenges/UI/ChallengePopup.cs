@@ -79,7 +79,7 @@ namespace Solrivex.Features.Challenges.UI
             foreach (var task in Tasks)
             {
                 // Matches by reference, so only the same model instance finds its task.
-                if ((object)task.Data == (object)model)
+                if (task.Data == model)
                 {
                     return task.CollectPosition;
                 }

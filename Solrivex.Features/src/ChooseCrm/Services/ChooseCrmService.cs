@@ -75,7 +75,7 @@ namespace Solrivex.Features.ChooseCrm.Services {
 				} else {
 					// The value is read once into a local so that a concurrent refresh cannot swap
 					// State between the check and its use.
-					return UpdateTime.AddMilliseconds((double) state.TimeToEnd.GetValueOrDefault()) - DateTime.Now;
+					return UpdateTime.AddMilliseconds(state.TimeToEnd.GetValueOrDefault()) - DateTime.Now;
 				}
 			}
 		}

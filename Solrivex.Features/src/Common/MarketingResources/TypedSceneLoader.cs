@@ -18,7 +18,7 @@ namespace Solrivex.Features.Common.MarketingResources
         
         public Node LoadScene(string sceneType, string itemType)
         {
-            return (Node)_viewFactory.CreateView<TView>(null);
+            return _viewFactory.CreateView<TView>(null);
         }
     }
 }

@@ -154,7 +154,7 @@ namespace Solrivex.Features.Common.Util
             if (machine.ActionParams == null) return dict;
             foreach (var actionParam in machine.ActionParams)
             {
-                dict[actionParam.Key] = ((KeyValueActionParam_String)actionParam).Value;
+                dict[actionParam.Key] = actionParam.Value;
             }
             return dict;
         }

@@ -17,7 +17,7 @@ namespace Solrivex.Features.Compensations.UI
         {
         }
 
-        public Vector2D ButtonPosition => ((Node)_okBtn).GetNodeCenter();
+        public Vector2D ButtonPosition => _okBtn.GetNodeCenter();
 
         /// <summary>
         /// Only the first gift is shown, so at least one gift must be present.

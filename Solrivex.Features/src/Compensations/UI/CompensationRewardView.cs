@@ -18,7 +18,7 @@ namespace Solrivex.Features.Compensations.UI
         {
         }
 
-        public Vector2D ButtonPosition => ((Node)_okBtn).GetNodeCenter();
+        public Vector2D ButtonPosition => _okBtn.GetNodeCenter();
 
         /// <summary>
         /// Only the first gift is shown, so the gift list must not be empty; it is formatted with 2

@@ -17,7 +17,7 @@ namespace Solrivex.Features.Compensations.UI
         {
         }
 
-        public Vector2D ButtonPosition => ((Pulse.Scene.Node)OkBtn).GetNodeCenter();
+        public Vector2D ButtonPosition => OkBtn.GetNodeCenter();
 
         /// <summary>
         /// Only the first gift is shown; an empty gift list throws here.

@@ -32,7 +32,7 @@ namespace Solrivex.Features.Compensations.UI
         public event Action ButtonClicked;
         public int Priority { get; set; }
 
-        public Vector2D ButtonPosition => ((Node)_okBtn).GetNodeCenter();
+        public Vector2D ButtonPosition => _okBtn.GetNodeCenter();
 
         public event Action CloseBtnClicked;
         

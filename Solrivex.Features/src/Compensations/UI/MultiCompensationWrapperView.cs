@@ -24,7 +24,7 @@ namespace Solrivex.Features.Compensations.UI
         private readonly ButtonNode _closeBtn;
         private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger<MultiCompensationWrapperView>();
 
-        public Vector2D ButtonPosition => ((Node)_okBtn).GetNodeCenter();
+        public Vector2D ButtonPosition => _okBtn.GetNodeCenter();
 
         public event Action OkBtnClicked;
         public event Action CloseBtnClicked;

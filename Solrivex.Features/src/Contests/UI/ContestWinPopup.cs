@@ -39,7 +39,7 @@ namespace Solrivex.Features.Contests.UI
 
         public void SetContestResult(UserContestHistoryDTO contestResult, double percent)
         {
-            _rank.Text = NumberFormatter.Format((double)contestResult.Place);
+            _rank.Text = NumberFormatter.Format(contestResult.Place);
             _contest.Text = contestResult.ContestName;
             // Percent is a multiplier: 1.25 shows a 25 bonus.
             _tierBonusText.Text = NumberFormatter.Format(100 * (percent - 1));

@@ -52,7 +52,7 @@ namespace Solrivex.Features.LevelUpChallenge.UI
     {
       // Missing multiplier or coin values show as 0 instead of failing.
       View.MultiplierTxt.Text = NumberFormatter.Format(_bonusInfo.MaxPaidMultiplier ?? 0, 2);
-      View.PriceTxt.SetupLocalPriceSafe(_priceFormatter, _bonusInfo.PaymentOptionWrapper.PaymentOption as PaymentOptionBase);
+      View.PriceTxt.SetupLocalPriceSafe(_priceFormatter, _bonusInfo.PaymentOptionWrapper.PaymentOption);
       View.WinTxt.Text = NumberFormatter.Format(_bonusInfo.MaxPaidCoins ?? 0, 2);
     }
 

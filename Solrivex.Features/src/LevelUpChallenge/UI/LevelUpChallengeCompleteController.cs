@@ -51,7 +51,7 @@ namespace Solrivex.Features.LevelUpChallenge.UI
         await _levelUpChallengeManager.Refresh().ConfigureAwait(false);
       }
       // A missing goal is shown as 0.
-      View.CurrentLvlTxt.Text = NumberFormatter.Format((double)(_levelUpChallengeManager.State?.Goal).GetValueOrDefault(), 2);
+      View.CurrentLvlTxt.Text = NumberFormatter.Format((_levelUpChallengeManager.State?.Goal).GetValueOrDefault(), 2);
     }
 
     private async Task OnCollectClicked()

@@ -52,7 +52,7 @@ namespace Solrivex.Features.LevelUpChallenge.UI
         {
             Log.Trace("OnInitialize");
             // A missing goal or multiplier is shown as 0.
-            View.GoalLvlTxt.Text = NumberFormatter.Format((double)_bonusInfo.Goal.GetValueOrDefault());
+            View.GoalLvlTxt.Text = NumberFormatter.Format(_bonusInfo.Goal.GetValueOrDefault());
             View.MultiplierTxt.Text = NumberFormatter.Format(_bonusInfo.MaxFreeMutliplier.GetValueOrDefault());
         }
 

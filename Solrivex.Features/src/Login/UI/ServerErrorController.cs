@@ -28,7 +28,7 @@ namespace Solrivex.Features.Login.UI
             View.CloseBtnClicked += OnClose;
             // The support handler is asynchronous and is registered through SetupEventHandler with
             // add and remove delegates, so OnStop does not remove it by hand.
-            SetupEventHandler(act => View.SupportBtnClicked += (Action)act, act => View.SupportBtnClicked -= (Action)act, OnSupportBtnClicked);
+            SetupEventHandler(act => View.SupportBtnClicked += act, act => View.SupportBtnClicked -= act, OnSupportBtnClicked);
         }
 
         private async Task OnSupportBtnClicked()

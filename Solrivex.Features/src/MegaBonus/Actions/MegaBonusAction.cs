@@ -165,7 +165,7 @@ namespace Solrivex.Features.MegaBonus.Actions
 					paymentPage = maybe.Value.GetPaymentPageByType(PpType.DailyBonus);
 					if (paymentPage == null)
 					{
-						Log.Error("Error receiving payment page", (Exception)null);
+						Log.Error("Error receiving payment page", null);
 						_analytics.LogException(new Exception("Error receiving daily bonus pp"));
 					}
 				}

@@ -50,7 +50,7 @@ namespace Solrivex.Features.PiggyBank.ClientEvents
         {
             _analyticsService.TrackEvent(new FluentClientEvent(EventType, EventNamePopup)
                 .WithEventValue(value.GetDescription())
-                .WithAdditionalParams(value == PiggyBankEventValue.Failed ? additionalInfo : sum.ToString((IFormatProvider)System.Globalization.NumberFormatInfo.InvariantInfo)));
+                .WithAdditionalParams(value == PiggyBankEventValue.Failed ? additionalInfo : sum.ToString(System.Globalization.NumberFormatInfo.InvariantInfo)));
         }
 
         public void TrackPiggyBankInfo()

@@ -331,19 +331,19 @@ namespace Solrivex.Features.ProgressiveJackpot.UI
 
         private Vector2D GetTopHolderPosition(Node node)
         {
-            var holder = (Node)node.FindById("TopHolder");
+            var holder = node.FindById("TopHolder");
             return holder.TransformModel.Position;
         }
         
         private Vector2D GetBottomHolderPosition(Node node)
         {
-            var holder = (Node)node.FindById("BottomHolder");
+            var holder = node.FindById("BottomHolder");
             return holder.TransformModel.Position;
         }
 
         private Vector2D GetCenterHolderPosition(Node node)
         {
-            var holder = (Node)node.FindById("CenterHolder");
+            var holder = node.FindById("CenterHolder");
             return holder.TransformModel.Position;
         }
 

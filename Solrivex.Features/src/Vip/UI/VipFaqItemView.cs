@@ -118,7 +118,7 @@ namespace Solrivex.Features.Vip.UI
             }
             else
             {
-                duration = (int) ((double) OpenDuration * ((double) fullAnswerHeight - realAnswerHeight) / _maxAnswerHeight);
+                duration = (int) (OpenDuration * ((double) fullAnswerHeight - realAnswerHeight) / _maxAnswerHeight);
             }
 
             var slideAction = new InterpolateIntervalAction<int>

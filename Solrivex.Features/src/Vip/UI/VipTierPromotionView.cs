@@ -44,8 +44,8 @@ namespace Solrivex.Features.Vip.UI
       // Hours use TotalHours so spans over a day keep counting up, e.g. 1 day 3 h shows 27;
       // minutes and seconds are only the remainder.
       _hoursText.Text = ((int) span.TotalHours).ToString("D2");
-      _minutesText.Text = ((int) span.Minutes).ToString("D2");
-      _secondsText.Text = ((int) span.Seconds).ToString("D2");
+      _minutesText.Text = span.Minutes.ToString("D2");
+      _secondsText.Text = span.Seconds.ToString("D2");
       
       base.Update(time, transformModel, customModels);
     }

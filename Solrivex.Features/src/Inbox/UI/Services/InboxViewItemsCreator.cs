@@ -158,7 +158,7 @@ namespace Solrivex.Features.Inbox.UI.Services
                         // has not closed. No match gives null, which the next call turns into no
                         // item.
                         var inApp = _inappManager.InApps.FirstOrDefault(inapp =>
-                            (long?) inapp.Id == campaignElement.Id && !closedInapps.Contains(inapp.Id.GetValueOrDefault()));
+                            inapp.Id == campaignElement.Id && !closedInapps.Contains(inapp.Id.GetValueOrDefault()));
 
                         var inAppView = await TryToCreateInboxInAppView(inApp).ConfigureAwait(false);
                         if (inAppView != null)
