@@ -568,7 +568,7 @@ namespace Solrivex.Lobby.Lobby
             {
                 View.GamesView.SetupProfileButton(
                     _vipManager.CurTierPoints.TierIndex(), promo.GetTierUpValue(),
-                    _vipManager.UpdateTime.AddMilliseconds((double) promo.TimeToEnd.GetValueOrDefault()));
+                    _vipManager.UpdateTime.AddMilliseconds(promo.TimeToEnd.GetValueOrDefault()));
             }
 
             // The VIP or profile state is applied only when profile.enabled is set. Otherwise the

@@ -423,7 +423,7 @@ namespace Solrivex.Lobby.Lobby
             // The tooltip shows the bonus part of the multiplier as a percentage. For example, a
             // multiplier of 1.25 is shown as 25.
             View.PiggyTooltipMultiplierTxt.Text = NumberFormatter.Format((_piggyBankManager.PiggyBank.PiggyBankContinuousPurchase.CurrentMultiplier.GetValueOrDefault() - 1) * 100d);
-            _toastShower.QueryToast(new ActionToast(p => ((ITopPanel)View).PiggyBankBtn_tooltip_break_now_show(), p => ((ITopPanel)View).PiggyBankBtn_tooltip_break_now_hide(), 3000));
+            _toastShower.QueryToast(new ActionToast(p => View.PiggyBankBtn_tooltip_break_now_show(), p => View.PiggyBankBtn_tooltip_break_now_hide(), 3000));
         }
 
         public void CheckIfSocialLoginAvailable() {

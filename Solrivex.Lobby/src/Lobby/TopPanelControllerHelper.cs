@@ -192,7 +192,7 @@ namespace Solrivex.Lobby.Lobby {
         }
 
         public void SetLevel(int value) {
-            _view.Skill.Text = NumberFormatter.Format((double)value);
+            _view.Skill.Text = NumberFormatter.Format(value);
         }
 
         public void SetOfferTimer(string timerText) {
@@ -559,7 +559,7 @@ namespace Solrivex.Lobby.Lobby {
                 if (piggyBankManager.Locked)
                 {
                     _view.PiggyBankBtn_piggy_dis_Sync(false);
-                    _view.LevelLockText.Text = NumberFormatter.Format((double)piggyBankManager.UnlockLevel);
+                    _view.LevelLockText.Text = NumberFormatter.Format(piggyBankManager.UnlockLevel);
 
                     _view.PiggyBankBtn_lock_show_Sync(false);
                 }

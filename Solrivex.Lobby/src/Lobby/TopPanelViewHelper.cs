@@ -155,7 +155,7 @@ namespace Solrivex.Lobby.Lobby
 
             // Registering the panel makes the back key reach HandleBackKey while the popup is
             // open.
-            this._navigationStack.Register(this._panel as IBackHandler);
+            this._navigationStack.Register(this._panel);
 
             var eventFilter = new ClickedOutsideEventFilter(clickedOutsideHandler, nodes);
             this._eventFilterInfo = eventFilter;
@@ -166,7 +166,7 @@ namespace Solrivex.Lobby.Lobby
         {
             // Runs even when no filter is registered, so it is called freely before every
             // register.
-            this._navigationStack.Unregister(this._panel as IBackHandler);
+            this._navigationStack.Unregister(this._panel);
 
             // Interlocked.Exchange takes the filter and clears the field in one step, so a second
             // call finds null and removes nothing.
@@ -181,7 +181,7 @@ namespace Solrivex.Lobby.Lobby
         {
             this.UnregisterOutsideClickListenerJackpot();
 
-            this._navigationStack.Register(this._panel as IBackHandler);
+            this._navigationStack.Register(this._panel);
 
             var eventFilter = new ClickedOutsideEventFilter(clickedOutsideHandler, nodes);
             this._eventFilterJackpot = eventFilter;
@@ -194,7 +194,7 @@ namespace Solrivex.Lobby.Lobby
         /// </summary>
         private void UnregisterOutsideClickListenerJackpot()
         {
-            this._navigationStack.Unregister(this._panel as IBackHandler);
+            this._navigationStack.Unregister(this._panel);
 
             var eventFilter = Interlocked.Exchange(ref this._eventFilterJackpot, null);
             if (eventFilter != null)
@@ -216,7 +216,7 @@ namespace Solrivex.Lobby.Lobby
 
             if (!this.IsPiggyBankTutorialHidden())
             {
-                this._navigationStack.Unregister(this._panel as IBackHandler);
+                this._navigationStack.Unregister(this._panel);
                 this._view.PiggyBankBtn_tooltip_hide();
             }
 

@@ -1302,7 +1302,7 @@ namespace Solrivex.Lobby.Services
             }
             if (win != null)
             {
-                config.Params[FbNamespace + ":" + SumParamName] = NumberFormatter.Format((double?)win, 2);
+                config.Params[FbNamespace + ":" + SumParamName] = NumberFormatter.Format(win, 2);
             }
             return config;
         }

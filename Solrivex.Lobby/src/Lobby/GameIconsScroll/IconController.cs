@@ -163,7 +163,7 @@ namespace Solrivex.Lobby.Lobby.GameIconsScroll
 			model2.IsPaused = false;
 			// Percentage 0..100, e.g. 30 of 120 gives 25; the cast to float avoids integer
 			// division.
-			model2.DownloadProgress = 100f * (float)downloaded / (float)size;
+			model2.DownloadProgress = 100f * downloaded / size;
 
 			_setDataScheduled = 1;
 		}
@@ -173,7 +173,7 @@ namespace Solrivex.Lobby.Lobby.GameIconsScroll
 			GameIconModel model2 = _model;
 			model2.IsDownloading = true;
 			model2.IsPaused = true;
-			model2.DownloadProgress = 100f * (float)downloaded / (float)size;
+			model2.DownloadProgress = 100f * downloaded / size;
 			_setDataScheduled = 1;
 		}
 

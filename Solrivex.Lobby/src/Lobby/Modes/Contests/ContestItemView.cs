@@ -94,7 +94,7 @@ namespace Solrivex.Lobby.Lobby.Modes.Contests
             // itself is locked.
             if (data.Locked)
             {
-                _modesLockLevelText.Text = NumberFormatter.Format((double)data.LockLevel);
+                _modesLockLevelText.Text = NumberFormatter.Format(data.LockLevel);
             }
             else
             {
@@ -107,7 +107,7 @@ namespace Solrivex.Lobby.Lobby.Modes.Contests
             FillMachines(data.Machines);
 
             _contestName.Text = data.ContestInfo.Info.Name;
-            _playersCount.Text = NumberFormatter.Format((double)data.ContestInfo.Info.UsersCount);
+            _playersCount.Text = NumberFormatter.Format(data.ContestInfo.Info.UsersCount);
 
             _signStates.SendEvent(data.ContestInfo.Info.IsUsd() ? "dollar" : "coin");
 
@@ -376,7 +376,7 @@ namespace Solrivex.Lobby.Lobby.Modes.Contests
                 // Tier and balance locks show no level number.
                 _modesLockLevelText.Text = _currentIconModel.LockedByTier || _currentIconModel.LockedByBalance
                                                      ? string.Empty
-                                                     : NumberFormatter.Format((double)_currentIconModel.LockedLevel);
+                                                     : NumberFormatter.Format(_currentIconModel.LockedLevel);
             }
 
             // A contest lock takes priority over any icon state. "upPlaying" marks contests the

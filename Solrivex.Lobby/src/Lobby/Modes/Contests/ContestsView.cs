@@ -314,7 +314,7 @@ namespace Solrivex.Lobby.Lobby.Modes.Contests
             var pageAggregator = 0;
             for (int i = 0; i < scrollBehaviorPaged.PageStarts.Count; i++)
             {
-                var delta = System.Math.Abs((float)scrollBehaviorPaged.PageStarts[i] - _contestsTable.ContentOffset.X);
+                var delta = System.Math.Abs(scrollBehaviorPaged.PageStarts[i] - _contestsTable.ContentOffset.X);
                 if (delta < currentDelta)
                 {
                     currentDelta = delta;

@@ -58,7 +58,7 @@ namespace Solrivex.Lobby.Lobby.Modes.Leaderboard
                     }
                 });
 
-                _infoText.EditedLine.Text = NumberFormatter.Format((double) model.User.Level);
+                _infoText.EditedLine.Text = NumberFormatter.Format(model.User.Level);
                 
                 NameDisplayHelper.SetNameText(_nameText, model.User.SafeDisplayName());
                 SetPlace();

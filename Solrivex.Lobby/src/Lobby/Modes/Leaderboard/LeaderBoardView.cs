@@ -193,7 +193,7 @@ namespace Solrivex.Lobby.Lobby.Modes.Leaderboard
 
             if (leaderBoardModel != null)
             {
-                levelText.Text = NumberFormatter.Format((double) leaderBoardModel.User.Level);
+                levelText.Text = NumberFormatter.Format(leaderBoardModel.User.Level);
                 NameDisplayHelper.SetNameText(nameText, leaderBoardModel.User.SafeDisplayName());
                 if (leaderBoardModel.Icon != null)
                 {
