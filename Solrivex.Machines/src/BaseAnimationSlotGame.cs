@@ -73,7 +73,7 @@ namespace Solrivex.Machines.Slots
             var cheat = Container.GetService<ICheatNodeProvider>();
             // Completes the load task only after base initialization has finished, so anyone
             // awaiting the slot gets a fully initialized game.
-            _slotLoadedCompletionSource.SetResult((ISlotGame)this);
+            _slotLoadedCompletionSource.SetResult(this);
         }
     }
 
@@ -154,7 +154,7 @@ namespace Solrivex.Machines.Slots
             base.InitAdditionalComponents();
             // Module initialization is marshalled onto the game's context; each module must be
             // both a Scene.Node and a GameComponent or the cast fails.
-            ContextMarshaller.Marshal(Game, () => Modules.ForEach(m => ((Pulse.Components.GameComponent)(m as Pulse.Scene.Node)).Initialize()));
+            ContextMarshaller.Marshal(Game, () => Modules.ForEach(m => (m as Pulse.Scene.Node).Initialize()));
         }
 
         public override void Update(GameTime time, Pulse.Scene.TransformModel transformModel, Pulse.Scene.ModelCollection customModels)
@@ -169,7 +169,7 @@ namespace Solrivex.Machines.Slots
             base.Dispose(disposing);
             // Every module must implement IDisposable; modules are disposed even when disposing is
             // false.
-            _modules.ForEach(m => ((System.IDisposable)m).Dispose());
+            _modules.ForEach(m => m.Dispose());
         }
     }
 

@@ -48,7 +48,7 @@ namespace Solrivex.Machines.Slots
             // These defaults are registered before the constructor-supplied components, which are
             // added afterwards and can replace any of them.
             RegisterAsReusable<IReelsStateProvider>(c => new ModuleReelsStateProvider(c));
-            RegisterAsReusable<IGameConfigProvider>(c => new GameModuleConfigProvider((ServiceContainer)c, c.GetService<ISlotContentManagerProvider>(), ModuleParams.GameId));
+            RegisterAsReusable<IGameConfigProvider>(c => new GameModuleConfigProvider(c, c.GetService<ISlotContentManagerProvider>(), ModuleParams.GameId));
             RegisterAsReusable<ILinesModelProvider>(c => new SlotGameModuleLinesModelProvider(c, c.GetService<ISlotContentManagerProvider>()));
             RegisterAsReusable<IComplexWinLineActionProvider>(c => new NWaysLineActionProvider(c, true));
 

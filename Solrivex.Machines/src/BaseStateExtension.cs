@@ -10,7 +10,7 @@ namespace Solrivex.Machines.Slots
 		{
 			// The state id is sent as a string parameter event; the state machine performs the
 			// switch itself.
-			stateMachine.SendEvent((Event)new ParamEvent<string>(state));
+			stateMachine.SendEvent(new ParamEvent<string>(state));
 		}
 		public static int GetStateDuration(this BaseState stateMachine, string name)
 		{

@@ -220,7 +220,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                 // When no symbol landed on this reel, the first symbol still anticipating is
                 // played without fades.
                 return new ParallelAction(RemoveAnticipations(reel + 1),
-                    new ParallelAction(accelerateActions), !anticipationActions.Any() ? (AbstractAction)new EmptyIntervalAction(0) : anticipationActions.FirstOrDefault().Value);
+                    new ParallelAction(accelerateActions), !anticipationActions.Any() ? new EmptyIntervalAction(0) : anticipationActions.FirstOrDefault().Value);
             }
             return new EmptyIntervalAction(0);
         }
@@ -252,9 +252,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
         protected virtual AbstractIntervalAction AccelerateAction(int reel)
         {
             return new FuncIntervalAction(() => _reelsEngine.AccelerateReel(reel,
-                     new Vector2D(0, (float)(_spinConfig.SpinSpeed * _spinConfig.Directions[reel])),
-                     new Vector2D(0, (float)(_anticipationConfig.AccelerateAnticipatedSpinSpeed * _spinConfig.Directions[reel])),
-                     (float)_anticipationConfig.AcceleratedDuration), true);
+                     new Vector2D(0, _spinConfig.SpinSpeed * _spinConfig.Directions[reel]),
+                     new Vector2D(0, _anticipationConfig.AccelerateAnticipatedSpinSpeed * _spinConfig.Directions[reel]),
+                     _anticipationConfig.AcceleratedDuration), true);
         }
 
         protected virtual AbstractAction AccelerationSoundAction()

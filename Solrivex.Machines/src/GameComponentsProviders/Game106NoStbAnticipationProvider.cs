@@ -156,7 +156,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                                 // accelerates only after this reel turns or stops; with more icons
                                 // it accelerates at once.
                                 symb_anim.Add(symbol.Value.Count == _anticipationConfig.MinIconsForAnticipation ?
-                                    (AbstractAction)new SequenceAction(new ConditionAction(() => _reelsEngine.IsReelDirectionChanged(reel) || _reelsEngine.IsReelStoped(reel)),
+                                    new SequenceAction(new ConditionAction(() => _reelsEngine.IsReelDirectionChanged(reel) || _reelsEngine.IsReelStoped(reel)),
                                         AccelerateAction(reel + 1)) :
                                         new SequenceAction(AccelerateAction(reel + 1)));
 

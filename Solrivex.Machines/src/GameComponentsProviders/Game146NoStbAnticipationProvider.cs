@@ -244,8 +244,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                 // failing that, the first built entry is used.
                 return _gameStateMachine.CurrentResponse is ReelEngine.NetAPI.ModularSpinResponse && _gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != "started" 
                     ? (_symbols.Any(s => s.Value.Contains(reel) && anticipateDict.ContainsKey(s.Key)) 
-                        ? new ParallelAction(conditionStuff) as AbstractAction 
-                        : new EmptyIntervalAction(0) as AbstractAction) 
+                        ? new ParallelAction(conditionStuff) 
+                        : new EmptyIntervalAction(0)) 
                     : (_symbols.Any(s => s.Value.Contains(reel) && anticipateDict.ContainsKey(s.Key))
                         ? new SequenceAction( 
                             new ParallelAction(conditionStuff),

@@ -50,7 +50,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders {
             _gameStateMachine = container.GetService<IGameStateMachineProvider>().GameStateMachine;
             _reelsSoundModel = container.GetService<IReelSoundModelProvider>().RegularSpinsSoundModel;
             ReelEngine = (ReelsEngine)container.GetService<ISlotGameEngineProvider>().GameEngine;
-            _iconModel = (IIconModel)container.GetService<IIconModelProvider>().IconModel;
+            _iconModel = container.GetService<IIconModelProvider>().IconModel;
             IconAnimationHelper = ReelEngine.IconAnimationHelper;
 
             var panel = (Container.GetService<IGameResourcesProvider>() as SolrivexGameResourcesProvider).Footer;

@@ -196,7 +196,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                 }
 
                 // All symbol groups are animated at the same time.
-                return new ParallelAction((IList<AbstractAction>) resultAction);
+                return new ParallelAction(resultAction);
             }
 
             return new EmptyIntervalAction(0);

@@ -149,8 +149,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                     if(symbol.Value.Count >= _anticipationConfig.MinIconsForAnticipation &&
                         _anticipationConfig.AnticipationReels[Array.IndexOf(_anticipationConfig.AnticipationIcons, symbol.Key)].Contains(reel + 1))
                     {
-                        var anticipationScene = (Node) _slotContentManager.Load<Node>(string.Format("anticipator_{0}.scene", symbol.Key));
-                        var anticipationBgScene = (Node) _slotContentManager.Load<Node>(string.Format("anticipator_bg_{0}.scene", symbol.Key));
+                        var anticipationScene = _slotContentManager.Load<Node>(string.Format("anticipator_{0}.scene", symbol.Key));
+                        var anticipationBgScene = _slotContentManager.Load<Node>(string.Format("anticipator_bg_{0}.scene", symbol.Key));
 
                         // The scenes start hidden and inactive, and are shown only once the
                         // current reel reverses or stops. Int32.MaxValue draws them above the reel
@@ -292,10 +292,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             // the first entry in result is used, or nothing when result is empty.
             return _gameStateMachine.CurrentResponse is ModularSpinResponse && _gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != "started"
                     ? _symbols.Any(s => s.Value.Contains(reel) && result.ContainsKey(s.Key))
-                        ? (AbstractAction) new ParallelAction(result2)
+                        ? new ParallelAction(result2)
                         : new EmptyIntervalAction(0) 
                     : _symbols.Any(s => s.Value.Contains(reel) && result.ContainsKey(s.Key)) 
-                        ? (AbstractAction) new ParallelAction(RemoveAnticipations(reel + 1), new ParallelAction(result2), result[_symbols.First(s => s.Value.Contains(reel) && result.ContainsKey(s.Key)).Key])
+                        ? new ParallelAction(RemoveAnticipations(reel + 1), new ParallelAction(result2), result[_symbols.First(s => s.Value.Contains(reel) && result.ContainsKey(s.Key)).Key])
                         : new ParallelAction(RemoveAnticipations(reel+1), result.Any() ? result.FirstOrDefault().Value : new EmptyIntervalAction(0));
         }
 

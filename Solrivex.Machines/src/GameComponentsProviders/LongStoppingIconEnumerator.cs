@@ -362,7 +362,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                 {
                     var startRemainder = (uint) (startIcon % 100);
                     var length = _longIcons.FirstOrDefault(x => x.IconIndex == startIcon / 100).Length;
-                    for (int i = 1; i <= (int) length - (int) startRemainder - 1; i++)
+                    for (int i = 1; i <= length - (int) startRemainder - 1; i++)
                     {
                         _map[reel][(int)startIndex - i] = GetRandomRegularIcon(reel);
                     }

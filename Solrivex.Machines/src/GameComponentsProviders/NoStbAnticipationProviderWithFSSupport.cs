@@ -153,7 +153,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 
 								// With acceleration skipped, a zero-length action keeps the
 								// sequence shape the same.
-								var accelerateAction = this._skipAcceleration ? (AbstractIntervalAction)new EmptyIntervalAction(0) : this.AccelerateAction(reel + 1);
+								var accelerateAction = this._skipAcceleration ? new EmptyIntervalAction(0) : this.AccelerateAction(reel + 1);
 
 								nextReelAction.Add(
 									new SequenceAction(
@@ -306,7 +306,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 		{
 			IAnticipationConfig currentConfig = this.GetAnticipationConfig();
 
-			return new FuncIntervalAction(() => this._reelsEngine.AccelerateReel(reel, new Vector2D(0, (float)(this._spinConfig.SpinSpeed * this._spinConfig.Directions[reel])), new Vector2D(0, (float)(currentConfig.AccelerateAnticipatedSpinSpeed * this._spinConfig.Directions[reel])), (float)currentConfig.AcceleratedDuration, this._noAccelerateMarkers));
+			return new FuncIntervalAction(() => this._reelsEngine.AccelerateReel(reel, new Vector2D(0, this._spinConfig.SpinSpeed * this._spinConfig.Directions[reel]), new Vector2D(0, currentConfig.AccelerateAnticipatedSpinSpeed * this._spinConfig.Directions[reel]), currentConfig.AcceleratedDuration, this._noAccelerateMarkers));
 		}
 
 		/// <inheritdoc />

@@ -158,7 +158,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                 {
                     // Placed at the hat holder's world position when the step runs, since the
                     // character may have moved since the action was built.
-                    featureScene.TransformModel.Position = ((BaseNode)_characterScene.FindById("hat_holder")).TransformModel.WorldPosition;
+                    featureScene.TransformModel.Position = _characterScene.FindById("hat_holder").TransformModel.WorldPosition;
                 }, true));
                   
                 // Takes the first animation entity at this cell; its position and enumeration
@@ -168,7 +168,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
                 var entIndex = entity.Get<uint>(_reelsEngine.EntityEngine.GetComponentIndex("EnumerationIndex"));
 	            
                 markSequences.Add(new ParallelAction(
-                    FeatureMoveAction(featureScene, ((BaseNode)_characterScene.FindById("hat_holder")).TransformModel.WorldPosition,
+                    FeatureMoveAction(featureScene, _characterScene.FindById("hat_holder").TransformModel.WorldPosition,
 							entPos + _gameResourceProvider.AnimIconsHolder.TransformModel.Position + new Vector2D(_reelsEngine.ReelConfig.SymbolSize.X / 2, _reelsEngine.ReelConfig.SymbolSize.Y / 2),
                           (featureScene.StateMachine.FindStateById("anim").EnterAction as AbstractIntervalAction).Duration),
                     new FuncIntervalAction(() =>

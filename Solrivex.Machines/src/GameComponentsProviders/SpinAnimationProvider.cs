@@ -128,7 +128,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             // Stopping action. Without a holder state machine the wait is skipped.
             _gameStateMachine.Stopping.EnterAction = new SequenceAction(
                 new LazyAction(() => _animHolder != null && _animHolder.StateMachine != null
-                    ? (AbstractAction)new WaitForAction(this, nameof(TargetStateEntered))
+                    ? new WaitForAction(this, nameof(TargetStateEntered))
                     : new EmptyIntervalAction(0)),
                 new LazyAction(StopAnimationAction),
                 onStoppingActionTmp ?? new EmptyIntervalAction(0));

@@ -26,7 +26,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.AnimationEngineCompone
 			_gameStateMachine = container.GetService<IGameStateMachineProvider>().GameStateMachine;
 			_gameEngine = (AnimationBasedGameEngine) container.GetService<ISlotGameEngineProvider>().GameEngine;
 			_anticipationIconAnimName = anticipationIconAnimName;
-			_soundNode = ((BaseNode) container.GetService<IGameResourcesProvider>().SlotNode).FindById(soundNodeName);
+			_soundNode = container.GetService<IGameResourcesProvider>().SlotNode.FindById(soundNodeName);
 			_soundStateName = soundStateName;
 
 			// Both exits recompute positions: the first round after a request, each later round

@@ -219,7 +219,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.CharacterController
                     }
                 }));
 
-            return actions.Count > 0 ? new ParallelAction(actions) : new EmptyIntervalAction() as AbstractAction;
+            return actions.Count > 0 ? new ParallelAction(actions) : new EmptyIntervalAction();
         }
     }
 }

@@ -382,7 +382,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
                         continue;
                     }
 
-                    initialReel = reel.Skip(randomPosition).Take((int)totalNumberOfIconsUnderGlass).ToArray();
+                    initialReel = reel.Skip(randomPosition).Take(totalNumberOfIconsUnderGlass).ToArray();
 
                     if (this._iconLimits != null)
                     {

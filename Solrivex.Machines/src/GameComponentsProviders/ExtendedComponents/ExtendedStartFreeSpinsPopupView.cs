@@ -33,7 +33,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
             : base(parent, view)
         {
             _view = view;
-            _activator = new ActionActivator(((GameComponent)_viewContainer).Game);
+            _activator = new ActionActivator(_viewContainer.Game);
             if (startWithButton)
             {
                 var backToGameButtons = view.FindAllById<AbstractButtonNode>("btnStart");

@@ -44,7 +44,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.FreeFallGameComponentP
             _gameConfig = (CollapsingGameConfig) container.GetService<IGameConfigProvider>().GameConfig;
             _reelsEngine = (CollapseReelsEngineV2) container.GetService<ISlotGameEngineProvider>().GameEngine;
             _iconEnumerator = container.GetService<IIconsEnumeratorProvider>().IconEnumerator;
-            _iconAnimationHelper = ((ReelEngine.GameComponents.ReelsEngine) _reelsEngine).IconAnimationHelper;
+            _iconAnimationHelper = _reelsEngine.IconAnimationHelper;
             _playBangSound = playBangSound;
             _playCollapseSound = playCollapseSound;
             _fastSpinsProvider = container.GetService<GameTimeAccelerationProvider>();
@@ -174,13 +174,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.FreeFallGameComponentP
             // Order: ping-pong highlight, optional pay-item popup, burst animation, then cache
             // cleanup.
             AbstractAction res = _payItemController != null
-                ? (AbstractAction)new SequenceAction(
+                ? new SequenceAction(
                     new ParallelAction(actionsPingPong),
                     _payItemController.EndFreeSpinsPopupSlotActions(),
                     new ParallelAction(actions),
                     new ParallelAction(animateActions)
                 )
-                : (AbstractAction)new SequenceAction(
+                : new SequenceAction(
                     new ParallelAction(actionsPingPong),
                     new ParallelAction(actions),
                     new ParallelAction(animateActions)
@@ -244,7 +244,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.FreeFallGameComponentP
             _iconEnumerator.SetWinIndex(reel, line, drawIndex);
             _reelsEngine.EntityCacheHolder.AddEntity(reel, line, false, entity);
             _reelsEngine.MoveEntityTo(entity, line, new Vector2D(0,
-                    (float) _gameConfig.RegularSpinConfig.CollapseSpinSpeed), _gameConfig.RegularSpinConfig.AccelerationDuration,
+                    _gameConfig.RegularSpinConfig.CollapseSpinSpeed), _gameConfig.RegularSpinConfig.AccelerationDuration,
                 _reelsEngine.ReelConfig.GetStopEasing(reel));
         }
 

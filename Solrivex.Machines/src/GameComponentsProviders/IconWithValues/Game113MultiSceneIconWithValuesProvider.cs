@@ -45,7 +45,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues
                 {
                     _valueDescriptions.Remove(pos);
                 }
-                _valueDescriptions.Add(pos, new MultiSceneIconValueDescription("icon_txt", scGroup.TotalJackPotWin, (int?)pos, scGroup.SubType));
+                _valueDescriptions.Add(pos, new MultiSceneIconValueDescription("icon_txt", scGroup.TotalJackPotWin, pos, scGroup.SubType));
             }
         }
 

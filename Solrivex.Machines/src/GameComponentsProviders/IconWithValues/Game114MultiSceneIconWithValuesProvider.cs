@@ -23,7 +23,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues
         {
             _slotSession = container.GetService<SlotSession>();
 
-            ((Pulse.Fsm.AbstractState)this._gameStateMachine.Init).Entering += AddInitValuesToIcons;
+            this._gameStateMachine.Init.Entering += AddInitValuesToIcons;
         }
 
         /// <summary>

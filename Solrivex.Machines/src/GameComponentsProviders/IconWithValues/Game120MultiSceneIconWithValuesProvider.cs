@@ -89,7 +89,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues
                 {
                     _valueDescriptions.Remove(pos);
                 }
-                _valueDescriptions.Add(pos, new MultiSceneIconValueDescription("win_txt", (double?)scGroup.CollectCount, (int?)pos, scGroup.SubType));
+                _valueDescriptions.Add(pos, new MultiSceneIconValueDescription("win_txt", scGroup.CollectCount, pos, scGroup.SubType));
             }
 
 

@@ -24,7 +24,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues
         {
             _slotSession = container.GetService<SlotSession>();
 
-            ((Pulse.Fsm.AbstractState)this._gameStateMachine.Init).Entering += AddInitValuesToIcons;
+            this._gameStateMachine.Init.Entering += AddInitValuesToIcons;
         }
 
         private void AddInitValuesToIcons()
@@ -94,7 +94,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues
                 {
                     _valueDescriptions.Remove(pos);
                 }
-                _valueDescriptions.Add(pos, new MultiSceneIconValueDescription("win", scGroup.TotalJackPotWin, (int?)pos, scGroup.SubType));
+                _valueDescriptions.Add(pos, new MultiSceneIconValueDescription("win", scGroup.TotalJackPotWin, pos, scGroup.SubType));
             }
         }
 

@@ -24,7 +24,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues
         {
             _slotSession = container.GetService<SlotSession>();
 
-            ((Pulse.Fsm.AbstractState)this._gameStateMachine.Init).Entering += AddInitValuesToIcons;
+            this._gameStateMachine.Init.Entering += AddInitValuesToIcons;
         }
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues
                 {
                     _valueDescriptions.Remove(pos);
                 }
-                _valueDescriptions.Add(pos, new MultiSceneIconValueDescription("winText", scGroup.TotalJackPotWin, (int?)pos, scGroup.SubType));
+                _valueDescriptions.Add(pos, new MultiSceneIconValueDescription("winText", scGroup.TotalJackPotWin, pos, scGroup.SubType));
             }
         }
     }

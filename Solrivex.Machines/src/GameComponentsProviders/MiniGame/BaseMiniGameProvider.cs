@@ -140,7 +140,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.MiniGame
             // Draw order 700 places the bonus above the lower-ordered slot nodes; the node hangs
             // under "bonusMovingNode", which must exist.
             _bonusNode = new Node(_root.Game, null) { DrawOrder = 700 };
-            ((BaseNode)_root.FindById("bonusMovingNode")).AddChild(_bonusNode);
+            _root.FindById("bonusMovingNode").AddChild(_bonusNode);
             var bonusContext = new BonusContext();
             bonusContext.StorageRepositoryProvider = Container.GetService<ClientDataRepositoryProvider>();
 
@@ -322,7 +322,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.MiniGame
             if (_bonusNode != null)
             {
                 // Removes from "bonusMovingNode", where the node was added.
-                ((BaseNode)_root.FindById("bonusMovingNode")).RemoveChild(_bonusNode, ComponentRemoveMode.Dispose);
+                _root.FindById("bonusMovingNode").RemoveChild(_bonusNode, ComponentRemoveMode.Dispose);
                 _bonusNode = null;
             }
 

@@ -137,12 +137,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.MiniGame
                     {
                         // Once free spins have finished, the addition win replaces both totals and
                         // becomes the jackpot win.
-                        StateMachine.CurrentResponse.TotalWin = (double)BonusGame.BonusResponse.result.additionWin;
-                        StateMachine.CurrentResponse.FreeSpinsInfo.TotalWin = (double)BonusGame.BonusResponse.result.additionWin;
+                        StateMachine.CurrentResponse.TotalWin = BonusGame.BonusResponse.result.additionWin;
+                        StateMachine.CurrentResponse.FreeSpinsInfo.TotalWin = BonusGame.BonusResponse.result.additionWin;
 
                         if (circusGroup != null)
                         {
-                            circusGroup.TotalJackPotWin = (double)BonusGame.BonusResponse.result.additionWin;
+                            circusGroup.TotalJackPotWin = BonusGame.BonusResponse.result.additionWin;
                         }
                     }
                 }

@@ -64,7 +64,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.MiniGame
 
                 this._root.FindById("bonusMovingNode").AddChild(_bonusNode);
 
-                BonusContext bonusContext = new BonusContext() { StorageRepositoryProvider = (IStorageRepositoryProvider)Container.GetService<ClientDataRepositoryProvider>() };
+                BonusContext bonusContext = new BonusContext() { StorageRepositoryProvider = Container.GetService<ClientDataRepositoryProvider>() };
 
                 // External scenes stay null rather than empty when no ids are configured.
                 List<IResourceEntity> externalScenes = ExternalScenesIds != null ?

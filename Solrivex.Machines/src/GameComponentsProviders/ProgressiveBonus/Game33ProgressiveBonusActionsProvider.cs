@@ -35,7 +35,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
             var iconId = _gameEngine.GetIconIdByPosition(position);
             // Waits exactly as long as the icon's "anim" state enter action, so that state's enter
             // action has to be an interval action.
-            var animDuration = ((AbstractIntervalAction) ((AbstractState)iconROR.StateMachine).FindStateById("anim").EnterAction).Duration;
+            var animDuration = ((AbstractIntervalAction) iconROR.StateMachine.FindStateById("anim").EnterAction).Duration;
             
             // The sound is stopped before playing so overlapping collects restart it, not layer
             // it.

@@ -192,8 +192,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
             return new SequenceAction(
                 new FuncIntervalAction(() => this._iconAnimationHelper.StartAnimOnEntity(entity, "anim", false), true),
                 new FuncIntervalAction(() => this._reelsSoundModel.StartSpinSound.Stop(""), true),
-                !this._playIconSound ? (AbstractAction)new EmptyIntervalAction(0) : new StopSoundAction(this._iconSoundModel.GetIconSound(index)),
-                !this._playIconSound ? (AbstractAction)new EmptyIntervalAction(0) : new PlaySoundAction(this._iconSoundModel.GetIconSound(index)),
+                !this._playIconSound ? new EmptyIntervalAction(0) : new StopSoundAction(this._iconSoundModel.GetIconSound(index)),
+                !this._playIconSound ? new EmptyIntervalAction(0) : new PlaySoundAction(this._iconSoundModel.GetIconSound(index)),
                 new EmptyIntervalAction(this._iconAnimationHelper.GetEntityAnimDuration(entity, "anim")),
                 new FuncIntervalAction(() => this._iconAnimationHelper.StopAnimOnEntity(entity, "anim", false), true));
         }
@@ -379,7 +379,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
                         var x = (int)(position % this._reelEngine.ReelConfig.ReelCount).Value;
                         var y = (int)(position / this._reelEngine.ReelConfig.ReelCount).Value;
 
-                        var entities = this._reelEngine.GetStopedEntities((int)x, (int)y);
+                        var entities = this._reelEngine.GetStopedEntities(x, y);
                         if (entities != null && entities.Any())
                         {
                             foreach (var entity in entities)
@@ -422,7 +422,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
             var y = positionOnReels / (int)this._reelEngine.ReelConfig.ReelCount;
 
             var positionIndex = this._reelEngine.EntityEngine.GetComponentIndex("Position");
-            var entity = this._reelEngine.GetStopedEntities((int)x, (int)y).FirstOrDefault();
+            var entity = this._reelEngine.GetStopedEntities(x, y).FirstOrDefault();
             var position = entity.Get<Vector2D>(positionIndex);
             var iconHolderWorldPosition = this._gameResourceProvider.AnimIconsHolder.TransformModel.WorldPosition;
 

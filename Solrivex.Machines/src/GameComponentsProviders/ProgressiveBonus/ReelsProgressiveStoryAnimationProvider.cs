@@ -129,7 +129,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
             // already shown when a reel turns into a feature reel.
             actions.AddRange(activatingSymbols.Select(BuildActivateAction));
 
-            return actions.Count > 0 ? (AbstractAction)new SequenceAction(actions) : new EmptyIntervalAction(0);
+            return actions.Count > 0 ? new SequenceAction(actions) : new EmptyIntervalAction(0);
         }
 
         private AbstractAction BuildIconAnimationAction(int position)
@@ -231,7 +231,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
                 }
             }
 
-            return actions.Count > 0 ? (AbstractAction)new SequenceAction(actions) : new EmptyIntervalAction(0);
+            return actions.Count > 0 ? new SequenceAction(actions) : new EmptyIntervalAction(0);
         }
 
         private void OnAccelerateentered()

@@ -86,7 +86,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ReelNetApi
           BetType = session.BetType,
           Bet = session.CurrentBet.Bet,
           Lines = session.CurrentLine,
-          Volatility = (int?)session.CurrentVolatility,
+          Volatility = session.CurrentVolatility,
           MachineId = SlotParams.GameId,
           FreeSpin = isFreeSpin,
           Cheat = SlotCheatComponent.GetSlotCheat(),

@@ -128,8 +128,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ReelNetApi
         {
             // Top-left reels run from 1 to reels - width, so reel 0 is never a start; with 5 reels
             // and width 2 this gives 1, 2, 3.
-            var possibleReels = Enumerable.Range(1, (int)_reelsCount - (int)substituteIconItem.IconDescr.Width);
-            var possibleTopLeftLines = Enumerable.Range(0, (int)_linesCount - (int)substituteIconItem.IconDescr.Length + 1);
+            var possibleReels = Enumerable.Range(1, (int)_reelsCount - substituteIconItem.IconDescr.Width);
+            var possibleTopLeftLines = Enumerable.Range(0, (int)_linesCount - substituteIconItem.IconDescr.Length + 1);
             // Candidates are built as line * reels + reel and split below with the reel count.
             var possiblePositions = possibleReels.SelectMany(r => possibleTopLeftLines.Select(l => l * (int)_reelsCount + r)).OrderBy(p => p);
 

@@ -60,8 +60,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.RespinFeatures
                     reelIndex,
                     lineIndex,
                     new Vector2D(0, 0),
-                    new Vector2D(0, (float)_spinConfig.SpinSpeed),
-                    (float)_spinConfig.AccelerationDuration);
+                    new Vector2D(0, _spinConfig.SpinSpeed),
+                    _spinConfig.AccelerationDuration);
             }
         }
 

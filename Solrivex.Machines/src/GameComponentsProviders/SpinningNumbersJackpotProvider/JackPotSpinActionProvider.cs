@@ -870,14 +870,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.SpinningNumbersJackpot
 
                 if ((length - valueLength) % 3 != 0)
                 {
-                    commaCounter = (int)((length - valueLength) / 3) + 1;
+                    commaCounter = (length - valueLength) / 3 + 1;
                     prefixCounter = prefixCounter - commaCounter + 1;
                     
                 }
                 else
                 {
                     commaFlag = false;
-                    commaCounter = (int)((length - valueLength) / 3);
+                    commaCounter = (length - valueLength) / 3;
                     prefixCounter = prefixCounter - commaCounter;
                 }
 

@@ -723,8 +723,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.SpinningNumbersJackpot
                                     _numbers[numberCount].FindById<TextRendererNode>("Num_" + nextNum).Text = input[numberCount].ToString();
                                 }, true),
                                 new ParallelIntervalAction(
-                                    UpdatePosition(number.FindById<TextRendererNode>("Num_" + currNum), (int)centerY - 1, (int)GetTopHolderPosition(_numbers[numberCount]).Y, GetSpeed(numberCount, isChangeBet)),
-                                    UpdatePosition(number.FindById<TextRendererNode>("Num_" + nextNum), (int)bottomY - holderHeight * 2, (int)centerY, (int)(GetSpeed(numberCount, isChangeBet) * delayMid))
+                                    UpdatePosition(number.FindById<TextRendererNode>("Num_" + currNum), centerY - 1, (int)GetTopHolderPosition(_numbers[numberCount]).Y, GetSpeed(numberCount, isChangeBet)),
+                                    UpdatePosition(number.FindById<TextRendererNode>("Num_" + nextNum), bottomY - holderHeight * 2, centerY, (int)(GetSpeed(numberCount, isChangeBet) * delayMid))
                                     ),
                                 new FuncIntervalAction(() =>
                                 {

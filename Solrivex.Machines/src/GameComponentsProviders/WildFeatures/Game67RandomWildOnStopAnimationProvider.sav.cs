@@ -92,7 +92,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
 			// original Stop action; otherwise the original action waits for them. A null original
 			// action is replaced by an empty one.
 			stopState.EnterAction = runParallel
-				                        ? (AbstractAction)new ParallelAction(new LazyAction(() => BuildRandomWildAction()), _gameStateMachine.Stop.EnterAction ?? new EmptyIntervalAction())
+				                        ? new ParallelAction(new LazyAction(() => BuildRandomWildAction()), _gameStateMachine.Stop.EnterAction ?? new EmptyIntervalAction())
 				                        : new SequenceAction(new LazyAction(() => BuildRandomWildAction()), _gameStateMachine.Stop.EnterAction ?? new EmptyIntervalAction());
 
 			// Wrapped after the line-91 block, so this runs first: the previous spin's wild icon
@@ -281,7 +281,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
 				                                                          new FuncIntervalAction(() => _reelsEngine.IconAnimationHelper.StartAnimOnEntity(entity, "show", false), true),
 				                                                          new FuncIntervalAction(() => entity.AddComponent("Visible", true), true),
 				                                                          _useIconAnimDuration
-					                                                          ? (AbstractAction)new SequenceAction(new EmptyIntervalAction(_reelsEngine.IconAnimationHelper.GetAnimDurationByIconId(_wildIconId, "show")),
+					                                                          ? new SequenceAction(new EmptyIntervalAction(_reelsEngine.IconAnimationHelper.GetAnimDurationByIconId(_wildIconId, "show")),
 					                                                                               new FuncIntervalAction(() =>
 					                                                                                                      {
 						                                                                                                      _reelsEngine.IconAnimationHelper.StopAnimOnEntity(entity, "show", false);

@@ -89,7 +89,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
             // runParallel false the existing stop action waits until the wilds finish; otherwise
             // both start together.
             _gameStateMachine.Stop.EnterAction = !runParallel
-                ? (AbstractAction)new SequenceAction(new LazyAction(BuildRandomWildAction), _gameStateMachine.Stop.EnterAction ?? new EmptyIntervalAction())
+                ? new SequenceAction(new LazyAction(BuildRandomWildAction), _gameStateMachine.Stop.EnterAction ?? new EmptyIntervalAction())
                 : new ParallelAction(new LazyAction(BuildRandomWildAction), _gameStateMachine.Stop.EnterAction ?? new EmptyIntervalAction());
 
             // This wrap runs after the one above, so the wild icon sound is stopped before the
@@ -262,7 +262,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                             new FuncIntervalAction(() => _reelsEngine.IconAnimationHelper.StartAnimOnEntity(entity, "show", false)),
                             new FuncIntervalAction(() => entity.AddComponent("Visible", true)),
                             _useIconAnimDuration == false
-                                ? (AbstractAction)new EmptyIntervalAction()
+                                ? new EmptyIntervalAction()
                                 : new SequenceAction(
                                     new EmptyIntervalAction(_reelsEngine.IconAnimationHelper.GetAnimDurationByIconId(_wildIconId,
                                         "show")),

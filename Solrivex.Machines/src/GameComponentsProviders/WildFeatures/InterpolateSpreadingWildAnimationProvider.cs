@@ -119,8 +119,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                             // Positions are flat cell indices laid out line by line, so the
                             // remainder gives the reel and the quotient the line. With 5 reels,
                             // index 12 is reel 2, line 2.
-                            var reelInitPlaceholder = (int)(initPos % (long)_reelEngine.ReelConfig.ReelCount);
-                            var lineInitPlaceholder = (int)(initPos / (long)_reelEngine.ReelConfig.ReelCount);
+                            var reelInitPlaceholder = (int)(initPos % _reelEngine.ReelConfig.ReelCount);
+                            var lineInitPlaceholder = (int)(initPos / _reelEngine.ReelConfig.ReelCount);
 
                             var stopedMoveEntity = _reelEngine.GetStopedEntities(reelInitPlaceholder, lineInitPlaceholder, true);
                             var startPos = stopedMoveEntity.FirstOrDefault().Get<Vector2D>(_positionIndex);
@@ -136,8 +136,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                                 var featureAnimationScene = BuildMovingScene();
 
                                 // Same flat index split as for the start cell.
-                                var reelPlaceholder = (int)(pos % (long)_reelEngine.ReelConfig.ReelCount);
-                                var linePlaceHolder = (int)(pos / (long)_reelEngine.ReelConfig.ReelCount);
+                                var reelPlaceholder = (int)(pos % _reelEngine.ReelConfig.ReelCount);
+                                var linePlaceHolder = (int)(pos / _reelEngine.ReelConfig.ReelCount);
 
                                 // The first target waits 1000 ms, the third waits 1060 ms.
                                 moveActionList.Add(new EmptyIntervalAction(1000 + (elem * 30)));

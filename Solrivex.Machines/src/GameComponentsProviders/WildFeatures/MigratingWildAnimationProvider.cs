@@ -311,7 +311,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures {
                 }
             }
 
-            return !animationActions.Any() ? (AbstractAction)new EmptyIntervalAction(0) : new ParallelAction(animationActions);
+            return !animationActions.Any() ? new EmptyIntervalAction(0) : new ParallelAction(animationActions);
         }
 
         private void AddWildSceneToCache(int position, int routeKey, Node scene) {

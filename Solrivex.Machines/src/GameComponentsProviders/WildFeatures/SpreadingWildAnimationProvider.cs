@@ -217,7 +217,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                     }
                 }
                 // The cast gives both branches of the conditional a common type.
-                return actions.Any() ? new ParallelAction(actions) : (AbstractAction)new EmptyIntervalAction();
+                return actions.Any() ? new ParallelAction(actions) : new EmptyIntervalAction();
 			}
             return new EmptyIntervalAction();
         }

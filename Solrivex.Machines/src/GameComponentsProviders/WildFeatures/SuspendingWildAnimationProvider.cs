@@ -61,8 +61,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                     var position = symbolGroup.PreviousPositions.FirstOrDefault();
                     // Cells are numbered row-major across reels. With 5 reels, position 12 gives
                     // reel x = 2 and line y = 2.
-                    var x = ((long)(position ?? 0)) % _reelEngine.ReelConfig.ReelCount;
-                    var y = ((long)(position ?? 0)) / _reelEngine.ReelConfig.ReelCount;
+                    var x = (position ?? 0) % _reelEngine.ReelConfig.ReelCount;
+                    var y = (position ?? 0) / _reelEngine.ReelConfig.ReelCount;
                     var posIndex = _reelEngine.EntityEngine.GetComponentIndex("Position");
                     var entities = _reelEngine.GetStopedEntities((int)x, (int)y, true);
                     var pos = entities.FirstOrDefault().Get<Vector2D>(posIndex);

@@ -136,8 +136,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
                     var specGroup      = wildReelProvider.GetWildReelsPositions();
                     // The position is flat and row-major. With 5 reels, position 12 gives reel 2
                     // and row 2.
-                    var reelIndex      = (Int32)(position % (UInt32)_reelEngine.ReelConfig.ReelCount);
-                    var lineIndex      = (Int32)(position / (UInt32)_reelEngine.ReelConfig.ReelCount);
+                    var reelIndex      = (Int32)(position % _reelEngine.ReelConfig.ReelCount);
+                    var lineIndex      = (Int32)(position / _reelEngine.ReelConfig.ReelCount);
                     // The draw index is captured when the actions are built, not when they run.
                     // The stop step restores this value even after the start step has replaced it.
                     var realDrawOrder  = entity.Get <Int32>(_reelEngine.EntityEngine.GetComponentIndex("DrawableIndex"));

@@ -42,8 +42,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
         {
             // All services are resolved once at construction; the container must already hold the
             // state machine, time acceleration and engine providers.
-            _gameStateMachine =  ((IGameStateMachineProvider)container
-                                 .GetService<IGameStateMachineProvider>())
+            _gameStateMachine =  container
+                                 .GetService<IGameStateMachineProvider>()
                                  .GameStateMachine;
             _fastSpinsProvider = container.GetService<GameTimeAccelerationProvider>();
             _reelEngine       =  (ReelsEngine)container.GetService<ISlotGameEngineProvider>().GameEngine;
@@ -58,14 +58,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines
             // Multipliers of 1 or less clear the label rather than showing "x1"; e.g. 3 gives
             // "x3".
             string multiplierText = ((multiplier > 1) ? $"x{multiplier}" : string.Empty);
-            List<Node> list = ((IGameResourcesProvider)container.GetService<IGameResourcesProvider>()).FindIcon("multiplier");
+            List<Node> list = container.GetService<IGameResourcesProvider>().FindIcon("multiplier");
             if (list != null)
             {
                 // Nodes that are not BitmapTextNode become null after the cast, so every
                 // "multiplier" node is expected to be one.
                 list.Select((Node i) => i as BitmapTextNode).ForEach(delegate (BitmapTextNode i)
                 {
-                    ((TextRendererNode)i).Text = multiplierText;
+                    i.Text = multiplierText;
                 });
             }
         }

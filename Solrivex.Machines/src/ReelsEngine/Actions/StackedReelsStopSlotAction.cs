@@ -294,7 +294,7 @@ namespace Solrivex.Machines.Slots.ReelsEngine.Actions
         /// sets the sign of both speeds.
         /// </summary>
         private AbstractAction AccelerateAction(int reel) => new FuncIntervalAction(
-                () => _reelsEngine.AccelerateReel(reel, new Vector2D(0, (float)(_spinConfig.SpinSpeed * _spinConfig.Directions[reel])), new Vector2D(0, (float)(_anticipationConfig.SlowDownAnticipatedSpinSpeed * _spinConfig.Directions[reel])), _anticipationConfig.ContinueDurationAnticipating / _accelerationTimeDivisor), false
+                () => _reelsEngine.AccelerateReel(reel, new Vector2D(0, _spinConfig.SpinSpeed * _spinConfig.Directions[reel]), new Vector2D(0, _anticipationConfig.SlowDownAnticipatedSpinSpeed * _spinConfig.Directions[reel]), _anticipationConfig.ContinueDurationAnticipating / _accelerationTimeDivisor), false
             );
         
         #region Feature logic

@@ -96,13 +96,13 @@ namespace Solrivex.Machines.Slots.SlotGameExtensions.SlotExtensions
             {
                 new StateMachineTransition<ISpinResponse>
                 (
-                    stateMachine.EndBonus, stateMachine.FreeSpins, (s, r) => new BonusToCustomFreeSpins<ISpinResponse>((AbstractState) s, stateMachine.RootState, r)
+                    stateMachine.EndBonus, stateMachine.FreeSpins, (s, r) => new BonusToCustomFreeSpins<ISpinResponse>(s, stateMachine.RootState, r)
                 ),
                 new StateMachineTransition<ISpinResponse>
                 (
                     stateMachine.EndScatter,
                     stateMachine.FreeSpins,
-                    (s, r) => new ScatterToCustomFreeSpins<ISpinResponse>((AbstractState) s, stateMachine.RootState, r)
+                    (s, r) => new ScatterToCustomFreeSpins<ISpinResponse>(s, stateMachine.RootState, r)
                 )
             };
         }

@@ -35,7 +35,7 @@ namespace Solrivex.Machines
 			{
 				// Fading runs on the game's context, so the activator and volume setter are
 				// touched only there.
-				ContextMarshaller.Marshal(View.Game, (Action) (() =>
+				ContextMarshaller.Marshal(View.Game, () =>
 				{
 					var actionActivator = GetFadeActionActivator();
 					if (fadeDurationMs > 0 && actionActivator != null)
@@ -53,7 +53,7 @@ namespace Solrivex.Machines
 						// straight to the target.
 						SetVolume(volume, reelSlotSoundController, baseSlotSoundController);
 					}
-				}));
+				});
 			}
 			else
 			{
@@ -76,7 +76,7 @@ namespace Solrivex.Machines
 
 		void SuspendSounds(IReelSoundModel reelSlotSoundController, BaseSlotSoundController baseSlotSoundController)
 		{
-			ContextMarshaller.Marshal(View.Game, (Action) (() =>
+			ContextMarshaller.Marshal(View.Game, () =>
 			{
 				if (reelSlotSoundController != null)
 				{
@@ -87,7 +87,7 @@ namespace Solrivex.Machines
 				{
 					baseSlotSoundController.StopBackgroundSound();
 				}
-			}));
+			});
 		}
 
 		/// <summary>
@@ -95,13 +95,13 @@ namespace Solrivex.Machines
 		/// </summary>
 		void ResumeSounds(IReelSoundModel reelSlotSoundController, BaseSlotSoundController baseSlotSoundController)
 		{
-			ContextMarshaller.Marshal(View.Game, (Action) (() =>
+			ContextMarshaller.Marshal(View.Game, () =>
 			{
 				if (baseSlotSoundController != null)
 				{
 					baseSlotSoundController.PlayBackgroundSound();
 				}
-			}));
+			});
 		}
 
 		public void ResumeSlotSounds(float startVolume = 0, int fadeDurationMs = 0)
@@ -111,7 +111,7 @@ namespace Solrivex.Machines
 
 			if (fadeDurationMs > 0)
 			{
-				ContextMarshaller.Marshal(View.Game, (Action) (() =>
+				ContextMarshaller.Marshal(View.Game, () =>
 				{
 					var actionActivator = GetFadeActionActivator();
 					if (fadeDurationMs > 0 && actionActivator != null)
@@ -127,7 +127,7 @@ namespace Solrivex.Machines
 						// volume is ignored.
 						SetVolume(1, reelSlotSoundController, baseSlotSoundController);
 					}
-				}));
+				});
 			}
 			else
 			{

@@ -11,13 +11,13 @@ namespace Solrivex.Machines
         /// </summary>
         public static void AddGaugeView(this GameOperation gameOperation, Node node)
         {
-            gameOperation.GameView.Marshal((Action)delegate
+            gameOperation.GameView.Marshal(delegate
             {
                 // A fixed draw order of 849 decides where the gauge stacks among its sibling
                 // nodes.
                 node.DrawOrder = 849;
                 node.Initialize();
-                ((BaseNode)gameOperation.GameView).FindById("hudMovingNode").AddChild((BaseNode)node);
+                gameOperation.GameView.FindById("hudMovingNode").AddChild(node);
             });
         }
     }

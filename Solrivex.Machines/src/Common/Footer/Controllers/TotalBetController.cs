@@ -135,7 +135,7 @@ namespace Solrivex.Machines.Slots.Common.Footer.Controllers
                 // because this spin is already running.
                 View.SetFreeSpinsMode(
                     fsCount: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() - 1,
-                    totalFsCount: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() + (int) _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.UsedCount.GetValueOrDefault(),
+                    totalFsCount: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() + _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.UsedCount.GetValueOrDefault(),
                     isMaxBet: _slotSession.IsMaxBet,
                     extremeBet: _slotSession.IsXtremeBetNow,
                     totalBet: (long) _slotSession.TotalBet,
@@ -158,7 +158,7 @@ namespace Solrivex.Machines.Slots.Common.Footer.Controllers
             {
                 View.SetFreeSpinsMode(
                     fsCount: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() - 1,
-                    totalFsCount: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() + (int) _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.UsedCount.GetValueOrDefault(),
+                    totalFsCount: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() + _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.UsedCount.GetValueOrDefault(),
                     isMaxBet: _slotSession.IsMaxBet,
                     extremeBet: _slotSession.IsXtremeBetNow,
                     totalBet: (long) _slotSession.TotalBet,
@@ -174,7 +174,7 @@ namespace Solrivex.Machines.Slots.Common.Footer.Controllers
         {
             View.SetFreeSpinsMode(
                 fsCount: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault(),
-                totalFsCount: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() + (int) _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.UsedCount.GetValueOrDefault(),
+                totalFsCount: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() + _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.UsedCount.GetValueOrDefault(),
                 isMaxBet: _slotSession.IsMaxBet,
                 extremeBet: _slotSession.IsXtremeBetNow,
                 totalBet: (long) _slotSession.TotalBet,
@@ -186,7 +186,7 @@ namespace Solrivex.Machines.Slots.Common.Footer.Controllers
         {
             View.SetFreeSpinsMode(
                 fsCount: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault(),
-                totalFsCount: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() + (int) _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.UsedCount.GetValueOrDefault(),
+                totalFsCount: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() + _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.UsedCount.GetValueOrDefault(),
                 isMaxBet: _slotSession.IsMaxBet,
                 extremeBet: _slotSession.IsXtremeBetNow,
                 totalBet: (long) _slotSession.TotalBet,
@@ -201,7 +201,7 @@ namespace Solrivex.Machines.Slots.Common.Footer.Controllers
             {
                 View.SetFreeSpinsMode(
                     fsCount: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() - 1,
-                    totalFsCount: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() + (int) _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.UsedCount.GetValueOrDefault(),
+                    totalFsCount: _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count.GetValueOrDefault() + _gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.UsedCount.GetValueOrDefault(),
                     isMaxBet: _slotSession.IsMaxBet,
                     extremeBet: _slotSession.IsXtremeBetNow,
                     totalBet: (long) _slotSession.TotalBet,

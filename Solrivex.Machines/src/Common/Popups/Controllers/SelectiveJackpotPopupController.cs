@@ -74,7 +74,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
             }
             if (!string.IsNullOrEmpty(_soundName))
             {
-                var popupSound = ((ISoundModel)_reelsSoundModel).GetSoundInstance(_soundName);
+                var popupSound = _reelsSoundModel.GetSoundInstance(_soundName);
                 popupSound.Stop("");
                 popupSound.Play("");
             }

@@ -129,7 +129,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
 
             if (!string.IsNullOrEmpty(_soundName))
             {
-                var sound = ((ISoundModel) _reelsSoundModel).GetSoundInstance(_soundName);
+                var sound = _reelsSoundModel.GetSoundInstance(_soundName);
 
                 // Stopping before playing restarts the sound from the start if it is still
                 // playing.
@@ -146,7 +146,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Controllers
 
             if (!string.IsNullOrEmpty(_soundName))
             {
-                var sound = ((ISoundModel) _reelsSoundModel).GetSoundInstance(_soundName);
+                var sound = _reelsSoundModel.GetSoundInstance(_soundName);
                 sound.Stop();
             }
 

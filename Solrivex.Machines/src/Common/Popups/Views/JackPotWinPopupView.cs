@@ -50,7 +50,7 @@ namespace Solrivex.Machines.Slots.Common.Popups.Views
             {
                 var stateMachineProvider = container.GetService<IGameStateMachineProvider>();
                 var stateMachine = stateMachineProvider.GameStateMachine;
-                ((AbstractState) stateMachine.Init).Entered += () =>
+                stateMachine.Init.Entered += () =>
                 {
                     SubscribeToSceneAnimationEvents();
                     SubscribeToTouchEvents();

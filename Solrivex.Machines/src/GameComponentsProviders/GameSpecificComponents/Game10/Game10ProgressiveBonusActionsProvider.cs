@@ -51,7 +51,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var drawableIndex = collectableEntity.Get<int>(_reelEngine.EntityEngine.GetComponentIndex("DrawableIndex"));
 
             var iconAnimScene = _iconModel.GetAnimIcon(drawableIndex).FirstOrDefault();
-            var animState = ((AbstractState)iconAnimScene.StateMachine).FindStateById("anim");
+            var animState = iconAnimScene.StateMachine.FindStateById("anim");
 
             var action = new SequenceAction(
                 new ParallelAction(
@@ -75,8 +75,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 return new EmptyIntervalAction(0);
             }
             
-            var movingAnimState = ((AbstractState)movingElement.StateMachine).FindStateById<BaseState>("anim");
-            var movingDefaultState = ((AbstractState)movingElement.StateMachine).FindStateById<BaseState>("default");
+            var movingAnimState = movingElement.StateMachine.FindStateById<BaseState>("anim");
+            var movingDefaultState = movingElement.StateMachine.FindStateById<BaseState>("default");
             var movingAction = GetMovingAction(position, (movingAnimState.EnterAction as AbstractIntervalAction).Duration, new Vector2D(0, 0));
 
             // The move runs for as long as the moving scene's "anim" state, then "default" plays
@@ -97,10 +97,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var resultActionChain = new List<AbstractAction>();
             var progressiveElement = _progressiveScene.FindById(_progressiveHolderId);
             var collectedProgressiveHead = _progressiveScene.FindById("progressive_item_head");
-            var openAction = ((AbstractState) collectedProgressiveHead.StateMachine).FindStateById("open");
-            var closeAction = ((AbstractState)collectedProgressiveHead.StateMachine).FindStateById("close");
-            var defaultAction = ((AbstractState)collectedProgressiveHead.StateMachine).FindStateById("default");
-            var movingAnimState = _movingScene != null ? ((AbstractState)_movingScene.StateMachine).FindStateById<BaseState>("anim") : null;
+            var openAction = collectedProgressiveHead.StateMachine.FindStateById("open");
+            var closeAction = collectedProgressiveHead.StateMachine.FindStateById("close");
+            var defaultAction = collectedProgressiveHead.StateMachine.FindStateById("default");
+            var movingAnimState = _movingScene != null ? _movingScene.StateMachine.FindStateById<BaseState>("anim") : null;
             var collectSound = ((_iconSoundModel as ISoundModel).GetSoundInstance("progressive_collect")); 
             // The wait makes the head open end just as the flight ends; it goes negative if "open"
             // lasts longer than "anim".

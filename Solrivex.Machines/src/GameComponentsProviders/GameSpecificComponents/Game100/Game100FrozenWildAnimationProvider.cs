@@ -137,7 +137,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     // The pre-frozen delay applies only when the change is animated, so recovery is not held up.
     return actions.Any() ?
      new SequenceAction(new EmptyIntervalAction(animated ? _preFrozenActionDuration : 0),
-      new ParallelAction(actions)) : (AbstractAction)new EmptyIntervalAction(0);
+      new ParallelAction(actions)) : new EmptyIntervalAction(0);
    }
    else
    {

@@ -122,7 +122,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 			var positionComponentIndex = _reelEngine.EntityEngine.GetComponentIndex("Position");
 			var simbolEntity = _reelEngine.GetStopedEntities(collIndex, rowIndex, true).FirstOrDefault();
-			var position = (Vector2D) simbolEntity.Get<Vector2D>(positionComponentIndex);
+			var position = simbolEntity.Get<Vector2D>(positionComponentIndex);
 			var animNodePosition = _gameResourceProvider.AnimIconsHolder.TransformModel.WorldPosition;
 
 			// The reel-space position is scaled by the slot node's first child scale and then

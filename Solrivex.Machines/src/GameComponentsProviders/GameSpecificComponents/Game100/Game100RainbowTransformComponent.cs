@@ -197,7 +197,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     var lineIndex = x.Get<int>(_reelsEngine.EntityEngine.GetComponentIndex("LineIndex"));
 
                     var position = (int) ((reelIndex) + (lineIndex * _reelsEngine.ReelConfig.ReelCount));
-                    return ((IList<int?>) rainbowScatter.Positions).Contains(position);
+                    return rainbowScatter.Positions.Contains(position);
                 })
                 .ToList();
 
@@ -210,7 +210,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     var lineIndex = x.Get<int>(_reelsEngine.EntityEngine.GetComponentIndex("LineIndex"));
 
                     var position = (int) ((reelIndex) + (lineIndex * _reelsEngine.ReelConfig.ReelCount));
-                    return ((IList<int?>) rainbowScatter.Positions).Contains(position);
+                    return rainbowScatter.Positions.Contains(position);
                 })
                 .ToList());
 

@@ -142,7 +142,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 // The rainbow's time scale is raised for the sequence and set back to 1 at the
                 // end.
-                randomWildBuilder.Add(new FuncIntervalAction(() => _rainbowNode.TransformModel.TimeScale = (float)_fastSpinsProvider.SpinSpeedValue, true));
+                randomWildBuilder.Add(new FuncIntervalAction(() => _rainbowNode.TransformModel.TimeScale = _fastSpinsProvider.SpinSpeedValue, true));
             }
 
             // Reels play in ascending index order because orderMap is sorted by key. Each step

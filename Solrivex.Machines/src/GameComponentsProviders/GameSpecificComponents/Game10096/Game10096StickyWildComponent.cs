@@ -86,7 +86,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 foreach (var posNull in groupFeature.Positions)
                 {
                     // A null position maps to 0, the first cell.
-                    int pos = (int)posNull.GetValueOrDefault();
+                    int pos = posNull.GetValueOrDefault();
                     // Positions are numbered row by row; e.g. with 5 reels, position 12 is reel 2,
                     // row 2.
                     int reel = (int)(pos % _reelEngine.ReelConfig.ReelCount);

@@ -220,7 +220,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 			var dragonsCollectGroup = _gameStateMachine.CurrentResponse.SpecialSymbolGroups.FirstOrDefault(x => x.Type == "WildCollect");
 			var collectedInColumn = dragonsCollectGroup.Positions
-				.Where(x => ((long?)x % _reelEngine.ReelConfig.ReelCount) == reel);
+				.Where(x => (x % _reelEngine.ReelConfig.ReelCount) == reel);
 			
 			if (collectedInColumn == null || !collectedInColumn.Any())
 				return new EmptyIntervalAction();

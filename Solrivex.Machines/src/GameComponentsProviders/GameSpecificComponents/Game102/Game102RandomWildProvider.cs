@@ -194,7 +194,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				// In fast spin, the rainbow plays faster by the spin speed factor. Its waits are
 				// divided by the same factor.
 				rootActions.Add(new FuncIntervalAction(
-					() => _rainbowNode.TransformModel.TimeScale = (float)_fastSpinsProvider.SpinSpeedValue));
+					() => _rainbowNode.TransformModel.TimeScale = _fastSpinsProvider.SpinSpeedValue));
 			}
 
 			foreach (var randomReel in sortedReels)

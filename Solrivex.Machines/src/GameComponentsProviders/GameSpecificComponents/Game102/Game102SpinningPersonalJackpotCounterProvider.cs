@@ -46,7 +46,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // reset here.
                 if (jackpotIndex != 0 && jackpotIndex != 1)
                 {
-                    List<Node> animNodes = ((BaseNode)Container.GetService<ISlotGame>().GameNode).FindAllById<Node>(string.Format(_jackpotAnimNodeIdFormat, jackpotIndex));
+                    List<Node> animNodes = Container.GetService<ISlotGame>().GameNode.FindAllById<Node>(string.Format(_jackpotAnimNodeIdFormat, jackpotIndex));
                     for (int k = 0; k < animNodes.Count; k++)
                     {
                         var childNode = animNodes[k];

@@ -146,7 +146,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 // ViewReels is indexed reel first, then row; i is the reel and j the row.
                 List<List<int>> currentView = _gameStateMachine.CurrentResponse?.ViewReels;
-                var reelsConfig = (InternalReelsConfig)(Container.GetService<ISlotGameEngineProvider>().GameEngine as ReelsEngine).InternalConfig;
+                var reelsConfig = (Container.GetService<ISlotGameEngineProvider>().GameEngine as ReelsEngine).InternalConfig;
                 for (int i = 0; i < currentView.Count; i++)
                 {
                     for (int j = 0; j < currentView[i].Count; j++)

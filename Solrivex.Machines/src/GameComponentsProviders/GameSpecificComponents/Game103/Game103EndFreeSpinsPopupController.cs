@@ -71,7 +71,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 /// </summary>
 private void OnClosePopup()
         {
-            var currentResponse = StateMachineListener.StateMachine.CurrentResponse as ISpinResponse;
+            var currentResponse = StateMachineListener.StateMachine.CurrentResponse;
             if (currentResponse.FreeSpinsInfo?.Name.Contains("hot") == true && currentResponse.FreeSpinsInfo.FreeSpinGroups.Any(x =>x.Name.Contains("Game")) && !_isSecondShow)
             {
                 ShowPopupAfterHotSpins(StateMachineListener.StateMachine.CurrentResponse, StateMachineListener.StateMachine.PreviousResponse);
@@ -107,7 +107,7 @@ private void OnClosePopup()
                 }
                 else
                 {
-                    freeSpinsCount = (int)currentResponse.FreeSpinsInfo.TotalFreeSpins.GetValueOrDefault();
+                    freeSpinsCount = currentResponse.FreeSpinsInfo.TotalFreeSpins.GetValueOrDefault();
                 }
 
                 // A "Game" round that follows a "hot" round, or a finished "hot" round, shows the

@@ -119,7 +119,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         Duration = startAnimAct.Duration
                     };
 
-                    res.Add((AbstractIntervalAction)action);
+                    res.Add(action);
                 }
             }
 

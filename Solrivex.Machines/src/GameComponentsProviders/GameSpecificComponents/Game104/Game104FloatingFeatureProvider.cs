@@ -321,7 +321,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 		protected Node CreateMovingScene()
 		{
-			var movingScene = (Node) _slotContentManagerProvider.GetSlotContentManager().Load<Node>("anim_feature.scene");
+			var movingScene = _slotContentManagerProvider.GetSlotContentManager().Load<Node>("anim_feature.scene");
 			// The scene starts hidden but active, so its state machines can take events before it
 			// is shown.
 			movingScene.DrawOrder = Int32.MaxValue;  
@@ -332,7 +332,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 		
 		protected Node CreateStaticMovingScene()
 		{
-			var movingScene = (Node) _slotContentManagerProvider.GetSlotContentManager().Load<Node>("static_feature.scene");
+			var movingScene = _slotContentManagerProvider.GetSlotContentManager().Load<Node>("static_feature.scene");
 			movingScene.DrawOrder = Int32.MaxValue;  
 			movingScene.Visible = false;
 			movingScene.Active = true;
@@ -341,7 +341,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 		
 		protected Node CreateInitalMovingScene()
 		{
-			var movingScene = (Node) _slotContentManagerProvider.GetSlotContentManager().Load<Node>("initial_feature.scene");
+			var movingScene = _slotContentManagerProvider.GetSlotContentManager().Load<Node>("initial_feature.scene");
 			movingScene.DrawOrder = Int32.MaxValue;  
 			movingScene.Visible = false;
 			movingScene.Active = true;
@@ -986,7 +986,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					// spins.
 					if (_fsFeatureScenes.Count == 0)
 					{
-						fsFeatureScene = (Node) _slotContentManagerProvider.GetSlotContentManager().Load<Node>("feature_witch.scene");
+						fsFeatureScene = _slotContentManagerProvider.GetSlotContentManager().Load<Node>("feature_witch.scene");
 						_fsFeatureScenes.Add(fsFeatureScene);
 						fsFeatureScene.DrawOrder = Int32.MaxValue;
 						fsFeatureScene.Visible = false;

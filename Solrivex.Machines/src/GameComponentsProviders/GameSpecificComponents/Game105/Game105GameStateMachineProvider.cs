@@ -18,7 +18,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var game = c.GetService<reelengine.pcl.ISlotGame>();
             var pulse = game.Game; 
             var connectionMonitor = c.GetService<reelengine.pcl.src.ReelNetApi.IConnectionMonitor>();
-            var frameSync = (game is Node node) ? node.FramePulse : pulse as IFramePulse;
+            var frameSync = (game is Node node) ? node.FramePulse : pulse;
             var responseProvider = c.GetService<IResponseProvider<ISpinResponse>>();
             GameStateMachine = new Game105GameStateMachine<ISpinResponse>(c, pulse, frameSync, responseProvider, connectionMonitor);
         }

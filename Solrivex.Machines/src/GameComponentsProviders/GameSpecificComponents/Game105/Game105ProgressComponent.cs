@@ -768,7 +768,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // This waits for the eagle "anim" enter action minus 500 ms before returning it to
             // "default_eagle". Negative results are clamped to 0. The cast assumes that the "anim"
             // state's enter action is an interval action.
-            int perlAnimTime = ((AbstractIntervalAction) ((AbstractState) perlAnim.StateMachine).FindStateById("anim").EnterAction).Duration - 500;
+            int perlAnimTime = ((AbstractIntervalAction) perlAnim.StateMachine.FindStateById("anim").EnterAction).Duration - 500;
 			perlAnimTime = perlAnimTime < 0 ? 0 : perlAnimTime;		
             sequence.Add(new EmptyIntervalAction(perlAnimTime));
             sequence.Add(new FuncIntervalAction(() => perlAnim.StateMachine.SendEvent(new ParamEvent<string>("default_eagle"))));
@@ -854,7 +854,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             sequence.Add(new FuncIntervalAction(() => perlAnim.StateMachine.SendEvent(new ParamEvent<string>("anim"))));
             // Here the full eagle "anim" duration is waited, unlike the base-game path, which
             // subtracts 500 ms.
-            sequence.Add(new EmptyIntervalAction(((AbstractIntervalAction) ((AbstractState) perlAnim.StateMachine).FindStateById("anim").EnterAction).Duration));
+            sequence.Add(new EmptyIntervalAction(((AbstractIntervalAction) perlAnim.StateMachine.FindStateById("anim").EnterAction).Duration));
             sequence.Add(new FuncIntervalAction(() => perlAnim.StateMachine.SendEvent(new ParamEvent<string>("default_eagle"))));
             sequence.Add(new EmptyIntervalAction(333));
             // This disposes of fly scenes for every reel, not just this one. Each reel's call

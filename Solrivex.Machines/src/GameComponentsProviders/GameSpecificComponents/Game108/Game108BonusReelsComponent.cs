@@ -167,7 +167,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     feature.Visible = true;
                 }));
 
-                AbstractAction currentMovementAction = currentFeature == null ? (AbstractAction)new EmptyIntervalAction() : new InterpolateIntervalAction<Vector2D>().WithParameters(300, currentFeature.TransformModel.Position, bottom.TransformModel.Position, Vector2D.LinearInterpolation, d => currentFeature.TransformModel.Position = d);
+                AbstractAction currentMovementAction = currentFeature == null ? new EmptyIntervalAction() : new InterpolateIntervalAction<Vector2D>().WithParameters(300, currentFeature.TransformModel.Position, bottom.TransformModel.Position, Vector2D.LinearInterpolation, d => currentFeature.TransformModel.Position = d);
                 var moveToCenterAction = new InterpolateIntervalAction<Vector2D>().WithParameters(300, feature.TransformModel.Position, center.TransformModel.Position, Vector2D.LinearInterpolation, d => feature.TransformModel.Position = d);
                 fullLaneActions.Add(new ParallelAction(moveToCenterAction, currentMovementAction));
                 fullLaneActions.Add(new FuncIntervalAction(() =>

@@ -119,7 +119,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			}
 			// Computed for the requested reel before any substitution, so linked reels reuse the
 			// first reel's offset.
-			int offset = (int)((long)entityEnumerationIndex % _spinedReels[reelIndex].Count);
+			int offset = (int)(entityEnumerationIndex % _spinedReels[reelIndex].Count);
 			
 			// calculate substitutions
 			if (reelIndex < _spinedReels.Count)

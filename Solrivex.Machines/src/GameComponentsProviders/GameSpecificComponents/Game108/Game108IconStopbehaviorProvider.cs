@@ -94,7 +94,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             if (IsWinPossible(ViewReels[i][j], i)) {
                                 // The index runs row by row: reel + row × ReelCount. With 5 reels,
                                 // reel 2 in row 1 gives 7.
-                                int index = (int)(i + j * (long)(reelsConfig.ReelCount));
+                                int index = (int)(i + j * reelsConfig.ReelCount);
                                 string effect = "anticipation";
                                 // The first hit of a symbol on a reel uses "anticipation"; any
                                 // further hit on the same reel uses "anticipation2".

@@ -64,12 +64,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             _container = container;
             _gameStateMachine = container.GetService<IGameStateMachineProvider>().GameStateMachine;
-            _reelEngine = (ReelsEngine) ((reelengine.pcl.src.GameComponentsProviders.ISlotGameEngineProvider)container.GetService<reelengine.pcl.src.GameComponentsProviders.ISlotGameEngineProvider>()).GameEngine;
+            _reelEngine = (ReelsEngine) container.GetService<reelengine.pcl.src.GameComponentsProviders.ISlotGameEngineProvider>().GameEngine;
             // Both timings come from the enter actions of the "nalivay" and "hide" states on the
             // "pivo_0_0" node, so that node must exist and those enter actions must be interval
             // actions, or construction fails.
-            _duration = (((AbstractState)((BaseNode)_container.GetService<reelengine.pcl.ISlotGame>().GameNode).FindById("pivo_0_0").StateMachine).FindStateById("nalivay").EnterAction as AbstractIntervalAction).Duration;
-            _durationHide = (((AbstractState)((BaseNode)_container.GetService<reelengine.pcl.ISlotGame>().GameNode).FindById("pivo_0_0").StateMachine).FindStateById("hide").EnterAction as AbstractIntervalAction).Duration;
+            _duration = (_container.GetService<reelengine.pcl.ISlotGame>().GameNode.FindById("pivo_0_0").StateMachine.FindStateById("nalivay").EnterAction as AbstractIntervalAction).Duration;
+            _durationHide = (_container.GetService<reelengine.pcl.ISlotGame>().GameNode.FindById("pivo_0_0").StateMachine.FindStateById("hide").EnterAction as AbstractIntervalAction).Duration;
         }
 
         public override void Initialize()
@@ -277,7 +277,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             }
             else
             {
-                var node = ((BaseNode)_container.GetService<reelengine.pcl.ISlotGame>().GameNode).FindById("pivo_0_" + icon);
+                var node = _container.GetService<reelengine.pcl.ISlotGame>().GameNode.FindById("pivo_0_" + icon);
 
                 _longIconMap.Add(icon, node);
 
@@ -296,7 +296,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             }
             else
             {
-                var node = ((BaseNode)_container.GetService<reelengine.pcl.ISlotGame>().GameNode).FindById("pivo_1_" + icon);
+                var node = _container.GetService<reelengine.pcl.ISlotGame>().GameNode.FindById("pivo_1_" + icon);
 
                 _aminLongIconMap.Add(icon, node);
 
@@ -341,7 +341,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                     AddInfo(pos.GetValueOrDefault(), false);
                                     AddInfo(pos.GetValueOrDefault(), true);
 
-                                    ((BaseNode)_container.GetService<reelengine.pcl.ISlotGame>().GameNode).FindById("arm_" + pos.GetValueOrDefault())
+                                    _container.GetService<reelengine.pcl.ISlotGame>().GameNode.FindById("arm_" + pos.GetValueOrDefault())
                                             .StateMachine.SendEvent(new ParamEvent<string>("anim"));
 
                                     // The sound is stopped before it plays, so it restarts for

@@ -36,7 +36,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				case 15:
 					return 2000 + lineIndex + reelIndex * 3;
 			}
-			return ((GameComponent)iconNode).DrawOrder + reelIndex + lineIndex;
+			return iconNode.DrawOrder + reelIndex + lineIndex;
 		}
 		public override int GetTopIconDrawOrder(Node iconNode, int drawId, int reelIndex, int lineIndex)
 		{
@@ -47,7 +47,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				return (1000 - lineIndex) + reelIndex * 3;
 			}
 
-			return ((GameComponent)iconNode).DrawOrder + reelIndex + lineIndex;
+			return iconNode.DrawOrder + reelIndex + lineIndex;
 		}
 
 	}

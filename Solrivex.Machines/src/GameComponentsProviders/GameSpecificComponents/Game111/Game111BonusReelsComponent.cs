@@ -392,7 +392,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			// The old panel is looked up by id again inside the setter, so this step must run
 			// before the rename at the end; otherwise the lookup would hit the new node.
 			list.Add(new ParallelAction(
-				currentPanel == null ? (AbstractAction)new EmptyIntervalAction(0) : new InterpolateIntervalAction<Vector2D>().WithParameters(
+				currentPanel == null ? new EmptyIntervalAction(0) : new InterpolateIntervalAction<Vector2D>().WithParameters(
 					300,
 					currentPanel.TransformModel.Position,
 					bottom.TransformModel.Position,

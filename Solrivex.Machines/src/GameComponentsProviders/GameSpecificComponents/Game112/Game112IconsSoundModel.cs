@@ -55,14 +55,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 ISoundInstance snd;
                 return _sounds.TryGetValue(_mappedSound[iconIndex], out snd)
                     ? snd
-                    : (ISoundInstance) EmptySoundInstance.Instance;
+                    : EmptySoundInstance.Instance;
             }
             else
             {
                 ISoundInstance snd;
                 return _sounds.TryGetValue(iconIndex, out snd)
                     ? snd
-                    : (ISoundInstance) EmptySoundInstance.Instance;
+                    : EmptySoundInstance.Instance;
             }
 
         }

@@ -100,7 +100,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     var Steps = Group.Positions;
                     for (int i = 0; i < Steps.Count; i++)
                     {
-                        ((TextRendererNode)_gameNode.FindById<BitmapTextNode>($"fs_step_text_{i}")).Text = Steps[i].ToString();
+                        _gameNode.FindById<BitmapTextNode>($"fs_step_text_{i}").Text = Steps[i].ToString();
                     }
                 }
             };

@@ -92,7 +92,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Counts earlier reels, left of this one, holding the symbol at least once.
             for (int l = 0; l < reel; l++)
             {
-                if (spinResponse.ViewReels[l].Contains((int)symbolId))
+                if (spinResponse.ViewReels[l].Contains(symbolId))
                 {
                     count++;
                 }
@@ -102,10 +102,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             bool containsOtherIcons = symbolId != 5 || spinResponse.ViewReels.Any(r => r.Any(s => _anticipationConfig.StopBehaviorIcons.Contains(s) && s != 5));
             // Counts the configured reels at or after this one, e.g. configured 1,2,3,4 with reel
             // 2 gives 2.
-            int reelsToGo = _anticipationConfig.StopBehaviorReels[_anticipationConfig.StopBehaviorIcons.ToList().IndexOf((int)symbolId)].Count(r => r >= reel);
+            int reelsToGo = _anticipationConfig.StopBehaviorReels[_anticipationConfig.StopBehaviorIcons.ToList().IndexOf(symbolId)].Count(r => r >= reel);
             // Example with minimum 3: count 1 and 2 reels to go gives 3 - 1 = 2, not above 2, so a
             // win is possible.
-            return containsOtherIcons && (reelsToGo >= _anticipationConfig.MinIconsForStopBehavior[_anticipationConfig.StopBehaviorIcons.ToList().IndexOf((int)symbolId)] || !((_anticipationConfig.MinIconsForStopBehavior[_anticipationConfig.StopBehaviorIcons.ToList().IndexOf((int)symbolId)] - count > reelsToGo)));
+            return containsOtherIcons && (reelsToGo >= _anticipationConfig.MinIconsForStopBehavior[_anticipationConfig.StopBehaviorIcons.ToList().IndexOf(symbolId)] || !((_anticipationConfig.MinIconsForStopBehavior[_anticipationConfig.StopBehaviorIcons.ToList().IndexOf(symbolId)] - count > reelsToGo)));
         }
     }
 }

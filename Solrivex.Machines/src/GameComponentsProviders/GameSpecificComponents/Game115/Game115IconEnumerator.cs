@@ -85,7 +85,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					// other reels in the group reuse it so the group shows the same symbols.
 					if (reelIndex == firstReelInSubstitution)
 					{
-						ReelsSubstitution[substitution.Key] = (int) index;
+						ReelsSubstitution[substitution.Key] = index;
 					}
 					else
 					{
@@ -97,7 +97,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					reelIndex = firstReelInSubstitution;
 				}
 
-				if (WinTapes?[reelIndex] != null && _spinedReels[reelIndex][(int)index] != 1)
+				if (WinTapes?[reelIndex] != null && _spinedReels[reelIndex][index] != 1)
 				{
 					// Counts symbols equal to 1 or above 30 on this reel's win tape; the shortfall
 					// against 3 is filled with symbol 6.
@@ -120,7 +120,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					}
 				}
 
-				return _spinedReels[reelIndex][(int)index];
+				return _spinedReels[reelIndex][index];
 			}
 			return 0;
 

@@ -235,8 +235,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     var rnd = new Random();
                     // Draw order is 100 plus line plus reel, so bubbles further down or right draw
                     // on top. For example, line 2, reel 3 gives 105.
-                    staticMovingScene.DrawOrder = (int)(100 + line + reel);
-                    movingScene.DrawOrder = (int)(100 + line + reel);
+                    staticMovingScene.DrawOrder = 100 + line + reel;
+                    movingScene.DrawOrder = 100 + line + reel;
 
                     // Shows value × total bet in the 1K coin format with spaces removed. For
                     // example, 5 × 200 gives 1000 before formatting.
@@ -750,7 +750,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     foreach(var group in expand) { 
                         int position = group.CollectCount.GetValueOrDefault();
                         var stickyScene = GetStickyStaticMovingScene();
-                        stickyScene.DrawOrder = (int)(100 + _reelEngine.GetLineByPosition(position) + _reelEngine.GetReelByPosition(position));
+                        stickyScene.DrawOrder = 100 + _reelEngine.GetLineByPosition(position) + _reelEngine.GetReelByPosition(position);
                         stickyScene.FindById("move_bubble_gold").StateMachine.SendEvent(new ParamEvent<string>("start"));
                         
                         stickyScene.Visible = true;
@@ -1083,8 +1083,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 {
                                     var line = _reelEngine.GetLineByPosition(group.PosFrom);
                                     var reel = _reelEngine.GetReelByPosition(group.PosFrom);
-                                    movingScene.DrawOrder = (int)(line + reel + 100);
-                                    staticMovingScene.DrawOrder = (int)(line + reel + 100);
+                                    movingScene.DrawOrder = line + reel + 100;
+                                    staticMovingScene.DrawOrder = line + reel + 100;
                                     staticMovingScene.Visible = true;
                                     staticMovingScene.FindById("move_bubble").StateMachine.SendEvent(new ParamEvent<string>("show"));
                                 }), 
@@ -1107,8 +1107,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 {
                                     var line = _reelEngine.GetLineByPosition(group.PosTo);
                                     var reel = _reelEngine.GetReelByPosition(group.PosTo);
-                                    movingScene.DrawOrder = (int)(line + reel + 100);
-                                    staticMovingScene.DrawOrder = (int)(line + reel + 100);
+                                    movingScene.DrawOrder = line + reel + 100;
+                                    staticMovingScene.DrawOrder = line + reel + 100;
                                     staticMovingScene.Visible = true;
                                     staticMovingScene.FindById("move_bubble").StateMachine.SendEvent(new ParamEvent<string>("show"));
                                 }), 
@@ -1217,9 +1217,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     var line = _reelEngine.GetLineByPosition(group.PosTo);
                     var reel = _reelEngine.GetReelByPosition(group.PosTo);
-                    initialScene.DrawOrder = (int)(100 + line + reel);
-                    staticMovingScene.DrawOrder = (int)(100 + line + reel);
-                    movingScene.DrawOrder = (int)(100 + line + reel);
+                    initialScene.DrawOrder = 100 + line + reel;
+                    staticMovingScene.DrawOrder = 100 + line + reel;
+                    movingScene.DrawOrder = 100 + line + reel;
                     initialScene.Visible = true;
                     SetState(initialScene, group.Type);
                     SetState(staticMovingScene, group.Type);
@@ -1291,8 +1291,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     var line = _reelEngine.GetLineByPosition(group.PosTo);
                     var reel = _reelEngine.GetReelByPosition(group.PosTo);
-                    movingScene.DrawOrder = (int)(100 + line + reel);
-                    staticMovingScene.DrawOrder = (int)(100 + line + reel);
+                    movingScene.DrawOrder = 100 + line + reel;
+                    staticMovingScene.DrawOrder = 100 + line + reel;
                     staticMovingScene.Visible = true;
                     fsSound.StateMachine.SendEvent(new ParamEvent<string>("play"));
                     staticMovingScene.FindById("move_bubble").StateMachine.SendEvent(new ParamEvent<string>("waving"));
@@ -1355,8 +1355,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     fsSound.StateMachine.SendEvent(new ParamEvent<string>("play"));
                     // 99 is below the 100+ order of the other bubbles, so leaving bubbles draw
                     // underneath them.
-                    movingScene.DrawOrder = (int)(99);
-                    staticMovingScene.DrawOrder = (int)(99);
+                    movingScene.DrawOrder = 99;
+                    staticMovingScene.DrawOrder = 99;
                     staticMovingScene.Visible = true;
                     staticMovingScene.FindById("move_bubble").StateMachine.SendEvent(new ParamEvent<string>("waving"));
                 }),

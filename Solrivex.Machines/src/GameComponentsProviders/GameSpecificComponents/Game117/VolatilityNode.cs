@@ -74,7 +74,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Only a finger release counts, and only when no shift animation is running.
             if (upEvent != null && _chooseController.IsStateFinished)
             {
-                int destination = _chooseController.DestinationForTouch((int) upEvent.UpTouch.Location.Y);
+                int destination = _chooseController.DestinationForTouch(upEvent.UpTouch.Location.Y);
                 switch (destination)
                 {
                     case 0:

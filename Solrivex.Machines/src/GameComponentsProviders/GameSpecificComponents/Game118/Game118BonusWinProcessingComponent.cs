@@ -388,7 +388,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             actions.Add(new FuncIntervalAction(() =>
             {
-                ((Node)upperNode).DrawOrder = ((Node)bottomNode).DrawOrder + 1;
+                upperNode.DrawOrder = bottomNode.DrawOrder + 1;
                 eggHolder.StateMachine?.SendEvent(new ParamEvent<string>("flyAnim"));
             }));
 
@@ -430,7 +430,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // resets its states and shows it again for the next spin.
                 eggHolder.TransformModel.Position = originalHolderPosition;
                 eggHolder.StateMachine?.SendEvent(new ParamEvent<string>("default"));
-                ((Node)upperNode).DrawOrder = ((Node)bottomNode).DrawOrder - 1;
+                upperNode.DrawOrder = bottomNode.DrawOrder - 1;
             }));
 
             actions.Add(RemoveActiveBonuses());

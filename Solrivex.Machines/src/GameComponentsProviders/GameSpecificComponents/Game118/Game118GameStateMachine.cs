@@ -20,7 +20,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         public Game118GameStateMachine(Pulse.ServiceContainer container, Pulse.Game game,
             Pulse.IFramePulse pulse, ReelEngine.NetAPI.IResponseProvider<TResponse> responseProvider,
             IConnectionMonitor connectionMonitor)
-            : base(container, game, pulse, responseProvider, connectionMonitor, (List<string>)null)
+            : base(container, game, pulse, responseProvider, connectionMonitor, null)
         { }
 
         protected override void CreateTransitions()

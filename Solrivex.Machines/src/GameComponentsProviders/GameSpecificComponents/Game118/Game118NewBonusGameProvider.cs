@@ -58,7 +58,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 // Draw order 700 keeps the bonus layer above the slot content that shares the
                 // moving node.
-                _bonusNode = new Node(_root.Game, (IContentManager)null)
+                _bonusNode = new Node(_root.Game, null)
                 {
                     DrawOrder = 700
                 };

@@ -456,7 +456,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				if (iconNode != null)
 					_iconResourceProvider.ReturnIcon(new List<Node> {iconNode});
 
-				var newIconNode =  ((reelengine.pcl.src.DefaultGame.GameComponentsProviders.IIconResourceProvider) _iconResourceProvider).GetIconNodes(string.Format("icon_{0}", 17)).FirstOrDefault();
+				var newIconNode =  _iconResourceProvider.GetIconNodes(string.Format("icon_{0}", 17)).FirstOrDefault();
 				entity.Set<Node>(_reelEngine.EntityEngine.GetComponentIndex("IconNode"), newIconNode);
 
 				// Wild cells must not keep a value label from the symbol they replaced.
@@ -895,7 +895,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 							if (iconNodeSource != null)
 								_iconResourceProvider.ReturnIcon(new List<Node> { iconNodeSource });
 
-							var newIconNode =  ((reelengine.pcl.src.DefaultGame.GameComponentsProviders.IIconResourceProvider) _iconResourceProvider).GetIconNodes(string.Format("icon_{0}", entity.Get<int>(_reelEngine.EntityEngine.GetComponentIndex("DrawableIndex")))).FirstOrDefault();
+							var newIconNode =  _iconResourceProvider.GetIconNodes(string.Format("icon_{0}", entity.Get<int>(_reelEngine.EntityEngine.GetComponentIndex("DrawableIndex")))).FirstOrDefault();
 							var WinNode = newIconNode.FindAllById<BitmapTextNode>("win_txt");
 							if (WinNode != null && WinNode.Any())
 							{

@@ -602,7 +602,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                     currentCharScene.StateMachine.SendEvent(
                                         new ParamEvent<string>("level_up"));
                                 }, true),
-                                new EmptyIntervalAction(((currentCharScene.StateMachine as BaseState)?.FindStateById("level_up")
+                                new EmptyIntervalAction((currentCharScene.StateMachine?.FindStateById("level_up")
                                     .EnterAction as AbstractIntervalAction)?.Duration ?? 0),
                                 new FuncIntervalAction(() =>
                                 {
@@ -640,14 +640,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                             // "page_1_2" when module 2 unlocks.
                                             _shopNode.FindById<Node>("page").StateMachine.SendEvent(new ParamEvent<string>("page_" + (mod - 1) + "_" + mod));
                                         }, true),
-                                        new EmptyIntervalAction(((_shopNode.FindById<Node>("page").StateMachine as BaseState)?.FindStateById("page_" + (mod - 1) + "_" + mod)
+                                        new EmptyIntervalAction((_shopNode.FindById<Node>("page").StateMachine?.FindStateById("page_" + (mod - 1) + "_" + mod)
                                             .EnterAction as AbstractIntervalAction)?.Duration ?? 0),
                                         new FuncIntervalAction(() =>
                                         {
                                             charScene.StateMachine.SendEvent(
                                                 new ParamEvent<string>("switch"));
                                         }, true),
-                                        new EmptyIntervalAction(((charScene.StateMachine as BaseState)?.FindStateById("switch")
+                                        new EmptyIntervalAction((charScene.StateMachine?.FindStateById("switch")
                                             .EnterAction as AbstractIntervalAction)?.Duration ?? 0),
                                         new FuncIntervalAction(() =>
                                         {

@@ -31,7 +31,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			{
 				isShorten = false;
 				isInRange = false;
-				digits = (int)((int)value).ToString().ToCharArray().Count();
+				digits = ((int)value).ToString().ToCharArray().Count();
 			}
 			
 			// _M counts the thousands steps; symbols[_M] must stay inside the 23-character table.
@@ -53,7 +53,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			var result = numCopy.ToString().Substring (0, digits);
 			value = Math.Floor (value);
 
-			var integerPartLength = (int)value.ToString().ToCharArray().Count();
+			var integerPartLength = value.ToString().ToCharArray().Count();
 
 			// When the leftover digit count is not a multiple of three, the last separator becomes
 			// a decimal point and the suffix index moves up by one.

@@ -71,7 +71,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _reelsEngine = (ReelsEngine) container.GetService<ISlotGameEngineProvider>().GameEngine;
             // The enumerator is null unless the engine uses a LongStoppingIconEnumerator, and then
             // the stop/accelerate hooks below are never attached.
-            _iconEnumerator = ((ReelsEngine)_reelsEngine).IconsEnumerator as LongStoppingIconEnumerator;
+            _iconEnumerator = _reelsEngine.IconsEnumerator as LongStoppingIconEnumerator;
 
             if (_iconEnumerator != null)
             {

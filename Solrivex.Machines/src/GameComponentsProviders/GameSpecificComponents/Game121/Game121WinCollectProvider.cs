@@ -296,7 +296,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 var position = stopedRealtedEntity.Get<Vector2D>(ReelEngine.EntityEngine.GetComponentIndex(ComponentNames.Position));
                 // Target is the total-win holder relative to the slot content, shifted back by
                 // half an icon so the icon's centre lands on it.
-                var target = totalWinNode.GetWorldPosition() - _gameResourceProvider.SlotNode.Children[0].GetWorldPosition() - new Vector2D((float)(_icon_holder_0_0.BoundingRect.Width / 2), (float)(_icon_holder_0_0.BoundingRect.Height / 2));
+                var target = totalWinNode.GetWorldPosition() - _gameResourceProvider.SlotNode.Children[0].GetWorldPosition() - new Vector2D(_icon_holder_0_0.BoundingRect.Width / 2, _icon_holder_0_0.BoundingRect.Height / 2);
                 var moveAction = new InterpolateIntervalAction<Vector2D>
                 {
                     Duration = duration,

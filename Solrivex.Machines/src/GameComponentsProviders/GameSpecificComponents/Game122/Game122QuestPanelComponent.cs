@@ -240,7 +240,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         actions.Add(new FuncIntervalAction(
           () =>
           {
-            _mapComponent.OpenMapOnStep((int)step);
+            _mapComponent.OpenMapOnStep(step);
           }, doActionOnEnd: true));
 
         actions.Add(new EmptyIntervalAction(1000));
@@ -248,7 +248,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         actions.Add(new FuncIntervalAction(
           () =>
           {
-            _mapComponent.SetMapStep((int)step);
+            _mapComponent.SetMapStep(step);
           }, doActionOnEnd: true));
 
         actions.Add(new EmptyIntervalAction(2000));

@@ -189,7 +189,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             // The list always holds the two HUD actions, so the count is never zero and the
             // SequenceAction branch is always taken.
-            return actions.Count > 0 ? (AbstractAction)new SequenceAction(actions) : new EmptyIntervalAction(0);
+            return actions.Count > 0 ? new SequenceAction(actions) : new EmptyIntervalAction(0);
         }
 
         /// <summary>

@@ -77,7 +77,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _icon_holder_0_0 = _gameNode.FindById<Node>("slot_start_0");
             _next_liana = _gameNode.FindById<Node>("next_liana");
             _reelsSoundModel = container.GetService<IReelSoundModelProvider>().RegularSpinsSoundModel;
-            _root = ((IGameResourcesProvider) container.GetService<IGameResourcesProvider>() as GameResourcesProvider).SlotNode;
+            _root = (container.GetService<IGameResourcesProvider>() as GameResourcesProvider).SlotNode;
 
             _tarzanActionActivator = new Queue<ActionActivator>();
             _progressActionActivators = new Queue<ActionActivator>();
@@ -742,7 +742,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             AbstractAction action = actions.Any()
                 ? new ParallelAction(actions)
-                : (AbstractAction) new EmptyIntervalAction(0);
+                : new EmptyIntervalAction(0);
 
             return action;
         }

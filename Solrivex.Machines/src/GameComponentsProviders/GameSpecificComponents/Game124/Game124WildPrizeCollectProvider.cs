@@ -54,7 +54,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             _container = container;
             _gameNode = container.GetService<ISlotGame>().GameNode;
-            _icon_holder_0_0 = (_gameNode as Node).FindById<Node>("slot_start_0");
+            _icon_holder_0_0 = _gameNode.FindById<Node>("slot_start_0");
             _root = (container.GetService<IGameResourcesProvider>() as GameResourcesProvider).SlotNode;
             _fadeReelsProvider = container.GetService<IFadeReelsProvider>();
             _reelEngine = (ReelsEngine)(object)container.GetService<ISlotGameEngineProvider>().GameEngine;

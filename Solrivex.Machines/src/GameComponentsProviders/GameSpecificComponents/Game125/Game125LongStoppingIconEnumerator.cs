@@ -66,7 +66,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 // The feature reel loops around, so with 8 symbols, enumeration index 10 shows
                 // symbol 2.
-                var nextIndex = (int) ((long) enumerationIndex % _featureReel.Count);
+                var nextIndex = (int) (enumerationIndex % _featureReel.Count);
                 return _featureReel[nextIndex];
             }
             else

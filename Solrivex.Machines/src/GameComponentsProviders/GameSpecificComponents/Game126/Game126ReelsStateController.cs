@@ -225,7 +225,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 							// value.
 							foreach (var winText in winTextList)
 							{
-								{ (winText as TextRendererNode).Text = multiplier.ToString(); }
+								{ winText.Text = multiplier.ToString(); }
 							}
 						}
 						// One sequence is added per multiplier reel, but they all drive the same
@@ -539,7 +539,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						foreach (var text in textNode)
 						{
 
-							{ (text as TextRendererNode).Text = ""; }
+							{ text.Text = ""; }
 						}
 					}
 					var winTextList = multiplier.FindAllById<BitmapTextNode>("mult_txt");
@@ -547,7 +547,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					{
 						foreach (var winText in winTextList)
 						{
-							{ (winText as TextRendererNode).Text = ""; }
+							{ winText.Text = ""; }
 						}
 					}
 					multiplier.StateMachine.SendEvent(new ParamEvent<string>("hide"));
@@ -602,7 +602,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 							foreach (var text in textNode)
 							{
 
-								{ (text as TextRendererNode).Text = ""; }
+								{ text.Text = ""; }
 							}
 						}
 						var winTextList = multiplier.FindAllById<BitmapTextNode>("mult_txt");
@@ -610,7 +610,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						{
 							foreach (var winText in winTextList)
 							{
-								{ (winText as TextRendererNode).Text = ""; }
+								{ winText.Text = ""; }
 							}
 						}
 						multiplier.StateMachine.SendEvent(new ParamEvent<string>("hide"));
@@ -642,9 +642,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 								foreach (var text in textNode)
 								{
 									if (activatedSpins.FirstOrDefault().CollectCount == 0)
-										{ (text as TextRendererNode).Text = ""; }
+										{ text.Text = ""; }
 									else
-										{ (text as TextRendererNode).Text = activatedSpins.FirstOrDefault().CollectCount.ToString(); }
+										{ text.Text = activatedSpins.FirstOrDefault().CollectCount.ToString(); }
 								}
 							}
 
@@ -655,7 +655,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 								{
 									foreach (var winText in winTextList)
 									{
-										{ (winText as TextRendererNode).Text = reelState.TotalJackPotWin.ToString(); }
+										{ winText.Text = reelState.TotalJackPotWin.ToString(); }
 									}
 								}
 								multiplier.StateMachine.SendEvent(new ParamEvent<string>("show"));
@@ -698,7 +698,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				foreach (Entity entity in entitiesInPosition)
 				{
 					entity.Set(_reelEngine.EntityEngine.GetComponentIndex("DrawableIndex"), 20);
-					Node nextNode = (Node)((_iconResourceProvider as IMultiSceneIconResourceProvider).GetIconNodes(string.Format("icon_{0}", 20)).FirstOrDefault());
+					Node nextNode = _iconResourceProvider.GetIconNodes(string.Format("icon_{0}", 20)).FirstOrDefault();
 					entity.Set(_reelEngine.EntityEngine.GetComponentIndex("IconNode"), nextNode);
 				}
 			}
@@ -718,7 +718,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					foreach (Entity entity in entitiesInPosition)
 					{
 						entity.Set(_reelEngine.EntityEngine.GetComponentIndex("DrawableIndex"), 10);
-						Node nextNode = (Node)((_iconResourceProvider as IMultiSceneIconResourceProvider).GetIconNodes(string.Format("icon_{0}", 10)).FirstOrDefault());
+						Node nextNode = _iconResourceProvider.GetIconNodes(string.Format("icon_{0}", 10)).FirstOrDefault();
 						entity.Set(_reelEngine.EntityEngine.GetComponentIndex("IconNode"), nextNode);
 					}
 				}
@@ -739,7 +739,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					foreach (Entity entity in entitiesInPosition)
 					{
 						entity.Set(_reelEngine.EntityEngine.GetComponentIndex("DrawableIndex"), 10);
-						Node nextNode = (Node)((_iconResourceProvider as IMultiSceneIconResourceProvider).GetIconNodes(string.Format("icon_{0}", 10)).FirstOrDefault());
+						Node nextNode = _iconResourceProvider.GetIconNodes(string.Format("icon_{0}", 10)).FirstOrDefault();
 						entity.Set(_reelEngine.EntityEngine.GetComponentIndex("IconNode"), nextNode);
 					}
 				}
@@ -784,7 +784,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 							foreach (var text in textNode)
 							{
 
-								{ (text as TextRendererNode).Text = ""; }
+								{ text.Text = ""; }
 							}
 						}
 						var winTextList = multiplier.FindAllById<BitmapTextNode>("mult_txt");
@@ -792,7 +792,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						{
 							foreach (var winText in winTextList)
 							{
-								{ (winText as TextRendererNode).Text = ""; }
+								{ winText.Text = ""; }
 							}
 						}
 						multiplier.StateMachine.SendEvent(new ParamEvent<string>("hide"));
@@ -821,9 +821,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 								foreach (var text in textNode)
 								{
 									if (activatedSpins.FirstOrDefault().CollectCount == 0)
-									{ (text as TextRendererNode).Text = ""; }
+									{ text.Text = ""; }
 									else
-									{ (text as TextRendererNode).Text = activatedSpins.FirstOrDefault().CollectCount.ToString(); }
+									{ text.Text = activatedSpins.FirstOrDefault().CollectCount.ToString(); }
 								}
 							}
 
@@ -834,7 +834,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 								{
 									foreach (var winText in winTextList)
 									{
-										{ (winText as TextRendererNode).Text = reelState.TotalJackPotWin.ToString(); }
+										{ winText.Text = reelState.TotalJackPotWin.ToString(); }
 									}
 								}
 								multiplier.StateMachine.SendEvent(new ParamEvent<string>("show"));
@@ -910,9 +910,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 							foreach (var text in textNode)
 							{
 								if (newlySpins.FirstOrDefault().CollectCount == 0)
-								{ (text as TextRendererNode).Text = ""; }
+								{ text.Text = ""; }
 								else
-								{ (text as TextRendererNode).Text = newlySpins.FirstOrDefault().CollectCount.ToString(); }
+								{ text.Text = newlySpins.FirstOrDefault().CollectCount.ToString(); }
 							}
 						}
 
@@ -967,7 +967,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						foreach (var text in textNode)
 						{
 
-							{ (text as TextRendererNode).Text = ""; }
+							{ text.Text = ""; }
 						}
 					}
 					var winTextList = multiplier.FindAllById<BitmapTextNode>("mult_txt");
@@ -975,7 +975,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					{
 						foreach (var winText in winTextList)
 						{
-							{ (winText as TextRendererNode).Text = ""; }
+							{ winText.Text = ""; }
 						}
 					}
 					multiplier.StateMachine.SendEvent(new ParamEvent<string>("hide"));
@@ -1025,7 +1025,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 								{
 									foreach (var winText in winTextList)
 									{
-										{ (winText as TextRendererNode).Text = reelState.TotalJackPotWin.ToString(); }
+										{ winText.Text = reelState.TotalJackPotWin.ToString(); }
 									}
 								}
 								multiplier.StateMachine.SendEvent(new ParamEvent<string>("show"));
@@ -1190,9 +1190,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 									foreach (var text in textNode)
 									{
 										if (activatedSpins.FirstOrDefault().CollectCount == 0)
-										{ (text as TextRendererNode).Text = ""; }
+										{ text.Text = ""; }
 										else
-										{ (text as TextRendererNode).Text = activatedSpins.FirstOrDefault().CollectCount.ToString(); }
+										{ text.Text = activatedSpins.FirstOrDefault().CollectCount.ToString(); }
 										if (activatedSpins.FirstOrDefault().CollectCount == 3)
 											part.StateMachine.SendEvent(new ParamEvent<string>("part_anim"));
 									}
@@ -1294,7 +1294,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						{
 							if (activatedSpins == null || !activatedSpins.Any() || activatedSpins.FirstOrDefault().CollectCount == 0)
 							{
-								(text as TextRendererNode).Text = "";
+								text.Text = "";
 								UnPrepareReel(reelState.Positions.FirstOrDefault().GetValueOrDefault());
 								this._reelEngine.FrozenReels.Remove(reelState.Positions.FirstOrDefault().GetValueOrDefault());
 							}
@@ -1367,9 +1367,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 									{
 
 											if (activatedSpins.FirstOrDefault().CollectCount == 0)
-											{ (text as TextRendererNode).Text = ""; }
+											{ text.Text = ""; }
 											else
-											{ (text as TextRendererNode).Text = activatedSpins.FirstOrDefault().CollectCount.ToString(); }
+											{ text.Text = activatedSpins.FirstOrDefault().CollectCount.ToString(); }
 											if (activatedSpins.FirstOrDefault().CollectCount == 3)
 											part.StateMachine.SendEvent(new ParamEvent<string>("part_anim"));
 									}
@@ -1426,9 +1426,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 												{
 
 														if (activatedSpins.FirstOrDefault().CollectCount == 0)
-														{ (text as TextRendererNode).Text = ""; }
+														{ text.Text = ""; }
 														else
-														{ (text as TextRendererNode).Text = activatedSpins.FirstOrDefault().CollectCount.ToString(); }
+														{ text.Text = activatedSpins.FirstOrDefault().CollectCount.ToString(); }
 														if (activatedSpins.FirstOrDefault().CollectCount == 3)
 														part.StateMachine.SendEvent(new ParamEvent<string>("part_anim"));
 												}
@@ -1531,7 +1531,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						{
 							if (activatedSpins == null || !activatedSpins.Any() || activatedSpins.FirstOrDefault().CollectCount == 0)
 							{
-								(text as TextRendererNode).Text = "";
+								text.Text = "";
 								UnPrepareReel(reelState.Positions.FirstOrDefault().GetValueOrDefault());
 								this._reelEngine.FrozenReels.Remove(reelState.Positions.FirstOrDefault().GetValueOrDefault());
 							}
@@ -1601,9 +1601,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 									{
 
 										if (activatedSpins.FirstOrDefault().CollectCount == 0)
-										{ (text as TextRendererNode).Text = ""; }
+										{ text.Text = ""; }
 										else
-										{ (text as TextRendererNode).Text = activatedSpins.FirstOrDefault().CollectCount.ToString(); }
+										{ text.Text = activatedSpins.FirstOrDefault().CollectCount.ToString(); }
 										if (activatedSpins.FirstOrDefault().CollectCount == 3)
 											part.StateMachine.SendEvent(new ParamEvent<string>("part_anim"));
 									}
@@ -1654,9 +1654,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 												{
 
 														if (activatedSpins.FirstOrDefault().CollectCount == 0)
-														{ (text as TextRendererNode).Text = ""; }
+														{ text.Text = ""; }
 														else
-														{ (text as TextRendererNode).Text = activatedSpins.FirstOrDefault().CollectCount.ToString(); }
+														{ text.Text = activatedSpins.FirstOrDefault().CollectCount.ToString(); }
 														if (activatedSpins.FirstOrDefault().CollectCount == 3)
 														part.StateMachine.SendEvent(new ParamEvent<string>("part_anim"));
 												}

@@ -316,7 +316,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 if (entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex(ComponentNames.IconNode)).StateMachine.FindStateById(state) != null)
                 {
-                    var animIcon = (_iconResourceProvider as IMultiSceneIconResourceProvider).GetIconNodes($"icon_{entity.Get<Int32>(_reelsEngine.EntityEngine.GetComponentIndex(ComponentNames.DrawableIndex))}").FirstOrDefault();
+                    var animIcon = _iconResourceProvider.GetIconNodes($"icon_{entity.Get<Int32>(_reelsEngine.EntityEngine.GetComponentIndex(ComponentNames.DrawableIndex))}").FirstOrDefault();
                     entity.Set(_reelsEngine.EntityEngine.GetComponentIndex(ComponentNames.IconNode), animIcon);
                     if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups != null && _gameStateMachine.CurrentResponse.SpecialSymbolGroups.Any(g => g.Type == "SymbolPrice"))
                     {

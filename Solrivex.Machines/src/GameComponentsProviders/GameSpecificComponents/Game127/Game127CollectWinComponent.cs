@@ -58,7 +58,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             _container = container;
             _gameNode = container.GetService<reelengine.pcl.ISlotGame>().GameNode;
-            _icon_holder_0_0 = ((BaseNode)_gameNode).FindById<Node>("slot_start_0");
+            _icon_holder_0_0 = _gameNode.FindById<Node>("slot_start_0");
             _root = (container.GetService<IGameResourcesProvider>() as GameResourcesProvider).SlotNode;
             _reelsSoundModel = container.GetService<IReelSoundModelProvider>().RegularSpinsSoundModel;
             _fadeReelsProvider = container.GetService<IFadeReelsProvider>();
@@ -214,7 +214,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // Takes off half the icon size scaled by the root scale, so the symbol's top
                     // left corner lands with its centre on the holder. Unlike PrizeCollection, the
                     // start point is not centred on the cell.
-                    var end = winHolder.GetWorldPosition() - _gameResourceProvider.SlotNode.Children[0].GetWorldPosition() - new Vector2D((_icon_holder_0_0 as Node).BoundingRect.Width / (2f / _root.Children[0].TransformModel.Scale.X), (_icon_holder_0_0 as Node).BoundingRect.Height / (2f / _root.Children[0].TransformModel.Scale.Y));
+                    var end = winHolder.GetWorldPosition() - _gameResourceProvider.SlotNode.Children[0].GetWorldPosition() - new Vector2D(_icon_holder_0_0.BoundingRect.Width / (2f / _root.Children[0].TransformModel.Scale.X), _icon_holder_0_0.BoundingRect.Height / (2f / _root.Children[0].TransformModel.Scale.Y));
 
                     InterpolateIntervalAction<Vector2D> ac = new InterpolateIntervalAction<Vector2D>()
                     {

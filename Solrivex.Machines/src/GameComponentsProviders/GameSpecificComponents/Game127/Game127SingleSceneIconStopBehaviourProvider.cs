@@ -48,7 +48,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                         var entity = _reelsEngine.GetReelStopedEntities(reel, line, false).FirstOrDefault(e => e.Get<int>(_reelsEngine.EntityEngine.GetComponentIndex("DrawableIndex")) == _gameStateMachine.CurrentResponse.ViewReels[reel][line]);
                         if (entity == null) continue;
-                        bool hasAnticipation2 = ((AbstractState)entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine).FindStateById("anticipation2") != null;
+                        bool hasAnticipation2 = entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine.FindStateById("anticipation2") != null;
 
                         var state = "anticipation";
                         // The first anticipation on a reel uses "anticipation"; a later one on the
@@ -69,7 +69,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         {
                             AnimationCounter--;
                             _reelsEngine.StopAnimation(entity, state);
-                            ((AbstractState)entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine)
+                            entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine
                                 .FindStateById(state)
                                 .EnterAction.Done -= doneAction;
 
@@ -77,9 +77,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         };
                         // If the icon has no such state, the whole handler returns, so later lines
                         // of this reel are not reset.
-                        if (((AbstractState)entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine)
+                        if (entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine
                                 .FindStateById(state) == null) return;
-                        ((AbstractState)entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine)
+                        entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine
                             .FindStateById(state)
                             .EnterAction.Done += doneAction;
                         // Counter rises only after the Done handler is attached, so every

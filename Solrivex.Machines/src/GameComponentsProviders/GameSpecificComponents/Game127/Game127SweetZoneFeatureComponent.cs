@@ -727,7 +727,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 letter = false;
                 // For small values, digits becomes the length of the integer part, so the
                 // Substring below keeps the whole number.
-                digits = (int)((int)value).ToString().ToCharArray().Count();
+                digits = ((int)value).ToString().ToCharArray().Count();
             }
             while (value >= 1000)
             {

@@ -55,7 +55,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // IconNode component exists.
                 if(positionPlayAnimationEntity.HasComponent<Pulse.Scene.Node>(ReelEngine.EntityEngine.GetComponentIndex("IconNode"))) {
                     var specialPosition = positionPlayAnimationEntity.Get<Pulse.Scene.Node>(ReelEngine.EntityEngine.GetComponentIndex("IconNode"));
-                    var iconNode = (specialPosition as Pulse.Scene.BaseNode).FindAllById<Pulse.Scene.BitmapTextNode>("icon_txt");
+                    var iconNode = specialPosition.FindAllById<Pulse.Scene.BitmapTextNode>("icon_txt");
                     if (iconNode != null && iconNode.Any()) {
                         foreach (var node in iconNode) {
                             // Every "icon_txt" node under the icon gets the same formatted win; a

@@ -119,16 +119,16 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         "default");
                 case 14:
                     // Multiplier symbols show 2, 3 or 4, with no bet factor.
-                    return new MultiSceneIconValueDescription("icon_txt", (double)_rand.Next(2, 5), position,
+                    return new MultiSceneIconValueDescription("icon_txt", _rand.Next(2, 5), position,
                         "default");
                 case 19:
-                    return new MultiSceneIconValueDescription("icon_txt", (double)_rand.Next(2, 5), position,
+                    return new MultiSceneIconValueDescription("icon_txt", _rand.Next(2, 5), position,
                         "default");
                 case 24:
-                    return new MultiSceneIconValueDescription("icon_txt", (double)_rand.Next(2, 5), position,
+                    return new MultiSceneIconValueDescription("icon_txt", _rand.Next(2, 5), position,
                         "default");
                 case 30:
-                    return new MultiSceneIconValueDescription("icon_txt", (double)_rand.Next(2, 5), position,
+                    return new MultiSceneIconValueDescription("icon_txt", _rand.Next(2, 5), position,
                         "default");
             }
 

@@ -41,7 +41,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 		public ReelsEngine Engine { get; private set; }
 
-		public ReelsEngine ReelsEngine => (ReelsEngine) Engine;
+		public ReelsEngine ReelsEngine => Engine;
 
 
 		public ISlotGameEngine GameEngine => ReelsEngine;

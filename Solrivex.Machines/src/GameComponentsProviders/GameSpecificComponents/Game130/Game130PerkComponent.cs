@@ -543,7 +543,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 groupActions.Add(new ParallelAction(actions));
             }
 
-            return !groupActions.Any() ? (AbstractAction) new EmptyIntervalAction(0) : new SequenceAction(groupActions);
+            return !groupActions.Any() ? new EmptyIntervalAction(0) : new SequenceAction(groupActions);
         }
 
 
@@ -637,7 +637,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 positionActions.Add(new EmptyIntervalAction(600));
                 actions.Add(new SequenceAction(positionActions));
             }
-            return !actions.Any() ? (AbstractAction) new EmptyIntervalAction(0) : new SequenceAction(actions);
+            return !actions.Any() ? new EmptyIntervalAction(0) : new SequenceAction(actions);
         }
 
         protected virtual PulseVector2D GetStartPositionOffset()

@@ -274,7 +274,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 parentScene.StateMachine.SendEvent(new ParamEvent<string>("default"));
                 parentScene.Visible = false;
                 parentScene.Active = true;
-                ((BaseNode) scene.FindById("contestMovingNode")).AddChild(parentScene);
+                scene.FindById("contestMovingNode").AddChild(parentScene);
                 
             }
             return parentScene;
@@ -293,9 +293,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var entity = _reelEngine.GetReelStopedEntities((int)x, (int)y).FirstOrDefault();
             var positionInReels = entity.Get<Vector2D>(componentIndex) + offset;
             var reelPosInScene =
-                ((BaseNode) _gameResourceProvider.AnimIconsHolder).TransformModel
+                _gameResourceProvider.AnimIconsHolder.TransformModel
                 .WorldPosition;
-            return positionInReels * ((BaseNode) _gameResourceProvider.SlotNode).Children[0].TransformModel.Scale +
+            return positionInReels * _gameResourceProvider.SlotNode.Children[0].TransformModel.Scale +
                    reelPosInScene;
         }
         

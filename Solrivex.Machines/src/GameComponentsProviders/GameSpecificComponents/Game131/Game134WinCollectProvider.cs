@@ -161,10 +161,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // reels, position 7 is column 2, row 1.
             symbols.Sort((x, y) =>
             {
-                var xcol = (int)(((long?)x.Positions.FirstOrDefault()) % _reelEngine.ReelConfig.ReelCount);
-                var xrow = (int)(((long?)x.Positions.FirstOrDefault()) / _reelEngine.ReelConfig.ReelCount);
-                var ycol = (int)(((long?)y.Positions.FirstOrDefault()) % _reelEngine.ReelConfig.ReelCount);
-                var yrow = (int)(((long?)y.Positions.FirstOrDefault()) / _reelEngine.ReelConfig.ReelCount);
+                var xcol = (int)(x.Positions.FirstOrDefault() % _reelEngine.ReelConfig.ReelCount);
+                var xrow = (int)(x.Positions.FirstOrDefault() / _reelEngine.ReelConfig.ReelCount);
+                var ycol = (int)(y.Positions.FirstOrDefault() % _reelEngine.ReelConfig.ReelCount);
+                var yrow = (int)(y.Positions.FirstOrDefault() / _reelEngine.ReelConfig.ReelCount);
                 if (xcol > ycol)
                 {
                     return 1;
@@ -214,8 +214,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 var pos = symbol.Positions.FirstOrDefault();
                 var iconWin = symbol.TotalJackPotWin.GetValueOrDefault();
-                var col = (int)(((long?)pos) % _reelEngine.ReelConfig.ReelCount);
-                var row = (int)(((long?)pos) / _reelEngine.ReelConfig.ReelCount);
+                var col = (int)(pos % _reelEngine.ReelConfig.ReelCount);
+                var row = (int)(pos / _reelEngine.ReelConfig.ReelCount);
                 var entities = _reelEngine.GetStopedEntities(col, row, true);
                 actions.Add(new FuncIntervalAction(() =>
                 {
@@ -345,10 +345,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var symbols = response.SpecialSymbolGroups.Where(x => x.Type == "prize" && x.SubType == "free" && rewardGroup.Positions.Contains(x.Positions.FirstOrDefault())).ToList();
             symbols.Sort((x, y) =>
             {
-                var xcol = (int)(((long?)x.Positions.FirstOrDefault()) % _reelEngine.ReelConfig.ReelCount);
-                var xrow = (int)(((long?)x.Positions.FirstOrDefault()) / _reelEngine.ReelConfig.ReelCount);
-                var ycol = (int)(((long?)y.Positions.FirstOrDefault()) % _reelEngine.ReelConfig.ReelCount);
-                var yrow = (int)(((long?)y.Positions.FirstOrDefault()) / _reelEngine.ReelConfig.ReelCount);
+                var xcol = (int)(x.Positions.FirstOrDefault() % _reelEngine.ReelConfig.ReelCount);
+                var xrow = (int)(x.Positions.FirstOrDefault() / _reelEngine.ReelConfig.ReelCount);
+                var ycol = (int)(y.Positions.FirstOrDefault() % _reelEngine.ReelConfig.ReelCount);
+                var yrow = (int)(y.Positions.FirstOrDefault() / _reelEngine.ReelConfig.ReelCount);
                 if (xcol > ycol)
                 {
                     return 1;
@@ -380,8 +380,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             foreach (var symbol in symbols)
             {
                 var pos = symbol.Positions.FirstOrDefault();
-                var col = (int)(((long?)pos) % _reelEngine.ReelConfig.ReelCount);
-                var row = (int)(((long?)pos) / _reelEngine.ReelConfig.ReelCount);
+                var col = (int)(pos % _reelEngine.ReelConfig.ReelCount);
+                var row = (int)(pos / _reelEngine.ReelConfig.ReelCount);
                 var entities = _reelEngine.GetStopedEntities(col, row, true);
                 actions.Add(new FuncIntervalAction(() =>
                 {

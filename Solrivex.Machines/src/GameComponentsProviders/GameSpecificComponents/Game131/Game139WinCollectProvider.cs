@@ -325,7 +325,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // then shifted by the anim icon holder offset.
                         var startPos =
                             position1 +
-                            new Vector2D((float) (boundingRect.Width / 2), (float) (boundingRect.Height / 2)) + _gameResourceProvider.AnimIconsHolder.TransformModel.Position;
+                            new Vector2D(boundingRect.Width / 2, boundingRect.Height / 2) + _gameResourceProvider.AnimIconsHolder.TransformModel.Position;
                         // This converts the point into the space of the slot node's first child:
                         // scale first, then add that child's position. Swapping the order would
                         // also scale the offset.
@@ -692,7 +692,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                             var startPos =
                                 position1 +
-                                new Vector2D((float) (boundingRect.Width / 2), (float) (boundingRect.Height / 2)) + _gameResourceProvider.AnimIconsHolder.TransformModel.Position;
+                                new Vector2D(boundingRect.Width / 2, boundingRect.Height / 2) + _gameResourceProvider.AnimIconsHolder.TransformModel.Position;
                             // The same conversion as in recovery: scale the cell centre by the
                             // first child's scale, then add its position. For example, a centre of
                             // (100, 50) at scale 0.5 with offset (20, 10) gives (70, 35).

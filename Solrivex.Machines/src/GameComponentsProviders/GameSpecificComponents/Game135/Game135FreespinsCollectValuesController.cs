@@ -534,7 +534,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 flyingAnimNode.DrawOrder = int.MaxValue;
                 flyingAnimNode.RemoveMask();
 
-                (_gameResourceProvider.SlotNode as Node).Children[0].AddChild(flyingAnimNode);
+                _gameResourceProvider.SlotNode.Children[0].AddChild(flyingAnimNode);
             }
             else
             {

@@ -190,8 +190,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             var number = j;
                             List<double> newJackpotValues = null;
                             animState.EnterAction = new ParallelAction(
-                                (AbstractAction)new Pulse.Actions.Interval.EmptyIntervalAction(0),
-                                (AbstractAction)new SequenceAction(
+                                new Pulse.Actions.Interval.EmptyIntervalAction(0),
+                                new SequenceAction(
                                     new ReelEngine.Actions.Infra.LazyAction(() =>
                                     {
                                         newJackpotValues = GetResponseJackpotValues();
@@ -223,7 +223,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             AbstractIntervalAction incrementTextAction = new ParallelIntervalAction();
             // Wraps the update in a parallel action with an empty parallel action; the net effect
             // is just the jackpot update over the given duration.
-            incrementTextAction = new ParallelIntervalAction((AbstractIntervalAction)incrementTextAction ?? (AbstractIntervalAction)new EmptyIntervalAction(0), _jackPotSpinActionProviders[jackpotIndex][number].UpdateJackpot(startValue, endValue, duration));
+            incrementTextAction = new ParallelIntervalAction(incrementTextAction ?? new EmptyIntervalAction(0), _jackPotSpinActionProviders[jackpotIndex][number].UpdateJackpot(startValue, endValue, duration));
 
             return incrementTextAction;
         }

@@ -135,7 +135,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 // before the new one is shown.
                                 intervals.Add(new FuncIntervalAction(() =>
                                     {
-                                        RemoveCurrentScene((int)symbol.Key, reel);
+                                        RemoveCurrentScene(symbol.Key, reel);
                                     }
                                 ));
 
@@ -205,7 +205,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                                 intervals.Add(new FuncIntervalAction(() =>
                                 {
-                                    RemoveCurrentScene((int)symbol.Key, reel);
+                                    RemoveCurrentScene(symbol.Key, reel);
                                 }));
                             }
                         }
@@ -217,7 +217,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                                 intervals.Add(new FuncIntervalAction(() =>
                                 {
-                                    RemoveCurrentScene((int)symbol.Key, reel);
+                                    RemoveCurrentScene(symbol.Key, reel);
                                 }));
                             }
                         }
@@ -247,7 +247,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                             intervals.Add(new FuncIntervalAction(() =>
                             {
-                                RemoveCurrentScene((int)symbol.Key, reel);
+                                RemoveCurrentScene(symbol.Key, reel);
                             }));
                         }
 

@@ -280,7 +280,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     // Scenes without a state machine get an empty exclusive one, so later
                     // SendEvent calls have a target.
-                    scene.StateMachine = (BaseState) new ExclusiveState();
+                    scene.StateMachine = new ExclusiveState();
                 }
 
                 scene.StateMachine.SendEvent(new ParamEvent<string>("default"));

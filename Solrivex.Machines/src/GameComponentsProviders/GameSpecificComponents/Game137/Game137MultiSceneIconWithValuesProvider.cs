@@ -390,8 +390,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     {
                         // The reel and row are resolved up front because the replacement entity is
                         // created before any action runs.
-                        var reel = ((global::ReelEngine.GameComponents.ReelsEngine) _reelsEngine).GetReelByPosition(position);
-                        var line2 = ((global::ReelEngine.GameComponents.ReelsEngine) _reelsEngine).GetLineByPosition(position);
+                        var reel = _reelsEngine.GetReelByPosition(position);
+                        var line2 = _reelsEngine.GetLineByPosition(position);
 
 
                         value *= frameGroup.CollectCount.Value;
@@ -412,8 +412,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             _iconResourceProvider, "TransformedIcon");
                         
                         // "offset" is read but not used below.
-                        var offset = ((global::ReelEngine.GameComponents.ReelsEngine) _reelsEngine).InternalConfig.ReelsOffset[reel];
-                        newEntity.AddComponent("Position", entity.Get<Vector2D>(((global::ReelEngine.GameComponents.ReelsEngine) _reelsEngine).EntityEngine.GetComponentIndex("Position")));
+                        var offset = _reelsEngine.InternalConfig.ReelsOffset[reel];
+                        newEntity.AddComponent("Position", entity.Get<Vector2D>(_reelsEngine.EntityEngine.GetComponentIndex("Position")));
                         newEntity.AddComponent("Visible", false);
 
                         seqActions.Add(new FuncIntervalAction(() =>
@@ -570,8 +570,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // same swap sequence as in the base game.
                     if (prevMult > 1)
                     {
-                        var reel = ((global::ReelEngine.GameComponents.ReelsEngine) _reelsEngine).GetReelByPosition(position);
-                        var line2 = ((global::ReelEngine.GameComponents.ReelsEngine) _reelsEngine).GetLineByPosition(position);
+                        var reel = _reelsEngine.GetReelByPosition(position);
+                        var line2 = _reelsEngine.GetLineByPosition(position);
 
                         seqActions.Add(new FuncIntervalAction(() =>
                         {
@@ -583,8 +583,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         var newEntity = MultiSceneReelEngineExtension.CreateEntity(_reelsEngine, reel, line2, 13, 
                             _iconResourceProvider, "TransformedIcon");
                         
-                        var offset = ((global::ReelEngine.GameComponents.ReelsEngine) _reelsEngine).InternalConfig.ReelsOffset[reel];
-                        newEntity.AddComponent("Position", entity.Get<Vector2D>(((global::ReelEngine.GameComponents.ReelsEngine) _reelsEngine).EntityEngine.GetComponentIndex("Position")));
+                        var offset = _reelsEngine.InternalConfig.ReelsOffset[reel];
+                        newEntity.AddComponent("Position", entity.Get<Vector2D>(_reelsEngine.EntityEngine.GetComponentIndex("Position")));
                         newEntity.AddComponent("Visible", false);
 
                         seqActions.Add(new FuncIntervalAction(() =>

@@ -285,7 +285,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 actionList.Add(new EmptyIntervalAction(0));
             }
             // All replacements run at the same time.
-            AbstractAction abstractAction = (AbstractAction) new ParallelAction((IList<AbstractAction>) actionList);
+            AbstractAction abstractAction = new ParallelAction(actionList);
             return abstractAction;
         }
 

@@ -109,14 +109,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						Duration = 300,
 						StartValue = (float)(double)progress_map.Numeric.Value,
 						EndValue = 0.666666687f,
-						InterpolateFunction = (Func<float, float, float, float>)((value1, value2, amount) =>
+						InterpolateFunction = (value1, value2, amount) =>
 						{
 							// This is a quadratic ease-out: f(a,b,t) = a + (b-a)·t·(2-t). It gives
 							// a at t=0 and b at t=1, and it slows near the end. From 0 to 0.0476,
 							// at t=0.5 it gives 0.0357.
 							value2 -= value1;
 							return -value2 * amount * (amount - 2f) + value1;
-						})
+						}
 					};
 
 					interpolateIntervalAction.ValueChange += v => this.progress_map.Numeric.Value = v;
@@ -135,11 +135,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						Duration = 300,
 						StartValue = (float)(double)progress_map.Numeric.Value,
 						EndValue = value,
-						InterpolateFunction = (Func<float, float, float, float>)((value1, value2, amount) =>
+						InterpolateFunction = (value1, value2, amount) =>
 						{
 							value2 -= value1;
 							return -value2 * amount * (amount - 2f) + value1;
-						})
+						}
 					};
 
 					interpolateIntervalAction2.ValueChange += v => this.progress_map.Numeric.Value = v;
@@ -186,11 +186,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						Duration = 300,
 						StartValue = (float)(double)progress_map.Numeric.Value,
 						EndValue = questStep / 21f,
-						InterpolateFunction = (Func<float, float, float, float>)((value1, value2, amount) =>
+						InterpolateFunction = (value1, value2, amount) =>
 						{
 							value2 -= value1;
 							return -value2 * amount * (amount - 2f) + value1;
-						})
+						}
 					};
 
 					interpolateIntervalAction.ValueChange += v => this.progress_map.Numeric.Value = v;
@@ -205,11 +205,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						Duration = 300,
 						StartValue = (float)(double)progress_map.Numeric.Value,
 						EndValue = value,
-						InterpolateFunction = (Func<float, float, float, float>)((value1, value2, amount) =>
+						InterpolateFunction = (value1, value2, amount) =>
 						{
 							value2 -= value1;
 							return -value2 * amount * (amount - 2f) + value1;
-						})
+						}
 					};
 
 					interpolateIntervalAction2.ValueChange += v => this.progress_map.Numeric.Value = v;
@@ -335,7 +335,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						// everything else. It is removed and disposed when its flight ends.
 						var _scene = _sceneManager.LoadNodeFromContentManagerByAspect(_sceneManager.GetSlotContentManager(), "feature.scene");
 						_scene.DrawOrder = int.MaxValue;
-						(_container.GetService<ISlotGame>().GameNode as BaseNode).AddChild(_scene);
+						_container.GetService<ISlotGame>().GameNode.AddChild(_scene);
 
 						var duration = _reelEngine.IconAnimationHelper.GetEntityAnimDuration(entities.FirstOrDefault(), "win") - 500;
 						duration = duration > 0 ? duration : 350;
@@ -345,8 +345,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 							// The collect sound is stopped before it is played, so overlapping
 							// flights restart it instead of layering it.
 							_scene.StateMachine.SwitchToState($"anim_{groupC.SubType}");
-							(_reelsSoundModel as ISoundModel).GetSoundInstance("collect").Stop();
-							(_reelsSoundModel as ISoundModel).GetSoundInstance("collect").Play();
+							_reelsSoundModel.GetSoundInstance("collect").Stop();
+							_reelsSoundModel.GetSoundInstance("collect").Play();
 						}));
 
 						var iconOffset = _reelEngine.InternalConfig.ReelsOffset[column];
@@ -365,15 +365,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 							new Vector2D(
 								_reelEngine.ReelConfig.SymbolSize.X / 2f,
 								_reelEngine.ReelConfig.SymbolSize.Y / 2f
-							) + (_gameResourceProvider.AnimIconsHolder as BaseNode).TransformModel.Position;
+							) + _gameResourceProvider.AnimIconsHolder.TransformModel.Position;
 
 						startPosition =
 							new Vector2D(
 								startPosition.X * Model.Children[0].TransformModel.Scale.X,
 								startPosition.Y * Model.Children[0].TransformModel.Scale.Y
-							) + ((_gameResourceProvider.SlotNode as BaseNode).Children[0] as BaseNode).TransformModel.Position;
+							) + _gameResourceProvider.SlotNode.Children[0].TransformModel.Position;
 
-						(_scene as BaseNode).TransformModel.Position = startPosition;
+						_scene.TransformModel.Position = startPosition;
 
 						var wPos = coll_pos.GetWorldPosition();
 
@@ -384,7 +384,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						flyAction.InterpolateFunction = Vector2D.LinearInterpolation;
 						flyAction.ValueChange += pos =>
 						{
-							(_scene as BaseNode).TransformModel.Position = pos;
+							_scene.TransformModel.Position = pos;
 						};
 
 						action_list1.Add(flyAction);
@@ -392,7 +392,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						action_list1.Add(new FuncIntervalAction(delegate
 						{
 							_scene.StateMachine.SwitchToState("default");
-							(_scene as BaseNode).Parent.RemoveChild(_scene, ComponentRemoveMode.Dispose);
+							_scene.Parent.RemoveChild(_scene, ComponentRemoveMode.Dispose);
 							_scene.Dispose();
 							_scene = null;
 						}));
@@ -520,7 +520,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 						var _scene = _sceneManager.LoadNodeFromContentManagerByAspect(_sceneManager.GetSlotContentManager(), "feature.scene");
 						_scene.DrawOrder = int.MaxValue;
-						(_container.GetService<ISlotGame>().GameNode as BaseNode).AddChild(_scene);
+						_container.GetService<ISlotGame>().GameNode.AddChild(_scene);
 
 						var duration = _reelEngine.IconAnimationHelper.GetEntityAnimDuration(entities.FirstOrDefault(), "win") - 500;
 						duration = duration > 0 ? duration : 350;
@@ -528,8 +528,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						action_list1.Add(new FuncIntervalAction(delegate
 						{
 							_scene.StateMachine.SwitchToState($"anim_{groupC.SubType}");
-							(_reelsSoundModel as ISoundModel).GetSoundInstance("collect").Stop();
-							(_reelsSoundModel as ISoundModel).GetSoundInstance("collect").Play();
+							_reelsSoundModel.GetSoundInstance("collect").Stop();
+							_reelsSoundModel.GetSoundInstance("collect").Play();
 						}));
 
 						var iconOffset = _reelEngine.InternalConfig.ReelsOffset[column];
@@ -544,15 +544,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 							new Vector2D(
 								_reelEngine.ReelConfig.SymbolSize.X / 2f,
 								_reelEngine.ReelConfig.SymbolSize.Y / 2f
-							) + (_gameResourceProvider.AnimIconsHolder as BaseNode).TransformModel.Position;
+							) + _gameResourceProvider.AnimIconsHolder.TransformModel.Position;
 
 						startPosition =
 							new Vector2D(
 								startPosition.X * Model.Children[0].TransformModel.Scale.X,
 								startPosition.Y * Model.Children[0].TransformModel.Scale.Y
-							) + ((_gameResourceProvider.SlotNode as BaseNode).Children[0] as BaseNode).TransformModel.Position;
+							) + _gameResourceProvider.SlotNode.Children[0].TransformModel.Position;
 
-						(_scene as BaseNode).TransformModel.Position = startPosition;
+						_scene.TransformModel.Position = startPosition;
 
 						var wPos = coll_pos.GetWorldPosition();
 
@@ -563,7 +563,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						action1.InterpolateFunction = Vector2D.LinearInterpolation;
 						action1.ValueChange += pos =>
 						{
-							(_scene as BaseNode).TransformModel.Position = pos;
+							_scene.TransformModel.Position = pos;
 						};
 
 						action_list1.Add(action1);
@@ -571,7 +571,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						action_list1.Add(new FuncIntervalAction(delegate
 						{
 							_scene.StateMachine.SwitchToState("default");
-							(_scene as BaseNode).Parent.RemoveChild(_scene, ComponentRemoveMode.Dispose);
+							_scene.Parent.RemoveChild(_scene, ComponentRemoveMode.Dispose);
 							_scene.Dispose();
 							_scene = null;
 						}));

@@ -56,7 +56,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             {
                                 // During free spins that are already running (event not
                                 // "started"), values get a "+" prefix. A null value is shown as 0.
-                                if(_gameStateMachine.CurrentResponse.IsFreeSpins && (object)_gameStateMachine.CurrentResponse.FreeSpinsInfo != null && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != "started")
+                                if(_gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo != null && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != "started")
                                     rootPriceNodeChildTextNode.Text = "+" + NumberFormatter.FormatLongCoins1K(priceDesc.NumberValue ?? 0, false);
                                 else
                                     rootPriceNodeChildTextNode.Text = NumberFormatter.FormatLongCoins1K(priceDesc.NumberValue ?? 0, false);
@@ -81,7 +81,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         {
                             foreach (var rootPriceNodeChildTextNode in textNode)
                             {
-                                if (_gameStateMachine.CurrentResponse.IsFreeSpins && (object)_gameStateMachine.CurrentResponse.FreeSpinsInfo != null && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != "started")
+                                if (_gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo != null && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != "started")
                                     rootPriceNodeChildTextNode.Text = "+" + NumberFormatter.FormatLongCoins1K(desc.NumberValue ?? 0, false);
                                 else
                                     rootPriceNodeChildTextNode.Text = NumberFormatter.FormatLongCoins1K(desc.NumberValue ?? 0, false);
@@ -104,7 +104,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     {
                         foreach (var rootPriceNodeChildTextNode in textNode)
                         {
-                            if (_gameStateMachine.CurrentResponse.IsFreeSpins && (object)_gameStateMachine.CurrentResponse.FreeSpinsInfo != null && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != "started")
+                            if (_gameStateMachine.CurrentResponse.IsFreeSpins && _gameStateMachine.CurrentResponse.FreeSpinsInfo != null && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != "started")
                                 rootPriceNodeChildTextNode.Text = "+" + NumberFormatter.FormatLongCoins1K(priceDesc.NumberValue ?? 0, false);
                             else
                                 rootPriceNodeChildTextNode.Text = NumberFormatter.FormatLongCoins1K(priceDesc.NumberValue ?? 0, false);

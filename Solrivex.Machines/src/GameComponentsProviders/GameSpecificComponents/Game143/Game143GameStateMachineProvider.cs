@@ -20,7 +20,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var game = slotGame.Game;
             // Uses the node's frame pulse when the slot game is a Node; otherwise the game itself
             // is cast to IFramePulse.
-            var pulse = slotGame is Node node ? node.FramePulse : (IFramePulse) game;
+            var pulse = slotGame is Node node ? node.FramePulse : game;
             var responseProvider = c.GetService<IResponseProvider<ISpinResponse>>();
            
             GameStateMachine = new Game143GameStateMachine<ISpinResponse>(c, game, pulse, responseProvider,

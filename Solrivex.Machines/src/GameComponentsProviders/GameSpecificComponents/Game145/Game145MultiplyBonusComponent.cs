@@ -158,7 +158,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             	InterpolateFunction = Vector2D.LinearInterpolation
             };
 
-            (moveAction as InterpolateIntervalAction<Vector2D>).ValueChange += (pos) => {
+            moveAction.ValueChange += (pos) => {
             	scene.TransformModel.Position = pos;
             };
 

@@ -191,8 +191,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             // Reel 5 speeds up from SpinSpeed to twice SpinSpeed in its configured
                             // direction, over AccelerationDuration. This happens before its
                             // anticipation wait starts.
-                            _reelEngine.AccelerateReel(curReel, new Vector2D(0, (float)(_spinConfig.SpinSpeed * _spinConfig.Directions[curReel])), new Vector2D(0, (float)(_spinConfig.SpinSpeed * 2 * _spinConfig.Directions[curReel])),
-                                (float)_spinConfig.AccelerationDuration);
+                            _reelEngine.AccelerateReel(curReel, new Vector2D(0, _spinConfig.SpinSpeed * _spinConfig.Directions[curReel]), new Vector2D(0, _spinConfig.SpinSpeed * 2 * _spinConfig.Directions[curReel]),
+                                _spinConfig.AccelerationDuration);
                             _reelSoundModel.AnticipatorSound(1, 1).Play("default");
                             _reelSoundModel.AnticipatorSound(1, 1).Play("start");
                         }));

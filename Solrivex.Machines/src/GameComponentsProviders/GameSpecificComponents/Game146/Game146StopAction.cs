@@ -127,9 +127,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             // The reel speeds up from the normal spin speed to 1.5 times it, in
                             // the reel's own direction.
                             _reelEngine.AccelerateReel(curReel, 
-                                new Vector2D(0.0f, (float) (_spinConfig.SpinSpeed * _spinConfig.Directions[curReel])),
+                                new Vector2D(0.0f, _spinConfig.SpinSpeed * _spinConfig.Directions[curReel]),
                                 new Vector2D(0.0f, _spinConfig.SpinSpeed * 1.5f * _spinConfig.Directions[curReel]), 
-                                (float) _spinConfig.AccelerationDuration);
+                                _spinConfig.AccelerationDuration);
                         }));
                     }
                     actions.Add(new EmptyIntervalAction(delay));

@@ -22,7 +22,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             Game game = gameNode.Game;
             // When the slot game is itself a scene node its own frame pulse drives the machine;
             // otherwise the game object serves as the pulse.
-            IFramePulse framePulse = gameNode is Node node ? node.FramePulse : (IFramePulse)game;
+            IFramePulse framePulse = gameNode is Node node ? node.FramePulse : game;
             IResponseProvider<ISpinResponse> spinResponseProvider = c.GetService<IResponseProvider<ISpinResponse>>();
             GameStateMachine = new Game147GameStateMachine<ISpinResponse>(c, game, framePulse, spinResponseProvider, c.GetService<IConnectionMonitor>(), shortWinLinesGroupNames);
         }

@@ -186,7 +186,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 var entity = _reelsEngine.GetReelStopedEntities(position ?? 0, true)?.FirstOrDefault();
                 if (entity == null) continue;
 
-                actions.Add(new FuncIntervalAction(() => { ((MultiSceneReelsEngine)_reelsEngine).SwitchIconToState(entity, state); }, true));
+                actions.Add(new FuncIntervalAction(() => { _reelsEngine.SwitchIconToState(entity, state); }, true));
             }
 
             var action = new SequenceAction(actions);

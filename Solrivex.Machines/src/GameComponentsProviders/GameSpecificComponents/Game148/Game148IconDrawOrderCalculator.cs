@@ -29,7 +29,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					// Sits between the 300 and 400 layers.
 					return 350 + lineIndex + reelIndex;
 				default:
-					return (int)iconNode.DrawOrder + reelIndex + lineIndex;
+					return iconNode.DrawOrder + reelIndex + lineIndex;
 			}
 		}
 	}

@@ -74,7 +74,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 							continue;
 						}
 
-						var hasPumpkinAnimation = ((AbstractState) entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine).FindStateById("anticipation2") != null;
+						var hasPumpkinAnimation = entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine.FindStateById("anticipation2") != null;
 
 						var state = "anticipation";
 						// The first qualifying symbol on a reel plays "anticipation" and records
@@ -98,9 +98,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 							AnimationCounter--;
 							Log.Trace($"Animation counter on stop animation: {AnimationCounter}, entityId : {entity.Get<int>(_reelsEngine.EntityEngine.GetComponentIndex("DrawableIndex"))}, line = {curline}, reel = {reel}");
 							_reelsEngine.StopAnimation(entity, state);
-							((AbstractState) entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine).FindStateById(state).EnterAction.Done -= doneAction;
+							entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine.FindStateById(state).EnterAction.Done -= doneAction;
 						};
-						((AbstractState) entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine).FindStateById(state).EnterAction.Done += doneAction;
+						entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine.FindStateById(state).EnterAction.Done += doneAction;
 						// Incremented after subscribing, so every increment is paired with a
 						// registered done handler.
 						AnimationCounter++;

@@ -33,7 +33,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // through the button, while "freespins_add" still closes automatically.
             if (startWithButton)
             {
-                var btnStarts = ((BaseNode)view).FindAllById<AbstractButtonNode>("btnStart");
+                var btnStarts = view.FindAllById<AbstractButtonNode>("btnStart");
                 foreach (var btn in btnStarts)
                 {
                     btn.Clicked += OnBackToGameClicked;
@@ -71,13 +71,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     if (view.StateMachine == null)
                         return;
 
-                    var fsState = ((AbstractState)view.StateMachine).FindStateById("freespins");
+                    var fsState = view.StateMachine.FindStateById("freespins");
                     if (fsState != null)
                     {
                         fsState.EnterAction.Done += Close;
                         fsState.EnterAction.Done += OnFsStateEnterActionDone;
                     }
-                    var fsAddState = ((AbstractState)view.StateMachine).FindStateById("freespins_add");
+                    var fsAddState = view.StateMachine.FindStateById("freespins_add");
 
                     if (fsAddState == null)
                         return;
@@ -100,7 +100,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             string state = "close";
             // If a "close" state exists, its animation plays first and the handler unsubscribes
             // itself before closing; otherwise the popup closes at once.
-            if (_view != null && _view.StateMachine != null && (closeState = ((AbstractState)_view.StateMachine).FindStateById(state)) != null)
+            if (_view != null && _view.StateMachine != null && (closeState = _view.StateMachine.FindStateById(state)) != null)
             {
                 Action action = null;
                 action = () =>
@@ -128,7 +128,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         public void SetFreeSpinsCounter(int counter)
         {
-            var texts = ((BaseNode)_view).FindAllById<BitmapTextNode>("freespin_text");
+            var texts = _view.FindAllById<BitmapTextNode>("freespin_text");
             foreach (var text in texts)
             {
                 text.Text = counter.ToString();

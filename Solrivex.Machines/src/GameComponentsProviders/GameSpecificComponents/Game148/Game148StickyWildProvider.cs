@@ -393,8 +393,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                     Actions.Add(new FuncIntervalAction(() =>
                     {
-                        ((ISoundModel) _reelsSoundModel).GetSoundInstance("wild_collect")?.Stop();
-                        ((ISoundModel) _reelsSoundModel).GetSoundInstance("wild_collect")?.Play();
+                        _reelsSoundModel.GetSoundInstance("wild_collect")?.Stop();
+                        _reelsSoundModel.GetSoundInstance("wild_collect")?.Play();
 
                         reelEngine.StartAnimation(newEntity, "anticipation");
 
@@ -409,7 +409,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                             // The total is the remaining Count plus UsedCount, and each null
                             // counts as 0.
-                            _totalBetControllerProvider.View.SetFreeSpinsMode((int) (_gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count ?? 0),
+                            _totalBetControllerProvider.View.SetFreeSpinsMode(_gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count ?? 0,
                                 (_gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count ?? 0) +
                                 (_gameStateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.UsedCount ?? 0),
                                 _slotSession.IsMaxBet, _slotSession.IsXtremeBetNow, (long) _slotSession.TotalBet,
@@ -419,7 +419,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                     Actions.Add(new FuncIntervalAction(() =>
                     {
-                        ((ISoundModel)_reelsSoundModel).GetSoundInstance("wild_collect")?.Stop();
+                        _reelsSoundModel.GetSoundInstance("wild_collect")?.Stop();
                         reelEngine.StopAnimation(newEntity, "anticipation");
 
                     }, true));

@@ -576,7 +576,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 // Storing the amount first keeps UpdateCollectValue from replaying "anim" for a
                 // total that is already on screen.
-                _currentAmount = (double)groupsCollect;
+                _currentAmount = groupsCollect;
                 SetTextInNode(_valeTextNode, groupsCollect, "value_txt");
                 
             }));

@@ -36,7 +36,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             // The controller reads the same _view, so the view must be assigned first.
             var controller = new Game153ExtendedEndFreeSpinsPopupController(
-                _view as ExtendedEndFreeSpinsPopupView<ExtendedEndFreeSpinsPopupController>, Container,
+                _view, Container,
                 stopBackgroundSound, useFreespinMode, _respinsName, _baseGameFS, useViewUpdater);
             Controllers.Add(controller);
         }

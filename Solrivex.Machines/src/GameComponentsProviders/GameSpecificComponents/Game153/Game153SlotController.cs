@@ -264,7 +264,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                // The cast yields null if GetCurrentSpinCollections does not return a sequence
                // whose ToList is a List<QuestCollection>, and null is then passed to
                // CollectProgress.
-               var collections = _slotApi.GetCurrentSpinCollections()?.ToList() as List<QuestCollection>;
+               var collections = _slotApi.GetCurrentSpinCollections()?.ToList();
                 
                // Quest state is read now and captured by the lazy actions below, because the
                // deferred sequence runs later, after the api may already hold the next spin's

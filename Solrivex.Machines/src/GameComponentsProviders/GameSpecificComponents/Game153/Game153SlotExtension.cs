@@ -58,33 +58,33 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             ReusableComponent[] components =
             {
                 new ReusableComponent(typeof(EndFreeSpinsPopupProvider),
-                    (Func<ServiceContainer, object>)((c) => new Game153EndFreeSpinsPopupProvider(c, c.GetService<ISlotContentManagerProvider>().GetEndFreeSpinContentManager(), "scene_mobile.scene", true, true, false, new string[]{
+                    (c) => new Game153EndFreeSpinsPopupProvider(c, c.GetService<ISlotContentManagerProvider>().GetEndFreeSpinContentManager(), "scene_mobile.scene", true, true, false, new string[]{
                         "freeBig0",
                         "freeBig1",
                         "freeBig2",
                         "freeBig3",
                         "freeSmall"
-                    }, new[]{ "free"}, true))),
+                    }, new[]{ "free"}, true)),
                 new ReusableComponent(typeof(StartFreeSpinsPopupProvider),
-                    (Func<ServiceContainer, object>)((c) => new ExtendedStartFreeSpinsPopupProvider(c, c.GetService<ISlotContentManagerProvider>().GetStartFreeSpinContentManager(), "scene_mobile.scene", true, true, false, true, false, true, false))),
+                    (c) => new ExtendedStartFreeSpinsPopupProvider(c, c.GetService<ISlotContentManagerProvider>().GetStartFreeSpinContentManager(), "scene_mobile.scene", true, true, false, true, false, true, false)),
                 new ReusableComponent(typeof(SingleSceneIconStopBehaviourProvider),
-                    (Func<ServiceContainer, object>)((c) => new Game153SingleSceneIconStopBehaviourProvider(c, null))),
+                    (c) => new Game153SingleSceneIconStopBehaviourProvider(c, null)),
                 new ReusableComponent(typeof(FakeMultireelReplacerProvider),
-                    (Func<ServiceContainer, object>)((c) => new Game153FakeMultiReelReplacerProvider(c))),
+                    (c) => new Game153FakeMultiReelReplacerProvider(c)),
                 new ReusableComponent(typeof(IGame153ProgressComponent),
-                    (Func<ServiceContainer, object>)((c) => new Game153ProgressComponent(c, ContentExtensions.GetByPath(_contentManager, "slot/machine.zip")))),
+                    (c) => new Game153ProgressComponent(c, ContentExtensions.GetByPath(_contentManager, "slot/machine.zip"))),
                 new ReusableComponent(typeof(IGame153Api),
-                    (Func<ServiceContainer, object>)((c) => new Game153Api(c))),
+                    (c) => new Game153Api(c)),
                 new ReusableComponent(typeof(IGame153WheelFeature),
-                    (Func<ServiceContainer, object>)((c) => new Game153WheelFeature(c))),
+                    (c) => new Game153WheelFeature(c)),
                 new ReusableComponent(typeof(IGame153CollectFeature),
-                    (Func<ServiceContainer, object>)((c) => new Game153CollectFeature(c))),
+                    (c) => new Game153CollectFeature(c)),
                 new ReusableComponent(typeof(Game153SlotController),
-                    (Func<ServiceContainer, object>)((c) => new Game153SlotController(c))),
+                    (c) => new Game153SlotController(c)),
                 new ReusableComponent(typeof(IMapFeatureComponent),
-                    (Func<ServiceContainer, object>)((c) => new Game153MapFeatureComponent(c, ContentExtensions.GetByPath(_contentManager, "slot/map.zip")))),
+                    (c) => new Game153MapFeatureComponent(c, ContentExtensions.GetByPath(_contentManager, "slot/map.zip"))),
                 new ReusableComponent(typeof(IMapConfiguration),
-                    (Func<ServiceContainer, object>)((c) => new Game153MapConfiguration(c)))
+                    (c) => new Game153MapConfiguration(c))
             };
 
             return components;
@@ -100,7 +100,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var transitions = new List<StateMachineTransition<ISpinResponse>>
             {
                 new StateMachineTransition<ISpinResponse>(stateMachine.EndShortWinLines,
-                    stateMachine.Bonus, (state, holder) => new StopToBeginBonus<ISpinResponse>((AbstractState)state, stateMachine.RootState, holder)),
+                    stateMachine.Bonus, (state, holder) => new StopToBeginBonus<ISpinResponse>(state, stateMachine.RootState, holder)),
                 new StateMachineTransition<ISpinResponse>(stateMachine.EndShortWinLines,
                     stateMachine.BeginFreeSpins, (s, r) => new RespinsStopToBeginCustomFreeSpins<ISpinResponse>(s,
                         stateMachine.RootState, r, new List<string>{ "freeSmall", "freeBig0", "freeBig1", "freeBig2", "freeBig3"})),

@@ -402,11 +402,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                     Entity newEntity = _reelEngine.CreateEntity(reelIndex, lineIndex, bufColor, _iconResourceProvider,
                         "WildDrop");
-                    var bufOffset = (_reelEngine as MultiSceneReelsEngine).InternalConfig.ReelsOffset[reelIndex];
+                    var bufOffset = _reelEngine.InternalConfig.ReelsOffset[reelIndex];
                     newEntity.AddComponent<Vector2D>("Position",
                         new Vector2D(
-                            (_reelEngine as MultiSceneReelsEngine).ReelConfig.SymbolSizeByReel[reelIndex].X * reelIndex + bufOffset.X,
-                            (_reelEngine as MultiSceneReelsEngine).ReelConfig.SymbolSizeByReel[reelIndex].Y * lineIndex + bufOffset.Y
+                            _reelEngine.ReelConfig.SymbolSizeByReel[reelIndex].X * reelIndex + bufOffset.X,
+                            _reelEngine.ReelConfig.SymbolSizeByReel[reelIndex].Y * lineIndex + bufOffset.Y
                             ));
 
                     // The entity starts hidden and becomes visible only when its wave's show
@@ -431,7 +431,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         newEntity.AddComponent("Visible", true);
                     }));
 
-                    wildActions.Add(new EmptyIntervalAction((_reelEngine as MultiSceneReelsEngine).IconAnimationHelper.GetEntityAnimDuration(newEntity, "show")));
+                    wildActions.Add(new EmptyIntervalAction(_reelEngine.IconAnimationHelper.GetEntityAnimDuration(newEntity, "show")));
                     wildActions.Add(new FuncIntervalAction(() =>
                     {
                         _reelsSoundModel.GetSoundInstance("show").Stop();

@@ -395,7 +395,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             string state  = response.SpecialSymbolGroups
                                 .FirstOrDefault(x => x.Type == "PrizeSymbol" && x.Positions?.FirstOrDefault() == _reelEngine.GetPosition(reel, line)).SubType;
                             var enterDuration = (prizeScene.StateMachine.FindStateById(state).EnterAction as AbstractIntervalAction)?.Duration;
-                            double? duration = (double?) enterDuration;
+                            double? duration = enterDuration;
                             // Lower lines get shorter flights. With 4 lines, line 3 gets 1 - 3/4 =
                             // 0.25 of the state's enter duration, and line 2 gets 0.5.
                             double lineForPercent = 1.0 - line/((double)_reelEngine.ReelConfig.LineCount);
@@ -404,7 +404,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             if (line == 0 || line == 1)
                             {
                                 enterDuration = (prizeScene.StateMachine.FindStateById(state).EnterAction as AbstractIntervalAction)?.Duration;
-                                duration = (double?) enterDuration;
+                                duration = enterDuration;
                                 // With 4 lines this factor is 1 - 2/4 = 0.5. Line 0 would
                                 // otherwise get the full duration.
                                 lineForPercent = 1.0 - 2.0/(int)_reelEngine.ReelConfig.LineCount;

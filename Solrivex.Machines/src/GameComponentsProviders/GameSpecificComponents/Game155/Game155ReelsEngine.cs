@@ -15,7 +15,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     {
         public Game155ReelsEngine(ServiceContainer container, Engine entityEngine, IIconsNode staticIconsNode, IIconsNode animIconsNode, IIconModel iconModel,
             IReelsConfig reelsConfig, IIconEnumerator iconsEnumerator, bool useSounds)
-                : base(container, entityEngine, staticIconsNode, animIconsNode, iconModel, reelsConfig, iconsEnumerator, useSounds, (Dictionary<int, int>) null, (List<int>) null, "")
+                : base(container, entityEngine, staticIconsNode, animIconsNode, iconModel, reelsConfig, iconsEnumerator, useSounds, null, null, "")
         {
         }
 

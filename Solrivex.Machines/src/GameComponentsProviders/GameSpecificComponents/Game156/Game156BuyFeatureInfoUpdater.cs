@@ -29,8 +29,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             _container = container;
             _gameNode = container.GetService<ISlotGame>().GameNode;
-            _gameStateMachine = (GameStateMachine<ISpinResponse>)_container.GetService<IGameStateMachineProvider>().GameStateMachine;
-            _collect_text = ((BaseNode)_gameNode).FindById<BitmapTextNode>("collect_text");
+            _gameStateMachine = _container.GetService<IGameStateMachineProvider>().GameStateMachine;
+            _collect_text = _gameNode.FindById<BitmapTextNode>("collect_text");
         }
         
         public async void HandleResponse(List<MapEntryStringValue> extraParams)
@@ -44,7 +44,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // 4.
             for (int id = 7; id >= 4; id--)
             {
-                ((BaseNode)_gameNode).FindById($"gold_{id}").StateMachine.SwitchToState("hide");
+                _gameNode.FindById($"gold_{id}").StateMachine.SwitchToState("hide");
             }
             _collect_text.Text = $"{4}";
         }

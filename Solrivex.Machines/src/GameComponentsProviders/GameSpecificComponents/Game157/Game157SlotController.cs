@@ -171,10 +171,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // accelerates the other way too.
             return new FuncIntervalAction(() => _reelsEngine.AccelerateReel(reel,
                     new Vector2D(0,
-                        (float) (_spinConfig.SpinSpeed * _spinConfig.Directions[reel])),
+                        _spinConfig.SpinSpeed * _spinConfig.Directions[reel]),
                     new Vector2D(0,
-                        (float) (_anticipationConfig.AccelerateAnticipatedSpinSpeed * _spinConfig.Directions[reel])),
-                    (float) _anticipationConfig.AcceleratedDuration)
+                        _anticipationConfig.AccelerateAnticipatedSpinSpeed * _spinConfig.Directions[reel]),
+                    _anticipationConfig.AcceleratedDuration)
             );
         }
 

@@ -166,7 +166,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
             }));
 
-            var f = ((IGameResourcesProvider)_container.GetService<IGameResourcesProvider>() as SolrivexGameResourcesProvider)!.Footer;
+            var f = (_container.GetService<IGameResourcesProvider>() as SolrivexGameResourcesProvider)!.Footer;
             var animNode = f.FindById("glowAnimation");
             Node toTotalWinHolderNode = f.FindById("TotalWinHolder");
 
@@ -460,7 +460,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
             }));
 
-            var f = ((IGameResourcesProvider)_container.GetService<IGameResourcesProvider>() as SolrivexGameResourcesProvider)!.Footer;
+            var f = (_container.GetService<IGameResourcesProvider>() as SolrivexGameResourcesProvider)!.Footer;
             var animNode = f.FindById("glowAnimation");
             Node toTotalWinHolderNode = f.FindById("TotalWinHolder");
             foreach (var symbol in symbolPrizes)

@@ -144,7 +144,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             newEntity.Register();
 
-            var newSicyKis = ((BaseNode)newEntity.Get<Node>(reelEngine.EntityEngine.GetComponentIndex("IconNode"))).FindAllById<BitmapTextNode>("icon_txt");
+            var newSicyKis = newEntity.Get<Node>(reelEngine.EntityEngine.GetComponentIndex("IconNode")).FindAllById<BitmapTextNode>("icon_txt");
             if (newSicyKis != null && newSicyKis.Any())
             {
                 foreach (var icon in newSicyKis)
@@ -246,7 +246,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 reelEngine.EntityCacheHolder.ReplaceEntity(reelIndex, lineIndex, newEntity);
 
                 // The value texts on the restored icon are blanked so it shows no leftover value.
-                var newSicyKis = ((BaseNode)newEntity.Get<Node>(_iconNodeIndex)).FindAllById<BitmapTextNode>("icon_txt");
+                var newSicyKis = newEntity.Get<Node>(_iconNodeIndex).FindAllById<BitmapTextNode>("icon_txt");
                 if (newSicyKis != null && newSicyKis.Any())
                 {
                     foreach (var icon in newSicyKis)

@@ -41,13 +41,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 var node = resourcesProvider.FindStartReelNode(i);
                 if (node != null)
                 {
-                    reelStartPosition.Add(new Vector2D(node.BoundingRect.Width, (float)node.BoundingRect.Height));
+                    reelStartPosition.Add(new Vector2D(node.BoundingRect.Width, node.BoundingRect.Height));
                 }
                 else
                 {
                     // A reel with no start node of its own takes its size from the initial start
                     // node.
-                    reelStartPosition.Add(new Vector2D(startReelNode.BoundingRect.Width, (float)startReelNode.BoundingRect.Height));
+                    reelStartPosition.Add(new Vector2D(startReelNode.BoundingRect.Width, startReelNode.BoundingRect.Height));
                 }
             }
 
@@ -117,11 +117,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     // With a height of 300, LinesCount 6 and 4 rows, each icon becomes 300*6/4 =
                     // 450 tall.
-                    reelStartPosition.Add(new Vector2D(node.BoundingRect.Width, (float)(node.BoundingRect.Height * slotGameParams.LinesCount / linesInReel[i])));
+                    reelStartPosition.Add(new Vector2D(node.BoundingRect.Width, node.BoundingRect.Height * slotGameParams.LinesCount / linesInReel[i]));
                 }
                 else
                 {
-                    reelStartPosition.Add(new Vector2D(startReelNode.BoundingRect.Width, (float)(startReelNode.BoundingRect.Height * slotGameParams.LinesCount / linesInReel[i])));
+                    reelStartPosition.Add(new Vector2D(startReelNode.BoundingRect.Width, startReelNode.BoundingRect.Height * slotGameParams.LinesCount / linesInReel[i]));
                 }
             }
 

@@ -77,7 +77,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // able to win from the next reel onward.
                     if (symbol.Value.Count > 0 && IsWinPossible(symbol.Key, reel + 1))
                     {
-                        for (var j = (int)(reel + 1); j < _reelsEngine.ReelConfig.ReelCount; j++)
+                        for (var j = reel + 1; j < _reelsEngine.ReelConfig.ReelCount; j++)
                         {
                             // Every later reel listed for this symbol is accelerated once the
                             // combined count reaches the threshold. _acceleratedReels stops the

@@ -220,7 +220,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var nudgeuped = symbolGroup.Type == "nudgeUp";
             if (nudgeuped)
             {
-                for (int i = (int)_reelsEngine.ReelConfig.LineCount; i < (long)_reelsEngine.ReelConfig.LineCount + (symbolGroup.CollectCount ?? 0); i++)
+                for (int i = (int)_reelsEngine.ReelConfig.LineCount; i < _reelsEngine.ReelConfig.LineCount + (symbolGroup.CollectCount ?? 0); i++)
                 {
                     var entity = _reelsEngine.GetReelStopedEntities(reelIndex, i).FirstOrDefault();
 

@@ -187,7 +187,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                                 // With acceleration skipped, a zero-length action takes its place
                                 // so the sequence keeps the same shape.
-                                var acceleration = _skipAcceleration?(AbstractIntervalAction)new EmptyIntervalAction(0):AccelerateAction(reel + 1);
+                                var acceleration = _skipAcceleration?new EmptyIntervalAction(0):AccelerateAction(reel + 1);
 
                                 anticipationActions.Add(new SequenceAction(
                                     acceleration

@@ -159,7 +159,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     new StateMachineTransition<ISpinResponse>(
                         stateMachine.EndShortWinLines,
                         stateMachine.BeginBonus,
-                        (s, r) => new StopToBeginBonus<ISpinResponse>((AbstractState)s, stateMachine.RootState, r))
+                        (s, r) => new StopToBeginBonus<ISpinResponse>(s, stateMachine.RootState, r))
             };
         }
     }

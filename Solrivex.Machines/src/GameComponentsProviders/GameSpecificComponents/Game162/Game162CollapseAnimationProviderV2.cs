@@ -229,7 +229,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			_reelsEngine.EntityCacheHolder.AddEntity(reel, line, false, entity);
 			// The entity moves down to its target line at the collapse speed and uses that reel's
 			// stop easing.
-			_reelsEngine.MoveEntityTo(entity, line, new Vector2D(0, (float)_gameConfig.RegularSpinConfig.CollapseSpinSpeed), _gameConfig.RegularSpinConfig.AccelerationDuration, _reelsEngine.ReelConfig.GetStopEasing(reel));
+			_reelsEngine.MoveEntityTo(entity, line, new Vector2D(0, _gameConfig.RegularSpinConfig.CollapseSpinSpeed), _gameConfig.RegularSpinConfig.AccelerationDuration, _reelsEngine.ReelConfig.GetStopEasing(reel));
 		}
 
 		private void FallDownCurrentReels(List<int> bangPositions)

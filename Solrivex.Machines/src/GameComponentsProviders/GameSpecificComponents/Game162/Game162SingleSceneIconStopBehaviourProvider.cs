@@ -76,7 +76,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     drawable.RemoveComponent("SkipStopbehavior");
                 }
                 else if (this.IsMultPossible(reel, line)
-                    || anticipationConfig.StopBehaviorIcons.Contains((int)drawable.Get<int>(this._reelsEngine.EntityEngine.GetComponentIndex("DrawableIndex"))))
+                    || anticipationConfig.StopBehaviorIcons.Contains(drawable.Get<int>(this._reelsEngine.EntityEngine.GetComponentIndex("DrawableIndex"))))
                 {
                     var singleSpinning = false;
                     if (this._disableSingleSpinningDuringStb && drawable.HasComponent<bool>(this._reelsEngine.EntityEngine.GetComponentIndex("SingleSpinningIndex")))

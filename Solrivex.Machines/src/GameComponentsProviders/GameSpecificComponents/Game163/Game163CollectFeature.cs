@@ -104,7 +104,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 new FuncIntervalAction(() =>
                 {
-                    ((BitmapTextNode) _jp_popup.FindById<BitmapTextNode>("jp_txt")).Text =
+                    _jp_popup.FindById<BitmapTextNode>("jp_txt").Text =
                         NumberFormatter.Format(coins, 2);
                     // The state name depends on type, so each jackpot type needs a matching
                     // "jackpot_{type}" state in the popup.

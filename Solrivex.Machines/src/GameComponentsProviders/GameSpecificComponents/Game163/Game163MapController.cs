@@ -70,7 +70,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 List<AbstractAction> actionListUpdate = new List<AbstractAction>();
                 actionListUpdate.Add(new FuncIntervalAction(() =>
                 {
-                    ((BitmapTextNode)_gameNode.FindById<BitmapTextNode>($"progress{id}")).Text = 
+                    _gameNode.FindById<BitmapTextNode>($"progress{id}").Text = 
                     (_collectCount - questsData.CollectCount[id]).ToString();
                     var starSize = _gameNode.FindById($"star_size_{id}");
                     starSize.StateMachine.SwitchToState(questsData.PrizeType[id].ToString());
@@ -101,7 +101,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             for (int i = 0; i < 4; i++)
             {
-                ((BitmapTextNode)_gameNode.FindById<BitmapTextNode>($"progress{i}")).Text =
+                _gameNode.FindById<BitmapTextNode>($"progress{i}").Text =
                     (_collectCount - questsData.CollectCount[i]).ToString();
                 var starSize = _gameNode.FindById($"star_size_{i}");
                 starSize.StateMachine.SwitchToState(questsData.PrizeType[i].ToString());

@@ -120,7 +120,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 _root.FindById("bonusMovingNode").AddChild(_bonusNode);
 
                 var bonusContext = new BonusContext
-                    {StorageRepositoryProvider = (IStorageRepositoryProvider) Container.GetService<ClientDataRepositoryProvider>()};
+                    {StorageRepositoryProvider = Container.GetService<ClientDataRepositoryProvider>()};
                 var externalResEntities =
                     ExternalScenesIds?.Select(id => new NodeWrapper(_root.FindById(id))).ToList<IResourceEntity>();
 

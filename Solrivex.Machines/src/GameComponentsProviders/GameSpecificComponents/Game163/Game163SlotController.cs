@@ -416,18 +416,18 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
       var typesSymbols = new List<int>();
       var countOfSymbols = new List<int>();
       var positionsSymbols = new List<int>();
-      countOfSymbols.Add((int) q1.CollectCount.Value);
-      countOfSymbols.Add((int) q2.CollectCount.Value);
-      countOfSymbols.Add((int) q3.CollectCount.Value);
-      countOfSymbols.Add((int) q4.CollectCount.Value);
-      typesSymbols.Add((int) q1.PreviousSymbolId.Value);
-      typesSymbols.Add((int) q2.PreviousSymbolId.Value);
-      typesSymbols.Add((int) q3.PreviousSymbolId.Value);
-      typesSymbols.Add((int) q4.PreviousSymbolId.Value);
-      positionsSymbols.Add((int) q1.FirstPosition);
-      positionsSymbols.Add((int) q2.FirstPosition);
-      positionsSymbols.Add((int) q3.FirstPosition);
-      positionsSymbols.Add((int) q4.FirstPosition);
+      countOfSymbols.Add(q1.CollectCount.Value);
+      countOfSymbols.Add(q2.CollectCount.Value);
+      countOfSymbols.Add(q3.CollectCount.Value);
+      countOfSymbols.Add(q4.CollectCount.Value);
+      typesSymbols.Add(q1.PreviousSymbolId.Value);
+      typesSymbols.Add(q2.PreviousSymbolId.Value);
+      typesSymbols.Add(q3.PreviousSymbolId.Value);
+      typesSymbols.Add(q4.PreviousSymbolId.Value);
+      positionsSymbols.Add(q1.FirstPosition);
+      positionsSymbols.Add(q2.FirstPosition);
+      positionsSymbols.Add(q3.FirstPosition);
+      positionsSymbols.Add(q4.FirstPosition);
       return new Game163QuestsData(typesSymbols, countOfSymbols, positionsSymbols);
     }
 
@@ -827,7 +827,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         }
         else {
           actions.Add(_collectFeature.CollectJackpots(specGroup.Positions.FirstOrDefault().GetValueOrDefault(), specGroup.TotalJackPotWin.GetValueOrDefault(),
-            (int) specGroup.CollectCount.GetValueOrDefault()));
+            specGroup.CollectCount.GetValueOrDefault()));
         }
 
         // Each prize first lowers the stored remaining feature win by its value, so the shown

@@ -114,12 +114,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 new StateMachineTransition<ISpinResponse>(
                     stateMachine.Stop,
                     stateMachine.BeginScatter,
-                    (s, r) => new StopToBeginScatter<ISpinResponse>((AbstractState)s, stateMachine.RootState, r)
+                    (s, r) => new StopToBeginScatter<ISpinResponse>(s, stateMachine.RootState, r)
                 ),
                 new StateMachineTransition<ISpinResponse>(
                     stateMachine.EndScatter,
                     stateMachine.Animation,
-                    (s, r) => new RepostEventTransition<ISpinResponse>((AbstractState)s, stateMachine.RootState, r)
+                    (s, r) => new RepostEventTransition<ISpinResponse>(s, stateMachine.RootState, r)
                 )
             };
         }

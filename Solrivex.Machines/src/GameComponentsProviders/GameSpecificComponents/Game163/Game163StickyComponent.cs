@@ -262,9 +262,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // not when this line runs.
                 var stickyEntities = _reelEngine.EntityEngine.GetEntities(_reelEngine.EntityEngine.GetFilterByName("MovingStickyIcon")).Array
                     .Where(e =>
-                        e.Get<int>(((ReelEngine.GameComponents.ReelsEngine)_reelEngine).EntityEngine
+                        e.Get<int>(_reelEngine.EntityEngine
                             .GetComponentIndex("ReelIndex")) == reel &&
-                        e.Get<int>(((ReelEngine.GameComponents.ReelsEngine)_reelEngine).EntityEngine
+                        e.Get<int>(_reelEngine.EntityEngine
                             .GetComponentIndex("LineIndex")) == line);
                 foreach (var stickyEntity in stickyEntities)
                 {
@@ -326,9 +326,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 var line = _reelEngine.GetLineByPosition(iconInfo.Position);
                 var stickyEntities = _reelEngine.EntityEngine.GetEntities(_reelEngine.EntityEngine.GetFilterByName("MovingStickyIcon")).Array
                     .Where(e =>
-                        e.Get<int>(((ReelEngine.GameComponents.ReelsEngine)_reelEngine).EntityEngine
+                        e.Get<int>(_reelEngine.EntityEngine
                             .GetComponentIndex("ReelIndex")) == reel &&
-                        e.Get<int>(((ReelEngine.GameComponents.ReelsEngine)_reelEngine).EntityEngine
+                        e.Get<int>(_reelEngine.EntityEngine
                             .GetComponentIndex("LineIndex")) == line);
 
                 // The regular symbol at this position is the first stopped entity that is not one
@@ -397,9 +397,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 var line = _reelEngine.GetLineByPosition(iconInfo.Position);
                 var stickyEntities = _reelEngine.EntityEngine.GetEntities(_reelEngine.EntityEngine.GetFilterByName("MovingStickyIcon")).Array
                     .Where(e =>
-                        e.Get<int>(((ReelEngine.GameComponents.ReelsEngine)_reelEngine).EntityEngine
+                        e.Get<int>(_reelEngine.EntityEngine
                             .GetComponentIndex("ReelIndex")) == reel &&
-                        e.Get<int>(((ReelEngine.GameComponents.ReelsEngine)_reelEngine).EntityEngine
+                        e.Get<int>(_reelEngine.EntityEngine
                             .GetComponentIndex("LineIndex")) == line);
 
                 var usualEntity = _reelEngine.GetReelStopedEntities(iconInfo.Position, true).Where(e => !stickyEntities.Contains(e)).FirstOrDefault();

@@ -39,7 +39,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				if (_totalWinController == null) {
 					_totalWinController = _container.GetService<ITotalWinControllerProvider>().Controller;
 				}
-				return (ITotalWinController)_totalWinController;
+				return _totalWinController;
 			}
 		}
 		
@@ -61,8 +61,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 		}
 
 		public AbstractAction EnableGrandAnim() {
-			( (BaseNode)_root ).FindById( "GrandJPAnim" ).StateMachine.SendEvent( new ParamEvent<string>( "grandStatic" ) );
-			return new ChangeStateAndWaitDurationAction( ( (BaseNode)_root ).FindById( "GrandJPAnim" ), "grandAnim", null );
+			_root .FindById( "GrandJPAnim" ).StateMachine.SendEvent( new ParamEvent<string>( "grandStatic" ) );
+			return new ChangeStateAndWaitDurationAction( _root .FindById( "GrandJPAnim" ), "grandAnim", null );
 		}
 
 		/// <summary>
@@ -72,14 +72,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 		/// </summary>
 		public AbstractAction UpdateRows( bool isLastLevel ) {
 			return new SequenceAction( new AbstractAction[] {
-				new ChangeStateAndWaitDurationAction(((BaseNode)((BaseNode)_container.GetService<ISlotGame>().GameNode).FindById("icons_holdr_stm")).FindById("text_updated"), "show_text"),
+				new ChangeStateAndWaitDurationAction(_container.GetService<ISlotGame>().GameNode.FindById("icons_holdr_stm").FindById("text_updated"), "show_text"),
 				new FuncIntervalAction(() => {
-					((BaseNode)_container.GetService<ISlotGame>().GameNode).FindById("icons_holdr_stm").StateMachine.SendEvent(new ParamEvent<string>("rs_next"));
-					if (isLastLevel)((BaseNode)((BaseNode)_container.GetService<ISlotGame>().GameNode).FindById("icons_holdr_stm")).FindById("panel").StateMachine.SendEvent(new ParamEvent<string>("respin_finalStep"));
+					_container.GetService<ISlotGame>().GameNode.FindById("icons_holdr_stm").StateMachine.SendEvent(new ParamEvent<string>("rs_next"));
+					if (isLastLevel)_container.GetService<ISlotGame>().GameNode.FindById("icons_holdr_stm").FindById("panel").StateMachine.SendEvent(new ParamEvent<string>("respin_finalStep"));
 				}),
 				new EmptyIntervalAction( 1000 ),
 				new FuncIntervalAction(() => {
-					( (BaseNode)_root ).FindById( "step_text" ).StateMachine.SendEvent( new ParamEvent<string>( "textAnim10" ) );
+					_root .FindById( "step_text" ).StateMachine.SendEvent( new ParamEvent<string>( "textAnim10" ) );
 					( _iconNodeProvider.StaticIconsNode as ScissorIconsNode ).ClearDescriptions();
 					( _iconNodeProvider.StaticIconsNode as ScissorIconsNode ).GenerateRasterizerDescriptions();
 				} )
@@ -137,12 +137,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // are current.
                     jackpotCounterProvider.UpdateJackpotValues();
 
-                    List<TextRendererNode> prizePartNodes = ((BaseNode)((BaseNode)((BaseNode)_root).FindById("icons_holdr_stm")).FindById("panel")).FindAllById<TextRendererNode>("respin_prize");
-                    List<TextRendererNode> grandPartNodes = ((BaseNode)((BaseNode)((BaseNode)_root).FindById("icons_holdr_stm")).FindById("panel")).FindAllById<TextRendererNode>("respin_prize_grand");
+                    List<TextRendererNode> prizePartNodes = _root.FindById("icons_holdr_stm").FindById("panel").FindAllById<TextRendererNode>("respin_prize");
+                    List<TextRendererNode> grandPartNodes = _root.FindById("icons_holdr_stm").FindById("panel").FindAllById<TextRendererNode>("respin_prize_grand");
                     _grandCount = grandLeftCount;
                     _prizeCount = leftCount;
 
-                    ((BaseNode)_root).FindById("step_text").StateMachine.SendEvent(new ParamEvent<string>("text"));
+                    _root.FindById("step_text").StateMachine.SendEvent(new ParamEvent<string>("text"));
 
                     if (prizePartNodes != null && prizePartNodes.Any()) {
                         foreach (var node in prizePartNodes) {
@@ -155,7 +155,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             node.Text = grandLeftCount.ToString();
                         }
                     }
-                    ((BaseNode)((BaseNode)_root).FindById("icons_holdr_stm")).FindById("panel").StateMachine.SendEvent(new ParamEvent<string>(state));
+                    _root.FindById("icons_holdr_stm").FindById("panel").StateMachine.SendEvent(new ParamEvent<string>(state));
                 })
             });
         }
@@ -167,22 +167,22 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         public AbstractAction UpdateSidePanel(int leftCount, int grandLeftCount) {
             return new SequenceAction(new[] {
                 new FuncIntervalAction(() => {
-                    List<TextRendererNode> prizePartNodes = ((BaseNode)((BaseNode)((BaseNode)_root).FindById("icons_holdr_stm")).FindById("panel")).FindAllById<TextRendererNode>("respin_prize");
-                    List<TextRendererNode> grandPartNodes = ((BaseNode)((BaseNode)((BaseNode)_root).FindById("icons_holdr_stm")).FindById("panel")).FindAllById<TextRendererNode>("respin_prize_grand");
+                    List<TextRendererNode> prizePartNodes = _root.FindById("icons_holdr_stm").FindById("panel").FindAllById<TextRendererNode>("respin_prize");
+                    List<TextRendererNode> grandPartNodes = _root.FindById("icons_holdr_stm").FindById("panel").FindAllById<TextRendererNode>("respin_prize_grand");
 
                     // A zero count shows the finished-prizes text and sets the stored value to -1,
                     // so a later nonzero count updates the text again without the change
                     // animation.
                     if (leftCount == 0) {
-                        ((BaseNode)_root).FindById("step_text").StateMachine.SendEvent(new ParamEvent<string>("textAnim01"));
+                        _root.FindById("step_text").StateMachine.SendEvent(new ParamEvent<string>("textAnim01"));
                         _prizeCount = -1;
                     } else if (_prizeCount != leftCount) {
                         // The stored prize count only changes when nodes exist to show it, so a
                         // missing panel leaves it unchanged.
                         if (prizePartNodes != null && prizePartNodes.Any()) {
                             if (_prizeCount != -1) {
-                                ((BaseNode)_root).FindById("prizePartAnim").StateMachine.SendEvent(new ParamEvent<string>("def"));
-                                ((BaseNode)_root).FindById("prizePartAnim").StateMachine.SendEvent(new ParamEvent<string>("partAnim"));
+                                _root.FindById("prizePartAnim").StateMachine.SendEvent(new ParamEvent<string>("def"));
+                                _root.FindById("prizePartAnim").StateMachine.SendEvent(new ParamEvent<string>("partAnim"));
                             }
                             foreach (var node in prizePartNodes) {
                                 node.Text = leftCount.ToString();
@@ -193,8 +193,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                     if (grandPartNodes != null && grandPartNodes.Any()) {
                         if (_grandCount != grandLeftCount) {
-                            ((BaseNode)_root).FindById("grandPartAnim").StateMachine.SendEvent(new ParamEvent<string>("def"));
-                            ((BaseNode)_root).FindById("grandPartAnim").StateMachine.SendEvent(new ParamEvent<string>("partAnim"));
+                            _root.FindById("grandPartAnim").StateMachine.SendEvent(new ParamEvent<string>("def"));
+                            _root.FindById("grandPartAnim").StateMachine.SendEvent(new ParamEvent<string>("partAnim"));
                             foreach (var node in grandPartNodes) {
                                 node.Text = grandLeftCount.ToString();
                             }
@@ -208,7 +208,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         public AbstractAction DisableSidePanel() {
             return new SequenceAction(new[] {
                 new FuncIntervalAction(() => {
-                    ((BaseNode)((BaseNode)_root).FindById("icons_holdr_stm")).FindById("panel").StateMachine.SendEvent(new ParamEvent<string>("open"));
+                    _root.FindById("icons_holdr_stm").FindById("panel").StateMachine.SendEvent(new ParamEvent<string>("open"));
                 })
             });
         }

@@ -242,12 +242,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     stateMachine.Stop,
                     stateMachine.BeginScatter,
                     new Func<BaseState, ResponseHolder<ISpinResponse>, Infra.RepostEventTransition<ISpinResponse>>(
-                        (state, response) => new StopToBeginScatter<ISpinResponse>((AbstractState)state, stateMachine.RootState, response))),
+                        (state, response) => new StopToBeginScatter<ISpinResponse>(state, stateMachine.RootState, response))),
                 new StateMachineTransition<ISpinResponse>(
                     stateMachine.EndScatter,
                     stateMachine.Animation,
                     new Func<BaseState, ResponseHolder<ISpinResponse>, Infra.RepostEventTransition<ISpinResponse>>(
-                        (state, response) => new RepostEventTransition<ISpinResponse>((AbstractState)state, stateMachine.RootState, response)))
+                        (state, response) => new RepostEventTransition<ISpinResponse>(state, stateMachine.RootState, response)))
             };
         }
     }

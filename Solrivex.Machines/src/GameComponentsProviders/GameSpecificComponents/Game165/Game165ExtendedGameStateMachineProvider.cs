@@ -26,7 +26,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             // A game that is itself a Node drives the machine from its own frame pulse; otherwise
             // the game's Game object has to be usable as the pulse.
-            var pulse = game is Node node ? node.FramePulse : (IFramePulse)gameNode;
+            var pulse = game is Node node ? node.FramePulse : gameNode;
             var responseProvider = c.GetService<IResponseProvider<ISpinResponse>>();
 
             // A null shortWinLinesGroupNames is passed through unchanged.

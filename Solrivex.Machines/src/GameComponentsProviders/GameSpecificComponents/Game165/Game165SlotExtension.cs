@@ -99,7 +99,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                new ReusableComponent(typeof(IWinLineActionProvider), c=> new WinLineActionProvider(c, soundPriority)),
                new ReusableComponent(typeof(IComplexWinLineActionProvider), c => new Game165ExtendedNWaysLineActionProvider(c)),
                new ReusableComponent(typeof(ITotalWinControllerProvider), c => new TotalWinControllerWithDynamicWinProvider(c)),
-               new ReusableComponent(typeof(ISlotGameEngineProvider), c => new MultiSceneReelsEngineProviderV2(c, true, (Dictionary<int, int>)null, new List<int>() { 11, 12, 13, 14, 15, 16, 17, 18 }, "show_frame")),
+               new ReusableComponent(typeof(ISlotGameEngineProvider), c => new MultiSceneReelsEngineProviderV2(c, true, null, new List<int>() { 11, 12, 13, 14, 15, 16, 17, 18 }, "show_frame")),
                new ReusableComponent(typeof(IFreeSpinsPopupViewUpdater), c => new FreeSpinsPopupViewUpdater(c, UpdateFreeSpinsPopups)),
                new ReusableComponent(typeof(Game165ExpantionFeatureComponent), c => new Game165ExpantionFeatureComponent(c)),
             };

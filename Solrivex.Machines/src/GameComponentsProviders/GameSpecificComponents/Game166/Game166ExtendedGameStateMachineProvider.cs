@@ -24,7 +24,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var frameNode = slotGame as Pulse.Scene.Node;
             // When the slot game is a scene node, frames come from that node's pulse; otherwise
             // the game itself drives the frames.
-            var framePulse = frameNode == null ? (IFramePulse)game : frameNode.FramePulse;
+            var framePulse = frameNode == null ? game : frameNode.FramePulse;
             var responseProvider = c.GetService<IResponseProvider<ISpinResponse>>();
             GameStateMachine = new Game166ExtendedGameStateMachine<ISpinResponse>(c, game, framePulse, responseProvider,
                 c.GetService<IConnectionMonitor>(), shortWinLinesGroupNames);

@@ -273,7 +273,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 new StateMachineTransition<ISpinResponse>(stateMachine.EndShortWinLines,
                     stateMachine.Bonus,
-                    (s, r) => new StopToBeginBonus<ISpinResponse>((AbstractState)s,
+                    (s, r) => new StopToBeginBonus<ISpinResponse>(s,
                         stateMachine.RootState, r)),
                 new StateMachineTransition<ISpinResponse>(stateMachine.EndShortWinLines,
                     stateMachine.BeginFreeSpins,

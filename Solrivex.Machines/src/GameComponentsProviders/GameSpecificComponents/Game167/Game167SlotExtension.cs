@@ -156,31 +156,31 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				new StateMachineTransition<ISpinResponse>(
                 stateMachine.EndShortWinLines,
                 stateMachine.EndFreeSpins,
-                (s,r) => new Game167StopToEndCustomFreeSpin<ISpinResponse>((AbstractState)s, stateMachine.RootState, r)
+                (s,r) => new Game167StopToEndCustomFreeSpin<ISpinResponse>(s, stateMachine.RootState, r)
 				),
 
                 new StateMachineTransition<ISpinResponse>(
                     stateMachine.EndScatter,
                     stateMachine.EndFreeSpins,
-                    (s,r) => new Game167ScatterToEndCustomFreeSpins<ISpinResponse>((AbstractState)s, stateMachine.RootState, r)
+                    (s,r) => new Game167ScatterToEndCustomFreeSpins<ISpinResponse>(s, stateMachine.RootState, r)
 				),
 
                 new StateMachineTransition<ISpinResponse>(
                     stateMachine.EndFreeSpinsPopup,
                     stateMachine.ReBuyFreeSpinsPopup,
-                    (s,r) => new ResumeTransition<ISpinResponse>((AbstractState)s,stateMachine.RootState,r)
+                    (s,r) => new ResumeTransition<ISpinResponse>(s,stateMachine.RootState,r)
 				),
 
                 new StateMachineTransition<ISpinResponse>(
                     stateMachine.ReBuyFreeSpinsPopup,
                     stateMachine.FreeSpins,
-                    (s,r) => new ScatterToCustomFreeSpins<ISpinResponse>((AbstractState)s,stateMachine.RootState,r)
+                    (s,r) => new ScatterToCustomFreeSpins<ISpinResponse>(s,stateMachine.RootState,r)
 				),
 
                 new StateMachineTransition<ISpinResponse>(
                     stateMachine.ReBuyFreeSpinsPopup,
                     stateMachine.BeginFreeSpins,
-                    (s,r) => new StopToBeginCustomFreeSpins<ISpinResponse>((AbstractState)s, stateMachine.RootState,r)
+                    (s,r) => new StopToBeginCustomFreeSpins<ISpinResponse>(s, stateMachine.RootState,r)
                 ),
             };
 		}

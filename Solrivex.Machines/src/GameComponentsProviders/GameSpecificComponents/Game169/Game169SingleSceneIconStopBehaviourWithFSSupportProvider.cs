@@ -111,7 +111,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // Not every icon has an "anticipation2" state. Without one, the icon always
                     // plays "anticipation".
                     bool hasAnticipation2 =
-                        ((AbstractState)entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine)
+                        entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine
                         .FindStateById("anticipation2") != null;
 
                     string spine = "anticipation";
@@ -140,10 +140,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
               AnimationCounter--;
 
                         _reelsEngine.StopAnimation(entity, spine);
-              ((AbstractState)entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine)
+              entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine
                   .FindStateById(spine).EnterAction.Done -= doneAction;
           };
-                    ((AbstractState)entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine)
+                    entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine
                         .FindStateById(spine).EnterAction.Done += doneAction;
 
           // Incremented after subscribing. If Done fired synchronously during StartAnimation, the

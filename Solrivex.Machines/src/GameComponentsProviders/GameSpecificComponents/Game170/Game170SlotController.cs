@@ -111,7 +111,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             
             // Always returns an action, so the lazy wrapper gets a zero-length no-op when the
             // response is not a respin.
-            return actions.Count == 0 ? new EmptyIntervalAction(0) : (AbstractAction)new SequenceAction(actions);
+            return actions.Count == 0 ? new EmptyIntervalAction(0) : new SequenceAction(actions);
         }
         
         /// <summary>
@@ -145,7 +145,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }, true));
             }
 
-            return actions.Count == 0 ? new EmptyIntervalAction(0) : (AbstractAction)new SequenceAction(actions);
+            return actions.Count == 0 ? new EmptyIntervalAction(0) : new SequenceAction(actions);
         }
 
         private AbstractAction WaitAccelerationCompleteActions()
@@ -163,7 +163,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }, true));
             }
 
-            return actions.Count == 0 ? new EmptyIntervalAction(0) : (AbstractAction)new SequenceAction(actions);
+            return actions.Count == 0 ? new EmptyIntervalAction(0) : new SequenceAction(actions);
         }
         
         /// <summary>
@@ -180,7 +180,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 actions.Add(_responsePreprocessor.PreprocessViewReelsOnRespinRecovery(GetSpecialSymbolsByMarker(CurrentResponse, "SymbolPrize").ToList()));
             }
 
-            return actions.Count == 0 ? new EmptyIntervalAction(0) : (AbstractAction)new SequenceAction(actions);
+            return actions.Count == 0 ? new EmptyIntervalAction(0) : new SequenceAction(actions);
         }
         
         private AbstractAction EndShortWinLinesActions()

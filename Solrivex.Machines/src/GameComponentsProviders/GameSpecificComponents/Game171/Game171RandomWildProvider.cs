@@ -43,7 +43,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 reelengine.pcl.src.DefaultGame.GameComponentsProviders.IMultiSceneIconResourceProvider;
 
 
-            _featureScene = ((IContentManager)_contentManagerProvider.GetAdditionalContentManager()).Load<Node>("feature.scene");
+            _featureScene = _contentManagerProvider.GetAdditionalContentManager().Load<Node>("feature.scene");
 
             // Flight paths bend through a control point at the horizontal centre of the slot at y
             // = 0.

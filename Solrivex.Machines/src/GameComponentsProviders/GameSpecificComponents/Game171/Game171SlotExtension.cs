@@ -108,8 +108,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 freeSpinsNode.Initialize();
             }
-            var fsCount = ((BaseNode) freeSpinsNode).FindById("fs_count");
-            var fsFly = ((BaseNode) freeSpinsNode).FindById("fs_fly");
+            var fsCount = freeSpinsNode.FindById("fs_count");
+            var fsFly = freeSpinsNode.FindById("fs_fly");
             // During a rebuy entry only the top-level response is read for the multiplier. The fly
             // animation is skipped because that branch never checks the free spins event.
             var isEnteredRebuy = (spinResponse.SpecialSymbolGroups != null) && spinResponse.SpecialSymbolGroups.Any(g => g.Type == "RebuyEnteredGroup");

@@ -36,8 +36,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             // Two activators keep the zoom-in and the restore sequences independent, so starting
             // one does not cancel the other.
-            _actionActivatorStart = new ActionActivator((IFramePulse)container.GetService<ISlotGame>().GameNode.Game);
-            _actionActivatorRemove = new ActionActivator((IFramePulse)container.GetService<ISlotGame>().GameNode.Game);
+            _actionActivatorStart = new ActionActivator(container.GetService<ISlotGame>().GameNode.Game);
+            _actionActivatorRemove = new ActionActivator(container.GetService<ISlotGame>().GameNode.Game);
             _reelsEngine.ReelStoped += RemoveMachineAnticipation;
             // The machine's resting position and scale are captured once here; every restore
             // animates back to these values.

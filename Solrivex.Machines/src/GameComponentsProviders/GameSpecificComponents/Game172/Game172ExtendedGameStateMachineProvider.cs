@@ -20,7 +20,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var game = slot.Game;
             // A slot that is itself a scene node drives the machine from its own frame pulse;
             // otherwise the game object serves as the pulse.
-            var framePulse = slot is Node ? ((Node) slot).FramePulse : (IFramePulse) game;
+            var framePulse = slot is Node ? ((Node) slot).FramePulse : game;
             var responseProvider = c.GetService<IResponseProvider<ISpinResponse>>();
             GameStateMachine =
                 new Game172ExtendedGameStateMachine<ISpinResponse>(c, game, framePulse, responseProvider, c.GetService<IConnectionMonitor>(), shortWinLinesGroupNames);

@@ -417,11 +417,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             // When no duration is given, the fly lasts as long as the enter action of the fly
             // state, or 0 if that state has no interval action.
-            flyAnimationSeq.Add(FlyAnimation(prizeScene as Node, position, secondPosition, duration == 0 ? ((prizeScene as Node).StateMachine.FindStateById(featureFlyState).EnterAction as AbstractIntervalAction)?.Duration ?? 0 : duration));
+            flyAnimationSeq.Add(FlyAnimation(prizeScene, position, secondPosition, duration == 0 ? (prizeScene.StateMachine.FindStateById(featureFlyState).EnterAction as AbstractIntervalAction)?.Duration ?? 0 : duration));
 
             var destroyAnimationSeq = new List<AbstractAction>();
 
-            destroyAnimationSeq.Add(RemoveCreatedSceneFromSlotAction(prizeScene as Node));
+            destroyAnimationSeq.Add(RemoveCreatedSceneFromSlotAction(prizeScene));
             destroyAnimationSeq.Add(new FuncIntervalAction(() =>
             {
                 _slotNode.RemoveChild(prizeScene, ComponentRemoveMode.Remove);

@@ -111,7 +111,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     {
                         // States containing "stb" are switched to rather than animated; this cast
                         // assumes a MultiSceneReelsEngineV2 engine.
-                        if (state.Contains("stb")) ((MultiSceneReelsEngineV2)(_reelsEngine as MultiSceneReelsEngineV2)).SwitchIconToState(buffIcon, state);
+                        if (state.Contains("stb")) (_reelsEngine as MultiSceneReelsEngineV2).SwitchIconToState(buffIcon, state);
                         else _reelsEngine.StartAnimation(buffIcon, state);
                     }
 
@@ -135,7 +135,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         {
                             _reelsEngine.StopAnimation(buffIcon, state);
 
-                            ((MultiSceneReelsEngineV2)(_reelsEngine as MultiSceneReelsEngineV2)).SwitchIconToState(buffIcon, "watermark_on");
+                            (_reelsEngine as MultiSceneReelsEngineV2).SwitchIconToState(buffIcon, "watermark_on");
 
                         }
 

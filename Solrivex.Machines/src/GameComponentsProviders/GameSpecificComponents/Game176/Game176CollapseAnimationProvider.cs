@@ -355,7 +355,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             _reelsEngine.EntityCacheHolder.AddEntity(reel, line, false, entity);
 
-            _reelsEngine.MoveEntityTo(entity, line, new Vector2D(0, (float)_gameConfig.RegularSpinConfig.CollapseSpinSpeed), _gameConfig.RegularSpinConfig.AccelerationDuration, _reelsEngine.ReelConfig.GetStopEasing(reel));
+            _reelsEngine.MoveEntityTo(entity, line, new Vector2D(0, _gameConfig.RegularSpinConfig.CollapseSpinSpeed), _gameConfig.RegularSpinConfig.AccelerationDuration, _reelsEngine.ReelConfig.GetStopEasing(reel));
         }
 
         /// <summary>

@@ -91,7 +91,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         }
                         // Checks whether the icon's state machine has a second anticipation state
                         // to fall back on.
-                        var involved = ((BaseState)entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine).FindStateById("anticipation2") != null;
+                        var involved = entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine.FindStateById("anticipation2") != null;
                         string state = "anticipation";
                         // The first reel to land gets "anticipation"; a reel already in the list
                         // gets "anticipation2" only when the icon supports it.
@@ -111,9 +111,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         doneAction = () => {
                             AnimationCounter--;
                             _reelsEngine.StopAnimation(entity, state);
-                            ((BaseState)entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine).FindStateById(state).EnterAction.Done -= doneAction;
+                            entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine.FindStateById(state).EnterAction.Done -= doneAction;
                         };
-                        ((BaseState)entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine).FindStateById(state).EnterAction.Done += doneAction;
+                        entity.Get<Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine.FindStateById(state).EnterAction.Done += doneAction;
                         // Incremented after subscribing; each finished animation decrements it,
                         // and the stop states wait for it to reach zero.
                         AnimationCounter++;

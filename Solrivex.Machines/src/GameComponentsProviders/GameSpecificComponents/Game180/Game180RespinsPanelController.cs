@@ -105,8 +105,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _respinsLeft = _respinPanel.FindById<TextRendererNode>("mult_txt");
             // Assumes the resources provider is a SolrivexGameResourcesProvider whose background
             // has a Node as its first child; otherwise this throws during construction.
-            _background = ((BaseNode)(_serviceContainer.GetService<IGameResourcesProvider>() as SolrivexGameResourcesProvider)
-                .Background)
+            _background = (_serviceContainer.GetService<IGameResourcesProvider>() as SolrivexGameResourcesProvider)
+                .Background
                 .Children[0] as Node;
             _iconResourceProvider = _serviceContainer.GetService<IIconResourceProvider>() as IMultiSceneIconResourceProvider;
             _followIconIndex = _reelsEngine.EntityEngine.GetComponentIndex("FollowIcon");

@@ -47,7 +47,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     Entity reelEntity = _reelsEngine.GetReelStopedEntities(reel, row, true).FirstOrDefault();
 
-                    if ((object)reelEntity == null)
+                    if (reelEntity == null)
                     {
                         // A missing entity ends the whole pass, so later reels keep their ids too.
                         return;

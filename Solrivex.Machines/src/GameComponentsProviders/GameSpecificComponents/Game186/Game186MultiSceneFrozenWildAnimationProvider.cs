@@ -203,7 +203,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     ? new SequenceAction(
                         new EmptyIntervalAction(animated ? _preFrozenActionDuration : 0),
                         new ParallelAction(wildActions)
-                     ) as AbstractAction
+                     )
                     : new EmptyIntervalAction();
             }
             return new EmptyIntervalAction();

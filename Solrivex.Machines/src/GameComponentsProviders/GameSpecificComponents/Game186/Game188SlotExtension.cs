@@ -58,7 +58,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				new StateMachineTransition<ISpinResponse>(
 					stateMachine.EndScatter,
 					stateMachine.FreeSpins,
-					(s, r) => new ScatterToBeginCustomFreeSpins<ISpinResponse>((AbstractState) s, stateMachine.RootState, r)
+					(s, r) => new ScatterToBeginCustomFreeSpins<ISpinResponse>(s, stateMachine.RootState, r)
 				),
 
 				new StateMachineTransition<ISpinResponse>(

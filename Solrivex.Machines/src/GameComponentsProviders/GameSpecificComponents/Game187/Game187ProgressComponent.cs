@@ -170,7 +170,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             
             var updateProgressAction = new
                 InterpolateIntervalAction<float>().WithParameters(200, _progressBar.Numeric.Value,
-                (float)progressInfo.CurrentStep / (float)progressInfo.StepsCount,
+                progressInfo.CurrentStep / (float)progressInfo.StepsCount,
                 MathHelper.LinearInterpolation, d => _progressBar.Numeric.Value = d);
             list.Add(updateProgressAction);
 
@@ -202,7 +202,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             return new FuncIntervalAction(() =>
             {
-                _progressBar.Numeric.Value = (float)progressInfo.CurrentStep / (float)progressInfo.StepsCount;
+                _progressBar.Numeric.Value = progressInfo.CurrentStep / (float)progressInfo.StepsCount;
 
                 _gameNode.FindById("wheel_icon").StateMachine.SwitchToState(progressInfo.PrizeType);
             });
@@ -267,7 +267,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 _gameNode.FindById("wheel_icon").StateMachine.SwitchToState(newProgressInfo.PrizeType);
 
-                _progressBar.Numeric.Value = (float)newProgressInfo.CurrentStep / (float)newProgressInfo.StepsCount;
+                _progressBar.Numeric.Value = newProgressInfo.CurrentStep / (float)newProgressInfo.StepsCount;
                 _map.FindById(string.Format("item_{0}_{1}", progressInfo.MapNumber, progressInfo.MapStep)).StateMachine.SwitchToState("anim");
 
                 _lines_stm.StateMachine.SwitchToState(string.Format("lines_{0}_{1}", progressInfo.MapNumber, progressInfo.MapStep));

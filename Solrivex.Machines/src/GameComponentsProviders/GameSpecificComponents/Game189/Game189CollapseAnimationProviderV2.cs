@@ -615,8 +615,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 if (_isAnticipationEnabled && reelPositions.Any())
                 {
-                    ((ISoundModel) _reelSoundModel).GetSoundInstance("accelerator").Stop();
-                    ((ISoundModel) _reelSoundModel).GetSoundInstance("accelerator").Play();
+                    _reelSoundModel.GetSoundInstance("accelerator").Stop();
+                    _reelSoundModel.GetSoundInstance("accelerator").Play();
 
                     var anticipationScene =
                         _slotContentManager.Load<Node>("anticipator_collapse.scene");
@@ -712,7 +712,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             actions.Add(new ParallelAction(fallActions));
             actions.Add(new FuncIntervalAction(() => {
                 if (_isAnticipationEnabled) {
-                    ((ISoundModel) _reelSoundModel).GetSoundInstance("accelerator").Stop(); 
+                    _reelSoundModel.GetSoundInstance("accelerator").Stop(); 
                 }
 
                 // Runs once every reel has finished falling; the accelerator sound only started if

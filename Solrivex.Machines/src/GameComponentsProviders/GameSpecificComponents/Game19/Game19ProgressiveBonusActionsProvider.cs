@@ -83,7 +83,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             Entity entity = _reelEngine.GetStopedEntities(col, row).FirstOrDefault();
             int drawableIndex = entity.Get<int>(_reelEngine.EntityEngine.GetComponentIndex("DrawableIndex"));
             var anim = _iconModel.GetAnimIcon(drawableIndex).FirstOrDefault();
-            var state = ((AbstractState)anim.StateMachine).FindStateById("anim");
+            var state = anim.StateMachine.FindStateById("anim");
             var action = new SequenceAction(
                 new ParallelAction(
                     new FuncIntervalAction(
@@ -91,8 +91,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         {
                             _reelEngine.StartAnimation(entity, "anim");
                         }),
-                    new StopSoundAction(((ISoundModel)_reelsSoundModel).GetSoundInstance("collect")),
-                    new PlaySoundAction(((ISoundModel)_reelsSoundModel).GetSoundInstance("collect")),
+                    new StopSoundAction(_reelsSoundModel.GetSoundInstance("collect")),
+                    new PlaySoundAction(_reelsSoundModel.GetSoundInstance("collect")),
                     new EmptyIntervalAction(((AbstractIntervalAction)state.EnterAction).Duration)),
                 new FuncIntervalAction(
                     delegate
@@ -132,7 +132,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 AbstractIntervalAction starAction = new EmptyIntervalAction();
                 if (starNode != null)
                 {
-                    var state = ((AbstractState)starNode.StateMachine).FindStateById("anim");
+                    var state = starNode.StateMachine.FindStateById("anim");
                     if (state != null)
                     {
                         starAction = new ParallelIntervalAction(
@@ -154,7 +154,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // the new cycle.
                 if (_currentStep == _stepsCount)
                 {
-                    var state = ((AbstractState)progressiveElement.StateMachine).FindStateById("default");
+                    var state = progressiveElement.StateMachine.FindStateById("default");
                     int duration = ((AbstractIntervalAction)state.EnterAction).Duration;
                     sequence.Add(
                         new ParallelAction(

@@ -143,7 +143,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			{
 				new StateMachineTransition<ISpinResponse>(stateMachine.EndShortWinLines, stateMachine.BeginBonus,
 					(s, r) =>
-						new StopToBeginBonus<ISpinResponse>((AbstractState) s, stateMachine.RootState,
+						new StopToBeginBonus<ISpinResponse>(s, stateMachine.RootState,
 							r))
 			};
 		}

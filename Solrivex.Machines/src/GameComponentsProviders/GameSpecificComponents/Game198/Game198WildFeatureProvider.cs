@@ -179,7 +179,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             string type = iconTypes[index];
             var icons = GenerateRandomIcons(_items, finalIcon);
 
-            var container = iconRoot.FindById("meduza") as Node;
+            var container = iconRoot.FindById("meduza");
             
             for (int i = 0; i < icons.Count; i++) 
             {
@@ -217,7 +217,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         private AbstractAction BlinkAnimation(Node iconRoot, bool[] finalDirection)
         {
-            var directionsSet = iconRoot.FindById("directionsSet") as Node;
+            var directionsSet = iconRoot.FindById("directionsSet");
             var arrowSound = _regularSpinSoundModel.GetSoundInstance("arrow");
 
             // The arrow sound is stopped first, then played three times with the configured gap
@@ -244,14 +244,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 var count = _random.Next(3, 5);
                 var directions = this.GenerateRandomDirections(count, finalDirection);
-                var directionsNode = iconRoot.FindById("directions") as Node;
+                var directionsNode = iconRoot.FindById("directions");
 
                 var actions = new List<AbstractAction> {
                     new ChangeStateAndWaitDurationAction(directionsNode, "directionsAnim"),
                 };
 
                 var arrowSound = _regularSpinSoundModel.GetSoundInstance("arrow");
-                var directionsSetNode = iconRoot.FindById("directionsSet") as Node;
+                var directionsSetNode = iconRoot.FindById("directionsSet");
 
                 // Each decoy pattern plays its sound, shows its arrows, holds for 400 ms, hides
                 // them, then stops the sound, before the next pattern starts.

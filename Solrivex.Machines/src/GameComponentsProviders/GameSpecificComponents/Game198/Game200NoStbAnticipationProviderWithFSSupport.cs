@@ -112,7 +112,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     _reelsEngine.AccelerateReel(reel,
                                     new Vector2D(0, _spinConfig.SpinSpeed * _spinConfig.Directions[reel]),
                                     new Vector2D(0, currentConfig.SlowDownAnticipatedSpinSpeed / 3 * _spinConfig.Directions[reel]),
-                                    (float)currentConfig.AcceleratedDuration
+                                    currentConfig.AcceleratedDuration
                                 )
                 )
             });

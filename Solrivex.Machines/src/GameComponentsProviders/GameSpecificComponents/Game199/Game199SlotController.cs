@@ -201,7 +201,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // Credit prizes are shown in short coin form, while mult and fg show the raw
                 // value.
                 var valueDisp = group.SubType == "credit" ? NumberFormatter.FormatLongCoins1K(group.TotalJackPotWin.Value, false, 0) : group.TotalJackPotWin.ToString();
-                ((TextRendererNode)_prize_panel.FindById<BitmapTextNode>($"{group.SubType}_txt")).Text = valueDisp;
+                _prize_panel.FindById<BitmapTextNode>($"{group.SubType}_txt").Text = valueDisp;
                 _prize_panel.StateMachine.SwitchToState(group.SubType);
                 _prize_panelAnim.StateMachine.SwitchToState($"show");
             }, true));
@@ -220,7 +220,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var actions = new List<AbstractAction>();
             actions.Add(new FuncIntervalAction(() =>
             {
-                ((TextRendererNode)_gameNode.FindById("prize_panel").FindById<BitmapTextNode>("mult_txt")).Text = "5";
+                _gameNode.FindById("prize_panel").FindById<BitmapTextNode>("mult_txt").Text = "5";
                 _gameNode.FindById("prize_panel").StateMachine.SwitchToState("mult");
             }, true));
             return new ParallelAction(actions);

@@ -28,7 +28,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var drawableIndex = collectableEntity.Get<int>(_reelEngine.EntityEngine.GetComponentIndex("DrawableIndex"));
 
             var iconAnimScene = _iconModel.GetAnimIcon(drawableIndex).FirstOrDefault();
-            var animState = ((AbstractState)iconAnimScene.StateMachine).FindStateById("anim");
+            var animState = iconAnimScene.StateMachine.FindStateById("anim");
 
             // Every collected symbol shares one sound; stopping it first restarts it when symbols
             // are collected back to back.
@@ -39,8 +39,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var action = new SequenceAction(
                 new ParallelAction(
                     new FuncIntervalAction(() => _reelEngine.StartAnimation(collectableEntity, "anim")),
-                    new StopSoundAction(((ISoundModel)_reelsSoundModel).GetSoundInstance(soundId)),
-                    new PlaySoundAction(((ISoundModel)_reelsSoundModel).GetSoundInstance(soundId)),
+                    new StopSoundAction(_reelsSoundModel.GetSoundInstance(soundId)),
+                    new PlaySoundAction(_reelsSoundModel.GetSoundInstance(soundId)),
                     new EmptyIntervalAction((animState.EnterAction as AbstractIntervalAction).Duration)
                     ),
                 new FuncIntervalAction(() => _reelEngine.StartAnimation(collectableEntity, "default")));

@@ -91,14 +91,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _gameStateMachine.Animation.EnterAction = new Pulse.Actions.SequenceAction(
                 enteringAnimationAction ?? new Pulse.Actions.Interval.EmptyIntervalAction(30),
                 new ReelEngine.Actions.Infra.LazyAction(() => _gameStateMachine.CurrentResponse?.AdditionalData is ReelEngine.NetAPI.InternalRespinSpecGroup
-                                                        ? (Pulse.Actions.AbstractAction)(new Pulse.Actions.Interval.EmptyIntervalAction(0))
+                                                        ? new Pulse.Actions.Interval.EmptyIntervalAction(0)
                                                         : BuildPopupAction(_gameStateMachine.CurrentResponse))
             );
 
             _gameStateMachine.Stop.EnterAction = new Pulse.Actions.SequenceAction(
                 new ReelEngine.Actions.Infra.LazyAction(() => _gameStateMachine.CurrentResponse?.AdditionalData is ReelEngine.NetAPI.InternalRespinSpecGroup
                                                            ? BuildPopupAction(_gameStateMachine.CurrentResponse)
-                                                           : (Pulse.Actions.AbstractAction)(new Pulse.Actions.Interval.EmptyIntervalAction(0))),
+                                                           : new Pulse.Actions.Interval.EmptyIntervalAction(0)),
                 enterStopAction ?? new Pulse.Actions.Interval.EmptyIntervalAction(30)
             );
         }
@@ -147,7 +147,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 GetPrepurchaseTurboWinPopup(),
                 new ReelEngine.Actions.Infra.LazyAction(() =>
                 this._slotSession.GameId == "10100" ?
-                    (Pulse.Actions.AbstractAction)new Pulse.Actions.Interval.EmptyIntervalAction(0) :
+                    new Pulse.Actions.Interval.EmptyIntervalAction(0) :
                     new ReelEngine.Actions.AwaitableAction(_universalTriggerHandler.HandleTrigger(
                                             _gameStateMachine.CurrentResponse.IsFreeSpins ||
                                             _gameStateMachine.CurrentResponse.IsScatter ||

@@ -42,7 +42,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     RemoveScene(symbol.Key);
                 }));
             }
-            AbstractAction removeAnticipationScenes = actions.Count == 0 ? (AbstractAction)new EmptyIntervalAction() : new SequenceAction(actions);
+            AbstractAction removeAnticipationScenes = actions.Count == 0 ? new EmptyIntervalAction() : new SequenceAction(actions);
             return removeAnticipationScenes;
         }
     }

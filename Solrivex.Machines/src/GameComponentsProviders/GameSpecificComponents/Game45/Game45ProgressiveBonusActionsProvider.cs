@@ -171,7 +171,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 		{
 			// TargetCollectCount is read from the current response each time. Without
 			// InternalJackpotsSpecGroup data the target is 0.
-			_currentValue = (float) _currentStep/(float) GetTargetCollectCount();
+			_currentValue = _currentStep/(float) GetTargetCollectCount();
 		}
 
 		private int GetTargetCollectCount()

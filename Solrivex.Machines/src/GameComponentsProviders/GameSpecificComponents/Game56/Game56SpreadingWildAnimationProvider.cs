@@ -233,7 +233,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     new SequenceAction(new EmptyIntervalAction(_startSpreadingDelay + _spreadingDelay), movingSceneAction)));
             }
 
-            return actions.Any() ? new ParallelAction(actions) : (AbstractAction)new EmptyIntervalAction(0);
+            return actions.Any() ? new ParallelAction(actions) : new EmptyIntervalAction(0);
         }
 
         private AbstractAction GetSubstituteEntityAction(Entity newEntity, Entity oldEntity)

@@ -56,7 +56,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // With _changeDirection, the delay grows with the reel index (reel 2 at a 450 ms step
             // waits 900 ms). Otherwise it shrinks toward the last reel: with 5 reels, reel 2 waits
             // 3 × 450 = 1350 ms.
-            return _changeDirection ? (AbstractAction)new EmptyIntervalAction(_preReelDelay + _oneReelDelay * currentReelIndex) :
+            return _changeDirection ? new EmptyIntervalAction(_preReelDelay + _oneReelDelay * currentReelIndex) :
                                       new EmptyIntervalAction(_preReelDelay + _oneReelDelay * (_reelsCount - currentReelIndex));
         }
     }

@@ -47,8 +47,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         int? previousPosition = symbolGroup.PreviousPositions[j];
                         // Positions are row-major with ReelCount columns; for example, with 5
                         // reels, position 12 is column 2, row 2.
-                        int colIndex = (int)(previousPosition % (long)ReelEngine.ReelConfig.ReelCount);
-                        int rowIndex = (int)(previousPosition / (long)ReelEngine.ReelConfig.ReelCount);
+                        int colIndex = (int)(previousPosition % ReelEngine.ReelConfig.ReelCount);
+                        int rowIndex = (int)(previousPosition / ReelEngine.ReelConfig.ReelCount);
                         int position = IconAnimationHelper.GetDrawIndexes(previousPosition.GetValueOrDefault()).FirstOrDefault();
 
 

@@ -165,7 +165,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 							}));
 							fsActions.Add(new FuncIntervalAction(() => _currentTextControl.StateMachine.SendEvent(new ParamEvent<string>("show"))));
 							fsActions.Add(new EmptyIntervalAction((_currentTextControl.StateMachine.FindStateById("show").EnterAction as AbstractIntervalAction).Duration + 500));
-							fsActions.Add(new FuncIntervalAction(() => _wheelFsNode[(int)winPosition].StateMachine.SendEvent(new ParamEvent<string>("empty"))));
+							fsActions.Add(new FuncIntervalAction(() => _wheelFsNode[winPosition].StateMachine.SendEvent(new ParamEvent<string>("empty"))));
 							// Collected counts are written before the win state is triggered, so
 							// the animation shows the new count.
 							fsActions.Add(new FuncIntervalAction(() => _winTextsNode[(int)specGroup.SymbolId].Text = specGroup.CollectCount.ToString()));
@@ -190,12 +190,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 							fsActions.Add(new EmptyIntervalAction((_statesWinControl.StateMachine.FindStateById($"win_{specGroup.SymbolId}_1").EnterAction as AbstractIntervalAction).Duration));
 						}
 						else {
-							fsActions.Add(new FuncIntervalAction(() => _wheelFsNode[(int)winPosition].StateMachine.SendEvent(new ParamEvent<string>($"lose_{specGroup.SymbolId}"))));
-							fsActions.Add(new EmptyIntervalAction((_wheelFsNode[(int)winPosition].StateMachine.FindStateById($"lose_{specGroup.SymbolId}").EnterAction as AbstractIntervalAction).Duration));
+							fsActions.Add(new FuncIntervalAction(() => _wheelFsNode[winPosition].StateMachine.SendEvent(new ParamEvent<string>($"lose_{specGroup.SymbolId}"))));
+							fsActions.Add(new EmptyIntervalAction((_wheelFsNode[winPosition].StateMachine.FindStateById($"lose_{specGroup.SymbolId}").EnterAction as AbstractIntervalAction).Duration));
 						}
 					}
 					else if (specGroup.SymbolId == 3) {
-						fsActions.Add(new FuncIntervalAction(() => _wheelFsNode[(int)winPosition].StateMachine.SendEvent(new ParamEvent<string>("empty"))));
+						fsActions.Add(new FuncIntervalAction(() => _wheelFsNode[winPosition].StateMachine.SendEvent(new ParamEvent<string>("empty"))));
 						fsActions.Add(new FuncIntervalAction(() => _winTextsNode[(int)specGroup.SymbolId].Text = specGroup.CollectCount.ToString()));
 						fsActions.Add(new FuncIntervalAction(() => _statesWinControl.StateMachine.SendEvent(new ParamEvent<string>($"win_{specGroup.SymbolId}"))));
 						fsActions.Add(new FuncIntervalAction(() => _txtBoxesNode.Text = boxSpecGroups.CollectCount.ToString()));
@@ -214,7 +214,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 							fsActions.Add(new EmptyIntervalAction((_currentTextControl.StateMachine.FindStateById("hide").EnterAction as AbstractIntervalAction).Duration));
 							fsActions.Add(new FuncIntervalAction(() => _totalWinController.ShowTotalWin(current.FreeSpinsInfo.TotalWin.Value, 600)));
 						}
-						fsActions.Add(new FuncIntervalAction(() => _wheelFsNode[(int)winPosition].StateMachine.SendEvent(new ParamEvent<string>("empty"))));
+						fsActions.Add(new FuncIntervalAction(() => _wheelFsNode[winPosition].StateMachine.SendEvent(new ParamEvent<string>("empty"))));
 						fsActions.Add(new FuncIntervalAction(() => _winTextsNode[(int)specGroup.SymbolId].Text = specGroup.CollectCount.ToString()));
 						fsActions.Add(new FuncIntervalAction(() => _statesWinControl.StateMachine.SendEvent(new ParamEvent<string>($"win_{specGroup.SymbolId}"))));
 						fsActions.Add(new FuncIntervalAction(() => _txtBoxesNode.Text = boxSpecGroups.CollectCount.ToString()));
@@ -230,7 +230,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					}
 					// The hit segment is emptied again at the end of every feature branch, so
 					// whatever state it ended in, it is left blank.
-					fsActions.Add(new FuncIntervalAction(() => _wheelFsNode[(int)winPosition].StateMachine.SendEvent(new ParamEvent<string>("empty"))));
+					fsActions.Add(new FuncIntervalAction(() => _wheelFsNode[winPosition].StateMachine.SendEvent(new ParamEvent<string>("empty"))));
 				}
 				if (boxSpecGroups != null) {
 					fsActions.Add(new FuncIntervalAction(() => {
@@ -310,7 +310,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 							}));
 							fsActions.Add(new FuncIntervalAction(() => _currentTextControl.StateMachine.SendEvent(new ParamEvent<string>("show"))));
 							fsActions.Add(new EmptyIntervalAction((_currentTextControl.StateMachine.FindStateById("show").EnterAction as AbstractIntervalAction).Duration + 500));
-							fsActions.Add(new FuncIntervalAction(() => _wheelFsNode[(int)winPosition].StateMachine.SendEvent(new ParamEvent<string>("empty"))));
+							fsActions.Add(new FuncIntervalAction(() => _wheelFsNode[winPosition].StateMachine.SendEvent(new ParamEvent<string>("empty"))));
 							fsActions.Add(new FuncIntervalAction(() => _winTextsNode[(int)specGroup.SymbolId].Text = specGroup.CollectCount.ToString()));
 							fsActions.Add(new FuncIntervalAction(() => _statesWinControl.StateMachine.SendEvent(new ParamEvent<string>($"win_{specGroup.SymbolId}"))));
 							fsActions.Add(new FuncIntervalAction(() => _txtBoxesNode.Text = boxSpecGroups.CollectCount.ToString()));
@@ -336,12 +336,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 							fsActions.Add(new EmptyIntervalAction((_statesWinControl.StateMachine.FindStateById($"win_{specGroup.SymbolId}_1").EnterAction as AbstractIntervalAction).Duration));
 						}
 						else {
-							fsActions.Add(new FuncIntervalAction(() => _wheelFsNode[(int)winPosition].StateMachine.SendEvent(new ParamEvent<string>($"lose_{specGroup.SymbolId}"))));
-							fsActions.Add(new EmptyIntervalAction((_wheelFsNode[(int)winPosition].StateMachine.FindStateById($"lose_{specGroup.SymbolId}").EnterAction as AbstractIntervalAction).Duration));
+							fsActions.Add(new FuncIntervalAction(() => _wheelFsNode[winPosition].StateMachine.SendEvent(new ParamEvent<string>($"lose_{specGroup.SymbolId}"))));
+							fsActions.Add(new EmptyIntervalAction((_wheelFsNode[winPosition].StateMachine.FindStateById($"lose_{specGroup.SymbolId}").EnterAction as AbstractIntervalAction).Duration));
 						}
 					}
 					else if (specGroup.SymbolId == 3) {
-						fsActions.Add(new FuncIntervalAction(() => _wheelFsNode[(int)winPosition].StateMachine.SendEvent(new ParamEvent<string>("empty"))));
+						fsActions.Add(new FuncIntervalAction(() => _wheelFsNode[winPosition].StateMachine.SendEvent(new ParamEvent<string>("empty"))));
 						fsActions.Add(new FuncIntervalAction(() => _winTextsNode[(int)specGroup.SymbolId].Text = specGroup.CollectCount.ToString()));
 						fsActions.Add(new FuncIntervalAction(() => _statesWinControl.StateMachine.SendEvent(new ParamEvent<string>($"win_{specGroup.SymbolId}"))));
 						fsActions.Add(new FuncIntervalAction(() => _txtBoxesNode.Text = boxSpecGroups.CollectCount.ToString()));
@@ -361,7 +361,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 							}));
 							fsActions.Add(new EmptyIntervalAction((_currentTextControl.StateMachine.FindStateById("hide").EnterAction as AbstractIntervalAction).Duration));
 							fsActions.Add(new FuncIntervalAction(() => _totalWinController.ShowTotalWin(endGroup != null ? endGroup.PositionsWin[1].Value : current.FreeSpinsInfo.TotalWin.Value, 600)));
-							fsActions.Add(new FuncIntervalAction(() => _wheelFsNode[(int)winPosition].StateMachine.SendEvent(new ParamEvent<string>("empty"))));
+							fsActions.Add(new FuncIntervalAction(() => _wheelFsNode[winPosition].StateMachine.SendEvent(new ParamEvent<string>("empty"))));
 							fsActions.Add(new FuncIntervalAction(() => _winTextsNode[(int)specGroup.SymbolId].Text = specGroup.CollectCount.ToString()));
 							fsActions.Add(new FuncIntervalAction(() => _statesWinControl.StateMachine.SendEvent(new ParamEvent<string>($"win_{specGroup.SymbolId}"))));
 							fsActions.Add(new FuncIntervalAction(() => _txtBoxesNode.Text = boxSpecGroups.CollectCount.ToString()));
@@ -373,7 +373,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 							fsActions.Add(new FuncIntervalAction(() => _multiplierTextControl.StateMachine.SendEvent(new ParamEvent<string>("show"))));
 						}
 					}
-					fsActions.Add(new FuncIntervalAction(() => _wheelFsNode[(int)winPosition].StateMachine.SendEvent(new ParamEvent<string>("empty"))));
+					fsActions.Add(new FuncIntervalAction(() => _wheelFsNode[winPosition].StateMachine.SendEvent(new ParamEvent<string>("empty"))));
 				}
 				if (boxSpecGroups != null) {
 					fsActions.Add(new FuncIntervalAction(() => {
@@ -487,14 +487,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			var specGroup = current.SpecialSymbolGroups?.FirstOrDefault(x => x.Type == "FeatureWin");
 			if (specGroup != null && boxSpecGroups != null && current.FreeSpinsInfo != null && current.FreeSpinsInfo.Event == "added") {
 				var winPosition = specGroup.Positions.FirstOrDefault().Value;
-				fsActions.Add(new FuncIntervalAction(() => _wheelFsNode[(int)winPosition].StateMachine.SendEvent(new ParamEvent<string>("empty"))));
+				fsActions.Add(new FuncIntervalAction(() => _wheelFsNode[winPosition].StateMachine.SendEvent(new ParamEvent<string>("empty"))));
 				fsActions.Add(new FuncIntervalAction(() => _winTextsNode[(int)specGroup.SymbolId].Text = specGroup.CollectCount.ToString()));
 				fsActions.Add(new FuncIntervalAction(() => _statesWinControl.StateMachine.SendEvent(new ParamEvent<string>($"win_{specGroup.SymbolId}"))));
 				fsActions.Add(new FuncIntervalAction(() => _txtBoxesNode.Text = boxSpecGroups.CollectCount.ToString()));
 				fsActions.Add(new EmptyIntervalAction((_statesWinControl.StateMachine.FindStateById($"win_{specGroup.SymbolId}").EnterAction as AbstractIntervalAction).Duration));
 				// The segment is emptied again after the win animation, so it stays blank once the
 				// animation may have changed it.
-				fsActions.Add(new FuncIntervalAction(() => _wheelFsNode[(int)winPosition].StateMachine.SendEvent(new ParamEvent<string>("empty"))));
+				fsActions.Add(new FuncIntervalAction(() => _wheelFsNode[winPosition].StateMachine.SendEvent(new ParamEvent<string>("empty"))));
 
 				// State machine box send event.
 				if (_boxCtrl.CurrentBox >= 1 && _boxCtrl.CurrentBox > boxSpecGroups.CollectCount.Value && current.FreeSpinsInfo != null && current.FreeSpinsInfo.Event != "finished") {

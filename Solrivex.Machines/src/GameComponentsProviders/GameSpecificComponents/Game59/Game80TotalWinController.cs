@@ -60,13 +60,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _twTextNode = footerScene.FindById<BitmapTextNode>("fs_totalWin_text");
             _totalWinController = totalWinController;
             _gameStateMachine = container.GetService<IGameStateMachineProvider>().GameStateMachine;
-            ((AbstractState)_gameStateMachine.EndFreeSpins).EnterAction =
+            _gameStateMachine.EndFreeSpins.EnterAction =
                 new SequenceAction(
-                    ((AbstractState)_gameStateMachine.EndFreeSpins).EnterAction ?? new EmptyIntervalAction(),
+                    _gameStateMachine.EndFreeSpins.EnterAction ?? new EmptyIntervalAction(),
                     new LazyAction(() => SetTotalWinOnEndFreeSpins(_gameStateMachine.CurrentResponse)));
-            ((AbstractState)_gameStateMachine.ShortWinLines).EnterAction =
+            _gameStateMachine.ShortWinLines.EnterAction =
                new SequenceAction(
-                   ((AbstractState)_gameStateMachine.ShortWinLines).EnterAction ?? new EmptyIntervalAction(),
+                   _gameStateMachine.ShortWinLines.EnterAction ?? new EmptyIntervalAction(),
                    new LazyAction(() => ShortWinLinesEntered(_gameStateMachine.CurrentResponse)));
 
             (_gameStateMachine.Bonus).Exited += () => _totalWinController.ShowTotalWin(_gameStateMachine.CurrentResponse.TotalWin, 600);

@@ -225,8 +225,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 							int drawId;
 
-							var reel1 = (symbolGroup.Positions[i1] % (long)this.ReelEngine.ReelConfig.ReelCount);
-							var icon1 = (symbolGroup.Positions[i1] / (long)this.ReelEngine.ReelConfig.ReelCount);
+							var reel1 = (symbolGroup.Positions[i1] % this.ReelEngine.ReelConfig.ReelCount);
+							var icon1 = (symbolGroup.Positions[i1] / this.ReelEngine.ReelConfig.ReelCount);
 
 							drawId = IconAnimationHelper.GetDrawIndexes(
 									symbolGroup.Positions[i1].GetValueOrDefault())
@@ -274,7 +274,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 								// The wait matches the length of the "shot" state's enter action,
 								// so "hide" is sent only after the shot animation has played.
-								entityChangeList.Add(new EmptyIntervalAction((int)
+								entityChangeList.Add(new EmptyIntervalAction(
 										(_targetNode.StateMachine.FindStateById("shot").EnterAction as AbstractIntervalAction).Duration));
 
 								entityChangeList.Add(new FuncIntervalAction(() => _targetNode.StateMachine.SendEvent(new ParamEvent<string>("hide")), true));

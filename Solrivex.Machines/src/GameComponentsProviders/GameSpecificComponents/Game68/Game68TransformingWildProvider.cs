@@ -43,7 +43,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         protected override AbstractAction SubstituteAction(string marker, string substituteStateName)
         {
             Func<Node, bool> predicate = icon => icon.StateMachine != null &&
-                                                 ((AbstractState) icon.StateMachine).FindStateById(substituteStateName) != null;
+                                                 icon.StateMachine.FindStateById(substituteStateName) != null;
 
             var curRoundInGroup = CurrentResponse.AdditionalData as InternalRespinSpecGroup;
             // During a started respin the substitution is skipped unless substitution on respin is
@@ -72,8 +72,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             int? position = symbolGroup.Positions[idx];
                             // Positions are flattened row by row. For example, with 5 reels,
                             // position 12 is reel 2, line 2.
-                            int reelIndex = (int) (position % (long) ReelEngine.ReelConfig.ReelCount);
-                            int lineIndex = (int) (position / (long) ReelEngine.ReelConfig.ReelCount);
+                            int reelIndex = (int) (position % ReelEngine.ReelConfig.ReelCount);
+                            int lineIndex = (int) (position / ReelEngine.ReelConfig.ReelCount);
                             // The first draw index at the position is used to find a long icon.
                             // Integer division by 100 gives the icon index; a draw id of 703 gives
                             // icon 7.

@@ -81,8 +81,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 						var pos = symbolGroup.Positions[i];
 						// Positions are numbered row by row, so with 5 reels position 12 maps to
 						// reel 2, line 2.
-						int r = (int)(((long?)pos) % ReelEngine.ReelConfig.ReelCount);  //client drawId notation
-						int l = (int)(((long?)pos) / ReelEngine.ReelConfig.ReelCount);  //client drawId notation
+						int r = (int)(pos % ReelEngine.ReelConfig.ReelCount);  //client drawId notation
+						int l = (int)(pos / ReelEngine.ReelConfig.ReelCount);  //client drawId notation
 
 						int drawId = IconAnimationHelper.GetDrawIndexes(pos.GetValueOrDefault()).FirstOrDefault();
 						// The same item is looked up for every position in the group, because the

@@ -60,7 +60,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             { 
                  // Reuses the enter action of the respin node's "show" state, so the banner is
                  // played by its own state machine.
-                 return ((AbstractState)_respinNode.StateMachine).FindStateById("show").EnterAction;
+                 return _respinNode.StateMachine.FindStateById("show").EnterAction;
             }
             return new EmptyIntervalAction();
         }

@@ -71,7 +71,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Below 50 the step wraps around the step count. For example, with 10 steps, step 23
             // becomes 3. At 50 or more it sticks at the last step.
             step = step < MAX_COUNT ? step % _stepsCount : _stepsCount - 1;
-            var node  = ((BaseNode)_progressiveScene).FindById(_progressiveHolderId);
+            var node  = _progressiveScene.FindById(_progressiveHolderId);
             node.StateMachine.Restart();
             node.StateMachine.SendEvent(new ParamEvent<string>("default"));
             if (_gameStateMachine.CurrentResponse.FreeSpinsInfo != null && _gameStateMachine.CurrentResponse.FreeSpinsInfo.Event != "started")
@@ -123,23 +123,23 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // / 5 + 2 = 3 and multiplier_1 shows 2. Integer division truncates both values.
                 var count = bonusTrigger.CollectCount >= MAX_COUNT ? MAX_COUNT : bonusTrigger.CollectCount;
                 var mul = count / _stepsCount;
-                var node0 = ((BaseNode)_progressiveScene).FindById("multiplier_0");
+                var node0 = _progressiveScene.FindById("multiplier_0");
                 node0.StateMachine.SendEvent(new ParamEvent<string>("mult"));
-                (((BaseNode)node0).FindById("multipler_text") as BitmapTextNode).Text =
+                (node0.FindById("multipler_text") as BitmapTextNode).Text =
                     "" + (count %_stepsCount / 5 + mul);
                 
-                var node1 = ((BaseNode)_progressiveScene).FindById("multiplier_1");
+                var node1 = _progressiveScene.FindById("multiplier_1");
                 node1.StateMachine.SendEvent(new ParamEvent<string>("mult"));
-                (((BaseNode)node1).FindById("multipler_text") as BitmapTextNode).Text = "" + mul;
+                (node1.FindById("multipler_text") as BitmapTextNode).Text = "" + mul;
             }
         }
 
         void HideProgress()
         {
             _progressiveScene.StateMachine.SendEvent(new ParamEvent<string>("hide"));
-            var node0 = ((BaseNode)_progressiveScene).FindById("multiplier_0");
+            var node0 = _progressiveScene.FindById("multiplier_0");
             node0.StateMachine.SendEvent(new ParamEvent<string>("no_mult"));
-            var node1 = ((BaseNode)_progressiveScene).FindById("multiplier_1");
+            var node1 = _progressiveScene.FindById("multiplier_1");
             node1.StateMachine.SendEvent(new ParamEvent<string>("no_mult"));
 				   
         }
@@ -149,7 +149,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var logo = container.GetService<FreeSpinsLogoProvider>().LogoNode;
             // The progressive scene lives inside the free-spins logo rather than its own scene, so
             // the name and logo flag are ignored.
-            _progressiveScene = ((BaseNode)logo).FindById("progressive"); ;
+            _progressiveScene = logo.FindById("progressive"); ;
             _progressiveSceneShared = true;
         }
 

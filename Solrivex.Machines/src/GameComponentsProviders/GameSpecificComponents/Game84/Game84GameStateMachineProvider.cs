@@ -25,7 +25,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var game = slotGame.Game;
             // A slot game that is a scene node supplies its own frame pulse; otherwise the game
             // object is used as the pulse.
-            var gameScene = (slotGame is Node node) ? node.FramePulse : game as IFramePulse;
+            var gameScene = (slotGame is Node node) ? node.FramePulse : game;
             var responseProvider = c.GetService<IResponseProvider<ISpinResponse>>();
             GameStateMachine = new Game84GameStateMachine<ISpinResponse>(c, game, gameScene, responseProvider, c.GetService<IConnectionMonitor>());
         }

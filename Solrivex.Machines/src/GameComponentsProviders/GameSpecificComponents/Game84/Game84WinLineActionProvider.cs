@@ -171,7 +171,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // for empty positions.
             actions.Add(new FuncIntervalAction(() => { _iconsSoundModel.GetIconSound(_explosionSymbolId).Stop(String.Empty); _iconsSoundModel.GetIconSound(_explosionSymbolId).Play(String.Empty);}, true));
 
-            return actions.Any() ? (AbstractAction)new ParallelIntervalAction(actions) : new EmptyIntervalAction(0);
+            return actions.Any() ? new ParallelIntervalAction(actions) : new EmptyIntervalAction(0);
         }
 
         /// <summary>
@@ -189,7 +189,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 actions.Add(new SequenceIntervalAction(symbolActions));
             }
-            return actions.Any() ? (AbstractAction)new ParallelIntervalAction(actions) : new EmptyIntervalAction(0);
+            return actions.Any() ? new ParallelIntervalAction(actions) : new EmptyIntervalAction(0);
         }
     }
 }

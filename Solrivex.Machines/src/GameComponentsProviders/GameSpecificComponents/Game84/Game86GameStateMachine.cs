@@ -32,13 +32,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // Extra transitions layered on the base set: spin animation or free-spin end into
             // bonus start, animation into free-spin end, and bonus back into regular or auto
             // spins.
-            CreateTransition(Animation, BeginBonus, (s, r) => new RegularSpinToBeginBonus<TResponse>((AbstractState)s, RootState, r));
-            CreateTransition(EndFreeSpins, BeginBonus, (s, r) => new EndFreeSpinsToBeginBonus<TResponse>((AbstractState)s, RootState, r));
-            CreateTransition(Animation, EndFreeSpins, (s, r) => new StopToEndFreeSpinsWithBonus<TResponse>((AbstractState)s, RootState, r));
-            CreateTransition(Bonus, RegularSpins, (s, r) => new BonusToRegularSpinsWithFreeSpin<TResponse>((AbstractState)s, RootState, r));
+            CreateTransition(Animation, BeginBonus, (s, r) => new RegularSpinToBeginBonus<TResponse>(s, RootState, r));
+            CreateTransition(EndFreeSpins, BeginBonus, (s, r) => new EndFreeSpinsToBeginBonus<TResponse>(s, RootState, r));
+            CreateTransition(Animation, EndFreeSpins, (s, r) => new StopToEndFreeSpinsWithBonus<TResponse>(s, RootState, r));
+            CreateTransition(Bonus, RegularSpins, (s, r) => new BonusToRegularSpinsWithFreeSpin<TResponse>(s, RootState, r));
             // Auto spins resumed after a bonus take the spin parameters from the container at the
             // moment the transition is created.
-            CreateTransition(Bonus, AutoSpins, (s, r) => new StopToAutoSpin<TResponse>((AbstractState)s, RootState, r, _container.GetService<reelengine.pcl.src.GameComponents.ISpinParams>()));
+            CreateTransition(Bonus, AutoSpins, (s, r) => new StopToAutoSpin<TResponse>(s, RootState, r, _container.GetService<reelengine.pcl.src.GameComponents.ISpinParams>()));
         }
     }
 }

@@ -336,7 +336,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 });
             // The sequence is driven by the game's frame pulse, reached through the view
             // container.
-            _activator = new ActionActivator((Pulse.IFramePulse)((Pulse.Components.GameComponent)_viewContainer).Game);
+            _activator = new ActionActivator(_viewContainer.Game);
 
             _activator.Action = sequenceAction;
             _activator.Start();

@@ -139,7 +139,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // The box counts as ticked when any of its active states has "_down" in its id; the
             // result is saved on every close, so unticking turns the intro back on.
             _settingsSection.Set("dont_show_intro",
-                ((Node) _dontShow).StateMachine.AnyActiveState(st => st.Id.Contains("_down")));
+                _dontShow.StateMachine.AnyActiveState(st => st.Id.Contains("_down")));
             _slotPopupCoordinator.OnPopupHidden(View.PopupId, View);
             _navigationStack.Unregister(this);
 

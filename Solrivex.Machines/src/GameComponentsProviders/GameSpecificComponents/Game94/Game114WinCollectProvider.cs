@@ -287,8 +287,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     foreach (Entity e in entities)
                     {
                         ReelEngine.StopAnimation(e, "win");
-                        ((Node) e.Get<Node>(
-                            ReelEngine.EntityEngine.GetComponentIndex("IconNode")))
+                        e.Get<Node>(
+                            ReelEngine.EntityEngine.GetComponentIndex("IconNode"))
                             .StateMachine.SendEvent(new ParamEvent<string>("idle"));
                         ((e.Get<Node>(
                             ReelEngine.EntityEngine.GetComponentIndex("IconNode"))))

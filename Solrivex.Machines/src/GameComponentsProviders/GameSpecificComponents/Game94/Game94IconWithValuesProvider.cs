@@ -82,7 +82,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var totalBet = _slotSession.TotalBet;
             // The "as" cast yields null if the query result is not a List, and the method then
             // returns without creating any values.
-            var priceShowGroups = _gameStateMachine.CurrentResponse?.SpecialSymbolGroups?.Where(x => x.Type == "SymbolPrice")?.ToList() as List<SpecialSymbolGroup>;
+            var priceShowGroups = _gameStateMachine.CurrentResponse?.SpecialSymbolGroups?.Where(x => x.Type == "SymbolPrice")?.ToList();
             if (priceShowGroups == null || priceShowGroups.Count == 0)
                 return;
 

@@ -227,8 +227,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // Positions are numbered row-major: reel = pos % ReelCount, row = pos /
                         // ReelCount. With 5 reels, position 7 is reel 2, row 1. A null position
                         // throws here.
-                        int r = (int)((long?)(((int?)pos) % ((int)_engine.ReelConfig.ReelCount)));
-                        int l = (int)((long?)(((int?)pos) / ((int)_engine.ReelConfig.ReelCount)));
+                        int r = (int)((long?)(pos % ((int)_engine.ReelConfig.ReelCount)));
+                        int l = (int)((long?)(pos / ((int)_engine.ReelConfig.ReelCount)));
                         if (r == reel)
                         {
                             // Each locked position on this reel adds its own stop; a reel with no

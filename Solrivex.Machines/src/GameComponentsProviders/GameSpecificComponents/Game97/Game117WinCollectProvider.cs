@@ -241,7 +241,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // half an icon cell so the scene's centre lands on it, then divided by the slot
                 // child's scale to convert to unscaled coordinates.
                 var desPosition = totalWinNode.GetWorldPosition() - _gameResourceProvider.SlotNode.Children[0].GetWorldPosition() -
-                                  new Vector2D((float)(_icon_holder_0_0.BoundingRect.Width / 2), (float)(_icon_holder_0_0.BoundingRect.Height / 2));
+                                  new Vector2D(_icon_holder_0_0.BoundingRect.Width / 2, _icon_holder_0_0.BoundingRect.Height / 2);
 
                 
                 var vectorInterpolationAction1 =

@@ -187,7 +187,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _progressAction = new SequenceAction(
                     win.Positions.Count <= 2
                         ? new EmptyIntervalAction()
-                        : (AbstractAction)new SequenceAction(
+                        : new SequenceAction(
                             new StopSoundAction(_iconSoundModel.GetIconSound(drawId)),
                             new PlaySoundAction(_iconSoundModel.GetIconSound(drawId))
                         ),

@@ -65,7 +65,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             var startPositionOffset = new Vector2D(_reelEngine.InternalConfig.SymbolSize.X * 0.5f, _reelEngine.InternalConfig.SymbolSize.Y * 0.5f);
             var movingScene = GetMovingScene();
-            var movingAnimationState = ((AbstractState)movingScene.StateMachine).FindStateById("anim");
+            var movingAnimationState = movingScene.StateMachine.FindStateById("anim");
             // The move lasts exactly as long as the scene's "anim" enter action, so the flight and
             // the icon animation finish together.
             var movingAnimationStateDuration = (movingAnimationState.EnterAction as AbstractIntervalAction).Duration;

@@ -503,7 +503,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // scene animation also retimes these pauses.
             animation.Add
             (
-                new EmptyIntervalAction(((AbstractIntervalAction)((AbstractState)_mapNode.StateMachine).FindStateById("show").EnterAction).Duration)
+                new EmptyIntervalAction(((AbstractIntervalAction)_mapNode.StateMachine.FindStateById("show").EnterAction).Duration)
             );
             animation.Add
             (
@@ -512,7 +512,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // The duration of "step_1" is used as the wait for whichever step "next" moves to.
             animation.Add
             (
-                new EmptyIntervalAction(((AbstractIntervalAction)((AbstractState)_mapStep.StateMachine).FindStateById("step_1").EnterAction).Duration)
+                new EmptyIntervalAction(((AbstractIntervalAction)_mapStep.StateMachine.FindStateById("step_1").EnterAction).Duration)
             );
             animation.Add
             (

@@ -105,7 +105,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             }
 
             _slotPopupCoordinator.OnPopupShown(View.PopupId, View);
-            _navigationStack.Register(this as IBackHandler);
+            _navigationStack.Register(this);
             _tutorialManager.Pause(false);
         }
 
@@ -121,7 +121,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             }
 
             _slotPopupCoordinator.OnPopupHidden(View.PopupId, View);
-            _navigationStack.Unregister(this as IBackHandler);
+            _navigationStack.Unregister(this);
             _tutorialManager.Resume(false);
         }
     }

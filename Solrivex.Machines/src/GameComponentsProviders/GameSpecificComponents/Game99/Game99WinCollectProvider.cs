@@ -274,8 +274,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // The target is offset by half an icon holder's size, so the flown scene, placed
                 // by its corner, ends up centred on the counter.
                 var endpos = TotalWinHolderNode.GetWorldPosition() - new Vector2D(
-                                 (float) (_icon_holder_0_0.BoundingRect.Width / 2),
-                                 (float) (_icon_holder_0_0.BoundingRect.Height / 2));
+                                 _icon_holder_0_0.BoundingRect.Width / 2,
+                                 _icon_holder_0_0.BoundingRect.Height / 2);
                 var positionInterpolateAction = new InterpolateIntervalAction<Vector2D>()
                 {
                     Duration = time,

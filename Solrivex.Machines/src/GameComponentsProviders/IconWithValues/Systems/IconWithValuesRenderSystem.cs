@@ -257,7 +257,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems
             // When the entity has a Speed component, the position is truncated toward zero to
             // whole pixels. For example, (12.7, -3.4) becomes (12, -3).
             return entity.HasComponent<Vector2D>(_speedIndex)
-                ? new Vector2D((float) ((int) pos.X), (float) ((int) pos.Y))
+                ? new Vector2D((int) pos.X, (int) pos.Y)
                 : pos;
         }
                 

@@ -136,7 +136,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems
                 if (!entity.HasComponent<bool>(Engine.GetComponentIndex("LoadSingleScene")))
                 {
                     int drawableIndex = entity.Get<int>(Engine.GetComponentIndex("DrawableIndex"));
-                    var nodes = ((reelengine.pcl.src.DefaultGame.GameComponentsProviders.IIconResourceProvider)_iconResourceProvider).GetIconNodes($"icon_{drawableIndex}");
+                    var nodes = _iconResourceProvider.GetIconNodes($"icon_{drawableIndex}");
                     Node node;
                     if (nodes == null) node = null; else node = nodes.FirstOrDefault();
                     // When no node is found, the method returns before NeedUpdate is cleared, so
@@ -303,7 +303,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems
                         if (!entity.HasComponent<bool>(Engine.GetComponentIndex("LoadSingleScene")))
                         {
                             int index = entity.Get<int>(_drawableIdIndex);
-                            var icons = ((reelengine.pcl.src.DefaultGame.GameComponentsProviders.IIconResourceProvider)_iconResourceProvider).GetIconNodes($"icon_{index}");
+                            var icons = _iconResourceProvider.GetIconNodes($"icon_{index}");
                             if (icons == null || !icons.Any())
                                 return;
                             var singleIconNode = icons.FirstOrDefault();
@@ -341,7 +341,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems
                         if (!entity.HasComponent<bool>(Engine.GetComponentIndex("LoadSingleScene")))
                         {
                             int index = entity.Get<int>(_drawableIdIndex);
-                            var icons = ((reelengine.pcl.src.DefaultGame.GameComponentsProviders.IIconResourceProvider)_iconResourceProvider).GetIconNodes($"icon_{index}");
+                            var icons = _iconResourceProvider.GetIconNodes($"icon_{index}");
                             if (icons == null || !icons.Any())
                                 return;
                             var singleIconNode = icons.FirstOrDefault();
@@ -385,7 +385,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems
                             if (!entity.HasComponent<bool>(Engine.GetComponentIndex("LoadSingleScene")))
                             {
                                 int index = entity.Get<int>(_drawableIdIndex);
-                                var icons = ((reelengine.pcl.src.DefaultGame.GameComponentsProviders.IIconResourceProvider)_iconResourceProvider).GetIconNodes($"icon_{index}");
+                                var icons = _iconResourceProvider.GetIconNodes($"icon_{index}");
                                 if (icons == null || !icons.Any())
                                     return;
                                 var singleIconNode = icons.FirstOrDefault();
@@ -453,7 +453,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems
                         if (!entity.HasComponent<bool>(Engine.GetComponentIndex("LoadSingleScene")))
                         {
                             int index =  entity.Get<int>(_drawableIdIndex);
-                            var icons = ((reelengine.pcl.src.DefaultGame.GameComponentsProviders.IIconResourceProvider)_iconResourceProvider).GetIconNodes($"icon_{index}");
+                            var icons = _iconResourceProvider.GetIconNodes($"icon_{index}");
                             // If no icon node is found, the entity is left untouched, without the
                             // LoadSingleScene flag, so the lookup runs again on the next
                             // relocation.
@@ -500,7 +500,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems
                             if (!entity.HasComponent<bool>(Engine.GetComponentIndex("LoadSingleScene")))
                             {
                                 int index = entity.Get<int>(_drawableIdIndex);
-                                var icons = ((reelengine.pcl.src.DefaultGame.GameComponentsProviders.IIconResourceProvider)_iconResourceProvider).GetIconNodes($"icon_{index}");
+                                var icons = _iconResourceProvider.GetIconNodes($"icon_{index}");
                                 if (icons == null || !icons.Any())
                                     return;
                                 var singleIconNode = icons.FirstOrDefault();
@@ -552,7 +552,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues.Systems
                             if (!entity.HasComponent<bool>(Engine.GetComponentIndex("LoadSingleScene")))
                             {
                                 int index = entity.Get<int>(_drawableIdIndex);
-                                var icons = ((reelengine.pcl.src.DefaultGame.GameComponentsProviders.IIconResourceProvider)_iconResourceProvider).GetIconNodes($"icon_{index}");
+                                var icons = _iconResourceProvider.GetIconNodes($"icon_{index}");
                                 if (icons == null || !icons.Any())
                                     return;
                                 var singleIconNode = icons.FirstOrDefault();

@@ -93,7 +93,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLin
             // The stop action runs first to end any previous win sound before the chosen one
             // starts.
             return stopAction != null
-                ? (AbstractIntervalAction) new SequenceIntervalAction(stopAction, sound)
+                ? new SequenceIntervalAction(stopAction, sound)
                 : sound;
         }
     }

@@ -236,18 +236,18 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLin
             // The new point is inserted before the first point whose X is at least its X.
             if (i < data.Count)
             {
-                float y = (float)data[i].Point.Y;
+                float y = data[i].Point.Y;
                 // Between two points, Y is interpolated linearly. For example, with prev (0,10),
                 // next (100,30) and X 25: xDiff = 4, so newY = (20 + 40) / 4 = 15. At the same X,
                 // or before the first point, the neighbour's Y is used.
                 if ((int)data[i].Point.X != (int)dataItem.Point.X && i > 0)
                 {
-                    float prevX = (float)data[i - 1].Point.X;
-                    float nextX = (float)data[i].Point.X;
-                    float itemX = (float)dataItem.Point.X;
+                    float prevX = data[i - 1].Point.X;
+                    float nextX = data[i].Point.X;
+                    float itemX = dataItem.Point.X;
                     float xDiff = ((nextX - prevX) / (itemX - prevX));
-                    float prevY = (float)data[i - 1].Point.Y;
-                    float nextY = (float)data[i].Point.Y;
+                    float prevY = data[i - 1].Point.Y;
+                    float nextY = data[i].Point.Y;
                     float newY = ((nextY - prevY + prevY * xDiff) / (xDiff));
                     y = newY;
                 }

@@ -505,7 +505,7 @@ namespace Solrivex.Machines.BuzzerBooster
                     
                 }
 
-                View.IndicatorTxt.Text = NumberFormatter.Format((double)(_buzzerBoosterService.ReadyBoostersInfo.Count + 1), 2);
+                View.IndicatorTxt.Text = NumberFormatter.Format(_buzzerBoosterService.ReadyBoostersInfo.Count + 1, 2);
             }
 
             // The indicator is hidden once no ready boosters remain.

@@ -29,7 +29,7 @@ namespace ReelEngine.DefaultGame.GameComponents
 
 			// Both layers take the position of reel 0's start node, so icon positions are relative
 			// to that reel's origin.
-			var startReelTransformModel = ((BaseNode)gameResourcesProvider.FindStartReelNode(0))
+			var startReelTransformModel = gameResourcesProvider.FindStartReelNode(0)
 				.TransformModel;
 
 			staticIconsNode.TransformModel.Position = startReelTransformModel.Position;

@@ -19,7 +19,7 @@ namespace ReelEngine.DefaultGame.GameComponentsProviders
             var g = c.GetService<reelengine.pcl.ISlotGame>();
             var game = g.Game;
             // Scene-node games use their own FramePulse, and other games use the game.
-            var framePulse = g is Pulse.Scene.Node ? ((Pulse.Scene.Node)g).FramePulse : (IFramePulse)game;
+            var framePulse = g is Pulse.Scene.Node ? ((Pulse.Scene.Node)g).FramePulse : game;
             var responseProvider = c.GetService<IResponseProvider<ISpinResponse>>();
             GameStateMachine = new Game136GameStateMachine<ISpinResponse>(c, game, framePulse, responseProvider,
                 c.GetService<IConnectionMonitor>(), shortWinLinesGroupNames);

@@ -47,7 +47,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _groupName = _luckySurprizeGame.FindById("group_name");
             _creditsValue = _luckySurprizeGame.FindAllById<TextRendererNode>("credits_value");
 
-            _slotSession = (SlotSession) container.GetService<SlotSession>();
+            _slotSession = container.GetService<SlotSession>();
         }
 
         public AbstractAction StartGame(int cellId, string type, IList<InternalUpdateInclude> includes)

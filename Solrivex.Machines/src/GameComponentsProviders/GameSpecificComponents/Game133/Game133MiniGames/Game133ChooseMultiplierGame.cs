@@ -32,7 +32,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _chooseMultiplierGame = _root.FindById("choose_multiplier");
             _multColor = _chooseMultiplierGame.FindById("multresult_stm");
             _multiplierAnimation = _chooseMultiplierGame.FindById("multiplier_animations");
-            _slotSession = (SlotSession) container.GetService<SlotSession>();
+            _slotSession = container.GetService<SlotSession>();
         }
 
         public void Rotate()

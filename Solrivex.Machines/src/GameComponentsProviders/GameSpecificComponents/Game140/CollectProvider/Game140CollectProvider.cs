@@ -96,7 +96,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             // The list always has entries here, so a sequence is always returned; the empty action
             // only covers an empty list.
-            return animations.Any() ? new SequenceAction(animations) : (AbstractAction) new EmptyIntervalAction(0);
+            return animations.Any() ? new SequenceAction(animations) : new EmptyIntervalAction(0);
         }
 
         /// <summary>
@@ -255,7 +255,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 animations.Add(new EmptyIntervalAction((endNode.StateMachine.FindStateById("win").EnterAction as AbstractIntervalAction)?.Duration ?? 0));
             }
 
-            return animations.Any() ? new SequenceAction(animations) : (AbstractAction) new EmptyIntervalAction(0);
+            return animations.Any() ? new SequenceAction(animations) : new EmptyIntervalAction(0);
         }
 
         /// <summary>
@@ -307,7 +307,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 prizeScene.Dispose();
             }));
 
-            return animations.Any() ? new SequenceAction(animations) : (AbstractAction) new EmptyIntervalAction(0);
+            return animations.Any() ? new SequenceAction(animations) : new EmptyIntervalAction(0);
         }
 
         /// <summary>
@@ -370,7 +370,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 prizeScene.Dispose();
             }));
 
-            return animations.Any() ? new SequenceAction(animations) : (AbstractAction) new EmptyIntervalAction(0);
+            return animations.Any() ? new SequenceAction(animations) : new EmptyIntervalAction(0);
         }
     }
 }

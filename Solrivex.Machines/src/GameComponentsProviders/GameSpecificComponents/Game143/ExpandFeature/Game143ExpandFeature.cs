@@ -35,19 +35,19 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         public AbstractAction ExpandWild(int initialPos, bool iconWithText, string text)
         {
             var mainSequences = new List<AbstractAction>();
-            var reel = ((ReelsEngine) reelEngine).GetReelByPosition(initialPos);
-            var line = ((ReelsEngine)reelEngine).GetLineByPosition(initialPos);
+            var reel = reelEngine.GetReelByPosition(initialPos);
+            var line = reelEngine.GetLineByPosition(initialPos);
             // A wild with text uses draw id 21, the same id that carries multiplier values; a
             // plain wild uses 20.
             var drawId = iconWithText ? 21 : 20;
 
-            var entities = ((ReelsEngine) reelEngine).GetStopedEntities(reel, line, true);
+            var entities = reelEngine.GetStopedEntities(reel, line, true);
 
             var originalEntity = entities?.FirstOrDefault();
             var parallels = new List<AbstractAction>();
             var delayCounter = 0;
             
-            for(int i = 0; i < ((ReelsEngine) reelEngine).ReelConfig.LineCount; i++)
+            for(int i = 0; i < reelEngine.ReelConfig.LineCount; i++)
             {
                 var sequences = new List<AbstractAction>();
                 // The source icon is not transformed; an empty DrawAnimation is attached to it
@@ -62,7 +62,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 else
                 {
                     delayCounter += 1;
-                    var pos = ((ReelsEngine) reelEngine).GetPosition(reel, i);
+                    var pos = reelEngine.GetPosition(reel, i);
                     sequences.Add(new EmptyIntervalAction((delayCounter) * 125));
                     sequences.Add(CreateHoverTransformationIcon(pos, drawId, text, defaultTransfromedState: "transform", animatedUnderTransform: true, animatedResultIcon: true));
                     parallels.Add(new SequenceAction(sequences));
@@ -93,10 +93,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     new Pulse.Actions.Interval.FuncIntervalAction(() =>
                     {
                         reelsSoundModel.GetSoundInstance("expand")?.Stop("");
-                        for (int i = 0; i < ((ReelsEngine) reelEngine).ReelConfig.LineCount; i++)
+                        for (int i = 0; i < reelEngine.ReelConfig.LineCount; i++)
                         {
-                            var e = ((ReelsEngine) reelEngine).GetStopedEntities(reel, i, true).FirstOrDefault();
-                            ((ReelsEngine) reelEngine).StopAnimation(e, "default");
+                            var e = reelEngine.GetStopedEntities(reel, i, true).FirstOrDefault();
+                            reelEngine.StopAnimation(e, "default");
                         }
                     })
                 }));
@@ -110,16 +110,16 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         public AbstractAction FreezeWild(int reel)
         {
             return new Pulse.Actions.Interval.FuncIntervalAction(()=>{
-                if(!((ReelsEngine) reelEngine).FrozenReels.Contains(reel))
-                    ((ReelsEngine) reelEngine).FrozenReels.Add(reel);
+                if(!reelEngine.FrozenReels.Contains(reel))
+                    reelEngine.FrozenReels.Add(reel);
             });
         }
 
         public  AbstractAction UnfreezeWild(int reel)
         {
             return new Pulse.Actions.Interval.FuncIntervalAction(()=>{
-                if(((ReelsEngine) reelEngine).FrozenReels.Contains(reel))
-                    ((ReelsEngine) reelEngine).FrozenReels.Remove(reel);
+                if(reelEngine.FrozenReels.Contains(reel))
+                    reelEngine.FrozenReels.Remove(reel);
             });
         }
     }

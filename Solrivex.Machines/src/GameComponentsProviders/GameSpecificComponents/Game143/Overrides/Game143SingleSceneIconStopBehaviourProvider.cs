@@ -53,7 +53,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                         // "anticipation2" is used only when the icon's state machine defines it;
                         // otherwise the plain state is kept.
-                        var exist = ((AbstractState)entity.Get<Pulse.Scene.Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine).FindStateById("anticipation2") != null;
+                        var exist = entity.Get<Pulse.Scene.Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine.FindStateById("anticipation2") != null;
                         var state = "anticipation";
                         
                         // The first icon on a reel records the reel and plays "anticipation";
@@ -75,9 +75,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             AnimationCounter -= 1;
                             _reelsEngine.StopAnimation(entity, state);
 
-                            ((AbstractState)entity.Get<Pulse.Scene.Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine).FindStateById(state).EnterAction.Done -= doneAction;
+                            entity.Get<Pulse.Scene.Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine.FindStateById(state).EnterAction.Done -= doneAction;
                         };
-                        ((AbstractState)entity.Get<Pulse.Scene.Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine).FindStateById(state).EnterAction.Done += doneAction;
+                        entity.Get<Pulse.Scene.Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine.FindStateById(state).EnterAction.Done += doneAction;
                         // The counter goes up after the handler is attached and is read by the
                         // stop conditions above.
                         AnimationCounter += 1;

@@ -164,7 +164,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
             }
             
-            return actions.Count == 0 ? (AbstractAction) new EmptyIntervalAction(0) : new ParallelAction(actions);
+            return actions.Count == 0 ? new EmptyIntervalAction(0) : new ParallelAction(actions);
         }
     }
 }

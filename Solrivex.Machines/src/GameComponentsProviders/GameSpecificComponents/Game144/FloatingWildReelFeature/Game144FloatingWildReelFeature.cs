@@ -83,7 +83,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // movingDuration ms, rounded down with half a step taken off. Example: 4 moves at 800
             // ms gives floor(5.0 - 0.5) = 4. With the default -1 the count is negative and no
             // changes are queued.
-            var countOfActions = (int) Math.Floor((countOfMoves * 1000d) / (double) movingDuration - 0.5d);
+            var countOfActions = (int) Math.Floor((countOfMoves * 1000d) / movingDuration - 0.5d);
             for (var indexOfAction = 0; indexOfAction < countOfActions; indexOfAction++)
             {
                 var uniqueMultiplier = GetUniqueMultiplier();

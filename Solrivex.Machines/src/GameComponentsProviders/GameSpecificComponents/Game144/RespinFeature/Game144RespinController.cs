@@ -83,7 +83,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // prize counts and frozen reels.
             gameStateMachine.EndFreeSpinsPopup.Entered += () => _reelEngine.RemoveEntitiesByFilter(_iconResourceProvider, "DropDown");
             gameStateMachine.EndFreeSpinsPopup.Entered += () => _respinPrizeReels.Clear();
-            gameStateMachine.EndFreeSpinsPopup.Entered += () => ((ReelEngine.GameComponents.ReelsEngine)_reelEngine).FrozenReels.Clear();
+            gameStateMachine.EndFreeSpinsPopup.Entered += () => _reelEngine.FrozenReels.Clear();
             // Reels are frozen when the feature starts and again after recovery. This rebuilds the
             // frozen set from the response.
             gameStateMachine.BeginFreeSpinsPopup.Entered += FreezeReels;

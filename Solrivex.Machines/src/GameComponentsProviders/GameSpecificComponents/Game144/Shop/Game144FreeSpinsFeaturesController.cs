@@ -145,7 +145,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // Levels are clamped to 3, so a module at level 5 shows pers_1_3. A level
                         // of 2 selects pers_1_2 as is.
                         var level = modulesInfo.Modules[1].Level > 3 ? 3 : modulesInfo.Modules[1].Level;
-                        ((_root.FindById<Node>("character_1") as Node).FindById<Node>("pers_1_" + level) as Node)
+                        _root.FindById<Node>("character_1").FindById<Node>("pers_1_" + level)
                             .StateMachine.SendEvent(new ParamEvent<string>("idle"));
                     }
 
@@ -155,7 +155,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             .StateMachine.SendEvent(new ParamEvent<string>("pers_2"));
                         
                         var level = modulesInfo.Modules[2].Level > 3 ? 3 : modulesInfo.Modules[2].Level;
-                        ((_root.FindById<Node>("character_2") as Node).FindById<Node>("pers_2_" + level) as Node)
+                        _root.FindById<Node>("character_2").FindById<Node>("pers_2_" + level)
                             .StateMachine.SendEvent(new ParamEvent<string>("idle"));
                     }
 
@@ -164,7 +164,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         _root.FindById<Node>("wizard")
                             .StateMachine.SendEvent(new ParamEvent<string>("pers_3"));
                         var level = modulesInfo.Modules[3].Level > 3 ? 3 : modulesInfo.Modules[3].Level;
-                        ((_root.FindById<Node>("character_3") as Node).FindById<Node>("pers_3_" + level) as Node)
+                        _root.FindById<Node>("character_3").FindById<Node>("pers_3_" + level)
                             .StateMachine.SendEvent(new ParamEvent<string>("idle"));
                     }
                 })
@@ -240,7 +240,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // The pause borrows the duration of the wizard's pers_0_1 enter animation, and it
             // applies only when the shop page differs from the finished character. Otherwise the
             // wait is 0.
-            if (_inGameShop.GetCurrentPage() != fsId) waitTime = ((_root.FindById<Node>("wizard") as Node)
+            if (_inGameShop.GetCurrentPage() != fsId) waitTime = (_root.FindById<Node>("wizard")
                 .StateMachine.FindStateById("pers_0_1")
                 .EnterAction as AbstractIntervalAction).Duration;
             return new SequenceAction(
@@ -270,7 +270,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             // The wizard's active state shows which page it is on, and this overrides the shop's
             // own page when it matches a pers_ state.
-            var currentWizardState = ((_root.FindById<Node>("wizard") as Node)
+            var currentWizardState = (_root.FindById<Node>("wizard")
                 .StateMachine.GetActiveStates()).FirstOrDefault();
             var isWizardBuySt = currentWizardState != null && currentWizardState.Id != null && currentWizardState.Id.Contains("pers_");
             var currentPage = _inGameShop.GetCurrentPage();
@@ -311,7 +311,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 if ((modulesInfo.NextModules != null) && (modulesInfo.NextModules.Count() != 0))
                     nextlevel = modulesInfo.NextModules[currentPage].Level > 3 ? 3 : modulesInfo.NextModules[currentPage].Level;
                 var characterNode = _root.FindById<Node>("character_" + currentPage) as BaseNode;
-                var currentCharScene = (characterNode.FindById<Node>("pers_" + currentPage + "_" + nextlevel) as Node);
+                var currentCharScene = characterNode.FindById<Node>("pers_" + currentPage + "_" + nextlevel);
 
                 // The level-up branch runs only when the shop result contains NewLevel and
                 // next-level data exists.
@@ -351,15 +351,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                 // a fourth level scene can be addressed.
                                 var level = modulesInfo.Modules[1].Level > 4 ? 4 : modulesInfo.Modules[1].Level;
                                 var nextlevel_loc = modulesInfo.NextModules[1].Level > 4 ? 4 : modulesInfo.NextModules[1].Level;
-                                if ((_root.FindById<Node>("character_1") as Node)
+                                if (_root.FindById<Node>("character_1")
                                     .FindById<Node>("pers_1_" + level) != null)
                                 
-                                    ((_root.FindById<Node>("character_1") as Node)
-                                        .FindById<Node>("pers_1_" + level) as Node).StateMachine
+                                    _root.FindById<Node>("character_1")
+                                        .FindById<Node>("pers_1_" + level).StateMachine
                                         .SendEvent(new ParamEvent<string>("idle"));
                                 else
-                                    ((_root.FindById<Node>("character_1") as Node)
-                                        .FindById<Node>("pers_1_" + nextlevel_loc) as Node).StateMachine
+                                    _root.FindById<Node>("character_1")
+                                        .FindById<Node>("pers_1_" + nextlevel_loc).StateMachine
                                         .SendEvent(new ParamEvent<string>("idle"));
                             }
 
@@ -369,13 +369,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                     .StateMachine.SendEvent(new ParamEvent<string>("pers_" + currentPage + "_2"));
                                 var level = modulesInfo.Modules[2].Level > 4 ? 4 : modulesInfo.Modules[2].Level;
                                 var nextlevel_loc = modulesInfo.NextModules[2].Level > 4 ? 4 : modulesInfo.NextModules[2].Level;
-                                if ((_root.FindById<Node>("character_2") as Node)
+                                if (_root.FindById<Node>("character_2")
                                     .FindById<Node>("pers_2_" + level) != null)
-                                    ((_root.FindById<Node>("character_2") as Node)
-                                        .FindById<Node>("pers_2_" + level) as Node).StateMachine
+                                    _root.FindById<Node>("character_2")
+                                        .FindById<Node>("pers_2_" + level).StateMachine
                                         .SendEvent(new ParamEvent<string>("idle")); else
-                                    ((_root.FindById<Node>("character_2") as Node)
-                                       .FindById<Node>("pers_2_" + nextlevel_loc) as Node).StateMachine
+                                    _root.FindById<Node>("character_2")
+                                       .FindById<Node>("pers_2_" + nextlevel_loc).StateMachine
                                        .SendEvent(new ParamEvent<string>("idle"));
                             }
 
@@ -385,17 +385,17 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                     .StateMachine.SendEvent(new ParamEvent<string>("pers_" + currentPage + "_3"));
                                 var level = modulesInfo.Modules[3].Level > 4 ? 4 : modulesInfo.Modules[3].Level;
                                 var nextlevel_loc = modulesInfo.NextModules[3].Level > 4 ? 4 : modulesInfo.NextModules[3].Level;
-                                if ((_root.FindById<Node>("character_3") as Node)
+                                if (_root.FindById<Node>("character_3")
                                     .FindById<Node>("pers_3_" + level) != null)
-                                    ((_root.FindById<Node>("character_3") as Node)
-                                        .FindById<Node>("pers_3_" + level) as Node).StateMachine
+                                    _root.FindById<Node>("character_3")
+                                        .FindById<Node>("pers_3_" + level).StateMachine
                                         .SendEvent(new ParamEvent<string>("idle"));
                                 else
-                                    ((_root.FindById<Node>("character_3") as Node)
-                                        .FindById<Node>("pers_3_" + nextlevel_loc) as Node).StateMachine
+                                    _root.FindById<Node>("character_3")
+                                        .FindById<Node>("pers_3_" + nextlevel_loc).StateMachine
                                         .SendEvent(new ParamEvent<string>("idle"));
                             }
-                        }), new EmptyIntervalAction(((_root.FindById<Node>("wizard") as Node)
+                        }), new EmptyIntervalAction((_root.FindById<Node>("wizard")
                             .StateMachine.FindStateById("pers_0_1")
                             .EnterAction as AbstractIntervalAction).Duration))
                     );
@@ -437,8 +437,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                     _root.FindById<Node>("wizard")
                                         .StateMachine.SendEvent(new ParamEvent<string>("pers_" + currentPage + "_1"));
                                     var level = modulesInfo.Modules[1].Level > 3 ? 3 : modulesInfo.Modules[1].Level;
-                                    ((_root.FindById<Node>("character_1") as Node)
-                                        .FindById<Node>("pers_1_" + level) as Node).StateMachine
+                                    _root.FindById<Node>("character_1")
+                                        .FindById<Node>("pers_1_" + level).StateMachine
                                         .SendEvent(new ParamEvent<string>("idle"));
                                 }
 
@@ -447,8 +447,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                     _root.FindById<Node>("wizard")
                                         .StateMachine.SendEvent(new ParamEvent<string>("pers_" + currentPage + "_2"));
                                     var level = modulesInfo.Modules[2].Level > 3 ? 3 : modulesInfo.Modules[2].Level;
-                                    ((_root.FindById<Node>("character_2") as Node)
-                                        .FindById<Node>("pers_2_" + level) as Node).StateMachine
+                                    _root.FindById<Node>("character_2")
+                                        .FindById<Node>("pers_2_" + level).StateMachine
                                         .SendEvent(new ParamEvent<string>("idle"));
                                 }
 
@@ -457,8 +457,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                     _root.FindById<Node>("wizard")
                                         .StateMachine.SendEvent(new ParamEvent<string>("pers_" + currentPage + "_3"));
                                     var level = modulesInfo.Modules[3].Level > 3 ? 3 : modulesInfo.Modules[3].Level;
-                                    ((_root.FindById<Node>("character_3") as Node)
-                                        .FindById<Node>("pers_3_" + level) as Node).StateMachine
+                                    _root.FindById<Node>("character_3")
+                                        .FindById<Node>("pers_3_" + level).StateMachine
                                         .SendEvent(new ParamEvent<string>("idle"));
                                 }
                             })));

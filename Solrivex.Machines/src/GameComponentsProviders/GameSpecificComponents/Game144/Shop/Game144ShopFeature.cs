@@ -1269,7 +1269,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 ActionId = actionid,
                 PickIndex = buttonIndex
             };
-            var result = await (_slotsApiService as ISlotsApiService<object>).PickStatic(buyRequest);
+            var result = await _slotsApiService.PickStatic(buyRequest);
             await _userInfoHolder.UpdateUserInfoSafe(result.UserInfo);
             var configuredBetsInfo = result.ConfiguredBets;
             // Configured bets are taken over only when they contain "DividedProgressiveCollector"

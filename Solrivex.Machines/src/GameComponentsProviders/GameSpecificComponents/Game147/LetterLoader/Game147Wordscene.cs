@@ -90,7 +90,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // starts at the left edge instead of a negative offset. Example: container 500,
             // letters 380, so 120 spare and the first letter sits at 60.
             var spaceForText = Math.Max(bounds.Width - _textWidth, 0);
-            var centeringHolderScene = new Node(_wordContainer.Game, (IContentManager)null) { DrawOrder = 100 };
+            var centeringHolderScene = new Node(_wordContainer.Game, null) { DrawOrder = 100 };
             var xPosition = spaceForText / 2;
 
             var positionX = Math.Max(xPosition, 0);
@@ -98,7 +98,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 var letterScene = letter.GetScene();
 
-                letterScene.TransformModel.Position = new Pulse.Vector2D((float)positionX,
+                letterScene.TransformModel.Position = new Pulse.Vector2D(positionX,
                     letterScene.TransformModel.Position.Y);
                 centeringHolderScene.AddChild(letterScene);
                 var bnd = letter.GetBounds();

@@ -200,7 +200,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     }
                 } 
 
-                _mapProgressBar.Numeric.Value = (Single)pageIndex * _MAP_COEF;
+                _mapProgressBar.Numeric.Value = pageIndex * _MAP_COEF;
             }
             
             // _MAP_END_POS is the value of the last page, so the right button stays enabled
@@ -230,7 +230,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     break;
                 }
             } 
-            _mapProgressBar.Numeric.Value = (Single)pageIndex * _MAP_COEF; 
+            _mapProgressBar.Numeric.Value = pageIndex * _MAP_COEF; 
             
             _map.StateMachine.SendEvent(new ParamEvent<String>("on"));
             _map.IsTouchable = false;

@@ -94,7 +94,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                 // A missing CollectCount is passed as null rather than zero, and the group's
                 // SubType selects the display state.
-                _valueDescriptions.Add(position, new MultiSceneIconValueDescription("icon_txt", symbol.CollectCount.HasValue ? symbol.CollectCount.Value : (double?)null, position, symbol.SubType));
+                _valueDescriptions.Add(position, new MultiSceneIconValueDescription("icon_txt", symbol.CollectCount.HasValue ? symbol.CollectCount.Value : null, position, symbol.SubType));
 
 
             }
@@ -144,7 +144,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 
                 _valueDescriptions.Add(position,
-                    new MultiSceneIconValueDescription("icon_txt", symbol.CollectCount.HasValue ? symbol.CollectCount.Value : (double?)null, position,
+                    new MultiSceneIconValueDescription("icon_txt", symbol.CollectCount.HasValue ? symbol.CollectCount.Value : null, position,
                         symbol.SubType));
                
 

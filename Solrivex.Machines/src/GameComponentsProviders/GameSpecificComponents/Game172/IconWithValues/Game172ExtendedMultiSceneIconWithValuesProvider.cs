@@ -28,23 +28,23 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         public Game172ExtendedMultiSceneIconWithValuesProvider(ServiceContainer container) : base(container)
         {
-            ((AbstractState)_gameStateMachine.Init).Entering += AddInitValuesToIcons;
+            _gameStateMachine.Init.Entering += AddInitValuesToIcons;
         }
 
         protected override void CreateSystems()
         {
-            ((AbstractSystem)new Game172MultiSceneIconWithValuesPlacementSystem(ReelEngine.EntityEngine, IconResourceProvider, ReelEngine.EntityCacheHolder, this)
+            new Game172MultiSceneIconWithValuesPlacementSystem(ReelEngine.EntityEngine, IconResourceProvider, ReelEngine.EntityCacheHolder, this)
             {
                 // Placed just after the engine's placement step so icons already sit at their stop
                 // positions when values are attached.
                 UpdateOrder = global::ReelEngine.GameComponents.ReelsEngineSystemUpdateOrders.PlacmentUpdateOrder + 1
-            }).Register();
-            ((AbstractSystem)new Game172MultiSceneIconWithValuesRenderSystem(ReelEngine.EntityEngine, IconResourceProvider, ReelEngine.EntityCacheHolder, ReelEngine.AnimatedIconsOnPlacment, ReelEngine.AnimNameOnPlacment)
+            }.Register();
+            new Game172MultiSceneIconWithValuesRenderSystem(ReelEngine.EntityEngine, IconResourceProvider, ReelEngine.EntityCacheHolder, ReelEngine.AnimatedIconsOnPlacment, ReelEngine.AnimNameOnPlacment)
             {
                 // Runs just before the engine's render step so the icon scene and its value state
                 // are set before drawing.
                 UpdateOrder = global::ReelEngine.GameComponents.ReelsEngineSystemUpdateOrders.RenderUpdateOrder - 1
-            }).Register();
+            }.Register();
         }
 
         /// <summary>

@@ -43,7 +43,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             _gameStateMachine = container.GetService<IGameStateMachineProvider>().GameStateMachine;
             _textAnimDuration = textAnimDuration;
-            _delayActivator = new ActionActivator(((GameComponent)_viewContainer).Game);
+            _delayActivator = new ActionActivator(_viewContainer.Game);
             _incrementDuration = incrementDuration;
             _view = view;
 

@@ -257,7 +257,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     _valueDescriptions.Remove(position);
                 }
-                _valueDescriptions.Add(position, (MultiSceneIconValueDescription)GroupToDescription(group));
+                _valueDescriptions.Add(position, GroupToDescription(group));
             }
         }
 
@@ -293,7 +293,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     _valueDescriptions.Remove(position);
                 }
-                _valueDescriptions.Add(position, (MultiSceneIconValueDescription)GroupToDescription(group));
+                _valueDescriptions.Add(position, GroupToDescription(group));
             }
         }
     }

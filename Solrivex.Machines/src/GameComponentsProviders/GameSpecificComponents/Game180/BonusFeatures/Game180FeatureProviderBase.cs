@@ -215,7 +215,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         protected AbstractAction UpdateIconValue(int position, double value, bool isDelta = false, bool wait = true, bool anim = true, string customAnim = null, bool playSound = true)
         {
             var targetAnim = customAnim ?? "update";
-            AbstractAction sound = playSound ? new PlaySoundAction(_updateSoundInstance) : (AbstractAction)new EmptyIntervalAction();
+            AbstractAction sound = playSound ? new PlaySoundAction(_updateSoundInstance) : new EmptyIntervalAction();
             var entity = ReelsEngine.GetReelStopedEntities(position).First();
             // The value is read when the action runs, so earlier queued updates are included; for
             // current 3 and delta 2 the icon shows 5.

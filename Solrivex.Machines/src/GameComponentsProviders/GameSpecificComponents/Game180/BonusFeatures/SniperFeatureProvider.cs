@@ -81,7 +81,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             SoundPlayer.PlayAfterStop("aiming"),
                             new ChangeStateAction(flyingNode, aimStateName)
                         ),
-                        FlyActionHelper.FlyAnimation(flyingNode, startPos, endPos, (int) flyDuration)
+                        FlyActionHelper.FlyAnimation(flyingNode, startPos, endPos, flyDuration)
                     )
                 ),
                 new ParallelAction(

@@ -63,10 +63,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             // Assumes the reel at from has at least one stopped entity; First throws if it is
             // empty.
-            var reelToStop = ((ReelEngine.GameComponents.ReelsEngine) ReelsEngine).GetReelStopedEntities(from).First();
+            var reelToStop = ReelsEngine.GetReelStopedEntities(from).First();
             var mainIconNode = reelToStop.Get<Node>(IconComponentIndex);
 
-            var duration = (int) mainIconNode.GetStateDuration("use");
+            var duration = mainIconNode.GetStateDuration("use");
             // The shots are spread evenly over the use animation, e.g. a 1200 ms use with count 4
             // starts one shot every 300 ms. Integer division; count must be nonzero.
             var multDelay = duration / count;
@@ -168,7 +168,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var node = PlaceMult(reelPosition, value, drawOrder, offset);
             return new SequenceAction(
                 wait
-                    ? (AbstractAction) new ChangeStateAndWaitDurationAction(node, "show_mult", null, 1)
+                    ? new ChangeStateAndWaitDurationAction(node, "show_mult", null, 1)
                     : new ChangeStateAction(node, "show_mult"),
                 new LazyAction(() => then(node))
             );
@@ -177,7 +177,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         private AbstractAction ShowFlyMultAndThen(int from, int to, double value,
             double durationCoefficient)
         {
-            var reelToStop = ((ReelEngine.GameComponents.ReelsEngine) ReelsEngine).GetReelStopedEntities(from).First();
+            var reelToStop = ReelsEngine.GetReelStopedEntities(from).First();
             var mainIconNode = reelToStop.Get<Node>(IconComponentIndex);
             // The value appears at the source symbol's mult_holder, then flies to the target
             // centre.
@@ -189,9 +189,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 var endPos = FlyActionHelper.GetStartMovingScenePosition(to,
                     FlyActionHelper.GetIconCenterPossitionOffset());
                 var state = "anim";
-                int duration = (int) node.GetStateDuration(state);
+                int duration = node.GetStateDuration(state);
                 var action =
-                    FlyAnimation(node, startPos, endPos, (int) duration, durationCoefficient);
+                    FlyAnimation(node, startPos, endPos, duration, durationCoefficient);
 
                 return new SequenceAction(
                     new ChangeStateAction(node, state),
@@ -211,7 +211,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             // Taken as the distance from the first to the last icon position, the longest span
             // used to normalise flights.
-            return GetIconDistance(0, (int)((ReelEngine.GameComponents.ReelsEngine) ReelsEngine).ReelConfig.IconsCount - 1);
+            return GetIconDistance(0, (int)ReelsEngine.ReelConfig.IconsCount - 1);
         }
 
         protected override string UseSound => "use_16";

@@ -52,7 +52,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				CalculateSecondPrecisionTimeSingleEntity(brakingInfo, reel, line);
 
 			// Near-miss spots brake linearly instead of with the reel's configured stop easing.
-			var easing = _nearMissProvider.IsNearMissPosition(reel, line) ? (Func<float, float, float, float>)NullEasing : _config.GetStopEasing(reel);
+			var easing = _nearMissProvider.IsNearMissPosition(reel, line) ? NullEasing : _config.GetStopEasing(reel);
 			
 			var speedInter = new SpeedInterpolation(_integratedTime[reel], new Vector2D(0,brakingInfo.Speed.Y),
 				Vector2D.Zero, Vector2D.LinearInterpolation, easing);

@@ -118,7 +118,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 					Node node = null;
 					if (_animatedIcons != null && _animatedIcons.Contains(drawableId))
 					{
-						node = ((IIconResourceProvider)_iconResourceProvider).GetIconNodes($"icon_{drawableId}").FirstOrDefault();
+						node = _iconResourceProvider.GetIconNodes($"icon_{drawableId}").FirstOrDefault();
 						// FirstOrDefault may give null here, and the call that follows does not
 						// check for it.
 						node.StateMachine.SendEvent(new ParamEvent<string>(_animName));

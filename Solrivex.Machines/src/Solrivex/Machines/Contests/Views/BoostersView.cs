@@ -192,7 +192,7 @@ namespace Solrivex.Machines.Contests.Views
         {
             // Zero or fewer boosters shows "+" as an invitation to buy instead of a count.
             ContestView.BoosterCount.Text = boosterCount > 0
-                                                ? NumberFormatter.Format((double) boosterCount, 2)
+                                                ? NumberFormatter.Format(boosterCount, 2)
                                                 : "+";
         }
 

@@ -256,7 +256,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     for (int i = 0; i < group.prizes.Count; i++)
                     {
                         var act = _collectFeature.CollectItem(group.prizes[i]);
-                        var action = i == 0 ? act : (AbstractAction) new SequenceAction(new EmptyIntervalAction((int) (i * creditAnimDuration - (int)(creditAnimDuration*0.4))), act);
+                        var action = i == 0 ? act : new SequenceAction(new EmptyIntervalAction(i * creditAnimDuration - (int)(creditAnimDuration*0.4)), act);
                         actions.Add(action);
                     }
 

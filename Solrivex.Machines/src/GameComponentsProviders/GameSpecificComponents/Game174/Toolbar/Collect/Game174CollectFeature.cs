@@ -73,7 +73,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var game = container.GetService<reelengine.pcl.ISlotGame>();
 
             _rootNode            = game.GameNode;
-            _gameResourceProvider = ((IGameResourcesProvider)container.GetService<ReelEngine.GameComponentsProviders.IGameResourcesProvider>()) as SolrivexGameResourcesProvider;
+            _gameResourceProvider = container.GetService<ReelEngine.GameComponentsProviders.IGameResourcesProvider>() as SolrivexGameResourcesProvider;
             _footerNode          = _gameResourceProvider.Footer;
             _winHolder           = _footerNode.FindById(_winHolderId);
             _centerHolder        = _rootNode.FindById(_centerHolderId);

@@ -98,8 +98,8 @@ namespace Solrivex.Machines.Contests.Controllers.Boosters
             Reload();
             SetupEventHandler(act => View.ContestView.BoosterBtnClicked += act,
                 act => View.ContestView.BoosterBtnClicked -= act, BoosterClicked);
-            SetupActionEventHandler(act => ((IContestEvents) _contestManager).ContestBoosterPurchased += act,
-                act => ((IContestEvents) _contestManager).ContestBoosterPurchased -= act, OnBoosterPurchased);
+            SetupActionEventHandler(act => _contestManager.ContestBoosterPurchased += act,
+                act => _contestManager.ContestBoosterPurchased -= act, OnBoosterPurchased);
         }
 
         private void OnBoosterPurchased()
@@ -475,7 +475,7 @@ namespace Solrivex.Machines.Contests.Controllers.Boosters
                     // BuyClicked only comes from buttons 0 to 2, which index PaymentOptions. A
                     // null page or fewer options would throw here.
                     PaymentOptionDTO paymentOption = boosterPage.PaymentPage.PaymentOptions[popupAwaiter.BuyIndex];
-                    _contestClientEvents.TrackBuyStartedPurchase((int) paymentOption.Id, (int) paymentOption.EndValue);
+                    _contestClientEvents.TrackBuyStartedPurchase(paymentOption.Id, (int) paymentOption.EndValue);
                     PaymentStatus status = await PurchaseBooster(paymentOption).ConfigureAwait(false);
                     // Booster info is re-requested only on failure outcomes. The success path
                     // depends on the ContestBoosterPurchased event handled in OnBoosterPurchased.
@@ -501,7 +501,7 @@ namespace Solrivex.Machines.Contests.Controllers.Boosters
             {
                 using (new ContestBoostersPaymentAnalytics(_paymentService, booster, _analyticsService, _fbLogger))
                 {
-                    return await _paymentService.Purchase(booster, PaymentSource.PaymentPage, (long)booster.Id).ConfigureAwait(false);
+                    return await _paymentService.Purchase(booster, PaymentSource.PaymentPage, booster.Id).ConfigureAwait(false);
                 }
             }
         }
