@@ -58,7 +58,7 @@ namespace Solrivex.Network.Api
                 {
                     // Every listener must also implement IRequestNotifier, or this cast throws
                     // InvalidCastException.
-                    await ((IRequestNotifier) requestListener).OnRequest(service, address, request, response).ConfigureAwait(false);
+                    await requestListener.OnRequest(service, address, request, response).ConfigureAwait(false);
                 }
             }
         }
