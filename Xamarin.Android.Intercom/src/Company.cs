@@ -103,7 +103,7 @@ namespace Xamarin.Android.Intercom {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null Long is sent as a Java null rather than as zero, so the field stays unset
 				// on the Java side.
-				__args [0] = new JniArgumentValue ((createdAt == null) ? IntPtr.Zero : ((global::Java.Lang.Object) createdAt).Handle);
+				__args [0] = new JniArgumentValue ((createdAt == null) ? IntPtr.Zero : createdAt.Handle);
 				var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
 				var __r = global::Java.Lang.Object.GetObject<global::Xamarin.Android.Intercom.Company.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				// Keeps the argument's peer from being collected while Java may still use its
@@ -162,7 +162,7 @@ namespace Xamarin.Android.Intercom {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// As with createdAt, null means "no spend given". The Integer's handle is passed
 				// straight through without boxing a new value.
-				__args [0] = new JniArgumentValue ((monthlySpend == null) ? IntPtr.Zero : ((global::Java.Lang.Object) monthlySpend).Handle);
+				__args [0] = new JniArgumentValue ((monthlySpend == null) ? IntPtr.Zero : monthlySpend.Handle);
 				var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
 				var __r = global::Java.Lang.Object.GetObject<global::Xamarin.Android.Intercom.Company.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				GC.KeepAlive (monthlySpend);

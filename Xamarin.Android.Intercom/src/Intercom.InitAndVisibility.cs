@@ -42,7 +42,7 @@ namespace Xamarin.Android.Intercom {
 			IntPtr native_appId = JNIEnv.NewString (appId);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
-				__args [0] = new JniArgumentValue ((application == null) ? IntPtr.Zero : ((global::Java.Lang.Object) application).Handle);
+				__args [0] = new JniArgumentValue ((application == null) ? IntPtr.Zero : application.Handle);
 				__args [1] = new JniArgumentValue (native_apiKey);
 				__args [2] = new JniArgumentValue (native_appId);
 				_members.StaticMethods.InvokeVoidMethod (__id, __args);

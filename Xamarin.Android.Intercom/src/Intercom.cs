@@ -129,7 +129,7 @@ namespace Xamarin.Android.Intercom {
 		{
 			const string __id = "registerIdentifiedUser.(Lio/intercom/android/sdk/identity/Registration;)V";
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-			__args [0] = new JniArgumentValue ((userRegistration == null) ? IntPtr.Zero : ((global::Java.Lang.Object) userRegistration).Handle);
+			__args [0] = new JniArgumentValue ((userRegistration == null) ? IntPtr.Zero : userRegistration.Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			GC.KeepAlive (userRegistration);
 		}
@@ -149,7 +149,7 @@ namespace Xamarin.Android.Intercom {
 		{
 			const string __id = "setInAppMessageVisibility.(Lio/intercom/android/sdk/Intercom$Visibility;)V";
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-			__args [0] = new JniArgumentValue ((visibility == null) ? IntPtr.Zero : ((global::Java.Lang.Object) visibility).Handle);
+			__args [0] = new JniArgumentValue ((visibility == null) ? IntPtr.Zero : visibility.Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			GC.KeepAlive (visibility);
 		}
@@ -159,7 +159,7 @@ namespace Xamarin.Android.Intercom {
 		{
 			const string __id = "setLauncherVisibility.(Lio/intercom/android/sdk/Intercom$Visibility;)V";
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-			__args [0] = new JniArgumentValue ((visibility == null) ? IntPtr.Zero : ((global::Java.Lang.Object) visibility).Handle);
+			__args [0] = new JniArgumentValue ((visibility == null) ? IntPtr.Zero : visibility.Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			GC.KeepAlive (visibility);
 		}
@@ -169,7 +169,7 @@ namespace Xamarin.Android.Intercom {
 		{
 			const string __id = "updateUser.(Lio/intercom/android/sdk/UserAttributes;)V";
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-			__args [0] = new JniArgumentValue ((userAttributes == null) ? IntPtr.Zero : ((global::Java.Lang.Object) userAttributes).Handle);
+			__args [0] = new JniArgumentValue ((userAttributes == null) ? IntPtr.Zero : userAttributes.Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			GC.KeepAlive (userAttributes);
 		}

@@ -81,7 +81,7 @@ namespace Xamarin.Android.Intercom.Push
         static Delegate GetHandlePush_Landroid_app_Application_Landroid_os_Bundle_Handler ()
         {
             if (cb_handlePush_Landroid_app_Application_Landroid_os_Bundle_ == null)
-                cb_handlePush_Landroid_app_Application_Landroid_os_Bundle_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr, IntPtr>) n_HandlePush_Landroid_app_Application_Landroid_os_Bundle_);
+                cb_handlePush_Landroid_app_Application_Landroid_os_Bundle_ = JNINativeWrapper.CreateDelegate (n_HandlePush_Landroid_app_Application_Landroid_os_Bundle_);
             return cb_handlePush_Landroid_app_Application_Landroid_os_Bundle_;
         }
 
@@ -103,8 +103,8 @@ namespace Xamarin.Android.Intercom.Push
         {
             const string __id = "handlePush.(Landroid/app/Application;Landroid/os/Bundle;)V";
             JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-            __args [0] = new JniArgumentValue ((application == null) ? IntPtr.Zero : ((global::Java.Lang.Object) application).Handle);
-            __args [1] = new JniArgumentValue ((message == null) ? IntPtr.Zero : ((global::Java.Lang.Object) message).Handle);
+            __args [0] = new JniArgumentValue ((application == null) ? IntPtr.Zero : application.Handle);
+            __args [1] = new JniArgumentValue ((message == null) ? IntPtr.Zero : message.Handle);
             _members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
             // Keeps the managed wrappers alive until the Java call returns. Otherwise their
             // handles could be collected while Java is still reading them.
@@ -117,7 +117,7 @@ namespace Xamarin.Android.Intercom.Push
         static Delegate GetHandlePush_Landroid_app_Application_Ljava_util_Map_Handler ()
         {
             if (cb_handlePush_Landroid_app_Application_Ljava_util_Map_ == null)
-                cb_handlePush_Landroid_app_Application_Ljava_util_Map_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr, IntPtr>) n_HandlePush_Landroid_app_Application_Ljava_util_Map_);
+                cb_handlePush_Landroid_app_Application_Ljava_util_Map_ = JNINativeWrapper.CreateDelegate (n_HandlePush_Landroid_app_Application_Ljava_util_Map_);
             return cb_handlePush_Landroid_app_Application_Ljava_util_Map_;
         }
 
@@ -140,7 +140,7 @@ namespace Xamarin.Android.Intercom.Push
             IntPtr native_message = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (message);
             try {
                 JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-                __args [0] = new JniArgumentValue ((application == null) ? IntPtr.Zero : ((global::Java.Lang.Object) application).Handle);
+                __args [0] = new JniArgumentValue ((application == null) ? IntPtr.Zero : application.Handle);
                 __args [1] = new JniArgumentValue (native_message);
                 _members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
             } finally {
@@ -157,7 +157,7 @@ namespace Xamarin.Android.Intercom.Push
         static Delegate GetIsIntercomPush_Landroid_os_Bundle_Handler ()
         {
             if (cb_isIntercomPush_Landroid_os_Bundle_ == null)
-                cb_isIntercomPush_Landroid_os_Bundle_ = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr, bool>) n_IsIntercomPush_Landroid_os_Bundle_);
+                cb_isIntercomPush_Landroid_os_Bundle_ = JNINativeWrapper.CreateDelegate (n_IsIntercomPush_Landroid_os_Bundle_);
             return cb_isIntercomPush_Landroid_os_Bundle_;
         }
 
@@ -178,7 +178,7 @@ namespace Xamarin.Android.Intercom.Push
         {
             const string __id = "isIntercomPush.(Landroid/os/Bundle;)Z";
             JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-            __args [0] = new JniArgumentValue ((message == null) ? IntPtr.Zero : ((global::Java.Lang.Object) message).Handle);
+            __args [0] = new JniArgumentValue ((message == null) ? IntPtr.Zero : message.Handle);
             bool __ret = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
             global::System.GC.KeepAlive (message);
             return __ret;
@@ -189,7 +189,7 @@ namespace Xamarin.Android.Intercom.Push
         static Delegate GetIsIntercomPush_Ljava_util_Map_Handler ()
         {
             if (cb_isIntercomPush_Ljava_util_Map_ == null)
-                cb_isIntercomPush_Ljava_util_Map_ = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr, bool>) n_IsIntercomPush_Ljava_util_Map_);
+                cb_isIntercomPush_Ljava_util_Map_ = JNINativeWrapper.CreateDelegate (n_IsIntercomPush_Ljava_util_Map_);
             return cb_isIntercomPush_Ljava_util_Map_;
         }
 
@@ -227,7 +227,7 @@ namespace Xamarin.Android.Intercom.Push
         static Delegate GetSendTokenToIntercom_Landroid_app_Application_Ljava_lang_String_Handler ()
         {
             if (cb_sendTokenToIntercom_Landroid_app_Application_Ljava_lang_String_ == null)
-                cb_sendTokenToIntercom_Landroid_app_Application_Ljava_lang_String_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr, IntPtr>) n_SendTokenToIntercom_Landroid_app_Application_Ljava_lang_String_);
+                cb_sendTokenToIntercom_Landroid_app_Application_Ljava_lang_String_ = JNINativeWrapper.CreateDelegate (n_SendTokenToIntercom_Landroid_app_Application_Ljava_lang_String_);
             return cb_sendTokenToIntercom_Landroid_app_Application_Ljava_lang_String_;
         }
 
@@ -248,7 +248,7 @@ namespace Xamarin.Android.Intercom.Push
             IntPtr native_token = JNIEnv.NewString (token);
             try {
                 JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-                __args [0] = new JniArgumentValue ((application == null) ? IntPtr.Zero : ((global::Java.Lang.Object) application).Handle);
+                __args [0] = new JniArgumentValue ((application == null) ? IntPtr.Zero : application.Handle);
                 __args [1] = new JniArgumentValue (native_token);
                 _members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
             } finally {

@@ -69,7 +69,7 @@ namespace Xamarin.Android.Intercom.Push
         static Delegate GetGetAppNameHandler ()
         {
             if (cb_getAppName == null)
-                cb_getAppName = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetAppName);
+                cb_getAppName = JNINativeWrapper.CreateDelegate (n_GetAppName);
             return cb_getAppName;
         }
 
@@ -92,7 +92,7 @@ namespace Xamarin.Android.Intercom.Push
         static Delegate GetGetAuthorNameHandler ()
         {
             if (cb_getAuthorName == null)
-                cb_getAuthorName = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetAuthorName);
+                cb_getAuthorName = JNINativeWrapper.CreateDelegate (n_GetAuthorName);
             return cb_getAuthorName;
         }
 
@@ -111,7 +111,7 @@ namespace Xamarin.Android.Intercom.Push
         static Delegate GetGetBodyHandler ()
         {
             if (cb_getBody == null)
-                cb_getBody = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetBody);
+                cb_getBody = JNINativeWrapper.CreateDelegate (n_GetBody);
             return cb_getBody;
         }
 
@@ -130,7 +130,7 @@ namespace Xamarin.Android.Intercom.Push
         static Delegate GetGetConversationIdHandler ()
         {
             if (cb_getConversationId == null)
-                cb_getConversationId = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetConversationId);
+                cb_getConversationId = JNINativeWrapper.CreateDelegate (n_GetConversationId);
             return cb_getConversationId;
         }
 
@@ -149,7 +149,7 @@ namespace Xamarin.Android.Intercom.Push
         static Delegate GetGetConversationPartTypeHandler ()
         {
             if (cb_getConversationPartType == null)
-                cb_getConversationPartType = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetConversationPartType);
+                cb_getConversationPartType = JNINativeWrapper.CreateDelegate (n_GetConversationPartType);
             return cb_getConversationPartType;
         }
 
@@ -168,7 +168,7 @@ namespace Xamarin.Android.Intercom.Push
         static Delegate GetGetImageUrlHandler ()
         {
             if (cb_getImageUrl == null)
-                cb_getImageUrl = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetImageUrl);
+                cb_getImageUrl = JNINativeWrapper.CreateDelegate (n_GetImageUrl);
             return cb_getImageUrl;
         }
 
@@ -187,7 +187,7 @@ namespace Xamarin.Android.Intercom.Push
         static Delegate GetGetInstanceIdHandler ()
         {
             if (cb_getInstanceId == null)
-                cb_getInstanceId = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetInstanceId);
+                cb_getInstanceId = JNINativeWrapper.CreateDelegate (n_GetInstanceId);
             return cb_getInstanceId;
         }
 
@@ -206,7 +206,7 @@ namespace Xamarin.Android.Intercom.Push
         static Delegate GetGetIntercomPushTypeHandler ()
         {
             if (cb_getIntercomPushType == null)
-                cb_getIntercomPushType = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetIntercomPushType);
+                cb_getIntercomPushType = JNINativeWrapper.CreateDelegate (n_GetIntercomPushType);
             return cb_getIntercomPushType;
         }
 
@@ -225,7 +225,7 @@ namespace Xamarin.Android.Intercom.Push
         static Delegate GetGetMessageHandler ()
         {
             if (cb_getMessage == null)
-                cb_getMessage = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetMessage);
+                cb_getMessage = JNINativeWrapper.CreateDelegate (n_GetMessage);
             return cb_getMessage;
         }
 
@@ -248,7 +248,7 @@ namespace Xamarin.Android.Intercom.Push
         static Delegate GetGetPriorityHandler ()
         {
             if (cb_getPriority == null)
-                cb_getPriority = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, int>) n_GetPriority);
+                cb_getPriority = JNINativeWrapper.CreateDelegate (n_GetPriority);
             return cb_getPriority;
         }
 
@@ -268,7 +268,7 @@ namespace Xamarin.Android.Intercom.Push
         static Delegate GetGetPushOnlyConversationIdHandler ()
         {
             if (cb_getPushOnlyConversationId == null)
-                cb_getPushOnlyConversationId = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetPushOnlyConversationId);
+                cb_getPushOnlyConversationId = JNINativeWrapper.CreateDelegate (n_GetPushOnlyConversationId);
             return cb_getPushOnlyConversationId;
         }
 
@@ -287,7 +287,7 @@ namespace Xamarin.Android.Intercom.Push
         static Delegate GetGetReceiverHandler ()
         {
             if (cb_getReceiver == null)
-                cb_getReceiver = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetReceiver);
+                cb_getReceiver = JNINativeWrapper.CreateDelegate (n_GetReceiver);
             return cb_getReceiver;
         }
 
@@ -306,7 +306,7 @@ namespace Xamarin.Android.Intercom.Push
         static Delegate GetGetTitleHandler ()
         {
             if (cb_getTitle == null)
-                cb_getTitle = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetTitle);
+                cb_getTitle = JNINativeWrapper.CreateDelegate (n_GetTitle);
             return cb_getTitle;
         }
 
@@ -325,7 +325,7 @@ namespace Xamarin.Android.Intercom.Push
         static Delegate GetGetUriHandler ()
         {
             if (cb_getUri == null)
-                cb_getUri = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetUri);
+                cb_getUri = JNINativeWrapper.CreateDelegate (n_GetUri);
             return cb_getUri;
         }
 
@@ -341,7 +341,7 @@ namespace Xamarin.Android.Intercom.Push
         {
             const string __id = "create.(Landroid/os/Bundle;)Lio/intercom/android/sdk/push/PushPayload;";
             JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-            __args [0] = new JniArgumentValue ((extras == null) ? IntPtr.Zero : ((global::Java.Lang.Object) extras).Handle);
+            __args [0] = new JniArgumentValue ((extras == null) ? IntPtr.Zero : extras.Handle);
             var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
             // TransferLocalRef lets the wrapper take over the returned local reference so it is
             // not leaked. GetObject picks or creates a managed peer for the result, and a Java
