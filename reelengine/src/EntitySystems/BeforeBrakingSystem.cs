@@ -94,7 +94,7 @@ namespace ReelEngine.EntitySystems
             // lengthened when moving back.
             var additionalVector = new Vector2D(0, _config.SlotSize.Y - Math.Sign(breakInfo.Speed.Y) * additionalDistance);
 
-            var additionalTime = (float)additionalVector.Y / Math.Abs(breakInfo.Speed.Y);
+            var additionalTime = additionalVector.Y / Math.Abs(breakInfo.Speed.Y);
 
             // First estimate divides by the coarse integral, then the integral is taken again at a
             // step of 1/time for a finer divisor.
@@ -118,7 +118,7 @@ namespace ReelEngine.EntitySystems
             // variance.
             var additionalVector = new Vector2D(0, (_config.SymbolSize.Y * 3) - Math.Sign(breakInfo.Speed.Y) * lissTimeOffset + additionalVariance * _config.SymbolSize.Y);
 
-            var additionalTime = (float)additionalVector.Y / Math.Abs(breakInfo.Speed.Y);
+            var additionalTime = additionalVector.Y / Math.Abs(breakInfo.Speed.Y);
 
             _integratedTime[reel] = additionalTime / _integratedDest[reel];
             _integratedTime[reel] = additionalTime / InterpolateSpeedFunc(reel, 1 / _integratedTime[reel]);

@@ -26,7 +26,7 @@ namespace ReelEngine.EntitySystems
             var additionalDistance = yPos - (float)Math.Floor(yPos / _config.SymbolSizeByReel[reel].Y) * _config.SymbolSizeByReel[reel].Y;
             var additionalVector = new Vector2D(0, _config.SlotSizeByReel[reel].Y - Math.Sign(breakInfo.Speed.Y) * additionalDistance);
 
-            var additionalTime = (float)additionalVector.Y / Math.Abs(breakInfo.Speed.Y);
+            var additionalTime = additionalVector.Y / Math.Abs(breakInfo.Speed.Y);
 
             _integratedTime[reel] = additionalTime / _integratedDest[reel];
             _integratedTime[reel] = additionalTime / InterpolateSpeedFunc(reel, 1 / _integratedTime[reel]);
@@ -46,7 +46,7 @@ namespace ReelEngine.EntitySystems
             // line of variance.
             var additionalVector = new Vector2D(0, (_config.SymbolSizeByReel[reel].Y * 3) - Math.Sign(breakInfo.Speed.Y) * lissTimeOffset + additionalVariance * _config.SymbolSizeByReel[reel].Y);
 
-            var additionalTime = (float)additionalVector.Y / Math.Abs(breakInfo.Speed.Y);
+            var additionalTime = additionalVector.Y / Math.Abs(breakInfo.Speed.Y);
 
             _integratedTime[reel] = additionalTime / _integratedDest[reel];
             _integratedTime[reel] = additionalTime / InterpolateSpeedFunc(reel, 1 / _integratedTime[reel]);

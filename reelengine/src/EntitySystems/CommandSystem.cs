@@ -435,7 +435,7 @@ namespace ReelEngine.EntitySystems
                 foreach (var icon in icons)
                 {
                     if (icon == null || icon.StateMachine == null) continue;
-                    var state = ((AbstractState) icon.StateMachine).FindStateById(animation);
+                    var state = icon.StateMachine.FindStateById(animation);
                     if (state == null)
                     {
                         continue;
@@ -477,7 +477,7 @@ namespace ReelEngine.EntitySystems
                 foreach (var icon in icons)
                 {
                     if (icon == null || icon.StateMachine == null) continue;
-                    var state = ((AbstractState) icon.StateMachine).FindStateById(animation);
+                    var state = icon.StateMachine.FindStateById(animation);
                     if (state == null)
                     {
                         continue;

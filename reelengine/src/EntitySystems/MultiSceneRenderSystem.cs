@@ -108,7 +108,7 @@ namespace ReelEngine.EntitySystems
             var position = entity.Get<Vector2D>(_posIndex);
             // Positions are truncated toward zero only for entities with a Speed component, so
             // moving icons land on whole pixels, e.g. (12.7, -3.4) becomes (12, -3).
-            return entity.HasComponent<Vector2D>(_speedIndex) ? new Vector2D((float)(int)position.X, (float)(int)position.Y) : position;
+            return entity.HasComponent<Vector2D>(_speedIndex) ? new Vector2D((int)position.X, (int)position.Y) : position;
         }
 
         /// <summary>

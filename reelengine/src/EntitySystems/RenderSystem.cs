@@ -119,7 +119,7 @@ namespace ReelEngine.EntitySystems
         private Vector2D GetDrawablePos(Entity entity)
         {
             var position = entity.Get<Vector2D>(_posIndex);
-            return entity.HasComponent<Vector2D>(_speedIndex) ? new Vector2D((float)(int)position.X, (float)(int)position.Y) : position;
+            return entity.HasComponent<Vector2D>(_speedIndex) ? new Vector2D((int)position.X, (int)position.Y) : position;
         }
 
         protected virtual void DrawStaticIcon(Entity entity)

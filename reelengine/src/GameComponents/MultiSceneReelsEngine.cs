@@ -80,8 +80,8 @@ namespace ReelEngine.GameComponents
             // Placement and Render take the multi-scene provider, so they can place and draw
             // per-symbol scene nodes. Both receive null if the provider cast in
             // IconResourceProvider failed.
-            Placement = new MultiScenePlacementSystem(EntityEngine, (IMultiSceneIconResourceProvider)IconResourceProvider, EntityCacheHolder, IconsEnumerator, InternalConfig, _animatedIcons, _animName);
-            Render = new MultiSceneRenderSystem(EntityEngine, EntityCacheHolder, (IMultiSceneIconResourceProvider)IconResourceProvider, _iconModel, _staticIconsNode, _animIconsNode, _iconDrawOrderCalculator, IconsEnumerator, config);
+            Placement = new MultiScenePlacementSystem(EntityEngine, IconResourceProvider, EntityCacheHolder, IconsEnumerator, InternalConfig, _animatedIcons, _animName);
+            Render = new MultiSceneRenderSystem(EntityEngine, EntityCacheHolder, IconResourceProvider, _iconModel, _staticIconsNode, _animIconsNode, _iconDrawOrderCalculator, IconsEnumerator, config);
             CommandSystem = new CommandSystem(EntityEngine, InternalConfig, _slotGame);
             BeforeBrakingSystem = new BeforeBrakingSystem(EntityEngine, EntityCacheHolder, InternalConfig, IconsEnumerator);
             

@@ -637,7 +637,7 @@ namespace ReelEngine.GameComponents
         public void Update(GameTime time)
         {
             // While Active is false, no system runs, so reels freeze wherever they are.
-            if (Active) ((Pulse.Components.GameComponent)EntityEngine).Update(time);
+            if (Active) EntityEngine.Update(time);
         }
 
         protected virtual void OnReelBraking(Int32 reel)

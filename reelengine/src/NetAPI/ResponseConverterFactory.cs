@@ -13,7 +13,7 @@ namespace ReelEngine.NetAPI
         public void Register<TIn, TOut>(IResponseConverter<TIn, TOut> converter)
         {
             // Registering the same pair a second time throws ArgumentException.
-            _map.Add(MakeHash<TIn, TOut>(), (IResponseConverter)converter);
+            _map.Add(MakeHash<TIn, TOut>(), converter);
         }
 
         private string MakeHash<TIn, TOut>()

@@ -25,7 +25,7 @@ namespace ReelEngine.DefaultGame.GameComponents
             SoundPlayerNode soundNode = sound != null && sound.Children.Count > 0 ? sound.Children[0] as SoundPlayerNode : null;
 
             // Never returns null: a missing sound yields EmptySoundInstance.Instance.
-            return soundNode != null ? (ISoundInstance)GetSound(soundNode, sound) : EmptySoundInstance.Instance;
+            return soundNode != null ? GetSound(soundNode, sound) : EmptySoundInstance.Instance;
 
         }
 

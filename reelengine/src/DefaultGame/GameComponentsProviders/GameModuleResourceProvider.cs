@@ -15,7 +15,7 @@ namespace ReelEngine.DefaultGame.GameComponentsProviders
 
         public GameModuleResourceProvider(ServiceContainer c, ISlotContentManagerProvider machineContentManagerProvider) : base(c, machineContentManagerProvider)
         {
-            IGameParams gameModuleParams = (IGameParams)c.GetService<ISlotGameModule>().ModuleParams;
+            IGameParams gameModuleParams = c.GetService<ISlotGameModule>().ModuleParams;
             _moduleContentManager = machineContentManagerProvider.GetModuleContentManager(gameModuleParams.GameId);
         }
 

@@ -55,7 +55,7 @@ namespace ReelEngine.DefaultGame.GameComponentsProviders
 
             if (node != null)
             {
-                ((GameComponent) node).Initialize();
+                node.Initialize();
                 StepLoad();
             }
 

@@ -18,7 +18,7 @@ namespace ReelEngine.DefaultGame.GameComponentsProviders
 			var slotGame = c.GetService<ISlotGame>();
 			var game = slotGame.Game;
 
-            var framePulse = slotGame as Pulse.Scene.Node == null ? (Pulse.IFramePulse)game : ((Pulse.Scene.Node)slotGame).FramePulse;
+            var framePulse = slotGame as Pulse.Scene.Node == null ? game : ((Pulse.Scene.Node)slotGame).FramePulse;
 
             var responseProvider = c.GetService<IResponseProvider>();
 

@@ -19,7 +19,7 @@ namespace ReelEngine.DefaultGame.GameComponentsProviders
 
             // The slot game's FramePulse is used when it is a Node; otherwise the Game drives the
             // machine.
-            var framePulse = slotGame as Pulse.Scene.Node == null ? (Pulse.IFramePulse)game : ((Pulse.Scene.Node)slotGame).FramePulse;
+            var framePulse = slotGame as Pulse.Scene.Node == null ? game : ((Pulse.Scene.Node)slotGame).FramePulse;
 
             var responseProvider = c.GetService<IResponseProvider<ISpinResponse>>();
 

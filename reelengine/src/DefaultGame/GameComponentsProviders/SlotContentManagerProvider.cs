@@ -80,7 +80,7 @@ namespace ReelEngine.DefaultGame.GameComponentsProviders
     /// </summary>
     public virtual Node LoadNodeFromContentManagerByAspect(IHierarchicContentManager contentManager, string sceneName)
     {
-      return contentManager.Load<Node>(sceneName, (Stream)null);
+      return contentManager.Load<Node>(sceneName, null);
     }
 
     public IHierarchicContentManager GetAdditionalContentManager()

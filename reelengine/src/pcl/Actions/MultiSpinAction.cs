@@ -146,8 +146,8 @@ namespace reelengine.pcl.Actions
                 {
                     // A position counts across the rows of the grid: with 5 reels, position 12 is
                     // reel 2, line 2.
-                    var reelIndex = (int)(pos % (long)_reelsEngine.ReelConfig.ReelCount);
-                    var lineIndex = (int)(pos / (long)_reelsEngine.ReelConfig.ReelCount);
+                    var reelIndex = (int)(pos % _reelsEngine.ReelConfig.ReelCount);
+                    var lineIndex = (int)(pos / _reelsEngine.ReelConfig.ReelCount);
                     if (reelIndex == reel)
                     {
                         // Single symbols spin at 80% of the configured single-symbol speed.
@@ -184,7 +184,7 @@ namespace reelengine.pcl.Actions
                 .Select(reel => reel.Key);
 
             var reels = Enumerable.Range(0, (int)_reelsEngine.ReelConfig.ReelCount)
-                .Where(reel => !fixedReels.Contains((int)reel))
+                .Where(reel => !fixedReels.Contains(reel))
                 .ToList();
 
             return reels;

@@ -120,7 +120,7 @@ namespace reelengine.pcl.Actions
                         actions.Add(new FuncIntervalAction(() => _reelsEngine.AccelerateReel(
                                                                   reel,
                                                                   new Vector2D(0, 0),
-                                                                  new Vector2D(0, (float)(SpinConfig.SpinSpeed * SpinConfig.Directions[reel])),
+                                                                  new Vector2D(0, SpinConfig.SpinSpeed * SpinConfig.Directions[reel]),
                                                                   SpinConfig.AccelerationDuration), true));
                         return new SequenceIntervalAction(actions);
                 }

@@ -63,7 +63,7 @@ namespace reelengine.pcl.src.DefaultGame.GameComponentsProviders
                     if (iconNode.StateMachine != null)
                         iconNode.StateMachine.Restart();
 
-                    iconNode.RasterizerState = (RasterizerState)null;
+                    iconNode.RasterizerState = null;
                 }
             }
             _iconPool.PutIcon(icon);
