@@ -35,13 +35,11 @@ namespace Pulse.Scene
 
         protected override void UpdateScrollBarParams(Size scrollSliderSize, Size contentSize, Size viewPortSize)
         {
-            // Despite its name, this flag is true for the horizontal direction, so widths and X
-            // are used in that case.
-            bool vertical = (Direction == Direction.Horizontal);
-            int sliderSize = vertical ? scrollSliderSize.Width : scrollSliderSize.Height;
-            int content = vertical ? contentSize.Width : contentSize.Height;
-            int thumbSize = vertical ? BoundingRect.Width : BoundingRect.Height;
-            int viewPort = vertical ? viewPortSize.Width : viewPortSize.Height;
+            bool horizontal = (Direction == Direction.Horizontal);
+            int sliderSize = horizontal ? scrollSliderSize.Width : scrollSliderSize.Height;
+            int content = horizontal ? contentSize.Width : contentSize.Height;
+            int thumbSize = horizontal ? BoundingRect.Width : BoundingRect.Height;
+            int viewPort = horizontal ? viewPortSize.Width : viewPortSize.Height;
 
             // Travel range of the thumb; e.g. slider 200, thumb 40, content 1000, viewport 200
             // gives distance 160 and factor 160/800 = 0.2.
@@ -53,16 +51,16 @@ namespace Pulse.Scene
 
         public override void UpdatePosition(Vector2D contentPosition)
         {
-            bool vertical = (Direction == Direction.Horizontal);
+            bool horizontal = (Direction == Direction.Horizontal);
 
             // Content scrolls by negative offsets, so the sign is flipped to get a forward
             // position.
-            float pos = vertical ? -contentPosition.X : -contentPosition.Y;
+            float pos = horizontal ? -contentPosition.X : -contentPosition.Y;
             pos *= _factor;
             // Clamped so overscroll cannot push the thumb outside the slider.
             pos = MathHelper.Clamp(pos, 0f, _distance);
 
-            TransformModel.Position = vertical ? new Vector2D(pos, 0) : new Vector2D(0, pos);
+            TransformModel.Position = horizontal ? new Vector2D(pos, 0) : new Vector2D(0, pos);
         }
 
         protected override void DrawSelf(GameTime time, Batcher batcher)

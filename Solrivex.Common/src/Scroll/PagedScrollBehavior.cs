@@ -32,10 +32,10 @@ namespace Solrivex.Common.Scroll {
         /// </summary>
         private Vector2D _currPos;
         /// <summary>
-        /// Despite the name, this acts as the velocity in Decelerate. During a drag it is halved
+        /// The velocity that Decelerate uses. During a drag it is halved
         /// every frame, so only recent movement counts toward the fling.
         /// </summary>
-        private Vector2D _acceleration;
+        private Vector2D _velocity;
         /// <summary>
         /// X holds the lowest allowed position, 0 or (viewport width - content width). It is set in
         /// SetParams.
@@ -92,7 +92,7 @@ namespace Solrivex.Common.Scroll {
         /// </summary>
         public override void Cancel() {
             _targetPage = -1;
-            _acceleration = Vector2D.Zero;
+            _velocity = Vector2D.Zero;
             _state = State.Idle;
         }
 
@@ -102,7 +102,7 @@ namespace Solrivex.Common.Scroll {
         public override void Down(Vector2D position) {
             _targetPage = -1;
             _currPos = position;
-            _acceleration = Vector2D.Zero;
+            _velocity = Vector2D.Zero;
 
             _state = State.Moved;
         }
@@ -121,7 +121,7 @@ namespace Solrivex.Common.Scroll {
                 // avoids dividing by 0 before the first frame is seen.
                 var scale = 1000 / Math.Max(_frameDt, 1);
                         
-                _acceleration += result * scale;
+                _velocity += result * scale;
                         
                 //ограничиваем скролинг влево 
                 if(_limitLeftRange && _currPos.X > 0)
@@ -144,7 +144,7 @@ namespace Solrivex.Common.Scroll {
                 if (_hScrolled) result.X = CalculateResistance(position.X, dx, _delta.X, 0) * dx * scale;
                     
 
-                _acceleration += result;
+                _velocity += result;
 
                 // Snaps the fling to the nearest page. This replaces the fling speed with the
                 // speed needed to reach that page.
@@ -162,7 +162,7 @@ namespace Solrivex.Common.Scroll {
             Cancel();
             if (PageStarts == null || pageNum > PageStarts.Count - 1)
                 return;
-            _acceleration.X = CalcNeededSpeedToTargetPage(pageNum);
+            _velocity.X = CalcNeededSpeedToTargetPage(pageNum);
             _targetPage = pageNum;
             _state = State.Scrolled;
         }
@@ -196,7 +196,7 @@ namespace Solrivex.Common.Scroll {
                 }
             }
 
-            _acceleration.X = CalcNeededSpeedToTargetPage(bestPage);
+            _velocity.X = CalcNeededSpeedToTargetPage(bestPage);
             _targetPage = bestPage;
         }
 
@@ -209,13 +209,13 @@ namespace Solrivex.Common.Scroll {
         /// <summary>
         /// With Damping 2 this reduces to pos + a/4. For example, -100 with a = 400 predicts 0.
         /// </summary>
-        private float CalcExpectedEndOfDeceleration() => _currPos.X + _acceleration.X / Damping - _acceleration.X * (1 / Damping / Damping);
+        private float CalcExpectedEndOfDeceleration() => _currPos.X + _velocity.X / Damping - _velocity.X * (1 / Damping / Damping);
 
         private void OnUpdate(float time) {
             if (_state == State.Moved) {
                 _frameDt = time;
                 // Halving each frame keeps only the last few frames of drag speed for the fling.
-                _acceleration *= 0.5f;
+                _velocity *= 0.5f;
             } else if (_state == State.Scrolled) {
                 if (Decelerate(time)) {
                     _state = State.Idle;
@@ -302,7 +302,7 @@ namespace Solrivex.Common.Scroll {
             }
 
             // Pulse time is in milliseconds, while Calculate works in seconds.
-            var result = Calculate(ref _currPos.X, ref _acceleration.X, min, max, dt / 1000);
+            var result = Calculate(ref _currPos.X, ref _velocity.X, min, max, dt / 1000);
 
             //ограничиваем скролинг влево 
             if(_limitLeftRange && _currPos.X > 0)

@@ -23,7 +23,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
         private readonly Node _scaleNode;
         private readonly float _upScale;
         private float _currentScale;
-        private readonly Vector2D _originSize;
+        private readonly Vector2D _origin;
         private bool _isScaleStarted;
         private readonly bool _isScaleProgressive;
         protected bool IsFeatureEnabled;
@@ -42,10 +42,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 
             CheckIsFeatureEnabled(container);
 
-            // Despite its name this is a point, not a size: the horizontal centre of the game rect
+            // A point: the horizontal centre of the game rect
             // offset by its X, and half its height. It serves as both origin and position so
             // scaling happens about that point.
-            _originSize = new Vector2D(GameCoordinateSystem.Width / 2 + GameCoordinateSystem.X, GameCoordinateSystem.Height / 2);
+            _origin = new Vector2D(GameCoordinateSystem.Width / 2 + GameCoordinateSystem.X, GameCoordinateSystem.Height / 2);
 
             if (IsFeatureEnabled && animateScale)
             {
@@ -206,8 +206,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             // With no explicit scale, the value set by the public ApplyScale is reused.
             _currentScale = scale ?? _currentScale;
 
-            nodeTransformModel.Origin = _originSize;
-            nodeTransformModel.Position = _originSize;
+            nodeTransformModel.Origin = _origin;
+            nodeTransformModel.Position = _origin;
             nodeTransformModel.Scale = new Vector2D(_currentScale, _currentScale);
         }
     }

@@ -172,9 +172,9 @@ namespace Solrivex.FeaturePlugins.BuySlotFeature.Slots
             ContextMarshaller.MarshalAsync(View.Game, () =>
             {
                 _slotGame.SlotServiceContainer.GetService<BuyFeaturePopupProvider>().Controller.ShowBuyFeaturePopup();
-                // Despite the name, this disables the button so it cannot be clicked again while
+                // This disables the button so it cannot be clicked again while
                 // the popup is open. The popup's Closed event enables it again.
-                EnableIndicatorNoAnimOnOpen();
+                DisableIndicatorNoAnimOnOpen();
             });
         }
 
@@ -321,7 +321,7 @@ namespace Solrivex.FeaturePlugins.BuySlotFeature.Slots
             View.EnableButtonNoAnim();
         }
         
-        public void EnableIndicatorNoAnimOnOpen()
+        public void DisableIndicatorNoAnimOnOpen()
         {
             View.DisableButtonNoAnim();
         }

@@ -1372,11 +1372,8 @@ namespace Solrivex.FeaturePlugins.ScratchCards.Services
  },
  ""resourceUrl"": ""Some resource url""
 }";
-			// The variable name says reward, but the result is a state object, the same type
-			// CreateStateFromText returns.
-			var rewardDto = (ScratchCardsStateDTO)JsonConvert.DeserializeObject(
+			return (ScratchCardsStateDTO)JsonConvert.DeserializeObject(
 				SCRATCH_CARDS_STATE_FIELD_CHANGES_DTO, typeof(ScratchCardsStateDTO));
-			return rewardDto;
 		}
 	}
 }

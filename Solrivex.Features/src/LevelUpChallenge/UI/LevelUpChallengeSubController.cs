@@ -20,8 +20,8 @@ namespace Solrivex.Features.LevelUpChallenge.UI
         private readonly ILevelUpChallengeManager _levelUpChallengeManager;
         private readonly IClientProperties _clientProperties;
         private bool _tooltipShown = false;
-        private int _toastNSecondsLeft;
-        private int _toastNSecondsLeftMin;
+        private int _toastNMillisecondsLeft;
+        private int _toastNMillisecondsLeftMin;
         /// <summary>
         /// Static, so the time-left tooltip is shown once across all instances of this controller
         /// until the challenge time runs out and resets it.
@@ -50,13 +50,13 @@ namespace Solrivex.Features.LevelUpChallenge.UI
         protected override void OnInitialize()
         {
             base.OnInitialize();
-            // Despite the name this holds milliseconds: with the default of 5 minutes it is 5 *
+            // In milliseconds: with the default of 5 minutes it is 5 *
             // 1000 * 60 = 300000.
-            _toastNSecondsLeft = ToastNMinutesLeft * 1000 * 60;
+            _toastNMillisecondsLeft = ToastNMinutesLeft * 1000 * 60;
             // Lower edge of a five second window, 300000 down to 295000 ms with the default, so
             // the time-left tooltip fires only when the countdown passes through that window and
             // not when the panel first appears later.
-            _toastNSecondsLeftMin = _toastNSecondsLeft - 5000;
+            _toastNMillisecondsLeftMin = _toastNMillisecondsLeft - 5000;
 
             SetupEventHandler(
                 act => Panel.lvlUpChallengeBtnClicked += act,
@@ -132,8 +132,8 @@ namespace Solrivex.Features.LevelUpChallenge.UI
 
             // A missing Completed value counts as not completed here.
             if (!_timeLeftTooltipShown && (!state.Completed.HasValue || !state.Completed.GetValueOrDefault()) &&
-                _levelUpChallengeManager.TimeToEnd.TotalMilliseconds <= _toastNSecondsLeft &&
-                _levelUpChallengeManager.TimeToEnd.TotalMilliseconds > _toastNSecondsLeftMin)
+                _levelUpChallengeManager.TimeToEnd.TotalMilliseconds <= _toastNMillisecondsLeft &&
+                _levelUpChallengeManager.TimeToEnd.TotalMilliseconds > _toastNMillisecondsLeftMin)
             {
                 _timeLeftTooltipShown = true;
                 Panel.tooltip_tooltip_time_left();

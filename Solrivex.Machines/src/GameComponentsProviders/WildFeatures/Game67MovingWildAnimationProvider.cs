@@ -136,9 +136,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                         .GetReelIndex(symbol.PreviousPositions.FirstOrDefault().GetValueOrDefault());
                     var wildSymbolId = symbol.SymbolId.Value;
 
-                    // Despite the name this is the row count of the reel, so the last valid index
+                    // The row count of the reel, so the last valid index
                     // is this value minus one.
-                    var lastIndexOfReel = _reelsStateProvider.ReelsState.ViewReels[reelIndex].Count;
+                    var reelRowCount = _reelsStateProvider.ReelsState.ViewReels[reelIndex].Count;
 
                     if (movingWilds.Count == 1)
                     {
@@ -162,7 +162,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                     {
                         // Runs from the bottom upward so each row is copied before it is
                         // overwritten; row 0 is then set to the wild.
-                        for (var index = lastIndexOfReel - 1; index > 0; index--)
+                        for (var index = reelRowCount - 1; index > 0; index--)
                         {
                             _reelsStateProvider.ReelsState.ViewReels[reelIndex][index] =
                                 _reelsStateProvider.ReelsState.ViewReels[reelIndex][index - 1];
@@ -181,17 +181,17 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                     {
                         // Runs from the top downward so each row reads its lower neighbour before
                         // that neighbour changes.
-                        for (var index = 0; index < lastIndexOfReel - 1; index++)
+                        for (var index = 0; index < reelRowCount - 1; index++)
                         {
                             _reelsStateProvider.ReelsState.ViewReels[reelIndex][index] =
                                 _reelsStateProvider.ReelsState.ViewReels[reelIndex][index + 1];
                         }
 
-                        _reelsStateProvider.ReelsState.ViewReels[reelIndex][lastIndexOfReel - 1] = wildSymbolId;
+                        _reelsStateProvider.ReelsState.ViewReels[reelIndex][reelRowCount - 1] = wildSymbolId;
 
                         // The off-screen entity below the last row gets the wild drawable,
                         // mirroring the downward case.
-                        _reelEngine.EntityCacheHolder.GetAnimationEntities(reelIndex, lastIndexOfReel)
+                        _reelEngine.EntityCacheHolder.GetAnimationEntities(reelIndex, reelRowCount)
                             .FirstOrDefault()
                             .AddComponent("DrawableIndex",
                                 wildSymbolId);

@@ -30,12 +30,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             }
         }
 
-        /// <summary>
-        /// The parameter name says win, but this stores the total bet view.
-        /// </summary>
-        public void Initialize(TotalBetView totalWinView)
+        public void Initialize(TotalBetView totalBetView)
         {
-            _totalBetView = totalWinView;
+            _totalBetView = totalBetView;
         }
     }
 }

@@ -120,10 +120,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // amounts.
                     if (_gameStateMachine.CurrentResponse.SpecialSymbolGroups != null && _gameStateMachine.CurrentResponse.SpecialSymbolGroups.Any(g => g.Type == "JellyWin" && g.SubType == "credit"))
                     {
-                        // The variable holds the credit group despite its name; the whole credit
-                        // prize is recorded as feature win.
-                        var multGroup = _gameStateMachine.CurrentResponse.SpecialSymbolGroups.FirstOrDefault(g => g.Type == "JellyWin" && g.SubType == "credit");
-                        _featureWinHolder.AddFeatureWinForCurrentSpin(multGroup.TotalJackPotWin.Value);
+                        // The whole credit prize is recorded as feature win.
+                        var creditGroup = _gameStateMachine.CurrentResponse.SpecialSymbolGroups.FirstOrDefault(g => g.Type == "JellyWin" && g.SubType == "credit");
+                        _featureWinHolder.AddFeatureWinForCurrentSpin(creditGroup.TotalJackPotWin.Value);
                     }
                 }, true)));
         }

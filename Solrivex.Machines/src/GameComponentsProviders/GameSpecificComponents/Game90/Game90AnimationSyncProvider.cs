@@ -37,18 +37,16 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 var waitEventTaskSource = new TaskCompletionSource<object>();
 
-                // Despite its name, this variable holds the round_1 state of fs_switcher, not the
-                // game.
-                var modularSlotGame = _modularSlotGame.GameNode.FindById<Node>("fs_switcher").StateMachine.FindStateById("round_1");
+                var roundOneState = _modularSlotGame.GameNode.FindById<Node>("fs_switcher").StateMachine.FindStateById("round_1");
                 Action handler = null;
                 handler = () =>
                 {
                     // The handler unsubscribes itself so the task completes once; a second
                     // SetResult on the same source would throw.
-                    modularSlotGame.EnterAction.Done -= handler;
+                    roundOneState.EnterAction.Done -= handler;
                     waitEventTaskSource.SetResult(null);
                 };
-                modularSlotGame.EnterAction.Done += handler;
+                roundOneState.EnterAction.Done += handler;
 
                 // The existing action is kept so it can be restored later; an EmptyIntervalAction
                 // stands in when there was none, so the sequence always has a first step.
