@@ -370,10 +370,6 @@ namespace Solrivex.BaseViews
 
 
 
-		/// <summary>
-		/// The cast to GameComponent is needed to reach Game; it throws at runtime if this node is
-		/// not a GameComponent.
-		/// </summary>
 		public void BonusWin_12_newXPDuration_hours()
 		{
 			Log.Info("Sending event BonusWin_12_newXPDuration hours");

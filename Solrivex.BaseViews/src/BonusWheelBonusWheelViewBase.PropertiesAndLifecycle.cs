@@ -150,9 +150,7 @@ namespace Solrivex.BaseViews
         public event System.Action spinBtnClicked;
 
         /// <summary>
-        /// Wraps an already built scene node as this view's only child. The root must be a
-        /// Pulse.Components.GameComponent, because the constructor casts it to read Game. Any other
-        /// node type fails with an InvalidCastException before the body runs.
+        /// Wraps an already built scene node as this view's only child.
         /// </summary>
         public BonusWheelBonusWheelViewBase(Node root)
             : base(root.Game, root.ContentManager)

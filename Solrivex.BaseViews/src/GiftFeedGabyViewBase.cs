@@ -29,10 +29,6 @@ namespace Solrivex.BaseViews {
     
     private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger<GiftFeedGabyViewBase>();
 
-    /// <summary>
-    /// The root must be a GameComponent, since its Game is taken through a cast. A root of another
-    /// type fails the cast before any lookup runs.
-    /// </summary>
     public GiftFeedGabyViewBase(Node root)  
         : base(root.Game, root.ContentManager) {
       Log.Trace("Constructor");

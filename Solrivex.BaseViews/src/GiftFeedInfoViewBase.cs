@@ -16,9 +16,6 @@ namespace Solrivex.BaseViews {
 
     private static readonly ILogger Log = LogManagerFactory.DefaultLogManager.GetLogger<GiftFeedInfoViewBase>();
 
-    /// <summary>
-    /// The root must be a GameComponent, since its Game is taken through a cast.
-    /// </summary>
     public GiftFeedInfoViewBase(Node root)  
         : base(root.Game, root.ContentManager) {
       Log.Trace("Constructor");

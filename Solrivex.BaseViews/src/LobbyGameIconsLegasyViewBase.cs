@@ -29,10 +29,6 @@ public class LobbyGameIconsLegasyViewBase : Pulse.Scene.Node
 		 get { return _game13; }
 	}
 
-	/// <summary>
-	/// The root must be a GameComponent, or the base-constructor cast throws before any lookup
-	/// runs.
-	/// </summary>
 	public LobbyGameIconsLegasyViewBase(Pulse.Scene.Node root)
 		: base(root.Game, root.ContentManager)
 	{

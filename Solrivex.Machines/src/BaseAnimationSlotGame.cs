@@ -152,8 +152,8 @@ namespace Solrivex.Machines.Slots
         protected override void InitAdditionalComponents()
         {
             base.InitAdditionalComponents();
-            // Module initialization is marshalled onto the game's context; each module must be
-            // both a Scene.Node and a GameComponent or the cast fails.
+            // Module initialization is marshalled onto the game's context; each module must be a
+            // Scene.Node, or the as-cast gives null and the call throws.
             ContextMarshaller.Marshal(Game, () => Modules.ForEach(m => (m as Pulse.Scene.Node).Initialize()));
         }
 

@@ -56,8 +56,6 @@ namespace Solrivex.Network.Api
             {
                 if (requestListener.Filter.Satisfies(service, address, typeof(TRequest), typeof(TResponse)))
                 {
-                    // Every listener must also implement IRequestNotifier, or this cast throws
-                    // InvalidCastException.
                     await requestListener.OnRequest(service, address, request, response).ConfigureAwait(false);
                 }
             }

@@ -17,10 +17,6 @@ namespace Solrivex.BaseViews.Places
 		protected Node _place_0;
 		protected Node _place_1;
 
-		/// <summary>
-		/// The root must also be a GameComponent, because its Game is passed to the base
-		/// constructor; any other root fails the cast.
-		/// </summary>
 		public placeViewBase(Node root) : base(root.Game, root.ContentManager)
 		{
 			Log.Trace("Constructor");

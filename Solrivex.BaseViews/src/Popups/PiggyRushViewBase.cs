@@ -90,9 +90,7 @@ namespace Solrivex.BaseViews.Popups
         #endregion
         
         /// <summary>
-        /// The root must be a GameComponent because the cast supplies the Game; any other Node
-        /// throws InvalidCastException. The view copies the root's bounds and adopts the root as
-        /// its child.
+        /// The view copies the root's bounds and adopts the root as its child.
         /// </summary>
         public PiggyRushViewBase(Node root) : base(root.Game, root.ContentManager)
         {

@@ -20,8 +20,7 @@ namespace Solrivex.BaseViews.Popups
         protected BitmapTextNode _bonusWheelCount;
         
         /// <summary>
-        /// The root must be a GameComponent to supply the Game, or the cast throws. The root's
-        /// bounds are copied, and it becomes a child before the lookup.
+        /// The root's bounds are copied, and it becomes a child before the lookup.
         /// </summary>
         public PopupsBonusMegaWheelSubscribeViewBase(Node root) : base(root.Game, root.ContentManager)
         {

@@ -357,10 +357,6 @@ namespace Solrivex.BaseViews.Popups
 
         #endregion
 
-        /// <summary>
-        /// The root is cast to GameComponent to obtain Game. A root of another type throws
-        /// InvalidCastException before any lookup runs.
-        /// </summary>
         public PopupsChiliChasePopupsRoundCompleteViewBase(Node root) 
             : base(root.Game, root.ContentManager) 
         {            

@@ -19,8 +19,7 @@ namespace Solrivex.BaseViews.Popups
         protected BitmapTextNode _contestBoostersCount;
         
         /// <summary>
-        /// The root must be a GameComponent, or the cast throws. The root is sized into this view
-        /// and added as a child before lookup.
+        /// The root is sized into this view and added as a child before lookup.
         /// </summary>
         public PopupsContestBoosterViewBase(Node root) : base(root.Game, root.ContentManager)
         {

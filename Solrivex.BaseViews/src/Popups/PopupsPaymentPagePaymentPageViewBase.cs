@@ -376,16 +376,14 @@ namespace Solrivex.BaseViews.Popups
 
         /// <summary>
         /// Wraps the designed scene passed as root. The base constructor runs before the body, and
-        /// it casts root to Pulse.Components.GameComponent to get the Game. A root that is not a
-        /// GameComponent therefore fails with an InvalidCastException, and a null root fails with a
-        /// NullReferenceException. In both cases this happens before any logging or child
-        /// attachment takes place.
+        /// it reads root.Game, so a null root fails with a NullReferenceException before any logging
+        /// or child attachment takes place.
         /// </summary>
         public PopupsPaymentPagePaymentPageViewBase( Pulse.Scene.Node root )
             : base( root.Game, root.ContentManager )
         {
-            // This is logged only after the base constructor has succeeded. A failed cast of root
-            // therefore leaves no "Constructor" entry in the log.
+            // This is logged only after the base constructor has succeeded. A null root therefore
+            // leaves no "Constructor" entry in the log.
             Log.Trace("Constructor");
 
             // The view takes the scene's bounds before adopting it as a child. Hit testing and

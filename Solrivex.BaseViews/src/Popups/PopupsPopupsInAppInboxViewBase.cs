@@ -51,8 +51,7 @@ namespace Solrivex.BaseViews.Popups
         public event Action OkButtonClicked;
 
         /// <summary>
-        /// The root must be a GameComponent, or the cast throws before the base constructor runs;
-        /// the view takes the root's bounds and makes the root its own child.
+        /// The view takes the root's bounds and makes the root its own child.
         /// </summary>
         public PopupsPopupsInAppInboxViewBase (Node root) : base (root.Game, root.ContentManager)
         {

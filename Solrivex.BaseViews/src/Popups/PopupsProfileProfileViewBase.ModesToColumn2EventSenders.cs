@@ -186,8 +186,6 @@ namespace Solrivex.BaseViews.Popups
 		/// among themselves does not matter, because each line touches only its own button.
 		/// </summary>
 		protected override void Dispose(bool disposing) {
-			// The cast to Exception picks the MetroLog Trace overload that takes a message and an
-			// exception. A bare null would leave the call ambiguous between overloads.
 			Log.Trace("Dispose", null);
 			// The null checks let Dispose run on a view whose buttons were never bound. Without
 			// them, the first unbound field would throw and the remaining handlers would stay

@@ -24,9 +24,9 @@ namespace Solrivex.BaseViews.Popups
         #endregion
         
         /// <summary>
-        /// The root must be both a GameComponent and a ButtonNode. Otherwise a cast here or in
-        /// InitializeComponent throws InvalidCastException. No named children are looked up, so
-        /// this view never throws ViewVerificationException.
+        /// The root must be a ButtonNode, or the cast in InitializeComponent throws
+        /// InvalidCastException. No named children are looked up, so this view never throws
+        /// ViewVerificationException.
         /// </summary>
         public PopupspageIndicatorViewBase(Node root) : base(root.Game, root.ContentManager)
         {

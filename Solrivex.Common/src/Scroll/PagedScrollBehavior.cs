@@ -249,27 +249,27 @@ namespace Solrivex.Common.Scroll {
         /// One integration step, with dt in seconds. It returns false once motion has settled, and
         /// then snaps pos to 0 or to min.
         /// </summary>
-        private bool Calculate(ref float pos, ref float accel, float min, float max, float dt) {
-            var curRes = CalculateResistance(pos, accel, min, max);
+        private bool Calculate(ref float pos, ref float velocity, float min, float max, float dt) {
+            var curRes = CalculateResistance(pos, velocity, min, max);
             // Pulling the speed toward 0 acts as damping. Resistance then cuts it further outside
             // the range.
-            accel = CalculateSpring(accel, 0, 0, Damping, dt) * curRes;
-            pos = pos + accel * dt;
+            velocity = CalculateSpring(velocity, 0, 0, Damping, dt) * curRes;
+            pos = pos + velocity * dt;
             // result is how far the spring pulls pos back toward [min, max] this step. It is 0
             // when pos is inside.
             var result = pos - CalculateSpring(pos, min, max, SpringStiffness, dt);
             pos = pos - result;
 
-            if (Math.Abs(accel) < AccelEps) {
+            if (Math.Abs(velocity) < AccelEps) {
                 if (Math.Abs(pos) < AccelEps) {
                     pos = 0;
-                    accel = 0;
+                    velocity = 0;
                     return false;
                 }
 
                 if (Math.Abs(min - pos) < AccelEps) {
                     pos = min;
-                    accel = 0;
+                    velocity = 0;
                     return false;
                 }
 

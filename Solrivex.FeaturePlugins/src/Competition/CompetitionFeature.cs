@@ -50,7 +50,7 @@ namespace Solrivex.FeaturePlugins.Competition
 				            (clientProperties, downloadadbleManager) => IsEnabled(clientProperties) && IsResourcesReady(downloadadbleManager)),
 
 			            RootViewFinder = (controller) =>
-			            controller
+				            controller
 					            .GetChild<GameController>().View
 		            };
 	            }

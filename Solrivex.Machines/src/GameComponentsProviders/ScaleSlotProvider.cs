@@ -42,9 +42,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
 
             CheckIsFeatureEnabled(container);
 
-            // A point: the horizontal centre of the game rect
-            // offset by its X, and half its height. It serves as both origin and position so
-            // scaling happens about that point.
+            // The horizontal centre of the game rect offset by its X, and half its height. It
+            // serves as both origin and position so scaling happens about that point.
             _origin = new Vector2D(GameCoordinateSystem.Width / 2 + GameCoordinateSystem.X, GameCoordinateSystem.Height / 2);
 
             if (IsFeatureEnabled && animateScale)

@@ -33,9 +33,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders
             }
         }
 
-        public void Initialize(TotalBetView totalWinView)
+        public void Initialize(TotalBetView totalBetView)
         {
-            _totalBetView = totalWinView;
+            _totalBetView = totalBetView;
         }
     }
 }

@@ -682,10 +682,8 @@ namespace Solrivex.BaseViews.Panels.Contests
 		/// </summary>
 		public PanelsContestsContestsViewBase(Node root) : base(root.Game, root.ContentManager)
 		{
-			// The base constructor call casts root to Pulse.Components.GameComponent to get the
-			// Game, so a root that is not a GameComponent throws InvalidCastException before this
-			// body runs, and a null root fails there as well. That happens before any trace below
-			// is written.
+			// The base constructor call reads root.Game, so a null root fails there, before any
+			// trace below is written.
 			Log.Trace("Constructor");
 			// The view copies the root's bounds before adopting it, so hit testing and layout on
 			// this wrapper match the loaded scene. Root bounds that change later are not picked up

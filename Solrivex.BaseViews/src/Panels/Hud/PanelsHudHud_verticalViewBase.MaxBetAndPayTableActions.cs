@@ -16,10 +16,6 @@ namespace Solrivex.BaseViews.Panels.Hud
         /// glow in the same state; only the caller's naming differs.
         /// </summary>
         private void GlowAnimation_default_Sync_Action() => _glowAnimation.StateMachine.SendEvent(new ParamEvent<string>("default"));
-        /// <summary>
-        /// The button field is cast to Node to reach StateMachine, so the cast fails at run time if
-        /// the field ever holds something that is not a Node.
-        /// </summary>
         private void FullReelBtn_up_Action() => _fullReelBtn.StateMachine.SendEvent(new ParamEvent<string>("up"));
         private void FullReelBtn_up_Sync_Action() => _fullReelBtn.StateMachine.SendEvent(new ParamEvent<string>("up"));
         /// <summary>

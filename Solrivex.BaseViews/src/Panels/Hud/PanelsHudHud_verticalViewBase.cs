@@ -137,9 +137,7 @@ namespace Solrivex.BaseViews.Panels.Hud
         public ButtonNode PayTableBtn { get { return _payTableBtn; } }
 
         /// <summary>
-        /// The root must be a GameComponent, or the cast yields null and reading Game throws before
-        /// any lookup runs. Its BoundingRect is copied so this node covers the same area as the
-        /// scene it wraps.
+        /// The root's BoundingRect is copied so this node covers the same area as the scene it wraps.
         /// </summary>
         public PanelsHudHud_verticalViewBase(Node root)
           : base(root.Game, root.ContentManager)

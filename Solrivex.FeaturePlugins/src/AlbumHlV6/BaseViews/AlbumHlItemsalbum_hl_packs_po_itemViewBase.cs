@@ -26,8 +26,8 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
        /// </summary>
        protected Node _textItemStates;
        /// <summary>
-       /// The cast is checked against null right after, so a "cardRT" node of another type must
-       /// fail the typed search for this check to catch it.
+       /// The search result is checked against null right after, so a "cardRT" node of another
+       /// type must fail the typed search for this check to catch it.
        /// </summary>
        protected RenderTargetOutputNode _cardRT;
        /// <summary>

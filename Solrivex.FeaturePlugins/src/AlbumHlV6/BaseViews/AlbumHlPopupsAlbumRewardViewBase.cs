@@ -369,8 +369,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
 			Log.Trace("Dispose");
             
 			// The null checks cover a constructor that threw partway, where later fields were
-			// never assigned. The casts match the ones used when subscribing, so the same handlers
-			// are removed.
+			// never assigned.
 			if (_shareChb != null) _shareChb.Clicked -= OnShareChbClicked;
 			if (_collectBtn != null) _collectBtn.Clicked -= OncollectBtnClicked;
 			

@@ -350,11 +350,6 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
             }
         }
         
-        /// <summary>
-        /// _popupFakeBtn is cast to Node before StateMachine is read. The cast throws
-        /// InvalidCastException inside the marshalled lambda if the field holds an object that is
-        /// not a Node. With MarshalAsync, that happens after this method has returned.
-        /// </summary>
         public void popupFakeBtn_dis()
         {
             Log.Info("Sending event popupFakeBtn dis");
@@ -366,8 +361,6 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event popupFakeBtn dis");
-                // The same Node cast applies on every branch. Keep the cast in step if the field's
-                // type changes.
                 Pulse.ContextMarshaller.Marshal(Game, () => _popupFakeBtn.StateMachine.SendEvent(new ParamEvent<string>("dis")));
             }
             else
@@ -649,10 +642,6 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
             }
         }
         
-        /// <summary>
-        /// _buyBtn is cast to Node the same way as _popupFakeBtn. A non-Node value fails only when
-        /// the lambda runs on the game context.
-        /// </summary>
         public void buyBtn_play_sound()
         {
             Log.Info("Sending event buyBtn play_sound");

@@ -20,8 +20,6 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
             if (marshal)
             {
                 Log.Info("Sending event buyBtn stop_sound", null);
-                // The cast makes the send go to the Node's StateMachine. If _buyBtn does not hold
-                // a Node, the cast throws at run time instead of sending.
                 ContextMarshaller.Marshal(Game, () => { _buyBtn.StateMachine.SendEvent(new ParamEvent<string>("stop_sound")); });
             }
             else
@@ -238,8 +236,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
             }
 		}
 		/// <summary>
-		/// Queued "play_sound" for the close button. Like the other button events, it relies on
-		/// _closeBtn being a Node for the cast.
+		/// Queued "play_sound" for the close button.
 		/// </summary>
 		public void closeBtn_play_sound()
 		{
@@ -375,10 +372,6 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
                 _pack_4_btn.StateMachine.SendEvent(new ParamEvent<string>("up"));
             }
 		}
-		/// <summary>
-		/// The indicator is addressed without a cast, so its field type already exposes
-		/// StateMachine.
-		/// </summary>
 		public void pack_4_btnindicator_indicator_show()
 		{
             Log.Info("Sending event pack_4_btnindicator indicator_show", null);
@@ -632,9 +625,6 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.BaseViews
                 _pack_2_btn.StateMachine.SendEvent(new ParamEvent<string>("up"));
             }
 		}
-		/// <summary>
-		/// Pack 2 indicator show. Like the other indicators, it is sent without a Node cast.
-		/// </summary>
 		public void pack_2_btnindicator_indicator_show()
 		{
             Log.Info("Sending event pack_2_btnindicator indicator_show", null);

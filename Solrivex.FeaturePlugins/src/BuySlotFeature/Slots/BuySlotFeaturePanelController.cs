@@ -172,8 +172,8 @@ namespace Solrivex.FeaturePlugins.BuySlotFeature.Slots
             ContextMarshaller.MarshalAsync(View.Game, () =>
             {
                 _slotGame.SlotServiceContainer.GetService<BuyFeaturePopupProvider>().Controller.ShowBuyFeaturePopup();
-                // This disables the button so it cannot be clicked again while
-                // the popup is open. The popup's Closed event enables it again.
+                // This disables the button so it cannot be clicked again while the popup is open.
+                // The popup's Closed event enables it again.
                 DisableIndicatorNoAnimOnOpen();
             });
         }

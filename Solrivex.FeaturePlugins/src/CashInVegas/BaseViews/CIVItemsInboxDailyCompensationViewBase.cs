@@ -52,8 +52,7 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
 		#region Constructors
 
 		/// <summary>
-		/// The root must be a GameComponent and a BaseNode, or the casts throw. The lookups and the
-		/// click subscription run after the root has been added as a child.
+		/// The lookups and the click subscription run after the root has been added as a child.
 		/// </summary>
 		public CIVItemsInboxDailyCompensationViewBase (Pulse.Scene.Node root)
 			: base(root.Game, root.ContentManager) 

@@ -37,8 +37,8 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
 		#region Constructors
 
 		/// <summary>
-		/// The root must be a GameComponent and a BaseNode, or the casts throw. It is attached as a
-		/// child before the lookups run, so a failed lookup leaves it already added.
+		/// The root is attached as a child before the lookups run, so a failed lookup leaves it
+		/// already added.
 		/// </summary>
 		public CIVItemscash_in_vegas_piggy_bank_break_inbox_notificationViewBase (Pulse.Scene.Node root)
 			: base(root.Game, root.ContentManager) 

@@ -32,8 +32,7 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
 		#region Constructors
 
 		/// <summary>
-		/// The root must be a GameComponent and a BaseNode, or the casts throw. The lookup runs
-		/// after the root has been added as a child.
+		/// The lookup runs after the root has been added as a child.
 		/// </summary>
 		public CIVItemscash_in_vegas_piggy_bank_break_po_itemViewBase (Pulse.Scene.Node root)
 			: base(root.Game, root.ContentManager) 

@@ -27,8 +27,7 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
 		#region Constructors
 
 		/// <summary>
-		/// The root must be a GameComponent and a BaseNode, or the casts throw. The view takes its
-		/// bounds from the root and adds the root as its child.
+		/// The view takes its bounds from the root and adds the root as its child.
 		/// </summary>
 		public CIVItemscash_in_vegas_piggy_bank_break_successViewBase (Pulse.Scene.Node root)
 			: base(root.Game, root.ContentManager) 

@@ -30,7 +30,7 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
 				// Marshal runs the send on the Game context, and the caller blocks until it is
 				// done; the event has been applied when this method returns.
 				Log.Info( "Sending event progress_8progressAnticipation play" );
-				// Events go through as ParamEvent<string> cast to Event; the string must match a
+				// Events go through as ParamEvent<string>; the string must match a
 				// trigger name in the indicator's state machine exactly, including case, or the
 				// event has no matching transition.
 				ContextMarshaller.Marshal( Game, () => _progress_8progressAnticipation.StateMachine.SendEvent(new ParamEvent<string>("play")) );

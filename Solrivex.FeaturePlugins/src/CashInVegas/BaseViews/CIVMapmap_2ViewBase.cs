@@ -197,9 +197,7 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews {
         /// </summary>
         public event System.Action challengeChipAnimStatesClicked;
         /// <summary>
-        /// Builds the view around an already loaded scene root. The root is cast to GameComponent
-        /// to reach its Game, so a root that is not a GameComponent throws InvalidCastException
-        /// before anything else runs.
+        /// Builds the view around an already loaded scene root.
         /// </summary>
         public CIVMapmap_2ViewBase(Pulse.Scene.Node root) : base(root.Game, root.ContentManager) {
 			Log.Trace("Constructor");

@@ -57,11 +57,6 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
         public event Action collectBtnClicked;
 
 
-        /// <summary>
-        /// The root must be a BaseNode, because its Game and BoundingRect are read through an "as"
-        /// cast. Any other Node type makes that cast null and the constructor throws before any
-        /// binding happens.
-        /// </summary>
         public CIVPopupsPopupMapCompletionViewBase(Node root) : base(root.Game, root.ContentManager) 
         {
             Log.Trace("Constructor", null);

@@ -65,10 +65,6 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
         public event Action collectBtnClicked;
 
 
-        /// <summary>
-        /// The root must be a BaseNode. The "as" cast reads Game and BoundingRect, so a root of any
-        /// other type fails with a null reference before any binding.
-        /// </summary>
         public CIVPopupsPopupStationCompletionViewBase(Node root) : base(root.Game, root.ContentManager) 
         {
             Log.Trace("Constructor", null);

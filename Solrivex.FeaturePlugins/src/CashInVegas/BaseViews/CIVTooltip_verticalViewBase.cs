@@ -31,8 +31,8 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews
 		public ProgressBarNode ChipsProgress{get{return _chipsProgress;}}
 		
 		/// <summary>
-		/// The root must be both a GameComponent and a ScreenAlignmentNode, otherwise one of the
-		/// casts throws InvalidCastException before any lookup runs.
+		/// The root must be a ScreenAlignmentNode, otherwise the cast in InitializeComponent throws
+		/// InvalidCastException before any lookup runs.
 		/// </summary>
 		public CIVTooltip_verticalViewBase(Node root) : base(root.Game, root.ContentManager)
 		{

@@ -106,10 +106,6 @@ namespace Solrivex.FeaturePlugins.CashInVegas.BaseViews {
         public event Action civBtnClicked;
         public event Action arrowBtnClicked;
 
-        /// <summary>
-        /// The root must be both a GameComponent (for Game) and a BaseNode (for BoundingRect).
-        /// Otherwise one of the casts throws InvalidCastException before any lookup runs.
-        /// </summary>
         public CIVViewBase(Node root)
             : base(root.Game, root.ContentManager)
         {

@@ -54,10 +54,6 @@ namespace Solrivex.FeaturePlugins.CloverChase.BaseViews
         public Node Ribbon { get => _ribbon; }
         public Node Rainbow { get => _rainbow; }
 
-        /// <summary>
-        /// The root is cast to GameComponent to reach Game, so a root that is not a GameComponent
-        /// fails here with an InvalidCastException before any lookup runs.
-        /// </summary>
         public CloverChasePopupsCloverInfoPopupViewBase(Node root) : base(root.Game, root.ContentManager)
         {
             Log.Trace("Constructor");

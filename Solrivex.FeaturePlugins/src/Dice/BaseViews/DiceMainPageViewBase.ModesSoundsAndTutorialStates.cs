@@ -13,7 +13,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
         /// </summary>
         public void Modes_modes_static()
         {
-            // The (Exception)null cast picks the Log.Info overload that takes a message and an
+            // The null argument picks the Log.Info overload that takes a message and an
             // exception. The text after "Sending event" is the target name and the event string,
             // kept identical to what is sent so log lines can be matched to state changes.
             Log.Info("Sending event Modes modes_static", null);

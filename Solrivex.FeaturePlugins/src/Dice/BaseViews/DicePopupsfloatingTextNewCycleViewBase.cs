@@ -39,8 +39,7 @@ namespace Solrivex.FeaturePlugins.Dice.BaseViews
             private static readonly MetroLog.ILogger Log = MetroLog.LogManagerFactory.DefaultLogManager.GetLogger($"{nameof(DicePopupsfloatingTextNewCycleViewBase)}");
             
             /// <summary>
-            /// The root must be a GameComponent, otherwise the cast throws InvalidCastException
-            /// before any check runs. The root also takes the wrapper's place as a child.
+            /// The root takes the wrapper's place as a child.
             /// </summary>
             public DicePopupsfloatingTextNewCycleViewBase(Node root) :
 		        base(root.Game, root.ContentManager)

@@ -19,8 +19,7 @@ namespace Solrivex.FeaturePlugins.Dice.UI
       // this cast throw.
       var moveState = Modes.StateMachine.GetChildState(FigureMoveState);
       // For example, a 400 ms action yields 350, since the fixed 50 ms draw delay is subtracted.
-      var moveDuration = ((AbstractIntervalAction)moveState.EnterAction).Duration - DRAW_MOVE_DELAY;
-      return moveDuration;
+      return ((AbstractIntervalAction)moveState.EnterAction).Duration - DRAW_MOVE_DELAY;
     }
   }
 }

@@ -29,10 +29,6 @@ namespace Solrivex.FeaturePlugins.FantasticRace.BaseViews
         public Node Chip_type_piggy { get { return _chip_type_piggy; } }
         public Node Blackout { get { return _blackout; } }
 
-        /// <summary>
-        /// The root must be a GameComponent, because its Game is passed to the base constructor;
-        /// any other Node type throws InvalidCastException before any lookup runs.
-        /// </summary>
         public FantasticRace_panelPackCollectViewBase(Node root) : base(root.Game,
             root.ContentManager)
         {

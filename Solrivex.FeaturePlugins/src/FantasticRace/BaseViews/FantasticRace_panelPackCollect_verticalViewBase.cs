@@ -26,10 +26,6 @@ namespace Solrivex.FeaturePlugins.FantasticRace.BaseViews
         public Node Chip_type { get { return _chip_type; } }
         public Node Blackout { get { return _blackout; } }
 
-        /// <summary>
-        /// As in the horizontal view, the root must be a GameComponent, or the cast throws before
-        /// any lookup runs.
-        /// </summary>
         public FantasticRace_panelPackCollect_verticalViewBase(Node root) : base(root.Game,
             root.ContentManager)
         {

@@ -464,9 +464,6 @@ namespace Solrivex.FeaturePlugins.GiftsCalendar.BaseViews
         public void item_6_dis()
         {
             Log.Info("Sending event item_6 dis");
-            // _item_6 is cast to Node before its StateMachine is used, unlike the other fields in
-            // this class. The cast fails at run time if the field ever holds an object that is not
-            // a Node.
             ContextMarshaller.MarshalAsync(Game, delegate {
                 _item_6.StateMachine.SendEvent(new ParamEvent<string>("dis"));
             });

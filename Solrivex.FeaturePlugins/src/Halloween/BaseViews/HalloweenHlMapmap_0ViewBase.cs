@@ -704,10 +704,8 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 		#endregion
 
 		/// <summary>
-		/// The root must be both a GameComponent and a BaseNode. The casts here throw
-		/// InvalidCastException otherwise, before any logging of later steps. The game and content
-		/// manager passed to the base constructor are taken from the root, so this view shares them
-		/// with the scene it wraps.
+		/// The game and content manager passed to the base constructor are taken from the root, so
+		/// this view shares them with the scene it wraps.
 		/// </summary>
 		public HalloweenHlMapmap_0ViewBase(Pulse.Scene.Node root) : base(root.Game, root.ContentManager)
 		{

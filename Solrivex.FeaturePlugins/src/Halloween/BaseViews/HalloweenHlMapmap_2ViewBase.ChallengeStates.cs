@@ -565,11 +565,6 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 			}
 		}
 
-		/// <summary>
-		/// _challengeChipAnimStates is cast to Node to reach StateMachine. The cast runs inside the
-		/// delegate, so a field that is not a Node fails only when the queued call executes, and
-		/// the failure does not reach the caller of this method.
-		/// </summary>
 		public void challengeChipAnimStates_dis() 	
 		{
 			Log.Info("Sending event challengeChipAnimStates dis", null);
@@ -579,8 +574,8 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 		}
 
 		/// <summary>
-		/// With marshal true, the cast and the send both run inside Marshal. With false, they run
-		/// immediately on the caller's thread, so an invalid cast throws straight to the caller.
+		/// With marshal true, the send runs inside Marshal. With false, it runs immediately on the
+		/// caller's thread.
 		/// </summary>
 		public void challengeChipAnimStates_dis_Sync(bool marshal = true) 	
 		{
@@ -598,8 +593,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 		}
 
 		/// <summary>
-		/// Same pattern as the dis event. The cast to Node is repeated in every chip method rather
-		/// than done once.
+		/// Same pattern as the dis event.
 		/// </summary>
 		public void challengeChipAnimStates_up() 	
 		{

@@ -87,17 +87,14 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 
     public void chip_type_CHIP_3() {
        Log.Info("Sending event chip_type CHIP_3");
-       // The cast to Node is needed because _chip_type is reached through its Node StateMachine
-       // here; every chip_type method repeats this cast. The event names CHIP_1 to CHIP_5 must
-       // match the state names defined on that element, because only the string is sent.
+       // The event names CHIP_1 to CHIP_5 must match the state names defined on that element,
+       // because only the string is sent.
        ContextMarshaller.MarshalAsync(Game, () => _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_3")));
     }
     
     public void chip_type_CHIP_3_Sync(bool marshal = true) {
         if (marshal) {
           Log.Info("Sending event chip_type CHIP_3");
-          // The cast sits inside the lambda, so it is evaluated on the game context when the
-          // queued call runs, not when this method is called.
           ContextMarshaller.Marshal(Game, () => _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_3")));
         } else {
           _chip_type.StateMachine.SendEvent(new ParamEvent<string>("CHIP_3"));

@@ -589,16 +589,15 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
         public event Action pumpkin_3btnGhostClicked;
         
         /// <summary>
-        /// Builds the view around an already loaded scene root. The root must be a GameComponent:
-        /// the cast throws InvalidCastException for any other Node, and a null root throws
-        /// NullReferenceException when Game is read. Both happen in the base constructor call,
-        /// before anything is logged or attached.
+        /// Builds the view around an already loaded scene root. A null root throws
+        /// NullReferenceException when Game is read, in the base constructor call, before anything
+        /// is logged or attached.
         /// </summary>
         public HalloweenHlMapmap_2ViewBase(Node root)
             : base(root.Game, root.ContentManager)
         {
             // The trace goes out before the root is touched beyond the base call. A missing entry
-            // points to a failure in the base constructor, including the cast above.
+            // points to a failure in the base constructor.
             Log.Trace("Constructor", null);
             // The view takes the root's bounds at construction time. It copies them once, so later
             // changes to the root's BoundingRect are not picked up here.

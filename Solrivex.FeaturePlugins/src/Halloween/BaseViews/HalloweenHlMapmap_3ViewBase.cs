@@ -286,7 +286,7 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 			Log.Trace("Constructor");
 
 			// The bounds are copied before the root is attached, so this node reports the same
-			// rectangle as the content it wraps. The cast to BaseNode picks the BaseNode member.
+			// rectangle as the content it wraps.
 			this.BoundingRect = root.BoundingRect;
 			// The root becomes a child of this view, so it is added to and removed from the scene
 			// together with the view.

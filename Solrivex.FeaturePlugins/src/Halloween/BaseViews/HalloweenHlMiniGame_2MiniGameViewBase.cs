@@ -135,11 +135,6 @@ namespace Solrivex.FeaturePlugins.Halloween.BaseViews
 		
 		public event System.Action item_0Clicked;
 		
-		/// <summary>
-		/// The cast requires root to be a Pulse.Components.GameComponent; any other node type
-		/// throws InvalidCastException before anything is logged or attached, so the view cannot be
-		/// built over a plain node.
-		/// </summary>
 		public HalloweenHlMiniGame_2MiniGameViewBase(Pulse.Scene.Node root) : base(root.Game, root.ContentManager)
 		{
 			Log.Trace("Constructor");

@@ -310,9 +310,7 @@ namespace Solrivex.FeaturePlugins.Pirates.BaseViews
 
 
 		/// <summary>
-		/// The root must be a GameComponent, because the cast supplies the Game for the base
-		/// constructor; any other Node type fails with InvalidCastException before anything is
-		/// built. The content manager is taken from the same root.
+		/// The Game and the content manager for the base constructor are both taken from the root.
 		/// </summary>
 		public RedBeardTreasuremap_2ViewBase( Node root ): base(root.Game, root.ContentManager)
 		{

@@ -69,10 +69,6 @@ namespace Solrivex.FeaturePlugins.PuzzleHl.BaseViews {
 		public event System.Action btnDot2Clicked;
 		public event System.Action btnDot1Clicked;
 
-		/// <summary>
-		/// The root must be a GameComponent, because the base constructor casts it to one to get
-		/// the Game; any other node type throws InvalidCastException before any lookup runs.
-		/// </summary>
 		public PuzzleHlPopupsInfoPopupViewBase(Node root)
 			: base(root.Game, root.ContentManager) {
 			Log.Trace("Constructor");

@@ -40,10 +40,6 @@ namespace Solrivex.FeaturePlugins.PuzzleHl.BaseViews {
 		public event System.Action closeBtnClicked;
 		public event System.Action okBtnClicked;
 
-		/// <summary>
-		/// The root must be a GameComponent; the cast in the base constructor throws for any other
-		/// node type.
-		/// </summary>
 		public PuzzleHlPopupsPlayAgainViewBase(Node root)
 			: base(root.Game, root.ContentManager) {
 			Log.Trace("Constructor");

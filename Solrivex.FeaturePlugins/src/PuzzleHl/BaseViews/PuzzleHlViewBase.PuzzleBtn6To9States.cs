@@ -51,10 +51,7 @@ namespace Solrivex.FeaturePlugins.PuzzleHl.BaseViews {
 		/// </summary>
 		public void puzzleBtn_9_up() {
 			Log.Info( "Sending event puzzleBtn_9 up" );
-			// The field is cast to Node so that the button can reach the StateMachine that Node
-			// exposes. The shine fields are used without a cast, so the two kinds of field are not
-			// declared with the same type.
-			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_9 .StateMachine.SendEvent( new ParamEvent<string>( "up" ) ) );
+			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_9.StateMachine.SendEvent( new ParamEvent<string>( "up" ) ) );
 		}
 		/// <summary>
 		/// The default of marshal true makes the plain call behave like the queued one, except that
@@ -64,12 +61,10 @@ namespace Solrivex.FeaturePlugins.PuzzleHl.BaseViews {
 		public void puzzleBtn_9_up_Sync( bool marshal = true ) {
 			if ( marshal ) {
 				Log.Info( "Sending event puzzleBtn_9 up" );
-				// The same cast to Node appears in every branch. If the field type is changed,
-				// each lambda and each direct call has to stay in step.
-				ContextMarshaller.Marshal( Game, () => _puzzleBtn_9 .StateMachine.SendEvent( new ParamEvent<string>( "up" ) ) );
+				ContextMarshaller.Marshal( Game, () => _puzzleBtn_9.StateMachine.SendEvent( new ParamEvent<string>( "up" ) ) );
 			}
 			else {
-				_puzzleBtn_9 .StateMachine.SendEvent( new ParamEvent<string>( "up" ) );
+				_puzzleBtn_9.StateMachine.SendEvent( new ParamEvent<string>( "up" ) );
 			}
 		}
 		/// <summary>
@@ -79,28 +74,28 @@ namespace Solrivex.FeaturePlugins.PuzzleHl.BaseViews {
 		/// </summary>
 		public void puzzleBtn_9_hide() {
 			Log.Info( "Sending event puzzleBtn_9 hide" );
-			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_9 .StateMachine.SendEvent( new ParamEvent<string>( "hide" ) ) );
+			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_9.StateMachine.SendEvent( new ParamEvent<string>( "hide" ) ) );
 		}
 		public void puzzleBtn_9_hide_Sync( bool marshal = true ) {
 			if ( marshal ) {
 				Log.Info( "Sending event puzzleBtn_9 hide" );
-				ContextMarshaller.Marshal( Game, () => _puzzleBtn_9 .StateMachine.SendEvent( new ParamEvent<string>( "hide" ) ) );
+				ContextMarshaller.Marshal( Game, () => _puzzleBtn_9.StateMachine.SendEvent( new ParamEvent<string>( "hide" ) ) );
 			}
 			else {
-				_puzzleBtn_9 .StateMachine.SendEvent( new ParamEvent<string>( "hide" ) );
+				_puzzleBtn_9.StateMachine.SendEvent( new ParamEvent<string>( "hide" ) );
 			}
 		}
 		public void puzzleBtn_9_hideAnim() {
 			Log.Info( "Sending event puzzleBtn_9 hideAnim" );
-			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_9 .StateMachine.SendEvent( new ParamEvent<string>( "hideAnim" ) ) );
+			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_9.StateMachine.SendEvent( new ParamEvent<string>( "hideAnim" ) ) );
 		}
 		public void puzzleBtn_9_hideAnim_Sync( bool marshal = true ) {
 			if ( marshal ) {
 				Log.Info( "Sending event puzzleBtn_9 hideAnim" );
-				ContextMarshaller.Marshal( Game, () => _puzzleBtn_9 .StateMachine.SendEvent( new ParamEvent<string>( "hideAnim" ) ) );
+				ContextMarshaller.Marshal( Game, () => _puzzleBtn_9.StateMachine.SendEvent( new ParamEvent<string>( "hideAnim" ) ) );
 			}
 			else {
-				_puzzleBtn_9 .StateMachine.SendEvent( new ParamEvent<string>( "hideAnim" ) );
+				_puzzleBtn_9.StateMachine.SendEvent( new ParamEvent<string>( "hideAnim" ) );
 			}
 		}
 		/// <summary>
@@ -109,15 +104,15 @@ namespace Solrivex.FeaturePlugins.PuzzleHl.BaseViews {
 		/// </summary>
 		public void puzzleBtn_9_dis() {
 			Log.Info( "Sending event puzzleBtn_9 dis" );
-			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_9 .StateMachine.SendEvent( new ParamEvent<string>( "dis" ) ) );
+			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_9.StateMachine.SendEvent( new ParamEvent<string>( "dis" ) ) );
 		}
 		public void puzzleBtn_9_dis_Sync( bool marshal = true ) {
 			if ( marshal ) {
 				Log.Info( "Sending event puzzleBtn_9 dis" );
-				ContextMarshaller.Marshal( Game, () => _puzzleBtn_9 .StateMachine.SendEvent( new ParamEvent<string>( "dis" ) ) );
+				ContextMarshaller.Marshal( Game, () => _puzzleBtn_9.StateMachine.SendEvent( new ParamEvent<string>( "dis" ) ) );
 			}
 			else {
-				_puzzleBtn_9 .StateMachine.SendEvent( new ParamEvent<string>( "dis" ) );
+				_puzzleBtn_9.StateMachine.SendEvent( new ParamEvent<string>( "dis" ) );
 			}
 		}
 		/// <summary>
@@ -199,54 +194,54 @@ namespace Solrivex.FeaturePlugins.PuzzleHl.BaseViews {
 		/// </summary>
 		public void puzzleBtn_8_up() {
 			Log.Info( "Sending event puzzleBtn_8 up" );
-			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_8 .StateMachine.SendEvent( new ParamEvent<string>( "up" ) ) );
+			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_8.StateMachine.SendEvent( new ParamEvent<string>( "up" ) ) );
 		}
 		public void puzzleBtn_8_up_Sync( bool marshal = true ) {
 			if ( marshal ) {
 				Log.Info( "Sending event puzzleBtn_8 up" );
-				ContextMarshaller.Marshal( Game, () => _puzzleBtn_8 .StateMachine.SendEvent( new ParamEvent<string>( "up" ) ) );
+				ContextMarshaller.Marshal( Game, () => _puzzleBtn_8.StateMachine.SendEvent( new ParamEvent<string>( "up" ) ) );
 			}
 			else {
-				_puzzleBtn_8 .StateMachine.SendEvent( new ParamEvent<string>( "up" ) );
+				_puzzleBtn_8.StateMachine.SendEvent( new ParamEvent<string>( "up" ) );
 			}
 		}
 		public void puzzleBtn_8_hide() {
 			Log.Info( "Sending event puzzleBtn_8 hide" );
-			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_8 .StateMachine.SendEvent( new ParamEvent<string>( "hide" ) ) );
+			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_8.StateMachine.SendEvent( new ParamEvent<string>( "hide" ) ) );
 		}
 		public void puzzleBtn_8_hide_Sync( bool marshal = true ) {
 			if ( marshal ) {
 				Log.Info( "Sending event puzzleBtn_8 hide" );
-				ContextMarshaller.Marshal( Game, () => _puzzleBtn_8 .StateMachine.SendEvent( new ParamEvent<string>( "hide" ) ) );
+				ContextMarshaller.Marshal( Game, () => _puzzleBtn_8.StateMachine.SendEvent( new ParamEvent<string>( "hide" ) ) );
 			}
 			else {
-				_puzzleBtn_8 .StateMachine.SendEvent( new ParamEvent<string>( "hide" ) );
+				_puzzleBtn_8.StateMachine.SendEvent( new ParamEvent<string>( "hide" ) );
 			}
 		}
 		public void puzzleBtn_8_hideAnim() {
 			Log.Info( "Sending event puzzleBtn_8 hideAnim" );
-			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_8 .StateMachine.SendEvent( new ParamEvent<string>( "hideAnim" ) ) );
+			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_8.StateMachine.SendEvent( new ParamEvent<string>( "hideAnim" ) ) );
 		}
 		public void puzzleBtn_8_hideAnim_Sync( bool marshal = true ) {
 			if ( marshal ) {
 				Log.Info( "Sending event puzzleBtn_8 hideAnim" );
-				ContextMarshaller.Marshal( Game, () => _puzzleBtn_8 .StateMachine.SendEvent( new ParamEvent<string>( "hideAnim" ) ) );
+				ContextMarshaller.Marshal( Game, () => _puzzleBtn_8.StateMachine.SendEvent( new ParamEvent<string>( "hideAnim" ) ) );
 			}
 			else {
-				_puzzleBtn_8 .StateMachine.SendEvent( new ParamEvent<string>( "hideAnim" ) );
+				_puzzleBtn_8.StateMachine.SendEvent( new ParamEvent<string>( "hideAnim" ) );
 			}
 		}
 		public void puzzleBtn_8_dis() {
 			Log.Info( "Sending event puzzleBtn_8 dis" );
-			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_8 .StateMachine.SendEvent( new ParamEvent<string>( "dis" ) ) );
+			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_8.StateMachine.SendEvent( new ParamEvent<string>( "dis" ) ) );
 		}
 		public void puzzleBtn_8_dis_Sync( bool marshal = true ) {
 			if ( marshal ) {
 				Log.Info( "Sending event puzzleBtn_8 dis" );
-				ContextMarshaller.Marshal( Game, () => _puzzleBtn_8 .StateMachine.SendEvent( new ParamEvent<string>( "dis" ) ) );
+				ContextMarshaller.Marshal( Game, () => _puzzleBtn_8.StateMachine.SendEvent( new ParamEvent<string>( "dis" ) ) );
 			}
 			else {
-				_puzzleBtn_8 .StateMachine.SendEvent( new ParamEvent<string>( "dis" ) );
+				_puzzleBtn_8.StateMachine.SendEvent( new ParamEvent<string>( "dis" ) );
 			}
 		}
 		public void puzzleBtn_8shineStates_shine_show() {
@@ -303,54 +298,54 @@ namespace Solrivex.FeaturePlugins.PuzzleHl.BaseViews {
 		}
 		public void puzzleBtn_7_up() {
 			Log.Info( "Sending event puzzleBtn_7 up" );
-			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_7 .StateMachine.SendEvent( new ParamEvent<string>( "up" ) ) );
+			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_7.StateMachine.SendEvent( new ParamEvent<string>( "up" ) ) );
 		}
 		public void puzzleBtn_7_up_Sync( bool marshal = true ) {
 			if ( marshal ) {
 				Log.Info( "Sending event puzzleBtn_7 up" );
-				ContextMarshaller.Marshal( Game, () => _puzzleBtn_7 .StateMachine.SendEvent( new ParamEvent<string>( "up" ) ) );
+				ContextMarshaller.Marshal( Game, () => _puzzleBtn_7.StateMachine.SendEvent( new ParamEvent<string>( "up" ) ) );
 			}
 			else {
-				_puzzleBtn_7 .StateMachine.SendEvent( new ParamEvent<string>( "up" ) );
+				_puzzleBtn_7.StateMachine.SendEvent( new ParamEvent<string>( "up" ) );
 			}
 		}
 		public void puzzleBtn_7_hide() {
 			Log.Info( "Sending event puzzleBtn_7 hide" );
-			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_7 .StateMachine.SendEvent( new ParamEvent<string>( "hide" ) ) );
+			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_7.StateMachine.SendEvent( new ParamEvent<string>( "hide" ) ) );
 		}
 		public void puzzleBtn_7_hide_Sync( bool marshal = true ) {
 			if ( marshal ) {
 				Log.Info( "Sending event puzzleBtn_7 hide" );
-				ContextMarshaller.Marshal( Game, () => _puzzleBtn_7 .StateMachine.SendEvent( new ParamEvent<string>( "hide" ) ) );
+				ContextMarshaller.Marshal( Game, () => _puzzleBtn_7.StateMachine.SendEvent( new ParamEvent<string>( "hide" ) ) );
 			}
 			else {
-				_puzzleBtn_7 .StateMachine.SendEvent( new ParamEvent<string>( "hide" ) );
+				_puzzleBtn_7.StateMachine.SendEvent( new ParamEvent<string>( "hide" ) );
 			}
 		}
 		public void puzzleBtn_7_hideAnim() {
 			Log.Info( "Sending event puzzleBtn_7 hideAnim" );
-			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_7 .StateMachine.SendEvent( new ParamEvent<string>( "hideAnim" ) ) );
+			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_7.StateMachine.SendEvent( new ParamEvent<string>( "hideAnim" ) ) );
 		}
 		public void puzzleBtn_7_hideAnim_Sync( bool marshal = true ) {
 			if ( marshal ) {
 				Log.Info( "Sending event puzzleBtn_7 hideAnim" );
-				ContextMarshaller.Marshal( Game, () => _puzzleBtn_7 .StateMachine.SendEvent( new ParamEvent<string>( "hideAnim" ) ) );
+				ContextMarshaller.Marshal( Game, () => _puzzleBtn_7.StateMachine.SendEvent( new ParamEvent<string>( "hideAnim" ) ) );
 			}
 			else {
-				_puzzleBtn_7 .StateMachine.SendEvent( new ParamEvent<string>( "hideAnim" ) );
+				_puzzleBtn_7.StateMachine.SendEvent( new ParamEvent<string>( "hideAnim" ) );
 			}
 		}
 		public void puzzleBtn_7_dis() {
 			Log.Info( "Sending event puzzleBtn_7 dis" );
-			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_7 .StateMachine.SendEvent( new ParamEvent<string>( "dis" ) ) );
+			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_7.StateMachine.SendEvent( new ParamEvent<string>( "dis" ) ) );
 		}
 		public void puzzleBtn_7_dis_Sync( bool marshal = true ) {
 			if ( marshal ) {
 				Log.Info( "Sending event puzzleBtn_7 dis" );
-				ContextMarshaller.Marshal( Game, () => _puzzleBtn_7 .StateMachine.SendEvent( new ParamEvent<string>( "dis" ) ) );
+				ContextMarshaller.Marshal( Game, () => _puzzleBtn_7.StateMachine.SendEvent( new ParamEvent<string>( "dis" ) ) );
 			}
 			else {
-				_puzzleBtn_7 .StateMachine.SendEvent( new ParamEvent<string>( "dis" ) );
+				_puzzleBtn_7.StateMachine.SendEvent( new ParamEvent<string>( "dis" ) );
 			}
 		}
 		public void puzzleBtn_7shineStates_shine_show() {
@@ -411,54 +406,54 @@ namespace Solrivex.FeaturePlugins.PuzzleHl.BaseViews {
 		/// </summary>
 		public void puzzleBtn_6_up() {
 			Log.Info( "Sending event puzzleBtn_6 up" );
-			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_6 .StateMachine.SendEvent( new ParamEvent<string>( "up" ) ) );
+			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_6.StateMachine.SendEvent( new ParamEvent<string>( "up" ) ) );
 		}
 		public void puzzleBtn_6_up_Sync( bool marshal = true ) {
 			if ( marshal ) {
 				Log.Info( "Sending event puzzleBtn_6 up" );
-				ContextMarshaller.Marshal( Game, () => _puzzleBtn_6 .StateMachine.SendEvent( new ParamEvent<string>( "up" ) ) );
+				ContextMarshaller.Marshal( Game, () => _puzzleBtn_6.StateMachine.SendEvent( new ParamEvent<string>( "up" ) ) );
 			}
 			else {
-				_puzzleBtn_6 .StateMachine.SendEvent( new ParamEvent<string>( "up" ) );
+				_puzzleBtn_6.StateMachine.SendEvent( new ParamEvent<string>( "up" ) );
 			}
 		}
 		public void puzzleBtn_6_hide() {
 			Log.Info( "Sending event puzzleBtn_6 hide" );
-			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_6 .StateMachine.SendEvent( new ParamEvent<string>( "hide" ) ) );
+			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_6.StateMachine.SendEvent( new ParamEvent<string>( "hide" ) ) );
 		}
 		public void puzzleBtn_6_hide_Sync( bool marshal = true ) {
 			if ( marshal ) {
 				Log.Info( "Sending event puzzleBtn_6 hide" );
-				ContextMarshaller.Marshal( Game, () => _puzzleBtn_6 .StateMachine.SendEvent( new ParamEvent<string>( "hide" ) ) );
+				ContextMarshaller.Marshal( Game, () => _puzzleBtn_6.StateMachine.SendEvent( new ParamEvent<string>( "hide" ) ) );
 			}
 			else {
-				_puzzleBtn_6 .StateMachine.SendEvent( new ParamEvent<string>( "hide" ) );
+				_puzzleBtn_6.StateMachine.SendEvent( new ParamEvent<string>( "hide" ) );
 			}
 		}
 		public void puzzleBtn_6_hideAnim() {
 			Log.Info( "Sending event puzzleBtn_6 hideAnim" );
-			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_6 .StateMachine.SendEvent( new ParamEvent<string>( "hideAnim" ) ) );
+			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_6.StateMachine.SendEvent( new ParamEvent<string>( "hideAnim" ) ) );
 		}
 		public void puzzleBtn_6_hideAnim_Sync( bool marshal = true ) {
 			if ( marshal ) {
 				Log.Info( "Sending event puzzleBtn_6 hideAnim" );
-				ContextMarshaller.Marshal( Game, () => _puzzleBtn_6 .StateMachine.SendEvent( new ParamEvent<string>( "hideAnim" ) ) );
+				ContextMarshaller.Marshal( Game, () => _puzzleBtn_6.StateMachine.SendEvent( new ParamEvent<string>( "hideAnim" ) ) );
 			}
 			else {
-				_puzzleBtn_6 .StateMachine.SendEvent( new ParamEvent<string>( "hideAnim" ) );
+				_puzzleBtn_6.StateMachine.SendEvent( new ParamEvent<string>( "hideAnim" ) );
 			}
 		}
 		public void puzzleBtn_6_dis() {
 			Log.Info( "Sending event puzzleBtn_6 dis" );
-			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_6 .StateMachine.SendEvent( new ParamEvent<string>( "dis" ) ) );
+			ContextMarshaller.MarshalAsync( Game, () => _puzzleBtn_6.StateMachine.SendEvent( new ParamEvent<string>( "dis" ) ) );
 		}
 		public void puzzleBtn_6_dis_Sync( bool marshal = true ) {
 			if ( marshal ) {
 				Log.Info( "Sending event puzzleBtn_6 dis" );
-				ContextMarshaller.Marshal( Game, () => _puzzleBtn_6 .StateMachine.SendEvent( new ParamEvent<string>( "dis" ) ) );
+				ContextMarshaller.Marshal( Game, () => _puzzleBtn_6.StateMachine.SendEvent( new ParamEvent<string>( "dis" ) ) );
 			}
 			else {
-				_puzzleBtn_6 .StateMachine.SendEvent( new ParamEvent<string>( "dis" ) );
+				_puzzleBtn_6.StateMachine.SendEvent( new ParamEvent<string>( "dis" ) );
 			}
 		}
 		public void puzzleBtn_6shineStates_shine_show() {

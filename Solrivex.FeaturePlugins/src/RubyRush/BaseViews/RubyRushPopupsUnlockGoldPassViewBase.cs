@@ -29,8 +29,7 @@ public class RubyRushPopupsUnlockGoldPassViewBase : Node
         get { return _okBtn; }
     }
     /// <summary>
-    /// root must be a GameComponent, or the cast in the base call throws. root becomes a child of
-    /// this node before its parts are looked up.
+    /// root becomes a child of this node before its parts are looked up.
     /// </summary>
     public RubyRushPopupsUnlockGoldPassViewBase(Node root)
         : base(root.Game, root.ContentManager)

@@ -738,9 +738,7 @@ namespace Solrivex.FeaturePlugins.SnakesAndLadders.BaseViews
          get{ return _cell_0; }
       }
       /// <summary>
-      /// The root must actually be a GameComponent, because the cast below throws
-      /// InvalidCastException otherwise. Game and ContentManager for this view are taken from the
-      /// root, so the view shares them.
+      /// Game and ContentManager for this view are taken from the root, so the view shares them.
       /// </summary>
       public SnakesAndLaddersLevel_2ViewBase(Node root)
          : base (root.Game, root.ContentManager)

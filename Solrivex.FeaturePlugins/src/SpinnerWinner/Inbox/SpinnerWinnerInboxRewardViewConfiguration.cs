@@ -52,7 +52,7 @@ namespace Solrivex.FeaturePlugins.SpinnerWinner.Inbox
                 {
                     view.Gifts.SendEventIfNeeded("gifts_coins");
                     var type = rewardItem.RewardType;
-                    var rewardDtoDictionary = rewardItem.RewardDTO.ToDictionary(p => p.Key, p => p.Value.ToString());;
+                    var rewardDtoDictionary = rewardItem.RewardDTO.ToDictionary(p => p.Key, p => p.Value.ToString());
 
                     var giftNode = _inboxRewardResourceLoader.CreateExtraPurchaseItemView(url, type);
                     if (giftNode != null)

@@ -77,8 +77,7 @@ namespace Solrivex.FeaturePlugins.Tournaments.Inbox
             // is not a number, gets the personal card.
             var place = TryToGetPlace(compensation);
             var itemView = CreateCompensationItemView(place);
-            // The cast assumes both card types are Nodes and GameComponents, which the two view
-            // classes are.
+            // The cast assumes both card types are Nodes, which the two view classes are.
             var itemViewNode = (Node) itemView;
             itemViewNode.Initialize();
             

@@ -329,10 +329,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.BaseViews
 		public Pulse.Scene.Node Element_2_2elementlColor { get { return _element_2_2elementlColor; } }
 
 		/// <summary>
-		/// The passed root must be both a GameComponent and a BaseNode: the base call casts it to
-		/// GameComponent for its Game, and the body casts it to BaseNode, so a root of any other
-		/// type throws InvalidCastException before InitializeComponent runs. A null root throws at
-		/// the first cast, and no part of the view is built.
+		/// A null root throws in the base call, and no part of the view is built.
 		/// </summary>
 		public ValdariacardViewBase(Pulse.Scene.Node root) : base(root.Game, root.ContentManager)
 		{

@@ -77,7 +77,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.UI
         {
             var anyValdariaIcon = currentViews.FirstOrDefault(v => v is ValdariaIcon);
             var icon = model.Pages.SelectMany(p => p.Icons).OfType<TileIconValdaria>().FirstOrDefault();
-            return (anyValdariaIcon == null) == (icon == null);            
+            return (anyValdariaIcon == null) == (icon == null);
         }
 
         public Node CreateViewForIcon(TileIconBase tileIcon, TilePage page)

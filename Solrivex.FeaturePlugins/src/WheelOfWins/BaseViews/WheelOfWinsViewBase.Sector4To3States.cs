@@ -378,10 +378,6 @@ public void seg_20_sector_4sectroController_sectroController_increase_prize_Sync
 		{
 Log.Info("Sending event seg_20_sector_4sectroController sectroController_default");
 ContextMarshaller.MarshalAsync(Game, () => _seg_20_sector_4sectroController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("sectroController_default")));}
-/// <summary>
-/// The Sync form casts to Pulse.Events.Event before calling SendEvent, while the async form passes
-/// the ParamEvent directly. Keep that cast if this method is edited.
-/// </summary>
 public void seg_20_sector_4sectroController_sectroController_default_Sync(bool marshal = true)
 {
 	if (marshal)

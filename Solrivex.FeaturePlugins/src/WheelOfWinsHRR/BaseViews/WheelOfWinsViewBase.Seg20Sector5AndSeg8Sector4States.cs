@@ -27,8 +27,6 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 				// The log line is written only on the marshalled path. A call with marshal false
 				// leaves no "Sending event" trace, so log-based debugging will miss those sends.
 				Log.Info("Sending event seg_16_sector_5 valueAdd_red", null);
-				// The cast to Action picks the Marshal overload that takes a plain delegate.
-				// Dropping it can make the anonymous delegate ambiguous between overloads.
 				ContextMarshaller.Marshal(Game, delegate
 				{
 					// The event name is a plain string matched by the sector's state machine. It
@@ -52,8 +50,6 @@ namespace Solrivex.FeaturePlugins.WheelOfWinsHRR.BaseViews
 		public void seg_16_sector_5_value_red()
 		{
 			Log.Info("Sending event seg_16_sector_5 value_red", null);
-			// MarshalAsync is given the delegate without a cast, unlike the Marshal calls in the
-			// _Sync variants. Keep the two variants on their own marshaller methods when editing.
 			ContextMarshaller.MarshalAsync(Game, delegate
 			{
 				_seg_16_sector_5.StateMachine.SendEvent(new ParamEvent<string>("value_red"));

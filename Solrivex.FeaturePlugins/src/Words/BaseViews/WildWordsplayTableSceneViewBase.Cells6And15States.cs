@@ -16,7 +16,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// ContextMarshaller.Marshal. Only an explicit false takes the direct path, which skips the
         /// log.
         /// </summary>
-        public void cell_5_blackout_turn_on_Sync(bool marshal =  true  )
+        public void cell_5_blackout_turn_on_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -51,7 +51,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_5.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_off")));
         }
-        public void cell_5_blackout_turn_off_Sync(bool marshal =  true  )
+        public void cell_5_blackout_turn_off_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -72,7 +72,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_5.StateMachine.SendEvent(new ParamEvent<String>("holder_on")));
         }
-        public void cell_5_holder_on_Sync(bool marshal =  true  )
+        public void cell_5_holder_on_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -95,7 +95,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_5.StateMachine.SendEvent(new ParamEvent<String>("holder_show")));
         }
-        public void cell_5_holder_show_Sync(bool marshal =  true  )
+        public void cell_5_holder_show_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -118,7 +118,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_5.StateMachine.SendEvent(new ParamEvent<String>("default")));
         }
-        public void cell_5_default_Sync(bool marshal =  true  )
+        public void cell_5_default_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -146,7 +146,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
         /// Nothing here drops a repeat, and whether a duplicate changes state is left to the state
         /// machine.
         /// </summary>
-        public void cell_5miniGiftStates_show_gift_Sync(bool marshal =  true  )
+        public void cell_5miniGiftStates_show_gift_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -167,7 +167,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_5miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift_tutorial")));
         }
-        public void cell_5miniGiftStates_anim_gift_tutorial_Sync(bool marshal =  true  )
+        public void cell_5miniGiftStates_anim_gift_tutorial_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -190,7 +190,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_5miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift")));
         }
-        public void cell_5miniGiftStates_anim_gift_Sync(bool marshal =  true  )
+        public void cell_5miniGiftStates_anim_gift_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -213,7 +213,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_5miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("hide_gift")));
         }
-        public void cell_5miniGiftStates_hide_gift_Sync(bool marshal =  true  )
+        public void cell_5miniGiftStates_hide_gift_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -237,7 +237,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_15.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_on")));
         }
-        public void cell_15_blackout_turn_on_Sync(bool marshal =  true  )
+        public void cell_15_blackout_turn_on_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -258,7 +258,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_15.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_off")));
         }
-        public void cell_15_blackout_turn_off_Sync(bool marshal =  true  )
+        public void cell_15_blackout_turn_off_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -277,7 +277,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_15.StateMachine.SendEvent(new ParamEvent<String>("holder_on")));
         }
-        public void cell_15_holder_on_Sync(bool marshal =  true  )
+        public void cell_15_holder_on_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -296,7 +296,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_15.StateMachine.SendEvent(new ParamEvent<String>("holder_show")));
         }
-        public void cell_15_holder_show_Sync(bool marshal =  true  )
+        public void cell_15_holder_show_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -315,7 +315,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_15.StateMachine.SendEvent(new ParamEvent<String>("default")));
         }
-        public void cell_15_default_Sync(bool marshal =  true  )
+        public void cell_15_default_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -338,7 +338,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_15miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("show_gift")));
         }
-        public void cell_15miniGiftStates_show_gift_Sync(bool marshal =  true  )
+        public void cell_15miniGiftStates_show_gift_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -357,7 +357,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_15miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift_tutorial")));
         }
-        public void cell_15miniGiftStates_anim_gift_tutorial_Sync(bool marshal =  true  )
+        public void cell_15miniGiftStates_anim_gift_tutorial_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -376,7 +376,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_15miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift")));
         }
-        public void cell_15miniGiftStates_anim_gift_Sync(bool marshal =  true  )
+        public void cell_15miniGiftStates_anim_gift_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -395,7 +395,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_15miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("hide_gift")));
         }
-        public void cell_15miniGiftStates_hide_gift_Sync(bool marshal =  true  )
+        public void cell_15miniGiftStates_hide_gift_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -418,7 +418,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_6.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_on")));
         }
-        public void cell_6_blackout_turn_on_Sync(bool marshal =  true  )
+        public void cell_6_blackout_turn_on_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -437,7 +437,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_6.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_off")));
         }
-        public void cell_6_blackout_turn_off_Sync(bool marshal =  true  )
+        public void cell_6_blackout_turn_off_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -458,7 +458,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_6.StateMachine.SendEvent(new ParamEvent<String>("holder_on")));
         }
-        public void cell_6_holder_on_Sync(bool marshal =  true  )
+        public void cell_6_holder_on_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -477,7 +477,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_6.StateMachine.SendEvent(new ParamEvent<String>("holder_show")));
         }
-        public void cell_6_holder_show_Sync(bool marshal =  true  )
+        public void cell_6_holder_show_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -496,7 +496,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_6.StateMachine.SendEvent(new ParamEvent<String>("default")));
         }
-        public void cell_6_default_Sync(bool marshal =  true  )
+        public void cell_6_default_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -519,7 +519,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_6miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("show_gift")));
         }
-        public void cell_6miniGiftStates_show_gift_Sync(bool marshal =  true  )
+        public void cell_6miniGiftStates_show_gift_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -538,7 +538,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_6miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift_tutorial")));
         }
-        public void cell_6miniGiftStates_anim_gift_tutorial_Sync(bool marshal =  true  )
+        public void cell_6miniGiftStates_anim_gift_tutorial_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -557,7 +557,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_6miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift")));
         }
-        public void cell_6miniGiftStates_anim_gift_Sync(bool marshal =  true  )
+        public void cell_6miniGiftStates_anim_gift_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -576,7 +576,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_6miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("hide_gift")));
         }
-        public void cell_6miniGiftStates_hide_gift_Sync(bool marshal =  true  )
+        public void cell_6miniGiftStates_hide_gift_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -599,7 +599,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_7.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_on")));
         }
-        public void cell_7_blackout_turn_on_Sync(bool marshal =  true  )
+        public void cell_7_blackout_turn_on_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -620,7 +620,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_7.StateMachine.SendEvent(new ParamEvent<String>("blackout_turn_off")));
         }
-        public void cell_7_blackout_turn_off_Sync(bool marshal =  true  )
+        public void cell_7_blackout_turn_off_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -639,7 +639,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_7.StateMachine.SendEvent(new ParamEvent<String>("holder_on")));
         }
-        public void cell_7_holder_on_Sync(bool marshal =  true  )
+        public void cell_7_holder_on_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -658,7 +658,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_7.StateMachine.SendEvent(new ParamEvent<String>("holder_show")));
         }
-        public void cell_7_holder_show_Sync(bool marshal =  true  )
+        public void cell_7_holder_show_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -677,7 +677,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_7.StateMachine.SendEvent(new ParamEvent<String>("default")));
         }
-        public void cell_7_default_Sync(bool marshal =  true  )
+        public void cell_7_default_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -699,7 +699,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_7miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("show_gift")));
         }
-        public void cell_7miniGiftStates_show_gift_Sync(bool marshal =  true  )
+        public void cell_7miniGiftStates_show_gift_Sync(bool marshal = true)
         {
             if ( marshal )
             {
@@ -722,7 +722,7 @@ namespace Solrivex.FeaturePlugins.Words.BaseViews
             ContextMarshaller.MarshalAsync(Game, () =>
                 _cell_7miniGiftStates.StateMachine.SendEvent(new ParamEvent<String>("anim_gift_tutorial")));
         }
-        public void cell_7miniGiftStates_anim_gift_tutorial_Sync(bool marshal =  true  )
+        public void cell_7miniGiftStates_anim_gift_tutorial_Sync(bool marshal = true)
         {
             if ( marshal )
             {

@@ -59,10 +59,6 @@ namespace Solrivex.FeaturePlugins.XmasMagic.BaseViews
     public event Action OkBtnClicked;
     public event Action InfoBtnClicked;
 
-    /// <summary>
-    /// The root must be a GameComponent, because the cast supplies the Game that all marshalled
-    /// calls use. Any other node fails with InvalidCastException before anything is logged.
-    /// </summary>
     public ChristmasMagicItemxmas_magic_chips_autocompensation_inboxViewBase(Node root)
       : base(root.Game, root.ContentManager)
     {

@@ -36,7 +36,6 @@ namespace Solrivex.FeaturePlugins.XmasMagic.BaseViews
     }
 
     /// <summary>
-    /// The root must be a GameComponent, because the cast provides the Game used for marshalling.
     /// The root is attached as a child before the lookups, which may throw.
     /// </summary>
     public ChristmasMagicItemxmas_magic_chips_battle_passViewBase(Node root)

@@ -31,8 +31,8 @@ namespace Solrivex.FeaturePlugins.XmasMagic.BaseViews
     }
 
     /// <summary>
-    /// The root must be a GameComponent. The constructor throws ViewVerificationException if
-    /// "amount" is missing, and by that point the root has already been added as a child.
+    /// The constructor throws ViewVerificationException if "amount" is missing, and by that
+    /// point the root has already been added as a child.
     /// </summary>
     public ChristmasMagicItemxmas_magic_chips_booster_pageViewBase(Node root)
       : base(root.Game, root.ContentManager)

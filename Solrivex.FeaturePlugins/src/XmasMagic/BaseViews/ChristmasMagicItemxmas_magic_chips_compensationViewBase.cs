@@ -46,7 +46,6 @@ namespace Solrivex.FeaturePlugins.XmasMagic.BaseViews
     public event Action OkBtnClicked;
 
     /// <summary>
-    /// The root must be a GameComponent, because the cast supplies Game for every marshalled event.
     /// The root is attached before the lookups, so a missing node leaves it parented to an
     /// unreturned view.
     /// </summary>

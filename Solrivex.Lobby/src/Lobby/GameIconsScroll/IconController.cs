@@ -161,7 +161,7 @@ namespace Solrivex.Lobby.Lobby.GameIconsScroll
 			GameIconModel model2 = _model;
 			model2.IsDownloading = true;
 			model2.IsPaused = false;
-			// Percentage 0..100, e.g. 30 of 120 gives 25; the cast to float avoids integer
+			// Percentage 0..100, e.g. 30 of 120 gives 25; the float 100f avoids integer
 			// division.
 			model2.DownloadProgress = 100f * downloaded / size;
 

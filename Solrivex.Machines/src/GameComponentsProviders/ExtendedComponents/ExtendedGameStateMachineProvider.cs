@@ -22,7 +22,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents
             var slotGame = c.GetService<ISlotGame>();
             var game = slotGame.Game;
             // The frame pulse comes from the scene node when the slot game is one; otherwise the
-            // game itself is cast to IFramePulse, which throws if it does not implement it.
+            // game itself serves as the pulse.
             var pulse = slotGame is Pulse.Scene.Node node ? node.FramePulse : game;
             var responseProvider = c.GetService<IResponseProvider<ISpinResponse>>();
             GameStateMachine = new ExtendedGameStateMachine<ISpinResponse>(c, game, pulse, responseProvider, c.GetService<reelengine.pcl.src.ReelNetApi.IConnectionMonitor>(), shortWinLinesGroupNames);

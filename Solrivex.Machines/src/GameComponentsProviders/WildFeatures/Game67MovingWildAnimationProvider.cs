@@ -136,8 +136,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                         .GetReelIndex(symbol.PreviousPositions.FirstOrDefault().GetValueOrDefault());
                     var wildSymbolId = symbol.SymbolId.Value;
 
-                    // The row count of the reel, so the last valid index
-                    // is this value minus one.
+                    // The last valid index of the reel is this row count minus one.
                     var reelRowCount = _reelsStateProvider.ReelsState.ViewReels[reelIndex].Count;
 
                     if (movingWilds.Count == 1)

@@ -93,7 +93,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
             // it; with runParallel the wild build runs alongside it, otherwise it finishes first.
             // The build is lazy so it reads the response current at stop time, not at
             // construction.
-            _gameStateMachine.Stop.EnterAction = runParallel ? 
+            _gameStateMachine.Stop.EnterAction = runParallel ?
                 new ParallelAction(new AbstractAction[] {
                         new LazyAction(BuildRandomWildAction),
                         _gameStateMachine.Stop.EnterAction ?? new EmptyIntervalAction(0)

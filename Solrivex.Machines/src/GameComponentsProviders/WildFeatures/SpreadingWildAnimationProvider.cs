@@ -216,7 +216,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                         }), GetStopAnimWildAction(symbol.PreviousPositions.FirstOrDefault().Value)));
                     }
                 }
-                // The cast gives both branches of the conditional a common type.
                 return actions.Any() ? new ParallelAction(actions) : new EmptyIntervalAction();
 			}
             return new EmptyIntervalAction();

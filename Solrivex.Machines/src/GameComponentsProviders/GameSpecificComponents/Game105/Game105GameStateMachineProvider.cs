@@ -11,7 +11,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
     {
         /// <summary>
         /// The frame pulse comes from the game node when the game is a Node. Otherwise the pulse
-        /// object itself is cast to it.
+        /// object itself serves as the frame pulse.
         /// </summary>
         public Game105GameStateMachineProvider(ServiceContainer c) : base(c)
         {

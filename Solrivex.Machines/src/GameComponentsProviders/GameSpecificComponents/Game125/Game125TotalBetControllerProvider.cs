@@ -29,9 +29,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             _totalBetController ?? (_totalBetController =
                 new Game125TotalBetController(_totalBetView, _container));
 
-        public void Initialize(TotalBetView totalWinView)
+        public void Initialize(TotalBetView totalBetView)
         {
-            _totalBetView = totalWinView;
+            _totalBetView = totalBetView;
         }
     }
 }

@@ -234,9 +234,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         public TotalBetView View => _totalBetView;
         public TotalBetController Controller => _totalBetController ?? (_totalBetController = new Game139TotalBetController(_totalBetView, _container));
 
-        public void Initialize(TotalBetView totalWinView)
+        public void Initialize(TotalBetView totalBetView)
         {
-            _totalBetView = totalWinView;
+            _totalBetView = totalBetView;
         }
     }
 }

@@ -23,8 +23,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var game = slotGame.Game;
 
             // The frame source depends on the runtime type: a slot game that is a scene node
-            // supplies its own FramePulse, and any other slot game falls back to casting its Game
-            // to IFramePulse, which throws if Game does not implement it.
+            // supplies its own FramePulse, and any other slot game falls back to its Game as the
+            // pulse.
             var framePulse = slotGame is Pulse.Scene.Node ? ((Pulse.Scene.Node)slotGame).FramePulse : game;
             var responseProvider = c.GetService<IResponseProvider<ISpinResponse>>();
 

@@ -19,7 +19,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             var slotGame = c.GetService<ISlotGame>();
             var game = slotGame.Game;
             // Uses the node's frame pulse when the slot game is a Node; otherwise the game itself
-            // is cast to IFramePulse.
+            // serves as the pulse.
             var pulse = slotGame is Node node ? node.FramePulse : game;
             var responseProvider = c.GetService<IResponseProvider<ISpinResponse>>();
            

@@ -261,9 +261,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             List<AbstractAction> abstractActions = new List<AbstractAction>();
             if (_slotApi.HasPendingCollections)
             {
-               // The cast yields null if GetCurrentSpinCollections does not return a sequence
-               // whose ToList is a List<QuestCollection>, and null is then passed to
-               // CollectProgress.
+               // This is null if GetCurrentSpinCollections returns null, and null is then passed
+               // to CollectProgress.
                var collections = _slotApi.GetCurrentSpinCollections()?.ToList();
                 
                // Quest state is read now and captured by the lazy actions below, because the

@@ -61,8 +61,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 		}
 
 		public AbstractAction EnableGrandAnim() {
-			_root .FindById( "GrandJPAnim" ).StateMachine.SendEvent( new ParamEvent<string>( "grandStatic" ) );
-			return new ChangeStateAndWaitDurationAction( _root .FindById( "GrandJPAnim" ), "grandAnim", null );
+			_root.FindById( "GrandJPAnim" ).StateMachine.SendEvent( new ParamEvent<string>( "grandStatic" ) );
+			return new ChangeStateAndWaitDurationAction( _root.FindById( "GrandJPAnim" ), "grandAnim", null );
 		}
 
 		/// <summary>
@@ -75,11 +75,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				new ChangeStateAndWaitDurationAction(_container.GetService<ISlotGame>().GameNode.FindById("icons_holdr_stm").FindById("text_updated"), "show_text"),
 				new FuncIntervalAction(() => {
 					_container.GetService<ISlotGame>().GameNode.FindById("icons_holdr_stm").StateMachine.SendEvent(new ParamEvent<string>("rs_next"));
-					if (isLastLevel)_container.GetService<ISlotGame>().GameNode.FindById("icons_holdr_stm").FindById("panel").StateMachine.SendEvent(new ParamEvent<string>("respin_finalStep"));
+					if (isLastLevel) _container.GetService<ISlotGame>().GameNode.FindById("icons_holdr_stm").FindById("panel").StateMachine.SendEvent(new ParamEvent<string>("respin_finalStep"));
 				}),
 				new EmptyIntervalAction( 1000 ),
 				new FuncIntervalAction(() => {
-					_root .FindById( "step_text" ).StateMachine.SendEvent( new ParamEvent<string>( "textAnim10" ) );
+					_root.FindById( "step_text" ).StateMachine.SendEvent( new ParamEvent<string>( "textAnim10" ) );
 					( _iconNodeProvider.StaticIconsNode as ScissorIconsNode ).ClearDescriptions();
 					( _iconNodeProvider.StaticIconsNode as ScissorIconsNode ).GenerateRasterizerDescriptions();
 				} )

@@ -80,7 +80,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         protected override void CreateValues()
         {
             var totalBet = _slotSession.TotalBet;
-            // The "as" cast yields null if the query result is not a List, and the method then
+            // Without a response or special symbol groups this is null, and the method then
             // returns without creating any values.
             var priceShowGroups = _gameStateMachine.CurrentResponse?.SpecialSymbolGroups?.Where(x => x.Type == "SymbolPrice")?.ToList();
             if (priceShowGroups == null || priceShowGroups.Count == 0)

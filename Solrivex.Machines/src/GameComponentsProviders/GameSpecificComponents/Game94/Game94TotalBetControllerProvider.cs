@@ -41,9 +41,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// <summary>
         /// Stores the view only; a controller already created keeps the view it was given.
         /// </summary>
-        public void Initialize(TotalBetView totalWinView)
+        public void Initialize(TotalBetView totalBetView)
         {
-            _totalBetView = totalWinView;
+            _totalBetView = totalBetView;
         }
     }
 }

@@ -38,9 +38,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             }
         }
 
-        public void Initialize(TotalBetView totalWinView)
+        public void Initialize(TotalBetView totalBetView)
         {
-            _totalBetView = totalWinView;
+            _totalBetView = totalBetView;
         }
     }
 }

@@ -153,7 +153,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
       var action = new SequenceAction( actionList );
 
-      var activator = new ActionActivator( _mainNode .Game );
+      var activator = new ActionActivator( _mainNode.Game );
       activator.Action = action;
       _wheelQueueActions.Enqueue( activator );
 
