@@ -69,7 +69,7 @@ public unsafe struct WebPDecBuffer
 	/// <summary>
 	/// This union holds RGBA or YUVA pointers, depending on the colorspace above.
 	/// </summary>
-	public Anonymous_690ed5ec_4c3d_40c6_9bd0_0747b5a28b54 u;
+	public WebPDecBufferUnion u;
 
 	public fixed uint pad[4];
 
@@ -80,7 +80,7 @@ public unsafe struct WebPDecBuffer
 /// Both members start at offset 0, so only the one that matches the colorspace may be read.
 /// </summary>
 [StructLayout(LayoutKind.Explicit)]
-public struct Anonymous_690ed5ec_4c3d_40c6_9bd0_0747b5a28b54
+public struct WebPDecBufferUnion
 {
 	[FieldOffset(0)]
 	public WebPRGBABuffer RGBA;
