@@ -13,7 +13,7 @@ namespace Solrivex.BaseViews
         /// of a pair should be made to its twin. Otherwise the two presses that now behave alike
         /// would select different states.
         /// </summary>
-        private void __onPress_272()
+        private void SendBonusWin13EpicWheel()
         {
             // Slot 13 gets only the tail of the reward list here, from epic_wheel through coins.
             // Its remaining kinds are not sent from the handlers shown, so adding a reward kind to
@@ -21,59 +21,59 @@ namespace Solrivex.BaseViews
             _bonusWin_13.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel"));
         }
 
-        private void __onPress_276()
+        private void SendBonusWin13ContestBooster()
         {
             _bonusWin_13.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
         }
 
-        private void __onPress_282()
+        private void SendBonusWin13ContestBooster2()
         {
             _bonusWin_13.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
         }
 
-        private void __onPress_286()
+        private void SendBonusWin13XpBoosterTimer()
         {
             _bonusWin_13.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
         }
 
-        private void __onPress_292()
+        private void SendBonusWin13XpBoosterTimer2()
         {
             _bonusWin_13.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
         }
 
-        private void __onPress_296()
+        private void SendBonusWin13ContestBoosterMultiplier()
         {
             _bonusWin_13.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
         }
 
-        private void __onPress_302()
+        private void SendBonusWin13ContestBoosterMultiplier2()
         {
             _bonusWin_13.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
         }
 
-        private void __onPress_306()
+        private void SendBonusWin13MegaWheel()
         {
             _bonusWin_13.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
         }
 
-        private void __onPress_312()
+        private void SendBonusWin13MegaWheel2()
         {
             _bonusWin_13.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
         }
 
-        private void __onPress_316()
+        private void SendBonusWin13Coins()
         {
             // coins is the last reward kind in each slot's sequence, and the duration handlers for
             // the same slot follow it.
             _bonusWin_13.StateMachine.SendEvent(new ParamEvent<string>("coins"));
         }
 
-        private void __onPress_322()
+        private void SendBonusWin13Coins2()
         {
             _bonusWin_13.StateMachine.SendEvent(new ParamEvent<string>("coins"));
         }
 
-        private void __onPress_326()
+        private void SendBonusWin13XPDurationHours()
         {
             // Hours and minutes go to the separate XPDuration machine, not to _bonusWin_13 itself.
             // Changing the duration unit therefore leaves the reward kind already chosen on the
@@ -83,22 +83,22 @@ namespace Solrivex.BaseViews
             _bonusWin_13XPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
         }
 
-        private void __onPress_330()
+        private void SendBonusWin13XPDurationHours2()
         {
             _bonusWin_13XPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
         }
 
-        private void __onPress_336()
+        private void SendBonusWin13XPDurationMinutes()
         {
             _bonusWin_13XPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
         }
 
-        private void __onPress_340()
+        private void SendBonusWin13XPDurationMinutes2()
         {
             _bonusWin_13XPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
         }
 
-        private void __onPress_344()
+        private void SendBonusWin12Jackpot()
         {
             // From slot 12 down, each slot gets the same twelve events in the same order: jackpot,
             // xp_booster, xp_booster_multiplier, bonus_wheel, epic_wheel, contest_booster,
@@ -109,12 +109,12 @@ namespace Solrivex.BaseViews
             _bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
         }
 
-        private void __onPress_350()
+        private void SendBonusWin12Jackpot2()
         {
             _bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
         }
 
-        private void __onPress_354()
+        private void SendBonusWin12XpBooster()
         {
             // xp_booster, xp_booster_multiplier and xp_booster_timer are three distinct event
             // names. A handler meant for one of them must not send another, because each string
@@ -122,32 +122,32 @@ namespace Solrivex.BaseViews
             _bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
         }
 
-        private void __onPress_360()
+        private void SendBonusWin12XpBooster2()
         {
             _bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
         }
 
-        private void __onPress_364()
+        private void SendBonusWin12XpBoosterMultiplier()
         {
             _bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier"));
         }
 
-        private void __onPress_370()
+        private void SendBonusWin12XpBoosterMultiplier2()
         {
             _bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier"));
         }
 
-        private void __onPress_374()
+        private void SendBonusWin12BonusWheel()
         {
             _bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel"));
         }
 
-        private void __onPress_380()
+        private void SendBonusWin12BonusWheel2()
         {
             _bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel"));
         }
 
-        private void __onPress_384()
+        private void SendBonusWin12EpicWheel()
         {
             // epic_wheel is also sent to slot 13 and to every other slot. The event name is shared
             // across slots, but each call reaches only the machine it is made on, here
@@ -155,84 +155,84 @@ namespace Solrivex.BaseViews
             _bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel"));
         }
 
-        private void __onPress_390()
+        private void SendBonusWin12EpicWheel2()
         {
             _bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel"));
         }
 
-        private void __onPress_394()
+        private void SendBonusWin12ContestBooster()
         {
             _bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
         }
 
-        private void __onPress_400()
+        private void SendBonusWin12ContestBooster2()
         {
             _bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
         }
 
-        private void __onPress_404()
+        private void SendBonusWin12XpBoosterTimer()
         {
             _bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
         }
 
-        private void __onPress_410()
+        private void SendBonusWin12XpBoosterTimer2()
         {
             _bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
         }
 
-        private void __onPress_414()
+        private void SendBonusWin12ContestBoosterMultiplier()
         {
             _bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
         }
 
-        private void __onPress_420()
+        private void SendBonusWin12ContestBoosterMultiplier2()
         {
             _bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
         }
 
-        private void __onPress_424()
+        private void SendBonusWin12MegaWheel()
         {
             _bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
         }
 
-        private void __onPress_430()
+        private void SendBonusWin12MegaWheel2()
         {
             _bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
         }
 
-        private void __onPress_434()
+        private void SendBonusWin12Coins()
         {
             _bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("coins"));
         }
 
-        private void __onPress_440()
+        private void SendBonusWin12Coins2()
         {
             _bonusWin_12.StateMachine.SendEvent(new ParamEvent<string>("coins"));
         }
 
-        private void __onPress_444()
+        private void SendBonusWin12XPDurationHours()
         {
             // The duration unit is set per slot. Pressing this changes only slot 12's XPDuration
             // machine, and the other slots keep their own unit.
             _bonusWin_12XPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
         }
 
-        private void __onPress_448()
+        private void SendBonusWin12XPDurationHours2()
         {
             _bonusWin_12XPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
         }
 
-        private void __onPress_454()
+        private void SendBonusWin12XPDurationMinutes()
         {
             _bonusWin_12XPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
         }
 
-        private void __onPress_458()
+        private void SendBonusWin12XPDurationMinutes2()
         {
             _bonusWin_12XPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
         }
 
-        private void __onPress_462()
+        private void SendBonusWin11Jackpot()
         {
             // Slot 11 repeats slot 12's twelve events against _bonusWin_11 and
             // _bonusWin_11XPDuration. If a reward kind changes its name in one slot, check every
@@ -240,345 +240,345 @@ namespace Solrivex.BaseViews
             _bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
         }
 
-        private void __onPress_468()
+        private void SendBonusWin11Jackpot2()
         {
             _bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
         }
 
-        private void __onPress_472()
+        private void SendBonusWin11XpBooster()
         {
             _bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
         }
 
-        private void __onPress_478()
+        private void SendBonusWin11XpBooster2()
         {
             _bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
         }
 
-        private void __onPress_482()
+        private void SendBonusWin11XpBoosterMultiplier()
         {
             _bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier"));
         }
 
-        private void __onPress_488()
+        private void SendBonusWin11XpBoosterMultiplier2()
         {
             _bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier"));
         }
 
-        private void __onPress_492()
+        private void SendBonusWin11BonusWheel()
         {
             _bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel"));
         }
 
-        private void __onPress_498()
+        private void SendBonusWin11BonusWheel2()
         {
             _bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel"));
         }
 
-        private void __onPress_502()
+        private void SendBonusWin11EpicWheel()
         {
             _bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel"));
         }
 
-        private void __onPress_508()
+        private void SendBonusWin11EpicWheel2()
         {
             _bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel"));
         }
 
-        private void __onPress_512()
+        private void SendBonusWin11ContestBooster()
         {
             _bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
         }
 
-        private void __onPress_518()
+        private void SendBonusWin11ContestBooster2()
         {
             _bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
         }
 
-        private void __onPress_522()
+        private void SendBonusWin11XpBoosterTimer()
         {
             _bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
         }
 
-        private void __onPress_528()
+        private void SendBonusWin11XpBoosterTimer2()
         {
             _bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
         }
 
-        private void __onPress_532()
+        private void SendBonusWin11ContestBoosterMultiplier()
         {
             _bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
         }
 
-        private void __onPress_538()
+        private void SendBonusWin11ContestBoosterMultiplier2()
         {
             _bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
         }
 
-        private void __onPress_542()
+        private void SendBonusWin11MegaWheel()
         {
             _bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
         }
 
-        private void __onPress_548()
+        private void SendBonusWin11MegaWheel2()
         {
             _bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
         }
 
-        private void __onPress_552()
+        private void SendBonusWin11Coins()
         {
             _bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("coins"));
         }
 
-        private void __onPress_558()
+        private void SendBonusWin11Coins2()
         {
             _bonusWin_11.StateMachine.SendEvent(new ParamEvent<string>("coins"));
         }
 
-        private void __onPress_562()
+        private void SendBonusWin11XPDurationHours()
         {
             _bonusWin_11XPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
         }
 
-        private void __onPress_566()
+        private void SendBonusWin11XPDurationHours2()
         {
             _bonusWin_11XPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
         }
 
-        private void __onPress_572()
+        private void SendBonusWin11XPDurationMinutes()
         {
             _bonusWin_11XPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
         }
 
-        private void __onPress_576()
+        private void SendBonusWin11XPDurationMinutes2()
         {
             _bonusWin_11XPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
         }
 
-        private void __onPress_580()
+        private void SendBonusWin10Jackpot()
         {
             // Slot 10 follows the same layout. Its handlers send to _bonusWin_10 and
             // _bonusWin_10XPDuration only.
             _bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
         }
 
-        private void __onPress_586()
+        private void SendBonusWin10Jackpot2()
         {
             _bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
         }
 
-        private void __onPress_590()
+        private void SendBonusWin10XpBooster()
         {
             _bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
         }
 
-        private void __onPress_596()
+        private void SendBonusWin10XpBooster2()
         {
             _bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
         }
 
-        private void __onPress_600()
+        private void SendBonusWin10XpBoosterMultiplier()
         {
             _bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier"));
         }
 
-        private void __onPress_606()
+        private void SendBonusWin10XpBoosterMultiplier2()
         {
             _bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier"));
         }
 
-        private void __onPress_610()
+        private void SendBonusWin10BonusWheel()
         {
             _bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel"));
         }
 
-        private void __onPress_616()
+        private void SendBonusWin10BonusWheel2()
         {
             _bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel"));
         }
 
-        private void __onPress_620()
+        private void SendBonusWin10EpicWheel()
         {
             _bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel"));
         }
 
-        private void __onPress_626()
+        private void SendBonusWin10EpicWheel2()
         {
             _bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel"));
         }
 
-        private void __onPress_630()
+        private void SendBonusWin10ContestBooster()
         {
             _bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
         }
 
-        private void __onPress_636()
+        private void SendBonusWin10ContestBooster2()
         {
             _bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
         }
 
-        private void __onPress_640()
+        private void SendBonusWin10XpBoosterTimer()
         {
             _bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
         }
 
-        private void __onPress_646()
+        private void SendBonusWin10XpBoosterTimer2()
         {
             _bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
         }
 
-        private void __onPress_650()
+        private void SendBonusWin10ContestBoosterMultiplier()
         {
             _bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
         }
 
-        private void __onPress_656()
+        private void SendBonusWin10ContestBoosterMultiplier2()
         {
             _bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
         }
 
-        private void __onPress_660()
+        private void SendBonusWin10MegaWheel()
         {
             _bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
         }
 
-        private void __onPress_666()
+        private void SendBonusWin10MegaWheel2()
         {
             _bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
         }
 
-        private void __onPress_670()
+        private void SendBonusWin10Coins()
         {
             _bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("coins"));
         }
 
-        private void __onPress_676()
+        private void SendBonusWin10Coins2()
         {
             _bonusWin_10.StateMachine.SendEvent(new ParamEvent<string>("coins"));
         }
 
-        private void __onPress_680()
+        private void SendBonusWin10XPDurationHours()
         {
             _bonusWin_10XPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
         }
 
-        private void __onPress_684()
+        private void SendBonusWin10XPDurationHours2()
         {
             _bonusWin_10XPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
         }
 
-        private void __onPress_690()
+        private void SendBonusWin10XPDurationMinutes()
         {
             _bonusWin_10XPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
         }
 
-        private void __onPress_694()
+        private void SendBonusWin10XPDurationMinutes2()
         {
             _bonusWin_10XPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
         }
 
-        private void __onPress_698()
+        private void SendBonusWin9Jackpot()
         {
             // Slot 9 follows the same layout, sending to _bonusWin_9 and _bonusWin_9XPDuration.
             _bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
         }
 
-        private void __onPress_704()
+        private void SendBonusWin9Jackpot2()
         {
             _bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
         }
 
-        private void __onPress_708()
+        private void SendBonusWin9XpBooster()
         {
             _bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
         }
 
-        private void __onPress_714()
+        private void SendBonusWin9XpBooster2()
         {
             _bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
         }
 
-        private void __onPress_718()
+        private void SendBonusWin9XpBoosterMultiplier()
         {
             _bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier"));
         }
 
-        private void __onPress_724()
+        private void SendBonusWin9XpBoosterMultiplier2()
         {
             _bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier"));
         }
 
-        private void __onPress_728()
+        private void SendBonusWin9BonusWheel()
         {
             _bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel"));
         }
 
-        private void __onPress_734()
+        private void SendBonusWin9BonusWheel2()
         {
             _bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel"));
         }
 
-        private void __onPress_738()
+        private void SendBonusWin9EpicWheel()
         {
             _bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel"));
         }
 
-        private void __onPress_744()
+        private void SendBonusWin9EpicWheel2()
         {
             _bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel"));
         }
 
-        private void __onPress_748()
+        private void SendBonusWin9ContestBooster()
         {
             _bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
         }
 
-        private void __onPress_754()
+        private void SendBonusWin9ContestBooster2()
         {
             _bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
         }
 
-        private void __onPress_758()
+        private void SendBonusWin9XpBoosterTimer()
         {
             _bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
         }
 
-        private void __onPress_764()
+        private void SendBonusWin9XpBoosterTimer2()
         {
             _bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
         }
 
-        private void __onPress_768()
+        private void SendBonusWin9ContestBoosterMultiplier()
         {
             _bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
         }
 
-        private void __onPress_774()
+        private void SendBonusWin9ContestBoosterMultiplier2()
         {
             _bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
         }
 
-        private void __onPress_778()
+        private void SendBonusWin9MegaWheel()
         {
             _bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
         }
 
-        private void __onPress_784()
+        private void SendBonusWin9MegaWheel2()
         {
             _bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
         }
 
-        private void __onPress_788()
+        private void SendBonusWin9Coins()
         {
             _bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("coins"));
         }
 
-        private void __onPress_794()
+        private void SendBonusWin9Coins2()
         {
             _bonusWin_9.StateMachine.SendEvent(new ParamEvent<string>("coins"));
         }
 
-        private void __onPress_798()
+        private void SendBonusWin9XPDurationHours()
         {
             // The XPDuration machine is paired with its own slot by name, with _bonusWin_9 using
             // _bonusWin_9XPDuration. A handler copied from another slot must have both field names
@@ -586,123 +586,123 @@ namespace Solrivex.BaseViews
             _bonusWin_9XPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
         }
 
-        private void __onPress_802()
+        private void SendBonusWin9XPDurationHours2()
         {
             _bonusWin_9XPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
         }
 
-        private void __onPress_808()
+        private void SendBonusWin9XPDurationMinutes()
         {
             _bonusWin_9XPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
         }
 
-        private void __onPress_812()
+        private void SendBonusWin9XPDurationMinutes2()
         {
             _bonusWin_9XPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
         }
 
-        private void __onPress_816()
+        private void SendBonusWin8Jackpot()
         {
             // Slot 8 follows the same layout, sending to _bonusWin_8 and _bonusWin_8XPDuration.
             _bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
         }
 
-        private void __onPress_822()
+        private void SendBonusWin8Jackpot2()
         {
             _bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
         }
 
-        private void __onPress_826()
+        private void SendBonusWin8XpBooster()
         {
             _bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
         }
 
-        private void __onPress_832()
+        private void SendBonusWin8XpBooster2()
         {
             _bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
         }
 
-        private void __onPress_836()
+        private void SendBonusWin8XpBoosterMultiplier()
         {
             _bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier"));
         }
 
-        private void __onPress_842()
+        private void SendBonusWin8XpBoosterMultiplier2()
         {
             _bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier"));
         }
 
-        private void __onPress_846()
+        private void SendBonusWin8BonusWheel()
         {
             _bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel"));
         }
 
-        private void __onPress_852()
+        private void SendBonusWin8BonusWheel2()
         {
             _bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("bonus_wheel"));
         }
 
-        private void __onPress_856()
+        private void SendBonusWin8EpicWheel()
         {
             _bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel"));
         }
 
-        private void __onPress_862()
+        private void SendBonusWin8EpicWheel2()
         {
             _bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("epic_wheel"));
         }
 
-        private void __onPress_866()
+        private void SendBonusWin8ContestBooster()
         {
             _bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
         }
 
-        private void __onPress_872()
+        private void SendBonusWin8ContestBooster2()
         {
             _bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("contest_booster"));
         }
 
-        private void __onPress_876()
+        private void SendBonusWin8XpBoosterTimer()
         {
             _bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
         }
 
-        private void __onPress_882()
+        private void SendBonusWin8XpBoosterTimer2()
         {
             _bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_timer"));
         }
 
-        private void __onPress_886()
+        private void SendBonusWin8ContestBoosterMultiplier()
         {
             _bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
         }
 
-        private void __onPress_892()
+        private void SendBonusWin8ContestBoosterMultiplier2()
         {
             _bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("contest_booster_multiplier"));
         }
 
-        private void __onPress_896()
+        private void SendBonusWin8MegaWheel()
         {
             _bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
         }
 
-        private void __onPress_902()
+        private void SendBonusWin8MegaWheel2()
         {
             _bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("mega_wheel"));
         }
 
-        private void __onPress_906()
+        private void SendBonusWin8Coins()
         {
             _bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("coins"));
         }
 
-        private void __onPress_912()
+        private void SendBonusWin8Coins2()
         {
             _bonusWin_8.StateMachine.SendEvent(new ParamEvent<string>("coins"));
         }
 
-        private void __onPress_916()
+        private void SendBonusWin8XPDurationHours()
         {
             // As in every slot, the hours pair comes before the minutes pair. Each press sends its
             // unit outright rather than toggling, so pressing the same one twice sends the same
@@ -710,44 +710,44 @@ namespace Solrivex.BaseViews
             _bonusWin_8XPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
         }
 
-        private void __onPress_920()
+        private void SendBonusWin8XPDurationHours2()
         {
             _bonusWin_8XPDuration.StateMachine.SendEvent(new ParamEvent<string>("hours"));
         }
 
-        private void __onPress_926()
+        private void SendBonusWin8XPDurationMinutes()
         {
             _bonusWin_8XPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
         }
 
-        private void __onPress_930()
+        private void SendBonusWin8XPDurationMinutes2()
         {
             _bonusWin_8XPDuration.StateMachine.SendEvent(new ParamEvent<string>("minutes"));
         }
 
-        private void __onPress_934()
+        private void SendBonusWin7Jackpot()
         {
             // Slot 7 starts the same sequence with jackpot, xp_booster and xp_booster_multiplier
             // on _bonusWin_7.
             _bonusWin_7.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
         }
 
-        private void __onPress_940()
+        private void SendBonusWin7Jackpot2()
         {
             _bonusWin_7.StateMachine.SendEvent(new ParamEvent<string>("jackpot"));
         }
 
-        private void __onPress_944()
+        private void SendBonusWin7XpBooster()
         {
             _bonusWin_7.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
         }
 
-        private void __onPress_950()
+        private void SendBonusWin7XpBooster2()
         {
             _bonusWin_7.StateMachine.SendEvent(new ParamEvent<string>("xp_booster"));
         }
 
-        private void __onPress_954()
+        private void SendBonusWin7XpBoosterMultiplier()
         {
             _bonusWin_7.StateMachine.SendEvent(new ParamEvent<string>("xp_booster_multiplier"));
         }

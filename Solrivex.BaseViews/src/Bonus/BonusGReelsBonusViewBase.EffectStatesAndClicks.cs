@@ -168,131 +168,131 @@ namespace Solrivex.BaseViews.Bonus
        /// and no logging. They assume the caller is already on the Game context. Each event name is
        /// paired with two methods that send exactly the same event.
        /// </summary>
-       void trb() => _root.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("spin"));
-       void trc() => _root.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("spin"));
-       void trd() => _root.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("stop"));
-       void tre() => _root.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("stop"));
+       void SendRootSpin() => _root.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("spin"));
+       void SendRootSpin2() => _root.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("spin"));
+       void SendRootStop() => _root.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("stop"));
+       void SendRootStop2() => _root.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("stop"));
        /// <summary>
        /// Spin and reel sounds have separate play and stop events, so every play needs a matching
        /// stop, or the sound keeps its playing state.
        /// </summary>
-       void trf() => _sounds.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_spin_play"));
-       void trg() => _sounds.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_spin_play"));
-       void trh() => _sounds.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_spin_stop"));
-       void tri() => _sounds.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_spin_stop"));
-       void trj() => _sounds.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_sound_play"));
-       void trk() => _sounds.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_sound_play"));
-       void trl() => _sounds.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_sound_stop"));
-       void trm() => _sounds.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_sound_stop"));
-       void trn() => _reelsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("spin"));
-       void tro() => _reelsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("spin"));
-       void trp() => _reelsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("result"));
-       void trq() => _reelsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("result"));
-       void trr() => _reelsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("show"));
-       void trs() => _reelsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("show"));
-       void trt() => _reelsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reset"));
-       void tru() => _reelsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reset"));
+       void SendSoundsReelSpinPlay() => _sounds.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_spin_play"));
+       void SendSoundsReelSpinPlay2() => _sounds.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_spin_play"));
+       void SendSoundsReelSpinStop() => _sounds.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_spin_stop"));
+       void SendSoundsReelSpinStop2() => _sounds.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_spin_stop"));
+       void SendSoundsReelSoundPlay() => _sounds.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_sound_play"));
+       void SendSoundsReelSoundPlay2() => _sounds.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_sound_play"));
+       void SendSoundsReelSoundStop() => _sounds.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_sound_stop"));
+       void SendSoundsReelSoundStop2() => _sounds.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_sound_stop"));
+       void SendReelsStatesSpin() => _reelsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("spin"));
+       void SendReelsStatesSpin2() => _reelsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("spin"));
+       void SendReelsStatesResult() => _reelsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("result"));
+       void SendReelsStatesResult2() => _reelsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("result"));
+       void SendReelsStatesShow() => _reelsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("show"));
+       void SendReelsStatesShow2() => _reelsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("show"));
+       void SendReelsStatesReset() => _reelsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reset"));
+       void SendReelsStatesReset2() => _reelsStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reset"));
        /// <summary>
        /// The button state machine takes prefixed event names such as ButtonStates_collect, unlike
        /// the bare names the other nodes take. A name that does not match what the state machine
        /// expects is not caught at compile time.
        /// </summary>
-       void trv() => _buttonStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("ButtonStates_collect"));
-       void trw() => _buttonStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("ButtonStates_collect"));
-       void trx() => _buttonStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("ButtonStates_spin"));
-       void trz() => _buttonStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("ButtonStates_spin"));
+       void SendButtonStatesButtonStatesCollect() => _buttonStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("ButtonStates_collect"));
+       void SendButtonStatesButtonStatesCollect2() => _buttonStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("ButtonStates_collect"));
+       void SendButtonStatesButtonStatesSpin() => _buttonStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("ButtonStates_spin"));
+       void SendButtonStatesButtonStatesSpin2() => _buttonStates.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("ButtonStates_spin"));
        /// <summary>
        /// Each button has its own click sound state, with click_sound_play followed by
        /// click_sound_default to rearm it.
        /// </summary>
-       void tsa() => _spinBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("click_sound_play"));
-       void tsb() => _spinBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("click_sound_play"));
-       void tsc() => _spinBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("click_sound_default"));
-       void tsd() => _spinBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("click_sound_default"));
-       void tse() => _collectBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("click_sound_play"));
-       void tsf() => _collectBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("click_sound_play"));
-       void tsg() => _collectBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("click_sound_default"));
-       void tsh() => _collectBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("click_sound_default"));
+       void SendSpinBtnClickSoundPlay() => _spinBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("click_sound_play"));
+       void SendSpinBtnClickSoundPlay2() => _spinBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("click_sound_play"));
+       void SendSpinBtnClickSoundDefault() => _spinBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("click_sound_default"));
+       void SendSpinBtnClickSoundDefault2() => _spinBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("click_sound_default"));
+       void SendCollectBtnClickSoundPlay() => _collectBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("click_sound_play"));
+       void SendCollectBtnClickSoundPlay2() => _collectBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("click_sound_play"));
+       void SendCollectBtnClickSoundDefault() => _collectBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("click_sound_default"));
+       void SendCollectBtnClickSoundDefault2() => _collectBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("click_sound_default"));
        /// <summary>
        /// The multiplier particle controller uses the prefixed names multiplierController_regular,
        /// _double and _default.
        /// </summary>
-       void tsi() => _multiplierParticlesController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("multiplierController_regular"));
-       void tsj() => _multiplierParticlesController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("multiplierController_regular"));
-       void tsk() => _multiplierParticlesController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("multiplierController_double"));
-       void tsl() => _multiplierParticlesController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("multiplierController_double"));
-       void tsm() => _multiplierParticlesController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("multiplierController_default"));
-       void tsn() => _multiplierParticlesController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("multiplierController_default"));
-       void tso() => _closeBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("click_sound_play"));
-       void tsp() => _closeBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("click_sound_play"));
-       void tsq() => _closeBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("click_sound_default"));
-       void tsr() => _closeBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("click_sound_default"));
+       void SendMultiplierParticlesControllerMultiplierControllerRegular() => _multiplierParticlesController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("multiplierController_regular"));
+       void SendMultiplierParticlesControllerMultiplierControllerRegular2() => _multiplierParticlesController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("multiplierController_regular"));
+       void SendMultiplierParticlesControllerMultiplierControllerDouble() => _multiplierParticlesController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("multiplierController_double"));
+       void SendMultiplierParticlesControllerMultiplierControllerDouble2() => _multiplierParticlesController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("multiplierController_double"));
+       void SendMultiplierParticlesControllerMultiplierControllerDefault() => _multiplierParticlesController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("multiplierController_default"));
+       void SendMultiplierParticlesControllerMultiplierControllerDefault2() => _multiplierParticlesController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("multiplierController_default"));
+       void SendCloseBtnClickSoundPlay() => _closeBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("click_sound_play"));
+       void SendCloseBtnClickSoundPlay2() => _closeBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("click_sound_play"));
+       void SendCloseBtnClickSoundDefault() => _closeBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("click_sound_default"));
+       void SendCloseBtnClickSoundDefault2() => _closeBtn.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("click_sound_default"));
        /// <summary>
        /// The total win display takes no_win_up, win_up and default. The caller picks no_win_up or
        /// win_up from the round result. This view does no win arithmetic.
        /// </summary>
-       void tss() => _totalWin.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("no_win_up"));
-       void tst() => _totalWin.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("no_win_up"));
-       void tsu() => _totalWin.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("win_up"));
-       void tsv() => _totalWin.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("win_up"));
-       void tsw() => _totalWin.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("default"));
-       void tsx() => _totalWin.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("default"));
+       void SendTotalWinNoWinUp() => _totalWin.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("no_win_up"));
+       void SendTotalWinNoWinUp2() => _totalWin.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("no_win_up"));
+       void SendTotalWinWinUp() => _totalWin.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("win_up"));
+       void SendTotalWinWinUp2() => _totalWin.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("win_up"));
+       void SendTotalWinDefault() => _totalWin.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("default"));
+       void SendTotalWinDefault2() => _totalWin.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("default"));
        /// <summary>
        /// The win controller takes two_booster, one_booster and regular. The choice of tier is made
        /// outside this view.
        /// </summary>
-       void tsy() => _winController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("two_booster"));
-       void tsz() => _winController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("two_booster"));
-       void tta() => _winController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("one_booster"));
-       void ttb() => _winController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("one_booster"));
-       void ttc() => _winController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("regular"));
-       void ttd() => _winController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("regular"));
+       void SendWinControllerTwoBooster() => _winController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("two_booster"));
+       void SendWinControllerTwoBooster2() => _winController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("two_booster"));
+       void SendWinControllerOneBooster() => _winController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("one_booster"));
+       void SendWinControllerOneBooster2() => _winController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("one_booster"));
+       void SendWinControllerRegular() => _winController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("regular"));
+       void SendWinControllerRegular2() => _winController.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("regular"));
        /// <summary>
        /// Reels are driven one by one through reel_spin and reel_stop. The order of the calls
        /// decides which reel starts and stops first.
        /// </summary>
-       void tte() => _reel_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_spin"));
-       void ttf() => _reel_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_spin"));
-       void ttg() => _reel_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_stop"));
-       void tth() => _reel_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_stop"));
-       void tti() => _reel_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_spin"));
-       void ttj() => _reel_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_spin"));
-       void ttk() => _reel_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_stop"));
-       void ttl() => _reel_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_stop"));
+       void SendReel4ReelSpin() => _reel_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_spin"));
+       void SendReel4ReelSpin2() => _reel_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_spin"));
+       void SendReel4ReelStop() => _reel_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_stop"));
+       void SendReel4ReelStop2() => _reel_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_stop"));
+       void SendReel3ReelSpin() => _reel_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_spin"));
+       void SendReel3ReelSpin2() => _reel_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_spin"));
+       void SendReel3ReelStop() => _reel_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_stop"));
+       void SendReel3ReelStop2() => _reel_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_stop"));
        /// <summary>
        /// Item state nodes on reel 3 take "text2" and "text_1". The two names differ in underscore
        /// use, so copy them exactly rather than by pattern.
        /// </summary>
-       void ttm() => _reel_3ItemStates_0.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text2"));
-       void ttn() => _reel_3ItemStates_0.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text2"));
-       void tto() => _reel_3ItemStates_0.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text_1"));
-       void ttp() => _reel_3ItemStates_0.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text_1"));
-       void ttq() => _reel_3ItemStates_1.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text2"));
-       void ttr() => _reel_3ItemStates_1.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text2"));
-       void tts() => _reel_3ItemStates_1.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text_1"));
-       void ttt() => _reel_3ItemStates_1.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text_1"));
-       void ttu() => _reel_3ItemStates_2.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text2"));
-       void ttv() => _reel_3ItemStates_2.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text2"));
-       void ttw() => _reel_3ItemStates_2.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text_1"));
-       void ttx() => _reel_3ItemStates_2.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text_1"));
-       void tty() => _reel_3ItemStates_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text2"));
-       void ttz() => _reel_3ItemStates_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text2"));
-       void tua() => _reel_3ItemStates_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text_1"));
-       void tub() => _reel_3ItemStates_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text_1"));
-       void tuc() => _reel_3ItemStates_5.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text2"));
-       void tud() => _reel_3ItemStates_5.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text2"));
-       void tue() => _reel_3ItemStates_5.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text_1"));
-       void tuf() => _reel_3ItemStates_5.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text_1"));
-       void tug() => _reel_3ItemStates_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text2"));
-       void tuh() => _reel_3ItemStates_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text2"));
-       void tui() => _reel_3ItemStates_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text_1"));
-       void tuj() => _reel_3ItemStates_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text_1"));
-       void tuk() => _reel_3ItemStates_6.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text2"));
-       void tul() => _reel_3ItemStates_6.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text2"));
-       void tum() => _reel_3ItemStates_6.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text_1"));
-       void tun() => _reel_3ItemStates_6.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text_1"));
-       void tuo() => _reel_2.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_spin"));
-       void tup() => _reel_2.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_spin"));
+       void SendReel3ItemStates0Text2() => _reel_3ItemStates_0.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text2"));
+       void SendReel3ItemStates0Text22() => _reel_3ItemStates_0.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text2"));
+       void SendReel3ItemStates0Text1() => _reel_3ItemStates_0.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text_1"));
+       void SendReel3ItemStates0Text12() => _reel_3ItemStates_0.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text_1"));
+       void SendReel3ItemStates1Text2() => _reel_3ItemStates_1.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text2"));
+       void SendReel3ItemStates1Text22() => _reel_3ItemStates_1.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text2"));
+       void SendReel3ItemStates1Text1() => _reel_3ItemStates_1.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text_1"));
+       void SendReel3ItemStates1Text12() => _reel_3ItemStates_1.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text_1"));
+       void SendReel3ItemStates2Text2() => _reel_3ItemStates_2.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text2"));
+       void SendReel3ItemStates2Text22() => _reel_3ItemStates_2.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text2"));
+       void SendReel3ItemStates2Text1() => _reel_3ItemStates_2.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text_1"));
+       void SendReel3ItemStates2Text12() => _reel_3ItemStates_2.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text_1"));
+       void SendReel3ItemStates4Text2() => _reel_3ItemStates_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text2"));
+       void SendReel3ItemStates4Text22() => _reel_3ItemStates_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text2"));
+       void SendReel3ItemStates4Text1() => _reel_3ItemStates_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text_1"));
+       void SendReel3ItemStates4Text12() => _reel_3ItemStates_4.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text_1"));
+       void SendReel3ItemStates5Text2() => _reel_3ItemStates_5.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text2"));
+       void SendReel3ItemStates5Text22() => _reel_3ItemStates_5.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text2"));
+       void SendReel3ItemStates5Text1() => _reel_3ItemStates_5.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text_1"));
+       void SendReel3ItemStates5Text12() => _reel_3ItemStates_5.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text_1"));
+       void SendReel3ItemStates3Text2() => _reel_3ItemStates_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text2"));
+       void SendReel3ItemStates3Text22() => _reel_3ItemStates_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text2"));
+       void SendReel3ItemStates3Text1() => _reel_3ItemStates_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text_1"));
+       void SendReel3ItemStates3Text12() => _reel_3ItemStates_3.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text_1"));
+       void SendReel3ItemStates6Text2() => _reel_3ItemStates_6.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text2"));
+       void SendReel3ItemStates6Text22() => _reel_3ItemStates_6.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text2"));
+       void SendReel3ItemStates6Text1() => _reel_3ItemStates_6.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text_1"));
+       void SendReel3ItemStates6Text12() => _reel_3ItemStates_6.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("text_1"));
+       void SendReel2ReelSpin() => _reel_2.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_spin"));
+       void SendReel2ReelSpin2() => _reel_2.StateMachine.SendEvent(new Pulse.Events.ParamEvent<string>("reel_spin"));
        
        /// <summary>
        /// This is virtual so a subclass can react to the click. An override that does not call the
