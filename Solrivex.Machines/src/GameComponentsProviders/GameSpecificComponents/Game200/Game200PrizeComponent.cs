@@ -126,10 +126,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     var gamePos = _reelsEngine.GetPosition(reelPos, linePos);
                     // Only symbol 12 and activated positions are hidden. Every other cell is left
                     // as it is.
-                    if (symbol != 12 && !activatedPositions.Contains(gamePos)) continue;
+                    if (symbol != Game200Constants.CreditIcon && !activatedPositions.Contains(gamePos)) continue;
                     var parallelActions = new List<AbstractAction>()
                     {
-                        _transformHelper.TrasformWithAnimation(gamePos, 15, "hide")
+                        _transformHelper.TrasformWithAnimation(gamePos, Game200Constants.EmptyIcon, "hide")
                     };
                     // A watermark position must also hold a credit prize. Without one, the
                     // dictionary lookup throws.
@@ -232,7 +232,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     if (iconEntity == null) continue;
                     // Each line gets its own icon id, 1300 plus the line index, e.g. line 2 gets
                     // 1302.
-                    Game141HelperComponent.ReplaceEntityId(_reelsEngine, _iconResourceProvider, iconEntity, 1300 + i);
+                    Game141HelperComponent.ReplaceEntityId(_reelsEngine, _iconResourceProvider, iconEntity, Game200Constants.FullActivatorIcon + i);
                     Game141HelperComponent.AddIconToEntity(_reelsEngine.EntityEngine, _iconResourceProvider, iconEntity);
                 }
             });
@@ -399,7 +399,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 // back to symbol 12.
                 if (!hasPrize && hasWatermark)
                 {
-                    prizes.Add(_transformHelper.TrasformWithAnimation(position, 12, "hide"));
+                    prizes.Add(_transformHelper.TrasformWithAnimation(position, Game200Constants.CreditIcon, "hide"));
                 }
             }
 

@@ -97,7 +97,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
       CurrentStep = step;
       if (step == 0)
       {
-        for (int i = 0; i < 100; i++)
+        for (int i = 0; i < Game190Constants.MAP_STEPS; i++)
         {
           _map.FindById($"step_{i}").StateMachine.SwitchToState("step_default");
         }
