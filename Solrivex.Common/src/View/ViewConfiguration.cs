@@ -47,9 +47,9 @@ namespace Solrivex.Common.View
 
                     _viewInfos[viewType] = _viewInfos[baseType];
                 }
-            }
 
-			return _viewInfos[viewType];
+                return _viewInfos[viewType];
+            }
 		}
 
 		public ViewInfo GetViewInfo<TView>() where TView : Node

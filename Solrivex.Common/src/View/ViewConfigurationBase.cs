@@ -16,9 +16,9 @@ namespace Solrivex.Common.View {
 
                     _viewInfos[viewType] = _viewInfos[type];
                 }
-            }
 
-            return _viewInfos[viewType];
+                return _viewInfos[viewType];
+            }
         }
 
         public ViewInfo GetViewInfo<TView>()
