@@ -78,7 +78,8 @@ namespace Solrivex.Features.Common.GameIconsScroll
 
         /// <summary>
         /// Rebuilds the layout without the icon: sticky icons stay on their page number when they
-        /// fit, and the rest reflow in X then Y order.
+        /// fit, and the rest reflow in Y then X order, the row-major order a page fills in, so
+        /// games and the placeholders padding a page after them keep their order.
         /// </summary>
         public TileModel RemoveIconFromModel(TileModel tileModel, TileIconBase iconToRemove)
         {
@@ -87,7 +88,7 @@ namespace Solrivex.Features.Common.GameIconsScroll
 
             foreach (TilePage page in tileModel.Pages)
             {
-                foreach (TileIconBase icon in page.Icons.OrderBy(icon => icon.X).ThenBy(icon => icon.Y))
+                foreach (TileIconBase icon in page.Icons.OrderBy(icon => icon.Y).ThenBy(icon => icon.X))
                 {
                     if (icon == iconToRemove) continue;
 

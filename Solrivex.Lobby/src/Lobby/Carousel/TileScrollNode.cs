@@ -181,7 +181,7 @@ namespace Solrivex.Lobby.Lobby.Carousel
                         }
                         else
                         {
-                            model = _tileModelBuilder.RemoveIconFromModel(tileModel, tileIcon);
+                            model = _tileModelBuilder.RemoveIconFromModel(model, tileIcon);
                             var currentIndex = orderedPages.IndexOf(pair);
                             // When the removed icon was the last one, prevIcon stays null and the
                             // loop ends.
