@@ -92,8 +92,8 @@ namespace Solrivex.Features.Competitions.Actions
             // only the participation popup is shown.
             if (reward?.UpdatedUser?.User != null)
             {
-                // GetCompetition returns null in this base class, so subclasses that reach the win
-                // path are expected to supply the competition for the popup download.
+                // GetCompetition returns null in this base class (and in the finished-competitions
+                // action); the loader then creates the default win popup without a download.
                 var competition = GetCompetition();
                 var showWinPopupOperation = await _competitionResourceLoader.DownloadAndCreateWinPopup(competition).ConfigureAwait(false);
                 await environment.Context.StartOperation<CompetitionWinPopupOperation>(showWinPopupOperation, reward).ConfigureAwait(false);
