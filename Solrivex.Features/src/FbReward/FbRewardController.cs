@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Solrivex.Common.Analytics;
@@ -6,7 +7,10 @@ using Solrivex.Common.Analytics.ClientEventsTracking.Events.Lobby;
 using Solrivex.Common.Controllers;
 using Solrivex.Common.Services;
 using Solrivex.Common.Util;
+using Solrivex.Features.Compensations;
+using Solrivex.Features.Compensations.Services;
 using Solrivex.Network.Api.Bonus.Dto;
+using Solrivex.Shared.Utils;
 
 namespace Solrivex.Features.FbReward
 {
@@ -51,7 +55,7 @@ namespace Solrivex.Features.FbReward
             View.popup_show();
             View.SetLoyaltyPoints(_loyaltyPoints);
             // The count-up starts 650 ms later on the game context, unless the popup stops first.
-            // It uses _bonus, which SetBonus never assigns, so it animates to 0.
+            // It counts up to _bonus, the coins that SetBonus took from the bonus.
             _startCts = new CancellationTokenSource();
             var token = _startCts.Token;
             Task.Delay(650, token).ContinueWith(t => Pulse.ContextMarshaller.Marshal(View.Game, () => View.StartBalanceAction(_bonus)), token,
@@ -60,6 +64,8 @@ namespace Solrivex.Features.FbReward
 
         public void SetBonus(SocialBonusInfoDTO bonus, int loyaltyPoints)
         {
+            _bonus = bonus?.Compensations?.Where(c => c.HasCurrency(CurrencyType.Coins)).SelectMany(c => c.Gifts)
+                .Where(g => g.CurrencyType == CurrencyType.Coins.GetDescription()).Sum(g => g.Value) ?? 0;
             _loyaltyPoints = loyaltyPoints;
         }
 
