@@ -1148,14 +1148,15 @@ namespace Solrivex.Lobby.Lobby
                 return;
             }
 
+            // Drops taps while an earlier tap is still being handled. The flag is cleared in
+            // finally only by the tap that set it.
+            if (_handlingClick)
+            {
+                return;
+            }
+
             try
             {
-                // Drops taps while an earlier tap is still being handled. The flag is always
-                // cleared in finally, including on the early return.
-                if (_handlingClick)
-                {
-                    return;
-                }
                 TopPanel.HideIntercom();
                 _handlingClick = true;
 
