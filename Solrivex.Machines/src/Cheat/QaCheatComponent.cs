@@ -77,6 +77,12 @@ namespace Solrivex.Machines.Slots.Cheat
                     _taskCompletion = new TaskCompletionSource<object>();
 
                     _cheatComponent.SetCheatType(SpinCheat.Config);
+                    // Every row repeats the template; the first line's row carries the symbol on its
+                    // first gainIndex + 1 reels, the icon count that this gain pays for.
+                    _cheatComponent.SetCheatReels(_rowTemplate
+                        .Select((templateId, reel) => Enumerable.Range(0, linesCount)
+                            .Select(row => row == firstLineRow && reel <= gainIndex ? symbol.Id : templateId).ToList())
+                        .ToList());
                     _cheatComponent.DoSpin();
                     await _taskCompletion.Task;
                     _taskCompletion = null;

@@ -41,7 +41,7 @@ namespace Solrivex.Machines.Slots.Cheat.Calculators.SpecificCalculators
         protected bool isCollapsed = false;
         protected bool isJackpotWin = false;
 
-        private WinLineResponseConverter _originalWinLineResponseConverter;
+        private WinLineResponseConverter _originalWinLineResponseConverter = new WinLineResponseConverter();
         // Basic constructor
         public AbstractSlotCalculator(ServiceContainer container)
         {
