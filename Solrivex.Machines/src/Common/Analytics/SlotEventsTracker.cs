@@ -99,8 +99,6 @@ namespace Solrivex.Machines.Slots.Common.Analytics
 
         public override void OnRegularSpinsEntered(ISpinResponse currentResponse, ISpinResponse previousResponse)
         {
-            _slotAnalytics.Track("WinCombination");
-
 			var winLines = _winLinesConverter.GetWinLines(currentResponse.ReelState);
 			var winPositions = _winPositionsConverter.GetSimpleWinPositions(currentResponse.ReelState);
             // Decides which range is opened; the exit handler relies on the same flag to close the
@@ -110,6 +108,7 @@ namespace Solrivex.Machines.Slots.Common.Analytics
             _slotAnalytics.Begin(_isWinAnimation ? "WinLinesDuration" : "IdleDuration");
             if (_isWinAnimation)
             {
+                _slotAnalytics.Track("WinCombination");
                 _slotAnalytics.Begin("RegularWinLinesFps");
             }
         }
@@ -126,14 +125,13 @@ namespace Solrivex.Machines.Slots.Common.Analytics
 
         public override void OnShortWinLinesEntered(ISpinResponse currentResponse, ISpinResponse previousResponse)
         {
-            _slotAnalytics.Track("WinCombination");
-
 			var winLines = _winLinesConverter.GetWinLines(currentResponse.ReelState);
 			var winPositions = _winPositionsConverter.GetSimpleWinPositions(currentResponse.ReelState);
 			_isWinAnimation = (winLines != null && winLines.Any()) || (winPositions != null && winPositions.Any());
 
             if (_isWinAnimation)
             {
+                _slotAnalytics.Track("WinCombination");
                 // Free-spin state is re-evaluated on exit; if it changes between entry and exit,
                 // the opened range is not the one closed.
                 _slotAnalytics.Begin(IsFreeSpins(currentResponse) ? "FreeSpinWinLinesFps" : "RegularWinLinesFps");
