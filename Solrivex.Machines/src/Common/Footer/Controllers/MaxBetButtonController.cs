@@ -151,16 +151,13 @@ namespace Solrivex.Machines.Slots.Common.Footer.Controllers
         }
 
         /// <summary>
-        /// Runs once: it unsubscribes both handlers and clears the state machine reference.
+        /// Runs once: it unsubscribes both handlers.
         /// </summary>
         private void RegularSpinsOnEntered()
         {
             EnableXtremeBet();
             _gameStateMachine.RegularSpins.Entered -= RegularSpinsOnEntered;
             _gameStateMachine.AutoSpins.Entered -= RegularSpinsOnEntered;
-            // With the reference cleared, Dispose skips unsubscribing. A later EnableXtremeBet
-            // call would dereference null.
-            _gameStateMachine = null;
         }
 
         private void EnableXtremeBet()
