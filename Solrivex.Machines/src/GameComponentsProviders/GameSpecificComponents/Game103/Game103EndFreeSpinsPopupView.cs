@@ -52,8 +52,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // enter action finishes.
             if (closeOnAnimFinished)
             {
-                AbstractState winState, loseState;
-                
                 var w = "winClose";
                 var l = "loseClose";
                 
@@ -61,6 +59,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     foreach (var p in _pages)
                     {
+                        AbstractState winState, loseState;
                         if (p != null && p.StateMachine != null && ((winState = p.StateMachine.FindStateById(w)) != null &&
                             (loseState = p.StateMachine.FindStateById(l)) != null))
                         {

@@ -47,13 +47,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             // loseClose.
             if (closeOnAnimFinished)
             {
-                AbstractState winState, loseState;
                 string winStateId = "winClose";
                 string loseStateId = "loseClose";
                 if (_pages.Any())
                 {
                     foreach (Node page in _pages)
                     {
+                        AbstractState winState, loseState;
                         if (page != null && page.StateMachine != null &&
                             (winState = page.StateMachine.FindStateById(winStateId)) != null &&
                             (loseState = page.StateMachine.FindStateById(loseStateId)) != null)
