@@ -207,11 +207,15 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
                                 var compState = entity.Get<Pulse.Scene.Node>(_reelsEngine.EntityEngine.GetComponentIndex("IconNode")).StateMachine.FindStateById(state);
 
-                                // If the icon has no such state, doneAction is never attached, yet
-                                // the counter is still raised below.
+                                // If the icon has no such state, doneAction is never attached, so
+                                // the counter is left unchanged.
                                 if (compState != null)
                                 {
                                     compState.EnterAction.Done += doneAction;
+                                }
+                                else
+                                {
+                                    return;
                                 }
                             }
 
