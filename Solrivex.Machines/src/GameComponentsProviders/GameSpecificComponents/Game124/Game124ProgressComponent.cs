@@ -223,11 +223,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     // ShouldNotDelaySpin can see it is pending. ProgressCollection dequeues an
                     // entry when it finishes or finds nothing to collect.
                     var _activator = new ActionActivator(_root.Game);
+                    _progressActionActivators.Enqueue(_activator);
 
                     _activator.Action = new SequenceAction(
                         ProgressCollection()
                     );
-                    _progressActionActivators.Enqueue(_activator);
                     _activator.Start();
                 },
                 true);
