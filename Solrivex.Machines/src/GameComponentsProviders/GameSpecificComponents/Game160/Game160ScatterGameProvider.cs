@@ -265,8 +265,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         }
         else
         {
-            // Non-free-spin prizes add to the spin win and clear the scatter info; TotalWin is set
-            // to 0 further down after the icons settle.
+            // Non-free-spin prizes add to the spin win and clear the scatter info.
             StateMachine.CurrentResponse.TotalWin += BonusGame.BonusResponse.result.totalWin;
             StateMachine.CurrentResponse.ScatterInfo = null;
         }
@@ -372,8 +371,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     }
                 }
             }
-
-            StateMachine.CurrentResponse.TotalWin = 0;
         }
 
         _fadeReelsProvider.EnableFade(false);
