@@ -116,5 +116,31 @@ namespace Solrivex.Tests.Lobby
 
             Assert.True(lobby.Gifts.Suspended);
         }
+
+        /// <summary>
+        /// A tap on a game icon while an earlier tap is still being handled is refused, and that
+        /// refusal leaves the earlier tap's hold in place: a third tap is refused as well.
+        /// </summary>
+        [Fact]
+        public async Task ATapRefusedWhileAnEarlierTapIsPendingLetsNoLaterTapThrough()
+        {
+            var lobby = new AssembledLobby();
+            var hold = new TaskCompletionSource<bool>();
+            lobby.StandIns.Hold = hold.Task;
+            lobby.StandIns.Answers["get_ConnectionType"] = Solrivex.Common.ConnectionType.WiFi;
+            lobby.Controller.TopPanel = lobby.StandIns.Of<Solrivex.Features.Common.ITopButtonsController>();
+            var icon = new Solrivex.Features.Common.GameIconsScroll.GameIconModel(new Machine { Id = "game1" });
+
+            // The navigator's stand-in answers false for AvailableForCurrentVersion, so each
+            // tap that gets through starts the update-to-play operation, held until the end.
+            var first = lobby.Controller.GameIconViewOnClicked("game_scroll", icon);
+            await lobby.Controller.GameIconViewOnClicked("game_scroll", icon).WaitAsync(Timeout);
+            var third = lobby.Controller.GameIconViewOnClicked("game_scroll", icon);
+
+            Assert.Equal(new[] { "UpdateToPlayOperation" }, lobby.StandIns.Started);
+            hold.SetResult(true);
+            await Finished(first);
+            await Finished(third);
+        }
     }
 }

@@ -1,23 +1,36 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
+using MinigameEngine.Interface;
+using MinigameEngine.Messaging;
 using Pulse;
+using ReelEngine.DefaultGame.GameComponents;
+using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
 using ReelEngine.NetAPI;
 using Solrivex.Common.Analytics;
+using Solrivex.Common.Analytics.ClientEventsTracking;
 using Solrivex.Common.Network.Exceptions;
 using Solrivex.Common.Services;
-using Solrivex.Network.Api.Common.Dto;
+using Solrivex.Common.View;
+using Solrivex.Features.Tutorial;
 using Solrivex.Machines.Slots;
 using Solrivex.Machines.Slots.Common;
+using Solrivex.Machines.Slots.Common.Analytics;
 using Solrivex.Machines.Slots.Common.Footer.Views;
 using Solrivex.Machines.Slots.GameComponentsProviders;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game153;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game159;
+using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game160.FloatingWildReelFeature;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game164;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176.DynamicWin;
+using Solrivex.Machines.Slots.GameComponentsProviders.MiniGame;
+using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 using Solrivex.Machines.Slots.SlotGameExtensions;
+using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Tests.Lobby;
 using Xunit;
 using ISlotGameEngine = reelengine.pcl.src.GameComponents.ISlotGameEngine;
@@ -214,6 +227,162 @@ namespace Solrivex.Tests.Machines
             await game.UpdateBets();
 
             Assert.Equal(new[] { 1d, 2d }, container.GetService<IBetUpdaterProvider>().Bets?.Select(bet => bet.Bet));
+        }
+
+        /// <summary>Writes down the name of each client event that the session analytics send.</summary>
+        class SentEvents : IAnalyticsService
+        {
+            public readonly List<string> Names = new List<string>();
+
+            public void TrackScreen(string screen) { }
+            public void TrackEvent(string category, string name) { }
+            public void TrackEvent(string category, string name, string label) { }
+            public void TrackEvent(string category, string name, string label, int value) { }
+            public void TrackEvent(BaseClientEvent clientEvent, bool ensureAuthorized = false, bool forceFlush = false) => Names.Add(clientEvent.EventName);
+            public void TrackTiming(TimeSpan time, string category, string variable = "", string label = "") { }
+            public void TrackEvent(Solrivex.Common.AppsFlyerEvent evnt) { }
+            public void LogError(string message) { }
+            public void LogException(Exception ex) { }
+        }
+
+        [Fact]
+        public void A_regular_spin_that_wins_nothing_counts_no_win_combination()
+        {
+            var container = new ServiceContainer();
+            var standIns = new StandIns();
+            // The engine game is not built; the session analytics only follow its frame pulse.
+            var game = (Solrivex.Lobby.Common.SolrivexGame)RuntimeHelpers.GetUninitializedObject(typeof(Solrivex.Lobby.Common.SolrivexGame));
+            GC.SuppressFinalize(game);
+            standIns.Answers["get_Game"] = game;
+            var sent = new SentEvents();
+            container.AddService<reelengine.pcl.ISlotGame>(c => standIns.Of<reelengine.pcl.ISlotGame>());
+            container.AddService<IAnalyticsService>(c => sent);
+            container.AddService<IGameStateMachineProvider>(c => standIns.Of<IGameStateMachineProvider>());
+            // The stand-in converters find no win line and no win position.
+            container.AddService<reelengine.pcl.GameComponents.IWinLinesConverter>(c => standIns.Of<reelengine.pcl.GameComponents.IWinLinesConverter>());
+            container.AddService<reelengine.pcl.GameComponents.IWinPositionsConverter>(c => standIns.Of<reelengine.pcl.GameComponents.IWinPositionsConverter>());
+            container.AddService<ISlotGameEngineProvider>(c => new NoReels());
+            container.AddService<SlotSession>(c => new SlotSession(new EmptySlotMachineInfo(), new ServiceContainer(), "42"));
+            var analytics = new SlotAnalytics(container);
+            container.AddService<SlotAnalytics>(c => analytics);
+
+            new SlotEventsTracker(container).OnRegularSpinsEntered(new SpinResponse(), null);
+            analytics.Flush();
+
+            Assert.DoesNotContain("WinCombination", sent.Names);
+        }
+
+        [Fact]
+        public void A_Game112_end_free_spins_page_that_ends_its_close_state_again_does_not_close_the_popup_again()
+        {
+            // The popup's close is marshalled to its game; a game that is not built, on a platform
+            // stand-in with no context, runs it at once (as LobbyFixtures does with SolrivexGame).
+            var game = (Solrivex.Lobby.Common.SolrivexGame)RuntimeHelpers.GetUninitializedObject(typeof(Solrivex.Lobby.Common.SolrivexGame));
+            GC.SuppressFinalize(game);
+            typeof(Pulse.Game).GetField("Platform").SetValue(game, new StandIns().Of<Pulse.Platform.IPlatform>());
+
+            // Two pages, each with its own winClose and loseClose states.
+            var view = new Pulse.Scene.Node(game, null);
+            var closeActions = new List<Pulse.Actions.AbstractAction>();
+            for (var i = 0; i < 2; i++)
+            {
+                var machine = new Pulse.Fsm.ExclusiveState();
+                foreach (var id in new[] { "winClose", "loseClose" })
+                {
+                    var state = new Pulse.Fsm.ExclusiveState(machine) { Id = id, EnterAction = new Pulse.Actions.Interval.EmptyIntervalAction() };
+                    closeActions.Add(state.EnterAction);
+                }
+                view.AddChild(new Pulse.Scene.Node(null, null) { Id = "page", StateMachine = machine });
+            }
+
+            var machines = typeof(SlotPopups).Assembly;
+            const string ns = "Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game112.";
+            var viewType = machines.GetType(ns + "Game112EndFreeSpinsPopupView`1").MakeGenericType(machines.GetType(ns + "Game112EndFreeSpinsPopupController"));
+            var popup = (ISlotPopupView)Activator.CreateInstance(viewType, new Pulse.Scene.Node(null, null), view, null, true);
+            var closed = 0;
+            popup.Closed += () => closed++;
+
+            // The first page's winClose ends, then ends again when the page enters it once more.
+            for (var run = 0; run < 2; run++)
+            {
+                closeActions[0].Begin();
+                closeActions[0].End();
+            }
+
+            // The first end closes the popup and detaches the page's handler, so the second does nothing.
+            Assert.Equal(1, closed);
+        }
+
+        class NoFade : IFadeReelsProvider
+        {
+            public int FadeDuration => 0;
+            public void EnableFade(bool enable) { }
+        }
+
+        /// <summary>A multi-scene engine with no reels: the machine's art, which builds the reels, is not in the tree.</summary>
+        class EmptyMultiSceneReels : ISlotGameEngineProvider
+        {
+            public ISlotGameEngine GameEngine { get; } = Engine();
+
+            static MultiSceneReelsEngineV2 Engine()
+            {
+                var engine = (MultiSceneReelsEngineV2)RuntimeHelpers.GetUninitializedObject(typeof(MultiSceneReelsEngineV2));
+                typeof(ReelsEngine).GetField("_reelsConfig", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .SetValue(engine, new ReelsConfig(default, default, 0, 0));
+                return engine;
+            }
+        }
+
+        /// <summary>A finished scatter pick, as the bonus game holds it when the scatter closes.</summary>
+        class FinishedPick : Solrivex.Features.Bonus.Interface.IBonusGame
+        {
+            public FinishedPick(IBonusResponse response) => BonusResponse = response;
+
+            public event Action<Solrivex.Features.Bonus.BonusFinishedArgs> BonusFinished { add { } remove { } }
+            public event Action ServerException { add { } remove { } }
+            public Solrivex.Features.Bonus.BonusFinishedArgs FinishedArgs => null;
+            public IBonusResponse BonusResponse { get; }
+            public IBonusScene BonusScene => null;
+            public void Start(IBonusResponse bonusResponse) { }
+            public void Stop() { }
+            public void AddProperties(Dictionary<string, object> props) { }
+            public void ClearAdditionalProperties() { }
+            public Task SendToServer(SelectionArgs e) => Task.CompletedTask;
+            public void Dispose() { }
+        }
+
+        [Fact]
+        public async Task A_Game160_scatter_pick_of_a_credit_prize_keeps_the_spin_win_with_the_prize_added()
+        {
+            var game = Components(GameIdEnum.SnowWhite);
+            var container = game.SlotServiceContainer;
+            container.AddService<ISlotGameEngineProvider>(c => new EmptyMultiSceneReels());
+            container.AddService<IFadeReelsProvider>(c => new NoFade());
+            // Built from the machine's art or the lobby, and not used when the scatter closes.
+            container.AddService<IGame160FloatingWildReelFeature>(c => null);
+            container.AddService<IGameResourcesProvider>(c => null);
+            container.AddService<INavigationStack>(c => null);
+            container.AddService<ITutorialManager>(c => null);
+            using var machine = container.GetService<IGameStateMachineProvider>().GameStateMachine;
+            var scatter = (BaseMiniGameProvider)Activator.CreateInstance(ExtensionComponent(game, "Game160ScatterGameProvider"),
+                container, null, null, null, "slot", true, true, null);
+
+            machine.CurrentResponse = new SpinResponse { TotalWin = 30 };
+            typeof(BaseMiniGameProvider).GetProperty("BonusGame").SetValue(scatter, new FinishedPick(new BonusResponse
+            {
+                currentRound = new BonusRound
+                {
+                    selectedButtons = new List<IRoundButton> { new RoundButton { view = "Credit", index = 1 } },
+                    notSelectedButtons = new List<IRoundButton>()
+                },
+                result = new BonusResult { totalWin = 20, SpecGroups = new List<SpecialSymbolGroup>() }
+            }));
+            // The machine then resumes, which posts to the game's frame loop that this game has not.
+            await Record.ExceptionAsync(() => (Task)scatter.GetType()
+                .GetMethod("OnBonusFinishing", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(scatter, null));
+
+            // The spin's 30 with the picked 20 on top, as the footer shows it when regular spins resume.
+            Assert.Equal(50d, machine.CurrentResponse.TotalWin);
         }
     }
 }
