@@ -104,6 +104,14 @@ namespace Solrivex.Tests.Lobby
     /// </summary>
     public class AssembledLobby
     {
+        /// <summary>The app's game object with no engine built, for code that only keeps it or marshals to it.</summary>
+        public static SolrivexGame UnbuiltGame()
+        {
+            var game = (SolrivexGame)RuntimeHelpers.GetUninitializedObject(typeof(SolrivexGame));
+            GC.SuppressFinalize(game);
+            return game;
+        }
+
         public readonly StandIns StandIns = new StandIns();
         public readonly TestSocialGiftsManager Gifts = new TestSocialGiftsManager();
         public readonly FlowCoordinator Flows;
@@ -129,10 +137,8 @@ namespace Solrivex.Tests.Lobby
                 new FlowInteractionRules(features), StandIns.Of<IFlowInterceptor>(), scope);
 
             // The engine game is not built; the handler only keeps its restart span and resume event.
-            var game = (SolrivexGame)RuntimeHelpers.GetUninitializedObject(typeof(SolrivexGame));
-            GC.SuppressFinalize(game);
             Lifetime = Assemble<AppLifetimeEventsHandler>(
-                (typeof(SolrivexGame), game),
+                (typeof(SolrivexGame), UnbuiltGame()),
                 (typeof(RestoreSpans), new RestoreSpans(StandIns.Of<IClientProperties>())),
                 (typeof(ISocialGiftManager), Gifts),
                 (typeof(FlowCoordinator), Flows));

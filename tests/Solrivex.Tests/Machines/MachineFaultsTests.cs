@@ -251,9 +251,7 @@ namespace Solrivex.Tests.Machines
             var container = new ServiceContainer();
             var standIns = new StandIns();
             // The engine game is not built; the session analytics only follow its frame pulse.
-            var game = (Solrivex.Lobby.Common.SolrivexGame)RuntimeHelpers.GetUninitializedObject(typeof(Solrivex.Lobby.Common.SolrivexGame));
-            GC.SuppressFinalize(game);
-            standIns.Answers["get_Game"] = game;
+            standIns.Answers["get_Game"] = AssembledLobby.UnbuiltGame();
             var sent = new SentEvents();
             container.AddService<reelengine.pcl.ISlotGame>(c => standIns.Of<reelengine.pcl.ISlotGame>());
             container.AddService<IAnalyticsService>(c => sent);
@@ -276,9 +274,8 @@ namespace Solrivex.Tests.Machines
         public void A_Game112_end_free_spins_page_that_ends_its_close_state_again_does_not_close_the_popup_again()
         {
             // The popup's close is marshalled to its game; a game that is not built, on a platform
-            // stand-in with no context, runs it at once (as LobbyFixtures does with SolrivexGame).
-            var game = (Solrivex.Lobby.Common.SolrivexGame)RuntimeHelpers.GetUninitializedObject(typeof(Solrivex.Lobby.Common.SolrivexGame));
-            GC.SuppressFinalize(game);
+            // stand-in with no context, runs it at once.
+            var game = AssembledLobby.UnbuiltGame();
             typeof(Pulse.Game).GetField("Platform").SetValue(game, new StandIns().Of<Pulse.Platform.IPlatform>());
 
             // Two pages, each with its own winClose and loseClose states.
