@@ -835,11 +835,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             {
                 _reelEngine.StopAnimation(entity, "collect");
             }));
-            // Read while the sequence is being built, so rWin is the feature win pending at that
-            // moment, not when the step runs.
-            var rWin = _featureWinHolder.GetCurrentFeatureWin();
             collectValueMultipliers.Add(new FuncIntervalAction(() =>
             {
+                // Read when the step runs, after the jackpots and any earlier multiplier have taken
+                // their share, so rWin is the feature win still pending.
+                var rWin = _featureWinHolder.GetCurrentFeatureWin();
                 _featureWinHolder.ReduceRemainingFeatureWin(rWin);
                 var multiWin = _gameStateMachine.CurrentResponse.AdditionalData as InternalMultiSpinGroup;
                 var response = _gameStateMachine.CurrentResponse;
