@@ -74,11 +74,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             List<AbstractAction> list = new List<AbstractAction>();
             foreach (KeyValuePair<int, int> mult in multInfo)
             {
-                // An unchanged value or a value of 1 stops the whole build and returns an empty
-                // action, dropping any actions already queued.
+                // An unchanged value or a value of 1 is skipped; the entries around it still show.
                 if (_currentMult == mult.Value || mult.Value == 1)
                 {
-                    return new EmptyIntervalAction(0);
+                    continue;
                 }
                 // Key modulo 4 picks the start holder, so keys 1 and 5 both fly from
                 // unlock_holder_1.
@@ -119,7 +118,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                     list.Add(tuple.Item2);
                 }
             }
-            // Adds a 1000 ms pause after the updates.
+            // A map whose every entry is skipped gives an empty action; otherwise, an empty map
+            // included, a 1000 ms pause follows the updates.
+            if (list.Count == 0 && multInfo.Count > 0)
+            {
+                return new EmptyIntervalAction(0);
+            }
             list.Add(new EmptyIntervalAction(1000));
             return new SequenceAction(list);
         }
