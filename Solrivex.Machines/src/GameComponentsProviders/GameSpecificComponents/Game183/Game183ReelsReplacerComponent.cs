@@ -100,9 +100,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 		private void ReplaceUpLine(int[][] featureReels, int reel, uint[][] winIndexes)
 		{
-			// Taking the modulo with Length - 1 keeps winIndex + 1 inside the strip. winIndex + 2
-			// and winIndex + 3 have no such margin.
-			var winIndex = (uint)winIndexes[reel][0] % (featureReels[reel].Length - 1);
+			// The stop index and the cells below it are wrapped onto the strip, as the enumerator
+			// reads the feature reels.
+			var length = (uint)featureReels[reel].Length;
+			var winIndex = (uint)winIndexes[reel][0] % length;
 
 			if (_gameStateMachine.CurrentResponse.FreeSpinsInfo.Name == "Free0")
 			{
@@ -111,7 +112,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				// below it, one cell per stack level.
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Wild)
 				{
-					featureReels[reel][winIndex + 1] = (int)Game184Symbols.Mega0;
+					featureReels[reel][(winIndex + 1) % length] = (int)Game184Symbols.Mega0;
 				}
 			}
 
@@ -120,7 +121,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Wild)
 				{
-					featureReels[reel][winIndex + 1] = (int)Game184Symbols.Mega1;
+					featureReels[reel][(winIndex + 1) % length] = (int)Game184Symbols.Mega1;
 				}
 			}
 
@@ -129,7 +130,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Wild)
 				{
-					featureReels[reel][winIndex + 1] = (int)Game184Symbols.Mega2;
+					featureReels[reel][(winIndex + 1) % length] = (int)Game184Symbols.Mega2;
 				}
 			}
 
@@ -138,14 +139,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Wild)
 				{
-					featureReels[reel][winIndex + 1] = (int)Game184Symbols.Mega01;
-					featureReels[reel][winIndex + 2] = (int)Game184Symbols.Mega0;
+					featureReels[reel][(winIndex + 1) % length] = (int)Game184Symbols.Mega01;
+					featureReels[reel][(winIndex + 2) % length] = (int)Game184Symbols.Mega0;
 				}
 				// The top row already shows the middle piece, so only the remaining lower piece is
 				// written.
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Mega01)
 				{
-					featureReels[reel][winIndex + 1] = (int)Game184Symbols.Mega0;
+					featureReels[reel][(winIndex + 1) % length] = (int)Game184Symbols.Mega0;
 				}
 			}
 
@@ -154,12 +155,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Wild)
 				{
-					featureReels[reel][winIndex + 1] = (int)Game184Symbols.Mega02;
-					featureReels[reel][winIndex + 2] = (int)Game184Symbols.Mega0;
+					featureReels[reel][(winIndex + 1) % length] = (int)Game184Symbols.Mega02;
+					featureReels[reel][(winIndex + 2) % length] = (int)Game184Symbols.Mega0;
 				}
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Mega02)
 				{
-					featureReels[reel][winIndex + 1] = (int)Game184Symbols.Mega0;
+					featureReels[reel][(winIndex + 1) % length] = (int)Game184Symbols.Mega0;
 				}
 			}
 
@@ -168,12 +169,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Wild)
 				{
-					featureReels[reel][winIndex + 1] = (int)Game184Symbols.Mega12;
-					featureReels[reel][winIndex + 2] = (int)Game184Symbols.Mega1;
+					featureReels[reel][(winIndex + 1) % length] = (int)Game184Symbols.Mega12;
+					featureReels[reel][(winIndex + 2) % length] = (int)Game184Symbols.Mega1;
 				}
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Mega12)
 				{
-					featureReels[reel][winIndex + 1] = (int)Game184Symbols.Mega1;
+					featureReels[reel][(winIndex + 1) % length] = (int)Game184Symbols.Mega1;
 				}
 			}
 
@@ -182,18 +183,18 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Wild)
 				{
-					featureReels[reel][winIndex + 1] = (int)Game184Symbols.Mega012;
-					featureReels[reel][winIndex + 2] = (int)Game184Symbols.Mega01;
-					featureReels[reel][winIndex + 3] = (int)Game184Symbols.Mega0;
+					featureReels[reel][(winIndex + 1) % length] = (int)Game184Symbols.Mega012;
+					featureReels[reel][(winIndex + 2) % length] = (int)Game184Symbols.Mega01;
+					featureReels[reel][(winIndex + 3) % length] = (int)Game184Symbols.Mega0;
 				}
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Mega012)
 				{
-					featureReels[reel][winIndex + 1] = (int)Game184Symbols.Mega01;
-					featureReels[reel][winIndex + 2] = (int)Game184Symbols.Mega0;
+					featureReels[reel][(winIndex + 1) % length] = (int)Game184Symbols.Mega01;
+					featureReels[reel][(winIndex + 2) % length] = (int)Game184Symbols.Mega0;
 				}
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Mega1)
 				{
-					featureReels[reel][winIndex + 1] = (int)Game184Symbols.Mega0;
+					featureReels[reel][(winIndex + 1) % length] = (int)Game184Symbols.Mega0;
 				}
 			}
 
@@ -201,9 +202,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 		private void ReplaceBottomLine(int[][] featureReels, int reel, uint[][] winIndexes)
 		{
-			// Uses the stop index of the last visible line, LineCount - 1. A cell above winIndex
-			// is written, which needs winIndex of at least 1 to 3, depending on the stack.
-			var winIndex = (uint)winIndexes[reel][(int)ReelEngine.ReelConfig.LineCount - 1] % (featureReels[reel].Length - 1);
+			// Uses the stop index of the last visible line, LineCount - 1. The cells above winIndex
+			// wrap round to the end of the strip, as the enumerator reads the feature reels.
+			var length = (uint)featureReels[reel].Length;
+			var winIndex = (uint)winIndexes[reel][(int)ReelEngine.ReelConfig.LineCount - 1] % length;
 
 			if (_gameStateMachine.CurrentResponse.FreeSpinsInfo.Name == "Free0")
 			{
@@ -211,13 +213,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				// the Wild at the head.
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Mega0)
 				{
-					featureReels[reel][winIndex - 1] = (int)Game184Symbols.Wild;
+					featureReels[reel][(winIndex + length - 1) % length] = (int)Game184Symbols.Wild;
 				}
 				// A Wild at the bottom starts a new stack below the view, so the cell above it
 				// gets AnyMega.
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Wild)
 				{
-					featureReels[reel][winIndex - 1] = (int)Game184Symbols.AnyMega;
+					featureReels[reel][(winIndex + length - 1) % length] = (int)Game184Symbols.AnyMega;
 				}
 			}
 
@@ -225,11 +227,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			{
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Mega1)
 				{
-					featureReels[reel][winIndex - 1] = (int)Game184Symbols.Wild;
+					featureReels[reel][(winIndex + length - 1) % length] = (int)Game184Symbols.Wild;
 				}
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Wild)
 				{
-					featureReels[reel][winIndex - 1] = (int)Game184Symbols.AnyMega;
+					featureReels[reel][(winIndex + length - 1) % length] = (int)Game184Symbols.AnyMega;
 				}
 			}
 
@@ -237,11 +239,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			{
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Mega2)
 				{
-					featureReels[reel][winIndex - 1] = (int)Game184Symbols.Wild;
+					featureReels[reel][(winIndex + length - 1) % length] = (int)Game184Symbols.Wild;
 				}
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Wild)
 				{
-					featureReels[reel][winIndex - 1] = (int)Game184Symbols.AnyMega;
+					featureReels[reel][(winIndex + length - 1) % length] = (int)Game184Symbols.AnyMega;
 				}
 
 			}
@@ -250,16 +252,16 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			{
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Mega0)
 				{
-					featureReels[reel][winIndex - 1] = (int)Game184Symbols.Mega01;
-					featureReels[reel][winIndex - 2] = (int)Game184Symbols.Wild;
+					featureReels[reel][(winIndex + length - 1) % length] = (int)Game184Symbols.Mega01;
+					featureReels[reel][(winIndex + length - 2) % length] = (int)Game184Symbols.Wild;
 				}
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Mega1)
 				{
-					featureReels[reel][winIndex - 1] = (int)Game184Symbols.Wild;
+					featureReels[reel][(winIndex + length - 1) % length] = (int)Game184Symbols.Wild;
 				}
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Wild)
 				{
-					featureReels[reel][winIndex - 1] = (int)Game184Symbols.AnyMega;
+					featureReels[reel][(winIndex + length - 1) % length] = (int)Game184Symbols.AnyMega;
 				}
 			}
 
@@ -267,16 +269,16 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			{
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Mega0)
 				{
-					featureReels[reel][winIndex - 1] = (int)Game184Symbols.Mega02;
-					featureReels[reel][winIndex - 2] = (int)Game184Symbols.Wild;
+					featureReels[reel][(winIndex + length - 1) % length] = (int)Game184Symbols.Mega02;
+					featureReels[reel][(winIndex + length - 2) % length] = (int)Game184Symbols.Wild;
 				}
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Mega2)
 				{
-					featureReels[reel][winIndex - 1] = (int)Game184Symbols.Wild;
+					featureReels[reel][(winIndex + length - 1) % length] = (int)Game184Symbols.Wild;
 				}
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Wild)
 				{
-					featureReels[reel][winIndex - 1] = (int)Game184Symbols.AnyMega;
+					featureReels[reel][(winIndex + length - 1) % length] = (int)Game184Symbols.AnyMega;
 				}
 			}
 
@@ -284,16 +286,16 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			{
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Mega1)
 				{
-					featureReels[reel][winIndex - 1] = (int)Game184Symbols.Mega12;
-					featureReels[reel][winIndex - 2] = (int)Game184Symbols.Wild;
+					featureReels[reel][(winIndex + length - 1) % length] = (int)Game184Symbols.Mega12;
+					featureReels[reel][(winIndex + length - 2) % length] = (int)Game184Symbols.Wild;
 				}
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Mega2)
 				{
-					featureReels[reel][winIndex - 1] = (int)Game184Symbols.Wild;
+					featureReels[reel][(winIndex + length - 1) % length] = (int)Game184Symbols.Wild;
 				}
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Wild)
 				{
-					featureReels[reel][winIndex - 1] = (int)Game184Symbols.AnyMega;
+					featureReels[reel][(winIndex + length - 1) % length] = (int)Game184Symbols.AnyMega;
 				}
 			}
 
@@ -301,22 +303,22 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			{
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Mega0)
 				{
-					featureReels[reel][winIndex - 1] = (int)Game184Symbols.Mega01;
-					featureReels[reel][winIndex - 2] = (int)Game184Symbols.Mega012;
-					featureReels[reel][winIndex - 3] = (int)Game184Symbols.Wild;
+					featureReels[reel][(winIndex + length - 1) % length] = (int)Game184Symbols.Mega01;
+					featureReels[reel][(winIndex + length - 2) % length] = (int)Game184Symbols.Mega012;
+					featureReels[reel][(winIndex + length - 3) % length] = (int)Game184Symbols.Wild;
 				}
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Mega1)
 				{
-					featureReels[reel][winIndex - 1] = (int)Game184Symbols.Mega012;
-					featureReels[reel][winIndex - 2] = (int)Game184Symbols.Wild;
+					featureReels[reel][(winIndex + length - 1) % length] = (int)Game184Symbols.Mega012;
+					featureReels[reel][(winIndex + length - 2) % length] = (int)Game184Symbols.Wild;
 				}
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Mega2)
 				{
-					featureReels[reel][winIndex - 1] = (int)Game184Symbols.Wild;
+					featureReels[reel][(winIndex + length - 1) % length] = (int)Game184Symbols.Wild;
 				}
 				if (featureReels[reel][winIndex] == (int)Game184Symbols.Wild)
 				{
-					featureReels[reel][winIndex - 1] = (int)Game184Symbols.AnyMega;
+					featureReels[reel][(winIndex + length - 1) % length] = (int)Game184Symbols.AnyMega;
 				}
 			}
 
