@@ -89,7 +89,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 typeof(Game188TravelingWildReelController),
                 typeof (Game190SingleSceneIconStopBehaviourProvider),
                 typeof (Game190TopPanelUIController),
-                typeof (AnticipationStopSlotActionProvider),
+                typeof (IStopSlotActionProvider),
             };
         }
 
