@@ -48,9 +48,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 			// Скачанные сцены статик анимации
 			var fadeNodes = Container.GetService<ISlotGame>().GameNode.FindAllById<Node>("fade_static_icons");
 
-			// основные экшены
-			var actionList = new List<AbstractAction>();
-			
 			if (symbols != null)
 			{
 				foreach (var symbol in symbols)
@@ -62,6 +59,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
 					var frames = new Dictionary<int, Node>();
 					var positions = new List<int>();
+					// основные экшены
+					var actionList = new List<AbstractAction>();
 
 					// Starts from the first group whose symbol is unchanged; First() throws if no
 					// group of this marker keeps its symbol, so such a group must always be
