@@ -51,10 +51,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             }
 
             // Win positions are turned into lines, so floating symbols on them are caught as well.
-            // This changes the list the caller passed in.
-            WinLines.AddRange(WinPositions.Select(p => new Line { IconsIndexes = p.Positions }));
+            // They are added to a copy, so the list the caller passed in is left as it is.
+            var winLines = WinLines.Concat(WinPositions.Select(p => new Line { IconsIndexes = p.Positions })).ToList();
 
-            if (!WinLines.Any())
+            if (!winLines.Any())
                 return new EmptyIntervalAction(_spinConfig.NoWinDelay);
 
             var movingScenes = new Dictionary<int, Node>();
@@ -64,7 +64,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             // Each position is added once, even when several lines share it. A duplicate would
             // make Dictionary.Add throw.
-            foreach (var line in WinLines)
+            foreach (var line in winLines)
             {
                 foreach (var pos in sceneMap.Keys)
                 {
@@ -93,7 +93,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                                } 
                            }, true),
                            new ParallelIntervalAction(
-                               new AllWinLinesAction(_container, WinLines, "anim"),
+                               new AllWinLinesAction(_container, winLines, "anim"),
                                _logoAnimationProvider == null 
                                    ? new EmptyIntervalAction() 
                                    : _logoAnimationProvider.GetShortWinLineAction()),

@@ -37,10 +37,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         protected override AbstractAction Build()
         {
-            // Each win position becomes an extra line, so Build appends to the shared WinLines
-            // list, and a second call would add the positions again.
-            WinLines.AddRange(WinPositions.Select(p => new Line { IconsIndexes = p.Positions }));
-            if (!WinLines.Any())
+            // Each win position becomes an extra line in a copy of WinLines, so the shared list
+            // is left as it is and a second call adds nothing to it.
+            var winLines = WinLines.Concat(WinPositions.Select(p => new Line { IconsIndexes = p.Positions })).ToList();
+            if (!winLines.Any())
             {
                 // With no lines at all, the action is only the configured no-win delay.
                 return new EmptyIntervalAction(_spinConfig.NoWinDelay);
@@ -56,7 +56,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
             }, true),
                                                      new ParallelIntervalAction(
-                                                         new AllWinLinesAction(_container, WinLines, "anim"),
+                                                         new AllWinLinesAction(_container, winLines, "anim"),
                                                          _logoAnimationProvider != null
                                                              ? _logoAnimationProvider.GetShortWinLineAction()
                                                              : new EmptyIntervalAction(0)),

@@ -30,8 +30,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             base.Update(reelSound, winLines, viewReels, winPositions, specialSymbolGroups, spinConfig);
            
-               // The short and looping actions receive the same winLines list; the short one appends
-               // the win positions to it in Build, and the looping one only those not yet in it.
+               // The short and looping actions receive the same winLines list; the short one shows
+               // the win positions from a copy of it, and the looping one appends those not yet in it.
                var shortWinLineAction = new Game116ShortNWaysLinesAction(Container, winLines, winPositions, spinConfig);
                var winLineAction = new Game116NWaysLinesAction(Container, winLines, winPositions, spinConfig, _repeatWinLineSound);
                var specialLineAction = new SpecialNWaysAction(Container, winLines, winPositions, spinConfig, "anim");

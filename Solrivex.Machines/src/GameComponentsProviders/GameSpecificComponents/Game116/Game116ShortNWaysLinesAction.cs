@@ -31,8 +31,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         protected Game104FloatingFeatureProvider _game104FloatingFeatureProvider;
         public List<Line> WinLines { get; set; }
         /// <summary>
-        /// Reflects the list as it is at the time of the call, so the answer changes once Build has
-        /// appended the win positions.
+        /// Reflects the list as it is at the time of the call; Build adds the win positions to a
+        /// copy, so they do not count here.
         /// </summary>
         public bool IsNotEmpty { get { return WinLines.Any(); } }
 
@@ -60,10 +60,10 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
             }
 
 
-            // Positions are appended to the shared list here; the looping action then skips the
-            // ones already in it.
-            WinLines.AddRange(WinPositions.Select(p => new Line { IconsIndexes = p.Positions }));
-                if (!WinLines.Any())
+            // Positions are appended to a copy of the shared list here; the looping action adds
+            // them to the shared list itself.
+            var winLines = WinLines.Concat(WinPositions.Select(p => new Line { IconsIndexes = p.Positions })).ToList();
+                if (!winLines.Any())
                 {
                     // With no win at all, the spin's configured no-win delay is used instead of an
                     // animation.
@@ -73,7 +73,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 var scenes = _game104FloatingFeatureProvider.GetSceneMap();
                 var staticMapScenes = _game104FloatingFeatureProvider.GetStaticSceneMap();
                 var _scene = _game104FloatingFeatureProvider.GetRoot();
-            foreach (var line  in WinLines)
+            foreach (var line  in winLines)
                 {
                     foreach (int index in scenes.Keys)
 
@@ -99,7 +99,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                            }
                        }
                    }, true),
-                    new ParallelIntervalAction(new AllWinLinesAction(_container, WinLines, "anim"), (_logoAnimationProvider != null) ? _logoAnimationProvider.GetShortWinLineAction() : new EmptyIntervalAction(0)),
+                    new ParallelIntervalAction(new AllWinLinesAction(_container, winLines, "anim"), (_logoAnimationProvider != null) ? _logoAnimationProvider.GetShortWinLineAction() : new EmptyIntervalAction(0)),
                     new FuncIntervalAction(() =>
                     {
                         foreach (KeyValuePair<int, Node> gamescene in movingScenes)

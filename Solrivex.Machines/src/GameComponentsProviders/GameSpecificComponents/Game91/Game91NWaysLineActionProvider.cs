@@ -64,10 +64,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 
         protected override AbstractAction Build()
         {
-            // Each win position is appended as an extra line to the shared WinLines list, so every
-            // Build call grows that list further.
-            WinPositions.ForEach(p => WinLines.Add(new Line {IconsIndexes = p.Positions}));
-            var action = new AllWinLinesAction(_container, WinLines);
+            // Each win position is appended as an extra line to a copy of WinLines, so the list
+            // that the other win actions share is left as it is.
+            var lines = new List<Line>(WinLines);
+            WinPositions.ForEach(p => lines.Add(new Line {IconsIndexes = p.Positions}));
+            var action = new AllWinLinesAction(_container, lines);
             return action;
         }
     }

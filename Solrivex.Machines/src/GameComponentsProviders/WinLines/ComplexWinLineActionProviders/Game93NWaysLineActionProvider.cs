@@ -57,12 +57,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLin
 
         protected override AbstractAction Build()
         {
-            // Special-symbol win positions are appended to the shared WinLines list each time
-            // Build runs, so the caller's list grows and a second build adds the positions again.
-            WinLines.AddRange(WinPositions.Select(p => new Line() { IconsIndexes = p.Positions }));
+            // Special-symbol win positions are appended to a copy of WinLines each time Build runs,
+            // so the list that the caller and the other actions share is left as it is.
+            var winLines = WinLines.Concat(WinPositions.Select(p => new Line() { IconsIndexes = p.Positions })).ToList();
 
             // With no lines and no positions only the spin's no-win delay is played.
-            if (!WinLines.Any())
+            if (!winLines.Any())
             {
                 return new EmptyIntervalAction(_spinConfig.NoWinDelay);
             }
@@ -71,11 +71,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLin
             // every win line is returned to its default state.
             return new SequenceIntervalAction(
                 new ParallelIntervalAction(
-                    new AllWinLinesAction(_container, WinLines, "anim"),
+                    new AllWinLinesAction(_container, winLines, "anim"),
                     new FuncIntervalAction(() =>
                     {
                         Node slotGame = _container.GetService<ISlotGame>().GameNode;
-                        foreach (Line line in WinLines)
+                        foreach (Line line in winLines)
                         {
                             // Each line index must have a node named win_line_ followed by that
                             // index in the game scene; FindById result is used without a null
@@ -89,7 +89,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLin
                 new FuncIntervalAction(() =>
                 {
                     Node slotGame = _container.GetService<ISlotGame>().GameNode;
-                    foreach (Line line in WinLines)
+                    foreach (Line line in winLines)
                     {
                         slotGame.FindById($"win_line_{line.LineIndex}").StateMachine.SendEvent(new ParamEvent<string>("default"));
                     }
