@@ -30,7 +30,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.PersonalJackpot
 			{
 				int jackpotIndex = ParseBonusResult(bonusFinishedArgs.LastSelectedView);
 
-				if (jackpotIndex >= 0 && gameStateMachine.CurrentResponse.AdditionalData is InternalJackpotsSpecGroup && (gameStateMachine.CurrentResponse.AdditionalData as InternalJackpotsSpecGroup).JackPotValues != null && (gameStateMachine.CurrentResponse.AdditionalData as InternalJackpotsSpecGroup).JackPotInitialValues != null)
+				if (jackpotIndex >= 0 && (gameStateMachine.CurrentResponse.AdditionalData as InternalJackpotsSpecGroup ?? gameStateMachine.PreviousResponse.AdditionalData as InternalJackpotsSpecGroup)?.JackPotValues != null && (gameStateMachine.CurrentResponse.AdditionalData as InternalJackpotsSpecGroup ?? gameStateMachine.PreviousResponse.AdditionalData as InternalJackpotsSpecGroup)?.JackPotInitialValues != null)
 				{
 					if ((gameStateMachine.CurrentResponse.AdditionalData as InternalJackpotsSpecGroup) == null)
 					{
