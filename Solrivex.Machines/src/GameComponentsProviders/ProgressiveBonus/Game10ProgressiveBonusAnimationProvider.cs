@@ -22,7 +22,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
 	    protected override AbstractAction ProgressiveAction(SpinResponse response, string marker)
 	    {
 	        // With no special symbol groups the result is a zero-length action.
-	        var list = response.SpecialSymbolGroups;
+	        var list = response.SpecialSymbolGroups?.Where(group => group?.Type == marker);
             if (list != null)
             {
                 var progressiveBonusActionList = new System.Collections.Generic.List<AbstractAction>();

@@ -65,7 +65,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
 
         private AbstractAction InternalProgressiveAction(ISpinResponse response, string marker)
         {
-            var progressiveBonusGroup = response.SpecialSymbolGroups;
+            var progressiveBonusGroup = response.SpecialSymbolGroups?.Where(group => group?.Type == marker);
             if (progressiveBonusGroup != null)
             {
                 var animations = new System.Collections.Generic.List<AbstractAction>();

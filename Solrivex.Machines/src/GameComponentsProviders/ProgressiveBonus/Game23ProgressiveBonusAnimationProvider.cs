@@ -19,7 +19,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus
 
 	    protected override AbstractAction ProgressiveAction(SpinResponse response, string marker)
 	    {
-		    var list = response.SpecialSymbolGroups;
+		    var list = response.SpecialSymbolGroups?.Where(group => group?.Type == marker);
 		    if (list != null)
 		    {
 			    var progressiveBonusActionList = new System.Collections.Generic.List<AbstractAction>();

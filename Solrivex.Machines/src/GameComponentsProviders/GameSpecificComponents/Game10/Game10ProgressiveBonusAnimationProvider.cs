@@ -19,7 +19,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         /// </summary>
         protected override AbstractAction ProgressiveAction(ISpinResponse response, string marker)
         {
-            var specialsymbmols = response.SpecialSymbolGroups;
+            var specialsymbmols = response.SpecialSymbolGroups?.Where(group => group?.Type == marker);
             AbstractAction resultAction;
             if (specialsymbmols != null)
             {
@@ -50,7 +50,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 }
                 // Only the first group's CollectCount decides the final reset, and only when
                 // resetting on a full collection is turned on.
-                if (_resetWhenCollectingComplete && response.SpecialSymbolGroups?.FirstOrDefault()?.CollectCount == _maxCollectCount)
+                if (_resetWhenCollectingComplete && specialsymbmols.FirstOrDefault()?.CollectCount == _maxCollectCount)
                 {
                     actionList.Add(_progressiveBonusActionsProvider.ResetAction());
                 }

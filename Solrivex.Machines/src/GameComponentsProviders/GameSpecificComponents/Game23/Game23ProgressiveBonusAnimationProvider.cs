@@ -11,7 +11,7 @@ using ReelEngine.NetAPI;
 namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game23
 {
     /// <summary>
-    /// Animates every special symbol group regardless of marker, running each icon's anim alongside
+    /// Animates the special symbol groups of the marker's type, running each icon's anim alongside
     /// its flight and meter step.
     /// </summary>
     public class Game23ProgressiveBonusAnimationProvider : ProgressiveBonusAnimationProvider
@@ -22,7 +22,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         protected override AbstractAction ProgressiveAction(ISpinResponse response, string marker)
         {
             AbstractAction animationAction;
-            var specialSymbolGroups = response.SpecialSymbolGroups;
+            var specialSymbolGroups = response.SpecialSymbolGroups?.Where(group => group?.Type == marker);
             // Null groups give a zero-length action; an empty list gives an empty sequence.
             if (specialSymbolGroups != null)
             {
