@@ -276,16 +276,31 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                     UpdateEntityCacheMode.AddAsEquitable));
             }
 
+            // The reel effects run beside the wilds: the scene is shown, the effects start with the
+            // reel sound and stop again after _showIconsDelay.
+            var reelEffect = new SequenceAction(
+                new FuncIntervalAction(() =>
+                {
+                    if (_useEffectScene)
+                        _reelEffectScene.Visible = true;
+                }),
+                new ParallelAction(reelEffectStart),
+                new EmptyIntervalAction(_showIconsDelay),
+                new ParallelAction(reelEffectStop));
+
             // The delay runs in parallel here, so it only sets the minimum duration and does not
             // hold back the wilds. In the sequential branch the delay does come first.
             if (isParallel)
                 return new ParallelAction(
+                    reelEffect,
                     new EmptyIntervalAction(_iconAnimationDelay),
                     new ParallelAction(actions));
 
-            return new SequenceAction(
-                new EmptyIntervalAction(_iconAnimationDelay), 
-                new SequenceAction(actions));
+            return new ParallelAction(
+                reelEffect,
+                new SequenceAction(
+                    new EmptyIntervalAction(_iconAnimationDelay), 
+                    new SequenceAction(actions)));
         }
 
         private AbstractAction BuildRandomWildAction()
