@@ -54,7 +54,8 @@ namespace Solrivex.Machines.Slots
 
         /// <summary>
         /// Positions already showing a wild during free spins, so later spins only reveal new ones.
-        /// Filled on recovery and by each reveal, cleared when free spins end.
+        /// Filled on recovery and by each reveal, cleared when free spins end and before each
+        /// base-game spin.
         /// </summary>
         private readonly List<int> _existingWildPositions = new List<int>();
 
@@ -89,6 +90,10 @@ namespace Solrivex.Machines.Slots
                 _reelsEngine.RemoveEntitiesByFilter(_marker, RandomWildMarker);
             _gameStateMachine.FreeSpinsRecovery.Entering += InitExistingPositions;
             _gameStateMachine.EndFreeSpins.Entering += _existingWildPositions.Clear;
+            // A base-game spin starts from RegularSpins or AutoSpins, so no earlier spin's wild
+            // holds back its wilds.
+            _gameStateMachine.RegularSpins.Entering += _existingWildPositions.Clear;
+            _gameStateMachine.AutoSpins.Entering += _existingWildPositions.Clear;
 
             var manager = container.GetService<ISlotContentManagerProvider>();
             _reelEffectScene =

@@ -88,8 +88,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
             // After a recovery, positions already granted in the recovered free spins are seeded,
             // so they are not placed again.
             _gameStateMachine.FreeSpinsRecovery.Entering += InitExistingPositions;
-            // Skipped positions build up across free spins and reset only here.
+            // Skipped positions build up across free spins and reset here, and before each
+            // base-game spin, which starts from RegularSpins or AutoSpins.
             _gameStateMachine.EndFreeSpins.Entering += () => _existingWildPositions.Clear();
+            _gameStateMachine.RegularSpins.Entering += () => _existingWildPositions.Clear();
+            _gameStateMachine.AutoSpins.Entering += () => _existingWildPositions.Clear();
 
             // LazyAction defers BuildRandomWildAction until Stopping is entered, so it reads the
             // current spin's response. runParallel chooses whether the wilds play alongside the
