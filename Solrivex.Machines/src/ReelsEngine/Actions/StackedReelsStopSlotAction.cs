@@ -228,7 +228,7 @@ namespace Solrivex.Machines.Slots.ReelsEngine.Actions
                     var anticipationIconId = _winTapes[reelCopy].Select(i => i > 100 ? i / 100 : i).Contains(stackedIconId) ?
                         stackedIconId : _slotSession.MachinesInfo.Symbols.FirstOrDefault(s => s.Type == "wild" || s.Type == "alternativeWild").Id;
                     var iconLength = _gameParams.LongIcons != null && _gameParams.LongIcons.Any(d => d.IconIndex == anticipationIconId) ?
-                        _gameParams.LongIcons.FirstOrDefault(d => d.IconIndex == anticipationIconId).IconIndex : 1;
+                        _gameParams.LongIcons.FirstOrDefault(d => d.IconIndex == anticipationIconId).Length : 1;
                     actions.Add(new SequenceAction(
                         new FuncIntervalAction(() =>
                         {
