@@ -431,7 +431,7 @@ namespace Solrivex.Machines.BuzzerBooster
                 return;
             }
 
-            if (_timeAboutToEndTooltipView.Hidden)
+            if (View.Hidden)
             {
                 _clientEvents.SlotPanel(BuzzerSlotPanelEventValue.Displayed);
             }
