@@ -198,7 +198,8 @@ namespace Solrivex.Network.Api.Contests.Dto
         public List<int?> WinnersSubgroup;
 
         /// <summary>
-        /// Kept as a JsonMap so keys and values reach the caller without a fixed shape.
+        /// JsonMap declares no members, so the prize ratio keys and values are dropped when
+        /// deserialized; nothing reads them.
         /// </summary>
         [JsonProperty("prizeRatios")]
         public JsonMap PrizeRatios;
