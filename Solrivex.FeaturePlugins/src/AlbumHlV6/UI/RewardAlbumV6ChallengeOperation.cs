@@ -17,12 +17,14 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.UI
 	private readonly IClientProperties _clientProperties;
 	private readonly IAlbumV6ClientEvents _albumClientEvents;
 	private readonly AlbumHLRewardDTO _reward;
+	private readonly IBalanceUpdater _balanceUpdater;
 
-	public RewardAlbumV6ChallengeOperation(AlbumHLRewardDTO reward, IOperationContext context, IControllerFactory controllerFactory, IClientProperties clientProperties, IAlbumV6ClientEvents albumClientEvents) : base(context, controllerFactory)
+	public RewardAlbumV6ChallengeOperation(AlbumHLRewardDTO reward, IOperationContext context, IControllerFactory controllerFactory, IClientProperties clientProperties, IAlbumV6ClientEvents albumClientEvents, IBalanceUpdater balanceUpdater) : base(context, controllerFactory)
 	{
 	    _clientProperties = clientProperties;
 	    _albumClientEvents = albumClientEvents;
 	    _reward = reward;
+	    _balanceUpdater = balanceUpdater;
 	}
 
 	/// <summary>
@@ -54,6 +56,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.UI
 	    {
 		_albumClientEvents.PopupEvent(AlbumV6PopupName.RewardChallenge, AlbumV6PopupEventValue.Closed);
 		Complete(VoidType.Value);
+		_balanceUpdater.ResumeUpdate(true);
 	    }
 	    return true;
 	}

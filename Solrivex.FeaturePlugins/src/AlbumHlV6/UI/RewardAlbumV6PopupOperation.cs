@@ -13,13 +13,15 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.UI
 	private readonly IClientProperties _clientProperties;
 	private readonly IAlbumV6ClientEvents _albumClientEvents;
 	private readonly AlbumHLRewardDTO _reward;
+	private readonly IBalanceUpdater _balanceUpdater;
 
-	public RewardAlbumV6PopupOperation(AlbumHLDTO album, AlbumHLRewardDTO reward, IOperationContext context, IControllerFactory controllerFactory, IClientProperties clientProperties, IAlbumV6ClientEvents albumClientEvents) : base(context, controllerFactory)
+	public RewardAlbumV6PopupOperation(AlbumHLDTO album, AlbumHLRewardDTO reward, IOperationContext context, IControllerFactory controllerFactory, IClientProperties clientProperties, IAlbumV6ClientEvents albumClientEvents, IBalanceUpdater balanceUpdater) : base(context, controllerFactory)
 	{
 	    _album = album;
 	    _clientProperties = clientProperties;
 	    _albumClientEvents = albumClientEvents;
 	    _reward = reward;
+	    _balanceUpdater = balanceUpdater;
         }
 
 	protected override bool ManualFogging => true;
@@ -55,6 +57,7 @@ namespace Solrivex.FeaturePlugins.AlbumHlV6.UI
 	    {
 		_albumClientEvents.PopupEvent(AlbumV6PopupName.RewardAlbum, AlbumV6PopupEventValue.Closed, _album.Id.GetValueOrDefault().ToString());
                 Complete(VoidType.Value);
+		_balanceUpdater.ResumeUpdate(true);
 		Controller.CelebrateWithFriendsIfNeeded().ConfigureAwait(false);
             }
 	    return true;
