@@ -57,9 +57,9 @@ namespace Solrivex.FeaturePlugins.CloverChase.Actions
 
             try
             {
-                // Machine "100" is downloaded ahead of time when not ready; the download is only
+                // Machine "10100" is downloaded ahead of time when not ready; the download is only
                 // started, not awaited.
-                var machineForFeature = _lobbyArenaHolder.GetMachineById("100");
+                var machineForFeature = _lobbyArenaHolder.GetMachineById("10100");
                 if (!_machineController.IsGameReady(machineForFeature))
                 {
                     _machineController.StartDownload(machineForFeature);
