@@ -7,6 +7,8 @@ using System.Threading.Tasks;
 using MinigameEngine.Interface;
 using MinigameEngine.Messaging;
 using Pulse;
+using Pulse.Actions;
+using Pulse.Actions.Interval;
 using ReelEngine.DefaultGame.GameComponents;
 using ReelEngine.GameComponents;
 using ReelEngine.GameComponentsProviders;
@@ -27,8 +29,14 @@ using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Gam
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game160.FloatingWildReelFeature;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game164;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176.DynamicWin;
+using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game190;
+using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game23;
+using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game91;
 using Solrivex.Machines.Slots.GameComponentsProviders.MiniGame;
+using Solrivex.Machines.Slots.GameComponentsProviders.PersonalJackpot;
+using Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
+using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineActionProviders;
 using Solrivex.Machines.Slots.SlotGameExtensions;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Tests.Lobby;
@@ -115,6 +123,17 @@ namespace Solrivex.Tests.Machines
             var own = game.SlotRequiredProviders.Where(type => type.Namespace.StartsWith(typeof(Game153SlotExtension).Namespace)).ToList();
 
             Assert.Empty(own.Except(registered).Select(type => type.Name));
+        }
+
+        [Fact]
+        public void Game190_registers_each_type_its_extension_has_its_start_resolve()
+        {
+            var game = Components(GameIdEnum.Christmas190);
+            var registered = MachineReelEnginesTests.Registrations(game.SlotServiceContainer).Keys;
+
+            var required = game.GetRegisteredExtension<Game190SlotExtension>().GetInitialRequiredTypes();
+
+            Assert.Empty(required.Except(registered).Select(type => type.Name));
         }
 
         [Fact]
@@ -380,6 +399,102 @@ namespace Solrivex.Tests.Machines
 
             // The spin's 30 with the picked 20 on top, as the footer shows it when regular spins resume.
             Assert.Equal(50d, machine.CurrentResponse.TotalWin);
+        }
+
+        [Fact]
+        public void A_Game91_special_win_leaves_the_spins_win_lines_as_they_are()
+        {
+            var winLines = new List<Line> { new Line { LineIndex = 3, IconsIndexes = new[] { 0, 1, 2 } } };
+            var positions = new List<ReelWinPostion> { new ReelWinPostion { Positions = new[] { 4, 9, 14 } } };
+            var special = (AbstractAction)Activator.CreateInstance(
+                typeof(Game91NWaysLineActionProvider).Assembly.GetType(typeof(Game91NWaysLineActionProvider).Namespace + ".Game91SpecialNWaysAction"),
+                new ServiceContainer(), winLines, positions, null);
+
+            // The display is built from the machine's win line art, which is not in the tree.
+            Record.Exception(() => special.Begin());
+
+            // The list is the spin's own, which the short and full win displays show after it.
+            Assert.Single(winLines);
+        }
+
+        [Fact]
+        public void A_Game93_short_win_display_leaves_the_spins_win_lines_as_they_are()
+        {
+            var container = new ServiceContainer();
+            var standIns = new StandIns();
+            container.AddService<reelengine.pcl.ISlotGame>(c => standIns.Of<reelengine.pcl.ISlotGame>());
+            container.AddService<IGameStateMachineProvider>(c => standIns.Of<IGameStateMachineProvider>());
+            var winLines = new List<Line> { new Line { LineIndex = 3, IconsIndexes = new[] { 0, 1, 2 } } };
+            var positions = new List<ReelWinPostion> { new ReelWinPostion { Positions = new[] { 4, 9, 14 } } };
+            var provider = new Game93NWaysLineActionProvider(container);
+            provider.Update(null, winLines, null, positions, null, null);
+
+            // The display is built from the machine's win line art, which is not in the tree.
+            Record.Exception(() => provider.ShortWinLineAction.Begin());
+
+            // The full display, which plays the short one again, adds the positions itself.
+            Assert.Single(winLines);
+        }
+
+        [Fact]
+        public void A_Game93_jackpot_won_when_only_the_previous_spin_carries_jackpots_is_reset_there()
+        {
+            var game = Components(GameIdEnum.WizardOfOz);
+            var container = new ServiceContainer();
+            container.AddService<IGameStateMachineProvider>(c => game.SlotServiceContainer.GetService<IGameStateMachineProvider>());
+            // The counters' scene is not in the tree; the bonus end reads none of it.
+            container.AddService<reelengine.pcl.ISlotGame>(c => new StandIns().Of<reelengine.pcl.ISlotGame>());
+            using var machine = container.GetService<IGameStateMachineProvider>().GameStateMachine;
+            var jackpots = new InternalJackpotsSpecGroup
+            {
+                JackPotValues = new List<double> { 500, 900, 2000 },
+                JackPotInitialValues = new List<double> { 100, 300, 1000 }
+            };
+            machine.PreviousResponse = new SpinResponse { AdditionalData = jackpots };
+            machine.CurrentResponse = new SpinResponse();
+            var counter = new Game93PersonalJackpotCounterProvider(container, "jackpot_{0}", "jackpot_anim_{0}", "", 0);
+
+            typeof(PersonalJackpotCounterProvider).GetMethod("SetInitialJackpot", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(counter, new object[] { new Solrivex.Features.Bonus.BonusFinishedArgs(null, 0, "minor", null, 0, 0) });
+
+            // The won minor jackpot starts again from its initial amount; the others are kept.
+            Assert.Equal(new[] { 100d, 900d, 2000d }, jackpots.JackPotValues);
+        }
+
+        /// <summary>The Game23 progressive animation, with the sequence it builds for a spin in reach.</summary>
+        class Game23Progressive : Game23ProgressiveBonusAnimationProvider
+        {
+            public Game23Progressive(ServiceContainer container, string marker) : base(container, marker, 5, false) { }
+
+            public AbstractAction Build(ISpinResponse response, string marker) => ProgressiveAction(response, marker);
+        }
+
+        [Fact]
+        public void A_Game23_spin_with_another_features_group_advances_the_progressive_meter_for_its_marker_only()
+        {
+            var container = Components(GameIdEnum.WizardOfOz).SlotServiceContainer;
+            // The reels are built from the machine's art; the sequence is only built here, not run.
+            container.AddService<ISlotGameEngineProvider>(c => new NoReels());
+            container.AddService<SlotAnalytics>(c => null);
+            var meter = HighRollerTooltipActionTests.Recorder<IProgressiveBonusActionsProvider>.Create(out var steps);
+            var symbols = new List<int>();
+            steps.Answers["IconAnimationAction"] = args => new EmptyIntervalAction();
+            steps.Answers["MovingSceneAction"] = args => new EmptyIntervalAction();
+            steps.Answers["ProgressiveSceneAction"] = args => { symbols.Add((int)args[0]); return new EmptyIntervalAction(); };
+            container.AddService<IProgressiveBonusActionsProvider>(c => meter);
+            using var machine = container.GetService<IGameStateMachineProvider>().GameStateMachine;
+
+            new Game23Progressive(container, "progressive").Build(new SpinResponse
+            {
+                SpecialSymbolGroups = new List<SpecialSymbolGroup>
+                {
+                    new SpecialSymbolGroup { Type = "progressive", SymbolId = 11, Positions = new List<int?> { 3 } },
+                    new SpecialSymbolGroup { Type = "scatter", SymbolId = 12, Positions = new List<int?> { 4, 7 } }
+                }
+            }, "progressive");
+
+            // One meter step for the progressive symbol; the scatter group is another feature's.
+            Assert.Equal(new[] { 11 }, symbols);
         }
     }
 }

@@ -8,14 +8,19 @@ using Solrivex.Common.Analytics;
 using Autofac;
 using Solrivex.Common.Flows;
 using Solrivex.Common.Services;
+using Solrivex.FeaturePlugins.CloverChase.Actions;
+using Solrivex.FeaturePlugins.CloverChase.Inbox;
+using Solrivex.FeaturePlugins.CloverChase.Services;
 using Solrivex.FeaturePlugins.EndlessOffer.Actions;
 using Solrivex.FeaturePlugins.EndlessOffer.Services;
 using Solrivex.FeaturePlugins.FarmHl;
 using Solrivex.FeaturePlugins.FarmHl.Actions;
 using Solrivex.FeaturePlugins.FarmHl.Services;
 using Solrivex.Features.Common;
+using Solrivex.Features.InboxReward;
 using Solrivex.Network.Api;
 using Solrivex.Network.Api.EndlessPersonalOffer;
+using Solrivex.Network.Api.Game.Dto;
 using Solrivex.Tests.Lobby;
 using Solrivex.Tests.Network;
 using Pulse;
@@ -94,6 +99,26 @@ namespace Solrivex.Tests.Plugins
                 Assert.Equal(new[] { "FarmPopupOperation" }, lobby.Started);
                 Assert.Equal(250d, lobby.Arguments.Single()[0]);
             }
+        }
+
+        [Fact]
+        public async Task StartingCloverChaseDownloadsTheBonusMachineTheOtherCloverStepsOpen()
+        {
+            var lobby = new StandIns();
+            lobby.Answers["get_Enabled"] = true;
+            var service = lobby.Of<ICloverChaseService>();
+            // The lobby lists the feature's bonus machine, not yet downloaded.
+            var arena = HighRollerTooltipActionTests.Recorder<ILobbyArenaHolder>.Create(out var listed);
+            listed.Answers["GetMachineById"] = args => (string)args[0] == "10100" ? new Machine { Id = "10100" } : null;
+            var machines = HighRollerTooltipActionTests.Recorder<IMachineController>.Create(out var downloads);
+            var downloaded = new List<Machine>();
+            downloads.Answers["StartDownload"] = args => { downloaded.Add((Machine)args[0]); return null; };
+
+            await new StartCloverChaseAction(new FlowActionDescription("start_clover_chase"), service, machines, arena,
+                lobby.Of<IAnalyticsService>(), lobby.Of<IInboxRewardResourceLoader>(),
+                new CloverChaseInboxRewardUrlGetter(service)).Execute(lobby.Of<IExecutionEnvironment>());
+
+            Assert.Equal("10100", Assert.Single(downloaded)?.Id);
         }
     }
 }
