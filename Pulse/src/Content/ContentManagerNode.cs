@@ -60,8 +60,10 @@ namespace Pulse.Content
 		}
 
 		/// <summary>
-		/// The field is set before the old and new parents are told, so their AddChild and
-		/// RemoveChild calls back into this setter find value equal to _parent and stop.
+		/// The field is set before the old and new parents are told, so their AddChild calls back
+		/// into this setter find value equal to _parent and stop. The old parent's RemoveChild
+		/// sets Parent to null on the way, so the new parent is told through value, and its
+		/// AddChild sets the field again.
 		/// </summary>
 		public IHierarchicContentManager Parent
 		{
@@ -77,9 +79,9 @@ namespace Pulse.Content
 						oldParent.RemoveChild(this);
 					}
 
-					if (_parent != null)
+					if (value != null)
 					{
-						_parent.AddChild(this);
+						value.AddChild(this);
 					}
 				}
 			}

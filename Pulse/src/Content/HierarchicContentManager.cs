@@ -72,9 +72,9 @@ namespace Pulse.Content
 						oldParent.RemoveChild(this);
 					}
 					
-					if (_parent != null)
+					if (value != null)
 					{
-						_parent.AddChild(this);
+						value.AddChild(this);
 					}
 				}
 			}
