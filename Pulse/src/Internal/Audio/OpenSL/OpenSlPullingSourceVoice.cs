@@ -62,15 +62,16 @@ namespace Pulse.Internal.Audio.OpenSL
         protected override void DoEnqueBuffer(AudioBuffer buffer)
         {
             // An empty queue means nothing is playing, so the buffer goes straight to the player.
-            // The count is checked outside the lock.
-            if (_buffers.Count == 0)
-            {
-                OpenSlAudioBuffer slBuffer = (OpenSlAudioBuffer)buffer;
-                ((OpenSlPullingAudioDevice)AudioDevice).SetBuffer(Player, slBuffer.Data, slBuffer.DataSize);
-            }
-
+            // The count is checked under the lock, so the poll thread cannot finish the last
+            // buffer between the check and the enqueue.
             lock (_buffers)
             {
+                if (_buffers.Count == 0)
+                {
+                    OpenSlAudioBuffer slBuffer = (OpenSlAudioBuffer)buffer;
+                    ((OpenSlPullingAudioDevice)AudioDevice).SetBuffer(Player, slBuffer.Data, slBuffer.DataSize);
+                }
+
                 _buffers.Enqueue((OpenSlAudioBuffer)buffer);
             }
         }
