@@ -42,8 +42,8 @@ namespace Pulse.Internal.OpenGL {
                 return;
             }
 
-            // The framebuffer is deleted only while the context is valid; after a loss the id is
-            // dead, so the view is dropped without a GL call.
+            // The framebuffer is deleted only while the context is valid. The device tells its
+            // resources of a loss before its status leaves Normal, so a loss deletes it here too.
             if (GraphicsDevice.Status == Graphics.GraphicsDeviceStatus.Normal && RenderTargetView != null) {
                 int id = RenderTargetView.FrameBufferId;
                 GL.DeleteFramebuffers(1, ref id);
