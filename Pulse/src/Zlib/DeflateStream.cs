@@ -12,7 +12,8 @@ namespace Pulse.Zlib
 {
 	/// <summary>
 	/// Compresses bytes written to it into the wrapped stream through zlib, holding up to 4096
-	/// compressed bytes before passing them on. Output is only complete after Flush or Dispose.
+	/// compressed bytes before passing them on. Flush passes on all output so far and keeps the
+	/// stream open for more writes; the compressed stream is only complete after Dispose.
 	/// </summary>
 	public class DeflateStream : Stream
 	{
@@ -71,7 +72,7 @@ namespace Pulse.Zlib
 				// stream may already be finalized. The finally still releases zlib state when
 				// Flush throws.
 				if ( disposing )
-					this.Flush();
+					this.Flush( FlushType.Finish );
 			}
 			finally
 			{
@@ -128,6 +129,10 @@ namespace Pulse.Zlib
 		}
 		public override void Flush ()
 		{
+			Flush( FlushType.SyncFlush );
+		}
+		private void Flush ( FlushType flushType )
+		{
 			using ( var internalBufferPtr = new IntPtrArray( _internalBuffer ) )
 			{
 				_zlib.OutBuffer = internalBufferPtr[ _internalBufferPos ];
@@ -137,22 +142,27 @@ namespace Pulse.Zlib
 				_zlib.InAvailableBytes = 0;
 
 				ReturnCode ret = ReturnCode.Ok;
+				bool done = false;
 
-				// FlushType.Finish ends the compressed stream; each pass drains the buffer until
-				// zlib returns StreamEnd.
-				while ( ret != ReturnCode.StreamEnd )
+				// FlushType.Finish ends the compressed stream and is done when zlib returns
+				// StreamEnd; a sync flush is done once zlib leaves output space free, as it then
+				// has nothing more to pass on. Each pass drains the buffer.
+				while ( !done )
 				{
 					int outBuf = _zlib.OutAvailableBytes;
 
 					// It may not be necessary to deflate again... but better be safe. 
 					if ( outBuf != 0 )
 					{
-						ret = _zlib.Deflate( FlushType.Finish );
+						ret = _zlib.Deflate( flushType );
 
 						_internalBufferPos += outBuf - _zlib.OutAvailableBytes;
 
-						if ( ret != ReturnCode.Ok && ret != ReturnCode.StreamEnd )
+						// BufError on a sync flush only means it had nothing to add since the last one.
+						if ( ret != ReturnCode.Ok && ret != ReturnCode.StreamEnd && !( ret == ReturnCode.BufError && flushType != FlushType.Finish ) )
 							throw new Exception( "ZLib Error: " + ZLib.GetErrorMessage(ret));
+
+						done = ret == ReturnCode.StreamEnd || ( flushType != FlushType.Finish && _zlib.OutAvailableBytes != 0 );
 					}
 
 					_outStream.Write( _internalBuffer, 0, _internalBufferPos );
