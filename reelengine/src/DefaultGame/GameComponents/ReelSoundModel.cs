@@ -61,12 +61,12 @@ namespace ReelEngine.DefaultGame.GameComponents
         public ISoundInstance WinSound { get; private set; }
         public ISoundInstance ReelAccelerationSound { get; private set; }
         /// <summary>
-        /// A per-icon reel anticipator takes precedence over any per-reel sound. Unknown icon or
-        /// reel pairs yield the silent EmptySoundInstance instead of null.
+        /// A per-icon reel anticipator that the sound scene holds takes precedence over any per-reel
+        /// sound. Unknown icon or reel pairs yield the silent EmptySoundInstance instead of null.
         /// </summary>
         public ISoundInstance AnticipatorSound(int symbolId, int reel)
         {
-            if (_reelAnticipators.ContainsKey(symbolId))
+            if (_reelAnticipators.ContainsKey(symbolId) && _reelAnticipators[symbolId] != EmptySoundInstance.Instance)
                 return _reelAnticipators[symbolId];
             if (!_anticipators.ContainsKey(symbolId) || !_anticipators[symbolId].ContainsKey(reel))
                 return EmptySoundInstance.Instance;
