@@ -198,8 +198,8 @@ namespace ReelEngine.DefaultGame.GameComponentsProviders
         public void UnloadSlot()
         {
             // Remove keeps both nodes alive, and LoadSlotInternal reuses already-loaded nodes on
-            // the next LoadSlot.
-            SoundNode.Parent.RemoveChild(SoundNode, ComponentRemoveMode.Remove);
+            // the next LoadSlot. A module loads no sound scene, so its SoundNode stays null.
+            SoundNode?.Parent.RemoveChild(SoundNode, ComponentRemoveMode.Remove);
             SlotNode.Parent.RemoveChild(SlotNode, ComponentRemoveMode.Remove);
         }
 
