@@ -211,18 +211,14 @@ namespace ReelEngine.EntitySystems
 
         public void UpdateReelEntitiesLineIndex(int reel, int offset)
         {
-            // The outer loop repeats the shift once per configured line, so each matching entity
-            // moves by offset times LineCount, not by offset alone.
-            for (var line = 0; line < _reelsConfig.LineCount; line++)
-            {
-                var entities = _toStart.Array;
-                for (var i = 0; i < entities.Length; i++)
-                    if (entities[i].Get<int>(_reelIndex) == reel)
-                    {
-                        var lineIndex = entities[i].Get<int>(_lineIndex);
-                        entities[i].Set(_lineIndex, lineIndex + offset);
-                    }
-            }
+            // Each entity of the reel moves by offset once.
+            var entities = _toStart.Array;
+            for (var i = 0; i < entities.Length; i++)
+                if (entities[i].Get<int>(_reelIndex) == reel)
+                {
+                    var lineIndex = entities[i].Get<int>(_lineIndex);
+                    entities[i].Set(_lineIndex, lineIndex + offset);
+                }
         }
 
         private void InternalMoveEntity(int reel, int line, Vector2D toPosition, int time)
