@@ -121,7 +121,7 @@ namespace reelengine.pcl.src.DefaultGame.GameComponentsProviders
                     {
                         // Detaches the icon before the scene is disposed, so disposing the scene
                         // does not take the returned node with it.
-                        parent.RemoveChild(icon, ComponentRemoveMode.Dispose);
+                        parent.RemoveChild(icon, ComponentRemoveMode.Remove);
                     }
 
                     scene.Dispose();
