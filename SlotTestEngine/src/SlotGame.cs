@@ -153,8 +153,8 @@ namespace SlotTestEngine
         {
             await SwitchContext.To(this);
 
-            // The splash is created once and reused. Its draw order of Int32.MinValue + 1 places
-            // it below almost every other component.
+            // The splash is created once and reused until HideSplash disposes it. Its draw order of
+            // Int32.MinValue + 1 places it below almost every other component.
             if (_splash == null)
             {
                 _splash = new AnimatedSplash(this, _splashContent, _spinerContent, "sceneLoading.scene", "sceneCoin.scene");
@@ -179,6 +179,7 @@ namespace SlotTestEngine
         {
             await SwitchContext.To(this);
             RemoveComponent(_splash, ComponentRemoveMode.Dispose);
+            _splash = null;
         }
 
         /// <summary>
