@@ -74,10 +74,13 @@ namespace SlotTestEngine
 
     /// <summary>
     /// Value and HasValue are hidden with new rather than overridden, so they apply only when the
-    /// object is used through the TestMayBe type. Code holding it as Maybe sees the base members.
+    /// object is used through the TestMayBe type. Code holding it as Maybe sees the base members,
+    /// which the constructor gives the same empty list, so both views agree.
     /// </summary>
     public class TestMayBe : Maybe<IReadOnlyList<UserDTO>>
     {
+        public TestMayBe() : base(new List<UserDTO>()) { }
+
         public new IReadOnlyList<UserDTO> Value => new List<UserDTO>();
 
         public new bool HasValue => true;
