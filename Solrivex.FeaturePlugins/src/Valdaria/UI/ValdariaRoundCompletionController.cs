@@ -169,7 +169,7 @@ namespace Solrivex.FeaturePlugins.Valdaria.UI
         private async Task OnCollectClicked()
         {                        
             double rewardValue = _winRound.RewardAmount.GetValueOrDefault();
-            await _dynamicBalancePanelHelper.Show(View.Parent, View.CoinHolder.GetNodeCenter(), rewardValue, animationType: BalanceAnimationType.FromTop).ConfigureAwait(false);
+            await _dynamicBalancePanelHelper.Show(View.Parent, View.CoinHolder.GetNodeCenter(), rewardValue, animationType: BalanceAnimationType.FromTop);
             await Task.Delay(500);
             if (View.ShareChb.Down)
             {
