@@ -54,6 +54,10 @@ namespace Solrivex.FeaturePlugins.Words.Slots
             }
             else
             {
+                if (IsMinimized)
+                    btnPanel_hide_anim_minimize();
+                else
+                    btnPanel_hide_anim_maximize();
             }
 
             // Input is turned off whether or not the hide is animated, so a hidden panel can never
