@@ -132,9 +132,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         new FuncIntervalAction(() =>
                         {
                             scene.Visible = false;
-                            // Removes the scene from SlotNode, although BuildMovingScene adds it
-                            // under contestMovingNode.
-                            _gameResourceProvider.SlotNode.RemoveChild(scene, ComponentRemoveMode.Dispose);
+                            // Removes the scene from contestMovingNode, where BuildMovingScene
+                            // added it, and disposes it.
+                            scene.Parent.RemoveChild(scene, ComponentRemoveMode.Dispose);
                         }, true)
                     )
                 ));
