@@ -172,8 +172,8 @@ namespace Solrivex.Machines.Slots.Common.Analytics
             const string optionalKey = "SpinCount";
             // "-1" marks a session with no SpinCount entry.
             var optionalValue = props.ContainsKey(optionalKey) ? props[optionalKey] : "-1";
-            // Example: {"spinCount":12, "id":<guid>}. The guid is inserted unquoted.
-            var opt_params = $"{{\"spinCount\":{optionalValue}, \"id\":{guid}}}";
+            // Example: {"spinCount":12, "id":"<guid>"}.
+            var opt_params = $"{{\"spinCount\":{optionalValue}, \"id\":\"{guid}\"}}";
             foreach (var pair in props)
             {
                 // One event per collected property, each carrying the same spinCount/id
