@@ -19,6 +19,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
 using System.Threading.Tasks;
 
 namespace Solrivex.Features.Compensations.Services
@@ -492,10 +494,11 @@ namespace Solrivex.Features.Compensations.Services
             try
             {
                 // This temporary DTO only carries the resource location so the base download logic
-                // can be reused. Its Id keeps the default value, so every reward shares one
-                // download id and cache path.
+                // can be reused. Its Id is taken from the SHA-256 of the resource, so each resource
+                // gets its own download id and cache path.
                 var temporaryCompensation = new SimpleCompensationDTO
                 {
+                    Id = BitConverter.ToInt64(SHA256.HashData(Encoding.UTF8.GetBytes(reward.Resource)), 0),
                     ImageLocation = reward.Resource
                 };
             
