@@ -168,6 +168,8 @@ namespace Solrivex.Features.Compensations.UI
                 if (closeResult && animationDelay > 0)
                 {
                     await Task.Delay(animationDelay).ConfigureAwait(false);
+                    // Back on the game thread before the view and the balance animation are used.
+                    await SwitchContext.To(View.Game);
                 }
 
                 if (_compensation.HasCurrency(CurrencyType.Coins))
