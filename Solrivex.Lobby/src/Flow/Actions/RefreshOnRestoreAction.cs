@@ -24,7 +24,11 @@ namespace Solrivex.Lobby.Flow.Actions
 
             return env.Lobby.ExecuteSafe(async () =>
             {
-                await DataRefresher.RefreshByHint(environment.Context, RefreshHint.Restore, cancelToken)
+                // A subclass that narrows Targets refreshes only those; otherwise every target of
+                // the Restore hint is refreshed.
+                await (Targets == RefreshTarget.All
+                        ? DataRefresher.RefreshByHint(environment.Context, RefreshHint.Restore, cancelToken)
+                        : DataRefresher.RefreshByTargets(environment.Context, Targets, cancelToken))
                                    .ConfigureAwait(false);
 
                 CheckNeedRestartByClientProperties();
