@@ -248,16 +248,17 @@ namespace Solrivex.Tests.Machines
             Assert.Equal(new[] { 1d, 2d }, container.GetService<IBetUpdaterProvider>().Bets?.Select(bet => bet.Bet));
         }
 
-        /// <summary>Writes down the name of each client event that the session analytics send.</summary>
+        /// <summary>Keeps each client event that the session analytics send, and its name.</summary>
         class SentEvents : IAnalyticsService
         {
             public readonly List<string> Names = new List<string>();
+            public readonly List<BaseClientEvent> Events = new List<BaseClientEvent>();
 
             public void TrackScreen(string screen) { }
             public void TrackEvent(string category, string name) { }
             public void TrackEvent(string category, string name, string label) { }
             public void TrackEvent(string category, string name, string label, int value) { }
-            public void TrackEvent(BaseClientEvent clientEvent, bool ensureAuthorized = false, bool forceFlush = false) => Names.Add(clientEvent.EventName);
+            public void TrackEvent(BaseClientEvent clientEvent, bool ensureAuthorized = false, bool forceFlush = false) { Names.Add(clientEvent.EventName); Events.Add(clientEvent); }
             public void TrackTiming(TimeSpan time, string category, string variable = "", string label = "") { }
             public void TrackEvent(Solrivex.Common.AppsFlyerEvent evnt) { }
             public void LogError(string message) { }
@@ -287,6 +288,28 @@ namespace Solrivex.Tests.Machines
             analytics.Flush();
 
             Assert.DoesNotContain("WinCombination", sent.Names);
+        }
+
+        [Fact]
+        public void A_flushed_session_event_carries_its_spin_count_and_id_as_json()
+        {
+            var container = new ServiceContainer();
+            var standIns = new StandIns();
+            standIns.Answers["get_Game"] = AssembledLobby.UnbuiltGame();
+            var sent = new SentEvents();
+            container.AddService<reelengine.pcl.ISlotGame>(c => standIns.Of<reelengine.pcl.ISlotGame>());
+            container.AddService<IAnalyticsService>(c => sent);
+            container.AddService<SlotSession>(c => new SlotSession(new EmptySlotMachineInfo(), new ServiceContainer(), "42"));
+            var analytics = new SlotAnalytics(container);
+
+            analytics.Track("SpinCount", 12);
+            analytics.Flush();
+
+            var model = new ClientEventModel();
+            Assert.Single(sent.Events).FillEventModel(ref model);
+            var parameters = Newtonsoft.Json.Linq.JObject.Parse(model.AdditionalParams);
+            Assert.Equal(12, (int)parameters["spinCount"]);
+            Assert.True(Guid.TryParse((string)parameters["id"], out _));
         }
 
         [Fact]
