@@ -52,8 +52,8 @@ namespace Solrivex.Features.Bonus.Resolvers.Round
 
 			if (bonusRound != null)
 			{
-				// Round and result keys are merged into the paytable keys; a duplicate name across
-				// the two maps fails the merge.
+				// Round and result keys are merged into the paytable keys; where a name is already
+				// there, the earlier entry is kept and the later one dropped.
 				props.AddRange(Properties(bonusContext, bonusRound));
 			}
 
