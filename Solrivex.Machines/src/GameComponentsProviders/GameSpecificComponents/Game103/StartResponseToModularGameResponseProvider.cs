@@ -127,13 +127,13 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
 				IsFakeResponse = false,
 				ModuleReelStates = spinResult.ModulesMachineStates?.ToDictionary(ms => ms.Key, ms => new ReelState()
 				{
-					ViewReels = spinResult.BaseMachineState.ViewReels?.Select(ints => new List<int>(ints.Select(i => i.GetValueOrDefault()))).ToList(),
-					WinLines = spinResult.BaseMachineState.WinLines != null ? _winLineConverter.ConvertObject(spinResult.BaseMachineState.WinLines) : new List<Line>(),
-					WinPositions = baseWinPositions != null && baseWinPositions.Any() ? _winPositionsConverter.ConvertObject(baseWinPositions) : null,
-					SpecialSymbolGroups = spinResult.BaseMachineState.DefaultSpecGroups != null ? _specialSymbolGroupsConverter.ConvertObject(spinResult.BaseMachineState.DefaultSpecGroups) : null,
-					AdditionalData = spinResult.BaseMachineState.AdditionalData != null ? _additionalDataConverter.ConvertObject(spinResult.BaseMachineState.AdditionalData) : null,
-					TotalWin = spinResult.BaseMachineState.TotalWin.GetValueOrDefault(),
-					TotalLost = spinResult.BaseMachineState.TotalLost.GetValueOrDefault()
+					ViewReels = ms.Value.ViewReels?.Select(ints => new List<int>(ints.Select(i => i.GetValueOrDefault()))).ToList(),
+					WinLines = ms.Value.WinLines != null ? _winLineConverter.ConvertObject(ms.Value.WinLines) : new List<Line>(),
+					WinPositions = ms.Value.WinPositions != null ? _winPositionsConverter.ConvertObject(ms.Value.WinPositions) : null,
+					SpecialSymbolGroups = ms.Value.DefaultSpecGroups != null ? _specialSymbolGroupsConverter.ConvertObject(ms.Value.DefaultSpecGroups) : null,
+					AdditionalData = ms.Value.AdditionalData != null ? _additionalDataConverter.ConvertObject(ms.Value.AdditionalData) : null,
+					TotalWin = ms.Value.TotalWin.GetValueOrDefault(),
+					TotalLost = ms.Value.TotalLost.GetValueOrDefault()
 				}) ?? new Dictionary<string, ReelState>()
 			};
 			return r;
