@@ -88,7 +88,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                         // NextWin minus IncPrize. For example, a TotalWin of 100 with NextWin 30
                         // and IncPrize 10 gives 80. With no IncPrize group, the full TotalWin is
                         // added.
-                        if (incPrizeJackpotgroups.Count == 0 || (incPrizeJackpotgroups.FirstOrDefault().TotalJackPotWin ?? 0) == 0)
+                        if (incPrizeJackpotgroups == null || incPrizeJackpotgroups.Count == 0 || (incPrizeJackpotgroups.FirstOrDefault().TotalJackPotWin ?? 0) == 0)
                             _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin, 600);
                         else
                             _totalWinController.AddCurrentWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin - ((nextWinJackpotgroups.FirstOrDefault().TotalJackPotWin ?? 0) - (incPrizeJackpotgroups.FirstOrDefault().TotalJackPotWin ?? 0)), 600);
@@ -112,7 +112,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                 {
                     var incPrizeJackpotgroups = current.SpecialSymbolGroups?.Where(x => x.Type == "IncPrize")?.ToList();
                     var nextWinJackpotgroups = current.SpecialSymbolGroups?.Where(x => x.Type == "NextWin")?.ToList();
-                    if (incPrizeJackpotgroups.Count == 0 || (incPrizeJackpotgroups.FirstOrDefault().TotalJackPotWin ?? 0) == 0)
+                    if (incPrizeJackpotgroups == null || incPrizeJackpotgroups.Count == 0 || (incPrizeJackpotgroups.FirstOrDefault().TotalJackPotWin ?? 0) == 0)
                         _totalWinController.AddTotalWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin, 600);
                     else
                         _totalWinController.AddCurrentWin(current.FreeSpinsInfo.TotalWin.Value, current.TotalWin - ((nextWinJackpotgroups.FirstOrDefault().TotalJackPotWin ?? 0) - (incPrizeJackpotgroups.FirstOrDefault().TotalJackPotWin ?? 0)), 600);
