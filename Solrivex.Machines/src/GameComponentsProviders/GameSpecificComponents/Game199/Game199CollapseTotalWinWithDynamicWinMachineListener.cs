@@ -369,7 +369,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             if (!current.IsFreeSpins)
             {
-                _totalWinController.ShowTotalWin(current.TotalWin, 600);
+                _totalWinController.ShowTotalWin(CurrentAvailableWin(current), 600);
                 
             }
         }
