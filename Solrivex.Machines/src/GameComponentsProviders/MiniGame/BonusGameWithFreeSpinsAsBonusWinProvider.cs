@@ -1,3 +1,4 @@
+using System.Linq;
 using Pulse;
 
 
@@ -20,11 +21,14 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.MiniGame
         protected override void ProcessBonusResults()
         {
             base.ProcessBonusResults();
+            // The base has already counted the free-spins button's value; the bonus win takes its
+            // place.
+            var fsButton = BonusGame.BonusResponse.currentRound.selectedButtons?.FirstOrDefault(button => _fsTypes.Contains(button.type));
 
             StateMachine.CurrentResponse.FreeSpinsInfo.Name = BonusGame.BonusResponse.BonusType;
             // The cast drops any fraction, so a win of 5.9 adds 5 spins.
             StateMachine.CurrentResponse.FreeSpinsInfo.FreeSpinsAdded = (int) BonusGame.FinishedArgs.BonusWin;
-            StateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count += (int) BonusGame.FinishedArgs.BonusWin;
+            StateMachine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count += (int) BonusGame.FinishedArgs.BonusWin - (fsButton?.value ?? 0);
         }
     }
 }
