@@ -75,11 +75,12 @@ namespace Solrivex.Machines.Slots.ReelsEngine.Actions
         }
 
         /// <summary>
-        /// An empty or non-matching priority list falls back to the plain StopAction.
+        /// The plain StopAction is returned where the list names RegularStopAction, and when the
+        /// list is empty or no kind before that applies.
         /// </summary>
         public override AbstractAction GetStopSlotAction(SpinMode spinMode)
         {
-            foreach (var action in _actionTypesPriority)
+            foreach (var action in _actionTypesPriority.TakeWhile(kind => kind != StopActionKind.RegularStopAction))
             {
                 switch (action)
                 {
