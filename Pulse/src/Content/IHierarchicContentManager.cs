@@ -17,7 +17,7 @@ public interface IHierarchicContentManager : IContentManager
     void RemoveChild(IHierarchicContentManager manager);
 
     /// <summary>
-    /// Looks up a direct or nested child by its Id string.
+    /// Looks up a direct child by its Id string; nested children are reached one level per call.
     /// </summary>
     IHierarchicContentManager GetById(string childId);
 }
