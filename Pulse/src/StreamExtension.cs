@@ -3,8 +3,7 @@ namespace Pulse
 	public static class StreamExtension
 	{
 		/// <summary>
-		/// A MemoryStream hands back its backing buffer itself, so changes to the array show up in
-		/// the stream.
+		/// Returns a copy of the bytes from the current position to the end.
 		/// </summary>
 		public static byte[] ToByteArray(this System.IO.Stream stream)
 		{
@@ -33,7 +32,8 @@ namespace Pulse
 			}
 			else
 			{
-				data = memoryStream.GetBuffer();
+				data = new byte[memoryStream.Length - memoryStream.Position];
+				memoryStream.Read(data, 0, data.Length);
 			}
 
 			return data;
