@@ -56,6 +56,28 @@ namespace Solrivex.Common.Attribution
             return filtered;
         }
 
+        /// <summary>
+        /// Unmarks each provider and puts its data back in the buffer, so the next drain passes it
+        /// again.
+        /// </summary>
+        public void ReturnTrackingData(List<AdvertisementProviderTrackableDataInfo> trackingData)
+        {
+            foreach (var data in trackingData)
+            {
+                lock (_settingsSection)
+                {
+                    _settingsSection.DeleteKey(data.ProviderName);
+                }
+
+                lock (_sessionHistory)
+                {
+                    _sessionHistory.Remove(data.ProviderName);
+                }
+
+                AttributionTracking.AddJsonData(data.ProviderName, data.Data);
+            }
+        }
+
         private bool ShouldTrack(string providerName)
         {
             // A provider never sent on this installation is always sent, whatever its frequency.

@@ -42,15 +42,17 @@ namespace Solrivex.Common.Attribution
         {
             AttributionTracking.AttributionDataReceived -= AttributionTrackingOnAttributionDataReceived;
             var trackingData = _attributionTrackingDataProvider.GetTrackingData();
+            var sent = true;
             if (trackingData.Count > 0)
             {
-                await SendAttributionData(trackingData).ConfigureAwait(false);
+                sent = await SendAttributionData(trackingData).ConfigureAwait(false);
             }
 
             // subscribe again, and retry sending if any events get stored during sending
             AttributionTracking.AttributionDataReceived += AttributionTrackingOnAttributionDataReceived;
-            // Recurses while data keeps arriving during a send; each pass drains the buffer.
-            if (AttributionTracking.GetDataCount() > 0)
+            // Recurses while data keeps arriving during a send; each pass drains the buffer. After a
+            // failed send the returned data waits for the next arrival instead.
+            if (sent && AttributionTracking.GetDataCount() > 0)
             {
                 await SendAttributionDataThreadSafe().ConfigureAwait(false);
             }
@@ -65,10 +67,10 @@ namespace Solrivex.Common.Attribution
         }
 
         /// <summary>
-        /// Failures are logged and the drained data is not re-queued, yet providers were already
-        /// marked tracked.
+        /// Failures are logged and the drained data is given back to the provider, which unmarks
+        /// it and puts it back in the buffer; false then.
         /// </summary>
-        private async Task SendAttributionData(List<AdvertisementProviderTrackableDataInfo> trackingData)
+        private async Task<bool> SendAttributionData(List<AdvertisementProviderTrackableDataInfo> trackingData)
         {
             try
             {
@@ -77,10 +79,13 @@ namespace Solrivex.Common.Attribution
                     Session = _sessionHolder.SessionToken,
                     AdvAttributionInfoList = trackingData
                 }).ConfigureAwait(false);
+                return true;
             }
             catch (Exception ex)
             {
                 Log.Error("Error sending attribution data", ex);
+                _attributionTrackingDataProvider.ReturnTrackingData(trackingData);
+                return false;
             }
         }
 

@@ -9,5 +9,10 @@ namespace Solrivex.Common.Attribution
     public interface IAttributionTrackingDataProvider
     {
         List<AdvertisementProviderTrackableDataInfo> GetTrackingData();
+
+        /// <summary>
+        /// Takes back data from GetTrackingData whose send failed, so it is sent again later.
+        /// </summary>
+        void ReturnTrackingData(List<AdvertisementProviderTrackableDataInfo> trackingData);
     }
 }
