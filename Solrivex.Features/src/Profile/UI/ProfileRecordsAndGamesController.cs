@@ -148,10 +148,11 @@ namespace Solrivex.Features.Profile.UI
 
         private void SetFavoriteGames()
         {
-            // A comma-separated id list. A non-numeric entry makes int.Parse throw. Only the first
-            // four ids are kept, and a null string leaves the list null.
+            // A comma-separated id list; empty entries are skipped, so an empty string gives no
+            // ids. A non-numeric entry makes int.Parse throw. Only the first four ids are kept,
+            // and a null string leaves the list null.
             var favoriteGameIds = _parentController.ProfileResponse.FavoriteGames
-                ?.Split(',')
+                ?.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(e => int.Parse(e, CultureInfo.InvariantCulture))
                 .Take(4)
                 .ToList();
