@@ -319,11 +319,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
         {
             for (int j = 0; j < _reelEngine.ReelConfig.ReelCount; j++)
             {
-                // Same 20 holders as the fill loop; every scene is detached from its parent before
-                // it is deinitialized.
-                for (int i = 0; i < 20; i++)
+                if (_anticipationScenes.ContainsKey(j) && _anticipationScenes[j] != null)
                 {
-                    if (_anticipationScenes.ContainsKey(j) && _anticipationScenes[j] != null)
+                    // Same 20 holders as the fill loop; once they are emptied the scene is
+                    // detached from its parent and deinitialized.
+                    for (int i = 0; i < 20; i++)
                     {
                         if (_anticipationScenes[j].FindById<Node>("Holder_" + i).Children.FirstOrDefault() != null)
                         {
@@ -331,11 +331,11 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents
                             _anticipationScenes[j].FindById<Node>("Holder_" + i).Children.FirstOrDefault()
                                 ?.Deinitialize();
                         }
-
-                        if (_anticipationScenes[j].Parent != null)
-                            _anticipationScenes[j].Parent.RemoveChild(_anticipationScenes[j]);
-                        _anticipationScenes[j].Deinitialize();
                     }
+
+                    if (_anticipationScenes[j].Parent != null)
+                        _anticipationScenes[j].Parent.RemoveChild(_anticipationScenes[j]);
+                    _anticipationScenes[j].Deinitialize();
                 }
             }
         }
