@@ -185,17 +185,13 @@ namespace Solrivex.Machines.Slots
                 return new EmptyIntervalAction();
             }
 
-            // Positions are recorded before the reel-effect check, so wilds on reels without an
-            // effect node are still marked known and never revealed later.
+            // Positions are recorded as soon as they are taken, so a later spin does not reveal
+            // them again.
             _existingWildPositions.AddRange(currentPositions);
 
             var currentReels =
                 currentPositions.Select(p => _reelsEngine.GetReelByPosition(p)).Distinct().Where(
                     reel => _reelEffectNodes.ContainsKey(reel)).ToList();
-            if (!currentReels.Any())
-            {
-                return new EmptyIntervalAction();
-            }
 
             List<AbstractAction> startEffects;
             List<AbstractAction> stopEffects;

@@ -213,14 +213,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
 
 			if (_useEffectScene)
 			{
-				// Each reel gets one light, even with several wilds on it. If none of the hit
-				// reels has an effect node, the whole feature, including wild placement, is
-				// skipped.
+				// Each reel gets one light, even with several wilds on it. A reel without an
+				// effect node gets no light, but its wilds are still placed.
 				var reels = positions.Select(p => _reelsEngine.GetReelByPosition(p)).Distinct().Where(reel => _reelEffectNodes.ContainsKey(reel)).ToList();
-				if (!reels.Any())
-				{
-					return new EmptyIntervalAction();
-				}
 
 				if (_animateAllReels)
 				{
@@ -316,7 +311,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
 			return new SequenceAction(new SequenceAction(featureActions),
 			                          new ParallelAction(new SequenceAction(new FuncIntervalAction(() =>
 			                                                                                       {
-			                                                                                           if (_useEffectScene)
+			                                                                                           if (_reelEffectScene != null)
 			                                                                                           {
 				                                                                                           _reelEffectScene.Visible = true;
 			                                                                                           }

@@ -175,11 +175,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                     .Where(reel => _reelEffectNodes.ContainsKey(reel))
                     .ToList();
 
-                // With the effect scene on, a response whose wild reels all lack effect nodes
-                // produces no wilds at all, not just no effects.
-                if (!orderedReels.Any())
-                    return new EmptyIntervalAction();
-
                 if (_animateAllReels)
                 {
                     // Range is a deferred query, so the two Selects below each enumerate it again.
@@ -281,7 +276,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
             var reelEffect = new SequenceAction(
                 new FuncIntervalAction(() =>
                 {
-                    if (_useEffectScene)
+                    if (_reelEffectScene != null)
                         _reelEffectScene.Visible = true;
                 }),
                 new ParallelAction(reelEffectStart),

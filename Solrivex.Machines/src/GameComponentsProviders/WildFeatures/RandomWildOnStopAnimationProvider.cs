@@ -197,15 +197,9 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                 List<int> reelsWithNode = positions.Select(p => _reelsEngine.GetReelByPosition(p))
                     .Distinct().Where(reel => _reelEffectNodes.ContainsKey(reel)).ToList();
 
-                if (!reelsWithNode.Any())
-                {
-                    return new EmptyIntervalAction(0);
-                }
-
                 if (_animateAllReels)
                 {
-                    // With animateAllReels every reel with a node plays the effect, but the check
-                    // above still needs at least one wild on such a reel.
+                    // With animateAllReels every reel with a node plays the effect.
                     var allReels = System.Linq.Enumerable.Range(0, (int)_reelsEngine.ReelConfig.ReelCount).Where(reel => _reelEffectNodes.ContainsKey(reel));
 
                     showSymbolsActions = allReels.Select(reel => new FuncIntervalAction(() =>
@@ -316,9 +310,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                 new SequenceAction(new AbstractAction[] {
                     new FuncIntervalAction(() =>
                     {
-                        // The flag is checked because the scene field is only set when an effect
-                        // scene loaded.
-                        if (_useEffectScene)
+                        // The scene field is only set when an effect scene loaded.
+                        if (_reelEffectScene != null)
                         {
                             _reelEffectScene.Visible = true;
                         }

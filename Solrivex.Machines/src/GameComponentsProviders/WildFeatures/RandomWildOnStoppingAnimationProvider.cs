@@ -201,8 +201,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
 
             if (!positions.Any()) return new EmptyIntervalAction();
 
-            // Positions are recorded before any early return below, so a later spin in the same
-            // free spins skips them.
+            // Positions are recorded as they are taken, so a later spin in the same free spins
+            // skips them.
             _existingWildPositions.AddRange(positions);
 
             // Each list starts with an empty action, so the ParallelActions below always have a
@@ -216,13 +216,6 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                     .Select(p => _reelsEngine.GetReelByPosition(p))
                     .Distinct().Where(reel => _reelEffectNodes.ContainsKey(reel))
                     .ToList();
-
-                // With the effect scene on, wilds are shown only if at least one target reel has
-                // an effect node. Otherwise this spin adds nothing.
-                if (!existingReels.Any())
-                {
-                    return new EmptyIntervalAction();
-                }
 
                 if (_animateAllReels)
                 {
@@ -302,7 +295,7 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.WildFeatures
                 new SequenceAction(
                     new FuncIntervalAction(() =>
                     {
-                        if (_useEffectScene)
+                        if (_reelEffectScene != null)
                         {
                             _reelEffectScene.Visible = true;
                         }
