@@ -24,12 +24,15 @@ using Solrivex.Machines.Slots.Common;
 using Solrivex.Machines.Slots.Common.Analytics;
 using Solrivex.Machines.Slots.Common.Footer.Views;
 using Solrivex.Machines.Slots.GameComponentsProviders;
+using Solrivex.Machines.Slots.GameComponentsProviders.ExtendedComponents.DynamicWinComponent;
+using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game135;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game153;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game159;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game160.FloatingWildReelFeature;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game164;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game176.DynamicWin;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game190;
+using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game199;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game23;
 using Solrivex.Machines.Slots.GameComponentsProviders.GameSpecificComponents.Game91;
 using Solrivex.Machines.Slots.GameComponentsProviders.MiniGame;
@@ -37,6 +40,7 @@ using Solrivex.Machines.Slots.GameComponentsProviders.PersonalJackpot;
 using Solrivex.Machines.Slots.GameComponentsProviders.ProgressiveBonus;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines;
 using Solrivex.Machines.Slots.GameComponentsProviders.WinLines.ComplexWinLineActionProviders;
+using Solrivex.Machines.Slots.ReelsEngine.Actions;
 using Solrivex.Machines.Slots.SlotGameExtensions;
 using Solrivex.Network.Api.Common.Dto;
 using Solrivex.Tests.Lobby;
@@ -518,6 +522,106 @@ namespace Solrivex.Tests.Machines
 
             // One meter step for the progressive symbol; the scatter group is another feature's.
             Assert.Equal(new[] { 11 }, symbols);
+        }
+
+        // finds 80, 98
+        [Fact]
+        public void A_Game135_free_spin_and_free_spins_end_without_special_groups_add_their_win_to_the_footer()
+        {
+            var container = Components(GameIdEnum.ChinaMegaways).SlotServiceContainer;
+            var footer = new Footer();
+            var totalWin = new Game135TotalWinControllerProvider(container);
+            totalWin.Initialize(footer);
+            // The listener is called directly, so only Game 135's own hooks run for the states.
+            var listener = (StateMachineListener)((IStateMachineListenerController)totalWin.Controller).StateMachineListener;
+            using var machine = container.GetService<IGameStateMachineProvider>().GameStateMachine;
+
+            machine.CurrentResponse = new SpinResponse { TotalWin = 20, FreeSpinsInfo = new FreeSpinsInfo { Name = "free", Event = "continued", TotalWin = 100 } };
+            listener.OnShortWinLinesEntered(machine.CurrentResponse, null);
+            machine.CurrentResponse = new SpinResponse { TotalWin = 30, FreeSpinsInfo = new FreeSpinsInfo { Name = "free", Event = "finished", TotalWin = 130 } };
+            listener.OnEndOfFreeSpinsEntered(machine.CurrentResponse, null);
+
+            Assert.Equal(new[] { "AddWin 100 20", "AddWin 130 30" }, footer.Shown.Where(shown => shown.StartsWith("AddWin")));
+        }
+
+        // find 83
+        [Fact]
+        public void A_Game199_base_spin_back_at_regular_spins_leaves_the_held_feature_win_out_of_the_footer()
+        {
+            var container = Components(GameIdEnum.SugarlandPop199).SlotServiceContainer;
+            // The jelly prize of 20 is held until its collect shows it.
+            var standIns = new StandIns();
+            standIns.Answers["get_HasFeatureWin"] = true;
+            standIns.Answers["GetCurrentFeatureWin"] = 20d;
+            container.AddService<IFeatureWinHolder>(c => standIns.Of<IFeatureWinHolder>());
+            var footer = new Footer();
+            var totalWin = new Game199CollapseTotalWinControllerWithDynamicWinProvider(container, 0, false);
+            totalWin.Initialize(footer);
+            var listener = (StateMachineListener)((IStateMachineListenerController)totalWin.Controller).StateMachineListener;
+            using var machine = container.GetService<IGameStateMachineProvider>().GameStateMachine;
+
+            listener.OnRegularSpinsEntered(new SpinResponse { TotalWin = 120 }, null);
+
+            Assert.Equal("SetWin 100", footer.Shown.Last());
+        }
+
+        // find 85
+        [Fact]
+        public void A_free_spins_bonus_paid_as_its_win_adds_the_win_alone_to_the_spins_group()
+        {
+            var container = Components(GameIdEnum.WizardOfOz).SlotServiceContainer;
+            // Built from the machine's art or the lobby, and not used when the bonus closes.
+            container.AddService<IGameResourcesProvider>(c => null);
+            container.AddService<INavigationStack>(c => null);
+            container.AddService<ITutorialManager>(c => null);
+            using var machine = container.GetService<IGameStateMachineProvider>().GameStateMachine;
+            var bonus = new BonusGameWithFreeSpinsAsBonusWinProvider(container, true, true, false, "fs");
+            var standIns = new StandIns();
+            standIns.Answers["get_BonusResponse"] = new BonusResponse
+            {
+                BonusType = "free",
+                currentRound = new BonusRound
+                {
+                    selectedButtons = new List<IRoundButton> { new RoundButton { type = "fs", value = 3, view = "free", index = 1 } },
+                    notSelectedButtons = new List<IRoundButton>()
+                },
+                result = new BonusResult { bet = 1, lines = 20 }
+            };
+            standIns.Answers["get_FinishedArgs"] = new Solrivex.Features.Bonus.BonusFinishedArgs(null, 3, "free", "fs", 0, 5);
+            typeof(BaseMiniGameProvider).GetProperty("BonusGame").SetValue(bonus, standIns.Of<Solrivex.Features.Bonus.Interface.IBonusGame>());
+
+            machine.CurrentResponse = new SpinResponse { TotalWin = 0 };
+            typeof(BonusGameWithFreeSpinsAsBonusWinProvider)
+                .GetMethod("ProcessBonusResults", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bonus, null);
+
+            // The bonus win of 5 is the spins awarded, as FreeSpinsAdded says.
+            Assert.Equal(5, machine.CurrentResponse.FreeSpinsInfo.FreeSpinsAdded);
+            Assert.Equal(5, machine.CurrentResponse.FreeSpinsInfo.CurrentFreeSpinsGroup.Count);
+        }
+
+        // find 87
+        [Fact]
+        public void A_wide_icons_stop_list_that_puts_the_regular_stop_first_stops_plainly()
+        {
+            var container = new ServiceContainer();
+            container.AddService<reelengine.pcl.src.GameComponents.ISpinParams>(c => new Solrivex.Tests.Reels.SpinOutcomeRoutingTests.Params());
+            using var machine = new ReelEngine.GameStateMachine.GameStateMachine<ISpinResponse>(container, null, new Solrivex.Tests.Reels.SpinOutcomeRoutingTests.NoFrames(), null, null);
+            machine.CurrentResponse = new SpinResponse();
+            var standIns = new StandIns();
+            standIns.Answers["get_GameStateMachine"] = machine;
+            standIns.Answers["get_GameParams"] = new ReelsSlotGameParams("1", 5, 3, new List<IconDescr>());
+            // The reels are built from the machine's art; no stop action here runs them.
+            standIns.Answers["get_GameEngine"] = null;
+            container.AddService<reelengine.pcl.ISlotGame>(c => standIns.Of<reelengine.pcl.ISlotGame>());
+            container.AddService<IGameStateMachineProvider>(c => standIns.Of<IGameStateMachineProvider>());
+            container.AddService<ISlotGameEngineProvider>(c => standIns.Of<ISlotGameEngineProvider>());
+            container.AddService<IReelSoundModelProvider>(c => standIns.Of<IReelSoundModelProvider>());
+            container.AddService<IGameConfigProvider>(c => standIns.Of<IGameConfigProvider>());
+
+            var provider = new WideIconsStopSlotActionProvider(container,
+                new List<StopActionKind> { StopActionKind.RegularStopAction, StopActionKind.StopWithAnticipationAction });
+
+            Assert.IsType<ReelEngine.Actions.StopAction>(provider.GetStopSlotAction(SpinMode.Spin));
         }
     }
 }

@@ -39,5 +39,19 @@ namespace Solrivex.Tests.Engine
             using (var reader = new StreamReader(gzip))
                 Assert.Equal("first,second", reader.ReadToEnd());
         }
+
+        // find 93
+        [Fact]
+        public void MemoryStreamOverAnArrayGivesItsBytesFromThePosition()
+        {
+            var overArray = new MemoryStream(new byte[] { 1, 2, 3, 4 });
+            overArray.Position = 1;
+            Assert.Equal(new byte[] { 2, 3, 4 }, Pulse.StreamExtension.ToByteArray(overArray));
+
+            var grown = new MemoryStream();
+            grown.Write(new byte[] { 5, 6, 7 }, 0, 3);
+            grown.Position = 0;
+            Assert.Equal(new byte[] { 5, 6, 7 }, Pulse.StreamExtension.ToByteArray(grown));
+        }
     }
 }
