@@ -38,8 +38,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues
             var scatterGroups = response.SpecialSymbolGroups.Where(g => g.Type == "SymbolPrice");
             foreach (var scGroup in scatterGroups)
             {
-                // The first position is used as the reel index, and only the first entity of that
-                // reel is updated.
+                // The first position is the symbol's cell, which GetEntities splits into reel and
+                // line; only the first entity found there is updated.
                 int reel = scGroup.Positions[0] ?? 0;
                 int pos = scGroup.Positions.FirstOrDefault() ?? 0;
 

@@ -35,12 +35,12 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues
             var scatterGroups = response.SpecialSymbolGroups.Where(g => g.Type == "SymbolPrice");
             foreach (var scGroup in scatterGroups)
             {
-                // The first position is passed as a reel index, although it is the same number as
-                // pos below.
+                // The first position is the symbol's cell, the same number as pos below;
+                // GetEntities splits it into reel and line.
                 int reel = scGroup.Positions[0] ?? 0;
                 int pos = scGroup.Positions.FirstOrDefault() ?? 0;
 
-                // Only the first entity of that reel is changed.
+                // Only the first entity found at that cell is changed.
                 Entity entity = this.ReelEngine.IconAnimationHelper.GetEntities(reel).FirstOrDefault();
                 if (entity.HasComponent<Pulse.Scene.Node>(ReelEngine.EntityEngine.GetComponentIndex("IconNode")))
                 {

@@ -42,8 +42,8 @@ namespace Solrivex.Machines.Slots.GameComponentsProviders.IconWithValues
                 int reel = scGroup.Positions[0] ?? 0;
                 int pos = scGroup.Positions.FirstOrDefault() ?? 0;
 
-                // The first position of the group is treated as a reel index, and only that reel's
-                // first entity is changed.
+                // The first position of the group is the symbol's cell, which GetEntities splits
+                // into reel and line; only the first entity found there is changed.
                 Entity entity = this.ReelEngine.IconAnimationHelper.GetEntities(reel).FirstOrDefault();
                 if (entity.HasComponent<Pulse.Scene.Node>(ReelEngine.EntityEngine.GetComponentIndex("IconNode")))
                 {
